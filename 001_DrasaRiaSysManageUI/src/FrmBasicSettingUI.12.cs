@@ -1,0 +1,26 @@
+using DrasaRia.SysManage;
+using DrasaRiaBaseForm;
+using DrasaRiaCommon;
+using DrasaRiaDeviceManager;
+using DrasaRiaItemManage;
+using DrasaRiaPrintTikit;
+using DrasaRiaTBLog;
+using DrasaRiaTControls;
+using ZBarCoder;
+using System.Windows.Forms;
+using DrasaRiaLogManage;
+using DrasaRiaTData;
+
+namespace DrasaRia.SysManageUI
+{
+    /// <summary>
+    /// 基本设置
+    /// </summary>
+    public partial class FrmBasicSettingUI : BaseForm
+    {
+        /// <summary>
+        /// 补充小票成功回调事件
+        /// </summary>
+        public delegate void BugTicketEventHandler();
+    }
+}

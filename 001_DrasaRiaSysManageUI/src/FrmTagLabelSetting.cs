@@ -1,0 +1,797 @@
+using DrasaRia.Common;
+using DrasaRia.CommonTool;
+using DrasaRia.Device.Printer;
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace DrasaRia.SysManageUI
+{
+    public partial class FrmTagLabelSetting : Form
+    {
+        /// <summary>
+        /// Builds or refreshes the layout for one document type (tag, label, prepack or prepay
+        /// amount) and shows its panel on the canvas. The stored ticket is created from demo
+        /// content only when it is still null; otherwise every printed item is pulled back inside
+        /// the paper (pixelWidth by pixelHeight) before it is drawn. isFirst means the layout has
+        /// just been loaded rather than resized by the user.
+        /// </summary>
+        private void drawTagLabelControl(PRINTDOCTYPE printDocType, bool isFirst)
+        {
+            if (printDocType == PRINTDOCTYPE.WAREHOUSE_TAG)
+            {
+                if (tagTicket == null)
+                {
+                    tagTicket = this.fillTagDemoTicketContent(curTagTemplate);
+                }
+                else
+                {
+                    foreach (TicketContent content in tagTicket.Content)
+                    {
+                        if (content.IsPrint == 1)
+                        {
+                            // An item whose top-left corner is at or past the paper edge cannot be
+                            // seen at all, so it is either switched off or moved to the origin,
+                            // depending on isFirst.
+                            if (content.X >= pixelWidth || content.Y >= pixelHeight)
+                            {
+                                // On first load an off-paper item is turned off instead of moved,
+                                // so a saved layout is never silently rearranged; its toggle
+                                // button goes black with Tag false to show "not printed". The
+                                // continue skips the width and height clamps for it.
+                                if (isFirst)//配置档没有数值的时候，初始化不打印
+                                {
+                                    content.IsPrint = 0;
+                                    // Assumes tagCtrlButtonDict already has a key for every
+                                    // content Name; a name with no button makes this indexer
+                                    // throw.
+                                    tagCtrlButtonDict[content.Name].BackColor = Color.Black;
+                                    tagCtrlButtonDict[content.Name].ForeColor = Color.White;
+                                    tagCtrlButtonDict[content.Name].Tag = false;
+                                    continue;
+                                }
+                                else
+                                {
+                                    // After the paper changes size, the item stays printed but is
+                                    // moved to (0,0), and its button is shown white with Tag true
+                                    // to match.
+                                    tagCtrlButtonDict[content.Name].BackColor = Color.White;
+                                    tagCtrlButtonDict[content.Name].ForeColor = Color.Black;
+                                    tagCtrlButtonDict[content.Name].Tag = true;
+                                    content.X = 0;
+                                    content.Y = 0;
+                                }
+                            }
+
+                            // Text and images may be narrowed, so they are moved to x 0 and set to
+                            // the full paper width. Other types such as barcodes keep their width
+                            // and only move to x 0, so a barcode wider than the paper still
+                            // overflows.
+                            if (content.Type == TICKETCONTENTTYPE.Text)
+                            {
+                                // 防止宽度超纸张过大
+                                if (content.X + content.WidthPercent > pixelWidth)
+                                {
+                                    content.X = 0;
+                                    content.WidthPercent = pixelWidth;
+                                }
+                            }
+                            else if (content.Type == TICKETCONTENTTYPE.Image)
+                            {
+                                if (content.X + content.WidthPercent > pixelWidth)
+                                {
+                                    content.X = 0;
+                                    content.WidthPercent = pixelWidth;
+                                }
+                            }
+                            else
+                            {
+                                // 防止宽度超纸张过大
+                                if (content.X + content.WidthPercent > pixelWidth)
+                                {
+                                    content.X = 0;
+                                }
+                            }
+
+                            // 防止高度超纸张过大
+                            if (content.Y + content.HeightPercent > pixelHeight)
+                            {
+                                content.HeightPercent = pixelHeight - (int)content.Y;
+                            }
+                        }
+                    }
+                }
+                // Each branch sets the current ticket, panel and label dictionary together.
+                // drawTagLabelTicketLabel and the click handlers read these fields, so all three
+                // must point at the same document type.
+                curSelectTicket = tagTicket;
+                this.InitPrintCtrlTLButton(PRINTDOCTYPE.WAREHOUSE_TAG, fLayoutPanelTagLabel);//打印内容哪几个可选择打印
+                curSelectTicketPanel = panelTagTicket;
+                curUCSelectTicketLabelList = uCTagTicketLabelList;
+            }
+            else if (printDocType == PRINTDOCTYPE.WAREHOUSE_LABEL)
+            {
+                if (labelTicket == null)
+                {
+                    labelTicket = this.fillLabelDemoTicketContent(curLabelTemplate);
+                }
+                else
+                {
+                    foreach (TicketContent content in labelTicket.Content)
+                    {
+                        if (content.IsPrint == 1)
+                        {
+                            if (content.Y >= pixelHeight || content.X >= pixelWidth)
+                            {
+                                if (isFirst)
+                                {
+                                    content.IsPrint = 0;
+                                    labelCtrlButtonDict[content.Name].BackColor = Color.Black;
+                                    labelCtrlButtonDict[content.Name].ForeColor = Color.White;
+                                    labelCtrlButtonDict[content.Name].Tag = false;
+                                    continue;
+                                }
+                                else
+                                {
+                                    labelCtrlButtonDict[content.Name].BackColor = Color.White;
+                                    labelCtrlButtonDict[content.Name].ForeColor = Color.Black;
+                                    labelCtrlButtonDict[content.Name].Tag = true;
+                                    content.X = 0;
+                                    content.Y = 0;
+                                }
+                            }
+
+                            // Unlike the tag branch, images in a label get no branch of their own,
+                            // so they fall into the else case and are moved to x 0 without being
+                            // narrowed.
+                            if (content.Type == TICKETCONTENTTYPE.Text)
+                            {
+                                // 防止宽度超纸张过大
+                                if (content.X + content.WidthPercent > pixelWidth)
+                                {
+                                    content.X = 0;
+                                    content.WidthPercent = pixelWidth;
+                                }
+                            }
+                            else
+                            {
+                                // 防止宽度超纸张过大
+                                if (content.X + content.WidthPercent > pixelWidth)
+                                {
+                                    content.X = 0;
+                                }
+                            }
+
+                            // 防止高度超纸张过大
+                            if (content.Y + content.HeightPercent > pixelHeight)
+                            {
+                                content.HeightPercent = pixelHeight - (int)content.Y;
+                            }
+                        }
+                    }
+                }
+                curSelectTicket = labelTicket;
+                this.InitPrintCtrlTLButton(PRINTDOCTYPE.WAREHOUSE_LABEL, fLayoutPanelTagLabel);
+                curSelectTicketPanel = panelLabelTicket;
+                curUCSelectTicketLabelList = uCLabelTicketLabelList;
+            }
+            else if (printDocType == PRINTDOCTYPE.PREPACK)
+            {
+                if (prePackageTicket == null)
+                {
+                    prePackageTicket = this.fillPrepackageDemoTicketContent();
+                }
+                else
+                {
+                    foreach (TicketContent content in prePackageTicket.Content)
+                    {
+                        if (content.IsPrint == 1)
+                        {
+                            if (content.Y >= pixelHeight || content.X >= pixelWidth)
+                            {
+                                if (isFirst)
+                                {
+                                    content.IsPrint = 0;
+                                    prePackageCtrlButtonDict[content.Name].BackColor = Color.Black;
+                                    prePackageCtrlButtonDict[content.Name].ForeColor = Color.White;
+                                    prePackageCtrlButtonDict[content.Name].Tag = false;
+                                    continue;
+                                }
+                                else
+                                {
+                                    prePackageCtrlButtonDict[content.Name].BackColor = Color.White;
+                                    prePackageCtrlButtonDict[content.Name].ForeColor = Color.Black;
+                                    prePackageCtrlButtonDict[content.Name].Tag = true;
+                                    content.X = 0;
+                                    content.Y = 0;
+                                }
+                            }
+
+                            if (content.Type == TICKETCONTENTTYPE.Text)
+                            {
+                                // 防止宽度超纸张过大
+                                if (content.X + content.WidthPercent > pixelWidth)
+                                {
+                                    content.X = 0;
+                                    content.WidthPercent = pixelWidth;
+                                }
+                            }
+                            else if (content.Type == TICKETCONTENTTYPE.Item && content.DocType.Contains("L100"))
+                            {
+                                if (content.X + content.WidthPercent > pixelWidth)
+                                {
+                                    content.X = 0;
+                                    content.IsEditWrap = 1;
+                                }
+                            }
+                            else
+                            {
+                                // 防止宽度超纸张过大
+                                if (content.X + content.WidthPercent > pixelWidth)
+                                {
+                                    content.X = 0;
+                                }
+                            }
+
+                            // 防止高度超纸张过大
+                            if (content.Y + content.HeightPercent > pixelHeight)
+                            {
+                                content.HeightPercent = pixelHeight - (int)content.Y;
+                            }
+                        }
+                    }
+                }
+                curSelectTicket = prePackageTicket;
+                this.InitPrintCtrlTLButton(PRINTDOCTYPE.PREPACK, fLayoutPanelTagLabel);
+                curSelectTicketPanel = panelPrepackageTicket;
+                curUCSelectTicketLabelList = uCPrePackageLabelList;
+            }
+            else if (printDocType == PRINTDOCTYPE.ORDER_PREPAY_ITEM)
+            {
+                if (preAmtTicket == null)
+                {
+                    preAmtTicket = this.fillAmtDemoTicketContent();
+                }
+                else
+                {
+                    foreach (TicketContent content in preAmtTicket.Content)
+                    {
+                        if (content.IsPrint == 1)
+                        {
+                            if (content.Y >= pixelHeight || content.X >= pixelWidth)
+                            {
+                                if (isFirst)
+                                {
+                                    content.IsPrint = 0;
+                                    preAmtCtrlButtonDict[content.Name].BackColor = Color.Black;
+                                    preAmtCtrlButtonDict[content.Name].ForeColor = Color.White;
+                                    preAmtCtrlButtonDict[content.Name].Tag = false;
+                                    continue;
+                                }
+                                else
+                                {
+                                    preAmtCtrlButtonDict[content.Name].BackColor = Color.White;
+                                    preAmtCtrlButtonDict[content.Name].ForeColor = Color.Black;
+                                    preAmtCtrlButtonDict[content.Name].Tag = true;
+                                    content.X = 0;
+                                    content.Y = 0;
+                                }
+                            }
+
+                            if (content.Type == TICKETCONTENTTYPE.Text)
+                            {
+                                // 防止宽度超纸张过大
+                                if (content.X + content.WidthPercent > pixelWidth)
+                                {
+                                    content.X = 0;
+                                    content.WidthPercent = pixelWidth;
+                                }
+                            }
+                            else
+                            {
+                                // 防止宽度超纸张过大
+                                if (content.X + content.WidthPercent > pixelWidth)
+                                {
+                                    content.X = 0;
+                                }
+                            }
+
+                            // 防止高度超纸张过大
+                            if (content.Y + content.HeightPercent > pixelHeight)
+                            {
+                                content.HeightPercent = pixelHeight - (int)content.Y;
+                            }
+                        }
+                    }
+                }
+                curSelectTicket = preAmtTicket;
+                // The prepay amount document reuses the PREPACK buttons and the prepack label
+                // dictionary, so its labels share keys with the prepack layout.
+                this.InitPrintCtrlTLButton(PRINTDOCTYPE.PREPACK, fLayoutPanelTagLabel);
+                curSelectTicketPanel = panelAmtTicket;
+                curUCSelectTicketLabelList = uCPrePackageLabelList;
+            }
+
+            // Only happens if printDocType matched none of the branches above, or if the fill
+            // method returned null.
+            if (curSelectTicket == null)
+            {
+                return;
+            }
+            drawTagLabelTicketLabel(printDocType, curSelectTicket);
+            // Clear only detaches the previous panel from the canvas; the panels and their labels
+            // remain in their fields and are used again on the next switch.
+            this.panelCanvasTagLabel.Controls.Clear();
+            this.panelCanvasTagLabel.Controls.Add(curSelectTicketPanel);
+        }
+
+        /// <summary>
+        /// Rebuilds the child labels of curSelectTicketPanel from the ticket's content list. A
+        /// label is reused from curUCSelectTicketLabelList by content Name, so its event handlers
+        /// are hooked up only once, when it is first created. The width and height actually shown
+        /// are written back into the content.
+        /// </summary>
+        private void drawTagLabelTicketLabel(PRINTDOCTYPE printDocType, Ticket ticket)
+        {
+            // All children are removed first and then added again in content order, so items the
+            // loop skips (not printed, or text with no Remark) are left off the panel.
+            curSelectTicketPanel.Controls.Clear();//小票面板的清除，清除的是所有面板。清除完后 又从下面重新连接起来 
+
+            int tickContentCount = ticket.Content.Count;
+            UCTicketLabel tLabel = null;
+            #region new
+            float tcWidth = 0;
+            float tcHeight = 0;
+            int lineCount = 0;
+
+            string cOrder;
+            string cRemark;
+            int cIsLineHead;
+            int cIsEditFontSize;
+            int cIsEditTextAlign;
+            int cIsEditWidth;
+            int cIsEditWrap;
+            int cIsEditXY;
+            int cIsEditPrint;
+
+            int cIsPrint;
+            int cIsEditContent;
+            int cFontSize;
+            System.Drawing.Font cFont;
+            int cTextAlign;
+            int cX;
+            int cY;
+
+            int cYkHSize;
+            int cYkVSize;
+
+            int cWidth;
+            int cHeight;
+            int cWrap;
+
+            float lineWidth;
+            float lineHeight;
+            bool isEdit = false;
+            // This Graphics object is not used for any measuring in the loop, but it must still be
+            // disposed at the end.
+            System.Drawing.Graphics totalLineGraphics = this.curSelectTicketPanel.CreateGraphics();
+            #endregion
+            for (int j = 0; j < tickContentCount; j++)
+            {
+                cOrder = ticket.Content[j].Name;
+                cRemark = ticket.Content[j].Remark;
+
+                cIsLineHead = ticket.Content[j].IsLineHead;
+                cIsPrint = ticket.Content[j].IsPrint;
+                #region 打印文字处理
+                if (ticket.Content[j].Type == TICKETCONTENTTYPE.Text || ticket.Content[j].Type == TICKETCONTENTTYPE.QRCode)
+                {
+                    cIsEditPrint = ticket.Content[j].IsEditPrint;
+
+                    if (cIsPrint == 1)
+                    {
+                        // Text items with an empty Remark are skipped entirely. tLabel then still
+                        // holds the previous item's label, and the Controls.Add below adds that
+                        // same control again.
+                        if (!string.IsNullOrEmpty(cRemark))
+                        {
+                            cIsEditContent = ticket.Content[j].IsEditContent;
+                            cIsEditFontSize = ticket.Content[j].IsEditFontSize;
+                            cFontSize = ticket.Content[j].FontSize;
+                            cFont = new Font(SysConfig.GetInstance().G_LabelConfig.TagLabelFontType, cFontSize);
+                            cIsEditTextAlign = ticket.Content[j].IsEditTextAlign;
+                            cTextAlign = ticket.Content[j].TextAlign;
+
+                            cIsEditWidth = ticket.Content[j].IsEditWidth;
+                            // Width is capped at the paper width before it is used to size the
+                            // label.
+                            cWidth = ticket.Content[j].WidthPercent > pixelWidth ? pixelWidth : ticket.Content[j].WidthPercent;
+                            cHeight = ticket.Content[j].HeightPercent;
+                            cYkHSize = ticket.Content[j].YkHSize;
+                            cYkVSize = ticket.Content[j].YkVSize;
+
+                            lineWidth = cWidth;
+                            lineHeight = cHeight;
+
+                            cIsEditWrap = ticket.Content[j].IsEditWrap;
+                            cWrap = ticket.Content[j].IsWrap;
+                            cIsEditXY = ticket.Content[j].IsEditXY;
+                            cX = (int)ticket.Content[j].X;
+                            cY = (int)ticket.Content[j].Y;
+
+                            lineWidth = cWidth;
+                            float fontHeight = cFont.Height;
+
+                            if (!curUCSelectTicketLabelList.ContainsKey(cOrder))
+                            {
+                                isEdit = false;
+                                tLabel = new UCTicketLabel();
+                            }
+                            else
+                            {
+                                isEdit = true;
+                                tLabel = curUCSelectTicketLabelList[cOrder];
+                            }
+                            tLabel.BackColor = System.Drawing.Color.LightSkyBlue;
+                            tLabel.ShowType = TICKETCONTENTTYPE.Text;
+                            tLabel.Font = cFont;
+                            // Converts the stored alignment to a ContentAlignment flag: 0 becomes
+                            // 1 (TopLeft), 1 becomes 2 (TopCenter), 2 becomes 4 (TopRight). Higher
+                            // values shift past the top row of flags.
+                            int align = cTextAlign == 0 ? 1 : cTextAlign << 1;
+                            tLabel.TextAlign = (ContentAlignment)align;
+                            tLabel.Location = new System.Drawing.Point(cX, cY);
+                            // Width rules: a width of 0 fills the rest of the line (pixelWidth -
+                            // cX), and a width that runs past the edge is cut at the edge.
+                            // Example: pixelWidth 400, cX 100, width 350 gives 300. A height of 0
+                            // uses the font's line height.
+                            tLabel.Size = new System.Drawing.Size((int)(lineWidth == 0 ? pixelWidth - cX : lineWidth + cX > pixelWidth ? pixelWidth - cX : lineWidth), (int)(lineHeight == 0 ? fontHeight : lineHeight));
+                            tLabel.OldFont = cFont;
+                            // Names containing "DEFINE" are user-defined text and show their
+                            // Content; every other item shows its Remark as a caption.
+                            tLabel.Text = (cOrder.Contains("DEFINE") ? ticket.Content[j].Content : cRemark);
+
+                            tLabel.Name = cOrder;
+                            tLabel.IsEditContent = cIsEditContent;
+                            tLabel.IsEditFontSize = cIsEditFontSize;
+                            tLabel.IsEditTextAlign = cIsEditTextAlign;
+                            tLabel.IsEditWidth = cIsEditWidth;
+                            tLabel.IsEditWrap = cIsEditWrap;
+                            tLabel.IsWrap = cWrap;
+                            tLabel.IsEditPrint = cIsEditPrint;
+                            tLabel.IsPrint = cIsPrint;
+                            tLabel.Visible = true;
+                            tLabel.IsEditXY = cIsEditXY;
+                            tLabel.IsLineHead = cIsLineHead;
+                            tLabel.YkHSize = cYkHSize;
+                            tLabel.YkVSize = cYkVSize;
+                            // The label's final size is read back and stored in the content, so a
+                            // width of 0 or one clipped at the edge is saved as a real pixel
+                            // width.
+                            lineWidth = tLabel.Width;
+                            lineHeight = tLabel.Height;
+                            tLabel.WidthPercent = (int)lineWidth;
+                            tLabel.HeightPercent = (int)lineHeight;
+
+                            ticket.Content[j].WidthPercent = tLabel.WidthPercent;
+                            ticket.Content[j].HeightPercent = tLabel.HeightPercent;
+                            // Only a new label is tied to its content and handler. Adding the
+                            // Click handler on every redraw would make it fire several times per
+                            // click.
+                            if (!isEdit)
+                            {
+                                tLabel.DataSourceContent = ticket.Content[j];
+
+                                curUCSelectTicketLabelList.Add(cOrder, tLabel);
+                                tLabel.Click += new EventHandler(UCTicketLabel_Click);
+                            }
+
+                            #region lineWidth lineHeight
+                            tcWidth += lineWidth;
+                            #endregion
+                            lineCount++;
+                        }
+                    }
+                    else
+                    {
+                        // A hidden item keeps its label in the dictionary, just made invisible. If
+                        // it was never created, tLabel is still the previous item's label, or
+                        // null, and that is what gets added below.
+                        if (curUCSelectTicketLabelList.ContainsKey(cOrder))
+                        {
+                            tLabel = curUCSelectTicketLabelList[cOrder];
+                            tLabel.Visible = false;
+                        }
+                    }
+                    curSelectTicketPanel.Controls.Add(tLabel);
+                }
+                #endregion
+                #region 打印条形码处理
+                else if (ticket.Content[j].Type == TICKETCONTENTTYPE.Item)
+                {
+                    if (cIsPrint == 1)
+                    {
+                        cWidth = ticket.Content[j].WidthPercent > pixelWidth ? pixelWidth : ticket.Content[j].WidthPercent;
+                        cHeight = ticket.Content[j].HeightPercent;
+                        // A barcode with no stored size gets 130 by 60 pixels. This default is
+                        // then written back to the content.
+                        cWidth = cWidth == 0 ? 130 : (int)cWidth;
+                        cHeight = cHeight == 0 ? 60 : (int)cHeight;
+
+                        cX = (int)ticket.Content[j].X;
+                        cY = (int)ticket.Content[j].Y;
+
+                        lineWidth = cWidth;
+                        lineHeight = cHeight;
+
+                        cOrder = ticket.Content[j].Name;
+
+                        if (!curUCSelectTicketLabelList.ContainsKey(cOrder))
+                        {
+                            isEdit = false;
+                            tLabel = new UCTicketLabel();
+                        }
+                        else
+                        {
+                            isEdit = true;
+                            tLabel = curUCSelectTicketLabelList[cOrder];
+                        }
+                        tLabel.BackColor = System.Drawing.Color.LightSkyBlue;
+                        tLabel.Name = cOrder;
+                        tLabel.Text = cRemark;
+                        tLabel.Content = ticket.Content[j].Content;
+                        tLabel.TextAlign = ContentAlignment.MiddleCenter;
+                        tLabel.ShowType = TICKETCONTENTTYPE.Item;
+                        // DocType must not be null. For L100 items the wrap setting can be edited;
+                        // this matches the off-edge rule in drawTagLabelControl.
+                        if (ticket.Content[j].DocType.Contains("L100"))
+                        {
+                            tLabel.IsEditWrap = 1;
+                            tLabel.IsWrap = ticket.Content[j].IsWrap;
+                        }
+
+                        tLabel.Location = new System.Drawing.Point(cX, cY);
+                        tLabel.Size = new System.Drawing.Size((int)(cX + lineWidth > pixelWidth ? pixelWidth - cX : lineWidth), (int)lineHeight);
+
+                        tLabel.IsEditWidth = ticket.Content[j].IsEditWidth;
+                        tLabel.WidthPercent = (int)lineWidth;
+                        tLabel.HeightPercent = (int)lineHeight;
+
+                        ticket.Content[j].WidthPercent = tLabel.WidthPercent;
+                        ticket.Content[j].HeightPercent = tLabel.HeightPercent;
+                        tLabel.Visible = true;
+                        if (!isEdit)
+                        {
+                            tLabel.DataSourceContent = ticket.Content[j];
+                            tLabel.Click += new EventHandler(UCTicketLabel_Click);
+                            curUCSelectTicketLabelList.Add(cOrder, tLabel);
+                        }
+                    }
+                    else
+                    {
+                        if (curUCSelectTicketLabelList.ContainsKey(cOrder))
+                        {
+                            tLabel = curUCSelectTicketLabelList[cOrder];
+                            tLabel.Visible = false;
+                        }
+                    }
+                    curSelectTicketPanel.Controls.Add(tLabel);
+                }
+                #endregion
+                #region 打印图片处理
+                else if (ticket.Content[j].Type == TICKETCONTENTTYPE.Image)
+                {
+                    if (cIsPrint == 1)
+                    {
+                        // For images, tcWidth and tcHeight are reused as the label's X and Y, not
+                        // as running totals. An X of 0 becomes 2.
+                        tcWidth = (int)ticket.Content[j].X;
+                        tcHeight = (int)ticket.Content[j].Y;
+                        if (tcWidth==0)
+                        {
+                            tcWidth = 2;
+                        }
+                        cWidth = ticket.Content[j].WidthPercent;
+                        cHeight = ticket.Content[j].HeightPercent;
+
+                        string imgPath = string.Empty;
+                        // The preview file is looked up by the tag or label template name
+                        // depending on the radio button. If neither is checked, imgPath stays
+                        // empty, File.Exists returns false, and the placeholder text is shown.
+                        if (rbTag.Checked)
+                        {
+                            imgPath = Application.StartupPath + "\\Img\\PrintImage\\" + curTagTemplate + "_" + cOrder + "SHOW";//tag和label是以界面文件名进行命名的
+                        }
+                        if (rbLabel.Checked)
+                        {
+                            imgPath = Application.StartupPath + "\\Img\\PrintImage\\" + curLabelTemplate + "_" + cOrder + "SHOW";//tag和label是以界面文件名进行命名的
+                        }
+
+                        Image img = null;
+                        lineWidth = cWidth;
+                        lineHeight = cHeight;
+                        if (File.Exists(imgPath))
+                        {
+                            #region 图片大小设置
+                            // The file is read into memory and closed before the Bitmap is built,
+                            // so the file is not held open and can be replaced by a later upload.
+                            System.IO.FileStream fileStream = new System.IO.FileStream(imgPath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
+                            byte[] imgByte = new byte[fileStream.Length];
+                            fileStream.Read(imgByte, 0, imgByte.Length);
+                            fileStream.Close();
+                            img = new Bitmap(new MemoryStream(imgByte));
+                            // After an upload the height is reset to half the width. Example:
+                            // width 200 gives height 100. The flag is cleared at once, so this
+                            // reset happens only for the next image drawn.
+                            if (isImgChangeSize)
+                            {
+                                lineWidth = cWidth;
+                                lineHeight = cWidth / 2f;
+                            }
+                            isImgChangeSize = false;
+                            //倍数太高，精度下降，看不清楚。太低输出图形太大，压力大
+                            img = CommonImage.ImageThumbnail(img, (int)lineHeight, (int)lineWidth, 100);//参数 高宽
+                            #endregion
+                        }
+                        if (curUCSelectTicketLabelList.ContainsKey(cOrder))
+                        {
+                            isEdit = true;
+                            tLabel = curUCSelectTicketLabelList[cOrder];
+                        }
+                        else
+                        {
+                            isEdit = false;
+                            tLabel = new UCTicketLabel();
+                        }
+                        tLabel.WidthPercent = (int)lineWidth;
+                        tLabel.HeightPercent = (int)lineHeight;
+
+                        tLabel.Name = cOrder;
+                        tLabel.TextAlign = ContentAlignment.MiddleCenter;
+                        tLabel.ShowType = TICKETCONTENTTYPE.Image;
+
+                        tLabel.Location = new System.Drawing.Point((int)tcWidth, (int)tcHeight);
+                        tLabel.Size = new System.Drawing.Size((int)lineWidth, (int)lineHeight);
+                        //如果需求为：有图片加载图片，无图片呈现文字提示双击加载
+                        if (img != null)
+                        {
+                            tLabel.Image = img;
+                            tLabel.Text = "";
+                        }
+                        else
+                        {
+                            tLabel.Text = "请双击上传图片";
+                            tLabel.Image = null;
+                            tLabel.BackColor = Color.LightYellow;
+                        }
+
+                        tLabel.IsPrint = cIsPrint;
+                        tLabel.Visible = true;
+
+                        if (!isEdit)
+                        {
+                            // Both branches write the same height; ticket and curSelectTicket are
+                            // the same object when called from this form.
+                            ticket.Content[j].HeightPercent = tLabel.HeightPercent;
+                            curSelectTicket.Content[j].HeightPercent = ticket.Content[j].HeightPercent;
+                            tLabel.DataSourceContent = ticket.Content[j];
+                            // The label is also added to panel1. A control has only one parent, so
+                            // the Controls.Add below moves it to curSelectTicketPanel.
+                            panel1.Controls.Add(tLabel);
+                            curUCSelectTicketLabelList.Add(cOrder, tLabel);
+                            tLabel.DoubleClick += new EventHandler(UCTicketLabel_DoubleClick);
+                            tLabel.Click += new EventHandler(UCTicketLabel_Click);
+                        }
+                        else
+                        {
+                            ticket.Content[j].HeightPercent = tLabel.HeightPercent;
+                            curSelectTicket.Content[j].HeightPercent = ticket.Content[j].HeightPercent;
+                        }
+
+                        curSelectTicketPanel.Controls.Add(tLabel);
+                    }
+                    else
+                    {
+                        if (curUCSelectTicketLabelList.ContainsKey(cOrder))
+                        {
+                            tLabel = curUCSelectTicketLabelList[cOrder];
+                            tLabel.Visible = false;
+                        }
+                    }
+                }
+                #endregion
+                // Restores the selection highlight after a rebuild and fills the X, Y, width and
+                // height boxes from the selected label.
+                if (this.curSelectTicketLabel != null && curSelectTicketLabel.Name == cOrder && tLabel != null)
+                {
+                    tLabel.SetClickMode();
+                    this.textTagLabelX.Text = curSelectTicketLabel.Location.X.ToString();
+                    this.textTagLabelY.Text = curSelectTicketLabel.Location.Y.ToString();
+                    this.textTagLabelWidth.Text = curSelectTicketLabel.WidthPercent.ToString();
+                    this.textTagLabelHeight.Text = curSelectTicketLabel.HeightPercent.ToString();
+                }
+            }
+            totalLineGraphics.Dispose();
+        }
+
+        #region 添加图片
+        /// <summary>
+        /// Saves the chosen picture under the template name and the selected label's Name, in two
+        /// forms: the full image, and a "SHOW" preview resized to the paper width. Then it redraws
+        /// so the preview appears. Any failure is only shown as a message.
+        /// </summary>
+        private void UCTicketLabel_DoubleClick(object sender, EventArgs e)
+        {
+            OpenFileDialog pDire = new OpenFileDialog();
+            pDire.Filter = "图像文件(*.BMP;*.JPG;*.PNG;*.GIF)|*.BMP;*.JPG;*.PNG;*.GIF";
+            if (pDire.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                try
+                {
+                    #region 存储图片
+                    StringBuilder sb = new StringBuilder();
+                    sb.Append(Application.StartupPath);
+                    sb.Append("\\Img\\PrintImage\\");
+                    sb.Append(this.cbBoxDefaultTemplate.SelectedValue + "_");
+                    // The path tested here ends with "<template>_", so this creates a folder with
+                    // that name rather than checking the PrintImage folder. Save below writes into
+                    // PrintImage itself.
+                    if (!Directory.Exists(sb.ToString()))//文件夹不存在则创建文件夹
+                    {
+                        Directory.CreateDirectory(sb.ToString());
+                    }
+
+                    string imgDoc = pDire.FileName;
+                    // The file name comes from curSelectTicketLabel, not from sender, so the
+                    // selected label must be the one that was double-clicked.
+                    sb.Append(this.curSelectTicketLabel.Name);//path/1.jpg
+
+                    Image lImg = Image.FromFile(imgDoc);
+
+                    //加载后处理图片大小
+                    //改制成为判宽度->然后判断高
+                    int ymNormalHeight = pixelWidth > 250 ? 200 : 150;
+                    Image saveImg = lImg;
+
+                    // The preview width is the paper width scaled by dpiX/100. Example: pixelWidth
+                    // 400 at dpiX 96 gives 384.
+                    Image demoImg = resizeImage(lImg.Clone() as Image, (int)(pixelWidth * this.dpiX / 100f),
+                        lImg.Height > ymNormalHeight ? ymNormalHeight : lImg.Height);//demo文件,保证测试打印拿到长宽后可以正确计算
+
+                    string filePath = sb.ToString();//正常文件
+                    string demoFilePath = filePath + "SHOW";//显示在界面的demo文件
+
+                    // Old files are deleted before saving so the new file replaces them. The SHOW
+                    // file must not be held open, which is why drawing reads it into memory.
+                    if (File.Exists(filePath))
+                    {
+                        File.Delete(filePath);
+                    }
+                    saveImg.Save(filePath);
+
+                    if (File.Exists(demoFilePath))
+                    {
+                        File.Delete(demoFilePath);
+                    }
+                    demoImg.Save(demoFilePath);
+
+                    // saveImg is the same object as lImg, so the image is disposed twice.
+                    saveImg.Dispose();
+                    demoImg.Dispose();
+                    lImg.Dispose();
+                    #endregion
+
+                    drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+                }
+                catch (Exception ex)
+                {
+                    DrasaRiaMessageBox.ShowMsg(ex.Message);
+                }
+            }
+        }
+        #endregion
+    }
+}

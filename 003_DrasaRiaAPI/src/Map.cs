@@ -1,0 +1,10 @@
+namespace DrasaRia.API
+{
+    /// <summary>
+    /// Holds a single salesType string.
+    /// </summary>
+    public class Map
+    {
+        public string salesType { set; get; }
+    }
+}

@@ -1,0 +1,45 @@
+namespace DrasaRia.Pay.HDBLL
+{
+    /// <summary>
+    /// Status reply; tradeStatus uses the same WAITPAY, SUCCESS and FAILURE values as payment.
+    /// </summary>
+    public class RetrunQueryMaster
+    {
+        /// <summary>
+        /// 返回结果
+        /// </summary>
+        public string resultCode { get; set; }
+        /// <summary>
+        /// 错误返回码
+        /// </summary>
+        public string errorCode { get; set; }
+        /// <summary>
+        /// 错误返回信息
+        /// </summary>
+        public string errorDesc { get; set; }
+        /// <summary>
+        /// 商户流水号
+        /// </summary>
+        public string outOrderNo { get; set; }
+        /// <summary>
+        /// 终端号字段
+        /// </summary>
+        public string snNo { get; set; }
+        /// <summary>
+        /// 支付状态（WAITPAY:等待支付；SUCCESS: 支付成功；FAILURE: 支付失败）
+        /// </summary>
+        public string tradeStatus { get; set; }
+        /// <summary>
+        /// Text form of tradeStatus as returned by the gateway.
+        /// </summary>
+        public string tradeStatusDesc { get; set; }
+        /// <summary>
+        /// 渠道订单号
+        /// </summary>
+        public string channelOrderNo { get; set; }
+        /// <summary>
+        /// Filled as returned by the gateway; meaningful for push-mode orders.
+        /// </summary>
+        public string pushStatus { get; set; }
+    }
+}

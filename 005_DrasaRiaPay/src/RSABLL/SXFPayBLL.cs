@@ -1,0 +1,258 @@
+using DrasaRia.API;
+using DrasaRia.Common;
+using DrasaRia.Pay.CommBLL;
+using DrasaRia.Pay.JHFBLL;
+using DrasaRia.Pay.PartnerAPI;
+using DrasaRia.TLog;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Text;
+
+namespace DrasaRia.Pay.RSABLL
+{
+    /// <summary>
+    /// Calls the tianquetech open API. Every request is a flat envelope of string fields, with the
+    /// business JSON as one string field, plus a sign over the sorted fields.
+    /// </summary>
+    public class SXFPayBLL
+    {
+        /// <summary>
+        /// "YSRSA" is read once at type load; a missing key throws there. A value of "0" (ignoring
+        /// case) makes pay and query use httpPostExtend and any other value SXFRestSharp. For
+        /// refunds it picks the signer instead.
+        /// </summary>
+        public static string SginType = ConfigurationManager.AppSettings["YSRSA"].ToString();
+        public static string PostUrl = "https://openapi.tianquetech.com";
+
+        /// <summary>
+        /// One DateTimeOffset feeds both reqId and timestamp, so they always agree. reqId is the
+        /// 17-digit time to the millisecond followed by posID. Two calls from one device in the
+        /// same millisecond therefore share a reqId, and a null posID adds nothing.
+        /// </summary>
+        public static Dictionary<string, string> SameParmer(string reqData, string posID, string strAppid)
+        {
+            var now = DateTimeOffset.Now;
+            return new Dictionary<string, string>
+            {
+                ["orgId"] = strAppid,
+                ["reqId"] = now.ToString("yyyyMMddHHmmssfff") + posID,
+                ["reqData"] = reqData,
+                ["timestamp"] = now.ToString("yyyyMMddHHmmss"),
+                ["version"] = "1.0",
+                ["signType"] = "RSA"
+            };
+        }
+
+        public static ReturnSXFPayMaster SXFreverseScan(DrasaRia.Pay.CommBLL.PayMaster payMaster)
+        {
+            try
+            {
+                string mno;
+                string storeNum;
+                string deviceNo;
+                string appid;
+                string remark2;
+
+                if (payMaster.isCustRechargeIsPBank)
+                {
+                    mno = APICommonData.SXFNewPConfig.payStoreNo;
+                    storeNum = APICommonData.SXFNewPConfig.sysServiceProviderId;
+                    deviceNo = string.Empty;
+                    appid = APICommonData.SXFNewPConfig.appid;
+                    remark2 = APICommonData.SXFNewPConfig.remark2.Trim();
+                }
+                else
+                {
+                    mno = APICommonData.SXFNewConfig.payStoreNo.Trim();
+                    storeNum = APICommonData.SXFNewConfig.sysServiceProviderId;
+                    deviceNo = APICommonData.deviceNo;
+                    appid = APICommonData.SXFNewConfig.appid;
+                    remark2 = APICommonData.SXFNewConfig.remark2.Trim();
+                }                
+                string postUrl = string.Format("{0}/order/reverseScan", (object)SXFPayBLL.PostUrl);
+                JToken reqData1 = (JToken)new JObject()
+                {
+                    ["mno"] = (JToken)mno,
+                    ["ordNo"] = (JToken)payMaster.PayOrdNo,
+                    ["amt"] = (JToken)payMaster.PayAmt,
+                    ["authCode"] = (JToken)payMaster.PayAuthNo,
+                    ["subject"] = (JToken)"Shopping",
+                    ["tradeSource"] = (JToken)"02",
+                    ["trmIp"] = (JToken)payMaster.InternetIP
+                };
+                // storeNum and deviceNo are added only when non-blank, so they are left out rather
+                // than sent empty.
+                if (!string.IsNullOrWhiteSpace(storeNum))
+                    ((JContainer)reqData1).Add((object)new JProperty("storeNum", (object)storeNum.Trim()));
+                if (!string.IsNullOrWhiteSpace(deviceNo))
+                    ((JContainer)reqData1).Add((object)new JProperty("deviceNo", (object)deviceNo.Trim()));
+                // reqData is signed and sent as this exact compact string. Reformatting it after
+                // signing would change the signed text.
+                string reqData2 = reqData1.ToString(Formatting.None);
+                Dictionary<string, string> dictionary = new Dictionary<string, string>((IDictionary<string, string>)SXFPayBLL.SameParmer(reqData2, payMaster.DeviceNo, appid));
+                // The string to sign is built before "sign" is added, so sign never signs itself.
+                string paramSrc = SXFHelper.getParamSrc(dictionary);
+                dictionary["sign"] = SXFHelper.sign(paramSrc, remark2, "UTF-8");
+                string s = JsonConvert.SerializeObject((object)dictionary);
+                // The request and URL are logged only through DESHelper.AesEncrypt; only the base
+                // URL is written in plain text.
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口{0}1)被扫支付请求参数:{1},请求地址:{2}", (object)SXFPayBLL.SginType, (object)DESHelper.AesEncrypt(string.Format("{0},{1}", (object)s, (object)postUrl)), (object)SXFPayBLL.PostUrl));
+                string str = string.Empty;
+
+                // .Result blocks until httpPostExtend ends, which on repeated failure takes up to
+                // 4 attempts with 5 s pauses.
+                str = string.Compare(SXFPayBLL.SginType, "0", true) == 0 ? SXFHelper.httpPostExtend(postUrl, Encoding.UTF8.GetBytes(s)).Result : SXFHelper.SXFRestSharp(postUrl, s);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)被扫支付返回参数:{0}", (object)str));
+                return new JsonFile<ReturnSXFPayMaster>().GetInstanceByStr(str);
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)被扫支付失败,错误描述:{0}", (object)ex.ToString()));
+                return (ReturnSXFPayMaster)null;
+            }
+        }
+
+        /// <summary>
+        /// isCustRechargeIsPBank selects SXFNewPConfig instead of SXFNewConfig for the store
+        /// number, appid and key.
+        /// </summary>
+        public static ReturnSXFQueryMaster SXFtradeQuery(QueryPayMaster querypayMaster)
+        {
+            try
+            {
+                string mno;
+                string appid;
+                string remark2;
+                if (querypayMaster.isCustRechargeIsPBank)
+                {
+                    mno = APICommonData.SXFNewPConfig.payStoreNo;
+                    appid = APICommonData.SXFNewPConfig.appid;
+                    remark2 = APICommonData.SXFNewPConfig.remark2.Trim();
+                }
+                else
+                {
+                    mno = APICommonData.SXFNewConfig.payStoreNo.Trim();
+                    appid = APICommonData.SXFNewConfig.appid;
+                    remark2 = APICommonData.SXFNewConfig.remark2.Trim();
+                }
+                string postUrl = string.Format("{0}/query/tradeQuery", (object)SXFPayBLL.PostUrl);
+                JObject jobject = new JObject()
+                {
+                    ["mno"] = (JToken)mno,
+                    ["ordNo"] = (JToken)querypayMaster.PayOrder
+                };
+                string reqData = ((JToken)jobject).ToString(Formatting.None);
+                Dictionary<string, string> dictionary = new Dictionary<string, string>((IDictionary<string, string>)SXFPayBLL.SameParmer(reqData, querypayMaster.DeviceNo, appid));
+                string paramSrc = SXFHelper.getParamSrc(dictionary);
+                dictionary["sign"] = SXFHelper.sign(paramSrc, remark2, "UTF-8");
+                string s = JsonConvert.SerializeObject((object)dictionary);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口{0})订单查询请求参数:{1}", (object)SXFPayBLL.SginType, (object)DESHelper.AesEncrypt(s)));
+                string str = string.Empty;
+
+                str = string.Compare(SXFPayBLL.SginType, "0", true) == 0 ? SXFHelper.httpPostExtend(postUrl, Encoding.UTF8.GetBytes(s)).Result : SXFHelper.SXFRestSharp(postUrl, s);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)订单查询返回参数:{0}", (object)str));
+                return new JsonFile<ReturnSXFQueryMaster>().GetInstanceByStr(str);
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)订单查询失败,错误描述:{0}", (object)ex.ToString()));
+                return (ReturnSXFQueryMaster)null;
+            }
+        }
+        /// <summary>
+        /// Always uses SXFNewConfig and the single-attempt httpPost, whatever the transport
+        /// setting. A null RefundOrderID or ThirdOrderID throws on Trim; the exception is logged
+        /// and the method returns null.
+        /// </summary>
+        public static ReturnSXFRefundMaster SXFrefund(RefundApplyMaster refundApply)
+        {
+            ReturnSXFRefundMaster returnSxfRefundMaster;
+            try
+            {
+                string postUrl = string.Format("{0}/{1}", (object)SXFPayBLL.PostUrl, (object)"order/refund");
+                JObject jObject = new JObject();
+                ((JContainer)jObject).Add((object)new JProperty("mno", (object)APICommonData.SXFNewConfig.payStoreNo.Trim()));
+                ((JContainer)jObject).Add((object)new JProperty("ordNo", (object)refundApply.RefundOrderID.Trim()));
+                ((JContainer)jObject).Add((object)new JProperty("amt", (object)refundApply.RefundAmt));
+                ((JContainer)jObject).Add((object)new JProperty("origSxfUuid", (object)refundApply.ThirdOrderID.Trim()));
+                string reqData = ((JToken)jObject).ToString(Formatting.None);
+                Dictionary<string, string> dictionary2 = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, APICommonData.SXFNewConfig.appid);
+                string paramSrc = SXFHelper.getParamSrc(dictionary2);
+                string s;
+
+                // Here "YSRSA" chooses the signer: "0" uses SXFHelper.sign, anything else
+                // JHFHelperExent.Sign with "SHA1". Both get the same sorted string.
+                if (string.Compare(SXFPayBLL.SginType, "0", true) == 0)
+                {
+                    s = SXFHelper.sign(paramSrc, APICommonData.SXFNewConfig.remark2.Trim(), "UTF-8");
+                }
+                else
+                {
+                    s = JHFHelperExent.Sign(APICommonData.SXFNewConfig.remark2.Trim(), paramSrc, "UTF-8", "SHA1");
+                }
+
+                // Add would throw if "sign" already existed. SameParmer never sets it, so this is
+                // the first entry under that key.
+                dictionary2.Add("sign", s);
+                string str1 = JsonConvert.SerializeObject((object)dictionary2);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请请求参数:{0}", (object)DESHelper.AesEncrypt(str1)));
+                byte[] bytes = Encoding.UTF8.GetBytes(str1);
+                string str2 = SXFHelper.httpPost(postUrl, bytes);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请返回参数:{0}", (object)str2));
+                returnSxfRefundMaster = new JsonFile<ReturnSXFRefundMaster>().GetInstanceByStr(str2);
+                return returnSxfRefundMaster;
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请失败,错误描述:{0}", (object)ex.ToString()));
+                return (ReturnSXFRefundMaster)null;
+            }
+        }
+
+        /// <summary>
+        /// Same signing and transport as SXFrefund; only ordNo identifies the refund being queried.
+        /// </summary>
+        public static ReturnSXFQueryMaster SXFrefundQuery(RefundApplyMaster refundApply)
+        {
+            ReturnSXFQueryMaster returnSxfQueryMaster;
+            try
+            {
+                string postUrl = string.Format("{0}/{1}", (object)SXFPayBLL.PostUrl, (object)"query/refundQuery");
+                JObject jObject = new JObject();
+                ((JContainer)jObject).Add((object)new JProperty("mno", (object)APICommonData.SXFNewConfig.payStoreNo.Trim()));
+                ((JContainer)jObject).Add((object)new JProperty("ordNo", (object)refundApply.RefundOrderID.Trim()));
+                string reqData = ((JToken)jObject).ToString(Formatting.None);
+                Dictionary<string, string> dictionary2 = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, APICommonData.SXFNewConfig.appid);
+                string paramSrc = SXFHelper.getParamSrc(dictionary2);
+                string s;
+
+                if (string.Compare(SXFPayBLL.SginType, "0", true) == 0)
+                {
+                    s = SXFHelper.sign(paramSrc, APICommonData.SXFNewConfig.remark2.Trim(), "UTF-8");
+                }
+                else
+                {
+                    s = JHFHelperExent.Sign(APICommonData.SXFNewConfig.remark2.Trim(), paramSrc, "UTF-8", "SHA1");
+
+                }
+
+                dictionary2.Add("sign", s);
+                string str1 = JsonConvert.SerializeObject((object)dictionary2);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询请求参数:{0}", (object)DESHelper.AesEncrypt(str1)));
+                byte[] bytes = Encoding.UTF8.GetBytes(str1);
+                string str2 = SXFHelper.httpPost(postUrl, bytes);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询返回参数:{0}", (object)str2));
+                returnSxfQueryMaster = new JsonFile<ReturnSXFQueryMaster>().GetInstanceByStr(str2);
+                return returnSxfQueryMaster;
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询失败,错误描述:{0}", (object)ex.ToString()));
+                return (ReturnSXFQueryMaster)null;
+            }
+        }
+    }
+}

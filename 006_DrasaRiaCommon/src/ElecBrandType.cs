@@ -1,0 +1,58 @@
+namespace DrasaRia.Common
+{
+    /// <summary>
+    /// 电子秤型号
+    /// </summary>
+    public enum ElecBrandType
+    {
+        /// <summary>
+        /// Values are implicit by position starting at None=0, so a new brand must be added at the
+        /// end to keep stored numbers valid.
+        /// </summary>
+        [System.ComponentModel.Description("无")]//0
+        None,
+        /// <summary>
+        /// The display text comes from the Description attribute; the trailing comment repeats it.
+        /// </summary>
+        [System.ComponentModel.Description("顶尖OS2X")]//顶尖OS2X
+        DJ,
+        [System.ComponentModel.Description("大华30A")]//大华30A
+        DH,
+        [System.ComponentModel.Description("星衡6818")]//星衡6818
+        AB,
+        [System.ComponentModel.Description("上海友中衡")]//上海友中衡
+        YZH,
+        /// <summary>
+        /// DHTCS takes 5; inserting a member before it would shift it and every later brand.
+        /// </summary>
+        [System.ComponentModel.Description("大华TCS-AB")]//大华TCS-AB
+        DHTCS,
+        [System.ComponentModel.Description("托利多")]//托利多
+        TLD,
+        [System.ComponentModel.Description("托利多ACS-SY(VIVA)-3211")]//托利多ACS-SY(VIVA)-3211
+        TLD1,
+        [System.ComponentModel.Description("托利多FreshWay")]//托利多FreshWay
+        TLD2,
+        [System.ComponentModel.Description("托利多IND231")]//托利多IND231
+        TLD3,
+        [System.ComponentModel.Description("中科英泰(S373，S343，S50)")]//中科英泰(S373，S343，S50)
+        ZKYT,
+        [System.ComponentModel.Description("映拓")]//映拓
+        YT,
+        [System.ComponentModel.Description("友声")]//友声
+        YS,
+        [System.ComponentModel.Description("龙飞")]//龙飞
+        LF,
+        [System.ComponentModel.Description("顶尖PS1")]//顶尖PS1
+        DJPS1,
+        [System.ComponentModel.Description("耀华地磅XK3190-A27+E")]//耀华地磅XK3190-A27+E
+        YH,
+        [System.ComponentModel.Description("佰伦斯")]//佰伦斯
+        BLS,
+        /// <summary>
+        /// SG is the last member and takes the highest value, 17.
+        /// </summary>
+        [System.ComponentModel.Description("寺冈RM-5800")]//寺冈RM-5800
+        SG,
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Text;
+using System.Runtime.InteropServices;
+using System.IO;
+
+namespace DrasaRia.Common
+{
+	/// <summary>
+	/// Static helpers over the same profile functions, resolving files under the application base
+	/// folder.
+	/// </summary>
+	public static class IniApi
+    {
+        [DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
+        public static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
+
+
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
+        public static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+
+        /// <summary>
+        /// 获取文件路径
+        /// </summary>
+        /// <param name="filePath"></param>
+        /// <param name="fileName"></param>
+        /// <returns></returns>
+        public static string GetFullPath(string filePath, string fileName)
+        {
+            // Joins with a backslash: ("BarCode", "a.ini") gives the base folder +
+            // "BarCode\a.ini".
+            return GetFilePath(filePath) + @"\" + fileName;
+        }
+
+        /// <summary>
+        /// 获取文件路径
+        /// </summary>
+        /// <param name="filePath"></param>
+        /// <returns></returns>
+        public static string GetFilePath(params string[] fileName)
+        {
+            string subPath = string.Empty;
+            // Only the first argument counts. With null or no arguments the base folder alone is
+            // returned, and extras are ignored.
+            if (fileName?.Length > 0)
+                subPath = fileName[0];
+
+            // subPath is appended with no separator added, so any separator between the two must
+            // already be present.
+            return AppDomain.CurrentDomain.BaseDirectory + subPath;
+        }
+
+        /// <summary>
+        /// 生成文件
+        /// </summary>
+        /// <param name="strFileName"></param>
+        public static string CreateIniFile(string strFileName)
+        {
+            //判断文件是否存在
+            string path = GetFilePath("BarCode");
+            if (!Directory.Exists(path))
+            {
+                Directory.CreateDirectory(path);
+            }
+            // Files go under BarCode unless strFileName is rooted, in which case Path.Combine
+            // returns it unchanged.
+            string fullName = Path.Combine(path, strFileName);
+            FileInfo f = new FileInfo(fullName);
+            if (!f.Exists)
+            {
+                StreamWriter sw = new StreamWriter(fullName, false, Encoding.Default);
+                try
+                {
+                    sw.Write("");
+                    sw.Close();
+                }
+                catch
+                {
+                    throw new ApplicationException("Ini文件不存在");
+                }
+            }
+            return fullName;
+        }
+
+        /// <summary>
+        /// 写文件
+        /// </summary>
+        /// <param name="section"></param>
+        /// <param name="key"></param>
+        /// <param name="value"></param>
+        /// <param name="strFileName"></param>
+        public static void IniWriteFile(string section, string key, string value, string strFileName)
+        {
+            //判断文件是否存在，如果不存在则创建
+            string filePath = CreateIniFile(strFileName);
+            //写文件
+            WritePrivateProfileString(section, key, value, filePath);
+        }
+
+
+    }
+}

@@ -1,0 +1,11 @@
+namespace DrasaRia.Common
+{
+    public enum LinkChannelType
+    {
+        /// <summary>
+        /// Channel1 is 0 and is the default. The values depend on declaration order.
+        /// </summary>
+        Channel1, //嵌入
+        Channel2 //独立
+    }
+}

@@ -1,0 +1,11 @@
+namespace DrasaRia.Common
+{
+    public enum POSCategory
+    {
+        /// <summary>
+        /// The values start at 1, so default(POSCategory), which is 0, is not a named member.
+        /// </summary>
+        POSRetail = 1,
+        POSFruit = 2
+    }
+}

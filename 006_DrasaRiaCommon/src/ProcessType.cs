@@ -1,0 +1,11 @@
+namespace DrasaRia.Common
+{
+    public enum ProcessType
+    {
+        /// <summary>
+        /// Export is 0 and is the default.
+        /// </summary>
+        Export, //导出
+        Down //下载
+    }
+}

@@ -1,0 +1,15 @@
+namespace DrasaRia.Common
+{
+    /// <summary>
+    /// 稳定重量标志
+    /// H:重量在0附近  S:重量闪烁 O:超载
+    /// </summary>
+    public enum StableWeight
+    {
+        /// <summary>
+        /// The values are explicit. Only StableOK, which is 0, marks a stable reading.
+        /// </summary>
+        StableOK = 0,
+        StableNo = 1
+    }
+}

@@ -1,0 +1,96 @@
+using DrasaRia.Models;
+using System;
+using System.Collections.Generic;
+
+namespace DrasaRia.CustManage.Entity
+{
+    #region 返回总预付卡信息
+    /// <summary>
+    /// 返回预付卡主表
+    /// </summary>
+    public class ReturnPerCardHMaster
+    {
+        public List<PosPrecardh> content { get; set; }
+    }
+    #endregion
+
+    #region 预付卡消费返回数据
+    /// <summary>
+    /// Shared result shape for card spend and transaction lookup. code "1" is a service refusal and
+    /// "2" an empty reply.
+    /// </summary>
+    public class preCardPayMaster<T>
+    {
+        public String code { get; set; }
+        public List<T> posPrecardledgerList { get; set; }
+        public String msg { get; set; }
+    }
+
+    public class posPrecardledgerList
+    {
+        public String id { get; set; }
+        public String transId { get; set; }
+        public String prepaidNo { get; set; }
+        public String transType { get; set; }
+        /// <summary>
+        /// For one transaction, afterAmt is expected to equal beforeAmt plus or minus transAmt
+        /// according to transType.
+        /// </summary>
+        public decimal beforeAmt { get; set; }
+        public decimal transAmt { get; set; }
+        public decimal afterAmt { get; set; }
+        public int giftQuantity { get; set; }
+        public int returnQuantity { get; set; }
+        public int usedQuantity { get; set; }
+        /// <summary>
+        /// transTime is kept as text here but as DateTime in posPrecardledger, so the two ledger
+        /// types do not map from the same JSON without care.
+        /// </summary>
+        public string transTime { get; set; }
+        public string transClerk { get; set; }
+        public decimal balance { get; set; }
+        public string useId { get; set; }
+        public int count { get; set; }
+    }
+    #endregion
+
+    #region 预付卡流水表
+    /// <summary>
+    /// 返回预付卡流水表
+    /// </summary>
+    public class ReturnPreCardLedgerMaster
+    {
+        public List<posPrecardledger> content { get; set; }
+    }
+
+    public class posPrecardledger
+    {
+        public String id { get; set; }
+        /// <summary>
+        /// Non-nullable DateTime fields get DateTime.MinValue when the JSON omits them.
+        /// </summary>
+        public DateTime createTime { get; set; }
+        public String creator { get; set; }
+        public DateTime lastUpdateTime { get; set; }
+        public String lastUpdator { get; set; }
+        public int version { get; set; }
+        public String belongDept { get; set; }
+        public String belongOrg { get; set; }
+        public String prepaidNo { get; set; }
+        public String transType { get; set; }
+        public decimal beforeAmt { get; set; }
+        public decimal transAmt { get; set; }
+        public decimal afterAmt { get; set; }
+        public int giftQuantity { get; set; }
+        public int returnQuantity { get; set; }
+        public int usedQuantity { get; set; }
+        public DateTime transTime { get; set; }
+        public String transClerk { get; set; }
+        public String storeId { get; set; }
+        public decimal balance { get; set; }
+        public String storeName { get; set; }
+        public String storeNo { get; set; }
+        public String prepaidId { get; set; }
+    }
+    #endregion
+}

@@ -1,0 +1,262 @@
+using DrasaRia.Common;
+using DrasaRia.ItemManage;
+using DrasaRia.TControl;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace DrasaRia.ItemManageUI
+{
+	/// <summary>
+	/// 条码称配置界面
+	/// </summary>
+	public partial class FrmBarCodeList : BaseForm
+	{
+		#region 删除列
+
+
+		private void dgvScaleCellContentClick(object sender, DataGridViewCellEventArgs e)
+		{
+			if (e.RowIndex != -1 && e.ColumnIndex != -1)
+			{
+				if (string.Concat(dgvScale.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) == "删除")
+				{
+					// The row index is used directly as the list index, so the grid must stay
+					// bound to this list without sorting or filtering.
+					List<BarCodeSetData> scales = dgvScale.DataSource as List<BarCodeSetData>;
+					BarCodeSetData scale = scales[e.RowIndex];
+					if (DrasaRiaMessageBox.ShowConfirmMsg(string.Format("删除当前秤号{0}?", scale.IPAndName), "提示") == DialogResult.Yes)
+					{
+						// The scale is removed from the bound list and the grid is rebound by
+						// setting DataSource to null first. Reassigning the same list instance may
+						// not refresh the rows.
+						scales.Remove(scale);
+						dgvScale.DataSource = null;
+						dgvScale.DataSource = scales;
+						dgvScale.Refresh();
+						// Each brand's config file is rewritten even when it is left with no
+						// scales. SaveScale then writes an empty line, which clears that brand's
+						// earlier list.
+						List<BarCodeSetData> drasariaScale = scales.FindAll(p => p.Brand.Equals("0"));
+						SaveScale(drasariaScale, "DH");
+						List<BarCodeSetData> cas = scales.FindAll(p => p.Brand.Equals("1"));
+						SaveScale(cas, "DJ");
+						// TLD scales are sorted by IPName so the files rebuilt below list them in
+						// a stable order.
+						List<BarCodeSetData> tldScale = scales.FindAll(p => p.Brand.Equals("3")).OrderBy(p => p.IPName).ToList();
+						SaveScale(tldScale, "TLD");
+						if (scale.Brand.Equals("3"))
+						{
+							// Only the removed TLD scale's own per-IP files are deleted; the
+							// per-IP files of the remaining TLD scales are left as they are.
+							string strTldDeviceList = strDicBarCode + string.Format("\\{0}_DeviceList.xml", scale.IP);
+							if (System.IO.File.Exists(strTldDeviceList))
+							{
+								System.IO.File.Delete(strTldDeviceList);
+							}
+
+							string strTldScaleAddress = strDicBarCode + string.Format("\\{0}_ScaleAddress.ini", scale.IP);
+							if (System.IO.File.Exists(strTldScaleAddress))
+							{
+								System.IO.File.Delete(strTldScaleAddress);
+							}
+
+							string strTldTransScale = strDicBarCode + string.Format("\\{0}_TransScale.ini", scale.IP);
+							if (System.IO.File.Exists(strTldTransScale))
+							{
+								System.IO.File.Delete(strTldTransScale);
+							}
+
+							// The shared TLD files are deleted and then rebuilt from the remaining
+							// TLD scales, so no entry for the removed scale can survive. If no TLD
+							// scale remains, they stay deleted.
+							strTldDeviceList = strDicBarCode + "\\TldDeviceList.xml";
+							if (System.IO.File.Exists(strTldDeviceList))
+							{
+								System.IO.File.Delete(strTldDeviceList);
+							}
+
+							strTldScaleAddress = strDicBarCode + "\\TldScaleAddress.ini";
+							if (System.IO.File.Exists(strTldScaleAddress))
+							{
+								System.IO.File.Delete(strTldScaleAddress);
+							}
+
+							strTldTransScale = strDicBarCode + "\\TldTransScale.ini";
+							if (System.IO.File.Exists(strTldTransScale))
+							{
+								System.IO.File.Delete(strTldTransScale);
+							}
+							if (tldScale != null && tldScale.Count > 0)
+							{
+								Devices devArray = new Devices();
+								devArray.Scale = new List<Scales>();
+								IniApi.IniWriteFile("CONFIG", "THREADNUM", "10", "TldScaleAddress.ini");
+								IniApi.IniWriteFile("CONFIG", "MEDIA", "1", "TldScaleAddress.ini");
+                              
+								// The INI sections and the XML device list are both built in the
+								// same IPName order taken from the sorted tldScale.
+								tldScale.ForEach(p =>
+								{
+									IniApi.IniWriteFile(p.IPName, "NAME", p.PLUType, "TldScaleAddress.ini");
+									IniApi.IniWriteFile(p.IPName, "IP", p.IP, "TldScaleAddress.ini");
+									IniApi.IniWriteFile(p.IPName, "PORT", "3001", "TldScaleAddress.ini");
+									IniApi.IniWriteFile(p.IPName, "STYLE", "0", "TldScaleAddress.ini");
+									try
+									{
+										//添加任务栏路径
+										using (System.IO.FileStream fStreamTaskPath = new System.IO.FileStream(strTldTransScale, System.IO.FileMode.Append, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite))
+										{
+											using (System.IO.StreamWriter sTask = new System.IO.StreamWriter(fStreamTaskPath, System.Text.Encoding.GetEncoding("GB2312")))
+											{
+												string str = p.IPName + ":" + strDicBarCode + "\\BarCode.txt";
+												sTask.WriteLine(str);
+												sTask.Close();
+											}
+											if (fStreamTaskPath != null)
+												fStreamTaskPath.Close();
+										}
+									}
+									catch
+									{
+
+									}
+									devArray.Scale.Add(GetTldScale(p));
+								});
+								string strPath = strDicBarCode + "\\TldDeviceList.xml";
+
+								xmlUtils.Save(devArray, strPath, Encoding.UTF8);
+							}
+						}
+					}
+				}
+			}
+		}
+		#endregion
+		private static Scales GetTldScale(BarCodeSetData scale)
+		{
+			return new Scales()
+			{
+				DeviceID = scale.IPName,
+				ScaleNo = scale.IPName,
+				ScaleType = scale.PLUType,
+				ConnectParams = new ConnectParam()
+				{
+					NetworkParams = new NetworkParam()
+					{
+						Address = scale.IP,
+						Port = "3001"
+					}
+				},
+				DataFile = "Command1.xml"
+			};
+		}
+
+		private void SaveScale(List<BarCodeSetData> lstScale, string brand)
+		{
+			string json = "";
+			// On a null or empty list, json stays empty, and FileMode.Create truncates the file to
+			// just a line break.
+			if (lstScale != null && lstScale.Count > 0)
+			{
+				JsonFile<List<BarCodeSetData>> jsonObject = new JsonFile<List<BarCodeSetData>>();
+				json = jsonObject.GetJsonString(lstScale);
+			}
+			try
+			{
+				using (System.IO.FileStream fStreamTaskPath = new System.IO.FileStream(System.Windows.Forms.Application.StartupPath + string.Format("\\BarCode\\{0}_IPelecPLUType.ini", brand), System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite))
+				{
+					using (System.IO.StreamWriter sTask = new System.IO.StreamWriter(fStreamTaskPath, System.Text.Encoding.GetEncoding("GB2312")))
+					{
+						sTask.WriteLine(json);
+						sTask.Close();
+					}
+					if (fStreamTaskPath != null)
+						fStreamTaskPath.Close();
+				}
+			}
+			catch (Exception ex)
+			{
+				DrasaRiaMessageBox.ShowMsg("保存终端配置失败" + ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// 查询条码称信息
+		/// </summary>
+		private void BtnScaleQueryClick(object sender ,System.EventArgs e)
+		{
+			LoadScales();
+		}
+
+		/// <summary>
+		/// 加载条码称信息
+		/// </summary>
+		private void tbBarcode_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (tbBarcode.SelectedIndex != -1)
+			{
+				// Scales are reloaded only when the tab at index 3 is selected.
+				if (tbBarcode.SelectedIndex == 3)
+				{
+					LoadScales();
+				}
+			}
+		}
+		/// <summary>
+		/// 自动下发变更事件
+		/// </summary>
+
+		private void UcAutoDownCheckedChanged(System.Object sender, System.EventArgs e)
+		{
+			// The setting is written both to the INI file and to the in-memory config, so it holds
+			// now and after a restart.
+			DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.AutoDownScale8, UcAutoDown.Checked?"1":"0");
+			SysConfig.GetInstance().SysINIData.AutoDownScale = UcAutoDown.Checked ? "1" : "0";			
+		}
+
+		private void RbLinkElecCustPriceChanged(object sender, EventArgs e)
+		{
+			cbLinkUseBarCodeAmt.Checked = RbLinkElecCustPrice.Checked;
+		}
+		private void BtnQueryAllClick(object sender, EventArgs e)
+		{
+			QueryNew = false;
+			palExItem.Visible = false;
+			LoadData();
+		}
+
+		private bool QueryNew { get; set; }
+		private void BtnQueryNewClick(object sender, EventArgs e)
+		{
+			// QueryNew is true only for the duration of this LoadData call and is reset straight
+			// after.
+			QueryNew = true;
+			LoadData();
+			QueryNew = false;
+		}
+
+		private void CkbBarQueryCtCheckedChanged(object sender, EventArgs e)
+		{
+			panelHours.Visible = ckbBarQueryCt.Checked;
+		}
+
+		#region Dispose
+		/// <summary>     
+		/// 清理所有正在使用的资源。     
+		/// </summary>     
+		/// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,253 @@
+using DrasaRia.Common;
+using DrasaRia.CustManage.BLL;
+using DrasaRia.CustManage.Entity;
+using DrasaRia.ItemManage.BLL;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.ItemManage.Model.Base;
+using DrasaRia.ResultModel;
+using DrasaRia.StockManage.BLL;
+using DrasaRia.StockManage.Entity;
+using DrasaRia.TControl;
+using DrasaRia.TData;
+using DrasaRia.TLog;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+namespace DrasaRia.ItemManageUI
+{
+	public partial class FrmItemclothesEdit : BaseForm
+	{
+		/// <summary>
+		/// Builds the next item number for the configured prefix mode: "self" uses the fixed prefix
+		/// value, "cate" uses up to two characters of the selected category's local code; any other
+		/// mode returns an empty string.
+		/// </summary>
+		private string GetLocalSelfNumNoWeight()
+		{
+			string sLengthLen = SysConfig.GetInstance().G_SelfNumConfig.SelfNumLength;
+			string sStep = SysConfig.GetInstance().G_SelfNumConfig.SelfNumStep;
+			string text = SysConfig.GetInstance().G_SelfNumConfig.SelfNumStartNum;
+			string sType = SysConfig.GetInstance().G_SelfNumConfig.SelfNumPrefix;
+			string sText = SysConfig.GetInstance().G_SelfNumConfig.SelfNumPrefixVal;
+			string text2 = "";
+			string pLocalMaxSelfNum = "";
+			if (sType == "self")
+			{
+				int int2 = DataParse.GetInt(sLengthLen);
+				int length = sText.Length;
+				// Digits left for the numeric part. For a total length of 8 and prefix "AB", the
+				// number is padded to 6 digits, e.g. "AB000125".
+				int num = int2 - length;
+				pLocalMaxSelfNum = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(base.StoreId, sLengthLen, sText);
+				// No existing number with this prefix and length, so numbering starts at the
+				// configured start value.
+				if (pLocalMaxSelfNum == "" || pLocalMaxSelfNum == null)
+				{
+					text2 = text;
+					text2 = text2.PadLeft(num, '0');
+					text2 = sText + text2;
+					return text2;
+				}
+				long num2 = 0L;
+				// With no prefix the whole stored maximum is numeric, so the step is added to it
+				// directly.
+				if (sText == "")
+				{
+					num2 = DataParse.GetInt64(pLocalMaxSelfNum) + DataParse.GetInt64(sStep);
+					text2 = num2.ToString().PadLeft(num, '0');
+					text2 = sText + text2;
+				}
+				else if (DataParse.GetInt64(pLocalMaxSelfNum.Substring(sText.Length)) >= DataParse.GetInt64(text))
+				{
+					num2 = DataParse.GetInt64(pLocalMaxSelfNum.Substring(sText.Length)) + DataParse.GetInt64(sStep);
+					text2 = num2.ToString().PadLeft(num, '0');
+					text2 = sText + text2;
+				}
+				else
+				{
+					text2 = text;
+					text2 = text2.PadLeft(num, '0');
+					text2 = sText + text2;
+				}
+				return text2;
+			}
+			if (sType == "cate")
+			{
+				string text3 = cmbCategory.SelectedValue.ToString();
+				string text4 = "";
+				if (!string.IsNullOrEmpty(text3))
+				{
+					text4 = CategoryBLL.getInstance().GetLocalCateCode(text3);
+					// Kept on the form before trimming, so it holds the full category code rather
+					// than the two-character prefix.
+					pSelfNumCateCode = text4;
+				}
+				// Only the first two characters of the category code form the prefix, which also
+				// sets how many digits remain.
+				if (text4.Length > 2)
+				{
+					text4 = text4.Substring(0, 2);
+				}
+				if (string.IsNullOrEmpty(text4))
+				{
+					DrasaRiaMessageBox.ShowMsg("本地没有找到该分类!");
+					return "";
+				}
+				pLocalMaxSelfNum = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(base.StoreId, sLengthLen, text4);
+				int int3 = DataParse.GetInt(sLengthLen);
+				int length2 = text4.Length;
+				int num3 = int3 - length2;
+				if (pLocalMaxSelfNum == "" || pLocalMaxSelfNum == null)
+				{
+					text2 = text;
+					text2 = text2.PadLeft(num3, '0');
+					text2 = text4 + text2;
+					return text2;
+				}
+				long num4 = 0L;
+				if (DataParse.GetInt64(pLocalMaxSelfNum.Substring(text4.Length)) >= DataParse.GetInt64(text))
+				{
+					num4 = DataParse.GetInt64(pLocalMaxSelfNum.Substring(text4.Length));
+					long int4 = DataParse.GetInt64(text);
+					// This repeats the check on the enclosing branch, so the else side is not
+					// reached from here.
+					if (num4 >= int4)
+					{
+						num4 += DataParse.GetInt64(sStep);
+						text2 = num4.ToString().PadLeft(num3, '0');
+					}
+					else
+					{
+						text2 = int4.ToString().PadLeft(num3, '0');
+					}
+					text2 = text4 + text2;
+				}
+				else
+				{
+					text2 = text;
+					text2 = text2.PadLeft(num3, '0');
+					text2 = text4 + text2;
+				}
+				return text2;
+			}
+			return text2;
+		}
+
+		private void chkFreeCode_Click(object sender, EventArgs e)
+		{
+			// Stored as "1"/"0", while the colour option is stored as the text of a bool; both are
+			// written to the INI file and the in-memory config so they agree.
+			string iValue = chkFreeCode.Checked.Equals(true) ? "1" : "0";
+			INIFile.GetInstance().IniWriteValue("POS", INIType.FreeCode, iValue);
+			SysConfig.GetInstance().SysINIData.FreeCode = iValue;
+		}
+
+		private void chbColor_Click(object sender, EventArgs e)
+		{
+			INIFile.GetInstance().IniWriteValue("POS", INIType.OpenColor, chbColor.Checked.ToString());
+			SysConfig.GetInstance().SysINIData.OpenColor = chbColor.Checked;
+		}
+
+		/// <summary>
+		/// When colour/size variants are on, a valid quantity is copied into the InitStock cell of
+		/// every variant row. Empty input counts as zero, and negative, non-numeric or above
+		/// 1,000,000 input leaves the rows unchanged.
+		/// </summary>
+		private void txtQty_TextChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				string strA = "";
+				strA = (chbIsColorSize.Checked.Equals(true) ? "Y" : "N");
+				if (string.Compare(strA, "Y", true) == 0)
+				{
+					decimal d = 0.0m;
+					string text = txtQty.Text.Trim();
+					if (string.IsNullOrEmpty(text))
+					{
+						d = 0m;
+					}
+					else if (!string.IsNullOrEmpty(text))
+					{
+						decimal result = 0.00m;
+						if ((!string.IsNullOrEmpty(text) && !decimal.TryParse(text, out result)) || result < 0m)
+						{
+							DrasaRiaMessageBox.ShowMsg("初始库存数量格式错误(检查是否为中文数字)");
+							txtQty.Focus();
+							return;
+						}
+						else if (DataParse.GetDecimal(text) > 1000000m)
+						{
+							DrasaRiaMessageBox.ShowMsg("初始库存数量不允许大于100W");
+							txtQty.Focus();
+							return;
+						}
+						else
+						{
+							d = (string.IsNullOrEmpty(text) ? 0m : DataParse.GetDecimal(text));
+						}
+					}
+					for (int i = 0; i < dgvItemSku.Rows.Count; i++)
+					{
+						dgvItemSku.Rows[i].Cells["InitStock"].Value = d;
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		public void ChangeItemLog(ItemMaster itemMaster, string afterfileVale, string beforefileValue, string type)
+		{
+			ItemChangelogMaster itemChangelogMaster = new ItemChangelogMaster();
+			itemChangelogMaster.id = Utils.GuidToStringID();
+			itemChangelogMaster.storeId = base.StoreId;
+			itemChangelogMaster.itemCode = itemMaster.ItemCode;
+			itemChangelogMaster.itemId = itemMaster.Id;
+			itemChangelogMaster.changeType = type;
+			itemChangelogMaster.beforeChange = beforefileValue;
+			itemChangelogMaster.afterChange = afterfileVale;
+			itemChangelogMaster.lastUpdateBy = base.StaffId;
+			itemChangelogMaster.lastUpdateByName = base.StaffName;
+			itemChangelogMaster.lastUpdateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+			ItemChangeCommealBLL.GetInstance().Add(itemChangelogMaster);
+		}
+
+		/// <summary>
+		/// A retail price entry is logged for each item whose code matches an old variant with a
+		/// different retail price. The purchase price is logged once, against the first item, and
+		/// only when there is old variant data, so itemList must not be empty then.
+		/// </summary>
+		public void Log(List<ItemMaster> itemList, List<ItemMaster> lstOldColorSize)
+		{
+			foreach (ItemMaster item2 in itemList)
+			{
+				ItemMaster item = (lstOldColorSize != null && lstOldColorSize.Count > 0) ? lstOldColorSize.Find((ItemMaster p) => p.ItemCode == item2.ItemCode && p.RetailPrice != item2.RetailPrice) : null;
+				if (item != null && item.ItemCode != null && !string.IsNullOrEmpty(item.ItemCode) && lstOldColorSize != null && lstOldColorSize.Count > 0)
+				{
+					ChangeItemLog(item2, item2.RetailPrice.ToString(), item.RetailPrice.ToString(), "ItemRetailPrice");
+				}
+			}
+			// Text that does not parse is passed to DataParse.GetDecimal and compared with the old
+			// purchase price as whatever value that call returns.
+			decimal @decimal = DataParse.GetDecimal(txtPurchasePrice.Text.Trim());
+			if (oldPurchasePrice != @decimal && lstOldColorSize != null && lstOldColorSize.Count > 0)
+			{
+				ChangeItemLog(itemList[0], @decimal.ToString(), oldPurchasePrice.ToString(), "ItemPurchasePrice");
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

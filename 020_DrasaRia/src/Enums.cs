@@ -1,0 +1,87 @@
+namespace DrasaRia
+{
+    /// <summary>
+    /// 小数位类别
+    /// </summary>
+    public enum DigitCat
+    {
+        /// <summary>
+        /// Values are set explicitly, so reordering members keeps each number. A new member needs
+        /// an unused value.
+        /// </summary>
+        Qty = 0,
+        Amount = 1,
+        Discount = 2,
+        PettyCash = 3,
+        DeductibleCash = 4,
+    }
+
+    /// <summary>
+    /// 支付渠道
+    /// </summary>
+    public enum EnumPayChannel
+    {
+        /// <summary>
+        /// The numbers are explicit; keep existing values when adding channels.
+        /// </summary>
+        OffWX = 0,
+        OffZFB = 1,
+    }
+
+    /// <summary>
+    /// 权限
+    /// </summary>
+    public enum EnumPerm
+    {
+        /// <summary>
+        /// Each permission has a fixed explicit number.
+        /// </summary>
+        ADD = 0,
+        DELETE = 1,
+        EDIT = 2,
+        VIEW = 3,
+    }
+
+    /// <summary>
+    /// 其他类别
+    /// </summary>
+    public enum OtherCat
+    {
+        Credit = 0,
+        NoCode = 1,
+        TransforChange = 2,
+        PriceIsZero = 3,
+    }
+
+    /// <summary>
+    /// 用户控件操作类型
+    /// </summary>
+    public enum UChandler
+    {
+        Recharge = 0,
+        AddCust = 1,
+        ExChange = 2,
+        Query = 3,
+        View = 4,
+    }
+
+    /// <summary>
+    /// WebSocket消息类型
+    /// </summary>
+    public enum WebSocketMsgType
+    {
+        /// <summary>
+        /// Message type numbers are explicit and must stay unique.
+        /// </summary>
+        inStockFlowMqMsg = 0,
+        transStockFlowMqMsg = 1,
+        outStockFlowMqMsg = 2,
+        returnStockFlowMqMsg = 3,
+        getDataBySql = 4,
+        updateDataBySql = 5,
+        meituanDealOrderMqMsg = 6,
+        timeItemRemindMsg = 7,
+        appPrintItemMqMsg = 8,
+        tableUpdateMqMsg = 9,
+    }
+}

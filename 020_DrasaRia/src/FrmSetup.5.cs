@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+using DrasaRia.TControl;
+using DrasaRia.Common;
+using DrasaRia.Model;
+namespace DrasaRia
+{
+    public partial class FrmSetup : BaseForm
+    {
+        /// <summary>
+        /// Values number 0 to 3 by declaration order, so reordering changes them.
+        /// </summary>
+        public enum SetupType
+        {
+            wm,
+            cust,
+            handover,
+            other
+
+        }
+
+    }
+
+
+}

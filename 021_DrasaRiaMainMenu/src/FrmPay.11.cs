@@ -1,0 +1,641 @@
+using DrasaRia.API;
+using DrasaRia.Common;
+using DrasaRia.CustManage.Entity;
+using DrasaRia.ItemManage;
+using DrasaRia.ItemManage.Dao;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.SysManage;
+using DrasaRia.SysManage.Dao;
+using DrasaRia.SysManage.Entity;
+using DrasaRia.TControl;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DrasaRia.MainMenu
+{
+	public partial class FrmPay : BaseForm
+	{
+		private void CalcDeductiblePoint()
+		{
+			SetControlLocation(new System.Drawing.Point(354, 197),false);
+			if (!SysConfig.GetInstance().StoreSysCodeIsNull && BaseForm.SalesMode && SelectedCustomer != null && SelectedCustomer.ttlPoints > (decimal)0 && this.orgLstPayment != null && this.orgLstPayment.Count > 0)
+			{
+				// Staff allowed to hide member points get no points offer, except staff code 1001.
+				bool state = !SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001") && SysConfig.GetInstance().G_LoginStaff.IsHiddenCustPoint;
+				if (state)
+				{
+					return;
+				}
+				PaymentMaster paymentMaster = this.orgLstPayment.Find((PaymentMaster p) => string.Compare(p.PayCode, SysConfig.PCPayCode, true) == 0 && p.Disabled == "0");
+				string text = CustPoint.ApplyRange ?? "";
+				// This needs point cash enabled, a "0" in ApplyRange, an active PC payment method,
+				// and a redeem rule no larger than the member's balance. Because the rule must be
+				// positive, the later divisions by CustDeductiblePoint are never by zero.
+				if (CustPoint.CustOpenPointCash && text.Contains("0") && paymentMaster != null && CustPoint.CustDeductiblePoint > (decimal)0 && CustPoint.CustDeductiblePoint <= SelectedCustomer.ttlPoints)
+				{
+					this.GetDeductibleCash(CustPoint, (decimal)0);
+					// The handler is removed before it is added, so calling this again never
+					// attaches it twice.
+					this.ckbPointCash.MouseClick -= this.CkbPointCashMouseClick;
+					this.ckbPointCash.MouseClick += this.CkbPointCashMouseClick;
+					this.lblPointCash.MouseClick -= this.CkbPointCashMouseClick;
+					this.lblPointCash.MouseClick += this.CkbPointCashMouseClick;
+					ToolTip toolTip = new ToolTip
+					{
+						IsBalloon = true
+					};
+					toolTip.SetToolTip(this.ckbPointCash, "点击文本可自行调整积分抵扣数量\r\n点击复选框，按照最高可抵扣积分抵现!");
+					bool flag2 = SysConfig.GetInstance().G_CustPointConfig.JfdxType == CustJfdxType.系统开关;
+					// Under the system-switch mode the panel moves up to make room for the label,
+					// and the manual open button is hidden.
+					int y = flag2 ? 180 : 197;
+					SetControlLocation(new Point(354, y), flag2);
+					BtnOpenPc.Visible = !flag2;
+				}
+			}
+		}
+
+		private void GetDeductibleCash(CustPointMaster CustPoint, decimal returnValue)
+		{
+			if (CustPoint != null)
+			{
+				decimal ttlPoints = SelectedCustomer.ttlPoints;
+				// A positive returnValue replaces the member's balance as the point base. Zero
+				// uses the full balance.
+				if (returnValue > (decimal)0)
+				{
+					ttlPoints = returnValue;
+				}
+				if (CustPoint.CustPdgType == "1")
+				{
+					TradeTypeEnum tradeType = SysConfig.GetInstance().TradeType;
+					if (tradeType == TradeTypeEnum.手机零售 || tradeType == TradeTypeEnum.移动零售)
+					{
+						decimal d = new decimal(0, 0, 0, false, 2);
+						if (this.lstSalesDetail != null && this.lstSalesDetail.Count > 0)
+						{
+							foreach (SalesDetailMaster current in this.lstSalesDetail)
+							{
+								// In this mode each line's SoldoutNum times its quantity is added
+								// up as the point ceiling for this sale. The points used are the
+								// smaller of that sum and the member's balance.
+								d += (current.SoldoutNum.GetValueOrDefault() * current.SalesQty);
+							}
+							decimal d2 = new decimal(0, 0, 0, false, 2);
+							if (d > ttlPoints)
+							{
+								d2 = ttlPoints;
+							}
+							else
+							{
+								d2 = d;
+							}
+							// Whole points are turned into units of CustDeductiblePoint, floored
+							// to two decimals. Example: 1050 points at 100 points per unit gives
+							// 10.50 units, and at 1.00 cash per unit that is 10.50 cash.
+							decimal d3 = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							this.DeductibleCash = Math.Floor(d3 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+							this.DeductiblePoint = Math.Floor(d3 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							decimal d4 = Math.Floor(d2 / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							decimal d5 = new decimal(0, 0, 0, false, 2);
+							decimal d6 = Math.Floor(d4 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+							// The cash shown can never be more than the sale's actual payable
+							// amount.
+							if (d6 >= this.TTLFactPayAmt)
+							{
+								d5 = Math.Floor(this.TTLFactPayAmt * new decimal(100)) / new decimal(100);
+							}
+							else
+							{
+								d5 = d6;
+							}
+							this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, d5);
+							this.lblPointCash.Text = this.ckbPointCash.Text;
+							return;
+						}
+					}
+				}
+				// Type "1" outside the mobile trade types, or with no sale lines, falls through to
+				// here. It only matches "0" or "2", so in that case no label text is set.
+				if (CustPoint.CustPdgType == "0" || CustPoint.CustPdgType == "2")
+				{
+					decimal d7 = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+					if (CustPoint.CustPdgType == "2")
+					{
+						// Type "2" deducts only in whole units, so partial units are dropped.
+						// Example: 1050 points at 100 per unit gives 10 units.
+						d7 = Math.Truncate(ttlPoints / CustPoint.CustDeductiblePoint);
+					}
+					this.DeductibleCash = Math.Floor(d7 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+					this.DeductiblePoint = Math.Floor(d7 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+					// CustDKRate is a percentage of TTLFactPayAmt that caps the cash points may
+					// cover. Example: a rate of 30 on 200.00 allows 60.00.
+					decimal d8 = (decimal)CustPoint.CustDKRate / new decimal(100);
+					decimal d9 = Math.Floor(this.TTLFactPayAmt * d8 * new decimal(100)) / new decimal(100);
+					if (CustPoint.CustPdgType == "2")
+					{
+						// For type "2" the cap becomes the largest whole number of cash units that
+						// fit in TTLFactPayAmt.
+						d9 = Math.Truncate(this.TTLFactPayAmt / CustPoint.CustDeductibleCash) * CustPoint.CustDeductibleCash;
+					}
+					decimal d10 = new decimal(0, 0, 0, false, 2);
+					if (d9 >= this.DeductibleCash)
+					{
+						d10 = this.DeductibleCash;
+					}
+					else
+					{
+						d10 = d9;
+					}
+					this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, d10);
+					this.lblPointCash.Text = this.ckbPointCash.Text;
+				}
+			}
+		}
+
+		private void CkbPointCashMouseClick(object sender, MouseEventArgs e)
+		{
+			Point location = e.Location;
+			int width = this.ckbPointCash.Width;
+			int height = this.ckbPointCash.Height;
+			int x = location.X;
+			int y = location.Y;
+			int num = width - x;
+			int num2 = height - y;
+			// A click within 24 by 27 pixels of the control's bottom-right corner counts as a tick
+			// on the check box. A click anywhere else unticks it, and the adjust dialog opens
+			// further on.
+			bool flag = num > 0 && num < 24 && num2 > 0 && num2 < 27;
+			if (flag)
+			{
+				this.bCkbPointState = !this.bCkbPointState;
+				this.ckbPointCash.Checked = this.bCkbPointState;
+			}
+			else
+			{
+				this.ckbPointCash.Checked = false;
+				this.bCkbPointState = false;
+			}
+			this.CkbPointCashCheckedChanged();
+		}
+
+		private void CkbPointCashCheckedChanged()
+		{
+            this.ckbPointCash.ForeColor = System.Drawing.Color.Black;
+			// Any earlier points payment line is removed first, so every path starts with no
+			// points payment in the list.
+			this.lstSalesPay.RemoveAll((SalesPayMaster p) => p.PayCode.Equals(SysConfig.PCPayCode));
+			this.ShowRemainderInfo();
+			bool @checked = this.ckbPointCash.Checked;
+			if (@checked)
+			{
+				if (this.RemainderPayAmt > (decimal)0 && this.DeductibleCash > (decimal)0 && this.orgLstPayment != null)
+				{
+					if (CustPoint.CustPdgType == "1")
+					{
+						TradeTypeEnum tradeType = SysConfig.GetInstance().TradeType;
+						if (tradeType == TradeTypeEnum.手机零售 || tradeType == TradeTypeEnum.移动零售)
+						{
+							decimal ttlPoints = this.SelectedCustomer.ttlPoints;
+							decimal d = new decimal(0, 0, 0, false, 2);
+							if (this.lstSalesDetail != null && this.lstSalesDetail.Count > 0)
+							{
+								foreach (SalesDetailMaster current in this.lstSalesDetail)
+								{
+									d += (current.SoldoutNum.GetValueOrDefault() * current.SalesQty);
+								}
+								decimal d2 = new decimal(0, 0, 0, false, 2);
+								if (d > ttlPoints)
+								{
+									d2 = ttlPoints;
+								}
+								else
+								{
+									d2 = d;
+								}
+								decimal d3 = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+								this.DeductibleCash = Math.Floor(d3 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+								this.DeductiblePoint = Math.Floor(d3 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+								decimal d4 = Math.Floor(d2 / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+								decimal d5 = Math.Floor(d4 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+								if (d5 >= this.DeductibleCash)
+								{
+									d5 = this.DeductibleCash;
+								}
+								if (d5 > this.RemainderPayAmt)
+								{
+									d5 = Math.Floor(this.RemainderPayAmt * new decimal(100)) / new decimal(100);
+								}
+								decimal d6 = Math.Floor(Math.Floor(d5 / CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100) * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+								// With d5 already capped at zero or more, this only fires when no
+								// cash can be deducted.
+								if (d5 <= (decimal)0 && d5 < CustPoint.CustDeductibleCash)
+								{
+									DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, d2));
+									this.ckbPointCash.Checked = false;
+									this.GetDeductibleCash(CustPoint, (decimal)0);
+								}
+								else
+								{
+									this.ckbPointCash.ForeColor = Color.Red;
+									this.CurrentPayment = this.orgLstPayment.FirstOrDefault((PaymentMaster p) => p.PayCode == "PC");
+									// The handler is detached while the amount is written, so
+									// setting the text does not run txtPayValue_TextChanged.
+									this.txtPayValue.TextChanged -= new EventHandler(this.txtPayValue_TextChanged);
+									this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, d5);
+									this.lblPointCash.Text = this.ckbPointCash.Text;
+									this.txtPayValue.Text = d5.ToString();
+									this.txtPayValue.TextChanged += new EventHandler(this.txtPayValue_TextChanged);
+									this.PcCach = d5;
+									this.PcPoint = d6;
+									this.PcRemark = string.Format("{0}积分抵扣{1}元", this.PcPoint, this.PcCach);
+									// Pressing OK posts the points payment using PcCach, PcPoint
+									// and PcRemark, so these must be set before it.
+									this.btnOK.PerformClick();
+								}
+								return;
+							}
+						}
+					}
+					else
+					{
+						decimal d7 = (decimal)CustPoint.CustDKRate / new decimal(100);
+						decimal d8 = Math.Floor(this.TTLFactPayAmt * d7 * new decimal(100)) / new decimal(100);
+						if (CustPoint.CustPdgType == "2")
+						{
+							// Type "2" has no percentage cap, so the payable amount is the limit.
+							d8 = this.TTLFactPayAmt;
+						}
+						decimal d9 = new decimal(0, 0, 0, false, 2);
+						if (d8 >= this.DeductibleCash)
+						{
+							d9 = this.DeductibleCash;
+						}
+						else
+						{
+							d9 = d8;
+						}
+						if (d9 > this.RemainderPayAmt)
+						{
+							d9 = this.RemainderPayAmt;
+						}
+						decimal d10 = Math.Floor(d9 / CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+						if (CustPoint.CustPdgType == "2")
+						{
+							d10 = Math.Truncate(d9 / CustPoint.CustDeductibleCash);
+							// Cash is cut back to whole units, so the points charged match the
+							// cash exactly.
+							d9 = d10 * CustPoint.CustDeductibleCash;
+						}
+						decimal d11 = Math.Floor(d10 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+						if (d9 <= (decimal)0 && d9 < CustPoint.CustDeductibleCash)
+						{
+							DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, d11));
+							this.ckbPointCash.Checked = false;
+							this.GetDeductibleCash(CustPoint, (decimal)0);
+						}
+						else
+						{
+							this.ckbPointCash.ForeColor = Color.Red;
+							this.CurrentPayment = this.orgLstPayment.FirstOrDefault((PaymentMaster p) => p.PayCode == "PC");
+							this.txtPayValue.TextChanged -= new EventHandler(this.txtPayValue_TextChanged);
+							this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, d9);
+							this.lblPointCash.Text = this.ckbPointCash.Text;
+							this.txtPayValue.Text = d9.ToString();
+							this.txtPayValue.TextChanged += new EventHandler(this.txtPayValue_TextChanged);
+							this.PcCach = d9;
+							this.PcPoint = d11;
+							this.PcRemark = string.Format("{0}积分抵扣{1}元", this.PcPoint, this.PcCach);
+							this.btnOK.PerformClick();
+						}
+						return;
+					}
+				}
+			}
+			else
+			{
+				decimal d12;
+				decimal d13;
+				// The lowest values are worked out before the checks because the adjust dialog is
+				// given them as its bounds.
+				this.CalcLowestPointCash(out d12, out d13);
+				if (CustPoint == null || !CustPoint.CustOpenPointCash || SelectedCustomer == null)
+				{
+					this.CurrentPayment = this.orgLstPayment.FirstOrDefault((PaymentMaster p) => p.PayCode == SysConfig.RBPayCode);
+					this.ShowRemainderInfo();
+					if (SelectedCustomer == null)
+					{
+						DrasaRiaMessageBox.ShowMsg("积分抵现只支持会员!");
+					}
+					else
+					{
+						DrasaRiaMessageBox.ShowMsg("积分不足或者未开启积分抵现,请选择其他支付方式!");
+					}
+				}
+				else
+				{
+					// The dialog only opens when at least some cash can be deducted. Otherwise the
+					// rule message is shown and the check box is reset.
+					if (CustPoint != null && d12 < CustPoint.CustDeductibleCash && d12 <= (decimal)0)
+					{
+						DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前最多可用{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, d13));
+						this.ckbPointCash.Checked = false;
+						this.GetDeductibleCash(CustPoint, (decimal)0);
+						return;
+					}
+					using (FrmPcAdjust frmPcAdjust = new FrmPcAdjust("积分抵现", SelectedCustomer.ttlPoints, CustPoint, RemainderPayAmt, TTLFactPayAmt, SelectedCustomer, d13, d12, lstSalesDetail, isKbdInput))
+					{
+						frmPcAdjust.StartPosition = FormStartPosition.CenterScreen;
+						frmPcAdjust.ShowDialog();
+						if (frmPcAdjust.DialogResult != DialogResult.OK)
+						{
+							this.CurrentPayment = this.orgLstPayment.FirstOrDefault((PaymentMaster p) => p.PayCode == SysConfig.RBPayCode);
+							this.ShowRemainderInfo();
+						}
+						else if (frmPcAdjust.ReturnCash > (decimal)0 && frmPcAdjust.ReturnPoint > (decimal)0)
+						{
+							// A positive adjustment needs identity verification before the payment
+							// is applied. If it fails, nothing is posted.
+							if (!base.VerifyIdentity(false))
+							{
+								return;
+							}
+                            this.ckbPointCash.ForeColor = System.Drawing.Color.Red;
+							this.txtPayValue.TextChanged -= new EventHandler(this.txtPayValue_TextChanged);
+							this.CurrentPayment = this.orgLstPayment.FirstOrDefault((PaymentMaster p) => p.PayCode == "PC");
+							this.txtPayValue.Text = frmPcAdjust.ReturnCash.ToString("N2");
+							this.txtPayValue.TextChanged += new EventHandler(this.txtPayValue_TextChanged);
+							this.PcCach = frmPcAdjust.ReturnCash;
+							this.PcPoint = frmPcAdjust.ReturnPoint;
+							this.PcRemark = string.Format("{0}积分抵扣{1}元", this.PcPoint, this.PcCach);
+							this.btnOK.PerformClick();
+						}
+					}
+				}
+			}
+		}
+		private void CalcLowestPointCash(out decimal lowestDkCash, out decimal lowestDkPoint)
+		{
+			if (CustPoint == null || !CustPoint.CustOpenPointCash)
+			{
+				lowestDkCash = new decimal(0, 0, 0, false, 2);
+				lowestDkPoint = new decimal(0, 0, 0, false, 2);
+			}
+			else
+			{
+				lowestDkCash = new decimal(0, 0, 0, false, 2);
+				lowestDkPoint = new decimal(0, 0, 0, false, 2);
+				if (CustPoint.CustPdgType == "1")
+				{
+					TradeTypeEnum tradeType = SysConfig.GetInstance().TradeType;
+					if (tradeType == TradeTypeEnum.手机零售 || tradeType == TradeTypeEnum.移动零售)
+					{
+						decimal ttlPoints = this.SelectedCustomer.ttlPoints;
+						decimal d = new decimal(0, 0, 0, false, 2);
+						if (this.lstSalesDetail != null && this.lstSalesDetail.Count > 0)
+						{
+							foreach (SalesDetailMaster current in this.lstSalesDetail)
+							{
+								d += (current.SoldoutNum.GetValueOrDefault() * current.SalesQty);
+							}
+							decimal d2 = new decimal(0, 0, 0, false, 2);
+							if (d > ttlPoints)
+							{
+								d2 = ttlPoints;
+							}
+							else
+							{
+								d2 = d;
+							}
+							decimal d3 = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							this.DeductibleCash = Math.Floor(d3 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+							this.DeductiblePoint = Math.Floor(d3 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							decimal d4 = Math.Floor(d2 / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							lowestDkCash = Math.Floor(d4 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+							if (lowestDkCash >= this.DeductibleCash)
+							{
+								lowestDkCash = this.DeductibleCash;
+							}
+							if (lowestDkCash > this.RemainderPayAmt)
+							{
+								lowestDkCash = this.RemainderPayAmt;
+							}
+							decimal d5 = Math.Floor(lowestDkCash / CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+							lowestDkPoint = Math.Floor(d5 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+						}
+					}
+				}
+				else
+				{
+					decimal d6 = (decimal)CustPoint.CustDKRate / new decimal(100);
+					decimal d7 = Math.Floor(this.TTLFactPayAmt * d6 * new decimal(100)) / new decimal(100);
+					if (CustPoint.CustPdgType == "2")
+					{
+						d7 = this.TTLFactPayAmt;
+					}
+					if (d7 >= this.DeductibleCash)
+					{
+						lowestDkCash = this.DeductibleCash;
+					}
+					else
+					{
+						lowestDkCash = d7;
+					}
+					if (lowestDkCash > this.RemainderPayAmt)
+					{
+						lowestDkCash = this.RemainderPayAmt;
+					}
+					// The unit count keeps five decimals here, unlike the two used elsewhere,
+					// before points are worked out from it.
+					decimal d8 = Math.Floor(lowestDkCash / CustPoint.CustDeductibleCash * new decimal(100000)) / new decimal(100000);
+					if (CustPoint.CustPdgType == "2")
+					{
+						d8 = Math.Truncate(lowestDkCash / CustPoint.CustDeductibleCash);
+						lowestDkCash = d8 * CustPoint.CustDeductibleCash;
+					}
+					lowestDkPoint = Math.Floor(d8 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+				}
+			}
+		}
+		private void SetControlLocation(Point point,bool isVisible)
+		{
+			this.panel6.Location = point;
+			this.lblPointCash.Visible = isVisible;
+		}
+
+        private void BtnOpenPcClick(object sender, EventArgs e)
+        {
+            if (SysConfig.GetInstance().G_CustPointConfig.JfdxType == CustJfdxType.业务触发)
+            {
+                if (SysConfig.GetInstance().IsOpenJfdx)
+                {
+                    DrasaRiaMessageBox.ShowMsg("开启积分抵现，销售使用积分抵现按零售价结算");
+                    return;
+                }
+                // The flag is set only once. After that the button just shows the notice that
+                // points sales settle at retail price.
+                SysConfig.GetInstance().IsOpenJfdx = true;
+                RefreshCustInfo();
+                SetControlLocation(new Point(354,180),true);
+            }
+        }
+
+        private List<SalesDetailMaster> ShareALLDisAmt(SalesHMaster salesHMaster)
+        {
+            // The details are deep-cloned, so the discount and rounding shares only change this
+            // copy and not lstSalesDetail shown on screen.
+            List<SalesDetailMaster> list = CommonClone.ObjClone<List<SalesDetailMaster>>.DeepClone(this.lstSalesDetail);
+            if (list == null || list.Count <= 0)
+            {
+                return null;
+            }
+            (from p in list
+             where p.IsFree != "1" && p.IsTimesDK != "1"
+             select p).ToList<SalesDetailMaster>().ForEach(delegate(SalesDetailMaster p)
+             {
+                 // Lines that are free or time-deducted keep their amounts. Other lines start from
+                 // the shop price unless FixedFullOrgPrice pins the original price.
+                 p.SellingAmt = (p.FixedFullOrgPrice ? p.SellingAmt : p.ShopSalesAmt);
+                 p.SellingPrice = (p.FixedFullOrgPrice ? p.SalesPrice : p.ShopSalesPrice);
+             });
+            // The discount is spread before rounding, so the rounding amount is applied to the
+            // amounts left after discount.
+            ShareTTLDiscAmt(list);
+            ShareRoundAmt(list, salesHMaster);
+            return list;
+        }
+
+        private void ShareTTLDiscAmt(List<SalesDetailMaster> lstSd)
+        {
+            // Sorting by SellingAmt ascending puts the largest line last, which is the line that
+            // receives the remainder.
+            List<SalesDetailMaster> list = (from p in lstSd
+                                            orderby p.SellingAmt
+                                            select p).ToList<SalesDetailMaster>();
+            if (list == null || list.Count <= 0)
+            {
+                return;
+            }
+            if (this.TTLDiscAmt == 0m)
+            {
+                return;
+            }
+            decimal d = list.Sum((SalesDetailMaster p) => p.SellingAmt);
+            decimal num = 0m;
+            decimal num2 = this.TTLDiscAmt;
+            if (Math.Abs(d) > 0m)
+            {
+                int i = 0;
+                while (i < list.Count)
+                {
+                    decimal num3 = 0m;
+                    SalesDetailMaster salesDetailMaster = list[i];
+                    decimal d2 = salesDetailMaster.SellingAmt;
+                    bool flag = false;
+                    // The sign of a negative line is kept in flag so the discount is taken from
+                    // the magnitude and the sign is put back afterwards.
+                    if (d2 < 0m)
+                    {
+                        flag = true;
+                        d2 = Math.Abs(d2);
+                    }
+                    // The last line in ascending SellingAmt order absorbs the remainder, so the
+                    // flooring leftovers land on the largest line. In the example the line of 70
+                    // gets 10.00 - 3.00 = 7.00, and the shares always add up to TTLDiscAmt
+                    // exactly.
+                    if (i == list.Count - 1)
+                    {
+                        num3 = ((this.TTLDiscAmt < 0m) ? (-(Math.Abs(num2) - num)) : (Math.Abs(num2) - num));
+                    }
+                    else
+                    {
+                        // Every line but the last gets its share of TTLDiscAmt floored to cents,
+                        // in proportion to its absolute SellingAmt over the order total. Example:
+                        // 10.00 over lines of 30 and 70 gives 3.00 to the first line.
+                        num3 = Math.Floor(num2 * d2 / Math.Abs(d) * new decimal(100)) / new decimal(100);
+                    }
+                    // A zero quantity would divide by zero, so such lines only record their
+                    // TTLDiscAmt share and keep their price and amount.
+                    if (salesDetailMaster.SalesQty != 0m && num3 != 0m)
+                    {
+                        // The unit price is rebuilt from the discounted amount and floored to
+                        // three decimals. SellingAmt keeps the exact cent value, so price times
+                        // quantity can differ slightly from SellingAmt.
+                        salesDetailMaster.SalesPrice = Math.Floor((Math.Abs(salesDetailMaster.SellingAmt) - num3) / Math.Abs(salesDetailMaster.SalesQty) * new decimal(1000)) / new decimal(1000);
+                        salesDetailMaster.SellingPrice = salesDetailMaster.SalesPrice;
+                        salesDetailMaster.SellingAmt = (flag ? (-(Math.Abs(salesDetailMaster.SellingAmt) - num3)) : (Math.Abs(salesDetailMaster.SellingAmt) - num3));
+                    }
+                    salesDetailMaster.TTLDiscAmt = num3;
+                    if (this.IsRound && BaseForm.SalesMode && SysConfig.GetInstance().SysINIData.IsDisplayDiscount)
+                    {
+                        salesDetailMaster.Define3 += "..";
+                    }
+                    // This sums absolute shares, because the remainder on the last line is worked
+                    // out from magnitudes and its sign comes from TTLDiscAmt.
+                    num += Math.Abs(num3);
+                    i++;
+                }
+            }
+        }
+
+        private void ShareRoundAmt(List<SalesDetailMaster> lstDetail, SalesHMaster salesHMaster)
+        {
+            if (lstDetail == null)
+            {
+                return;
+            }
+            if (salesHMaster != null)
+            {
+                salesHMaster.RoundAmt = this.TTLRoundAmt;
+            }
+            // When the rounding type drops the tail digits outright, only the header records
+            // RoundAmt and no line is changed.
+            if (this.TTLRoundAmt != 0m && SysConfig.GetInstance().G_BaseParamConfig.sRoundType != SRoundType.直接舍弃尾数)
+            {
+                this.DivideEveryItem(lstDetail, this.TTLRoundAmt);
+            }
+        }
+        private void DivideEveryItem(List<SalesDetailMaster> lstDetail, decimal tmpRoundAmt)
+        {
+            // The whole rounding amount goes to one line, the one with the highest SellingAmt.
+            // Outside sales mode, lines are ranked by absolute value so returns with negative
+            // amounts can be chosen.
+            SalesDetailMaster salesDetailMaster = (from p in lstDetail
+                                                   orderby p.SellingAmt descending
+                                                   select p).FirstOrDefault<SalesDetailMaster>();
+            if (!BaseForm.SalesMode)
+            {
+                salesDetailMaster = (from p in lstDetail
+                                     orderby Math.Abs(p.SellingAmt) descending
+                                     select p).FirstOrDefault<SalesDetailMaster>();
+            }
+            if (salesDetailMaster != null)
+            {
+                bool flag = false;
+                decimal d = salesDetailMaster.SellingAmt;
+                if (d < 0m)
+                {
+                    flag = true;
+                    d = Math.Abs(d);
+                }
+                decimal num = d - tmpRoundAmt;
+                // num equals d only when tmpRoundAmt is zero, and then nothing changes.
+                if (num == d)
+                {
+                    return;
+                }
+                if (salesDetailMaster.SalesQty != 0m)
+                {
+                    salesDetailMaster.SellingPrice = Math.Floor(Math.Abs(num / salesDetailMaster.SalesQty) * new decimal(1000)) / new decimal(1000);
+                }
+                salesDetailMaster.SellingAmt = (flag ? (-num) : num);
+                // The amount is added to RoundAmt, so repeated calls build up on the same line.
+                salesDetailMaster.RoundAmt += tmpRoundAmt;
+                salesDetailMaster.TmpRoundAmt = salesDetailMaster.RoundAmt;
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using DrasaRia.Common;
+using DrasaRia.Common.BardCodeHooK;
+using DrasaRia.CustManage;
+using DrasaRia.ResultModel.Cust;
+using System.Windows.Forms;
+
+namespace DrasaRia.CustManageUI
+{
+    public partial class FrmCustSelect : BaseForm
+    {
+        #region 声明
+
+        /// <summary>
+        /// Delegate type for passing a scanned BarCodes value to an info-display method.
+        /// </summary>
+        private delegate void ShowInfoDelegate(BarCodes barCode);
+        #endregion
+    }
+}

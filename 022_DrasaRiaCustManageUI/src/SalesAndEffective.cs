@@ -1,0 +1,23 @@
+namespace DrasaRia.CustManageUI
+{
+    /// <summary>
+    /// Sales is 0 and Effective follows as 1.
+    /// </summary>
+    public enum SalesAndEffective
+    {
+        Sales = 0,
+        Effective
+    }
+
+    /// <summary>
+    /// Values are set explicitly, so the numbers stay fixed if members are reordered.
+    /// </summary>
+    public enum AccessType
+    {
+        Cloud = 0,
+        Server = 1,
+        Local = 2,
+        None = 3,
+        Sv = 4
+    }
+}
