@@ -1,4 +1,3 @@
-using DrasaRia.BaseForm;
 using DrasaRia.Device;
 using DrasaRia.Device.Printer;
 using DrasaRia.ItemManage.Entity;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.Device;
 using DrasaRia.SysManage;
@@ -10,7 +9,7 @@ using DrasaRia.TLog;
 
 namespace DrasaRia.SysManageUI
 {
-    public partial class FrmBarOtherSettingUI : BaseForm.BaseForm
+    public partial class FrmBarOtherSettingUI : BaseForm
     {
         public FrmBarOtherSettingUI()
         {

@@ -1,5 +1,4 @@
 using DrasaRia.SysManage;
-using DrasaRiaBaseForm;
 using DrasaRiaCommon;
 using DrasaRiaDeviceManager;
 using DrasaRiaItemManage;

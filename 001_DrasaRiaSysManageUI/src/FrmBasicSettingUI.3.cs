@@ -24,7 +24,7 @@ using AForge.Video.DirectShow;
 
 namespace DrasaRia.SysManageUI
 {
-    public partial class FrmBasicSettingUI : DrasaRia.BaseForm.BaseForm
+    public partial class FrmBasicSettingUI : DrasaRia.BaseForm
     {
         /// <summary>
         /// 校验自定义快捷金额

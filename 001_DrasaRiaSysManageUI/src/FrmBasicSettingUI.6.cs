@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.BaseForm;
 using DrasaRia.API;
 
 using DrasaRia.CommonTool.MainExecutableProgram;

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.Device.Printer;
 using DrasaRia.ItemManage.Entity;
@@ -22,7 +21,7 @@ using System.Xml;
 
 namespace DrasaRia.SysManageUI
 {
-    public partial class FrmHWSetting : BaseForm.BaseForm
+    public partial class FrmHWSetting : BaseForm
     {
         /// <summary>
         /// 设置批发小票报表

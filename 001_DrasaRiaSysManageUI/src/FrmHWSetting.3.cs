@@ -1,7 +1,6 @@
 using DrasaRia.API;
 using DrasaRia.API.Article;
 using DrasaRia.API.cash;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.Common.DrasaRiaBarCode;
 using DrasaRia.CustManage.SpecialService;

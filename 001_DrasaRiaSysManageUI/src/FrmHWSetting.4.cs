@@ -1,7 +1,7 @@
 using DrasaRia.Common;
 using DrasaRia.Common.Cache;
 using DrasaRia.Common.Chat;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.Common.INIConfig;
 using DrasaRia.Common.TCommon;
 using DrasaRia.Device;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DrasaRia.Common;
-using DrasaRia.BaseForm;
 using DrasaRia.ResultModel;
 using DrasaRia.TControl;
 using DrasaRia.TData;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.TData;
 using DrasaRia.API;
@@ -19,7 +18,7 @@ using DrasaRia.SysManageUI.Properties;
 
 namespace DrasaRia.SysManageUI
 {
-    public partial class FrmItemSetup : BaseForm.BaseForm
+    public partial class FrmItemSetup : BaseForm
     {
         public FrmItemSetup()
         {

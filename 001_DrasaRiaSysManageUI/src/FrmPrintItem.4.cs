@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.BaseForm;
 using DrasaRia.Device.Printer;
 using DrasaRia.Common.Private;
 using DrasaRia.ItemManage.Entity;

@@ -1,11 +1,10 @@
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.TData;
 using System.Data.SQLite;
 
 namespace DrasaRia.SysManageUI
 {
-    public partial class FrmPrintItem : BaseForm.BaseForm
+    public partial class FrmPrintItem : BaseForm
     {
         /// <summary>
         /// 测试数据对象

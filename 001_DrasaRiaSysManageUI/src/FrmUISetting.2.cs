@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.SysManage;
 using DrasaRia.Common.CommonData;
 using DrasaRia.SysManage.BLL;

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.SysManage.IBLL;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Model;
@@ -14,7 +13,7 @@ using DrasaRia.Common;
 
 using DrasaRia.SysManageUI.Properties;
 using DrasaRia.CustManage.BLL;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 
 #endregion
 

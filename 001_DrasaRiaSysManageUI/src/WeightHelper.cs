@@ -1,4 +1,3 @@
-using DrasaRia.BaseForm;
 using DrasaRia.CommonTool;
 using DrasaRia.MvpInterface;
 using DrasaRia.MyAttributes;

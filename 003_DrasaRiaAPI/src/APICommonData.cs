@@ -2,8 +2,6 @@ using DrasaRia.TLog;
 using DrasaRia.SysManage.Entity;
 using System;
 using DrasaRia.TData;
-using DrasaRia.TData.DAModel;
-using DrasaRia.API.GOBLL;
 using DrasaRia.ResultModel;
 using DrasaRia.Common;
 using System.Configuration;

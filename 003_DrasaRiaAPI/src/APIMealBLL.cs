@@ -27,7 +27,7 @@ namespace DrasaRia.API
                 ResultModel<string> result = new ResultModel<string>();
                 ResultModel<APIReturnData> resultCom = new ResultModel<APIReturnData>();
 
-                string baseUrl = APICommonData.HttpLoginYunURL;
+                string baseUrl = APICommonData.GetInstance().HttpLoginYunURL;
                 if (string.IsNullOrEmpty(baseUrl))
                 {
                     resultCom.IsSuccess = false;
@@ -109,12 +109,12 @@ namespace DrasaRia.API
             {
                 ResultModel<APIReturnData> resultCom = new ResultModel<APIReturnData>();
                 ResultModel<string> result = new ResultModel<string>();
-                string baseUrl = APICommonData.HttpLoginYunURL;
+                string baseUrl = APICommonData.GetInstance().HttpLoginYunURL;
                
 
                 // Only a null token stops the call; an empty token still goes through to the
                 // request.
-                if (APICommonData.loginToken == null)
+                if (APICommonData.GetInstance().loginToken == null)
                 {
                     Log.SaveLogByError("PutMealnoStatusUpdate() 获取token失败.");
                     resultCom.IsSuccess = false;

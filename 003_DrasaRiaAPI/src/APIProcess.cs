@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
-using DrasaRia.SysManage.Service;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.TData;
 using DrasaRia.Common;

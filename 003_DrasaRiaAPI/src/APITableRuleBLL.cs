@@ -708,6 +708,9 @@ namespace DrasaRia.API
                 resultModel.Data = new TableReturnData();
                 resultModel.Data.code = "2";
                 resultModel.Data.data = "";
+                // Only this method also copies the transport error code, onto both Data.errorCode
+                // and the outer ErrorCode, so a settlement caller can branch on it when no reply
+                // body arrived.
                 resultModel.Data.errorCode = result.ErrorCode?? "";
 				resultModel.ErrorCode = result.ErrorCode?? "";
 				// The coalescing ensures msg and ErrorMessage are never null on this path; an

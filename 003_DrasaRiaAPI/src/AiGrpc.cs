@@ -32,13 +32,13 @@ namespace DrasaRia.API
         /// Shared reply instances are returned as-is to callers, so a caller that modifies one
         /// changes what later callers receive.
         /// </summary>
-        private static readonly PublicReply notConnectErr = new PublicReply
+        private static readonly YoYo.YuTooAiFoodPb.PublicReply notConnectErr = new YoYo.YuTooAiFoodPb.PublicReply
         {
             Code = StatusCode.ErrUnknown,
             Msg = "通讯管道未连接"
         };
 
-        private static readonly PublicReply paramEmptyErr = new PublicReply
+        private static readonly YoYo.YuTooAiFoodPb.PublicReply paramEmptyErr = new YoYo.YuTooAiFoodPb.PublicReply
         {
             Code = StatusCode.ErrParams,
             Msg = "参数不能为空"
@@ -97,14 +97,14 @@ namespace DrasaRia.API
         /// <param name="shopContact">联系人</param>
         /// <param name="contactPhone">联系电话</param>
         /// <returns></returns>
-        public PublicReply Activate(string cdKey, string shopName, string shopContact, string contactPhone)
+        public YoYo.YuTooAiFoodPb.PublicReply Activate(string cdKey, string shopName, string shopContact, string contactPhone)
         {
             // Unlike the other wrappers, this overload does not check PublicClient for null. A
             // null client throws here and is returned as ErrUnknown with an empty Msg.
             try
             {
                 var client = aiProcess.PublicClient;
-                var request = new ShopBaseInfo
+                var request = new YoYo.YuTooAiFoodPb.ShopBaseInfo
                 {
                     Name = shopName,
                     Contact = shopContact,
@@ -118,19 +118,19 @@ namespace DrasaRia.API
             }
             catch (Exception)
             {
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown
                 };
             }
         }
 
-        public PublicReply Run(string vendorCode, string vendorKey, string workPath = ".")
+        public YoYo.YuTooAiFoodPb.PublicReply Run(string vendorCode, string vendorKey, string workPath = ".")
         {
             // Waits at most 5 ms. If another thread holds the mutex, this returns an error
             // immediately instead of queuing a second start.
             if (!aiRunInitAndUnInitMutex.WaitOne(5))
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = "禁止在服务(初始化/释放)期间启动服务"
@@ -141,7 +141,7 @@ namespace DrasaRia.API
                 // an ErrUnknown reply carrying the exception message.
                 vendorCode = vendorCode.Trim();
                 if (string.IsNullOrEmpty(vendorCode))
-                    return new PublicReply
+                    return new YoYo.YuTooAiFoodPb.PublicReply
                     {
                         Code = StatusCode.ErrUnknown,
                         Msg = "厂商标识不能为空"
@@ -150,7 +150,7 @@ namespace DrasaRia.API
                 // The key must be exactly 32 characters after trimming, so a 31- or 33-character
                 // key gets the same reply as an empty one.
                 if (string.IsNullOrEmpty(vendorKey) || vendorKey.Length != 32)
-                    return new PublicReply
+                    return new YoYo.YuTooAiFoodPb.PublicReply
                     {
                         Code = StatusCode.ErrParams,
                         Msg = "厂商密钥不能为空"
@@ -173,12 +173,12 @@ namespace DrasaRia.API
                 };
 
                 if (aiProcess.RunTC(vendorCode, vendorKey, workPath))
-                    return new PublicReply
+                    return new YoYo.YuTooAiFoodPb.PublicReply
                     {
                         Code = StatusCode.Success,
                         Msg = "AI识别进程启动成功"
                     };
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = "AI识别进程启动失败"
@@ -187,7 +187,7 @@ namespace DrasaRia.API
             catch (Exception e)
             {
                 log.Fatal(e.Message);
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = e.Message
@@ -205,13 +205,13 @@ namespace DrasaRia.API
         ///     获取版本
         /// </summary>
         /// <returns></returns>
-        public GetVersionReply GetVersion()
+        public YoYo.YuTooAiFoodPb.GetVersionReply GetVersion()
         {
             try
             {
                 var client = aiProcess.PublicClient;
                 if (client == null)
-                    return new GetVersionReply
+                    return new YoYo.YuTooAiFoodPb.GetVersionReply
                     {
                         Status = notConnectErr
                     };
@@ -219,9 +219,9 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new GetVersionReply
+                return new YoYo.YuTooAiFoodPb.GetVersionReply
                 {
-                    Status = new PublicReply
+                    Status = new YoYo.YuTooAiFoodPb.PublicReply
                     {
                         Code = StatusCode.ErrUnknown,
                         Msg = e.Message
@@ -235,7 +235,7 @@ namespace DrasaRia.API
         ///     获取激活状态
         /// </summary>
         /// <returns></returns>
-        public PublicReply GetActivateState()
+        public YoYo.YuTooAiFoodPb.PublicReply GetActivateState()
         {
             try
             {
@@ -246,7 +246,7 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = e.Message
@@ -259,7 +259,7 @@ namespace DrasaRia.API
         /// </summary>
         /// <param name="activateRequest"></param>
         /// <returns></returns>
-        public PublicReply Activate(ActivateParams activateRequest)
+        public YoYo.YuTooAiFoodPb.PublicReply Activate(ActivateParams activateRequest)
         {
             try
             {
@@ -272,7 +272,7 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = e.Message
@@ -285,13 +285,13 @@ namespace DrasaRia.API
         /// </summary>
         /// <param name="replyFunc"></param>
         /// <returns></returns>
-        public PublicReply ListenAiMatchResult(ListenAiMatchResultFunc replyFunc)
+        public YoYo.YuTooAiFoodPb.PublicReply ListenAiMatchResult(ListenAiMatchResultFunc replyFunc)
         {
             // WaitOne with no timeout blocks until any earlier ListenAiMatchResult call returns;
             // it does not reject the second call. The mutex only covers setting up the stream, not
             // the listening loop itself.
             if (!listenAiMatchResultMutex.WaitOne())
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = "禁止重复打开"
@@ -299,7 +299,7 @@ namespace DrasaRia.API
             try
             {
                 if (replyFunc == null)
-                    return new PublicReply
+                    return new YoYo.YuTooAiFoodPb.PublicReply
                     {
                         Code = StatusCode.ErrUnknown,
                         Msg = "回调不能为空"
@@ -360,7 +360,7 @@ namespace DrasaRia.API
                 });
                 // Success only means the stream was opened and the task was started. Later stream
                 // failures only reach the log, not the caller.
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.Success,
                     Msg = "打开成功"
@@ -368,7 +368,7 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = e.Message
@@ -385,7 +385,7 @@ namespace DrasaRia.API
         /// </summary>
         /// <param name="aiMarkParams"></param>
         /// <returns></returns>
-        public PublicReply AiMarkStudy(AiMarkParams aiMarkParams)
+        public YoYo.YuTooAiFoodPb.PublicReply AiMarkStudy(AiMarkParams aiMarkParams)
         {
             try
             {
@@ -396,7 +396,7 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = e.Message
@@ -408,7 +408,7 @@ namespace DrasaRia.API
         ///     冲刷学习数据
         /// </summary>
         /// <returns></returns>
-        public PublicReply StudyDataFlush()
+        public YoYo.YuTooAiFoodPb.PublicReply StudyDataFlush()
         {
             try
             {
@@ -419,7 +419,7 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = e.Message
@@ -449,7 +449,7 @@ namespace DrasaRia.API
             {
                 return new LearnDataExportReply
                 {
-                    Status = new PublicReply
+                    Status = new YoYo.YuTooAiFoodPb.PublicReply
                     {
                         Code = StatusCode.ErrUnknown,
                         Msg = e.Message
@@ -463,7 +463,7 @@ namespace DrasaRia.API
         /// </summary>
         /// <param name="studyDataImportParams"></param>
         /// <returns></returns>
-        public PublicReply StudyDataImport(LearnDataImportParams studyDataImportParams)
+        public YoYo.YuTooAiFoodPb.PublicReply StudyDataImport(LearnDataImportParams studyDataImportParams)
         {
             try
             {
@@ -474,7 +474,7 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = e.Message
@@ -486,7 +486,7 @@ namespace DrasaRia.API
         ///     清空学习数据
         /// </summary>
         /// <returns></returns>
-        public PublicReply StudyDataClear()
+        public YoYo.YuTooAiFoodPb.PublicReply StudyDataClear()
         {
             try
             {
@@ -497,7 +497,7 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = e.Message
@@ -509,7 +509,7 @@ namespace DrasaRia.API
         ///     清空商品数据
         /// </summary>
         /// <returns></returns>
-        public PublicReply PluDataDelete()
+        public YoYo.YuTooAiFoodPb.PublicReply PluDataDelete()
         {
             try
             {
@@ -521,7 +521,7 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = e.Message
@@ -533,13 +533,13 @@ namespace DrasaRia.API
         ///     获取摄像头列表信息
         /// </summary>
         /// <returns></returns>
-        public GetCameraListReply GetCameraList()
+        public YoYo.YuTooAiFoodPb.GetCameraListReply GetCameraList()
         {
             try
             {
                 var client = aiProcess.PublicClient;
                 if (client == null)
-                    return new GetCameraListReply
+                    return new YoYo.YuTooAiFoodPb.GetCameraListReply
                     {
                         Status = notConnectErr
                     };
@@ -547,9 +547,9 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new GetCameraListReply
+                return new YoYo.YuTooAiFoodPb.GetCameraListReply
                 {
-                    Status = new PublicReply
+                    Status = new YoYo.YuTooAiFoodPb.PublicReply
                     {
                         Code = StatusCode.ErrUnknown,
                         Msg = e.Message
@@ -563,7 +563,7 @@ namespace DrasaRia.API
         /// </summary>
         /// <param name="openCameraRequest"></param>
         /// <returns></returns>
-        public PublicReply OpenCamera(OpenCameraParams openCameraRequest)
+        public YoYo.YuTooAiFoodPb.PublicReply OpenCamera(OpenCameraParams openCameraRequest)
         {
             try
             {
@@ -576,7 +576,7 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = e.Message
@@ -589,7 +589,7 @@ namespace DrasaRia.API
         /// </summary>
         /// <param name="aiMatchControlMode"></param>
         /// <returns></returns>
-        public PublicReply AiMatchContro(AiMatchControlParams aiMatchControlMode)
+        public YoYo.YuTooAiFoodPb.PublicReply AiMatchContro(AiMatchControlParams aiMatchControlMode)
         {
             try
             {
@@ -602,7 +602,7 @@ namespace DrasaRia.API
             }
             catch (Exception e)
             {
-                return new PublicReply
+                return new YoYo.YuTooAiFoodPb.PublicReply
                 {
                     Code = StatusCode.ErrUnknown,
                     Msg = e.Message

@@ -611,7 +611,7 @@ namespace DrasaRia.API
                         // "1" means the archive still has rows with isupload=0, and "0" means none
                         // are left. The value is written to the ini file and kept in memory.
                         string ok = DataParse.GetInt(SalesHelper.GetInstance().GetSQLHelper().ExecuteScalar(GetUploadString()) + "") <= 0 ? "0" : "1";
-                        INIFile.GetInstance().IniWriteValue("POS", INIType.Others_OutofDB, ok);
+                        INIFile.GetInstance().IniWriteValue("POS", INIType.OutofDB, ok);
                         CommonParam.GetInstance().OutofDB = ok;
                     }
                 }
@@ -624,7 +624,7 @@ namespace DrasaRia.API
                     {
                         SalesHelper.GetInstance().ConnectionString = Utils.GetConnectString(path);
                         string ok = DataParse.GetInt(SalesHelper.GetInstance().GetSQLHelper().ExecuteScalar(GetUploadString()) + "") <= 0 ? "0" : "1";
-                        INIFile.GetInstance().IniWriteValue("POS", INIType.Others_OutofDB, ok);
+                        INIFile.GetInstance().IniWriteValue("POS", INIType.OutofDB, ok);
                         CommonParam.GetInstance().OutofDB = ok;
                     }
                 }

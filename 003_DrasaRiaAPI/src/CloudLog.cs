@@ -1,8 +1,6 @@
 using DrasaRia.CommonTool;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManage.Common;
-using DrasaRia.SysManage.Dto;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TLog;
 using Aliyun.OSS;

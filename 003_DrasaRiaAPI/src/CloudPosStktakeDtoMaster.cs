@@ -1,7 +1,6 @@
 using DrasaRia.ResultModel;
 using DrasaRia.TLog;
 using DrasaRia.Common;
-using DrasaRia.SysManage.Common;
 using Newtonsoft.Json.Linq;
 using DrasaRia.TData;
 namespace DrasaRia.API

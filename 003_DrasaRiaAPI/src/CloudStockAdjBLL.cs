@@ -1,10 +1,6 @@
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.ResultModel;
-using DrasaRia.SysManage.Common;
-using DrasaRia.SysManage.DAO;
-using DrasaRia.SysManage.Dto.ReturnDto;
-using DrasaRia.SysManage.Dto.ReturnMsg;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.TLog;
@@ -27,7 +23,7 @@ namespace DrasaRia.API
                 // Query values are not URL encoded; dates or text with & or spaces change the
                 // query.
                 var router = $"api/posAdjustpriceh/queryPage?page={page}&limit={limit}&param={param}&storeIds={storeids}&adjPType={adjPType}&adjPStatuts={adjPStatuts}&adjPDateStart={adjPDateStart}&adjPDateEnd={adjPDateEnd}&adjPNo={adjPNo}";
-                return InvokingAPI.shareRequest<ReturnAdjustMaster>(null, router, eRequestType.GET.ToString());
+                return CloudTakeBLL.shareRequest<ReturnAdjustMaster>(null, router, eRequestType.GET.ToString());
             }
             catch (Exception ex)
             {
@@ -45,7 +41,7 @@ namespace DrasaRia.API
                 // adjustId goes straight into the path; an empty id hits the route with nothing
                 // after the slash.
                 var router = $"api/posAdjustpriceh/getWithDetailById/{adjustId}";
-                return InvokingAPI.shareRequest<ReturnTakeH>(null, router, eRequestType.GET.ToString());
+                return CloudTakeBLL.shareRequest<ReturnTakeH>(null, router, eRequestType.GET.ToString());
             }
             catch (Exception ex)
             {
@@ -91,7 +87,7 @@ namespace DrasaRia.API
             try
             {
                 var router = $"api/posAdjustpriceh/executeAdjustPrice/{adjustId}";
-                return InvokingAPI.shareRequest<ReturnGoodsTraffic>(null, router, eRequestType.GET.ToString());
+                return CloudTakeBLL.shareRequest<ReturnGoodsTraffic>(null, router, eRequestType.GET.ToString());
             }
             catch (Exception ex)
             {

@@ -257,4 +257,14 @@ namespace DrasaRia.API
         ErrNetwork=6001,
     }
 
+    /// <summary>
+    /// 云后台接口请求方式 (the names are sent as the HTTP verb)
+    /// </summary>
+    public enum eRequestType
+    {
+        GET,
+        POST,
+        PUT,
+        DELETE
+    }
 }

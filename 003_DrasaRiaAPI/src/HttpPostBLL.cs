@@ -12,7 +12,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Xml;
-using YuTooAiFoodCommunication;
 
 namespace DrasaRia.API
 {
@@ -455,7 +454,7 @@ namespace DrasaRia.API
                                 APICommonData.GetInstance().ZFBPYPVersion = returnData.data.ZFBPYPVersion;
                                 APICommonData.GetInstance().isUploadData2Alipay = string.IsNullOrEmpty(returnData.data.isUploadData2Alipay) ? "1" : returnData.data.isUploadData2Alipay;
                                 string strShowUser = returnData.data.fbadmLoginSy==null? "0" : returnData.data.fbadmLoginSy;
-                                INIFile.GetInstance().IniWriteValue("POS", INIType.FBADMLoginSy, strShowUser);
+                                INIFile.GetInstance().IniWriteValue("POS", INIType.FbadmLoginSy, strShowUser);
                                 strReturn = "0";//成功
                             }
                             APICommonData.GetInstance().loginToken = returnData.data;
@@ -1203,7 +1202,7 @@ namespace DrasaRia.API
         /// </summary>
         /// <param name="categorysMaster"></param>
         /// <returns></returns>
-        public static ResultModel<ReturnGoods> addOrEditCategory(CategorysMaster categorysMaster)
+        public static ResultModel<ReturnGoods> addOrEditCategory(DrasaRia.ItemManage.Entity.CategoryMaster categorysMaster)
         {
             try
             {
@@ -1211,7 +1210,7 @@ namespace DrasaRia.API
                 ResultModel<ReturnGoods> objResult = new ResultModel<ReturnGoods>();
                 string PostURL = APICommonData.GetInstance().HttpURLYunExchange;
                 string Authorization = APICommonData.GetInstance().ReqestAuthorization;
-                var jso = new JsonFile<CategorysMaster>();
+                var jso = new JsonFile<DrasaRia.ItemManage.Entity.CategoryMaster>();
                 string JsonData = jso.GetJsonString(categorysMaster);
                 result = InvokingAPI.HttpPost(string.Format("{0}/api/posCategory/addOrUpdate", PostURL), Authorization, JsonData);
                 if (result.IsSuccess)

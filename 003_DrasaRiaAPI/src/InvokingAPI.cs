@@ -10,6 +10,191 @@ using System.IO;
 
 namespace DrasaRia.API
 {
+    /// <summary>
+    /// 云后台HTTP请求: Data holds the reply body whatever the status, IsSuccess is true for a 2xx
+    /// reply, and on failure ErrorCode holds the HTTP status ("0" when no reply arrived) and
+    /// ErrorMessage the reason.
+    /// </summary>
+    public class InvokingAPI
+    {
+        private const string JsonContentType = "application/json;charset=UTF-8";
+        private const int TimeoutMs = 60000;
+
+        public static ResultModel<string> HttpGet(string url, string authorization)
+        {
+            return Send(Method.GET, url, authorization, null, JsonContentType, null);
+        }
+
+        public static ResultModel<string> HttpPost(string url, string authorization, string postData, bool isLog = false)
+        {
+            return HttpPostBase(url, authorization, postData, string.Empty, 0, isLog);
+        }
+
+        public static ResultModel<string> HttpPost(string url, string authorization, string postData, string batchNo, bool isLog, string userMacIp = null)
+        {
+            return HttpPostBase(url, authorization, postData, batchNo, 0, isLog, userMacIp);
+        }
+
+        /// <summary>
+        /// POST a JSON body; batchNo and userMacIp go out as headers when given. requestType 1
+        /// sends through HttpWebRequest (其它), any other value through RestSharp. isLog writes the
+        /// request and the reply to the API log.
+        /// </summary>
+        public static ResultModel<string> HttpPostBase(string url, string authorization, string postData, string batchNo, int requestType, bool isLog, string userMacIp = null)
+        {
+            Dictionary<string, string> headers = new Dictionary<string, string>();
+            if (!string.IsNullOrEmpty(batchNo))
+            {
+                headers["batchNo"] = batchNo;
+            }
+            if (!string.IsNullOrEmpty(userMacIp))
+            {
+                headers["userMacIp"] = userMacIp;
+            }
+            if (isLog)
+            {
+                Log.SaveLogByAPI($"POST {url} 请求参数：{postData}");
+            }
+            ResultModel<string> result = requestType == 1
+                ? SendByWebRequest("POST", url, authorization, postData, headers)
+                : Send(Method.POST, url, authorization, postData, JsonContentType, headers);
+            if (isLog)
+            {
+                Log.SaveLogByAPI($"POST {url} 返回：{result.ErrorCode} {result.ErrorMessage} {result.Data}");
+            }
+            return result;
+        }
+
+        public static ResultModel<string> HttpPostOther(string url, string authorization, string postData)
+        {
+            return HttpPostBase(url, authorization, postData, string.Empty, 1, false);
+        }
+
+        /// <summary>
+        /// POST a form-encoded body (the OAuth token refresh).
+        /// </summary>
+        public static ResultModel<string> HttpPostForm(string url, string authorization, string formData)
+        {
+            return Send(Method.POST, url, authorization, formData, "application/x-www-form-urlencoded", null);
+        }
+
+        /// <summary>
+        /// POST a JSON body with a bare access token, sent as a Bearer authorization.
+        /// </summary>
+        public static ResultModel<string> HttpPostToken(string url, string token, string postData)
+        {
+            return Send(Method.POST, url, string.IsNullOrEmpty(token) ? token : "Bearer " + token, postData, JsonContentType, null);
+        }
+
+        public static ResultModel<string> HttpPut(string url, string authorization, string putData)
+        {
+            return Send(Method.PUT, url, authorization, putData, JsonContentType, null);
+        }
+
+        public static ResultModel<string> HttpDelete(string url, string authorization, string deleteData = "")
+        {
+            return Send(Method.DELETE, url, authorization, deleteData, JsonContentType, null);
+        }
+
+        private static ResultModel<string> Send(Method method, string url, string authorization, string body, string contentType, Dictionary<string, string> headers)
+        {
+            ResultModel<string> result = new ResultModel<string>();
+            try
+            {
+                RestClient client = new RestClient(url) { Timeout = TimeoutMs };
+                RestRequest request = new RestRequest(method);
+                if (!string.IsNullOrEmpty(authorization))
+                {
+                    request.AddHeader("Authorization", authorization);
+                }
+                if (headers != null)
+                {
+                    foreach (KeyValuePair<string, string> header in headers)
+                    {
+                        request.AddHeader(header.Key, header.Value);
+                    }
+                }
+                if (!string.IsNullOrEmpty(body))
+                {
+                    request.AddParameter(contentType, body, ParameterType.RequestBody);
+                }
+                IRestResponse response = client.Execute(request);
+                result.Data = response.Content;
+                result.IsSuccess = response.ResponseStatus == ResponseStatus.Completed && (int)response.StatusCode >= 200 && (int)response.StatusCode < 300;
+                if (!result.IsSuccess)
+                {
+                    result.ErrorCode = ((int)response.StatusCode).ToString();
+                    result.ErrorMessage = response.ErrorException != null ? response.ErrorException.Message : string.Format("{0} {1}", (int)response.StatusCode, response.StatusDescription);
+                }
+            }
+            catch (Exception ex)
+            {
+                result.IsSuccess = false;
+                result.ErrorCode = "0";
+                result.ErrorMessage = ex.Message;
+                Log.SaveLogByError($"{method} {url} 请求失败：{ex}");
+            }
+            return result;
+        }
+
+        private static ResultModel<string> SendByWebRequest(string method, string url, string authorization, string body, Dictionary<string, string> headers)
+        {
+            ResultModel<string> result = new ResultModel<string>();
+            try
+            {
+                System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
+                request.Method = method;
+                request.ContentType = JsonContentType;
+                request.Timeout = TimeoutMs;
+                if (!string.IsNullOrEmpty(authorization))
+                {
+                    request.Headers.Add("Authorization", authorization);
+                }
+                foreach (KeyValuePair<string, string> header in headers)
+                {
+                    request.Headers.Add(header.Key, header.Value);
+                }
+                if (!string.IsNullOrEmpty(body))
+                {
+                    byte[] bytes = System.Text.Encoding.UTF8.GetBytes(body);
+                    request.ContentLength = bytes.Length;
+                    using (Stream stream = request.GetRequestStream())
+                    {
+                        stream.Write(bytes, 0, bytes.Length);
+                    }
+                }
+                System.Net.HttpWebResponse response;
+                try
+                {
+                    response = (System.Net.HttpWebResponse)request.GetResponse();
+                }
+                catch (System.Net.WebException wex) when (wex.Response is System.Net.HttpWebResponse)
+                {
+                    response = (System.Net.HttpWebResponse)wex.Response;
+                }
+                using (response)
+                using (StreamReader reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8))
+                {
+                    result.Data = reader.ReadToEnd();
+                    result.IsSuccess = (int)response.StatusCode >= 200 && (int)response.StatusCode < 300;
+                    if (!result.IsSuccess)
+                    {
+                        result.ErrorCode = ((int)response.StatusCode).ToString();
+                        result.ErrorMessage = string.Format("{0} {1}", (int)response.StatusCode, response.StatusDescription);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                result.IsSuccess = false;
+                result.ErrorCode = "0";
+                result.ErrorMessage = ex.Message;
+                Log.SaveLogByError($"{method} {url} 请求失败：{ex}");
+            }
+            return result;
+        }
+    }
+
     #region 门店异动 方法 实体类封装
     public class doUpdateStatusMaster
     {

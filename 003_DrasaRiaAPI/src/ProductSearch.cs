@@ -1,6 +1,4 @@
 using DrasaRia.Common;
-using DrasaRia.Common.Cache;
-using DrasaRia.Common.Data;
 
 using DrasaRia.SysManage;
 using Newtonsoft.Json;

@@ -428,17 +428,17 @@ namespace DrasaRia.API
 
         /// <summary>
         /// Checks are applied in order and the last match wins. The comparisons ignore case, so "z"
-        /// maps to Weight. An empty or unknown flag stays Normal.
+        /// maps to Z. An empty or unknown flag stays P.
         /// </summary>
         public DrasaRia.Common.MeasureFlagType FlagType
         {
             get
             {
-                var result = DrasaRia.Common.MeasureFlagType.Normal;
-                if (string.IsNullOrEmpty(MeasureFlag) || string.Compare(MeasureFlag, "P", true) == 0) result = DrasaRia.Common.MeasureFlagType.Normal;
-                if (string.Compare(MeasureFlag, "Z", true) == 0) result = DrasaRia.Common.MeasureFlagType.Weight;
-                if (string.Compare(MeasureFlag, "S", true) == 0) result = DrasaRia.Common.MeasureFlagType.Number;
-                if (string.Compare(MeasureFlag, "J", true) == 0) result = DrasaRia.Common.MeasureFlagType.Gift;
+                var result = DrasaRia.Common.MeasureFlagType.P;
+                if (string.IsNullOrEmpty(MeasureFlag) || string.Compare(MeasureFlag, "P", true) == 0) result = DrasaRia.Common.MeasureFlagType.P;
+                if (string.Compare(MeasureFlag, "Z", true) == 0) result = DrasaRia.Common.MeasureFlagType.Z;
+                if (string.Compare(MeasureFlag, "S", true) == 0) result = DrasaRia.Common.MeasureFlagType.S;
+                if (string.Compare(MeasureFlag, "J", true) == 0) result = DrasaRia.Common.MeasureFlagType.J;
                 return result;
             }
         }
@@ -648,17 +648,17 @@ namespace DrasaRia.API
 
         /// <summary>
         /// Both strings must be exactly "0" or "1" to change the result; any other combination,
-        /// including null, leaves Normal.
+        /// including null, leaves None.
         /// </summary>
         public DrasaRia.Common.UnPriceQtyType PriceQtyType
         {
             get
             {
-                var result = DrasaRia.Common.UnPriceQtyType.Normal;
-                if (string.Compare(UnPrice, "0", true) == 0 && string.Compare(UnQuantity, "0", true) == 0) result = DrasaRia.Common.UnPriceQtyType.Normal;
-                if (string.Compare(UnPrice, "1", true) == 0 && string.Compare(UnQuantity, "0", true) == 0) result = DrasaRia.Common.UnPriceQtyType.OnlyUnPrice;
-                if (string.Compare(UnPrice, "0", true) == 0 && string.Compare(UnQuantity, "1", true) == 0) result = DrasaRia.Common.UnPriceQtyType.OnlyUnQty;
-                if (string.Compare(UnPrice, "1", true) == 0 && string.Compare(UnQuantity, "1", true) == 0) result = DrasaRia.Common.UnPriceQtyType.UnPriceQty;
+                var result = DrasaRia.Common.UnPriceQtyType.None;
+                if (string.Compare(UnPrice, "0", true) == 0 && string.Compare(UnQuantity, "0", true) == 0) result = DrasaRia.Common.UnPriceQtyType.None;
+                if (string.Compare(UnPrice, "1", true) == 0 && string.Compare(UnQuantity, "0", true) == 0) result = DrasaRia.Common.UnPriceQtyType.UnPrice;
+                if (string.Compare(UnPrice, "0", true) == 0 && string.Compare(UnQuantity, "1", true) == 0) result = DrasaRia.Common.UnPriceQtyType.UnQuantity;
+                if (string.Compare(UnPrice, "1", true) == 0 && string.Compare(UnQuantity, "1", true) == 0) result = DrasaRia.Common.UnPriceQtyType.UnPriceAndQty;
                 return result;
             }
         }

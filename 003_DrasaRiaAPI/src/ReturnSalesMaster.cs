@@ -89,22 +89,22 @@ namespace DrasaRia.API
         {
             get
             {
-                // Defaults to Paid, so null, empty, "S" and any unlisted code all map to Paid.
-                DrasaRia.Common.SalesStatusType status = SalesStatusType.Paid;
+                // Defaults to S, so null, empty, "S" and any unlisted code all map to S.
+                DrasaRia.Common.SalesStatusType status = SalesStatusType.S;
                 if (String.IsNullOrEmpty(saleStatus))
                 {
-                    status = SalesStatusType.Paid;
+                    status = SalesStatusType.S;
                 }
                 else if (String.Compare(saleStatus, "S", true) == 0)
                 {
-                    status = SalesStatusType.Paid;
+                    status = SalesStatusType.S;
                 }
                 // Separate if, not else-if: saleStatus "W", in any letter case, always overrides
-                // the default to Charg. String.Compare treats null as less than "W", so a null
-                // status stays Paid.
+                // the default to W. String.Compare treats null as less than "W", so a null
+                // status stays S.
                 if (String.Compare(saleStatus, "W", true) == 0)
                 {
-                    status = SalesStatusType.Charg;
+                    status = SalesStatusType.W;
                 }
 
                 return status;

@@ -263,6 +263,17 @@ namespace DrasaRia.API
         public string code { get; set; }
         public Data data { get; set; }
     }
+
+    /// <summary>
+    /// 条码单商品信息
+    /// </summary>
+    public class Data
+    {
+        public string ItemName { get; set; }
+        public string Specification { get; set; }
+        public string UnitName { get; set; }
+        public string retailPrice { get; set; }
+    }
     #endregion
 
 

@@ -1125,28 +1125,28 @@ namespace DrasaRia.API
         public MeasureFlagType flagType
         {
             // The checks run in order, and a later match overrides an earlier one. Codes are
-            // compared ignoring case. Null, empty, "P" and any unknown code all give PeiLiao.
+            // compared ignoring case. Null, empty, "P" and any unknown code all give P.
             get
             {
-                MeasureFlagType type1 = MeasureFlagType.PeiLiao;
+                MeasureFlagType type1 = MeasureFlagType.P;
                 if (string.IsNullOrEmpty(this.measureFlag) || string.Compare(this.measureFlag, "P", true) == 0)
                 {
-                    type1 = MeasureFlagType.PeiLiao;
+                    type1 = MeasureFlagType.P;
                 }
 
                 if (string.Compare(this.measureFlag, "Z", true) == 0)
                 {
-                    type1 = MeasureFlagType.ZhuContianShu;
+                    type1 = MeasureFlagType.Z;
                 }
 
                 if (string.Compare(this.measureFlag, "S", true) == 0)
                 {
-                    type1 = MeasureFlagType.ShuangTongjian;
+                    type1 = MeasureFlagType.S;
                 }
 
                 if (string.Compare(this.measureFlag, "J", true) == 0)
                 {
-                    type1 = MeasureFlagType.JinqueguenPrice;
+                    type1 = MeasureFlagType.J;
                 }
 
                 return type1;
@@ -1311,25 +1311,25 @@ namespace DrasaRia.API
         public UnPriceQtyType priceQtyType
         {
             // Only the exact strings "0" and "1" are recognised, and later checks override earlier
-            // ones. Any other value, including null, leaves the result at No.
+            // ones. Any other value, including null, leaves the result at None.
             get
             {
-                UnPriceQtyType type = UnPriceQtyType.No;
+                UnPriceQtyType type = UnPriceQtyType.None;
                 if (string.Compare(this.unPrice, "0") == 0 && string.Compare(this.unQuantity, "0") == 0)
                 {
-                    type = UnPriceQtyType.No;
+                    type = UnPriceQtyType.None;
                 }
                 if (string.Compare(this.unPrice, "1") == 0 && string.Compare(this.unQuantity, "0") == 0)
                 {
-                    type = UnPriceQtyType.Price;
+                    type = UnPriceQtyType.UnPrice;
                 }
                 if (string.Compare(this.unPrice, "0") == 0 && string.Compare(this.unQuantity, "1") == 0)
                 {
-                    type = UnPriceQtyType.Quantity;
+                    type = UnPriceQtyType.UnQuantity;
                 }
                 if (string.Compare(this.unPrice, "1") == 0 && string.Compare(this.unQuantity, "1") == 0)
                 {
-                    type = UnPriceQtyType.Both;
+                    type = UnPriceQtyType.UnPriceAndQty;
                 }
                 return type;
             }

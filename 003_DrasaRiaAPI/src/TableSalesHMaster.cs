@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DrasaRia.Common;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.SysManage.EntityProM;
 using DrasaRia.TData;
 
 namespace DrasaRia.API

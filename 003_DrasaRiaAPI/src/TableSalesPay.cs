@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DrasaRia.SysManage.EntityProM;
 
 namespace DrasaRia.API
 {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using DrasaRia.SysManage.EntityProM;
-using DrasaRia.SysManage.EntityProM.Customers;
 using DrasaRia.TData;
 
 namespace DrasaRia.API

@@ -7,8 +7,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
 using Grpc.Core;
-using Com.Yutoo.Ai;
-using YuTooAiFood.Models;
 
 namespace DrasaRia.API
 {

@@ -1186,7 +1186,7 @@ namespace DrasaRia.Common
                 //置卡机
                 ICInfo.rf_reset(icdev, 3);
                 //寻片
-                st = ICInfo.rf_request(icdev, mode, out TagType);//Type卡类型  32bit=4字节
+                st = ICInfo.rf_request(icdev, mode, ref TagType);//Type卡类型  32bit=4字节
                 // No card found is not shown as a message, so polling callers stay silent when no
                 // card is present.
                 if (st != 0)
@@ -1201,7 +1201,7 @@ namespace DrasaRia.Common
                 }
 
                 //防撞
-                st = ICInfo.rf_anticoll(icdev, 0, out _snr);
+                st = ICInfo.rf_anticoll(icdev, 0, ref _snr);
                 if (st != 0)
                 {
                     DrasaRiaMessageBox.ShowMsg("'没有检测到卡片'或'读写器通讯错误'!");
@@ -1234,7 +1234,7 @@ namespace DrasaRia.Common
                     return true;
                 }
                 //选片
-                st = ICInfo.rf_select(icdev, _snr, out December);
+                st = ICInfo.rf_select(icdev, _snr, ref December);
                 if (st != 0)
                 {
                     DrasaRiaMessageBox.ShowMsg("'没有检测到卡片'或'读写器通讯错误'!");

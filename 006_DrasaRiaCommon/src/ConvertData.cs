@@ -1,10 +1,8 @@
-using ChnCharInfo;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 
 using DrasaRia.TData;
-using DrasaRia.TData.DataType;
 using DrasaRia.TLog;
 
 

@@ -175,13 +175,13 @@ namespace DrasaRia.Common
         {
             switch (bARCODETYPE)
             {
-                case BARCODETYPE.CODABAR:
+                case BARCODETYPE.CODEBAR:
                     return "CODA";
-                case BARCODETYPE.Code39:
+                case BARCODETYPE.CODE_39:
                     return "39";
-                case BARCODETYPE.Code93:
+                case BARCODETYPE.CODE_93:
                     return "93";
-                case BARCODETYPE.Code128:
+                case BARCODETYPE.CODE_128:
                     return "128";
                 case BARCODETYPE.EAN_8:
                     return "EAN8";
@@ -189,7 +189,7 @@ namespace DrasaRia.Common
                     return "EAN13";
                 case BARCODETYPE.UPC_A:
                     return "UPCA";
-                case BARCODETYPE.UPC_E1:
+                case BARCODETYPE.UPC_E:
                     return "UPCE";
                 default:
                     return "128";
@@ -205,13 +205,13 @@ namespace DrasaRia.Common
         {
             switch (bARCODETYPE)
             {
-                case BARCODETYPE.CODABAR:
+                case BARCODETYPE.CODEBAR:
                     return TYPE.Codabar;
-                case BARCODETYPE.Code39:
+                case BARCODETYPE.CODE_39:
                     return TYPE.CODE39;
-                case BARCODETYPE.Code93:
+                case BARCODETYPE.CODE_93:
                     return TYPE.CODE93;
-                case BARCODETYPE.Code128:
+                case BARCODETYPE.CODE_128:
                     return TYPE.CODE128;
                 case BARCODETYPE.EAN_8:
                     return TYPE.EAN8;
@@ -219,7 +219,7 @@ namespace DrasaRia.Common
                     return TYPE.EAN13;
                 case BARCODETYPE.UPC_A:
                     return TYPE.UPCA;
-                case BARCODETYPE.UPC_E1:
+                case BARCODETYPE.UPC_E:
                     return TYPE.UPCE;
                 default:
                     return TYPE.CODE128;

@@ -94,6 +94,19 @@ namespace DrasaRia.Common
         }
 
         /// <summary>
+        /// 显示消息并返回DialogResult, titled with the POS version alone as ShowMsg(strContent) is.
+        /// </summary>
+        public static DialogResult ShowConfirmMsg(string strContent)
+        {
+            using (FrmConfirmMsgBox msgForm = new FrmConfirmMsgBox(strContent, Utils.GetPOSVersion(), CommonAPI.HeaderColor, null))
+            {
+                msgForm.StartPosition = FormStartPosition.CenterScreen;
+                msgForm.ShowDialog();
+                return msgForm.DialogResult;
+            }
+        }
+
+        /// <summary>
         /// 显示消息并返回DialogResult
         /// </summary>
         /// <param name="strContent">消息内容</param>

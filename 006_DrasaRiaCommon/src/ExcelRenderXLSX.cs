@@ -9,6 +9,7 @@ using DrasaRia.TLog;
 using System.Windows.Forms;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
 
 namespace DrasaRia.Common

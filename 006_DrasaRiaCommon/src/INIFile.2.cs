@@ -1,12 +1,6 @@
 using DrasaRia.TLog;
 using System.Windows.Forms;
-using DrasaRia.TControl.Control.SearchCodeCtrol;
 using DrasaRia.TData;
-using DrasaRia.SCData;
-using DrasaRia.TData.DAL;
-using DrasaRia.TData.Model;
-using DrasaRia.TData.BLL;
-using DrasaRia.TControl.Control.Model;
 
 namespace DrasaRia.Common
 {

@@ -1,10 +1,183 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
 using DrasaRia.TData;
 
 namespace DrasaRia.Common
 {
+    /// <summary>
+    /// Singleton over POS.INI in Config under the startup path.
+    /// </summary>
     public partial class INIFile
     {
+        private static INIFile _iniFile;
+        private static readonly object _fileLock = new object();
+        public string inipath;
+
+        /// <summary>
+        /// Key of the item sync type that the USB download screen passes on.
+        /// </summary>
+        public const string KEY_SYNO_TYPE = "SynoType";
+
+        [DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
+        private static extern bool WritePrivateProfileString(string section, string key, string val, string filePath);
+
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
+        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+
+        // The profile functions exist only on Windows; elsewhere (Mono) the file is read and
+        // written by ReadFileValue/WriteFileValue with the same rules: names match without case,
+        // a missing key reads "", a null value removes the key. INIFileTwo and INIFileCode use
+        // them too.
+        internal static readonly bool IsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+
+        private INIFile()
+        {
+            string path = Application.StartupPath + "/Config";
+            if (!Directory.Exists(path))
+            {
+                Directory.CreateDirectory(path);
+            }
+
+            string fullName = Path.Combine(path, "POS.INI");
+            FileInfo f = new FileInfo(fullName);
+            if (!f.Exists)
+            {
+                StreamWriter sw = new StreamWriter(fullName, false, Encoding.Default);
+                try
+                {
+                    sw.Write("");
+                    sw.Close();
+                }
+                catch
+                {
+                    throw new ApplicationException("Ini文件不存在");
+                }
+            }
+            inipath = f.FullName;
+        }
+
+        public static INIFile GetInstance()
+        {
+            if (_iniFile == null)
+            {
+                _iniFile = new INIFile();
+            }
+            return _iniFile;
+        }
+
+        public void IniWriteValue(string Section, INIType iNIType, string Value)
+        {
+            IniWriteValue(Section, iNIType.ToString(), Value);
+        }
+
+        public void IniWriteValue(string Section, string Key, string Value)
+        {
+            if (IsWindows)
+            {
+                WritePrivateProfileString(Section, Key, Value, this.inipath);
+                return;
+            }
+            WriteFileValue(inipath, Section, Key, Value);
+        }
+
+        public string IniReadValue(string Section, string Key)
+        {
+            if (IsWindows)
+            {
+                StringBuilder temp = new StringBuilder(10000);
+                GetPrivateProfileString(Section, Key, "", temp, 10000, inipath);
+                return temp.ToString();
+            }
+            return ReadFileValue(inipath, Section, Key);
+        }
+
+        internal static void WriteFileValue(string path, string section, string key, string value)
+        {
+            lock (_fileLock)
+            {
+                List<string> lines = new List<string>(File.ReadAllLines(path, Encoding.Default));
+                int insertAt;
+                int index = FindKey(lines, section, key, out insertAt);
+                if (index >= 0)
+                {
+                    lines.RemoveAt(index);
+                    insertAt = index;
+                }
+                if (value != null)
+                {
+                    if (insertAt < 0)
+                    {
+                        lines.Add("[" + section + "]");
+                        insertAt = lines.Count;
+                    }
+                    lines.Insert(insertAt, key + "=" + value);
+                }
+                File.WriteAllLines(path, lines.ToArray(), Encoding.Default);
+            }
+        }
+
+        internal static string ReadFileValue(string path, string section, string key)
+        {
+            lock (_fileLock)
+            {
+                List<string> lines = new List<string>(File.ReadAllLines(path, Encoding.Default));
+                int insertAt;
+                int index = FindKey(lines, section, key, out insertAt);
+                if (index < 0)
+                {
+                    return "";
+                }
+                string value = lines[index].Substring(lines[index].IndexOf('=') + 1).Trim();
+                if (value.Length > 1 && (value[0] == '"' || value[0] == '\'') && value[value.Length - 1] == value[0])
+                {
+                    value = value.Substring(1, value.Length - 2);
+                }
+                return value;
+            }
+        }
+
+        /// <summary>
+        /// Index of the key's line in the section, or -1. insertAt is the line after the
+        /// section's last entry, or -1 when the section is missing.
+        /// </summary>
+        private static int FindKey(List<string> lines, string section, string key, out int insertAt)
+        {
+            insertAt = -1;
+            bool inSection = false;
+            for (int i = 0; i < lines.Count; i++)
+            {
+                string line = lines[i].Trim();
+                if (line.StartsWith("[") && line.IndexOf(']') > 0)
+                {
+                    if (inSection)
+                    {
+                        break;
+                    }
+                    inSection = string.Equals(line.Substring(1, line.IndexOf(']') - 1).Trim(), section, StringComparison.OrdinalIgnoreCase);
+                    if (inSection)
+                    {
+                        insertAt = i + 1;
+                    }
+                    continue;
+                }
+                if (!inSection || line.Length == 0)
+                {
+                    continue;
+                }
+                insertAt = i + 1;
+                int eq = line.IndexOf('=');
+                if (eq > 0 && string.Equals(line.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
         #region 读取系统配置
         /// <summary>
         /// 读取系统配置数据

@@ -92,6 +92,11 @@ namespace DrasaRia.Common
         /// </summary>
         public void IniWriteValue(string Section, INICodeType iNICodeType, string Value)
         {
+            if (!INIFile.IsWindows)
+            {
+                INIFile.WriteFileValue(inipath, Section, iNICodeType.ToString(), Value);
+                return;
+            }
             WritePrivateProfileString(Section, iNICodeType.ToString(), Value, this.inipath);
         }
 
@@ -101,6 +106,10 @@ namespace DrasaRia.Common
         {
             // Values longer than the 10000-character buffer come back truncated. A missing key
             // returns the empty default.
+            if (!INIFile.IsWindows)
+            {
+                return INIFile.ReadFileValue(inipath, Section, Key);
+            }
             StringBuilder temp = new StringBuilder(10000);
             GetPrivateProfileString(Section, Key, "", temp, 10000, inipath);
             return temp.ToString();

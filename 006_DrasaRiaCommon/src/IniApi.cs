@@ -18,6 +18,9 @@ namespace DrasaRia.Common
         [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
         public static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
 
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileInt")]
+        public static extern int GetPrivateProfileInt(string section, string key, int def, string filePath);
+
         /// <summary>
         /// 获取文件路径
         /// </summary>

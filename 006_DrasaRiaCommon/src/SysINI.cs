@@ -1,13 +1,5 @@
-using DrasaRia.Common.BarCodeHandle;
-using DrasaRia.Common.Entity;
-using DrasaRia.Common.LocalData;
-using DrasaRia.Common.Printer;
-using DrasaRia.Common.Printer.PrintEntity;
-using DrasaRia.Common.Socket;
-using DrasaRia.Entity;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using BarcodeLib;
 using System;
 using ZXing;
 

@@ -243,4 +243,14 @@ namespace DrasaRia.Common
         [XmlElement]      
         public List<DateOffsets> DateOffset { get; set; }
     }
+    /// <summary>
+    /// No caller fills the date offsets or the fixed quantity, so they stay null and the
+    /// serializer leaves their elements out.
+    /// </summary>
+    public class DateOffsets
+    {
+    }
+    public class FixedQuantitys
+    {
+    }
 }

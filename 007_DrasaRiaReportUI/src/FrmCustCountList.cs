@@ -6,11 +6,10 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.IBLL;
 using DrasaRia.Common;
 using DrasaRia.TControl;
-using DrasaRia.BaseForm;
 
 namespace DrasaRia.ReportUI
 {
-    public partial class FrmCustCountList : BaseForm.BaseForm
+    public partial class FrmCustCountList : BaseForm
     {
         DataTable saleHDataTable = null;
         private bool isLastPage = false;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DrasaRia.Common;
-using DrasaRia.BaseForm;
 using DrasaRia.ResultModel;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
@@ -13,7 +12,7 @@ namespace DrasaRia.ReportUI
     /// <summary>
     /// 商品销售统计
     /// </summary>
-    public partial class FrmItemSaleList : BaseForm.BaseForm
+    public partial class FrmItemSaleList : BaseForm
     {
         public FrmItemSaleList()
         {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 
 
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.ControlTool;
 using DrasaRia.DBUtility;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using System.Threading;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage;
 using DrasaRia.TControl;

@@ -16,7 +16,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.ItemManageUI
 {
-    public partial class FrmAddItem : DrasaRia.SysManageUI.BaseForm
+    public partial class FrmAddItem : DrasaRia.BaseForm
     {
         /// <summary>
         /// Builds the cloud add/edit payload from the form and posts it. Returns true only when the

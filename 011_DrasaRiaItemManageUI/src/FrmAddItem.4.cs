@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.BarCodeComm.Utils;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;

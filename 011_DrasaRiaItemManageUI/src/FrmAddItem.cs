@@ -20,7 +20,6 @@ using Newtonsoft;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
 using DrasaRia.SysManageUI;
-using DrasaRia.BaseForm;
 
 using DrasaRia.CustManage;
 using DrasaRia.SysManage;
@@ -39,7 +38,7 @@ namespace DrasaRia.ItemManageUI
     /// <summary>
     /// 添加商品
     /// </summary>
-    public partial class FrmAddItem : BaseForm.BaseForm
+    public partial class FrmAddItem : BaseForm
     {
         #region 属性
         public List<StockLedgerMaster> listStock;

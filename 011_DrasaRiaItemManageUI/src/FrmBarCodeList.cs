@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Common;
@@ -11,7 +10,7 @@ using DrasaRia.Sockets;
 using DrasaRia.Resources;
 using System.Collections;
 using System.Runtime.InteropServices;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.API.Commodity;
 using DrasaRia.API;
 using DrasaRia.ResultModel.WebApi;
@@ -26,7 +25,7 @@ namespace DrasaRia.ItemManageUI
     /// <summary>
     /// 登记条码称UI
     /// </summary>
-    public partial class FrmBarCodeList : BaseForm.BaseForm
+    public partial class FrmBarCodeList : BaseForm
     {
 
         [DllImport("kernel32.dll")]

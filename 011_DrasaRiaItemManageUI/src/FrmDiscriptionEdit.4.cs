@@ -10,7 +10,6 @@ using System.IO;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.BaseForm;
 using DrasaRia.TControl;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
@@ -13,7 +12,7 @@ using DrasaRia.TLog;
 
 namespace DrasaRia.ItemManageUI
 {
-    public partial class FrmImportItem : BaseForm.BaseForm
+    public partial class FrmImportItem : BaseForm
     {
         /// <summary>
         /// 库商品主表：不包括图片

@@ -12,7 +12,6 @@ using DrasaRia.TControl;
 using DrasaRia.Common;
 using DrasaRia.MangeEntity;
 using DrasaRia.Logger;
-using DrasaRia.BaseForm;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.API;
 using DrasaRia.TData;

@@ -7,7 +7,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;

@@ -1,6 +1,6 @@
 using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.BLL;

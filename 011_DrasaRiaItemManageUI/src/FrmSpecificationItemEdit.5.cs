@@ -1,6 +1,5 @@
 using DrasaRia.API;
 using DrasaRia.BarCodeComm;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.HPPrinter;
 using DrasaRia.ItemManage;

@@ -17,7 +17,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace DrasaRia.GoodTraffic
 {
-    public partial class FrmDoStockFlowMgr : DrasaRia.BaseForm.BaseForm
+    public partial class FrmDoStockFlowMgr : DrasaRia.BaseForm
     {
         /// <summary>
         /// 添加商品

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DrasaRia.TControl;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Common;
-using DrasaRia.BaseForm;
 using DrasaRia.SysManageUI;
 using DrasaRia.StockManage;
 using SystemModel;
@@ -23,7 +22,7 @@ namespace DrasaRia.GoodTraffic
     /// <summary>
     /// 进货(验货)
     /// </summary>
-    public partial class FrmDoStockFlowMgr : BaseForm.BaseForm
+    public partial class FrmDoStockFlowMgr : BaseForm
     {
         /// <summary>
         /// 获取进货挂单

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;

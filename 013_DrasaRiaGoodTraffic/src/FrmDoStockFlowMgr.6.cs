@@ -26,7 +26,7 @@ using DrasaRia.StockManage.BLL.InventoryAction;
 
 namespace DrasaRia.GoodTraffic
 {
-    public partial class FrmDoStockFlowMgr : DrasaRia.BaseForm.BaseForm
+    public partial class FrmDoStockFlowMgr : DrasaRia.BaseForm
     {
         #region 9800库盘
         /// <summary>

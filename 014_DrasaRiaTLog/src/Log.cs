@@ -127,6 +127,14 @@ DateTime.Today.ToString("yyyy-MM").Replace("-", ""));
         }
 
         /// <summary>
+        /// 异常日志记录: the title and the whole exception, into the error log
+        /// </summary>
+        public static void SaveExceptionByTime(string strTitle, Exception ex)
+        {
+            SaveLogByError(string.Format("{0} {1}", strTitle, ex));
+        }
+
+        /// <summary>
         /// Ai日志记录
         /// </summary>
         public static void SaveLogByAi(string strContent)

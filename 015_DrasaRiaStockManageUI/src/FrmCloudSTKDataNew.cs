@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.Common;
 using Newtonsoft.Json;

@@ -12,7 +12,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.TControl;
 
 namespace DrasaRia.StockManageUI

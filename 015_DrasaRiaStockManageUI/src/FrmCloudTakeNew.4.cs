@@ -8,7 +8,6 @@ using DrasaRia.StockManageUI;
 using DrasaRia.TControl;
 using Newtonsoft.Json;
 using DrasaRia.ResultModel;
-using DrasaRia.BaseForm;
 using DrasaRia.ItemManageUI;
 using DrasaRia.SysManage;
 using DrasaRia.CommonTool;

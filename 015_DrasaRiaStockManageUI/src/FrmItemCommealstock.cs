@@ -19,7 +19,7 @@ namespace DrasaRia.StockManageUI
     /// query, hides quantity columns by permission, and exports either the current page or every
     /// page.
     /// </summary>
-    public class FrmItemCommealstock : DrasaRia.BaseForm.BaseForm
+    public class FrmItemCommealstock : DrasaRia.BaseForm
     {
         private DataTable thisItemCommealStockListDT;
         private IContainer components;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
@@ -12,7 +11,7 @@ using DrasaRia.TControl;
 namespace DrasaRia.StockManageUI
 {
 
-    public class FrmItemSpuCode : DrasaRia.BaseForm.BaseForm
+    public class FrmItemSpuCode : DrasaRia.BaseForm
     {
         /// <summary>
         /// Required designer variable.

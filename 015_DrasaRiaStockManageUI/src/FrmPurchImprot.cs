@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.Common;
-using DrasaRia.BaseForm;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.StockManage.BLL;
@@ -13,7 +12,7 @@ using DrasaRia.TData;
 
 namespace DrasaRia.StockManageUI
 {
-    public partial class FrmPurchImprot : DrasaRia.BaseForm.BaseForm
+    public partial class FrmPurchImprot : DrasaRia.BaseForm
     {
         public DataTable excelTable { get; private set; }
         /// <summary>

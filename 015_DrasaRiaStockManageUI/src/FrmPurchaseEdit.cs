@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;

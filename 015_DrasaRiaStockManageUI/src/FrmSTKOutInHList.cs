@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.TControl;
 using DrasaRia.Common;
 using TextBoxWatermark;
@@ -17,7 +16,7 @@ using DrasaRia.TData;
 
 namespace DrasaRia.StockManageUI
 {
-    public partial class FrmSTKOutInHList : BaseForm.BaseForm
+    public partial class FrmSTKOutInHList : BaseForm
     {
         #region 构造函数
         public FrmSTKOutInHList()

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.SysManage.LocalData;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.BLL;

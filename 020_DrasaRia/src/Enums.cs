@@ -84,4 +84,62 @@ namespace DrasaRia
         appPrintItemMqMsg = 8,
         tableUpdateMqMsg = 9,
     }
+
+    /// <summary>
+    /// 打印项固定方式(TicketContent.FixedMode): 0 不固定, 3 居中固定, 4 居左固定
+    /// </summary>
+    public enum PrintFixedMode
+    {
+        NoFixed = 0,
+        CenterFixed = 3,
+        LeftFixed = 4,
+    }
+
+    /// <summary>
+    /// 打印文本位置(TicketContent.TextAlign): 0 居左, 1 居中, 2 居右
+    /// </summary>
+    public enum PrintHorizontalAlignment
+    {
+        LeftAlign = 0,
+        Centered = 1,
+        RightAlign = 2,
+    }
+
+    /// <summary>
+    /// 打印文本位置(TicketContent.TextAlign)
+    /// </summary>
+    public enum TicketContentTextAlign
+    {
+        LEFT = 0,
+        RIGHT = 2,
+    }
+
+    /// <summary>
+    /// 打印文本位置(TicketContent.TextAlign)
+    /// </summary>
+    public enum AlignType
+    {
+        TopLeft = 0,
+        TopRight = 2,
+    }
+
+    /// <summary>
+    /// 打印项固定方式(TicketContent.FixedMode)
+    /// </summary>
+    public static class PrintAlignMode
+    {
+        public const int ALIGN_NONE_MOD = 0;
+        public const int ALIGN_MIDDLE_MOD = 3;
+        public const int ALIGN_LEFT_MOD = 4;
+    }
+
+    /// <summary>
+    /// 打印文本位置(TicketContent.TextAlign)
+    /// </summary>
+    public static class PrintContentAlign
+    {
+        public const int ALIGN_LEFT = 0;
+        public const int ALIGN_MIDDLE = 1;
+        public const int ALIGN_RIGHT = 2;
+    }
 }

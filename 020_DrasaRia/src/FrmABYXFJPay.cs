@@ -5,7 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Pay.ABYXFJ;
 using DrasaRia.Pay.CommBLL;

@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia
 {
-   public  class FrmCommonPrint: BaseForm
+   public  partial class FrmCommonPrint: BaseForm
     {
         public void doReturnPrintCmdYKMYJ58(SalesHReturnMaster salesMaster, List<SalesDetailReturnMaser> salesDetailMaster, List<SalesPayMaster> salesPayMaster)
         {

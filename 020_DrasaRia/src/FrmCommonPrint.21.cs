@@ -13,11 +13,6 @@ namespace DrasaRia
     public partial class FrmCommonPrint : BaseForm
     {
         /// <summary>
-        /// 单据号（用于日志记录）
-        /// </summary>
-        private string PrintNo { get; set; }
-
-        /// <summary>
         /// 次卡兑换积分打印单
         /// </summary>
         private void doExTimesPointPrint(PointExTimescard pointEx, List<ItemTimesMaster> pointd, decimal thisPoint, decimal ttlPoint, string printNum, int CountNum)

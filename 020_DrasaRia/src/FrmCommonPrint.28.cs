@@ -39,7 +39,7 @@ namespace DrasaRia
     /// <summary>
     /// 前台打印报表(适用于W打头)
     /// </summary>
-    public partial class FrmCommonPrint : SysManage.BaseForm
+    public partial class FrmCommonPrint : BaseForm
     {
         /// <summary>
         /// 执行外卖打印

@@ -17,8 +17,6 @@ namespace DrasaRia
 {
     public partial class FrmCommonPrint : BaseForm
     {
-        private string PrintNo { get; set; }
-
         /// <summary>
         /// KDS商品制作小单打印
         /// </summary>

@@ -24,8 +24,6 @@ namespace DrasaRia
     /// </summary>
     public partial class FrmCommonPrint: BaseForm
     {
-        public static byte LF = 10;
-
         /// <summary>
         /// Builds and prints one cancelled-cart receipt from the template entries keyed TICKETNAME,
         /// TICKETNO, TIME and CSPLIT. Each row is a fresh TicketContent from ConvertDB2Ticket, so

@@ -115,30 +115,6 @@ namespace DrasaRia
         }
         #region 控件
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.TableLayoutPanel tbpHome;
-        private System.Windows.Forms.Panel pnlTitle;
-        private System.Windows.Forms.Panel pnlPayCode;
-        private System.Windows.Forms.Panel pnlSelect;
-        private System.Windows.Forms.Panel pnlQuery;
-        public TextBoxWatermark.WatermarkTextBox txtCouponCode;
-        private System.Windows.Forms.PictureBox btnClose;
-        private System.Windows.Forms.FlowLayoutPanel flpCoupon;
-        private System.Windows.Forms.Panel pnlFun;
-        private System.Windows.Forms.Label lblunpaidAmt;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label lblNumber;
-        private System.Windows.Forms.Label lblpaidAmt;
-        private System.Windows.Forms.Label lbldueAmt;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label lblpaid;
-        private System.Windows.Forms.Label lbldue;
-        private DrasaRia.TControl.UCButton ptbMT;
-        private DrasaRia.TControl.UCButton ptbDY;
-        private DrasaRia.TControl.UCButton btnOk;
-        private DrasaRia.TControl.UCButton btnSearch;
-        private DrasaRia.TControl.UCKeyNum ucKeyNum1;
-        private System.Windows.Forms.PictureBox btnKeyboard;
-        private DrasaRia.TControl.UCButton ptbMTLS;
         #endregion
         #region 字段
         //打开支付窗口后， 初始化是否经历过交易

@@ -432,7 +432,7 @@ namespace DrasaRia
                 saleMaster.TransId = this.G_TransId;
                 saleMaster.sellAmount = DrasaRia.TData.DataParse.GetDecimal(this.txtPayValue.Text.Trim());
                 saleMaster.PayCode = txtPayCode.Text.Trim();
-                saleMaster.CreatedTime = DrasaRia.Common.SysConfig.CurrentDateTimeString;
+                saleMaster.CreatedTime = DrasaRia.SysConfig.CurrentDateTimeString;
                 saleMaster.PayStatus = "1";
                 // Both TransId and AliWXTransId record the till's transaction id, while Id records
                 // the current OrdId.

@@ -1,3 +1,4 @@
+using DrasaRia.MainMenu;
 namespace DrasaRia
 {
     partial class FrmSelectSalesman

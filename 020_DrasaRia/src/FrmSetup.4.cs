@@ -380,16 +380,5 @@ namespace DrasaRia
             else DrasaRiaMessageBox.ShowMsg("请勾选'打印销售明细'或者'打印销售明细(盲交)'");
         }
 
-        /// <summary>
-        /// Releases designer components only when called from Dispose, not from the finalizer.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -72,12 +72,11 @@ namespace DrasaRia
                                 break;
                             case "WX":
                             case "ABWX":
-                                string strId;
                                 APICommonData.WXConfig = getPayConfig(listpayconfig, "ABWX");
                                 if (APICommonData.WXConfig != null)
                                 {
                                     HttpPostBLL.GetWXCerExcend(APICommonData.WXConfig.remark2, isGet);
-                                    strId = APICommonData.WXConfig.id;
+                                    string strId = APICommonData.WXConfig.id;
                                     Log.SaveLogOnlinePay(string.Format("获取小微商户支付配置信息,信息ID:[{0}]", strId));
                                 }
                                 else
@@ -86,7 +85,7 @@ namespace DrasaRia
                                     if (APICommonData.WXConfig != null)
                                     {
                                         HttpPostBLL.GetWXCerExcend(APICommonData.WXConfig.remark2, isGet);
-                                        strId = APICommonData.WXConfig.id;
+                                        string strId = APICommonData.WXConfig.id;
                                         Log.SaveLogOnlinePay(string.Format("获取微信官方支付配置信息,信息ID:[{0}]", strId));
                                     }
                                 }

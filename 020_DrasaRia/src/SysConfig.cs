@@ -86,7 +86,9 @@ namespace DrasaRia
         {
             set;
             get;
-        }
+        } = new SysINI();
+
+        public bool IsCloseWebSocket { get; set; } = false;
 
         public SysINITwo SysINITwoData { get; set; }//选配参数
 
@@ -159,9 +161,9 @@ namespace DrasaRia
         public void RefreshStoreDicItem()
         {
             string tStoreDicFrom = "storefee";
-            // BI stores load dictionary items from "staffstation"; every other trade type loads
+            // Beauty stores load dictionary items from "staffstation"; every other trade type loads
             // from "storefee".
-            if (TradeType == TradeTypeEnum.BI)
+            if (TradeType == TradeTypeEnum.Beauty)
                 tStoreDicFrom = "staffstation";
             LstStoreDicItem = CommonParamBLL.GetInstance().GetStoreDicItem(tStoreDicFrom);
         }
@@ -410,7 +412,7 @@ namespace DrasaRia
         #region 副屏
 
 
-        public FrmDeputyScreenH G_frmSecondScreen { get; set; }
+        public FrmSecondScreen G_frmSecondScreen { get; set; }
         public static FrmDeputyScreenV G_frmSecondaryScreenNew { get; set; }
 
         private static SecondaryScreenMaster _secondScreen;
@@ -856,6 +858,15 @@ namespace DrasaRia
         }
 
         /// <summary>
+        /// Skin values by name: 2 is the diamond skin, 3 the blue one.
+        /// </summary>
+        public enum skins
+        {
+            纯钻 = 2,
+            恒基俱乐部 = 3
+        }
+
+        /// <summary>
         /// 语音播报
         /// </summary>
         private string _wmvopath;
@@ -916,25 +927,25 @@ namespace DrasaRia
         public TradeTypeEnum TradeType
         {
             get {
-                TradeTypeEnum tradeType = TradeTypeEnum.SM;
+                TradeTypeEnum tradeType = TradeTypeEnum.Retail;
 
-                // A missing store, an empty trade type, or "1" maps to SM, and so does any
+                // A missing store, an empty trade type, or "1" maps to Retail, and so does any
                 // unrecognised value. Apart from "3", the codes are compared case-insensitively,
-                // and both "hp" and "kc" map to HC.
+                // and both "hp" and "kc" map to Multis.
                 if (G_StoreInfo == null || string.IsNullOrEmpty(G_StoreInfo.TradeType) || G_StoreInfo.TradeType.Equals("1"))
-                    tradeType = TradeTypeEnum.SM;
+                    tradeType = TradeTypeEnum.Retail;
                 else if (G_StoreInfo.TradeType.Equals("3"))
-                    tradeType = TradeTypeEnum.FC;
+                    tradeType = TradeTypeEnum.Clothing;
                 else if (G_StoreInfo.TradeType.ToLower().Equals("hp")|| G_StoreInfo.TradeType.ToLower().Equals("kc"))
-                    tradeType = TradeTypeEnum.HC;
+                    tradeType = TradeTypeEnum.Multis;
                 else if (G_StoreInfo.TradeType.ToLower().Equals("sv"))
-                    tradeType = TradeTypeEnum.SV;
+                    tradeType = TradeTypeEnum.LiveServer;
                 else if (G_StoreInfo.TradeType.ToLower().Equals("fs"))
-                    tradeType = TradeTypeEnum.FS;
+                    tradeType = TradeTypeEnum.Fresh;
                 else if (G_StoreInfo.TradeType.ToLower().Equals("bi"))
-                    tradeType = TradeTypeEnum.BI;
+                    tradeType = TradeTypeEnum.Beauty;
                 else if (G_StoreInfo.TradeType.ToLower().Equals("ts"))
-                    tradeType = TradeTypeEnum.TS;
+                    tradeType = TradeTypeEnum.Travelagency;
                 return tradeType;
             }
         }
@@ -1259,11 +1270,6 @@ namespace DrasaRia
         }
 
         /// <summary>
-        /// 定义委托
-        /// </summary>
-        /// <param name="o"></param>
-        public delegate void SecondAddItemHandler(ControlParam o);
-        /// <summary>
         /// 添加副屏窗体事件
         /// </summary>
         public static event SecondAddItemHandler SecondAddItem;
@@ -1480,7 +1486,7 @@ namespace DrasaRia
                 if (GetInstance().G_CustPointConfig.IsCustPfSearch)
                 {
                     isWhole = "0";
-                    if (G_SalesStatusEnum == SalesStatusEnum.Wholesale)
+                    if (G_SalesStatusEnum == SalesStatusEnum.WholeSales)
                         isWhole = "1";
                 }
                 return isWhole;

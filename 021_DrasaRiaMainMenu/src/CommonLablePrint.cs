@@ -1,4 +1,3 @@
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.Device.Printer;

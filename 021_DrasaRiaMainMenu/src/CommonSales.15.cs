@@ -41,7 +41,6 @@ using DrasaRia.Device.EasMagnetism;
 using DrasaRia.Common.Manager.Hudong;
 using DrasaRia.AiManage;
 using DrasaRia.TControl.BaseControl;
-using DrasaRia.BaseForm;
 using Newtonsoft.Json;
 using CommonHelper;
 using DrasaRia.Common.Manager;

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.TData;
 using System;
 using System.Collections.Generic;

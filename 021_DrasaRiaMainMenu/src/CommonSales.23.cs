@@ -1,6 +1,5 @@
 using DrasaRia.API;
 using DrasaRia.API.Entity;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.Common.Logger;
 using DrasaRia.CustManage.Entity;

@@ -1,5 +1,5 @@
 using DrasaRia.Common;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;

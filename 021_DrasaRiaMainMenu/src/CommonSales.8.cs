@@ -5,7 +5,7 @@ using DrasaRia.API.Model.EposServiceProxy;
 using DrasaRia.BarCodeComm;
 using DrasaRia.CommonTool;
 using DrasaRia.Common;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.Common.Yun;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.CustManageUI;

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.Entity;
@@ -12,7 +11,7 @@ using DrasaRia.TLog;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 
 namespace DrasaRia.MainMenu
 {

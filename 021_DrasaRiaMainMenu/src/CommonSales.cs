@@ -1,7 +1,6 @@
 namespace DrasaRia.MainMenu
 {
     using DrasaRia.API;
-    using DrasaRia.BaseForm;
     using DrasaRia.Common;
     using DrasaRia.CustManage.Entity;
     using DrasaRia.CustManageUI;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DrasaRia.BaseForm;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu.UCControl;

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.DBHelp;
@@ -27,7 +26,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmAggregateOtherYun : BSBaseForm
+    public partial class FrmAggregateOtherYun : BaseForm
     {
         /// <summary>
         /// 补单处理

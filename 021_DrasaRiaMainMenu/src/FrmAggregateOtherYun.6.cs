@@ -1,7 +1,6 @@
 namespace DrasaRia.MainMenu
 {
     using DrasaRia.API;
-    using DrasaRia.BaseForm;
     using DrasaRia.Common;
     using DrasaRia.ItemManage.Entity;
     using System;
@@ -10,7 +9,7 @@ namespace DrasaRia.MainMenu
     using System.Linq;
 
 
-    public partial class FrmAggregateOtherYun : DrasaRiaBaseForm
+    public partial class FrmAggregateOtherYun : BaseForm
     {
         /// <summary>
         /// Returns true when the return must be blocked and false when every check passes. Checks

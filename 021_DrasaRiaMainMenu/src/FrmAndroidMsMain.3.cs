@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
@@ -44,7 +43,7 @@ using Newtonsoft.Json;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmAndroidMsMain : DrasaRia.BaseForm.BaseForm
+    public partial class FrmAndroidMsMain : DrasaRia.BaseForm
     {
         private PaymentMaster CurrentPayment { get; set; }
         private List<SalesPayMaster> lstSalesPay { get; set; }

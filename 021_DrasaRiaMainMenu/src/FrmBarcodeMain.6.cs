@@ -2,7 +2,6 @@ using DrasaRia.API;
 using DrasaRia.API.SFAi;
 using DrasaRia.AiManage;
 using DrasaRia.AiManage.CommonFile;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.TData;
@@ -20,7 +19,7 @@ namespace DrasaRia.MainMenu
     /// <summary>
     /// 无秤扫码
     /// </summary>
-    public partial class FrmBarcodeMain : FrmMainBase
+    public partial class FrmBarcodeMain : BaseForm
     {
         #region 公共方法
         /// <summary>

@@ -49,7 +49,6 @@ using DrasaRia.StockManageUI.TransportationProduct;
 using DrasaRia.BarCodeComm;
 using DrasaRia.ManageUI.BasicSetting.ManageGift;
 using DrasaRia.GoodTraffic.Api.SyncPosCommand;
-using DrasaRia.BaseForm;
 using DrasaRia.Report.BLL;
 using DrasaRia.Sockets;
 using DrasaRia.Sockets.Api;
@@ -64,7 +63,7 @@ namespace DrasaRia.MainMenu
     /// <summary>
     /// 描述：生鲜系统主窗体
     /// </summary>
-    public partial class FrmFreshMain : BaseForm.BaseForm
+    public partial class FrmFreshMain : BaseForm
 
     {
         /// <summary>

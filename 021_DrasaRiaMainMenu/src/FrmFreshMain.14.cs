@@ -1,6 +1,5 @@
 using DrasaRia.API;
 using DrasaRia.AiManage.CommonFile;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManage.WebAPI;
@@ -22,7 +21,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmFreshMain : DrasaRia.BaseForm.BaseFormS
+    public partial class FrmFreshMain : DrasaRia.BaseForm
     {
         #region 智能识别回调函数(手工识别/系统识别共用该回调函数)
 

@@ -1,7 +1,6 @@
 using System.Drawing.Text;
 using System.Windows.Forms;
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManage;
 using DrasaRia.CustManageUI;
@@ -36,7 +35,7 @@ using DrasaRia.SysManageUI.ItemContrast;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmFreshMain : DrasaRia.BaseForm.ActiveForm
+    public partial class FrmFreshMain : DrasaRia.BaseForm
     {
         #region 播放录音文件
         /// <summary>

@@ -23,14 +23,9 @@ using DrasaRia.TControl;
 using DrasaRia.AiManage;
 using DrasaRia.ReportUI;
 using DrasaRia.ResultModel;
-using DrasaRia.BaseForm;
-using DrasaRia.BaseForm.AiAuth;
 using DrasaRia.GoodTraffic;
 using WebSocketSharp;
-using static DrasaRia.BaseForm.FrmRightTag;
 using DrasaRia.TData;
-using DrasaRia.BaseForm.Newup;
-using DrasaRia.BaseForm.Newup.Entity.Wxapp;
 
 namespace DrasaRia.MainMenu
 {

@@ -1,4 +1,3 @@
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ManageUI;
@@ -45,7 +44,7 @@ using System.Diagnostics.Tracing;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmFreshMain : DrasaRia.BaseForm.BaseForm
+    public partial class FrmFreshMain : DrasaRia.BaseForm
     {
         /// <summary>
         /// 改价

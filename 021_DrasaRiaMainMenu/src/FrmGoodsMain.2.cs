@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.ItemManage.BLL;
@@ -19,7 +18,7 @@ namespace DrasaRia.MainMenu
     /// <summary>
     /// 商品菜单
     /// </summary>
-    public partial class FrmGoodsMain : BaseForm.BaseForm
+    public partial class FrmGoodsMain : BaseForm
     {
 
         private void ShowItemList()

@@ -7,7 +7,7 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.Common;
 using DrasaRia.TLog;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.FrmHelper;
 using DrasaRia.Device;

@@ -34,7 +34,6 @@ using DrasaRia.CustManage.Entity;
 using TextBoxWatermark;
 using DrasaRia.GoodTraffic.Entity;
 using FrmHelper;
-using DrasaRia.BaseForm;
 using DrasaRia.AiManage.Entity;
 using DrasaRia.AiManage.BLL;
 using DrasaRia.CommonTool;
@@ -51,7 +50,7 @@ using OpenCvSharp;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmGridMain : DrasaRia.BaseForm.FrmTBase
+    public partial class FrmGridMain : DrasaRia.BaseForm
     {
         #region 收银界面快捷键设置
         /// <summary>

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.Common.Entity;
 using DrasaRia.CustManage.BLL;
@@ -33,7 +32,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmGridMain : BaseForm.BaseForm
+    public partial class FrmGridMain : BaseForm
     {
         #region 按钮事件处理区
         /// <summary>

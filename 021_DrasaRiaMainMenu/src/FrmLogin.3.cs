@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DrasaRia.Common;
 using System.IO;
 using System.Linq;
-using DrasaRia.BaseForm;
 using DrasaRia.TControl;
 using DrasaRia.TLog;
 using DrasaRia.SysConfigModal;

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.SysManage.Entity;
@@ -15,7 +14,7 @@ namespace DrasaRia.MainMenu
     /// <summary>
     /// 登录界面
     /// </summary>
-    public partial class FrmLogin : DrasaRiaBaseForm
+    public partial class FrmLogin : BaseForm
     {
         /// <summary>
         /// 登录操作

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.CustManage.Entity;
@@ -38,7 +37,7 @@ using DrasaRia.Resources.SpeechSDK;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmMain : FrmBase
+    public partial class FrmMain : BaseForm
     {
         /// <summary>
         /// 根据台位查询暂存信息

@@ -7,7 +7,7 @@ using DrasaRia;
 using DrasaRia.API;
 using DrasaRia.App;
 using DrasaRia.Common;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.Common.FrmHelper;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManage.BLL;

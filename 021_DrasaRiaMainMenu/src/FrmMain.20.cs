@@ -1,7 +1,6 @@
 using DrasaRia.API.BLL.Cases;
 using DrasaRia.API.BLL.Online;
 using DrasaRia.API.Interface;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.Common.CommSalesDetail;
 using DrasaRia.CustManage.BLL;

@@ -22,7 +22,7 @@ using DrasaRia.ManageUI;
 using DrasaRia.Report;
 using DrasaRia.Pay;
 using DrasaRia.ItemManageUI;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 
 
 namespace DrasaRia.MainMenu

@@ -1,4 +1,3 @@
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.BLL;
@@ -14,7 +13,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmMsMain : BaseForm.BaseForm
+    public partial class FrmMsMain : BaseForm
     {
         /// <summary>
         /// Adds a scanned line to the sale, either as a new row or merged into an existing one.

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManageUI;
 using DrasaRia.GoodTraffic;
@@ -18,7 +17,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmOtherFunNew : BaseForm.BaseForm
+    public partial class FrmOtherFunNew : BaseForm
     {
         /// <summary>
         /// Handles every menu button. Each Label's Tag must hold the integer value of an Authorize

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.DAL;
@@ -14,7 +13,7 @@ using Newtonsoft.Json;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmPrintItem : DrasaRia.BaseForm.AiWhiteForm
+    public partial class FrmPrintItem : DrasaRia.BaseForm
     {
         DrasaRia.ItemManage.DAL.ItemDAL ItemDAL = new DrasaRia.ItemManage.DAL.ItemDAL();
         //判断点击的 左侧查询是类别 品牌  供应商

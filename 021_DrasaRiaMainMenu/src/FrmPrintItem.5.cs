@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using DrasaRia.TControl;
-using DrasaRia.BaseForm;
 using DrasaRia.Common.UserControls;
 using DrasaRia.API;
 using DrasaRia.ResultModel;
@@ -34,7 +33,7 @@ namespace DrasaRia.MainMenu
     /// <summary>
     /// 商品打印窗口
     /// </summary>
-    public partial class FrmPrintItem : BaseForm.BaseForm
+    public partial class FrmPrintItem : BaseForm
     {
         /// <summary>
         /// 右边商品展示-触控键盘条码打印

@@ -1,7 +1,6 @@
 using DrasaRia.AiManage.BLL;
 using DrasaRia.AiManage.Entity;
 using DrasaRia.API.Logic;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Device.Bll;
@@ -38,7 +37,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmScMainExt : DrasaRia.BaseForm.BaseForm
+    public partial class FrmScMainExt : DrasaRia.BaseForm
     {
         #region 按钮模块
         /// <summary>

@@ -14,7 +14,6 @@ using DrasaRia.CustManageUI;
 using DrasaRia.ReportUI;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.TData;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.Resources;
 using DrasaRia.TControl;
@@ -37,7 +36,7 @@ namespace DrasaRia.MainMenu
     /// <summary>
     /// 销售主界面
     /// </summary>
-    public partial class FrmScMainExt : DrasaRia.BaseForm.BaseForm
+    public partial class FrmScMainExt : DrasaRia.BaseForm
     {
         /// <summary>
         /// 商品排序

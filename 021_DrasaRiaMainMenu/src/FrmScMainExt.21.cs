@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmScMainExt : DrasaRia.BaseForm.BaseBusinessForm
+    public partial class FrmScMainExt : DrasaRia.BaseForm
     {
         #region 界面初始化方式
 

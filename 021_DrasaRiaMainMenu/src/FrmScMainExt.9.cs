@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
@@ -8,7 +7,6 @@ using DrasaRia.ManageUI.SearchProduct;
 using DrasaRia.ManageUI.SearchProduct.Control;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManageUI;
-using DrasaRia.BaseForm.SecondForm;
 using CommonHelper;
 using FrmHelper;
 using System;

@@ -1,5 +1,4 @@
 using DrasaRia.API.Event.DataArgs;
-using DrasaRia.BaseForm;
 using DrasaRia.StockManage.StockData;
 using DrasaRia.TControl;
 using System.Drawing;
@@ -39,7 +38,7 @@ using Newtonsoft.Json.Linq;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmScMainExt : DrasaRia.BaseForm.PosBaseFormExt
+    public partial class FrmScMainExt : DrasaRia.BaseForm
     {
         #region 钻石
         /// <summary>

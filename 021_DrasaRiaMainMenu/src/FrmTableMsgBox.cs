@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.TData;
-using DrasaRia.BaseForm;
 using System.IO;
 using DrasaRia.ItemManage.Entity;
 namespace DrasaRia.MainMenu

@@ -40,7 +40,6 @@ using DrasaRia.API.Ali;
 using DrasaRia.API.Dto;
 using DrasaRia.Pay.CityCardAPI;
 using DrasaRia.SysManage.Domain.Model;
-using DrasaRia.BaseForm;
 using DrasaRia.TLocalParamBLL;
 using DrasaRia.TLocalParam.Enum;
 using animation;

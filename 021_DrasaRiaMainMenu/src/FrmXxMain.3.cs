@@ -12,7 +12,6 @@ using DrasaRia.API.Request;
 using DrasaRia.API.Response;
 using DrasaRia.API.UtilityHelper;
 using DrasaRia.BarCodeComm;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManage.Entity;

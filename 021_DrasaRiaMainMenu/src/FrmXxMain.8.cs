@@ -1,4 +1,3 @@
-using DrasaRia.BaseForm;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;

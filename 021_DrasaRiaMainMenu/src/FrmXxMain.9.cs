@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.SysConfigEntity;
 using DrasaRia.LogEntity;
 using System.Data;
@@ -40,7 +39,7 @@ using FrmHelper;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmXxMain : DrasaRia.BaseForm.BaseForm
+    public partial class FrmXxMain : DrasaRia.BaseForm
     {
         private void BtnDeleteShopItem_BtnClick(object sender, EventArgs e)
         {

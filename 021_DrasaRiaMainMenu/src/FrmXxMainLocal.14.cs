@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManageUI;
@@ -38,7 +37,7 @@ using MsgCode = DrasaRia.ResultModel.MarketDeci.MsgCode;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmXxMainLocal : BasePOSForm
+    public partial class FrmXxMainLocal : BaseForm
     {
         #region **************** 提交订单信息，为桌台添加预售单 ****************
 

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
@@ -30,7 +29,7 @@ using DrasaRia.ResultModel;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmXxMainLocal : BaseForm.BaseForm
+    public partial class FrmXxMainLocal : BaseForm
     {
         /// <summary>
         /// 绑定右侧桌位

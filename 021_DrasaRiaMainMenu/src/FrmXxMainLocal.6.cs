@@ -10,7 +10,6 @@ using System.Web.Caching;
 using System.Windows.Forms;
 using AForge.Video;
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
@@ -34,7 +33,7 @@ using DrasaRia.TData;
 
 namespace DrasaRia.MainMenu
 {
-    public partial class FrmXxMainLocal : DrasaRia.BaseForm.DrasaRiaBaseForm
+    public partial class FrmXxMainLocal : DrasaRia.BaseForm
     {
         private void FrmXxMainKeyDown(object sender, KeyEventArgs e)
         {

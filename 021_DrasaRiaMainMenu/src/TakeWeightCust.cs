@@ -1,4 +1,3 @@
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.BLL;

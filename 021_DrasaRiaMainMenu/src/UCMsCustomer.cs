@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DrasaRia.CustManage.Entity;
 using System.Drawing;
-using DrasaRia.BaseForm;
 using DrasaRia.SysManage.Entity;
 
 namespace DrasaRia.MainMenu

@@ -12,7 +12,6 @@ using DrasaRia.Sockets;
 using DrasaRia.SysManageUI;
 using DrasaRia.ItemManage;
 using DrasaRia.SysManage;
-using DrasaRia.BaseForm;
 using DrasaRia.MainMenu;
 using DrasaRia.Common;
 using DrasaRia.ItemManageUI;

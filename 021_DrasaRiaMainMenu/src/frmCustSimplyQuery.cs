@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.Device;
@@ -15,7 +14,7 @@ namespace DrasaRia.MainMenu
     /*
      * 查询会员
      * */
-    public partial class FrmCustSimplyQuery : FrmBase
+    public partial class FrmCustSimplyQuery : BaseForm
     {
         public CustMaster SelectCustomer;
         public Control ParentForms { get; set; }

@@ -17,7 +17,6 @@ using DrasaRia.StockManage.Entity;
 using DrasaRia.CustManage.Interface;
 using DrasaRia.SysManage.Interface;
 using DrasaRia.CustManageUI.CommonUI;
-using DrasaRia.BaseForm;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ResultModel;
 using DrasaRia.API;

@@ -1,6 +1,6 @@
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DrasaRia;
-using DrasaRia.BaseForm;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.TLog;

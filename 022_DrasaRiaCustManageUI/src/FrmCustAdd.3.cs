@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.Common.ResultModel;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManageUI;
 using DrasaRia.CustManage.BLL;

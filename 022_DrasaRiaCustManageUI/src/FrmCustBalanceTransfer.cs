@@ -1,5 +1,5 @@
 using DrasaRia.Common;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI.Properties;

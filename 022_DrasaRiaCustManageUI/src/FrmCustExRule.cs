@@ -1,4 +1,3 @@
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
@@ -12,7 +11,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.CustManageUI
 {
-    public partial class FrmCustExRule : BaseForm.BaseForm
+    public partial class FrmCustExRule : BaseForm
     {
         public FrmCustExRule()
         {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.TControl.Common;
 using AForge.Video.DirectShow;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManage.BLL;

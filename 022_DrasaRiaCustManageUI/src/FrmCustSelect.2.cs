@@ -1,5 +1,5 @@
 using DrasaRia.Common;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.CommonTool.Extensions;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.SysManage.BLL;
@@ -10,14 +10,13 @@ using System.Data;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.BLL.WSCommManage;
 using TextBoxWatermark;
 
 namespace DrasaRia.CustManageUI
 {
-    public partial class FrmCustSelect : BaseForm.BaseForm
+    public partial class FrmCustSelect : BaseForm
     {
         /// <summary>
         /// 是否窗体显示时显示会员查询

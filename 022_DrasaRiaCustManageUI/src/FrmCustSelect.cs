@@ -1,10 +1,9 @@
 using AForge.Video;
 using AForge.Video.DirectShow;
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.Common.BardCodeHooK;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.CustFaceVerifyBLL;
@@ -27,11 +26,11 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using static DrasaRia.BaseForm.BaseForm;
+using static DrasaRia.BaseForm;
 
 namespace DrasaRia.CustManageUI
 {
-    public partial class FrmCustSelect : BaseForm.BaseForm
+    public partial class FrmCustSelect : BaseForm
     {
         #region 退充值
         private void btnReturn_Click(object sender, EventArgs e)

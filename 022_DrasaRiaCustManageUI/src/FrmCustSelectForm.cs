@@ -28,7 +28,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.CustManageUI
 {
-    public partial class FrmCustSelect : DrasaRia.BaseForm.BaseForm
+    public partial class FrmCustSelect : DrasaRia.BaseForm
     {
         /// <summary>
         /// 人脸识别信息赋值

@@ -17,7 +17,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.CustManageUI
 {
-    public partial class FrmPickUpPart : DrasaRia.BaseForm.BaseForm
+    public partial class FrmPickUpPart : DrasaRia.BaseForm
     {
         /// <summary>
         /// 所有寄存商品

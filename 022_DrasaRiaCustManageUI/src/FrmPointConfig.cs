@@ -10,13 +10,12 @@ using DrasaRia.SysManage.Entity;
 using DrasaRia.Common.Enum;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using DrasaRia.BaseForm;
 using DrasaRia.SysManage.BLL.Enum;
 using DrasaRia.SysManage.BLL.Comment;
 
 namespace DrasaRia.CustManageUI
 {
-    public partial class FrmPointConfig : BaseForm.BaseForm
+    public partial class FrmPointConfig : BaseForm
     {
         /// <summary>
         /// 会员积分配置实体

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
@@ -27,7 +26,7 @@ namespace DrasaRia.CustManageUI
     /// <summary>
     /// 描 述：会员充值
     /// </summary>
-    public partial class FrmRecharge : DrasaRia.BaseForm.BaseForm
+    public partial class FrmRecharge : DrasaRia.BaseForm
     {
         public delegate void btnOtherClick();
 
@@ -2290,7 +2289,7 @@ namespace DrasaRia.CustManageUI
         {
             // The member must verify on the pad only when custCheckPay is on and the member was
             // not entered by keypad input.
-            if (DrasaRia.Common.SysConfig.GetInstance().custCheckPay && !isKeyboardInput)
+            if (DrasaRia.SysConfig.GetInstance().custCheckPay && !isKeyboardInput)
             {
                 Form checkForm = new FrmCustVerify(SelectCustomer.custCode);
                 checkForm.StartPosition = FormStartPosition.CenterScreen;

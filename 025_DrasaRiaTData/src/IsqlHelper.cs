@@ -10,7 +10,12 @@ namespace DrasaRia.TData
     public enum DBSQLType
     {
         SQLite = 1,
-        MySQL = 2
+        MySQL = 2,
+
+        // The parts name the two kinds in their own words; each branch under the second name
+        // writes MySQL syntax (date_format, FROM dual).
+        SQLITE = SQLite, Sqlite = SQLite,
+        MYSQL = MySQL, SQLSERVER = MySQL, MSSQLServer = MySQL, Oracle = MySQL
     }
 
     /// <summary>
@@ -18,10 +23,10 @@ namespace DrasaRia.TData
     /// </summary>
     public interface ISQLHelper
     {
-        DataSet ExecuteDataSet(string commandText, SQLiteParameter[] paramList);
-        object ExecuteScalar(string commandText, SQLiteParameter[] paramList);
-        DataTable ExecuteSchema(string commandText, SQLiteParameter[] paramList);
-        int ExecuteNonQuery(string commandText, SQLiteParameter[] paramList);
+        DataSet ExecuteDataSet(string commandText, SQLiteParameter[] paramList = null);
+        object ExecuteScalar(string commandText, SQLiteParameter[] paramList = null);
+        DataTable ExecuteSchema(string commandText, SQLiteParameter[] paramList = null);
+        int ExecuteNonQuery(string commandText, SQLiteParameter[] paramList = null);
         bool ExecuteSqlTran(List<DBSQLCommand> commands);
         bool BackupSQLiteDB(string strFileDir, string strDBName, string strPass);
     }

@@ -12,6 +12,7 @@ using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using DrasaRia.TLog;
 using System.Linq;
 

@@ -8,7 +8,9 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.TLog;
-using DrasaRia.DataModel.Pays;
+using DrasaRia.Common;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.TBLog;
 
 namespace DrasaRia.TControl
 {
@@ -166,7 +168,7 @@ namespace DrasaRia.TControl
             // The order is keyed by orderFileName, a millisecond timestamp taken just above,
             // together with the initial G_TransId. ReplaceUpdateOrder and ReplaceUpdateOrderExend
             // later update the same record through orderFileName.
-            DrasaRia.DataBLL.BTLog.BusinessOrderBLL.GetInstance().ReplaceSavePutOrder(salesCommon,payCode, payValue, orderFileName, G_TransId);
+            ReplaceOrder.ReplaceSavePutOrder(salesCommon,payCode, payValue, orderFileName, G_TransId);
         } 
 
         #endregion
@@ -778,7 +780,7 @@ namespace DrasaRia.TControl
         public void ReplaceUpdateOrder() {
             // Runs on a background thread. It reads G_TransId and strPayTypeCode at the moment it
             // runs.
-            DrasaRia.DataBLL.BTLog.BusinessOrderBLL.GetInstance().UpdateByOrderId(this.G_TransId, strPayTypeCode, orderFileName);
+            BLog.GetInstance().UpdateByOrderId(this.G_TransId, strPayTypeCode, orderFileName);
         }
         /// <summary>
         /// 更新订单（线程调用）
@@ -786,7 +788,7 @@ namespace DrasaRia.TControl
         public void ReplaceUpdateOrderExend()
         {
             // Runs on a background thread, keyed by the platform order id in queryOrderId.
-            DrasaRia.DataBLL.BTLog.BusinessOrderBLL.GetInstance().UpdateByOrderIdExend(this.queryOrderId, strPayTypeCode, orderFileName);
+            BLog.GetInstance().UpdateByOrderIdExend(this.queryOrderId, strPayTypeCode, orderFileName);
         }
         #endregion
 

@@ -9,6 +9,8 @@ namespace DrasaRia.TControl
         AllEN = 2,
         AllNum = 4,
         OnlyNum = 8,
-        Hand = 16
+        Hand = 16,
+        UCKeyBorderNum = 32,
+        NumKey = 64
     }
 }

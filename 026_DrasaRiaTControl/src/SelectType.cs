@@ -7,6 +7,11 @@ namespace DrasaRia.TControl
     {
         Ellipse,
         Quadrilateral,
-        Line
+        Line,
+        Normal,
+        Single,
+        Switch,
+        /// <summary>同 Switch 画成开关（模式切换用）。</summary>
+        S1
     }
 }

@@ -6,6 +6,8 @@ using System.Data.SQLite;
 using DrasaRia.Common;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.DAL;
+using DrasaRia.ItemManage.DAL;
+using DrasaRia.ItemManage.Entity;
 using DrasaRia.TData;
 
 namespace DrasaRia.SysManage.BLL

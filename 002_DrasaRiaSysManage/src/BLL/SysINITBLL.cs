@@ -1,5 +1,5 @@
 using DrasaRia.ResultModel;
-using DrasaRia.SysManage.Model;
+using DrasaRia.SysManage.DAL;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using System;
@@ -12,6 +12,20 @@ namespace DrasaRia.SysManage.BLL
 {
     public partial class SysINITBLL
     {
+        private static SysINITBLL instance;
+        private readonly SysINITDAL dal = new SysINITDAL();
+
+        private SysINITBLL() { }
+
+        public static SysINITBLL GetInstance()
+        {
+            if (instance == null)
+            {
+                instance = new SysINITBLL();
+            }
+            return instance;
+        }
+
         private DBSQLCommand InitItem(string StoreId,string NoUnitId,string NoCategorydId,string NoBrandId,string NoVendorId)
         {
             DBSQLCommand cmd = new DBSQLCommand();

@@ -2,6 +2,8 @@ using DrasaRia.TData;
 using DrasaRia.TLog;
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
 using System.Linq;
 using System.Text;
 
@@ -723,6 +725,73 @@ namespace DrasaRia.SysManage.BLL
                 sCommand.Parameters = null;
             }
             return sCommand;
+        }
+
+        /// <summary>
+        /// 读取数据库版本号及初始化数据状态；版本表为空时写入版本 0
+        /// </summary>
+        private long GetDBVer(ref long nInitDataStatus)
+        {
+            DataSet ds = SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet("SELECT VersionId, initSQLStatus FROM POS_CurrentVersion;", null);
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            {
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("INSERT INTO POS_CurrentVersion(VersionId, initSQLStatus) VALUES(0, 0);", null);
+                nInitDataStatus = 0;
+                return 0;
+            }
+            DataRow dr = ds.Tables[0].Rows[0];
+            nInitDataStatus = DataParse.GetInt64(dr["initSQLStatus"].ToString());
+            return DataParse.GetInt64(dr["VersionId"].ToString());
+        }
+
+        /// <summary>
+        /// 检查表中是否存在该列（列名不区分大小写）
+        /// </summary>
+        private bool CheckColumnsExists(string columnName, string dbType, string tableName)
+        {
+            return ColumnExists(SQLHelper.GetInstance().GetSQLHelper(), columnName, tableName);
+        }
+
+        /// <summary>
+        /// 检查日志库表中是否存在该列
+        /// </summary>
+        private bool CheckColumnsExistsByLog(string columnName, string tableName)
+        {
+            return ColumnExists(LogHelper.GetInstance().GetSQLHelper(), columnName, tableName);
+        }
+
+        /// <summary>
+        /// 检查表上是否存在该索引
+        /// </summary>
+        private bool CheckIndexExists(string indexName, string dbType, string tableName)
+        {
+            return IndexExists(SQLHelper.GetInstance().GetSQLHelper(), indexName, tableName);
+        }
+
+        /// <summary>
+        /// 检查日志库表上是否存在该索引
+        /// </summary>
+        private bool CheckIndexExistsByLog(string indexName, string tableName)
+        {
+            return IndexExists(LogHelper.GetInstance().GetSQLHelper(), indexName, tableName);
+        }
+
+        private static bool ColumnExists(ISQLHelper helper, string columnName, string tableName)
+        {
+            DataSet ds = helper.ExecuteDataSet("SELECT name FROM pragma_table_info(@TableName);", new SQLiteParameter[] { new SQLiteParameter("@TableName", tableName) });
+            if (ds == null || ds.Tables.Count == 0) return false;
+            foreach (DataRow dr in ds.Tables[0].Rows)
+            {
+                if (string.Compare(dr["name"].ToString(), columnName, true) == 0) return true;
+            }
+            return false;
+        }
+
+        private static bool IndexExists(ISQLHelper helper, string indexName, string tableName)
+        {
+            object obj = helper.ExecuteScalar("SELECT COUNT(1) FROM sqlite_master WHERE type='index' AND name=@IndexName COLLATE NOCASE AND tbl_name=@TableName COLLATE NOCASE;",
+                new SQLiteParameter[] { new SQLiteParameter("@IndexName", indexName), new SQLiteParameter("@TableName", tableName) });
+            return obj != null && DataParse.GetInt(obj.ToString()) > 0;
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using DrasaRia.TData;
-using DrasaRia.TData.Entities;
 
 namespace DrasaRia.SysManage.DAL
 {

@@ -1,6 +1,5 @@
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
-using DrasaRia.TData.Entities;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -227,7 +227,7 @@ namespace DrasaRia.SysManage.Entity
         /// ObjectState holds the row's DataState for save logic. Until set, it is the enum's
         /// default value.
         /// </summary>
-        public DrasaRia.TData.DataState ObjectState { set; get; }
+        public DrasaRia.DataState ObjectState { set; get; }
         #endregion ModelEx
     }
 }

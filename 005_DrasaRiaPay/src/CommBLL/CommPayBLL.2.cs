@@ -109,7 +109,7 @@ namespace DrasaRia.Pay.CommBLL
     /// fully folded: their raw code is copied into return_code or result_code, so callers must
     /// treat any value other than the three PayCode values as not paid.
     /// </summary>
-    public class CommPayBLL : IPayAPI
+    public partial class CommPayBLL : IPayAPI
     {
         /// <summary>
         /// 查询接口(IPayAPI)

@@ -9,7 +9,7 @@ using PointF = System.Drawing.PointF;
 using Polygon = System.Drawing.Drawing2D.GraphicsPath;
 using Bitmap = System.Drawing.Bitmap;
 using RectangleF = System.Drawing.RectangleF;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 
 namespace DrasaRia.AiManage.CommonFile
 {

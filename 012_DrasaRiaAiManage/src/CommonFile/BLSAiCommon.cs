@@ -8,7 +8,7 @@ using DrasaRia.TLog;
 using DrasaRia.AiManage;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
-using AiEntity;
+using static DrasaRia.AiManage.AiEntity;
 
 namespace DrasaRia.AiManage.CommonFile
 {

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BaseForm.Common;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;

@@ -11,7 +11,6 @@ using Newtonsoft.Json;
 using DrasaRia.Common;
 using System.Threading;
 using DrasaRia.MainMenu;
-using DrasaRia.BaseForm;
 
 namespace DrasaRia
 {

@@ -1,4 +1,3 @@
-using DrasaRia.BaseForm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
@@ -25,7 +24,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.MainMenu.MoreForm
 {
-	public class FrmThreeAbnormal : DrasaRia.BaseForm.BaseForm
+	public class FrmThreeAbnormal : DrasaRia.BaseForm
 	{
 		private IContainer components;
 

@@ -75,7 +75,7 @@ namespace DrasaRia.ItemManage.BLL
             ResultModel<List<ItemMaster>> resultData = new ResultModel<List<ItemMaster>>
             {
                 TTLCount = this.GetRecordCounts(strOption, parmList.ToArray()),
-                Data = this.getInstance().GetListByPage(strOption, parmList.ToArray(), pageSize, pageIndex)
+                Data = getInstance().GetListByPage(strOption, parmList.ToArray(), pageSize, pageIndex)
             };
             return resultData;
         }
@@ -151,7 +151,7 @@ namespace DrasaRia.ItemManage.BLL
             ResultModel<List<ItemMaster>> resultData = new ResultModel<List<ItemMaster>>
             {
                 TTLCount = this.GetRecordCounts(strOption, parmList.ToArray()),
-                Data = this.getInstance().GetPrintItemListByPage(strOption, parmList.ToArray(), pageSize, pageIndex, orderType)
+                Data = getInstance().GetPrintItemListByPage(strOption, parmList.ToArray(), pageSize, pageIndex, orderType)
             };
 
             return resultData;
@@ -174,7 +174,7 @@ namespace DrasaRia.ItemManage.BLL
             // Always reads page 1 with up to 1000 rows. TTLCount is not set here.
             ResultModel<List<ItemMaster>> resultData = new ResultModel<List<ItemMaster>>
             {
-                Data = this.getInstance().GetListByPageYun(strOption, parmList.ToArray(), 1000, 1)
+                Data = getInstance().GetListByPageYun(strOption, parmList.ToArray(), 1000, 1)
             };
             return resultData;
         }
@@ -238,7 +238,7 @@ namespace DrasaRia.ItemManage.BLL
             ResultModel<List<ItemMaster>> resultData = new ResultModel<List<ItemMaster>>
             {
                 TTLCount = GetRecordCounts(strOption, parameterList),
-                Data = this.getInstance().GetListByPage(strOption, parameterList, pageSize, pageIndex)
+                Data = getInstance().GetListByPage(strOption, parameterList, pageSize, pageIndex)
             };
 
             return resultData;
@@ -588,7 +588,7 @@ namespace DrasaRia.ItemManage.BLL
             }
             ResultModel<List<ItemMaster>> resultData = new ResultModel<List<ItemMaster>>();
             resultData.TTLCount = GetRecordCount(strOption, parmList.ToArray());
-            resultData.Data = this.getInstance().GetListByPages(strOption, parmList.ToArray(), pageSize, pageIndex);
+            resultData.Data = getInstance().GetListByPages(strOption, parmList.ToArray(), pageSize, pageIndex);
             return resultData;
         }
         /// <summary>
@@ -684,7 +684,7 @@ namespace DrasaRia.ItemManage.BLL
             {
                 resultData.TTLCount = GetRecordCount(stroption, lstparamter.ToArray());
             }
-            resultData.Data = this.getInstance().GetListByPages(stroption, lstparamter.ToArray(), pageSize, pageIndex, orderbyStr);
+            resultData.Data = getInstance().GetListByPages(stroption, lstparamter.ToArray(), pageSize, pageIndex, orderbyStr);
             return resultData;
         }
 

@@ -221,7 +221,7 @@ namespace DrasaRia.ItemManage.BLL
         /// <summary>
         /// 根据条码或内码获取对象实体
         /// </summary>
-        public List<ItemMaster> GetModelByKeywordOther(string strKeyword, string strCateId, string shoppeId, params string[] strExcludePYCodeSelect)
+        public List<ItemMaster> GetModelByKeywordOther(string strKeyword, string strCateId = null, string shoppeId = null, params string[] strExcludePYCodeSelect)
         {
             SQLiteParameter[] parameters =
             {

@@ -29,7 +29,7 @@ namespace DrasaRia.ItemManage.BLL
         /// <summary>
         /// 查询商品分类
         /// </summary>
-        public List<ItemGroup> GetItemGroupList(string strWhere, params SQLiteParameter[] parameters)
+        public List<ItemGroup> GetItemGroupList(string strWhere = null, params SQLiteParameter[] parameters)
         {
 
             // strWhere goes into the DAL as it is, so callers should put values in parameters and

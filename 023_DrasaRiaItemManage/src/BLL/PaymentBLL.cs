@@ -9,9 +9,7 @@ using DrasaRia.TData;
 using DrasaRia.Common;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.ResultModel;
-using DrasaRia.API.Entity;
 using DrasaRia.API;
-using DrasaRia.ItemManage.API;
 
 
 namespace DrasaRia.ItemManage.BLL

@@ -9,10 +9,8 @@ using DrasaRia.Common;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.ResultModel;
-using DrasaRia.API.Entity;
 using DrasaRia.API;
 using DrasaRia.TLog;
-using DrasaRia.ItemManage.API;
 
 namespace DrasaRia.ItemManage.BLL
 {

@@ -1,5 +1,5 @@
 using DrasaRia.Common;
-using DrasaRia.Common.CommonClone;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.ItemManage.DAL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.TData;
@@ -155,14 +155,14 @@ namespace DrasaRia.ItemManage.BLL
             // update runs as a single transaction.
             if (!CommonParam.GetInstance().YunVersionData)
             {
-                SQLHelper sqlHepler = SQLHelper.GetInstance().GetSQLHelper();
+                ISQLHelper sqlHepler = SQLHelper.GetInstance().GetSQLHelper();
                 sqlHepler.ExecuteSqlTran(lstCommand);
             }
             else
             {
                 string defaultSalesConnect;
                 Utils.GetDefaultSalesConnect(out defaultSalesConnect);
-                SalesHelper sqlHepler = SalesHelper.GetInstance().GetSQLHelper();
+                ISQLHelper sqlHepler = SalesHelper.GetInstance().GetSQLHelper();
                 sqlHepler.ExecuteSqlTran(lstCommand);
             }
         }

@@ -10,7 +10,6 @@ using System.Security.Policy;
 namespace DrasaRia.ItemManage.BLL
 {
     using System.Net.NetworkInformation;
-    using DrasaRia.API.Model.Coupons;
     using DrasaRia.ResultModel;
     using DrasaRia.SysManage.BLL;
     using DrasaRia.SysManage.Entity;

@@ -1,11 +1,7 @@
 using DrasaRia.Common;
-using DrasaRia.Common.CommonClone;
-using DrasaRia.Http.Protocol;
-using DrasaRia.ItemManage.DAO;
+using static DrasaRia.Common.CommonClone;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.Log;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManage.DAO;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using Newtonsoft.Json;

@@ -3,7 +3,6 @@ using DrasaRia.ItemManage.DAL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManage.BLL.ApiServerBLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.TLog;

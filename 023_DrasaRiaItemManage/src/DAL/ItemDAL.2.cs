@@ -327,6 +327,24 @@ namespace DrasaRia.ItemManage.DAL
         }
 
         /// <summary>
+        /// Turns the multi-package setting off for every row with this ItemCode and marks it for upload.
+        /// </summary>
+        public DBSQLCommand UpdateIsMultiPackage(string ItemCode)
+        {
+            DBSQLCommand command = new DBSQLCommand();
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(" update  POS_Item set IsUpload=0,IsMultiPackage=0");
+            strSql.Append(" where ItemCode=@ItemCode ");
+            SQLiteParameter[] parameter = new SQLiteParameter[]{
+                new SQLiteParameter("@ItemCode",DbType.String,50)
+            };
+            parameter[0].Value = ItemCode;
+            command.Sql = strSql.ToString();
+            command.Parameters = parameter;
+            return command;
+        }
+
+        /// <summary>
         /// 删除商品
         /// </summary>
         public DBSQLCommand Delete(string Id)

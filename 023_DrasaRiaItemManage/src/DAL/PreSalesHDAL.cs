@@ -5,8 +5,6 @@ using System.Data.SQLite;
 using DrasaRia.TData;
 using System.Collections.Generic;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ResultModel.SaleModel;
-using DrasaRia.ResultModel.API;
 using DrasaRia.Common;
 using DrasaRia.API;
 namespace DrasaRia.ItemManage.DAL

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.TData;
-using DrasaRia.TModel;
 using System.Data;
 using System.Data.SQLite;
 using DrasaRia.Common;

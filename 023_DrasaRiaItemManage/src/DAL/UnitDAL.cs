@@ -8,7 +8,6 @@ using DrasaRia.TData;
 using System.Windows.Forms;
 using DrasaRia.ResultModel;
 using DrasaRia.Common;
-using DrasaRia.API.Sys.V2_0_0;
 
 
 namespace DrasaRia.ItemManage.DAL

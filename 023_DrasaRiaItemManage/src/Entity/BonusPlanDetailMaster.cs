@@ -1,5 +1,4 @@
 using DrasaRia.Common;
-using DrasaRia.Common.Result;
 using System;
 
 namespace DrasaRia.ItemManage.Entity

@@ -1,4 +1,3 @@
-using DrasaRia.ItemManage.App.Item;
 using System.Collections.Generic;
 
 namespace DrasaRia.ItemManage.Entity

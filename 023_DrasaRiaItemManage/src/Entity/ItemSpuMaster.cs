@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DrasaRia.Common;
-using DrasaRia.TData.SQLite;
 
 namespace DrasaRia.ItemManage.Entity
 {

@@ -349,8 +349,8 @@ namespace DrasaRia.ItemManage.Entity
                 try
                 {
                     string strfeeding = string.Empty;
-                    List<ItemFeedingMaster> lstItemFeeding =
-                        (List<ItemFeedingMaster>)JsonConvert.DeserializeObject<List<ItemFeedingMaster>>(_feeding);
+                    List<ItemAdditionMaster> lstItemFeeding =
+                        (List<ItemAdditionMaster>)JsonConvert.DeserializeObject<List<ItemAdditionMaster>>(_feeding);
                     // An empty list also falls through to the empty string.
                     if (lstItemFeeding != null && lstItemFeeding.Count > 0)
                     {

@@ -1,7 +1,6 @@
 using DrasaRia.Common;
 using System;
 using System.Collections.Generic;
-using DrasaRia.Common.PrintCommon.PrintItem;
 
 namespace DrasaRia.ItemManage.Entity
 {

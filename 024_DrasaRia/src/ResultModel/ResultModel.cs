@@ -3,29 +3,12 @@ using System;
 namespace DrasaRia.ResultModel
 {
     /// <summary>
-    /// API请求返回结果集封装类
+    /// API请求返回结果集封装类: the same class as DrasaRia.ResultModel&lt;T&gt;, under this namespace's name.
+    /// ErrorCode 业务代码: 400 客户端操作业务数据时出现的错误，常见如参数错误; 500 程序内部错误，系统异常
     /// </summary>
     [Serializable]
-    public class ResultModel<T>
+    public class ResultModel<T> : global::DrasaRia.ResultModel<T>
     {
-        public T Data { get; set; }
-        public string ErrorMessage { get; set; }
-
-        /// <summary>
-        /// IsSuccess defaults to false, so a result counts as failed unless the code building it
-        /// sets it to true.
-        /// </summary>
-        public bool IsSuccess { get; set; } = false;
-        /// <summary>
-        /// 业务代码
-        ///  400  客户端操作业务数据时出现的错误，常见如参数错误
-        ///  500  程序内部错误，系统异常
-        /// </summary>
-        public string ErrorCode { get; set; }
-        /// <summary>
-        /// TTLCount is a separate count from Data; nothing here ties it to the size of Data.
-        /// </summary>
-        public int TTLCount { get; set; }
     }
 
     public class Response

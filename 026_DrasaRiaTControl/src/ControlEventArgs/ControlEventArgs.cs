@@ -1,6 +1,5 @@
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.TControl.UcUserControl;
-using DrasaRia.ResultModel.Model;
 
 namespace DrasaRia.TControl.ControlEventArgs
 {

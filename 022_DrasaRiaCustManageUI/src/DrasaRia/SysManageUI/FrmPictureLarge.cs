@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DrasaRia.BaseForm;
 using DrasaRia.TLog;
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
