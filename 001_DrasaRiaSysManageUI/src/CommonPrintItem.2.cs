@@ -2,7 +2,6 @@ using DrasaRia.Device;
 using DrasaRia.Device.Printer;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage;
-using DrasaRia.SysManage.Appl;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TBLog;
 using DrasaRia.TData;

@@ -1,8 +1,5 @@
 using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.Entity.Interface;
-using DrasaRia.ItemManage.IO;
-using DrasaRia.ResultModel.Result;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using System;

@@ -1,9 +1,6 @@
-using DrasaRia.API.Service;
 using DrasaRia.Common;
-using DrasaRia.Common.YK;
 using DrasaRia.Device.Printer;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.IService;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TBLog;

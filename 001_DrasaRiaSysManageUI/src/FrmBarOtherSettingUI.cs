@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.Device;
 using DrasaRia.SysManage;
-using DrasaRia.SysManageBusiness;
 using DrasaRia.API;
 using DrasaRia.TLog;
 

@@ -1,14 +1,6 @@
 using DrasaRia.SysManage;
-using DrasaRiaCommon;
-using DrasaRiaDeviceManager;
-using DrasaRiaItemManage;
-using DrasaRiaPrintTikit;
-using DrasaRiaTBLog;
-using DrasaRiaTControls;
 using ZBarCoder;
 using System.Windows.Forms;
-using DrasaRiaLogManage;
-using DrasaRiaTData;
 
 namespace DrasaRia.SysManageUI
 {

@@ -19,7 +19,6 @@ using Newtonsoft.Json.Linq;
 using DrasaRia.CommonTool;
 using DrasaRia.Sockets;
 using CommonHelper;
-using DrasaRia.PrintCommon;
 using AForge.Video.DirectShow;
 
 namespace DrasaRia.SysManageUI

@@ -13,7 +13,6 @@ using System.Net.NetworkInformation;
 using System.Management;
 using DrasaRia.ResultModel;
 using System.Timers;
-using DrasaRia.API.Entiy;
 using DrasaRia.API;
 using DrasaRia.TControl;
 using DrasaRia.TData;
@@ -21,12 +20,7 @@ using Newtonsoft.Json;
 using DrasaRia.AiManage;
 using System.Data.SQLite;
 using System.Drawing;
-using DrasaRia.Pay.UI;
-using DrasaRia.PaySmk;
 using DrasaRia.SysManageUI;
-using DrasaRia.AiManage.BLL;
-using DrasaRia.SysManage.UI;
-using DrasaRia.CustManage.UI;
 
 namespace DrasaRia.SysManageUI
 {

@@ -9,16 +9,9 @@ using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.API;
 
-using DrasaRia.CommonTool.MainExecutableProgram;
 using System.Drawing;
 using DrasaRia.TControl;
-using DrasaRia.CommonTool.MergeBackupAndRestore;
-using DrasaRia.CommonTool.WeighMachineHandle;
-using DrasaRia.Common.Sockets;
-using DrasaRia.SysManage.SockMgr;
 using DrasaRia.TLog;
-using DrasaRia.TBLog.BLL;
-using DrasaRia.Raffle;
 using DrasaRia.TBLog;
 
 namespace DrasaRia.SysManageUI

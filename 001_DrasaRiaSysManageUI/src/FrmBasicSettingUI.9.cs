@@ -1,24 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaRia.TModel;
-using DrasaRia.TModel.History;
 using DrasaRia.TData;
 using System.Windows.Forms.VisualStyles;
-using DrasaRia.ExtendCore;
-using DrasaRia.TModel.MainInterface;
-using DrasaRia.TModel.MainInterface.Enums;
-using DrasaRia.CustFrom.Extend;
-using DrasaRia.TLog.UITool;
 using ShopPrinter = DrasaRia.Device.Models.Printers.ShopPrinter;
 
-using DrasaRia.SysManage.In;
-using DrasaRia.SysManage.Model;
-using DrasaRia.SysManage.Model.Interface;
-using DrasaRia.SysManage.Out;
-using DrasaRia.CancelOrder.Model.DataSoap;
 using DrasaRia.Device;
-using DrasaRia.Device.In;
 
 namespace DrasaRia.SysManageUI
 {

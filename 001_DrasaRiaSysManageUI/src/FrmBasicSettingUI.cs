@@ -2,14 +2,11 @@ using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.EntityManager;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.SysManage.EntityManager;
 using DrasaRia.TBLog;
 using DrasaRia.TControl;
 using DrasaRia.TLog;
-using DrasaRia.Utils;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
@@ -24,13 +21,10 @@ using Newtonsoft.Json.Linq;
 using DrasaRia.AiManage;
 using DrasaRia.StockManage;
 using System.Media;
-using DrasaRia.Common.Entity;
 using System.Net.NetworkInformation;
 using DrasaRia.CustManage;
-using DrasaRia.CustManage.EntityManager;
 using DrasaRia.CustManage.Entity;
 using System.Management;
-using DrasaRia.Common.EntityManager;
 
 namespace DrasaRia.SysManageUI
 {

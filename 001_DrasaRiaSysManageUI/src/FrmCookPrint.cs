@@ -13,8 +13,6 @@ using DrasaRia.TLog;
 using DrasaRia.API;
 using DrasaRia.SysManageUI.Properties;
 using Newtonsoft.Json;
-using DrasaRia.SysManage.Entity.Req;
-using DrasaRia.SysManage.Entity.Resp;
 
 namespace DrasaRia.SysManageUI
 {

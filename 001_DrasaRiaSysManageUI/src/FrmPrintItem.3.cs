@@ -3,8 +3,6 @@ using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.SysManageUI.BLL;
-using DrasaRia.SysManageUI.Utils;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using System;

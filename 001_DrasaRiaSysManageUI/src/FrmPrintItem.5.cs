@@ -1,14 +1,11 @@
 using DrasaRia.Common;
-using DrasaRia.CommonTool.WebOperateForm;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu;
-using DrasaRia.POS.BLL;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using LodopFuncs;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -17,8 +14,6 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.StockManage.BLL;
-using ESqlBuilder.MySql;
-using Message_Base.Entries;
 
 namespace DrasaRia.SysManageUI
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using DrasaRia.Common;
 using DrasaRia.Device.Printer;
-using CommonHelper.Helpers;
 
 namespace DrasaRia.SysManageUI
 {

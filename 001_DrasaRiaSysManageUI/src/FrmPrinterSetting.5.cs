@@ -2,7 +2,6 @@ using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.Device.Printer;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManage.Model;
 using DrasaRia.TControl;
 using DrasaRia.TLog;
 using Newtonsoft.Json;

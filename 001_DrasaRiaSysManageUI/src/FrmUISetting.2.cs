@@ -3,12 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DrasaRia.SysManage;
-using DrasaRia.Common.CommonData;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManage.Model;
-using DrasaRia.SysManageUI.WxSetting;
 using DrasaRia.Common;
-using DrasaRia.Common.Config;
 
 namespace DrasaRia.SysManageUI
 {

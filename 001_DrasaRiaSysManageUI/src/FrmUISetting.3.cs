@@ -5,7 +5,6 @@ using DrasaRia.Common;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TLog;
-using common;
 using Newtonsoft.Json.Linq;
 using DrasaRia.TBLog;
 using Newtonsoft.Json;

@@ -5,9 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaRia.SysManage.IBLL;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManage.Model;
 using DrasaRia.Common;
 
 

@@ -1,11 +1,6 @@
 using DrasaRia.CommonTool;
-using DrasaRia.MvpInterface;
-using DrasaRia.MyAttributes;
-using DrasaRia.SysManageUI.UiImpl;
 using DrasaRia.TControl;
 using DrasaRia.TData;
-using DrasaRia.Tools;
-using DrasaRiaLibDll.Helper;
 using CommonHelper;
 using CPlayer_dll;
 using System.Collections.Generic;

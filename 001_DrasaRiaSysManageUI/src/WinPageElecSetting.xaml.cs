@@ -12,12 +12,9 @@ using System.ComponentModel;
 using System.IO.Ports;
 using DrasaRia.Common;
 using DrasaRia.TControl;
-using DrasaRia.AllLibrary;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.TLog;
-using DrasaRia.GridReport;
-using DrasaRia.BasePage;
 using DrasaRia.Device;
 namespace DrasaRia.SysManageUI
 {

@@ -1,6 +1,4 @@
-using DrasaRia.AllLibrary;
 using DrasaRia.Common;
-using DrasaRia.GridReport;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;

@@ -6,9 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using DrasaRia.Common;
-using DrasaRia.DataDAL;
-using DrasaRia.DataDAL.Apis;
-using DrasaRia.DataModel;
+using DrasaRia.SysManage.DAL;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 namespace DrasaRia.API

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.IBLL;
 using DrasaRia.Common;
 using DrasaRia.TControl;
 

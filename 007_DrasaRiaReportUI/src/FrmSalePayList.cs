@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 
 using DrasaRia.Common;
-using DrasaRia.ControlTool;
-using DrasaRia.DBUtility;
 using DrasaRia.ItemManage.DAL;
 using DrasaRia.TControl;
 

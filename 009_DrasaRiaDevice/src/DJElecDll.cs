@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 using DrasaRia.TLog;
-using DrasaRia.TMessageBox;
 using System.Windows.Forms;
 
 namespace DrasaRia.Device

@@ -1,5 +1,4 @@
 using DrasaRia.TLog;
-using DrasaRia.TMessageBox;
 using System.Windows.Forms;
 
 namespace DrasaRia.Device

@@ -9,7 +9,6 @@ using DrasaRia.ItemManage.DAL;
 using System.Drawing;
 using DrasaRia.Common;
 using DrasaRia.Sockets;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.ResultModel;

@@ -8,19 +8,14 @@ using System.Windows.Forms;
 using DrasaRia;
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManageUI.BaseInfo.VenderInfo;
-using DrasaRia.Resources;
-using DrasaRia.StockManage.BussinessLayer;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.EnumType;
 using Newtonsoft.Json.Linq;
 #endregion
 

@@ -1,7 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.API.Entity.Protocol;
-using DrasaRia.API.Request;
-using DrasaRia.API.Tool;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;

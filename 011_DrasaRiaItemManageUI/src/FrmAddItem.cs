@@ -30,7 +30,6 @@ using DrasaRia.ResultModel;
 using DrasaRia.TLog;
 using System.Data.SQLite;
 using DrasaRia.BarCodeComm;
-using DrasaRia.Resources;
 using TextBoxWatermark;
 
 namespace DrasaRia.ItemManageUI

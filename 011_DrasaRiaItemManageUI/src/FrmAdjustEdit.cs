@@ -15,7 +15,6 @@ using DrasaRia.SysManage.Entity;
 using DrasaRia.Sockets;
 using DrasaRia.TControl;
 using DrasaRia.TData;
-using DrasaRia.Resources;
 using DrasaRia.TLog;
 
 namespace DrasaRia.ItemManageUI

@@ -1,4 +1,3 @@
-using DrasaRia.API.Model;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage.Entity;

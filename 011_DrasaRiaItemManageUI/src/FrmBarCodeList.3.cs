@@ -9,7 +9,6 @@ using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Resources;
 using DrasaRia.StockManage;
 using DrasaRia.TControl;
 using DrasaRia.TLog;

@@ -7,18 +7,12 @@ using DrasaRia.Common;
 using System.IO;
 using System.Security.Cryptography;
 using DrasaRia.Sockets;
-using DrasaRia.Resources;
 using System.Collections;
 using System.Runtime.InteropServices;
 using static DrasaRia.Common.CommonClone;
-using DrasaRia.API.Commodity;
 using DrasaRia.API;
-using DrasaRia.ResultModel.WebApi;
-using DrasaRia.Log;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.CustManage.BLL.Customer;
-using DrasaRia.ResultModel.Abao;
 
 namespace DrasaRia.ItemManageUI
 {

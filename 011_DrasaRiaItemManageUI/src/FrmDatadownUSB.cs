@@ -17,7 +17,6 @@ using System.Linq;
 using DrasaRia.ResultModel;
 using DrasaRia.Sockets;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManage.BLL.Get;
 using DrasaRia.CustManage;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.API;

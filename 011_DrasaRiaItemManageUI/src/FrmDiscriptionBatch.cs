@@ -3,7 +3,6 @@ using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Resources;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;

@@ -3,7 +3,6 @@ using DrasaRia.Common;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManageUI.Common;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;

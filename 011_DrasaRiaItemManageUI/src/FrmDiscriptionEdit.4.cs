@@ -18,7 +18,6 @@ using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.API;
 
-using DrasaRia.Resources;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using DrasaRia.Sockets;

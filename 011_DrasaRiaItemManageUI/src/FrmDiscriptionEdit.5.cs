@@ -1,4 +1,3 @@
-using DrasaRia.API.Sync;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;

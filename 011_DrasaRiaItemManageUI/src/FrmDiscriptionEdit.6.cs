@@ -13,7 +13,6 @@ using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.ItemManageUI.ItemLog;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
 

@@ -1,17 +1,13 @@
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.POSUI.Utility;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManageUI;
-using DrasaRia.SysStaffRole.Common;
 using DrasaRia.TControl;
 using DrasaRia.TData;
-using DrasaRia.TDevice;
 using DrasaRia.TLog;
-using DrasaRia.TSharpLibrary;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

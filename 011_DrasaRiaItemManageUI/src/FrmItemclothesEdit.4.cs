@@ -3,7 +3,6 @@ using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.Model.Base;
 using DrasaRia.ResultModel;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.StockManage.Entity;

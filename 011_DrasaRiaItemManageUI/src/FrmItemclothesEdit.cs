@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.API.Business;
-using DrasaRia.ResultModel.CodePage;
 using DrasaRia.ResultModel;
 using DrasaRia.TControl;
 using DrasaRia.TData;

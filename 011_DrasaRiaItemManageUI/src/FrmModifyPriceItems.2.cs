@@ -19,7 +19,6 @@ using DrasaRia.SysManageUI;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using DrasaRia.Utility;
 using Microsoft.VisualBasic;
 using IExtendEntityBLL = DrasaRia.ItemManage.BLL.IExtendEntityBLL;
 using SizeRelationBLL = DrasaRia.ItemManage.BLL.SizeRelationBLL;

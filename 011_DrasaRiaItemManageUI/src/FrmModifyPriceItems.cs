@@ -9,7 +9,6 @@ using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using CCWin;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

@@ -10,8 +10,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Linq;
-using VelveZo.DrasaRia.Common;
-using DrasaRiaClient;
 
 namespace DrasaRia.ItemManageUI
 {

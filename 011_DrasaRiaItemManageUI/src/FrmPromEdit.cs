@@ -2,7 +2,6 @@ using DrasaRia.Common;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.SQLite;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.TControl;
 using Microsoft.VisualBasic.CompilerServices;
+using Utils = DrasaRia.Common.Utils;
 
 namespace DrasaRia.ItemManageUI
 {

@@ -18,7 +18,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DrasaRia.Resources;
 
 namespace DrasaRia.ItemManageUI
 {

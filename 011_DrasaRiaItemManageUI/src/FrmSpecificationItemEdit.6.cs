@@ -1,5 +1,3 @@
-using DrasaRia.ItemManage.Model;
-using DrasaRia.Resources;
 using DrasaRia.SysManageUI;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,8 +1,6 @@
 using DrasaRia.Common;
-using DrasaRia.Common.Util;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManageUI.Form;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;

@@ -10,11 +10,8 @@ using DrasaRia.TData;
 using System.Collections;
 using DrasaRia.TLog;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.Interface;
-using DrasaRia.StockManage.Interface;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.ItemManage.BLL;
-using DBAccess.EAI;
 using System.Threading;
 
 namespace DrasaRia.GoodTraffic

@@ -1,7 +1,6 @@
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
-using FileFormat;
 using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;

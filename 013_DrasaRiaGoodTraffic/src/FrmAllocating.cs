@@ -3,7 +3,6 @@ using DrasaRia.Common;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.UI;
 using DrasaRia.Report;
 using DrasaRia.ResultModel;
 using DrasaRia.TControl;

@@ -4,7 +4,6 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
 using DrasaRia.ResultModel;
-using DrasaRia.TControl.ResultModel;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using Newtonsoft.Json;

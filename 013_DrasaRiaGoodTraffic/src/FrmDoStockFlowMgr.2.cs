@@ -4,7 +4,6 @@ using DrasaRia.ItemManage.DAL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
 using DrasaRia.ResultModel;
-using DrasaRia.SessionConfig;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.SysManage.Entity;

@@ -17,7 +17,6 @@ using DrasaRia.ResultModel;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using FileFormat;
 using Newtonsoft.Json;
 using DrasaRia.SysManage;
 

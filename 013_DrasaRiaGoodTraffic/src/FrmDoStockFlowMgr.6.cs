@@ -5,24 +5,17 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using DrasaRia.ItemManageUI.HelpPickUI;
 using DrasaRia.Common;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.TLog;
-using Control.STK;
-using Entity.STK;
 using System.Threading;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
-using DBAccess.EAI;
-using DrasaRia.StockManage.Entity.InventoryAction;
-using Boundary.EAI;
 using DrasaRia.TData;
 using System.IO.Ports;
-using DrasaRia.StockManage.BLL.InventoryAction;
 
 namespace DrasaRia.GoodTraffic
 {

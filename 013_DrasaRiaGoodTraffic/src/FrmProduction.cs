@@ -10,7 +10,6 @@ using TextBoxWatermark;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using DrasaRia.TControl;
-using DrasaRia.POS.StockManage;
 
 namespace DrasaRia.GoodTraffic
 {

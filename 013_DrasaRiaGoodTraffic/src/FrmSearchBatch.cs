@@ -2,7 +2,6 @@ namespace DrasaRia.GoodTraffic
 {
     using DrasaRia.API;
     using DrasaRia.Common;
-    using DrasaRia.Core.Common.Models;
     using DrasaRia.ItemManage.BLL;
     using DrasaRia.ItemManage.Entity;
     using DrasaRia.ItemManageUI;

@@ -8,13 +8,10 @@ using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.GoodsTransfer.BLL;
 using DrasaRia.ItemManage;
 using DrasaRia.ResultModel;
-using DrasaRia.ResultModel.ResultData;
 using DrasaRia.TControl;
 using DrasaRia.TLog;
-using DbUtil;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -1,18 +1,15 @@
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.StockMange;
 using DrasaRia.SysManage;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using DrasaRia.TControl;
-using common;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using FileFormat;
 namespace DrasaRia.StockManageUI
 {
     public partial class FrmCloudTakeNew : BaseForm

@@ -9,13 +9,11 @@ using DrasaRia.StockManage.BLL;
 using System.Linq;
 using DrasaRia.CommonTool;
 using DrasaRia.Common;
-using DrasaRia.Component;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManageUI;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using DrasaRia.TLog.Model;
 using TextBoxWatermark;
 
 namespace DrasaRia.StockManageUI

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DrasaRia.Common.Model;
 
 namespace DrasaRia.Report
 {

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaRia.SysManage.LocalData;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.Common;
 using System.Reflection;
-using DrasaRia.GlobalXml;
 using DrasaRia.SysManage;
 
 namespace DrasaRia.ManageUI

@@ -903,6 +903,27 @@ namespace DrasaRia.Sockets
                 return ret;
             }
         }
+        /// <summary>
+        /// 副机把未同步的数据上传到主机(14位交易号 + Json,主机回复 $UploadSucceed + 交易号)
+        /// </summary>
+        public static void SocketUploading()
+        {
+            try
+            {
+                if (SocketClient.socketSend != null && SocketClient.socketSend.Connected && SocketUploadingCommon.GetUploadingCount() > 0)
+                {
+                    string strJson = SocketUploadingCommon.stringUploadJsonText();
+                    if (!string.IsNullOrEmpty(strJson))
+                    {
+                        SocketClient.ClientSent(DateTime.Now.ToString("yyyyMMddHHmmss") + strJson);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogBySocket(string.Format("副机上传数据至主机失败,错误{0}", ex.ToString()));
+            }
+        }
     }
 
     public class TransmissionData

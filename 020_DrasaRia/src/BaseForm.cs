@@ -936,7 +936,7 @@ namespace DrasaRia
         public static void UploadComMethod(ref string mes, List<string> lstTab)
         {
             string strMessage = "";
-            DrasaRia.TControl.FrmWaiting frm = new DrasaRia.TControl.FrmWaiting(new EventHandler<EventArgs>(delegate
+            FrmWaiting frm = new FrmWaiting(new EventHandler<EventArgs>(delegate
             {
                 strMessage = DataSwap.GetInstance().UploadCustData(lstTab);
 

@@ -9,7 +9,6 @@ using static DrasaRia.Common.CommonClone;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Pay.ABYXFJ;
 using DrasaRia.Pay.CommBLL;
-using DrasaRia.SysManage.Core;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.CustManage.Entity;

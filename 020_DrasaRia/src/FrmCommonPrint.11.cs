@@ -1,17 +1,9 @@
-using DrasaRia.Api;
 using DrasaRia.Common;
-using DrasaRia.Cust.Entity;
-using DrasaRia.Device.ComPort;
-using DrasaRia.Device.Customer;
 using DrasaRia.Device.Printer;
-using DrasaRia.Device.ScreenMonitor;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Report;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.TControl.ButtonCtrol;
 using DrasaRia.TLog;
-using CommonUnit;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,9 +1,3 @@
-using DrasaRia.Device.Device;
-using DrasaRia.LabelModel;
-using DrasaRia.Report.Action;
-using DrasaRia.Report.Driver;
-using DrasaRia.Report.Unit;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.Device.Printer;
@@ -15,21 +9,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using YxfSdk;
-using DrasaRia.POSModel.Entity;
 using DrasaRia.Sockets;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.Key.USBdell;
-using DrasaRia.Key.USBdell.Entity;
 using System.Linq;
-using DrasaRia.Activity.Entity;
-using DrasaRia.POSModel.BLL;
-using DrasaRia.Pay.Pay4.POSModel;
-using DrasaRia.Net;
-using DrasaRia.Net.Entity;
 using Newtonsoft.Json;
 using DrasaRia.Pay;
-using DrasaRia.IDCardReadHelper.M100;
 
 namespace DrasaRia
 {

@@ -844,8 +844,8 @@ namespace DrasaRia
                         // Only payments with changeFlag 0 are printed. They are grouped by payment
                         // name, so two cash payments of 50 and 30 print as a single cash line of
                         // 80.
-                        List<k<string, decimal>> listPay = salesPayMaster.FindAll(p => p.changeFlag == 0).GroupBy(p => p.payName).Select(pp => new k<string, decimal>(pp.Key, pp.Sum(x => x.payAmt))).ToList();
-                        salesPayMaster.FindAll(p => p.changeFlag == 1).GroupBy(p => p.payName).Select(pp => new k<string, decimal>(pp.Key, pp.Sum(x => x.payAmt))).ToList();
+                        var listPay = salesPayMaster.FindAll(p => p.changeFlag == 0).GroupBy(p => p.payName).Select(pp => new { PayName = pp.Key, PayAmt = pp.Sum(x => x.payAmt) }).ToList();
+                        salesPayMaster.FindAll(p => p.changeFlag == 1).GroupBy(p => p.payName).Select(pp => new { PayName = pp.Key, PayAmt = pp.Sum(x => x.payAmt) }).ToList();
                         listPay.ForEach(objPay =>
                         {
                             tc = PrintTpl.GetInstance().ConvertDB2Ticket(ticketMapContent["PAY"]);

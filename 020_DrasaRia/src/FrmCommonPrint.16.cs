@@ -1,7 +1,5 @@
 using DrasaRia.Common;
-using DrasaRia.ItemManage.Dto.Output;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.Entity.Funtion;
 using DrasaRia.TData;
 using System;
 using System.Collections.Generic;

@@ -12,23 +12,13 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.CustManage;
 using DrasaRia.TLog;
-using ItemManage.Entity;
-using DrasaRia.LocalData;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.PosManage.Entity;
-using DrasaRia.PosManage;
 using DrasaRia.ItemManage;
 using DrasaRia.TBLog;
-using DrasaRia.BLFactory;
-using MCWebSocket;
-using DrasaRia.ResultModel.Item;
 using DrasaRia.TControl;
 using DrasaRia.Report;
 using DrasaRia.Pay;
-using YxfSdk.WindowsForm;
-using YeXianFu.BarcodeScanner;
-using YeXianFu.BarcodeScanner.Decoding;
 
 namespace DrasaRia
 {

@@ -13,15 +13,10 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManage.BLL;
-using DrasaRia.Pay.Entity;
-using DrasaRia.Pay.BLL;
 using DrasaRia.API;
-using DrasaRia.API.Entity;
-using DrasaRia.API.BLL;
 using DrasaRia.Sockets;
 using DrasaRia.TBLog;
 using DrasaRia.TControl;
-using DrasaRia.TControl.Defination;
 using DrasaRia.Device.Printer;
 
 using CommonHelper;

@@ -2,7 +2,6 @@ using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Device.Printer;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.SysManage.Dal;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TLog;
 using System;

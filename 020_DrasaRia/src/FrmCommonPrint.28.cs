@@ -1,18 +1,12 @@
 using DrasaRia.Device.LED;
 using DrasaRia.Common;
 using DrasaRia.CustManage;
-using DrasaRia.CustManage.Business;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.Device.CashBox;
 using DrasaRia.Device.Printer;
-using DrasaRia.Device.Scale;
-using DrasaRia.Device.Scan;
 using DrasaRia.ItemManage;
-using DrasaRia.ItemManage.Business;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage;
-using DrasaRia.SysManage.Business;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TBLog;
 using DrasaRia.TData;
@@ -27,12 +21,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO.Compression;
 using Newtonsoft.Json;
-using DrasaRia.SysManage.Helper;
-using DrasaRia.Resources;
 using AxWMPLib;
 using DrasaRia.TControl;
-using DrasaRia.Sockets.Client;
-using DrasaRia.Report.Business;
 
 namespace DrasaRia
 {

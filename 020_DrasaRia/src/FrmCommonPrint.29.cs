@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.Device.Printer;
-using DrasaRia.Resources;
 using DrasaRia.SysManage;
 using DrasaRia.TData;
 using DrasaRia.TLog;

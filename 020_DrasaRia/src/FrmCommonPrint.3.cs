@@ -7,13 +7,11 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
-using DrasaRia.SysManage.IBLL;
 using DrasaRia.Device.Printer;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.TData;
 using System.Drawing.Printing;
-using DrasaRia.CustManage.IBLL;
 using CommonHelper;
 
 namespace DrasaRia

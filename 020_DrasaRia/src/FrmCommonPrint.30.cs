@@ -10,7 +10,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using DrasaRia.TData;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.TControl.DataView;
 
 namespace DrasaRia
 {

@@ -1,8 +1,6 @@
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.TO;
-using DrasaRia.ItemManage.TO;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.Device.Printer;
 using DrasaRia.TData;

@@ -2,7 +2,6 @@ using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Device.Printer;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.TLog;

@@ -5,18 +5,13 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.Common;
-using DrasaRia.ItemManage.Interface;
 using gregn6Lib;
-using DrasaRia.SysManage.Interface;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using DrasaRia.CustManage.Interface;
-using YxfSdk;
 using DrasaRia.ItemManage.Entity;
 using ApplyResult = DrasaRia.API.ApplyResult;
 using DrasaRia.API;
-using DrasaRia.Pay.Interface;
 
 namespace DrasaRia
 {

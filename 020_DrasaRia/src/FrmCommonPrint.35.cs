@@ -1,15 +1,11 @@
 using DrasaRia.API;
-using DrasaRia.Business.Entity;
-using DrasaRia.Business.Interface;
 using DrasaRia.Common;
 using DrasaRia.Device;
 using DrasaRia.Device.Printer;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using DrasaRia.Yfp;
 using gregn6Lib;
 using Newtonsoft.Json;
 using System;
@@ -22,7 +18,6 @@ using System.Reflection;
 using System.Threading;
 using System.Web;
 using System.Windows.Forms;
-using DrasaRia.TControl.Gridppreport;
 
 namespace DrasaRia
 {

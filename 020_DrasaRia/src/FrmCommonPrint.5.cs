@@ -3,7 +3,6 @@ using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Device.Printer;
 using DrasaRia.Report;
-using DrasaRia.Resources;
 using DrasaRia.Sockets;
 using DrasaRia.SysManage.Entity;
 using System;

@@ -10,36 +10,17 @@ using DrasaRia.CustManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.PayManage.Entity;
 using DrasaRia.Common;
 using DrasaRia.TLog;
-using DrasaRia.Device.NationalFactory;
 using DrasaRia.Device;
-using DrasaRia.API.Pay;
-using DrasaRia.Device.Scanner;
-using DrasaRia.Device.LCDShow;
 using System.Runtime.InteropServices;
-using DrasaRia.Device.SerialPort;
 using System.Xml.Serialization;
 using DrasaRia.TBLog;
 using System.Data;
-using Common;
 using DrasaRia.API;
 using DrasaRia.TControl;
-using DrasaRia.API.Pay.Alipay;
-using DrasaRia.API.Pay.Wechat.MicroPay;
 using DrasaRia.TData;
 using DrasaRia.Device.Printer;
-using DrasaRia.Device.Printer.Pro;
-using DrasaRia.TData.Pro;
-using DrasaRia.ItemManage.Entity.Pro;
-using DrasaRia.ItemManage.BLL.Pro;
-using DrasaRia.Device.Printer.SummaryPrinter;
-using DrasaRia.SysManage.Entity.Pro;
-using DrasaRia.SysManage.BLL.Pro;
-using DrasaRia.API.Pay.浩宇;
-using DrasaRia.API.Pay.国通通联联迪卡友等;
-using A4Print;
 
 using WordCard;
 
@@ -47,11 +28,7 @@ using System.Drawing.Imaging;
 
 using System.Management;
 
-using DrasaRia.Device.Printer.PageFrom;
-using DrasaRia.Device.ICCardDevice;
 
-using DrasaRia.ItemManage.BLL.Pro.SpecialBranch;
-using DrasaRia.API.Pay.ICBC;
 
 namespace DrasaRia
 {

@@ -9,17 +9,14 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.TData;
 using DrasaRia.Common;
-using DrasaRia.TComponent;
 using DrasaRia.TControl;
 using DrasaRia.TLog;
 using DrasaRia.API;
 using DrasaRia.Report;
-using DrasaRia.Resources;
 using DrasaRia.Device.Printer;
 using System.Drawing.Printing;
 using gregn6Lib;
 using DrasaRia.Device;
-using DrasaRia.Device.Device;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.CustManage.Entity;
 

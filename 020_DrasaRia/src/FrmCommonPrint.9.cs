@@ -6,8 +6,6 @@ using DrasaRia.Common;
 using System.Web;
 using System.Drawing.Printing;
 using DrasaRia.Device.Printer;
-using DrasaRia.Device.PrintConn;
-using DrasaRia.TControl.TextBoxTips;
 using DrasaRia.TLog;
 namespace DrasaRia
 {

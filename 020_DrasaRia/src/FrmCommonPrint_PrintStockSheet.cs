@@ -4,11 +4,6 @@ using System.Windows.Forms;
 using DrasaRia.Device.Printer;
 using System.Drawing.Printing;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.Enums;
-using DrasaRia.ItemManage.Model.BanlcePage;
-using DrasaRia.ItemManage.DataAccess;
-using DrasaRia.Device.Print;
-using DrasaRia.ItemManage.Service;
 using DrasaRia.TControl;
 using DrasaRia.Common;
 namespace DrasaRia

@@ -6,14 +6,8 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu;
 using System.Drawing;
 using DrasaRia.Common;
-using DrasaRia.Pay.Pay.BLL;
 using DrasaRia.Pay.CommBLL;
-using DrasaRia.Pay.Enum;
 using DrasaRia.TData;
-using DrasaRia.Pay.WebAPI;
-using DrasaRia.Pay.Pay.BLL.TJWB;
-using DrasaRia.Pay.Pay.BLL.DY;
-using DrasaRia.Pay.Pay.BLL.OrderGroup;
 using Newtonsoft.Json;
 namespace DrasaRia
 {

@@ -14,7 +14,6 @@ using Newtonsoft.Json.Linq;
 using DrasaRia.Pay.CommBLL;
 
 using Newtonsoft.Json;
-using DrasaRia.Pay.DYBLL;
 using DrasaRia.TLog;
 
 namespace DrasaRia

@@ -2,7 +2,6 @@ using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Pay.CommBLL;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TBLog;
 using DrasaRia.TControl;

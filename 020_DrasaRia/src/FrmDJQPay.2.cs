@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using DrasaRia.Pay.BLL;
 using DrasaRia.TControl;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
@@ -12,7 +11,6 @@ using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.Pay.CommBLL;
-using DrasaRia.AiManage.BLL;
 using System.Drawing;
 using Newtonsoft.Json;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Linq.Expressions;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.Pay.ResultModel;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.TData;
 using DrasaRia.SysManage.BLL;
@@ -15,9 +14,6 @@ using TextBoxWatermark;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.Pay.WxBll;
-using DrasaRia.Report.BLL;
-using DrasaRia.Report.Entity;
 
 namespace DrasaRia
 {

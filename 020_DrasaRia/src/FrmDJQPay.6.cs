@@ -1,4 +1,3 @@
-using DrasaRia.Model;
 using DrasaRia.TControl;
 using CommonHelper;
 using System;

@@ -1,4 +1,3 @@
-using DrasaRia.Properties;
 
 namespace DrasaRia
 {

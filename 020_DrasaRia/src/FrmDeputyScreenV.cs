@@ -1,13 +1,8 @@
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.Device.BLL;
-using DrasaRia.Device.Entity;
-using DrasaRia.Device.IFacade;
-using DrasaRia.DoubleScreen.BLL;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Resource;
 using DrasaRia.ResultModel;
 using System;
 using System.Collections.Generic;

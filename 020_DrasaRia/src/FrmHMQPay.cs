@@ -17,7 +17,6 @@ using DrasaRia.TLog;
 using DrasaRia.Pay;
 using System.Net.NetworkInformation;
 using DrasaRia.ResultModel;
-using DrasaRia.Resources;
 
 namespace DrasaRia
 {

@@ -4,7 +4,6 @@ using DrasaRia.Pay;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.Pay.KLXFJBLL;
 
-using DrasaRia.Properties;
 
 using DrasaRia.TLog;
 

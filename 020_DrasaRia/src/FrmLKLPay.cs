@@ -5,8 +5,6 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.Pay.LKLBLL;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManage.IBLL;
-using DrasaRia.SysManage.IDAL;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using System;

@@ -3,7 +3,6 @@ using DrasaRia.Common;
 using DrasaRia.ItemManage;
 using DrasaRia.ResultModel;
 using DrasaRia.TLog;
-using DrasaRia.TModel;
 using DrasaRia.Pay;
 using DrasaRia.Pay.NSBoxBLL;
 using DrasaRia.ItemManage.BLL;
@@ -20,11 +19,8 @@ using DrasaRia.ResultModel;
 using DrasaRia.TControl;
 using DrasaRia.Common;
 using DrasaRia.TData;
-using DrasaRia.TDevice;
-using DrasaRia.TDevice.Services;
 using DrasaRia.TLog;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.ItemManage.Service;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
@@ -328,11 +324,11 @@ namespace DrasaRia
                 this.btncoerce.BackgroundImage = Image.FromFile(fileName);
             }
 
-            if (SysConfig.GetInstance().Skin == (int)SkinType.White)
+            if (SysConfig.GetInstance().Skin == 2)
             {
                 this.panelTitle.BackColor = ColorTranslator.FromHtml("#99562b");
             }
-            else if (SysConfig.GetInstance().Skin == (int)SkinType.Blue)
+            else if (SysConfig.GetInstance().Skin == 3)
             {
                 this.panelTitle.BackColor = ColorTranslator.FromHtml("#00a3f5");
             }

@@ -8,7 +8,6 @@ using DrasaRia.CustManage.BLL;
 using DrasaRia.TControl;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.Common;
-using DrasaRia.Resources;
 using System.Linq;
 using System.Data;
 using System.Drawing;

@@ -1,11 +1,8 @@
-using DrasaRia.AiManage.BLL;
-using DrasaRia.AiManage.Entity;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TLog;
-using DrasaRia.Utility;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -413,19 +410,5 @@ namespace DrasaRia
                 }
             }
         }
-    }
-    /// <summary>
-    /// Values are explicit and 1 is not used, so members must not be renumbered.
-    /// </summary>
-    public enum SalesStatusEnum
-    {
-        /// <summary>
-        /// 正常销售
-        /// </summary>
-        NormalSales = 0,
-        /// <summary>
-        /// 批发销售
-        /// </summary>
-        WholeSales = 2
     }
 }

@@ -40,11 +40,11 @@ namespace DrasaRia
         {
             string sPicture = string.Empty;
             //标题
-            if (SysConfig.GetInstance().Skin == (int)Skin.CiZuan)
+            if (SysConfig.GetInstance().Skin == 2)
             {
                 sPicture = Utils.GetFilePath(@"icon/SalesPic/confirm_head_cizuan.png");
             }
-            else if (SysConfig.GetInstance().Skin == (int)Skin.Blue)
+            else if (SysConfig.GetInstance().Skin == 3)
             {
                 sPicture = Utils.GetFilePath(@"icon/SalesPic/confirm_head_blue.png");
             }
@@ -58,11 +58,11 @@ namespace DrasaRia
             {
                 this.lblTitle.ForeColor = Color.White;
             }
-            if (SysConfig.GetInstance().Skin == (int)Skin.CiZuan)
+            if (SysConfig.GetInstance().Skin == 2)
             {
                 sPicture = Utils.GetFilePath(@"icon/SalesPic/cizuan_button.png");
             }
-            else if (SysConfig.GetInstance().Skin == (int)Skin.Blue)
+            else if (SysConfig.GetInstance().Skin == 3)
             {
                 sPicture = Utils.GetFilePath(@"icon/SalesPic/main_button_blue.png");
             }
@@ -90,11 +90,11 @@ namespace DrasaRia
                 this.panel1.BackgroundImage = Image.FromFile(sPicture);
             }
             //查询按钮
-            if (SysConfig.GetInstance().Skin == (int)Skin.CiZuan)
+            if (SysConfig.GetInstance().Skin == 2)
             {
                 sPicture = Utils.GetFilePath(@"icon/SalesPic/cizuan_button.png");
             }
-            else if (SysConfig.GetInstance().Skin == (int)Skin.Blue)
+            else if (SysConfig.GetInstance().Skin == 3)
             {
                 sPicture = Utils.GetFilePath(@"icon/SalesPic/main_button_blue.png");
             }
@@ -109,11 +109,11 @@ namespace DrasaRia
                 this.btnSearch.BackgroundImage = Image.FromFile(sPicture);
             }
             //输入框前容器
-            if (SysConfig.GetInstance().Skin == (int)Skin.CiZuan)
+            if (SysConfig.GetInstance().Skin == 2)
             {
                 sPicture = Utils.GetFilePath(@"icon/salespic/btn_zhekou_cizuan.png");
             }
-            else if (SysConfig.GetInstance().Skin == (int)Skin.Blue)
+            else if (SysConfig.GetInstance().Skin == 3)
             {
                 sPicture = Utils.GetFilePath(@"icon/salespic/btn_zhekou_blue.png");
             }
@@ -127,11 +127,11 @@ namespace DrasaRia
                 this.picTextBox.BackgroundImage = Image.FromFile(sPicture);
             }
             //快捷键辅助按钮
-            if (SysConfig.GetInstance().Skin == (int)Skin.CiZuan)
+            if (SysConfig.GetInstance().Skin == 2)
             {
                 sPicture = Utils.GetFilePath(@"icon/SalesPic/jp_lv_cizuan.png");
             }
-            else if (SysConfig.GetInstance().Skin == (int)Skin.Blue)
+            else if (SysConfig.GetInstance().Skin == 3)
             {
                 sPicture = Utils.GetFilePath(@"icon/SalesPic/jp_blue.png");
             }

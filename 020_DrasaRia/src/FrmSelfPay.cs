@@ -6,9 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.API;
-using YxfSdk.WindowsForm;
-using YxfSdk.Entiy;
-using YxfSdk.Common;
 using System.Text.RegularExpressions;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.Common;
@@ -17,8 +14,6 @@ using DrasaRia.SysManage.BLL;
 using DrasaRia.TLog;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Pay.QPayApi.Common;
-using DrasaRia.Pay.QPayApi.Entity;
 using DrasaRia.TData;
 
 namespace DrasaRia

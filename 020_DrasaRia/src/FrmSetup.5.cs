@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using DrasaRia.TControl;
 using DrasaRia.Common;
-using DrasaRia.Model;
 namespace DrasaRia
 {
     public partial class FrmSetup : BaseForm

@@ -1,6 +1,5 @@
 using DrasaRia.AiManage;
 using DrasaRia.Common;
-using DrasaRia.Device.CardReader;
 using DrasaRia.Device.Printer;
 using DrasaRia.Pay;
 using DrasaRia.SysManage;

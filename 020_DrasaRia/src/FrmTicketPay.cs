@@ -8,7 +8,6 @@ using DrasaRia.Common;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using DrasaRia.Pay.TicketBLL;
 
 
 namespace DrasaRia

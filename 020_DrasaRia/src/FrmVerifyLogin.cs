@@ -5,7 +5,6 @@ using DrasaRia.TControl;
 using DrasaRia.TLog;
 using DrasaRia.Common;
 using DrasaRia.API;
-using DrasaRia.AiManage.BLL;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.MainMenu;
 using System.Drawing;

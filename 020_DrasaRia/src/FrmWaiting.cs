@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using DrasaRia.API.Model;
 
 namespace DrasaRia
 {
@@ -70,7 +69,7 @@ namespace DrasaRia
         /// <summary>
         /// 构造方法
         /// </summary>
-        public FrmWaiting(EventHandler<EventArgs> method, int maxWaitTime, string waitMessage, bool cancelEnable, bool timerVisable)
+        public FrmWaiting(EventHandler<EventArgs> method, int maxWaitTime, string waitMessage, bool cancelEnable = false, bool timerVisable = true)
         {
             // Callers pass seconds; int.MaxValue marks "no timeout" and is kept as is, since
             // multiplying it by 1000 would overflow. For example, 30 becomes 30000 ms.

@@ -19,7 +19,6 @@ using Newtonsoft.Json;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.Pay.WKXFJBLL;
 using DrasaRia.Sockets;
-using DrasaRia.Pay.YGZXFJBLL;
 
 namespace DrasaRia
 {

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.API.Entity;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
 using System;

@@ -15,7 +15,6 @@ using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using WordCard;
-using YxfSdk.WindowsForm.PosServer;
 
 namespace DrasaRia
 {

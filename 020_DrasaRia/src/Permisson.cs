@@ -1,6 +1,5 @@
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
-using DrasaRia.Resources;
 using DrasaRia.Common;
 
 using System;

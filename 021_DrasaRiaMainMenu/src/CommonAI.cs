@@ -1,9 +1,9 @@
 using DrasaRia.AiManage;
 using DrasaRia.API;
-using DrasaRia.AiManage.AiEntity;
+using static DrasaRia.AiManage.AiEntity;
 using DrasaRia.AiManage.CommonFile;
 using DrasaRia.Common;
-using DrasaRia.Device.IntellectSetting.AIDiscernMaster;
+using static DrasaRia.Device.IntellectSetting.AIDiscernMaster;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.TBLog;
 using DrasaRia.TData;

@@ -16,7 +16,6 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using DrasaRia.TLog;
 using System.Data.Common;
-using SQLiteHelper;
 using DrasaRia.Pay;
 using System.Windows.Forms;
 using DrasaRia.API.CHSalesTransService;

@@ -1,6 +1,5 @@
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.Resources;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -19,29 +19,18 @@ using DrasaRia.StockManage.Entity;
 using DrasaRia.StockManage.BLL;
 using System.IO;
 using DrasaRia.Report;
-using DrasaRia.MainMenu.UI;
-using DrasaRia.ItemManage.UI;
 using DrasaRia.ReportUI;
-using DrasaRia.ReportUI.RptSuspend;
 using DrasaRia.SysManageUI;
 using DrasaRia.StockManageUI;
-using DrasaRia.StockManage.UI;
-using DrasaRia.StockManageUI.StockTakeDoc;
 using DrasaRia.CustManageUI;
-using DrasaRia.Resources;
 using DrasaRia.ManageUI;
 using DrasaRia.CommonTool;
 using DrasaRia.ResultModel;
 using DrasaRia.Sockets;
-using DrasaRia.ItemManageUI.ItemAddOnCategory;
-using DrasaRia.Pay.ABPayBLL;
 using System.Speech.Synthesis;
 using System.Security.Cryptography;
 using DrasaRia.GoodTraffic;
 using DrasaRia.Pay.WKXFJBLL;
-using DrasaRia.Pay.WXPayBLL;
-using DrasaRia.Quartz;
-using DrasaRia.MainMenu.Printer;
 
 namespace DrasaRia.MainMenu
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DrasaRia.Common;
 
-using DrasaRia.Common2;
 
 using DrasaRia.ItemManage;
 using DrasaRia.CustManage;
@@ -13,13 +12,10 @@ using System.Windows.Forms;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using static DrasaRia.Common.CommonClone;
-using DrasaRia.ItemManage.Return;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.StockManage.BLL;
-using DrasaRia.ItemManage.nReturnModel;
-using DrasaRia.PrinterLib;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 

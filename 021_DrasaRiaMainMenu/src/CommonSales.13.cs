@@ -1,8 +1,5 @@
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.ViewModel;
-using DrasaRia.Interface;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.StockManage.ViewModel;
 using DrasaRia.SysManage;
 using System;
 using DrasaRia.Common;

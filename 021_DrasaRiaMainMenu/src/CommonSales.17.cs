@@ -10,25 +10,14 @@ using DrasaRia.TData;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.TLog;
-using DrasaRia.Resources;
-using DrasaRia.ItemManage.Core;
-using DrasaRia.FrmHelper;
 using DrasaRia.ResultModel;
 using DrasaRia.API;
-using DrasaRia.Report.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.Device;
-using DrasaRia.AiManage.Entity;
-using DrasaRia.MainMenu.Core;
-using DrasaRia.Report.Entity.MobilePay;
 using System.IO;
-using YuTooAiFoodPb;
 using System.Windows.Forms;
 using DrasaRia.ReportUI;
 using DrasaRia.CustManageUI;
-using DrasaRia.ReportUI.Report;
-using DrasaRia.AiManage.BLL;
-using DrasaRia.Report.Entity.AppReport.MobilePay;
 
 namespace DrasaRia.MainMenu
 {

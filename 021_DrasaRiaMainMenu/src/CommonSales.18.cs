@@ -5,23 +5,17 @@ using DrasaRia.Device;
 using DrasaRia.GoodTraffic;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.MemberDef;
-using DrasaRia.MyException;
 using DrasaRia.Pay;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
-using DrasaRia.WareHouseManage.BLL;
-using DrasaRia.WareHouseManage.Entity;
-using DrasaRia.Printer;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using DrasaRia.Common.BaseData;
 
 namespace DrasaRia.MainMenu
 {

@@ -9,13 +9,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.SysManage;
 using DrasaRia.TBLog;
-using DrasaRia.ItemManage.Dal;
 using DrasaRia.TLog;
 using DrasaRia.TData;
-using DrasaRia.ItemManage.NetApi;
 using DrasaRia.API;
-using DrasaRia.CustManage.NetApi;
-using DrasaRia.SysManage.Dal;
 using DrasaRia.ItemManage;
 namespace DrasaRia.MainMenu
 {

@@ -5,14 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DrasaRia;
 using DrasaRia.API;
-using DrasaRia.AiManage.Entity;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.Service;
-using DrasaRia.Device.PosPrinter;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.Service;
-using DrasaRia.ReportUI.FrmReport.Print;
 
 
 namespace DrasaRia.MainMenu

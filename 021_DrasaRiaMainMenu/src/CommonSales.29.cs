@@ -3,7 +3,6 @@ using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ResultModel;
-using DrasaRia.ResultModel.Sales;
 using DrasaRia.SysManage;
 using FrmHelper;
 using Newtonsoft.Json;

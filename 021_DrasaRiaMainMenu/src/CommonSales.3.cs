@@ -4,7 +4,6 @@ using DrasaRia.CustManage.Entity;
 using DrasaRia.Device;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.MainMenu.MainPage;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TLog;

@@ -9,7 +9,6 @@ using DrasaRia.ItemManageUI;
 using DrasaRia.SysManage;
 using DrasaRia.TData;
 using DrasaRia.StockManage.Entity;
-using DrasaRia.TData.Entity;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.CustManage;
 

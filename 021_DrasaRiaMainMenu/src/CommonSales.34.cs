@@ -6,7 +6,6 @@ using DrasaRia.GoodTraffic;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Report.BLL;
 using DrasaRia.ResultModel;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.StockManage.Entity;

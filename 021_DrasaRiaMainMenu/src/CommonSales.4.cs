@@ -4,8 +4,6 @@ using System.Linq;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.MainMenu.Common;
-using DrasaRia.ManageUI.ItemManage;
 using DrasaRia.SysManageUI;
 using DrasaRia.TData;
 using DrasaRia.TLog;

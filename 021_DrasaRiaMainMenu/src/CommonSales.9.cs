@@ -3,7 +3,6 @@ using DrasaRia.Common;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ManageUI.CentreSalesManage;
 using DrasaRia.ResultModel;
 using DrasaRia.TControl;
 using DrasaRia.TData;

@@ -2,8 +2,6 @@ using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
-using DrasaRia.MainMenu.Common;
-using DrasaRia.ManageUI.ItemManage;
 using DrasaRia.SysManageUI;
 using DrasaRia.TData;
 using DrasaRia.TLog;

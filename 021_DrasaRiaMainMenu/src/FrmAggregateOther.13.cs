@@ -32,16 +32,9 @@ using DrasaRia.TBLog;
 using DrasaRia.ItemManage.Entity;
 using System.Data.SQLite;
 using DrasaRia.ResultModel;
-using DrasaRia.SalesOrder;
 using DrasaRia.API;
 using DrasaRia.Pay;
-using DrasaRia.Common.BLL;
 using DrasaRia.MainMenu;
-using DrasaRia.StoreTV;
-using DrasaRia.Ftp;
-using DrasaRia.CacheData;
-using DrasaRia.ThirdParty;
-using DrasaRia.Resources;
 
 namespace DrasaRia.MainMenu
 {

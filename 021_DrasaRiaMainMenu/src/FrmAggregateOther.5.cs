@@ -8,10 +8,8 @@ using Newtonsoft.Json;
 using CommonHelper;
 using DrasaRia.API;
 using DrasaRia.SysManage;
-using DrasaRia.API.Common;
 using DrasaRia.CustManageUI;
 using DrasaRia.TBLog;
-using DrasaRia.Resources;
 
 namespace DrasaRia.MainMenu
 {

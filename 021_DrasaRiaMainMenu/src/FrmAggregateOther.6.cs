@@ -1,4 +1,4 @@
-using DrasaRia.SalesReturnModel;
+using static DrasaRia.SalesReturnModel;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using System;

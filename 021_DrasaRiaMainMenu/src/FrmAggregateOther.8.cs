@@ -8,7 +8,6 @@ using DrasaRia.Device.Printer;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Resources;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;

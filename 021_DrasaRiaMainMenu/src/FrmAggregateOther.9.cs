@@ -12,10 +12,8 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.ManageUI;
 using DrasaRia.TControl;
 using DrasaRia.TData;
-using DrasaRia.Print;
 using DrasaRia.Pay;
 using System.Linq;
-using DrasaRia.API.VIP;
 using System.Net.Http;
 
 namespace DrasaRia.MainMenu

@@ -5,7 +5,6 @@ using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.Enum;
 using DrasaRia.ItemManageUI;
 using DrasaRia.MainMenu.Properties;
 using DrasaRia.ManageUI;

@@ -12,12 +12,8 @@ using DrasaRia.MainMenu.MoreForm;
 using DrasaRia.StockManage;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.StockManage.Entity;
-using DrasaRia.StockManage.DAO;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManage.BLL;
-using DrasaRia.CustManage.DAO;
-using DrasaRia.AiManage.Entity;
-using DrasaRia.Common.Entity;
 using DrasaRia.SysManageUI;
 using DrasaRia.CustManageUI;
 using DrasaRia.TControl;
@@ -26,7 +22,6 @@ using DrasaRia.Device;
 using DrasaRia.ItemManageUI;
 using DrasaRia.AiManage;
 using System.Speech.Synthesis;
-using DrasaRia.MainMenu.PublicForm;
 using DrasaRia.ReportUI;
 
 namespace DrasaRia.MainMenu

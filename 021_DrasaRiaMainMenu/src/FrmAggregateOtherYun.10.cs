@@ -6,27 +6,15 @@ using DrasaRia.TData;
 using System.Drawing;
 using DrasaRia.ItemManage.Entity;
 using System.Collections.Generic;
-using DrasaRia.ItemManage.IBLL;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.StockManage.IBLL;
 using DrasaRia.StockManage.BLL;
-using DrasaRia.Passwd.Print.LKL;
-using DrasaRia.Passwd.Print.HLK;
-using DrasaRiaCOMInterop;
-using DrasaRia.WechatController;
-using DrasaRia.PrinterController;
 using System.Data;
-using DrasaRia.DAL.DBOperate;
 using DrasaRia.ResultModel;
-using DrasaRia.DAL.DBOperate.SQL;
 using DrasaRia.API;
 using DrasaRia.TLog;
 using Newtonsoft.Json;
 using System.Linq;
 using System.Net.NetworkInformation;
-using DrasaRia.DataStruct.Sugar;
-using DrasaRia.DataStruct;
-using DrasaRia.Printer;
 
 namespace DrasaRia.MainMenu
 {

@@ -20,7 +20,6 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage;
 using DrasaRia.GoodTraffic;
 using DrasaRia.TControl;
-using DrasaRia.Pay.Entity;
 using DrasaRia.Pay;
 using DrasaRia.CustManage;
 namespace DrasaRia.MainMenu

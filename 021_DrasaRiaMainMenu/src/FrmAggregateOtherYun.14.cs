@@ -7,7 +7,6 @@ using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Pay.CommBLL;
-using DrasaRia.Resources;
 using DrasaRia.SysManage;
 using DrasaRia.SysManageUI;
 using DrasaRia.TBLog;

@@ -10,11 +10,6 @@ using Newtonsoft.Json;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DrasaRia.Device.PC;
-using DrasaRia.MainMenu.Device.YunPos;
-using DrasaRia.MainMenu.AggregatePayConfig;
-using DrasaRia.Device.AIYixin.YunPos;
-using DrasaRia.MainMenu.YunPay;
 using DrasaRia.SysManage;
 
 namespace DrasaRia.MainMenu

@@ -6,19 +6,14 @@ using DrasaRia.TControl;
 using DrasaRia.Device;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.API;
-using DrasaRia.Report.BLL;
-using DrasaRia.MainMenu.DefineUI;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.FrmHelper;
 using System.Collections.Generic;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using DrasaRia.Common;
 using DrasaRia.TData;
 using DrasaRia.ResultModel;
-using DrasaRia.ItemManage.Command;
 using DrasaRia.TBLog;
-using DrasaRia.ResultModel.框架_开源;
 
 using TextBoxWatermark;
 

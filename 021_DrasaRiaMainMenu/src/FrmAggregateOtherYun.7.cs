@@ -11,7 +11,7 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManage.BLL;
-using DrasaRia.SalesReturnModel;
+using static DrasaRia.SalesReturnModel;
 using DrasaRia.TLog;
 using DrasaRia.Device.Printer;
 using DrasaRia.GoodTraffic;

@@ -13,7 +13,6 @@ using DrasaRia.SysManage;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ResultModel;
 using DrasaRia.API;
-using DrasaRia.GoodTraffic.Entity;
 using Newtonsoft.Json;
 using DrasaRia.CustManage;
 using DrasaRia.TControl;

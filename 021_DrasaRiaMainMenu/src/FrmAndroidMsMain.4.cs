@@ -1,24 +1,14 @@
 using DrasaRia.API;
-using DrasaRia.Biz;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.Manage;
 using DrasaRia.Device;
 using DrasaRia.GoodTraffic;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.Manage;
-using DrasaRia.MainMenu.UI;
-using DrasaRia.MarketAdSystem;
 using CommonHelper;
-using DrasaRia.Report.UI;
 using DrasaRia.ResultModel;
-using DrasaRia.StockManage.Manage;
-using DrasaRia.SysManage.API;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.SysManage.UI;
 using DrasaRia.TLog;
 using DrasaRia.Sockets;
-using DrasaRia.TControl.CrossThreadControl;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -28,7 +18,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DrasaRia.ReturnResult;
 
 
 namespace DrasaRia.MainMenu

@@ -1,15 +1,9 @@
-using DrasaRia.API.ProtoHelper;
 using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.Device.WebSocketApi;
 using DrasaRia.GoodTraffic;
-using DrasaRia.GoodTraffic.Entity;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.MainMenu.CustMain;
 using DrasaRia.Pay;
-using DrasaRia.Report.Entity;
-using DrasaRia.ResultModel.A2001;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManageUI;
 using DrasaRia.TControl;

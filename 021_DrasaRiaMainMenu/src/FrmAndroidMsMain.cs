@@ -14,29 +14,20 @@ using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.Report.BLL;
 using DrasaRia.TControl;
 using DrasaRia.TBLog;
 using DrasaRia.TData;
-using TM.CommonHelper;
 using DrasaRia.SysManageUI;
 using DrasaRia.TLog;
-using DrasaRia.Device.BLL;
 using DrasaRia.Device;
-using DrasaRia.ManageUI.DesignP.Print;
 using System.Runtime.InteropServices;
-using DrasaRia.Device.Entity;
 using System.Net.WebSockets;
-using WebSockets;
 using System.Threading;
 using Newtonsoft.Json;
-using DrasaRia.TControl.TKeypad;
 using DrasaRia.GoodTraffic;
 using DrasaRia.BarCodeComm;
 using AForge.Video.DirectShow;
-using DrasaRia.AiManage.BLL; 
 
-using DrasaRia.TOpenCv;
 using OpenCvSharp.Extensions;
 
 

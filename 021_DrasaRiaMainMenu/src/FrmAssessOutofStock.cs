@@ -1,6 +1,5 @@
 using CommonHelper;
 using DrasaRia.Common;
-using DrasaRia.Common.Entity;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
@@ -10,7 +9,6 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.TLog;
-using DrasaRia.Resources;
 using DrasaRia.SysManageUI;
 using System;
 using System.Collections.Generic;

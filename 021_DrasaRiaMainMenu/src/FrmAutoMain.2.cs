@@ -3,7 +3,6 @@ using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.Device;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.PosExtend;
 using DrasaRia.Sockets;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;

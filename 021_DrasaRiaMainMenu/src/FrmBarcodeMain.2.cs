@@ -15,21 +15,13 @@ using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.TData;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.API.ApiModel;
 using DrasaRia.SysManage.Entity;
 using OpenCvSharp;
 using DrasaRia.AiManage.CommonFile;
-using DrasaRia.Common.Printer;
-using DrasaRia.ItemManage.Common;
-using DrasaRia.Resources;
 using DrasaRia.StockManage.BLL;
-using DrasaRia.Resources.StockOut;
 using DrasaRia.TLog;
-using DrasaRia.Common.ScreenPic.Baidu;
 using ZXing;
 using DrasaRia.ResultModel;
-using DrasaRia.API.OldApiOper.Item;
-using DrasaRia.Common.ScreenPic.YuanYu;
 using Newtonsoft.Json;
 
 namespace DrasaRia.MainMenu

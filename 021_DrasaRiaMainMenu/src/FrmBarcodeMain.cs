@@ -21,10 +21,8 @@ using DrasaRia.ResultModel;
 using DrasaRia.API;
 
 using DrasaRia.StockManageUI;
-using DrasaRia.Resources.Properties;
 using DrasaRia.StockManage.Entity;
 
-using DrasaRia.SysManage.Core;
 
 namespace DrasaRia.MainMenu
 {

@@ -16,23 +16,14 @@ using DrasaRia.SysManageUI;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
 using DrasaRia.ManageUI;
-using DrasaRia.MainMenu.Entity;
-using DrasaRia.GoodTraffic.Entity;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.StockManageUI;
-using DrasaRia.AiManage.Entity;
-using DrasaRia.AiManageUI;
 using DrasaRia.ReportUI;
-using DrasaRia.Report.Model;
-using DrasaRia.Report.filter;
-using DrasaRia.Report.ConstantLib;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.Pay;
 using System.IO.Compression;
 using System.Web.Script.Serialization;
-using DrasaRia.POS;
 using DrasaRia.MainMenu.CommonFile;
-using DrasaRia.POS.TransferModel;
 
 namespace DrasaRia.MainMenu
 {

@@ -2,19 +2,13 @@ using DrasaRia.Common;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.Entity.Enum;
-using DrasaRia.FromHelper.UI;
-using DrasaRia.InputData;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.Entity.Enum;
-using DrasaRia.Log;
 using DrasaRia.MainMenu.CommonFile;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManage.Entitys;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
@@ -27,7 +21,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using TextBoxWatermark;
-using DrasaRia.MainMenu.CustomerMangeUI;
 
 namespace DrasaRia.MainMenu
 {

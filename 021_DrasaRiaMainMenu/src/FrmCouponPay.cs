@@ -8,7 +8,6 @@ using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.SysManage.UILogic;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using TextBoxWatermark;
@@ -16,9 +15,7 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu.CommonFile;
 using Newtonsoft.Json;
-using DrasaRia.TBLog.Log;
 using Newtonsoft.Json.Linq;
-using DrasaRia.API.MessageClass;
 
 namespace DrasaRia.MainMenu
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DrasaRia.Common;
 using System.Data;
-using DrasaRia.Data;
+using DrasaRia.TData;
 using System.Text;
 
 namespace DrasaRia.MainMenu

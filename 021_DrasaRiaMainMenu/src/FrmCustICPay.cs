@@ -2,7 +2,6 @@ using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using static DrasaRia.Common.CommonClone;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.WebApi;
 using DrasaRia.CustManageUI;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage;

@@ -1,5 +1,5 @@
 using DrasaRia.Common;
-using DrasaRia.Data;
+using DrasaRia.TData;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using DrasaRia.Data;
 using DrasaRia.Common;
 
 namespace DrasaRia.MainMenu

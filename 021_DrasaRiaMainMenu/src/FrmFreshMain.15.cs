@@ -1,4 +1,3 @@
-using DrasaRia.API.CSharp;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;

@@ -8,13 +8,10 @@ using DrasaRia.Device;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
-using DrasaRia.Model;
 using DrasaRia.Pay;
 using DrasaRia.Report;
-using DrasaRia.Report.Entity;
 using DrasaRia.ReportUI;
 using DrasaRia.ResultModel;
-using DrasaRia.Resources;
 using DrasaRia.StockManage;
 using DrasaRia.StockManageUI;
 using DrasaRia.SysManage;
@@ -25,13 +22,10 @@ using Print = DrasaRia.TLog.Print;
 using DrasaRia.TControl.Properties;
 using DrasaRia.SysManageUI;
 using CommonHelper;
-using CommonHelper.Objects;
 using System.Net.WebSockets;
 using System.Media;
 using WebSocketSharp;
-using DrasaRia.Model.DevEntity;
 using DrasaRia.Common;
-using DrasaRia.SysManageUI.ItemContrast;
 
 namespace DrasaRia.MainMenu
 {

@@ -1,15 +1,11 @@
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.Facade;
-using DrasaRia.CustManageUI.CommonFile;
 using DrasaRia.Device.Printer;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.Facade;
 using DrasaRia.ItemManageUI;
 using DrasaRia.MainMenu.CommonFile;
 using DrasaRia.ManageUI;
-using DrasaRia.ManageUI.ManageCommon;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TBLog;
 using DrasaRia.TControl;

@@ -1,4 +1,3 @@
-using DrasaRia.Api;
 using DrasaRia.CommonTool;
 using DrasaRia.Device;
 using DrasaRia.ItemManage;
@@ -14,7 +13,6 @@ using System.Windows.Forms;
 using CommonHelper;
 using DrasaRia.CustManage;
 using DrasaRia.CustManageUI;
-using TBLog;
 using DrasaRia.GoodTraffic;
 using DrasaRia.ReportUI;
 using DrasaRia.SysManage;
@@ -22,11 +20,9 @@ using DrasaRia.SysManageUI;
 using DrasaRia.Common;
 using DrasaRia.TData;
 using DrasaRia.ItemManageUI;
-using YuTooAiFood.Grpcs;
 using DrasaRia.AiManage;
 using Aliyun.OSS;
 using DrasaRia.Sockets;
-using YuTooAiFood.Grpcs.AiFoodIntegrated;
 using FrmHelper;
 
 namespace DrasaRia.MainMenu

@@ -3,7 +3,6 @@ using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.TLog;
-using FrmHelper.Tools;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -10,7 +10,7 @@ using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.ItemManage.BusIntf;
+using DrasaRia.AiManage.CommonFile;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;

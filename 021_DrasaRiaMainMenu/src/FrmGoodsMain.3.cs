@@ -1,15 +1,12 @@
 using DrasaRia.AiManage;
-using DrasaRia.AiManage.AiEntity;
-using DrasaRia.AiManage.BLL;
-using DrasaRia.AiManage.DAL;
+using static DrasaRia.AiManage.AiEntity;
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.CustManage.DAL;
-using DrasaRia.Device.DeviceInterface;
 using DrasaRia.GoodTraffic;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu.UCControl;
-using DrasaRia.MainMenu.UIContext;
+using DrasaRia.AiManage;
 using DrasaRia.ManageUI;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
@@ -34,7 +31,6 @@ using WMPLib;
 using FrmHelper;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
-using YuTooAiFoodPb;
 using Google.Protobuf;
 
 namespace DrasaRia.MainMenu

@@ -11,7 +11,6 @@ using DrasaRia.ItemManageUI;
 using System.Net.Sockets;
 using DrasaRia.BarCodeComm;
 using FrmHelper;
-using DrasaRia.SysManageUI.UCControl;
 using DrasaRia.TLog;
 
 namespace DrasaRia.MainMenu {

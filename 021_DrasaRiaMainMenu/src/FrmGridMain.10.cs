@@ -9,9 +9,7 @@ using DrasaRia.TLog;
 using DrasaRia.SysManage.Entity;
 using static DrasaRia.Common.CommonClone;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.FrmHelper;
 using DrasaRia.Device;
-using DrasaRia.Resources;
 using Newtonsoft.Json;
 
 

@@ -1,5 +1,4 @@
 using DrasaRia.Common;
-using DrasaRia.Common.BaseConfig;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ResultModel;

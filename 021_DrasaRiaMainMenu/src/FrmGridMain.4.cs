@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.CommonUI;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.Device;
@@ -15,27 +14,20 @@ using System.Drawing;
 using System.Windows.Forms;
 using TextBoxWatermark;
 using DrasaRia.AiManage;
-using DrasaRia.AiManageUI;
 using DrasaRia.Common;
-using DrasaRia.Controls;
-using DrasaRia.CryptHelper;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
-using DrasaRia.MemberOrder;
-using DrasaRia.MemberOrderUI;
 using DrasaRia.Pay;
 using DrasaRia.ResultModel;
 using DrasaRia.Sockets;
 using DrasaRia.StockManage;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.StockManageUI;
-using DrasaRia.SysManage.Model;
 using DrasaRia.SysManageUI;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using DrasaRia.TTransPos;
 
 namespace DrasaRia.MainMenu
 {

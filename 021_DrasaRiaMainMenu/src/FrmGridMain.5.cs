@@ -1,23 +1,15 @@
-using DrasaRia.Base;
 using DrasaRia.CommonTool;
 using DrasaRia.Common;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.UI;
 using DrasaRia.Device;
-using DrasaRia.Device.Print;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.UI;
-using DrasaRia.Log;
-using DrasaRia.MainMenu.Data;
+using static DrasaRia.MainMenu.UCOtherkeyboard;
 using DrasaRia.MainMenu.MoreForm;
 using DrasaRia.Pay;
 using DrasaRia.Report;
-using DrasaRia.Report.BLL;
-using DrasaRia.Report.Entity;
-using DrasaRia.Resources;
 using DrasaRia.StockManage;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.TControl;
@@ -26,7 +18,6 @@ using DrasaRia.TLog;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.UCOtherAllkeyboard;
 using FrmHelper;
 using NAudio.Wave;
 using Newtonsoft.Json;
@@ -40,21 +31,12 @@ using System.Threading;
 using System.Windows.Forms;
 using ZXing.Common;
 using DrasaRia.ManageUI;
-using DrasaRia.CustManage.API;
 using DrasaRia.API;
 using DrasaRia.Pay.SocketYKTPay;
 
 
 
-using Koubei.Isv.Area.SDK.Util;
-using Koubei.Isv.Merchant.SDK.Util;
-using Koubei.IsvCommon.SDK.Util;
 
-using Com.Aiti.App.Client;
-using Com.Aiti.App.Protocol;
-using Com.Aiti.App.Api.Ino;
-using Com.Aiti.App.Api.Tgy;
-using Com.Aiti.App.Samples;
 
 
 using AForge.Video.DirectShow;
@@ -62,32 +44,21 @@ using AForge.Video;
 using System.Drawing.Imaging;
 using CaptureTaskLib;
 using DrasaRia.Sockets;
-using DrasaRia.Sockets.Entity;
 using DrasaRia.SysManageUI;
 using System.Management;
 using System.Speech.Synthesis;
 using DrasaRia.ItemManageUI;
-using DrasaRia.AiManage.BLL;
 using DrasaRia.StockManageUI;
 using DrasaRia.ReportUI;
 using DrasaRia.GoodTraffic;
-using DrasaRia.Settings;
 using FrmMsg = DrasaRia.ManageUI.FrmMsg;
-using DrasaRia.WuKongBLL.Networks.Protocols;
 
 using Newtonsoft.Json.Linq;
 
 using System.Data.SQLite;
-using DrasaRia.Common.Json;
 using Ai.IService.Device;
-using DrasaRia.Sockets.Enum;
-using DrasaRia.CommonTool.Enum;
 
 using CommonHelper;
-using DrasaRia.CustManage.CustComm.BLL;
-using DrasaRia.CustManage.CustComm.Entity;
-using DrasaRia.WuKongBLL.Helper;
-using DrasaRia.TLog.Model;
 using System.Linq;
 
 namespace DrasaRia.MainMenu

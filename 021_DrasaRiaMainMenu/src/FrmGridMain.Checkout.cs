@@ -18,7 +18,6 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
 using DrasaRia.ManageUI;
-using DrasaRia.Resources;
 using DrasaRia.TData;
 using GoodTraffic_SDK;
 using System.Drawing.Printing;

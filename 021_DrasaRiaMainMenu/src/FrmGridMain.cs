@@ -1,22 +1,15 @@
 using DrasaRia.Common;
 using DrasaRia.CustManage;
-using DrasaRia.CustManage.Bll;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Device.Printer;
-using DrasaRia.ElecBarNS.BLL;
 using DrasaRia.ItemManage;
-using DrasaRia.ItemManage.Bll;
 using DrasaRia.ItemManage.DAL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Pay.WxPay;
 using DrasaRia.Report;
-using DrasaRia.Report.Bll;
 using DrasaRia.ResultModel;
 using DrasaRia.StockManage;
-using DrasaRia.StockManage.Bll;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.SysManage;
-using DrasaRia.SysManage.Bll;
 using DrasaRia.SysManage.DAL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
@@ -29,7 +22,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
-using YuTooAiFoodPb;
 
 
 namespace DrasaRia.MainMenu

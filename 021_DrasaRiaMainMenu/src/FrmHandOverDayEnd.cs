@@ -1,5 +1,4 @@
 using DrasaRia.Common;
-using DrasaRia.Resources;
 using DrasaRia.API;
 using DrasaRia.TControl;
 using DrasaRia.TData;

@@ -14,7 +14,7 @@ using DrasaRia.Common;
 using System.IO;
 using DrasaRia.AiManage.CommonFile;
 using DrasaRia.AiManage;
-using DrasaRia.AiManage.AiEntity;
+using static DrasaRia.AiManage.AiEntity;
 using Newtonsoft.Json;
 using OpenCvSharp.Extensions;
 using NAudio.Wave;

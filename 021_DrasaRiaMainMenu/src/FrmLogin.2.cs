@@ -24,15 +24,11 @@ using DrasaRia.AiManage;
 using DrasaRia.Pay;
 using DrasaRia.GoodTraffic;
 using AForge.Video.DirectShow;
-using DrasaRia.Common.Yun.Entity;
-using DrasaRia.Common.Yun;
 using Newtonsoft.Json;
 using DrasaRia.TLog;
-using DrasaRia.SysManage.UI;
+using DrasaRia.ItemManage.BLL;
 using DrasaRia.TBLog;
-using DrasaRia.BarCodeComm.Set.BLL;
 using DrasaRia.StockManage.BLL;
-using DrasaRia.TdChannel;
 
 namespace DrasaRia.MainMenu
 {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using DrasaRia.TControl;
 using DrasaRia.TLog;
-using DrasaRia.SysConfigModal;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.ItemManage.BLL;
 using Newtonsoft.Json;
@@ -15,7 +14,6 @@ using DrasaRia.SysManage.Entity;
 using CommonHelper;
 using DrasaRia.API;
 using DrasaRia.TBLog;
-using DrasaRia.API.Entity;
 using DrasaRia.CommonTool;
 using System.Linq.Expressions;
 using DrasaRia.GoodTraffic;
@@ -23,17 +21,11 @@ using DrasaRia.ManageUI;
 using DrasaRia.CustManage.Entity;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
-using DrasaRia.MoveStocks.Entity;
-using DrasaRia.MoveStocks.BLL;
-using DrasaRia.API.HuiYiYun;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManageUI;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.StockManage.Entity;
-using DrasaRia.PayManage.BLL;
-using DrasaRia.FastCodeMapping.BLL;
 using DrasaRia.CustManage.BLL;
-using DrasaRia.API.ALi3d;
 
 namespace DrasaRia.MainMenu
 {

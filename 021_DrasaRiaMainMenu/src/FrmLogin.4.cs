@@ -4,7 +4,6 @@ using DrasaRia.Common.DrasaRiaBarCode;
 using DrasaRia.Device.Printer;
 using DrasaRia.GoodTraffic;
 using DrasaRia.ResultModel;
-using DrasaRia.ResultModel.DTO;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TBLog;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using FrmHelper;
 using DrasaRia.SysManageUI;
 using DrasaRia.ManageUI;
-using DrasaRia.CommBase;
 using DrasaRia.ResultModel;
 using DrasaRia.Common;
 using DrasaRia.TLog;
@@ -15,14 +14,12 @@ using DrasaRia.CustManage.Entity;
 using System.Security.Cryptography;
 using DrasaRia.CommonTool;
 using DrasaRia.API;
-using DrasaRia.Resources;
 using DrasaRia.Device;
 using System.Net.Sockets;
 using System.Net.Mail;
 using DrasaRia.CustManage.BLL;
 using System.Net.Http;
 using System.Management;
-using DrasaRia.Report.Data;
 
 namespace DrasaRia.MainMenu
 {

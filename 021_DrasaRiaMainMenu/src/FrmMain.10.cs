@@ -33,7 +33,6 @@ using DrasaRia.BarCodeComm;
 using System.Runtime;
 using System.Net.Sockets;
 using DrasaRia.GoodTraffic;
-using DrasaRia.Resources.SpeechSDK;
 
 namespace DrasaRia.MainMenu
 {

@@ -1,5 +1,4 @@
 using DrasaRia;
-using DrasaRia.Resources;
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.TBLog;

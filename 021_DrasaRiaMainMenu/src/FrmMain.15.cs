@@ -15,14 +15,11 @@ using DrasaRia.CustManageUI;
 using DrasaRia.ItemManageUI;
 using DrasaRia.SysManageUI;
 using DrasaRia.ReportUI;
-using DrasaRia.SysManage.Model;
 using System.Media;
 using DrasaRia.StockManageUI;
 using DrasaRia.TControl;
 using DrasaRia.ManageUI;
 using Newtonsoft.Json;
-using DrasaRia.ItemManage.BLL.Globalization;
-using DrasaRia.ItemManage.BLL.Goods;
 using System.Data.SQLite;
 using DrasaRia.ResultModel;
 

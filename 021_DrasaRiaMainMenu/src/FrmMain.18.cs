@@ -5,14 +5,12 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.IBLL;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.TData;
 using DrasaRia.TControl;
 using DrasaRia.SysManage;
 using DrasaRia.Common;
 using TextBoxWatermark;
-using DrasaRia.Resources;
 using CommonHelper;
 using DrasaRia.Report;
 using DrasaRia.ReportUI;

@@ -1,5 +1,3 @@
-using DrasaRia.Sockets.API;
-using DrasaRia.Sockets.Entity;
 using TextBoxWatermark;
 using System;
 using System.Collections.Generic;
@@ -25,7 +23,6 @@ using DrasaRia.CommonTool;
 using DrasaRia.TControl;
 using DrasaRia.SysManageUI;
 using DrasaRia.CustManageUI;
-using DrasaRia.Resources;
 using DrasaRia.ItemManageUI;
 using DrasaRia.StockManageUI;
 using DrasaRia.Report;
@@ -35,7 +32,6 @@ using System.Net.Sockets;
 using DrasaRia.GoodTraffic;
 using DrasaRia.API;
 using DrasaRia.AiManage;
-using DrasaRia.AiManage.Entity;
 using DrasaRia.ManageUI;
 using DrasaRia.TBLog;
 

@@ -1,8 +1,4 @@
-using DrasaRia.API.BLL.Cases;
-using DrasaRia.API.BLL.Online;
-using DrasaRia.API.Interface;
 using DrasaRia.Common;
-using DrasaRia.Common.CommSalesDetail;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
@@ -10,9 +6,7 @@ using DrasaRia.Device;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ManageUI;
-using DrasaRia.ManageUI.HelpForm;
 using DrasaRia.ReportUI;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManageUI;
 using DrasaRia.TData;
@@ -33,13 +27,8 @@ using System.Speech.Synthesis;
 using System.Net.Http;
 using DrasaRia.Sockets;
 using DrasaRia.TBLog;
-using YuTooAiFoodPb;
-using YuTooAiFoodPb.Pb;
 using static DrasaRia.ReportUI.FrmRptSalesByDayDatailNew;
-using CommonHelper.FileHelper;
 using DrasaRia.TControl;
-using DrasaRia.SysManageUI.StartUp;
-using DrasaRia.AiManage.BLL.Cases;
 
 
 namespace DrasaRia.MainMenu

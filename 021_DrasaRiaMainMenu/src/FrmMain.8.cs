@@ -1,7 +1,6 @@
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.ItemManage.Bc;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.TLog;

@@ -2,13 +2,11 @@ using OpenCvSharp;
 using System;
 using TextBoxWatermark;
 using System.Windows.Forms;
-using dal;
 using System.Threading;
 using System.Drawing;
 using DrasaRia;
 using DrasaRia.Common;
 using DrasaRia.Device;
-using dal;
 using DrasaRia.StockManage;
 using DrasaRia.SysManage;
 using DrasaRia.TData;
@@ -27,16 +25,12 @@ using DrasaRia.BarCodeComm;
 using DrasaRia.ItemManage;
 using DrasaRia.TControl;
 using DrasaRia.ManageUI;
-using DrasaRia.ManageModel;
 using DrasaRia.ItemManageUI;
-using DrasaRia.SKU;
 using CommonHelper;
 using static DrasaRia.Sockets.SimpleCalculatorHandler;
 using static DrasaRia.Sockets.AsyncTcpClientHelper;
 using DrasaRia.ReportUI;
 using DrasaRia.TBLog;
-using DrasaRia.Resources;
-using DrasaRia.HotKey;
 
 namespace DrasaRia.MainMenu
 {

@@ -9,42 +9,27 @@ using System.Data.SQLite;
 
 using System.Windows.Forms;
 
-using DrasaRia.Resources;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.Device.Printer;
-using DrasaRia.Device.Scale;
-using DrasaRia.Device.Voice;
 using DrasaRia.Common;
 using DrasaRia.CustManage;
-using DrasaRia.Device.BankCard;
 using DrasaRia.ManageUI;
 using DrasaRia.SysManage;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.API.SystemTools;
 using DrasaRia.TLog;
 using DrasaRia.GoodTraffic;
 using ZXing;
 using ZXing.QrCode;
-using DrasaRia.FtpComphp;
 using DrasaRia.SysManageUI;
-using DrasaRia.CashierDesktop.CommitReceiptsDataHelper;
 using DrasaRia.ItemManageUI;
 using DrasaRia.Report;
 using DrasaRia.CustManage.BLL;
-using DrasaRia.Memcache;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.Drasaria.Membership.Data;
-using DrasaRiaMall.BuziRules;
 using Newtonsoft.Json;
-using DrasaRiaMall.BuziRules.Model;
-using YuTooAiFoodPb;
-using DrasaRia.CashierDesktop.CommitReceiptsDataHelper.BLL;
-using DrasaRia.API.WebSite;
 using DrasaRia.StockManageUI;
 using DrasaRia.ReportUI;
-using DrasaRia.SysManage.SocketManage;
 using DrasaRia.TControl;
 
 namespace DrasaRia.MainMenu

@@ -5,7 +5,6 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.TControl;
-using DrasaRia.TControl.UcRadioButton;
 using DrasaRia.TLog;
 using CommonHelper;
 using System;

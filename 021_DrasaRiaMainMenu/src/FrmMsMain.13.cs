@@ -19,7 +19,6 @@ using DrasaRia.ResultModel;
 using DrasaRia.ItemManageUI;
 using DrasaRia.TLog;
 using DrasaRia.Report;
-using DrasaRia.Resources;
 
 namespace DrasaRia.MainMenu
 {

@@ -1,17 +1,11 @@
-using DrasaRia.API.AYQ.Pay;
-using DrasaRia.BLL;
-using DrasaRia.BLL.Common;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.Device;
-using DrasaRia.Entitys;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
-using DrasaRia.Resources;
-using DrasaRia.ResultModel.Ali;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 using System;

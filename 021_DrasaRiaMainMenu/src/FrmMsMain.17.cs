@@ -22,10 +22,8 @@ using DrasaRia.MainMenu.MoreForm;
 using Aliyun.OSS;
 using DrasaRia.API;
 using DrasaRia.TLog;
-using DrasaRia.ServiceMessage;
 using TextBoxWatermark;
 using System.Web;
-using YuTooAiFoodPb;
 namespace DrasaRia.MainMenu
 {
     public partial class FrmMsMain : BaseForm

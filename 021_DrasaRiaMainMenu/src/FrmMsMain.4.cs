@@ -1,23 +1,16 @@
-using DrasaRia.BackOfficeUI;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.Device;
-using DrasaRia.Device.BLL;
-using DrasaRia.FrmHelper;
-using DrasaRia.IdCard;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
-using DrasaRia.Resources.Properties;
-using DrasaRia.SellOrder.Entity;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.StockManageUI;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.SysManage.Entity.Cache;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
@@ -30,10 +23,7 @@ using System.Web;
 using System.Web.Script.Serialization;
 using System.Windows;
 using System.Windows.Forms;
-using DrasaRia.AiManage.PowerManage;
 using DrasaRia.CommonTool;
-using DrasaRia.MainMenu.BLL;
-using DrasaRia.SysManage.Entity.Pay;
 
 namespace DrasaRia.MainMenu
 {

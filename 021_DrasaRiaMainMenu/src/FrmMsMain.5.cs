@@ -14,7 +14,6 @@ using DrasaRia.MainMenu.CommonFile;
 using DrasaRia.Pay;
 using DrasaRia.TControl;
 using DrasaRia.TData;
-using DrasaRia.TData.Model;
 using DrasaRia.Device.Printer;
 using DrasaRia.GoodTraffic;
 

@@ -5,7 +5,6 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu.CommonFile;
 using DrasaRia.MainMenu.MoreForm;
 using DrasaRia.ManageUI;
-using DrasaRia.Resources;
 using DrasaRia.Sockets;
 using DrasaRia.TControl;
 using FrmHelper;
@@ -20,7 +19,6 @@ using System.Linq;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using YuTooAiFoodPb;
 using Newtonsoft.Json;
 
 namespace DrasaRia.MainMenu

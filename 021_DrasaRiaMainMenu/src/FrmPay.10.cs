@@ -10,7 +10,6 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
-using Common;
 using DrasaRia.TLog;
 using DrasaRia.TData;
 using DrasaRia.API;

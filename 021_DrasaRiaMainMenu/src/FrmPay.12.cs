@@ -10,7 +10,6 @@ using DrasaRia.CustManageUI;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TBLog;

@@ -5,12 +5,8 @@ using DrasaRia.CommonTool;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.Device;
-using DrasaRia.Device.Model;
-using DrasaRia.FrmHelper;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.ItemManage.Dal;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.MainMenu.MQ;
 using DrasaRia.Pay.WXPayfaceBLL.WXPayfaceAPI;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage;
@@ -26,7 +22,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using DrasaRia.Resources;
 
 namespace DrasaRia.MainMenu
 {

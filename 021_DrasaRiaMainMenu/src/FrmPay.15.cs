@@ -9,9 +9,7 @@ using AForge.Video.DirectShow;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.Device.BLL;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.ItemManage.Controls;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ManageUI;
 using DrasaRia.ReportUI;
@@ -21,8 +19,6 @@ using DrasaRia.SysManageUI;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using DrasaRia.TBLog;
-using DrasaRia.Report.BLL;
-using DrasaRia.SysManageUI.Controls;
 
 namespace DrasaRia.MainMenu
 {

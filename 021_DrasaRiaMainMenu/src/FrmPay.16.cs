@@ -1,17 +1,9 @@
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.Device.BLL;
-using DrasaRia.GoodTraffic.BLL;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.MainMenu.TopMenuForm;
 using DrasaRia.ManageUI;
 using DrasaRia.Pay;
-using DrasaRia.Pay.BLL;
-using DrasaRia.Pay.Entity;
-using DrasaRia.Pay.Enum;
-using DrasaRia.Report.Entity;
-using DrasaRia.Report.UI;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.BLL;
@@ -23,17 +15,13 @@ using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.TData;
-using DrasaRia.BarCodeComm.Entity;
 using DrasaRia.BarCodeComm;
 using System.Timers;
-using DrasaRia.TLayout;
 using DrasaRia.CommonTool;
-using DrasaRia.Report.UI.Custom;
 using DrasaRia.CustManageUI;
 using DrasaRia.API;
 using DrasaRia.Sockets;
 using DrasaRia.TControl;
-using DrasaRia.Int;
 
 namespace DrasaRia.MainMenu
 {

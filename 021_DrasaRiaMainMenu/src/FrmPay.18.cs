@@ -1,24 +1,11 @@
 namespace DrasaRia.MainMenu
 {
-    using DrasaRia.API.Service;
-    using DrasaRia.API.Service.Entity;
-    using DrasaRia.API.ShunDa;
     using DrasaRia.Common;
-    using DrasaRia.Common.BarCodePrinter.Common;
-    using DrasaRia.Common.DataSaveJob;
-    using DrasaRia.Common.Download;
-    using DrasaRia.Common.ElectronicBarCodeScales;
-    using DrasaRia.Common.Printer;
     using DrasaRia.CustManage.BLL;
     using DrasaRia.CustManage.Entity;
     using DrasaRia.Device;
     using DrasaRia.ItemManage.BLL;
     using DrasaRia.ItemManage.Entity;
-    using DrasaRia.MainMenu.Forms.Sales;
-    using DrasaRia.Report.DailySales.BLL;
-    using DrasaRia.Report.DailySales.Entity;
-    using DrasaRia.SysManage.AuthorizeBLL;
-    using DrasaRia.SysManage.AuthorizeEntity;
     using DrasaRia.SysManage.BLL;
     using DrasaRia.SysManage.Entity;
     using DrasaRia.SysManageUI;

@@ -1,29 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DrasaRia.ItemManage.Model;
 using DrasaRia.TControl;
-using DrasaRia.Report.BLL;
-using DrasaRia.Report.Reports;
-using DrasaRia.Report.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.Common;
-using DrasaRia.ItemManage.UI;
 using DrasaRia.TData;
 using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.TLog;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.FoodPb.FoodPb;
 using Newtonsoft.Json;
-using DrasaRia.FoodPb;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.MainMenu.CommonFile;
-using DrasaRia.FoodPb.FoodPb.Common;
-using DrasaRia.API.JingDong;
 
 namespace DrasaRia.MainMenu
 {

@@ -1,13 +1,11 @@
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.Common.DailyTaskManage;
 using DrasaRia.Device;
 using DrasaRia.Device.Printer;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManageUI;
 using DrasaRia.TBLog;

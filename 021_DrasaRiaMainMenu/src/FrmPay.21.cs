@@ -16,8 +16,6 @@ using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Report.Entity;
-using DrasaRia.SysConfigAPI;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;

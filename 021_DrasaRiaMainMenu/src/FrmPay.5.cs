@@ -20,7 +20,6 @@ using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using Newtonsoft.Json;
-using DrasaRia.API.CodeModel;
 using System.Runtime.Remoting.Messaging;
 using System.Drawing.Imaging;
 using DrasaRia.Sockets;

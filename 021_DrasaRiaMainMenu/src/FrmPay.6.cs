@@ -16,8 +16,6 @@ using DrasaRia.ItemManageUI;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.TData;
-using DrasaRia.TData.BLL;
-using DrasaRia.TData.Dao;
 using DrasaRia.TLog;
 using DrasaRia.SysManage;
 using DrasaRia.ManageUI;
@@ -26,20 +24,12 @@ using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using ZXing;
 using ZXing.Common;
-using DrasaRia.API.Goods;
 using DrasaRia.API;
 using DrasaRia.MainMenu.Properties;
 using DrasaRia.CustManageUI;
-using DrasaRia.API.Client.Model;
-using DrasaRia.API.Account.Model;
-using static DrasaRia.API.Account.Model.SaaSEnum;
 using DrasaRia.CommonTool;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.Resources.UI;
 using DrasaRia.SysManageUI;
-using DrasaRia.API.Account;
-using DrasaRia.API.App.model;
-using DrasaRia.API.App;
 
 namespace DrasaRia.MainMenu
 {

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using DrasaRia;
-using DrasaRia.API.Parameter;
 using DrasaRia.Common;
-using DrasaRia.Resources;
 using DrasaRia.TBLog;
 using DrasaRia.TControl;
 using DrasaRia.TData;
@@ -18,7 +16,6 @@ using DrasaRia.SysManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ResultModel;
 using DrasaRia.CustManageUI;
-using DrasaRia.API.Http;
 using DrasaRia.Device;
 namespace DrasaRia.MainMenu
 {

@@ -1,17 +1,11 @@
-using DrasaRia.ApiModel;
-using DrasaRia.ApiModel.Response;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.DAL;
-using DrasaRia.ItemManage.DALFactory;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.MainMenu.Controls;
 using DrasaRia.Report;
 using DrasaRia.StockManage.Entity;
-using DrasaRia.SysStock.Comm;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using Aliyun.OSS.Util;
 using FrmHelper;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -22,7 +16,6 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using YuTooAiFoodPb;
 using Task = System.Threading.Tasks.Task;
 
 namespace DrasaRia.MainMenu

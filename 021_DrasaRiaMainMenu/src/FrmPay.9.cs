@@ -1,15 +1,12 @@
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.CommonSales;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.Device;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.ItemManage.Common;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Report;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManageUI;

@@ -13,7 +13,6 @@ using System.Linq;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.Device.Printer;
-using DrasaRia.ResultModel.Model;
 using Newtonsoft.Json;
 using MessageBox = System.Windows.Forms.MessageBox;
 using DrasaRia.API;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using DrasaRia.TControl;
-using DrasaRia.Common.UserControls;
 using DrasaRia.API;
 using DrasaRia.ResultModel;
 using DrasaRia.Common;
@@ -19,13 +18,11 @@ using DrasaRia.SysManage.Entity;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManageUI;
-using DrasaRia.Report.BLL;
 using DrasaRia.SysManageUI;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.CommonTool;
 using DrasaRia.ReportUI;
 using DrasaRia.GoodTraffic;
-using DrasaRia.AiManage.BLL;
 
 
 namespace DrasaRia.MainMenu

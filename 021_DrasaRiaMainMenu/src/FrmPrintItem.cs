@@ -8,7 +8,6 @@ namespace DrasaRia.MainMenu
     using DrasaRia.ItemManage;
     using DrasaRia.ItemManage.Entity;
     using DrasaRia.ManageUI;
-    using DrasaRia.Resources;
     using DrasaRia.StockManage;
     using DrasaRia.StockManage.Entity;
     using DrasaRia.StockManageUI;

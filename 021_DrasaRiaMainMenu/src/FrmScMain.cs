@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.API.Cloud;
 using DrasaRia.Common;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.Entity;
@@ -9,10 +8,7 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu.CommonFile;
 using DrasaRia.MainMenu.Properties;
-using DrasaRia.MainMenu.ScFrom;
 using DrasaRia.Report;
-using DrasaRia.Report.ForCommBack;
-using DrasaRia.Resources;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;

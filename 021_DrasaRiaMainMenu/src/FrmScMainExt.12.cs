@@ -1,7 +1,5 @@
 using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Report.Entity;
-using DrasaRia.SysManage.DAO;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.TData;
@@ -11,7 +9,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using TextBoxWatermark;
-using YuTooAiFoodPb;
 using DrasaRia.TLog;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.StockManage;
@@ -23,7 +20,6 @@ using DrasaRia.CustManage;
 using System.Diagnostics;
 using System.IO.Ports;
 using System.Media;
-using DrasaRia.Report.BLL;
 
 namespace DrasaRia.MainMenu
 {

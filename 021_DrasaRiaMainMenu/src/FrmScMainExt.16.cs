@@ -1,12 +1,10 @@
 using DrasaRia.API;
-using DrasaRia.Base;
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Device;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI.CommonFile;
-using DrasaRia.Resources;
 using DrasaRia.StockManage;
 using DrasaRia.SysManage;
 using DrasaRia.TControl;

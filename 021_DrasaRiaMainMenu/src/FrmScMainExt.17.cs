@@ -9,7 +9,6 @@ namespace DrasaRia.MainMenu
     using DrasaRia.Device;
     using DrasaRia.ItemManage.Entity;
     using DrasaRia.ManageUI;
-    using DrasaRia.Resources;
     using DrasaRia.StockManage.Entity;
     using DrasaRia.TBLog;
     using DrasaRia.TControl;

@@ -11,7 +11,6 @@ namespace DrasaRia.MainMenu
     using DrasaRia.ItemManage.Entity;
     using DrasaRia.ItemManageUI;
     using DrasaRia.ManageUI;
-    using DrasaRia.Message;
     using DrasaRia.Pay;
     using DrasaRia.ReportUI;
     using DrasaRia.ResultModel;

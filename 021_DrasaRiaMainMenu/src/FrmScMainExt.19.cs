@@ -1,14 +1,12 @@
 namespace DrasaRia.MainMenu
 {
   using DrasaRia.API;
-  using DrasaRia.API.Model;
   using DrasaRia.Common;
   using DrasaRia.CustManageUI;
   using DrasaRia.ItemManage;
   using DrasaRia.ItemManage.BLL;
   using DrasaRia.ItemManage.Entity;
   using DrasaRia.ManageUI;
-  using DrasaRia.Resources;
   using DrasaRia.StockManage.BLL;
   using DrasaRia.StockManage.Entity;
   using DrasaRia.SysManage.BLL;

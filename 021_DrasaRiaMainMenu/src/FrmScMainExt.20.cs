@@ -1,10 +1,8 @@
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
-using DrasaRia.Device.Scan;
 using DrasaRia.GoodTraffic;
 using DrasaRia.ItemManage;
-using DrasaRia.ItemManage.Bll;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu.MoreForm;
 using DrasaRia.ManageUI;
@@ -25,21 +23,13 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ZXing;
-using DrasaRia.API.SendRemoteData;
 using System.Data;
-using DrasaRia.Sockets.ConnectClients;
-using DrasaRia.Common.Sockets.ClientOperate;
-using DrasaRia.Device.PrintDevice.Auxiliary;
 using DrasaRia.SysManageUI;
 using DrasaRia.StockManage.DAL;
-using DrasaRia.TControl.Other;
 using DrasaRia.ResultModel;
 using FrmHelper;
 using DrasaRia.MainMenu.CommonFile;
 using DrasaRia.BarCodeComm;
-using DrasaRia.Common.Sockets.Command;
-using VelviMexSalesPbModel;
-using DrasaRia.GuestDisplayUI;
 using DrasaRia.ItemManageUI;
 
 namespace DrasaRia.MainMenu

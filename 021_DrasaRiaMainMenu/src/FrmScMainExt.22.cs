@@ -1,15 +1,10 @@
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.CommonTool.Utils;
 using DrasaRia.Device;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.Service;
 using DrasaRia.ResultModel;
 using DrasaRia.StockManage.Entity;
-using DrasaRia.StockManage.Service;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.SysManage.Service;
-using DrasaRia.SysManageUI.FrmMain;
 using DrasaRia.TBLog;
 using DrasaRia.TData;
 using System.Collections.Concurrent;

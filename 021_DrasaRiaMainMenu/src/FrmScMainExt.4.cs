@@ -7,16 +7,12 @@ namespace DrasaRia.MainMenu
     using DrasaRia.CommonTool;
     using DrasaRia.CustManage.Entity;
     using DrasaRia.Device;
-    using DrasaRia.Device.Common;
     using DrasaRia.ItemManage.Entity;
-    using DrasaRia.MainForm;
     using DrasaRia.SysManage.Entity;
     using DrasaRia.SysManageUI;
     using DrasaRia.TControl;
     using DrasaRia.TData;
     using DrasaRia.TLog;
-    using DrasaRia.UCModel;
-    using DrasaRia.WinUIStyle;
     using FrmHelper;
     using System;
     using System.Windows.Forms;

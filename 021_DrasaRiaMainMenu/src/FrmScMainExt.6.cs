@@ -9,24 +9,14 @@ using DrasaRia.CustManage;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Common;
-using DrasaRia.ItemManage.IBLL;
-using DrasaRia.SysManage.IBLL;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage;
-using DrasaRia.BLLFactory;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.BLL;
-using HYG.Printer.Print;
 using Newtonsoft.Json.Linq;
 using DrasaRia.API;
-using DrasaRia.MainMenu.cls4Prt;
-using HYPrinter;
 using FrmHelper;
 using DrasaRia.Device;
 using DrasaRia.TBLog;
-using DrasaRia.AiManage.IBLL;
-using HYG.YTPrinter.bmp;
-using DrasaRia.API.Common;
 using System.Speech.Synthesis;
 using DrasaRia.StockManage;
 using DrasaRia.AiManage;
@@ -35,30 +25,20 @@ using DrasaRia.CommonTool;
 using Google.Protobuf;
 using AxWMPLib;
 using System.Collections.Concurrent;
-using DrasaRia.MainMenu.cls4Prt.PrintTicket;
 using DrasaRia.ResultModel;
 using DrasaRia.TControl;
 using DrasaRia;
-using DrasaRia.Report.BLL;
-using DrasaRia.ItemManage.Read.XmlHelper;
-using DrasaRia.ItemManage.Read;
 using System.CodeDom;
 
 using DrasaRia.ReportUI;
-using DrasaRia.ReportUI.RightArea;
-using static DrasaRia.ReportUI.RightArea.UCExchangeGoods;
 
 
 using DrasaRia.TLog;
-using DrasaRia.Common.Model;
 using DrasaRia.GoodTraffic;
 using OpenCvSharp;
 using static DrasaRia.Device.TwoInOneMachineHelper;
-using DrasaRia.ResultModel.VipCardPrinter;
 
-using DrasaRia.ResultModel.Bussiness;
 
-using DrasaRia.Resources;
 using static DrasaRia.ManageUI.TestSpecialItemManage;
 using static DrasaRia.CustManageUI.TestBuyDeduction;
 

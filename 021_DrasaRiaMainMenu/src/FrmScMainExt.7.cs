@@ -11,12 +11,10 @@ using DrasaRia.TControl;
 using DrasaRia.ItemManageUI;
 using DrasaRia.API;
 using DrasaRia.StockManageUI;
-using DrasaRia.SuspendedOrder;
 using DrasaRia.TBLog;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage;
 using DrasaRia.ResultModel;
-using DrasaRia.Pay.pay98on;
 
 namespace DrasaRia.MainMenu
 {

@@ -21,7 +21,6 @@ using System.Collections.Generic;
 using DrasaRia.StockManage;
 using DrasaRia.StockManageUI;
 using DrasaRia.StockManage.BLL;
-using DrasaRia.Pay.Model;
 using DrasaRia.Device.Printer;
 using DrasaRia.CustManageUI;
 using DrasaRia.CustManage;

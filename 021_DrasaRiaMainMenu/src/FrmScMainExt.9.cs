@@ -3,8 +3,6 @@ using DrasaRia.CustManage;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.ManageUI.SearchProduct;
-using DrasaRia.ManageUI.SearchProduct.Control;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManageUI;
 using CommonHelper;
@@ -22,10 +20,8 @@ using Newtonsoft.Json.Linq;
 using DrasaRia.ItemManage;
 using WMPLib;
 using TextBoxWatermark;
-using DrasaRia.Sockets.SMServer;
 using DrasaRia.TLog;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Resources;
 
 namespace DrasaRia.MainMenu
 {

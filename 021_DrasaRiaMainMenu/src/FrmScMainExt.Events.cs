@@ -7,8 +7,6 @@ using DrasaRia.GoodTraffic;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu.CommonFile;
 using DrasaRia.ManageUI;
-using DrasaRia.Pay.Entity;
-using DrasaRia.Report.Entity;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManageUI;

@@ -1,37 +1,20 @@
-using DrasaRia.API.Event.DataArgs;
-using DrasaRia.StockManage.StockData;
 using DrasaRia.TControl;
 using System.Drawing;
 using System.Windows.Forms;
-using TBLog;
 
 using DrasaRia.Device;
-using DrasaRia.Aix.Scale.Deivce;
-using DrasaRia.Aix.Scale.Data;
-using DrasaRia.CustManageUI.FrmMemberCode;
-using DrasaRia.Resources.Properties;
 
 
 using DrasaRia.Common;
-using DrasaRia.Common.Http;
 using Newtonsoft.Json;
 
 
 using System.Net.Http;
 using System.Net.Http.Headers;
-using CommonHelper.Log;
-using CommonHelper.Http;
-using CommonHelper.Sundry;
 using DrasaRia.TData;
-using CommonHelper.DataStorage.ConstData;
 using DrasaRia.ReportUI;
 using System.Resources;
-using DrasaRia.SysData.Security;
-using CommonHelper.DataStorage.ExceptionalDataStorage;
-using CommonHelper.DataStorage.MemoryStorage;
 
-using CommonHelper.DataStorage.EventUtils;
-using DrasaRia.SysData.Payment;
 using System.Drawing.Drawing2D;
 
 using Newtonsoft.Json.Linq;

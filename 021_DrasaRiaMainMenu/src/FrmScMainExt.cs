@@ -4,7 +4,6 @@ using DrasaRia.Device;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu.CommonFile;
-using DrasaRia.SysConfigManage;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.TLog;

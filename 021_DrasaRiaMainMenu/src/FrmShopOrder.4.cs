@@ -4,8 +4,6 @@ using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.Device;
-using DrasaRia.GoodTraffic.BLL;
-using DrasaRia.GoodTraffic.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Pay;

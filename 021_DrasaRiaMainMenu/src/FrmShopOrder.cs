@@ -13,12 +13,8 @@ using Newtonsoft.Json.Linq;
 
 using DrasaRia.Common;
 using DrasaRia.TData;
-using DrasaRia.TUi;
 using DrasaRia.TControl;
-using DrasaRia.TDbHelper;
-using DrasaRia.TLoader;
 using DrasaRia.TLog;
-using DrasaRia.SysConfiguration;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.ItemManage.BLL;

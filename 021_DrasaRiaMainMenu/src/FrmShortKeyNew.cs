@@ -1,7 +1,6 @@
 using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.SysManage.Service;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using Newtonsoft.Json;

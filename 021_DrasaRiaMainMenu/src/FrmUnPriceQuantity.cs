@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
 using System.Linq;
-using YuTooAiFoodPb;
 
 
 namespace DrasaRia.MainMenu

@@ -18,7 +18,6 @@ using System.Collections.Concurrent;
 using DrasaRia.CustManage;
 using DrasaRia.API;
 using DrasaRia.Pay.LKLBLL;
-using DrasaRia.SysManageUI.Entity;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.TLog;
 using DrasaRia.TData;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.Common;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;

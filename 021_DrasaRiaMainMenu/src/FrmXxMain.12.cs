@@ -9,7 +9,6 @@ using DrasaRia.TControl;
 
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using DrasaRia.Resources;
 using DrasaRia.Common;
 
 using DrasaRia.API;

@@ -7,8 +7,6 @@ using System.Threading;
 using DrasaRia.API;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.EnumType;
-using DrasaRia.PageQueryModel;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
@@ -16,12 +14,9 @@ using DrasaRia.TData;
 using DrasaRia.TLog;
 using DrasaRia.Common;
 using DrasaRia.SysManage;
-using DrasaRia.TLog.ExceptionLog;
 using DrasaRia.CommonTool;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.CommonHelper;
-using DrasaRia.MainMenu.PosExe_Code;
 using System.Resources;
 namespace DrasaRia.MainMenu
 {

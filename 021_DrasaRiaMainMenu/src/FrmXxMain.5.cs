@@ -1,4 +1,3 @@
-using DrasaRia.Audio;
 using DrasaRia.API;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Common;
@@ -9,7 +8,6 @@ using DrasaRia.ItemManageUI;
 using DrasaRia.ManageUI;
 using DrasaRia.ReportUI;
 using DrasaRia.ResultModel;
-using DrasaRia.SaleMenu;
 using DrasaRia.Sockets;
 using DrasaRia.StockManageUI;
 using DrasaRia.SysManage.Entity;
@@ -26,13 +24,9 @@ using System.Windows.Forms;
 using DrasaRia.Pay;
 using DrasaRia.GoodTraffic;
 using Newtonsoft.Json;
-using DrasaRia.WebApi;
-using DrasaRia.AiManage.Entity;
 using FrmHelper;
 using DrasaRia.AiManage;
-using DrasaRia.BarCodeComm.BarCode;
 using System.Drawing;
-using DrasaRia.Resources;
 using DrasaRia.Device;
 
 namespace DrasaRia.MainMenu

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.Common.Enum;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage.Entity;

@@ -21,9 +21,6 @@ using System.Data.SQLite;
 using System.Media;
 using DrasaRia.SysManageUI;
 using DrasaRia.MainMenu;
-using DrasaRia.Common.Print;
-using DrasaRia.API.SKUOPER.Request;
-using DrasaRia.Resources;
 
 namespace DrasaRia.MainMenu
 {

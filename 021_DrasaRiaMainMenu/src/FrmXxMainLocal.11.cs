@@ -15,17 +15,12 @@ using DrasaRia.TBLog;
 using DrasaRia.AiManage;
 using DrasaRia.API;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.API.BLL;
 using DrasaRia.CustManageUI;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
-using DrasaRia.Device.Serial;
 using DrasaRia.Device.Printer;
-using DrasaRia.Device.Keyboard;
-using DrasaRia.Device.Watch;
 using DrasaRia.Device;
-using DrasaRia.Resources;
 
 namespace DrasaRia.MainMenu
 {

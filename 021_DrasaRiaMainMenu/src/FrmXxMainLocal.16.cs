@@ -7,35 +7,26 @@ using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.SDK;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ResultModel;
-using DrasaRia.ResultModel.PosCloud;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManageUI.SetSource;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using Aliyun.OSS.Util;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using SalesDetail = DrasaRia.ItemManage.Entity.PreSalesDetailMaster;
 using OpenCvSharp;
-using OpenCvSharp.CPlusPlus;
 using DrasaRia.ReportUI;
 using DrasaRia.TControl;
-using DrasaRia.TControl.YMessageBox;
-using DrasaRia.TData.Entity;
-using YuTooAiFoodPb;
 using System.Media;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.SysManageUI;
 using DrasaRia.AiManage;
-using DrasaRia.Resources;
 using DrasaRia.TBLog;
 
 namespace DrasaRia.MainMenu

@@ -26,7 +26,6 @@ using DrasaRia.Pay;
 using DrasaRia.CustManage.Entity;
 using System.Net.Sockets;
 using System.Speech.Synthesis;
-using DrasaRia.Resources;
 
 namespace DrasaRia.MainMenu
 {

@@ -23,7 +23,6 @@ using DrasaRia.Report;
 using DrasaRia.MainMenu;
 using Newtonsoft.Json;
 using Aliyun.OSS;
-using Aliyun.OSS.Util;
 using System.Net.Http;
 using System.Net.Http.Headers;
 namespace DrasaRia.MainMenu

@@ -26,9 +26,7 @@ using ExpressTrack.API;
 using FrmHelper;
 using DrasaRia.Sockets;
 using Newtonsoft.Json;
-using DrasaRia.SysManage.Client;
 using CommonHelper;
-using DrasaRia.Resources;
 using DrasaRia.TData;
 
 namespace DrasaRia.MainMenu

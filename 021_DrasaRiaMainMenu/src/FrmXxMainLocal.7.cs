@@ -18,7 +18,6 @@ using DrasaRia.CustManage.BLL;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.TBLogModel;
 using DrasaRia.ItemManage.Entity;
 namespace DrasaRia.MainMenu
 {

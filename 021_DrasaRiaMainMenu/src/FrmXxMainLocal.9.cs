@@ -25,7 +25,6 @@ using DrasaRia.API;
 using DrasaRia.CustManageUI;
 using System.Collections.Generic;
 using DrasaRia.SysManage;
-using DrasaRia.Resources;
 using DrasaRia.MainMenu;
 
 namespace DrasaRia.MainMenu

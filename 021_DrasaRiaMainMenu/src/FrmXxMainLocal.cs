@@ -2,19 +2,15 @@ using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.IBLL;
 using DrasaRia.CustManageUI;
 using DrasaRia.Device;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu.CommonFile;
-using DrasaRia.MainMenu.Entity;
 using DrasaRia.ReportUI;
-using DrasaRia.ReportUI.DialogShow;
 using DrasaRia.ResultModel;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.SysManage.IBLL;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
@@ -25,16 +21,12 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DrasaRia.Pay;
-using DrasaRia.Pay.Entity;
 using DrasaRia.SysManageUI;
 using System.Drawing.Imaging;
-using DrasaRia.Sockets.Entity;
 using DrasaRia.Sockets;
-using DrasaRia.Resources;
 using System.Runtime.InteropServices;
 using System.Speech.Synthesis;
 using DrasaRia.AiManage;
-using DrasaRia.CustManageUI.DialogShow;
 
 namespace DrasaRia.MainMenu
 {

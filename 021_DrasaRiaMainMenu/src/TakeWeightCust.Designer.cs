@@ -1,7 +1,6 @@
 namespace DrasaRia.MainMenu
 {
     using DrasaRia.TControl;
-    using DrasaRia.Resources;
     using System.Windows.Forms;
     using System.Drawing;
 

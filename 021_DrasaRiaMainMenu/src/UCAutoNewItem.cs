@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Common;
-using DrasaRia.ItemManage.CodeRule;
 using DrasaRia.ItemManage;
 
 namespace DrasaRia.MainMenu

@@ -7,7 +7,6 @@ using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.TLog;
-using DrasaRia.Resources;
 
 namespace DrasaRia.MainMenu
 {

@@ -1,6 +1,5 @@
 using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 

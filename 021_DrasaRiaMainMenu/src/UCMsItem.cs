@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.Resources;
 using System.IO;
 namespace DrasaRia.MainMenu
 {

@@ -1,7 +1,6 @@
-using DrasaRia.Appsetting;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.MainMenu.Extensions;
+using Extensions;
 using DrasaRia.MainMenu.Properties;
 using DrasaRia.TControl;
 using CommonHelper;

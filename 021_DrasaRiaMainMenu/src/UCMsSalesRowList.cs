@@ -1,5 +1,4 @@
 using DrasaRia.Common;
-using DrasaRia.Common.SalesHelper;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using System;

@@ -1,4 +1,3 @@
-using ResourcesLanguage;
 using System; 
 using System.Drawing;
 using System.Windows.Forms;

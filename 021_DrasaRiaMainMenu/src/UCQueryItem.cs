@@ -1,9 +1,6 @@
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.ItemManage.Dao;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.MainMenu.Helper;
-using DrasaRia.SysManage.Service;
 using DrasaRia.TControl;
 using CommonHelper;
 using System;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using DrasaRia.ItemManage.Entity;
 using System.Drawing;
 using DrasaRia.Common;
-using DrasaRia.Resources;
 using System.Security.Cryptography;
 using CommonHelper;
 

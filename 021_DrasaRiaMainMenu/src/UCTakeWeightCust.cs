@@ -1,7 +1,6 @@
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Device;
-using DrasaRia.Resources;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;

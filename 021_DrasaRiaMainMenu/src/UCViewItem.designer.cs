@@ -1,4 +1,3 @@
-using DrasaRia.Resources;
 namespace DrasaRia.MainMenu
 {
     partial class UCViewItem

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DrasaRia.CustManageUI;
-using DrasaRia.Resources;
 using DrasaRia.TControl;
 
 namespace DrasaRia.MainMenu

@@ -15,7 +15,6 @@ using DrasaRia.SysManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.TBLog;
 using DrasaRia.API;
-using DrasaRia.Report.BLL;
 using DrasaRia.Pay;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.ItemManageUI;

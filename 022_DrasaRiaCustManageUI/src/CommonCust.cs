@@ -14,13 +14,9 @@ using DrasaRia.TData;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.StockManage.Entity;
-using DrasaRia.CustManage.Interface;
-using DrasaRia.SysManage.Interface;
-using DrasaRia.CustManageUI.CommonUI;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ResultModel;
 using DrasaRia.API;
-using DrasaRia.ItemManageUI.ItemSaleUI;
 
 namespace DrasaRia.CustManageUI
 {

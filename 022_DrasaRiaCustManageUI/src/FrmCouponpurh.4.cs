@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using DrasaRia.CustManage.Dao;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManage.BLL;
-using DrasaRia.Script.Api;
 using DrasaRia.ResultModel;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Common;
@@ -11,18 +9,8 @@ using DrasaRia.CommonTool;
 using System.Threading;
 using DrasaRia.TLog;
 using DrasaRia.TControl;
-using DrasaRia.Public;
-using DrasaRia.StockManage.Dao;
-using DrasaRia.Device.Entity;
-using DrasaRia.Device.BLL;
-using DrasaRia.Script.BLL;
-using DrasaRia.Script.Entity;
-using DrasaRia.CommonTool.MyRegex;
 using DrasaRia.SysManage;
-using DrasaRia.Device.IDDR;
-using DrasaRia.Public.IDDR;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.Pay.Dao;
 
 namespace DrasaRia.CustManageUI
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DrasaRia.Common;
-using DrasaRia.Common.ResultModel;
 using static DrasaRia.Common.CommonClone;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManageUI;
@@ -15,8 +14,6 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.TData;
-using DrasaRia.Pay.BLL;
-using DrasaRia.Pay.Entity;
 using DrasaRia.Pay;
 using DrasaRia.TControl;
 using DrasaRia.TLog;

@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DrasaRia.TLog;
 using DrasaRia.CustManage.BLL;
-using DrasaRia.Pay.BLL;
 
 namespace DrasaRia.CustManageUI
 {

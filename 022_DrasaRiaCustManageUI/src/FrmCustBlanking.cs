@@ -1,4 +1,3 @@
-using DrasaRia.API.BLL.BLL;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.TControl;

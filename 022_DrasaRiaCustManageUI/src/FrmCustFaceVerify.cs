@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.TControl.Common;
 using AForge.Video.DirectShow;
 using OpenCvSharp;
 using OpenCvSharp.Dnn;

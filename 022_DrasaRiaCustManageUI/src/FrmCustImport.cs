@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ResultModel.MessageForm;
 using DrasaRia.TControl;
 using DrasaRia.TLog;
 using DrasaRia.CustManage.BLL;

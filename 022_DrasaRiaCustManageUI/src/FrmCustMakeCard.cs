@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Common;
-using DrasaRia.Common.Cache;
 using static DrasaRia.Common.CommonClone;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;

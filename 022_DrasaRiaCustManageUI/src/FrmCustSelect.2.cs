@@ -1,6 +1,5 @@
 using DrasaRia.Common;
 using static DrasaRia.Common.CommonClone;
-using DrasaRia.CommonTool.Extensions;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.TData;
@@ -11,7 +10,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DrasaRia.CustManage.BLL;
-using DrasaRia.CustManage.BLL.WSCommManage;
 using TextBoxWatermark;
 
 namespace DrasaRia.CustManageUI

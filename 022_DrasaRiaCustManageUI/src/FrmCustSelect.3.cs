@@ -1,7 +1,6 @@
 using DrasaRia.Common;
-using DrasaRia.Common.BardCodeHooK;
+using static DrasaRia.Common.BardCodeHooK;
 using DrasaRia.CustManage;
-using DrasaRia.ResultModel.Cust;
 using System.Windows.Forms;
 
 namespace DrasaRia.CustManageUI

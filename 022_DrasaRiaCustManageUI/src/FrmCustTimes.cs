@@ -1,6 +1,5 @@
 using DrasaRia.API;
 using DrasaRia.CommonTool;
-using DrasaRia.CommonTool.UI;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;

@@ -1,11 +1,5 @@
 using DrasaRia.Common;
-using DrasaRia.CustManage.Model;
-using DrasaRia.CustManageUI.PayModel;
-using DrasaRia.PayApp;
-using DrasaRia.Security;
-using DrasaRia.ServiceApp;
 using DrasaRia.SysManage;
-using DrasaRia.SysManage.Model;
 using DrasaRia.TBLog;
 using DrasaRia.TLog;
 using Newtonsoft.Json;

@@ -7,11 +7,8 @@ using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.Common.Enum;
 using DrasaRia.TData;
 using DrasaRia.TLog;
-using DrasaRia.SysManage.BLL.Enum;
-using DrasaRia.SysManage.BLL.Comment;
 
 namespace DrasaRia.CustManageUI
 {

@@ -5,7 +5,6 @@ using DrasaRia.CustManage;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.MainMenu;
-using DrasaRia.MemberDeposit.BLL;
 using DrasaRia.ResultModel;
 using DrasaRia.TControl;
 using DrasaRia.TData;

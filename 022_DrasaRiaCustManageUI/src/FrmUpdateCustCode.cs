@@ -1,8 +1,6 @@
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.IBLL;
-using DrasaRia.ItemManage.IBLL;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage;
 using DrasaRia.SysManage.Entity;

@@ -5,6 +5,19 @@ using System.Windows.Forms;
 namespace DrasaRia.TControl
 {
     /// <summary>
+    /// 屏幕键盘事件的参数：M_Value 为所按的键。
+    /// </summary>
+    public class KeyValueEventArgs : EventArgs
+    {
+        public KeyValueEventArgs(string value)
+        {
+            M_Value = value;
+        }
+
+        public string M_Value { get; private set; }
+    }
+
+    /// <summary>
     /// 屏幕键盘的底座：按钮排在表格里，且不取得焦点，所以按键经 SendKeys 送到当前输入框；
     /// 每按一键调用 OnKey，由各键盘触发自己的事件。
     /// </summary>

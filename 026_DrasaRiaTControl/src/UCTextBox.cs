@@ -10,7 +10,7 @@ namespace DrasaRia.TControl
 {
     /// <summary>
     /// 受控输入的文本框：按 InputType（数字、小数位 DecLength、MinValue..MaxValue）或 RegexPattern 校验，
-    /// 不合规的输入退回 OldText；为空时在 MyRectangle（为空则整个文本区）用 PromptFont/PromptColor 画 PromptText。
+    /// 用户输入不合规时退回 OldText（程序赋值不校验）；为空时在 MyRectangle（为空则整个文本区）用 PromptFont/PromptColor 画 PromptText。
     /// </summary>
     public class UCTextBox : TextBox
     {
@@ -78,7 +78,7 @@ namespace DrasaRia.TControl
         protected override void OnTextChanged(EventArgs e)
         {
             if (reverting) return;
-            if (!IsValid(Text))
+            if (Focused && !IsValid(Text))
             {
                 reverting = true;
                 int pos = Math.Max(0, SelectionStart - 1);
@@ -119,14 +119,53 @@ namespace DrasaRia.TControl
     }
 
     /// <summary>
-    /// 触屏输入框：UCTextBox 加上 CustomEnter（回车时跳到下一个输入控件）与 KeyBoardType（所配的屏幕键盘）。
+    /// 触屏输入框：UCTextBox 加上 CustomEnter（回车时跳到下一个输入控件）与 KeyBoardType
+    /// （UCKeyBorderNum、NumKey 时，点击输入框在其下方弹出数字键盘，离开输入框时收起）。
     /// </summary>
     public class UITextBox : UCTextBox
     {
+        private UcNumsKey popupKey;
+
         [DefaultValue(false)]
         public bool CustomEnter { get; set; }
 
         public KeyBoardType KeyBoardType { get; set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (KeyBoardType != KeyBoardType.UCKeyBorderNum && KeyBoardType != KeyBoardType.NumKey) return;
+            Form form = FindForm();
+            if (form == null || Parent == null) return;
+            if (popupKey == null)
+            {
+                popupKey = new UcNumsKey { BackColor = Color.FromArgb(240, 240, 240), Visible = false };
+                form.Controls.Add(popupKey);
+            }
+            Point p = form.PointToClient(Parent.PointToScreen(new Point(Left, Bottom)));
+            if (p.Y + popupKey.Height > form.ClientSize.Height)
+                p.Y = Math.Max(0, p.Y - Height - popupKey.Height);
+            p.X = Math.Max(0, Math.Min(p.X, form.ClientSize.Width - popupKey.Width));
+            popupKey.Location = p;
+            popupKey.Visible = true;
+            popupKey.BringToFront();
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (popupKey != null) popupKey.Visible = false;
+            base.OnLeave(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && popupKey != null)
+            {
+                popupKey.Dispose();
+                popupKey = null;
+            }
+            base.Dispose(disposing);
+        }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {

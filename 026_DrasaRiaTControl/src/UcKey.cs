@@ -13,18 +13,10 @@ namespace DrasaRia.TControl
     {
         public delegate void KeyboardEventHandler(object sender, KeyboardEventHandlears e);
 
-        public class KeyboardEventHandlears : EventArgs
+        public class KeyboardEventHandlears : KeyValueEventArgs
         {
-            private string m_Value;
-
-            public KeyboardEventHandlears(string value)
+            public KeyboardEventHandlears(string value) : base(value)
             {
-                m_Value = value;
-            }
-
-            public string M_Value
-            {
-                get { return m_Value; }
             }
         }
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using DrasaRia.ResultModel;
 using DrasaRia.SysManage.DAL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
@@ -46,11 +47,11 @@ namespace DrasaRia.SysManage.BLL
         }
 
         /// <summary>
-        /// 基础参数（BaseSetting）
+        /// 门店全部参数（调用方按参数Key查找）
         /// </summary>
         public List<ParamMaster> GetBaseParamList()
         {
-            return GetModelListByType(new BaseParamMaster().ParamType);
+            return GetModelList(string.Empty);
         }
 
         public List<ParamMaster> GetBaseParamListStr()
@@ -131,14 +132,7 @@ namespace DrasaRia.SysManage.BLL
         /// </summary>
         public bool SetHOIsPrintSetting(string staffId, bool isPrint)
         {
-            ParamMaster param = new ParamMaster();
-            param.ParamType = "HandoverSetting";
-            param.ParamKey = "HOIsNeedPrint";
-            param.ParamValue = isPrint ? "Y" : "N";
-            param.LastUpdateBy = staffId;
-            List<DBSQLCommand> lstCommand = new List<DBSQLCommand>();
-            lstCommand.Add(UpdateCommand(param));
-            return SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstCommand);
+            return SaveParams("HandoverSetting", staffId, "HOIsNeedPrint", isPrint ? "Y" : "N");
         }
 
         /// <summary>
@@ -179,6 +173,171 @@ namespace DrasaRia.SysManage.BLL
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// 按参数类型生成一组参数（Key、值依次成对给出）
+        /// </summary>
+        private static List<ParamMaster> GetParams(string paramType, string lastUpdateBy, string storeId, params string[] keyValues)
+        {
+            List<ParamMaster> lst = new List<ParamMaster>();
+            for (int i = 0; i + 1 < keyValues.Length; i += 2)
+            {
+                ParamMaster param = new ParamMaster();
+                param.StoreId = storeId;
+                param.ParamType = paramType;
+                param.ParamKey = keyValues[i];
+                param.ParamValue = keyValues[i + 1];
+                param.LastUpdateBy = lastUpdateBy;
+                lst.Add(param);
+            }
+            return lst;
+        }
+
+        /// <summary>
+        /// 在一个事务中更新参数；给出门店时先新增不存在的参数
+        /// </summary>
+        private bool SaveParamList(List<ParamMaster> lst)
+        {
+            List<DBSQLCommand> lstCommand = new List<DBSQLCommand>();
+            foreach (ParamMaster param in lst)
+            {
+                if (!string.IsNullOrEmpty(param.StoreId))
+                {
+                    AddParam(param);
+                }
+                lstCommand.Add(UpdateCommand(param));
+            }
+            return SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstCommand);
+        }
+
+        private bool SaveParams(string paramType, string lastUpdateBy, params string[] keyValues)
+        {
+            return SaveParamList(GetParams(paramType, lastUpdateBy, null, keyValues));
+        }
+
+        private bool SaveBaseParams(string lastUpdateBy, params string[] keyValues)
+        {
+            return SaveParams(new BaseParamMaster().ParamType, lastUpdateBy, keyValues);
+        }
+
+        /// <summary>
+        /// 保存收入类型、标签金额取整方式
+        /// </summary>
+        public bool SaveOtherSetupBasicSetting(string lastUpdateBy, string baseIncomeType, string labelRoundtype)
+        {
+            return SaveBaseParams(lastUpdateBy, "BaseIncomeType", baseIncomeType, "LabelRoundtype", labelRoundtype);
+        }
+
+        /// <summary>
+        /// 保存IC卡密码及读卡方式
+        /// </summary>
+        public bool SaveICBasicSetting(string lastUpdateBy, string baseICPass, string baseICReadType)
+        {
+            return SaveBaseParams(lastUpdateBy, "BaseICPass", baseICPass, "BaseICReadType", baseICReadType);
+        }
+
+        /// <summary>
+        /// 保存IC卡读卡方式
+        /// </summary>
+        public bool SaveICReadTypeBasicSetting(string lastUpdateBy, string baseICReadType)
+        {
+            return SaveBaseParams(lastUpdateBy, "BaseICReadType", baseICReadType);
+        }
+
+        /// <summary>
+        /// 保存数量小数位数
+        /// </summary>
+        public bool SaveWeightQtyNumber(string lastUpdateBy, string qtyNumber)
+        {
+            return SaveBaseParams(lastUpdateBy, "QtyNumber", qtyNumber);
+        }
+
+        /// <summary>
+        /// 保存交班隐藏金额及显示列
+        /// </summary>
+        public bool SaveBaseHiddenAmountBasicSetting(string lastUpdateBy, string baseHiddenAmount, string baseHAShowCloumn)
+        {
+            return SaveBaseParams(lastUpdateBy, "BaseHiddenAmount", baseHiddenAmount, "BaseHAShowCloumn", baseHAShowCloumn);
+        }
+
+        /// <summary>
+        /// 保存厨打设置
+        /// </summary>
+        public bool SaveBaseSettingKitPrint(string lastUpdateBy, string baseXdKitPrint, string basePayKitPrint, string baseKitCook)
+        {
+            return SaveBaseParams(lastUpdateBy, "BaseXdKitPrint", baseXdKitPrint, "BasePayKitPrint", basePayKitPrint, "BaseKitCook", baseKitCook);
+        }
+
+        /// <summary>
+        /// 保存商品编码生成规则
+        /// </summary>
+        public bool SaveCodeBasicSetting(string lastUpdateBy, string isUsedSetting, string itemCodeLength, string itemCodeStep, string itemCodeStartNum, string itemCodePrefix, string itemCodePrefixVal)
+        {
+            return SaveParams(new ItemCodeMaster().ParamType, lastUpdateBy, "IsUsedSetting", isUsedSetting, "ItemCodeLength", itemCodeLength,
+                "ItemCodeStep", itemCodeStep, "ItemCodeStartNum", itemCodeStartNum, "ItemCodePrefix", itemCodePrefix, "ItemCodePrefixVal", itemCodePrefixVal);
+        }
+
+        /// <summary>
+        /// 保存商品自编码生成规则
+        /// </summary>
+        public bool SaveSelfNumBasicSetting(string lastUpdateBy, string isUsedSelfNumSetting, string selfNumLength, string selfNumStep, string selfNumStartNum, string selfNumPrefix, string selfNumPrefixVal)
+        {
+            return SaveParams(new SelfNumMaster().ParamType, lastUpdateBy, "IsUsedSelfNumSetting", isUsedSelfNumSetting, "SelfNumLength", selfNumLength,
+                "SelfNumStep", selfNumStep, "SelfNumStartNum", selfNumStartNum, "SelfNumPrefix", selfNumPrefix, "SelfNumPrefixVal", selfNumPrefixVal);
+        }
+
+        /// <summary>
+        /// 保存副屏广告休眠设置
+        /// </summary>
+        public bool SaveScreenAdsTunOffCloudPramSetting(string lastUpdateBy, string isScreenAdsTunOff)
+        {
+            return SaveParams(new ScreenAdsTunOffMaster().ParamType, lastUpdateBy, "IsScreenAdsTunOff", isScreenAdsTunOff);
+        }
+
+        /// <summary>
+        /// 保存硬件、打印、是否交班及是否显示会员面板设置
+        /// </summary>
+        public ResultModel<bool> SaveParamSetting(HardwareSettingMaster hwSetting, PrinterSettingMaster printerSetting, bool needHandover, bool showCustPanel)
+        {
+            ResultModel<bool> result = HardwareSettingBLL.GetInstance().SaveHWSettingMaster(hwSetting);
+            if (result.IsSuccess)
+            {
+                result = PrinterSettingBLL.GetInstance().SavePrinterSetting(printerSetting);
+            }
+            if (result.IsSuccess)
+            {
+                result.IsSuccess = SaveParams("HandoverSetting", printerSetting.LastUpdateBy, "NeedHandover", needHandover ? "1" : "0");
+            }
+            if (result.IsSuccess)
+            {
+                UISettingMaster uiSetting = UISettingDAL.GetInstance().GetUIParamSetting();
+                uiSetting.ShowCustomerPanel = showCustPanel;
+                result.IsSuccess = UISettingDAL.GetInstance().SaveUIParamSetting(uiSetting);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 保存员工相关设置
+        /// </summary>
+        public bool SaveBasicSettingStaff(string lastUpdateBy, string baseDeductType, string baseBounsNegGp, string baseCashierAsSalesman, string baseCZCashierAsSalesman, string selectSalesman, string selectWorkman, string storeId)
+        {
+            return SaveParamList(GetParams(new BaseParamMaster().ParamType, lastUpdateBy, storeId, "BaseDeductType", baseDeductType, "BaseBounsNegGp", baseBounsNegGp,
+                "BaseCashierAsSalesman", baseCashierAsSalesman, "BaseCZCashierAsSalesman", baseCZCashierAsSalesman, "SelectSalesman", selectSalesman, "SelectWorkman", selectWorkman));
+        }
+
+        /// <summary>
+        /// 保存会员相关基础设置
+        /// </summary>
+        public bool SaveBasicSettingTwo(string lastUpdateBy, string custNamePrint, string custSMSValid, string custVaguePrint, string baseCustDepositBfree, string custCodePrint, string custQLocal,
+            string baseNoVNDiscout, string baseNoValueAd, string custCkDgSales, string isSendingStockTurnStock, string baseCustVal, string storeId)
+        {
+            List<ParamMaster> lst = GetParams(new BaseParamMaster().ParamType, lastUpdateBy, storeId, "CustNamePrint", custNamePrint, "CustVaguePrint", custVaguePrint,
+                "BaseCustDepositBfree", baseCustDepositBfree, "CustCodePrint", custCodePrint, "BaseNoVNDiscout", baseNoVNDiscout, "BaseNoValueAd", baseNoValueAd,
+                "isSendingStockTurnStock", isSendingStockTurnStock, "BaseCustVal", baseCustVal);
+            lst.AddRange(GetParams(new CustPointMaster().ParamType, lastUpdateBy, storeId, "CustSMSValid", custSMSValid, "CustQLocal", custQLocal, "CustCkDgSales", custCkDgSales));
+            return SaveParamList(lst);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace DrasaRia.SysManage.Entity
 {
     /// <summary>
@@ -47,13 +49,17 @@ namespace DrasaRia.SysManage.Entity
         public string buyProducts { get; set; }
         public string bindingStatus { get; set; }
         public string isSmsDataCheck { get; set; }
-        public int StoreVersion { get; set; }
         public bool yunVersionData { get; set; }
         public string UserName { get; set; }
         public string Password { get; set; }
         /// <summary>
         /// 连锁门店（有总店）
         /// </summary>
+        /// <summary>
+        /// 门店版本（由 StoreVersionType 得出）
+        /// </summary>
+        public StoreVersionInfo StoreVersion
+        { get { StoreVersionInfo v; return Enum.TryParse(StoreVersionType, true, out v) ? v : StoreVersionInfo.standard; } }
         public bool includeMainStore { get { return !string.IsNullOrEmpty(ParentId); } }
     }
 }

@@ -1,4 +1,3 @@
-using DrasaRia.Pay.DYBLL;
 using DrasaRia.Pay.KSBLL;
 using DrasaRia.Pay.MTBLL;
 using System;

@@ -5,7 +5,6 @@ using DrasaRia.Pay.HLMBLL;
 using DrasaRia.Pay.JQBBLL;
 using DrasaRia.Pay.LSBLL;
 using DrasaRia.Pay.LTFBLL;
-using DrasaRia.Pay.QCTBLL;
 using DrasaRia.Pay.RSABLL;
 using DrasaRia.Pay.SBBLL;
 using DrasaRia.Pay.SQBBLL;

@@ -1,39 +1,13 @@
 using DrasaRia.ResultModel;
-using ScanPayOnline.BLL.ScanWxPay;
-using YOP.Pay.Models;
-using DrasaRia.Pay.WxPay;
-using YOP.Pay.BLL;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System;
 using System.Net.Http;
 using Newtonsoft.Json;
-using DrasaRia.CustManage.Model;
-using DrasaRia.Common.BackUp;
-using DrasaRia.CommonTool.Utils;
-using DrasaRia.Common.Utils;
+using static DrasaRia.Common.Utils;
 using DrasaRia.Common;
 using DrasaRia.TLog;
 using System.Xml.Serialization;
-using DrasaRia.Pay.ZhiLian;
-using DrasaRia.Pay.ZhiLian.Model.Input;
-using DrasaRia.CommonTool.Model;
-using ZhiLianAPI_C_H_15Request;
-using ZhiLianAPI_C_H_15Return;
-using ZhiLianAPI_PublicLibrary.Log;
-using ZhiLianAPI_PublicLibrary.Security;
-using ZhiLianAPI_ReturnMessage.ReturnMessageCH;
-using ZhiLianAPI_SendHttpMessage.HttpClient;
-using DrasaRia.Pay.WxPay.WxPayAPI;
-using DrasaRia.Pay.HLBPay;
-using DrasaRia.Pay.Hlb;
-using DrasaRia.Pay.Hlb.HttpProtocol;
-using DrasaRia.Pay.Hlb.Packages;
-using DrasaRia.Pay.Hlb.Security;
-using DrasaRia.Pay.Hlb.Utils;
-using DrasaRia.Pay.CCBPay;
-using 云网支付;
-using DrasaRia.Common.Model;
 namespace DrasaRia.Pay.CommBLL
 {
     public partial class CommPayBLL : IPayAPI

@@ -1,8 +1,6 @@
 using DrasaRia.API;
-using DrasaRia.API.HiFiLedAPI;
 using DrasaRia.Common;
 using DrasaRia.Pay.CommBLL;
-using DrasaRia.SysManage.ViewModel;
 using DrasaRia.TLog;
 using Newtonsoft.Json;
 using System;

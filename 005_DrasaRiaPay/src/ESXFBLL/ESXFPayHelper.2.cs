@@ -1,7 +1,5 @@
 using DrasaRia.Common;
 using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManage.Common;
-using DrasaRia.SysManage.ViewModel;
 using DrasaRia.TLog;
 using Newtonsoft.Json.Linq;
 using System;

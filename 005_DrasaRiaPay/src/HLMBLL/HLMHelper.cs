@@ -3,12 +3,10 @@ using System.Security.Cryptography;
 using System.Text;
 using System.IO;
 using System.Net;
-using DrasaRia.Pay.YOP;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.API;
 using System.IO.Compression;
 using Org.BouncyCastle.Security;
-using DrasaRia.Pay.THFKJBLL;
 using DrasaRia.TLog;
 
 namespace DrasaRia.Pay.HLMBLL

@@ -177,6 +177,14 @@ namespace DrasaRia.Pay.JSNSBLL
             }
         }
 
+        /// <summary>
+        /// 由公钥base64字符串(SubjectPublicKeyInfo)得到SM2公钥参数
+        /// </summary>
+        public static ECPublicKeyParameters GetPublicKeyFromPem(string publicKeyPEM)
+        {
+            return (ECPublicKeyParameters)PublicKeyFactory.CreateKey(Convert.FromBase64String(publicKeyPEM));
+        }
+
         public static string EncryptSM2(byte[] data, ECPublicKeyParameters publicKey)
         {
             try

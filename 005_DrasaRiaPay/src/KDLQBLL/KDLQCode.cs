@@ -1,4 +1,3 @@
-using DrasaRia.Pay.OnlinePayBLL;
 
 namespace DrasaRia.Pay.KDLQBLL
 {

@@ -1,5 +1,4 @@
 using DrasaRia.Pay.CommBLL;
-using DrasaRia.Pay.OnlinePayBLL;
 using DrasaRia.API;
 using DrasaRia.TLog;
 using Newtonsoft.Json;

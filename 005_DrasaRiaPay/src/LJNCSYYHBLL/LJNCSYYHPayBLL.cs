@@ -1,9 +1,8 @@
-using DrasaRia.API.APICommonData;
-using DrasaRia.API.IAPIBLL;
+using static DrasaRia.API.APICommonData;
+using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.TLog;
-using DrasaRia.TLog.Plugins.SQLTracer;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using DrasaRia.TLog;
-using DrasaRia.TData.DBManage;
 namespace DrasaRia.Pay.NSBoxBLL
 {
     /// <summary>

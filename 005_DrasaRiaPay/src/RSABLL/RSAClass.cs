@@ -409,6 +409,16 @@ namespace DrasaRia.Pay.RSABLL
             get;
             set;
         }
+        /// <summary>
+        /// 通道机构代码
+        /// </summary>
+        [DataMember]
+        public string channelCode { get; set; }
+        /// <summary>
+        /// 通道终端号
+        /// </summary>
+        [DataMember]
+        public string channelMid { get; set; }
     }
 
 
@@ -548,6 +558,21 @@ namespace DrasaRia.Pay.RSABLL
             get;
             set;
         }
+        /// <summary>
+        /// 随行付交易号
+        /// </summary>
+        [DataMember]
+        public string sxfCode { get; set; }
+        /// <summary>
+        /// 支付状态
+        /// </summary>
+        [DataMember]
+        public string payStatus { get; set; }
+        /// <summary>
+        /// 支付金额
+        /// </summary>
+        [DataMember]
+        public string payAmt { get; set; }
     }
 
     /// <summary>
@@ -605,6 +630,21 @@ namespace DrasaRia.Pay.RSABLL
             get;
             set;
         }
+        /// <summary>
+        /// 随行付退款交易号
+        /// </summary>
+        [DataMember]
+        public string sxfRefundCode { get; set; }
+        /// <summary>
+        /// 退款状态
+        /// </summary>
+        [DataMember]
+        public string refundStatus { get; set; }
+        /// <summary>
+        /// 退款金额
+        /// </summary>
+        [DataMember]
+        public string refundAmt { get; set; }
     }
 
     /// <summary>
@@ -692,6 +732,26 @@ namespace DrasaRia.Pay.RSABLL
             get;
             set;
         }
+        /// <summary>
+        /// 随行付交易号
+        /// </summary>
+        [DataMember]
+        public string sxfCode { get; set; }
+        /// <summary>
+        /// 支付状态
+        /// </summary>
+        [DataMember]
+        public string payStatus { get; set; }
+        /// <summary>
+        /// 支付金额
+        /// </summary>
+        [DataMember]
+        public string payAmt { get; set; }
+        /// <summary>
+        /// 支付完成时间
+        /// </summary>
+        [DataMember]
+        public string paySuccessTime { get; set; }
     }
 
 

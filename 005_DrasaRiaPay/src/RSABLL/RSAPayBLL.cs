@@ -41,7 +41,7 @@ namespace DrasaRia.Pay.RSABLL
             // "\/" is turned into "/" here and again in the body below. The signed text and the
             // posted JSON then carry any slash in the same form.
             string waitSignStr = RsaHelper.GetWaitSignStr<T>(requestOrderMaster).Replace("\\/", "/");
-            string str = RsaHelper.sign(waitSignStr, APICommonData.SXFConfig.DrasariaSxfPrikey.Trim(), "UTF-8");
+            string str = SXFHelper.sign(waitSignStr, APICommonData.SXFConfig.DrasariaSxfPrikey.Trim(), "UTF-8");
             requestOrderMaster.sign = str;
             string reqData = JsonHelper<RequestOrderMaster<T>>.ConvertObject2Json(requestOrderMaster);
             reqData = reqData.Replace("\\/", "/");

@@ -2,7 +2,6 @@ using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.Pay.JHFBLL;
-using DrasaRia.Pay.PartnerAPI;
 using DrasaRia.TLog;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

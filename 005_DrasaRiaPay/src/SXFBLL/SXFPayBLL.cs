@@ -1,4 +1,4 @@
-using Drasaria.DataModel.Pays;
+using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.TLog;
@@ -28,7 +28,7 @@ namespace DrasaRia.Pay.SXFBLL
         public static Dictionary<string, string> SameParmer(string reqData, string posID)
         {
             Dictionary<string, string> jsonDic = new Dictionary<string, string>();
-            jsonDic.Add("orgId", payConfigData.SXFNewConfig.appid.Trim());
+            jsonDic.Add("orgId", APICommonData.SXFNewConfig.appid.Trim());
             jsonDic.Add("reqId", DateTime.Now.ToString("yyyyMMddHHmmssfff") + posID);
             jsonDic.Add("reqData", reqData);
             jsonDic.Add("timestamp", DateTime.Now.ToString("yyyyMMddHHmmss"));
@@ -55,7 +55,7 @@ namespace DrasaRia.Pay.SXFBLL
                 string surl = string.Format("{0}/{1}", PostUrl, "order/reverseScan");
 
                 JObject parmer = new JObject();
-                parmer.Add(new JProperty("mno", payConfigData.SXFNewConfig.payStoreNo.Trim()));
+                parmer.Add(new JProperty("mno", APICommonData.SXFNewConfig.payStoreNo.Trim()));
                 parmer.Add(new JProperty("ordNo", payMaster.PayOrdNo.Trim()));
                 parmer.Add(new JProperty("amt", payMaster.PayAmt));
                 parmer.Add(new JProperty("authCode", payMaster.PayAuthNo.Trim()));
@@ -68,7 +68,7 @@ namespace DrasaRia.Pay.SXFBLL
                 reqDic = SXFPayBLL.SameParmer(parmer.ToString(Formatting.None, null), payMaster.DeviceNo);
 
                 string paramSrc = SXFHelper.getParamSrc(reqDic);
-                string sign = SXFHelper.sign(paramSrc, payConfigData.SXFNewConfig.remark2.Trim(), "UTF-8");
+                string sign = SXFHelper.sign(paramSrc, APICommonData.SXFNewConfig.remark2.Trim(), "UTF-8");
                 reqDic.Add("sign", sign);
 
                 string postdatastr = JsonConvert.SerializeObject(reqDic);
@@ -116,14 +116,14 @@ namespace DrasaRia.Pay.SXFBLL
             {
                 string surl = string.Format("{0}/{1}", PostUrl, "query/tradeQuery");
                 JObject parmer = new JObject();
-                parmer.Add(new JProperty("mno", payConfigData.SXFNewConfig.payStoreNo.Trim()));
+                parmer.Add(new JProperty("mno", APICommonData.SXFNewConfig.payStoreNo.Trim()));
                 parmer.Add(new JProperty("ordNo", querypayMaster.PayOrder.Trim()));
 
                 Dictionary<string, string> reqDic = new Dictionary<string, string>();
                 reqDic = SXFPayBLL.SameParmer(parmer.ToString(Formatting.None, null), querypayMaster.DeviceNo);
 
                 string paramSrc = SXFHelper.getParamSrc(reqDic);
-                string sign = SXFHelper.sign(paramSrc, payConfigData.SXFNewConfig.remark2.Trim(), "UTF-8");
+                string sign = SXFHelper.sign(paramSrc, APICommonData.SXFNewConfig.remark2.Trim(), "UTF-8");
                 reqDic.Add("sign", sign);
 
                 string postdatastr = JsonConvert.SerializeObject(reqDic);
@@ -174,7 +174,7 @@ namespace DrasaRia.Pay.SXFBLL
                 string surl = string.Format("{0}/{1}", PostUrl, "order/refund");
                 JObject parmer = new JObject();
 
-                parmer.Add(new JProperty("mno", payConfigData.SXFNewConfig.payStoreNo.Trim()));
+                parmer.Add(new JProperty("mno", APICommonData.SXFNewConfig.payStoreNo.Trim()));
                 parmer.Add(new JProperty("ordNo", refundApply.RefundOrderID.Trim()));
                 parmer.Add(new JProperty("amt", refundApply.RefundAmt));
                 parmer.Add(new JProperty("origSxfUuid", refundApply.ThirdOrderID.Trim()));
@@ -183,7 +183,7 @@ namespace DrasaRia.Pay.SXFBLL
                 reqDic = SXFPayBLL.SameParmer(parmer.ToString(Formatting.None, null), refundApply.DeviceNo);
 
                 string paramSrc = SXFHelper.getParamSrc(reqDic);
-                string sign = SXFHelper.sign(paramSrc, payConfigData.SXFNewConfig.remark2.Trim(), "UTF-8");
+                string sign = SXFHelper.sign(paramSrc, APICommonData.SXFNewConfig.remark2.Trim(), "UTF-8");
                 reqDic.Add("sign", sign);
 
                 string postdatastr = JsonConvert.SerializeObject(reqDic);
@@ -225,14 +225,14 @@ namespace DrasaRia.Pay.SXFBLL
             {
                 string surl = string.Format("{0}/{1}", PostUrl, "query/refundQuery");
                 JObject parmer = new JObject();
-                parmer.Add(new JProperty("mno", payConfigData.SXFNewConfig.payStoreNo.Trim()));
+                parmer.Add(new JProperty("mno", APICommonData.SXFNewConfig.payStoreNo.Trim()));
                 parmer.Add(new JProperty("ordNo", refundApply.RefundOrderID.Trim()));
 
                 Dictionary<string, string> reqDic = new Dictionary<string, string>();
                 reqDic = SXFPayBLL.SameParmer(parmer.ToString(Formatting.None, null), refundApply.DeviceNo);
 
                 string paramSrc = SXFHelper.getParamSrc(reqDic);
-                string sign = SXFHelper.sign(paramSrc, payConfigData.SXFNewConfig.remark2.Trim(), "UTF-8");
+                string sign = SXFHelper.sign(paramSrc, APICommonData.SXFNewConfig.remark2.Trim(), "UTF-8");
                 reqDic.Add("sign", sign);
 
                 string postdatastr = JsonConvert.SerializeObject(reqDic);

@@ -7,8 +7,7 @@ using DrasaRia.Pay.CommBLL;
 using DrasaRia.API;
 using DrasaRia.TLog;
 using Newtonsoft.Json.Linq;
-using TLPConfig = DrasaRia.API.APICommonData.TLPConfig;
-using TLPPConfig = DrasaRia.API.APICommonData.TLPPConfig;
+using static DrasaRia.API.APICommonData;
 
 namespace DrasaRia.Pay.TLBLL
 {

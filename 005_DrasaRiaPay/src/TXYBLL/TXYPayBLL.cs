@@ -7,7 +7,7 @@ using DrasaRia.Common;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.API;
 using DrasaRia.TLog;
-using TXYConfig = DrasaRia.API.APICommonData.TXYConfig;
+using static DrasaRia.API.APICommonData;
 namespace DrasaRia.Pay.TXYBLL
 {
     /// <summary>

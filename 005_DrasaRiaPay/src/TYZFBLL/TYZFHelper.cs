@@ -1,5 +1,4 @@
 using DrasaRia.CommonTool;
-using DrasaRia.CommonTool.Model;
 using DrasaRia.TLog;
 using Newtonsoft.Json;
 using Org.BouncyCastle.Crypto.Parameters;

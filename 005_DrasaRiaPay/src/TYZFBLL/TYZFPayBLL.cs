@@ -1,7 +1,5 @@
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
-using DrasaRia.CommonTool.BLLHelper;
-using DrasaRia.CommonTool.Model;
 using DrasaRia.CustManage;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.SysManage;
@@ -11,10 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
-using ScanPayOnline.Common;
 using System.Web;
-using DrasaRia.Pay.DrasaRiaPay.BLL.Request;
-using DrasaRia.Pay.HTPayBLL;
 using DrasaRia.API;
 
 namespace DrasaRia.Pay.TYZFBLL

@@ -1,7 +1,6 @@
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManage.BLL;
-using DrasaRia.Model;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage.BLL;

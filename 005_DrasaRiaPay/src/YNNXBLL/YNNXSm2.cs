@@ -152,7 +152,7 @@ namespace DrasaRia.Pay.YNNXBLL
             public BigInteger ecc_n;//c256 的阶 n， 所有点的数量
             public BigInteger ecc_gx;//基点G的坐标x
             public BigInteger ecc_gy;//基点G的坐标y
-            public ECCurve ecc_curve;//椭圆曲线
+            public Org.BouncyCastle.Math.EC.ECCurve ecc_curve;//椭圆曲线
             public ECDomainParameters ecc_bc_spec;//spec参数
 
             public SM2Param()

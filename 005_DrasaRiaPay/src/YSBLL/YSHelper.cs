@@ -276,7 +276,7 @@ namespace DrasaRia.Pay.YSBLL
             try
             {
                 string priKey = "YOUR_RSA_PRIVATE_KEY_1";
-                return RsaHelper.sign(unSignContent, priKey.Trim(), "UTF-8");
+                return SXFHelper.sign(unSignContent, priKey.Trim(), "UTF-8");
             }
             catch
             {
@@ -294,7 +294,7 @@ namespace DrasaRia.Pay.YSBLL
             try
             {
                 string priKey = "YOUR_RSA_PRIVATE_KEY_2";
-                return RsaHelper.sign(unSignContent, priKey.Trim(), "UTF-8");
+                return SXFHelper.sign(unSignContent, priKey.Trim(), "UTF-8");
             }
             catch
             {
@@ -312,7 +312,7 @@ namespace DrasaRia.Pay.YSBLL
             try
             {
                 string priKey = "YOUR_RSA_PRIVATE_KEY_3";
-                return RsaHelper.sign(unSignContent, priKey.Trim(), "UTF-8");
+                return SXFHelper.sign(unSignContent, priKey.Trim(), "UTF-8");
             }
             catch
             {
@@ -360,7 +360,7 @@ namespace DrasaRia.Pay.YSBLL
             try
             {
                 // A null priKey throws on Trim, and like any signing failure this returns null.
-                return RsaHelper.sign(unSignContent, priKey.Trim(), "UTF-8");
+                return SXFHelper.sign(unSignContent, priKey.Trim(), "UTF-8");
             }
             catch
             {

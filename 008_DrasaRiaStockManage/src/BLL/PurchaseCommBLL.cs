@@ -139,27 +139,27 @@ namespace DrasaRia.StockManage.BLL
 
             list.Add(PurchaseHBLL.Aprroved(purchaseCommMaster.PurchaseHMaster));
             //PR转PRT后，修改PR的状态为完成
-            if (purchaseCommMaster.PurchaseHMaster.PurchaseType == Entity.PurchaseCommHType.PR.ToString())
+            if (purchaseCommMaster.PurchaseHMaster.PurchaseType == EnumOrder.PR.ToString())
             {
                 // Sets the status of the source document named by POId, as the comment above says.
                 list.Add(PurchaseHBLL.UpateDocType(POId, DocStatus));
             }
             // A PO only changes its approval state. It writes no stock movement and no cost
             // change.
-            if (purchaseCommMaster.PurchaseHMaster.PurchaseType != Entity.PurchaseCommHType.PO.ToString())
+            if (purchaseCommMaster.PurchaseHMaster.PurchaseType != EnumOrder.PO.ToString())
             {
 
                 string stockLedgerTransType = string.Empty;
 
-                if (purchaseCommMaster.PurchaseHMaster.PurchaseType == Entity.PurchaseCommHType.PR.ToString())
+                if (purchaseCommMaster.PurchaseHMaster.PurchaseType == EnumOrder.PR.ToString())
                 {
-                    stockLedgerTransType = Entity.PurchaseCommHType.PR.ToString();
+                    stockLedgerTransType = EnumOrder.PR.ToString();
                 }
                 else
                 {
                     // Every type that is neither PR nor PO is booked as RO. Below, RO quantities
                     // and amounts are written as negatives.
-                    stockLedgerTransType = Entity.PurchaseCommHType.RO.ToString();
+                    stockLedgerTransType = EnumOrder.RO.ToString();
                 }
 
                 //单品成本计算（1、最新采购价 2、平均价格）
@@ -187,9 +187,9 @@ namespace DrasaRia.StockManage.BLL
                 foreach (var PurchaseDetail in purchaseCommMaster.PurchaseDetailList.FindAll(p => p.ObjectState != DataState.Deleted))
                 {
                     //单品成本计算（1、最新采购价 2、平均价格）
-                    if (string.Compare(stockLedgerTransType, Entity.PurchaseCommHType.PR.ToString(), true) == 0)
+                    if (string.Compare(stockLedgerTransType, EnumOrder.PR.ToString(), true) == 0)
                     {
-                        if (string.Compare(TradeType, Entity.TradeType.Clothing.ToString(), true) == 0)
+                        if (string.Compare(TradeType, TradeTypeEnum.Clothing.ToString(), true) == 0)
                         {
                             // 是否含有SPU计算
                             if (listCosts.Count > 1)
@@ -269,7 +269,7 @@ namespace DrasaRia.StockManage.BLL
                                             // Bundle (G) line: the cost goes onto the component
                                             // item from ItemInfo, and the bundle's own cost is
                                             // then derived from it.
-                                            if (string.Compare(PurchaseDetail.ItemType, Entity.ItemType.G.ToString(), true) == 0)
+                                            if (string.Compare(PurchaseDetail.ItemType, ItemsType.G.ToString(), true) == 0)
                                             {
                                                 var itemInfo = ItemCommealBLL.GetInstance().ItemInfo(PurchaseDetail.ItemId);
                                                 if (itemInfo != null)
@@ -342,7 +342,7 @@ namespace DrasaRia.StockManage.BLL
                     StockLedgerMaster stockLedger = new StockLedgerMaster();
                     // For a bundle, ledger rows go to its components of type "N" only. The bundle
                     // item itself gets no ledger row.
-                    if (string.Compare(PurchaseDetail.ItemType, Entity.ItemType.G.ToString(), true) == 0)
+                    if (string.Compare(PurchaseDetail.ItemType, ItemsType.G.ToString(), true) == 0)
                     {
                         var itemCommeals = ItemCommealBLL.GetInstance().ItemCommeal(PurchaseDetail.ItemId);
                         for (int i = 0; itemCommeals != null && i < itemCommeals.Count; i++)
@@ -365,7 +365,7 @@ namespace DrasaRia.StockManage.BLL
                                 stockLedger.TransNo = purchaseCommMaster.PurchaseHMaster.PurchaseCode;
                                 stockLedger.TransType = stockLedgerTransType;
 
-                                if (stockLedgerTransType == Entity.PurchaseCommHType.PR.ToString())
+                                if (stockLedgerTransType == EnumOrder.PR.ToString())
                                 {
                                     // Component stock is the bundle count (paid plus free) times
                                     // the units per bundle, rounded to QtyNumber places. Example:
@@ -424,7 +424,7 @@ namespace DrasaRia.StockManage.BLL
                         // costed at the component's stored purchase price.
                         stockLedger.ItemCostPrice = PurchaseDetail.Price;
                         stockLedger.ItemSalesPrice = PurchaseDetail.RetailPrice;
-                        if (stockLedgerTransType == Entity.PurchaseCommHType.PR.ToString())
+                        if (stockLedgerTransType == EnumOrder.PR.ToString())
                         {
                             // The receipt quantity includes free goods, so free units enter stock.
                             // freeQty records them separately.
@@ -447,7 +447,7 @@ namespace DrasaRia.StockManage.BLL
                     // Retail only: copy the line price onto the item when neither moving weighted
                     // cost nor "201902" is set and the caller asked for it. The vendor can be
                     // updated on its own.
-                    if (string.Compare(TradeType, Entity.TradeType.Retail.ToString(), true) == 0)
+                    if (string.Compare(TradeType, TradeTypeEnum.Retail.ToString(), true) == 0)
                     {
                         // 是否含有移动加权成本
                         if (!costMethod && SysConfig.GetInstance().G_BaseParamConfig.CostType != "201902" && isUpdatePurchase)
@@ -526,7 +526,7 @@ namespace DrasaRia.StockManage.BLL
                 StockLedgerMaster stockLedger = new StockLedgerMaster();
 
                 // Bundles are expanded into their "N" components the same way as on approval.
-                if (string.Compare(temp.ItemType, Entity.ItemType.G.ToString(), true) == 0)
+                if (string.Compare(temp.ItemType, ItemsType.G.ToString(), true) == 0)
                 {
                     var itemCommeals = ItemCommealBLL.GetInstance().ItemCommeal(temp.ItemId);
                     for (int i = 0; itemCommeals != null && i < itemCommeals.Count; i++)
@@ -548,7 +548,7 @@ namespace DrasaRia.StockManage.BLL
                             // A PR transaction type books positive quantities and any other type
                             // books negative ones. Only quantity is written here, with no freeQty
                             // or ttlAmt.
-                            if (TransType == Entity.PurchaseCommHType.PR.ToString())
+                            if (TransType == EnumOrder.PR.ToString())
                             {
                                 stockLedger.Qty = DataParse.GetDecimal((temp.Qty + temp.FreeQty) * itemCommeal.ItemQty, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                                 stockLedger.Remark = string.Format("收货取消单,该单据是收货订单[{0}]的取消单，组合商品{1}*{2},转换库存{2}*{3}", OrigCode, temp.ItemCode, (temp.Qty + temp.FreeQty), itemCommeal.ItemQty);
@@ -595,7 +595,7 @@ namespace DrasaRia.StockManage.BLL
                     // price.
                     stockLedger.ItemCostPrice = temp.PurchasePrice;
                     stockLedger.ItemSalesPrice = temp.RetailPrice;
-                    if (TransType == Entity.PurchaseCommHType.PR.ToString())
+                    if (TransType == EnumOrder.PR.ToString())
                     {
                         stockLedger.Qty = DataParse.GetDecimal((temp.Qty + temp.FreeQty), SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                         stockLedger.Remark = string.Format("收货取消单,该单据是收货订单[{0}]的取消单", OrigCode);
@@ -625,7 +625,7 @@ namespace DrasaRia.StockManage.BLL
             // edition. Otherwise the call does nothing.
             if (!SysConfig.GetInstance().StoreSysCodeIsNull)
             {
-                if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.专业版)
+                if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.professional)
                 {
                     // Tables for orders and vendor settlement sent to head office in one upload
                     // call.
@@ -644,7 +644,7 @@ namespace DrasaRia.StockManage.BLL
         {
             if (!SysConfig.GetInstance().StoreSysCodeIsNull)
             {
-                if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.专业版)
+                if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.professional)
                 {
                     List<string> poslist = new List<string>()
                     {
@@ -662,7 +662,7 @@ namespace DrasaRia.StockManage.BLL
         {
             if (!SysConfig.GetInstance().StoreSysCodeIsNull)
             {
-                if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.专业版)
+                if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.professional)
                 {
                     // Uploads the purchase tables and the stock ledger together, so head office
                     // gets both after a date change.

@@ -1,7 +1,6 @@
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.TData;
-using DrasaRia.TData.SQLite;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data.SQLite;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.TData;
-using Common;
 
 namespace DrasaRia.StockManage.DAL
 {

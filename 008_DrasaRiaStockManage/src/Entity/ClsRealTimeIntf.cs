@@ -8,6 +8,22 @@ namespace DrasaRia.StockManage.Entity
     //具体作用查看设备的说明文档
     public class clsRealTimeIntf
     {
+        //状态码(CheckData 的返回值异或 0x80 之后)
+        public const Byte RT_STATUS_ALL_COMPLETE = 3;
+        public const Byte RT_STATUS_UPLOAD_CMD = 147;
+
+        //ListenerPOS 的监听窗口
+        public static class EBcWnd
+        {
+            public const int wndReceive = 14;
+        }
+
+        [DllImport("OBMSLABHIDDevice.dll")]
+        public static extern int GetOpenCode(Byte[] data);//取无线盘点机打开连接的命令
+
+        [DllImport("OBMSLABHIDDevice.dll")]
+        public static extern int GetCloseCode(Byte[] data);//取无线盘点机关闭连接的命令
+
         /// <summary>
         /// All entry points live in the native device library, which must be loadable next to the
         /// executable at run time; a missing DLL surfaces as DllNotFoundException on the first

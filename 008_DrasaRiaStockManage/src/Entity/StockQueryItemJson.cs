@@ -638,7 +638,7 @@ namespace DrasaRia.StockManage.Entity
         public MeasureFlagType flagType
         {
             // Maps measureFlag to the enum with a case-insensitive compare. Null, empty or "P"
-            // gives Normal, Z gives Weighing, S gives Count, J gives Pack. Any other code keeps
+            // gives P, Z gives Z, S gives S, J gives J. Any other code keeps
             // the enum's default value.
             get
             {
@@ -647,19 +647,19 @@ namespace DrasaRia.StockManage.Entity
                 // order does not change the result.
                 if (string.IsNullOrEmpty(measureFlag) || string.Compare(measureFlag, "P", true) == 0)
                 {
-                    type = MeasureFlagType.Normal;
+                    type = MeasureFlagType.P;
                 }
                 if (string.Compare(measureFlag, "Z", true) == 0)
                 {
-                    type = MeasureFlagType.Weighing;
+                    type = MeasureFlagType.Z;
                 }
                 if (string.Compare(measureFlag, "S", true) == 0)
                 {
-                    type = MeasureFlagType.Count;
+                    type = MeasureFlagType.S;
                 }
                 if (string.Compare(measureFlag, "J", true) == 0)
                 {
-                    type = MeasureFlagType.Pack;
+                    type = MeasureFlagType.J;
                 }
                 return type;
             }
@@ -1141,8 +1141,8 @@ namespace DrasaRia.StockManage.Entity
             set;
         }
         /// <summary>
-        /// Combines unPrice and unQuantity into a marking type. 0/0 gives Black, 1/0 gives RedMark,
-        /// 0/1 gives BlueMark and 1/1 gives both. Any other pair, including null, keeps the enum's
+        /// Combines unPrice and unQuantity into a marking type. 0/0 gives None, 1/0 gives UnPrice,
+        /// 0/1 gives UnQuantity and 1/1 gives UnPriceAndQty. Any other pair, including null, keeps the enum's
         /// default value.
         /// </summary>
         public UnPriceQtyType priceQtyType
@@ -1152,19 +1152,19 @@ namespace DrasaRia.StockManage.Entity
                 UnPriceQtyType type = new UnPriceQtyType();
                 if (string.Compare(unPrice, "0", true) == 0 && string.Compare(unQuantity, "0", true) == 0)
                 {
-                    type = UnPriceQtyType.Black;
+                    type = UnPriceQtyType.None;
                 }
                 if (string.Compare(unPrice, "1", true) == 0 && string.Compare(unQuantity, "0", true) == 0)
                 {
-                    type = UnPriceQtyType.RedMark;
+                    type = UnPriceQtyType.UnPrice;
                 }
                 if (string.Compare(unPrice, "0", true) == 0 && string.Compare(unQuantity, "1", true) == 0)
                 {
-                    type = UnPriceQtyType.BlueMark;
+                    type = UnPriceQtyType.UnQuantity;
                 }
                 if (string.Compare(unPrice, "1", true) == 0 && string.Compare(unQuantity, "1", true) == 0)
                 {
-                    type = UnPriceQtyType.BlueMarkAndRedMark;
+                    type = UnPriceQtyType.UnPriceAndQty;
                 }
                 return type;
             }

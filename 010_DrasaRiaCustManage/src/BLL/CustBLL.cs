@@ -9,7 +9,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Data.SQLite;
-using DrasaRia.TLog.Loger;
 using Newtonsoft.Json;
 
 namespace DrasaRia.CustManage.BLL

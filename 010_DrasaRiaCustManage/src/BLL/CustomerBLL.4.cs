@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.TData.BLL;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.API;
 using DrasaRia.TLog;

@@ -1,7 +1,6 @@
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.DAL.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ResultModel;
 using DrasaRia.TLog;

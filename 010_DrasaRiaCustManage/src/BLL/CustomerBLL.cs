@@ -7,7 +7,6 @@ using DrasaRia.ResultModel;
 using DrasaRia.CustManage.Entity;
 using System.Collections.Generic;
 using DrasaRia.TData;
-using DrasaRia.TData.Enumerator;
 using Newtonsoft.Json.Linq;
 
 namespace DrasaRia.CustManage.BLL

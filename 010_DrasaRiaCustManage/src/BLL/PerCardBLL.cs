@@ -2,7 +2,6 @@ using DrasaRia.API;
 using DrasaRia.CustManage.DAL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.DAL;
-using DrasaRia.Models;
 using DrasaRia.ResultModel;
 using DrasaRia.TLog;
 using Newtonsoft.Json.Linq;
@@ -85,7 +84,7 @@ namespace DrasaRia.CustManage.BLL
                 if (resultModel.Data != null)
                 {
                     // The page body maps onto ReturnPerCardHMaster, whose content holds the
-                    // PosPrecardh rows.
+                    // PerCardHData rows.
                     var returnPerCardMaster = new DrasaRia.Common.JsonFile<ReturnPerCardHMaster>().GetInstanceByStr(resultModel.Data.ToString());
                     resultPrecard.Data = returnPerCardMaster;
                 }

@@ -54,6 +54,10 @@ namespace DrasaRia.CustManage.Entity
         /// 当前卡累计寄存量
         /// </summary>
         public Decimal saveTtlQty { get; set; }
+        /// <summary>
+        /// 交易前累计寄存量
+        /// </summary>
+        public Decimal? beforeTtlQty { get; set; }
 
         /// <summary>
         /// 寄存时间

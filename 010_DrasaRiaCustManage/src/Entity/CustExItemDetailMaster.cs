@@ -273,6 +273,10 @@ namespace DrasaRia.CustManage.Entity
         /// 小票打印张数
         /// </summary>
         public string printTickerNum { get; set; }
+        /// <summary>
+        /// 是否重印单据
+        /// </summary>
+        public bool ExtReprint { get; set; }
 
         /// <summary>
         /// 商品名称

@@ -116,6 +116,10 @@ namespace DrasaRia.CustManage.Entity
         public string deletedTime { get; set; }
         public string isSys { get; set; }
         public string isWxDefault { get; set; }
+        /// <summary>
+        /// 等级级别(身份码支付的 mappingLevelId 按此匹配)
+        /// </summary>
+        public string gradeLevel { get; set; }
         public string sysUpdateTime { get; set; }
         public int shardingDB { get; set; }
         /// <summary>

@@ -208,6 +208,11 @@ namespace DrasaRia.CustManage.Entity
         public decimal ttlUseRecharge { get; set; }
 
         /// <summary>
+        /// 附言
+        /// </summary>
+        public string reactRemark { get; set; }
+
+        /// <summary>
         /// 充值赠送计次服务清单
         /// </summary>
         public List<CustreChargeactItemListMaster> CustreChargeactItemList { get; set; }

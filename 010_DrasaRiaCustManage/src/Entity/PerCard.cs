@@ -1,36 +1,33 @@
-using DrasaRia.Models;
 using System;
 using System.Collections.Generic;
 
 namespace DrasaRia.CustManage.Entity
 {
-    #region 返回总预付卡信息
-    /// <summary>
-    /// 返回预付卡主表
-    /// </summary>
-    public class ReturnPerCardHMaster
-    {
-        public List<PosPrecardh> content { get; set; }
-    }
-    #endregion
-
     #region 预付卡消费返回数据
     /// <summary>
-    /// Shared result shape for card spend and transaction lookup. code "1" is a service refusal and
-    /// "2" an empty reply.
+    /// 预付卡详细记录实体
     /// </summary>
-    public class preCardPayMaster<T>
-    {
-        public String code { get; set; }
-        public List<T> posPrecardledgerList { get; set; }
-        public String msg { get; set; }
-    }
-
     public class posPrecardledgerList
     {
         public String id { get; set; }
         public String transId { get; set; }
+        /// <summary>
+        /// 预付卡ID
+        /// </summary>
+        public string prepaidId { get; set; }
         public String prepaidNo { get; set; }
+        /// <summary>
+        /// 预付卡名称
+        /// </summary>
+        public string prepaidName { get; set; }
+        /// <summary>
+        /// 实充/实消费金额
+        /// </summary>
+        public Decimal? salesAmt { get; set; }
+        /// <summary>
+        /// 交易前余额
+        /// </summary>
+        public Decimal? ttlBeforeAmt { get; set; }
         public String transType { get; set; }
         /// <summary>
         /// For one transaction, afterAmt is expected to equal beforeAmt plus or minus transAmt
@@ -55,14 +52,6 @@ namespace DrasaRia.CustManage.Entity
     #endregion
 
     #region 预付卡流水表
-    /// <summary>
-    /// 返回预付卡流水表
-    /// </summary>
-    public class ReturnPreCardLedgerMaster
-    {
-        public List<posPrecardledger> content { get; set; }
-    }
-
     public class posPrecardledger
     {
         public String id { get; set; }

@@ -449,6 +449,7 @@ namespace DrasaRia.CustManage.Entity
         public string pages { get; set; }
         public string current { get; set; }
         public List<PerCardHData> records { get; set; }
+        public List<PerCardHData> content { get; set; }
 
     }
     /// <summary>
@@ -559,6 +560,7 @@ namespace DrasaRia.CustManage.Entity
         public string pages { get; set; }
         public string current { get; set; }
         public List<PreCardLedgerData> records { get; set; }
+        public List<posPrecardledger> content { get; set; }
     }
 
     public class PreCardLedgerData

@@ -4,7 +4,8 @@ namespace DrasaRia.CustManage.Entity
 {
    /// <summary>
    /// Generic response envelope. T is the type of each ledger line, for example
-   /// posPrecardledgerList.
+   /// posPrecardledgerList. Shared result shape for card spend and transaction lookup. code "1" is
+   /// a service refusal and "2" an empty reply.
    /// </summary>
    public class preCardPayMaster<T>
     {

@@ -5,7 +5,6 @@ using DrasaRia.CustManage.Entity;
 using DrasaRia.Device;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.MainMenu.ExtFile;
 using DrasaRia.ResultModel;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.SysManage;

@@ -4,7 +4,6 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.StockManage;
 using DrasaRia.SysManageUI;
-using DrasaRia.SysManageUI.CommonBase;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,8 +1,6 @@
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManage.UI;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.ItemManage.UI;
 using DrasaRia.SysManageUI;
 using DrasaRia.API;
 using DrasaRia.CustManageUI;

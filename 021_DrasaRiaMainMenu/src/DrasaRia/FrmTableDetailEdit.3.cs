@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
-using DrasaRia.CustManageUI.Res;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using DrasaRia.SysManage.Entity;
-using DrasaRia.Report.Entity;
 using DrasaRia.TControl;
 
 

@@ -6,7 +6,7 @@ using System.Windows.Media.Imaging;
 using DrasaRia.Common;
 using DrasaRia.API;
 using DrasaRia.TControl;
-using DrasaRia.BasePage;
+using DrasaRia.CommonTool;
 
 namespace DrasaRia.MainMenu.MainForm
 {

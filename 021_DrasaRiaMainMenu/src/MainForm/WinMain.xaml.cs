@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BasePage;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ResultModel;

@@ -1,9 +1,7 @@
 using DrasaRia.API;
-using DrasaRia.BasePage;
 using DrasaRia.Common;
 using static DrasaRia.Common.CommonClone;
 using DrasaRia.Device;
-using DrasaRia.GridReport.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ResultModel;
 using DrasaRia.TControl;

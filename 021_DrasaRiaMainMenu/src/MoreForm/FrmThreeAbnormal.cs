@@ -6,7 +6,6 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu.Properties;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.Pay.XKXFJBLL;
-using DrasaRia.Pay.YGZXFJBLL;
 using DrasaRia.ResultModel;
 using DrasaRia.TBLog;
 using DrasaRia.TControl;

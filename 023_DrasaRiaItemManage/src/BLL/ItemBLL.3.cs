@@ -22,7 +22,7 @@ namespace DrasaRia.ItemManage.BLL
         /// <param name="skuItemAccurate"></param>
         /// <param name="shoppeId"></param>
         /// <returns></returns>
-        public int GetTTLCountByKeyword(string strKeyword, string strCateId, string skuItemAccurate, string shoppeId)
+        public int GetTTLCountByKeyword(string strKeyword, string strCateId, string skuItemAccurate, string shoppeId = null)
         {
 
             SQLiteParameter[] parameter = { new SQLiteParameter("@keyword", DbType.String, 50) };

@@ -216,7 +216,7 @@ namespace DrasaRia.ItemManage.BLL
         /// </summary>
         /// <param name="ItemStr">条码</param>
         /// <returns>商品模型</returns>
-        public List<ItemMaster> GetItemStr(string ItemStr, string skuItemAccurate, string shoppeId)
+        public List<ItemMaster> GetItemStr(string ItemStr, string skuItemAccurate, string shoppeId = null)
         {
             SQLiteParameter[] parameters = new SQLiteParameter[]
 				{

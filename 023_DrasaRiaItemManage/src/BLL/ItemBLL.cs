@@ -192,7 +192,7 @@ namespace DrasaRia.ItemManage.BLL
         /// <summary>
         /// 根据条码或内码获取对象实体
         /// </summary>
-        public ItemMaster GetModelByKeywordOne(string strKeyword, string strCateId,string shoppeId)
+        public ItemMaster GetModelByKeywordOne(string strKeyword, string strCateId,string shoppeId = null)
         {
             SQLiteParameter[] parameters =
             {
@@ -310,7 +310,7 @@ namespace DrasaRia.ItemManage.BLL
         /// <summary>
         /// 根据条码或内码获取对象实体
         /// </summary>
-        public ItemMaster GetModelByMultiCode(string strCode, string VendorId)
+        public ItemMaster GetModelByMultiCode(string strCode, string VendorId = null)
         {
             SQLiteParameter[] parameters =
             {
@@ -662,7 +662,7 @@ namespace DrasaRia.ItemManage.BLL
         /// <summary>
         /// 根据商品类别获取商品信息(POS端本地调用)
         /// </summary>
-        public List<ItemMaster> GetModelListByCat(string strCat, string shoppeId)
+        public List<ItemMaster> GetModelListByCat(string strCat, string shoppeId = null)
         {
             string strWhere = string.Empty;
             List<SQLiteParameter> parameterList = new List<SQLiteParameter>();

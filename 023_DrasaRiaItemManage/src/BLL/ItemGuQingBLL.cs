@@ -159,7 +159,7 @@ namespace DrasaRia.ItemManage.BLL
         /// <summary>
         /// 查询商品估清类
         /// </summary>
-        public List<ItemGuQing> GetModelGuQingList(string strWhere, SQLiteParameter[] parameter)
+        public List<ItemGuQing> GetModelGuQingList(string strWhere = null, SQLiteParameter[] parameter = null)
         {
             DataSet ds = dal.GetGuQingList(strWhere, parameter);
             return dal.TableToGuQingList(ds.Tables[0]);

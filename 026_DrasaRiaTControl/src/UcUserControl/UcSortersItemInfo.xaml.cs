@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.API.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ResultModel;
 using DrasaRia.TControl.ControlEventArgs;

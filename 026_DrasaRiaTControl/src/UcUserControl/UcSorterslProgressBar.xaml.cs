@@ -2,7 +2,6 @@ using DrasaRia.ItemManage.Entity;
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using DrasaRia.ResultModel.Model;
 
 namespace DrasaRia.TControl.UcUserControl
 {

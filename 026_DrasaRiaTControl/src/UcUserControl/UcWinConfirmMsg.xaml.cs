@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using DrasaRia.ResultModel.Model;
 
 namespace DrasaRia.TControl.UcUserControl
 {

@@ -12,18 +12,10 @@ namespace DrasaRia.MainMenu
     /// </summary>
     public class UCBarcodekeyboard : KeyPadBase
     {
-        public class BarcodeKeyboardEventHandlears : EventArgs
+        public class BarcodeKeyboardEventHandlears : KeyValueEventArgs
         {
-            private string m_Value;
-
-            public BarcodeKeyboardEventHandlears(string value)
+            public BarcodeKeyboardEventHandlears(string value) : base(value)
             {
-                m_Value = value;
-            }
-
-            public string M_Value
-            {
-                get { return m_Value; }
             }
         }
 

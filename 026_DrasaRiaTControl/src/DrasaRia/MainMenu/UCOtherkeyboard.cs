@@ -13,18 +13,10 @@ namespace DrasaRia.MainMenu
     /// </summary>
     public class UCOtherkeyboard : KeyPadBase
     {
-        public class OtherKeyboardEventHandlears : EventArgs
+        public class OtherKeyboardEventHandlears : KeyValueEventArgs
         {
-            private string m_Value;
-
-            public OtherKeyboardEventHandlears(string value)
+            public OtherKeyboardEventHandlears(string value) : base(value)
             {
-                m_Value = value;
-            }
-
-            public string M_Value
-            {
-                get { return m_Value; }
             }
         }
 
@@ -80,25 +72,6 @@ namespace DrasaRia.MainMenu
                 SwitchInput();
             else
                 keyboardOther?.Invoke(this, e);
-        }
-    }
-
-    /// <summary>
-    /// 紧凑全键盘（导购、会员查询等窗体嵌入）：同 UCOtherkeyboard，可用 SetButtonFontSize 调整按键字号。
-    /// </summary>
-    public class UCOtherAllkeyboard : UCOtherkeyboard
-    {
-        public UCOtherAllkeyboard()
-        {
-            SetButtonFontSize(12);
-            Size = new Size(503, 220);
-        }
-
-        /// <summary>把所有按键的字号设为 size 磅。</summary>
-        public void SetButtonFontSize(int size)
-        {
-            foreach (Control c in Grid.Controls)
-                c.Font = new Font(c.Font.FontFamily, size);
         }
     }
 }

@@ -11,19 +11,11 @@ namespace DrasaRia.MainMenu
     /// </summary>
     public class UcNumKey : KeyPadBase
     {
-        public class KeyBoardEventEventArgs : EventArgs
+        public class KeyBoardEventEventArgs : KeyValueEventArgs
         {
-            public KeyBoardEventEventArgs(String value)
+            public KeyBoardEventEventArgs(string value) : base(value)
             {
-                m_Value = value;
             }
-
-            public String M_Value
-            {
-                get { return m_Value; }
-            }
-
-            private String m_Value;
         }
 
         public delegate void KeyBoardEventHandler(object sender, KeyBoardEventEventArgs e);
