@@ -33,7 +33,31 @@ namespace DrasaRia.Common
         /// <summary>
         /// 6赠品包
         /// </summary>
-        GiftCoupons = 6
-
+        GiftCoupons = 6,
+        NoBarcode = FullCourtDeduction,
+        WholeDisCount = FullDiscount,
+        wholeDeductCoupon = FullCourtDeduction,
+        wholeDiscountCoupon = FullDiscount,
+        Full = FullCourtDeduction,
+        FullCoupons = FullDiscount,
+        Category = CategoryDeduction,
+        CategoryDis = CategoryDiscount,
+        lbDeductCoupon = CategoryDeduction,
+        lbDiscountCoupon = CategoryDiscount,
+        cate = CategoryDeduction,
+        CateCoupons = CategoryDiscount,
+        Goods = SingleDeduction,
+        GoodsDis = SingleDiscount,
+        singleDeductCoupon = SingleDeduction,
+        singleDiscountCoupon = SingleDiscount,
+        sku = SingleDeduction,
+        SkuCoupons = SingleDiscount,
+        giveCoupon = GiftCoupons,
+        Discount = 7,
+        FullGive = 8,
+        GiveFood = 9,
+        Null = 10,
+        RecDisount = 11,
+        Voucher = 12,
     }
 }

@@ -7,5 +7,9 @@ namespace DrasaRia.Common
         /// </summary>
         Zero = 0,
         One = 1,//C_JFDXNEW 表示以金额为基础:
+        按应收送积分 = Zero,
+        按充值送积分 = One,
+        业务触发 = 2,
+        系统开关 = 3,
     }
 }

@@ -16,6 +16,11 @@ namespace DrasaRia.Common
         /// <summary>
         /// 键盘为双精度的方式
         /// </summary>
-        D
+        D,
+        STRING = S,
+        INT = I,
+        DECIMAL = D,
+        NoCheck = 3,
+        Remark = 4,
     }
 }

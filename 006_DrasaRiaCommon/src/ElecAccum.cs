@@ -13,6 +13,10 @@ namespace DrasaRia.Common
        /// <summary>
        /// "连续累计：标签上的单价和金额为当前累计窗内单品的平均价格和累计金额"
        /// </summary>
-        Continu
+        Continu,
+        No = 2,
+        NotAccum = No,
+        Y = 3,
+        ZeorAndAccum = 4,
     }
 }

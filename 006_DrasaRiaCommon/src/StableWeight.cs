@@ -10,6 +10,8 @@ namespace DrasaRia.Common
         /// The values are explicit. Only StableOK, which is 0, marks a stable reading.
         /// </summary>
         StableOK = 0,
-        StableNo = 1
+        StableNo = 1,
+        Stable = StableOK,
+        Dynamic = StableNo,
     }
 }

@@ -93,7 +93,7 @@ namespace DrasaRia.Common
         /// and index is 1-based. A page is last when pageSize * index &gt;= TTlCount; for example,
         /// pageSize 20, index 3 and TTlCount 45 gives 60 &gt;= 45.
         /// </summary>
-        public static void SetCountRow(int pageSize, int index, int TTlCount, DataTable dataTable, DataTable totalCountTable, string columnName, string[] sumColumns)
+        public static void SetCountRow(int pageSize, int index, int TTlCount, DataTable dataTable, DataTable totalCountTable, string columnName, params string[] sumColumns)
         {
             if (dataTable == null || dataTable.Rows.Count == 0)
             {
@@ -1222,6 +1222,15 @@ namespace DrasaRia.Common
                 msg = "-1";
             }
             return msg;
+        }
+
+        /// <summary>
+        /// 字符串转小数，无法转换时为0
+        /// </summary>
+        public static decimal stringToDecimal(string str)
+        {
+            decimal result;
+            return decimal.TryParse(str, out result) ? result : 0M;
         }
 
         /// <summary>

@@ -343,7 +343,7 @@ namespace DrasaRia
                     // The balance before the top-up; it is passed by ref to the add call and later
                     // stored as preBalanceAmt.
                     decimal currentRecharge = SelectCustomer.ttlUseRecharge;
-                    ReturnType resultType = ReturnType.Err;
+                    ReturnType resultType = ReturnType.Failed;
                     string strMsg = "";
                     //开启线程进行会员充值更新
                     ResultModel<CustResultJosnToData> rm = null;
@@ -361,7 +361,7 @@ namespace DrasaRia
                             {
                                 strMsg = model.remark + "成功";
                                 Log.SaveLogByBusiness(strMsg);
-                                resultType = ReturnType.IsSuccess;
+                                resultType = ReturnType.Success;
                                 SelectCustomer = rm.Data.data;
                                 SelectCustomer.rechargeNo = rm.Data.data.rechargeNo;
                                 // Success needs code "0" and a recharge number. Otherwise the
@@ -375,7 +375,7 @@ namespace DrasaRia
                                 ResultModel<CustReturnData> rm2 = CustomerBLL.GetInstance().GetCustrechargeledger(this.StoreId, order.OrderId, ref queryCrl);
                                 if (rm2.IsSuccess && rm2.Data.code.Equals("0") && queryCrl != null)
                                 {
-                                    resultType = ReturnType.IsSuccess;
+                                    resultType = ReturnType.Success;
                                     strMsg = model.remark + "成功";
                                     SelectCustomer.rechargeNo = queryCrl.rechargeNo;
                                     // Balance before plus top-up plus free amount: 100.00 +
@@ -407,7 +407,7 @@ namespace DrasaRia
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
                     Thread.Sleep(50);
-                    if (resultType == ReturnType.IsSuccess)
+                    if (resultType == ReturnType.Success)
                     {
                         // On success the ledger is written locally and the form closes. On failure
                         // the list reloads and the pending record stays.
@@ -435,7 +435,7 @@ namespace DrasaRia
                     model.define1 = order.PayReturnNo;
                     model.remark = model.remark + ",补单";
                     decimal currentRecharge = SelectCustomer.ttlUseRecharge;
-                    ReturnType resultType = ReturnType.Err;
+                    ReturnType resultType = ReturnType.Failed;
                     string strMsg = "";
                     ResultModel<CustResultJosnToData> rm = null;
                     CustgiftpackageledgerMaster queryCrl = new CustgiftpackageledgerMaster();
@@ -452,7 +452,7 @@ namespace DrasaRia
                             {
                                 strMsg = model.remark + "成功";
                                 Log.SaveLogByBusiness(strMsg);
-                                resultType = ReturnType.IsSuccess;
+                                resultType = ReturnType.Success;
                                 SelectCustomer = rm.Data.data;
                                 SelectCustomer.rechargeNo = rm.Data.data.rechargeNo;
                                 return;
@@ -463,7 +463,7 @@ namespace DrasaRia
                                 ResultModel<CustReturnData> rm2 = CustomerBLL.GetInstance().GetCustGiftPackageledger(order.OrderId, ref queryCrl);
                                 if (rm2.IsSuccess && rm2.Data.code.Equals("0") && queryCrl != null)
                                 {
-                                    resultType = ReturnType.IsSuccess;
+                                    resultType = ReturnType.Success;
                                     strMsg = model.remark + "成功";
                                     SelectCustomer.rechargeNo = queryCrl.transNo;
                                     SelectCustomer.ttlRecharge = currentRecharge + (model.rechageValue + model.freeAmt);
@@ -491,7 +491,7 @@ namespace DrasaRia
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
                     Thread.Sleep(50);
-                    if (resultType == ReturnType.IsSuccess)
+                    if (resultType == ReturnType.Success)
                     {
                         // The package ledger is mapped to the recharge-ledger shape so
                         // ExecuteOrder can write it and its handover detail.
@@ -571,7 +571,7 @@ namespace DrasaRia
                     model.define1 = order.PayReturnNo;
                     //开启线程进行会员充值更新
                     string strMsg = "";
-                    ReturnType resultType = ReturnType.Err;
+                    ReturnType resultType = ReturnType.Failed;
                     CustRechargeLedgerMaster queryCrl = new CustRechargeLedgerMaster();
                     bool queryResult = true;
                     FrmWaiting frmWaiter = new FrmWaiting(delegate (object objYun, EventArgs args)
@@ -582,7 +582,7 @@ namespace DrasaRia
                             ResultModel<CustReturnData> rm2 = CustomerBLL.GetInstance().GetCustrechargeledger(this.StoreId, order.OrderId, ref queryCrl);
                             if (rm2.IsSuccess && rm2.Data.code.Equals("0") && queryCrl != null)
                             {
-                                resultType = ReturnType.IsSuccess;
+                                resultType = ReturnType.Success;
                                 strMsg = model.remark + "成功";
                                 SelectCustomer.rechargeNo = queryCrl.rechargeNo;
                                 SelectCustomer.ttlRecharge = currentRecharge + (model.rechargeAmt + model.freeAmt);
@@ -608,7 +608,7 @@ namespace DrasaRia
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
                     Thread.Sleep(10);
-                    if (queryCrl == null || resultType != ReturnType.IsSuccess)
+                    if (queryCrl == null || resultType != ReturnType.Success)
                     {
                         if (DrasaRiaMessageBox.ShowConfirmMsg("未查询到该订单,可继续补单完成充值,是否继续完成补单？") == DialogResult.Yes)
                         {
@@ -617,7 +617,7 @@ namespace DrasaRia
                     }
                     else
                     {
-                        if (queryCrl != null && resultType == ReturnType.IsSuccess)
+                        if (queryCrl != null && resultType == ReturnType.Success)
                         {
                             ExecuteOrder(order, model, SelectCustomer, currentRecharge);
                         }
@@ -636,7 +636,7 @@ namespace DrasaRia
                     model.define1 = order.PayReturnNo;
                     //开启线程进行会员充值更新
                     string strMsg = "";
-                    ReturnType resultType = ReturnType.Err;
+                    ReturnType resultType = ReturnType.Failed;
                     CustgiftpackageledgerMaster queryCrl = new CustgiftpackageledgerMaster();
                     bool queryResult = true;
                     FrmWaiting frmWaiter = new FrmWaiting(delegate (object objYun, EventArgs args)
@@ -647,7 +647,7 @@ namespace DrasaRia
                             ResultModel<CustReturnData> rm2 = CustomerBLL.GetInstance().GetCustGiftPackageledger(order.OrderId, ref queryCrl);
                             if (rm2.IsSuccess && rm2.Data.code.Equals("0") && queryCrl != null)
                             {
-                                resultType = ReturnType.IsSuccess;
+                                resultType = ReturnType.Success;
                                 strMsg = model.remark + "成功";
                                 SelectCustomer.rechargeNo = queryCrl.transNo;
                                 SelectCustomer.ttlRecharge = currentRecharge + (model.rechageValue + model.freeAmt);
@@ -673,7 +673,7 @@ namespace DrasaRia
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
                     Thread.Sleep(10);
-                    if (queryCrl == null || resultType != ReturnType.IsSuccess)
+                    if (queryCrl == null || resultType != ReturnType.Success)
                     {
                         if (DrasaRiaMessageBox.ShowConfirmMsg("未查询到该订单,可继续完成补单,是否继续？") == DialogResult.Yes)
                         {
@@ -682,7 +682,7 @@ namespace DrasaRia
                     }
                     else
                     {
-                        if (queryCrl != null && resultType == ReturnType.IsSuccess)
+                        if (queryCrl != null && resultType == ReturnType.Success)
                         {
                             var pgLedgerMaster = GetCustRechargeLedger(queryCrl);
                             ExecuteOrder(order, pgLedgerMaster, SelectCustomer, currentRecharge, queryCrl);
@@ -704,7 +704,7 @@ namespace DrasaRia
                         if (SelectCustomer != null)
                         {
                             string strMsg = "";
-                            ReturnType resultType = ReturnType.Err;
+                            ReturnType resultType = ReturnType.Failed;
                             CustRechargeLedgerMaster queryCrl = new CustRechargeLedgerMaster();
                             bool queryResult = true;
                             FrmWaiting frmWaiter = new FrmWaiting(delegate (object objYun, EventArgs args)
@@ -716,7 +716,7 @@ namespace DrasaRia
                                     ResultModel<CustReturnData> rm2 = CustomerBLL.GetInstance().GetCustrechargeledger(this.StoreId, order.OrderId, ref queryCrl);
                                     if (rm2.IsSuccess && rm2.Data.code.Equals("0") && queryCrl != null)
                                     {
-                                        resultType = ReturnType.IsSuccess;
+                                        resultType = ReturnType.Success;
                                         SelectCustomer.rechargeNo = queryCrl.rechargeNo;
                                         Log.SaveLogByBusiness(strMsg);
                                         queryResult = false;
@@ -741,7 +741,7 @@ namespace DrasaRia
                             GC.Collect();
                             GC.WaitForPendingFinalizers();
                             Thread.Sleep(10);
-                            if (queryCrl == null || resultType != ReturnType.IsSuccess)
+                            if (queryCrl == null || resultType != ReturnType.Success)
                             {
                                 if (DrasaRiaMessageBox.ShowConfirmMsg("未查询到该订单,可继续完成补单,是否继续？") == DialogResult.Yes)
                                 {
@@ -750,7 +750,7 @@ namespace DrasaRia
                             }
                             else
                             {
-                                if (queryCrl != null && resultType == ReturnType.IsSuccess)
+                                if (queryCrl != null && resultType == ReturnType.Success)
                                 {
                                     // A found deduction is treated like a confirmed online
                                     // payment: status 1, with the ledger's recharge number as the

@@ -1380,7 +1380,7 @@ namespace DrasaRia
                                     // a new connection.
                                     SocketPrinter.GetInstace().Close();
                                     String strPrintResult = "";
-                                    SocketPrinter.GetInstace().IpPrint(SysConfig.GetInstance().SysINIData.IpPrint, lstBytes, ref strPrintResult);
+                                    SocketPrinter.GetInstace().IpPrint(SysConfig.GetInstance().SysINIData.IpPrint, lstBytes, out strPrintResult);
                                     // An empty result string counts as success. Only a non-empty
                                     // result without the success text is shown to the user.
                                     if (!string.IsNullOrEmpty(strPrintResult) && !strPrintResult.Contains("发送数据成功"))

@@ -348,7 +348,7 @@ namespace DrasaRia
                             SocketPrinter.GetInstace().Close();
                   
                             string msg = "";
-                            SocketPrinter.GetInstace().IpPrint(SysConfig.GetInstance().SysINIData.IpPrint, cmdList, ref msg);
+                            SocketPrinter.GetInstace().IpPrint(SysConfig.GetInstance().SysINIData.IpPrint, cmdList, out msg);
                             // An empty msg counts as success. Any other text that lacks the
                             // success phrase is shown to the user, once for each copy that fails.
                             if (!string.IsNullOrEmpty(msg) && msg.Contains("发送数据成功") == false)

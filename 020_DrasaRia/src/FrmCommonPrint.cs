@@ -520,7 +520,7 @@ namespace DrasaRia
                             // connection.
                             SocketPrinter.GetInstace().Close();
                             string opData = "";
-                            SocketPrinter.GetInstace().IpPrint(SysConfig.GetInstance().SysINIData.IpPrint, lstPrintByte, ref opData);
+                            SocketPrinter.GetInstace().IpPrint(SysConfig.GetInstance().SysINIData.IpPrint, lstPrintByte, out opData);
                             // Success is recognised only by this text in opData. Any other
                             // non-empty reply is shown to the user.
                             if (!string.IsNullOrEmpty(opData) && !opData.Contains("发送数据成功"))

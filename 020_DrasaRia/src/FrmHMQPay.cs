@@ -408,7 +408,7 @@ namespace DrasaRia
         private void btncoerce_Click(object sender, EventArgs e)
         {
             //强制完成订单权限
-            if (!SysConfig.G_LoginStaff.PayEnforce)
+            if (!SysConfig.GetInstance().G_LoginStaff.PayEnforce)
             {
                 //判断其他店员是否有强制完成订单权限
                 if (!GetStaffRule(Authorize.PayEnforce, StaffCode)) //根据设置

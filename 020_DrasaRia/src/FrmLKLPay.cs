@@ -127,11 +127,11 @@ namespace DrasaRia
             }
 
             //皮肤设置
-            if (SysConfig.Skin == 2)
+            if (SysConfig.GetInstance().Skin == 2)
             {
                 this.panelTitle.BackColor = System.Drawing.ColorTranslator.FromHtml("#99562b");
             }
-            else if (SysConfig.Skin == 3)
+            else if (SysConfig.GetInstance().Skin == 3)
             {
                 this.panelTitle.BackColor = System.Drawing.ColorTranslator.FromHtml("#00a3f5");
             }
@@ -533,7 +533,7 @@ namespace DrasaRia
         private void btncoerce_Click(object sender, EventArgs e)
         {
             //权限
-            if (SysConfig.G_LoginStaff.PayEnforce == false)
+            if (SysConfig.GetInstance().G_LoginStaff.PayEnforce == false)
             {
                 //验证职位是否有权限
                 if (GetStaffRule(Authorize.PayEnforce, StaffCode) == false)

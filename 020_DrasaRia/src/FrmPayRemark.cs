@@ -19,6 +19,16 @@ namespace DrasaRia
             InitializeComponent();
         }
 
+        /// <summary>
+        /// 团购券撤销时输入撤销原因
+        /// </summary>
+        /// <param name="strCouponType">券类型(如 MT)</param>
+        public FrmPayRemark(string strCouponType) : this()
+        {
+            lblTitle.Text = "撤销原因";
+            this.Text = "撤销原因";
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(txtRemark.Text.Trim()))

@@ -409,7 +409,7 @@ namespace DrasaRia
         {
             // Staff with the PayEnforce flag go straight on. Others must pass GetStaffRule, or
             // nothing happens.
-            if (!SysConfig.G_LoginStaff.PayEnforce)
+            if (!SysConfig.GetInstance().G_LoginStaff.PayEnforce)
                 if (!GetStaffRule(BaseForm.Authorize.PayEnforce, StaffCode))
                 {
                     return;

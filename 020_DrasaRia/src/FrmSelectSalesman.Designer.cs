@@ -1,4 +1,3 @@
-using DrasaRia.MainMenu;
 namespace DrasaRia
 {
     partial class FrmSelectSalesman

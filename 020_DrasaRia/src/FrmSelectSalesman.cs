@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.TControl;
-using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 

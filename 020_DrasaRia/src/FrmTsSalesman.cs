@@ -1,7 +1,6 @@
 namespace DrasaRia
 {
     using DrasaRia.Common;
-    using DrasaRia.MainMenu;
     using DrasaRia.SysManage.BLL;
     using DrasaRia.SysManage.Entity;
     using DrasaRia.TControl;

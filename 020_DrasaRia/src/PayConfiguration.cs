@@ -3291,7 +3291,7 @@ namespace DrasaRia
             List<wp_store_payconfigMaster> lstpayConfig = new List<wp_store_payconfigMaster>();
             string strData = string.Empty;
             List<wp_store_payconfigExtendMaster> lstpayConfigExtend =
-                wp_store_payconfigExtendBLL.GetInstance().GetPayDecode(storeId, ref strData);
+                wp_store_payconfigExtendBLL.GetInstance().GetPayDecode(storeId, out strData);
             if (lstpayConfigExtend != null && lstpayConfigExtend.Count > 0)
             {
                 string strKey = PayDecryptMaster.DecryptECB(strData, storeId.Substring(0, 24));

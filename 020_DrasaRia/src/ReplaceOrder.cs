@@ -224,7 +224,7 @@ namespace DrasaRia
         /// <param name="payOrderId"></param>
         /// <param name="PayChannel"></param>
         /// <param name="strRefundID"></param>
-        public static void ReplaceSaveRefundOrder(DrasaRia.ItemManage.Entity.SalesRefundCommonMaster salesCommonMaster, string payCode,
+        public static void ReplaceSaveRefundOrder(SalesRefundCommonMaster salesCommonMaster, string payCode,
             decimal currentPayAmt, string fileName, string payOrderId, string PayChannel, string strRefundID)
         {
             // Like the sale path, any error is swallowed here, so a refund that failed to store
@@ -266,7 +266,7 @@ namespace DrasaRia
         /// <param name="payOrderId"></param>
         /// <param name="strRefundID"></param>
         /// <param name="PayChannel"></param>
-        public static void ReplaceSaveRefund(DrasaRia.ItemManage.Entity.SalesRefundCommonMaster salesCommonMaster, string payCode,
+        public static void ReplaceSaveRefund(SalesRefundCommonMaster salesCommonMaster, string payCode,
             decimal currentPayAmt, string fileName, string payOrderId, string strRefundID, string PayChannel)
         {
             // The last two arguments are swapped relative to this method's own signature

@@ -85,11 +85,6 @@ namespace DrasaRia
 
         #endregion
 
-        #region 委托
-        public delegate void DeleteCouponEventHandler(CouponMaster coupon);
-        public delegate void SelectCouponEventHandler(CouponMaster coupon);
-        #endregion
-
         #region 事件
         public event DeleteCouponEventHandler DelCoupon;
         public event SelectCouponEventHandler SetCoupon;

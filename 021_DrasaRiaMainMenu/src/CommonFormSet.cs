@@ -17,6 +17,7 @@ using System.Management;
 using System.Runtime.InteropServices;
 using System.Timers;
 using System.Windows.Forms;
+using static DrasaRia.BaseForm;
 
 namespace DrasaRia.MainMenu
 {

@@ -8,9 +8,8 @@ using DrasaRia.StockManage.Entity;
 
 namespace DrasaRia.MainMenu
 {
-    public class CommonSales
+    public partial class CommonSales
     {
-        private String id;
 
         /// <summary>
         /// 刷新门店买赠促销

@@ -15,7 +15,6 @@ namespace DrasaRia.MainMenu
     public partial class CommonSales
     {
         #region 会员价格
-        public bool IsLastVipPrice { get; }
         /// <summary>
         /// 会员折扣金额、会员折
         /// </summary>

@@ -16,7 +16,6 @@ namespace DrasaRia.MainMenu
 {
     public partial class CommonSales
     {
-        string id;
         /// <summary>
         /// 分类按比例计算购物卡支付，储值卡补差
         /// </summary>

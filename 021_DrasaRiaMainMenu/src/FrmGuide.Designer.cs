@@ -49,7 +49,7 @@ namespace DrasaRia.MainMenu
             // 
             // panel1
             // 
-            this.panel1.BackgroundImage = global::DrasaRia.Resources.ResourceMain.guide;
+            this.panel1.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.guide;
             this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel1.Controls.Add(this.lblBeginnerTwo);
             this.panel1.Controls.Add(this.lblBeginnerOne);
@@ -116,7 +116,7 @@ namespace DrasaRia.MainMenu
             // picBeginner
             // 
             this.picBeginner.BackColor = System.Drawing.Color.Transparent;
-            this.picBeginner.BackgroundImage = global::DrasaRia.Resources.ResourceMain.beginneruncheck;
+            this.picBeginner.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.beginneruncheck;
             this.picBeginner.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picBeginner.Location = new System.Drawing.Point(519, 278);
             this.picBeginner.Name = "picBeginner";
@@ -128,7 +128,7 @@ namespace DrasaRia.MainMenu
             // picDefault
             // 
             this.picDefault.BackColor = System.Drawing.Color.Transparent;
-            this.picDefault.BackgroundImage = global::DrasaRia.Resources.ResourceMain.guidecheck;
+            this.picDefault.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.guidecheck;
             this.picDefault.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picDefault.Location = new System.Drawing.Point(135, 278);
             this.picDefault.Name = "picDefault";
@@ -174,7 +174,7 @@ namespace DrasaRia.MainMenu
             // 
             // btnNextStep
             // 
-            this.btnNextStep.BackgroundImage = global::DrasaRia.Resources.ResourceMain.guidedown;
+            this.btnNextStep.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.guidedown;
             this.btnNextStep.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNextStep.Location = new System.Drawing.Point(29, 8);
             this.btnNextStep.Name = "btnNextStep";

@@ -170,13 +170,13 @@ namespace DrasaRia.MainMenu
         {
             if (guideType == GuideType.Beginner)
             {
-                picBeginner.BackgroundImage = DrasaRia.Resources.ResourceMain.beginnercheck;
-                picDefault.BackgroundImage = DrasaRia.Resources.ResourceMain.guideuncheck;
+                picBeginner.BackgroundImage = ResourceMain.beginnercheck;
+                picDefault.BackgroundImage = ResourceMain.guideuncheck;
             }
             else
             {
-                picDefault.BackgroundImage = DrasaRia.Resources.ResourceMain.guidecheck;
-                picBeginner.BackgroundImage = DrasaRia.Resources.ResourceMain.beginneruncheck;
+                picDefault.BackgroundImage = ResourceMain.guidecheck;
+                picBeginner.BackgroundImage = ResourceMain.beginneruncheck;
             }
         }
 

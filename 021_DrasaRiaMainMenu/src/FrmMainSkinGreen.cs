@@ -44,7 +44,7 @@ namespace DrasaRia.MainMenu
             // Applies the green theme to the whole main screen. It sets colours and images,
             // refreshes the sales list highlight, saves the choice, and picks the print icon.
             // Everything runs on the UI thread because it touches controls directly.
-            Bitmap imgclass = Resources.ResourceMain.mainnew_home3;
+            Bitmap imgclass = ResourceMain.mainnew_home3;
             this.BackgroundImageLayout = ImageLayout.Stretch;
             this.BackgroundImage = imgclass;
             pHeader.BackColor = GreenHeadBackColor;
@@ -84,7 +84,7 @@ namespace DrasaRia.MainMenu
             // values, so only 1 shows the print icon.
             if (SysConfig.GetInstance().SysINIData.IsNeedPrint != 1)
             {
-                imgclass = Resources.ResourceMain.new_noprint;
+                imgclass = ResourceMain.new_noprint;
                 // If the no-print resource is missing, the previous icon is left in place rather
                 // than cleared. The print branch below has no such guard.
                 if (imgclass != null)
@@ -92,22 +92,22 @@ namespace DrasaRia.MainMenu
             }
             else
             {
-                picPrint.Image = Resources.ResourceMain.new_print;
+                picPrint.Image = ResourceMain.new_print;
             }
-            imgclass = Resources.ResourceMain.main_homekey1;
+            imgclass = ResourceMain.main_homekey1;
             btnKeyboard.BackColor = Color.Transparent;
             btnKeyboard.BackgroundImageLayout = ImageLayout.Stretch;
             btnKeyboard.BackgroundImage = imgclass;
-            imgclass = Resources.ResourceMain.main_key;
+            imgclass = ResourceMain.main_key;
             picSKUbg.BackgroundImageLayout = ImageLayout.Stretch;
             // The text is cleared so nothing is drawn over the green text-box background image.
             picSKUbg.Text = String.Empty;
-            picSKUbg.BackgroundImage = Resources.ResourceMain.greenTxtBg;
+            picSKUbg.BackgroundImage = ResourceMain.greenTxtBg;
             var textWhiteColor = Color.FromArgb(251, 250, 245);
             // Two button images are used. The "old" image goes only to the add- and
             // reduce-quantity buttons, and the others use button_bg or greenBtnBg.
-            var button_bg = Resources.ResourceMain.mainnew_button;
-            var button_bg_old = Resources.ResourceMain.mainnew_button_old;
+            var button_bg = ResourceMain.mainnew_button;
+            var button_bg_old = ResourceMain.mainnew_button_old;
             //左侧按钮设置
             btnAddQty.BackgroundImageLayout = ImageLayout.Stretch;
             // A zero border keeps the stretched image edge-to-edge, with no frame drawn around it.
@@ -118,7 +118,7 @@ namespace DrasaRia.MainMenu
 
             btnSearchKey.BackgroundImageLayout = ImageLayout.Stretch;
             btnSearchKey.FlatAppearance.BorderSize = 0;
-            btnSearchKey.BackgroundImage = Resources.ResourceMain.greenBtnBg;
+            btnSearchKey.BackgroundImage = ResourceMain.greenBtnBg;
             btnSearchKey.ForeColor = textWhiteColor;
             // Transparent mouse-down and hover colours stop the flat button from painting a solid
             // block over its background image when pressed or hovered. Only the greenBtnBg buttons
@@ -128,40 +128,40 @@ namespace DrasaRia.MainMenu
 
             btnNoCode.BackgroundImageLayout = ImageLayout.Stretch;
             btnNoCode.FlatAppearance.BorderSize = 0;
-            btnNoCode.BackgroundImage =Resources.ResourceMain.greenBtnBg;
+            btnNoCode.BackgroundImage =ResourceMain.greenBtnBg;
             btnNoCode.ForeColor = textWhiteColor;
             btnNoCode.FlatAppearance.MouseDownBackColor = Color.Transparent;
             btnNoCode.FlatAppearance.MouseOverBackColor = Color.Transparent;
 
             BtnBusinessOrder.BackgroundImageLayout = ImageLayout.Stretch;
             BtnBusinessOrder.FlatAppearance.BorderSize = 0;
-            BtnBusinessOrder.BackgroundImage = Resources.ResourceMain.greenBtnBg;
+            BtnBusinessOrder.BackgroundImage = ResourceMain.greenBtnBg;
             BtnBusinessOrder.ForeColor = textWhiteColor;
             BtnBusinessOrder.FlatAppearance.MouseDownBackColor = Color.Transparent;
             BtnBusinessOrder.FlatAppearance.MouseOverBackColor = Color.Transparent;
 
             btnCoupon.BackgroundImageLayout = ImageLayout.Stretch;
             btnCoupon.FlatAppearance.BorderSize = 0;
-            btnCoupon.BackgroundImage = Resources.ResourceMain.greenBtnBg;
+            btnCoupon.BackgroundImage = ResourceMain.greenBtnBg;
             btnCoupon.ForeColor = textWhiteColor;
             btnCoupon.FlatAppearance.MouseDownBackColor = Color.Transparent;
             btnCoupon.FlatAppearance.MouseOverBackColor = Color.Transparent;
 
             btnModifyPricel.BackgroundImageLayout = ImageLayout.Stretch;
             btnModifyPricel.FlatAppearance.BorderSize = 0;
-            btnModifyPricel.BackgroundImage = Resources.ResourceMain.greenBtnBg;
+            btnModifyPricel.BackgroundImage = ResourceMain.greenBtnBg;
             btnModifyPricel.ForeColor = textWhiteColor;
             btnModifyPricel.FlatAppearance.MouseDownBackColor = Color.Transparent;
             btnModifyPricel.FlatAppearance.MouseOverBackColor = Color.Transparent;
 
-            var btnNBg = Resources.ResourceMain.main_noitem_lv;
-            var btnBg = Resources.ResourceMain.main_order_lv;
+            var btnNBg = ResourceMain.main_noitem_lv;
+            var btnBg = ResourceMain.main_order_lv;
 
 
             //中间按钮设置
             btnAddItem.BackgroundImageLayout = ImageLayout.Stretch;
             btnAddItem.FlatAppearance.BorderSize = 0;
-            btnAddItem.BackgroundImage = Resources.ResourceMain.greenBtnBg;
+            btnAddItem.BackgroundImage = ResourceMain.greenBtnBg;
             btnAddItem.ForeColor = textWhiteColor;
             btnAddItem.FlatAppearance.MouseDownBackColor = Color.Transparent;
             btnAddItem.FlatAppearance.MouseOverBackColor = Color.Transparent;
@@ -235,7 +235,7 @@ namespace DrasaRia.MainMenu
 
             btnOpenReprintSalesdoc.BackgroundImageLayout = ImageLayout.Stretch;
             btnOpenReprintSalesdoc.FlatAppearance.BorderSize = 0;
-            btnOpenReprintSalesdoc.BackgroundImage = Resources.ResourceMain.greenBtnBg;
+            btnOpenReprintSalesdoc.BackgroundImage = ResourceMain.greenBtnBg;
             // This literal equals textWhiteColor but is written separately, so changing
             // textWhiteColor does not recolour these three buttons.
             btnOpenReprintSalesdoc.ForeColor = Color.FromArgb(251, 250, 245);
@@ -244,14 +244,14 @@ namespace DrasaRia.MainMenu
 
             btnStudyMode.BackgroundImageLayout = ImageLayout.Stretch;
             btnStudyMode.FlatAppearance.BorderSize = 0;
-            btnStudyMode.BackgroundImage = Resources.ResourceMain.greenBtnBg;
+            btnStudyMode.BackgroundImage = ResourceMain.greenBtnBg;
             btnStudyMode.ForeColor = Color.FromArgb(251, 250, 245);
             btnStudyMode.FlatAppearance.MouseDownBackColor = Color.Transparent;
             btnStudyMode.FlatAppearance.MouseOverBackColor = Color.Transparent;
 
             btnActive.BackgroundImageLayout = ImageLayout.Stretch;
             btnActive.FlatAppearance.BorderSize = 0;
-            btnActive.BackgroundImage = Resources.ResourceMain.greenBtnBg;
+            btnActive.BackgroundImage = ResourceMain.greenBtnBg;
             btnActive.ForeColor = Color.FromArgb(251, 250, 245);
             btnActive.FlatAppearance.MouseDownBackColor = Color.Transparent;
             btnActive.FlatAppearance.MouseOverBackColor = Color.Transparent;

@@ -21,30 +21,6 @@ namespace DrasaRia.MainMenu
     public partial class FrmPay : BaseForm
     {
 
-        public CustRechargeLedgerMaster RechargeModel { get; set; }
-        List<SalesPayMaster> lstSalesPay { get; set; }
-
-        public SalesCommonMaster CurrentSalesCommmon { get; set; }
-
-        public CustMaster SelectedCustomer { get; set; }
-
-
-        private decimal TransforChangeAmt = 0m;
-        private decimal TTLFactPayAmt { get; set; }
-
-        private decimal ChangeAmt
-        {
-            get
-            {
-                // Change due is everything tendered minus what the sale actually costs. For
-                // example, tenders of 100.00 against a payable of 87.30 give 12.70.
-                return lstSalesPay.Sum(p => p.PayAmt) - TTLFactPayAmt;
-            }
-        }
-        PaymentMaster CurrentPayment { get; set; }
-
-        string payRemark { get; set; }
-
 
         /// <summary>
         /// Builds the single sales-points ledger row for SelectedCustomer under the configured rule

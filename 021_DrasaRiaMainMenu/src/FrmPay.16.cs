@@ -29,50 +29,10 @@ namespace DrasaRia.MainMenu
     {
         #region  构造函数
         /// <summary>
-        /// 当前会员
-        /// </summary>
-        public CustMaster SelectedCustomer { set; get; }
-
-        /// <summary>
-        /// 无单退货单号
-        /// </summary>
-        public string ReturnSalesNo { get { return textBoxReturnSalesNo.Text; } }
-
-        /// <summary>
-        ///  无单退货单据ID
-        /// </summary>
-        public string ReturnSalesId { get; set; }
-
-        /// <summary>
-        /// 汇总后订单
-        /// </summary>
-        private PaymentMaster CurrentPayment { set; get; }
-
-        /// <summary>
-        /// 汇总后订单
-        /// </summary>
-        public SalesCommonMaster CurrentSalesCommmon { set; get; }
-
-        /// <summary>
-        /// 订单促销
-        /// </summary>
-        private decimal FullMarkdownAmt { get; set; }
-
-        /// <summary>
-        /// 总优惠
-        /// </summary>
-        private decimal TTLDiscAmt { get; set; }
-
-        /// <summary>
-        /// 桌台号参数
-        /// </summary>
-        private TableTransferParam TableParam { get; set; }
-        /// <summary>
         /// 导购员
         /// </summary>
         private List<StaffMaster> LstSalesMan { get; set; }
 
-        private string payRemark { get; set; }
         /// <summary>
         /// 根据传入Sales  返回 SalesDetail 备用
         /// </summary>

@@ -22,26 +22,6 @@ namespace DrasaRia.MainMenu
 {
     public partial class FrmPay : BaseForm
     {
-        /// <summary>
-        /// 支付方式Code
-        /// </summary>
-        public Common.YdPayType PayType { get; set; }
-
-        /// <summary>
-        /// 支付方式
-        /// </summary>
-        private List<DrasaRia.ItemManage.Entity.PaymentMaster> lstPayment { get; set; }
-
-        /// <summary>
-        /// 台桌处理参数
-        /// </summary>
-        private TableTransferParam TableParam { get; set; }
-
-        /// <summary>
-        ///  收款商户号
-        /// </summary>
-        public string merchantId { get; set; }
-
 
         /// <summary>
         /// 组建赠送点数的支付明细行

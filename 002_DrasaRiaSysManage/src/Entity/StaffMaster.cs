@@ -26,6 +26,29 @@ namespace DrasaRia.SysManage.Entity
         public int Disabled { get; set; }
         public int IsSys { get; set; }
         public int IsMangePerm { get; set; }
+        public bool MangePerm { get; set; }
+        public int openIcPass { get; set; }
+        public string icPass { get; set; }
+        public string TelNo { get; set; }
+        public string StoreCode { get; set; }
+        /// <summary>
+        /// 员工类型名称: S 导购员, C 收银员, A 管理员, W 配送员
+        /// </summary>
+        public string StaffType
+        {
+            get
+            {
+                switch (StaffTypeNo)
+                {
+                    case "S": return "导购员";
+                    case "C": return "收银员";
+                    case "A": return "管理员";
+                    case "W": return "配送员";
+                    default: return StaffTypeNo;
+                }
+            }
+        }
+        public string DisabledString { get { return Disabled == 1 ? "停用" : "启用"; } }
         public string CreatedBy { get; set; }
         public List<string> ManageList { get; set; }
         public bool AbridgedQuantity { get; set; }
@@ -54,6 +77,7 @@ namespace DrasaRia.SysManage.Entity
         public bool IsPromotion { get; set; }
         public bool IsRefund { get; set; }
         public bool IsUpdateCustPwd { get; set; }
+        public bool IsUpdateCustCode { get; set; }
         public bool IsUpdateSalesTest { get; set; }
         public bool ItemManage { get; set; }
         public bool MainGive { get; set; }

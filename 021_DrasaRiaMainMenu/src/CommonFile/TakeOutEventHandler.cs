@@ -1,0 +1,4 @@
+namespace DrasaRia.MainMenu.CommonFile
+{
+    public delegate void TakeOutEventHandler();
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+namespace DrasaRia.MainMenu
+{
+    public delegate void RefreshParamSetEventHandler(object sender, Dictionary<BaseForm.Authorize, TransferParam> keyValues);
+}

@@ -1,0 +1,4 @@
+namespace DrasaRia.MainMenu
+{
+    public delegate void SelectSuspendEventHandler(object sender, SelectSuspendEventArgs e);
+}
