@@ -191,8 +191,8 @@ namespace DrasaRia.SysManageUI
             {
                 // Global config is replaced only after persistence succeeds. Handover and
                 // customer-panel flags are not applied here, hence the restart notice below.
-                SysConfig.G_PrintSettingConfig = this.g_PrinterSettingMaster;
-                SysConfig.G_hardwareConfig = this.g_HWMaster;
+                SysConfig.GetInstance().G_PrintSettingConfig = this.g_PrinterSettingMaster;
+                SysConfig.GetInstance().G_hardwareConfig = this.g_HWMaster;
                 DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", INIType.开启扫描加载单据按钮, bol_Print ? "1" : "0"); 
                 Log.SaveLogByBusiness(string.Format("打印设置 打印纸张:{0},打印标题:{1},打印尾部信息1:{2},打印尾部信息1:{3},打印尾部信息1:{4},打印空行数:{5},打印张数:{6}.",
               g_PrinterSettingMaster.PaperType, g_PrinterSettingMaster.PrintTitle, g_PrinterSettingMaster.PrintFooter1, g_PrinterSettingMaster.PrintFooter2, g_PrinterSettingMaster.PrintFooter3, g_PrinterSettingMaster.FooterBlankRow, g_PrinterSettingMaster.PrintTickerNum));

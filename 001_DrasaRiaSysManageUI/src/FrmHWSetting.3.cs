@@ -6,6 +6,8 @@ using DrasaRia.ResultModel;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
+using DBAccess.EAI;
+using DrasaRia.StockManage.Entity;
 using System;
 using System.Data;
 using System.Drawing;
@@ -268,7 +270,8 @@ namespace DrasaRia.SysManageUI
 						int num8 = 0;
 						byte[] array = new byte[4];
 						string text3 = "";
-						num6 = clsRealTimeIntf.AnalyseQueryData3(data, nBytesCount, array, ref num2, ref num3, ref num8, ref num7,
+						string barcode = "", lotno = "", selfID = "";
+						num6 = clsRealTimeIntf.AnalyseQueryData3(data, nBytesCount, array, ref barcode, ref lotno, ref selfID, ref num2, ref num3, ref num8, ref num7,
 							ref text3, ref empty, ref empty2);
 						if (num8 > 99)
 						{

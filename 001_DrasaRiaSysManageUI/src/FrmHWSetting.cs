@@ -22,6 +22,43 @@ namespace DrasaRia.SysManageUI
 {
     public partial class FrmHWSetting : BaseForm
     {
+        private HardwareSettingMaster objHWMaster;
+        private ResultMaster result;
+        private string strkey = "YOUR_IC_KEY"; //读IC硬件加密密钥
+        public HWSettingJosn lstKey { get; set; }
+        public List<hwsetting> lstHWSetting { get; set; }
+        public List<hwsetting> lstHWSettingCopy { get; set; }
+        /// <summary>
+        /// The comma-separated list of wholesale-ticket field names.
+        /// </summary>
+        string salesKeyStr = "销售日期,导购员,制单人,批发单号,付款方式,打印时间,客户名称,客户电话,客户地址,备注,页码";
+        private int m_nFlag;
+        private int m_nIdle;
+        private int m_nStartFlag;
+        private int m_nEndFlag;
+        private int receivetype;
+        /// <summary>
+        /// Last serial and reply per scanner channel (0-99).
+        /// </summary>
+        private LastSerial[] psLastSerial = new LastSerial[100];
+
+        private struct LastSerial
+        {
+            public int nLaseSerial;
+            public string sOPTime;
+            public int nLaseQuerySerial;
+            public byte[] SendData;
+            public int returnlen;
+            public byte[] QueryDatas;
+            public int querylen;
+            public byte packageType;
+        }
+
+        public FrmHWSetting()
+        {
+            InitializeComponent();
+        }
+
         private void FrmHWSetting_Load(object sender, EventArgs e)
         {
             this.btnSaveW.BackgroundImageLayout = ImageLayout.Stretch;

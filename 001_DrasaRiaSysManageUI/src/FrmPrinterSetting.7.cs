@@ -135,7 +135,7 @@ namespace DrasaRia.SysManageUI
                 if (save1 & save2)
                 {
                     SysConfig.GetInstance().FrontPrintsettingList = PrintTemplateBLL.GetInstance().GetStoreFrontPrintList();  //更新本地数据
-                    SysConfig.GetInstance().StorePrinterList = StorePrinterBLL.getInstance().GetModelListByAll(); //更新本地数据
+                    SysConfig.GetInstance().StorePrinterList = DrasaRia.SysManage.BLL.StorePrinterBLL.getInstance().GetModelListByAll(); //更新本地数据
                     DrasaRiaMessageBox.ShowMsg("保存成功", this.Text);
                     this.Close();
                 }

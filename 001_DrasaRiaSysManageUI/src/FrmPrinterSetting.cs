@@ -11,6 +11,7 @@ using DrasaRia.Device;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.TBLog;
 using DrasaRia.TControl;
+using Printer = DrasaRia.Device.Printer;
 
 namespace DrasaRia.SysManageUI
 {

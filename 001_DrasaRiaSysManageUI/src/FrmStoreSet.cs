@@ -27,6 +27,20 @@ namespace DrasaRia.SysManageUI
 {
     public partial class FrmStoreSet : DrasaRia.BaseForm
     {
+        private DrasaRia.SysManage.Entity.ParmMaster parmMaster = new DrasaRia.SysManage.Entity.ParmMaster();
+        private TabPage curTabPage;
+        private int intSecond = 60;
+        private string codeId;
+        private int stenPayStatus;
+        private string thirdPayId;
+
+        public FrmStoreSet()
+        {
+            InitializeComponent();
+            XFJBoind();
+            standPay();
+        }
+
         /// <summary>
         /// Refreshes the online-payment application panel from the server's status for this store.
         /// A code of "0" with data is split into three cases by applyStatus: 1 means approved, 0

@@ -1,8 +1,14 @@
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.Device.Printer;
+using DrasaRia.SysManage.BLL;
+using DrasaRia.SysManage.Entity;
+using DrasaRia.TData;
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Text;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -12,6 +18,51 @@ namespace DrasaRia.SysManageUI
 {
     public partial class FrmTagLabelSetting : Form
     {
+        private Ticket tagTicket;
+        private Ticket labelTicket;
+        private Ticket prePackageTicket;
+        private Ticket preAmtTicket;
+        private Ticket curSelectTicket;
+        private Panel panelTagTicket;
+        private Panel panelLabelTicket;
+        private Panel panelPrepackageTicket;
+        private Panel panelAmtTicket;
+        private Panel curSelectTicketPanel;
+        private Dictionary<string, UCTicketLabel> uCTagTicketLabelList = new Dictionary<string, UCTicketLabel>();
+        private Dictionary<string, UCTicketLabel> uCLabelTicketLabelList = new Dictionary<string, UCTicketLabel>();
+        private Dictionary<string, UCTicketLabel> uCPrePackageLabelList = new Dictionary<string, UCTicketLabel>();
+        private Dictionary<string, UCTicketLabel> curUCSelectTicketLabelList;
+        private Dictionary<string, Button> tagCtrlButtonDict = new Dictionary<string, Button>();
+        private Dictionary<string, Button> labelCtrlButtonDict = new Dictionary<string, Button>();
+        private Dictionary<string, Button> prePackageCtrlButtonDict = new Dictionary<string, Button>();
+        private Dictionary<string, Button> preAmtCtrlButtonDict = new Dictionary<string, Button>();
+        private Dictionary<string, Button> curCtrlButtonDict;
+        private UCTicketLabel curSelectTicketLabel;
+        private PRINTDOCTYPE curSelectTicketType;
+        private List<DictionaryEntry> listDictTagTemplate = new List<DictionaryEntry>();
+        private List<DictionaryEntry> listDictLabelTemplate = new List<DictionaryEntry>();
+        private List<DictionaryEntry> listDictTagBarcodeType = new List<DictionaryEntry>();
+        private List<DictionaryEntry> listDictLabelBarcodeType = new List<DictionaryEntry>();
+        private List<DictionaryEntry> lstLabelFileName;
+        private string curTagTemplate;
+        private string curLabelTemplate;
+        /// <summary>
+        /// Paper size in millimetres, and the same size in screen pixels at dpiX.
+        /// </summary>
+        private int pageWidth;
+        private int pageHeight;
+        private int pixelWidth;
+        private int pixelHeight;
+        private float dpiX;
+        private bool isLock;
+        private bool isImgChangeSize;
+        private bool ResetPrePackage;
+        private string fileType = "ItemLabel";
+        private string FileNames = "";
+        private string FileNameCurr = "";
+        private DrasaRia.SysManage.DAL.PrintTemplateDAL dal = new DrasaRia.SysManage.DAL.PrintTemplateDAL();
+        private gregn6Lib.GridppReport Report = new gregn6Lib.GridppReport();
+
         /// <summary>
         /// Builds or refreshes the layout for one document type (tag, label, prepack or prepay
         /// amount) and shows its panel on the canvas. The stored ticket is created from demo
@@ -793,5 +844,584 @@ namespace DrasaRia.SysManageUI
             }
         }
         #endregion
+        public FrmTagLabelSetting()
+        {
+            InitializeComponent();
+            // The canvas works in screen pixels: millimetres are converted with the screen DPI.
+            using (Graphics gs = Graphics.FromHwnd(IntPtr.Zero))
+            {
+                dpiX = gs.DpiX;
+            }
+            List<DictionaryEntry> alignMode = new List<DictionaryEntry>();
+            alignMode.Add(new DictionaryEntry("左", 0));
+            alignMode.Add(new DictionaryEntry("中", 1));
+            alignMode.Add(new DictionaryEntry("右", 2));
+            cbBoxAlignMode.DataSource = alignMode;
+            cbBoxAlignMode.DisplayMember = "key";
+            cbBoxAlignMode.ValueMember = "value";
+            List<DictionaryEntry> fontSize = new List<DictionaryEntry>();
+            for (int i = 7; i < 20; i++)
+            {
+                fontSize.Add(new DictionaryEntry(i, i));
+            }
+            cbBoxFontSize.DataSource = fontSize;
+            cbBoxFontSize.DisplayMember = "key";
+            cbBoxFontSize.ValueMember = "value";
+            cbBoxDefaultTemplate.DisplayMember = "key";
+            cbBoxDefaultTemplate.ValueMember = "value";
+            cbBoxBarcodeType.DisplayMember = "key";
+            cbBoxBarcodeType.ValueMember = "value";
+        }
+
+        private void FrmTagLabelSetting_Shown(object sender, EventArgs e)
+        {
+            initSelectTemplate();
+            TabShowBtn();
+            // Checking the tag button loads the tag layout; when the designer already checked it,
+            // the handler is run directly.
+            if (rbTag.Checked)
+            {
+                rbTag_CheckedChanged(rbTag, EventArgs.Empty);
+            }
+            else
+            {
+                rbTag.Checked = true;
+            }
+        }
+
+        /// <summary>
+        /// Loads the template lists, fonts and the current template names, and drops the cached
+        /// layouts so they are read again from the template tables.
+        /// </summary>
+        private void initSelectTemplate()
+        {
+            LabelSettingMaster labelConfig = SysConfig.GetInstance().G_LabelConfig;
+            curTagTemplate = string.IsNullOrEmpty(labelConfig.CurSelectTagTemplate) ? "T0" : labelConfig.CurSelectTagTemplate;
+            curLabelTemplate = string.IsNullOrEmpty(labelConfig.CurSelectLabelTemplate) ? "L0" : labelConfig.CurSelectLabelTemplate;
+
+            listDictTagTemplate.Clear();
+            listDictTagTemplate.Add(new DictionaryEntry("75*40", "T0"));
+            listDictTagTemplate.Add(new DictionaryEntry("80*40", "T1"));
+            listDictTagTemplate.Add(new DictionaryEntry("90*40", "T2"));
+            listDictTagTemplate.Add(new DictionaryEntry("自定义", "T99"));
+            listDictLabelTemplate.Clear();
+            listDictLabelTemplate.Add(new DictionaryEntry("40*30", "L0"));
+            listDictLabelTemplate.Add(new DictionaryEntry(SysConfig.GetInstance().SysINITwoData.ItemLabelCustomName, "L99"));
+            listDictLabelTemplate.Add(new DictionaryEntry(SysConfig.GetInstance().SysINITwoData.ItemLabelCustom1Name, "L99_1"));
+            listDictLabelTemplate.Add(new DictionaryEntry(SysConfig.GetInstance().SysINITwoData.ItemLabelCustom2Name, "L99_2"));
+            listDictLabelTemplate.Add(new DictionaryEntry(SysConfig.GetInstance().SysINITwoData.ItemLabelCustom3Name, "L99_3"));
+            listDictLabelTemplate.Add(new DictionaryEntry(SysConfig.GetInstance().SysINITwoData.ItemLabelCustom4Name, "L99_4"));
+
+            listDictTagBarcodeType.Clear();
+            listDictLabelBarcodeType.Clear();
+            foreach (BARCODETYPE type in new BARCODETYPE[] { BARCODETYPE.CODE_128, BARCODETYPE.CODE_39, BARCODETYPE.CODE_93, BARCODETYPE.CODEBAR,
+                BARCODETYPE.EAN_8, BARCODETYPE.EAN_13, BARCODETYPE.UPC_A, BARCODETYPE.UPC_E })
+            {
+                listDictTagBarcodeType.Add(new DictionaryEntry(type.ToString(), type));
+                listDictLabelBarcodeType.Add(new DictionaryEntry(type.ToString(), type));
+            }
+
+            List<DictionaryEntry> fonts = new List<DictionaryEntry>();
+            using (InstalledFontCollection fontsCollection = new InstalledFontCollection())
+            {
+                foreach (FontFamily fontFamily in fontsCollection.Families)
+                {
+                    fonts.Add(new DictionaryEntry(fontFamily.Name, fontFamily.Name));
+                }
+            }
+            cbBoxTagLabelFontType.DataSource = fonts;
+            cbBoxTagLabelFontType.DisplayMember = "key";
+            cbBoxTagLabelFontType.ValueMember = "value";
+            cbBoxTagLabelFontType.SelectedValue = string.IsNullOrEmpty(labelConfig.TagLabelFontType) ? "宋体" : labelConfig.TagLabelFontType;
+            textCurrencyFlag.Text = labelConfig.TagLabelCurrencyFlag;
+
+            PTemplateManager.GetInstance().SetTemplate(curTagTemplate);
+            PTemplateManager.GetInstance().SetTemplate(curLabelTemplate);
+            tagTicket = null;
+            labelTicket = null;
+            prePackageTicket = null;
+            preAmtTicket = null;
+            uCTagTicketLabelList.Clear();
+            uCLabelTicketLabelList.Clear();
+            uCPrePackageLabelList.Clear();
+        }
+
+        private Ticket fillDemoTicketContent(string template)
+        {
+            Ticket ticket = new Ticket();
+            List<TicketContent> lstContent = PrintTpl.GetInstance().ConvertDB2TicketList(PrintTpl.GetInstance().GetTplFromDB(template));
+            if (lstContent != null)
+            {
+                ticket.Content = lstContent;
+            }
+            return ticket;
+        }
+
+        private Ticket fillTagDemoTicketContent(string template)
+        {
+            return fillDemoTicketContent(template);
+        }
+
+        private Ticket fillLabelDemoTicketContent(string template)
+        {
+            return fillDemoTicketContent(template);
+        }
+
+        private Ticket fillPrepackageDemoTicketContent(string template)
+        {
+            return fillDemoTicketContent(template);
+        }
+
+        private Ticket fillAmtDemoTicketContent(string template)
+        {
+            return fillDemoTicketContent(template);
+        }
+
+        /// <summary>
+        /// Converts the paper size (mm) to pixels, sizes the four paper panels and the track bars
+        /// to it, and draws the current document type.
+        /// </summary>
+        private void buildTagLabelCanvas()
+        {
+            pixelWidth = (int)(pageWidth * dpiX / 25.4f);
+            pixelHeight = (int)(pageHeight * dpiX / 25.4f);
+            foreach (Panel panel in new Panel[] { panelTagTicket ?? (panelTagTicket = new Panel()), panelLabelTicket ?? (panelLabelTicket = new Panel()),
+                panelPrepackageTicket ?? (panelPrepackageTicket = new Panel()), panelAmtTicket ?? (panelAmtTicket = new Panel()) })
+            {
+                panel.BackColor = Color.White;
+                panel.Size = new Size(pixelWidth, pixelHeight);
+                panel.Location = new Point(Math.Max(0, (panelCanvasTagLabel.Width - pixelWidth) / 2), 10);
+            }
+            tBarX.Maximum = pixelWidth;
+            tBarWidth.Maximum = pixelWidth;
+            tBarY.Maximum = pixelHeight;
+            tBarHeight.Maximum = pixelHeight;
+            drawTagLabelControl(curSelectTicketType, true);
+        }
+
+        /// <summary>
+        /// Fills the flow panel with one on/off button per content item of the current ticket.
+        /// White with Tag true means printed; black with Tag false means not printed.
+        /// </summary>
+        private void InitPrintCtrlTLButton(PRINTDOCTYPE printDocType, FlowLayoutPanel flowLayoutPanel)
+        {
+            if (curSelectTicket == null)
+            {
+                return;
+            }
+            switch (printDocType)
+            {
+                case PRINTDOCTYPE.WAREHOUSE_TAG:
+                    curCtrlButtonDict = tagCtrlButtonDict;
+                    break;
+                case PRINTDOCTYPE.WAREHOUSE_LABEL:
+                    curCtrlButtonDict = labelCtrlButtonDict;
+                    break;
+                case PRINTDOCTYPE.PREPACK:
+                    curCtrlButtonDict = curSelectTicket == preAmtTicket ? preAmtCtrlButtonDict : prePackageCtrlButtonDict;
+                    break;
+            }
+            Font font = new Font("宋体", 9);
+            foreach (TicketContent content in curSelectTicket.Content)
+            {
+                Button btn;
+                if (curCtrlButtonDict.ContainsKey(content.Name))
+                {
+                    btn = curCtrlButtonDict[content.Name];
+                }
+                else
+                {
+                    btn = new Button();
+                    btn.Font = font;
+                    btn.Name = content.Name;
+                    btn.Text = content.Remark;
+                    btn.Size = new Size(80, 40);
+                    btn.Click += new EventHandler(TLButton_Click);
+                    curCtrlButtonDict.Add(content.Name, btn);
+                }
+                btn.Enabled = content.IsEditPrint == 1;
+                btn.BackColor = content.IsPrint == 1 ? Color.White : Color.Black;
+                btn.ForeColor = content.IsPrint == 1 ? Color.Black : Color.White;
+                btn.Tag = content.IsPrint == 1;
+                flowLayoutPanel.Controls.Add(btn);
+            }
+        }
+
+        private void TLButton_Click(object sender, EventArgs e)
+        {
+            if (curSelectTicket == null)
+            {
+                return;
+            }
+            Button btn = (Button)sender;
+            bool isPrint = !(bool)btn.Tag;
+            btn.Tag = isPrint;
+            btn.BackColor = isPrint ? Color.White : Color.Black;
+            btn.ForeColor = isPrint ? Color.Black : Color.White;
+            foreach (TicketContent content in curSelectTicket.Content)
+            {
+                if (content.Name == btn.Name)
+                {
+                    content.IsPrint = isPrint ? 1 : 0;
+                }
+            }
+            drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+        }
+
+        /// <summary>
+        /// Clears the selected field and the property editors that show it.
+        /// </summary>
+        private void clrSelectContent()
+        {
+            curSelectTicketLabel = null;
+            textTagLabelX.Text = string.Empty;
+            textTagLabelY.Text = string.Empty;
+            textTagLabelWidth.Text = string.Empty;
+            textTagLabelHeight.Text = string.Empty;
+            txtContentValue.Text = string.Empty;
+        }
+
+        private static Image resizeImage(Image imgToResize, int width, int height)
+        {
+            Bitmap bitmap = new Bitmap(width, height);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                g.DrawImage(imgToResize, 0, 0, width, height);
+            }
+            imgToResize.Dispose();
+            return bitmap;
+        }
+
+        private void rbPrePackage_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!((RadioButton)sender).Checked)
+            {
+                return;
+            }
+            this.btnTagLabelChangeName.Visible = false;
+            this.BtnResetPrePackage.Visible = true;
+            this.btnImportPrint.Visible = true;
+            this.label20.Visible = true;
+            this.cbBoxLabelCompatibleMode.Checked = SysConfig.GetInstance().G_LabelConfig.PrepackLabelCompatibleMode;
+            comPrintZhilin.SelectedValue = SysConfig.GetInstance().SysINIData.PrintZhiLing;
+            curCtrlButtonDict = prePackageCtrlButtonDict;
+            fLayoutPanelTagLabel.Controls.Clear();
+            curSelectTicketType = PRINTDOCTYPE.PREPACK;
+            curSelectTicket = prePackageTicket;
+            string template = SysConfig.GetInstance().G_LabelConfig.CurSelectPreLabel;
+            Dictionary<string, DrasaRia.SysManage.Entity.PrintTemplateMaster> dictTemp = PTemplateManager.GetInstance().dictPrePackageTemplate;
+            int width = (int)SysConfig.GetInstance().G_LabelConfig.PreLabelWidth;
+            int height = (int)SysConfig.GetInstance().G_LabelConfig.PreLabelHeight;
+            if (dictTemp != null && dictTemp.ContainsKey("SHOPNAME"))
+            {
+                width = DataParse.GetInt(dictTemp["SHOPNAME"].PageWidth) == 0 ? width : DataParse.GetInt(dictTemp["SHOPNAME"].PageWidth);
+                height = DataParse.GetInt(dictTemp["SHOPNAME"].PageHeight) == 0 ? height : DataParse.GetInt(dictTemp["SHOPNAME"].PageHeight);
+            }
+            textPageHeight.Text = Convert.ToString(this.pageHeight = height);
+            textPageWidth.Text = Convert.ToString(this.pageWidth = width);
+            cbBoxDefaultTemplate.DataSource = null;
+            cbBoxBarcodeType.DataSource = listDictLabelBarcodeType;
+            cbBoxBarcodeType.SelectedValue = (BARCODETYPE)SysConfig.GetInstance().G_LabelConfig.PreBarcodeType;
+            chkBoxShowBarcodeLabel.Checked = SysConfig.GetInstance().G_LabelConfig.ShowPreBarcodeLabel;
+            chkIsPrintTitleName.Visible = true;
+            if (prePackageTicket == null && !string.IsNullOrEmpty(template))
+            {
+                prePackageTicket = fillPrepackageDemoTicketContent(template);
+                curSelectTicket = prePackageTicket;
+            }
+            buildTagLabelCanvas();
+        }
+
+        private void rbAmtLabel_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!((RadioButton)sender).Checked)
+            {
+                return;
+            }
+            this.btnTagLabelChangeName.Visible = false;
+            this.BtnResetPrePackage.Visible = false;
+            this.btnImportPrint.Visible = false;
+            this.label20.Visible = false;
+            this.cbBoxLabelCompatibleMode.Checked = SysConfig.GetInstance().G_LabelConfig.AmtLabelCompatibleMode;
+            curCtrlButtonDict = preAmtCtrlButtonDict;
+            fLayoutPanelTagLabel.Controls.Clear();
+            curSelectTicketType = PRINTDOCTYPE.ORDER_PREPAY_ITEM;
+            PTemplateManager.GetInstance().SetTemplate("M100");
+            if (preAmtTicket == null)
+            {
+                preAmtTicket = fillAmtDemoTicketContent("M100");
+            }
+            curSelectTicket = preAmtTicket;
+            int width = (int)SysConfig.GetInstance().G_LabelConfig.AmtLabelWidth;
+            int height = (int)SysConfig.GetInstance().G_LabelConfig.AmtLabelHeight;
+            Dictionary<string, DrasaRia.SysManage.Entity.PrintTemplateMaster> dictTemp = PTemplateManager.GetInstance().dictAmtTemplate;
+            if (dictTemp != null && dictTemp.ContainsKey("SHOPNAME"))
+            {
+                width = DataParse.GetInt(dictTemp["SHOPNAME"].PageWidth) == 0 ? width : DataParse.GetInt(dictTemp["SHOPNAME"].PageWidth);
+                height = DataParse.GetInt(dictTemp["SHOPNAME"].PageHeight) == 0 ? height : DataParse.GetInt(dictTemp["SHOPNAME"].PageHeight);
+            }
+            textPageHeight.Text = Convert.ToString(this.pageHeight = height);
+            textPageWidth.Text = Convert.ToString(this.pageWidth = width);
+            cbBoxDefaultTemplate.DataSource = null;
+            cbBoxBarcodeType.DataSource = listDictLabelBarcodeType;
+            cbBoxBarcodeType.SelectedValue = (BARCODETYPE)SysConfig.GetInstance().G_LabelConfig.AmtBarcodeType;
+            chkBoxShowBarcodeLabel.Checked = SysConfig.GetInstance().G_LabelConfig.ShowAmtBarcodeLabel;
+            buildTagLabelCanvas();
+        }
+
+        #region 选中内容的位置与大小
+        private void tBarX_ValueChanged(object sender, EventArgs e)
+        {
+            if (isLock || curSelectTicketLabel == null)
+            {
+                return;
+            }
+            textTagLabelX.Text = tBarX.Value.ToString();
+            PrintSetting.SetCurSelectTicket(curSelectTicketType, curSelectTicket);
+            PrintSetting.SetX(curSelectTicketLabel, tBarX.Value);
+            drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+        }
+
+        private void tBarY_ValueChanged(object sender, EventArgs e)
+        {
+            if (isLock || curSelectTicketLabel == null)
+            {
+                return;
+            }
+            textTagLabelY.Text = tBarY.Value.ToString();
+            PrintSetting.SetCurSelectTicket(curSelectTicketType, curSelectTicket);
+            PrintSetting.SetY(curSelectTicketLabel, tBarY.Value);
+            drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+        }
+
+        private void tBarWidth_ValueChanged(object sender, EventArgs e)
+        {
+            if (isLock || curSelectTicketLabel == null)
+            {
+                return;
+            }
+            textTagLabelWidth.Text = tBarWidth.Value.ToString();
+            isImgChangeSize = curSelectTicketLabel.ShowType == TICKETCONTENTTYPE.Image;
+            PrintSetting.SetCurSelectTicket(curSelectTicketType, curSelectTicket);
+            PrintSetting.SetWidthPercent(curSelectTicketLabel, tBarWidth.Value);
+            drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+        }
+
+        private void tBarHeight_ValueChanged(object sender, EventArgs e)
+        {
+            if (isLock || curSelectTicketLabel == null)
+            {
+                return;
+            }
+            textTagLabelHeight.Text = tBarHeight.Value.ToString();
+            PrintSetting.SetCurSelectTicket(curSelectTicketType, curSelectTicket);
+            PrintSetting.SetHeightPercent(curSelectTicketLabel, tBarHeight.Value);
+            drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+        }
+
+        /// <summary>
+        /// Enter in a position/size box moves the matching track bar, which applies the value.
+        /// Only digits and control keys are accepted.
+        /// </summary>
+        private void SetTrackBarByKey(KeyPressEventArgs e, TextBox textBox, TrackBar trackBar)
+        {
+            if (e.KeyChar == (char)13)
+            {
+                int value = DataParse.GetInt(textBox.Text.Trim());
+                trackBar.Value = value > trackBar.Maximum ? trackBar.Maximum : (value < trackBar.Minimum ? trackBar.Minimum : value);
+                e.Handled = true;
+            }
+            else if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void textTagLabelX_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            SetTrackBarByKey(e, textTagLabelX, tBarX);
+        }
+
+        private void textTagLabelY_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            SetTrackBarByKey(e, textTagLabelY, tBarY);
+        }
+
+        private void textTagLabelWidth_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            SetTrackBarByKey(e, textTagLabelWidth, tBarWidth);
+        }
+
+        private void textTagLabelHeight_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            SetTrackBarByKey(e, textTagLabelHeight, tBarHeight);
+        }
+        #endregion
+
+        private void chkBoxIsWrap_CheckedChanged(object sender, EventArgs e)
+        {
+            if (isLock || curSelectTicketLabel == null)
+            {
+                return;
+            }
+            PrintSetting.SetCurSelectTicket(curSelectTicketType, curSelectTicket);
+            PrintSetting.SetWrap(curSelectTicketLabel, chkBoxIsWrap.Checked ? 1 : 0);
+            drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+        }
+
+        private void chkIsPrintTitleName_CheckedChanged(object sender, EventArgs e)
+        {
+            if (isLock || curSelectTicketLabel == null)
+            {
+                return;
+            }
+            TicketContent myTicketContent = (TicketContent)curSelectTicketLabel.DataSourceContent;
+            if (myTicketContent == null)
+            {
+                return;
+            }
+            myTicketContent.IsPrintTitleName = chkIsPrintTitleName.Checked ? 1 : 0;
+            foreach (TicketContent content in curSelectTicket.Content)
+            {
+                if (content.Name == myTicketContent.Name)
+                {
+                    content.IsPrintTitleName = myTicketContent.IsPrintTitleName;
+                }
+            }
+        }
+
+        private void comHsizeAmplify_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            if (curSelectTicketLabel == null)
+            {
+                return;
+            }
+            PrintSetting.SetCurSelectTicket(curSelectTicketType, curSelectTicket);
+            PrintSetting.SetYKHSize(curSelectTicketLabel, DataParse.GetInt(comHsizeAmplify.SelectedItem));
+        }
+
+        private void comVsizeAmplify_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            if (curSelectTicketLabel == null)
+            {
+                return;
+            }
+            PrintSetting.SetCurSelectTicket(curSelectTicketType, curSelectTicket);
+            PrintSetting.SetYKVSize(curSelectTicketLabel, DataParse.GetInt(comVsizeAmplify.SelectedItem));
+        }
+
+        private void cbBoxFontSize_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // A typed size must be a whole number from 7 to 19, the range the list offers.
+            int size;
+            if (!string.IsNullOrEmpty(cbBoxFontSize.Text) && (!int.TryParse(cbBoxFontSize.Text, out size) || size < 7 || size > 19))
+            {
+                DrasaRiaMessageBox.ShowMsg("字体大小须为7-19的整数");
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
+        /// Switches the tag or label template, saves the choice and reloads the layout.
+        /// </summary>
+        private void cbBoxDefaultTemplate_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            if (cbBoxDefaultTemplate.SelectedValue == null)
+            {
+                return;
+            }
+            string template = cbBoxDefaultTemplate.SelectedValue.ToString();
+            if (rbTag.Checked)
+            {
+                if (LabelSettingBLL.GetInstance().SaveCurSelectTag(template).IsSuccess)
+                {
+                    curTagTemplate = template;
+                    SysConfig.GetInstance().G_LabelConfig.CurSelectTagTemplate = template;
+                    PTemplateManager.GetInstance().SetTemplate(template);
+                    tagTicket = null;
+                    uCTagTicketLabelList.Clear();
+                    rbTag_CheckedChanged(rbTag, EventArgs.Empty);
+                }
+            }
+            else if (rbLabel.Checked)
+            {
+                if (LabelSettingBLL.GetInstance().SaveCurSelectLabel(template).IsSuccess)
+                {
+                    curLabelTemplate = template;
+                    SysConfig.GetInstance().G_LabelConfig.CurSelectLabelTemplate = template;
+                    PTemplateManager.GetInstance().SetTemplate(template);
+                    labelTicket = null;
+                    uCLabelTicketLabelList.Clear();
+                    rbLabel_CheckedChanged(rbLabel, EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Saves the layout of the current document type to the template table and refreshes the
+        /// cached template.
+        /// </summary>
+        private void btnTicketSaveSetting_Click(object sender, EventArgs e)
+        {
+            if (curSelectTicket == null)
+            {
+                return;
+            }
+            try
+            {
+                List<DrasaRia.SysManage.Entity.PrintTemplateMaster> listTpl = PrintTpl.GetInstance().ConvertTicketContentList2DB(
+                    curSelectTicket.Content, SysConfig.GetInstance().G_LoginStaff.StaffCode);
+                if (listTpl != null && PrintTpl.GetInstance().SaveTpl2DB(listTpl).IsSuccess)
+                {
+                    if (rbTag.Checked)
+                    {
+                        PTemplateManager.GetInstance().SetTemplate(curTagTemplate);
+                    }
+                    else if (rbLabel.Checked)
+                    {
+                        PTemplateManager.GetInstance().SetTemplate(curLabelTemplate);
+                    }
+                    else if (rbPrePackage.Checked)
+                    {
+                        PTemplateManager.GetInstance().SetTemplate(SysConfig.GetInstance().G_LabelConfig.CurSelectPreLabel);
+                    }
+                    else if (rbAmtLabel.Checked)
+                    {
+                        PTemplateManager.GetInstance().SetTemplate("M100");
+                    }
+                    DrasaRiaMessageBox.ShowMsg("保存标签模板成功！");
+                }
+                else
+                {
+                    DrasaRiaMessageBox.ShowMsg("保存标签模板失败！", "提示");
+                }
+            }
+            catch (Exception ex)
+            {
+                DrasaRiaMessageBox.ShowMsg(ex.Message);
+            }
+        }
+
+        private void comSalesReport_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comSalesReport.SelectedValue == null)
+            {
+                return;
+            }
+            UpdateViewReportNew(comSalesReport.SelectedValue.ToString(), fileType == "PreLabel" ? "Pre" : "Item");
+            LoadShowData();
+        }
+
+        /// <summary>
+        /// Saves the report being designed back to the file it was loaded from.
+        /// </summary>
+        private void btnPost_Click(object sender, EventArgs e)
+        {
+            axGRDesigner1.Post();
+            Report.SaveToFile(openFileDialog1.FileName);
+            DrasaRiaMessageBox.ShowMsg("保存成功");
+        }
+
     }
 }

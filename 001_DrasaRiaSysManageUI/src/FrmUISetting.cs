@@ -22,6 +22,14 @@ namespace DrasaRia.SysManageUI
     /// </summary>  
     public partial class FrmUISetting : BaseForm
     {
+        private DrasaRia.SysManage.Entity.UISettingMaster g_UISettingMaster;
+        private string strType = SysConfig.GetInstance().G_StoreInfo.TradeType;
+
+        public FrmUISetting()
+        {
+            InitializeComponent();
+        }
+
         #region 系统专用（初始化）
 
         /// <summary>

@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.IO.Ports;
 using DrasaRia.Common;
 using DrasaRia.TControl;
+using DrasaRia.AllLibrary;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.TLog;

@@ -1,3 +1,4 @@
+using DrasaRia.AllLibrary;
 using DrasaRia.Common;
 using System.Windows;
 using System.Windows.Controls;

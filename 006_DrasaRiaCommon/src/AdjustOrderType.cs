@@ -42,6 +42,7 @@ namespace DrasaRia.Common
         /// <summary>
         /// 预收款
         /// </summary>
-        Advance
+        Advance,
+        PayCoupon = 9,
     }
 }

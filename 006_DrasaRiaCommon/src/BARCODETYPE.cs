@@ -5,6 +5,8 @@ namespace DrasaRia.Common
     /// </summary>
     public enum BARCODETYPE
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
         /// <summary>
         /// 库达B(Codebar)
         /// </summary>
@@ -17,10 +19,12 @@ namespace DrasaRia.Common
         /// CODE93
         /// </summary>
         CODE_93 = 0x08,
+        CODE128 = CODE_128,
         /// <summary>
         /// CODE128
         /// </summary>
         CODE_128 = 0x10,
+        CODE_128A = CODE_128,
         /// <summary>
         /// 欧洲8位码(EAN-8)
         /// </summary>

@@ -5,40 +5,66 @@ namespace DrasaRia.Common
     /// </summary>
     public enum BarCodesCaleType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        Dahua = DH,
         /// <summary>
         /// 大华条码秤
         /// </summary>
         [System.ComponentModel.Description("大华条码秤")]
-        DH,
+        DH = 0,
+        DHBarCode = DH,
         /// <summary>
         /// 顶尖条码秤
         /// </summary>
         [System.ComponentModel.Description("顶尖条码秤")]
-        DJ,
+        DJ = 1,
+        DingJian = DJ,
+        DJBarCode = DJ,
+        SGBarCode = SG,
         /// <summary>
         /// 寺冈条码秤
         /// </summary>
         [System.ComponentModel.Description("寺冈条码秤")]
-        SG,
+        SG = 2,
+        Tld = TLD,
+        TldBarCode = TLD,
+        TOLEDO = TLD,
         /// <summary>
         /// 托利多条码秤
         /// </summary>
         [System.ComponentModel.Description("托利多条码秤")]
-        TLD,
+        TLD = 3,
+        Toledo = TLD,
+        ABBarCode = AB,
+        Ab = AB,
         /// <summary>
         /// 星衡条码秤
         /// </summary>
         [System.ComponentModel.Description("星衡条码秤")]
-        AB,
+        AB = 4,
+        RDBAR = RD,
+        RDBarCode = RD,
+        RongD = RD,
         /// <summary>
         /// 容大条码秤
         /// </summary>
         [System.ComponentModel.Description("容大条码秤")]
-        RD,
+        RD = 5,
+        THBarCode = TH,
         /// <summary>
         /// 太航条码秤
         /// </summary>
         [System.ComponentModel.Description("太航条码秤")]
-        TH
+        TH = 6,
+        Aclas = 7,
+        CAB = 8,
+        DhRemoveDish = 9,
+        DrasaRia = 10,
+        NoSelect = 11,
+        SemTai = 12,
+        Semtai = SemTai,
+        StarPOS = 13,
+        Topscan = 14,
     }
 }

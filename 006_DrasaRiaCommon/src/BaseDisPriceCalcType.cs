@@ -18,5 +18,8 @@ namespace DrasaRia.Common
         /// 2 /1000:表示以数量为基础
         /// </summary>
         Two = 2,
+        CountPriceSwitch = 3,
+        OneTime = 4,
+        PriceLow = 5,
     };
 }

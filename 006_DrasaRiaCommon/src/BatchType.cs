@@ -13,6 +13,10 @@ namespace DrasaRia.Common
         One=2,
        
         Two=3,
-        Three=4
+        Three=4,
+        BatchBills = 5,
+        BatchCost = 6,
+        BatchCostBills = 7,
+        DelStock = 8,
     }
 }

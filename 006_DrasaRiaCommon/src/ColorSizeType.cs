@@ -7,6 +7,7 @@ namespace DrasaRia.Common
         /// </summary>
         N,
         Y,
-        M
+        M,
+        S = 3,
     }
 }

@@ -11,7 +11,11 @@ namespace DrasaRia.Common
         None = 9999,
         Zero = 0,
         One,
-        Two
+        Two,
+        Query = 10000,
+        取单 = 10001,
+        取清洗盘 = 10002,
+        挂单 = 10003,
     }
 
     public enum AclassDataType : uint
@@ -22,6 +26,9 @@ namespace DrasaRia.Common
         None = 0x270f,
         PLU = 0,
         Department = 2,
-        HotKey = 3
+        HotKey = 3,
+        ALL = 10000,
+        Add = 10001,
+        WExport = 10002,
     }
 }

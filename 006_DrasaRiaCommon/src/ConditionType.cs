@@ -5,6 +5,9 @@ namespace DrasaRia.Common
     /// </summary>
     public enum ConditionType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        Null = None,
         /// <summary>
         /// None=0 is the default when no matching rule is set.
         /// </summary>
@@ -17,5 +20,9 @@ namespace DrasaRia.Common
         /// 满足其一条件
         /// </summary>
         One=2,
+        ExcludeCate = 3,
+        NoUse = 4,
+        Referrals = 5,
+        Total = 6,
     }
 }

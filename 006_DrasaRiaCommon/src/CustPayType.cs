@@ -8,5 +8,8 @@ namespace DrasaRia.Common
         Zero = 0,
         One = 1,//储值付
         Two=2,//优惠券付
+        BackRemainder = 3,
+        Custom = 4,
+        OnlyRemainder = 5,
     }
 }

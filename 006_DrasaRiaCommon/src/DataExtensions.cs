@@ -1,3 +1,4 @@
+using System;
 using DrasaRia.Common;
 using DrasaRia.TData;
 
@@ -31,6 +32,43 @@ namespace DrasaRia
         public static int GetIntValue(this object obj)
         {
             return ConvertData.GetIntValue(obj);
+        }
+
+        /// <summary>
+        /// 转为小数：按 ConvertData.GetDecimalValue，保留4位，无法转换时为0
+        /// </summary>
+        public static decimal GetDecimalValue(this object obj)
+        {
+            return ConvertData.GetDecimalValue(obj);
+        }
+
+        /// <summary>
+        /// 可空小数转为小数，null 为0
+        /// </summary>
+        public static decimal ToDecimal(this decimal? value)
+        {
+            return value ?? 0M;
+        }
+
+        public static decimal ToDecimal(this decimal value)
+        {
+            return value;
+        }
+
+        /// <summary>
+        /// 转为 bool：设置值 "1" 或 "true" 为真，其余为假
+        /// </summary>
+        public static bool GetBoolValue(this object obj)
+        {
+            return "1".Equals(obj == null ? null : obj.ToString().Trim()) || ConvertData.GetBoolValue(obj);
+        }
+
+        /// <summary>
+        /// 转为日期：按 ConvertData.GetDateTime，无法转换时为 null
+        /// </summary>
+        public static DateTime? GetDateTime(this object obj)
+        {
+            return ConvertData.GetDateTime(obj);
         }
     }
 }

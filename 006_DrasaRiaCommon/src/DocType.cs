@@ -14,6 +14,11 @@ namespace DrasaRia.Common
        /// <summary>
        /// 单据多个入驻商
        /// </summary>
-       UnSingle
+       UnSingle,
+       ChangeOrder = 2,
+       Document = 3,
+       NormalOrder = 4,
+       Return = 5,
+       Sale = 6,
     }
 }

@@ -161,18 +161,30 @@ namespace DrasaRia.Common
     /// </summary>
     public enum YdPayType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
         /// <summary>
         /// 正常
         /// </summary>
         Normal = 0,
+        YdPay = Ydp,
         /// <summary>
         /// 优点
         /// </summary>
         Ydp = 1,
+        FkmPay = Fkm,
         /// <summary>
         /// 翻卡
         /// </summary>
         Fkm = 2,
+        Alipay = 3,
+        DefaultPayCodePay = 4,
+        Fmp = 5,
+        HBPay = 6,
+        PayCode = 7,
+        QuickScanPay = 8,
+        ThirdScanPay = 9,
+        Wx = 10,
     };
 
     /// <summary>
@@ -197,45 +209,47 @@ namespace DrasaRia.Common
     /// </summary>
     public enum WMType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        MeiTuan = MeiTuanWM,
+        Meituan = MeiTuanWM,
         /// <summary>
         /// 美团外卖
         /// </summary>
         MeiTuanWM = 0,
-        /// <summary>
-        /// 饿了么
-        /// </summary>
-        ElmWM,
-        /// <summary>
-        /// 自由点
-        /// </summary>
-        ZyWM,
-        /// <summary>
-        /// 方舒达
-        /// </summary>
-        FsdrWM,
-        /// <summary>
-        /// 餐道
-        /// </summary>
-        CanDaoWM,
-        /// <summary>
-        /// 京东外卖
-        /// </summary>
-        JinDongWM,
-        MeiTuan = MeiTuanWM,
-        Meituan = MeiTuanWM,
         meituan = MeiTuanWM,
         美团外卖 = MeiTuanWM,
         Ele = ElmWM,
+        /// <summary>
+        /// 饿了么
+        /// </summary>
+        ElmWM = 1,
         Eleme = ElmWM,
         eleme = ElmWM,
-        Jd = JinDongWM,
-        JinDong = JinDongWM,
-        CanDao = CanDaoWM,
-        candao = CanDaoWM,
-        cantao = CanDaoWM,
+        /// <summary>
+        /// 自由点
+        /// </summary>
+        ZyWM = 2,
+        /// <summary>
+        /// 方舒达
+        /// </summary>
+        FsdrWM = 3,
         Fsdr = FsdrWM,
         FenSi = FsdrWM,
         fans = FsdrWM,
+        /// <summary>
+        /// 餐道
+        /// </summary>
+        CanDaoWM = 4,
+        CanDao = CanDaoWM,
+        candao = CanDaoWM,
+        cantao = CanDaoWM,
+        Jd = JinDongWM,
+        /// <summary>
+        /// 京东外卖
+        /// </summary>
+        JinDongWM = 5,
+        JinDong = JinDongWM,
         B2C = 6,
         EnumWXShop = 7,
         HuoHu = 8,
@@ -250,6 +264,8 @@ namespace DrasaRia.Common
     /// </summary>
     public enum WMStatusType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
         /// <summary>
         /// 未确认
         /// </summary>
@@ -258,26 +274,26 @@ namespace DrasaRia.Common
         /// 已确认
         /// </summary>
         ConfirmedWM = 2,
+        Confirm = ConfirmedWM,
         /// <summary>
         /// 顾客取消
         /// </summary>
         UserCancelWM = 3,
+        UserRevoked = UserCancelWM,
         /// <summary>
         /// 已配送
         /// </summary>
         DeliveredWM = 6,
+        Finish = CompletedWM,
         /// <summary>
         /// 完成
         /// </summary>
         CompletedWM = 8,
+        cancelOrder = CancelledWM,
         /// <summary>
         /// 已取消
         /// </summary>
         CancelledWM = 9,
-        Confirm = ConfirmedWM,
-        Finish = CompletedWM,
-        UserRevoked = UserCancelWM,
-        cancelOrder = CancelledWM,
         ConfirmFinish = 10,
         Refund = 11,
         RefundApply = 12,
@@ -291,40 +307,42 @@ namespace DrasaRia.Common
     /// </summary>
     public enum WMPayType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        EnumCOD = ArrivalPayWM,
+        EnumCod = ArrivalPayWM,
         /// <summary>
         /// 货到付款
         /// </summary>
         ArrivalPayWM = 1,
+        arrivePay = ArrivalPayWM,
+        EnumOLP = OnlinePayWM,
         /// <summary>
         /// 在线支付
         /// </summary>
         OnlinePayWM = 2,
+        PAYT_online = OnlinePayWM,
+        EnumMBR = CustPayWM,
         /// <summary>
         /// 顾客银行卡支付
         /// </summary>
         CustPayWM = 3,
+        memberPay = CustPayWM,
         /// <summary>
         /// 商家POS机支付
         /// </summary>
         TheStorePayWM = 4,
+        EnumWCP = WeiXinPayWM,
         /// <summary>
         /// 微信支付
         /// </summary>
         WeiXinPayWM = 5,
+        wxpay = WeiXinPayWM,
+        sbpay = SaoBeiPayWM,
         /// <summary>
         /// 扫呗支付
         /// </summary>
         SaoBeiPayWM = 6,
-        EnumCOD = ArrivalPayWM,
-        EnumCod = ArrivalPayWM,
-        arrivePay = ArrivalPayWM,
-        EnumOLP = OnlinePayWM,
-        PAYT_online = OnlinePayWM,
-        EnumMBR = CustPayWM,
-        memberPay = CustPayWM,
-        EnumWCP = WeiXinPayWM,
-        wxpay = WeiXinPayWM,
-        sbpay = SaoBeiPayWM,
         EnumSWP = 7,
         NoPay = 8,
         PAYT_bufferedpay = 9,
@@ -342,6 +360,10 @@ namespace DrasaRia.Common
     /// </summary>
     public enum WMLogisticsType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        SelfDelivery = ZiPeiSongWM,
+        商家配送 = ZiPeiSongWM,
         /// <summary>
         /// 餐厅自配送
         /// </summary>
@@ -358,6 +380,10 @@ namespace DrasaRia.Common
         /// 顾客自取
         /// </summary>
         ZiQuWM = 4,
+        Pickup = ZiQuWM,
+        到店自提 = ZiQuWM,
+        ownTake = ZiQuWM,
+        ToTheStore = ZiQuWM,
         /// <summary>
         /// 餐厅自提点
         /// </summary>
@@ -370,12 +396,6 @@ namespace DrasaRia.Common
         /// 餐道
         /// </summary>
         CanDaoWM = 10,
-        SelfDelivery = ZiPeiSongWM,
-        商家配送 = ZiPeiSongWM,
-        Pickup = ZiQuWM,
-        到店自提 = ZiQuWM,
-        ownTake = ZiQuWM,
-        ToTheStore = ZiQuWM,
         CjdDelivery = 11,
         DISTRIBUTION = 12,
         DaDa = 13,
@@ -396,6 +416,8 @@ namespace DrasaRia.Common
     /// </summary>
     public enum WMLogisticsStatus
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
         /// <summary>
         /// 餐厅自配
         /// </summary>
@@ -404,6 +426,7 @@ namespace DrasaRia.Common
         /// 配送待确认
         /// </summary>
         LogisticsPsdyqr = 10,
+        DeliveryAccepted = LogisticsPsdyqr,
         /// <summary>
         /// 配送员已出发
         /// </summary>
@@ -416,13 +439,12 @@ namespace DrasaRia.Common
         /// 配送已送达
         /// </summary>
         LogisticsQsYsdWM = 40,
+        ShippingDone = LogisticsQsYsdWM,
         /// <summary>
         /// 已取消配送
         /// </summary>
         LogisticsPsdCancelWM = 100,
-        ShippingDone = LogisticsQsYsdWM,
         OrderCancel = LogisticsPsdCancelWM,
-        DeliveryAccepted = LogisticsPsdyqr,
         Created = 101,
         DeliveryReject = 102,
         MtSelfDelivery = 103,
@@ -438,78 +460,80 @@ namespace DrasaRia.Common
     /// </summary>
     public enum UnPriceQtyType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        Default = None,
+        A = None,
+        AllUn = None,
         /// <summary>
         /// None is 0 and is the default when nothing is assigned. A bitwise test against None is
         /// always false, so check it by equality.
         /// </summary>
         None = 0,
+        不定价_定量 = UnPrice,
+        定量不定价 = UnPrice,
+        B = UnPrice,
         UnPrice = 1,
+        PriceUnlock = UnPrice,
+        C = UnQuantity,
+        QtyUnlock = UnQuantity,
         UnQuantity = 2,
+        不定价不定量 = UnPriceAndQty,
+        不定量不定价 = UnPriceAndQty,
+        不定价_不定量 = UnPriceAndQty,
         /// <summary>
         /// Changing this number breaks the relation UnPriceAndQty == UnPrice | UnQuantity that
         /// bitwise checks depend on.
         /// </summary>
         UnPriceAndQty = 3,
-        不定价不定量 = UnPriceAndQty,
-        不定量不定价 = UnPriceAndQty,
-        不定价_不定量 = UnPriceAndQty,
         UnPriceAndUnQty = UnPriceAndQty,
-        不定价_定量 = UnPrice,
-        定量不定价 = UnPrice,
-        Default = None,
-        A = 4,
-        AllUn = 5,
-        AllUnlock = 6,
-        B = 7,
-        BDJBDL = 8,
-        BDJPLQ = 9,
-        BaseUnit = 10,
-        BuDingJia2 = 11,
-        C = 12,
-        CommonItem = 13,
-        D = 14,
-        DingZhong = 15,
-        FeeNotQty = 16,
-        Fen = 17,
-        Fixed2 = 18,
-        Fixed3 = 19,
-        Fixed4 = 20,
-        HalfPrice = 21,
-        Jiao = 22,
-        NONE_PRICE_QTY = 23,
-        NoPriceNoQty = 24,
-        O = 25,
-        ONLY_PRICE = 26,
-        OnlyPrice = 27,
-        OnlyPriceAndQty = 28,
-        OnlyQty = 29,
-        P = 30,
-        Price = 31,
-        PriceQty = 32,
-        PriceUnlock = 33,
-        QTY_PRICE = 34,
-        Qty = 35,
-        QtyPirce = 36,
-        QtyUnShow = 37,
-        QtyUnlock = 38,
-        S = 39,
-        UnFeeNotQty = 40,
-        UnFeeQty = 41,
-        UnPriceQty = 42,
-        UnPriceQtyOnly = 43,
-        UnQtyPrice = 44,
-        UnShow = 45,
-        WeightAmtType = 46,
-        Yuan = 47,
-        mulI = 48,
-        sFix = 49,
-        sOne = 50,
-        不定价_称重 = 51,
-        单价定量 = 52,
-        总价定量 = 53,
-        指定数量 = 54,
-        指定数量指定价格 = 55,
-        指定金额 = 56,
+        AllUnlock = UnPriceAndQty,
+        D = UnPriceAndQty,
+        HalfPrice = UnPriceAndQty,
+        BDJBDL = 4,
+        BDJPLQ = 5,
+        BaseUnit = 6,
+        BuDingJia2 = 7,
+        CommonItem = 8,
+        DingZhong = 9,
+        FeeNotQty = 10,
+        Fen = 11,
+        Fixed2 = 12,
+        Fixed3 = 13,
+        Fixed4 = 14,
+        Jiao = 15,
+        NONE_PRICE_QTY = 16,
+        NoPriceNoQty = 17,
+        O = 18,
+        ONLY_PRICE = 19,
+        OnlyPrice = 20,
+        OnlyPriceAndQty = 21,
+        OnlyQty = 22,
+        P = 23,
+        Price = 24,
+        PriceQty = 25,
+        QTY_PRICE = 26,
+        Qty = 27,
+        QtyPirce = 28,
+        QtyUnShow = 29,
+        S = 30,
+        UnFeeNotQty = 31,
+        UnFeeQty = 32,
+        UnPriceQty = 33,
+        UnPriceQtyOnly = 34,
+        UnQtyPrice = 35,
+        UnShow = 36,
+        WeightAmtType = 37,
+        Yuan = 38,
+        mulI = 39,
+        sFix = 40,
+        sOne = 41,
+        不定价_称重 = 42,
+        单价定量 = 43,
+        总价定量 = 44,
+        指定数量 = 45,
+        指定数量指定价格 = 46,
+        指定金额 = 47,
     }
 
     /// <summary>
@@ -520,48 +544,14 @@ namespace DrasaRia.Common
     /// </summary>
     public enum TradeTypeEnum
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) gives the first name, which callers compare as text.
+        RetailTrade = Retail,
         /// <summary>
         /// 零售
         /// </summary>
         [Description("零售行业")]
         Retail = 1,
-
-        /// <summary>
-        /// 服装鞋包
-        /// </summary>
-        [Description("服装行业")]
-        Clothing = 3,
-
-        /// <summary>
-        /// 茶饮行业
-        /// </summary>
-        [Description("烘焙|奶茶行业")]
-        Multis = 5,
-
-        /// <summary>
-        /// 生活服务
-        /// </summary>
-        [Description("生活服务行业")]
-        LiveServer = 6,
-
-        /// <summary>
-        /// 生鲜
-        /// </summary>
-        [Description("生鲜行业")]
-        Fresh = 7,
-
-        /// <summary>
-        /// 美业
-        /// </summary>
-        [Description("美业行业")]
-        Beauty = 8,
-
-        /// <summary>
-        /// 导游
-        /// </summary>
-        [Description("导游行业")]
-        Travelagency = 9,
-        RetailTrade = Retail,
         Lingshou = Retail,
         零售 = Retail,
         CLOTHING = Clothing,
@@ -570,27 +560,65 @@ namespace DrasaRia.Common
         ClothingTrade = Clothing,
         Garment = Clothing,
         服装 = Clothing,
+
+        /// <summary>
+        /// 服装鞋包
+        /// </summary>
+        [Description("服装行业")]
+        Clothing = 3,
         服饰 = Clothing,
         服装版 = Clothing,
         SHOECLOTHES = Clothing,
         SHOESCLOTHING = Clothing,
         ClothesShoes = Clothing,
+        FashionShop = Clothing,
+        Shoe = Clothing,
         Bakery = Multis,
         BakeStore = Multis,
         BBT = Multis,
+
+        /// <summary>
+        /// 茶饮行业
+        /// </summary>
+        [Description("烘焙|奶茶行业")]
+        Multis = 5,
         DrinkStore = Multis,
         kc = Multis,
         KC = Multis,
         sv = LiveServer,
+
+        /// <summary>
+        /// 生活服务
+        /// </summary>
+        [Description("生活服务行业")]
+        LiveServer = 6,
         Sv = LiveServer,
         ServiceTrade = LiveServer,
+
+        /// <summary>
+        /// 生鲜
+        /// </summary>
+        [Description("生鲜行业")]
+        Fresh = 7,
         VEG = Fresh,
         VegetableMeat = Fresh,
+
+        /// <summary>
+        /// 美业
+        /// </summary>
+        [Description("美业行业")]
+        Beauty = 8,
         BeautySalon = Beauty,
         Cosmetology = Beauty,
         Hairdressing = Beauty,
         HairdressingBeauty = Beauty,
         旅游 = Travelagency,
+
+        /// <summary>
+        /// 导游
+        /// </summary>
+        [Description("导游行业")]
+        Travelagency = 9,
         旅行社类 = Travelagency,
         AdjStock = 10,
         AdjStockIn = 11,
@@ -603,139 +631,137 @@ namespace DrasaRia.Common
         Cash = 18,
         Cashier = 19,
         Cateen = 20,
-        Catering = 21,
-        Chain = 22,
-        ClothWine = 23,
-        Color_Size = 24,
-        CombinedCommodityTradeType = 25,
-        Commmodity = 26,
-        CommonTradeType = 27,
-        DRASARIA_S_WMGG_DTKD = 28,
-        DSH = 29,
-        DXB = 30,
-        DiningRoomMember = 31,
-        DishSales = 32,
-        DrugStore = 33,
-        DuoHui = 34,
-        EC = 35,
-        ET = 36,
-        EnColorTrade = 37,
-        EyeGlasses = 38,
-        FashionShop = 39,
-        FashionShopNew = 40,
-        FiveStar = 41,
-        Foodservice = 42,
-        GSP = 43,
-        GarsaVex = 44,
-        Groceries = 45,
-        HC = 46,
-        HZCQ = 47,
-        HalfAndFull = 48,
-        Hotel = 49,
-        HotelAdd = 50,
-        HotelUpdate = 51,
-        JEWELRY = 52,
-        Local_Processing = 53,
-        LorveTor = 54,
-        Markets = 55,
-        Mediabio = 56,
-        Noprint = 57,
-        Normal = 58,
-        PHARMACY = 59,
-        Pharmacy = 60,
-        PharmacyTrade = 61,
-        Photo = 62,
-        PrintBill = 63,
-        PurchGoodsCheckDetail = 64,
-        PurchStock = 65,
-        Refund = 66,
-        Restaurant = 67,
-        Restuarant = 68,
-        Ret = 69,
-        Retail800 = 70,
-        RetailTea = 71,
-        ReturnPurchStock = 72,
-        RuanKu_Survey = 73,
-        RuiYe = 74,
-        SHORTSALE = 75,
-        Sale = 76,
-        SaleForm = 77,
-        SaveUpdate = 78,
-        Sc = 79,
-        ScMart = 80,
-        SevenDrasaRia = 81,
-        Shoe = 82,
-        ShopBusinessType = 83,
-        SingeleProductType = 84,
-        SmallTrade = 85,
-        SmartVision = 86,
-        Sports = 87,
-        Stage = 88,
-        StockFlow = 89,
-        StockFlowEdit = 90,
-        Summer = 91,
-        SuperMarket = 92,
-        SuperMarkey = 93,
-        Supermarket = 94,
-        TD = 95,
-        TaGuan = 96,
-        TianLai_Jue_10α = 97,
-        TradeADicItemBarcode = 98,
-        TradeBonus = 99,
-        TradeCCGWLS = 100,
-        TradeCombo = 101,
-        TradeMode_3 = 102,
-        TradeShanghuQueue = 103,
-        TradeTsBonus = 104,
-        TradeUU = 105,
-        VTPOS = 106,
-        VipHemaning = 107,
-        WMarket = 108,
-        WaiterBorrowBill = 109,
-        Wholesale = 110,
-        Wine = 111,
-        XianTao = 112,
-        Xingshi = 113,
-        YiRongBaoZun = 114,
-        ZhuCaiDian = 115,
-        crossInShop = 116,
-        crossStore = 117,
-        crossXXShop = 118,
-        cs = 119,
-        cy = 120,
-        fund = 121,
-        hh = 122,
-        larkSV = 123,
-        m_Restaurant = 124,
-        m_SuperMarket = 125,
-        parking = 126,
-        speedRestaurantStore = 127,
-        vs = 128,
-        wx = 129,
-        xx = 130,
-        zalberia = 131,
-        zx = 132,
-        专柜 = 133,
-        五金建材 = 134,
-        亿纹商户 = 135,
-        便利店 = 136,
-        品牌 = 137,
-        天虹SA8000 = 138,
-        店铺自取 = 139,
-        快餐 = 140,
-        手工模具销售 = 141,
-        手机零售 = 142,
-        批发销售 = 143,
-        捞王 = 144,
-        清熙 = 145,
-        牛杂 = 146,
-        移动零售 = 147,
-        站点收档 = 148,
-        解决方案 = 149,
-        解放鞋 = 150,
-        超市 = 151,
-        跨境电商 = 152,
-        餐饮 = 153,
+        Chain = 21,
+        ClothWine = 22,
+        Color_Size = 23,
+        CombinedCommodityTradeType = 24,
+        Commmodity = 25,
+        CommonTradeType = 26,
+        DRASARIA_S_WMGG_DTKD = 27,
+        DSH = 28,
+        DXB = 29,
+        DiningRoomMember = 30,
+        DishSales = 31,
+        DuoHui = 32,
+        EC = 33,
+        ET = 34,
+        EnColorTrade = 35,
+        EyeGlasses = 36,
+        FashionShopNew = 37,
+        FiveStar = 38,
+        GSP = 39,
+        GarsaVex = 40,
+        Groceries = 41,
+        HC = 42,
+        HZCQ = 43,
+        HalfAndFull = 44,
+        Hotel = 45,
+        HotelAdd = 46,
+        HotelUpdate = 47,
+        JEWELRY = 48,
+        Local_Processing = 49,
+        LorveTor = 50,
+        Markets = 51,
+        Mediabio = 52,
+        Noprint = 53,
+        Normal = 54,
+        DrugStore = Pharmacy,
+        PHARMACY = Pharmacy,
+        Pharmacy = 55,
+        PharmacyTrade = Pharmacy,
+        Photo = 56,
+        PrintBill = 57,
+        PurchGoodsCheckDetail = 58,
+        PurchStock = 59,
+        Refund = 60,
+        Catering = Restaurant,
+        Restaurant = 61,
+        Foodservice = Restaurant,
+        Restuarant = Restaurant,
+        cy = Restaurant,
+        m_Restaurant = Restaurant,
+        餐饮 = Restaurant,
+        Ret = 62,
+        Retail800 = 63,
+        RetailTea = 64,
+        ReturnPurchStock = 65,
+        RuanKu_Survey = 66,
+        RuiYe = 67,
+        SHORTSALE = 68,
+        Sale = 69,
+        SaleForm = 70,
+        SaveUpdate = 71,
+        Sc = 72,
+        ScMart = 73,
+        SevenDrasaRia = 74,
+        ShopBusinessType = 75,
+        SingeleProductType = 76,
+        SmallTrade = 77,
+        SmartVision = 78,
+        Sports = 79,
+        Stage = 80,
+        StockFlow = 81,
+        StockFlowEdit = 82,
+        Summer = 83,
+        SuperMarkey = SuperMarket,
+        SuperMarket = 84,
+        Supermarket = SuperMarket,
+        m_SuperMarket = SuperMarket,
+        超市 = SuperMarket,
+        TD = 85,
+        TaGuan = 86,
+        TianLai_Jue_10α = 87,
+        TradeADicItemBarcode = 88,
+        TradeBonus = 89,
+        TradeCCGWLS = 90,
+        TradeCombo = 91,
+        TradeMode_3 = 92,
+        TradeShanghuQueue = 93,
+        TradeTsBonus = 94,
+        TradeUU = 95,
+        VTPOS = 96,
+        VipHemaning = 97,
+        WMarket = 98,
+        WaiterBorrowBill = 99,
+        批发销售 = Wholesale,
+        Wholesale = 100,
+        Wine = 101,
+        XianTao = 102,
+        Xingshi = 103,
+        YiRongBaoZun = 104,
+        ZhuCaiDian = 105,
+        crossInShop = 106,
+        crossStore = 107,
+        crossXXShop = 108,
+        cs = 109,
+        fund = 110,
+        hh = 111,
+        larkSV = 112,
+        parking = 113,
+        vs = 114,
+        wx = 115,
+        xx = 116,
+        zalberia = 117,
+        zx = 118,
+        专柜 = 119,
+        五金建材 = 120,
+        亿纹商户 = 121,
+        便利店 = 122,
+        品牌 = 123,
+        天虹SA8000 = 124,
+        店铺自取 = 125,
+        快餐 = 126,
+        speedRestaurantStore = 快餐,
+        手工模具销售 = 127,
+        手机零售 = 128,
+        捞王 = 129,
+        清熙 = 130,
+        牛杂 = 131,
+        移动零售 = 132,
+        站点收档 = 133,
+        解决方案 = 134,
+        解放鞋 = 135,
+        跨境电商 = 136,
     };
 
     /// <summary>
@@ -751,7 +777,8 @@ namespace DrasaRia.Common
         /// <summary>
         /// 提示传输
         /// </summary>
-        Ask = 1
+        Ask = 1,
+        Zi = 2,
     };
 
     /// <summary>
@@ -759,19 +786,38 @@ namespace DrasaRia.Common
     /// </summary>
     public enum UcItemStyle
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        M = Mid,
+        UcItemMid = Mid,
+        UCMsItemMid = Mid,
+        中图 = Mid,
         /// <summary>
         /// 中等(商品名称、商品类别、折扣、特价)
         /// </summary>
         Mid = 0,
+        L = Max,
 
         /// <summary>
         /// 最大(商品名称、商品类别、折扣、特价、商品图片)
         /// </summary>
         Max = 1,
+        UcItemMax = Max,
+        大图 = Max,
 
         /// <summary>
         /// 最小(商品名称、商品类别)
         /// </summary>
-        MLs = 2
+        MLs = 2,
+        Mls = MLs,
+        UcItemMin = MLs,
+        Min = MLs,
+        S = MLs,
+        FreshLS = 3,
+        Rect = 4,
+        style0 = 5,
+        style1 = 6,
+        style2 = 7,
+        普通 = 8,
     };
 }

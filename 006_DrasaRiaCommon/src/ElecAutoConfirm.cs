@@ -8,11 +8,14 @@ namespace DrasaRia.Common
     /// </summary>
     public enum ElecAutoConfirm
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        自动确认重量 = Auto,
         /// <summary>
         /// Stored values are Auto=0 and Manual=1, which differ from the 1 and 2 named in the
         /// summary.
         /// </summary>
         Auto=0,
-        Manual=1
+        Manual=1,
     }
 }

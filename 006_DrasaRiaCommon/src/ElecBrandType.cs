@@ -5,62 +5,64 @@ namespace DrasaRia.Common
     /// </summary>
     public enum ElecBrandType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
         /// <summary>
-        /// Values are implicit by position starting at None=0, so a new brand must be added at the
-        /// end to keep stored numbers valid.
+        /// The numbers run from None=0 in the order of the first eighteen brands; a new brand takes
+        /// the next free number so that stored numbers stay valid.
         /// </summary>
         [System.ComponentModel.Description("无")]//0
-        None,
+        None = 0,
         /// <summary>
         /// The display text comes from the Description attribute; the trailing comment repeats it.
         /// </summary>
         [System.ComponentModel.Description("顶尖OS2X")]//顶尖OS2X
-        DJ,
+        DJ = 1,
         [System.ComponentModel.Description("大华30A")]//大华30A
-        DH,
+        DH = 2,
         [System.ComponentModel.Description("星衡6818")]//星衡6818
-        AB,
+        AB = 3,
         [System.ComponentModel.Description("上海友中衡")]//上海友中衡
-        YZH,
+        YZH = 4,
         /// <summary>
         /// DHTCS takes 5; inserting a member before it would shift it and every later brand.
         /// </summary>
         [System.ComponentModel.Description("大华TCS-AB")]//大华TCS-AB
-        DHTCS,
+        DHTCS = 5,
         [System.ComponentModel.Description("托利多")]//托利多
-        TLD,
+        TLD = 6,
+        TLD3211 = TLD1,
         [System.ComponentModel.Description("托利多ACS-SY(VIVA)-3211")]//托利多ACS-SY(VIVA)-3211
-        TLD1,
-        [System.ComponentModel.Description("托利多FreshWay")]//托利多FreshWay
-        TLD2,
-        [System.ComponentModel.Description("托利多IND231")]//托利多IND231
-        TLD3,
-        [System.ComponentModel.Description("中科英泰(S373，S343，S50)")]//中科英泰(S373，S343，S50)
-        ZKYT,
-        [System.ComponentModel.Description("映拓")]//映拓
-        YT,
-        [System.ComponentModel.Description("友声")]//友声
-        YS,
-        [System.ComponentModel.Description("龙飞")]//龙飞
-        LF,
-        [System.ComponentModel.Description("顶尖PS1")]//顶尖PS1
-        DJPS1,
-        [System.ComponentModel.Description("耀华地磅XK3190-A27+E")]//耀华地磅XK3190-A27+E
-        YH,
-        [System.ComponentModel.Description("佰伦斯")]//佰伦斯
-        BLS,
-        /// <summary>
-        /// SG is the last member and takes the highest value, 17.
-        /// </summary>
-        [System.ComponentModel.Description("寺冈RM-5800")]//寺冈RM-5800
-        SG,
+        TLD1 = 7,
+        ACSSY3211 = TLD1,
         TLDFW = TLD2,
         TLDFreshWay = TLD2,
+        [System.ComponentModel.Description("托利多FreshWay")]//托利多FreshWay
+        TLD2 = 8,
         TLD231 = TLD3,
         TLDIND231 = TLD3,
-        TLD3211 = TLD1,
-        ACSSY3211 = TLD1,
+        [System.ComponentModel.Description("托利多IND231")]//托利多IND231
+        TLD3 = 9,
+        [System.ComponentModel.Description("中科英泰(S373，S343，S50)")]//中科英泰(S373，S343，S50)
+        ZKYT = 10,
+        [System.ComponentModel.Description("映拓")]//映拓
+        YT = 11,
+        [System.ComponentModel.Description("友声")]//友声
+        YS = 12,
+        [System.ComponentModel.Description("龙飞")]//龙飞
+        LF = 13,
+        [System.ComponentModel.Description("顶尖PS1")]//顶尖PS1
+        DJPS1 = 14,
         PS1_DJ = DJPS1,
+        [System.ComponentModel.Description("耀华地磅XK3190-A27+E")]//耀华地磅XK3190-A27+E
+        YH = 15,
+        [System.ComponentModel.Description("佰伦斯")]//佰伦斯
+        BLS = 16,
+        /// <summary>
+        /// SG takes 17, the highest of the first eighteen brands.
+        /// </summary>
+        [System.ComponentModel.Description("寺冈RM-5800")]//寺冈RM-5800
+        SG = 17,
         DG = 18,
         DHQ = 19,
         DHQA = 20,

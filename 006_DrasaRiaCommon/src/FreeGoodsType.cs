@@ -1,27 +1,44 @@
 namespace DrasaRia.Common
 {
    /// <summary>
-   /// Comments number these 0 to 3, which matches their implicit positions.
+   /// Comments number these 0 to 3, which matches their values.
    /// </summary>
    public enum FreeGoodsType
     {
+       // Names that share a value stand in value order, placed so that ToString() (a binary search
+       // over the names sorted by value) still gives the original name.
+       NONE = N,
        /// <summary>
        /// 0----不限制
        /// </summary>
-       N,
+       N = 0,
+       NoneFree = N,
+       NotFreeGoods = N,
 
        /// <summary>
        /// 1---单笔满送
        /// </summary>
-       M,
+       M = 1,
+       Manual = M,
+       ManuFreeGoods = M,
+       手动操作 = M,
+       DZ = D,
        /// <summary>
        /// 2--一定数量的送
        /// </summary>
-       D,
+       D = 2,
+       Dz = D,
+       DzGoods = D,
 
        /// <summary>
        /// 3--一天赠送一次
        /// </summary>
-       Hg
+       Hg = 3,
+       HgGoods = Hg,
+       DealCurrentItem = 4,
+       FREE_TYPE = 5,
+       Integration = 6,
+       OtherGoods = 7,
+       PromLimitDis = 8,
     }
 }

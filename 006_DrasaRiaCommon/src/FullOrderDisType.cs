@@ -9,5 +9,7 @@ namespace DrasaRia.Common
         DisRate=1,
         CouponAmt=2,
         None=3,
+        RoundTTLAmt = 4,
+        优惠取小 = 5,
     }
 }

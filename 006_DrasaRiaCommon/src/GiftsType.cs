@@ -22,5 +22,11 @@ namespace DrasaRia.Common
        /// 指定赠送
        /// </summary>
        Three = 2,
+        CDZ = 3,
+        DZ = 4,
+        F = 5,
+        Q = 6,
+        R = 7,
+        ZX = 8,
     }
 }

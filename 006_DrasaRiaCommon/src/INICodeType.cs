@@ -5,6 +5,7 @@ namespace DrasaRia.Common
         /// <summary>
         /// The only member, at value 0, which is also the default.
         /// </summary>
-        OpenNoShowTPrice=0
+        OpenNoShowTPrice=0,
+        TOpenNoShowTPrice = 1,
     }
 }

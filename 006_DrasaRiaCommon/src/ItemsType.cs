@@ -2,32 +2,35 @@ namespace DrasaRia.Common
 {
     public enum ItemsType
     {
-        /// <summary>
-        /// The values follow declaration order: N is 0, G is 1, S is 2.
-        /// </summary>
-        N, //普通
-        G, //计量
-        S,  //散装
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) gives the code letter that callers compare as text.
         Normal = N,
         NORMAL = N,
-        COMBOITEM = 3,
-        CombineFixed = 4,
-        CombineFree = 5,
-        Combo = 6,
-        DISCOUNT = 7,
-        FuelCard = 8,
-        Gift = 9,
-        Group = 10,
-        Item = 11,
-        ItemGroup = 12,
-        MorePackage = 13,
-        Package = 14,
-        Sale = 15,
-        Service = 16,
-        Temp = 17,
-        UnGroup = 18,
-        combine = 19,
-        套装 = 20,
-        销售产品 = 21,
+        /// <summary>
+        /// N is 0, G is 1, S is 2.
+        /// </summary>
+        N = 0, //普通
+        Item = N,
+        UnGroup = N,
+        ComboItem = G,
+        COMBOITEM = G,
+        CombineFree = G,
+        Combo = G,
+        Group = G,
+        ItemGroup = G,
+        combine = G,
+        G = 1, //计量
+        套装 = G,
+        CombineFixed = S,
+        S = 2,  //散装
+        Service = S,
+        DISCOUNT = 3,
+        FuelCard = 4,
+        Gift = 5,
+        MorePackage = 6,
+        Package = 7,
+        Sale = 8,
+        Temp = 9,
+        销售产品 = 10,
     }
 }

@@ -2,20 +2,22 @@ namespace DrasaRia.Common
 {
     public enum LimitDateRangeType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        DATENOTLIMIT = None,
         /// <summary>
         /// None is 0 and is the default. Reordering the members shifts every value.
         /// </summary>
-        None, //无限制
-        VeryDay, //每天限一次
-        TimeRange, //时间段限制
-        OrderLimit, //单笔限量
-        CumulativeLimit, //累计限量
-        DayAndSumLimit, //日限量+累计限量
-        DATENOTLIMIT = None,
+        None = 0, //无限制
         NoLimitDate = None,
+        VeryDay = 1, //每天限一次
         DAY = VeryDay,
         按时段 = TimeRange,
         指定时段 = TimeRange,
+        TimeRange = 2, //时间段限制
+        OrderLimit = 3, //单笔限量
+        CumulativeLimit = 4, //累计限量
+        DayAndSumLimit = 5, //日限量+累计限量
         CountJoin = 6,
         EBaoCustPromDay = 7,
         EBaoCustomerDay = 8,

@@ -5,19 +5,27 @@ namespace DrasaRia.Common
     /// </summary>
     public enum MeasureFlagType
     {
-        /// <summary>
-        /// The codes are explicit from 0 to 3. P, no weighing, is the default.
-        /// </summary>
-        P = 0,//不计量
-        S = 1,//打包秤
-        J = 2,//机打秤
-        Z = 3,//条码秤
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) gives the code letter that callers compare as text.
         Nomal = P,
         Normal = P,
         Count = P,
         counting = P,
         按数量 = P,
+        /// <summary>
+        /// The codes are explicit from 0 to 3. P, no weighing, is the default.
+        /// </summary>
+        P = 0,//不计量
         no = P,
+        Number = S,
+        Piece = S,
+        WeightMeasure = S,
+        PCS = S,
+        S = 1,//打包秤
+        WeightOfCharge = J,
+        Measuring = J,
+        J = 2,//机打秤
+        LengthMeasure = J,
         Weight = Z,
         Weighing = Z,
         HalfPrice = Z,
@@ -25,6 +33,7 @@ namespace DrasaRia.Common
         weigh = Z,
         Weigh = Z,
         称重 = Z,
+        Z = 3,//条码秤
         按重量 = Z,
         WeightFlag = Z,
         FLAGTYPE_WEIGHT = Z,
@@ -34,13 +43,6 @@ namespace DrasaRia.Common
         WeighingItem = Z,
         Weighting = Z,
         WEIGHBYWEIGH = Z,
-        Number = S,
-        Piece = S,
-        WeightMeasure = S,
-        PCS = S,
-        WeightOfCharge = J,
-        Measuring = J,
-        LengthMeasure = J,
         A3 = 4,
         ActualCountUnFlag = 5,
         ActualWeightUnFlag = 6,

@@ -6,6 +6,8 @@ namespace DrasaRia.Common
         /// Export is 0 and is the default.
         /// </summary>
         Export, //导出
-        Down //下载
+        Down, //下载
+        Up = 2,
+        UpItemDownBarCode = 3,
     }
 }

@@ -2,10 +2,16 @@ namespace DrasaRia.Common
 {
     public enum PromDateType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
         /// <summary>
         /// Week is 0 and is the default.
         /// </summary>
-        Week, //周
-        Month //月
+        Week = 0, //周
+        W = Week,
+        Month = 1, //月
+        M = Month,
+        FixedMonth = 2,
+        FixedWeek = 3,
     }
 }

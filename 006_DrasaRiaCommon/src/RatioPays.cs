@@ -11,6 +11,13 @@ namespace DrasaRia.Common
         Zero, //0 无职业
         One, //1 实体
         Two, //2 外部
-        Three //3 删除
+        Three, //3 删除
+        AdPriorityLowSales = 4,
+        AllAmt = 5,
+        CustLevel = 6,
+        OrderAmountRatio = 7,
+        SHOPING_CARD = 8,
+        YJZF = 9,
+        passive = 10,
     }
 }

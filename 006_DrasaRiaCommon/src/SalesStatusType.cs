@@ -5,10 +5,18 @@ namespace DrasaRia.Common
     /// </summary>
     public enum SalesStatusType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        Normal = S,
+        Retail = S,
+        Sales = S,
         /// <summary>
         /// S is 0 and is the default. W is 1.
         /// </summary>
-        S,//普通销售
-        W,//批发
+        S = 0,//普通销售
+        Confirmate = S,
+        W = 1,//批发
+        Suspend = W,
+        WaitPay = W,
     }
 }

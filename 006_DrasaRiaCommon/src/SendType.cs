@@ -5,17 +5,30 @@ namespace DrasaRia.Common
     /// </summary>
     public enum SendType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
         /// <summary>
         /// 重置
         /// </summary>
-        Reset,
+        Reset = 0,
         /// <summary>
         /// 移除
         /// </summary>
-        Remove,
+        Remove = 1,
         /// <summary>
         /// 初始化
         /// </summary>
-        AbInit
+        AbInit = 2,
+        Tare = Peel,
+        Peel = 3,
+        去皮 = Peel,
+        Zero = 4,
+        归零 = Zero,
+        置零 = Zero,
+        ZeroCmd = Zero,
+        IntoWeight = 5,
+        Stable = 6,
+        UnPeel = 7,
+        去燥 = 8,
     }
 }

@@ -6,6 +6,8 @@ namespace DrasaRia.Common
         /// Sales is 0 and is the default. Exchange is 1.
         /// </summary>
         Sales, //销售
-        Exchange //退货
+        Exchange, //退货
+        Salesman = 2,
+        SaveExchange = 3,
     }
 }

@@ -6,12 +6,14 @@ namespace DrasaRia.Common
     /// </summary>
     public enum StableWeight
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        Stable = StableOK,
         /// <summary>
         /// The values are explicit. Only StableOK, which is 0, marks a stable reading.
         /// </summary>
         StableOK = 0,
         StableNo = 1,
-        Stable = StableOK,
         Dynamic = StableNo,
     }
 }

@@ -5,19 +5,28 @@ namespace DrasaRia.Common
     /// </summary>
     public enum TdPromType
     {
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
+        Quantity = Count,
         /// <summary>
         /// 件数
         /// </summary>
-        Count,
+        Count = 0,
 
         /// <summary>
         /// 金额
         /// </summary>
-        Amt,
+        Amt = 1,
+        Amount = Amt,
 
         /// <summary>
         /// 组合
         /// </summary>
-        Group
+        Group = 2,
+        C = 3,
+        E = 4,
+        Price = 5,
+        Type_T = 6,
+        W = 7,
     }
 }

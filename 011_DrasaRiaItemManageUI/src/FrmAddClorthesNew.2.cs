@@ -13,7 +13,6 @@ using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.ResultModel;
 using DrasaRia.API;
-using DrasaRia.BarCodeComm;
 using DrasaRia.SysManageUI;
 using DrasaRia.TData;
 namespace DrasaRia.ItemManageUI

@@ -30,7 +30,7 @@ namespace DrasaRia.ItemManageUI
         /// <returns></returns>
         private string GetLocalClothing()
         {
-            bool isUsedSetting = SysConfig.GetInstance().G_ItemCodeConfig.IsUsedSetting;//商品编码自定义设置开关
+            string isUsedSetting = SysConfig.GetInstance().G_ItemCodeConfig.IsUsedSetting;//商品编码自定义设置开关
             string itemCodeLength = SysConfig.GetInstance().G_ItemCodeConfig.ItemCodeLength; //自定义设置长度
             string itemCodeStep = SysConfig.GetInstance().G_ItemCodeConfig.ItemCodeStep;  //自定义设置步长
             string itemCodeStartNum = SysConfig.GetInstance().G_ItemCodeConfig.ItemCodeStartNum; //自定义设置起始楼

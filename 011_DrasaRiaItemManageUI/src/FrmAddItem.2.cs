@@ -480,6 +480,151 @@ namespace DrasaRia.ItemManageUI
 
         }
         /// <summary>
+        /// 本地保存：商品、初始库存、大包装/组合明细一次写入
+        /// </summary>
+        public bool LocalSave(string isPoint)
+        {
+            try
+            {
+                ItemMaster = new ItemMaster();
+                ItemMaster.Id = ItemId;
+                ItemMaster.ItemCode = txtItemCode.Text.Trim();
+                ItemMaster.ItemName = txtItemName.Text.Trim();
+                ItemMaster.FullName = txtItemName.Text.Trim();
+                ItemMaster.IsUpload = 0;
+                ItemMaster.StoreId = StoreId;
+                ItemMaster.CreatedBy = StaffId;
+                ItemMaster.CreatedTime = SysConfig.CurrentDateTimeString;
+                ItemMaster.InitStock = DataParse.GetDecimal(txtQty.Text.Trim());
+                ItemMaster.PurchasePrice = DataParse.GetDecimal(txtPurchasePrice.Text.Trim(), 3);
+                ItemMaster.RetailPrice = DataParse.GetDecimal(txtRetailPrice.Text.Trim(), 3);
+                ItemMaster.MinPrice = DataParse.GetDecimal(txtRetailPrice.Text.Trim(), 3);
+                ItemMaster.UnitId = defaultUnit;
+                ItemMaster.UnitName = defaultUnitName;
+                ItemMaster.IsDiscount = IsDiscount;
+                ItemMaster.IsPoint = isPoint;
+                // "S" keeps the amount per point in cents, as ItemReturnData divides it by 100.
+                ItemMaster.PointValue = string.Compare(isPoint, "S", true) == 0
+                    ? Convert.ToInt32(DataParse.GetDecimal(txtPointValue.Text.Trim()) * 100)
+                    : DataParse.GetInt(txtPointValue.Text.Trim());
+                ItemMaster.VipPrice1 = DataParse.GetDecimal(txtVip.Text.Trim(), 3);
+                ItemMaster.WholePrice1 = DataParse.GetDecimal(txtWholePrice1.Text.Trim(), 3);
+                ItemMaster.CategoryId = defaultCate;
+                ItemMaster.CateName = defaultCateName;
+                ItemMaster.PYCode = Utils.GetFirstPinyin(txtItemName.Text.Trim());
+                ItemMaster.BrandId = defaultBrand;
+                ItemMaster.PackFactor = 0;
+                ItemMaster.Status = ItemStatus;
+                ItemMaster.VendorId = defaultVendor;
+                ItemMaster.IsStock = chkIsStock.Checked ? 1 : 0;
+                ItemMaster.SortNo = DataParse.GetInt(numericUpDown1.Value);
+                ItemMaster.IsOnlineSale = isOnlineSale;
+                ItemMaster.ProductionDate = ProductionDate;
+                ItemMaster.PlaceOrigin = txtPlaceOrigin.Text.Trim();
+                ItemMaster.ValidityDays = DataParse.GetInt(txtValidityDays.Text.Trim());
+                ItemMaster.UnPrice = chkUnPrice.Checked ? "1" : "0";
+                ItemMaster.UnQuantity = chkUnQuantity.Checked ? "1" : "0";
+                ItemMaster.MeasureFlag = rbttype.Checked ? "P" : rbttype2.Checked ? "S" : rbttype3.Checked ? "J" : "Z";
+                ItemMaster.ItemType = rbnItemType2.Checked ? "S" : rbnItemType3.Checked ? "G" : "N";
+                ItemMaster.DeductType = deductType;
+                ItemMaster.IsLabelPrint = chkIsLablePrint.Checked ? "1" : "0";
+                ItemMaster.IsEnjoyVIPPrice = chkIsEnjoyVIPPrice.Checked ? "1" : "0";
+                ItemMaster.IsFree = chbIsFee.Checked ? "1" : "0";
+                ItemMaster.Specification = txtspecification.Text.Trim();
+                ItemMaster.SelfNum = txtSelfNum.Text.Trim();
+                ItemMaster.ImageName = imageName;
+                ItemMaster.ImagePath = imagePath;
+
+                //大包装(普通商品)与组合商品的子商品
+                ItemCommealMaster.Clear();
+                ItemCopyMaster.Clear();
+                foreach (var item in lstItems)
+                {
+                    ItemCommealMaster commeal = new ItemCommealMaster();
+                    commeal.Id = item.Pid;
+                    commeal.StoreId = StoreId;
+                    commeal.ItemId = ItemMaster.Id;
+                    commeal.ItemCode = ItemMaster.ItemCode;
+                    commeal.ItemName = ItemMaster.ItemName;
+                    commeal.PItemId = item.Id;
+                    commeal.PackagingId = item.Id;
+                    commeal.PackagingCode = item.ItemCode;
+                    commeal.ItemQty = DataParse.GetDecimal(item.Qty);
+                    commeal.CreatedBy = StaffId;
+                    commeal.CreatedTime = SysConfig.CurrentDateTimeString;
+                    commeal.ObjectState = DataState.Added;
+                    ItemCommealMaster.Add(commeal);
+                    if (rbnItemType.Checked)
+                    {
+                        ItemCopyMaster.Add(JsonConvert.DeserializeObject<ItemCopyMaster>(JsonConvert.SerializeObject(item)));
+                    }
+                }
+                ItemMaster.IsMultiPackage = rbnItemType.Checked && lstItems.Count > 0 ? 1 : isMultiPackage;
+                ItemMaster.ObjectState = DataState.Added;
+
+                //初始库存
+                listStock.Clear();
+                if (ItemMaster.InitStock > 0 && chkIsStock.Checked)
+                {
+                    StockLedgerMaster = new StockLedgerMaster();
+                    StockLedgerMaster.Id = Utils.GuidToStringID();
+                    StockLedgerMaster.ItemId = ItemMaster.Id;
+                    StockLedgerMaster.ItemCode = ItemMaster.ItemCode;
+                    StockLedgerMaster.StoreId = StoreId;
+                    StockLedgerMaster.TransDate = Utils.CurrentDateToString;
+                    StockLedgerMaster.TransTime = Utils.CurrentDateTimeToString;
+                    StockLedgerMaster.TransType = "I";
+                    StockLedgerMaster.Qty = ItemMaster.InitStock;
+                    StockLedgerMaster.IsUpload = 0;
+                    StockLedgerMaster.Remark = "新增商品初始库存";
+                    StockLedgerMaster.CreatedBy = StaffId;
+                    StockLedgerMaster.CreatedTime = SysConfig.CurrentDateTimeString;
+                    StockLedgerMaster.BrandName = cmbBrandId.Text;
+                    StockLedgerMaster.ItemName = ItemMaster.ItemName;
+                    StockLedgerMaster.StoreName = SysConfig.GetInstance().G_StoreInfo.StoreName;
+                    StockLedgerMaster.UnitName = defaultUnitName;
+                    StockLedgerMaster.CateName = defaultCateName;
+                    StockLedgerMaster.ItemCostPrice = ItemMaster.PurchasePrice;
+                    StockLedgerMaster.ItemSalesPrice = ItemMaster.RetailPrice;
+                    StockLedgerMaster.SelfNum = ItemMaster.SelfNum;
+                    listStock.Add(StockLedgerMaster);
+                }
+
+                ItemExtMaster = new ItemExtMaster();
+                ItemExtMaster.Id = ItemMaster.Id;
+                ItemExtMaster.StoreId = StoreId;
+                ItemExtMaster.IsUpload = 0;
+                Item_ItemCommealMaster.ItemManage = ItemMaster;
+                Item_ItemCommealMaster.ItemExtMaster = ItemExtMaster;
+                Item_ItemCommealMaster.ItemCommealMaster = ItemCommealMaster;
+                Item_ItemCommealMaster.ItemCopyMaster = ItemCopyMaster;
+                Item_ItemCommealMaster.ItemimageMaster = new ItemimageMaster();
+                Item_ItemCommealMaster.StockLedgerMaster = listStock;
+
+                var result = ItemCommealBLL.GetInstance().SaveItemCommel(Item_ItemCommealMaster);
+                if (result.IsSuccess)
+                {
+                    SysConfig.GetInstance().ItemChange = true;
+                    if (!SysConfig.GetInstance().G_StoreInfo.yunVersionData)//单机版进行推送
+                    {
+                        Thread t = new Thread(new ThreadStart(MianPushItem));
+                        t.IsBackground = true;
+                        t.Start();
+                    }
+                    TLog.Log.SaveLogByBusiness(string.Format("本地商品资料:新增商品成功，操作人员：{0},商品条码：{1}", this.StaffName, this.txtItemCode.Text));
+                    return true;
+                }
+                TLog.Log.SaveLogByError(string.Format("本地商品资料:新增商品失败，操作人员：{0},商品条码：{1}", this.StaffName, this.txtItemCode.Text));
+                return false;
+            }
+            catch (Exception ex)
+            {
+                TLog.Log.SaveLogByError(string.Format("本地商品资料:新增商品失败，操作人员：{0},商品条码：{1},错误信息：{2}", this.StaffName, this.txtItemCode.Text, ex.ToString()));
+                return false;
+            }
+        }
+
+        /// <summary>
         /// 保存
         /// </summary>
         public bool SaveUpdate()

@@ -122,7 +122,7 @@ namespace DrasaRia.ItemManageUI
                 {
                     // A confirmed member price above retail is written to the business log with
                     // the barcode and both prices.
-                    Log.SaveLogByBusiness(String.Format("商品编辑:商品条码[{0}],销售价[{1}]小于会员价[{2}]", txtItemCode.Text, txtRetailPrice.Text, txtVip.Text));
+                    TLog.Log.SaveLogByBusiness(String.Format("商品编辑:商品条码[{0}],销售价[{1}]小于会员价[{2}]", txtItemCode.Text, txtRetailPrice.Text, txtVip.Text));
                 }
                 else
                 {
@@ -692,7 +692,7 @@ namespace DrasaRia.ItemManageUI
         /// </summary>
         private void btnAddUnit_Click(object sender, EventArgs e)
         {
-            using (FrmAddUnit frm = new FrmAddUnit())
+            using (FrmEditUnit frm = new FrmEditUnit())
             {
                 frm.StartPosition = FormStartPosition.CenterParent;
                 frm.TopMost = true;

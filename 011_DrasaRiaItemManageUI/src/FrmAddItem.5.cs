@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
@@ -11,6 +10,8 @@ using DrasaRia.TLog;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using DrasaRia.TControl;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -550,6 +551,127 @@ namespace DrasaRia.ItemManageUI
             var cateResult = CategoryBLL.getInstance().GetResultMoudle("", "00", 2, 1);
             defaultCate1 = cateResult != null && cateResult.Data != null && cateResult.Data.Count > 0 ? cateResult.Data[0].CateName : string.Empty;
             cmbCategoryId.Text = defaultCate1;
+        }
+
+        /// <summary>
+        /// 保存并继续F1：新增成功后清空界面继续录入
+        /// </summary>
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            if (SaveItem() && isAddOpt)
+            {
+                ClearText();
+            }
+        }
+
+        /// <summary>
+        /// 保存F2：保存成功后关闭窗口
+        /// </summary>
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (SaveItem())
+            {
+                this.DialogResult = DialogResult.OK;
+            }
+        }
+
+        /// <summary>
+        /// 验证后新增（Save）或编辑（SaveUpdate），并提示结果
+        /// </summary>
+        private bool SaveItem()
+        {
+            if (!Verify())
+            {
+                return false;
+            }
+            string strMsg = string.Empty;
+            bool isSuccess;
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                isSuccess = isAddOpt ? Save(comIsPoint.SelectedValue.ToString(), out strMsg) : SaveUpdate();
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+            if (isSuccess)
+            {
+                Log();
+                DrasaRiaMessageBox.ShowMsg("保存成功", 1);
+            }
+            else
+            {
+                DrasaRiaMessageBox.ShowMsg(string.IsNullOrEmpty(strMsg) ? "保存失败" : strMsg);
+            }
+            return isSuccess;
+        }
+
+        /// <summary>
+        /// 取消按钮事件
+        /// </summary>
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            // Setting DialogResult closes a modal dialog, so no explicit Close is needed.
+            this.DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// 快捷键：F1保存并继续，F2保存，Esc取消
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == (Keys.F1))
+            {
+                btnAdd_Click(null, null);
+                return true;
+            }
+            if (keyData == (Keys.F2))
+            {
+                btnOK_Click(null, null);
+                return true;
+            }
+            if (keyData == (Keys.Escape))
+            {
+                btnClose_Click(null, null);
+                return true;
+            }
+
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>
+        /// 图片加载
+        /// </summary>
+        public void InImage()
+        {
+            this.lblTitle.ForeColor = Color.White;
+            this.panel3.BackColor = GetColor();
+            this.lblTitle.BackColor = GetColor();
+            string img = Utils.GetFilePath("icon/SalesPic/confirm_bottom.png");
+            if (!string.IsNullOrEmpty(img))
+            {
+                this.panel2.BackgroundImageLayout = ImageLayout.Stretch;
+                this.panel2.BackgroundImage = Image.FromFile(img);
+            }
+            img = Utils.GetFilePath("icon/SalesPic/cust_orange.png");
+            if (!string.IsNullOrEmpty(img))
+            {
+                foreach (TButton btn in new TButton[] { btnOK, btnAdd })
+                {
+                    btn.ForeColor = Color.White;
+                    btn.FlatAppearance.BorderSize = 0;
+                    btn.BackgroundImageLayout = ImageLayout.Stretch;
+                    btn.BackgroundImage = Image.FromFile(img);
+                }
+            }
+            img = Utils.GetFilePath("icon/SalesPic/button_cancel_default.png");
+            if (!string.IsNullOrEmpty(img))
+            {
+                this.btnClose.FlatAppearance.BorderSize = 0;
+                this.btnClose.BackgroundImageLayout = ImageLayout.Stretch;
+                this.btnClose.BackgroundImage = Image.FromFile(img);
+            }
         }
 
         protected override void Dispose(bool disposing)

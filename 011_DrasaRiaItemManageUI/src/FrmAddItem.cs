@@ -23,13 +23,12 @@ using DrasaRia.SysManageUI;
 
 using DrasaRia.CustManage;
 using DrasaRia.SysManage;
-using DataState = DrasaRia.TData.DataState;
+using DataState = DrasaRia.DataState;
 
 using DrasaRia.ResultModel;
 
 using DrasaRia.TLog;
 using System.Data.SQLite;
-using DrasaRia.BarCodeComm;
 using TextBoxWatermark;
 
 namespace DrasaRia.ItemManageUI

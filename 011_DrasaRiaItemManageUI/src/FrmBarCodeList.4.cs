@@ -7,7 +7,6 @@ using DrasaRia.TControl;
 using System.IO;
 using DrasaRia.SysManageUI;
 using DrasaRia.TLog;
-using DrasaRia.BarCodeComm;
 using Microsoft.VisualBasic;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;

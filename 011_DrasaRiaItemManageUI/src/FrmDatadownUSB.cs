@@ -12,7 +12,6 @@ using DrasaRia.ItemManage.Entity;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using DrasaRia.ItemManage.BLL;
-using DrasaRia.BarCodeComm;
 using System.Linq;
 using DrasaRia.ResultModel;
 using DrasaRia.Sockets;

@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
@@ -931,22 +930,22 @@ namespace DrasaRia.ItemManageUI
                 // Flavour groups are serialised as JSON objects (id, attrGroupName, allAttr as a
                 // list of values), one per group, taken from the comma-separated option text.
                 IsprintKit = true;
-                List<ItemDynamicAttrJsonMaster> groupAttrJsonModels = new List<ItemDynamicAttrJsonMaster>();
+                List<ItemDynamicAttrHMaster> groupAttrJsonModels = new List<ItemDynamicAttrHMaster>();
                 // If no group buttons are shown, an empty string is saved, which clears the
                 // setting.
                 if (this.flpDynaGroup.Controls.Count > 0)
                 {
                     foreach (ItemDynamicAttr itemDynamic in itemDynamicAttrsList)
                     {
-                        ItemDynamicAttrJsonMaster aModel = new ItemDynamicAttrJsonMaster();
+                        ItemDynamicAttrHMaster aModel = new ItemDynamicAttrHMaster();
                         aModel.id = itemDynamic.id; //属性组ID
                         aModel.attrGroupName = itemDynamic.attrGroupName; //属性组名称
-                        List<allAttr> irem1allAttr = new List<allAttr>();
+                        List<ItemDynamicAttrDetailMaster> irem1allAttr = new List<ItemDynamicAttrDetailMaster>();
                         string attrText = itemDynamic.allAttr;
                         string[] Array1 = attrText.Split(',');
                         for (int k = 0; (Array1 != null && k < Array1.Count()); k++)
                         {
-                            allAttr aModel1 = new allAttr();
+                            ItemDynamicAttrDetailMaster aModel1 = new ItemDynamicAttrDetailMaster();
                             aModel1.value = Array1[k].ToString(); //属性组名称
                             irem1allAttr.Add(aModel1);
                         }

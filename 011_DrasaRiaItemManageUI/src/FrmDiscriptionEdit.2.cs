@@ -445,22 +445,22 @@ namespace DrasaRia.ItemManageUI
 
                 #region 动态属性
                 var attrGroupName = string.Empty;
-                itemDynamicAttrJsonList = new List<ItemDynamicAttrJsonMaster>();  //用于保存的商品动态属性
+                itemDynamicAttrJsonList = new List<ItemDynamicAttrHMaster>();  //用于保存的商品动态属性
                 if (flpDynaGroup.Controls.Count > 0)
                 {
                     foreach (ItemDynamicAttr itemAttr in itemDynamicAttrsList)
                     {
-                        ItemDynamicAttrJsonMaster itemDynamicAttrJson = new ItemDynamicAttrJsonMaster();
+                        ItemDynamicAttrHMaster itemDynamicAttrJson = new ItemDynamicAttrHMaster();
                         itemDynamicAttrJson.id = itemAttr.id;
                         itemDynamicAttrJson.attrGroupName = itemAttr.attrGroupName;
 
-                        List<allAttr> allAttrList = new List<allAttr>();
+                        List<ItemDynamicAttrDetailMaster> allAttrList = new List<ItemDynamicAttrDetailMaster>();
                         string[] allAttrs = itemAttr.allAttr.Split(',');
                         // Split always returns at least one element, so an empty attribute string
                         // yields one empty value.
                         for (int i = 0; allAttrs != null && i < allAttrs.Count(); i++)
                         {
-                            allAttr thisAttr = new allAttr();
+                            ItemDynamicAttrDetailMaster thisAttr = new ItemDynamicAttrDetailMaster();
                             thisAttr.value = allAttrs[i].ToString();
                             allAttrList.Add(thisAttr);
                         }

@@ -843,7 +843,7 @@ namespace DrasaRia.ItemManageUI
         private string GetLocalCodeNoWeight()
         {
 
-            bool IsUsedSetting = SysConfig.GetInstance().G_ItemCodeConfig.IsUsedSetting;
+            string IsUsedSetting = SysConfig.GetInstance().G_ItemCodeConfig.IsUsedSetting;
             string ItemCodeLength = SysConfig.GetInstance().G_ItemCodeConfig.ItemCodeLength;
             string ItemCodeStep = SysConfig.GetInstance().G_ItemCodeConfig.ItemCodeStep;
             string ItemCodeStartNum = SysConfig.GetInstance().G_ItemCodeConfig.ItemCodeStartNum;

@@ -71,7 +71,7 @@ namespace DrasaRia.ItemManageUI
             ItemExtMaster = new ItemExtMaster();
             ItemimageMaster = new ItemimageMaster();
             itemDynamicAttrsList = new List<ItemDynamicAttr>();
-            itemDynamicAttrJsonList = new List<ItemDynamicAttrJsonMaster>();
+            itemDynamicAttrJsonList = new List<ItemDynamicAttrHMaster>();
             printList = new List<StorePrinter>();
             chb.Visible = false;
             //下拉框  
@@ -386,8 +386,8 @@ namespace DrasaRia.ItemManageUI
                 // shown in the grid.
                 if (itemExt.dynamicAttr != null && !string.IsNullOrEmpty(itemExt.dynamicAttr))
                 {
-                    this.itemDynamicAttrJsonList = new List<ItemDynamicAttrJsonMaster>();
-                    JsonFile<List<ItemDynamicAttrJsonMaster>> temp = new JsonFile<List<ItemDynamicAttrJsonMaster>>();
+                    this.itemDynamicAttrJsonList = new List<ItemDynamicAttrHMaster>();
+                    JsonFile<List<ItemDynamicAttrHMaster>> temp = new JsonFile<List<ItemDynamicAttrHMaster>>();
                     itemDynamicAttrJsonList = temp.GetInstanceByStr(itemExt.dynamicAttr);
                     foreach (var item2 in itemDynamicAttrJsonList)
                     {

@@ -20,6 +20,51 @@ namespace DrasaRia.ItemManageUI
 {
     public partial class FrmDiscriptionEdit : BaseForm
     {
+        #region 属性
+        public ItemMaster ItemMaster { get; set; }
+        public ItemExtMaster ItemExtMaster { get; set; }
+        public ItemimageMaster ItemimageMaster { get; set; }
+        public ItemCopyMaster ItemCopyMaster { get; set; }
+        public StockLedgerMaster StockLedgerMaster { get; set; }
+        public ItemCommealCommMaster Item_ItemCommealMaster { get; set; }
+        public List<ItemCommealMaster> ItemCommealList { get; set; }//套餐明细
+        public List<ItemMultiCodeMaster> ItemMultiCodeList { get; set; }//多条码
+        public List<StockLedgerMaster> StockList { get; set; }
+        public List<StorePrinter> printList { get; set; }//厨打打印机
+        public string strPrint { get; set; }
+        public List<ItemDynamicAttr> itemDynamicAttrsList { get; set; }//动态属性
+        public List<ItemDynamicAttrHMaster> itemDynamicAttrJsonList { get; set; }
+        public string ItemExtId { get; set; }
+        private string OldItemType { get; set; }
+
+        private List<ItemCopyMaster> listCopy = new List<ItemCopyMaster>();
+        private List<ItemMaster> listItem = new List<ItemMaster>();
+        private List<VendorMaster> listOnit = new List<VendorMaster>();
+        private List<VendorMaster> listNew = new List<VendorMaster>();
+
+        public string ItemId = string.Empty;
+        public string ItemtID = string.Empty;
+        public string UpdateState = string.Empty;
+        public string ItemCode = string.Empty;
+        public string NewItemType = string.Empty;
+        public string OldPurchasePrice;
+        public string OldRetailPrice;
+        public string OldVipPrice;
+        public string OldDeductValue;
+        public string defaultVendor = string.Empty;
+        public string GroupId = string.Empty;
+        public string IsStuatus;
+        public int IsMultiPackage;
+        public int wegth;
+        public bool Existence;
+
+        private string ImgPath = string.Empty;
+        private string CondenseFile;
+        private string fileName;
+        private string imgFile;
+        private int ImageStatus = 0;
+        #endregion
+
         public FrmDiscriptionEdit(ItemMaster item, int actionType, bool isAuthorize)
         {
             InitializeComponent();
@@ -54,7 +99,7 @@ namespace DrasaRia.ItemManageUI
 
             this.ItemimageMaster = new ItemimageMaster();
             this.itemDynamicAttrsList = new List<ItemDynamicAttr>();//初始化自定义样式
-            this.itemDynamicAttrJsonList = new List<ItemDynamicAttrJsonMaster>();//初始化自定义
+            this.itemDynamicAttrJsonList = new List<ItemDynamicAttrHMaster>();//初始化自定义
 
             this.printList = new List<StorePrinter>();
             this.chb.Visible = false;
@@ -365,8 +410,8 @@ namespace DrasaRia.ItemManageUI
                 this.txtkitchen.Text = StrName.Trim(new char[] { ',' });
                 if (!(itemExt.dynamicAttr == null || string.IsNullOrEmpty(itemExt.dynamicAttr)))
                 {
-                    this.itemDynamicAttrJsonList = new List<ItemDynamicAttrJsonMaster>();
-                    JsonFile<List<ItemDynamicAttrJsonMaster>> json = new JsonFile<List<ItemDynamicAttrJsonMaster>>();
+                    this.itemDynamicAttrJsonList = new List<ItemDynamicAttrHMaster>();
+                    JsonFile<List<ItemDynamicAttrHMaster>> json = new JsonFile<List<ItemDynamicAttrHMaster>>();
                     this.itemDynamicAttrJsonList = json.GetInstanceByStr(itemExt.dynamicAttr);
                     // Each JSON attribute group is flattened into one row, with the values of its
                     // attributes joined by commas in reverse order. The grid of groups is then
@@ -510,12 +555,12 @@ namespace DrasaRia.ItemManageUI
                         {
                             this.ItemMaster.printNum = pNum;
                             printList.Add(this.ItemMaster);
-                            CommonPrintItem.doTagImportPrint(printList, true, _isDoubleElum);
+                            CommonPrintItem.doTagImportPrint(printList, true, _isDoubleElum, 1);
                         }
                     }
                     else
                     {
-                        Log.SaveLogByError("新增商品-打印商品对象为空。");
+                        TLog.Log.SaveLogByError("新增商品-打印商品对象为空。");
                     }
                 }
             }

@@ -138,8 +138,8 @@ namespace DrasaRia.ItemManageUI
                 if (ExtitemModel.dynamicAttr != null && !string.IsNullOrEmpty(ExtitemModel.dynamicAttr))
                 {
 
-                    itemDynamicAttrJsonList = new List<ItemDynamicAttrJsonMaster>();
-                    JsonFile<List<ItemDynamicAttrJsonMaster>> loadDataFromJson = new JsonFile<List<ItemDynamicAttrJsonMaster>>();
+                    itemDynamicAttrJsonList = new List<ItemDynamicAttrHMaster>();
+                    JsonFile<List<ItemDynamicAttrHMaster>> loadDataFromJson = new JsonFile<List<ItemDynamicAttrHMaster>>();
                     itemDynamicAttrJsonList = loadDataFromJson.GetInstanceByStr(ExtitemModel.dynamicAttr);
                     //改变集合
                     foreach (var temp in itemDynamicAttrJsonList)

@@ -294,23 +294,23 @@ namespace DrasaRia.ItemManageUI
 
 
                 string dynamicAttrDataJson = string.Empty;
-                this.itemDynamicAttrJsonList = new List<ItemDynamicAttrJsonMaster>();
+                this.itemDynamicAttrJsonList = new List<ItemDynamicAttrHMaster>();
                 // Attribute JSON is built only when the attribute panel has controls. Otherwise an
                 // empty string is saved on the product and on every extension record.
                 if (this.flpDynaGroup.Controls.Count > 0)
                 {
                     foreach (ItemDynamicAttr itemDynamicAttrs in this.itemDynamicAttrsList)
                     {
-                        var itemMaster = new ItemDynamicAttrJsonMaster();
+                        var itemMaster = new ItemDynamicAttrHMaster();
                         itemMaster.id = itemDynamicAttrs.id;
                         itemMaster.attrGroupName = itemDynamicAttrs.attrGroupName;
-                        List<allAttr> attrs = new List<allAttr>();
+                        List<ItemDynamicAttrDetailMaster> attrs = new List<ItemDynamicAttrDetailMaster>();
                         // Each comma-separated value becomes its own attribute entry, so "S,M,L"
                         // gives three entries.
                         string[] liscAllAttr = itemDynamicAttrs.allAttr.Split(',');
                         for (int i = 0; liscAllAttr != null && i < liscAllAttr.Count(); i++)
                         {
-                            allAttr attr = new allAttr();
+                            ItemDynamicAttrDetailMaster attr = new ItemDynamicAttrDetailMaster();
                             attr.value = liscAllAttr[i].ToString();
                             attrs.Add(attr);
                         }

@@ -13,7 +13,6 @@ using DrasaRia.CustManage;
 using DrasaRia.ResultModel;
 using DrasaRia.TData;
 using System.Net.Http;
-using DrasaRia.BarCodeComm;
 using Microsoft.VisualBasic;
 using System.Drawing.Imaging;
 using DrasaRia.ItemManage;

@@ -130,7 +130,7 @@ namespace DrasaRia.ItemManageUI
         /// <summary>
         /// 动态属性Json模板列表
         /// </summary>
-        public List<ItemDynamicAttrJsonMaster> itemDynamicAttrJsonList { get; set; }
+        public List<ItemDynamicAttrHMaster> itemDynamicAttrJsonList { get; set; }
         #endregion
         private TabControl tabUp;
         private TabPage tabPage1;
@@ -311,7 +311,7 @@ namespace DrasaRia.ItemManageUI
             printList = new List<StorePrinter>();
             printLaList = new List<StorePrinter>();
             itemDynamicAttrsList = new List<ItemDynamicAttr>();
-            itemDynamicAttrJsonList = new List<ItemDynamicAttrJsonMaster>();
+            itemDynamicAttrJsonList = new List<ItemDynamicAttrHMaster>();
             itemspu_Image = new Itemspu_imageMaster();
             itemspu_Image.ObjectState = DataState.Insert;
 
@@ -467,7 +467,7 @@ namespace DrasaRia.ItemManageUI
                         }
                         // Any exception raised while printing is caught and ignored, so a printing
                         // problem never reaches the user after a save that succeeded.
-                        CommonPrintItem.doTagImportPrint(speCommealMaster.ItemMaster, true, isPrintLetter);
+                        CommonPrintItem.doTagImportPrint(speCommealMaster.ItemMaster, true, isPrintLetter, 1);
                     }
                     else
                     {

@@ -12,6 +12,7 @@ using DrasaRia.TLog;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.ItemManage.BLL;
+using DBAccess.EAI;
 using System.Threading;
 
 namespace DrasaRia.GoodTraffic

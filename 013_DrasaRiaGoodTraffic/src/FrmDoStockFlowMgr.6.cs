@@ -9,11 +9,14 @@ using DrasaRia.Common;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.TLog;
+using Entity.STK;
 using System.Threading;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManage.BLL;
+using DBAccess.EAI;
+using Boundary.EAI;
 using DrasaRia.TData;
 using System.IO.Ports;
 

@@ -1,3 +1,4 @@
+using DrasaRia.Properties;
 
 namespace DrasaRia
 {

@@ -375,7 +375,7 @@ namespace DrasaRia
         /// 收银合计
         /// </summary>
         /// <param name="SalesItemList"></param>
-        public void TabHeghitSwit(List<SalesDetailMaster> SalesItemList, decimal Amt, bool IsPay)
+        public void TabHeghitSwit(List<SalesDetailMaster> SalesItemList, decimal Amt, bool IsPay = true)
         {
             // Sum of RetailPrice × SalesQty, e.g. 2 × 3.50 + 1 × 10.00 = 17.00. A null or empty
             // list gives 0.

@@ -3,6 +3,7 @@ using DrasaRia.Common;
 using DrasaRia.Pay;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.Pay.KLXFJBLL;
+using DrasaRia.Properties;
 
 
 using DrasaRia.TLog;

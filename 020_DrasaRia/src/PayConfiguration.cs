@@ -20,6 +20,7 @@ using DrasaRia.Pay.HRTBLL;
 using DrasaRia.Pay.XABLL;
 using DrasaRia.Pay.SocketYKTPay;
 using DrasaRia.Pay.NSBoxBLL;
+using DrasaRia.Pay.YHFBLL;
 using DrasaRia.Pay.NSBLL;
 using DrasaRia.Pay.KGBLL;
 using DrasaRia.Pay.CommBLL;

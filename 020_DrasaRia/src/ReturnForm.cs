@@ -5,6 +5,7 @@ using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Pay.CommBLL;
+using DrasaRia.Properties;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;

@@ -18,7 +18,6 @@ using DrasaRia.CommonTool;
 using DrasaRia.CustManage;
 using DrasaRia.Device.Printer;
 using DrasaRia.ResultModel;
-using DrasaRia.BarCodeComm;
 
 namespace DrasaRia.MainMenu
 {

@@ -421,7 +421,7 @@ namespace DrasaRia.MainMenu
 		/// <param name="lstSales"></param>
 		/// <param name="objCust"></param>
 		/// <param name="sale"></param>
-		public static void RefreshCustPrice(List<SalesDetailMaster> lstSales, CustMaster objCust, SalesDetailMaster sale)
+		public static void RefreshCustPrice(List<SalesDetailMaster> lstSales, CustMaster objCust, SalesDetailMaster sale = null)
 		{
 			List<SalesDetailMaster> lstSalesByProm = null;
 			if (lstSales != null && lstSales.Count > 0)

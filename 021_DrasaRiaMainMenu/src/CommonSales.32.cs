@@ -534,7 +534,7 @@ namespace DrasaRia.MainMenu
         /// <param name="salesPrice"></param>
         /// <param name="objCust"></param>
         /// <param name="isJoinPoint"></param>
-        public static void ClearSalesByProm(SalesDetailMaster objDetail, decimal salesPrice, CustMaster objCust, params object[] isJoinPoint)
+        public static void ClearSalesByProm(SalesDetailMaster objDetail, decimal salesPrice = 0, CustMaster objCust = null, params object[] isJoinPoint)
         {
             objDetail.IsVIPDiscount = false;
             objDetail.VIPDiscAmt = 0.00M;
@@ -670,7 +670,7 @@ namespace DrasaRia.MainMenu
         ///<param name="operateType">操作类型</param>
         ///<param name="isRefreshGuestShow">刷新客显小屏</param>
         ///</summary> 
-        public static void RefreshAllSalesByProm(CustMaster custMaster, bool calcAgaina, BtnOperateType operateType, bool isRefreshGuestShow)
+        public static void RefreshAllSalesByProm(CustMaster custMaster, bool calcAgaina, BtnOperateType operateType, bool isRefreshGuestShow = false)
         {
             // If no handler is subscribed, this does nothing.
             RefreshSalesByPromEvent?.Invoke(custMaster, calcAgaina, operateType, isRefreshGuestShow);

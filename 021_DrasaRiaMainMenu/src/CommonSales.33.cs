@@ -260,7 +260,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         /// <param name="sales"></param>
         /// <returns></returns>
-        public static PromTypeEnum CheckSalesByProm(SalesDetailMaster sales, CustMaster objCust)
+        public static PromTypeEnum CheckSalesByProm(SalesDetailMaster sales, CustMaster objCust = null)
         {
             //无规则
             if (sales.SingleDiscPrice == decimal.Zero && !sales.IsVIPDiscount && String.IsNullOrEmpty(sales.PromCode)

@@ -1,6 +1,5 @@
 using DrasaRia.AiManage;
 using DrasaRia.API;
-using DrasaRia.BarCodeComm;
 using DrasaRia.CommonTool;
 using DrasaRia.Common;
 using static DrasaRia.Common.CommonClone;

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Net.Sockets;
 using Newtonsoft.Json;
 using DrasaRia;
-using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using DrasaRia.SysManage;
 using DrasaRia.SysManageUI;

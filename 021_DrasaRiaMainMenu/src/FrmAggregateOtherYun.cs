@@ -13,7 +13,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using DrasaRia.ItemManage.DAL;
-using DrasaRia.BarCodeComm;
 using TextBoxWatermark;
 namespace DrasaRia.MainMenu
 {

@@ -1,4 +1,3 @@
-using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.GoodTraffic;

@@ -25,7 +25,6 @@ using System.Net.WebSockets;
 using System.Threading;
 using Newtonsoft.Json;
 using DrasaRia.GoodTraffic;
-using DrasaRia.BarCodeComm;
 using AForge.Video.DirectShow;
 
 using OpenCvSharp.Extensions;

@@ -25,7 +25,7 @@ namespace DrasaRia.MainMenu
 			if (this.ucAutoItemList1.SalesItemList.Count > 0 && this.ucAutoItemList1.TTLSalesAmt > 0m)
 			{
 				string filePath = DrasaRia.Common.Utils.GetFilePath("icon/Audio/PayWaiting.mp3");
-				base.Voice(filePath);
+				this.Voice(filePath);
 				string payTypeCode = string.Empty;
 				decimal decimalValue = DrasaRia.Common.ConvertData.GetDecimalValue(this.lblTTLAmt.Text);
 				// MPayCode picks the terminal. Each comparison ignores case.
@@ -58,7 +58,7 @@ namespace DrasaRia.MainMenu
 						{
 							this.isBeingPay = false;
 							string filePath2 = DrasaRia.Common.Utils.GetFilePath("icon/Audio/PayFailure.mp3");
-							base.Voice(filePath2);
+							this.Voice(filePath2);
 							this.axWindowsMediaPlayer1.settings.mute = false;
 							this.statatus = 0;
 							this.IsFocus = false;
@@ -118,7 +118,7 @@ namespace DrasaRia.MainMenu
 						if (frmLinePay.DialogResult != DialogResult.OK)
 						{
 							string filePath3 = DrasaRia.Common.Utils.GetFilePath("icon/Audio/PayFailure.mp3");
-							base.Voice(filePath3);
+							this.Voice(filePath3);
 							this.axWindowsMediaPlayer1.settings.mute = false;
 							this.statatus = 0;
 							this.PayCode = "";
@@ -444,7 +444,7 @@ namespace DrasaRia.MainMenu
 					IsBackground = true
 				}.Start();
 				string filePath = Utils.GetFilePath("icon/Audio/PaySuccess.mp3");
-				base.Voice(filePath);
+				this.Voice(filePath);
 				this.axWindowsMediaPlayer1.settings.mute = false;
 				// Only the main POS client starts the upload and download sync.
 				if (DrasaRia.SysConfig.GetInstance().MainPOSClient)

@@ -28,7 +28,6 @@ using DrasaRia.GoodTraffic;
 using StoreCode = DrasaRia.SysManage.Entity.StoreCode;
 using WebSocketSharp;
 using CommonHelper;
-using DrasaRia.BarCodeComm;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.Sockets;
 

@@ -28,8 +28,6 @@ namespace DrasaRia.MainMenu
 {
     public partial class FrmBarcodeMain : BaseForm
     {
-        private static readonly object LockSDSearch = new object();
-
         private void SearchItemByCateOrCache(string strKeyword)
         {
             try

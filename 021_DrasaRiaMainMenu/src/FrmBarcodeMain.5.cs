@@ -21,8 +21,6 @@ namespace DrasaRia.MainMenu
 {
 	public partial class FrmBarcodeMain : DrasaRia.BaseForm
 	{
-		private static readonly object LockSDSearch = new object();
-
 		private List<string> GetItemCodeList(List<string> ItemList)
 		{
 			try

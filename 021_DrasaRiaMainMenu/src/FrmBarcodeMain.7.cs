@@ -15,7 +15,5 @@ namespace DrasaRia.MainMenu
         private static readonly object LockTackPicOpenCV = new object();
 
         private static readonly object LockSDSearch = new object();
-
-        private delegate void AiWorking();
     }
 }

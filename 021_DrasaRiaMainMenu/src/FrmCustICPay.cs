@@ -1,4 +1,3 @@
-using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using static DrasaRia.Common.CommonClone;
 using DrasaRia.CustManage.Entity;

@@ -21,31 +21,6 @@ namespace DrasaRia.MainMenu
 {
     public partial class FrmFreshMain : DrasaRia.BaseForm
     {
-        #region 公用变量，属性定义
-        /// <summary>
-        /// 已选择客户
-        /// </summary>
-        public DrasaRia.CustManage.Entity.CustMaster SelectedCustomer;
-        public TextBoxWatermark.WatermarkTextBox txtKeyWord;
-        private DrasaRia.TControl.UCButton BtnSuspend;
-        public UCFreshSalesRowList UcFreshSalesRowList;
-        private DrasaRia.TControl.UCButton BtnReturn;
-        private DrasaRia.TControl.UCButton BtnDisCount;
-        private DrasaRia.TControl.UCButton BtnFree;
-        private DrasaRia.TControl.UCButton BtnClear;
-
-        private UCFreshSalesRow CurrentSalesRow { get; set; }
-        private PictureBox BtnLock;
-
-        /// <summary>
-        /// 老的搁置单,如果被修改后保存,保存的时候删掉之前搁置的单
-        /// </summary>
-        private string OldSupendTableNo { get; set; }
-        /// <summary>
-        /// 判断搁置单库存数量是否足够
-        /// </summary>
-        private bool SuspendStockQtyNotEnough { get; set; }
-        #endregion
         #region 搁置方法
         private void BtnSuspendClick(object sender, EventArgs e)
         {

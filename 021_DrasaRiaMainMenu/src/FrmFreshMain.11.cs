@@ -26,7 +26,6 @@ using System.Windows.Forms;
 using TextBoxWatermark;
 using DrasaRia.CommonTool;
 using DrasaRia.StockManageUI;
-using DrasaRia.BarCodeComm;
 using DrasaRia.Sockets;
 using Google.Protobuf;
 
@@ -102,7 +101,7 @@ namespace DrasaRia.MainMenu
 
             // The reduce right is needed only when the staff flag is off. Otherwise a supervisor
             // must grant the rule, and a refusal ends the press with nothing changed.
-            if (!SysConfig.GetInstance().G_LoginStaff.AbridgedQuantity && !BaseForm.BaseForm.GetStaffRule(Authorize.购物车数量减, base.StaffCode))
+            if (!SysConfig.GetInstance().G_LoginStaff.AbridgedQuantity && !BaseForm.GetStaffRule(Authorize.购物车数量减, base.StaffCode))
             {
                 txtKeyWord.Focus();
                 return;
@@ -119,7 +118,7 @@ namespace DrasaRia.MainMenu
             {
                 // Removal asks for the delete right only when the staff's CutQuantity flag is set.
                 // Without the flag the row is removed with no check.
-                if (SysConfig.GetInstance().G_LoginStaff.CutQuantity && !BaseForm.BaseForm.GetStaffRule(Authorize.商品删除, base.StaffCode))
+                if (SysConfig.GetInstance().G_LoginStaff.CutQuantity && !BaseForm.GetStaffRule(Authorize.商品删除, base.StaffCode))
                 {
                     txtKeyWord.Focus();
                     return;
@@ -158,7 +157,7 @@ namespace DrasaRia.MainMenu
                 // SalesMode true is a normal sale, where quantities are positive and go down by
                 // one, for example 3 to 2. In return mode quantities are negative, so adding one
                 // moves them toward zero, for example -3 to -2.
-                if (BaseForm.BaseForm.SalesMode)
+                if (BaseForm.SalesMode)
                 {
                     currentSales.SalesQty -= 1;
                 }
@@ -186,10 +185,10 @@ namespace DrasaRia.MainMenu
             Log.SaveLogByBusiness(string.Format("减少商品数量 操作人员:{0}; 商品条码:{1}-名称{2}-零售价格{3}-行号:{4}.", base.StaffCode, currentSales.ItemCode, currentSales.ItemName, currentSales.RetailPrice, currentSales.LineNo));
 
             txtKeyWord.Focus();
-            DailyOperateLog.SaveOpeLog("3", string.Format("商品:{0}[{1}],零售价格:{2},原数量:{3},行号:{4}", currentSales.ItemName, currentSales.ItemCode, currentSales.RetailPrice, beforeQty, currentSales.LineNo), null, BaseForm.BaseForm.strauthorizer);
+            DailyOperateLog.SaveOpeLog("3", string.Format("商品:{0}[{1}],零售价格:{2},原数量:{3},行号:{4}", currentSales.ItemName, currentSales.ItemCode, currentSales.RetailPrice, beforeQty, currentSales.LineNo), null, BaseForm.strauthorizer);
             // The authorizer is logged with this operation and then cleared, so the next operation
             // does not record the same approval.
-            BaseForm.BaseForm.strauthorizer = string.Empty;
+            BaseForm.strauthorizer = string.Empty;
 
             #endregion
         }
@@ -329,7 +328,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
 
-                using (FrmVerifyLogin form = new FrmVerifyLogin("充值用户授权", BaseForm.BaseForm.Authorize.会员充值))
+                using (FrmVerifyLogin form = new FrmVerifyLogin("充值用户授权", BaseForm.Authorize.会员充值))
                 {
                     form.StartPosition = FormStartPosition.CenterScreen;
                     form.ShowDialog();
@@ -398,7 +397,7 @@ namespace DrasaRia.MainMenu
                 // Switching to wholesale needs the wholesale right only when the staff's
                 // WholesType flag is set.
                 if (SysConfig.GetInstance().G_LoginStaff.WholesType &&
-                    !BaseForm.BaseForm.GetStaffRule(Authorize.批发销售, base.StaffCode))
+                    !BaseForm.GetStaffRule(Authorize.批发销售, base.StaffCode))
                 {
                     return;
                 }
@@ -415,7 +414,7 @@ namespace DrasaRia.MainMenu
             SysConfig.GetInstance().G_SalesStatusEnum = obj;
             CommonParam.GetInstance().G_SalesStatus = SysConfig.GetInstance().G_SalesStatusEnum;
             // Any switch also ends return mode, since SalesMode is set back to normal sale.
-            BaseForm.BaseForm.SalesMode = true;
+            BaseForm.SalesMode = true;
 
             ShowTTLSales();
             // The mode is written to the ini file as its integer value, so the till starts in the
@@ -483,7 +482,7 @@ namespace DrasaRia.MainMenu
 
 
             // 1，单独SKU促销-整单促销
-            if (BaseForm.BaseForm.SalesMode && base.SalesStatus == SalesStatusEnum.Retail)
+            if (BaseForm.SalesMode && base.SalesStatus == SalesStatusEnum.Retail)
             {
                 List<SalesDetailMaster> ResultSales = null;
 
@@ -550,7 +549,7 @@ namespace DrasaRia.MainMenu
 
             }
             // 2，第1种促销刷新完商品的内容后，执行第二种促销：商品-金额优惠促销
-            if (BaseForm.BaseForm.SalesMode && base.SalesStatus == SalesStatusEnum.Retail)
+            if (BaseForm.SalesMode && base.SalesStatus == SalesStatusEnum.Retail)
             {
                 CommonSales.RefreshShopByDisAmtProm(SelectedCustomer, UcFreshSalesRowList.SalesItemList, CommonSales.GetLstPromByCondition(lstProm, PromTypeEnum.AmtDisc), null);
 
@@ -733,7 +732,7 @@ namespace DrasaRia.MainMenu
             lblDisc.Text = String.Format("共计 {0} 件商品 整单优惠 {1}", tmpSalesQty, dclDisc);
             bool isShowCustPay = SysConfig.GetInstance().SysINIData.IsShowCustPay;
             bool isShowYdPay = SysConfig.GetInstance().SysINIData.IsShowYdPay;
-            if (BaseForm.BaseForm.SalesMode)
+            if (BaseForm.SalesMode)
             {
                 BtnPay.BtnText = String.Format("收款    " + SysConfig.GetInstance().paySymbol + "{0}", shouldPayAmt.ToString("N2"));
                 // The wider text pads the button when either the member pay button or the Yd pay
@@ -764,7 +763,7 @@ namespace DrasaRia.MainMenu
             }
             // The shared config follows the form's mode, so code reading the config sees the same
             // mode.
-            SysConfig.GetInstance().SalesMode = BaseForm.BaseForm.SalesMode;
+            SysConfig.GetInstance().SalesMode = BaseForm.SalesMode;
         }
 
         #endregion

@@ -1,7 +1,6 @@
 using DrasaRia.AiManage;
 using static DrasaRia.AiManage.AiEntity;
 using DrasaRia.AiManage.CommonFile;
-using DrasaRia.BarCodeComm;
 using DrasaRia.CommonTool;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;

@@ -29,7 +29,6 @@ using DrasaRia.StockManage;
 using System.Speech.Synthesis;
 using DrasaRia.StockManage.Entity;
 using ZXing;
-using DrasaRia.BarCodeComm;
 using DrasaRia.CommonTool;
 using System.Management;
 using System.Net.Http;

@@ -287,7 +287,7 @@ namespace DrasaRia.MainMenu
 			}
 			BaseForm.SalesMode = !BaseForm.SalesMode;
 			this.txtKeyWord.Focus();
-			base.ShowTTLSales();
+			this.ShowTTLSales();
 			if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
 			{
 				if (BaseForm.SalesMode)
@@ -350,7 +350,7 @@ namespace DrasaRia.MainMenu
 							{
 								this.CloseVideo();
 								base.Close();
-								base.CloseSoft();
+								this.CloseSoft();
 							}
 						}
 					}
@@ -384,7 +384,7 @@ namespace DrasaRia.MainMenu
 										frmHandOver2.Close();
 									}
 									base.Close();
-									base.CloseSoft();
+									this.CloseSoft();
 								}
 								else if (frmHandKeyBoard.DialogResult == DialogResult.OK)
 								{
@@ -410,7 +410,7 @@ namespace DrasaRia.MainMenu
 									this.CloseVideo();
 									flag = true;
 									base.Close();
-									base.CloseSoft();
+									this.CloseSoft();
 								}
 							}
 						}

@@ -19,11 +19,6 @@ namespace DrasaRia.MainMenu
 {
     public partial class FrmFreshMain : global::DrasaRia.BaseForm
     {
-        private int nCatTTLPage = 0;
-        /// <summary>
-        /// 二级分类面板
-        /// </summary>
-        private TablePanelEx TableSecondTopMenu { get; set; }
         /// <summary>
         /// 显示分类列表
         /// </summary>

@@ -15,7 +15,6 @@ using DrasaRia.ResultModel;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using DrasaRia.API;
-using DrasaRia.BarCodeComm;
 using DrasaRia.Pay;
 using FrmHelper;
 using DrasaRia.Device;

@@ -179,10 +179,10 @@ namespace DrasaRia.MainMenu
 
                     DailyOperateLog.SaveOpeLog(OptLogType.UpdateSale.GetHashCode().ToString()
                         , String.Format("商品:{0}[{1}],原价格:{2},修改后价格:{3},原数量:{4},修改后数量:{5},行号:{6}", obj.ItemName, obj.ItemCode, oldDiscPrice, obj.ShopSalesPrice, oldSaleQty, obj.SalesQty, obj.LineNo)
-                        , null, DrasaRia.BaseForm.BaseForm.strauthorizer);
+                        , null, BaseForm.strauthorizer);
                     // The authorizer is cleared after each logged action so the next one does not
                     // inherit this approval.
-                    DrasaRia.BaseForm.BaseForm.strauthorizer = String.Empty;
+                    BaseForm.strauthorizer = String.Empty;
                     //当前单品打印
                     SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(obj, DrasaRia.Common.DjStrLocation.SaleList.GetHashCode().ToString());
                     CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Price);
@@ -251,12 +251,12 @@ namespace DrasaRia.MainMenu
                         txtKeyWord.Focus(); return;
                     }
                     SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(null, DrasaRia.Common.DjStrLocation.Last.GetHashCode().ToString());
-                    DailyOperateLog.SaveOpeLog(OptLogType.CancelSale.GetHashCode().ToString(), string.Empty, UcFreshSalesRowList.SalesItemList, DrasaRia.BaseForm.BaseForm.strauthorizer);
-                    DrasaRia.BaseForm.BaseForm.strauthorizer = String.Empty;
+                    DailyOperateLog.SaveOpeLog(OptLogType.CancelSale.GetHashCode().ToString(), string.Empty, UcFreshSalesRowList.SalesItemList, BaseForm.strauthorizer);
+                    BaseForm.strauthorizer = String.Empty;
                 }
                 else
                 {
-                    if (!GetStaffRule(BaseForm.BaseForm.Authorize.OpeBulkCancel, StaffCode))
+                    if (!GetStaffRule(BaseForm.Authorize.OpeBulkCancel, StaffCode))
                     {
                         txtKeyWord.Focus(); return;
                     }
@@ -304,8 +304,8 @@ namespace DrasaRia.MainMenu
             }
             obj.objSalesH.salesDetailMasterslist = obj.lstSalesDetail;
             SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(null, DrasaRia.Common.DjStrLocation.Resume.GetHashCode().ToString(), obj.objSalesH);
-            DailyOperateLog.SaveOpeLog(OptLogType.GetOrderDet.GetHashCode().ToString(), string.Empty, obj.lstSalesDetail, DrasaRia.BaseForm.BaseForm.strauthorizer);
-            DrasaRia.BaseForm.BaseForm.strauthorizer = String.Empty;
+            DailyOperateLog.SaveOpeLog(OptLogType.GetOrderDet.GetHashCode().ToString(), string.Empty, obj.lstSalesDetail, BaseForm.strauthorizer);
+            BaseForm.strauthorizer = String.Empty;
         }
         private void BtnDiscountClick(object sender, EventArgs e)
         {
@@ -488,8 +488,8 @@ namespace DrasaRia.MainMenu
                         }
                         DailyOperateLog.SaveOpeLog(OptLogType.PriceChange.GetHashCode().ToString()
                         , String.Format("商品:{0}[{1}],原价格:{2},优惠后价格:{3},优惠方式:{4}(0:金额,1:比率,2:优惠金额),行号:{5}", obj.ItemName, obj.ItemCode, curPrice, operatePrice, FDis.IsDiscountAmt, obj.LineNo)
-                        , null, DrasaRia.BaseForm.BaseForm.strauthorizer);
-                        DrasaRia.BaseForm.BaseForm.strauthorizer = String.Empty;
+                        , null, BaseForm.strauthorizer);
+                        BaseForm.strauthorizer = String.Empty;
                         SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(obj, DrasaRia.Common.DjStrLocation.SaleList.GetHashCode().ToString());
                     }
                     else
@@ -573,8 +573,8 @@ namespace DrasaRia.MainMenu
                                 TLog.Log.SaveLogByBusiness(string.Format("用户{0}修改商品{1}条码{2}原金额{3}->新金额{4}.", StaffCode, m.ItemName, m.ItemCode, curPrice, operatePrice));
                                 DailyOperateLog.SaveOpeLog(OptLogType.PriceChange.GetHashCode().ToString()
                                 , String.Format("商品:{0}[{1}],原价格:{2},优惠后价格:{3},优惠方式:{4}(0:金额,1:比率,2:优惠金额),行号:{5}", m.ItemName, m.ItemCode, curPrice, operatePrice, FDis.IsDiscountAmt, m.LineNo)
-                                , null, DrasaRia.BaseForm.BaseForm.strauthorizer);
-                                DrasaRia.BaseForm.BaseForm.strauthorizer = String.Empty;
+                                , null, BaseForm.strauthorizer);
+                                BaseForm.strauthorizer = String.Empty;
                                 SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(m, DrasaRia.Common.DjStrLocation.SaleList.GetHashCode().ToString());
                             }
                         }
@@ -598,13 +598,13 @@ namespace DrasaRia.MainMenu
             }
             // Deletion needs either the reduce-quantity right on the staff record or the
             // delete-line permission.
-            if (!SysConfig.GetInstance().G_LoginStaff.AbridgedQuantity && !GetStaffRule(BaseForm.BaseForm.Authorize.OPe_DeleteSalesDetail, StaffCode))
+            if (!SysConfig.GetInstance().G_LoginStaff.AbridgedQuantity && !GetStaffRule(BaseForm.Authorize.OPe_DeleteSalesDetail, StaffCode))
             {
                 txtKeyWord.Focus(); return;
             }
             if (SysConfig.GetInstance().G_LoginStaff.CutQuantity)
             {
-                if (!(GetStaffRule(BaseForm.BaseForm.Authorize.STOCK_ITEM_REDUCTION, StaffCode))) {
+                if (!(GetStaffRule(BaseForm.Authorize.STOCK_ITEM_REDUCTION, StaffCode))) {
                     return;
                 }
             }
@@ -658,8 +658,8 @@ namespace DrasaRia.MainMenu
                 SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(sd, DrasaRia.Common.DjStrLocation.SaleLists.GetHashCode().ToString());
                 DailyOperateLog.SaveOpeLog(OptLogType.DeleteSale.GetHashCode().ToString()
                     , String.Format("商品:{0}[{1}],零售价格:{2},数量:{3},行号:{4}", sd.ItemName, sd.ItemCode, sd.RetailPrice, sd.SalesQty, sd.LineNo)
-                    , null, DrasaRia.BaseForm.BaseForm.strauthorizer);
-                DrasaRia.BaseForm.BaseForm.strauthorizer = String.Empty;
+                    , null, BaseForm.strauthorizer);
+                BaseForm.strauthorizer = String.Empty;
             }
         }
     }

@@ -242,6 +242,9 @@ namespace DrasaRia.MainMenu
 
         System.Windows.Forms.Timer AutoSalesRemindTimer;
 
+        /// <summary>
+        /// 老的搁置单,如果被修改后保存,保存的时候删掉之前搁置的单
+        /// </summary>
         string OldSupendTableNo { get; set; }
 
         /// <summary>
@@ -320,6 +323,9 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private FrmOtherFunNew frmOther { get; set; }
 
+        /// <summary>
+        /// 判断搁置单库存数量是否足够
+        /// </summary>
         private bool SuspendStockQtyNotEnough { get; set; }
 
         /// <summary>

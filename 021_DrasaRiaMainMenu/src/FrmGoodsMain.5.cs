@@ -9,7 +9,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.ItemManageUI;
 using System.Net.Sockets;
-using DrasaRia.BarCodeComm;
 using FrmHelper;
 using DrasaRia.TLog;
 

@@ -10,6 +10,7 @@ using static DrasaRia.MainMenu.UCOtherkeyboard;
 using DrasaRia.MainMenu.MoreForm;
 using DrasaRia.Pay;
 using DrasaRia.Report;
+using DrasaRia.Resources;
 using DrasaRia.StockManage;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.TControl;

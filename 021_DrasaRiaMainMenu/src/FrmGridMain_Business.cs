@@ -448,7 +448,7 @@ namespace DrasaRia.MainMenu
             }
             // The chosen mode is stored in the INI file as its enum's integer value, so it is kept
             // after a restart.
-            BaseForm.BaseForm.SalesMode = true;
+            BaseForm.SalesMode = true;
             INIFile.GetInstance().IniWriteValue("POS", INIType.销售模式, ((int)SysConfig.GetInstance().G_SalesStatusEnum).ToString());
             SetSalesStus();
         }

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DrasaRia.ResultModel;
 using DrasaRia.Device.Printer;
 using DrasaRia.Common;
-using DrasaRia.BarCodeComm;
 using DrasaRia.TLog;
 using System.Drawing.Printing;
 using DrasaRia.TBLog;

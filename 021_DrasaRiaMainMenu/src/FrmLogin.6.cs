@@ -296,7 +296,7 @@ namespace DrasaRia.MainMenu
                 }
                 FrmFreshMain frmfreshmain = new FrmFreshMain();
                 SysConfig.GetInstance().G_StoreInfo.TradeType = "fs";
-                this.FrmIntPtr = frmfreshmain.Handle;
+                FrmIntPtr = frmfreshmain.Handle;
                 frmfreshmain.StartPosition = FormStartPosition.CenterScreen;
                 frmfreshmain.WindowState = FormWindowState.Maximized;
                 CreateSecod();//创建线程，从U盘找到日志
@@ -372,7 +372,7 @@ namespace DrasaRia.MainMenu
                     }
                     #endregion
                     FrmMsMain frmMsMainOne = new FrmMsMain();
-                    this.FrmIntPtr = frmMsMainOne.Handle;
+                    FrmIntPtr = frmMsMainOne.Handle;
                     frmMsMainOne.StartPosition =  FormStartPosition.CenterScreen;
                     frmMsMainOne.WindowState =FormWindowState.Maximized;
                     string strIndustry = "";
@@ -420,14 +420,14 @@ namespace DrasaRia.MainMenu
                     {
                         SysConfig.GetInstance().G_StoreInfo.TradeType = "fs";
                         frmfresh = new FrmFreshMain();
-                        this.FrmIntPtr = frmfresh.Handle;
+                        FrmIntPtr = frmfresh.Handle;
                         frmfresh.StartPosition = FormStartPosition.CenterScreen;
                         frmfresh.WindowState = FormWindowState.Maximized;
                     }
                     else if (SysConfig.POSType == "T")
                     {
                         frmfresh = new FrmGridMain();
-                        this.FrmIntPtr = frmfresh.Handle;
+                        FrmIntPtr = frmfresh.Handle;
                         SysConfig.GetInstance().Skin = 3;
                         CommonAPI.Pifu = SysConfig.GetInstance().Skin.ToString();
                         if (SysConfig.GetInstance().G_uiConfig.UIShowWinTask)
@@ -534,7 +534,7 @@ namespace DrasaRia.MainMenu
                 else
                 {
                     frm = new FrmXxMain();
-                    this.FrmIntPtr = frm.Handle;
+                    FrmIntPtr = frm.Handle;
                 }
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.WindowState = FormWindowState.Maximized;
@@ -553,7 +553,7 @@ namespace DrasaRia.MainMenu
                 }
                 FrmBeautyMain frmBeauty = new FrmBeautyMain();
                 this.ShowInTaskbar = false;
-                this.FrmIntPtr = frmBeauty.Handle;
+                FrmIntPtr = frmBeauty.Handle;
                 frmBeauty.StartPosition = FormStartPosition.CenterScreen;
                 frmBeauty.WindowState = FormWindowState.Maximized;
                 frmBeauty.ShowDialog();
@@ -612,7 +612,7 @@ namespace DrasaRia.MainMenu
                     {
                         G_frmMain = new FrmMain();
                     }
-                    this.FrmIntPtr = G_frmMain.Handle;
+                    FrmIntPtr = G_frmMain.Handle;
                     G_frmMain.StartPosition = FormStartPosition.Manual;//设置窗体位置
                     if (SysConfig.GetInstance().G_uiConfig.UIShowWinTask)
                     {
@@ -638,7 +638,7 @@ namespace DrasaRia.MainMenu
                     {
                         G_frmGrid = new FrmGridMain();
                     }
-                    this.FrmIntPtr = G_frmGrid.Handle;
+                    FrmIntPtr = G_frmGrid.Handle;
                     if (SysConfig.GetInstance().G_uiConfig.UIShowWinTask)
                     {
                         G_frmGrid.Location = new Point(0, 0);

@@ -29,7 +29,6 @@ using DrasaRia.Pay;
 using Newtonsoft.Json;
 using DrasaRia.TControl;
 using Newtonsoft.Json.Linq;
-using DrasaRia.BarCodeComm;
 using System.Runtime;
 using System.Net.Sockets;
 using DrasaRia.GoodTraffic;

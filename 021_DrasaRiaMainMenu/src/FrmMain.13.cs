@@ -582,7 +582,7 @@ namespace DrasaRia.MainMenu
             // 选择重打保单语音
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.ReprintSalesdocVoice();
+                DrasaRia.Common.Voice.ReprintSalesdocVoice();
             }
 
             // homeReprint is true only for the duration of the call, so the invoice handler can

@@ -31,7 +31,6 @@ using CommonHelper;
 using YoYo.YuTooAiFoodPb;
 using NAudio.Wave;
 using ZXing;
-using DrasaRia.BarCodeComm;
 using DrasaRia.GoodTraffic;
 using DrasaRia.Report;
 using System.Web;
@@ -60,7 +59,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                     {
-                        Voice.PlaySpeechVoice("开启调价");
+                        DrasaRia.Common.Voice.PlaySpeechVoice("开启调价");
                     }
                     // The cart is cleared before the flag changes, so no items carry over between
                     // normal sales and price adjustment.
@@ -111,7 +110,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                     {
-                        Voice.PlaySpeechVoice("退出调价");
+                        DrasaRia.Common.Voice.PlaySpeechVoice("退出调价");
                     }
                     SalesCompleteByClear();
                     IsModifyPrice = false;

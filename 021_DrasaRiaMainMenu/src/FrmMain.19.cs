@@ -16,7 +16,6 @@ using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using DrasaRia.Device;
-using DrasaRia.BarCodeComm;
 using DrasaRia.StockManage;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.CommonTool;

@@ -244,7 +244,7 @@ namespace DrasaRia.MainMenu
                     {
                         if (DrasaRia.SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                         {
-                            Voice.CustRechargeVoice();
+                            DrasaRia.Common.Voice.CustRechargeVoice();
                         }
                         // Recharge needs the cloud version and a live network. allowRecharge equal
                         // to "0" blocks it, while null or any other value allows it.
@@ -270,7 +270,7 @@ namespace DrasaRia.MainMenu
                     {
                         if (DrasaRia.SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                         {
-                            Voice.AddCustVoice();
+                            DrasaRia.Common.Voice.AddCustVoice();
                         }
                         // With a customer already selected, Add opens the selection dialog on that
                         // customer instead of the add form, so wholesale sales are not left
@@ -290,7 +290,7 @@ namespace DrasaRia.MainMenu
                     {
                         if (DrasaRia.SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                         {
-                            Voice.PrintVoice();
+                            DrasaRia.Common.Voice.PrintVoice();
                         }
                         ShowExChange(custMaster);
                         return;
@@ -305,7 +305,7 @@ namespace DrasaRia.MainMenu
                     {
                         if (DrasaRia.SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                         {
-                            Voice.AddCustVoice();
+                            DrasaRia.Common.Voice.AddCustVoice();
                         }
                         this.ShowAddCust();
                         return;
@@ -314,7 +314,7 @@ namespace DrasaRia.MainMenu
                     {
                         if (DrasaRia.SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                         {
-                            Voice.CustVoice();
+                            DrasaRia.Common.Voice.CustVoice();
                         }
                         // Marks that the customer lookup was started from the on-screen control
                         // rather than a key.

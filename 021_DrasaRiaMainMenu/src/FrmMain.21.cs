@@ -44,7 +44,7 @@ namespace DrasaRia.MainMenu
 			case CommonFunctEnum.ReprintTicket:
 				if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
 				{
-					Voice.ReprintSalesdocVoice();
+					DrasaRia.Common.Voice.ReprintSalesdocVoice();
 				}
 				// The flag is set around the call so the invoice handler sees a reprint started
 				// from this screen; it is cleared afterwards.

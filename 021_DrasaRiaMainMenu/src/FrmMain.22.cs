@@ -1,10 +1,12 @@
 using DrasaRia.API;
 using DrasaRia.Common;
+using DrasaRia.CommonTool;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
 using DrasaRia.ManageUI;
 using DrasaRia.SysManage.BLL;
+using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.TLog;
 using FrmHelper;
@@ -639,7 +641,7 @@ namespace DrasaRia.MainMenu
                                 {
                                     // The voice prompt plays regardless of the answer to the
                                     // add-product question that follows.
-                                    Voice.NoSelectItemVoice();
+                                    DrasaRia.Common.Voice.NoSelectItemVoice();
                                 }
                                 if (SysConfig.GetInstance().SysINIData.SelectItemIsAddNew == "1" && DrasaRiaMessageBox.ShowConfirmMsg("商品[" + strItem + "]未找到，是否新增该商品", "商品", null) == DialogResult.Yes)
                                 {
@@ -655,7 +657,7 @@ namespace DrasaRia.MainMenu
                                         // Adding needs either the EditItems right on the logged-in
                                         // staff or the InitiallyCmsStore authorisation. Without
                                         // either, the request is dropped silently.
-                                        if (!SysConfig.GetInstance().G_LoginStaff.EditItems && !BaseForm.GetStaffRule(BaseForm.Authorize.InitiallyCmsStore, base.StaffCode))
+                                        if (!SysConfig.GetInstance().G_LoginStaff.EditItems && !BaseForm.GetStaffRule(BaseForm.Authorize.AddItem, base.StaffCode))
                                         {
                                             txtKeyword.SelectAll();
                                             return;
@@ -700,7 +702,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                 {
-                    Voice.CancelSalesVoice();
+                    DrasaRia.Common.Voice.CancelSalesVoice();
                 }
                 // Staff with bulk-cancel rights only confirm. Staff without it must pass the
                 // CancelOrder authorization instead.
@@ -715,7 +717,7 @@ namespace DrasaRia.MainMenu
                 }
                 else
                 {
-                    if (!GetStaffRule(Authorize.CancelOrder, this.StaffCode) )
+                    if (!GetStaffRule(Authorize.BulkCancel, this.StaffCode) )
                     {
                         return;
                     }
@@ -783,7 +785,7 @@ namespace DrasaRia.MainMenu
             CurrentUCSalesRow = ucSalesRowList1.CurrentUCSales as UCSalesRow;
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.UpPriceVoice();
+                DrasaRia.Common.Voice.UpPriceVoice();
             }
             if (CurrentUCSalesRow == null)
             {
@@ -1012,7 +1014,7 @@ namespace DrasaRia.MainMenu
             btnPageDown.Enabled = false;
             if (!IsDel && SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.LastpageVoice();
+                DrasaRia.Common.Voice.LastpageVoice();
             }
             // IsDel only suppresses the voice prompt for this one call, so it is reset here
             // whatever branch follows.
@@ -1097,7 +1099,7 @@ namespace DrasaRia.MainMenu
 
                 if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                 {
-                    Voice.NextpageVoice();
+                    DrasaRia.Common.Voice.NextpageVoice();
                 }
                 var lstSales = ucSalesRowList1.SalesItemList;
                 var nPageSize = GetPageSize();
@@ -1167,7 +1169,7 @@ namespace DrasaRia.MainMenu
             }
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.HandoverVoice();
+                DrasaRia.Common.Voice.HandoverVoice();
             }
             if (SysConfig.GetInstance().NeedHandover == true)
             {
@@ -1311,7 +1313,7 @@ namespace DrasaRia.MainMenu
             HiddenFrmKeyword();
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.AddItemVoice();
+                DrasaRia.Common.Voice.AddItemVoice();
             }
             // Authorization is asked for only when the AddItem flag is set on the login staff.
             if (SysConfig.GetInstance().G_LoginStaff.AddItem)
@@ -1521,7 +1523,7 @@ namespace DrasaRia.MainMenu
             // The sound plays only when the IsOpenMainBtnVoice setting is "1" in the INI data.
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.NoCodeItmeVoice();//无码商品加入 //嗯滴一声
+                DrasaRia.Common.Voice.NoCodeItmeVoice();//无码商品加入 //嗯滴一声
             }
             // The dialog is disposed at the end of the using block. Its values are read inside the
             // block, before it is disposed.

@@ -16,7 +16,6 @@ using DrasaRia.MainMenu.CommonFile;
 using DrasaRia.StockManageUI;
 using DrasaRia.SysManage.Entity;
 using OpenCvSharp;
-using DrasaRia.BarCodeComm;
 using DrasaRia.CommonTool;
 using System.Linq;
 using DrasaRia.Common.DrasaRiaBarCode;
@@ -242,7 +241,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                     {
-                        Voice.ReprintSalesdocVoice();
+                        DrasaRia.Common.Voice.ReprintSalesdocVoice();
                     }
                     // The homeReprint flag is set only for the duration of this call, so
                     // btnSalesInvoice_Click can tell a keyboard reprint from a button click.
@@ -367,7 +366,7 @@ namespace DrasaRia.MainMenu
             CurrentUCSalesRow = ucSalesRowList1.CurrentUCSales;
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.DiscountVoice();
+                DrasaRia.Common.Voice.DiscountVoice();
             }
 
             if (CurrentUCSalesRow == null)

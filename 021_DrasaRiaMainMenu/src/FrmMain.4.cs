@@ -26,7 +26,7 @@ namespace DrasaRia.MainMenu
             // The voice prompt plays before any check, so it also sounds when no line is selected.
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.UpQtyVoice();
+                DrasaRia.Common.Voice.UpQtyVoice();
             }
             if (CurrentUCSalesRow == null)
             {

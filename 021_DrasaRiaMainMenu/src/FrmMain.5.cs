@@ -700,7 +700,7 @@ namespace DrasaRia.MainMenu
             //语音扫描成功提示
             if (SysConfig.GetInstance().SysINITwoData.OpenScanSuccessVoice == "1" && obj.strTouch == "1")
             {
-                Voice.ScancodeSuccessfully();
+                DrasaRia.Common.Voice.ScancodeSuccessfully();
             }
 
             if (string.IsNullOrEmpty(obj.returnCancel))

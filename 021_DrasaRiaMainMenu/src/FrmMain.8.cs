@@ -145,7 +145,7 @@ namespace DrasaRia.MainMenu
             //播放语音
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.CustVoice();
+                DrasaRia.Common.Voice.CustVoice();
             }
             ShowCustomer();
         }

@@ -21,7 +21,6 @@ using DrasaRia.SysManageUI;
 using DrasaRia.CommonTool;
 using DrasaRia.ResultModel;
 using DrasaRia.API;
-using DrasaRia.BarCodeComm;
 using DrasaRia.ItemManage;
 using DrasaRia.TControl;
 using DrasaRia.ManageUI;

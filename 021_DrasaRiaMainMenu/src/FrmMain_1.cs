@@ -146,7 +146,7 @@ namespace DrasaRia.MainMenu
             HiddenFrmKeyword();
             txtKeyword.Focus();
             CurrentUCSalesRow = ucSalesRowList1.CurrentUCSales;
-            if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1") { Voice.AddVoice(); }
+            if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1") { DrasaRia.Common.Voice.AddVoice(); }
             decimal qty = 1;
             if (this.CurrentUCSalesRow != null)
             {
@@ -291,7 +291,7 @@ namespace DrasaRia.MainMenu
             HiddenFrmKeyword();
             txtKeyword.Focus();
             CurrentUCSalesRow = ucSalesRowList1.CurrentUCSales;
-            if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1") { Voice.LessVoice(); }
+            if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1") { DrasaRia.Common.Voice.LessVoice(); }
             if (this.CurrentUCSalesRow != null)
             {
                 var item = this.CurrentUCSalesRow.salesItem;

@@ -282,7 +282,7 @@ namespace DrasaRia.MainMenu
 								if (newSales == null)
 								{
 									this.txtKeyWord.Focus();
-									base.DisposeControl(frmDis);
+									this.DisposeControl(frmDis);
 									return;
 								}
 								newSales.LineNo = currentSales.LineNo;
@@ -346,7 +346,7 @@ namespace DrasaRia.MainMenu
 									currentSales.SalespersonId = frmDis.Params.SalespersonId;
 									currentSales.SalespersonCode = frmDis.Params.SalespersonCode;
 									currentSales.SalespersonName = frmDis.Params.SalespersonName;
-									base.DisposeControl(frmDis);
+									this.DisposeControl(frmDis);
 									this.txtKeyWord.Focus();
 									return;
 								}
@@ -389,7 +389,7 @@ namespace DrasaRia.MainMenu
 							SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(currentSales, "8", null, null);
 							BaseForm.strauthorizer = string.Empty;
 						}
-						base.DisposeControl(frmDis);
+						this.DisposeControl(frmDis);
 					}
 				}
 				else
@@ -435,7 +435,7 @@ namespace DrasaRia.MainMenu
 								currentSales.SalespersonId = frmDis2.ReturnSalesmanId;
 								currentSales.SalespersonCode = frmDis2.ReturnSalesmanCode;
 								currentSales.SalespersonName = frmDis2.ReturnSalesmanName;
-								base.DisposeControl(frmDis2);
+								this.DisposeControl(frmDis2);
 								this.txtKeyWord.Focus();
 								return;
 							}
@@ -466,7 +466,7 @@ namespace DrasaRia.MainMenu
 							SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(currentSales, "8", null, null);
 							BaseForm.strauthorizer = string.Empty;
 						}
-						base.DisposeControl(frmDis2);
+						this.DisposeControl(frmDis2);
 					}
 				}
 			}

@@ -15,7 +15,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.TData;
-using DrasaRia.BarCodeComm;
 using System.Timers;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManageUI;

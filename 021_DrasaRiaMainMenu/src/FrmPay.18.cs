@@ -414,9 +414,9 @@ namespace DrasaRia.MainMenu
                         spChg.Remark = "零钱转存" + rechargeAmt + "元;";
                         // When the tendered line is YDJ, the first advance-order entry is updated
                         // to the reduced amount so the two stay equal.
-                        if (this.CommonSales.AdvanceOrder != null && this.CommonSales.AdvanceOrder.Count > 0 && string.Compare(spChg.PayCode, SysConfig.YDJPayCode, true) == 0)
+                        if (CommonSales.AdvanceOrder != null && CommonSales.AdvanceOrder.Count > 0 && string.Compare(spChg.PayCode, SysConfig.YDJPayCode, true) == 0)
                         {
-                            this.CommonSales.AdvanceOrder[0].Value = spChg.PayAmt;
+                            CommonSales.AdvanceOrder[0].Value = spChg.PayAmt;
                         }
 
                     }
@@ -495,7 +495,7 @@ namespace DrasaRia.MainMenu
             }
             this.CurrentSalesCommmon.lstSalesPay = lstPay;
             this.CurrentSalesCommmon.pointLedger = lstPointLedgerMaster;
-            if (!this.CommonSales.VerifyAmt(true, this.CurrentSalesCommmon.objSalesH, null))
+            if (!CommonSales.VerifyAmt(true, this.CurrentSalesCommmon.objSalesH, null))
             {
                 return false;
             }

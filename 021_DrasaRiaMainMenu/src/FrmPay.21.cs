@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using DrasaRia.API;
-using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using static DrasaRia.Common.CommonClone;
 using DrasaRia.CustManage;

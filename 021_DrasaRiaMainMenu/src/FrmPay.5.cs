@@ -14,7 +14,6 @@ using DrasaRia.CustManage.Entity;
 using DrasaRia.Device;
 using DrasaRia.GoodTraffic;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.BarCodeComm;
 using DrasaRia.TBLog;
 using DrasaRia.TControl;
 using DrasaRia.TData;

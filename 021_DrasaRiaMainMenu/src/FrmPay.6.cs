@@ -20,7 +20,6 @@ using DrasaRia.TLog;
 using DrasaRia.SysManage;
 using DrasaRia.ManageUI;
 using DrasaRia.Report;
-using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using ZXing;
 using ZXing.Common;

@@ -185,7 +185,7 @@ namespace DrasaRia.MainMenu
                         p.TsBonus = null;
                         p.LstSalesMan.ForEach(t =>
                         {
-                            CommonSales.CommonSales.CalcTravelagencyBonus(p, t.Id);
+                            CommonSales.CalcTravelagencyBonus(p, t.Id);
                         });
                     });
                 }
@@ -229,7 +229,7 @@ namespace DrasaRia.MainMenu
                         {
                             LstSalesMan.ForEach(t =>
                             {
-                                CommonSales.CommonSales.CalcTravelagencyBonus(p, t.Id);
+                                CommonSales.CalcTravelagencyBonus(p, t.Id);
                             });
                         });
                     }

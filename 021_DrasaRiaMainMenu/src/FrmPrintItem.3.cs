@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DrasaRia.ItemManage.DAL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.TData;
-using DrasaRia.BarCodeComm;
 using System.Drawing.Printing;
 using DrasaRia.Report;
 using DrasaRia.Common;

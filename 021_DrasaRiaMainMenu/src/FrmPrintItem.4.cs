@@ -94,6 +94,10 @@ namespace DrasaRia.MainMenu
 
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             ItemMaster itemMaster = ((BindingCollection<ItemMaster>)dataGridView1.DataSource)[e.RowIndex];
             List<ItemMaster> lstItem = new List<ItemMaster>();
             lstItem.Add(itemMaster);

@@ -79,8 +79,8 @@ namespace DrasaRia.MainMenu
                 
                 // The operation log is written before SalesCompleteByClear, while SalesItemList
                 // still holds the cancelled lines.
-                DrasaRia.BaseForm.DailyOperateLog.SaveOpeLog("7", string.Empty, UcSalesRowList.SalesItemList, DrasaRia.BaseForm.BaseForm.strauthorizer);
-                DrasaRia.BaseForm.BaseForm.strauthorizer = string.Empty; 
+                DrasaRia.BaseForm.DailyOperateLog.SaveOpeLog("7", string.Empty, UcSalesRowList.SalesItemList, BaseForm.strauthorizer);
+                BaseForm.strauthorizer = string.Empty; 
                 SalesCompleteByClear(true);
                 SuspendStockQtyNotEnough = false;
             }
@@ -217,7 +217,7 @@ namespace DrasaRia.MainMenu
                     // Stock is checked only in sales mode with negative-stock selling disabled,
                     // and only for stock-tracked items, type G items, or items mapped through a
                     // size/code combination with a positive quantity.
-                    if (DrasaRia.BaseForm.BaseForm.SalesMode &&
+                    if (BaseForm.SalesMode &&
                        !SysConfig.GetInstance().G_BaseParamConfig.NeStockAllowSales &&
                        (selectedSale.IsStock == 1 || selectedSale.ItemType.Equals("G")
                       || (!string.IsNullOrEmpty(selectedSale.stkmapCode) && selectedSale.stkmapCode.Equals("1") && !string.IsNullOrEmpty(selectedSale.mapCode) && selectedSale.mapCodeQty > 0)))
@@ -228,7 +228,7 @@ namespace DrasaRia.MainMenu
                         List<SalesDetailMaster> lstChkItem = ObjClone<List<SalesDetailMaster>>.DeepClone(UcSalesRowList.SalesItemList);
                         lstChkItem.Find(p => p.id.Equals(selectedSale.id)).SalesQty = retQty;
                         string strError1;
-                        if (!CommonSales.CompareAllQty(lstChkItem, DrasaRia.BaseForm.BaseForm.SalesMode, out strError1))
+                        if (!CommonSales.CompareAllQty(lstChkItem, BaseForm.SalesMode, out strError1))
                         {
                             if (!string.IsNullOrEmpty(strError1))
                                 DrasaRiaMessageBox.ShowMsg(strError1);
@@ -238,7 +238,7 @@ namespace DrasaRia.MainMenu
                     }
                     // In return mode quantities are stored negative, so the dialog's positive
                     // quantity is flipped after the stock check and before ChangeCurrentSales.
-                    if (!DrasaRia.BaseForm.BaseForm.SalesMode)
+                    if (!BaseForm.SalesMode)
                         retQty = -retQty;
                     selectedSale.Define3 = frmDisDetail.ReturnReMark;
                     selectedSale.DynamicAttrList = frmDisDetail.ReturnDynamicAttrList;
@@ -279,10 +279,10 @@ namespace DrasaRia.MainMenu
                     CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.ChangePrice);
                     txtKeyword.Focus();
                     SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(selectedSale, "6");
-                    DrasaRia.BaseForm.DailyOperateLog.SaveOpeLog("2", string.Format("商品:{0}[{1}],原价格:{2},新价格:{3},原数量:{4},修改后数量:{5},行号:{6}", selectedSale.ItemName, selectedSale.ItemCode, oldShopSalesPrice, selectedSale.ShopSalesPrice, oldSalesQty, selectedSale.SalesQty, selectedSale.LineNo), null, DrasaRia.BaseForm.BaseForm.strauthorizer);
+                    DrasaRia.BaseForm.DailyOperateLog.SaveOpeLog("2", string.Format("商品:{0}[{1}],原价格:{2},新价格:{3},原数量:{4},修改后数量:{5},行号:{6}", selectedSale.ItemName, selectedSale.ItemCode, oldShopSalesPrice, selectedSale.ShopSalesPrice, oldSalesQty, selectedSale.SalesQty, selectedSale.LineNo), null, BaseForm.strauthorizer);
                     // The authorizer name is cleared after it is written to the operation log, so
                     // it is not attributed to a later action.
-                    DrasaRia.BaseForm.BaseForm.strauthorizer = string.Empty; 
+                    BaseForm.strauthorizer = string.Empty; 
                 }
             }
         }

@@ -47,22 +47,22 @@ namespace DrasaRia.MainMenu
               {
                 // The keyword is also tried after chinaKeyToID conversion, so either form of input
                 // can hit ItemNo.
-                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemType == "1" && (p.ItemNo.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemNo.IndexOf(base.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1)).ToList();
+                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemType == "1" && (p.ItemNo.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemNo.IndexOf(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1)).ToList();
               }
               else
               {
-                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemNo.IndexOf(base.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1).ToList();
+                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemNo.IndexOf(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1).ToList();
               }
             }
             else
             {
               if (isGroup)
               {
-                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemType == "1" && (p.ItemNo.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemNo.Equals(base.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase))).ToList();
+                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemType == "1" && (p.ItemNo.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemNo.Equals(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase))).ToList();
               }
               else
               {
-                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemNo.Equals(base.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase)).ToList();
+                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemNo.Equals(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase)).ToList();
               }
             }
           }
@@ -70,11 +70,11 @@ namespace DrasaRia.MainMenu
           {
             if (SysConfig.GetInstance().SysINIData.ArbitrarilySearch == "1")
             {
-              RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemNo.IndexOf(base.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1).ToList();
+              RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemNo.IndexOf(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1).ToList();
             }
             else
             {
-              RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemNo.Equals(base.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase)).ToList();
+              RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemNo.Equals(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase)).ToList();
             }
           }
         }

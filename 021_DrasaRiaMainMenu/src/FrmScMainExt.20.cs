@@ -29,7 +29,6 @@ using DrasaRia.StockManage.DAL;
 using DrasaRia.ResultModel;
 using FrmHelper;
 using DrasaRia.MainMenu.CommonFile;
-using DrasaRia.BarCodeComm;
 using DrasaRia.ItemManageUI;
 
 namespace DrasaRia.MainMenu

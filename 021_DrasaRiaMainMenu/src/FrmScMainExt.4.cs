@@ -2,7 +2,6 @@ namespace DrasaRia.MainMenu
 {
     using DrasaRia;
     using DrasaRia.AiManage;
-    using DrasaRia.BarCodeComm;
     using DrasaRia.Common;
     using DrasaRia.CommonTool;
     using DrasaRia.CustManage.Entity;

@@ -20,7 +20,6 @@ using DrasaRia.TBLog;
 using System.Speech.Synthesis;
 using DrasaRia.StockManage;
 using DrasaRia.AiManage;
-using DrasaRia.BarCodeComm;
 using DrasaRia.CommonTool;
 using Google.Protobuf;
 using AxWMPLib;

@@ -107,7 +107,7 @@ namespace DrasaRia.MainMenu
                     {
                         //获取特殊促销
                         var lstProm = CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.SpecialProm);
-                        if (BaseForm.BaseForm.IsCloudVer(false) && lstProm != null && lstProm.Count > 0)
+                        if (BaseForm.IsCloudVer(false) && lstProm != null && lstProm.Count > 0)
                         {
                             List<CheckPromInfo> lstCheckPromInfo = new List<CheckPromInfo>();
                             var CheckResultStr = CommonSales.CheckSalesBySpecialProm(lstSales, SelectedCustomer, ref lstCheckPromInfo);

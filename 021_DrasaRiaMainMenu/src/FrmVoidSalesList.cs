@@ -9,7 +9,6 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.ResultModel;
-using DrasaRia.BarCodeComm;
 using System.Linq;
 using DrasaRia.TBLog;
 using DrasaRia.Device;

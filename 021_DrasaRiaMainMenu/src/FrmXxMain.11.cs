@@ -20,7 +20,6 @@ using Newtonsoft.Json;
 using DrasaRia.ResultModel;
 using DrasaRia.ItemManageUI;
 using OpenCvSharp.Extensions;
-using DrasaRia.BarCodeComm;
 using DrasaRia.AiManage;
 using DrasaRia.Pay;
 using DrasaRia.StockManageUI;

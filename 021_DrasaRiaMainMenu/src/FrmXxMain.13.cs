@@ -1,5 +1,4 @@
 using DrasaRia.API;
-using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.Device;

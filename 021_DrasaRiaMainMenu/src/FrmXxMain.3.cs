@@ -8,7 +8,6 @@ using System.Speech.Synthesis;
 using System.Web;
 using System.Windows.Forms;
 using AForge.Video.DirectShow;
-using DrasaRia.BarCodeComm;
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManage.Entity;

@@ -470,7 +470,6 @@ namespace DrasaRia.MainMenu
             UcCustomer.SetCustData(SelectedCustomer);
         }
 
-        private static readonly object lockTimeTableTick = new object();
         /// <summary>
         /// 每一个桌台的计时器
         /// </summary>
@@ -711,7 +710,6 @@ namespace DrasaRia.MainMenu
 
 
 
-        private static readonly object lockRemind = new object();
 
         #region 左下角查看类型桌台
         private void lblZeroTable_Click(object sender, EventArgs e)

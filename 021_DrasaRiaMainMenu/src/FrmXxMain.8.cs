@@ -25,7 +25,6 @@ using DrasaRia.ItemManageUI;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.CustManageUI;
 using DrasaRia.ReportUI;
-using DrasaRia.BarCodeComm;
 using DrasaRia.ManageUI;
 using System.Web.UI.WebControls;
 using Newtonsoft.Json.Linq;

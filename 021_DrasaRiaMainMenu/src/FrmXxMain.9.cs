@@ -675,20 +675,20 @@ namespace DrasaRia.MainMenu
                     }
                     // Only a switch from sale to return needs the no-ticket-return right or a
                     // return authorization. Switching back to sale needs neither.
-                    if (BaseForm.BaseForm.SalesMode)
+                    if (BaseForm.SalesMode)
                     {
                         if (!SysConfig.GetInstance().G_LoginStaff.NoTicketReturn && !GetStaffRule(Authorize.退货, this.StaffCode))
                         {
                             return;
                         }
                     }
-                    BaseForm.BaseForm.SalesMode = !BaseForm.BaseForm.SalesMode;
+                    BaseForm.SalesMode = !BaseForm.SalesMode;
                     txtKeyWord.Focus();
                     ShowTTLSales();
-                    DrasaRiaMessageBox.ShowMsg(BaseForm.BaseForm.SalesMode == true ? "当前为【销售】状态！" : "当前为【退货】状态！");
+                    DrasaRiaMessageBox.ShowMsg(BaseForm.SalesMode == true ? "当前为【销售】状态！" : "当前为【退货】状态！");
                     // The mode is kept both as a static on BaseForm and in SysConfig, so both must
                     // be updated together.
-                    SysConfig.GetInstance().SalesMode = BaseForm.BaseForm.SalesMode;
+                    SysConfig.GetInstance().SalesMode = BaseForm.SalesMode;
                 }
                 else
                 {

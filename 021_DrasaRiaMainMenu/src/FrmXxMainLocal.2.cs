@@ -804,7 +804,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void SetNetWorkMonitoring()
         {
-            if (BaseForm.BaseForm.IsCloudVer(false))
+            if (BaseForm.IsCloudVer(false))
             {
                 //设置1分钟监听时时检察网络
                 TimerNetWork.Interval = NetWrokInterval;

@@ -47,7 +47,6 @@ using FrmHelper;
 using System.Data.SqlClient;
 using DrasaRia.TLog;
 
-using DrasaRia.BarCodeComm;
 
 namespace DrasaRia.MainMenu
 {

@@ -6,8 +6,6 @@ using System.Data.SQLite;
 using DrasaRia.Common;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManage.DAL;
-using DrasaRia.ItemManage.DAL;
-using DrasaRia.ItemManage.Entity;
 using DrasaRia.TData;
 
 namespace DrasaRia.SysManage.BLL
@@ -147,6 +145,11 @@ namespace DrasaRia.SysManage.BLL
         public DBSQLCommand Update(HandoverHMaster model)
         {
             return dal.Update(model);
+        }
+
+        public bool Delete(string Id)
+        {
+            return dal.Delete(Id);
         }
         /// <summary>
         /// 获取数据集.

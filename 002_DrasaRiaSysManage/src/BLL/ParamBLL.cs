@@ -339,5 +339,49 @@ namespace DrasaRia.SysManage.BLL
             lst.AddRange(GetParams(new CustPointMaster().ParamType, lastUpdateBy, storeId, "CustSMSValid", custSMSValid, "CustQLocal", custQLocal, "CustCkDgSales", custCkDgSales));
             return SaveParamList(lst);
         }
+
+        /// <summary>
+        /// 整单找零处理方式(参数 RoundType, 见基础设置): 0 不抹零, 1 抹掉零头角, 2 抹掉零头分, 3 四舍五入到元,
+        /// 4 四舍五入到角, 5 舍到5角; 6、7 只对现金抹零, 由付款界面处理, 这里不变. 同 CommonSales.CalcAmtByRoundType.
+        /// </summary>
+        public decimal GetRoundValue(decimal source, string roundType)
+        {
+            switch (roundType)
+            {
+                case "0": return decimal.Round(source, 2, System.MidpointRounding.AwayFromZero);
+                case "1": return System.Math.Floor(source);
+                case "2": return System.Math.Floor(source * 10) / 10;
+                case "3": return decimal.Round(source, 0, System.MidpointRounding.AwayFromZero);
+                case "4": return decimal.Round(source, 1, System.MidpointRounding.AwayFromZero);
+                case "5": return System.Math.Floor(decimal.Round(source, 2) * 2) / 2;
+                case "6":
+                case "7": return source;
+                default: return decimal.Round(source, 1, System.MidpointRounding.AwayFromZero);
+            }
+        }
+
+        /// <summary>
+        /// 标签金额: 先按单品尾数处理(参数 SingleRoundType: 2 四舍五入到分, 3 抹掉厘), 再按标签价格取值规则
+        /// (参数 LabelRoundtype, 默认 0): 0 四舍五入至分, 1 四舍五入至角, 2 四舍五入至元, 3 抹掉零头分, 4 抹掉零头厘.
+        /// </summary>
+        public decimal GetLabelRoundValue(decimal source, string labelRoundType, DrasaRia.Common.SRoundType sRoundType)
+        {
+            if ((int)sRoundType == 2)
+            {
+                source = decimal.Round(source, 2, System.MidpointRounding.AwayFromZero);
+            }
+            else if ((int)sRoundType == 3)
+            {
+                source = System.Math.Floor(decimal.Round(source, 3) * 100) / 100;
+            }
+            switch (labelRoundType)
+            {
+                case "1": return decimal.Round(source, 1, System.MidpointRounding.AwayFromZero);
+                case "2": return decimal.Round(source, 0, System.MidpointRounding.AwayFromZero);
+                case "3": return System.Math.Floor(source * 10) / 10;
+                case "4": return System.Math.Floor(source * 100) / 100;
+                default: return decimal.Round(source, 2, System.MidpointRounding.AwayFromZero);
+            }
+        }
     }
 }

@@ -102,11 +102,11 @@ namespace DrasaRia.SysManage.DAL
         }
 
         /// <summary>
-        /// 导购员品类提成设置(pos_salesman_catesetting), 带员工编号与名称.
+        /// 导购员品类提成设置(pos_salesman_catesetting), 带品类编码与员工编号、名称.
         /// </summary>
         public DataSet GetCateSettingList()
         {
-            return SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet("SELECT A.*,S.StaffCode,S.StaffName FROM pos_salesman_catesetting A LEFT JOIN POS_Staff S ON A.staffId=S.Id WHERE ifnull(A.isDelete,0)=0 ", null);
+            return SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet("SELECT A.*,C.CateCode cateCode,S.StaffCode,S.StaffName FROM pos_salesman_catesetting A LEFT JOIN POS_Category C ON A.cateId=C.Id LEFT JOIN POS_Staff S ON A.staffId=S.Id WHERE A.isDelete=0 ", null);
         }
 
         /// <summary>

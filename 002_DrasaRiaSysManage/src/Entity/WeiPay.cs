@@ -1,26 +1,30 @@
 namespace DrasaRia.SysManage.Entity
 {
     /// <summary>
-    /// Declared without values, so members are numbered 0 to 4 in the order listed; reordering
-    /// changes their numbers.
+    /// The first five were numbered 0 to 4 by their order; they now carry those numbers
+    /// explicitly.
     /// </summary>
     public enum StoreVersionInfo
     {
-        standard,
-        professional,
-        enterprise,
-        business,
-        businesschain,
+        // Names that share a value stand in value order, placed so that ToString() (a binary search
+        // over the names sorted by value) still gives the original name.
         Standard = standard,
         StandardVersion = standard,
+        standard = 0,
         StandVersion = standard,
+        professional = 1,
         ProfessionalEdition = professional,
+        enterprise = 2,
+        business = 3,
+        businesschain = 4,
         Chain = businesschain,
         BASE = 5,
+        Basic = BASE,
         BeautyCompany = 6,
         Beta = 7,
         BranchGeneral = 8,
         COMMON = 9,
+        Common = COMMON,
         Cloud = 10,
         E0 = 11,
         E1 = 12,
@@ -38,6 +42,8 @@ namespace DrasaRia.SysManage.Entity
         LiveOne = 24,
         LiveSenior = 25,
         MAIN = 26,
+        HeadStore = MainStore,
+        总店 = MainStore,
         MainStore = 27,
         MarketVersion = 28,
         ONLINE = 29,
@@ -47,6 +53,11 @@ namespace DrasaRia.SysManage.Entity
         SaaS = 33,
         Scaled = 34,
         SingleStore = 35,
+        Single = SingleStore,
+        SingleMode = SingleStore,
+        SingleEdition = SingleStore,
+        StandaloneVersion = SingleStore,
+        standalone = SingleStore,
         StoreOfficial = 36,
         Sys130 = 37,
         V1_0 = 38,
@@ -56,15 +67,6 @@ namespace DrasaRia.SysManage.Entity
         WeighLensVersion = 42,
         nochain = 43,
         pc = 44,
-        Common = COMMON,
-        Basic = BASE,
-        Single = SingleStore,
-        SingleMode = SingleStore,
-        SingleEdition = SingleStore,
-        StandaloneVersion = SingleStore,
-        standalone = SingleStore,
-        HeadStore = MainStore,
-        总店 = MainStore,
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using DrasaRia.Pay.KSBLL;
 using DrasaRia.Pay.MTBLL;
+using DrasaRia.Pay.MTData;
 using System;
 using System.Collections.Generic;
 
@@ -169,7 +170,7 @@ namespace DrasaRia.Pay.CommBLL
                             {
                                 couponMaster.couponCode = mtls.data.receiptCode;
                                 couponMaster.couponName = mtls.data.dealTitle;
-                                couponMaster.Validity = MTPayHelper.GetDateTime(Int64.Parse(mtls.data.receiptEndDate)).ToString("yyyy-MM-dd");
+                                couponMaster.Validity = DrasaRia.Common.Utils.GetDateTime(Int64.Parse(mtls.data.receiptEndDate)).ToString("yyyy-MM-dd");
                                 couponMaster.couponType = mtls.data.bizType == "0" ? "套餐券" : "代金券";
                                 couponMaster.couponTypeExend = mtls.data.bizType == "0" ? "1" : "2";
                                 couponMaster.consume_second = "1";

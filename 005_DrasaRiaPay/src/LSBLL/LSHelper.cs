@@ -1,16 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Security.Cryptography;
-using System.Text;
 using System.Threading.Tasks;
 using System.Xml;
-using DrasaRia.TLog;
+using DrasaRia.Pay.CommBLL;
+using DrasaRia.Pay.RSABLL;
 using Newtonsoft.Json;
-using RestSharp;
 
 namespace DrasaRia.Pay.LSBLL
 {
@@ -24,9 +20,7 @@ namespace DrasaRia.Pay.LSBLL
         /// </summary>
         public static string getParamSrc(Dictionary<string, string> paramsMap)
         {
-            return string.Join("&", paramsMap.Where(p => !string.IsNullOrEmpty(p.Value))
-                .OrderBy(p => p.Key, StringComparer.Ordinal)
-                .Select(p => p.Key + "=" + p.Value));
+            return PayHttpHelper.ParamSrc(paramsMap);
         }
 
         /// <summary>
@@ -34,41 +28,15 @@ namespace DrasaRia.Pay.LSBLL
         /// </summary>
         public static string MD5Encrypt(string str)
         {
-            using (MD5 md5 = MD5.Create())
-            {
-                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(str)).Select(b => b.ToString("x2")));
-            }
+            return Md5Helper.Encrypt(str).ToLower();
         }
 
         /// <summary>
-        /// 以表单方式同步提交,失败记日志并返回空串
+        /// 以表单方式同步提交,失败返回空串
         /// </summary>
         public static string httpPost(string url, byte[] data)
         {
-            try
-            {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-                request.Method = "POST";
-                request.KeepAlive = false;
-                request.Timeout = 45000;
-                request.ContentType = "application/x-www-form-urlencoded;charset=UTF-8";
-                request.ContentLength = data.Length;
-                using (Stream stream = request.GetRequestStream())
-                {
-                    stream.Write(data, 0, data.Length);
-                }
-                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-                {
-                    return reader.ReadToEnd();
-                }
-            }
-            catch (Exception ex)
-            {
-                Log.SaveLogOnlinePay(string.Format("乐刷支付POST请求失败,错误码:{0}", ex.ToString()));
-                return string.Empty;
-            }
+            return PayHttpHelper.Post(url, data, "application/x-www-form-urlencoded;charset=UTF-8");
         }
 
         /// <summary>
@@ -91,22 +59,7 @@ namespace DrasaRia.Pay.LSBLL
         /// </summary>
         public static string FYRestSharp(string url, Dictionary<string, string> requestDict)
         {
-            try
-            {
-                var client = new RestClient(url);
-                client.Timeout = 50000;
-                var request = new RestRequest(Method.POST);
-                foreach (var item in requestDict)
-                {
-                    request.AddParameter(item.Key, item.Value);
-                }
-                return client.Execute(request).Content;
-            }
-            catch (Exception ex)
-            {
-                Log.SaveLogOnlinePay(string.Format("乐刷支付RestSharp请求失败,错误码:{0}", ex.ToString()));
-                return string.Empty;
-            }
+            return PayHttpHelper.RestSharpPost(url, requestDict);
         }
 
         /// <summary>

@@ -1,12 +1,6 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Net;
-using System.Text;
-using System.Web;
+using DrasaRia.Pay.CommBLL;
 using DrasaRia.Pay.JHFBLL;
-using DrasaRia.TLog;
 
 namespace DrasaRia.Pay.TLBLL
 {
@@ -20,9 +14,7 @@ namespace DrasaRia.Pay.TLBLL
         /// </summary>
         public static string getParamSrc(Dictionary<string, string> paramsMap)
         {
-            return string.Join("&", paramsMap.Where(p => !string.IsNullOrEmpty(p.Value))
-                .OrderBy(p => p.Key, StringComparer.Ordinal)
-                .Select(p => p.Key + "=" + p.Value));
+            return PayHttpHelper.ParamSrc(paramsMap);
         }
 
         /// <summary>
@@ -34,35 +26,11 @@ namespace DrasaRia.Pay.TLBLL
         }
 
         /// <summary>
-        /// 参数URL编码后以表单POST,失败记日志并返回空串
+        /// 参数URL编码后以表单POST,失败返回空串
         /// </summary>
         public static string httpPosts(string url, Dictionary<string, string> paramsMap)
         {
-            try
-            {
-                byte[] data = Encoding.UTF8.GetBytes(string.Join("&", paramsMap.Select(p => p.Key + "=" + HttpUtility.UrlEncode(p.Value, Encoding.UTF8))));
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-                request.Method = "POST";
-                request.KeepAlive = false;
-                request.Timeout = 45000;
-                request.ContentType = "application/x-www-form-urlencoded;charset=UTF-8";
-                request.ContentLength = data.Length;
-                using (Stream stream = request.GetRequestStream())
-                {
-                    stream.Write(data, 0, data.Length);
-                }
-                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-                {
-                    return reader.ReadToEnd();
-                }
-            }
-            catch (Exception ex)
-            {
-                Log.SaveLogOnlinePay(string.Format("通联支付POST请求失败,错误信息:{0}", ex.ToString()));
-                return string.Empty;
-            }
+            return PayHttpHelper.FormPost(url, paramsMap);
         }
     }
 }

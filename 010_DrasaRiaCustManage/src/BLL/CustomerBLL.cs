@@ -35,6 +35,20 @@ namespace DrasaRia.CustManage.BLL
             return instance;
         }
 
+        public static bool AddCustomer(string PostURL, CustMaster custMaster, string Token)
+        {
+            // Stays as constructed when custMaster is null, so its IsSuccess is what gets
+            // returned.
+            ResultModel<string> result = new ResultModel<string>();
+            string jsonConvert = new JsonFile<CustMaster>().GetJsonString(custMaster);
+            if (custMaster != null)
+            {
+                // PostURL should have no trailing slash, or the path gets a double slash.
+                result = InvokingAPI.HttpPostToken($"{PostURL}/api/posCustomer", Token, jsonConvert);
+            }
+            return result.IsSuccess;
+        }
+
         /// <summary>
         /// 上传会员IC卡卡号
         /// </summary>

@@ -34,7 +34,7 @@ namespace DrasaRia
         /// </summary>
         public FrmDiscountDetail(string strTitle, decimal singlePrice, decimal salesPrice,
             decimal TTLAmount, decimal salesQty, bool updatetype, SalesDetailMaster salesItems,
-            List<DictionaryEntry> dicAuthority, bool isServerItem, params string[] accesstype)
+            List<DictionaryEntry> dicAuthority, bool isServerItem = false, params string[] accesstype)
         {
             InitializeComponent();
             IsServerItem = isServerItem;

@@ -1,7 +1,6 @@
 using DrasaRia.Common;
 using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.Entity;
-using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.TControl;
 using DrasaRia.TData;
@@ -15,70 +14,10 @@ using System.Windows.Forms;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.StockManage.BLL;
 
-namespace DrasaRia.SysManageUI
+namespace DrasaRia.MainMenu
 {
-    /// <summary>
-    /// 标签打印窗口
-    /// </summary>
     public partial class FrmPrintItem : BaseForm
     {
-        void cbBoxDefaultTemplate_SelectionChangeCommitted(object sender, EventArgs e)
-        {
-            // The chosen template is applied first, then written to the INI file, the label
-            // settings store and the in-memory config. The radio buttons decide whether it is
-            // stored as the label template or the shelf-tag template.
-            string strValue = cbBoxDefaultTemplate.SelectedValue.ToString();
-            bool boolValue = false;
-            if (rdoLabel.Checked)
-            {
-                boolValue = true;
-                InitSelectTemplate(boolValue, strValue);
-
-                string strCurrValue = strValue;
-                INIFile.GetInstance().IniWriteValue("POS", INIType.CurSelectLable, strCurrValue);
-
-                LabelSettingBLL.GetInstance().SaveCurSelectLabel(strCurrValue);
-                SysConfig.GetInstance().G_LabelConfig.CurSelectLabelTemplate = strCurrValue;
-            }
-            else
-            {
-                boolValue = false;
-                InitSelectTemplate(boolValue, strValue);
-
-                string strCurrValue = strValue;
-                INIFile.GetInstance().IniWriteValue("POS", INIType.CurSelectTagTemplate, strCurrValue);
-
-                LabelSettingBLL.GetInstance().SaveCurSelectTag(strCurrValue);
-                SysConfig.GetInstance().G_LabelConfig.CurSelectTagTemplate = strCurrValue;
-            }
-        }
-        //修改
-        private void chkItemEdit_Click(object sender, EventArgs e)
-        {
-            // Making these cells editable changes only the grid for this print run and nothing is
-            // saved. Rows added later are not covered until the box is clicked again.
-            if (chkItemEdit.Checked)
-            {
-                DrasaRiaMessageBox.ShowMsg("目前为临时编辑状态,不会将数据入库! (可编辑品名、销售价、会员价及规格)", "提示");
-                for (int i = 0; i < dataGridView1.RowCount; i++)
-                {
-                    dataGridView1.Rows[i].Cells["itemNameDataGridViewTextBoxColumn"].ReadOnly = false;
-                    dataGridView1.Rows[i].Cells["retailPriceDataGridViewTextBoxColumn"].ReadOnly = false;
-                    dataGridView1.Rows[i].Cells["vipPrice1DataGridViewTextBoxColumn"].ReadOnly = false;
-                    dataGridView1.Rows[i].Cells["specificationDataGridViewTextBoxColumn"].ReadOnly = false;
-                }
-            }
-            else
-            {
-                for (int i = 0; i < dataGridView1.RowCount; i++)
-                {
-                    dataGridView1.Rows[i].Cells["itemNameDataGridViewTextBoxColumn"].ReadOnly = true;
-                    dataGridView1.Rows[i].Cells["retailPriceDataGridViewTextBoxColumn"].ReadOnly = true;
-                    dataGridView1.Rows[i].Cells["vipPrice1DataGridViewTextBoxColumn"].ReadOnly = true;
-                    dataGridView1.Rows[i].Cells["specificationDataGridViewTextBoxColumn"].ReadOnly = true;
-                }
-            }
-        }
         void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
 
@@ -385,7 +324,7 @@ namespace DrasaRia.SysManageUI
         /// </summary>
         private void SetColumn()
         {
-            string str = SysConfig.GetInstance().SysDeveloperINIData.IsCloumnDisplay;
+            string str = SysConfig.GetInstance().SysINIData.IsCloumnDisplay;
             string ischeckType = "";
             if (str == "")
             {
@@ -635,15 +574,6 @@ namespace DrasaRia.SysManageUI
                 }
                 
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }
