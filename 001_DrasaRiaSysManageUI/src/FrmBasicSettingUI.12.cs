@@ -1,5 +1,4 @@
 using DrasaRia.SysManage;
-using ZBarCoder;
 using System.Windows.Forms;
 
 namespace DrasaRia.SysManageUI

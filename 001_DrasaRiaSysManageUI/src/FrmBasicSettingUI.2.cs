@@ -88,16 +88,16 @@ namespace DrasaRia.SysManageUI
 
             this.btnSaveBase.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnSaveBase.FlatAppearance.BorderSize = 0;
-            this.btnSaveBase.BackgroundImage = Resources.main_button_blue;
+            this.btnSaveBase.BackgroundImage = Properties.Resources.main_button_blue;
             this.btnSaveData.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnSaveData.FlatAppearance.BorderSize = 0;
-            this.btnSaveData.BackgroundImage = Resources.main_button_blue;
+            this.btnSaveData.BackgroundImage = Properties.Resources.main_button_blue;
             this.btnSave.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnSave.FlatAppearance.BorderSize = 0;
-            this.btnSave.BackgroundImage = Resources.main_button_blue;
+            this.btnSave.BackgroundImage = Properties.Resources.main_button_blue;
             this.btnSaveOther.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnSaveOther.FlatAppearance.BorderSize = 0;
-            this.btnSaveOther.BackgroundImage = Resources.main_button_blue;
+            this.btnSaveOther.BackgroundImage = Properties.Resources.main_button_blue;
 
             //默认支付方式
             List<PaymentMaster> list = PaymentBLL.GetInstance().GetModelList($@" and OnlinePay='1' and Disabled='0' and payCode not in ('YFK','YKT','XFJ','ADMD')", null);

@@ -333,7 +333,7 @@ public partial class FrmBasicSettingUI : BaseForm
             // This value lives in the separate barcode-scale INI under the "POSCode" section, not
             // the main "POS" section. The in-memory copy is updated alongside it so the change
             // applies without a reload.
-            INIFileCode.GetInstance().IniWriteValue("POSCode", INICodeType.TOpenNoShowTPrice.ToString(), OpenNoShowTPrice);
+            INIFileCode.GetInstance().IniWriteValue("POSCode", INICodeType.TOpenNoShowTPrice, OpenNoShowTPrice);
             SysConfig.GetInstance().SysINICodeData.OpenNoShowTPrice = OpenNoShowTPrice;
             DrasaRiaMessageBox.ShowMsg("保存成功.", "条码秤设置");
         }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DrasaRia.TData;
 using System.Windows.Forms.VisualStyles;
-using ShopPrinter = DrasaRia.Device.Models.Printers.ShopPrinter;
 
 using DrasaRia.Device;
 

@@ -977,7 +977,7 @@ namespace DrasaRia.SysManageUI
         /// </summary>
         public void LoadStyle()
         {
-            Bitmap bmp1 = Resources.blueBtnBg;
+            Bitmap bmp1 = Properties.Resources.blueBtnBg;
             //查询
             btnSearch.BackgroundImageLayout = ImageLayout.Stretch;
             btnSearch.FlatAppearance.BorderSize = 0;
@@ -991,23 +991,23 @@ namespace DrasaRia.SysManageUI
             btnAdd.ForeColor = Color.White;
             btnAdd.FlatAppearance.BorderSize = 0;
             btnAdd.BackgroundImageLayout = ImageLayout.Stretch;
-            btnAdd.BackgroundImage = Resources.btnShallow9050;
+            btnAdd.BackgroundImage = Properties.Resources.btnShallow9050;
             //删除
             btnDelete.ForeColor = Color.White;
             btnDelete.FlatAppearance.BorderSize = 0;
             btnDelete.BackgroundImageLayout = ImageLayout.Stretch;
-            btnDelete.BackgroundImage = Resources.btnShallow9050;
+            btnDelete.BackgroundImage = Properties.Resources.btnShallow9050;
 
 
             btnOK.ForeColor = Color.White;
             btnOK.FlatAppearance.BorderSize = 0;
             btnOK.BackgroundImageLayout = ImageLayout.Stretch;
-            btnOK.BackgroundImage = Resources.btnShallow9050;
+            btnOK.BackgroundImage = Properties.Resources.btnShallow9050;
 
             btnClose.ForeColor = Color.White;
             btnClose.FlatAppearance.BorderSize = 0;
             btnClose.BackgroundImageLayout = ImageLayout.Stretch;
-            btnClose.BackgroundImage = Resources.btnShallow9050;
+            btnClose.BackgroundImage = Properties.Resources.btnShallow9050;
 
             dgv.EnableHeadersVisualStyles = false;
             dgv.RowsDefaultCellStyle.BackColor = ColorTranslator.FromHtml("#fffcf5");
@@ -1030,18 +1030,18 @@ namespace DrasaRia.SysManageUI
         {
             // The custom buttons act as the tab strip: the pressed one gets the highlighted image
             // and selects its page.
-            BtnTabPag1.BackgroundImage = Resources.BtnClick;
+            BtnTabPag1.BackgroundImage = Properties.Resources.BtnClick;
             BtnTabPag1.ForeColor = Color.White;
-            BtnTabPag2.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag2.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag2.ForeColor = Color.Black;
             tabControl1.SelectedIndex = 0;
         }
 
         private void BtnTabPag2_Click(object sender, EventArgs e)
         {
-            BtnTabPag2.BackgroundImage = Resources.BtnClick;
+            BtnTabPag2.BackgroundImage = Properties.Resources.BtnClick;
             BtnTabPag2.ForeColor = Color.White;
-            BtnTabPag1.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag1.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag1.ForeColor = Color.Black;
 
             tabControl1.SelectedIndex = 1;

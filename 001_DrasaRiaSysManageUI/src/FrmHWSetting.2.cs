@@ -223,6 +223,43 @@ namespace DrasaRia.SysManageUI
             }
         }
 
+        /// <summary>
+        /// 设置批发小票页边距: writes the four page margins (cm) from the margin boxes into the
+        /// wholesale report that SetReportFormat saved. A blank box leaves that margin as it is.
+        /// </summary>
+        private void SetReportHeader()
+        {
+            try
+            {
+                string filepath = Application.StartupPath + "\\Reports\\WSalesReportNew.rdlc";
+                if (!File.Exists(filepath))
+                {
+                    Log.SaveLogByError("WSalesReportNew报表文件不存在.");
+                    return;
+                }
+                XmlDocument oXmlDoc = new XmlDocument();
+                oXmlDoc.Load(filepath);
+                XmlNamespaceManager xmlNsm = new XmlNamespaceManager(oXmlDoc.NameTable);
+                xmlNsm.AddNamespace("X", "http://schemas.microsoft.com/sqlserver/reporting/2016/01/reportdefinition");
+                string[,] margins = { { "TopMargin", txtTopMargin.Text.Trim() }, { "BottomMargin", txtBottomMargin.Text.Trim() },
+                    { "LeftMargin", txtLeftMargin.Text.Trim() }, { "RightMargin", txtRightMargin.Text.Trim() } };
+                for (int i = 0; i < margins.GetLength(0); i++)
+                {
+                    XmlNode node = oXmlDoc.SelectSingleNode("/X:Report/X:ReportSections/X:ReportSection/X:Page/X:" + margins[i, 0], xmlNsm);
+                    if (node != null && !string.IsNullOrEmpty(margins[i, 1]))
+                    {
+                        node.InnerText = string.Format("{0}cm", DrasaRia.TData.DataParse.GetDecimal(margins[i, 1]));
+                    }
+                }
+                oXmlDoc.Save(filepath);
+                Log.SaveLogByBusiness("SetReportHeader成功.");
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogByError("SetReportHeader." + ex.Message);
+            }
+        }
+
         private void label2_Click(object sender, EventArgs e)
         {
 

@@ -15,7 +15,6 @@ using System.IO.Ports;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using WFVISDK;
 
 namespace DrasaRia.SysManageUI
 {

@@ -1102,16 +1102,16 @@ namespace DrasaRia.SysManageUI
         {
             // Each tab button highlights itself, resets the other three and selects its page.
             // BtnTabPag2 and BtnTabPag3 are hidden when their pages are detached at load.
-            BtnTabPag1.BackgroundImage = Resources.BtnClick;
+            BtnTabPag1.BackgroundImage = Properties.Resources.BtnClick;
             BtnTabPag1.ForeColor = Color.White;
 
-            BtnTabPag2.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag2.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag2.ForeColor = Color.Black;
 
-            BtnTabPag3.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag3.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag3.ForeColor = Color.Black;
 
-            BtnTabPag4.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag4.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag4.ForeColor = Color.Black;
 
             tabControl1.SelectedTab = tabPage1;
@@ -1119,48 +1119,48 @@ namespace DrasaRia.SysManageUI
 
         private void BtnTabPag2_Click(object sender, EventArgs e)
         {
-            BtnTabPag1.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag1.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag1.ForeColor = Color.Black;
 
-            BtnTabPag2.BackgroundImage = Resources.BtnClick;
+            BtnTabPag2.BackgroundImage = Properties.Resources.BtnClick;
             BtnTabPag2.ForeColor = Color.White;
 
-            BtnTabPag3.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag3.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag3.ForeColor = Color.Black;
 
-            BtnTabPag4.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag4.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag4.ForeColor = Color.Black;
             tabControl1.SelectedTab = tabPage2;
         }
 
         private void BtnTabPag3_Click(object sender, EventArgs e)
         {
-            BtnTabPag1.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag1.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag1.ForeColor = Color.Black;
 
-            BtnTabPag2.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag2.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag2.ForeColor = Color.Black;
 
-            BtnTabPag3.BackgroundImage = Resources.BtnClick;
+            BtnTabPag3.BackgroundImage = Properties.Resources.BtnClick;
             BtnTabPag3.ForeColor = Color.White;
 
-            BtnTabPag4.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag4.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag4.ForeColor = Color.Black;
 
             tabControl1.SelectedTab = tabPage3;
         }
         private void BtnTabPag4_Click(object sender, EventArgs e)
         {
-            BtnTabPag1.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag1.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag1.ForeColor = Color.Black;
 
-            BtnTabPag2.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag2.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag2.ForeColor = Color.Black;
 
-            BtnTabPag3.BackgroundImage = Resources.BtnNoClick;
+            BtnTabPag3.BackgroundImage = Properties.Resources.BtnNoClick;
             BtnTabPag3.ForeColor = Color.Black;
 
-            BtnTabPag4.BackgroundImage = Resources.BtnClick;
+            BtnTabPag4.BackgroundImage = Properties.Resources.BtnClick;
             BtnTabPag4.ForeColor = Color.White;
             tabControl1.SelectedTab = tabPage4;
         } 

@@ -29,7 +29,7 @@ namespace DrasaRia.SysManageUI
             UCTicketLabel uCTicketLabel;
             // The Graphics object from the panel is only used to measure text wrapping, and it is
             // disposed at the end.
-            PrintSettingConfig curSetting = SysConfig.GetInstance().G_PrintSettingConfig;
+            DrasaRia.SysManage.Entity.PrinterSettingMaster curSetting = SysConfig.GetInstance().G_PrintSettingConfig;
             //票据行的间距
             int RowSpace = curSetting.PrintRowSpace;
             //Panel图形生成器对象

@@ -871,6 +871,18 @@ namespace DrasaRia.SysManageUI
             cbBoxDefaultTemplate.ValueMember = "value";
             cbBoxBarcodeType.DisplayMember = "key";
             cbBoxBarcodeType.ValueMember = "value";
+            // PrintZhiLing: "0" prints through the driver, "1" sends printer commands, "2" uses
+            // the YK command set. Bound under isLock so loading does not write the setting.
+            isLock = true;
+            List<DictionaryEntry> printZhilin = new List<DictionaryEntry>();
+            printZhilin.Add(new DictionaryEntry("驱动打印", "0"));
+            printZhilin.Add(new DictionaryEntry("指令打印", "1"));
+            printZhilin.Add(new DictionaryEntry("研科指令", "2"));
+            comPrintZhilin.DataSource = printZhilin;
+            comPrintZhilin.DisplayMember = "key";
+            comPrintZhilin.ValueMember = "value";
+            comPrintZhilin.SelectedValue = SysConfig.GetInstance().SysINIData.PrintZhiLing ?? "0";
+            isLock = false;
         }
 
         private void FrmTagLabelSetting_Shown(object sender, EventArgs e)
@@ -967,14 +979,14 @@ namespace DrasaRia.SysManageUI
             return fillDemoTicketContent(template);
         }
 
-        private Ticket fillPrepackageDemoTicketContent(string template)
+        private Ticket fillPrepackageDemoTicketContent()
         {
-            return fillDemoTicketContent(template);
+            return fillDemoTicketContent(SysConfig.GetInstance().G_LabelConfig.CurSelectPreLabel);
         }
 
-        private Ticket fillAmtDemoTicketContent(string template)
+        private Ticket fillAmtDemoTicketContent()
         {
-            return fillDemoTicketContent(template);
+            return fillDemoTicketContent("M100");
         }
 
         /// <summary>
@@ -1109,7 +1121,11 @@ namespace DrasaRia.SysManageUI
             fLayoutPanelTagLabel.Controls.Clear();
             curSelectTicketType = PRINTDOCTYPE.PREPACK;
             curSelectTicket = prePackageTicket;
-            string template = SysConfig.GetInstance().G_LabelConfig.CurSelectPreLabel;
+            string preTemplate = SysConfig.GetInstance().G_LabelConfig.CurSelectPreLabel;
+            if (!string.IsNullOrEmpty(preTemplate))
+            {
+                PTemplateManager.GetInstance().SetTemplate(preTemplate);
+            }
             Dictionary<string, DrasaRia.SysManage.Entity.PrintTemplateMaster> dictTemp = PTemplateManager.GetInstance().dictPrePackageTemplate;
             int width = (int)SysConfig.GetInstance().G_LabelConfig.PreLabelWidth;
             int height = (int)SysConfig.GetInstance().G_LabelConfig.PreLabelHeight;
@@ -1125,11 +1141,6 @@ namespace DrasaRia.SysManageUI
             cbBoxBarcodeType.SelectedValue = (BARCODETYPE)SysConfig.GetInstance().G_LabelConfig.PreBarcodeType;
             chkBoxShowBarcodeLabel.Checked = SysConfig.GetInstance().G_LabelConfig.ShowPreBarcodeLabel;
             chkIsPrintTitleName.Visible = true;
-            if (prePackageTicket == null && !string.IsNullOrEmpty(template))
-            {
-                prePackageTicket = fillPrepackageDemoTicketContent(template);
-                curSelectTicket = prePackageTicket;
-            }
             buildTagLabelCanvas();
         }
 
@@ -1148,10 +1159,6 @@ namespace DrasaRia.SysManageUI
             fLayoutPanelTagLabel.Controls.Clear();
             curSelectTicketType = PRINTDOCTYPE.ORDER_PREPAY_ITEM;
             PTemplateManager.GetInstance().SetTemplate("M100");
-            if (preAmtTicket == null)
-            {
-                preAmtTicket = fillAmtDemoTicketContent("M100");
-            }
             curSelectTicket = preAmtTicket;
             int width = (int)SysConfig.GetInstance().G_LabelConfig.AmtLabelWidth;
             int height = (int)SysConfig.GetInstance().G_LabelConfig.AmtLabelHeight;
@@ -1421,6 +1428,100 @@ namespace DrasaRia.SysManageUI
             axGRDesigner1.Post();
             Report.SaveToFile(openFileDialog1.FileName);
             DrasaRiaMessageBox.ShowMsg("保存成功");
+        }
+
+        /// <summary>
+        /// Saves the paper size, font, currency sign, barcode settings and compatibility mode of
+        /// the current label kind, then redraws the layout at the new size.
+        /// </summary>
+        private void btnSavePageSetting_Click(object sender, EventArgs e)
+        {
+            LabelSettingMaster labelConfig = SysConfig.GetInstance().G_LabelConfig;
+            int width = DataParse.GetInt(textPageWidth.Text.Trim());
+            int height = DataParse.GetInt(textPageHeight.Text.Trim());
+            if (width <= 0 || height <= 0)
+            {
+                DrasaRiaMessageBox.ShowMsg("纸张宽高须大于0");
+                return;
+            }
+            string acType;
+            if (rbTag.Checked)
+            {
+                acType = "Tag";
+                labelConfig.TagLabelWidth = width;
+                labelConfig.TagLabelHeight = height;
+                labelConfig.TagBarcodeType = cbBoxBarcodeType.SelectedValue == null ? labelConfig.TagBarcodeType : (int)(BARCODETYPE)cbBoxBarcodeType.SelectedValue;
+                labelConfig.ShowTagBarcodeLabel = chkBoxShowBarcodeLabel.Checked;
+                labelConfig.TagLabelCompatibleMode = cbBoxLabelCompatibleMode.Checked;
+            }
+            else if (rbLabel.Checked)
+            {
+                acType = "Label";
+                labelConfig.ItemLabelWidth = width;
+                labelConfig.ItemLabelHeight = height;
+                labelConfig.LabelBarcodeType = cbBoxBarcodeType.SelectedValue == null ? labelConfig.LabelBarcodeType : (int)(BARCODETYPE)cbBoxBarcodeType.SelectedValue;
+                labelConfig.ShowLabelBarcodeLabel = chkBoxShowBarcodeLabel.Checked;
+                labelConfig.LabelCompatibleMode = cbBoxLabelCompatibleMode.Checked;
+            }
+            else if (rbPrePackage.Checked)
+            {
+                acType = "Prepack";
+                labelConfig.PreLabelWidth = width;
+                labelConfig.PreLabelHeight = height;
+                labelConfig.PreBarcodeType = cbBoxBarcodeType.SelectedValue == null ? labelConfig.PreBarcodeType : (int)(BARCODETYPE)cbBoxBarcodeType.SelectedValue;
+                labelConfig.ShowPreBarcodeLabel = chkBoxShowBarcodeLabel.Checked;
+                labelConfig.PrepackLabelCompatibleMode = cbBoxLabelCompatibleMode.Checked;
+            }
+            else
+            {
+                acType = "Amt";
+                labelConfig.AmtLabelWidth = width;
+                labelConfig.AmtLabelHeight = height;
+                labelConfig.AmtBarcodeType = cbBoxBarcodeType.SelectedValue == null ? labelConfig.AmtBarcodeType : (int)(BARCODETYPE)cbBoxBarcodeType.SelectedValue;
+                labelConfig.ShowAmtBarcodeLabel = chkBoxShowBarcodeLabel.Checked;
+                labelConfig.AmtLabelCompatibleMode = cbBoxLabelCompatibleMode.Checked;
+            }
+            if (cbBoxTagLabelFontType.SelectedValue != null)
+            {
+                labelConfig.TagLabelFontType = cbBoxTagLabelFontType.SelectedValue.ToString();
+            }
+            labelConfig.TagLabelCurrencyFlag = textCurrencyFlag.Text.Trim();
+            if (gBoxYKMYJ.Visible)
+            {
+                string rotate = chkYKMYJRotate180.Checked ? "1" : "0";
+                INIFile.GetInstance().IniWriteValue("POS", INIType.YKMYJRotate180, rotate);
+                SysConfig.GetInstance().SysINIData.YKMYJRotate180 = rotate;
+            }
+            if (LabelSettingBLL.GetInstance().SaveLabelSetting(labelConfig, acType).IsSuccess)
+            {
+                pageWidth = width;
+                pageHeight = height;
+                buildTagLabelCanvas();
+                // A save run by the template import or reset is silent.
+                if (!ResetPrePackage)
+                {
+                    DrasaRiaMessageBox.ShowMsg("保存成功");
+                }
+            }
+            else
+            {
+                DrasaRiaMessageBox.ShowMsg("保存失败", "提示");
+            }
+        }
+
+        /// <summary>
+        /// Stores the print instruction set; the rotation option applies to instruction set "2".
+        /// </summary>
+        private void comPrintZhilin_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (isLock || comPrintZhilin.SelectedValue == null)
+            {
+                return;
+            }
+            string value = comPrintZhilin.SelectedValue.ToString();
+            gBoxYKMYJ.Visible = value == "2";
+            INIFile.GetInstance().IniWriteValue("POS", INIType.PrintZhiLing, value);
+            SysConfig.GetInstance().SysINIData.PrintZhiLing = value;
         }
 
     }

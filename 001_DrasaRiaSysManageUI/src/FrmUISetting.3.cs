@@ -45,22 +45,22 @@ namespace DrasaRia.SysManageUI
                 {
                     case UcItemStyle.Mid:
                         this.rbMid1.Checked = true;
-                        this.PicMsStyle1.BackgroundImage = Resources.MidStyle;
+                        this.PicMsStyle1.BackgroundImage = Properties.Resources.MidStyle;
                         this.lblPicTip.Text = "小图模式建议6行4列";   
                         break;
                     case UcItemStyle.Max:
                         this.rbMax1.Checked = true;
-                        this.PicMsStyle1.BackgroundImage = Resources.MaxStyle;
+                        this.PicMsStyle1.BackgroundImage = Properties.Resources.MaxStyle;
                         this.lblPicTip.Text = "大图模式建议3行6列";   
                         break;
                     case UcItemStyle.Mls:
                         this.rbMLs.Checked = true;
-                        this.PicMsStyle1.BackgroundImage = Resources.MLsStyle;
+                        this.PicMsStyle1.BackgroundImage = Properties.Resources.MLsStyle;
                         this.lblPicTip.Text = "中图模式建议4行5列";   
                         break;
                     default:
                         rbMid1.Checked = true;
-                        this.PicMsStyle1.BackgroundImage = Resources.MidStyle;
+                        this.PicMsStyle1.BackgroundImage = Properties.Resources.MidStyle;
                         this.lblPicTip.Text = "小图模式建议6行4列";   
                         break;
                 }
@@ -136,7 +136,7 @@ namespace DrasaRia.SysManageUI
             switch ((sender as RadioButton).Name)
             {
                 case "rbMid1":
-                    this.PicMsStyle1.BackgroundImage = Resources.MidStyle;
+                    this.PicMsStyle1.BackgroundImage = Properties.Resources.MidStyle;
                     this.lblPicTip.Text = "小图模式建议6行4列";   
                     comItemRowNum1.SelectedValue = "6";
                     comItemColNum1.SelectedValue = "4";
@@ -145,7 +145,7 @@ namespace DrasaRia.SysManageUI
                     comItemColNum.SelectedValue = "4";
                     break;
                 case "rbMLs":
-                    this.PicMsStyle1.BackgroundImage = Resources.MLsStyle;
+                    this.PicMsStyle1.BackgroundImage = Properties.Resources.MLsStyle;
                     this.lblPicTip.Text = "中图模式建议4行5列";
                     comItemRowNum1.SelectedValue = "4";
                     comItemColNum1.SelectedValue = "5";
@@ -154,7 +154,7 @@ namespace DrasaRia.SysManageUI
                     comItemColNum.SelectedValue = "5";
                     break;
                 case "rbMax1":
-                    this.PicMsStyle1.BackgroundImage = Resources.MaxStyle;
+                    this.PicMsStyle1.BackgroundImage = Properties.Resources.MaxStyle;
                     this.lblPicTip.Text = "大图模式建议3行6列";   
                     comItemRowNum1.SelectedValue = "3";
                     comItemColNum1.SelectedValue = "6";

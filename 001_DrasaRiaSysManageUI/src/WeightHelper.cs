@@ -2,7 +2,6 @@ using DrasaRia.CommonTool;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using CommonHelper;
-using CPlayer_dll;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

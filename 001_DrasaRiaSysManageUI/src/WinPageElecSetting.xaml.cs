@@ -113,7 +113,7 @@ namespace DrasaRia.SysManageUI
 
             // Assignments below set SelectedValue; a value with no matching Key leaves the box
             // with no selection.
-            objHWMaster = HardwareSettingBLL.getInstance().GetElecSettingModel();
+            objHWMaster = HardwareSettingBLL.GetInstance().GetElecSettingModel();
             if (objHWMaster != null)
             {
                 // Values outside 0..2 are reset to 1, the only weight factor offered in the list.
@@ -224,7 +224,7 @@ namespace DrasaRia.SysManageUI
             SysConfig.GetInstance().SysINIData.RestartElecAccum = strRestartElecAccum;
 
             INIFile.GetInstance().IniWriteValue("DrasaRiaSortersCloud", INIType.ManualTakeWeight, IsOpenMtakeWeight ? "1" : "0");
-            SysConfig.GetInstance().SysINIData.IsManualTakeWeight = IsOpenMtakeWeight ? "1" : "0";
+            SysConfig.GetInstance().SysINIData.IsManualTakeWeight = IsOpenMtakeWeight;
 
             string strOpenIsCloseFrm = IsOpenIsCloseFrm ? "1" : "0";
             INIFile.GetInstance().IniWriteValue("DrasaRiaSortersCloud", INIType.IsCloseTakeWeight, strOpenIsCloseFrm);
@@ -251,7 +251,7 @@ namespace DrasaRia.SysManageUI
             objHWMaster.LinkChannel = "2";
             // The global hardware config is updated only when the database save succeeds, so
             // memory matches what was stored.
-            bool bReturn = HardwareSettingBLL.getInstance().SaveElecSetting(objHWMaster);
+            bool bReturn = HardwareSettingBLL.GetInstance().SaveElecSetting(objHWMaster);
             if (bReturn)
             {
                 SysConfig.GetInstance().G_hardwareConfig.LinkElecScale = objHWMaster.LinkElecScale;
@@ -411,8 +411,8 @@ namespace DrasaRia.SysManageUI
             }
             // The handler and reader are detached first so that repeated clicks do not add
             // duplicate subscribers or a second read thread.
-            WeightHelper.GetInstance().TakeWeight -= new Action<string>(TakeWeight);
-            WeightHelper.GetInstance().StopReadWeightDataThread();
+            DrasaRia.Device.WeightHelper.GetInstance().TakeWeight -= new Action<string>(TakeWeight);
+            DrasaRia.Device.WeightHelper.GetInstance().StopReadWeightDataThread();
 
             var LinkElecObj = new HardwareSettingMaster()
             {
@@ -431,8 +431,8 @@ namespace DrasaRia.SysManageUI
             };
 
             // The handler is attached before reading starts so the first weight is not missed.
-            WeightHelper.GetInstance().TakeWeight += new Action<string>(TakeWeight);
-            WeightHelper.GetInstance().GetWeightData(LinkElecObj);
+            DrasaRia.Device.WeightHelper.GetInstance().TakeWeight += new Action<string>(TakeWeight);
+            DrasaRia.Device.WeightHelper.GetInstance().GetWeightData(LinkElecObj);
         }
 
         /// <summary>

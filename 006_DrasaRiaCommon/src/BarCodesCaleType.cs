@@ -6,7 +6,7 @@ namespace DrasaRia.Common
     public enum BarCodesCaleType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         Dahua = DH,
         /// <summary>
         /// 大华条码秤
@@ -63,8 +63,8 @@ namespace DrasaRia.Common
         DrasaRia = 10,
         NoSelect = 11,
         SemTai = 12,
-        Semtai = SemTai,
         StarPOS = 13,
         Topscan = 14,
+        Semtai = 15,
     }
 }

@@ -13,7 +13,7 @@ namespace DrasaRia.Common
     public enum BaseNoVNDisType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         /// <summary>
         /// 0表采用会员优惠;
         /// </summary>

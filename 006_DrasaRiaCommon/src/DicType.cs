@@ -6,7 +6,7 @@ namespace DrasaRia.Common
     public enum DicType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         STRING = S,
         /// <summary>
         /// 键盘为字符串的方式

@@ -71,33 +71,33 @@ namespace DrasaRia.Common
             switch (retCode)
             {
                 case RETCODE.OPENERROR:
-                    return Resources.MSG_COM_OPEN_ERROR;
+                    return Properties.Resources.MSG_COM_OPEN_ERROR;
                 case RETCODE.CLOSEERROR:
-                    return Resources.MSG_COM_CLOSE_ERROR;
+                    return Properties.Resources.MSG_COM_CLOSE_ERROR;
                 case RETCODE.SENDERROR:
-                    return Resources.MSG_COM_SEND_ERROR;
+                    return Properties.Resources.MSG_COM_SEND_ERROR;
                 case RETCODE.TIMEOUT:
-                    return Resources.MSG_COM_TIMEOUT_ERROR;
+                    return Properties.Resources.MSG_COM_TIMEOUT_ERROR;
                 case RETCODE.NODEVERROR:
-                    return Resources.MSG_COM_NODEVICE_ERROR;
+                    return Properties.Resources.MSG_COM_NODEVICE_ERROR;
                 case RETCODE.NOREADY:
-                    return Resources.MSG_COM_NOREADY_ERROR;
+                    return Properties.Resources.MSG_COM_NOREADY_ERROR;
                 case RETCODE.ENCODEERROR:
-                    return Resources.MSG_COM_ENDATA_ERROR;
+                    return Properties.Resources.MSG_COM_ENDATA_ERROR;
                 case RETCODE.DECODEERROR:
-                    return Resources.MSG_COM_DEDATA_ERROR;
+                    return Properties.Resources.MSG_COM_DEDATA_ERROR;
                 case RETCODE.PACKDATAERROR:
-                    return Resources.MSG_COM_PACKDATA_ERROR;
+                    return Properties.Resources.MSG_COM_PACKDATA_ERROR;
                 case RETCODE.CRCERROR:
-                    return Resources.MSG_COM_CRC_ERROR;
+                    return Properties.Resources.MSG_COM_CRC_ERROR;
                 case RETCODE.INVALIDREQ:
-                    return Resources.MSG_COM_INVALIDREQ_ERROR;
+                    return Properties.Resources.MSG_COM_INVALIDREQ_ERROR;
                 case RETCODE.ACKERROR:
-                    return Resources.MSG_COM_ACK_ERROR;
+                    return Properties.Resources.MSG_COM_ACK_ERROR;
                 case RETCODE.NORETURNERROR:
-                    return Resources.MSG_COM_NORETURN_ERROR;
+                    return Properties.Resources.MSG_COM_NORETURN_ERROR;
                 case RETCODE.INVALIDDATA:
-                    return Resources.MSG_COM_INVALIDDATA_ERROR;
+                    return Properties.Resources.MSG_COM_INVALIDDATA_ERROR;
                 default:
                     return "";
             }

@@ -162,7 +162,7 @@ namespace DrasaRia.Common
     public enum YdPayType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         /// <summary>
         /// 正常
         /// </summary>
@@ -210,7 +210,7 @@ namespace DrasaRia.Common
     public enum WMType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         MeiTuan = MeiTuanWM,
         Meituan = MeiTuanWM,
         /// <summary>
@@ -265,7 +265,7 @@ namespace DrasaRia.Common
     public enum WMStatusType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         /// <summary>
         /// 未确认
         /// </summary>
@@ -308,7 +308,7 @@ namespace DrasaRia.Common
     public enum WMPayType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         EnumCOD = ArrivalPayWM,
         EnumCod = ArrivalPayWM,
         /// <summary>
@@ -361,7 +361,7 @@ namespace DrasaRia.Common
     public enum WMLogisticsType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         SelfDelivery = ZiPeiSongWM,
         商家配送 = ZiPeiSongWM,
         /// <summary>
@@ -417,7 +417,7 @@ namespace DrasaRia.Common
     public enum WMLogisticsStatus
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         /// <summary>
         /// 餐厅自配
         /// </summary>
@@ -461,7 +461,7 @@ namespace DrasaRia.Common
     public enum UnPriceQtyType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         Default = None,
         A = None,
         AllUn = None,
@@ -545,7 +545,8 @@ namespace DrasaRia.Common
     public enum TradeTypeEnum
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) gives the first name, which callers compare as text.
+        // over the names sorted by value) still gives the original name, which callers compare as
+        // text; a new name can move that.
         RetailTrade = Retail,
         /// <summary>
         /// 零售
@@ -787,7 +788,7 @@ namespace DrasaRia.Common
     public enum UcItemStyle
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         M = Mid,
         UcItemMid = Mid,
         UCMsItemMid = Mid,

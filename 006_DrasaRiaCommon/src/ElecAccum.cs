@@ -7,7 +7,7 @@ namespace DrasaRia.Common
     public enum ElecAccum
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         No = Nomal,
         NotAccum = Nomal,
        /// <summary>

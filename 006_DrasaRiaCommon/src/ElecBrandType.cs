@@ -6,7 +6,7 @@ namespace DrasaRia.Common
     public enum ElecBrandType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         /// <summary>
         /// The numbers run from None=0 in the order of the first eighteen brands; a new brand takes
         /// the next free number so that stored numbers stay valid.

@@ -3,7 +3,7 @@ namespace DrasaRia.Common
     public enum ElecOpenWin
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         开启新窗口 = Open,
         进入销售界面直接打开取重窗口 = Open,
         /// <summary>

@@ -6,7 +6,7 @@ namespace DrasaRia.Common
    public enum FreeGoodsType
     {
        // Names that share a value stand in value order, placed so that ToString() (a binary search
-       // over the names sorted by value) still gives the original name.
+       // over the names sorted by value) still gives the original name; a new name can move that.
        NONE = N,
        /// <summary>
        /// 0----不限制

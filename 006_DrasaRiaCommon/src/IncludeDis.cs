@@ -6,7 +6,7 @@ namespace DrasaRia.Common
     public enum IncludeDis
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         /// <summary>
         /// The values are: Zero is 0, One is 1, Two is 2.
         /// </summary>

@@ -6,7 +6,8 @@ namespace DrasaRia.Common
     public enum MeasureFlagType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) gives the code letter that callers compare as text.
+        // over the names sorted by value) gives the code letter that callers compare as text;
+        // a new name can move that.
         Nomal = P,
         Normal = P,
         Count = P,

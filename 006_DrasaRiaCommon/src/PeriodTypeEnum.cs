@@ -6,7 +6,7 @@ namespace DrasaRia.Common
     public enum PeriodTypeEnum
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         /// <summary>
         /// day has no note but is 0, which makes it the default.
         /// </summary>

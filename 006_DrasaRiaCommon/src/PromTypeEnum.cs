@@ -8,7 +8,7 @@ namespace DrasaRia.Common
     public enum PromTypeEnum
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         NONE = None,
         Null = None,
         NULL = None,
@@ -67,8 +67,8 @@ namespace DrasaRia.Common
         All = 10,//结账
         Cust = 11,//会员日
         满赠款 = SC,
-        SC = 12,//满赠
         PromFullGift = SC,
+        SC = 12,//满赠
         FC = 13,//附影系天
         AddXToMfy = 14,
         AmountDiscount = 15,
@@ -100,8 +100,8 @@ namespace DrasaRia.Common
         FIXEDN = 41,
         FULL = 42,
         FixedPromotion = 43,
-        Gift = 44,
         GiftPromotion = Gift,
+        Gift = 44,
         GiftUserProm = 45,
         Group = 46,
         GroupDiscount = 47,
@@ -163,8 +163,8 @@ namespace DrasaRia.Common
         PromotiongGetDz = 102,
         PromotiongGetPickup = 103,
         ReturnWeight = 104,
-        SALE = Sale,
         Sale = 105,
+        SALE = Sale,
         SendBagPrice = 106,
         ShopByDisAmt = 107,
         ShopDisAmt = 108,
@@ -200,5 +200,7 @@ namespace DrasaRia.Common
         整单折扣 = 138,
         满减或满折 = 139,
         金额返券 = 140,
+        SingPrice = 141,
+        CNYBuyEachGoods = 142,
     }
 }

@@ -6,7 +6,7 @@ namespace DrasaRia.Common
     public enum SRoundType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         /// <summary>
         /// The values are: fen 0, jiao 1, yuan 2, round half 3.
         /// </summary>

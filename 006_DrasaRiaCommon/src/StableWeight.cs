@@ -7,7 +7,7 @@ namespace DrasaRia.Common
     public enum StableWeight
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name.
+        // over the names sorted by value) still gives the original name; a new name can move that.
         Stable = StableOK,
         /// <summary>
         /// The values are explicit. Only StableOK, which is 0, marks a stable reading.

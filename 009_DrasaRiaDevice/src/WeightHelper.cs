@@ -8,6 +8,7 @@ using System.Linq;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.Common;
 using DrasaRia.TLog;
+using LedPlayer = DrasaRia.Device.LED.LedPlayerDll;
 
 namespace DrasaRia.Device
 {

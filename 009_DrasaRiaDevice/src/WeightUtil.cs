@@ -1213,7 +1213,7 @@ namespace DrasaRia.Device
             string strTmp;
             try
             {
-                ret = LFAcsDll.read_standard_stdcall(t_buff);
+                ret = WeightHelper.read_standard_stdcall(t_buff);
                 if (ret == -2)
                 {
                     readResult = "过载";
@@ -1297,7 +1297,7 @@ namespace DrasaRia.Device
 
             try
             {
-                ret = LFAcsDll.send_zero_stdcall();
+                ret = WeightHelper.send_zero_stdcall();
                 switch (ret)
                 {
                     case (-1): rString = "异常"; break;
@@ -1334,7 +1334,7 @@ namespace DrasaRia.Device
             byte[] strReturn = new byte[10];
             try
             {
-                ret = LFAcsDll.clear_tare_stdcall(strReturn);
+                ret = WeightHelper.clear_tare_stdcall(strReturn);
 
                 switch (ret)
                 {
@@ -1784,7 +1784,7 @@ namespace DrasaRia.Device
             string strTmp;
             try
             {
-                ret = TLDFreshWayComDll.read_standard_stdcall(t_buff);
+                ret = WeightHelper.TLDFreshWay.read_standard_stdcall(t_buff);
                 if (ret == -2)
                 {
                     readResult = "过载";
@@ -1863,12 +1863,12 @@ namespace DrasaRia.Device
             {
                 if (sendType == SendType.Zero)
                 {
-                    TLDFreshWayComDll.send_zero();
+                    WeightHelper.TLDFreshWay.send_zero();
                     readResult = "成功";
                 }
                 if (sendType == SendType.Peel)
                 {
-                    ret = TLDFreshWayComDll.clear_tare(new byte[10]);
+                    ret = WeightHelper.TLDFreshWay.clear_tare(new byte[10]);
 
                     switch (ret)
                     {

@@ -482,7 +482,7 @@ namespace DrasaRia.ItemManageUI
 
         private string GetLocalSelfNumNoWeight()
         {
-            bool isUsedSetting = SysConfig.GetInstance().G_SelfNumConfig.IsUsedSelfNumSetting;//商品自编码自定义设置开关
+            string isUsedSetting = SysConfig.GetInstance().G_SelfNumConfig.IsUsedSelfNumSetting;//商品自编码自定义设置开关
             string itemSelfNumLength = SysConfig.GetInstance().G_SelfNumConfig.SelfNumLength; //商品自编码自定义设置长度
             string itemSelfNumStep = SysConfig.GetInstance().G_SelfNumConfig.SelfNumStep;  //自定义设置步长
             string itemSelfNumStartNum = SysConfig.GetInstance().G_SelfNumConfig.SelfNumStartNum; //自定义设置起始数
@@ -743,7 +743,7 @@ namespace DrasaRia.ItemManageUI
 
         private void ptbUnitAdd_Click(object sender, EventArgs e)
         {
-            FrmAddUnit frmAdd = new FrmAddUnit();
+            FrmEditUnit frmAdd = new FrmEditUnit();
             frmAdd.StartPosition = FormStartPosition.CenterParent;
             frmAdd.ShowDialog();
             if (frmAdd.DialogResult == DialogResult.OK)

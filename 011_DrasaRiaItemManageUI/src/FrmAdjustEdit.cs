@@ -243,7 +243,7 @@ namespace DrasaRia.ItemManageUI
 
             adjustPriceCommealMaster.AdjustPriceStoreMaster = AdjustPriceStoreMaster;
             adjustPriceCommealMaster.listAdjustPriceDetail = listAdjustPriceDetail;
-            ResultInfo result = AdjustPriceCommealBLL.GetInstance().SaveAdjust(adjustPriceCommealMaster);
+            ResultModel<string> result = AdjustPriceCommealBLL.GetInstance().SaveAdjust(adjustPriceCommealMaster);
             if (result.IsSuccess)
             {
 
@@ -625,7 +625,7 @@ namespace DrasaRia.ItemManageUI
             //生效状态为生效中
             AdjustPriceHMaster.AdjPStatuts = "1";
             AdjustPriceHMaster.AdjPNo = txtAdjPNo.Text;
-            ResultInfo result = AdjustPriceCommealBLL.GetInstance().Take(adjustPriceCommealMaster, SysConfig.GetInstance().G_StoreInfo.TradeType);
+            ResultModel<string> result = AdjustPriceCommealBLL.GetInstance().Take(adjustPriceCommealMaster, SysConfig.GetInstance().G_StoreInfo.TradeType);
             if (result.IsSuccess)
             {
                 // The in-memory item cache is rebuilt only when search caching is enabled ("1"),

@@ -11,6 +11,7 @@ using DrasaRia.ItemManageUI.CommonFile;
 using DrasaRia.TControl;
 using DrasaRia.API;
 using DrasaRia.SysManageUI;
+using SpecsGroupMaster = DrasaRia.ItemManage.Entity.SpecsGroupMaster;
 
 namespace DrasaRia.ItemManageUI
 {

@@ -63,7 +63,7 @@ namespace DrasaRia.ItemManageUI
             string text = "";
             try
             {
-                this.excelTable = ExcelRenderXLSX.ExcelImport(ref text);
+                this.excelTable = ExcelRenderXLSX.ExcelImport(out text);
             }
             catch
             {

@@ -20,9 +20,7 @@ using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using Microsoft.VisualBasic;
-using IExtendEntityBLL = DrasaRia.ItemManage.BLL.IExtendEntityBLL;
-using SizeRelationBLL = DrasaRia.ItemManage.BLL.SizeRelationBLL;
-using SysConfig = DrasaRia.ItemManageUI.SysConfig;
+using SysConfig = DrasaRia.SysConfig;
 
 #endregion using
 

@@ -42,7 +42,7 @@ namespace DrasaRia.ItemManageUI
             objPromHMaster = new PromHMaster();
             objPromHMaster.lstPromItem
                 = new List<PromItemMaster>();
-            objPromHMaster.ObjectState = BelteZo.PosSV.DataState.New;
+            objPromHMaster.ObjectState = DrasaRia.DataState.New;
         }
         public PromHMaster objPromHMaster
         {
@@ -74,7 +74,7 @@ namespace DrasaRia.ItemManageUI
             objPromHMaster = promHMaster;
             if (objPromHMaster != null)
             {
-                objPromHMaster.ObjectState = BelteZo.PosSV.DataState.Old;
+                objPromHMaster.ObjectState = DrasaRia.DataState.Old;
 
                 if (objPromHMaster.lstPromItem == null)
                 {
@@ -98,7 +98,7 @@ namespace DrasaRia.ItemManageUI
             objPromHMaster = promHMaster;
             if (objPromHMaster != null)
             {
-                objPromHMaster.ObjectState = BelteZo.PosSV.DataState.Old;
+                objPromHMaster.ObjectState = DrasaRia.DataState.Old;
 
 
                 if (objPromHMaster.lstPromItem == null)
@@ -110,12 +110,12 @@ namespace DrasaRia.ItemManageUI
             // InitData only fills the form for Old plans, so the state is switched to New only
             // after loading. Saving then inserts the copy as a new plan instead of updating the
             // source.
-            objPromHMaster.ObjectState = BelteZo.PosSV.DataState.New;
+            objPromHMaster.ObjectState = DrasaRia.DataState.New;
         }
         private void InitData(string strType)
         {
             // A null or New plan leaves the designer defaults in place.
-            if (objPromHMaster != null && objPromHMaster.ObjectState == BelteZo.PosSV.DataState.Old)
+            if (objPromHMaster != null && objPromHMaster.ObjectState == DrasaRia.DataState.Old)
             {
                 if (objPromHMaster.EFMon == 0)
                 {
@@ -288,7 +288,7 @@ namespace DrasaRia.ItemManageUI
         private void btnSave_Click(object sender, EventArgs e)
         {
             PromStoreMaster storeMaster;
-            if (objPromHMaster.ObjectState == BelteZo.PosSV.DataState.New)
+            if (objPromHMaster.ObjectState == DrasaRia.DataState.New)
             {
                 //构造促销单号
                 objPromHMaster.PromCode = txtPromNo.Text;
@@ -361,17 +361,17 @@ namespace DrasaRia.ItemManageUI
                 objPromHMaster.LastUpdateTime = SysConfig.CurrentDateTimeString;
 
                 // Only one group gets audit fields: edited rows if any exist, otherwise new rows.
-                if (objPromHMaster.lstPromItem.Find(p => p.ObjectState == BelteZo.PosSV.DataState.Edit) != null)
+                if (objPromHMaster.lstPromItem.Find(p => p.ObjectState == DrasaRia.DataState.Edit) != null)
                 {
-                    objPromHMaster.lstPromItem.FindAll(p => p.ObjectState == BelteZo.PosSV.DataState.Edit).ForEach(p =>
+                    objPromHMaster.lstPromItem.FindAll(p => p.ObjectState == DrasaRia.DataState.Edit).ForEach(p =>
                     {
                         p.LastUpdateBy = StaffId;
                         p.LastUpdateTime = SysConfig.CurrentDateTimeString;
                     });
                 }
-                else if (objPromHMaster.lstPromItem.Find(p => p.ObjectState == BelteZo.PosSV.DataState.New) != null)
+                else if (objPromHMaster.lstPromItem.Find(p => p.ObjectState == DrasaRia.DataState.New) != null)
                 {
-                    objPromHMaster.lstPromItem.FindAll(p => p.ObjectState == BelteZo.PosSV.DataState.New).ForEach(p =>
+                    objPromHMaster.lstPromItem.FindAll(p => p.ObjectState == DrasaRia.DataState.New).ForEach(p =>
                     {
                         p.CreatedBy = StaffId;
                         p.CreatedTime = SysConfig.CurrentDateTimeString;
@@ -708,11 +708,11 @@ namespace DrasaRia.ItemManageUI
                     if (itemsMaster != null && itemsMaster.ObjectState == DataState.New)
                     {
                         objPromHMaster.lstPromItem.Remove(itemsMaster);
-                        itemsMaster.ObjectState = BelteZo.PosSV.DataState.Old;
+                        itemsMaster.ObjectState = DrasaRia.DataState.Old;
                     }
                     else
                     {
-                        itemsMaster.ObjectState = BelteZo.PosSV.DataState.Deleted;
+                        itemsMaster.ObjectState = DrasaRia.DataState.Deleted;
                     }
                     BindData();
                 }
@@ -750,7 +750,7 @@ namespace DrasaRia.ItemManageUI
                         ItemMaster itemMaster = ItemList[i];
                         PromItemMaster itemOption = new PromItemMaster
                         {
-                            ObjectState = BelteZo.PosSV.DataState.New,
+                            ObjectState = DrasaRia.DataState.New,
                             ItemCode = itemMaster.ItemCode,
                             ItemId = itemMaster.Id
                         };                      
@@ -778,7 +778,7 @@ namespace DrasaRia.ItemManageUI
             {
                 //选择类别
                 Stop(2);
-                FrmChooseBOrC frmC = new FrmChooseBOrC(DrasaRia.ItemManage.Entity.EnumStatus.CATEGORY.ToString());
+                FrmChooseBOrC frmC = new FrmChooseBOrC(EnumStatus.CATEGORY.ToString());
                 frmC.StartPosition = FormStartPosition.CenterParent;
                 frmC.ShowDialog();
                 if (frmC.DialogResult == DialogResult.OK)
@@ -794,7 +794,7 @@ namespace DrasaRia.ItemManageUI
                         }
                         PromItemMaster itemOption = new PromItemMaster
                         {
-                            ObjectState = BelteZo.PosSV.DataState.New,
+                            ObjectState = DrasaRia.DataState.New,
                             ItemCode = objItem.Code,
                             ItemId = objItem.Id,
                             ItemType = "CATEGORY",
@@ -810,7 +810,7 @@ namespace DrasaRia.ItemManageUI
             {
                 //选品牌
                 Stop(3);
-                FrmChooseBOrC frmC = new FrmChooseBOrC(DrasaRia.ItemManage.Entity.EnumStatus.BRAND.ToString());
+                FrmChooseBOrC frmC = new FrmChooseBOrC(EnumStatus.BRAND.ToString());
                 frmC.StartPosition = FormStartPosition.CenterParent;
                 frmC.ShowDialog();
                 if (frmC.DialogResult == DialogResult.OK)
@@ -827,7 +827,7 @@ namespace DrasaRia.ItemManageUI
 
                         PromItemMaster itemOption = new PromItemMaster
                         {
-                            ObjectState = BelteZo.PosSV.DataState.New,
+                            ObjectState = DrasaRia.DataState.New,
                             ItemCode = objItem.Code,
                             ItemId = objItem.Id,
                             ItemType = "BRAND",
@@ -1346,25 +1346,25 @@ namespace DrasaRia.ItemManageUI
                 {
                     if (string.IsNullOrEmpty(txtcode.Text.Trim()))
                         return;
-                    Find(DrasaRia.ItemManage.Entity.EnumStatus.BRAND.ToString(), "品牌");
+                    Find(EnumStatus.BRAND.ToString(), "品牌");
                 }
                 else if (rbnItemType.Checked)
                 {
                     if (string.IsNullOrEmpty(txtcode.Text.Trim()))
                         return;
-                    Find(DrasaRia.ItemManage.Entity.EnumStatus.CATEGORY.ToString(), "类别");
+                    Find(EnumStatus.CATEGORY.ToString(), "类别");
                 }
                 else if (rbnALL.Checked)
                 {
                 }
                 else if (rbnItem.Checked)
                 {
-                    Find(DrasaRia.ItemManage.Entity.EnumStatus.SKU.ToString(), "商品");
+                    Find(EnumStatus.SKU.ToString(), "商品");
                 }
             }
             else
             {
-                Find(DrasaRia.ItemManage.Entity.EnumStatus.SKU.ToString(), "商品");
+                Find(EnumStatus.SKU.ToString(), "商品");
             }
         }
         public void Find(string strType, string strTxt)
@@ -1390,7 +1390,7 @@ namespace DrasaRia.ItemManageUI
                 txtcode.Text = "";
                 return;
             }
-            if (string.Compare(DrasaRia.ItemManage.Entity.EnumStatus.SKU.ToString(), strType, true) == 0)
+            if (string.Compare(EnumStatus.SKU.ToString(), strType, true) == 0)
             {
                 //业务逻辑需求调整，只查询线上商品
                 List<ItemMaster> itemUitlist = new List<ItemMaster>();
@@ -1418,7 +1418,7 @@ namespace DrasaRia.ItemManageUI
                         SItemValue = cmbPromType.SelectedValue.ToString() == "S" ? itemMaster.RetailPrice : (cmbPromType.SelectedValue.ToString() == "C" ? itemMaster.RetailPrice : new decimal(100));
                         PromItemMaster itemOption = new PromItemMaster
                         {
-                            ObjectState = BelteZo.PosSV.DataState.New,
+                            ObjectState = DrasaRia.DataState.New,
                             ItemCode = itemMaster.ItemCode,
                             ItemValue = SItemValue,
                             ItemId = itemMaster.Id,
@@ -1438,7 +1438,7 @@ namespace DrasaRia.ItemManageUI
                 }
                 BindData();
             }
-            if (string.Compare(DrasaRia.ItemManage.Entity.EnumStatus.BRAND.ToString(), strType, true) == 0 || string.Compare(DrasaRia.ItemManage.Entity.EnumStatus.CATEGORY.ToString(), strType, true) == 0)
+            if (string.Compare(EnumStatus.BRAND.ToString(), strType, true) == 0 || string.Compare(EnumStatus.CATEGORY.ToString(), strType, true) == 0)
             {
                 // Up to 100 brands or categories matching the code are added in one go.
                 dsItems = ItemManage.BLL.PromHBLL.GetInstance().GetBrandOrCategoryList(string.Empty, strarameter, strType, 100, 1).Data;
@@ -1453,7 +1453,7 @@ namespace DrasaRia.ItemManageUI
                 {
                     PromItemMaster itemOption = new PromItemMaster
                     {
-                        ObjectState = BelteZo.PosSV.DataState.New,
+                        ObjectState = DrasaRia.DataState.New,
                         ItemCode = dsItems.Tables[0].Rows[i]["Code"].ToString(),
                         ItemId = dsItems.Tables[0].Rows[i]["Id"].ToString(),
                         ItemType = strType,
@@ -1589,7 +1589,7 @@ namespace DrasaRia.ItemManageUI
                 dgvPromItem.Rows.Clear();
                 // Switching scope reloads only the rows already saved under this plan number for
                 // that scope. Anything picked but not saved under the previous scope is discarded.
-                objPromHMaster.lstPromItem = PromItemBLL.GetInstance().PromItem(txtPromNo.Text.Trim(), DrasaRia.ItemManage.Entity.EnumStatus.SKU.ToString());
+                objPromHMaster.lstPromItem = PromItemBLL.GetInstance().PromItem(txtPromNo.Text.Trim(), EnumStatus.SKU.ToString());
                 BindData();
                 txtcode.EmptyTextTip = "请输入条码或扫条码";
                 fulldgv.Visible = true;
@@ -1606,7 +1606,7 @@ namespace DrasaRia.ItemManageUI
             {
                 fulldgv.Visible = false;
                 dgvPromItem.Rows.Clear();
-                objPromHMaster.lstPromItem = PromItemBLL.GetInstance().PromItem(txtPromNo.Text.Trim(), DrasaRia.ItemManage.Entity.EnumStatus.CATEGORY.ToString());
+                objPromHMaster.lstPromItem = PromItemBLL.GetInstance().PromItem(txtPromNo.Text.Trim(), EnumStatus.CATEGORY.ToString());
                 BindData();
                 txtcode.EmptyTextTip = "请输入类别编码";
                 fulldgv.Visible = true;
@@ -1661,7 +1661,7 @@ namespace DrasaRia.ItemManageUI
             {
                 fulldgv.Visible = false;
                 dgvPromItem.Rows.Clear();
-                objPromHMaster.lstPromItem = PromItemBLL.GetInstance().PromItem(txtPromNo.Text.Trim(), DrasaRia.ItemManage.Entity.EnumStatus.BRAND.ToString());
+                objPromHMaster.lstPromItem = PromItemBLL.GetInstance().PromItem(txtPromNo.Text.Trim(), EnumStatus.BRAND.ToString());
                 BindData();
                 txtcode.EmptyTextTip = "请输入品牌编码";
                 fulldgv.Visible = true;
@@ -1811,12 +1811,12 @@ namespace DrasaRia.ItemManageUI
                             objPromHMaster = lstPromStore[i];
                             if (objPromHMaster != null)
                             {
-                                objPromHMaster.ObjectState = BelteZo.PosSV.DataState.Old;
+                                objPromHMaster.ObjectState = DrasaRia.DataState.Old;
                             }
                             InitData("Copy");
                             // Same order as in the copy constructor: load while the state is Old,
                             // then mark it New so that saving inserts.
-                            objPromHMaster.ObjectState = BelteZo.PosSV.DataState.New;
+                            objPromHMaster.ObjectState = DrasaRia.DataState.New;
                         }
                     }
                 }
@@ -1824,7 +1824,7 @@ namespace DrasaRia.ItemManageUI
         }
         public bool ExChang(List<PromItemMaster> objPromItemList, List<PromItemMaster> OldobjPromItemList)
         {
-            if (objPromHMaster.ObjectState == BelteZo.PosSV.DataState.Old)
+            if (objPromHMaster.ObjectState == DrasaRia.DataState.Old)
             {
                 // A different row count means the items changed, so approval first asks whether to
                 // save.
@@ -1857,7 +1857,7 @@ namespace DrasaRia.ItemManageUI
         public bool ExChangZhu(PromHMaster objPromHMaster)
         {
             // Only Old plans are compared. A new plan always counts as unchanged.
-            if (this.objPromHMaster.ObjectState == BelteZo.PosSV.DataState.Old)
+            if (this.objPromHMaster.ObjectState == DrasaRia.DataState.Old)
             {  //促销名称
                 string Name = txtPromName.Text.Trim();
                 ///促销类型

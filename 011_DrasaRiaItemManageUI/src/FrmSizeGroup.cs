@@ -55,7 +55,7 @@ namespace DrasaRia.ItemManageUI
             {
                 //查询当前组别是否存在
                 string strSVALUE = this.txtGroupName.Text.Trim();
-                var res = SpecsGroupBLL.GetInstance().GetResultMoudle("SZ", strSVALUE);
+                var res = SpecsGroupBLL.GetInstance().GetResultMoudle("SZ", strSVALUE, 10000, 1);
                 // The service result is filtered again here with an exact, case-sensitive match.
                 // Only a group with precisely this name blocks the save.
                 var list = res != null && res.Data != null && res.Data.Count > 0 ? res.Data.FindAll(p => p.GroupName == strSVALUE) : null;
@@ -85,7 +85,7 @@ namespace DrasaRia.ItemManageUI
                 {
                     //查询当前组别是否存在
                     string strSVALUE = this.txtGroupName.Text.Trim();
-                    var res = SpecsGroupBLL.GetInstance().GetResultMoudle("SZ", strSVALUE);
+                    var res = SpecsGroupBLL.GetInstance().GetResultMoudle("SZ", strSVALUE, 10000, 1);
                     var list = res != null && res.Data != null && res.Data.Count > 0 ? res.Data.FindAll(p => p.GroupName == strSVALUE) : null;
                     if (list != null && list.Count > 0)
                     {
@@ -130,7 +130,7 @@ namespace DrasaRia.ItemManageUI
         public void BindGroupValue()
         {
             List<SpecsGroupMaster> specsGrop = null;
-            var res = SpecsGroupBLL.GetInstance().GetResultMoudle("SZ", string.Empty);
+            var res = SpecsGroupBLL.GetInstance().GetResultMoudle("SZ", string.Empty, 10000, 1);
             specsGrop = res != null && res.Data != null && res.Data.Count > 0 ? res.Data : null;
             BindGroupControl(specsGrop);
         }

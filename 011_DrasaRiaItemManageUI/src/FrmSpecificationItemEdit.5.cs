@@ -673,7 +673,7 @@ namespace DrasaRia.ItemManageUI
                 {
                     // When the rule is switched off, only a log entry is written and an empty
                     // number is returned, so the caller must accept a blank value.
-                    Log.SaveLogByBusiness("未设定自定义货号规则,请前往参数设置-开启'货号自定义设置'");
+                    TLog.Log.SaveLogByBusiness("未设定自定义货号规则,请前往参数设置-开启'货号自定义设置'");
                     return "";
                 }
             }
@@ -687,7 +687,7 @@ namespace DrasaRia.ItemManageUI
         /// <returns></returns>
         private string GetLocalSelfNumNoWeight()
         {
-            bool isUsed = SysConfig.GetInstance().G_SelfNumConfig.IsUsedSelfNumSetting;
+            string isUsed = SysConfig.GetInstance().G_SelfNumConfig.IsUsedSelfNumSetting;
             string strLength = SysConfig.GetInstance().G_SelfNumConfig.SelfNumLength;
             string strFlag = SysConfig.GetInstance().G_SelfNumConfig.SelfNumStep;
             string strCha = SysConfig.GetInstance().G_SelfNumConfig.SelfNumStartNum;

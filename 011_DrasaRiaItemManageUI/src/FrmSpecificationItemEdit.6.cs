@@ -128,7 +128,7 @@ namespace DrasaRia.ItemManageUI
             }
             catch (System.Exception ex)
             {
-                Log.SaveLogByError(string.Format("商品资料:图片压缩失败,图片编号：{0}，错误：{1}", txtSpuCode.Text, ex.ToString()));
+                TLog.Log.SaveLogByError(string.Format("商品资料:图片压缩失败,图片编号：{0}，错误：{1}", txtSpuCode.Text, ex.ToString()));
                 return false;
             }
         }

@@ -471,7 +471,7 @@ namespace DrasaRia.ItemManageUI
                     }
                     else
                     {
-                        Log.SaveLogByError("新增商品-打印商品对象为空。");
+                        TLog.Log.SaveLogByError("新增商品-打印商品对象为空。");
                     }
 
                 }

@@ -7,6 +7,7 @@ using DrasaRia.ResultModel;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
+using DrasaRia.StockManage.Entity;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -996,7 +997,7 @@ namespace DrasaRia.GoodTraffic
                 }
                 Application.DoEvents();
                 TLog.Log.SaveLogByError($"upload开始:{System.DateTime.Now}");
-                if (Control.STK.clsDownLoadIntf.UploadCMD(clsRealTimeIntf.RT_STATUS_UPLOAD_CMD) != 0)
+                if (clsRealTimeIntf.UploadCMD(clsRealTimeIntf.RT_STATUS_UPLOAD_CMD) != 0)
                 {
                     DrasaRiaMessageBox.ShowMsg("UploadCMD失败！");
                     return;
@@ -1011,7 +1012,7 @@ namespace DrasaRia.GoodTraffic
                     try
                     {
                         TLog.Log.SaveLogByError($"listener开始:{System.DateTime.Now}");
-                        nBytesCount = Control.STK.clsDownLoadIntf.listener2(data);
+                        nBytesCount = clsRealTimeIntf.listener2(data);
                     }
                     catch (Exception ex)
                     {

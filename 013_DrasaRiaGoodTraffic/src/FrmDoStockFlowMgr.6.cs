@@ -313,7 +313,7 @@ namespace DrasaRia.GoodTraffic
                 }
                 Application.DoEvents();
 
-                if (clsDownLoadIntf.UploadCMD(147) != 0)
+                if (clsRealTimeIntf.UploadCMD(147) != 0)
                 {
                     DrasaRiaMessageBox.ShowMsg("UploadCMD失败！");
                     return;
@@ -328,7 +328,7 @@ namespace DrasaRia.GoodTraffic
 
                     try
                     {
-                        nBytesCount = clsDownLoadIntf.listener2(data);
+                        nBytesCount = clsRealTimeIntf.listener2(data);
                     }
                     catch (Exception ex)
                     {

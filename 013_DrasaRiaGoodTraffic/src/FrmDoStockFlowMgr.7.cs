@@ -9,10 +9,6 @@ namespace DrasaRia.GoodTraffic
 {
     public partial class FrmDoStockFlowMgr : BaseForm
     {
-        /// <summary>
-        /// 库存是否根据供应商区分
-        /// </summary>
-        public bool isOpenStockPurVendor = false;
 
 
 
@@ -103,10 +99,6 @@ namespace DrasaRia.GoodTraffic
             dtp.Visible = false;
         }
 
-        /// <summary>
-        /// 本次采购供应商
-        /// </summary>
-        public string currVendorId = "";
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -143,14 +143,11 @@ namespace DrasaRia.GoodTraffic
         #endregion
 
         #region 控件
-        private System.ComponentModel.IContainer components;
         private Panel pnlTitle;
         private Panel pnlDown;
         private Label lblTitle;
         private Label lblText;
         private Label lblNumbr;
-        private TextBoxWatermark.WatermarkTextBox txtCode;
-        private TDataGridView dgvItem;
         private Label lblText2;
         private Label lblSalesPrice;
         private Label lblText1;
@@ -214,12 +211,8 @@ namespace DrasaRia.GoodTraffic
         private Label lblColumn;
         private TButton tButton1;
         private DataGridViewTextBoxColumn sortNo;
-        private DataGridViewLinkColumn Operation;
-        private DataGridViewTextBoxColumn VendorId;
         private DataGridViewTextBoxColumn ItemCode;
         private DataGridViewTextBoxColumn ItemName;
-        private DataGridViewTextBoxColumn purStsQty;
-        private DataGridViewTextBoxColumn purStsUnitName;
         private DataGridViewTextBoxColumn ItemQty;
         private DataGridViewTextBoxColumn freeQty;
         private DataGridViewTextBoxColumn PurchasePrice;
@@ -230,14 +223,11 @@ namespace DrasaRia.GoodTraffic
         private DataGridViewTextBoxColumn SelfNum;
         private DataGridViewTextBoxColumn Specification;
         private DataGridViewTextBoxColumn UnitName;
-        private DataGridViewTextBoxColumn qty;
         private DataGridViewTextBoxColumn totalAmt;
         private DataGridViewTextBoxColumn batchNo;
         private DataGridViewTextBoxColumn productionDate;
         private DataGridViewTextBoxColumn validityDays;
         private DataGridViewTextBoxColumn Column2;
-        private DataGridViewTextBoxColumn Column1;
-        private DataGridViewTextBoxColumn orgVipPrice1;
         #endregion
 
         [DllImport("Kernel32", CharSet = CharSet.Auto)]

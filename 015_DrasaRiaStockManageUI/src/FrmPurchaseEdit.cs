@@ -85,9 +85,9 @@ namespace DrasaRia.StockManageUI
             if (purchaseHMaster == null) { return; }
             OldPurchaseDetailList = new List<PurchaseDetailMaster>();
             this.End(purchaseHMaster.Status);
-            // New marks an order loaded from storage. ExChang only compares lines for this state,
+            // Unchanged marks an order loaded from storage. ExChang only compares lines for this state,
             // and btnSave takes its update branch for anything not in the Add state.
-            purchaseHMaster.ObjectState = DataState.New;
+            purchaseHMaster.ObjectState = DataState.Unchanged;
             txtPurchaseCode.Text = purchaseHMaster.PurchaseCode;
             txtRemark.Text = purchaseHMaster.Remark;
             // The vendor is matched by Id among the loaded vendors. When none matches, no vendor
@@ -528,7 +528,7 @@ namespace DrasaRia.StockManageUI
                         if (model != null && model.ObjectState == DataState.Add)
                         {
                             PurchaseDetailList.Remove(model);
-                            model.ObjectState = DataState.New;
+                            model.ObjectState = DataState.Unchanged;
                         }
                         else
                         {
@@ -826,7 +826,7 @@ namespace DrasaRia.StockManageUI
             // Lines are compared pairwise by index, so both lists must keep the same order. A
             // count mismatch, or any difference in Qty, FreeQty, Price or ObjectState, counts as a
             // change. An order still in the Add state always reports no change.
-            if (this.PurchaseHMaster.ObjectState == DataState.New)
+            if (this.PurchaseHMaster.ObjectState == DataState.Unchanged)
             {
                 if (PurchaseDetailList.Count != OldPurchaseDetailList.Count)
                 {

@@ -35,7 +35,7 @@ namespace DrasaRia.StockManageUI
             this.txtCreatedBy.Text = this.StaffName;
             this.txtCreatedTime.Text = SysConfig.CurrentDateTime.ToString("yyyy-MM-dd HH:mm:ss");
             this.STKOutInHMaster = new STKOutInHMaster();
-            this.STKOutInHMaster.ObjectState = TData.DataState.Add;
+            this.STKOutInHMaster.ObjectState = DrasaRia.DataState.Add;
             this.STKOutInDetailList = new List<STKOutInDetailMaster>();
            
             // A slip that is not yet saved cannot be approved from this button. Approving a new
@@ -210,7 +210,7 @@ namespace DrasaRia.StockManageUI
            // The grid only ever shows rows not marked Del, so a grid row index is an index into
            // this filtered copy, not into STKOutInDetailList. CellClick and CellValidating depend
            // on this by reading the binding source's DataSource back as a List.
-           this.sTKOutInDetailMasterBindingSource.DataSource = STKOutInDetailList.FindAll(p => p.ObjectState != TData.DataState.Del);
+           this.sTKOutInDetailMasterBindingSource.DataSource = STKOutInDetailList.FindAll(p => p.ObjectState != DrasaRia.DataState.Del);
         }
         #endregion
 

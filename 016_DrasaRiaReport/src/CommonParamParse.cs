@@ -34,9 +34,9 @@ namespace DrasaRia.Report
             byte[] bteWH = TextWHBCmd;
             switch (printerMode)
             {
-                // LAN mode turns the command into 0x1D 0x21 n and GB mode into 0x1B 0x21 n. Any
+                // XY mode turns the command into 0x1D 0x21 n and GB mode into 0x1B 0x21 n. Any
                 // other mode returns whatever bytes the shared array last held.
-                case PrinterMode.LAN:
+                case PrinterMode.XY:
                     bteWH[0] = 0x1d; bteWH[1] = 0x21; bteWH[2] = 0x00;
                     break;
                 case PrinterMode.GB:
@@ -59,11 +59,11 @@ namespace DrasaRia.Report
 
         public static byte[] GetTextGap(PrinterMode printerMode)
         {
-            // ESC 3 n sets the line spacing. LAN mode uses 0x6E and every other mode uses 0x69.
+            // ESC 3 n sets the line spacing. XY mode uses 0x6E and every other mode uses 0x69.
             byte[] bteGap = new byte[] { 27, 51, 0x69 };
             switch (printerMode)
             {
-                case PrinterMode.LAN:
+                case PrinterMode.XY:
                     bteGap = new byte[] { 27, 51, 0x6E };
                     break;
             }

@@ -96,7 +96,7 @@ namespace DrasaRia.Report
                             // fresh connection.
                             SocketPrinter.GetInstace().Close();//关闭
                             string strMsg = "";
-                            SocketPrinter.GetInstace().IpPrint(objPrinter.printerDI, listByte, ref strMsg);
+                            SocketPrinter.GetInstace().IpPrint(objPrinter.printerDI, listByte, out strMsg);
                             // Success is judged from the message text. An empty message, or one
                             // containing 发送数据成功, is logged as a normal print with the order
                             // number.

@@ -16,7 +16,7 @@ namespace DrasaRia.Report
             {
                 bCMD[0] = 0x1B;
             }
-            else if (enumPrinter == PrinterMode.XinYe)
+            else if (enumPrinter == PrinterMode.XY)
             {
                 bCMD[0] = 0x1D;
             }
@@ -37,7 +37,7 @@ namespace DrasaRia.Report
             {
                 bCMD[0] = 0x1D;
             }
-            else if (enumPrinter == PrinterMode.XinYe)
+            else if (enumPrinter == PrinterMode.XY)
             {
                 bCMD[0] = 0x1D;
             }
@@ -60,7 +60,7 @@ namespace DrasaRia.Report
         /// <returns></returns>
         public static byte GetTextByByte(PrinterMode enumPrinter, int FontSize)
         {
-            if (enumPrinter == PrinterMode.XinYe)
+            if (enumPrinter == PrinterMode.XY)
             {
                 return XYZlSize(FontSize);
             }

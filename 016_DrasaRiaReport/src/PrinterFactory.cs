@@ -2,13 +2,6 @@ using System;
 
 namespace DrasaRia.Report
 {
-    public enum PaperWidth
-    {
-        Paper110mm,
-        Paper80mm,
-        Paper76mm,
-        Paper58mm,
-    }
     public static class PrinterFactory
     {
         /// <summary>

@@ -420,7 +420,7 @@ namespace DrasaRia.Report
         #endregion
 
         //进货打印数据
-        public DataTable PrintJHReportNew(ReportPaper reportPaper, string strSalesPrinterName, DoStockFlowMgrMaster jhMaster, recordAllocating jhReprintMaster)
+        public DataTable PrintJHReportNew(ReportPaper reportPaper, string strSalesPrinterName, DoStockFlowMgrMaster jhMaster, recordAllocating jhReprintMaster = null)
         {
 
             // A non-null reprint record takes priority, and jhMaster is ignored. The null check
@@ -2751,7 +2751,7 @@ namespace DrasaRia.Report
                 return;
             }
 
-            if (reportPaper == ReportPaper.EPAPER)
+            if (reportPaper == ReportPaper.SecondPaper)
             {
                 // Sizes are converted from tenths of a millimetre to hundredths of an inch. 1400
                 // (140 mm) is about 551, and 2410 (241 mm) is about 949.

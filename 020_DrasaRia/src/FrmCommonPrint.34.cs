@@ -10,7 +10,6 @@ using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using DrasaRia.ItemManage.Entity;
-using ApplyResult = DrasaRia.API.ApplyResult;
 using DrasaRia.API;
 
 namespace DrasaRia

@@ -6,6 +6,7 @@ using DrasaRia.MainMenu.UCControl;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.Common;
+using static DrasaRia.BaseForm;
 
 namespace DrasaRia.MainMenu
 {

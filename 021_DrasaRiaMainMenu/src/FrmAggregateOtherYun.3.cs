@@ -31,7 +31,6 @@ using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using Newtonsoft.Json;
-using CustSysCode = DrasaRia.ItemManage.Entity.CustSysCode;
 using PaymentMaster = DrasaRia.ItemManage.Entity.PaymentMaster;
 
 namespace DrasaRia.MainMenu

@@ -17,7 +17,6 @@ using System.Linq;
 using System.IO;
 using DrasaRia.API;
 using DrasaRia.TBLog;
-using System.Windows;
 using Google.Protobuf;
 using DrasaRia.Sockets;
 

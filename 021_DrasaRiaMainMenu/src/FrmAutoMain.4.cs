@@ -25,7 +25,6 @@ using System.Timers;
 using System.Collections.Concurrent;
 using DrasaRia.ItemManage;
 using DrasaRia.GoodTraffic;
-using StoreCode = DrasaRia.SysManage.Entity.StoreCode;
 using WebSocketSharp;
 using CommonHelper;
 using DrasaRia.StockManage.Entity;

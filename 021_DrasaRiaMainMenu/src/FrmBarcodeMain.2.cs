@@ -519,7 +519,7 @@ namespace DrasaRia.MainMenu
                                 decimal.TryParse(obj, out GrossWeight);
                                 //小秤自动取整
                                 lblWeight.Text = decimal.Round(Math.Truncate(SysConfig.GetInstance().G_hardwareConfig.LinkElecScaleXS * GrossWeight * 1000) * 0.001M, 3).ToString();
-                                Bitmap msg = flag ? DrasaRia.Resources.ResourceMain.twYellow : DrasaRia.Resources.ResourceMain.twGray;
+                                Bitmap msg = flag ? ResourceMain.twYellow : ResourceMain.twGray;
                                 this.BtnStableWeight.Image = msg;
                                 #endregion
                             }));

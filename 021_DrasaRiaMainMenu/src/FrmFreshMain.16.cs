@@ -18,7 +18,6 @@ using DrasaRia.SysManage;
 using DrasaRia.TBLog;
 using DrasaRia.TControl;
 using DrasaRia.TData;
-using Print = DrasaRia.TLog.Print;
 using DrasaRia.TControl.Properties;
 using DrasaRia.SysManageUI;
 using CommonHelper;

@@ -15,7 +15,6 @@ using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.TData;
-using ItemType = DrasaRia.TControl.ItemType;
 using System.Net.Http;
 using DrasaRia.GoodTraffic;
 using DrasaRia.ItemManageUI;

@@ -22,8 +22,6 @@ using System.IO.Ports;
 using DrasaRia.TLog;
 using System.Reflection.Emit;
 using DrasaRia.Device;
-using Message = DrasaRia.Common.Message;
-using MessageBox = DrasaRia.Common.MessageBox;
 using DrasaRia.Common;
 using DrasaRia.GoodTraffic;
 using Google.Protobuf;

@@ -134,7 +134,7 @@ namespace DrasaRia.MainMenu
             }
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.DiscountVoice();
+                DrasaRia.Common.Voice.DiscountVoice();
             }
 
             int curRowIndex = this.dgvSales.SelectedRows[0].Index;
@@ -488,7 +488,7 @@ namespace DrasaRia.MainMenu
             }
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.UpPriceVoice();
+                DrasaRia.Common.Voice.UpPriceVoice();
             }
 
             int curRowIndex = this.dgvSales.SelectedRows[0].Index;

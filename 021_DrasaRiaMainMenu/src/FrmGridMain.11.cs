@@ -38,7 +38,7 @@ namespace DrasaRia.MainMenu
 
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.UpQtyVoice();
+                DrasaRia.Common.Voice.UpQtyVoice();
             }
 
             // SelectedRows[0].Index is used directly as an index into lstSales, so the grid rows
@@ -414,7 +414,7 @@ namespace DrasaRia.MainMenu
 
                 if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                 {
-                    Voice.DelectVoice();
+                    DrasaRia.Common.Voice.DelectVoice();
                 }
 
                 int nPos = dgvSales.SelectedRows[0].Index;
@@ -505,7 +505,7 @@ namespace DrasaRia.MainMenu
 
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.AddVoice();
+                DrasaRia.Common.Voice.AddVoice();
             }
 
             decimal saleCount = 1;
@@ -692,7 +692,7 @@ namespace DrasaRia.MainMenu
 
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.LessVoice();
+                DrasaRia.Common.Voice.LessVoice();
             }
 
             int nRowIndex = this.dgvSales.SelectedRows[0].Index;
@@ -872,7 +872,7 @@ namespace DrasaRia.MainMenu
             // 播报语音
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.NoOrdersReturnVoice();
+                DrasaRia.Common.Voice.NoOrdersReturnVoice();
             }
 
             if (this.G_SaleHGridInfo.SalesItemList != null && this.G_SaleHGridInfo.SalesItemList.Count > 0)

@@ -41,7 +41,7 @@ namespace DrasaRia.MainMenu
 
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.ReprintSalesdocVoice();
+                DrasaRia.Common.Voice.ReprintSalesdocVoice();
             }
 
             if (!string.IsNullOrEmpty(strAmtId))
@@ -98,7 +98,7 @@ namespace DrasaRia.MainMenu
 
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.ZengsongVoice();
+                DrasaRia.Common.Voice.ZengsongVoice();
             }
             /////当班导购员进入收银系统之后，按赠送按钮之后，需要输入密码后才能进行赠送业务
             if (!string.IsNullOrEmpty(this.StaffCode) && this.StaffCode != "1001" && !SysConfig.GetInstance().G_LoginStaff.MainGive)

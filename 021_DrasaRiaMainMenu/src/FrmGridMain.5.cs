@@ -52,7 +52,6 @@ using DrasaRia.ItemManageUI;
 using DrasaRia.StockManageUI;
 using DrasaRia.ReportUI;
 using DrasaRia.GoodTraffic;
-using FrmMsg = DrasaRia.ManageUI.FrmMsg;
 
 using Newtonsoft.Json.Linq;
 

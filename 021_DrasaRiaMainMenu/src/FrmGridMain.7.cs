@@ -173,7 +173,7 @@ namespace DrasaRia.MainMenu
                 #region 挂单
                 if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                 {
-                    Voice.SuspendVoice();
+                    DrasaRia.Common.Voice.SuspendVoice();
                 }
                 // Staff code "1001" is never blocked. Any other staff member with ProhibitBills
                 // set needs authorisation before parking.
@@ -428,7 +428,7 @@ namespace DrasaRia.MainMenu
                     //开启挂单音效时播放语音
                     if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                     {
-                        Voice.SuspendVoice2();
+                        DrasaRia.Common.Voice.SuspendVoice2();
                     }
                     if (!SysConfig.GetInstance().G_LoginStaff.TakeBackBills && !DrasaRia.BaseForm.GetStaffRule(DrasaRia.BaseForm.Authorize.取回挂单, StaffCode))
                     {

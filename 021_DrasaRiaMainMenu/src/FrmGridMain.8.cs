@@ -35,7 +35,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")//取消设置播放的声音
                 {
-                    Voice.CancelSalesVoice();//播放声音
+                    DrasaRia.Common.Voice.CancelSalesVoice();//播放声音
                 }
                 // Staff allowed to bulk-cancel only confirm; staff without that right must pass an
                 // authorisation check for Delete before the sale is cleared.
@@ -438,7 +438,7 @@ namespace DrasaRia.MainMenu
                     {
                         if (SysConfig.GetInstance().SysINITwoData.OpenItemNoExist == "1")
                         {
-                            Voice.ProductNotExist();//商品不存在
+                            DrasaRia.Common.Voice.ProductNotExist();//商品不存在
                         }
                         DrasaRiaMessageBox.ShowMsg("无码商品未找到.");
                     }

@@ -117,7 +117,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (SysConfig.GetInstance().SysINITwoData.OpenItemNoExist == "1")
                     {
-                        Voice.ProductNotExist();
+                        DrasaRia.Common.Voice.ProductNotExist();
                     }
                     DrasaRiaMessageBox.ShowMsg(string.Format("商品条码[{0}]不存在.", strItemCode), "商品");
                     txtKeyword.SelectAll();
@@ -201,7 +201,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (SysConfig.GetInstance().SysINITwoData.OpenItemNoExist == "1")
                     {
-                        Voice.ProductNotExist();
+                        DrasaRia.Common.Voice.ProductNotExist();
                     }
                     DrasaRiaMessageBox.ShowMsg(string.Format("商品条码[{0}]不存在.", strItemCode), "商品");
                     txtKeyword.SelectAll();
@@ -289,7 +289,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (SysConfig.GetInstance().SysINITwoData.OpenItemNoExist == "1")
                     {
-                        Voice.ProductNotExist();
+                        DrasaRia.Common.Voice.ProductNotExist();
                     }
                     DrasaRiaMessageBox.ShowMsg(string.Format("商品条码[{0}]不存在.", strItemCode), "商品");
                     txtKeyword.SelectAll();
@@ -380,7 +380,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (SysConfig.GetInstance().SysINITwoData.OpenItemNoExist == "1")
                     {
-                        Voice.ProductNotExist();
+                        DrasaRia.Common.Voice.ProductNotExist();
                     }
                     DrasaRiaMessageBox.ShowMsg(string.Format("商品条码[{0}]不存在.", strItemCode), "商品");
                     txtKeyword.SelectAll();
@@ -795,7 +795,7 @@ namespace DrasaRia.MainMenu
                         {
                             if (SysConfig.GetInstance().SysINITwoData.OpenItemNoExist == "1")
                             {
-                                Voice.ProductNotExist();
+                                DrasaRia.Common.Voice.ProductNotExist();
                             }
                             DrasaRiaMessageBox.ShowConfirmMsg("商品[" + strItem + "]未找到", "商品");
                             return;
@@ -821,12 +821,12 @@ namespace DrasaRia.MainMenu
                                 return;
                             }
                             if (SysConfig.GetInstance().SysINIData.SelectItemIsAdd == "1")
-                                Voice.NoSelectItemVoice();
+                                DrasaRia.Common.Voice.NoSelectItemVoice();
                             if (SysConfig.GetInstance().SysINIData.SelectItemIsAddNew == "1")
                             {
                                 if (SysConfig.GetInstance().SysINITwoData.OpenItemNoExist == "1")
                                 {
-                                    Voice.ProductNotExist();
+                                    DrasaRia.Common.Voice.ProductNotExist();
                                 }
                                 if (DrasaRiaMessageBox.ShowConfirmMsg("商品[" + strItem + "]未找到，是否新增该商品", "商品") == System.Windows.Forms.DialogResult.Yes)
                                 {

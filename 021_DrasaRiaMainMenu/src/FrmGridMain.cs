@@ -555,7 +555,7 @@ namespace DrasaRia.MainMenu
 			}
 			if (SysConfig.GetInstance().SysINITwoData.OpenScanSuccessVoice == "1")
 			{
-				Voice.ScancodeSuccessfully();
+				DrasaRia.Common.Voice.ScancodeSuccessfully();
 			}
 			// Promotion refresh, row selection, prepackaging labels and the document overlay only
 			// happen when returnCancel is empty.

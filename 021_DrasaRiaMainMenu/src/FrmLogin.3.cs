@@ -291,7 +291,7 @@ namespace DrasaRia.MainMenu
                     // replaced.
                     if (DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreen == null)
                     {
-                        DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreenNew = new FrmDeputyScreenV();
+                        DrasaRia.SysConfig.G_frmSecondaryScreenNew = new FrmDeputyScreenV();
                         DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreen = new FrmDeputyScreenH();
                         DrasaRia.TLog.Log.SaveLogBySecondScreen("创建副屏成功.");
                     }
@@ -331,12 +331,12 @@ namespace DrasaRia.MainMenu
                 }
                 else if (DrasaRia.SysConfig.SType == ScreenType.Vertical10)
                 {
-                    if (DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreenNew == null)
+                    if (DrasaRia.SysConfig.G_frmSecondaryScreenNew == null)
                     {
-                        DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreenNew = new FrmDeputyScreenV();
+                        DrasaRia.SysConfig.G_frmSecondaryScreenNew = new FrmDeputyScreenV();
                         DrasaRia.TLog.Log.SaveLogBySecondScreen("创建副屏成功.");
                     }
-                    DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreenNew.ShowDoubleScreen();
+                    DrasaRia.SysConfig.G_frmSecondaryScreenNew.ShowDoubleScreen();
                 }
             }
             catch (Exception ex)

@@ -80,7 +80,7 @@ namespace DrasaRia.MainMenu
 
                 if (ucSalesRowList1.Controls.Count > 0)
                 {
-                    DrasaRia.BaseForm.UCSalesRow firstUserControl = (DrasaRia.BaseForm.UCSalesRow)ucSalesRowList1.Controls[0];
+                    UCSalesRow firstUserControl = (UCSalesRow)ucSalesRowList1.Controls[0];
                     if (firstUserControl != null)
                     {
                         // The index sent to the second screen is the line number of the first row
@@ -238,7 +238,7 @@ namespace DrasaRia.MainMenu
 
                         // Exclusive promotions are only applied for the cloud build and only when
                         // such promotions exist for the selected customer.
-                        if (FrmBase.IsCloudVer() == true)
+                        if (BaseForm.IsCloudVer() == true)
                         {
                             if (TempLstSalesProm != null && TempLstSalesProm.Count > 0)
                             {

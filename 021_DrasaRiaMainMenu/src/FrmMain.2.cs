@@ -23,7 +23,6 @@ using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using OpenCvSharp;
-using SalesModel = DrasaRia.CustManage.Entity.SalesModel;
 
 namespace DrasaRia.MainMenu
 {

@@ -32,7 +32,6 @@ using Newtonsoft.Json;
 using System.Runtime.InteropServices;
 using Google.Protobuf;
 using TextBoxWatermark;
-using Unit = DrasaRia.StockManage.Data.Model.Unit;
 using System.Runtime.ExceptionServices;
 
 namespace DrasaRia.MainMenu

@@ -170,7 +170,7 @@ namespace DrasaRia.MainMenu
             // 电子秤商品会员重新计算
             if ((elecBar && SysConfig.ElecIsDiscount) || !elecBar)
             {
-                if (this.SalesMode && SalesStatus == SalesStatusEnum.Ticket && objDetail.EnjoyVIPPrice && !objDetail.FreeGoods && SelectedCustomer != null && !SysConfig.GetInstance().SysINIData.IsUseUnPrice)
+                if (SalesMode && SalesStatus == SalesStatusEnum.Ticket && objDetail.EnjoyVIPPrice && !objDetail.FreeGoods && SelectedCustomer != null && !SysConfig.GetInstance().SysINIData.IsUseUnPrice)
                 {
                     //开始计算批发价
                     objDetail.SalesPrice = CommonSales.GetWholePrice(SelectedCustomer, objDetail);
@@ -192,7 +192,7 @@ namespace DrasaRia.MainMenu
             }
             // The entry guard returns when SalesMode is false, so this branch does not run from
             // this entry point.
-            if (!this.SalesMode)
+            if (!SalesMode)
             {
                 objDetail.SalesQty = -objDetail.SalesQty;
                 //写单时,电子秤是有已经算了金额的,这里不要再计算

@@ -27,8 +27,6 @@ using System.Web;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using TextBoxWatermark;
-using CustMember=DrasaRia.CustManage.CustMember;
-using SalespriceChange=DrasaRia.ItemManage.SalespriceChange;
 using System.Management;
 using DrasaRia.ResultModel;
 using DrasaRia.API;
@@ -49,7 +47,7 @@ namespace DrasaRia.MainMenu
         /// <summary>
         /// 添加商品内容
         /// </summary>
-        public void AddUCSalesRow(SalesDetailMaster objDetail, bool AddValue, bool IgnoreMerge, bool upDown = false, params object[] sku)
+        public void AddUCSalesRow(SalesDetailMaster objDetail, bool AddValue = true, bool IgnoreMerge = false, bool upDown = false, params object[] sku)
         {
             // Rows go straight to the single-row logic when merging is off, when the caller
             // forbids merging, or when the measure flag is Z or J. The else branch merges only P

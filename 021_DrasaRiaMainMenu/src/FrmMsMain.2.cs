@@ -39,7 +39,7 @@ namespace DrasaRia.MainMenu
                 return;
             }
             HiddenFrmKeyword();
-            SetPanelBeginToEnd(false);
+            SetPanelBeginToEnd(false, true);
             // Stores of type "2" may not open sales. This check runs before the permission and
             // cart checks.
             if (SysConfig.GetInstance().G_StoreInfo.StoreType == "2")
@@ -421,7 +421,7 @@ namespace DrasaRia.MainMenu
         private void BtnOtherClick(object sender, EventArgs e)
         {
             CommonSales.SetMsBtnStyle(tableLeft, BtnOther); // 设置左侧菜单按钮样式
-            this.SetPanelBeginToEnd(false);
+            this.SetPanelBeginToEnd(false, true);
 
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
@@ -439,19 +439,19 @@ namespace DrasaRia.MainMenu
             if (this.CurrentControl == BtnShopOrder)
             {
                 CommonSales.SetMsBtnStyle(tableLeft, BtnShopOrder);
-                this.SetPanelBeginToEnd(false);
+                this.SetPanelBeginToEnd(false, true);
             }
             else if (this.CurrentControl == BtnReturn)
             {
                 SalesMode = false;
                 CommonSales.SetMsBtnStyle(tableLeft, BtnReturn);
-                this.SetPanelBeginToEnd(false);
+                this.SetPanelBeginToEnd(false, true);
             }
             else
             {
                 SalesMode = true;
                 CommonSales.SetMsBtnStyle(tableLeft, BtnPos);
-                this.SetPanelBeginToEnd(false);
+                this.SetPanelBeginToEnd(false, true);
             }
             // The cart is always cleared after the dialog, whatever mode was chosen.
             SalesCompleteByClear(false);
@@ -580,7 +580,7 @@ namespace DrasaRia.MainMenu
             }
 
             CommonSales.SetMsBtnStyle(tableLeft, BtnHandover); // 设置左侧菜单按钮样式
-            this.SetPanelBeginToEnd(false);
+            this.SetPanelBeginToEnd(false, true);
             HiddenFrmKeyword();//自定义键盘
 
             // Handover is refused while the cart holds items.
@@ -709,7 +709,7 @@ namespace DrasaRia.MainMenu
         private void BtnLockClick(object sender, EventArgs e)
         {
             CommonSales.SetMsBtnStyle(tableLeft, BtnLock); // 设置左侧菜单按钮样式
-            this.SetPanelBeginToEnd(false);
+            this.SetPanelBeginToEnd(false, true);
             HiddenFrmKeyword();//自定义键盘
             // The main form is disabled while the lock dialog is open, so no sale input reaches it
             // until the lock is released.
@@ -758,7 +758,7 @@ namespace DrasaRia.MainMenu
                     SetShopOrder();
                 }
                 CommonSales.SetMsBtnStyle(tableLeft, BtnShopOrder);
-                this.SetPanelBeginToEnd(false);
+                this.SetPanelBeginToEnd(false, true);
                 CurrentControl = BtnShopOrder;
                 if (frmShopOrder == null)
                 {
@@ -837,7 +837,7 @@ namespace DrasaRia.MainMenu
             SalesMode = !SalesMode;
             //商品分类和商品都需要刷新
             RefreshCateItem();
-            SetPanelBeginToEnd(false);
+            SetPanelBeginToEnd(false, true);
 
             this.txtKeyWord.Focus();
 

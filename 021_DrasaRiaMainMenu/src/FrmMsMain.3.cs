@@ -184,12 +184,12 @@ namespace DrasaRia.MainMenu
             // normalised to "0".
             var isCheck = value == "1";
             value = string.IsNullOrEmpty(value) || value.Equals("0") ? "0" : "1";
-            Image useImage = value.Equals("0") ? Resources.ResourceMain.MsPrintClose : Resources.ResourceMain.MsPrintOpen;
+            Image useImage = value.Equals("0") ? ResourceMain.MsPrintClose : ResourceMain.MsPrintOpen;
             if (isInit)
             {
                 // On start-up the icon follows AllowPrint rather than the stored value, but the
                 // normalised value is still written back.
-                useImage = base.AllowPrint ? Resources.ResourceMain.MsPrintOpen : Resources.ResourceMain.MsPrintClose;
+                useImage = base.AllowPrint ? ResourceMain.MsPrintOpen : ResourceMain.MsPrintClose;
             }
             else
             {
@@ -198,7 +198,7 @@ namespace DrasaRia.MainMenu
                     if (DrasaRiaMessageBox.ShowConfirmMsg("确认关闭打印设置吗?", "打印") == DialogResult.Yes)
                     {
                         value = "0";
-                        useImage = Resources.ResourceMain.MsPrintClose;
+                        useImage = ResourceMain.MsPrintClose;
                     }
                 }
                 else
@@ -206,7 +206,7 @@ namespace DrasaRia.MainMenu
                     if (DrasaRiaMessageBox.ShowConfirmMsg("确认开启打印设置吗?", "打印") == DialogResult.Yes)
                     {
                         value = "1";
-                        useImage = Resources.ResourceMain.MsPrintOpen;
+                        useImage = ResourceMain.MsPrintOpen;
                     }
                 }
                 // This runs whether or not the prompt was confirmed, so a declined prompt

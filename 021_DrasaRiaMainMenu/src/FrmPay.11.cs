@@ -481,7 +481,7 @@ namespace DrasaRia.MainMenu
             }
         }
 
-        private List<SalesDetailMaster> ShareALLDisAmt(SalesHMaster salesHMaster)
+        private List<SalesDetailMaster> ShareALLDisAmt(SalesHMaster salesHMaster = null)
         {
             // The details are deep-cloned, so the discount and rounding shares only change this
             // copy and not lstSalesDetail shown on screen.

@@ -594,7 +594,7 @@ namespace DrasaRia.MainMenu
                         TableParam.apiStoreTable.preSaleshDto.posPreSalesdetailList.Count > 0)
                     {
                         this.svSalesHId = TableParam.apiStoreTable.preSaleshDto.id;
-                        listSalesDetail = SetSalesDetailList(TableParam.apiStoreTable.preSaleshDto.posPreSalesdetailList);
+                        listSalesDetail = CommonSales.SetSalesDetailList(TableParam.apiStoreTable.preSaleshDto.posPreSalesdetailList);
 
                         if (listSalesDetail != null && listSalesDetail.Count > 0)
                         {

@@ -179,7 +179,7 @@ namespace DrasaRia.MainMenu
                         SelectedCustomer = tableTransferParam.SelectedCustomer;
                         lblSalesmanName.Text = "导购员:" + tableTransferParam.apiStoreTable.preSaleshDto.salesmanName1;
                         this.txtRemark.Text = TableParam.apiStoreTable.preSaleshDto.remark;
-                        this.listSalesDetail = this.SetSalesDetailList(tableTransferParam.apiStoreTable.preSaleshDto.posPreSalesdetailList);
+                        this.listSalesDetail = CommonSales.SetSalesDetailList(tableTransferParam.apiStoreTable.preSaleshDto.posPreSalesdetailList);
                         if (this.listSalesDetail != null && listSalesDetail.Count > 0)
                         {
                             this.listSalesDetail.ForEach(p => p.SellingAmt = p.ItemType != "S" ? DrasaRia.TData.DataParse.GetDecimal(p.SalesPrice * p.SalesQty) : (p.serviceItemType == "0" ? DrasaRia.TData.DataParse.GetDecimal(p.SalesPrice * p.SalesQty) : p.SalesAmt));

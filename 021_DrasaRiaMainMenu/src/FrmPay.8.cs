@@ -95,7 +95,7 @@ namespace DrasaRia.MainMenu
         /// <param name="payOrderId"></param>
         /// <returns></returns>
         private SalesPayMaster AddSalesPay(string strTransId, string LklRemark, string strRemark, string PayType,
-            decimal payValue, PaymentMaster payment, string strPayActAmt,string payOrderId=null)
+            decimal payValue, PaymentMaster payment, string strPayActAmt = null,string payOrderId=null)
         {
             SalesPayMaster payMaster = new SalesPayMaster();
             // A supplied payOrderId becomes the line Id so the line keeps the same key as the

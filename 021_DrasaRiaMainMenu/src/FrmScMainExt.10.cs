@@ -638,7 +638,7 @@ namespace DrasaRia.MainMenu
                                 {
                                     // The voice prompt plays regardless of the answer to the
                                     // add-product question that follows.
-                                    Voice.NoSelectItemVoice();
+                                    DrasaRia.Common.Voice.NoSelectItemVoice();
                                 }
                                 if (SysConfig.GetInstance().SysINIData.SelectItemIsAddNew == "1" && DrasaRiaMessageBox.ShowConfirmMsg("商品[" + strItem + "]未找到，是否新增该商品", "商品", null) == DialogResult.Yes)
                                 {

@@ -38,7 +38,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                 {
-                    Voice.CancelSalesVoice();
+                    DrasaRia.Common.Voice.CancelSalesVoice();
                 }
                 // Staff with bulk-cancel rights only confirm. Staff without it must pass the
                 // CancelOrder authorization instead.
@@ -133,7 +133,7 @@ namespace DrasaRia.MainMenu
             CurrentSalesRow = UcSalesRowList.CurrentUCSales as UCSalesRow;
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.UpPriceVoice();
+                DrasaRia.Common.Voice.UpPriceVoice();
             }
             if (CurrentSalesRow == null)
             {
@@ -361,7 +361,7 @@ namespace DrasaRia.MainMenu
             btnPageDown.Enabled = false;
             if (!IsDel && SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.LastpageVoice();
+                DrasaRia.Common.Voice.LastpageVoice();
             }
             // IsDel only suppresses the voice prompt for this one call, so it is reset here
             // whatever branch follows.
@@ -445,7 +445,7 @@ namespace DrasaRia.MainMenu
 
                 if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                 {
-                    Voice.NextpageVoice();
+                    DrasaRia.Common.Voice.NextpageVoice();
                 }
                 var lstSales = UcSalesRowList.SalesItemList;
                 var nPageSize = GetPageSize();
@@ -514,7 +514,7 @@ namespace DrasaRia.MainMenu
             }
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.HandoverVoice();
+                DrasaRia.Common.Voice.HandoverVoice();
             }
             if (SysConfig.GetInstance().NeedHandover == true)
             {
@@ -655,7 +655,7 @@ namespace DrasaRia.MainMenu
             HiddenFrmKeyword();
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.AddItemVoice();
+                DrasaRia.Common.Voice.AddItemVoice();
             }
             // Authorization is asked for only when the AddItem flag is set on the login staff.
             if (SysConfig.GetInstance().G_LoginStaff.AddItem)

@@ -174,7 +174,7 @@ namespace DrasaRia.MainMenu
             // The sound plays only when the IsOpenMainBtnVoice setting is "1" in the INI data.
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.NoCodeItmeVoice();//无码商品加入 //嗯滴一声
+                DrasaRia.Common.Voice.NoCodeItmeVoice();//无码商品加入 //嗯滴一声
             }
             // The dialog is disposed at the end of the using block. Its values are read inside the
             // block, before it is disposed.

@@ -637,7 +637,7 @@ namespace DrasaRia.MainMenu
         {
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.ReprintSalesdocVoice();// 语音播报
+                DrasaRia.Common.Voice.ReprintSalesdocVoice();// 语音播报
             }
             // homeReprint is true only for the span of the invoice call. That lets
             // btnSalesInvoice_Click tell a home-screen reprint from a normal call. It is reset

@@ -47,22 +47,22 @@ namespace DrasaRia.MainMenu
               {
                 // The keyword is also tried after chinaKeyToID conversion, so either form of input
                 // can hit ItemNo.
-                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemType == "1" && (p.ItemNo.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemNo.IndexOf(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1)).ToList();
+                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemType == "1" && (p.ItemCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemCode.IndexOf(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1)).ToList();
               }
               else
               {
-                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemNo.IndexOf(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1).ToList();
+                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemCode.IndexOf(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1).ToList();
               }
             }
             else
             {
               if (isGroup)
               {
-                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemType == "1" && (p.ItemNo.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemNo.Equals(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase))).ToList();
+                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemType == "1" && (p.ItemCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemCode.Equals(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase))).ToList();
               }
               else
               {
-                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemNo.Equals(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase)).ToList();
+                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemCode.Equals(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase)).ToList();
               }
             }
           }
@@ -70,11 +70,11 @@ namespace DrasaRia.MainMenu
           {
             if (SysConfig.GetInstance().SysINIData.ArbitrarilySearch == "1")
             {
-              RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemNo.IndexOf(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1).ToList();
+              RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1 || p.ItemCode.IndexOf(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) > -1 || p.PYCode.IndexOf(strKeyword, StringComparison.OrdinalIgnoreCase) > -1).ToList();
             }
             else
             {
-              RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemNo.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemNo.Equals(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase)).ToList();
+              RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase) || p.ItemCode.Equals(this.chinaKeyToID(strKeyword), StringComparison.OrdinalIgnoreCase) || p.PYCode.Equals(strKeyword, StringComparison.OrdinalIgnoreCase)).ToList();
             }
           }
         }
@@ -574,5 +574,12 @@ namespace DrasaRia.MainMenu
       }
     }
 
+    /// <summary>
+    /// 中文输入法下录入的全角字母数字转为半角,用于按商品编码查找.
+    /// </summary>
+    private string chinaKeyToID(string strKeyword)
+    {
+      return DrasaRia.TData.DataParse.ToDBC(strKeyword);
+    }
   }
 }

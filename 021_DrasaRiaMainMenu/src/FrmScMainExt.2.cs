@@ -30,7 +30,7 @@ namespace DrasaRia.MainMenu
             #region 判断当前是否有信息
             CurrentSalesRow = UcSalesRowList.CurrentUCSales;
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
-                Voice.DiscountVoice();
+                DrasaRia.Common.Voice.DiscountVoice();
             if (CurrentSalesRow == null)
                 return;
             SalesDetailMaster DiscountSales = CurrentSalesRow.salesItem;
@@ -277,7 +277,7 @@ namespace DrasaRia.MainMenu
             //判断当前是否有商品明细
             CurrentSalesRow = UcSalesRowList.CurrentUCSales;
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
-                Voice.UpQtyVoice();
+                DrasaRia.Common.Voice.UpQtyVoice();
             if (CurrentSalesRow == null)
             {
                 txtKeyword.Focus();

@@ -476,7 +476,7 @@ namespace DrasaRia.MainMenu
                 case CommonFunctEnum.ReprintTicket:
                     if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                     {
-                        Voice.ReprintSalesdocVoice();
+                        DrasaRia.Common.Voice.ReprintSalesdocVoice();
                     }
                     //重印单据 快捷键
                     SysConfig.GetInstance().homeReprint = true;

@@ -25,7 +25,7 @@ namespace DrasaRia.MainMenu
             this.CurrentSalesRow = this.UcSalesRowList.CurrentUCSales;
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.LessVoice();
+                DrasaRia.Common.Voice.LessVoice();
             }
 
             if (this.CurrentSalesRow == null)

@@ -638,7 +638,7 @@ namespace DrasaRia.MainMenu
             //添加声音提示
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
-                Voice.DelectVoice();
+                DrasaRia.Common.Voice.DelectVoice();
             }
             // IsDel is set before any check, so it stays true even when the delete is refused or
             // cancelled below.

@@ -86,7 +86,7 @@ namespace DrasaRia.MainMenu
             this.txtKeyword.Focus() ;
 
             IsControlOrBtn = false;
-            if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1") Voice.CustVoice();
+            if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1") DrasaRia.Common.Voice.CustVoice();
             ShowCustomer();
         }
         private void ShowCustomer()

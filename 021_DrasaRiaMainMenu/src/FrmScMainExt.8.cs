@@ -558,7 +558,7 @@ namespace DrasaRia.MainMenu
                                         // SetBtnReturnStyle. The hover handlers are removed so the
                                         // highlighted look is not reset on mouse movement.
                                         btnReturn.BackgroundImageLayout = ImageLayout.Stretch;
-                                        btnReturn.BackgroundImage = DrasaRia.Resources.ResourceMain.main_cate_check;
+                                        btnReturn.BackgroundImage = ResourceMain.main_cate_check;
                                         btnReturn.BackColor = ColorTranslator.FromHtml("#F1802D");
                                         btnReturn.MouseLeave -= new EventHandler(btnReturn_MouseLeave);
                                         btnReturn.MouseMove -= new MouseEventHandler(btnReturn_MouseMove);

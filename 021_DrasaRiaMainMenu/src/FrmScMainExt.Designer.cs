@@ -352,7 +352,7 @@ namespace DrasaRia.MainMenu
             // picLogo
             // 
             this.picLogo.BackColor = System.Drawing.Color.Transparent;
-            this.picLogo.BackgroundImage = global::DrasaRia.Resources.ResourceMain.main_logo1;
+            this.picLogo.BackgroundImage = ResourceMain.main_logo1;
             this.picLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picLogo.Location = new System.Drawing.Point(14, 11);
             this.picLogo.Name = "picLogo";

@@ -599,7 +599,7 @@ namespace DrasaRia.MainMenu
                 else if (e.KeyCode == Keys.Insert)
                 {
                     if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
-                        Voice.ReprintSalesdocVoice();
+                        DrasaRia.Common.Voice.ReprintSalesdocVoice();
                     // homeReprint is set only for the length of the reprint call, so
                     // btnSalesInvoice_Click can tell it was started from the Insert key.
                     SysConfig.GetInstance().homeReprint = true;

@@ -18,7 +18,6 @@ using DrasaRia.StockManage.Entity;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TBLog;
 using DrasaRia.TControl;
-using Message = DrasaRia.ResultModel.Message;
 
 namespace DrasaRia.MainMenu
 {

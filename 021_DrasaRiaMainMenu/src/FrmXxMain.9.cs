@@ -20,7 +20,6 @@ using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManageUI;
 using DrasaRia.Pay;
-using Entity = DrasaRia.WeChat.Entity;
 using FrmHelper;
 
 namespace DrasaRia.MainMenu

@@ -24,7 +24,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using MsgCode = DrasaRia.ResultModel.MarketDeci.MsgCode;
 
 namespace DrasaRia.MainMenu
 {

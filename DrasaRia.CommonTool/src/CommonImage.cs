@@ -47,5 +47,18 @@ namespace DrasaRia.CommonTool
                 }
             }
         }
+
+        /// <summary>
+        /// 图片转字节数组（按图片原格式保存，内存位图存为 PNG），可用 MemoryStream 还原为图片
+        /// </summary>
+        public static byte[] ImgageToByte(Image image)
+        {
+            ImageFormat format = image.RawFormat.Guid == ImageFormat.MemoryBmp.Guid ? ImageFormat.Png : image.RawFormat;
+            using (MemoryStream ms = new MemoryStream())
+            {
+                image.Save(ms, format);
+                return ms.ToArray();
+            }
+        }
     }
 }

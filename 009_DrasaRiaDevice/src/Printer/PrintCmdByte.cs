@@ -35,6 +35,25 @@ namespace DrasaRia.Device.Printer
         }
 
         /// <summary>
+        /// 列宽字符数（各纸宽下的列宽，合计为一行字符数）
+        /// </summary>
+        public static int SevenNum { get { return 7; } }
+        public static int EightNum { get { return 8; } }
+        public static int NineNum { get { return 9; } }
+        public static int TenNum { get { return 10; } }
+        public static int ElevenNum { get { return 11; } }
+        public static int TwelveNum { get { return 12; } }
+        public static int FourteenNum { get { return 14; } }
+        public static int FifteenNum { get { return 15; } }
+        public static int SixteenNum { get { return 16; } }
+        public static int EighteenNum { get { return 18; } }
+        public static int TwentyNum { get { return 20; } }
+        public static int TwentyOneNum { get { return 21; } }
+        public static int TwentyfourNum { get { return 24; } }
+        public static int TwentySevenNum { get { return 27; } }
+        public static int ThirtyNum { get { return 30; } }
+
+        /// <summary>
         /// 置左
         /// </summary>
         /// <returns></returns>

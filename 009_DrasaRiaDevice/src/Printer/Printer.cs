@@ -97,7 +97,7 @@ namespace DrasaRia.Device.Printer
                     // The spooler is started inside the waiting form, with what appears to be a
                     // 60-second allowance. The printer list is then read again, and the dialog
                     // blocks until that work finishes.
-                    Form frm = new FrmSysWaiting((obj, args) =>
+                    Form frm = new FrmWaiting((obj, args) =>
                     {
                         Log.SaveLogByBusiness("开始启动Print Spooler服务.");
                         OpenSpoolerCmd();

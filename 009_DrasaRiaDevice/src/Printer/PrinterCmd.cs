@@ -48,7 +48,7 @@ namespace DrasaRia.Device.Printer
         /// <param name="printerName"></param>
         /// <param name="cmdType"></param>
         /// <returns></returns>
-        public static bool SendCmd(string printerName, CMDTYPE cmdType)
+        public static bool SendCmd(string printerName, CMDTYPE cmdType = CMDTYPE.OPENCASHDRAW)
         {
             // Raw spool sequence: open the printer, start a document and a page, write, then end
             // the page and document and close, each step only when the one before succeeded.

@@ -36,6 +36,17 @@ namespace DrasaRia.MainMenu.CommonFile
         /// </summary>
         public List<string> G_lstWMOrder = new List<string>();
         /// <summary>
+        /// 接收数据、外卖接单/退单/备货/自动接单及打印各自串行处理
+        /// </summary>
+        private static readonly object lockDownDataObj = new object();
+        private static readonly object lockWMOrder = new object();
+        private static readonly object lockWMAutoReturn = new object();
+        private static readonly object lockWMBeiHuoReceipt = new object();
+        private static readonly object lockWMAutomaticReceipt = new object();
+        private static readonly object lockAppPrint = new object();
+        private static readonly object lockDJDWMPrint = new object();
+        private static readonly object lockWMPrint = new object();
+        /// <summary>
         /// Sets up every timer. The heartbeat and new-data timers are only configured here;
         /// Timer_StartProgram enables them later, once the program has settled after startup.
         /// </summary>
@@ -109,7 +120,7 @@ namespace DrasaRia.MainMenu.CommonFile
                 {
                     if (API.APICommonData.G_ParmConfig.XFJPostMethod == "1")
                     {
-                        this.StartWebStock();
+                        StartWebStock();
                     }
                 }
 

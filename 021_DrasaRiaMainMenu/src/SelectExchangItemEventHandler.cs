@@ -1,0 +1,6 @@
+using DrasaRia.MainMenu.UCControl;
+
+namespace DrasaRia.MainMenu
+{
+    public delegate void SelectExchangItemEventHandler(object sender, UCCoupon row);
+}
