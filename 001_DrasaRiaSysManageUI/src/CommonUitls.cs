@@ -27,7 +27,7 @@ namespace DrasaRia.SysManageUI
             // dialog.
             if (Common.DrasaRiaMessageBox.ShowConfirmMsg("当前用户没有权限，请使用管理员授权?", "用户选择提示", null) != System.Windows.Forms.DialogResult.No)
             {
-                using (FrmVerifyLogin frm = new FrmVerifyLogin("用户授权", BaseForm.Authorize.System_SetManage))
+                using (FrmVerifyLogin frm = new FrmVerifyLogin("用户授权", BaseForm.Authorize.SysManage))
                 {
                     frm.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                     frm.TopMost = true;

@@ -215,7 +215,7 @@ namespace DrasaRia.SysManageUI
             this.BtnTabPag8.Name = "BtnTabPag8";
             this.BtnTabPag8.Size = new System.Drawing.Size(120, 36);
             this.BtnTabPag8.TabIndex = 7;
-            this.BtnTabPag8.Text = "BtnTabPag8";
+            this.BtnTabPag8.Text = "开启扩展功能";
             this.BtnTabPag8.UseVisualStyleBackColor = true;
             this.BtnTabPag8.Click += new System.EventHandler(this.BtnTabPag8_Click);
             this.tabControl1.Controls.Add(this.tabPage1);
@@ -469,7 +469,7 @@ namespace DrasaRia.SysManageUI
             this.btnChongLian.Name = "btnChongLian";
             this.btnChongLian.Size = new System.Drawing.Size(110, 30);
             this.btnChongLian.TabIndex = 22;
-            this.btnChongLian.Text = "btnChongLian";
+            this.btnChongLian.Text = "重新连接设备";
             this.btnChongLian.UseVisualStyleBackColor = true;
             this.btnChongLian.Click += new System.EventHandler(this.btnChongLian_Click);
             // 
@@ -479,7 +479,7 @@ namespace DrasaRia.SysManageUI
             this.btnResetPass.Name = "btnResetPass";
             this.btnResetPass.Size = new System.Drawing.Size(110, 30);
             this.btnResetPass.TabIndex = 23;
-            this.btnResetPass.Text = "btnResetPass";
+            this.btnResetPass.Text = "IC卡恢复出厂设置";
             this.btnResetPass.UseVisualStyleBackColor = true;
             this.btnResetPass.Click += new System.EventHandler(this.btnResetPass_Click);
             // 
@@ -741,7 +741,7 @@ namespace DrasaRia.SysManageUI
             this.chkYdOpenCash.Location = new System.Drawing.Point(12, 318);
             this.chkYdOpenCash.Name = "chkYdOpenCash";
             this.chkYdOpenCash.TabIndex = 52;
-            this.chkYdOpenCash.Text = "chkYdOpenCash";
+            this.chkYdOpenCash.Text = "一点付款打开钱盒";
             this.chkYdOpenCash.Click += new System.EventHandler(this.chkYdOpenCash_Click);
             // 
             // ckbScanDegen
@@ -1189,7 +1189,7 @@ namespace DrasaRia.SysManageUI
             this.btnsettingSystemCode.Name = "btnsettingSystemCode";
             this.btnsettingSystemCode.Size = new System.Drawing.Size(110, 30);
             this.btnsettingSystemCode.TabIndex = 107;
-            this.btnsettingSystemCode.Text = "btnsettingSystemCode";
+            this.btnsettingSystemCode.Text = "设置系统号";
             this.btnsettingSystemCode.UseVisualStyleBackColor = true;
             this.btnsettingSystemCode.Click += new System.EventHandler(this.btnsettingSystemCode_Click);
             // 
@@ -1199,7 +1199,7 @@ namespace DrasaRia.SysManageUI
             this.btnTestConnection.Name = "btnTestConnection";
             this.btnTestConnection.Size = new System.Drawing.Size(110, 30);
             this.btnTestConnection.TabIndex = 108;
-            this.btnTestConnection.Text = "btnTestConnection";
+            this.btnTestConnection.Text = "开启";
             this.btnTestConnection.UseVisualStyleBackColor = true;
             this.btnTestConnection.Click += new System.EventHandler(this.btnTestConnection_Click);
             // 
@@ -1209,7 +1209,7 @@ namespace DrasaRia.SysManageUI
             this.btnStopConn.Name = "btnStopConn";
             this.btnStopConn.Size = new System.Drawing.Size(110, 30);
             this.btnStopConn.TabIndex = 109;
-            this.btnStopConn.Text = "btnStopConn";
+            this.btnStopConn.Text = "停止";
             this.btnStopConn.UseVisualStyleBackColor = true;
             this.btnStopConn.Click += new System.EventHandler(this.btnStopConn_Click);
             // 
@@ -1239,7 +1239,7 @@ namespace DrasaRia.SysManageUI
             this.BtnIdentity.Name = "BtnIdentity";
             this.BtnIdentity.Size = new System.Drawing.Size(110, 30);
             this.BtnIdentity.TabIndex = 112;
-            this.BtnIdentity.Text = "BtnIdentity";
+            this.BtnIdentity.Text = "读取身份证";
             this.BtnIdentity.UseVisualStyleBackColor = true;
             this.BtnIdentity.Click += new System.EventHandler(this.BtnIdentityClick);
             // 

@@ -342,23 +342,23 @@ namespace DrasaRia.SysManageUI
                     hwtemp.keyVal = keystrs[i];
                     if (hwtemp.keyVal == "销售日期")
                     {
-                        hwtemp.keyLenght = "30";
+                        hwtemp.keyLen = 30;
                     }
                     else if (hwtemp.keyVal == "导购员")
                     {
-                        hwtemp.keyLenght = "20";
+                        hwtemp.keyLen = 20;
                     }
                     else if (hwtemp.keyVal == "批发单号")
                     {
-                        hwtemp.keyLenght = "30";
+                        hwtemp.keyLen = 30;
                     }
                     else if (hwtemp.keyVal == "付款方式")
                     {
-                        hwtemp.keyLenght = "20";
+                        hwtemp.keyLen = 20;
                     }
                     else
                     {
-                        hwtemp.keyLenght = "0";
+                        hwtemp.keyLen = 0;
                     }
                     lisKeytemp.Add(hwtemp);
 

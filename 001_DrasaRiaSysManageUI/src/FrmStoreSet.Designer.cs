@@ -241,7 +241,7 @@ namespace DrasaRia.SysManageUI
             this.btnTest.Name = "btnTest";
             this.btnTest.Size = new System.Drawing.Size(110, 30);
             this.btnTest.TabIndex = 14;
-            this.btnTest.Text = "btnTest";
+            this.btnTest.Text = "消费机测试";
             this.btnTest.UseVisualStyleBackColor = true;
             this.btnTest.Click += new System.EventHandler(this.btnTest_Click);
             // 
@@ -428,7 +428,7 @@ namespace DrasaRia.SysManageUI
             this.tButton1.Name = "tButton1";
             this.tButton1.Size = new System.Drawing.Size(110, 30);
             this.tButton1.TabIndex = 35;
-            this.tButton1.Text = "tButton1";
+            this.tButton1.Text = "保存消费机";
             this.tButton1.UseVisualStyleBackColor = true;
             this.tButton1.Click += new System.EventHandler(this.tButton1_Click);
             // 

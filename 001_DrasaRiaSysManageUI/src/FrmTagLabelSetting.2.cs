@@ -567,7 +567,7 @@ namespace DrasaRia.SysManageUI
                 fLayoutPanelTagLabel.Controls.Clear();
                 cbBoxDefaultTemplate.DataSource = listDictTagTemplate;
                 cbBoxBarcodeType.DataSource = listDictTagBarcodeType;
-                curSelectTicketType = PRINTDOCTYPE.TAGLABEL;
+                curSelectTicketType = PRINTDOCTYPE.WAREHOUSE_TAG;
                 curSelectTicket = tagTicket;
                 //标签打印区域大小
                 int height = 75;
@@ -662,7 +662,7 @@ namespace DrasaRia.SysManageUI
                 fLayoutPanelTagLabel.Controls.Clear();
                 cbBoxDefaultTemplate.DataSource = listDictLabelTemplate;
                 cbBoxBarcodeType.DataSource = listDictLabelBarcodeType;
-                curSelectTicketType = PRINTDOCTYPE.ITEMLABEL;
+                curSelectTicketType = PRINTDOCTYPE.WAREHOUSE_LABEL;
                 curSelectTicket = labelTicket;
 
                 //标签打印区域大小

@@ -1105,6 +1105,21 @@ namespace DrasaRia.SysManageUI
             return bitmap;
         }
 
+        /// <summary>
+        /// The paper size (mm) comes from the template's SHOPNAME entry; a missing entry or a size
+        /// of 0 keeps the configured size passed in.
+        /// </summary>
+        private void SetPageSize(Dictionary<string, PrintTemplateMaster> dictTemp, int width, int height)
+        {
+            if (dictTemp != null && dictTemp.ContainsKey("SHOPNAME"))
+            {
+                width = DataParse.GetInt(dictTemp["SHOPNAME"].PageWidth) == 0 ? width : DataParse.GetInt(dictTemp["SHOPNAME"].PageWidth);
+                height = DataParse.GetInt(dictTemp["SHOPNAME"].PageHeight) == 0 ? height : DataParse.GetInt(dictTemp["SHOPNAME"].PageHeight);
+            }
+            textPageHeight.Text = Convert.ToString(this.pageHeight = height);
+            textPageWidth.Text = Convert.ToString(this.pageWidth = width);
+        }
+
         private void rbPrePackage_CheckedChanged(object sender, EventArgs e)
         {
             if (!((RadioButton)sender).Checked)
@@ -1126,16 +1141,8 @@ namespace DrasaRia.SysManageUI
             {
                 PTemplateManager.GetInstance().SetTemplate(preTemplate);
             }
-            Dictionary<string, DrasaRia.SysManage.Entity.PrintTemplateMaster> dictTemp = PTemplateManager.GetInstance().dictPrePackageTemplate;
-            int width = (int)SysConfig.GetInstance().G_LabelConfig.PreLabelWidth;
-            int height = (int)SysConfig.GetInstance().G_LabelConfig.PreLabelHeight;
-            if (dictTemp != null && dictTemp.ContainsKey("SHOPNAME"))
-            {
-                width = DataParse.GetInt(dictTemp["SHOPNAME"].PageWidth) == 0 ? width : DataParse.GetInt(dictTemp["SHOPNAME"].PageWidth);
-                height = DataParse.GetInt(dictTemp["SHOPNAME"].PageHeight) == 0 ? height : DataParse.GetInt(dictTemp["SHOPNAME"].PageHeight);
-            }
-            textPageHeight.Text = Convert.ToString(this.pageHeight = height);
-            textPageWidth.Text = Convert.ToString(this.pageWidth = width);
+            SetPageSize(PTemplateManager.GetInstance().dictPrePackageTemplate, (int)SysConfig.GetInstance().G_LabelConfig.PreLabelWidth,
+                (int)SysConfig.GetInstance().G_LabelConfig.PreLabelHeight);
             cbBoxDefaultTemplate.DataSource = null;
             cbBoxBarcodeType.DataSource = listDictLabelBarcodeType;
             cbBoxBarcodeType.SelectedValue = (BARCODETYPE)SysConfig.GetInstance().G_LabelConfig.PreBarcodeType;
@@ -1160,16 +1167,8 @@ namespace DrasaRia.SysManageUI
             curSelectTicketType = PRINTDOCTYPE.ORDER_PREPAY_ITEM;
             PTemplateManager.GetInstance().SetTemplate("M100");
             curSelectTicket = preAmtTicket;
-            int width = (int)SysConfig.GetInstance().G_LabelConfig.AmtLabelWidth;
-            int height = (int)SysConfig.GetInstance().G_LabelConfig.AmtLabelHeight;
-            Dictionary<string, DrasaRia.SysManage.Entity.PrintTemplateMaster> dictTemp = PTemplateManager.GetInstance().dictAmtTemplate;
-            if (dictTemp != null && dictTemp.ContainsKey("SHOPNAME"))
-            {
-                width = DataParse.GetInt(dictTemp["SHOPNAME"].PageWidth) == 0 ? width : DataParse.GetInt(dictTemp["SHOPNAME"].PageWidth);
-                height = DataParse.GetInt(dictTemp["SHOPNAME"].PageHeight) == 0 ? height : DataParse.GetInt(dictTemp["SHOPNAME"].PageHeight);
-            }
-            textPageHeight.Text = Convert.ToString(this.pageHeight = height);
-            textPageWidth.Text = Convert.ToString(this.pageWidth = width);
+            SetPageSize(PTemplateManager.GetInstance().dictAmtTemplate, (int)SysConfig.GetInstance().G_LabelConfig.AmtLabelWidth,
+                (int)SysConfig.GetInstance().G_LabelConfig.AmtLabelHeight);
             cbBoxDefaultTemplate.DataSource = null;
             cbBoxBarcodeType.DataSource = listDictLabelBarcodeType;
             cbBoxBarcodeType.SelectedValue = (BARCODETYPE)SysConfig.GetInstance().G_LabelConfig.AmtBarcodeType;
@@ -1178,53 +1177,42 @@ namespace DrasaRia.SysManageUI
         }
 
         #region 选中内容的位置与大小
-        private void tBarX_ValueChanged(object sender, EventArgs e)
+        /// <summary>
+        /// A track bar moved: its value goes to its text box and to the selected field, which is
+        /// then drawn again.
+        /// </summary>
+        private void SetSelectLabelByTrackBar(TextBox textBox, TrackBar trackBar, Action<UCTicketLabel, int> setValue)
         {
             if (isLock || curSelectTicketLabel == null)
             {
                 return;
             }
-            textTagLabelX.Text = tBarX.Value.ToString();
+            textBox.Text = trackBar.Value.ToString();
             PrintSetting.SetCurSelectTicket(curSelectTicketType, curSelectTicket);
-            PrintSetting.SetX(curSelectTicketLabel, tBarX.Value);
+            setValue(curSelectTicketLabel, trackBar.Value);
             drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+        }
+
+        private void tBarX_ValueChanged(object sender, EventArgs e)
+        {
+            SetSelectLabelByTrackBar(textTagLabelX, tBarX, PrintSetting.SetX);
         }
 
         private void tBarY_ValueChanged(object sender, EventArgs e)
         {
-            if (isLock || curSelectTicketLabel == null)
-            {
-                return;
-            }
-            textTagLabelY.Text = tBarY.Value.ToString();
-            PrintSetting.SetCurSelectTicket(curSelectTicketType, curSelectTicket);
-            PrintSetting.SetY(curSelectTicketLabel, tBarY.Value);
-            drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+            SetSelectLabelByTrackBar(textTagLabelY, tBarY, PrintSetting.SetY);
         }
 
         private void tBarWidth_ValueChanged(object sender, EventArgs e)
         {
-            if (isLock || curSelectTicketLabel == null)
-            {
-                return;
-            }
-            textTagLabelWidth.Text = tBarWidth.Value.ToString();
-            isImgChangeSize = curSelectTicketLabel.ShowType == TICKETCONTENTTYPE.Image;
-            PrintSetting.SetCurSelectTicket(curSelectTicketType, curSelectTicket);
-            PrintSetting.SetWidthPercent(curSelectTicketLabel, tBarWidth.Value);
-            drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+            // A picture keeps its shape: a new width redraws it half as high.
+            isImgChangeSize = curSelectTicketLabel != null && curSelectTicketLabel.ShowType == TICKETCONTENTTYPE.Image;
+            SetSelectLabelByTrackBar(textTagLabelWidth, tBarWidth, PrintSetting.SetWidthPercent);
         }
 
         private void tBarHeight_ValueChanged(object sender, EventArgs e)
         {
-            if (isLock || curSelectTicketLabel == null)
-            {
-                return;
-            }
-            textTagLabelHeight.Text = tBarHeight.Value.ToString();
-            PrintSetting.SetCurSelectTicket(curSelectTicketType, curSelectTicket);
-            PrintSetting.SetHeightPercent(curSelectTicketLabel, tBarHeight.Value);
-            drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+            SetSelectLabelByTrackBar(textTagLabelHeight, tBarHeight, PrintSetting.SetHeightPercent);
         }
 
         /// <summary>
@@ -1494,6 +1482,12 @@ namespace DrasaRia.SysManageUI
             }
             if (LabelSettingBLL.GetInstance().SaveLabelSetting(labelConfig, acType).IsSuccess)
             {
+                SaveTemplatePageSize(width.ToString(), height.ToString());
+                INIType driveKey;
+                INIType gapKey;
+                GetPrintTypeKeys(out driveKey, out gapKey);
+                SaveIniInt(gapKey, DataParse.GetInt(txtGap.Text.Trim()));
+                SaveIniInt(INIType.IsBarBaseDot, DataParse.GetInt(txtBarBaseDot.Text.Trim()));
                 pageWidth = width;
                 pageHeight = height;
                 buildTagLabelCanvas();
@@ -1522,6 +1516,153 @@ namespace DrasaRia.SysManageUI
             gBoxYKMYJ.Visible = value == "2";
             INIFile.GetInstance().IniWriteValue("POS", INIType.PrintZhiLing, value);
             SysConfig.GetInstance().SysINIData.PrintZhiLing = value;
+        }
+
+        /// <summary>
+        /// The tag box (rows, columns, blanks) and the label box (printer type, print columns,
+        /// offset, column gap) share one spot; only the one for the checked label kind shows.
+        /// </summary>
+        private void SetColumnDisplay()
+        {
+            gBoxTagSetting.Visible = rbTag.Checked;
+            gBoxLabelSetting.Visible = !rbTag.Checked;
+        }
+
+        /// <summary>
+        /// 重置LOGO默认尺寸: the selected picture is drawn again at its default shape, half as high
+        /// as it is wide.
+        /// </summary>
+        private void BtnRestLogo_Click(object sender, EventArgs e)
+        {
+            if (curSelectTicketLabel == null || curSelectTicketLabel.ShowType != TICKETCONTENTTYPE.Image)
+            {
+                DrasaRiaMessageBox.ShowMsg("请先选择图片");
+                return;
+            }
+            isImgChangeSize = true;
+            drawTagLabelTicketLabel(curSelectTicketType, curSelectTicket);
+        }
+
+        /// <summary>
+        /// Stores the paper size under the INI keys of the current tag or label template, which
+        /// rbTag_CheckedChanged and rbLabel_CheckedChanged read when the template has no size.
+        /// </summary>
+        private void SaveTemplatePageSize(string width, string height)
+        {
+            SysINI iniData = SysConfig.GetInstance().SysINIData;
+            INIType widthKey;
+            INIType heightKey;
+            if (rbTag.Checked)
+            {
+                switch (curTagTemplate)
+                {
+                    case "T1": widthKey = INIType.TagLabelWidth2; heightKey = INIType.TagLabelHeight2; iniData.TagLabelWidth2 = width; iniData.TagLabelHeight2 = height; break;
+                    case "T2": widthKey = INIType.TagLabelWidth3; heightKey = INIType.TagLabelHeight3; iniData.TagLabelWidth3 = width; iniData.TagLabelHeight3 = height; break;
+                    case "T99": widthKey = INIType.TagLabelWidth4; heightKey = INIType.TagLabelHeight4; iniData.TagLabelWidth4 = width; iniData.TagLabelHeight4 = height; break;
+                    default: widthKey = INIType.TagLabelWidth1; heightKey = INIType.TagLabelHeight1; iniData.TagLabelWidth1 = width; iniData.TagLabelHeight1 = height; break;
+                }
+            }
+            else if (rbLabel.Checked)
+            {
+                switch (curLabelTemplate)
+                {
+                    case "L99": widthKey = INIType.ItemLabelCustomWidth; heightKey = INIType.ItemLabelCustomHeight; iniData.ItemLabelCustomWidth = width; iniData.ItemLabelCustomHeight = height; break;
+                    case "L99_1": widthKey = INIType.ItemLabelCustomWidth1; heightKey = INIType.ItemLabelCustomHeight1; iniData.ItemLabelCustomWidth1 = width; iniData.ItemLabelCustomHeight1 = height; break;
+                    case "L99_2": widthKey = INIType.ItemLabelCustomWidth2; heightKey = INIType.ItemLabelCustomHeight2; iniData.ItemLabelCustomWidth2 = width; iniData.ItemLabelCustomHeight2 = height; break;
+                    case "L99_3": widthKey = INIType.ItemLabelCustomWidth3; heightKey = INIType.ItemLabelCustomHeight3; iniData.ItemLabelCustomWidth3 = width; iniData.ItemLabelCustomHeight3 = height; break;
+                    case "L99_4": widthKey = INIType.ItemLabelCustomWidth4; heightKey = INIType.ItemLabelCustomHeight4; iniData.ItemLabelCustomWidth4 = width; iniData.ItemLabelCustomHeight4 = height; break;
+                    default: widthKey = INIType.ItemLabelWidth1; heightKey = INIType.ItemLabelHeight1; iniData.ItemLabelWidth1 = width; iniData.ItemLabelHeight1 = height; break;
+                }
+            }
+            else
+            {
+                return;
+            }
+            INIFile.GetInstance().IniWriteValue("POS", widthKey, width);
+            INIFile.GetInstance().IniWriteValue("POS", heightKey, height);
+        }
+
+        /// <summary>
+        /// The INI keys of the print mode (0 driver, 1 printer commands) and the label gap for the
+        /// checked label kind and its template, e.g. IsTagDriveInstructions2 and IsTagGap2 for T1.
+        /// SysINI holds each of them under the same name.
+        /// </summary>
+        private void GetPrintTypeKeys(out INIType driveKey, out INIType gapKey)
+        {
+            string drive;
+            string gap;
+            if (rbTag.Checked)
+            {
+                string suffix = curTagTemplate == "T1" ? "2" : curTagTemplate == "T2" ? "3" : curTagTemplate == "T99" ? "4" : "";
+                drive = "IsTagDriveInstructions" + suffix;
+                gap = "IsTagGap" + suffix;
+            }
+            else if (rbLabel.Checked)
+            {
+                string suffix = curLabelTemplate != null && curLabelTemplate.StartsWith("L99") ? "Custom" + curLabelTemplate.Substring(3).TrimStart('_') : "";
+                drive = "IsLableDriveInstructions" + suffix;
+                gap = "IsLableGap" + suffix;
+            }
+            else if (rbPrePackage.Checked)
+            {
+                drive = "IsPrePackageDriveInstructions";
+                gap = "IsPreGap";
+            }
+            else
+            {
+                drive = "IsAmtDriveInstructions";
+                gap = "IsAmtGap";
+            }
+            driveKey = (INIType)Enum.Parse(typeof(INIType), drive);
+            gapKey = (INIType)Enum.Parse(typeof(INIType), gap);
+        }
+
+        private static int GetIniInt(INIType key)
+        {
+            return (int)typeof(SysINI).GetProperty(key.ToString()).GetValue(SysConfig.GetInstance().SysINIData, null);
+        }
+
+        private static void SaveIniInt(INIType key, int value)
+        {
+            INIFile.GetInstance().IniWriteValue("POS", key, value.ToString());
+            typeof(SysINI).GetProperty(key.ToString()).SetValue(SysConfig.GetInstance().SysINIData, value, null);
+        }
+
+        /// <summary>
+        /// Shows the print mode, label gap and barcode base width stored for the checked label
+        /// kind and template.
+        /// </summary>
+        private void SetIsPrintType()
+        {
+            INIType driveKey;
+            INIType gapKey;
+            GetPrintTypeKeys(out driveKey, out gapKey);
+            isLock = true;
+            if (cbDriveInstructions.DataSource == null)
+            {
+                List<DictionaryEntry> driveType = new List<DictionaryEntry>();
+                driveType.Add(new DictionaryEntry("驱动打印", 0));
+                driveType.Add(new DictionaryEntry("指令打印", 1));
+                cbDriveInstructions.DataSource = driveType;
+                cbDriveInstructions.DisplayMember = "key";
+                cbDriveInstructions.ValueMember = "value";
+            }
+            cbDriveInstructions.SelectedValue = GetIniInt(driveKey);
+            txtGap.Text = GetIniInt(gapKey).ToString();
+            txtBarBaseDot.Text = SysConfig.GetInstance().SysINIData.IsBarBaseDot.ToString();
+            isLock = false;
+        }
+
+        private void cbDriveInstructions_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (isLock || cbDriveInstructions.SelectedValue == null)
+            {
+                return;
+            }
+            INIType driveKey;
+            INIType gapKey;
+            GetPrintTypeKeys(out driveKey, out gapKey);
+            SaveIniInt(driveKey, (int)cbDriveInstructions.SelectedValue);
         }
 
     }

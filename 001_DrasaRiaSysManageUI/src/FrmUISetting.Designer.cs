@@ -195,7 +195,7 @@ namespace DrasaRia.SysManageUI
             this.btnSaveOther.Name = "btnSaveOther";
             this.btnSaveOther.Size = new System.Drawing.Size(110, 30);
             this.btnSaveOther.TabIndex = 5;
-            this.btnSaveOther.Text = "btnSaveOther";
+            this.btnSaveOther.Text = "保存绑定信息";
             this.btnSaveOther.UseVisualStyleBackColor = true;
             this.btnSaveOther.Click += new System.EventHandler(this.btnSaveOther_Click);
             // 

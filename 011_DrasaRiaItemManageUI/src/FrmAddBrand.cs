@@ -10,15 +10,22 @@ namespace DrasaRia.ItemManageUI
     /// <summary>
     /// 新增商品品牌
     /// </summary>
-    public partial class FrmAddBrand : BaseForm
+    public class FrmAddBrand : FrmCodeNameEdit
     {
         public FrmAddBrand()
         {
-            InitializeComponent();
+            SetCaptions();
             txtCode.Text = BrandsBLL.getInstance().GetMaxCode();
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void SetCaptions()
+        {
+            lblCode.Text = "品牌编码：";
+            lblName.Text = "品牌名称：";
+            this.Text = "新增商品品牌";
+        }
+
+        protected override bool SaveData()
         {
             string strName = txtName.Text.Trim();
             BrandsMaster brand = new BrandsMaster();
@@ -35,10 +42,10 @@ namespace DrasaRia.ItemManageUI
             if (!result.IsSuccess)
             {
                 DrasaRiaMessageBox.ShowMsg(string.IsNullOrEmpty(result.ErrorMessage) ? "保存失败" : result.ErrorMessage, "商品品牌");
-                return;
+                return false;
             }
             Log.SaveLogByBusiness(string.Format("商品品牌:新增成功，操作人员：{0},品牌名称：{1}", StaffName, strName));
-            this.DialogResult = DialogResult.OK;
+            return true;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace DrasaRia.ItemManageUI
     /// <summary>
     /// 新增一级商品类别
     /// </summary>
-    public partial class FrmAddCategory : BaseForm
+    public class FrmAddCategory : FrmCodeNameEdit
     {
         /// <summary>
         /// 保存成功的类别名称
@@ -19,22 +19,29 @@ namespace DrasaRia.ItemManageUI
 
         public FrmAddCategory()
         {
-            InitializeComponent();
+            SetCaptions();
             txtCode.Text = (CategoryBLL.getInstance().GetMaxCateCode() + 1).ToString().PadLeft(2, '0');
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void SetCaptions()
+        {
+            lblCode.Text = "类别编码：";
+            lblName.Text = "类别名称：";
+            this.Text = "新增商品类别";
+        }
+
+        protected override bool SaveData()
         {
             string strName = txtName.Text.Trim();
             if (string.IsNullOrEmpty(txtCode.Text.Trim()) || string.IsNullOrEmpty(strName))
             {
                 DrasaRiaMessageBox.ShowMsg("请输入类别编码和类别名称");
-                return;
+                return false;
             }
             if (CategoryBLL.getInstance().IsNameExist(strName, string.Empty))
             {
                 DrasaRiaMessageBox.ShowMsg(string.Format("类别名称[{0}]已经存在.", strName), "商品类别");
-                return;
+                return false;
             }
             CategoryMaster category = new CategoryMaster();
             category.Id = Utils.GuidToStringID();
@@ -50,11 +57,11 @@ namespace DrasaRia.ItemManageUI
             if (!result.IsSuccess)
             {
                 DrasaRiaMessageBox.ShowMsg(string.IsNullOrEmpty(result.ErrorMessage) ? "保存失败" : result.ErrorMessage, "商品类别");
-                return;
+                return false;
             }
             Log.SaveLogByBusiness(string.Format("商品类别:新增成功，操作人员：{0},类别名称：{1}", StaffName, strName));
             ChoiseType = strName;
-            this.DialogResult = DialogResult.OK;
+            return true;
         }
     }
 }

@@ -543,21 +543,31 @@ namespace DrasaRia.ItemManageUI
                     ItemCommealMaster commeal = new ItemCommealMaster();
                     commeal.Id = item.Pid;
                     commeal.StoreId = StoreId;
-                    commeal.ItemId = ItemMaster.Id;
-                    commeal.ItemCode = ItemMaster.ItemCode;
-                    commeal.ItemName = ItemMaster.ItemName;
-                    commeal.PItemId = item.Id;
-                    commeal.PackagingId = item.Id;
-                    commeal.PackagingCode = item.ItemCode;
                     commeal.ItemQty = DataParse.GetDecimal(item.Qty);
                     commeal.CreatedBy = StaffId;
                     commeal.CreatedTime = SysConfig.CurrentDateTimeString;
                     commeal.ObjectState = DataState.Added;
-                    ItemCommealMaster.Add(commeal);
                     if (rbnItemType.Checked)
                     {
+                        // 大包装：本商品为主，子商品记在包装字段，并复制一份子商品
+                        commeal.ItemCode = ItemMaster.ItemCode;
+                        commeal.ItemName = ItemMaster.ItemName;
+                        commeal.RetailPrice = ItemMaster.RetailPrice;
+                        commeal.PackagingCode = item.ItemCode;
+                        commeal.PackagingId = item.Id;
+                        commeal.PItemId = item.Id;
                         ItemCopyMaster.Add(JsonConvert.DeserializeObject<ItemCopyMaster>(JsonConvert.SerializeObject(item)));
                     }
+                    else
+                    {
+                        // 组合商品：明细为子商品，主商品Id由保存时写入PItemId
+                        commeal.ItemCode = item.ItemCode;
+                        commeal.ItemName = item.ItemName;
+                        commeal.RetailPrice = item.RetailPrice;
+                        commeal.UnitName = item.UnitName;
+                        commeal.ItemId = item.Id;
+                    }
+                    ItemCommealMaster.Add(commeal);
                 }
                 ItemMaster.IsMultiPackage = rbnItemType.Checked && lstItems.Count > 0 ? 1 : isMultiPackage;
                 ItemMaster.ObjectState = DataState.Added;
@@ -605,6 +615,15 @@ namespace DrasaRia.ItemManageUI
                 if (result.IsSuccess)
                 {
                     SysConfig.GetInstance().ItemChange = true;
+                    //新商品加入商品缓存
+                    if (SysConfig.GetInstance().CacheSearchItem && SysConfig.GetInstance().G_LstItemCache != null)
+                    {
+                        var newItem = ItemBLL.getInstance().GetModel(ItemMaster.Id);
+                        if (newItem != null)
+                        {
+                            SysConfig.GetInstance().G_LstItemCache.Add(newItem);
+                        }
+                    }
                     if (!SysConfig.GetInstance().G_StoreInfo.yunVersionData)//单机版进行推送
                     {
                         Thread t = new Thread(new ThreadStart(MianPushItem));

@@ -10,26 +10,33 @@ namespace DrasaRia.ItemManageUI
     /// <summary>
     /// 新增供应商
     /// </summary>
-    public partial class FrmAddVendor : BaseForm
+    public class FrmAddVendor : FrmCodeNameEdit
     {
         public FrmAddVendor()
         {
-            InitializeComponent();
+            SetCaptions();
             txtCode.Text = VendorBLL.getInstance().GetMaxCode();
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void SetCaptions()
+        {
+            lblCode.Text = "供应商编码：";
+            lblName.Text = "供应商名称：";
+            this.Text = "新增供应商";
+        }
+
+        protected override bool SaveData()
         {
             string strName = txtName.Text.Trim();
             if (string.IsNullOrEmpty(strName))
             {
                 DrasaRiaMessageBox.ShowMsg("请输入供应商名称");
-                return;
+                return false;
             }
             if (VendorBLL.getInstance().IsNameExist(strName, string.Empty))
             {
                 DrasaRiaMessageBox.ShowMsg(string.Format("供应商名称[{0}]已经存在.", strName), "供应商");
-                return;
+                return false;
             }
             VendorMaster vendor = new VendorMaster();
             vendor.Id = Utils.GuidToStringID();
@@ -45,10 +52,10 @@ namespace DrasaRia.ItemManageUI
             if (!result.IsSuccess)
             {
                 DrasaRiaMessageBox.ShowMsg(string.IsNullOrEmpty(result.ErrorMessage) ? "保存失败" : result.ErrorMessage, "供应商");
-                return;
+                return false;
             }
             Log.SaveLogByBusiness(string.Format("供应商:新增成功，操作人员：{0},供应商名称：{1}", StaffName, strName));
-            this.DialogResult = DialogResult.OK;
+            return true;
         }
     }
 }

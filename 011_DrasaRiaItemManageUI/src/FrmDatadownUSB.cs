@@ -274,7 +274,7 @@ namespace DrasaRia.ItemManageUI
 
                         string syncType = INIFile.GetInstance().IniReadValue("POS", INIFile.KEY_SYNO_TYPE.ToString());
 
-                        var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType);
+                        var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType, string.Empty);
                         if (requestObject.Data != null)
                         {
                             foreach (var node in requestObject.Data)
@@ -323,7 +323,7 @@ namespace DrasaRia.ItemManageUI
                 string itemName = string.Empty;
                 string creationTime = string.Empty;
                 string syncType = INIFile.GetInstance().IniReadValue("POS", INIFile.KEY_SYNO_TYPE.ToString());
-                var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType);
+                var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType, string.Empty);
                 if (requestObject.Data != null)
                 {
                     foreach (var node in requestObject.Data)
@@ -538,7 +538,7 @@ namespace DrasaRia.ItemManageUI
                             // every item the query returns is appended.
                             string code = dgvrows.Cells["itemCodeDataGridViewTextBoxColumn"].Value.ToString();
                             string syncType = INIFile.GetInstance().IniReadValue("POS", INIFile.KEY_SYNO_TYPE.ToString());
-                            var requestObject = ItemBLL.getInstance().GetResultNewMoudle(code, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, "1");
+                            var requestObject = ItemBLL.getInstance().GetResultNewMoudle(code, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, "1", string.Empty);
                             if (requestObject.Data != null)
                             {
                                 // Items are sent shortest code first. OrderBy is stable, so codes
@@ -585,7 +585,7 @@ namespace DrasaRia.ItemManageUI
                             string itemName = string.Empty;//品名
                             string creationTime = string.Empty;//创建时间
                             string syncType = INIFile.GetInstance().IniReadValue("POS", INIFile.KEY_SYNO_TYPE.ToString());
-                            var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType);
+                            var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType, string.Empty);
                             string item = null;
                             if (requestObject.Data != null)
                             {
@@ -627,7 +627,7 @@ namespace DrasaRia.ItemManageUI
                     string creationTime = string.Empty;//创建时间
                     string syncType = INIFile.GetInstance().IniReadValue("POS", INIFile.KEY_SYNO_TYPE.ToString());
 
-                    var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType);
+                    var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType, string.Empty);
                     string item = null;
                     if (requestObject.Data != null)
                     {
@@ -741,7 +741,7 @@ namespace DrasaRia.ItemManageUI
                             string creationTime = string.Empty;//创建时间
                             string code = dgvrows.Cells["itemCodeDataGridViewTextBoxColumn"].Value.ToString();
                             string syncType = INIFile.GetInstance().IniReadValue("POS", INIFile.KEY_SYNO_TYPE.ToString());
-                            var requestObject = ItemBLL.getInstance().GetResultNewMoudle(code, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, "1");
+                            var requestObject = ItemBLL.getInstance().GetResultNewMoudle(code, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, "1", string.Empty);
                             if (requestObject.Data != null)
                             {
                                 foreach (var node in requestObject.Data.OrderBy((p) => { return p.ItemCode.Length; }).ToList())
@@ -777,7 +777,7 @@ namespace DrasaRia.ItemManageUI
                             string itemName = string.Empty;//品名
                             string creationTime = string.Empty;//创建时间
                             string syncType = INIFile.GetInstance().IniReadValue("POS", INIFile.KEY_SYNO_TYPE.ToString());
-                            var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType);
+                            var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType, string.Empty);
                             string item = null;
                             if (requestObject.Data != null)
                             {
@@ -819,7 +819,7 @@ namespace DrasaRia.ItemManageUI
                     string creationTime = string.Empty;//创建时间
                     string syncType = INIFile.GetInstance().IniReadValue("POS", INIFile.KEY_SYNO_TYPE.ToString());
 
-                    var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType);
+                    var requestObject = ItemBLL.getInstance().GetResultNewMoudle(null, null, null, quickKey, itemCode, itemName, creationTime, null, 99999, 0, syncType, string.Empty);
                     string item = null;
                     if (requestObject.Data != null)
                     {

@@ -10,7 +10,7 @@ namespace DrasaRia.ItemManageUI
     /// <summary>
     /// 新增/修改商品单位
     /// </summary>
-    public partial class FrmEditUnit : BaseForm
+    public class FrmEditUnit : FrmCodeNameEdit
     {
         private UnitsMaster unitsMaster;
 
@@ -24,7 +24,7 @@ namespace DrasaRia.ItemManageUI
         /// </summary>
         public FrmEditUnit()
         {
-            InitializeComponent();
+            SetCaptions();
             unitsMaster = new UnitsMaster();
             unitsMaster.ObjectState = DataState.Added;
             txtCode.Text = UnitsBLL.getInstance().GetMaxCode();
@@ -35,7 +35,7 @@ namespace DrasaRia.ItemManageUI
         /// </summary>
         public FrmEditUnit(string id)
         {
-            InitializeComponent();
+            SetCaptions();
             unitsMaster = UnitsBLL.getInstance().GetModel(id);
             unitsMaster.ObjectState = DataState.Modified;
             txtCode.Text = unitsMaster.unitCode;
@@ -43,13 +43,20 @@ namespace DrasaRia.ItemManageUI
             txtName.Text = unitsMaster.unitName;
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void SetCaptions()
+        {
+            lblCode.Text = "单位编号：";
+            lblName.Text = "单位名称：";
+            this.Text = "新增单位资料";
+        }
+
+        protected override bool SaveData()
         {
             string strName = txtName.Text.Trim();
             if (string.IsNullOrEmpty(txtCode.Text.Trim()) || string.IsNullOrEmpty(strName))
             {
                 DrasaRiaMessageBox.ShowMsg("请输入单位编号和单位名称");
-                return;
+                return false;
             }
             unitsMaster.unitName = strName;
             unitsMaster.pyCode = Utils.GetFirstPinyin(strName);
@@ -72,11 +79,11 @@ namespace DrasaRia.ItemManageUI
             if (!result.IsSuccess)
             {
                 DrasaRiaMessageBox.ShowMsg(string.IsNullOrEmpty(result.ErrorMessage) ? "保存失败" : result.ErrorMessage, "商品单位");
-                return;
+                return false;
             }
             Log.SaveLogByBusiness(string.Format("商品单位:保存成功，操作人员：{0},单位名称：{1}", StaffName, strName));
             ChoiseUnidName = strName;
-            this.DialogResult = DialogResult.OK;
+            return true;
         }
     }
 }

@@ -37,7 +37,7 @@ namespace DrasaRia.GoodTraffic
                     foreach (var item in doStockFlow.stockFlowDetails)
                     {
                         var detail = item;
-                        var rms = DrasaRia.ItemManage.BLL.ItemBLL.getInstance().GetAPIItem(item.itemCode, "S", "No", 10, 1);
+                        var rms = DrasaRia.ItemManage.BLL.ItemBLL.getInstance().GetAPIItem(item.itemCode, "S", "No", 10, 1, string.Empty);
                         DrasaRia.ItemManage.Entity.ItemMaster objRmsItemMaster = rms != null && rms.Data.Count > 0 ? rms.Data[0] : null;
 
                         DrasaRia.ItemManage.Entity.ItemCommealMaster objItemMaster = new DrasaRia.ItemManage.Entity.ItemCommealMaster();

@@ -519,7 +519,7 @@ namespace DrasaRia.GoodTraffic
                 {
                     txt = _temp.ItemCode;
                 }
-                model = ItemBLL.getInstance().GetItemSelectList(txt, "S", "No");
+                model = ItemBLL.getInstance().GetItemSelectList(txt, "S", "No", null, 1000, 1, false, string.Empty);
 
                 // Exactly one local match counts as an exact match. Otherwise the API search runs
                 // for up to 100 items and opens the picker when several come back.

@@ -351,7 +351,7 @@ namespace DrasaRia.GoodTraffic
                                 Log.SaveLogByBusiness(string.Format("调价单号;调价单号生效失败,操作人员:{0}; 调价单信息:{1}", StaffCode,Newtonsoft.Json.JsonConvert.SerializeObject(csam)));
                                 // After the service accepts the change, the rows are also applied
                                 // locally with the order type and the store's trade type.
-                                ReturnResult<object> returnResult = AdjustPriceCommealBLL.GetInstance().TakeChain(this.listAdjustPriceDetail, csam.adjPType, SysConfig.GetInstance().G_StoreInfo.TradeType);
+                                var returnResult = AdjustPriceCommealBLL.GetInstance().TakeChain(this.listAdjustPriceDetail, csam.adjPType, SysConfig.GetInstance().G_StoreInfo.TradeType);
                                 if (returnResult.IsSuccess)
                                 {
                                     DrasaRiaMessageBox.ShowMsg(string.Format("调价单号:[{0}]已生效", this.txtAdjPNo.Text));

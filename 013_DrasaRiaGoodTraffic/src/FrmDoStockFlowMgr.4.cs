@@ -10,7 +10,6 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.Common;
 using DrasaRia.SysManageUI;
 using DrasaRia.StockManage;
-using SystemModel;
 using Newtonsoft.Json;
 using DrasaRia.ItemManageUI;
 using DrasaRia.API;

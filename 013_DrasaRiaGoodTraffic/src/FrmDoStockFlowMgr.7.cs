@@ -123,7 +123,7 @@ namespace DrasaRia.GoodTraffic
 
             DataTable dt_1 = new DataTable();
             DataTable dt_2 = new DataTable();
-            dt_2 = Utils.GetDgvToTable(dgvItem);
+            dt_2 = Utils.GetDgvToTable(dgvItem, null);
 
             dt_1.Merge(dt_2);
 

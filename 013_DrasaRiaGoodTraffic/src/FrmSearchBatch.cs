@@ -269,7 +269,7 @@ namespace DrasaRia.GoodTraffic
         public List<ItemBatchMaster> SelectBatchCode(string itemId)
         {
             List<ItemBatchMaster> LstBatchItems = new List<ItemBatchMaster>();
-            ResultModel<ResultItemBatchData> result = null;
+            DrasaRia.ResultModel<ResultItemBatchData> result = null;
             result = DrasaRia.ItemManage.BLL.ItemBLL.PosBatchstock(base.StoreId, SysConfig.GetInstance().G_StoreInfo.StoreSysCode, itemId);
 
             if (result == null)

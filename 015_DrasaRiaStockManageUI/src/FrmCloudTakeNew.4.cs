@@ -85,10 +85,13 @@ namespace DrasaRia.StockManageUI
             types.Add(new DictionaryEntry("2", "按品牌盘点"));
             types.Add(new DictionaryEntry("3", "按供应商盘点"));
             types.Add(new DictionaryEntry("4", "按单品盘点"));
+            // 重新绑定时先清空,清空期间不触发类型切换事件(其中SelectedValue不能为空)
+            cmbStkType.SelectedValueChanged -= cmbStkType_SelectedValueChanged;
             cmbStkType.DataSource = null;
-            cmbStkType.DataSource = types;
             cmbStkType.ValueMember = "key";
             cmbStkType.DisplayMember = "value";
+            cmbStkType.DataSource = types;
+            cmbStkType.SelectedValueChanged += cmbStkType_SelectedValueChanged;
             cmbStkType.SelectedIndex = 0;
         }
 

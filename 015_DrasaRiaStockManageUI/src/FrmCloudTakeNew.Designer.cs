@@ -110,7 +110,7 @@ namespace DrasaRia.StockManageUI
             this.print = new System.Windows.Forms.DataGridViewLinkColumn();
             this.submit = new System.Windows.Forms.DataGridViewLinkColumn();
             this.stkItemCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.stkItemName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.stkItemName2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.selfNum = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cateName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.stkImageQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -124,7 +124,7 @@ namespace DrasaRia.StockManageUI
             this.Selectdetails = new System.Windows.Forms.DataGridViewLinkColumn();
             this.number = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.id1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.stkNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.stkNo1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.stkDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.stkTypeName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.stkStatusName1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -808,7 +808,7 @@ namespace DrasaRia.StockManageUI
             this.dgvStkResult.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvStkResult.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.stkItemCode,
-            this.stkItemName,
+            this.stkItemName2,
             this.selfNum,
             this.cateName,
             this.stkImageQty,
@@ -922,7 +922,7 @@ namespace DrasaRia.StockManageUI
             this.dgvSTKTakePlan.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.number,
             this.id1,
-            this.stkNo,
+            this.stkNo1,
             this.stkDate,
             this.stkTypeName,
             this.stkStatusName1,
@@ -1004,6 +1004,7 @@ namespace DrasaRia.StockManageUI
             // 
             // print
             // 
+            this.print.DataPropertyName = "print";
             this.print.HeaderText = "打印";
             this.print.Name = "print";
             this.print.Text = "打印";
@@ -1011,6 +1012,7 @@ namespace DrasaRia.StockManageUI
             // 
             // submit
             // 
+            this.submit.DataPropertyName = "submit";
             this.submit.HeaderText = "提交";
             this.submit.Name = "submit";
             this.submit.Text = "提交";
@@ -1023,12 +1025,12 @@ namespace DrasaRia.StockManageUI
             this.stkItemCode.Name = "stkItemCode";
             this.stkItemCode.ReadOnly = true;
             // 
-            // stkItemName
+            // stkItemName2
             // 
-            this.stkItemName.DataPropertyName = "stkItemName";
-            this.stkItemName.HeaderText = "商品名称";
-            this.stkItemName.Name = "stkItemName";
-            this.stkItemName.ReadOnly = true;
+            this.stkItemName2.DataPropertyName = "stkItemName";
+            this.stkItemName2.HeaderText = "商品名称";
+            this.stkItemName2.Name = "stkItemName2";
+            this.stkItemName2.ReadOnly = true;
             // 
             // selfNum
             // 
@@ -1104,6 +1106,7 @@ namespace DrasaRia.StockManageUI
             // 
             // Selectdetails
             // 
+            this.Selectdetails.DataPropertyName = "Selectdetails";
             this.Selectdetails.HeaderText = "明细";
             this.Selectdetails.Name = "Selectdetails";
             this.Selectdetails.Text = "明细";
@@ -1123,12 +1126,12 @@ namespace DrasaRia.StockManageUI
             this.id1.Name = "id1";
             this.id1.Visible = false;
             // 
-            // stkNo
+            // stkNo1
             // 
-            this.stkNo.DataPropertyName = "stkNo";
-            this.stkNo.HeaderText = "计划单号";
-            this.stkNo.Name = "stkNo";
-            this.stkNo.ReadOnly = true;
+            this.stkNo1.DataPropertyName = "stkNo";
+            this.stkNo1.HeaderText = "计划单号";
+            this.stkNo1.Name = "stkNo1";
+            this.stkNo1.ReadOnly = true;
             // 
             // stkDate
             // 
@@ -1373,7 +1376,7 @@ namespace DrasaRia.StockManageUI
         private System.Windows.Forms.DataGridViewLinkColumn print;
         private System.Windows.Forms.DataGridViewLinkColumn submit;
         private System.Windows.Forms.DataGridViewTextBoxColumn stkItemCode;
-        private System.Windows.Forms.DataGridViewTextBoxColumn stkItemName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn stkItemName2;
         private System.Windows.Forms.DataGridViewTextBoxColumn selfNum;
         private System.Windows.Forms.DataGridViewTextBoxColumn cateName;
         private System.Windows.Forms.DataGridViewTextBoxColumn stkImageQty;
@@ -1387,7 +1390,7 @@ namespace DrasaRia.StockManageUI
         private System.Windows.Forms.DataGridViewLinkColumn Selectdetails;
         private System.Windows.Forms.DataGridViewTextBoxColumn number;
         private System.Windows.Forms.DataGridViewTextBoxColumn id1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn stkNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn stkNo1;
         private System.Windows.Forms.DataGridViewTextBoxColumn stkDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn stkTypeName;
         private System.Windows.Forms.DataGridViewTextBoxColumn stkStatusName1;

@@ -264,7 +264,7 @@ namespace DrasaRia.StockManageUI
                     // DelStkInvalidItem is called only when stkId is null or empty.
                     if (this.stkId == null || string.IsNullOrEmpty(stkId))
                     {
-                        ReturnStkResult returnStkResult = CloudTakeBLL.DelStkInvalidItem(this.StoreId, stkId).Data;
+                        ReturnGoodsTraffic returnStkResult = CloudTakeBLL.DelStkInvalidItem(this.StoreId, stkId).Data;
                     }
 
                     // This is a second request for the same summary with a longer wait time. Its
@@ -403,7 +403,7 @@ namespace DrasaRia.StockManageUI
 
                     if (this.stkId == null || string.IsNullOrEmpty(stkId))
                     {
-                        ReturnStkResult returnStkResult = CloudTakeBLL.DelStkInvalidItem(this.StoreId, stkId).Data;
+                        ReturnGoodsTraffic returnStkResult = CloudTakeBLL.DelStkInvalidItem(this.StoreId, stkId).Data;
                     }
                 }
                 this.txtItemCode.Focus();

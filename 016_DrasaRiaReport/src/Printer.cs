@@ -69,6 +69,12 @@ namespace DrasaRia.Report
         /// <summary>
         /// 三等分纸
         /// </summary>
-        ThreePaper
+        ThreePaper,
+
+        // The names of the paper setting (PFPrintPaper "A4", "A4Half", other), largest to
+        // smallest like A4, 二等分, 三等分.
+        A4Half = SecondPaper,
+        A4HALF = SecondPaper,
+        A5 = ThreePaper,
     }
 }

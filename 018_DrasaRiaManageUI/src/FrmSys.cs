@@ -139,11 +139,13 @@ namespace DrasaRia.ManageUI
                     return;
                 }
 
-                Assembly ass = Assembly.Load(assName);
+                // All parts build into this one program, so the menu's class is looked up here;
+                // MenuAssembly only names the part it was shipped in.
+                Assembly ass = Assembly.GetExecutingAssembly();
                 if (ass != null)
                 {
                     // A form is reused per class name unless it has been disposed; otherwise a new
-                    // instance is created from the menu's assembly.
+                    // instance is created from the program's assembly.
                     if (dictForm.ContainsKey(className))
                     {
                         obj = dictForm[className];

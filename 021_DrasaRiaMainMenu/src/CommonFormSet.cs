@@ -236,6 +236,24 @@ namespace DrasaRia.MainMenu
             return new Dictionary<Authorize, TransferParam>(new EnumTypeComparer()) { { authorize, e } };
         }
 
+        /// <summary>
+        /// 金额/数量输入框: digits, one point and backspace pass; Enter clicks okButton.
+        /// </summary>
+        public static void AmountKeyPress(TextBox txt, KeyPressEventArgs e, Button okButton)
+        {
+            if (e.KeyChar == '\r')
+            {
+                e.Handled = true;
+                okButton.PerformClick();
+                return;
+            }
+            if (e.KeyChar == '\b' || (e.KeyChar >= '0' && e.KeyChar <= '9'))
+            {
+                return;
+            }
+            e.Handled = e.KeyChar != '.' || txt.Text.Replace(txt.SelectedText, "").Contains(".");
+        }
+
         public static void RefreshParamBySet(object sender, Dictionary<Authorize, TransferParam> keyValues)
         {
             if (RefreshParamSet != null)
@@ -732,7 +750,7 @@ namespace DrasaRia.MainMenu
             // action.
             if (!SysConfig.GetInstance().G_LoginStaff.OpenBox)
             {
-                strAuthCode = BaseForm.BaseForm.GetStaffRulePass(Authorize.VerifyBox, strStaffCode);
+                strAuthCode = BaseForm.GetStaffRulePass(Authorize.VerifyBox, strStaffCode);
                 if (strAuthCode == "")
                 {
                     return;
@@ -810,10 +828,10 @@ namespace DrasaRia.MainMenu
                     }
                 }
             }
-            DailyOperateLog.SaveOpeLog("16", string.Format("手动开钱箱,操作员:{0}", SysConfig.GetInstance().G_LoginStaff.StaffCode), null, BaseForm.BaseForm.strauthorizer);
+            DailyOperateLog.SaveOpeLog("16", string.Format("手动开钱箱,操作员:{0}", SysConfig.GetInstance().G_LoginStaff.StaffCode), null, BaseForm.strauthorizer);
             // The authoriser is recorded once and then cleared, so it does not carry over to a
             // later log entry.
-            BaseForm.BaseForm.strauthorizer = string.Empty;
+            BaseForm.strauthorizer = string.Empty;
             UpdateQxNum();
         }
 
@@ -1517,7 +1535,7 @@ namespace DrasaRia.MainMenu
             lblChangeAmt.ForeColor = Color.Red;
             // The change is shown negated, for example "-12.50". A zero amount shows as "0.00".
             lblChangeAmt.Width = control.Width - 10;
-            lblChangeAmt.Font = new Font(BaseForm.BaseForm.G_FontName, 20, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            lblChangeAmt.Font = new Font(BaseForm.G_FontName, 20, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
             control.Controls.Add(lblChangeAmt);
             if (SysConfig.GetInstance().G_hardwareConfig.LinkCustScreen)
             {
@@ -1619,7 +1637,7 @@ namespace DrasaRia.MainMenu
 
         public static void OpenAllOrder()
         {
-            if (!SysConfig.GetInstance().G_LoginStaff.AllOrders && !BaseForm.BaseForm.GetStaffRule(Authorize.VerifyAllOrder, SysConfig.GetInstance().G_LoginStaff.StaffCode))
+            if (!SysConfig.GetInstance().G_LoginStaff.AllOrders && !BaseForm.GetStaffRule(Authorize.VerifyAllOrder, SysConfig.GetInstance().G_LoginStaff.StaffCode))
             {
                 return;
             }
@@ -3626,7 +3644,7 @@ namespace DrasaRia.MainMenu
             {
                 if (!SysConfig.GetInstance().G_LoginStaff.StockQuery)
                 {
-                    var result = BaseForm.BaseForm.GetStaffRule(Authorize.VerifyItemStockSearch, staffcode);
+                    var result = BaseForm.GetStaffRule(Authorize.VerifyItemStockSearch, staffcode);
                     if (result == false)
                     {
                         return;

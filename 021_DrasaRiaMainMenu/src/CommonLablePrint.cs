@@ -35,7 +35,7 @@ namespace DrasaRia.MainMenu
             using (PrintDocument printDoc = new PrintDocument())
             {
                 #region 设置打印机
-                string strLabelPrinter = SysConfig.SysINIData.TagPrinter;
+                string strLabelPrinter = SysConfig.GetInstance().SysINIData.TagPrinter;
                 // An empty configured tag printer falls back to the system default printer.
                 // IsValid then rejects any name that is not an installed printer.
                 printDoc.PrinterSettings.PrinterName = string.IsNullOrEmpty(strLabelPrinter) ? printDoc.DefaultPageSettings.PrinterSettings.PrinterName : strLabelPrinter;
@@ -45,7 +45,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
                 Dictionary<string, PrintTemplateMaster> htPrintTemplate = null;
-                htPrintTemplate = PTemplateManager.dictLabelTemplate;
+                htPrintTemplate = PTemplateManager.GetInstance().dictLabelTemplate;
                 if (htPrintTemplate == null)
                 {
                     return;
@@ -56,9 +56,9 @@ namespace DrasaRia.MainMenu
                 // a millimetre and then converted to display units (hundredths of an inch). For
                 // example, 40 mm becomes 400 tenths, which converts to about 157. The 157 and 118
                 // initial values are overwritten here and never used.
-                TagWidth = PrinterUnitConvert.Convert((int)SysConfig.G_LabelConfig.ItemLabelWidth * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
-                TagHeight = PrinterUnitConvert.Convert((int)SysConfig.G_LabelConfig.ItemLabelHeight * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
-                if (!SysConfig.G_LabelConfig.TagLabelCompatibleMode)
+                TagWidth = PrinterUnitConvert.Convert((int)SysConfig.GetInstance().G_LabelConfig.ItemLabelWidth * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+                TagHeight = PrinterUnitConvert.Convert((int)SysConfig.GetInstance().G_LabelConfig.ItemLabelHeight * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+                if (!SysConfig.GetInstance().G_LabelConfig.TagLabelCompatibleMode)
                 {
                     // RawKind 299 marks the size as a custom paper size, so drivers that read the
                     // label size from the page dimensions pick up these width and height values.
@@ -86,7 +86,7 @@ namespace DrasaRia.MainMenu
                     {
                         #region 店名
                         tc = PrintTpl.GetInstance().ConvertDB2Ticket(htPrintTemplate["SHOPNAME"]);
-                        tc.Content = SysConfig.G_StoreInfo.StoreName;
+                        tc.Content = SysConfig.GetInstance().G_StoreInfo.StoreName;
                         tc.FixedMode = (int)BARCODEFIXEDPOSITION.DEFAULT;
                         t.Content.Add(tc);
                         #endregion
@@ -179,13 +179,13 @@ namespace DrasaRia.MainMenu
                                 if (strCon.Contains("#"))
                                 {
                                     strCon = strCon.Substring(1);
-                                    if (!SysConfig.G_LabelConfig.DictLabelMapSelfDefine.ContainsKey(strCon))
+                                    if (!SysConfig.GetInstance().G_LabelConfig.DictLabelMapSelfDefine.ContainsKey(strCon))
                                     {
                                         // An unmapped "#" field is skipped for this label, with no
                                         // output and no error.
                                         continue;
                                     }
-                                    strPropName = SysConfig.G_LabelConfig.DictLabelMapSelfDefine[strCon];
+                                    strPropName = SysConfig.GetInstance().G_LabelConfig.DictLabelMapSelfDefine[strCon];
                                     foreach (var p in props)
                                     {
                                         if (p.Name == strPropName)
@@ -224,7 +224,7 @@ namespace DrasaRia.MainMenu
                 }
                 // IsPrintLable selects the product-sticker barcode type and caption setting
                 // instead of the shelf-tag ones. All queued tickets are sent in one call.
-                string strPrintResult = Printer.GetInstance().DoPrintByPosition(printDoc, lstTicket, SysConfig.G_LabelConfig.TagLabelFontType, TagWidth, TagHeight, (BARCODETYPE)(IsPrintLable ? SysConfig.G_LabelConfig.LabelBarcodeType : SysConfig.G_LabelConfig.TagBarcodeType), IsPrintLable ? SysConfig.G_LabelConfig.ShowLabelBarcodeLabel : SysConfig.G_LabelConfig.ShowTagBarcodeLabel);
+                string strPrintResult = Printer.GetInstance().DoPrintByPosition(printDoc, lstTicket, SysConfig.GetInstance().G_LabelConfig.TagLabelFontType, TagWidth, TagHeight, (BARCODETYPE)(IsPrintLable ? SysConfig.GetInstance().G_LabelConfig.LabelBarcodeType : SysConfig.GetInstance().G_LabelConfig.TagBarcodeType), IsPrintLable ? SysConfig.GetInstance().G_LabelConfig.ShowLabelBarcodeLabel : SysConfig.GetInstance().G_LabelConfig.ShowTagBarcodeLabel);
                 // A non-empty result string is an error message from the print call. In that case,
                 // and when the printer status check fails, no cut command is sent.
                 if (!string.IsNullOrEmpty(strPrintResult))
@@ -240,7 +240,7 @@ namespace DrasaRia.MainMenu
                 #region 打印切纸指令
                 // The roll rows are set before the cut command so the feed before cutting uses the
                 // configured footer blank rows.
-                PrinterCmd.SetRollRows((int)SysConfig.G_PrintSettingConfig.FooterBlankRow);
+                PrinterCmd.SetRollRows((int)SysConfig.GetInstance().G_PrintSettingConfig.FooterBlankRow);
                 PrinterCmd.SendCmd(printDoc.PrinterSettings.PrinterName, CMDTYPE.CUT);
                 #endregion
             }
@@ -254,7 +254,7 @@ namespace DrasaRia.MainMenu
             using (PrintDocument printdoc = new PrintDocument())
             {
                 #region 设置打印机
-                string strLabelPrinter = SysConfig.SysINIData.TagPrinter;
+                string strLabelPrinter = SysConfig.GetInstance().SysINIData.TagPrinter;
                 printdoc.PrinterSettings.PrinterName = string.IsNullOrEmpty(strLabelPrinter) ?
                                                 printdoc.DefaultPageSettings.PrinterSettings.PrinterName
                                                 : strLabelPrinter;
@@ -266,14 +266,14 @@ namespace DrasaRia.MainMenu
                 int TagWidth = 157;
                 int TagHeight = 118;
                 Dictionary<string, PrintTemplateMaster> htTagPrintTemplate = null;
-                htTagPrintTemplate = PTemplateManager.dictPrePackageTemplate;
+                htTagPrintTemplate = PTemplateManager.GetInstance().dictPrePackageTemplate;
                 if (htTagPrintTemplate == null)
                 {
                     return;
                 }
-                TagWidth = PrinterUnitConvert.Convert((int)SysConfig.G_LabelConfig.ItemLabelWidth * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
-                TagHeight = PrinterUnitConvert.Convert((int)SysConfig.G_LabelConfig.ItemLabelHeight * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
-                if (!SysConfig.G_LabelConfig.TagLabelCompatibleMode)
+                TagWidth = PrinterUnitConvert.Convert((int)SysConfig.GetInstance().G_LabelConfig.ItemLabelWidth * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+                TagHeight = PrinterUnitConvert.Convert((int)SysConfig.GetInstance().G_LabelConfig.ItemLabelHeight * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+                if (!SysConfig.GetInstance().G_LabelConfig.TagLabelCompatibleMode)
                 {
                     PaperSize ppSelf = new PaperSize("DrasariaPage", TagWidth, TagHeight);
                     ppSelf.RawKind = 299;
@@ -289,7 +289,7 @@ namespace DrasaRia.MainMenu
                 if (htTagPrintTemplate["SHOPNAME"].IsPrint == (int)IS_PRINT.YES)
                 {
                     tc = PrintTpl.GetInstance().ConvertDB2Ticket(htTagPrintTemplate["SHOPNAME"]);
-                    tc.Content = SysConfig.G_StoreInfo.StoreName;
+                    tc.Content = SysConfig.GetInstance().G_StoreInfo.StoreName;
                     tc.FixedMode = (int)BARCODEFIXEDPOSITION.DEFAULT;
                     t.Content.Add(tc);
                 }
@@ -357,7 +357,7 @@ namespace DrasaRia.MainMenu
                     // 保质期
                     tc = PrintTpl.GetInstance().ConvertDB2Ticket(htTagPrintTemplate["EXPIREDDATE"]);
                     // The expiry field is filled with the store name, not a date.
-                    tc.Content = SysConfig.G_StoreInfo.StoreName;
+                    tc.Content = SysConfig.GetInstance().G_StoreInfo.StoreName;
                     tc.FixedMode = (int)BARCODEFIXEDPOSITION.DEFAULT;
                     t.Content.Add(tc);
                 }
@@ -379,11 +379,11 @@ namespace DrasaRia.MainMenu
                             if (strCon.Contains("#"))
                             {
                                 strCon = strCon.Substring(1);
-                                if (!SysConfig.G_LabelConfig.DictLabelMapSelfDefine.ContainsKey(strCon))
+                                if (!SysConfig.GetInstance().G_LabelConfig.DictLabelMapSelfDefine.ContainsKey(strCon))
                                 {
                                     continue;
                                 }
-                                strPropName = SysConfig.G_LabelConfig.DictLabelMapSelfDefine[strCon];
+                                strPropName = SysConfig.GetInstance().G_LabelConfig.DictLabelMapSelfDefine[strCon];
                                 foreach (var p in props)
                                 {
                                     if (p.Name == strPropName)
@@ -407,8 +407,8 @@ namespace DrasaRia.MainMenu
                 // Exactly one prepackaged label is printed per call, and it always uses the
                 // sticker barcode settings.
                 string strPrintResult = Printer.GetInstance().DoPrintByPosition(printdoc,
-                    new List<Ticket>() { t }, SysConfig.G_LabelConfig.TagLabelFontType, TagWidth, TagHeight,
-                    (BARCODETYPE)SysConfig.G_LabelConfig.LabelBarcodeType, SysConfig.G_LabelConfig.ShowLabelBarcodeLabel);
+                    new List<Ticket>() { t }, SysConfig.GetInstance().G_LabelConfig.TagLabelFontType, TagWidth, TagHeight,
+                    (BARCODETYPE)SysConfig.GetInstance().G_LabelConfig.LabelBarcodeType, SysConfig.GetInstance().G_LabelConfig.ShowLabelBarcodeLabel);
                 if (!string.IsNullOrEmpty(strPrintResult))
                 {
                     DrasaRiaMessageBox.ShowMsg(strPrintResult, "提示");
@@ -420,7 +420,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
                 #region 打印切纸指令
-                PrinterCmd.SetRollRows((int)SysConfig.G_PrintSettingConfig.FooterBlankRow);
+                PrinterCmd.SetRollRows((int)SysConfig.GetInstance().G_PrintSettingConfig.FooterBlankRow);
                 PrinterCmd.SendCmd(printdoc.PrinterSettings.PrinterName, CMDTYPE.CUT);
                 #endregion
             }

@@ -305,7 +305,7 @@ namespace DrasaRia.MainMenu
                 // The pickup number is taken before the save so it is written with the sale.
                 objSalesH.mealNo = GetMealNo();
             }
-            ReturnValue result = SalesCommonBLL.GetInstance().SaveSalesNo(salesCommon, salesCommon.InsertStock, SysConfig.GetInstance().StoreSysCodeIsNull, 0);
+            ResultModel<string> result = SalesCommonBLL.GetInstance().SaveSalesNo(salesCommon, salesCommon.InsertStock, SysConfig.GetInstance().StoreSysCodeIsNull, 0);
             if (result.IsSuccess)
             {
                 // The highest number is persisted only after the save succeeds and only when a

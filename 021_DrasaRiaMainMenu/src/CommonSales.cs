@@ -94,7 +94,7 @@ namespace DrasaRia.MainMenu
 
         public string PrintTicketId { get; set; }
 
-        public ComParam AdvanceToShop { get; set; } = new ComParam();
+        public BaseForm.ComParam AdvanceToShop { get; set; } = new BaseForm.ComParam();
 
         public CustRechargeLedgerMaster RechargeModel { get; set; }
 

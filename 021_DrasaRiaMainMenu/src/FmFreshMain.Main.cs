@@ -5,7 +5,6 @@ using System.Media;
 using System.Drawing;
 using System.Timers;
 using System.Speech;
-using System.Windows;
 using System.Data.Common;
 using OpenCvSharp.Extensions;
 using System.Collections.Generic;

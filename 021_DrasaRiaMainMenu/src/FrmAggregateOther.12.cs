@@ -666,7 +666,7 @@ namespace DrasaRia.MainMenu
                         bool IsReturnAll = false;
                         // One header lookup is made per line, so a large detail grid makes one
                         // call per row.
-                        SalesHMaster sm = SalesHBLL.GetInstance().GetSalesHBySalesNo(sd.SalesNo);
+                        SalesHMaster sm = SalesHBLL.GetInstance().GetModelBySalesNo(sd.SalesNo);
                         //重点需求：判断退货行已经生成，但是未确认退货。不能进行第二次退货。
                         IsReturnAll = CheckReturnSales(IsReturnAll, sd, sm);
                         if (!(((sm != null) && (!string.IsNullOrEmpty(sm.cancelStatus)) && (sm.cancelStatus.Equals("1"))) || (IsReturnAll))) //单据作废不给退货

@@ -56,7 +56,7 @@ namespace DrasaRia.MainMenu
                     bool returnFlag = false;
                     DataGridViewCheckBoxCell check = this.dgvDetail["dgvCheckBox", e.RowIndex] as DataGridViewCheckBoxCell;
                     SalesDetailMaster sale = check.OwningRow.DataBoundItem as SalesDetailMaster;
-                    SalesHMaster saleh = SalesHBLL.GetInstance().GetSalesHBySalesNo(sale.SalesNo);
+                    SalesHMaster saleh = SalesHBLL.GetInstance().GetModelBySalesNo(sale.SalesNo);
                     returnFlag = CheckReturnSales(returnFlag, sale, saleh);
                     // A row is blocked if it is itself a return (negative quantity), is fully
                     // returned already, its sales header is cancelled (cancelStatus "1"), or the
@@ -83,7 +83,7 @@ namespace DrasaRia.MainMenu
                     {
                         bool returnFlag = false;
                         SalesDetailMaster sale = lst[e.RowIndex];
-                        SalesHMaster saleh = SalesHBLL.GetInstance().GetSalesHBySalesNo(sale.SalesNo);
+                        SalesHMaster saleh = SalesHBLL.GetInstance().GetModelBySalesNo(sale.SalesNo);
                         returnFlag = CheckReturnSales(returnFlag, sale, saleh);
                         // Same blocking rule as the checkbox branch; here only the ReturnQty cell
                         // is locked so the quantity dialog is not opened.

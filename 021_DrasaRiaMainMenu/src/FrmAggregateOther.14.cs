@@ -25,7 +25,6 @@ namespace DrasaRia.MainMenu
 {
     public partial class FrmAggregateOther : DrasaRia.BaseForm
     {
-        public List<SalesPayMaster> lstSalesPays { get; set; }
         //退款异常单支付数据
         private List<SalesCommonMaster> lstRefundAbnormal { get; set; }
         //退款单明细
@@ -153,7 +152,7 @@ namespace DrasaRia.MainMenu
                     if (model != null && model.ItemCode != "" && !string.IsNullOrEmpty(model.ItemCode))
                     {
                         SalesDetailMaster detailModel = item;
-                        SalesHMaster Sales = SalesHBLL.GetInstance().GetSalesHBySalesNo(detailModel.SalesNo);
+                        SalesHMaster Sales = SalesHBLL.GetInstance().GetModelBySalesNo(detailModel.SalesNo);
                         CheckReturnSales(false, detailModel, Sales);
                         // A detail counts as already refunded when its quantity is negative or
                         // equals the quantity already returned (null treated as 0); for example

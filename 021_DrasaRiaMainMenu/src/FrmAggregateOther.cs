@@ -30,15 +30,10 @@ namespace DrasaRia.MainMenu
     public partial class FrmAggregateOther : DrasaRia.BaseForm
     {
         private bool isVoidSales = false;
-        private DataGridView dgvDetail;
         private DataGridView dgvH;
         private DataGridViewTextBoxColumn HandoverId;
-        private DataGridViewTextBoxColumn LineNo;
         private Label lblState;
         private Label LbEtStore;
-        private DataGridViewTextBoxColumn id;
-        private DataGridViewTextBoxColumn seq;
-        private DataGridViewTextBoxColumn Remark;
         private ComboBox CbbSelectDB;
         private UCButton btnVoidSales;
         private UCButton btnReturn;
@@ -48,15 +43,80 @@ namespace DrasaRia.MainMenu
         private UCButton BtnEtStorePostSales;
         private DataGridViewTextBoxColumn tableCode;
         private DataGridViewTextBoxColumn cancelStatus;
-        private DataGridViewTextBoxColumn allReturnQty;
-        private DataGridViewTextBoxColumn AllowReturnQty;
-        private DataGridViewTextBoxColumn ReturnQty;
         private DataGridViewLinkColumn thqtyEdit;
-        private DataGridViewTextBoxColumn spuCode;
-        private DataGridViewTextBoxColumn remarkDefine3;
-        private DataGridViewTextBoxColumn ReturnRemark;
         private UCButton btnReuseItem;
         private string Define3;
+        private CustMaster curCustMaster { get; set; }
+        private API.APIHandOverDayEnd sHandOverDayEnd { get; set; }
+        private PaymentMaster CurrentPayment { get; set; }
+        private List<SalesManBonusMaster> salesManBonusList { get; set; }
+        private PointLedgerMaster objPoint { get; set; }
+        private string strPayType = String.Empty;
+        private string returnPayType = "";
+        private string billQty = "";
+        private int payNumber = 1;
+        private string strPayTransId = "";
+        private decimal returnCost = 0;
+        bool isFenTanReturnAmt = false;
+        bool isCustCharge = false;
+        bool isSalesAllNoPointPC = false;
+        bool isPoint = false;
+        decimal returnPointValue = 0.0m;
+        decimal returnDeductValue = 0.0m;
+        bool isDeduct = false;
+        bool isYHJ = false;
+        bool isPC = false;
+        bool isJZ = false;
+        decimal pointValue = 0.0m;
+        bool isBHDBAmt = false;
+        decimal pointCashInAmt = 0.0m;
+        bool isCashInSalesPoint = false;
+        private CommonCust comCust = new CommonCust();
+        DrasaRia.CustManageUI.AccessType accessType;
+        decimal deductValue = 0, deductItemValue = 0, deductQty = 0, deductBili = 0;
+        bool isRefundAll = false;
+        bool bRefundAll = false;
+        bool AllowReturnAccount = false;
+        private DrasaRia.Pay.CommBLL.CommPayBLL commPayBLL = new Pay.CommBLL.CommPayBLL();
+        private string strSalesNo = string.Empty;
+        bool isFirstChange = true;
+        DrasaRia.ItemManage.Entity.SalesCommonMaster lstSelect = new ItemManage.Entity.SalesCommonMaster();
+        bool isPici = false;
+        bool isAll = false;
+        decimal amtCost = 0;
+        bool isPrint = false;
+        public decimal FullMarkdownAmt = 0.0m;
+        decimal yhjPayAmt = 0.0m;
+        TBLog.DocycLog selectDocycLog = new TBLog.DocycLog();
+        CustPromoterRecord selectCustPromoterRecord = new CustPromoterRecord();
+        private bool isprintSalesDetail = false;
+        public string crlmGuid { get; set; }
+        public FrmMain frmMain { get; set; }
+        public FrmGridMain frmGridMain { get; set; }
+        List<SalesCommonMaster> lstAbnormal { get; set; }
+        private SalesHMaster CurrSalesMaster { get; set; }
+        private List<SalesDetailMaster> CurrSalesDetail { get; set; }
+        public bool isVIPPay { get; set; }
+        public decimal thisTimeVIPPayAmt { get; set; }
+        public decimal thisTimeVIPPoint { get; set; }
+        public bool isOnlinePay { get; set; }
+        public string OnlinePayCode { get; set; }
+        public string OnlinePayName { get; set; }
+        public decimal OnlinePayAmt { get; set; }
+        public string OnlinePayOrderId { get; set; }
+        decimal currenttlRecharge { get; set; }
+        public decimal FullOrderDiscountAmt = 0.0m;
+        public decimal TTLDiscAmt = 0.0m;
+        public decimal RoundAmt = 0.0m;
+        private SalesInfoPrint salesinfoPrint;
+        private List<SalesHMaster> lstItemAccurateSelectSalesH;
+        private List<ListCoupons> lstCoupons;
+        private string RequestTransId = "";
+        private string strRemark = string.Empty;
+        private string orderFileName = string.Empty;
+        private bool isprintSalesDetailexend = false;
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern void keybd_event(byte bVk, byte bScan, uint dwFlags, UIntPtr dwExtraInfo);
 
         /// <summary>当前销售主档记录</summary>
         private SalesHMaster objSalesHMaster { get; set; }

@@ -22,27 +22,6 @@ namespace DrasaRia.MainMenu
     public partial class FrmAggregateOtherYun : BaseForm
     {
         
-        public List<salesPay> salesPays { get; set; }
-        private API.sales salesH { get; set; }
-        private List<SalesDetailMaster> itemSalesDetailList { get; set; }
-        private APIHandOverDayEnd sHandOverDayEnd { get; set; }
-        private List<SalesPayMaster> lstSalesPay { get; set; }
-        /// <summary>
-        /// 整单返单主档
-        /// </summary>
-        private API.sales objSalesHMaster { get; set; }
-        string payCode;
-        string payName;
-        string salesNo;
-        /// <summary>
-        /// 当前传输发送云平台的订单主档
-        /// </summary>
-        SalesHMaster CurrSalesMaster { get; set; }
-        /// <summary>
-        /// 当前传输发送云平台的订单明细
-        /// </summary>
-        List<SalesDetailMaster> CurrSalesDetail { get; set; }
-        DocycLog selectDocycLog = null;//选中的流水
 
 
         /// <summary>

@@ -25,7 +25,6 @@ namespace DrasaRia.MainMenu
     public partial class FrmAggregateOtherYun : BaseForm
     {
 
-        private sales salesH { get; set; }
         /// <summary>
         /// 封装销售单主体
         /// </summary>

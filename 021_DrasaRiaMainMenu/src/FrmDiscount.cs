@@ -154,17 +154,7 @@ namespace DrasaRia.MainMenu
 
         private void txtValue_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r')
-            {
-                e.Handled = true;
-                btnOK.PerformClick();
-                return;
-            }
-            if (e.KeyChar == '\b' || (e.KeyChar >= '0' && e.KeyChar <= '9'))
-            {
-                return;
-            }
-            e.Handled = e.KeyChar != '.' || txtValue.Text.Replace(txtValue.SelectedText, "").Contains(".");
+            CommonFormSet.AmountKeyPress(txtValue, e, btnOK);
         }
 
         private void rdoType_CheckedChanged(object sender, EventArgs e)

@@ -55,7 +55,7 @@ namespace DrasaRia.MainMenu
             nRightPageSize = colCount * rowCount - 1;
             for (int i = 0; i < nRightPageSize; i++)
             {
-                UCItem ucItem = new UCItem(nFontSize, BaseForm.BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg, "Goods", IsPermission);
+                UCItem ucItem = new UCItem(nFontSize, BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg, "Goods", IsPermission);
                 ucItem.BackColor = System.Drawing.Color.White;
                 ucItem.Margin = new System.Windows.Forms.Padding(SysConfig.GetInstance().G_uiConfig.UIItemSpace);
                 ucItem.Dock = DockStyle.Fill;
@@ -65,7 +65,7 @@ namespace DrasaRia.MainMenu
             // The navigator is added after all tiles, so it sits at index nRightPageSize in the
             // panel's controls. searchItemByCateOrCache finds it by that index, so any control
             // added before it shifts the lookup.
-            UCNav ucNav = new UCNav(nFontSize, BaseForm.BaseForm.G_FontName);
+            UCNav ucNav = new UCNav(nFontSize, BaseForm.G_FontName);
             ucNav.NavMenuLeft += btnLeftItem_Click;
             ucNav.NavMenuRight += btnRightItem_Click;
             ucNav.Dock = DockStyle.Fill;
@@ -109,14 +109,14 @@ namespace DrasaRia.MainMenu
             nRightPageSize = colCount * rowCount - 1;
             for (int i = 0; i < nRightPageSize; i++)
             {
-                UCItem ucItem = new UCItem(nFontSize, BaseForm.BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg, "Goods", IsPermission);
+                UCItem ucItem = new UCItem(nFontSize, BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg, "Goods", IsPermission);
                 ucItem.BackColor = System.Drawing.Color.White;
                 ucItem.Margin = new System.Windows.Forms.Padding(SysConfig.GetInstance().G_uiConfig.UIItemSpace);
                 ucItem.Dock = DockStyle.Fill;
                 tabPanelRightContentKeyboard.Controls.Add(ucItem);
             }
 
-            UCNav ucNav = new UCNav(nFontSize, BaseForm.BaseForm.G_FontName);
+            UCNav ucNav = new UCNav(nFontSize, BaseForm.G_FontName);
             ucNav.NavMenuLeft += btnLeftItem_Click;
             ucNav.NavMenuRight += btnRightItem_Click;
             ucNav.Dock = DockStyle.Fill;
@@ -292,7 +292,7 @@ namespace DrasaRia.MainMenu
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.FlatAppearance.BorderSize = 0;
                 btn.ForeColor = Color.White;
-                btn.Font = new System.Drawing.Font(BaseForm.BaseForm.G_FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                btn.Font = new System.Drawing.Font(BaseForm.G_FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 btn.Dock = DockStyle.Fill;
                 btn.Click += btnTopMenu_Click;
                 tabPanelTopMenu.Controls.Add(btn);
@@ -666,7 +666,7 @@ namespace DrasaRia.MainMenu
                 }
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.FlatAppearance.BorderSize = 0;
-                btn.Font = new System.Drawing.Font(BaseForm.BaseForm.G_FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                btn.Font = new System.Drawing.Font(BaseForm.G_FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 btn.Dock = DockStyle.Fill;
                 btn.Click += btnSecondMenu_Click;
                 tabPanelSecondMenu.Controls.Add(btn);

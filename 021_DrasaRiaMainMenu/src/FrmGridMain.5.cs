@@ -22,7 +22,6 @@ using DrasaRia.SysManage.Entity;
 using FrmHelper;
 using NAudio.Wave;
 using Newtonsoft.Json;
-using OpenCvSharp;
 using OpenCvSharp.Extensions;
 using System;
 using System.Collections.Generic;

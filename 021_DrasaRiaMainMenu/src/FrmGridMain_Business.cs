@@ -551,7 +551,7 @@ namespace DrasaRia.MainMenu
                         {
                             // Enum.Parse ignores case but throws if KeyFunction does not name a
                             // member of CommonFunctEnum.
-                            SetCustomKeys((CommonFile.CommonFunctEnum)Enum.Parse(typeof(CommonFile.CommonFunctEnum), curCustomKeys.KeyFunction, true));
+                            SetCustomKeys((CommonFunctEnum)Enum.Parse(typeof(CommonFunctEnum), curCustomKeys.KeyFunction, true));
                         }
                     }
                 }
@@ -564,7 +564,7 @@ namespace DrasaRia.MainMenu
                         var curCustomKeys = SysConfig.GetInstance().lstCustomKeys.Find(p => p.CustomKeyValue == strKeyValue);
                         if (curCustomKeys != null && curCustomKeys.KeyFunction != null)
                         {
-                            SetCustomKeys((CommonFile.CommonFunctEnum)Enum.Parse(typeof(CommonFile.CommonFunctEnum), curCustomKeys.KeyFunction, true));
+                            SetCustomKeys((CommonFunctEnum)Enum.Parse(typeof(CommonFunctEnum), curCustomKeys.KeyFunction, true));
                         }
                     }
                 }
@@ -577,7 +577,7 @@ namespace DrasaRia.MainMenu
                         var curCustomKeys = SysConfig.GetInstance().lstCustomKeys.Find(p => p.CustomKeyValue == strKeyValue);
                         if (curCustomKeys != null && curCustomKeys.KeyFunction != null)
                         {
-                            SetCustomKeys((CommonFile.CommonFunctEnum)Enum.Parse(typeof(CommonFile.CommonFunctEnum), curCustomKeys.KeyFunction, true));
+                            SetCustomKeys((CommonFunctEnum)Enum.Parse(typeof(CommonFunctEnum), curCustomKeys.KeyFunction, true));
                         }
                     }
                 }
@@ -602,12 +602,12 @@ namespace DrasaRia.MainMenu
                         {
                             if (!Control.IsKeyLocked(Keys.CapsLock))
                             {
-                                SetCustomKeys((CommonFile.CommonFunctEnum)Enum.Parse(typeof(CommonFile.CommonFunctEnum), curCustomKeys.KeyFunction, true));
+                                SetCustomKeys((CommonFunctEnum)Enum.Parse(typeof(CommonFunctEnum), curCustomKeys.KeyFunction, true));
                             }
                         }
                         else//不是字母，直接执行
                         {
-                            SetCustomKeys((CommonFile.CommonFunctEnum)Enum.Parse(typeof(CommonFile.CommonFunctEnum), curCustomKeys.KeyFunction, true));
+                            SetCustomKeys((CommonFunctEnum)Enum.Parse(typeof(CommonFunctEnum), curCustomKeys.KeyFunction, true));
                         }
                     }
                 }

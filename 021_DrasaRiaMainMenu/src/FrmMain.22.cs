@@ -960,19 +960,8 @@ namespace DrasaRia.MainMenu
                         DrasaRiaMessageBox.ShowMsg("关闭打印失败");
                         return;
                     }
-                    System.Drawing.Image img_print = null;
-                    if (SysConfig.GetInstance().Skin == 2)
-                    {
-                        img_print = ResourceMain.main_noprint_cizuan;
-                    }
-                    else if (SysConfig.GetInstance().Skin == 3)
-                    {
-                        img_print = ResourceMain.main_noprint_blue;
-                    }
-                    else
-                    {
-                        img_print = ResourceMain.main_noprint;
-                    }
+                    // This screen shows the same no-print icon in every skin.
+                    System.Drawing.Image img_print = ResourceMain.new_noprint;
                     if (img_print != null)
                     {
                         this.picPrint.Image = img_print;
@@ -995,7 +984,7 @@ namespace DrasaRia.MainMenu
                         DrasaRiaMessageBox.ShowMsg("打开打印失败");
                         return;
                     }
-                    this.picPrint.Image = ResourceMain.main_print;
+                    this.picPrint.Image = ResourceMain.new_print;
                     Log.SaveLogByBusiness(string.Format("打开打印 操作人员:{0}", this.StaffCode));
                     SysConfig.GetInstance().SysINIData.IsNeedPrint = 1;
                 }

@@ -13,7 +13,6 @@ using DrasaRia.TControl;
 using DrasaRia.TData;
 using Aliyun.OSS;
 using Newtonsoft.Json;
-using OpenCvSharp;
 using System;
 using System.Collections.Generic;
 using System.Data;

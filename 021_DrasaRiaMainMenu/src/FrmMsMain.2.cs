@@ -24,6 +24,7 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
+using DrasaRia.ItemManageUI;
 
 namespace DrasaRia.MainMenu
 {

@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Linq;
 using DrasaRia.TLog;
 using System.Windows.Forms;
+using DrasaRia.ItemManageUI;
 
 namespace DrasaRia.MainMenu
 {

@@ -20,6 +20,7 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using Newtonsoft.Json;
+using DrasaRia.ItemManageUI;
 
 namespace DrasaRia.MainMenu
 {

@@ -63,18 +63,7 @@ namespace DrasaRia.MainMenu
 
         private void txtAmount_KeyPress(object sender, KeyPressEventArgs e)
         {
-            TextBox txt = (TextBox)sender;
-            if (e.KeyChar == '\r')
-            {
-                e.Handled = true;
-                btnOK.PerformClick();
-                return;
-            }
-            if (e.KeyChar == '\b' || (e.KeyChar >= '0' && e.KeyChar <= '9'))
-            {
-                return;
-            }
-            e.Handled = e.KeyChar != '.' || txt.Text.Replace(txt.SelectedText, "").Contains(".");
+            CommonFormSet.AmountKeyPress((TextBox)sender, e, btnOK);
         }
     }
 }

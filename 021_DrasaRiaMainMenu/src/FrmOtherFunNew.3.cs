@@ -60,7 +60,7 @@ namespace DrasaRia.MainMenu
                     frmQueryStock.ShowDialog();
                     // The front screen is refreshed only after the modal dialog returns, so
                     // changes made inside it are picked up.
-                    CommonSales.RefreshFrontBySet((BaseForm.BaseForm)this, (TransferParam)null);
+                    CommonSales.RefreshFrontBySet((BaseForm)this, (TransferParam)null);
                     break;
                 #endregion
                 #region 运营管理
@@ -95,7 +95,7 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().TradeType == TradeTypeEnum.zx || SysConfig.GetInstance().TradeType == TradeTypeEnum.sv
                         || SysConfig.GetInstance().TradeType == TradeTypeEnum.vs)
                     {
-                        CommonFormSet.RefreshParamBySet((BaseForm.BaseForm)this, CommonFormSet.GetParamBySet(Authorize.参数设置, new TransferParam()));
+                        CommonFormSet.RefreshParamBySet((BaseForm)this, CommonFormSet.GetParamBySet(Authorize.参数设置, new TransferParam()));
                         break;
                     }
 
@@ -238,7 +238,7 @@ namespace DrasaRia.MainMenu
                             FrmDoStockFlowMgr frmStockFlowMgr = new FrmDoStockFlowMgr(StockFlowDetailsMasters);
                             frmStockFlowMgr.StartPosition = FormStartPosition.CenterScreen;
                             frmStockFlowMgr.FormBorderStyle = FormBorderStyle.None;
-                            BaseForm.BaseForm.ShowForm(frmStockFlowMgr);
+                            BaseForm.ShowForm(frmStockFlowMgr);
                         }
                     }
                     break;
@@ -942,7 +942,7 @@ namespace DrasaRia.MainMenu
                             DrasaRiaMessageBox.ShowMsg("开启成功！", "练习模式");
                             // Parameters are refreshed only after practice mode is turned on, not
                             // after it is turned off.
-                            CommonFormSet.RefreshParamBySet((BaseForm.BaseForm)this, CommonFormSet.GetParamBySet(Authorize.参数设置, new TransferParam()));
+                            CommonFormSet.RefreshParamBySet((BaseForm)this, CommonFormSet.GetParamBySet(Authorize.参数设置, new TransferParam()));
                         }
                     }
                     break;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.SysManage.Entity;
@@ -40,7 +41,8 @@ namespace DrasaRia.MainMenu
         }
 
         /// <summary>
-        /// The 100, 50, 20 and 10 keys put that face value into the amount box.
+        /// The 100, 50, 20 and 10 keys are cash notes: they choose cash (RB) and put that face
+        /// value into the amount box.
         /// </summary>
         private void btnNumRB_Click(object sender, EventArgs e)
         {
@@ -48,6 +50,16 @@ namespace DrasaRia.MainMenu
             if (btn == null)
             {
                 return;
+            }
+            var cash = lstPayment == null ? null : lstPayment.FirstOrDefault(p => string.Compare(p.PayCode, SysConfig.RBPayCode, true) == 0 && p.Disabled == "0");
+            if (cash != null)
+            {
+                CurrentPayment = cash;
+                lblShowPayName.Text = cash.PayName;
+                foreach (TButton payButton in buttons)
+                {
+                    payButton.BackColor = string.Compare(payButton.Tag as string, cash.PayCode, true) == 0 ? Color.FromArgb(220, 220, 220) : this.TransparencyKey;
+                }
             }
             txtPayValue.Text = btn.Text.Trim();
             ActiveControl = txtPayValue;
@@ -444,6 +456,35 @@ namespace DrasaRia.MainMenu
             ActiveControl = txtPayValue;
             txtPayValue.Focus();
             txtPayValue.SelectAll();
+        }
+
+        /// <summary>
+        /// Receipt rounding of base RoundType "6" (实收按元进位: up to the whole yuan) and "7"
+        /// (实收四舍五入: half up to the whole yuan). AllRound and 实收按元进位默认 always round
+        /// up, CashRound and 实收四舍五入 always half up; RoundTTLAmt and
+        /// 第三方支付按当前方式设置抹零 follow the base setting. The difference is kept as order
+        /// discount (negative when rounding up). With isShow the amounts on screen are refreshed;
+        /// callers that refresh themselves pass false.
+        /// </summary>
+        private void ModifyAmtByRound(RoundType roundType, bool isShow = true)
+        {
+            string baseRoundType = SysConfig.GetInstance().G_BaseParamConfig.RoundType;
+            bool roundUp = roundType == RoundType.AllRound || roundType == RoundType.实收按元进位默认
+                || ((roundType == RoundType.RoundTTLAmt || roundType == RoundType.第三方支付按当前方式设置抹零) && baseRoundType == "6");
+            decimal payAmt = Math.Abs(TTLFactPayAmt);
+            decimal roundAmt = roundUp ? Math.Ceiling(payAmt) : decimal.Round(payAmt, 0, MidpointRounding.AwayFromZero);
+            if (roundAmt == payAmt)
+            {
+                return;
+            }
+            TTLDiscAmt += payAmt - roundAmt;
+            TTLFactPayAmt = TTLFactPayAmt > 0 ? roundAmt : -roundAmt;
+            IsRound = true;
+            lblPayableAmt.Text = TTLFactPayAmt.ToString("N2");
+            if (isShow)
+            {
+                ShowRemainderInfo();
+            }
         }
 
         #endregion

@@ -253,7 +253,7 @@ namespace DrasaRia.MainMenu
         {
             // The stock query runs inside a waiting dialog with a limit of 15. Any error message
             // the dialog collects is only logged, and the stock values stay as they were.
-            FrmWaiting waitForm = new FrmWaiting((obj, args) => SearchOnlineStock(lstItemId, lstItem), 15, "正在查询库存信息,请稍后...", display: false, isBar: true)
+            FrmWaiting waitForm = new FrmWaiting((obj, args) => SearchOnlineStock(lstItemId, lstItem), 15, "正在查询库存信息,请稍后...", false, true)
             {
                 StartPosition = FormStartPosition.CenterScreen
             };

@@ -292,11 +292,11 @@ namespace DrasaRia.MainMenu
                 // The return header carries a negative total quantity, rounded to 2 places. For
                 // example, returning 2 and 1.5 gives -3.50.
                 salesHMaster.SalesQty = -Decimal.Round(detaillist.Sum(p => p.ReturnQty.GetValueOrDefault()), 2);
-                salesHMaster.StoreName = SysConfig.G_StoreInfo.StoreName;
+                salesHMaster.StoreName = SysConfig.GetInstance().G_StoreInfo.StoreName;
 
                 // Stores with a ParentId pass false here. Every other store passes true.
                 bool isLinkCash = true;
-                if (!string.IsNullOrEmpty(SysConfig.G_StoreInfo.ParentId))
+                if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.ParentId))
                 {
                     isLinkCash = false;
                 }
@@ -307,18 +307,18 @@ namespace DrasaRia.MainMenu
                     Thread UploadAutomatFileThread = new Thread(SocketCommon.SocketUploading) { IsBackground = true };
                     UploadAutomatFileThread.Start();  
                
-                    if (SysConfig.G_hardwareConfig.LinkCashBox)
+                    if (SysConfig.GetInstance().G_hardwareConfig.LinkCashBox)
                     {
                         using (PrintDocument pd = new PrintDocument())
                         {
-                            string posPrint = SysConfig.SysINIData.SalePrinter;
+                            string posPrint = SysConfig.GetInstance().SysINIData.SalePrinter;
                             // An empty SalePrinter setting falls back to the default printer.
                             pd.PrinterSettings.PrinterName = string.IsNullOrEmpty(posPrint) ? pd.DefaultPageSettings.PrinterSettings.PrinterName : posPrint;
                             // The drawer is opened only when that printer resolves. Otherwise this
                             // step is silently skipped.
                             if (pd.PrinterSettings.IsValid)
                             {
-                                PrinterCmd.SetOpenCashdraw(SysConfig.G_hardwareConfig.LinkCashBoxInst);
+                                PrinterCmd.SetOpenCashdraw(SysConfig.GetInstance().G_hardwareConfig.LinkCashBoxInst);
                                 PrinterCmd.SendCmd(pd.PrinterSettings.PrinterName, CMDTYPE.OPENCASHBOX);
                             }
                         }
@@ -477,7 +477,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
                 BindSalesHData(objSalesHMaster);
-                List<SalesDetailMaster> lstSaleDetails = SalesDetailBLL.GetInstance().GetListByReturnData(objSalesHMaster.Id,(int)SysConfig.G_BaseParamConfig.QtyNumber );
+                List<SalesDetailMaster> lstSaleDetails = SalesDetailBLL.GetInstance().GetListByReturnData(objSalesHMaster.Id,(int)SysConfig.GetInstance().G_BaseParamConfig.QtyNumber );
                 // A receipt with nothing left to return still shows its header, but no lines are
                 // bound.
                 if (lstSaleDetails == null||lstSaleDetails.Count<=0)

@@ -111,7 +111,7 @@ namespace DrasaRia.MainMenu
                     }
                     itemMaster.strTouch = "1";
                     // Decimal division by a LinkElecJEPlace of 0 throws DivideByZeroException.
-                    ScanSKUByBase(itemMaster, isAddItem: true, finalAmount / SysConfig.LinkElecJEPlace, null);
+                    ScanSKUByBase(itemMaster, elecBar: true, finalAmount / SysConfig.LinkElecJEPlace, null);
                 }
                 else
                 {
@@ -169,16 +169,16 @@ namespace DrasaRia.MainMenu
                     {
                         if (!SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal)
                         {
-                            ScanSKUByBase(itemMaster, isAddItem: true, null, weight);
+                            ScanSKUByBase(itemMaster, elecBar: true, null, weight);
                         }
                         else
                         {
-                            ScanSKUByBase(itemMaster, isAddItem: true, null, (decimal)weight / SysConfig.LinkElecZLPlace);
+                            ScanSKUByBase(itemMaster, elecBar: true, null, (decimal)weight / SysConfig.LinkElecZLPlace);
                         }
                     }
                     else
                     {
-                        ScanSKUByBase(itemMaster, isAddItem: true, null, (decimal)weight / SysConfig.LinkElecZLPlace);
+                        ScanSKUByBase(itemMaster, elecBar: true, null, (decimal)weight / SysConfig.LinkElecZLPlace);
                     }
                 }
                 else
@@ -251,16 +251,16 @@ namespace DrasaRia.MainMenu
                     {
                         if (!SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal)
                         {
-                            ScanSKUByBase(itemMaster, isAddItem: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, weight);
+                            ScanSKUByBase(itemMaster, elecBar: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, weight);
                         }
                         else
                         {
-                            ScanSKUByBase(itemMaster, isAddItem: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, (decimal)weight / SysConfig.LinkElecZLPlace);
+                            ScanSKUByBase(itemMaster, elecBar: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, (decimal)weight / SysConfig.LinkElecZLPlace);
                         }
                     }
                     else
                     {
-                        ScanSKUByBase(itemMaster, isAddItem: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, (decimal)weight / SysConfig.LinkElecZLPlace);
+                        ScanSKUByBase(itemMaster, elecBar: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, (decimal)weight / SysConfig.LinkElecZLPlace);
                     }
                 }
                 else
@@ -329,16 +329,16 @@ namespace DrasaRia.MainMenu
                     {
                         if (!SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal)
                         {
-                            ScanSKUByBase(itemMaster, isAddItem: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, weight);
+                            ScanSKUByBase(itemMaster, elecBar: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, weight);
                         }
                         else
                         {
-                            ScanSKUByBase(itemMaster, isAddItem: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, (decimal)weight / SysConfig.LinkElecZLPlace);
+                            ScanSKUByBase(itemMaster, elecBar: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, (decimal)weight / SysConfig.LinkElecZLPlace);
                         }
                     }
                     else
                     {
-                        ScanSKUByBase(itemMaster, isAddItem: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, (decimal)weight / SysConfig.LinkElecZLPlace);
+                        ScanSKUByBase(itemMaster, elecBar: true, (decimal)finalAmount / SysConfig.LinkElecJEPlace, (decimal)weight / SysConfig.LinkElecZLPlace);
                     }
                 }
                 else

@@ -690,7 +690,7 @@ namespace DrasaRia.MainMenu
                                 stockLedger.Qty = -(decimal.Round((DrasaRia.TData.DataParse.GetDecimal(allData.qty) * itemCommeal.ItemQty), 2));
                                 // One ledger command is added for each stocked part, so a single
                                 // combo line can produce several rows.
-                                list.Add(StockLedgerBLL.AddStockOne(stockLedger));
+                                list.Add(StockLedgerBLL.GetInstance().AddStockOne(stockLedger));
                             }
                         }
                     }
@@ -719,7 +719,7 @@ namespace DrasaRia.MainMenu
                         stockLedger.ItemCostPrice = dlist[0].PurchasePrice;
                         stockLedger.ItemSalesPrice = allData.price;
                         // A plain item yields exactly one ledger row for each order line.
-                        list.Add(StockLedgerBLL.AddStockOne(stockLedger));
+                        list.Add(StockLedgerBLL.GetInstance().AddStockOne(stockLedger));
                     }
                 }
                 // All ledger rows built for this order go in one transaction, so one failing

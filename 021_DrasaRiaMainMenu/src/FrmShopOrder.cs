@@ -34,6 +34,41 @@ namespace DrasaRia.MainMenu
     /// </summary>
     public partial class FrmShopOrder : BaseForm
     {
+        #region 窗体变量
+        /// <summary>当前平台: m 美团, e 饿了么, w 微店, f, c 餐道, jd 京东; 空为全部</summary>
+        private string waimaiType = "";
+        /// <summary>当前订单状态条件</summary>
+        private string stateType = "";
+        /// <summary>当前状态页签(countWaitReceive 等)</summary>
+        private string CurrentState = "";
+        private string Msg = "";
+        private bool isMeituan, isElm, isWd, isFsdr, isCandao, isJD;
+        private bool isMeituanCheck, isWdCheck, isFsdrCheck, isCandaoCheck, isJinDongCheck;
+        private bool isDjd, isDps, isDsy, isWancheng, isZuofei, isUserCancel, isStateCheck;
+        /// <summary>当前列表的外卖订单</summary>
+        private List<WaimaiMaster> waimaiList;
+        /// <summary>当前选中的外卖订单</summary>
+        private WaimaiMaster waimaiListStr;
+        private UCShopOrderRow CurrentUCShopOrderRow;
+        /// <summary>配送时修改过数量的售后明细</summary>
+        private List<SaleAftOrderDetail> lstSalesAftOrderDetail;
+        /// <summary>打印用的销售主档与明细</summary>
+        private SalesHMaster SalesH;
+        private List<SalesDetailMaster> SalesDetail;
+        #endregion
+
+        public FrmShopOrder()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// isEmbedded: 嵌在主界面的面板里显示
+        /// </summary>
+        public FrmShopOrder(bool isEmbedded) : this()
+        {
+        }
+
         /// <summary>
         /// 退款原因
         /// </summary>

@@ -504,7 +504,7 @@ namespace DrasaRia.MainMenu
                 tabPanelRightContent.Controls.Add(item);
             }
 
-            UCSuspendNav nav = new UCSuspendNav(nItemFontSize, BaseForm.G_FontName);
+            UCNav nav = new UCNav(nItemFontSize, BaseForm.G_FontName);
             nav.NavMenuLeft += new EventHandler(btnLeftItem_Click);
             nav.NavMenuRight += new EventHandler(btnRightItem_Click);
             nav.Dock = DockStyle.Fill;

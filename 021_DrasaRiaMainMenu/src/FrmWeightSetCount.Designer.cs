@@ -218,7 +218,7 @@ namespace DrasaRia.MainMenu
             // pictureBox2
             // 
             this.pictureBox2.BackColor = System.Drawing.Color.White;
-            this.pictureBox2.BackgroundImage = global::DrasaRia.Resources.ResourceMain.Input218_50;
+            this.pictureBox2.BackgroundImage = ResourceMain.Input218_50;
             this.pictureBox2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox2.Location = new System.Drawing.Point(15, 176);
             this.pictureBox2.Name = "pictureBox2";
@@ -242,7 +242,7 @@ namespace DrasaRia.MainMenu
             // ptbQty
             // 
             this.ptbQty.BackColor = System.Drawing.Color.White;
-            this.ptbQty.BackgroundImage = global::DrasaRia.Resources.ResourceMain.Input218_50;
+            this.ptbQty.BackgroundImage = ResourceMain.Input218_50;
             this.ptbQty.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ptbQty.Location = new System.Drawing.Point(15, 105);
             this.ptbQty.Name = "ptbQty";
@@ -266,7 +266,7 @@ namespace DrasaRia.MainMenu
             // ptbXianjia
             // 
             this.ptbXianjia.BackColor = System.Drawing.Color.White;
-            this.ptbXianjia.BackgroundImage = global::DrasaRia.Resources.ResourceMain.Input218_50;
+            this.ptbXianjia.BackgroundImage = ResourceMain.Input218_50;
             this.ptbXianjia.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ptbXianjia.Location = new System.Drawing.Point(15, 33);
             this.ptbXianjia.Name = "ptbXianjia";

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using DrasaRia.ItemManageUI;
 
 namespace DrasaRia.MainMenu
 {

@@ -22,6 +22,7 @@ using DrasaRia.MainMenu.Properties;
 using DrasaRia.SysManage;
 using System.Data;
 using Newtonsoft.Json.Linq;
+using DrasaRia.ItemManageUI;
 
 namespace DrasaRia.MainMenu
 {

@@ -27,6 +27,7 @@ using DrasaRia.Sockets;
 using System.Runtime.InteropServices;
 using System.Speech.Synthesis;
 using DrasaRia.AiManage;
+using DrasaRia.ItemManageUI;
 
 namespace DrasaRia.MainMenu
 {

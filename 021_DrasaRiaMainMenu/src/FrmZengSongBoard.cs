@@ -54,17 +54,7 @@ namespace DrasaRia.MainMenu
 
         private void txtQty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r')
-            {
-                e.Handled = true;
-                btnOK.PerformClick();
-                return;
-            }
-            if (e.KeyChar == '\b' || (e.KeyChar >= '0' && e.KeyChar <= '9'))
-            {
-                return;
-            }
-            e.Handled = e.KeyChar != '.' || txtQty.Text.Replace(txtQty.SelectedText, "").Contains(".");
+            CommonFormSet.AmountKeyPress(txtQty, e, btnOK);
         }
     }
 }

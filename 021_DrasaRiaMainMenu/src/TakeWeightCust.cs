@@ -113,7 +113,7 @@ namespace DrasaRia.MainMenu
             {
                 if(DrasaRiaMessageBox.ShowConfirmMsg("是否关闭连续取重模式?", "称重设置", null) == DialogResult.Yes)
                 {
-                    this.BtnContinuWeight.Image = Resources.ResourceMain.twGray;
+                    this.BtnContinuWeight.Image = ResourceMain.twGray;
                     this.ContinuWeightFlag = false;
                 }
             }
@@ -121,7 +121,7 @@ namespace DrasaRia.MainMenu
             {
                 if (DrasaRiaMessageBox.ShowConfirmMsg("是否开启连续取重模式?连续取重模式无需取下商品\r\n连续放下商品即可", "称重设置", null) == DialogResult.Yes)
                 {
-                    this.BtnContinuWeight.Image = Resources.ResourceMain.twYellow;
+                    this.BtnContinuWeight.Image = ResourceMain.twYellow;
                     this.ContinuWeightFlag = true;
                 }
             }

@@ -348,7 +348,7 @@ namespace DrasaRia.MainMenu
             // 
             // PicDel
             // 
-            this.PicDel.BackgroundImage = global::ResourceMain.rowDel;
+            this.PicDel.BackgroundImage = ResourceMain.rowDel;
             this.PicDel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.PicDel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.PicDel.Dock = System.Windows.Forms.DockStyle.Right;

@@ -304,14 +304,6 @@ namespace DrasaRia.MainMenu
     }
 
     /// <summary>
-    /// 点击事件的传递参数
-    /// </summary>
-    public class SelectComBoItemEventArgs : EventArgs
-    {
-        public ItemComBo SalesItem { get; set; }
-        public UCComboRow UCComboRow { get; set; }
-    }
-    /// <summary>
     /// 组合商品UC的点击事件
     /// </summary>
     /// <param name="sender"></param>

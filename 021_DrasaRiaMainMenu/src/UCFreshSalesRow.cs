@@ -162,13 +162,13 @@ namespace DrasaRia.MainMenu
             if (objSalesDetail.IsFree == "1")
             {
                 PicProm.Visible = true;
-                PicProm.BackgroundImage = Resources.main_zs;
+                PicProm.BackgroundImage = Properties.Resources.main_zs;
             }
             if(objSalesDetail.IsPromHg==true)
             {
 
                 PicProm.Visible = true;
-                PicProm.BackgroundImage = Resources.redemption;
+                PicProm.BackgroundImage = Properties.Resources.redemption;
             }
         }
         #endregion

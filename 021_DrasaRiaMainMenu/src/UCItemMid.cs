@@ -156,19 +156,19 @@ namespace DrasaRia.MainMenu
                             else
                             {
                                 this.BackgroundImage = null;
-                                this.PanelImage.BackgroundImage = DrasaRia.Resources.ResourceMain.UcMid;
+                                this.PanelImage.BackgroundImage = ResourceMain.UcMid;
                             }
                         }
                         else
                         {
                             this.BackgroundImage = null;
-                            this.PanelImage.BackgroundImage = DrasaRia.Resources.ResourceMain.UcMid;
+                            this.PanelImage.BackgroundImage = ResourceMain.UcMid;
                         }
                     }
                     else
                     {
                         this.BackgroundImage = null;
-                        this.PanelImage.BackgroundImage = DrasaRia.Resources.ResourceMain.UcMid;
+                        this.PanelImage.BackgroundImage = ResourceMain.UcMid;
                         this.PanelImage.BackgroundImageLayout = ImageLayout.Zoom;
                         lblPrice.TextAlign = ContentAlignment.TopLeft;
                         lblItemName.TextAlign = ContentAlignment.TopLeft;
@@ -177,7 +177,7 @@ namespace DrasaRia.MainMenu
                 else
                 {
                     this.PanelImage.BackgroundImageLayout = ImageLayout.Zoom;
-                    this.PanelImage.BackgroundImage = DrasaRia.Resources.ResourceMain.UcMid;
+                    this.PanelImage.BackgroundImage = ResourceMain.UcMid;
                 }
 
                 // "Z" marks weighed goods, which get the scale icon.
@@ -185,7 +185,7 @@ namespace DrasaRia.MainMenu
                 {
                     this.picWeight.Visible = true;
                     this.picWeight.BackgroundImageLayout = ImageLayout.Zoom;
-                    this.picWeight.BackgroundImage = DrasaRia.Resources.ResourceMain.weigh;
+                    this.picWeight.BackgroundImage = ResourceMain.weigh;
 
                     picWeight.BackColor = Color.Transparent;
                     // This block replaces the price text set above, whichever branch produced it.

@@ -51,7 +51,7 @@ namespace DrasaRia.MainMenu
 
             this.BtnKeyboard.BackColor = Color.Transparent;
             this.BtnKeyboard.BackgroundImageLayout = ImageLayout.Stretch;
-            this.BtnKeyboard.BackgroundImage = DrasaRia.Resources.ResourceMain.jp_blue;
+            this.BtnKeyboard.BackgroundImage = ResourceMain.jp_blue;
 
             // Every keyboard action returns focus to the search box so that typing continues
             // there.
@@ -62,11 +62,11 @@ namespace DrasaRia.MainMenu
             DrasaRia.Common.TextBoxTool.SetWatermark(TxtQueryItem, "条码/拼音码/名称[F1]");
 
             this.PicSku.BackgroundImageLayout = ImageLayout.Stretch;
-            this.PicSku.BackgroundImage = DrasaRia.Resources.ResourceMain.beautyTxtBg;
+            this.PicSku.BackgroundImage = ResourceMain.beautyTxtBg;
 
             this.BtnKeyboard.BackColor = Color.Transparent;
             this.BtnKeyboard.BackgroundImageLayout = ImageLayout.Stretch;
-            this.BtnKeyboard.BackgroundImage = DrasaRia.Resources.ResourceMain.jp_beauty;
+            this.BtnKeyboard.BackgroundImage = ResourceMain.jp_beauty;
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace DrasaRia.MainMenu
                             }
                             else
                             {
-                                var imgBg = DrasaRia.Resources.ResourceMain.main_product_check1;
+                                var imgBg = ResourceMain.main_product_check1;
                                 uCItem.BackgroundImage = imgBg;
                                 uCItem.BackgroundImageLayout = ImageLayout.Stretch;
                                 uCItem.BackgroundImage = imgBg;
@@ -244,7 +244,7 @@ namespace DrasaRia.MainMenu
                             {
                                 if (uCItem.BackColor != UnSeletedColor && uCItem.BackColor != UnSeletedColor1 && uCItem.ForeColor != Color.Transparent)
                                 {
-                                    Image imgBg = DrasaRia.Resources.ResourceMain.main_product1;
+                                    Image imgBg = ResourceMain.main_product1;
                                     uCItem.BackgroundImageLayout = ImageLayout.Stretch;
                                     uCItem.BackgroundImage = imgBg;
                                     uCItem.BackColor = Color.Transparent;
@@ -266,7 +266,7 @@ namespace DrasaRia.MainMenu
                         {
                             if (uCItem.BackColor != UnSeletedColor && uCItem.BackColor != UnSeletedColor1 && uCItem.ForeColor != Color.Transparent)
                             {
-                                Image imgBg = DrasaRia.Resources.ResourceMain.main_product1;
+                                Image imgBg = ResourceMain.main_product1;
                                 uCItem.BackgroundImageLayout = ImageLayout.Stretch;
                                 uCItem.BackgroundImage = imgBg;
                                 uCItem.BackColor = Color.Transparent;

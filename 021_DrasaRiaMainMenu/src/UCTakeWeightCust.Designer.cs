@@ -93,7 +93,7 @@ namespace DrasaRia.MainMenu
             // 
             // picCustLogo
             // 
-            this.picCustLogo.BackgroundImage = global::DrasaRia.Resources.ResourceMain.TakeWeightCustLogo2;
+            this.picCustLogo.BackgroundImage = ResourceMain.TakeWeightCustLogo2;
             this.picCustLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.picCustLogo.Cursor = System.Windows.Forms.Cursors.Hand;
             this.picCustLogo.Location = new System.Drawing.Point(8, 7);
@@ -229,7 +229,7 @@ namespace DrasaRia.MainMenu
             this.BtnStableWeight.FillColor = System.Drawing.Color.Transparent;
             this.BtnStableWeight.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.BtnStableWeight.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
-            this.BtnStableWeight.Image = global::DrasaRia.Resources.ResourceMain.twGray;
+            this.BtnStableWeight.Image = ResourceMain.twGray;
             this.BtnStableWeight.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtnStableWeight.IsRadius = false;
             this.BtnStableWeight.IsShowRect = false;
@@ -325,7 +325,7 @@ namespace DrasaRia.MainMenu
             this.BtnContinuWeight.FillColor = System.Drawing.Color.Transparent;
             this.BtnContinuWeight.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.BtnContinuWeight.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
-            this.BtnContinuWeight.Image = global::DrasaRia.Resources.ResourceMain.twGray;
+            this.BtnContinuWeight.Image = ResourceMain.twGray;
             this.BtnContinuWeight.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtnContinuWeight.IsRadius = false;
             this.BtnContinuWeight.IsShowRect = false;

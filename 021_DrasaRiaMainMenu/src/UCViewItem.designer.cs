@@ -74,7 +74,7 @@ namespace DrasaRia.MainMenu
             // 
             // PicSalesman
             // 
-            this.PicSalesman.BackgroundImage = DrasaRia.Resources.ResourceMain.salesman;
+            this.PicSalesman.BackgroundImage = ResourceMain.salesman;
             this.PicSalesman.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.PicSalesman.Dock = System.Windows.Forms.DockStyle.Right;
             this.PicSalesman.Location = new System.Drawing.Point(11, 30);
@@ -128,7 +128,7 @@ namespace DrasaRia.MainMenu
             // 
             // PicCust
             // 
-            this.PicCust.BackgroundImage = DrasaRia.Resources.ResourceMain.customer;
+            this.PicCust.BackgroundImage = ResourceMain.customer;
             this.PicCust.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.PicCust.Dock = System.Windows.Forms.DockStyle.Right;
             this.PicCust.Location = new System.Drawing.Point(11, 1);
@@ -140,7 +140,7 @@ namespace DrasaRia.MainMenu
             // 
             // PicTotal
             // 
-            this.PicTotal.BackgroundImage = DrasaRia.Resources.ResourceMain.total;
+            this.PicTotal.BackgroundImage = ResourceMain.total;
             this.PicTotal.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.PicTotal.Dock = System.Windows.Forms.DockStyle.Right;
             this.PicTotal.Location = new System.Drawing.Point(11, 60);

@@ -132,8 +132,8 @@ namespace DrasaRia.CustManageUI
                                 if (((curGiftPackageDetail.limitSingleNum ?? 0) > 0 || (curGiftPackageDetail.limitTtlNum ?? 0) > 0))
                                 {
                                     bool isContinue = false;
-                                    DrasaRia.API.ResultModel<DrasaRia.CustManage.Entity.CustReturnData> resultModel = new DrasaRia.API.ResultModel<DrasaRia.CustManage.Entity.CustReturnData>();
-                                    DrasaRia.CustManageUI.FrmWaiting frmWaiting = new DrasaRia.CustManageUI.FrmWaiting(delegate (object obj, System.EventArgs args)
+                                    ResultModel<DrasaRia.CustManage.Entity.CustReturnData> resultModel = new ResultModel<DrasaRia.CustManage.Entity.CustReturnData>();
+                                    FrmWaiting frmWaiting = new FrmWaiting(delegate (object obj, System.EventArgs args)
                                     {
                                         resultModel = DrasaRia.CustManage.BLL.CustomerBLL.GetInstance().GetCheckGiftPackage(base.StoreId, curGiftPackageDetail.id, this.SelectCustomer.id);
                                         // The customer may buy only when the server returns code
@@ -375,8 +375,8 @@ namespace DrasaRia.CustManageUI
                                             couponHBuy.couponDetailList.Add(item);
                                         }
                                     }
-                                    DrasaRia.API.ResultModel<DrasaRia.CustManage.Entity.CustReturnData> rm = null;
-                                    DrasaRia.CustManageUI.FrmWaiting frmBuyWaiting = new DrasaRia.CustManageUI.FrmWaiting(delegate (object obj, System.EventArgs args)
+                                    ResultModel<DrasaRia.CustManage.Entity.CustReturnData> rm = null;
+                                    FrmWaiting frmBuyWaiting = new FrmWaiting(delegate (object obj, System.EventArgs args)
                                     {
                                         rm = DrasaRia.CustManage.BLL.CustomerBLL.GetInstance().DoCouponInfo(couponHBuy);
                                     }, 30, "正在购买中,请稍后...", false, true);
@@ -564,11 +564,11 @@ namespace DrasaRia.CustManageUI
                                     ObjClone<CustMaster>.DeepClone(this.SelectCustomer);
                                     DrasaRia.Common.ReturnType resultType = DrasaRia.Common.ReturnType.Error;
                                     strMsg = "";
-                                    DrasaRia.API.ResultModel<DrasaRia.CustManage.Entity.CustResultJosnToData> giftRm = null;
+                                    ResultModel<DrasaRia.CustManage.Entity.CustResultJosnToData> giftRm = null;
                                     DrasaRia.CustManage.Entity.CustgiftpackageledgerMaster queryCrl = new DrasaRia.CustManage.Entity.CustgiftpackageledgerMaster();
-                                    DrasaRia.API.ResultModel<DrasaRia.CustManage.Entity.CustReturnData> resultModel = null;
+                                    ResultModel<DrasaRia.CustManage.Entity.CustReturnData> resultModel = null;
                                     bool queryResult = true;
-                                    DrasaRia.CustManageUI.FrmWaiting frmGiftWaiting = new DrasaRia.CustManageUI.FrmWaiting(delegate (object obj, System.EventArgs args)
+                                    FrmWaiting frmGiftWaiting = new FrmWaiting(delegate (object obj, System.EventArgs args)
                                     {
                                         // The ledger id is set to the business order id on the
                                         // worker so the cloud record and the local business order
@@ -735,7 +735,7 @@ namespace DrasaRia.CustManageUI
                                                 // empty one means a single copy.
                                                 custgiftpackageledgerMaster.printNum = DrasaRia.TData.DataParse.GetInt(printNumText);
                                             }
-                                            using (new DrasaRia.CustManageUI.FrmCommonPrint(custgiftpackageledgerMaster, false))
+                                            using (new FrmCommonPrint(custgiftpackageledgerMaster, false))
                                             {
                                             }
                                         }

@@ -239,7 +239,7 @@ namespace DrasaRia.CustManageUI
         private void comboGrade_SelectionChangeCommitted(object sender, EventArgs e)
         {
             if (custMaster != null && SysConfig.GetInstance().G_LoginStaff.ProhibitCustGrade &&
-                !GetStaffRule(Authorize.VipGradeDel, StaffCode))
+                !GetStaffRule(Authorize.ProhibitCustGrade, StaffCode))
             {
                 comboGrade.SelectedIndex = comboGrade.FindString(custMaster.gradeName);
                 DrasaRiaMessageBox.ShowMsg("该账号禁止编辑会员等级!", "提示");

@@ -58,7 +58,7 @@ namespace DrasaRia.CustManageUI
                         // authorizes with VerifyCustUpdatePwd. Cancelling at either prompt aborts
                         // the reset.
                         if (DrasaRiaMessageBox.ShowConfirmMsg("当前用户没有重置密码权限，是否选择其他用户授权?", "用户选择提示") == DialogResult.No) { return; }
-                        var frmVerify = new FrmVerifyLogin("重置密码授权", Authorize.VerifyCustUpdatePwd);
+                        var frmVerify = new FrmVerifyLogin("重置密码授权", Authorize.UpdateCustPwd);
                         frmVerify.StartPosition = FormStartPosition.CenterScreen;
                         frmVerify.ShowDialog();
                         if (frmVerify.DialogResult != DialogResult.OK) { return; }
@@ -188,7 +188,7 @@ namespace DrasaRia.CustManageUI
                     if (!staff.IsUpdateCustCode)
                     {
                         if (DrasaRiaMessageBox.ShowConfirmMsg("当前用户没有变更卡号权限，是否选择其他用户授权?", "用户选择提示") == DialogResult.No) { return; }
-                        var frmVerify = new FrmVerifyLogin("变更卡号授权", Authorize.VerifyCustUpdateCardNo);
+                        var frmVerify = new FrmVerifyLogin("变更卡号授权", Authorize.UpdateCustCode);
                         frmVerify.StartPosition = FormStartPosition.CenterScreen;
                         frmVerify.ShowDialog();
                         if (frmVerify.DialogResult != DialogResult.OK) { return; }

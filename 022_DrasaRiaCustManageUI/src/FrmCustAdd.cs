@@ -26,7 +26,279 @@ namespace DrasaRia.CustManageUI
     public partial class FrmCustAdd : BaseForm
     {
         #region 构造器
+        private string strkey = "YOUR_IC_KEY"; //读IC硬件加密密钥
+        /// <summary>
+        /// A positive value is a reader handle from rf_init. 0 means no handle is open.
+        /// </summary>
+        private int icdev;
+        private short st;
+        private int sec;
+        private ResultMaster result;
+        private string strChipCode = "";
+        private List<CustLabelJson> specsList;
+        /// <summary>
+        /// The member being edited; null while adding.
+        /// </summary>
+        private CustMaster custMaster;
+        private bool isAdd = true;
+        private string fileName;
+        private string fileImgName;
+        private string custHeadPath;
+        private string uuid = Guid.NewGuid().ToString();
+        private string faceImgBaset64 = string.Empty;
+        private string IsFocus = "";
+        private bool isOpenFace;
+        private bool isAddFace;
+        private string groupId = APICommonData.FaceQueryGroupId;
+        private AForge.Video.DirectShow.FilterInfoCollection videoDevices;
+        private AForge.Video.DirectShow.VideoCaptureDevice videoSource;
 
+        /// <summary>
+        /// Id of the member saved by this form, read by the caller after OK.
+        /// </summary>
+        public string CustId { get; private set; }
+        /// <summary>
+        /// The new card number after a card-number change.
+        /// </summary>
+        public string CustNewCode { get; set; }
+        /// <summary>
+        /// Card number of the member saved by this form.
+        /// </summary>
+        public string custCode { get; private set; }
+
+        public FrmCustAdd()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 新增会员
+        /// </summary>
+        /// <param name="custCode">the card number typed in the caller's search box</param>
+        /// <param name="faceCustCode">the code found by face recognition</param>
+        /// <param name="isSales">opened from a sales screen</param>
+        public FrmCustAdd(string custCode, string faceCustCode, bool isSales) : this()
+        {
+            txtCustCode.Text = string.IsNullOrEmpty(custCode) ? faceCustCode : custCode;
+        }
+
+        /// <summary>
+        /// 修改会员
+        /// </summary>
+        public FrmCustAdd(CustMaster cust) : this()
+        {
+            custMaster = cust;
+            isAdd = false;
+        }
+
+        private void FrmCustAdd_Load(object sender, EventArgs e)
+        {
+            List<CustGradeMaster> grades = CustGradeBLL.GetInstance().GetGradeBySellerId(StoreId);
+            comboGrade.DisplayMember = "gradeName";
+            comboGrade.ValueMember = "id";
+            comboGrade.DataSource = grades;
+            if (SysConfig.GetInstance().G_StoreInfo != null && SysConfig.GetInstance().G_StoreInfo.yunVersionData)
+            {
+                GetCustLabelList();
+            }
+            btnResetPass.Visible = !isAdd;
+            btnUpass.Visible = !isAdd;
+            if (isAdd)
+            {
+                lblTitle.Text = "新增会员";
+                rdbMan.Checked = true;
+                dtpMemberStartDate.Value = DateTime.Now;
+                dtpMemberEndDate.Value = DateTime.Now.AddYears(100);
+                return;
+            }
+            lblTitle.Text = "修改会员资料";
+            txtCustCode.Text = custMaster.custCode;
+            txtCustName.Text = custMaster.custName;
+            txtMobile.Text = custMaster.custMobile;
+            txtCustTel.Text = custMaster.custTel;
+            txtEmail.Text = custMaster.email;
+            txtAddress.Text = custMaster.addr;
+            txtboxRemark.Text = custMaster.remark;
+            txtCustDefine1.Text = custMaster.custDefine1;
+            txtCustDefine2.Text = custMaster.custDefine2;
+            rdbMan.Checked = custMaster.sex == "1";
+            rdbWoman.Checked = custMaster.sex != "1";
+            rdbAllowRechargeNo.Checked = custMaster.allowRecharge == "0";
+            rdbAllowRechargeYes.Checked = custMaster.allowRecharge != "0";
+            if (!string.IsNullOrEmpty(custMaster.gradeId))
+            {
+                comboGrade.SelectedValue = custMaster.gradeId;
+            }
+            DateTime date;
+            if (DateTime.TryParse(custMaster.birthDay, out date))
+            {
+                dtBirthday.Value = date;
+            }
+            if (DateTime.TryParse(custMaster.memberStartDate, out date))
+            {
+                dtpMemberStartDate.Value = date;
+            }
+            if (DateTime.TryParse(custMaster.memberEndDate, out date))
+            {
+                dtpMemberEndDate.Value = date;
+            }
+            custHeadPath = custMaster.custImagePath;
+            SetCustLabel();
+        }
+
+        private void FrmCustAdd_Shown(object sender, EventArgs e)
+        {
+            txtCustCode.Focus();
+        }
+
+        private void FrmCustAdd_Paint(object sender, PaintEventArgs e)
+        {
+            ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle,
+            ColorTranslator.FromHtml("#bbbbbb"), 1, ButtonBorderStyle.Solid,
+            ColorTranslator.FromHtml("#bbbbbb"), 1, ButtonBorderStyle.Solid,
+            ColorTranslator.FromHtml("#bbbbbb"), 1, ButtonBorderStyle.Solid,
+            ColorTranslator.FromHtml("#bbbbbb"), 1, ButtonBorderStyle.Solid);
+        }
+
+        private void FrmCustAdd_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Escape)
+            {
+                btnCancel.PerformClick();
+            }
+        }
+
+        private void lblTitle_MouseDown(object sender, MouseEventArgs e)
+        {
+            ReleaseCapture();
+            SendMessage(Handle, 0xA1, 0x2, 0);
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            CloseDiv();
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            btnCancel.PerformClick();
+        }
+
+        private void btn_AddCustGrade_Click(object sender, EventArgs e)
+        {
+            using (FrmCustGradeEdit frm = new FrmCustGradeEdit())
+            {
+                frm.StartPosition = FormStartPosition.CenterScreen;
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    comboGrade.DataSource = CustGradeBLL.GetInstance().GetGradeBySellerId(StoreId);
+                }
+            }
+        }
+
+        private void btnResetPass_Click(object sender, EventArgs e)
+        {
+            if (custMaster == null || DrasaRiaMessageBox.ShowConfirmMsg("是否确认重置会员密码！", "确认") != DialogResult.Yes)
+            {
+                return;
+            }
+            ResultModel<CustReturnData> rm = CustomerBLL.GetInstance().ResetPassword(custMaster.id);
+            if (rm.IsSuccess && rm.Data != null && rm.Data.code == "0")
+            {
+                custMaster.password = "";
+                DrasaRiaMessageBox.ShowMsg("重置会员密码成功！", "提示");
+            }
+            else
+            {
+                DrasaRiaMessageBox.ShowMsg(rm.Data == null ? "重置会员密码失败！" : rm.Data.msg, "提示");
+            }
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtCustCode.Text.Trim()))
+            {
+                DrasaRiaMessageBox.ShowMsg("请输入会员卡号！");
+                txtCustCode.Focus();
+                return;
+            }
+            if (string.IsNullOrEmpty(txtCustName.Text.Trim()))
+            {
+                DrasaRiaMessageBox.ShowMsg("请输入会员姓名！");
+                txtCustName.Focus();
+                return;
+            }
+            if (txtCustPass.Text != txtCustConfirmPass.Text)
+            {
+                DrasaRiaMessageBox.ShowMsg("两次输入的密码不一致！");
+                txtCustConfirmPass.Focus();
+                return;
+            }
+            CustMaster cust = isAdd ? new CustMaster { storeId = StoreId, status = "Y" } : custMaster;
+            cust.custCode = txtCustCode.Text.Trim();
+            cust.custName = txtCustName.Text.Trim();
+            cust.custMobile = txtMobile.Text.Trim();
+            cust.custTel = txtCustTel.Text.Trim();
+            cust.email = txtEmail.Text.Trim();
+            cust.addr = txtAddress.Text.Trim();
+            cust.remark = txtboxRemark.Text.Trim();
+            cust.custDefine1 = txtCustDefine1.Text.Trim();
+            cust.custDefine2 = txtCustDefine2.Text.Trim();
+            cust.sex = rdbMan.Checked ? "1" : "0";
+            cust.allowRecharge = rdbAllowRechargeNo.Checked ? "0" : "1";
+            cust.gradeId = comboGrade.SelectedValue + "";
+            cust.birthDay = dtBirthday.Value.ToString("yyyy-MM-dd");
+            cust.memberStartDate = dtpMemberStartDate.Value.ToString("yyyy-MM-dd");
+            cust.memberEndDate = dtpMemberEndDate.Value.ToString("yyyy-MM-dd");
+            cust.custImagePath = custHeadPath;
+            cust.salesManId = lklblSalesman.Tag + "";
+            if (isAdd || txtCustPass.Text.Length > 0)
+            {
+                cust.password = txtCustPass.Text;
+            }
+            List<string> labelIds = new List<string>();
+            foreach (Control item in flowLayoutPanel1.Controls)
+            {
+                if (item is CheckBox && ((CheckBox)item).Checked)
+                {
+                    labelIds.Add(item.Tag + "");
+                }
+            }
+            cust.custLableId = string.Join(",", labelIds);
+            if (!string.IsNullOrEmpty(strChipCode))
+            {
+                cust.chipCode = strChipCode;
+            }
+
+            ResultModel<CustReturnData> rm = null;
+            FrmWaiting frmwa = new FrmWaiting((obj, args) =>
+            {
+                rm = CustomerBLL.GetInstance().PosCustomer(cust, isAdd ? HttpOperate.POST : HttpOperate.PUT);
+            }, 60, "正在保存会员,请稍后...", false, true);
+            frmwa.StartPosition = FormStartPosition.CenterScreen;
+            frmwa.ShowDialog(this);
+            string waitMessage = frmwa.Message;
+            frmwa.Dispose();
+            if (!string.IsNullOrEmpty(waitMessage) || rm == null || !rm.IsSuccess)
+            {
+                DrasaRiaMessageBox.ShowMsg(string.IsNullOrEmpty(waitMessage) ? "会员保存失败" : waitMessage, "提示");
+                return;
+            }
+            if (!rm.Data.code.Equals("0"))
+            {
+                DrasaRiaMessageBox.ShowMsg(rm.Data.msg, "提示");
+                return;
+            }
+            CustMaster saved = new JsonFile<CustMaster>().GetInstanceByStr(rm.Data.data);
+            CustId = saved != null && !string.IsNullOrEmpty(saved.id) ? saved.id : cust.id;
+            custCode = cust.custCode;
+            Log.SaveLogByBusiness(string.Format("{0}会员:{1}", isAdd ? "新增" : "修改", cust.custCode));
+            CloseDiv();
+            DialogResult = DialogResult.OK;
+            Close();
+        }
         #endregion 构造器
 
         #region 事件
@@ -69,7 +341,7 @@ namespace DrasaRia.CustManageUI
             FrmWaiting frmwa = new FrmWaiting((obj, args) =>
             {
                 // Page 1 with a page size of 10000 loads all labels in one request.
-                result = CustomerBLL.GetInstance().PosCustLabel(null, StoreId, "", "", 10000, 1, HttpOperate.NONE, null);
+                result = CustomerBLL.GetInstance().PosCustLabel(null, StoreId, "", "", 10000, 1, HttpOperate.GET, null);
             }, 60, "正在查询会员标签,请稍后...", false, true);
             frmwa.StartPosition = FormStartPosition.CenterScreen;
             frmwa.ShowDialog(this);
@@ -346,12 +618,12 @@ namespace DrasaRia.CustManageUI
                         sec = DataParse.GetInt(ICSec) + 1;
                     }
 
-                    string Port = INIFile.GetInstance().IniReadValue("POS", INIType.POS_ICPort.ToString());
+                    string Port = INIFile.GetInstance().IniReadValue("POS", INIType.ICPort.ToString());
 
                     //参数
                     short dispPort = 0;
 
-                    string Baud = INIFile.GetInstance().IniReadValue("POS", INIType.POS_ICBaud.ToString());
+                    string Baud = INIFile.GetInstance().IniReadValue("POS", INIType.ICBaud.ToString());
                     // Baud index 0-3 selects 115200, 57600, 38400 or 19200. An empty or unknown
                     // index keeps 115200.
                     int Bau = 115200;
@@ -1002,7 +1274,7 @@ namespace DrasaRia.CustManageUI
                     //如果反转
                     if (SysConfig.GetInstance().SysINIData.IdReverse.Equals("1"))
                     {
-                        getSnr = getSnr.IcChangeCharPositionByRight();
+                        getSnr = Utils.IcChangeCharPositionByRight(getSnr);
                         Log.SaveLogByElec("ID卡原始字符从右边读取后序列:" + getSnr);
                     }
                     if (SysConfig.GetInstance().SysINIData.IcSoundBees == "1")

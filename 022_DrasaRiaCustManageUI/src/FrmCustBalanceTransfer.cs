@@ -574,7 +574,7 @@ namespace DrasaRia.CustManageUI
                         DrasaRiaMessageBox.ShowMsg("IC卡设备设置未开启,请前往->硬件设置-IC设备设置开启！");
                         return;
                     }
-                    string strSec = DrasaRia.Common.INIFile.GetInstance().IniReadValue("POS", INIType.IC_Sec.ToString());
+                    string strSec = DrasaRia.Common.INIFile.GetInstance().IniReadValue("POS", INIType.ICSec.ToString());
 
                     // The configured sector is shifted by one. For example IC_Sec "0" gives sec 1,
                     // and the data block read later is 1 * 4 + 1 = 5. An empty setting also gives

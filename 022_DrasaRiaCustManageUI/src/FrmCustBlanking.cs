@@ -551,7 +551,7 @@ namespace DrasaRia.CustManageUI
                 transCode = transCode,
                 isDelete = 0,
                 isUpload = 0,
-                ObjectState = DrasaRia.TData.DataState.Added,
+                ObjectState = DrasaRia.DataState.Added,
                 pointType = "A",
                 pointValue = pointValue,
                 storeId = this.StoreId,

@@ -372,7 +372,7 @@ namespace DrasaRia.CustManageUI
                                 // must be disposed before the detection Mat. The nested usings
                                 // keep that order. Rows are candidate faces and column 2 holds the
                                 // confidence.
-                                using (Mat detectionMat = new Mat(detection.Size(2), detection.Size(3), MatType.CV_32F, detection.Ptr(0)))
+                                using (Mat detectionMat = Mat.FromPixelData(detection.Size(2), detection.Size(3), MatType.CV_32F, detection.Ptr(0)))
                                 {
                                     for (int j = 0; j < detectionMat.Rows; j++)
                                     {

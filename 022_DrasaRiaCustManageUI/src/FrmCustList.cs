@@ -152,7 +152,7 @@ namespace DrasaRia.CustManageUI
         {
             // The rights prompt is asked for only when the staff's AddCustomer flag is set; a
             // false result from it stops the add.
-            if (SysConfig.GetInstance().G_LoginStaff.AddCustomer && !GetStaffRule(Authorize.会员新增,this.StaffCode))
+            if (SysConfig.GetInstance().G_LoginStaff.AddCustomer && !GetStaffRule(Authorize.AddCustomer,this.StaffCode))
             {
                 return;
             }
@@ -342,7 +342,7 @@ namespace DrasaRia.CustManageUI
             if (string.Compare(dgvCustList.Columns[e.ColumnIndex].Name, "dgvBtnUpdate", true) == 0)
             {
                 // The same rights test as for adding, using EditCustomer.
-                if (SysConfig.GetInstance().G_LoginStaff.EditCustomer && !GetStaffRule(Authorize.会员修改, this.StaffCode))
+                if (SysConfig.GetInstance().G_LoginStaff.EditCustomer && !GetStaffRule(Authorize.EditCustomer, this.StaffCode))
                 {
                     return;
                 }

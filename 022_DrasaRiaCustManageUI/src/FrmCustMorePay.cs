@@ -146,7 +146,7 @@ namespace DrasaRia.CustManageUI
                     {
                         return;
                     }
-                    FrmVerifyLogin frmVerifyLogin = new FrmVerifyLogin("余额转入权限授权", Authorize.OpenTransfer);
+                    FrmVerifyLogin frmVerifyLogin = new FrmVerifyLogin("余额转入权限授权", Authorize.ChargeTrans);
                     frmVerifyLogin.StartPosition = FormStartPosition.CenterScreen;
                     frmVerifyLogin.ShowDialog();
                     if (frmVerifyLogin.DialogResult == DialogResult.OK)
@@ -920,13 +920,13 @@ namespace DrasaRia.CustManageUI
                         return;
                     }
 
-                    string strSec = INIFile.GetInstance().IniReadValue("POS", INIType.Sec.ToString());
+                    string strSec = INIFile.GetInstance().IniReadValue("POS", INIType.ICSec.ToString());
                     // The sector stored in the settings is 0-based and is shifted up by one. For
                     // example, a stored "0" becomes sector 1, and a missing value also gives 1.
                     sec = string.IsNullOrEmpty(strSec) ? 1 : DataParse.GetInt(strSec) + 1;
                     string strBlock = INIFile.GetInstance().IniReadValue("POS", INIType.Block.ToString());
                     short port = 0;
-                    string icBaudRate = INIFile.GetInstance().IniReadValue("POS", INIType.ICBaudRate.ToString());
+                    string icBaudRate = INIFile.GetInstance().IniReadValue("POS", INIType.ICBaud.ToString());
                     // Baud codes 0 to 3 select 115200, 57600, 38400 and 19200; any other code
                     // keeps 115200.
                     int Baud = 115200;

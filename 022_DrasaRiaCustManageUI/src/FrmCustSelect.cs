@@ -7,6 +7,7 @@ using static DrasaRia.Common.CommonClone;
 using DrasaRia.CommonTool;
 using DrasaRia.CustManage;
 using DrasaRia.CustManage.CustFaceVerifyBLL;
+using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI.Properties;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManageUI;
@@ -17,6 +18,7 @@ using Newtonsoft.Json;
 using OpenCvSharp;
 using OpenCvSharp.Extensions;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -30,6 +32,403 @@ namespace DrasaRia.CustManageUI
 {
     public partial class FrmCustSelect : BaseForm
     {
+        #region 声明
+        private string strkey = "YOUR_IC_KEY"; //读IC硬件加密密钥
+        /// <summary>
+        /// A positive value is a reader handle from rf_init. 0 means no handle is open.
+        /// </summary>
+        public int icdev;
+        public short st;
+        public int sec;
+        private ResultMaster result;
+        private string strChipCode = "";
+        private FrmKeyboard frmKeyborad;
+        private CommonCust comCust = new CommonCust();
+        private BardCodeHooK BarCode = new BardCodeHooK();
+        private AccessType _accessType = AccessType.Cloud;
+        private CustPrintData custPrintData;
+        /// <summary>
+        /// Key-up times of the last two strokes in the search box, for swipe detection.
+        /// </summary>
+        private int[] ts = new int[2];
+        private bool isAutomatic;
+        private bool CurrentIsEndDateExpire;
+        private bool FaceRecognition;
+        /// <summary>
+        /// "1" when member face search is switched on.
+        /// </summary>
+        private string isOpen = SysConfig.GetInstance().SysINIData.FaceRecognition;
+        private int videNo = SysConfig.GetInstance().SysINIData.FaceDivSelect;
+        private bool isOpenFace;
+        private bool isOpenTwoFace;
+        private string faceImgBaset64 = string.Empty;
+        private string groupId = APICommonData.FaceQueryGroupId;
+        private const string configFile = FrmCustFaceVerify.configFile;
+        private const string faceModel = FrmCustFaceVerify.faceModel;
+        private FilterInfoCollection videoDevices;
+        private VideoCaptureDevice videoSource;
+        private Bitmap refBitmap;
+        private FrmCustFaceVerify FrmCustFace;
+        private TableLayoutPanel tabPanelRightContent;
+        private int nRightPageIndex = 1;
+        private int nRightPageSize = 9;
+        private int nRightTTLPage;
+        /// <summary>
+        /// Total number of members the last paged query reported.
+        /// </summary>
+        private int count;
+        private List<CustMaster> lstCust = new List<CustMaster>();
+
+        /// <summary>
+        /// 选中的会员
+        /// </summary>
+        public CustMaster SelectCustomer { get; set; }
+        public List<CustMaster> ListSelectCustomer { get; set; }
+        /// <summary>
+        /// True when the member code came from a card reader or scanner rather than typing.
+        /// </summary>
+        public bool isKbdInput;
+        /// <summary>
+        /// Passed on to the recharge form.
+        /// </summary>
+        public string RechargeType { get; set; } = "0,M";
+
+        public AccessType _AccessType
+        {
+            get { return _accessType; }
+            set { _accessType = value; }
+        }
+
+        private string ttlRechargeStr
+        {
+            get { return SelectCustomer == null ? "" : SelectCustomer.ttlRecharge.ToString("N2"); }
+        }
+
+        public FrmCustSelect()
+        {
+            InitializeComponent();
+        }
+
+        /// <param name="keyborad">the caller's on-screen keyboard</param>
+        /// <param name="accessType">where the member is looked up</param>
+        /// <param name="custs">a member already chosen by the caller; the first one is selected</param>
+        public FrmCustSelect(FrmKeyboard keyborad, AccessType accessType = AccessType.Cloud, params CustMaster[] custs) : this()
+        {
+            frmKeyborad = keyborad;
+            _accessType = accessType;
+            if (custs != null && custs.Length > 0)
+            {
+                SelectCustomer = custs[0];
+            }
+        }
+
+        private void FrmCustSelect_Load(object sender, EventArgs e)
+        {
+            bool faceOn = string.Compare(isOpen, "1", true) == 0;
+            btnOpenFace.Visible = faceOn;
+            btnClosediv.Visible = faceOn;
+            btnTwoFace.Visible = faceOn && SysConfig.GetInstance().IsDoubleScreen;
+            if (faceOn)
+            {
+                videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
+            }
+            SetIsPrintRechargePicSelect(comCust.IsAutomaticSelect());
+            BarCode.BarCodeEvent += new BardCodeDeletegate(BarCode_BarCodeEvent);
+            Card.RefreshICReadDataByPromEvent += new RefreshICReadDataEventHandler(RefreshICReadDataByProm);
+            Card.RefreshICSeekCardByPromEvent += new RefreshICSeekCardEventHandler(RefreshICSeekCardByProm);
+            BarCodeStart();
+            IsShowCustSelect();
+            ShowCustomer();
+            readCard();
+            txtSearchCustCode.Focus();
+        }
+
+        private void FrmCustSelect_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                picClose_Click(null, null);
+            }
+            else if (e.Control && e.KeyCode == Keys.I)
+            {
+                btnReadIC.PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// 按卡号/手机号查询会员
+        /// </summary>
+        /// <param name="strCustCode">查询条件</param>
+        /// <param name="isShowMsg">show the lookup message when nothing is found</param>
+        public void QueryCustomer(string strCustCode, bool isShowMsg)
+        {
+            this.ClearForm();
+            if (string.IsNullOrEmpty(strCustCode))
+            {
+                return;
+            }
+            Log.SaveLogByBusiness(string.Format("查询会员,查询条件:{0}", strCustCode));
+            string strMsg = "";
+            this._AccessType = AccessType.Cloud;
+            SelectCustomer = comCust.GetCustomerForCloud(strCustCode, "1", this.strChipCode, ref strMsg, ref _accessType);
+            SetLblStyle(_accessType, isShowMsg ? strMsg : "");
+            this.CurrentIsEndDateExpire = false;
+            this.ShowCustomer();
+            if (SelectCustomer != null && comCust.IsAutomaticSelect())
+            {
+                btnSelect.PerformClick();
+            }
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            QueryCustomer(txtSearchCustCode.Text.Trim(), true);
+            txtSearchCustCode.Focus();
+            txtSearchCustCode.SelectAll();
+        }
+
+        /// <summary>
+        /// 清空会员信息
+        /// </summary>
+        private void ClearForm()
+        {
+            SelectCustomer = null;
+            lblOnLine.Text = "";
+            lblCustCode.Text = "";
+            lblCustName.Text = "";
+            lblMobile.Text = "";
+            lblGrade.Text = "";
+            lblEndDate.Text = "";
+            lblTTLRecharge.Text = "";
+            lblttlOrgCzAmt.Text = "";
+            lblTTLPoint.Text = "";
+            lblCardCount.Text = "";
+            picHead.Image = null;
+            palExItem.Visible = false;
+            showCustCash(null);
+        }
+
+        /// <summary>
+        /// 显示会员信息
+        /// </summary>
+        public void ShowCustomer()
+        {
+            if (SelectCustomer == null)
+            {
+                return;
+            }
+            lblCustCode.Text = SelectCustomer.custCode;
+            lblCustName.Text = SelectCustomer.custName;
+            lblMobile.Text = SelectCustomer.custMobile;
+            lblGrade.Text = SelectCustomer.gradeName;
+            lblEndDate.Text = SelectCustomer.memberEndDate;
+            lblCardCount.Text = SelectCustomer.cardCount + "张";
+            lblTTLRecharge.Text = ttlRechargeStr;
+            lblttlOrgCzAmt.Text = string.Format("{0}({1})", DataParse.GetDecimal(SelectCustomer.ttlOrgCzAmt).ToString("N2"), DataParse.GetDecimal(SelectCustomer.ttlFreeAmt).ToString("N2"));
+            lblTTLPoint.Text = SelectCustomer.ttlPoints.ToString("N2");
+            string imgpath = Application.StartupPath + "\\Img\\CustImage\\" + SelectCustomer.id + ".jpg";
+            picHead.Image = File.Exists(imgpath) ? CommonTool.CommonImage.ImageThumbnail(Utils.GetCustHeadPicture(imgpath), 120, 160, 85) : null;
+            showCustCash(SelectCustomer);
+            IsCustIsExpireShow(SelectCustomer);
+        }
+
+        /// <summary>
+        /// 设置会员查询提示语
+        /// </summary>
+        private void SetLblStyle(AccessType accessType, string strMsg)
+        {
+            this._AccessType = accessType;
+            lblOnLine.Text = "";
+            if (SelectCustomer == null)
+            {
+                lblOnLine.Text = string.IsNullOrEmpty(strMsg) ? "无任何信息" : strMsg;
+            }
+            else if (!SysConfig.GetInstance().StoreSysCodeIsNull && accessType == AccessType.Local)
+            {
+                lblOnLine.Text = string.IsNullOrEmpty(strMsg) ? "离线会员" : strMsg;
+            }
+        }
+
+        /// <summary>
+        /// 下载会员头像到 Img\CustImage\会员id.jpg
+        /// </summary>
+        private void GetYunCustImg(string custImgPath)
+        {
+            string imgDownPath = APICommonData.GetInstance().loginToken.apos_image_download;
+            if (string.IsNullOrEmpty(custImgPath) || string.IsNullOrEmpty(imgDownPath))
+            {
+                return;
+            }
+            string savePath = Application.StartupPath + "\\Img\\CustImage\\" + SelectCustomer.id + ".jpg";
+            try
+            {
+                using (System.Net.WebClient client = new System.Net.WebClient())
+                {
+                    client.DownloadFile(string.Format("{0}/{1}", imgDownPath, custImgPath), savePath);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogByError(string.Format("会员头像下载失败,错误：{0}", ex.ToString()));
+            }
+        }
+
+        /// <summary>
+        /// 清理内存
+        /// </summary>
+        private void DisposeMemory()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        /// <summary>
+        /// 选择会员
+        /// </summary>
+        private void btnSelect_Click(object sender, EventArgs e)
+        {
+            if (SelectCustomer == null)
+            {
+                DrasaRiaMessageBox.ShowMsg("请先选择会员！");
+                txtSearchCustCode.Focus();
+                return;
+            }
+            if (!string.IsNullOrEmpty(SelectCustomer.status) && SelectCustomer.status.Equals("N"))
+            {
+                DrasaRiaMessageBox.ShowMsg("会员被禁用！");
+                txtSearchCustCode.Focus();
+                return;
+            }
+            SelectCustomer.isKeyboard = isKbdInput;
+            tiReadCard.Stop();
+            closeFace();
+            BarCode.BarCodeEvent -= new BardCodeDeletegate(BarCode_BarCodeEvent);
+            Card.RefreshICReadDataByPromEvent -= new RefreshICReadDataEventHandler(RefreshICReadDataByProm);
+            Card.RefreshICSeekCardByPromEvent -= new RefreshICSeekCardEventHandler(RefreshICSeekCardByProm);
+            if (frmKeyborad != null)
+            {
+                frmKeyborad.Hide();
+            }
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        #region 会员充值
+        private void btn_recharge_Click(object sender, EventArgs e)
+        {
+            if (!IsCloudVer(true))
+            {
+                txtSearchCustCode.Focus();
+                return;
+            }
+            if (SelectCustomer == null)
+            {
+                DrasaRiaMessageBox.ShowMsg("请选择会员!");
+                txtSearchCustCode.Focus();
+                return;
+            }
+            if (!string.IsNullOrEmpty(SelectCustomer.status) && SelectCustomer.status.Equals("N"))
+            {
+                DrasaRiaMessageBox.ShowMsg("会员被禁用！");
+                txtSearchCustCode.Focus();
+                return;
+            }
+            if (!string.IsNullOrEmpty(SelectCustomer.allowRecharge) && SelectCustomer.allowRecharge.Equals("0"))
+            {
+                DrasaRiaMessageBox.ShowMsg("该会员不允许充值！");
+                return;
+            }
+            if (!SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001") && !SysConfig.GetInstance().G_LoginStaff.Recharge
+                && !GetStaffRule(Authorize.Recharge, StaffCode))
+            {
+                return;
+            }
+            tiReadCard.Stop();
+            using (FrmRecharge frm = new FrmRecharge(SelectCustomer))
+            {
+                frm.RechargeType = RechargeType;
+                frm.StartPosition = FormStartPosition.CenterScreen;
+                frm.ShowDialog(this);
+                if (frm.DialogResult == DialogResult.OK && frm.SelectCustomer != null)
+                {
+                    SelectCustomer = frm.SelectCustomer;
+                }
+            }
+            ShowCustomer();
+            openReadCard();
+            txtSearchCustCode.Focus();
+        }
+        #endregion 会员充值
+
+        #region 次卡消费
+        private void btnTimeQuery_Click(object sender, EventArgs e)
+        {
+            TimeQueryClick(0);
+        }
+
+        /// <summary>
+        /// 次卡查询/消费
+        /// </summary>
+        /// <param name="acType">0 查询购买, 1 快捷消费</param>
+        public void TimeQueryClick(int acType)
+        {
+            if (!IsCloudVer(true))
+            {
+                return;
+            }
+            if (SelectCustomer == null)
+            {
+                DrasaRiaMessageBox.ShowMsg("请选择会员!");
+                return;
+            }
+            using (FrmCustTimes frm = new FrmCustTimes(SelectCustomer, frmKeyborad, acType))
+            {
+                frm.StartPosition = FormStartPosition.CenterScreen;
+                frm.ShowInTaskbar = false;
+                frm.ShowDialog();
+            }
+        }
+        #endregion 次卡消费
+
+        private void tBtnExItem_Click(object sender, EventArgs e)
+        {
+            if (SelectCustomer == null)
+            {
+                DrasaRiaMessageBox.ShowMsg("请选择会员!");
+                return;
+            }
+            palExItem.Visible = !palExItem.Visible;
+        }
+
+        private void btnMailing_Click(object sender, EventArgs e)
+        {
+            if (SelectCustomer == null)
+            {
+                DrasaRiaMessageBox.ShowMsg("请选择会员!");
+                return;
+            }
+            using (FrmMaiLing frm = new FrmMaiLing(frmKeyborad, SelectCustomer))
+            {
+                frm.StartPosition = FormStartPosition.CenterScreen;
+                frm.ShowDialog();
+            }
+        }
+
+        private void btnPickUpParts_Click(object sender, EventArgs e)
+        {
+            if (SelectCustomer == null)
+            {
+                DrasaRiaMessageBox.ShowMsg("请选择会员!");
+                return;
+            }
+            using (FrmPickUpPart frm = new FrmPickUpPart(SelectCustomer, frmKeyborad))
+            {
+                frm.StartPosition = FormStartPosition.CenterScreen;
+                frm.ShowDialog();
+            }
+        }
+        #endregion 声明
+
         #region 退充值
         private void btnReturn_Click(object sender, EventArgs e)
         {
@@ -76,7 +475,7 @@ namespace DrasaRia.CustManageUI
                 // which can prompt for another staff member.
                 if (!SysConfig.GetInstance().G_LoginStaff.PreCardReSet)
                 {
-                    if (!GetStaffRule(Authorize.ReturnRecharge, StaffCode))
+                    if (!GetStaffRule(Authorize.PreCardReSet, StaffCode))
                     {
                         return;
                     }
@@ -129,12 +528,12 @@ namespace DrasaRia.CustManageUI
             if (!SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001"))
                 if (!SysConfig.GetInstance().G_LoginStaff.CustTimesBuy)
                 {
-                    if (!GetStaffRule(Authorize.CustByTimesRecharge, StaffCode))
+                    if (!GetStaffRule(Authorize.CustTimesBuy, StaffCode))
                     {
                         return;
                     }
                 }
-            if (!BaseForm.BaseForm.IsCloudVer(true))
+            if (!BaseForm.IsCloudVer(true))
             {
                 txtSearchCustCode.Focus();
                 return;
@@ -174,7 +573,7 @@ namespace DrasaRia.CustManageUI
             if (!SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001"))
                 if (!SysConfig.GetInstance().G_LoginStaff.CustPointBlanking)
                 {
-                    if (!BaseForm.BaseForm.GetStaffRule(Authorize.BlankCustip, StaffCode))
+                    if (!BaseForm.GetStaffRule(Authorize.CustPointBlanking, StaffCode))
                     {
                         return;
                     }
@@ -216,7 +615,7 @@ namespace DrasaRia.CustManageUI
         {
             //有联网才能查找资料
             btnClosediv.PerformClick();
-            if (!BaseForm.BaseForm.IsCloudVer(true)) return;
+            if (!BaseForm.IsCloudVer(true)) return;
 
             if (SysConfig.GetInstance().SysINIData.ICEquipmentType == "1" || SysConfig.GetInstance().SysINIData.ICEquipmentType == "2")
             {
@@ -461,7 +860,7 @@ namespace DrasaRia.CustManageUI
         //会员储值券购买
         private void btnCouponBuy_Click(object sender, EventArgs e)
         {
-            if (!BaseForm.BaseForm.IsCloudVer(true))
+            if (!BaseForm.IsCloudVer(true))
             {
                 txtSearchCustCode.Focus();
                 return;
@@ -495,7 +894,7 @@ namespace DrasaRia.CustManageUI
         //刷新会员头像
         private void picRefresh_Click(object sender, EventArgs e)
         {
-            if (BaseForm.BaseForm.IsCloudVer(true))
+            if (BaseForm.IsCloudVer(true))
             {
                 if (SelectCustomer == null)
                 {
@@ -552,7 +951,7 @@ namespace DrasaRia.CustManageUI
         private void picHead_DoubleClick(object sender, EventArgs e)
         {
             //226版本新增
-            if (BaseForm.BaseForm.IsCloudVer(true))
+            if (BaseForm.IsCloudVer(true))
             {
                 if (SelectCustomer == null)
                 {
@@ -743,7 +1142,7 @@ namespace DrasaRia.CustManageUI
             // Sets the flag as well as the icon, so callers can use this to set the starting
             // state.
             isAutomatic = bollAutomatic;
-            Bitmap img = isAutomatic ? Resources.btnAutoOpen5026 : Resources.btnAutoClose5026;
+            Bitmap img = isAutomatic ? Properties.Resources.btnAutoOpen5026 : Properties.Resources.btnAutoClose5026;
             picAutomaticManual.BackgroundImageLayout = ImageLayout.Stretch;
             picAutomaticManual.BackgroundImage = img;
         }
@@ -794,7 +1193,7 @@ namespace DrasaRia.CustManageUI
         #region 系统设置
         private void picSetUp_Click(object sender, EventArgs e)
         {
-            using (FrmSetup cFrmSetup = new FrmSetup(FrmSetup.SetupType.CUSTSELECT))
+            using (FrmSetup cFrmSetup = new FrmSetup(FrmSetup.SetupType.cust))
             {
                 cFrmSetup.StartPosition = FormStartPosition.CenterScreen;
                 cFrmSetup.ShowDialog();
@@ -830,7 +1229,7 @@ namespace DrasaRia.CustManageUI
         //会员储值卡购买
         private void btnShoppingCardBuy_Click(object sender, EventArgs e)
         {
-            if (!BaseForm.BaseForm.IsCloudVer(true))
+            if (!BaseForm.IsCloudVer(true))
             {
                 txtSearchCustCode.Focus();
                 return;

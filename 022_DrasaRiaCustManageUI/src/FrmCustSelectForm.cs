@@ -103,7 +103,7 @@ namespace DrasaRia.CustManageUI
 
                         if (SysConfig.GetInstance().G_LoginStaff.AddCustomer)
                         {
-                            if (!GetStaffRule(BaseForm.BaseForm.Authorize.UserAddCustomer, this.StaffCode))
+                            if (!GetStaffRule(BaseForm.Authorize.AddCustomer, this.StaffCode))
                             {
                                 return;
                             }
@@ -113,7 +113,7 @@ namespace DrasaRia.CustManageUI
                     {
                         if (SysConfig.GetInstance().G_LoginStaff.AddCustomer)
                         {
-                            if (!GetStaffRule(BaseForm.BaseForm.Authorize.UserAddCustomer, this.StaffCode))
+                            if (!GetStaffRule(BaseForm.Authorize.AddCustomer, this.StaffCode))
                             {
                                 return;
                             }
@@ -153,7 +153,7 @@ namespace DrasaRia.CustManageUI
                                     }
                                     else
                                     {
-                                        FrmVerifyLogin frmVerifyLogin = new FrmVerifyLogin("充值用户授权", BaseForm.BaseForm.Authorize.ApproveRecharge);
+                                        FrmVerifyLogin frmVerifyLogin = new FrmVerifyLogin("充值用户授权", BaseForm.Authorize.Recharge);
                                         frmVerifyLogin.StartPosition = FormStartPosition.CenterScreen;
                                         frmVerifyLogin.ShowDialog();
                                         if (frmVerifyLogin.DialogResult == DialogResult.OK)
@@ -299,7 +299,7 @@ namespace DrasaRia.CustManageUI
                     {
                         net.SetInput(blob, "data");
                         using (var detection = net.Forward("detection_out"))
-                        using (var detectionMat = new Mat(detection.Size(2), detection.Size(3), MatType.CV_32F, detection.Ptr(0)))
+                        using (var detectionMat = Mat.FromPixelData(detection.Size(2), detection.Size(3), MatType.CV_32F, detection.Ptr(0)))
                             for (int i = 0; i < detectionMat.Rows; i++)
                             {
                                 var confidence = detectionMat.At<float>(i, 2);
@@ -347,7 +347,7 @@ namespace DrasaRia.CustManageUI
                 }
                 pnlDiv.Visible = true;
                 vidPlay.Visible = true;
-                pnlDiv.Location = new Point(0, 198);
+                pnlDiv.Location = new System.Drawing.Point(0, 198);
                 pnlDiv.Width = 300;
                 pnlDiv.Height = 300;
                 tiFace.Interval = 30;
@@ -408,7 +408,7 @@ namespace DrasaRia.CustManageUI
             if (!SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001") &&
                 !SysConfig.GetInstance().G_LoginStaff.IsChargeTrans)
             {
-                if (!GetStaffRule(BaseForm.BaseForm.Authorize.StaffChareTransfer, this.StaffCode))
+                if (!GetStaffRule(BaseForm.Authorize.ChargeTrans, this.StaffCode))
                 {
                     return;
                 }

@@ -886,7 +886,7 @@ namespace DrasaRia.CustManageUI
                 {
                     return;
                 }
-                FrmVerifyLogin tVLogin = new FrmVerifyLogin("次卡延期授权", BaseForm.Authorize.Effective);
+                FrmVerifyLogin tVLogin = new FrmVerifyLogin("次卡延期授权", BaseForm.Authorize.TimesEffective);
                 tVLogin.StartPosition = FormStartPosition.CenterScreen;
                 tVLogin.ShowDialog();
                 if (tVLogin.DialogResult == DialogResult.OK)

@@ -97,7 +97,7 @@ namespace DrasaRia.CustManageUI
             this.salesPromListBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.bsDetail = new System.Windows.Forms.BindingSource(this.components);
             this.salesPromListBindingSource1 = new System.Windows.Forms.BindingSource(this.components);
-            this.ucOtherAllkeyboard1 = new DrasaRia.CustManageUI.UCOtherAllkeyboard();
+            this.ucOtherAllkeyboard1 = new UCOtherAllkeyboard();
             this.lblTitle.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picClose)).BeginInit();
             this.panel3.SuspendLayout();

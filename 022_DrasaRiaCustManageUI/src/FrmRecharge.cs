@@ -1855,7 +1855,7 @@ namespace DrasaRia.CustManageUI
             {
                 // A negative amount is cleared only when the login staff has NegativeRecharge set
                 // and does not hold the negative_recharge rule.
-                if (SysConfig.GetInstance().G_LoginStaff.NegativeRecharge && !GetStaffRule(Authorize.negative_recharge, StaffCode))
+                if (SysConfig.GetInstance().G_LoginStaff.NegativeRecharge && !GetStaffRule(Authorize.NegativeRecharge, StaffCode))
                 {
                     if (recValue < 0)
                     {
@@ -2466,7 +2466,7 @@ namespace DrasaRia.CustManageUI
             // Refunds need either the PreCardReSet flag or the custReturn rule. After the refund
             // dialog, the displayed balances and SelectCustomer are taken from the customer it
             // returns.
-            if (!SysConfig.GetInstance().G_LoginStaff.PreCardReSet && !GetStaffRule(Authorize.custReturn, StaffCode))
+            if (!SysConfig.GetInstance().G_LoginStaff.PreCardReSet && !GetStaffRule(Authorize.PreCardReSet, StaffCode))
             {
                 return;
             }

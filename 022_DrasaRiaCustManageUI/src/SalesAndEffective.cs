@@ -20,4 +20,12 @@ namespace DrasaRia.CustManageUI
         None = 3,
         Sv = 4
     }
+
+    /// <summary>
+    /// IC reader type (BaseICReadType): 2 finds the card, then authenticates and reads the data.
+    /// </summary>
+    public enum ReadCardType
+    {
+        AfterReads = 2
+    }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -6,12 +7,12 @@ namespace DrasaRia.TControl
 {
     /// <summary>
     /// 双缓冲表格：数值单元格在列未设格式时按 CustomFormats（如 "N2"）显示；
-    /// CustomGridColumns 不为空时只显示其中列名的列。
+    /// CustomGridColumns 不为空时只对其中列名的列应用 CustomFormats（如数量列按数量小数位显示）。
     /// </summary>
     public class TDataGridView : DataGridView
     {
         private string customFormats = "N2";
-        private string[] customGridColumns;
+        private List<string> customGridColumns;
 
         public TDataGridView()
         {
@@ -31,31 +32,19 @@ namespace DrasaRia.TControl
             }
         }
 
-        /// <summary>要显示的列名；为 null 时显示全部列。</summary>
+        /// <summary>应用 CustomFormats 的列名；为 null 时应用于全部数值列。</summary>
         [DefaultValue(null)]
-        public string[] CustomGridColumns
+        public List<string> CustomGridColumns
         {
             get { return customGridColumns; }
-            set { customGridColumns = value; ApplyGridColumns(); }
-        }
-
-        private void ApplyGridColumns()
-        {
-            if (customGridColumns == null) return;
-            foreach (DataGridViewColumn col in Columns)
-                col.Visible = Array.IndexOf(customGridColumns, col.Name) >= 0 || Array.IndexOf(customGridColumns, col.DataPropertyName) >= 0;
-        }
-
-        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
-        {
-            base.OnDataBindingComplete(e);
-            ApplyGridColumns();
+            set { customGridColumns = value; Invalidate(); }
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
             if (e.FormattingApplied || e.Value == null || e.CellStyle == null || !string.IsNullOrEmpty(e.CellStyle.Format)) return;
+            if (customGridColumns != null && e.ColumnIndex >= 0 && !customGridColumns.Contains(Columns[e.ColumnIndex].Name)) return;
             if (e.Value is decimal || e.Value is double || e.Value is float)
             {
                 e.Value = ((IFormattable)e.Value).ToString(customFormats, null);

@@ -14,7 +14,7 @@ namespace DrasaRia
         /// changeType picks which of the four panels at (1,46) is shown. Any other type leaves all
         /// four visible on top of each other.
         /// </summary>
-        public FrmZhongbao(string strTitle, ZhongBaoType changeType, string xiaoFei)
+        public FrmZhongbao(string strTitle, ZhongBaoType changeType, string xiaoFei = null)
         {
             this.InitializeComponent();
             if (xiaoFei != null || xiaoFei != "")

@@ -235,7 +235,7 @@ namespace DrasaRia.MainMenu.MainForm
             this.btnManVoice.ForeColor = Color.Black;
             // Setting changes are written to the INI file and the in-memory config at once, not on
             // OK, so Cancel does not undo them. "0" is the value Shown reads as the woman voice.
-            INIFile.GetInstance().IniWriteValue("POS", INIType.voicetyoe, "0");
+            INIFile.GetInstance().IniWriteValue("POS", INIType.VoiceType, "0");
             SysConfig.GetInstance().SysINIData.VoiceType = "0";
 
         }

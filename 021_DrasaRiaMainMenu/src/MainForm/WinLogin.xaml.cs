@@ -47,7 +47,7 @@ namespace DrasaRia.MainMenu.MainForm
                 DrasaRiaMessageBox.ShowMsg("密码不允许为空");
                 txtUserPwd.Focus();
             }
-            else if (!Utils.IsNetworkOnline)
+            else if (!SysConfig.IsNetworkOnline)
             {
                 DrasaRiaMessageBox.ShowMsg("无法连接网络，请稍后登录");
                 txtUserId.Focus();
@@ -71,7 +71,7 @@ namespace DrasaRia.MainMenu.MainForm
                         INIFile.GetInstance().IniWriteValue("DrasaRiaSortersCloud", INIType.RememberPwd, "");   //忽略用户密码
                         SysConfig.GetInstance().SysINIData.RememberPwd = "";
                     }
-                    APICommonData.userId = _userName;
+                    APICommonData.GetInstance().userId = _userName;
 
                     WinMain winMain = new WinMain();   //分拣主界面
                     winMain.Show();

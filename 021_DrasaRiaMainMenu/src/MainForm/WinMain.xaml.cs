@@ -34,7 +34,7 @@ namespace DrasaRia.MainMenu.MainForm
         /// <summary>
         /// 公司编码
         /// </summary>
-        public string GetCompCode => APICommonData.loginToken.sysCompany.compCode;
+        public string GetCompCode => APICommonData.GetInstance().loginToken.sysCompany.compCode;
 
         /// <summary>
         /// 1：商品 0：订单
@@ -116,7 +116,7 @@ namespace DrasaRia.MainMenu.MainForm
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             InitSysParam();
-            string comp = APICommonData.loginToken.sysCompany.compCode;
+            string comp = APICommonData.GetInstance().loginToken.sysCompany.compCode;
             ResultModel<APIResultModel> apimodel = new ResultModel<APIResultModel>();
             // Company and parent company are the same code, and only enabled stores of the given
             // store and pick type are requested.
@@ -176,8 +176,8 @@ namespace DrasaRia.MainMenu.MainForm
             PickerStateDate.SelectedDateChanged += new EventHandler<SelectionChangedEventArgs>(PickerStateDate_SelectedDateChanged);
             PickerEndDate.SelectedDateChanged += new EventHandler<SelectionChangedEventArgs>(PickerEndDate_SelectedDateChanged);
             GetShowLoadSortingDetailInfo();
-            txtCompName.Text = APICommonData.loginToken.sysCompany.compName;
-            txtStaffName.Text = APICommonData.loginToken.posStaff.staffName + "(" + APICommonData.loginToken.posStaff.staffCode + ")";
+            txtCompName.Text = APICommonData.GetInstance().loginToken.sysCompany.compName;
+            txtStaffName.Text = APICommonData.GetInstance().loginToken.posStaff.staffName + "(" + APICommonData.GetInstance().loginToken.posStaff.staffCode + ")";
         }
         #endregion
 
@@ -191,7 +191,7 @@ namespace DrasaRia.MainMenu.MainForm
             //配置信息
             try
             {
-                HardwareSettingMaster ELE = HardwareSettingBLL.getInstance().GetElecSettingModel();
+                HardwareSettingMaster ELE = HardwareSettingBLL.GetInstance().GetElecSettingModel();
                 if (ELE != null)
                 {
                     // On a missing configuration an empty settings object is stored, so later

@@ -94,7 +94,7 @@ namespace DrasaRia.MainMenu.MainForm
         {
             get
             {
-                return APICommonData.loginToken.sysCompany.compCode;
+                return APICommonData.GetInstance().loginToken.sysCompany.compCode;
             }
         }
         public bool IsStableflag { get; set; }
@@ -698,7 +698,7 @@ namespace DrasaRia.MainMenu.MainForm
                     // re-sorting replaces its record.
                     if (ucSortInfo.CurrentsortingDetailInfo != null && (ucSortInfo.CurrentsortingDetailInfo.outStatus == "5" || ucSortInfo.CurrentsortingDetailInfo.outStatus == "7"))
                     {
-                        if (!DrasaRiaMessageBox.ShowConfirmMsgMsg("重新分拣会覆盖原有记录，是否继续？", "提示"))
+                        if (DrasaRiaMessageBox.ShowConfirmMsg("重新分拣会覆盖原有记录，是否继续？", "提示") != System.Windows.Forms.DialogResult.Yes)
                         {
                             return;
                         }

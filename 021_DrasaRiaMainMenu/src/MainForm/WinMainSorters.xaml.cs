@@ -81,7 +81,7 @@ namespace DrasaRia.MainMenu.MainForm
         {
             get
             {
-                return APICommonData.loginToken.sysCompany.compCode;
+                return APICommonData.GetInstance().loginToken.sysCompany.compCode;
             }
         }
 
@@ -222,7 +222,7 @@ namespace DrasaRia.MainMenu.MainForm
         #region -- 几个自定义方法 --
 
         //搜索客户单据，加载对应的销售明细
-        private void ucCust_Selected(object sender, SelectCustEventArgs e)
+        private void ucCust_Selected(object sender, TControl.ControlEventArgs.SelectCustEventArgs e)
         {
             var control = sender as Control;
             if (control != null)
@@ -602,7 +602,7 @@ namespace DrasaRia.MainMenu.MainForm
                     // sorting them again overwrites the stored record.
                     if (ucSortersItemInfo.CurrentsortingDetailInfo != null && (ucSortersItemInfo.CurrentsortingDetailInfo.outStatus == "5" || ucSortersItemInfo.CurrentsortingDetailInfo.outStatus == "7"))
                     {
-                        if (!DrasaRiaMessageBox.ShowConfirmMsgMsg("重新分拣会覆盖原有记录，是否继续？", "提示"))
+                        if (DrasaRiaMessageBox.ShowConfirmMsg("重新分拣会覆盖原有记录，是否继续？", "提示") != System.Windows.Forms.DialogResult.Yes)
                         {
                             return;
                         }

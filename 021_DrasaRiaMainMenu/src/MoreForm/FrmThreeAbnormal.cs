@@ -259,7 +259,7 @@ namespace DrasaRia.MainMenu.MoreForm
 					{
 						return;
 					}
-					if (!SysConfig.GetInstance().G_LoginStaff.PayEnforce && !DrasaRia.BaseForm.BaseForm.GetStaffRule(DrasaRia.BaseForm.BaseForm.Authorize.补单, StaffCode))
+					if (!SysConfig.GetInstance().G_LoginStaff.PayEnforce && !DrasaRia.BaseForm.GetStaffRule(DrasaRia.BaseForm.Authorize.补单, StaffCode))
 					{
 						return;
 					}
@@ -340,7 +340,7 @@ namespace DrasaRia.MainMenu.MoreForm
 					{
 						return;
 					}
-					if (!SysConfig.GetInstance().G_LoginStaff.PayEnforce && !DrasaRia.BaseForm.BaseForm.GetStaffRule(DrasaRia.BaseForm.BaseForm.Authorize.补单, StaffCode))
+					if (!SysConfig.GetInstance().G_LoginStaff.PayEnforce && !DrasaRia.BaseForm.GetStaffRule(DrasaRia.BaseForm.Authorize.补单, StaffCode))
 					{
 						return;
 					}

@@ -1,6 +1,6 @@
 namespace DrasaRia.ItemManageUI
 {
-    partial class FrmAddCategory
+    partial class FrmCodeNameEdit
     {
         /// <summary>
         /// Required designer variable.
@@ -61,7 +61,7 @@ namespace DrasaRia.ItemManageUI
             this.lblCode.Name = "lblCode";
             this.lblCode.Size = new System.Drawing.Size(77, 14);
             this.lblCode.TabIndex = 0;
-            this.lblCode.Text = "类别编码：";
+            this.lblCode.Text = "编码：";
             // 
             // txtCode
             // 
@@ -80,7 +80,7 @@ namespace DrasaRia.ItemManageUI
             this.lblName.Name = "lblName";
             this.lblName.Size = new System.Drawing.Size(77, 14);
             this.lblName.TabIndex = 2;
-            this.lblName.Text = "类别名称：";
+            this.lblName.Text = "名称：";
             // 
             // txtName
             // 
@@ -124,7 +124,7 @@ namespace DrasaRia.ItemManageUI
             this.btnCancel.Text = "取消";
             this.btnCancel.UseVisualStyleBackColor = true;
             // 
-            // FrmAddCategory
+            // FrmCodeNameEdit
             // 
             this.AcceptButton = this.btnSave;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -135,9 +135,9 @@ namespace DrasaRia.ItemManageUI
             this.Controls.Add(this.panel3);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "FrmAddCategory";
+            this.Name = "FrmCodeNameEdit";
             this.ShowInTaskbar = false;
-            this.Text = "新增商品类别";
+            this.Text = "新增";
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.panel3.ResumeLayout(false);
@@ -148,10 +148,10 @@ namespace DrasaRia.ItemManageUI
         #endregion
 
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.TextBox txtName;
-        private System.Windows.Forms.TextBox txtCode;
-        private System.Windows.Forms.Label lblName;
-        private System.Windows.Forms.Label lblCode;
+        protected System.Windows.Forms.TextBox txtName;
+        protected System.Windows.Forms.TextBox txtCode;
+        protected System.Windows.Forms.Label lblName;
+        protected System.Windows.Forms.Label lblCode;
         private System.Windows.Forms.Panel panel3;
         private DrasaRia.TControl.TButton btnSave;
         private DrasaRia.TControl.TButton btnCancel;

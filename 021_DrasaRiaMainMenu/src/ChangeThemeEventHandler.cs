@@ -1,0 +1,6 @@
+using System.Drawing;
+
+namespace DrasaRia.MainMenu
+{
+    public delegate void ChangeThemeEventHandler(Color color);
+}

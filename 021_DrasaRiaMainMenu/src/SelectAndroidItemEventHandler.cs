@@ -1,0 +1,4 @@
+namespace DrasaRia.MainMenu
+{
+    public delegate void SelectAndroidItemEventHandler(object sender, SelectAndroidItemEventArgs e);
+}

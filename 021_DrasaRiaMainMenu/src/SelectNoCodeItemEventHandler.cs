@@ -1,0 +1,4 @@
+namespace DrasaRia.MainMenu
+{
+    public delegate void SelectNoCodeItemEventHandler(object sender, SelectNoCodeItemEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DrasaRia.MainMenu
+{
+    public delegate void SelectSpecificationsEventHandler(object sender, SelectSpecificationsEventArgs e);
+}
