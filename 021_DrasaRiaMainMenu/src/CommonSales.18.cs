@@ -381,6 +381,14 @@ namespace DrasaRia.MainMenu
             return lstSaleDetail;
         }
 
+        /// <summary>
+        /// Pay line with only a remark: no transaction id, pay type or merchant.
+        /// </summary>
+        public SalesPayMaster GetSalePay(SalesHMaster objSalesh, PaymentMaster payment, string strRemark)
+        {
+            return GetSalePay(objSalesh, payment, string.Empty, strRemark, string.Empty, string.Empty, string.Empty);
+        }
+
         public SalesPayMaster GetSalePay(SalesHMaster objSalesh, PaymentMaster payment, string strLklRemark,string strRemark, string strPayTransId, string payType,string strMerchantId)
         {
             SalesPayMaster objSalesPay = new SalesPayMaster();

@@ -199,7 +199,7 @@ namespace DrasaRia.MainMenu
         /// <param name="objDetail">销售明细</param>
         /// <param name="returnVal">默认返回值</param>
         /// <returns></returns>
-        private static decimal ComparePrice(DrasaRia.CustManage.Entity.CustMaster objCust, DrasaRia.ItemManage.Entity.SalesDetailMaster objDetail, decimal returnVal, List<DrasaRia.ItemManage.Entity.SalesDetailMaster> lstSalesDetail, decimal ttlRetailAmt)
+        private static decimal ComparePrice(DrasaRia.CustManage.Entity.CustMaster objCust, DrasaRia.ItemManage.Entity.SalesDetailMaster objDetail, decimal returnVal, List<DrasaRia.ItemManage.Entity.SalesDetailMaster> lstSalesDetail = null, decimal ttlRetailAmt = 0)
         {
             // result holds the member price computed in the PriceLow branch; returnVal is the
             // price passed in, and it is returned whenever no rule overrides it.

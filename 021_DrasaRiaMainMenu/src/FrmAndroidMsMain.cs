@@ -95,6 +95,11 @@ namespace DrasaRia.MainMenu
         public string storeName = "";
         public string pyfsType = "";
 
+        /// <summary>
+        /// 打包金额
+        /// </summary>
+        private static decimal dbAmt = 0M;
+
         private bool _changeQty;
         private decimal _currentSumWeight;
         private bool IsOpenDoor;

@@ -29,6 +29,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using CommonHelper;
 using YoYo.YuTooAiFoodPb;
+using PublicReply = YoYo.YuTooAiFoodPb.PublicReply;
 using NAudio.Wave;
 using ZXing;
 using DrasaRia.GoodTraffic;

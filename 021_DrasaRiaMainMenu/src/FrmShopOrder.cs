@@ -70,6 +70,63 @@ namespace DrasaRia.MainMenu
         }
 
         /// <summary>
+        /// 按平台、状态分页加载当天的外卖订单到左侧列表
+        /// </summary>
+        private void AddNewUCShopOrderRow(int page, string waimaiType, string countType, string refundStatus, string isPaid)
+        {
+            long startTimeSpan = Utils.ConvertDataTimeToLong(Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00"));
+            long endTimeSpan = Utils.ConvertDataTimeToLong(Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59"));
+            string urlPara = string.Format(@"storeId={0}&page={1}&limit={2}&waimaiType={3}&countType={4}&refundStatus={5}&startDate={6}&endDate={7}&fuzzySearch={8}&isPaid={9}&isShouYin={10}&searchTimeType={11}",
+                SysConfig.GetInstance().G_StoreInfo.Id, page, 1000, waimaiType, countType, refundStatus, startTimeSpan, endTimeSpan, "", isPaid, "", "c");
+            ResultModel<ResultComData> resultModel = WMCommonlBLL.getInstance().GetWMList(urlPara);
+            waimaiList = new List<WaimaiMaster>();
+            if (resultModel != null && resultModel.IsSuccess && resultModel.Data != null && !string.IsNullOrEmpty(resultModel.Data.records))
+            {
+                waimaiList = new JsonFile<List<WaimaiMaster>>().GetInstanceByStr(resultModel.Data.records).ToList();
+            }
+            else if (resultModel != null && !string.IsNullOrEmpty(resultModel.ErrorMessage))
+            {
+                Log.SaveLogByError("外卖订单查询失败:" + resultModel.ErrorMessage);
+            }
+            this.ucShopOrderRowList1.CurrentUCShopOrder = null;
+            this.ucShopOrderRowList1.AddShopOrderItem(waimaiList);
+        }
+
+        /// <summary>
+        /// 选中订单(或列表刷新后)加载右侧明细
+        /// </summary>
+        private void ucShopOrderRowList1_Selected(object sender, SelectShopOrderItemEventArgs e)
+        {
+            CurrentUCShopOrderRow = this.ucShopOrderRowList1.CurrentUCShopOrder;
+            waimaiListStr = CurrentUCShopOrderRow == null ? null : CurrentUCShopOrderRow.shopOrderItem;
+            dgvShopOrderDetail.DataSource = waimaiListStr == null ? null : waimaiListStr.waimaiDetailList;
+            SetColumn();
+        }
+
+        /// <summary>
+        /// 焦点回到订单列表
+        /// </summary>
+        private void SelectFocus()
+        {
+            this.ucShopOrderRowList1.Focus();
+        }
+
+        /// <summary>
+        /// 把一组页签(pt 订单平台, state 订单状态)全部置回未选中的颜色
+        /// </summary>
+        private void SetIsPrintRechargePic(string group, bool selected)
+        {
+            Control[] controls = group == "pt"
+                ? new Control[] { btnMeituan, lblMeituan, btnElm, lblElm, btnMicroShop, lblMicroShop, btnCandao, lblCandao, btnJinDong }
+                : new Control[] { btnDjd, lblDjd, btnDps, lblDps, btnDsy, lblDsy, btnWancheng, lblWancheng, btnZuofei, lblZuofei, btnUserCancel, lblUserCancel };
+            foreach (Control c in controls)
+            {
+                c.BackColor = selected ? ColorTranslator.FromHtml("#3c6cc5") : ColorTranslator.FromHtml("#e0e0e0");
+                c.ForeColor = selected ? Color.White : Color.DimGray;
+            }
+        }
+
+        /// <summary>
         /// 退款原因
         /// </summary>
         /// <param name="strTitle"></param>

@@ -19,7 +19,6 @@ using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using SalesDetail = DrasaRia.ItemManage.Entity.PreSalesDetailMaster;
 using OpenCvSharp;
 using DrasaRia.ReportUI;
 using DrasaRia.TControl;
@@ -58,12 +57,12 @@ namespace DrasaRia.MainMenu
                     GetTimerule();
                 }
                 //查询销售明细信息
-                var salesDetail = new SalesDetail();
+                var salesDetail = new PreSalesDetailMaster();
                 // Single quotes are doubled because the id is pasted into the SQL filter text. A
                 // null id becomes an empty string, so nothing matches and the call ends with the
                 // not-found message.
                 string termConition = string.Format(" where id='{0}'", (preSalesDetailId ?? "").Replace("'", "''"));
-                List<SalesDetail> salesDataList = PreSalesDetailBLL.GetInstance().GetList(termConition, 9999, 1);
+                List<PreSalesDetailMaster> salesDataList = PreSalesDetailBLL.GetInstance().GetList(termConition, 9999, 1);
                 if (salesDataList == null || salesDataList.Count <= 0)
                 {
                     Msg = "未查询到此销售记录";
@@ -789,7 +788,7 @@ namespace DrasaRia.MainMenu
         {
             // The id is quote-escaped because it is pasted into the SQL filter text.
             string termConition = string.Format(" where SalesId='{0}'", (salesID ?? "").Replace("'", "''"));
-            List<SalesDetail> salesDataList = PreSalesDetailBLL.GetInstance().GetList(termConition, 9999, 1);
+            List<PreSalesDetailMaster> salesDataList = PreSalesDetailBLL.GetInstance().GetList(termConition, 9999, 1);
             decimal amt = 0;
             foreach (var s in salesDataList)
             {

@@ -487,9 +487,9 @@ namespace DrasaRia.CustManageUI
 
         private int PageIndex { get; set; } = 1;
         private int PageTtlSize { get; set; } = 1;
-        private Image CheckImage { get { return Resources.Checked; } }
+        private Image CheckImage { get { return Properties.Resources.Checked; } }
 
-        private Image UnCkImage { get { return Resources.UnChecked; } }
+        private Image UnCkImage { get { return Properties.Resources.UnChecked; } }
 
         private UCGiftPgRow CurUCGiftPgRow { get; set; }
 

@@ -254,7 +254,7 @@ namespace DrasaRia.CustManageUI
                 var waiting = new FrmWaiting((obj, args) =>
                 {
                     rm = CustomerBLL.GetInstance().PosCustPointBlanking(this_custMaster.id, adjustPointNum, remark);
-                }, SynchronizeType.SaveBasic, "正在积分冲减中,请稍后...");
+                }, 30, "正在积分冲减中,请稍后...");
                 waiting.StartPosition = FormStartPosition.CenterScreen;
                 waiting.ShowDialog(this);
 

@@ -464,7 +464,7 @@ namespace DrasaRia.CustManageUI
             {
                 // This GUID is separate from custforegiftledgerId and is created anew for each
                 // attempt.
-                using (FrmLinePay frmLinePay = new FrmLinePay(CurrentPayment.PayCode, custfee, Utils.GuidToStringID(), null, string.Empty))
+                using (FrmLinePay frmLinePay = new FrmLinePay(CurrentPayment.PayCode, custfee, Utils.GuidToStringID(), null, string.Empty, false))
                 {
                     frmLinePay.StartPosition = FormStartPosition.CenterParent;
                     frmLinePay.ShowDialog();

@@ -1240,8 +1240,8 @@ namespace DrasaRia.CustManageUI
             }
             EventHandler<EventArgs> doBegin = (object obj, EventArgs args) =>
             {
-                rm = CustomerBLL.GetInstance().PosCustSalesRecharge(CustMaster, salesPay.PayAmt, 0, ref currentRecharge,
-                    crlmGuid, POSId, CurrentPayment.Id, crlmGuid, reChargeMaster, StoreId, CurrentPayment.PayName);
+                rm = CustomerBLL.GetInstance().PosCustSalesRecharge(CustMaster, salesPay.PayAmt, 0, out currentRecharge,
+                    crlmGuid, POSId, CurrentPayment.Id, crlmGuid, reChargeMaster, StoreId, CurrentPayment.PayName, null);
                 if (!rm.IsSuccess)
                 {
                     CustMaster.ttlRecharge = currentRecharge;

@@ -227,7 +227,7 @@ namespace DrasaRia.CustManageUI
                 {
                     // Runs inside the waiting form. The status combo must already hold a bound
                     // value, since SelectedValue is dereferenced.
-                    resultModel = CustomerBLL.GetInstance().GetCustChargeAccounts(lStartDate.ToString(), lEndDate.ToString(), base.StoreId, custMaster.id, custMaster.custCode,this.cbbAcountStatus.SelectedValue.ToString(), this.pagerControl.PageSize, this.pagerControl.PageIndex);
+                    resultModel = CustomerBLL.GetInstance().GetCustChargeAccounts(lStartDate.ToString(), lEndDate.ToString(), base.StoreId, custMaster.id, custMaster.custCode,this.cbbAcountStatus.SelectedValue.ToString(), this.pagerControl.PageSize, this.pagerControl.PageIndex, "");
 
                 }, 30, "正在查询会员赊账信息,请稍后...")
                 {

@@ -1,5 +1,6 @@
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
+using DrasaRia.TData;
 using System;
 using System.Windows.Forms;
 

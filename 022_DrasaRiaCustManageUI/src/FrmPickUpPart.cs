@@ -437,7 +437,7 @@ namespace DrasaRia.CustManageUI
                 // any other way continues.
                 if (!SysConfig.GetInstance().G_BaseParamConfig.BaseCustDepositBfree && !string.IsNullOrEmpty(SelectCustomer.password))
                 {
-                    Form frmvList = new FrmVerifyCustomer(pwd: SelectCustomer.password, name: SelectCustomer.custName);
+                    Form frmvList = new FrmVerifyCustomer(password: SelectCustomer.password, custname: SelectCustomer.custName);
                     frmvList.StartPosition = FormStartPosition.CenterScreen;
                     frmvList.ShowDialog();
                     if (frmvList.DialogResult == DialogResult.No)
@@ -574,7 +574,7 @@ namespace DrasaRia.CustManageUI
                     // Same password rule as the remark path.
                     if (!SysConfig.GetInstance().G_BaseParamConfig.BaseCustDepositBfree && !string.IsNullOrEmpty(SelectCustomer.password))
                     {
-                        Form frmvList = new FrmVerifyCustomer(pwd: SelectCustomer.password, name: SelectCustomer.custName);
+                        Form frmvList = new FrmVerifyCustomer(password: SelectCustomer.password, custname: SelectCustomer.custName);
                         frmvList.StartPosition = FormStartPosition.CenterScreen;
                         frmvList.ShowDialog();
                         if (frmvList.DialogResult == DialogResult.No)

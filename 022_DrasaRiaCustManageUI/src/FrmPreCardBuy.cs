@@ -712,7 +712,7 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
                      && string.Compare(this.CurrentPayment.PayCode, SysConfig.ABYXFJPayCode, true) != 0)
             {
 
-                using (FrmLinePay frm = new FrmLinePay(this.CurrentPayment.PayCode, payAmt, Utils.GuidToStringID()))
+                using (FrmLinePay frm = new FrmLinePay(this.CurrentPayment.PayCode, payAmt, Utils.GuidToStringID(), null, string.Empty, false))
                 {
                     frm.StartPosition = FormStartPosition.CenterParent;
                     frm.ShowDialog();
@@ -742,7 +742,7 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
             // This method needs its own dialog. It returns the transaction id stored on the order.
             if (string.Compare(this.CurrentPayment.PayCode, SysConfig.SZPayCode, true) == 0)
             {
-                FrmSZPay frm = new FrmSZPay(this.SelectedCustomer, lblAmt.Text.Trim(), this.POSId, this.StoreId, this.StaffId, this.CurrentPayment);
+                FrmSZPay frm = new FrmSZPay(payAmt, this.strGuid);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
                 if (frm.DialogResult != DialogResult.OK)
@@ -826,19 +826,19 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
             pt.preCardDetailList = phList;  //预付卡购买明细列表
 
             ResultModel<CustReturnData> result = new ResultModel<CustReturnData>();
-            FrmWaiting frm = new FrmWaiting(delegate (object objYun, EventArgs args)
+            FrmWaiting frmWaiting = new FrmWaiting(delegate (object objYun, EventArgs args)
             {
                 result = DrasaRia.CustManage.BLL.PerCardBLL.BuyPreCard(pt);
 
             }, 60, "正在购买预付卡，请稍后...", false, true);
-            frm.StartPosition = FormStartPosition.CenterScreen;
-            frm.ShowDialog(this);
-            if (!string.IsNullOrEmpty(frm.Message))
+            frmWaiting.StartPosition = FormStartPosition.CenterScreen;
+            frmWaiting.ShowDialog(this);
+            if (!string.IsNullOrEmpty(frmWaiting.Message))
             {
-                DrasaRiaMessageBox.ShowMsg(frm.Message);
+                DrasaRiaMessageBox.ShowMsg(frmWaiting.Message);
             }
-            frm.Dispose();
-            frm = null;
+            frmWaiting.Dispose();
+            frmWaiting = null;
             GC.Collect();
             GC.WaitForPendingFinalizers();
             Thread.Sleep(50);

@@ -825,7 +825,7 @@ namespace DrasaRia.CustManageUI
             // posting.
             if (string.Compare(CurrentPayment.PayCode, SysConfig.NSBoxPayCode, true) == 0 || string.Compare(CurrentPayment.PayCode, SysConfig.GYNYBoxPayCode, true) == 0)
             {
-                FrmNSBoxPay frm = new FrmNSBoxPay(CurrentPayment.PayCode, payValue, CrlmGuid);
+                FrmNSBoxPay frm = new FrmNSBoxPay(CurrentPayment.PayCode, payValue, CrlmGuid, null);
                 frm.LinePayCallBack += new Action<TransferData>(LinePayCallBack);
                 frm.StartPosition = FormStartPosition.CenterParent;
                 frm.ShowDialog();
@@ -985,7 +985,7 @@ namespace DrasaRia.CustManageUI
 
             FrmWaiting rechargeWaiting = new FrmWaiting(delegate
             {
-                rm = CustomerBLL.GetInstance().PosCustAddRecharge(customer, payValue, addValue, ref currentRecharge, Border.OrderId, POSId, CurrentPayment.Id, "", model, StoreId, CurrentPayment.PayName, false, "RCA", custRecRate, strTransId);
+                rm = CustomerBLL.GetInstance().PosCustAddRecharge(customer, payValue, addValue, out currentRecharge, Border.OrderId, POSId, CurrentPayment.Id, "", model, StoreId, CurrentPayment.PayName, false, "RCA", custRecRate, strTransId);
                 // Success needs all of: a transport success, business code "0", and a returned
                 // rechargeNo. Any other combination leaves resultType at ERROR and is handled by
                 // the branches below.
@@ -1104,7 +1104,7 @@ namespace DrasaRia.CustManageUI
                 model.storeId = SelectCustomer.posCustrechargeledger.storeId;
                 // The local ledger is written after cloud success. A failure here only appends a
                 // note to the remark and is logged; the top-up itself is not undone.
-                string sql = CustRechargeLedgerBLL.GetInstance().AddCommand(model);
+                DBSQLCommand sql = CustRechargeLedgerBLL.GetInstance().AddCommand(model);
                 if (!CustRechargeLedgerBLL.GetInstance().CustNewRecharge(sql))
                 {
                     model.remark += ",写入本地流水失败";

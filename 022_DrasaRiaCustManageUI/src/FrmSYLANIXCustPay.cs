@@ -342,7 +342,7 @@ namespace DrasaRia.CustManageUI
         {
             //判空
             this.GetData = null;
-            int intValidType = SysConfig.GetInstance().G_CustPointConfig.CustSMSValid;
+            int intValidType = DataParse.GetInt(SysConfig.GetInstance().G_CustPointConfig.CustSMSValid);
             string strHasPwd = SysConfig.GetInstance().G_CustPointConfig.CustPwdValid;
             // The member is converted to CustMaster through a JSON round trip, so only properties
             // with matching names carry over.

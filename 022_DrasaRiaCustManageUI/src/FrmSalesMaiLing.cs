@@ -761,7 +761,7 @@ namespace DrasaRia.CustManageUI
 					// Message is shown and logged instead of a result.
 					FrmWaiting frmWaiting = new FrmWaiting(delegate
 					{
-						rm = CustomerBLL.GetInstance().PosListCustDepoSitLedger(resultModel.Data);
+						rm = CustomerBLL.GetInstance().PosListCustDepoSitLedger(resultModel.Data, HttpOperate.POST);
 					}, 30, "正在寄存商品信息,请稍后...", false);
 					frmWaiting.StartPosition = FormStartPosition.CenterScreen;
 					frmWaiting.ShowDialog(this);

@@ -97,7 +97,7 @@ namespace DrasaRia.CustManageUI
             this.pnl02.TabIndex = 7;
             this.pnl02.Paint += this.pnl02_Paint;
             this.btnExitSys.BackColor = Color.Transparent;
-            this.btnExitSys.BackgroundImage = Resources.button_cancel_default;
+            this.btnExitSys.BackgroundImage = Properties.Resources.button_cancel_default;
             this.btnExitSys.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnExitSys.FlatAppearance.BorderSize = 0;
             this.btnExitSys.FlatStyle = FlatStyle.Flat;
@@ -113,7 +113,7 @@ namespace DrasaRia.CustManageUI
             this.btnExitSys.UseVisualStyleBackColor = false;
             this.btnExitSys.Click += this.btnExitSys_Click;
             this.btnOK.BackColor = Color.Transparent;
-            this.btnOK.BackgroundImage = Resources.btn_num_blue;
+            this.btnOK.BackgroundImage = Properties.Resources.btn_num_blue;
             this.btnOK.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnOK.FlatAppearance.BorderSize = 0;
             this.btnOK.FlatStyle = FlatStyle.Flat;

@@ -79,7 +79,7 @@ namespace DrasaRia.CustManageUI
                 this.CurGiftPackageDetail = null;
                 this.lblPackageName.Text = "";
                 this.lblSalesPrice.Text = "";
-                this.PicChecked.BackgroundImage = Resources.UnChecked;
+                this.PicChecked.BackgroundImage = Properties.Resources.UnChecked;
             }
         }
 
@@ -147,7 +147,7 @@ namespace DrasaRia.CustManageUI
             this.PanelBack.Name = "PanelBack";
             this.PanelBack.Size = new Size(210, 50);
             this.PanelBack.TabIndex = 0;
-            this.PicChecked.BackgroundImage = Resources.UnChecked;
+            this.PicChecked.BackgroundImage = Properties.Resources.UnChecked;
             this.PicChecked.BackgroundImageLayout = ImageLayout.Stretch;
             this.PicChecked.Cursor = Cursors.Hand;
             this.PicChecked.Dock = DockStyle.Right;

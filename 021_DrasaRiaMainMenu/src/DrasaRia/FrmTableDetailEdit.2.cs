@@ -327,7 +327,7 @@ namespace DrasaRia
             string message = "";
             // The access type is reset before every lookup so an earlier result does not carry
             // over.
-            _AccessType = AccessType.NoUse;
+            _accessType = AccessType.NoUse;
             if (isSelect)
             {
                 // The customer is fetched again by the code of the one already selected, or by an
@@ -346,7 +346,7 @@ namespace DrasaRia
         {
             // Reprices the given list in place for the customer already selected. No lookup is
             // done here.
-            _AccessType = AccessType.NoUse;
+            _accessType = AccessType.NoUse;
             GetPriceByConditionAPI(SelectedCustomer, lstItem);
             return lstItem;
         }

@@ -25,6 +25,45 @@ namespace DrasaRia
 {
     public partial class FrmTableDetailEdit : BaseForm
     {
+        /// <summary>桌台参数(主界面传入)</summary>
+        public TableTransferParam TableParam { get; set; }
+        /// <summary>关闭时告诉调用方做了什么: edit 修改, check 结账, cancel 取消桌台</summary>
+        public string ReturnAcType { get; set; }
+        /// <summary>0 修改头信息, 1 加菜, 2 已有菜品改了会员或子菜</summary>
+        private string actionType = "0";
+        private bool isAddItemPay = false;
+        /// <summary>桌台原有的菜品</summary>
+        private List<TableSalesDetailMaster> oldTableSalesDetailList;
+        private TableSalesDetailMaster selectTableSalesDetail;
+        private TableSalesDetailMaster apiTableSalesDetail;
+        private TableSalesHMaster tableSalesH;
+        /// <summary>新加菜品列表中选中的行</summary>
+        private SalesDetailMaster selectTableItemDetail;
+        private CustMaster SelectedCustomer;
+        private DrasaRia.CustManageUI.CommonCust comCust = new DrasaRia.CustManageUI.CommonCust();
+        private DrasaRia.CustManageUI.AccessType _accessType;
+        private FrmKeyboard frmKeyborad;
+
+        public FrmTableDetailEdit(TableTransferParam tableParam)
+        {
+            InitializeComponent();
+            this.TableParam = tableParam;
+            this.tableSalesH = tableParam != null && tableParam.apiStoreTable != null ? tableParam.apiStoreTable.preSaleshDto : null;
+        }
+
+        /// <summary>
+        /// 单桌修改必须选择销售员
+        /// </summary>
+        private bool SaveVerification()
+        {
+            if (string.IsNullOrEmpty(this.txtSalesmanName.Text.Trim()))
+            {
+                DrasaRiaMessageBox.ShowMsg("请选择销售员!");
+                return false;
+            }
+            return true;
+        }
+
         /// <summary>
         /// 确定按钮
         /// </summary>

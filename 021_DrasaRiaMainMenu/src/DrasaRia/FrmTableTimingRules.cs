@@ -20,6 +20,42 @@ namespace DrasaRia
     /// </summary> 
     public partial class FrmTableTimingRules : BaseForm
     {
+        /// <summary>编辑时传入的计时规则, 新增时为 null</summary>
+        public TimeRule timeRuleEdit { get; set; }
+        private List<TimeRuleTime> lstTime = new List<TimeRuleTime>();
+        private List<TimeRulesAge> lstLadder = new List<TimeRulesAge>();
+        private List<TimeRuleGrade> lstCustGrade = new List<TimeRuleGrade>();
+        private List<TimeRuleGrade> lstFixedLadderCustGrade = new List<TimeRuleGrade>();
+        private List<TimeRuleGrade> lstShortageCustGrade = new List<TimeRuleGrade>();
+        private List<TimeRuleGrade> lstFixedCustGrade = new List<TimeRuleGrade>();
+        private List<CustGradeMaster> gradeList;
+        /// <summary>当前选中的时段 / 阶梯</summary>
+        private TimeRuleTime timeRuleTime;
+        private TimeRulesAge timeRuleAge;
+        private string timeId = "";
+        private string ladderId = "";
+        /// <summary>true: 启用阶梯收费</summary>
+        private bool isDisabled;
+
+        public FrmTableTimingRules()
+        {
+            InitializeComponent();
+        }
+
+        public FrmTableTimingRules(TimeRule timeRule) : this()
+        {
+            this.timeRuleEdit = timeRule;
+        }
+
+        /// <summary>
+        /// 先绑定类型列表, InitData 才能按 ruleType 选中
+        /// </summary>
+        private void FrmTableTimingRules_Load(object sender, EventArgs e)
+        {
+            LoadRuleTyleList();
+            InitData(this.timeRuleEdit);
+        }
+
         /// <summary>
         /// 确定
         /// </summary>
