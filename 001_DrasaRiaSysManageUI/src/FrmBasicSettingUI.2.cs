@@ -501,11 +501,11 @@ namespace DrasaRia.SysManageUI
             SysConfig.GetInstance().SysINIData.ISOpenFace = ISOpenFace;
 
             string FacePayChannl = string.IsNullOrEmpty(this.cmbFacePay.SelectedValue + "") ? "WX" : this.cmbFacePay.SelectedValue + "";
-            DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", Common.INIType.FacePayChannl, FacePayChannl);
+            DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", Common.INIType.FacePayChannel, FacePayChannl);
             SysConfig.GetInstance().SysINIData.FacePayChannl = FacePayChannl;
 
             // Stored as "True"/"False" from bool.ToString(), unlike the "1"/"0" flags around it.
-            DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", INIType.IsManualTakeWeight, this.ckbMtakeWeight.Checked.ToString());
+            DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", INIType.ManualTakeWeight, this.ckbMtakeWeight.Checked.ToString());
             SysConfig.GetInstance().IsManualTakeWeight = ckbMtakeWeight.Checked;
 
             string IsOpenAutoHandover = this.chkIsOpenAutoHandover.Checked == true ? "1" : "0";

@@ -472,7 +472,7 @@ namespace DrasaRia.SysManageUI
             SysConfig.GetInstance().IsReceiveData = this.ckbReceiveData.Checked;
 
             //是否关闭websocket接收数据开关
-            INIFile.GetInstance().IniWriteValue("POS", INIType.IsCloseWebSocketUpdateData, this.chkCloseWebSocketUpdateData.Checked ? "true" : "false");
+            INIFile.GetInstance().IniWriteValue("POS", INIType.CloseWebSocketUpdateData, this.chkCloseWebSocketUpdateData.Checked ? "true" : "false");
             SysConfig.GetInstance().SysINIData.CloseWebSocketUpdateData = this.chkCloseWebSocketUpdateData.Checked;
 
             DrasaRiaMessageBox.ShowMsg("保存成功.", "基本设置");

@@ -570,7 +570,7 @@ namespace DrasaRia.SysManageUI
             SysConfig.GetInstance().SysINIData.AiSimilarity = index;
 
             String OpenIntel = chkOpenIntel.Checked ? "1" : "0";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.OpenIntel, OpenIntel);
+            INIFile.GetInstance().IniWriteValue("POS", INIType.IsOpenIntel, OpenIntel);
             SysConfig.GetInstance().SysINIData.IsOpenIntel = OpenIntel;
 
             // Unlike the other switches this key is stored as "true"/"false", and memory holds a

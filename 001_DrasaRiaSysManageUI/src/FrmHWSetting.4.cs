@@ -583,7 +583,7 @@ namespace DrasaRia.SysManageUI
             // The identity settings are written to the INI file and to memory whether the read
             // succeeded, failed or threw. They are skipped only by the early return for a missing
             // port or baud rate.
-            INIFile.GetInstance().IniWriteValue("POS", INIType.IsOpenIdentity, OpenIdentity.Checked ? "1" : "0");
+            INIFile.GetInstance().IniWriteValue("POS", INIType.OpenIdentity, OpenIdentity.Checked ? "1" : "0");
             INIFile.GetInstance().IniWriteValue("POS", INIType.IdentityCom, string.Concat(CbbIdentityCom.SelectedValue));
             INIFile.GetInstance().IniWriteValue("POS", INIType.IdentityBaud, string.Concat(CbbIdentityBaud.SelectedValue));
             SysConfig.GetInstance().SysINIData.OpenIdentity = OpenIdentity.Checked;

@@ -395,10 +395,10 @@ namespace DrasaRia.SysManageUI
             INIFile.GetInstance().IniWriteValue("POS", INIType.SelectItemIsAddNew, selectItemIsAddNew);
             SysConfig.GetInstance().SysINIData.SelectItemIsAddNew = selectItemIsAddNew;
             string isShowstock = ckbShowStock.Checked ? "1" : "0";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.IsShowStock, isShowstock);
+            INIFile.GetInstance().IniWriteValue("POS", INIType.ShowStock, isShowstock);
             SysConfig.GetInstance().SysINIData.ShowStock = isShowstock;
             string cbIsItemSelectUpdateQty = chkItemSelectUpdateQty.Checked ? "1" : "0";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.IsItemSelectUpdateQty, cbIsItemSelectUpdateQty);
+            INIFile.GetInstance().IniWriteValue("POS", INIType.ItemSelectUpdateQty, cbIsItemSelectUpdateQty);
             SysConfig.GetInstance().SysINIData.ItemSelectUpdateQty = cbIsItemSelectUpdateQty;
 
             string printWeightFormat = chkPrintWeightFormatting.Checked ? "1" : "0";

@@ -218,6 +218,14 @@ namespace DrasaRia.SysManageUI
             }
         }
 
+        /// <summary>
+        /// Sends the given templates to the cloud as one JSON list.
+        /// </summary>
+        private ResultModel<APIDataResult> APISaveTagLabel(List<PrintTemplateMaster> lstPrint)
+        {
+            return HttpPostBLL.SaveTagLabel(JsonConvert.SerializeObject(lstPrint));
+        }
+
         private void btnUploadLabel_Click(object sender, EventArgs e)
         {
             try

@@ -391,7 +391,7 @@ namespace DrasaRia.SysManageUI
             if (UISettingBLL.GetInstance().SaveUIParamSetting(this.g_UISettingMaster))
             {
                 SysConfig.GetInstance().G_uiConfig.ShoppingCartWidth = this.g_UISettingMaster.ShoppingCartWidth;
-                INIFile.GetInstance().IniWriteValue("POS", INIType.DisplayNoCode, this.chkDisplayNoCode1.Checked ? "true" : "false");
+                INIFile.GetInstance().IniWriteValue("POS", INIType.OpenDisplayNoCode, this.chkDisplayNoCode1.Checked ? "true" : "false");
                 SysConfig.GetInstance().SysINIData.OpenDisplayNoCode = this.chkDisplayNoCode1.Checked;
                 SysConfig.GetInstance().OpenDisplayNoCode = SysConfig.GetInstance().SysINIData.OpenDisplayNoCode;
 
@@ -413,7 +413,7 @@ namespace DrasaRia.SysManageUI
                 INIFile.GetInstance().IniWriteValue("POS", INIType.ShowVipPrice, this.chkShowVipPrice1.Checked ? "true" : "false");
                 SysConfig.GetInstance().SysINIData.ShowVipPrice = this.chkShowVipPrice1.Checked;
 
-                INIFile.GetInstance().IniWriteValue("POS", INIType.ShowPayBackground, this.chbPayBackground1.Checked ? "true" : "false");
+                INIFile.GetInstance().IniWriteValue("POS", INIType.IsShowPayBackground, this.chbPayBackground1.Checked ? "true" : "false");
                 SysConfig.GetInstance().SysINIData.IsShowPayBackground = this.chbPayBackground1.Checked;
 
                 INIFile.GetInstance().IniWriteValue("POS", INIType.IsShowOrder, this.chkOrder1.Checked ? "true" : "false");
@@ -427,10 +427,10 @@ namespace DrasaRia.SysManageUI
                 INIFile.GetInstance().IniWriteValue("POS", INIType.IsWGShowZL, chkWGShowZL1.Checked ? "true" : "false");
                 SysConfig.GetInstance().SysINIData.IsWGShowZL = this.chkWGShowZL1.Checked;
 
-                INIFile.GetInstance().IniWriteValue("POS", INIType.IsWGShowZLNoClose, chkWGShowZLNoClose1.Checked ? "true" : "false");
+                INIFile.GetInstance().IniWriteValue("POS", INIType.WGShowZLNoClose, chkWGShowZLNoClose1.Checked ? "true" : "false");
                 SysConfig.GetInstance().SysINIData.WGShowZLNoClose = this.chkWGShowZLNoClose1.Checked;
 
-                INIFile.GetInstance().IniWriteValue("POS", INIType.IsKjGsl, chkKjGsl1.Checked ? "true" : "false");
+                INIFile.GetInstance().IniWriteValue("POS", INIType.KjGsl, chkKjGsl1.Checked ? "true" : "false");
                 SysConfig.GetInstance().SysINIData.KjGsl = this.chkKjGsl1.Checked;
 
                 INIFile.GetInstance().IniWriteValue("POS", INIType.IsPay, chkPay1.Checked ? "true" : "false");

@@ -5,7 +5,7 @@ using DrasaRia.TData;
 namespace DrasaRia
 {
     /// <summary>
-    /// Conversions called as x.GetDecimal(), x.GetInt() and x.GetIntValue(). The namespace is DrasaRia so that
+    /// Conversions called as x.GetDecimal(), x.GetInt(), x.GetIntValue() and text.ToDBC(). The namespace is DrasaRia so that
     /// every part (all of them under DrasaRia.*) sees them, whether it imports DrasaRia.Common or DrasaRia.TData.
     /// </summary>
     public static class DataExtensions
@@ -69,6 +69,14 @@ namespace DrasaRia
         public static DateTime? GetDateTime(this object obj)
         {
             return ConvertData.GetDateTime(obj);
+        }
+
+        /// <summary>
+        /// 全角转半角：按 DataParse.ToDBC，null 为空串
+        /// </summary>
+        public static string ToDBC(this string input)
+        {
+            return DataParse.ToDBC(input);
         }
     }
 }

@@ -86,6 +86,14 @@ namespace DrasaRia
             [Description("编辑会员")] EditCustomer = 1002,
             [Description("新增会员级别")] AddCustGrade = 1003,
             [Description("新增商品")] AddItem = 1020,
+            // Other names the item and stock screens give to a permission above: each guards the
+            // same action behind the same staff flag (AddItem, EditItems, PriceAdjustment) and
+            // carries the same description, so whichever name ToString() gives reads the same.
+            [Description("新增商品")] ItemAdd = AddItem,
+            [Description("新增商品")] ItemAppend = AddItem,
+            [Description("新增商品")] SuggOrder_02 = AddItem,
+            [Description("编辑商品资料")] ItemEdit = EditItems,
+            [Description("调价单")] INVENTORY_PRICE = PriceAdjustment,
             [Description("修改退货金额")] UpdateReturnAmt = 1025,
             [Description("退会员工本费")] UpdateGZFee = 1026,
             [Description("无码收银")] RightOfCollectingSilver = 1027,

@@ -51,6 +51,10 @@ namespace DrasaRia
         NoCode = 1,
         TransforChange = 2,
         PriceIsZero = 3,
+        // The price prompt for an item without a price, under the name the sales screens give it.
+        NeedInputPrice = PriceIsZero,
+        // Quantity entry: more than 0 and at most 100000.
+        TransfData = 4,
     }
 
     /// <summary>

@@ -353,7 +353,7 @@ namespace DrasaRia
                     {
                         // The add call gets a deep copy of the customer, so SelectCustomer changes
                         // only through the returned data.
-                        rm = CustomerBLL.GetInstance().PosCustAddRecharge(customer, model.rechargeAmt, model.freeAmt, ref currentRecharge, order.OrderId, this.POSId, model.payId, "", model, this.StoreId, model.payName, false, "RCA", model.custRecRate);
+                        rm = CustomerBLL.GetInstance().PosCustAddRecharge(customer, model.rechargeAmt, model.freeAmt, out currentRecharge, order.OrderId, this.POSId, model.payId, "", model, this.StoreId, model.payName, false, "RCA", model.custRecRate);
                         if (rm.IsSuccess)
                         {
                             if (rm.Data.code.Equals("0") && rm.Data.data != null

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
@@ -69,7 +70,7 @@ namespace DrasaRia
         /// <summary>
         /// 构造方法
         /// </summary>
-        public FrmWaiting(EventHandler<EventArgs> method, int maxWaitTime, string waitMessage, bool cancelEnable = false, bool timerVisable = true)
+        public FrmWaiting(EventHandler<EventArgs> method, int maxWaitTime, string waitMessage, bool cancelEnable = false, bool timerVisable = true, bool allowChange = true)
         {
             // Callers pass seconds; int.MaxValue marks "no timeout" and is kept as is, since
             // multiplying it by 1000 would overflow. For example, 30 becomes 30000 ms.
@@ -78,6 +79,16 @@ namespace DrasaRia
                 maxWaitTime = maxWaitTime * 1000;
             }
             this.Initialize(method, maxWaitTime, waitMessage, cancelEnable, timerVisable);
+            // allowChange is AllowEnabled given at construction.
+            this.AllowEnabled = allowChange;
+        }
+
+        /// <summary>
+        /// Waits, with no time limit, until a worker the caller has already started is no longer busy.
+        /// </summary>
+        public FrmWaiting(BackgroundWorker worker)
+            : this((sender, e) => { while (worker.IsBusy) Thread.Sleep(100); }, int.MaxValue, "正在支付，请稍等...")
+        {
         }
 
         private void Initialize(EventHandler<EventArgs> method, int maxWaitTime, string waitMessage, bool cancelEnable, bool timerVisable)

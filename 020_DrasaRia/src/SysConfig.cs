@@ -912,7 +912,7 @@ namespace DrasaRia
         /// <summary>
         /// 下载的商品图片信息集合
         /// </summary>
-        public List<DrasaRia.Sockets.ItemImageMaster> ItemImageList { get; set; }
+        public List<ItemImage> ItemImageList { get; set; }
 
         /// <summary>
         /// 商品图片下载状态是否完成
@@ -922,7 +922,7 @@ namespace DrasaRia
         /// <summary>
         /// 支付方式图片信息
         /// </summary>
-        public List<DrasaRia.Sockets.ItemImageMaster> PayImgList { get; set; }
+        public List<ItemImage> PayImgList { get; set; }
 
         public TradeTypeEnum TradeType
         {

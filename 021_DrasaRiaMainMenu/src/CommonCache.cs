@@ -228,7 +228,7 @@ namespace DrasaRia.MainMenu
                 SysConfig.GetInstance().openPurStsUnit = pm.openPurStsUnit;//是否开启采购计量单位1开启，0未开启
                 SysConfig.GetInstance().openStockPurVendor = pm.openStockPurVendor;//是否开启调拨单的供应商1开启，0未开启
 
-                SysConfig.GetInstance().StorePrinterList = StorePrinterBLL.getInstance().GetModelListByAll();//加载销售小票模版
+                SysConfig.GetInstance().StorePrinterList = DrasaRia.SysManage.BLL.StorePrinterBLL.getInstance().GetModelListByAll();//加载销售小票模版
                 SysConfig.GetInstance().FrontPrintsettingList = PrintTemplateBLL.GetInstance().GetStoreFrontPrintList();//加载前台打印模版
                 SysConfig.GetInstance().G_StoreAccount = StoreAccountBLL.GetInstance().GetModelById(SysConfig.GetInstance().G_StoreInfo.Id);
                 SysConfig.GetInstance().custForegift = pm.custForegift;//开启会员寄存

@@ -638,7 +638,7 @@ namespace DrasaRia.MainMenu
 
 		private void ParamSet()
 		{
-			SetPicPrint();
+			SetPicPrint(true);
 			//判断是否打开智能识别
 			SetPanelAIFresh();
 			LoadTakeWeightControl();

@@ -162,9 +162,9 @@ namespace DrasaRia.MainMenu
                                         {
                                             lblPrice.Text = fz_masterObj.RetailPrice.ToString("N2");
 
-                                            decimal m_amt = DataParse.GetDecimal(fz_masterObj.RetailPrice, 3) * DataParse.GetDecimal(lblWeight.Text, 3);
-                                            string labelRoundtype = SysConfig.GetInstance().G_BaseParamConfig.LabelRoundtype;
-                                            SRoundType SRT = SysConfig.GetInstance().G_BaseParamConfig.sRoundType;
+                                            m_amt = DataParse.GetDecimal(fz_masterObj.RetailPrice, 3) * DataParse.GetDecimal(lblWeight.Text, 3);
+                                            labelRoundtype = SysConfig.GetInstance().G_BaseParamConfig.LabelRoundtype;
+                                            SRT = SysConfig.GetInstance().G_BaseParamConfig.sRoundType;
                                             lblAmt.Text = Math.Round(ParamBLL.GetInstance().GetLabelRoundValue(m_amt, labelRoundtype, SRT), 2).ToString(strAmtFormatTMCC);
                                         }
                                     }
@@ -185,9 +185,9 @@ namespace DrasaRia.MainMenu
                                 {
                                     lblPrice.Text = fz_masterObj.RetailPrice.ToString("N2");
 
-                                    decimal m_amt = DataParse.GetDecimal(fz_masterObj.RetailPrice, 3) * DataParse.GetDecimal(lblWeight.Text, 3);
-                                    string labelRoundtype = SysConfig.GetInstance().G_BaseParamConfig.LabelRoundtype;
-                                    SRoundType SRT = SysConfig.GetInstance().G_BaseParamConfig.sRoundType;
+                                    m_amt = DataParse.GetDecimal(fz_masterObj.RetailPrice, 3) * DataParse.GetDecimal(lblWeight.Text, 3);
+                                    labelRoundtype = SysConfig.GetInstance().G_BaseParamConfig.LabelRoundtype;
+                                    SRT = SysConfig.GetInstance().G_BaseParamConfig.sRoundType;
                                     lblAmt.Text = Math.Round(ParamBLL.GetInstance().GetLabelRoundValue(m_amt, labelRoundtype, SRT), 2).ToString(strAmtFormatTMCC);
                                 }
                             }

@@ -309,13 +309,13 @@ namespace DrasaRia.MainMenu
                                         // nothing.
                                         if (frm.DialogResult == DialogResult.OK)
                                         {
-                                            var lstData = frm.lstSelectItems;
+                                            var lstSelectData = frm.lstSelectItems;
                                             // OK with an empty selection still adds the coupon,
                                             // but without any sale lines.
-                                            if (lstData != null && lstData.Count > 0)
+                                            if (lstSelectData != null && lstSelectData.Count > 0)
                                             {
                                                 cm.actImage = null;
-                                                foreach (var item in lstData)
+                                                foreach (var item in lstSelectData)
                                                 {
                                                     // Each chosen item is sold at the quantity that was
                                                     // set from the coupon's itemQty.
@@ -430,11 +430,11 @@ namespace DrasaRia.MainMenu
                                             frm.ShowDialog();
                                             if (frm.DialogResult == DialogResult.OK)
                                             {
-                                                var lstData = frm.lstSelectItems;
-                                                if (lstData != null && lstData.Count > 0)
+                                                var lstSelectData = frm.lstSelectItems;
+                                                if (lstSelectData != null && lstSelectData.Count > 0)
                                                 {
                                                     cm.actImage = null;
-                                                    foreach (var item in lstData)
+                                                    foreach (var item in lstSelectData)
                                                     {
                                                         var objSD = ScanSKUByBase(item, DataParse.GetDecimal(item.SalesQty));
                                                         lstSales.Add(objSD);

@@ -983,5 +983,14 @@ namespace DrasaRia.MainMenu
             }
             #endregion
         }
+
+        /// <summary>
+        /// 是否数字(long 范围内的整数)
+        /// </summary>
+        protected bool isNumberic(object obj)
+        {
+            long num;
+            return obj != null && long.TryParse(obj.ToString(), out num);
+        }
     }
 }

@@ -226,6 +226,8 @@ namespace DrasaRia.MainMenu
         }
 
 
+        private delegate void UpdateWeightText(string weightData);
+
         /// <summary>
         /// 设置重量
         /// </summary>

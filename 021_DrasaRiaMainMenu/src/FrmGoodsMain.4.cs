@@ -417,7 +417,7 @@ namespace DrasaRia.MainMenu
             }
         }
 
-        private void ScanSKUByBase(ItemMaster obj, bool elecBar, decimal? ttlAmt, decimal? ttlQty)
+        private void ScanSKUByBase(ItemMaster obj, bool elecBar, decimal? ttlAmt, decimal? ttlQty = null)
         {
             // The last row is checked before a new detail is built from the item.
             CheckSalesLastRow();

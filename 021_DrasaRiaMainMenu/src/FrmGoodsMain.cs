@@ -752,6 +752,8 @@ namespace DrasaRia.MainMenu
         private Label lblText1;
         private Label lblPriceNumbr;
         private UCGoodsRowList ucGoodsRowList1;
+        private static readonly object LockIntelSearch = new object();
+        private static readonly object LockTackPicOpenCV = new object();
         private Panel pnlRowList1;
         private Panel panel1;
         private TButton btnPageDown;

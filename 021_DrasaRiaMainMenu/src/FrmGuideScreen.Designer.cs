@@ -81,7 +81,7 @@ namespace DrasaRia.MainMenu
             // 
             // panel1
             // 
-            this.panel1.BackgroundImage = global::DrasaRia.MainMenu.Resources.ResourceMain.guide;
+            this.panel1.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.guide;
             this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel1.Controls.Add(this.palNextStep);
             this.panel1.Controls.Add(this.palPreviousStep);
@@ -133,7 +133,7 @@ namespace DrasaRia.MainMenu
             // 
             // btnNextStep
             // 
-            this.btnNextStep.BackgroundImage = global::DrasaRia.MainMenu.Resources.ResourceMain.guidedown;
+            this.btnNextStep.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.guidedown;
             this.btnNextStep.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNextStep.Location = new System.Drawing.Point(30, 10);
             this.btnNextStep.Name = "btnNextStep";
@@ -168,7 +168,7 @@ namespace DrasaRia.MainMenu
             // 
             // btnPreviousStep
             // 
-            this.btnPreviousStep.BackgroundImage = global::DrasaRia.MainMenu.Resources.ResourceMain.guideup;
+            this.btnPreviousStep.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.guideup;
             this.btnPreviousStep.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPreviousStep.Location = new System.Drawing.Point(31, 10);
             this.btnPreviousStep.Name = "btnPreviousStep";
@@ -203,7 +203,7 @@ namespace DrasaRia.MainMenu
             // 
             // btnSkip
             // 
-            this.btnSkip.BackgroundImage = global::DrasaRia.MainMenu.Resources.ResourceMain.guideskip;
+            this.btnSkip.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.guideskip;
             this.btnSkip.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSkip.Location = new System.Drawing.Point(29, 10);
             this.btnSkip.Name = "btnSkip";
@@ -274,7 +274,7 @@ namespace DrasaRia.MainMenu
             // rbPlayRadio
             // 
             this.rbPlayRadio.BackColor = System.Drawing.Color.Transparent;
-            this.rbPlayRadio.BackgroundImage = global::DrasaRia.MainMenu.Resources.ResourceMain.guideradiocheck;
+            this.rbPlayRadio.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.guideradiocheck;
             this.rbPlayRadio.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.rbPlayRadio.Location = new System.Drawing.Point(827, 318);
             this.rbPlayRadio.Name = "rbPlayRadio";
@@ -286,7 +286,7 @@ namespace DrasaRia.MainMenu
             // rbPlayPic
             // 
             this.rbPlayPic.BackColor = System.Drawing.Color.Transparent;
-            this.rbPlayPic.BackgroundImage = global::DrasaRia.MainMenu.Resources.ResourceMain.guideradio;
+            this.rbPlayPic.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.guideradio;
             this.rbPlayPic.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.rbPlayPic.Location = new System.Drawing.Point(669, 318);
             this.rbPlayPic.Name = "rbPlayPic";
@@ -298,7 +298,7 @@ namespace DrasaRia.MainMenu
             // btnChoseFilePath
             // 
             this.btnChoseFilePath.BackColor = System.Drawing.Color.White;
-            this.btnChoseFilePath.BackgroundImage = global::DrasaRia.MainMenu.Resources.ResourceMain.guidebutton;
+            this.btnChoseFilePath.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.guidebutton;
             this.btnChoseFilePath.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnChoseFilePath.BtnBackColor = System.Drawing.Color.White;
             this.btnChoseFilePath.BtnFont = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -416,7 +416,7 @@ namespace DrasaRia.MainMenu
             // chkOpenTwoScreen
             // 
             this.chkOpenTwoScreen.BackColor = System.Drawing.Color.Transparent;
-            this.chkOpenTwoScreen.BackgroundImage = global::DrasaRia.MainMenu.Resources.ResourceMain.guideclose;
+            this.chkOpenTwoScreen.BackgroundImage = global::DrasaRia.MainMenu.ResourceMain.guideclose;
             this.chkOpenTwoScreen.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.chkOpenTwoScreen.Location = new System.Drawing.Point(897, 74);
             this.chkOpenTwoScreen.Name = "chkOpenTwoScreen";

@@ -309,7 +309,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void SetOpenTwoScreenShowImg(bool isShow)
         {
-            System.Drawing.Bitmap srcImg = isShow ? MainMenu.Resources.ResourceMain.guideopen : MainMenu.Resources.ResourceMain.guideclose;
+            System.Drawing.Bitmap srcImg = isShow ? ResourceMain.guideopen : ResourceMain.guideclose;
             chkOpenTwoScreen.BackgroundImageLayout = ImageLayout.Stretch;
             chkOpenTwoScreen.BackgroundImage = srcImg;
         }
@@ -333,13 +333,13 @@ namespace DrasaRia.MainMenu
         }
         private void SetPlayPicShowImg(bool isShow)
         {
-            System.Drawing.Bitmap srcImg = isShow ? MainMenu.Resources.ResourceMain.guideradiocheck : MainMenu.Resources.ResourceMain.guideradio;
+            System.Drawing.Bitmap srcImg = isShow ? ResourceMain.guideradiocheck : ResourceMain.guideradio;
             rbPlayPic.BackgroundImageLayout = ImageLayout.Stretch;
             rbPlayPic.BackgroundImage = srcImg;
         }
         private void SetPlayRadioShowImg(bool isShow)
         {
-            System.Drawing.Bitmap srcImg = isShow ? MainMenu.Resources.ResourceMain.guideradiocheck : MainMenu.Resources.ResourceMain.guideradio;
+            System.Drawing.Bitmap srcImg = isShow ? ResourceMain.guideradiocheck : ResourceMain.guideradio;
             rbPlayRadio.BackgroundImageLayout = ImageLayout.Stretch;
             rbPlayRadio.BackgroundImage = srcImg;
         }

@@ -453,7 +453,7 @@ namespace DrasaRia.MainMenu
                     m.DocNo = item.SalesNo;
                     m.PayCode = item.PayCode;
                     m.PayName = item.PayName;
-                    m.PayAmt = item.payAmt;
+                    m.PayAmt = item.payAmt.GetValueOrDefault();
                     m.PayTime = item.PayTime;
                     m.CreatedBy = item.CreatedBy;
                     m.CreatedTime = item.CreatedTime;
@@ -650,7 +650,7 @@ namespace DrasaRia.MainMenu
                                             //判断打印机是否可用
                                             if (pd.PrinterSettings.IsValid)
                                             {
-                                                var escCommand = PrinterCmd.SetOpenCashdraw(SysConfig.GetInstance().G_hardwareConfig.LinkCashBoxInst);
+                                                PrinterCmd.SetOpenCashdraw(SysConfig.GetInstance().G_hardwareConfig.LinkCashBoxInst);
                                                 PrinterCmd.SendCmd(pd.PrinterSettings.PrinterName, CMDTYPE.OpenCashdraw);//调用函数直接打印
                                             }
                                         }
@@ -682,7 +682,7 @@ namespace DrasaRia.MainMenu
                                             //判断打印机是否可用
                                             if (pd.PrinterSettings.IsValid)
                                             {
-                                                var escCommand = PrinterCmd.SetOpenCashdraw(SysConfig.GetInstance().G_hardwareConfig.LinkCashBoxInst);
+                                                PrinterCmd.SetOpenCashdraw(SysConfig.GetInstance().G_hardwareConfig.LinkCashBoxInst);
                                                 PrinterCmd.SendCmd(pd.PrinterSettings.PrinterName, CMDTYPE.OpenCashdraw);//调用函数直接打印
                                             }
                                         }

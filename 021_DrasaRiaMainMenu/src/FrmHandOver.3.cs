@@ -184,7 +184,7 @@ namespace DrasaRia.MainMenu
                     {
                         // The restart flag is written to the INI file before StartPos.exe is
                         // launched, so the new process can read it on startup.
-                        INIFile.GetInstance().IniWriteValue("POS", INIType.HandOverIsRestart, "1");
+                        INIFile.GetInstance().IniWriteValue("POS", INIType.HandOverRestart, "1");
                         System.Diagnostics.Process.Start("StartPos.exe");
                     }
                     CommonFormSet.CloseSoft();
@@ -266,7 +266,7 @@ namespace DrasaRia.MainMenu
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            using (FrmSetup Frm = new FrmSetup(FrmSetup.SetupType.HOSET))
+            using (FrmSetup Frm = new FrmSetup(FrmSetup.SetupType.handover))
             {
                 Frm.StartPosition = FormStartPosition.CenterScreen;
                 Frm.TopMost = true;

@@ -409,6 +409,148 @@ namespace DrasaRia.MainMenu
             }
         }
         /// <summary>
+        /// 本地获取交班数据: 当班记录(状态0)的明细按单据类型汇总到表头和界面
+        /// </summary>
+        private void InitData()
+        {
+            objHandoverH = HandoverHBLL.GetInstance().GetModelByPOSId(POSId);
+            if (objHandoverH == null)
+            {
+                DrasaRiaMessageBox.ShowMsg("没有当班记录.");
+                return;
+            }
+            handoverCode = objHandoverH.HandoverCode;
+            endTime = DateTime.Now;
+            string hid = objHandoverH.Id;
+            List<HandoverDetailMater> lstDetail = new List<HandoverDetailMater>();
+            DataSet dsDetail = HandoverHBLL.GetInstance().GetSalesPayDetailByHandoverId(hid);
+            if (dsDetail != null && dsDetail.Tables.Count > 0)
+            {
+                foreach (DataRow dr in dsDetail.Tables[0].Rows)
+                {
+                    lstDetail.Add(new HandoverDetailMater
+                    {
+                        DocNo = dr["DocNo"].ToString(), DocType = dr["DocType"].ToString(), TAType = dr["TAType"].ToString(),
+                        PayCode = dr["PayCode"].ToString(), PayName = dr["PayName"].ToString(), PayAmt = DataParse.GetDecimal(dr["PayAmt"])
+                    });
+                }
+            }
+            // 金额按付款合计, 笔数按不同单号计
+            Func<string[], decimal> amt = types => lstDetail.Where(p => types.Contains(p.DocType)).Sum(p => p.PayAmt);
+            Func<string[], int> ticket = types => lstDetail.Where(p => types.Contains(p.DocType)).Select(p => p.DocNo).Distinct().Count();
+            objHandoverH.TTLSalesAmt = amt(new[] { "S" }); objHandoverH.TTLSalesTicket = ticket(new[] { "S" });
+            objHandoverH.TTLReturntAmt = amt(new[] { "R" }); objHandoverH.TTLReturntTicket = ticket(new[] { "R" });
+            objHandoverH.TTLVoidAmt = amt(new[] { "V" }); objHandoverH.TTLVoidTicket = ticket(new[] { "V" });
+            objHandoverH.TTLRechargeAmt = amt(new[] { "RCA", "RCR" }); objHandoverH.TTLRechargeTicket = ticket(new[] { "RCA", "RCR" });
+            objHandoverH.TTLTimesAmt = amt(new[] { "TP", "TR" }); objHandoverH.TTLTimesTicket = ticket(new[] { "TP", "TR" });
+            objHandoverH.TTLTimesConsumeAmt = amt(new[] { "TU" }); objHandoverH.TTLTimesConsumeTicket = ticket(new[] { "TU" });
+            objHandoverH.TtlIncAmt = amt(new[] { "IC", "OC" }); objHandoverH.TtlIncTicket = ticket(new[] { "IC", "OC" });
+            objHandoverH.TtlHkAmt = amt(new[] { "SZHK" }); objHandoverH.TtlHkTicket = ticket(new[] { "SZHK" });
+            objHandoverH.ttlYdjAmt = amt(new[] { "YDS", "YDR" }); objHandoverH.ttlYdjTicket = ticket(new[] { "YDS", "YDR" });
+            objHandoverH.TTLTurnoverAmt = lstDetail.Where(p => p.TAType == "T").Sum(p => p.PayAmt);
+            objHandoverH.TTLAdvanceAmt = lstDetail.Where(p => p.TAType == "A").Sum(p => p.PayAmt);
+            objHandoverH.TTLAmt = lstDetail.Sum(p => p.PayAmt);
+            objHandoverH.TTLCash = objHandoverH.PettyCash + lstDetail.Where(p => string.Compare(p.PayCode, ChangePayCode, true) == 0).Sum(p => p.PayAmt);
+            objHandoverH.ttlSalesFreeAmt = HandoverHBLL.GetInstance().GetSalesFreeAmtByHandoverId(hid);
+            objHandoverH.ttlSalesFreeQty = HandoverHBLL.GetInstance().GetSalesFreeQtyByHandoverId(hid);
+            custReturnAmt = HandoverHBLL.GetInstance().GetCustReturnAmt(hid);
+            custProAmt = SumPayAmt(HandoverHBLL.GetInstance().GetCustProAmt(hid), out int proTicket);
+            ttlGBAmt = SumPayAmt(HandoverHBLL.GetInstance().GetTTLGbAmtId(hid), out int gbTicket);
+            ttlGBTicket = gbTicket;
+            ttlPrecpAmt = SumPayAmt(HandoverHBLL.GetInstance().GetTTLPrecpAmtId(hid), out int precpTicket);
+            ttlPrecpTicket = precpTicket;
+            payCouponActAmt = HandoverHBLL.GetInstance().GetDQJPayActAmt(hid);
+            if (APICommonData.GetInstance().isCustRechargeIsPBank)
+            {
+                DataSet dsZ = HandoverHBLL.GetInstance().GetCustZRechargeHandover(hid, StoreId);
+                if (dsZ != null && dsZ.Tables.Count > 0 && dsZ.Tables[0].Rows.Count > 0)
+                {
+                    ttlCustZRechargeAmt = DataParse.GetDecimal(dsZ.Tables[0].Rows[0]["RechargeAmt"]);
+                    ttlCustZRechargeFreeAmt = DataParse.GetDecimal(dsZ.Tables[0].Rows[0]["FreeAmt"]);
+                }
+            }
+            if (lstHandOverPayInfo != null)
+            {
+                lstHandOverPayInfo = lstDetail.Where(p => p.TAType == "A").GroupBy(p => new { p.PayCode, p.PayName })
+                    .Select(g => new HandOverPay { PayCode = g.Key.PayCode, PayName = g.Key.PayName, PayAmt = g.Sum(p => p.PayAmt) }).ToList();
+            }
+            //网店和外卖订单
+            GetShopOrderInfo();
+
+            string sym = SysConfig.GetInstance().paySymbol;
+            lblStaffName.Text = string.Format("收银员:     {0} ({1})", objHandoverH.StaffName, objHandoverH.StaffCode);
+            lblHandOverTime.Text = string.Format("本次交班时段:     {0}   至   {1}", objHandoverH.StartTime, endTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            lblPOSId.Text = string.Format(" 收银机编号:{0}", POSId);
+            bool hidden = SysConfig.GetInstance().G_BaseParamConfig.BaseHiddenAmount == "1";
+            Func<decimal, string> money = v => hidden ? "***" : sym + v.ToString("N2");
+            Func<int, string> count = v => hidden ? "***" : v.ToString("N0") + "笔";
+            lblTTLTurnoverAmt.Text = hidden ? "***" : "营业额：" + money(objHandoverH.TTLTurnoverAmt);
+            lblTTLAdvanceAmt.Text = hidden ? "***" : "预付款：" + money(objHandoverH.TTLAdvanceAmt);
+            lblTTLAmtName.Text = hidden ? "***" : string.Format("总金额：{0}                   应有现金总额：{1}", money(objHandoverH.TTLAmt), money(objHandoverH.TTLCash));
+            lblTTLSalesAmt.Text = money(objHandoverH.TTLSalesAmt);
+            lblSalesTickets.Text = count(objHandoverH.TTLSalesTicket);
+            lblVoidAmt.Text = money(objHandoverH.TTLVoidAmt);
+            lblVoidTickets.Text = count(objHandoverH.TTLVoidTicket);
+            lblReturnAmt.Text = money(objHandoverH.TTLReturntAmt);
+            lblReturnTickets.Text = count(objHandoverH.TTLReturntTicket);
+            lblPettyCash.Text = hidden && !SysConfig.GetInstance().HandBYJShow ? "***" : sym + objHandoverH.PettyCash.ToString("N2");
+            lblAPAmt.Text = money(objHandoverH.TTLRechargeAmt);
+            lblRechargeTickets.Text = count(objHandoverH.TTLRechargeTicket);
+            lblTTLInOutAmt.Text = sym + objHandoverH.TtlIncAmt.ToString("N2");
+            lblInOutBillNum.Text = objHandoverH.TtlIncTicket.ToString("N0") + "笔";
+            lblItemTimes.Text = money(objHandoverH.TTLTimesAmt);
+            lblTimesTickets.Text = count(objHandoverH.TTLTimesTicket);
+            lblTTLTimesConsumeAmt.Text = money(objHandoverH.TTLTimesConsumeAmt);
+            lblTTLTimesConsumeTicket.Text = count(objHandoverH.TTLTimesConsumeTicket);
+            ShownHandOver(objHandoverH);
+            //设置非营业固定资产
+            ttlHandBusinessIn = GetHandBusinessIn();
+            BindOtherAmtShow();
+
+            // 结算方式三个一行
+            lstHandPay = lstDetail.GroupBy(p => new { p.PayCode, p.PayName })
+                .Select(g => new HandOverPay { PayCode = g.Key.PayCode, PayName = g.Key.PayName, PayAmt = g.Sum(p => p.PayAmt) })
+                .Where(p => p.PayAmt != 0).ToList();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("FunctionKey");
+            dt.Columns.Add("FunctionKey2");
+            dt.Columns.Add("FunctionKey3");
+            for (int i = 0; i < lstHandPay.Count; i += 3)
+            {
+                DataRow row = dt.NewRow();
+                for (int j = 0; j < 3 && i + j < lstHandPay.Count; j++)
+                {
+                    HandOverPay item = lstHandPay[i + j];
+                    bool show = !hidden || (item.PayName.Contains("现金") ? SysConfig.GetInstance().HandYYXJShow : SysConfig.GetInstance().HandFXJShow);
+                    row[j] = show ? string.Format("{0}:" + sym + "{1}", item.PayName, item.PayAmt.ToString("N2")) : "***";
+                }
+                dt.Rows.Add(row);
+            }
+            this.dgvAct.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
+            this.dgvAct.RowTemplate.Height = 35;
+            this.dgvAct.DataSource = dt;
+        }
+
+        /// <summary>
+        /// 付款方式汇总(PayAmt, TtlTicket 列)的金额合计与笔数合计
+        /// </summary>
+        private static decimal SumPayAmt(DataSet ds, out int ticket)
+        {
+            decimal total = 0;
+            ticket = 0;
+            if (ds != null && ds.Tables.Count > 0)
+            {
+                foreach (DataRow dr in ds.Tables[0].Rows)
+                {
+                    total += DataParse.GetDecimal(dr["PayAmt"]);
+                    if (dr.Table.Columns.Contains("TtlTicket"))
+                        ticket += DataParse.GetInt(dr["TtlTicket"]);
+                }
+            }
+            return total;
+        }
+
+        /// <summary>
         /// 联网获取交班基本信息
         /// </summary>
         private void SvYunInitData()

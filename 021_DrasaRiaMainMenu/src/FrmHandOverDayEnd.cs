@@ -560,7 +560,7 @@ namespace DrasaRia.MainMenu
             // This writes only the flag to the INI file. The copy count goes to memory only;
             // txtPrintDayEnd_TextChanged is the handler that persists it.
             string key = chkPrintDayEnd.Checked ? "true" : "false";
-            DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.STR_IsPrintDayEnd, key);
+            DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.IsPrintDayEnd, key);
             DrasaRia.SysConfig.GetInstance().SysINIData.IsPrintDayEnd = key == "true" ? true : false;
             string num = this.txtPrintDayEnd.Text.Trim();
             DrasaRia.SysConfig.GetInstance().SysINIData.PrintDayEndNum = num;

@@ -35,11 +35,11 @@ namespace DrasaRia.MainMenu
             #region 界面皮肤颜色
             // Coffee and blue skins have their own header colour, and any other skin value falls
             // back to green. The button image below follows the same rule.
-            if (SysConfig.GetInstance().Skin == (int)SkinColor.SkinCoffee)
+            if (SysConfig.GetInstance().Skin == (int)SkinType.wine)
             {
                 this.panel1.BackColor = System.Drawing.ColorTranslator.FromHtml("#99562b");
             }
-            else if (SysConfig.GetInstance().Skin == (int)SkinColor.SkinBlue)
+            else if (SysConfig.GetInstance().Skin == (int)SkinType.blue)
             {
                 this.panel1.BackColor = System.Drawing.ColorTranslator.FromHtml("#00a3f5");
             }
@@ -57,11 +57,11 @@ namespace DrasaRia.MainMenu
 
             Image image = null;
             //皮肤颜色
-            if (SysConfig.GetInstance().Skin == (int)SkinColor.SkinCoffee)
+            if (SysConfig.GetInstance().Skin == (int)SkinType.wine)
             {
                 image = ResourceMain.cizuan_button;
             }
-            else if (SysConfig.GetInstance().Skin == (int)SkinColor.SkinBlue)
+            else if (SysConfig.GetInstance().Skin == (int)SkinType.blue)
             {
                 image = ResourceMain.main_button_blue;
             }
@@ -123,7 +123,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
 
-                Form f = new FrmVerifyLogin();
+                Form f = new FrmVerifyLogin(0);
                 f.StartPosition = FormStartPosition.CenterScreen;
                 f.TopMost = true;
                 f.ShowDialog();
@@ -214,7 +214,7 @@ namespace DrasaRia.MainMenu
             string openHandoverShopAmt = chkOpenHandoverShopAmt.Checked ? "1" : "0";
             // Steps 8 to 11 store "1"/"0", while steps 2 to 7 store "true"/"false". The readers in
             // LoadData expect the matching format for each key.
-            Common.INIFile.GetInstance().IniWriteValue("POS", INIType.OpenHandoverShopAmount.ToString(), openHandoverShopAmt);
+            Common.INIFile.GetInstance().IniWriteValue("POS", INIType.OpenHandoverShopAmt.ToString(), openHandoverShopAmt);
             SysConfig.GetInstance().SysINIData.OpenHandoverShopAmt = openHandoverShopAmt;
 
             //9、交班重启启动收银端

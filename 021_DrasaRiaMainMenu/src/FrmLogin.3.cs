@@ -300,7 +300,7 @@ namespace DrasaRia.MainMenu
                     if (DrasaRia.SysConfig.G_SecondScreenConfig.PlayImageVideo)
                     {
                         DrasaRia.TLog.Log.SaveLogByBusiness(String.Format("广告登录--IsScreenAdsTunOff----:{0}", DrasaRia.SysConfig.GetInstance().G_ScreenAdsTunOffConfig.IsScreenAdsTunOff));
-                        DrasaRia.TControl.ScreenAdsTunOffConfig screenAdsTunOffConfig = DrasaRia.SysConfig.GetInstance().G_ScreenAdsTunOffConfig;
+                        DrasaRia.SysManage.Entity.ScreenAdsTunOffMaster screenAdsTunOffConfig = DrasaRia.SysConfig.GetInstance().G_ScreenAdsTunOffConfig;
                         // When the ads switch is "1", the ads come from the downloaded poster
                         // folder. Otherwise they come from the locally configured FilesPath.
                         if (screenAdsTunOffConfig.IsScreenAdsTunOff == "1")

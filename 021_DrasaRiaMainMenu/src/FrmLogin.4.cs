@@ -230,7 +230,7 @@ namespace DrasaRia.MainMenu
 
                 // The other template slots always get fixed codes. The pre-pack label takes the
                 // cloud value first, then the INI value, and "L100" when both are empty.
-                PTemplateManager.GetInstance().InitTemplate(
+                PTemplateManager.GetInstance().InitTemplate(new string[] {
                     "S0",
                     "H0",
                     "C0",
@@ -242,7 +242,7 @@ namespace DrasaRia.MainMenu
                         "L100" : SysConfig.GetInstance().SysINIData.PrintCurSelectPreLabel : SysConfig.GetInstance().G_LabelConfig.CurSelectPreLabel,
                     "M0",
                     "M100"
-                    );
+                    });
 
                 // By this point G_BaseParamConfig has been set to a non-null value by the branch
                 // above.

@@ -522,11 +522,11 @@ namespace DrasaRia.MainMenu
         /// <summary>
         /// 自动升级
         /// </summary>
-        private void AutoUpgrade(NewVer newVer = NewVer.Old)
+        private void AutoUpgrade(NewVer newVer = NewVer.None)
         {
-            // Old means no upgrade check at all. This is also the default when no argument is
+            // None means no upgrade check at all. This is also the default when no argument is
             // given.
-            if (newVer == NewVer.Old)
+            if (newVer == NewVer.None)
             {
                 return;
             }
@@ -539,7 +539,7 @@ namespace DrasaRia.MainMenu
             //获取软件更新信息
             string platfromtype = "RetailFknew";
             // The platform string picks which version line the server is asked about.
-            if (newVer == NewVer.New)
+            if (newVer == NewVer.Release)
             {
                 platfromtype = "RetailFkwd";
             }
@@ -627,7 +627,7 @@ namespace DrasaRia.MainMenu
             {
                 return;
             }
-            string strNoFormatNewVer = APICommonData.GetInstance().NewVersion;
+            string strNoFormatNewVer = APICommonData.GetInstance().NewVersion?.versionNum;
             //取出当前软件版本
             string currentVer = Utils.GetPOSVersion().ToUpper();
             // An empty cloud version means nothing is compared.
@@ -665,7 +665,7 @@ namespace DrasaRia.MainMenu
                     {
                         // Same-line versions go through the normal upgrade flow on the new
                         // platform line.
-                        AutoUpgrade(NewVer.New);
+                        AutoUpgrade(NewVer.Release);
                     }
                 }
             }

@@ -289,7 +289,7 @@ namespace DrasaRia.MainMenu
             // The mode is set both in memory and in the INI file, so it applies at once and
             // survives a restart.
             SysConfig.POSType = "B";
-            DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType._33_POSTYPE, "B");
+            DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.PosType, "B");
         }
         #region 获取整单打折配置
         /// <summary>
@@ -603,7 +603,7 @@ namespace DrasaRia.MainMenu
                 // with the same engine do not rewrite it.
                 if (SysConfig.GetInstance().SysINIData.AiBrandType != "1")
                 {
-                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType._532_AiBrandType, "1");
+                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.AiBrandType, "1");
                     SysConfig.GetInstance().SysINIData.AiBrandType = "1";
                 }
             }
@@ -611,7 +611,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.AiBrandType != "0")
                 {
-                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType._532_AiBrandType, "0");
+                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.AiBrandType, "0");
                     SysConfig.GetInstance().SysINIData.AiBrandType = "0";
                 }
             }
@@ -619,7 +619,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.AiBrandType != "4")
                 {
-                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType._532_AiBrandType, "4");
+                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.AiBrandType, "4");
                     SysConfig.GetInstance().SysINIData.AiBrandType = "4";
                 }
             }
@@ -627,7 +627,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.AiBrandType != "7")
                 {
-                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType._532_AiBrandType, "7");
+                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.AiBrandType, "7");
                     SysConfig.GetInstance().SysINIData.AiBrandType = "7";
                 }
             }
@@ -635,7 +635,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.AiBrandType != "6")
                 {
-                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType._532_AiBrandType, "6");
+                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.AiBrandType, "6");
                     SysConfig.GetInstance().SysINIData.AiBrandType = "6";
                 }
             }
@@ -643,7 +643,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.AiBrandType != "5")
                 {
-                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType._532_AiBrandType, "5");
+                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.AiBrandType, "5");
                     SysConfig.GetInstance().SysINIData.AiBrandType = "5";
                 }
                 // If the engine executable is present, it is started only when no craft_cata_32
@@ -700,7 +700,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.AiBrandType != "8")
                 {
-                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType._532_AiBrandType, "8");
+                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.AiBrandType, "8");
                     SysConfig.GetInstance().SysINIData.AiBrandType = "8";
                 }
                 if(System.IO.File.Exists(@"D:\archives\tofu.exe"))
@@ -713,7 +713,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.AiBrandType != "9")
                 {
-                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType._532_AiBrandType, "9");
+                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.AiBrandType, "9");
                     SysConfig.GetInstance().SysINIData.AiBrandType = "9";
                 }
                 if (!Utils.GetServerIsRun("OSAIService"))
@@ -729,7 +729,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.AiBrandType != "3")
                 {
-                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType._532_AiBrandType, "3");
+                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.AiBrandType, "3");
                     SysConfig.GetInstance().SysINIData.AiBrandType = "3";
                 }
             }
@@ -739,12 +739,12 @@ namespace DrasaRia.MainMenu
                 // When no engine is found, a stored brand is cleared to the empty string.
                 if (SysConfig.GetInstance().SysINIData.AiBrandType != "")
                 {
-                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType._532_AiBrandType, "");
+                    DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.AiBrandType, "");
                     SysConfig.GetInstance().SysINIData.AiBrandType = "";
                 }
             }
             // This runs on every path, including when no engine is found.
-            DrasaRia.AiManage.CommonFile.CommonAI.UpdateClentAiInfo();
+            CommonAI.UpdateClentAiInfo();
         }
 
         /// <summary>
@@ -782,7 +782,7 @@ namespace DrasaRia.MainMenu
             FrmPOSType pos = new FrmPOSType();
             // The popup is anchored 4 pixels left of the label and one label height plus 4 above
             // it. It is shown without blocking the login form.
-            FrmUCAnchor anchor = new FrmUCAnchor(lblExpiretionTime, pos, new Point(-4, -(lblExpiretionTime.Height + 4)), true);
+            ItemManageUI.FrmUCAnchor anchor = new ItemManageUI.FrmUCAnchor(lblExpiretionTime, pos, new Point(-4, -(lblExpiretionTime.Height + 4)), true);
             anchor.Show(this.FindForm());
         }
 

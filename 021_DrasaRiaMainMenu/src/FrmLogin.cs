@@ -116,7 +116,7 @@ namespace DrasaRia.MainMenu
             {
                 // The INI file and the in-memory SysINIData are both set to "0", so this run and
                 // the next start agree without reloading the file.
-                INIFile.GetInstance().IniWriteValue("POS", INIType.ai_brand_type, "0");
+                INIFile.GetInstance().IniWriteValue("POS", INIType.AiBrandType, "0");
                 SysConfig.GetInstance().SysINIData.AiBrandType = "0";
             }
             //打印模板升级
@@ -128,7 +128,7 @@ namespace DrasaRia.MainMenu
                 // Replace removes every occurrence, not only a prefix or suffix, so a name with
                 // "New" in the middle is also shortened.
                 string newvalue = valuetemplate.Replace("Item-", "").Replace("New", "");
-                INIFile.GetInstance().IniWriteValue("POS", INIType.PrintDefault_Template_Lable, newvalue);
+                INIFile.GetInstance().IniWriteValue("POS", INIType.PrintDefaultTemplateLable, newvalue);
                 SysConfig.GetInstance().SysINIData.PrintDefaultTemplateLable = newvalue;
             }
             // The static POSType is taken from the INI before RefreshPosType and the image
@@ -658,7 +658,7 @@ namespace DrasaRia.MainMenu
             //初始化打印机列表
             if (SysConfig.GetInstance().StorePrinterList == null)
             {
-                SysConfig.GetInstance().StorePrinterList = StorePrinterBLL.getInstance().GetModelListByAll();
+                SysConfig.GetInstance().StorePrinterList = SysManage.BLL.StorePrinterBLL.getInstance().GetModelListByAll();
             }
 
             //初始化沽清

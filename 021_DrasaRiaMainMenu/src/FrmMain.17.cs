@@ -736,7 +736,7 @@ namespace DrasaRia.MainMenu
                 CommonParam.GetInstance().G_SalesStatus = SysConfig.GetInstance().G_SalesStatusEnum;
             }
             // The chosen mode is saved to the INI file so it is restored on the next start.
-            INIFile.GetInstance().IniWriteValue("POS", INIType.POS_SalStatus, ((int)SysConfig.GetInstance().G_SalesStatusEnum).ToString());
+            INIFile.GetInstance().IniWriteValue("POS", INIType.SalesStatusEnum, ((int)SysConfig.GetInstance().G_SalesStatusEnum).ToString());
             // Switching always leaves refund mode, so the pay button shows 收款 or 批发 again.
             SalesMode = true;
             ucCustomer1.SetControlSalesStatus(SysConfig.GetInstance().G_SalesStatusEnum);

@@ -222,7 +222,7 @@ namespace DrasaRia.MainMenu
             SalesMode = true;
             // Stored as the integer value of the enum under the POS section, so the mode survives
             // a restart.
-            INIFile.GetInstance().IniWriteValue("POS", INIType.SalesStatus, ((int)DrasaRia.SysConfig.GetInstance().G_SalesStatusEnum).ToString());
+            INIFile.GetInstance().IniWriteValue("POS", INIType.SalesStatusEnum, ((int)DrasaRia.SysConfig.GetInstance().G_SalesStatusEnum).ToString());
             uc.SetControlSalesStatus(DrasaRia.SysConfig.GetInstance().G_SalesStatusEnum);
             this.SetSalesStus();
         }

@@ -300,7 +300,7 @@ namespace DrasaRia.MainMenu
                 {
                     isLinkCash = false;
                 }
-                ResultModel<string> result = SalesCommonBLL.GetInstance().SaveReturnByPartTicket(salesHMaster, detaillist,this.ChangePayCode, isLinkCash,SysConfig.HandoverHId,false,0,0,"",null);
+                ResultModel<string> result = SalesCommonBLL.GetInstance().SaveReturnByPartTicket(salesHMaster, detaillist,this.ChangePayCode, isLinkCash,SysConfig.GetInstance().HandoverHId,false,0,0,"",null);
                 if (result.IsSuccess)
                 {
                     //调用上传方法

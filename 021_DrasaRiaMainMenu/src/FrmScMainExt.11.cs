@@ -7,8 +7,6 @@ using DrasaRia.ManageUI;
 using DrasaRia.Pay;
 using static DrasaRia.Common.CommonClone;
 using DrasaRia.ResultModel;
-using DrasaRia.SysConfig.BLL;
-using DrasaRia.SysConfig.Entity;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.SysManageUI;
@@ -79,7 +77,7 @@ namespace DrasaRia.MainMenu
                 
                 // The operation log is written before SalesCompleteByClear, while SalesItemList
                 // still holds the cancelled lines.
-                DrasaRia.BaseForm.DailyOperateLog.SaveOpeLog("7", string.Empty, UcSalesRowList.SalesItemList, BaseForm.strauthorizer);
+                DrasaRia.DailyOperateLog.SaveOpeLog("7", string.Empty, UcSalesRowList.SalesItemList, BaseForm.strauthorizer);
                 BaseForm.strauthorizer = string.Empty; 
                 SalesCompleteByClear(true);
                 SuspendStockQtyNotEnough = false;
@@ -279,7 +277,7 @@ namespace DrasaRia.MainMenu
                     CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.ChangePrice);
                     txtKeyword.Focus();
                     SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(selectedSale, "6");
-                    DrasaRia.BaseForm.DailyOperateLog.SaveOpeLog("2", string.Format("商品:{0}[{1}],原价格:{2},新价格:{3},原数量:{4},修改后数量:{5},行号:{6}", selectedSale.ItemName, selectedSale.ItemCode, oldShopSalesPrice, selectedSale.ShopSalesPrice, oldSalesQty, selectedSale.SalesQty, selectedSale.LineNo), null, BaseForm.strauthorizer);
+                    DrasaRia.DailyOperateLog.SaveOpeLog("2", string.Format("商品:{0}[{1}],原价格:{2},新价格:{3},原数量:{4},修改后数量:{5},行号:{6}", selectedSale.ItemName, selectedSale.ItemCode, oldShopSalesPrice, selectedSale.ShopSalesPrice, oldSalesQty, selectedSale.SalesQty, selectedSale.LineNo), null, BaseForm.strauthorizer);
                     // The authorizer name is cleared after it is written to the operation log, so
                     // it is not attributed to a later action.
                     BaseForm.strauthorizer = string.Empty; 

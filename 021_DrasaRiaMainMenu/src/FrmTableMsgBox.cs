@@ -14,7 +14,7 @@ namespace DrasaRia.MainMenu
     public class FrmTableMsgBox : Form
     {
         /// <summary>
-        /// type is matched case-insensitively against the EnumTableStatus names EmptyTable and
+        /// type is matched case-insensitively against the TableStatusType names EmptyTable and
         /// AlreadyTable; tabelnum and tabelremark are only shown when type is AlreadyTable.
         /// </summary>
         public FrmTableMsgBox(string type, int tabelnum, string tabelremark)
@@ -159,7 +159,7 @@ namespace DrasaRia.MainMenu
             }
             // If strType matches neither status, the button's Yes result closes the dialog and the
             // Return properties stay unset.
-            if (string.Compare(EnumTableStatus.EmptyTable.ToString(), strType, true) == 0)
+            if (string.Compare(TableStatusType.EmptyTable.ToString(), strType, true) == 0)
             {
                 this.ReturnNum = DataParse.GetInt(strNum);
                 this.ReturnRemark = strRemark;
@@ -168,7 +168,7 @@ namespace DrasaRia.MainMenu
                 this.ReturnType = "0";
                 this.DialogResult = DialogResult.OK;
             }
-            else if (string.Compare(EnumTableStatus.AlreadyTable.ToString(), strType, true) == 0)
+            else if (string.Compare(TableStatusType.AlreadyTable.ToString(), strType, true) == 0)
             {
                 this.ReturnNum = DataParse.GetInt(strNum);
                 this.ReturnRemark = strRemark;
@@ -249,14 +249,14 @@ namespace DrasaRia.MainMenu
             }
             // Same validation as btnOK_Click, but this button yields type 1 or 3 instead of 0 or
             // 2.
-            if (string.Compare(EnumTableStatus.EmptyTable.ToString(), strType, true) == 0)
+            if (string.Compare(TableStatusType.EmptyTable.ToString(), strType, true) == 0)
             {
                 this.ReturnNum = DataParse.GetInt(txtNum.Text.Trim());
                 this.ReturnRemark = txtRemark.Text.Trim();
                 this.ReturnType = "1";
                 this.DialogResult = DialogResult.OK;
             }
-            else if (string.Compare(EnumTableStatus.AlreadyTable.ToString(), strType, true) == 0)
+            else if (string.Compare(TableStatusType.AlreadyTable.ToString(), strType, true) == 0)
             {//已点单 换台
                 this.ReturnNum = DataParse.GetInt(txtNum.Text.Trim());
                 this.ReturnRemark = txtRemark.Text.Trim();
@@ -298,7 +298,7 @@ namespace DrasaRia.MainMenu
 
         private void FrmTableMsgBox_Load(object sender, EventArgs e)
         {
-            if (string.Compare(EnumTableStatus.EmptyTable.ToString(), strType, true) == 0)
+            if (string.Compare(TableStatusType.EmptyTable.ToString(), strType, true) == 0)
             {
                 this.txtNum.Enabled = true;
                 this.txtRemark.Enabled = true;
@@ -306,7 +306,7 @@ namespace DrasaRia.MainMenu
                 this.btnOkOrder.Text = "开台并点单F1";
                 this.BtnClear.Visible = false;
             }
-            else if (string.Compare(EnumTableStatus.AlreadyTable.ToString(), strType, true) == 0)
+            else if (string.Compare(TableStatusType.AlreadyTable.ToString(), strType, true) == 0)
             {
                 // An occupied table shows its current count and note read-only, so ReturnNum and
                 // ReturnRemark echo tabelnum and tabelremark.

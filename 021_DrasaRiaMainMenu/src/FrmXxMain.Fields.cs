@@ -93,6 +93,27 @@ namespace DrasaRia.MainMenu
         private bool voiceStatus;
         private bool IsPlayOrderSuccess { get; set; }
         private UCXxTable curUCXxTable { get; set; }
+        public Panel panelWebBrowser { get; set; } = new Panel();
+
+        /// <summary>
+        /// 收起查询小键盘
+        /// </summary>
+        private void HiddenFrmKeyword()
+        {
+            if (frmKeyborad != null && frmKeyborad.Visible)
+            {
+                frmKeyborad.Hide();
+            }
+        }
+
+        /// <summary>
+        /// 设置图片与主页切换逻辑
+        /// </summary>
+        private void SetPanelBeginToEnd(bool webVisible, bool tabVisible)
+        {
+            this.panelWebBrowser.Visible = webVisible;
+            this.tableRight.Visible = tabVisible;
+        }
         #endregion
 
         #region 窗体控件

@@ -21,7 +21,7 @@ namespace DrasaRia.MainMenu
         /// <summary>
         /// 普通商品列表样式
         /// </summary>
-        public  List<Entity.ItemMaster> SalesItemList;//普通商品集合
+        public  List<ItemMaster> SalesItemList;//普通商品集合
         /// <summary>
         /// 0 means the first row is selected, 1 a row with StyleId "1", and 2 the row whose Id
         /// equals itemId. A later match in the loop overwrites an earlier one.
@@ -53,7 +53,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         [Bindable(false)]
         [Browsable(false)]
-        public Entity.ItemMaster CurrentSalesItem
+        public ItemMaster CurrentSalesItem
         {
             get
             {
@@ -70,7 +70,7 @@ namespace DrasaRia.MainMenu
         /// 添加菜品
         /// </summary>
         /// <param name="objItem"></param>
-        public  void AddSalesItem(List<Entity.ItemMaster> objItem,string itemId)
+        public  void AddSalesItem(List<ItemMaster> objItem,string itemId)
         {
             falg = 0;
             if (objItem == null)
@@ -80,7 +80,7 @@ namespace DrasaRia.MainMenu
             // Neither this list nor Controls is cleared, so repeated calls append rows.
             if (this.SalesItemList == null)
             {
-                this.SalesItemList = new List<Entity.ItemMaster>();
+                this.SalesItemList = new List<ItemMaster>();
             }
             // Placeholders that are never added to Controls. With an empty objItem, CurrentUCSales
             // ends as the blank DefaulUCSS, so CurrentSalesItem is null.
@@ -209,7 +209,7 @@ namespace DrasaRia.MainMenu
         /// <summary>
         /// 当前规格商品
         /// </summary>
-        public Entity.ItemMaster salesItem { get; set; }
+        public ItemMaster salesItem { get; set; }
 
         #endregion
 
@@ -218,7 +218,7 @@ namespace DrasaRia.MainMenu
         /// 加载数据
         /// </summary>
         /// <param name="objSalesDetail"></param>
-        private void loadData(Entity.ItemMaster objSalesDetail)
+        private void loadData(ItemMaster objSalesDetail)
         {
             if (objSalesDetail == null)
             {
@@ -236,7 +236,7 @@ namespace DrasaRia.MainMenu
         /// 初始化数据
         /// </summary>
         /// <param name="objSalesDetail"></param>
-        public void SetDataSource(Entity.ItemMaster objSalesDetail)
+        public void SetDataSource(ItemMaster objSalesDetail)
         {
             this.salesItem = objSalesDetail;
             this.loadData(objSalesDetail);

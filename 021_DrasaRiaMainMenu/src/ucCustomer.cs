@@ -201,7 +201,7 @@ namespace DrasaRia.MainMenu
             {
                 UcClick(this, new UcCustEventArgs()
                 {
-                    UChandle = UChandler.RECHARGE,
+                    UChandle = UChandler.Recharge,
                 });
             }
         }
@@ -214,7 +214,7 @@ namespace DrasaRia.MainMenu
             {
                 UcClick(this, new UcCustEventArgs()
                 {
-                    UChandle = UChandler.POINTS,
+                    UChandle = UChandler.ExChange,
                 });
             }
         }
@@ -228,7 +228,7 @@ namespace DrasaRia.MainMenu
             {
                 UcClick(this, new UcCustEventArgs()
                 {
-                    UChandle = UChandler.ADD,
+                    UChandle = UChandler.AddCust,
                 });
             }
         }

@@ -32,9 +32,9 @@ namespace DrasaRia.CustManageUI
             rechargeModel.status = "0"; //挂账完成
             rechargeModel.transChannel = "0";
             rechargeModel.transType = "1"; //1线上现金
-            rechargeModel.amount = CommUtils.ObjectToDecimal(this.Border.ActPayment);
-            rechargeModel.createTime = this.Border.TransDate;
-            rechargeModel.uploadTime = this.Border.TransDate;
+            rechargeModel.amount = CommUtils.ObjectToDecimal(this.Border.OrderAmt);
+            rechargeModel.createTime = this.Border.CreatedTime;
+            rechargeModel.uploadTime = this.Border.CreatedTime;
             rechargeModel.transStatus = "0"; //挂账成功
             rechargeModel.gpCode = this.CurUCGiftPgRow.CurGiftPackageDetail.id;
             rechargeModel.gpName = this.CurUCGiftPgRow.CurGiftPackageDetail.name;

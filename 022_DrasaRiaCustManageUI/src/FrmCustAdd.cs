@@ -107,8 +107,7 @@ namespace DrasaRia.CustManageUI
             {
                 lblTitle.Text = "新增会员";
                 rdbMan.Checked = true;
-                dtpMemberStartDate.Value = DateTime.Now;
-                dtpMemberEndDate.Value = DateTime.Now.AddYears(100);
+                dtpMemberStartDate.Value = DateTime.Today;
                 return;
             }
             lblTitle.Text = "修改会员资料";
@@ -124,21 +123,27 @@ namespace DrasaRia.CustManageUI
             rdbMan.Checked = custMaster.sex == "1";
             rdbWoman.Checked = custMaster.sex != "1";
             rdbAllowRechargeNo.Checked = custMaster.allowRecharge == "0";
+            rdbNo.Checked = custMaster.status == "N";
+            rdbYes.Checked = custMaster.status != "N";
+            BtnIsWhole.Checked = custMaster.isWhole == "1";
             rdbAllowRechargeYes.Checked = custMaster.allowRecharge != "0";
             if (!string.IsNullOrEmpty(custMaster.gradeId))
             {
                 comboGrade.SelectedValue = custMaster.gradeId;
             }
             DateTime date;
-            if (DateTime.TryParse(custMaster.birthDay, out date))
+            dtBirthday.Checked = DateTime.TryParse(custMaster.birthDay, out date);
+            if (dtBirthday.Checked)
             {
                 dtBirthday.Value = date;
             }
-            if (DateTime.TryParse(custMaster.memberStartDate, out date))
+            dtpMemberStartDate.Checked = DateTime.TryParse(custMaster.memberStartDate, out date);
+            if (dtpMemberStartDate.Checked)
             {
                 dtpMemberStartDate.Value = date;
             }
-            if (DateTime.TryParse(custMaster.memberEndDate, out date))
+            dtpMemberEndDate.Checked = DateTime.TryParse(custMaster.memberEndDate, out date);
+            if (dtpMemberEndDate.Checked)
             {
                 dtpMemberEndDate.Value = date;
             }
@@ -218,16 +223,8 @@ namespace DrasaRia.CustManageUI
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(txtCustCode.Text.Trim()))
+            if (!VerifyCust())
             {
-                DrasaRiaMessageBox.ShowMsg("请输入会员卡号！");
-                txtCustCode.Focus();
-                return;
-            }
-            if (string.IsNullOrEmpty(txtCustName.Text.Trim()))
-            {
-                DrasaRiaMessageBox.ShowMsg("请输入会员姓名！");
-                txtCustName.Focus();
                 return;
             }
             if (txtCustPass.Text != txtCustConfirmPass.Text)
@@ -236,7 +233,7 @@ namespace DrasaRia.CustManageUI
                 txtCustConfirmPass.Focus();
                 return;
             }
-            CustMaster cust = isAdd ? new CustMaster { storeId = StoreId, status = "Y" } : custMaster;
+            CustMaster cust = isAdd ? new CustMaster { storeId = StoreId } : custMaster;
             cust.custCode = txtCustCode.Text.Trim();
             cust.custName = txtCustName.Text.Trim();
             cust.custMobile = txtMobile.Text.Trim();
@@ -248,10 +245,13 @@ namespace DrasaRia.CustManageUI
             cust.custDefine2 = txtCustDefine2.Text.Trim();
             cust.sex = rdbMan.Checked ? "1" : "0";
             cust.allowRecharge = rdbAllowRechargeNo.Checked ? "0" : "1";
+            cust.status = rdbNo.Checked ? "N" : "Y";
+            cust.isWhole = BtnIsWhole.Checked ? "1" : "0";
             cust.gradeId = comboGrade.SelectedValue + "";
-            cust.birthDay = dtBirthday.Value.ToString("yyyy-MM-dd");
-            cust.memberStartDate = dtpMemberStartDate.Value.ToString("yyyy-MM-dd");
-            cust.memberEndDate = dtpMemberEndDate.Value.ToString("yyyy-MM-dd");
+            // A date box left unticked means no date.
+            cust.birthDay = dtBirthday.Checked ? dtBirthday.Value.ToString("yyyy-MM-dd") : "";
+            cust.memberStartDate = dtpMemberStartDate.Checked ? dtpMemberStartDate.Value.ToString("yyyy-MM-dd") : "";
+            cust.memberEndDate = dtpMemberEndDate.Checked ? dtpMemberEndDate.Value.ToString("yyyy-MM-dd") : "";
             cust.custImagePath = custHeadPath;
             cust.salesManId = lklblSalesman.Tag + "";
             if (isAdd || txtCustPass.Text.Length > 0)

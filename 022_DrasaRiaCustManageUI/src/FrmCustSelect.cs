@@ -885,7 +885,7 @@ namespace DrasaRia.CustManageUI
                 }
             }
 
-            Form frm = new FrmCustCoupon(SelectCustomer);
+            Form frm = new FrmCouponpurh { SelectCustomer = SelectCustomer };
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
         }

@@ -716,21 +716,21 @@ namespace DrasaRia.TControl
         {
             #region 控件                       
             this.picTextBox.BackgroundImageLayout = ImageLayout.Stretch;
-            this.picTextBox.BackgroundImage = Resources.mian_textbox;
-            this.picTextBox2.BackgroundImage = Resources.mian_textbox;
+            this.picTextBox.BackgroundImage = Properties.Resources.mian_textbox;
+            this.picTextBox2.BackgroundImage = Properties.Resources.mian_textbox;
             this.picTextBox2.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnPay.FlatAppearance.BorderSize = 0;
             this.btnPay.BackgroundImageLayout = ImageLayout.Stretch;
-            this.btnPay.BackgroundImage = Resources.handover_button1;
+            this.btnPay.BackgroundImage = Properties.Resources.handover_button1;
             this.btnquery.FlatAppearance.BorderSize = 0;
             this.btnquery.BackgroundImageLayout = ImageLayout.Stretch;
-            this.btnquery.BackgroundImage = Resources.handover_button3;
+            this.btnquery.BackgroundImage = Properties.Resources.handover_button3;
             this.btncoerce.FlatAppearance.BorderSize = 0;
             this.btncoerce.BackgroundImageLayout = ImageLayout.Stretch;
-            this.btncoerce.BackgroundImage = Resources.handover_button2;
+            this.btncoerce.BackgroundImage = Properties.Resources.handover_button2;
             this.btnCancel.FlatAppearance.BorderSize = 0;
             this.btnCancel.BackgroundImageLayout = ImageLayout.Stretch;
-            this.btnCancel.BackgroundImage = Resources.Gborder;
+            this.btnCancel.BackgroundImage = Properties.Resources.Gborder;
             #endregion
         }
         /// <summary>

@@ -77,7 +77,7 @@ namespace DrasaRia.Pay.CommBLL
     public partial class CommPayBLL : IPayAPI
     {
         /// <summary>
-        /// 条码支付(IPayAPI)：按ePayWay调用对应通道的付款接口。
+        /// 条码支付：按ePayWay调用对应通道的付款接口。
         /// trade_state：PaySUCCESS已付款，PayUSERPAYING待用户输入密码(调用方再查询)，PayPAYERROR失败。
         /// </summary>
         public PayReturnMaster Pay(PayMaster payMaster, ePayWay ePayWay)
@@ -96,7 +96,7 @@ namespace DrasaRia.Pay.CommBLL
                     case ePayWay.WX:
                         ReturnWXPayMaster wxRet = WXPayBLL.WXMicropayExend(payMaster);
                         if (null == wxRet) return PayNoReply();
-                        PayReturnMaster wxPay = PayResult(PayState(Eq(wxRet.return_code, WXCode.WXPay0000) && Eq(wxRet.result_code, WXCode.WXPay0000), Eq(wxRet.trade_state, WXCode.WXTrade0005)), wxRet.transaction_id, wxRet.result_code ?? wxRet.return_code, wxRet.return_msg);
+                        PayReturnMaster wxPay = PayResult(PayState(Eq(wxRet.return_code, WXCode.WXPay0000) && Eq(wxRet.result_code, WXCode.WXPay0000), Eq(wxRet.return_code, WXCode.WXPay0000) && Eq(wxRet.err_code, WXCode.WXTrade0005)), wxRet.transaction_id ?? wxRet.out_trade_no, wxRet.err_code ?? wxRet.return_code, wxRet.return_msg);
                         wxPay.buyer_id = wxRet.out_trade_no;
                         return wxPay;
                     case ePayWay.SB:
@@ -162,6 +162,16 @@ namespace DrasaRia.Pay.CommBLL
                         bool ltfOk = Eq(ltfRet.code, LTFCode.LTFSUCCESS);
                         return PayResult(PayState(ltfOk && Eq(ltfRet.orderStatus, LTFCode.LTFSUCCESS), ltfOk && (Eq(ltfRet.orderStatus, LTFCode.LTFUSER_PAYING) || Eq(ltfRet.subCode, LTFCode.LTFUSER_PAYING))), !string.IsNullOrEmpty(ltfRet.outTransactionId) ? ltfRet.outTransactionId : ltfRet.outTradeNo, ltfRet.subCode ?? ltfRet.code, ltfRet.msg + "," + ltfRet.subMsg);
                     case ePayWay.FY:
+                        // 富友order_type与QueryPay的FY分支转换一致
+                        switch (payMaster.PayChannel)
+                        {
+                            case "WXPAY":
+                                payMaster.PayChannel = "WECHAT";
+                                break;
+                            case "YLPAY":
+                                payMaster.PayChannel = "BESTPAY";
+                                break;
+                        }
                         FYBLL.ReturnMaster fyRet = FYPayBLL.FYMicropay(payMaster);
                         if (null == fyRet || null == fyRet.xml) return PayNoReply();
                         PayReturnMaster fyPay = PayResult(PayState(Eq(fyRet.xml.result_code, FYERRORCode.FY000000), Eq(fyRet.xml.result_code, FYERRORCode.FY030020)), fyRet.xml.reserved_mchnt_order_no ?? fyRet.xml.mchnt_order_no, fyRet.xml.result_code, fyRet.xml.result_msg);
@@ -326,7 +336,211 @@ namespace DrasaRia.Pay.CommBLL
                         if (null == smRet) return PayNoReply();
                         bool smOk = Eq(smRet.code, SMPayCode.SMPayCodeSUCCESS);
                         return PayResult(PayState(smOk && Eq(smRet.trade_state, SMReturnPayTradeState.SMStateCodeSUCCESS), smOk && (Eq(smRet.trade_state, SMReturnPayTradeState.SMStateCodePROCESSING) || Eq(smRet.trade_state, SMReturnPayTradeState.SMStateCodeNOPAY))), smRet.out_trade_no ?? payMaster.PayOrdNo, smRet.code, smRet.message);
-//BATCH3
+                    case ePayWay.JQB:
+                    case ePayWay.YHFZF:
+                        ReturnJQBPayMaster jqbRet = JQBPayBLL.JQBpay(payMaster);
+                        if (null == jqbRet) return PayNoReply();
+                        bool jqbOk = Eq(jqbRet.code, JQBCode.JQBcode0) && null != jqbRet.data;
+                        return PayResult(PayState(jqbOk && Eq(jqbRet.data.orderState, JQBCode.JQBorderState2), jqbOk && (Eq(jqbRet.data.orderState, JQBCode.JQBorderState1) || Eq(jqbRet.data.orderState, JQBCode.JQBorderState0))), null != jqbRet.data ? jqbRet.data.payOrderId : null, null != jqbRet.data && !string.IsNullOrEmpty(jqbRet.data.errCode) ? jqbRet.data.errCode : jqbRet.code, null != jqbRet.data && !string.IsNullOrEmpty(jqbRet.data.errMsg) ? jqbRet.data.errMsg : jqbRet.msg);
+                    case ePayWay.SBZF:
+                        ReturnSBZFPayMaster sbzfRet = SBZFPayBLL.SBZFpay(payMaster);
+                        if (null == sbzfRet) return PayNoReply();
+                        bool sbzfOk = Eq(sbzfRet.return_code, SBZFCode.SBZFSUCCESS);
+                        return PayResult(PayState(sbzfOk && Eq(sbzfRet.result_code, SBZFCode.SBZFPAY_SUCCESS), sbzfOk && Eq(sbzfRet.result_code, SBZFCode.SBZFPAY_IN_PROCESS)), sbzfRet.qd_trade_no ?? sbzfRet.trade_no, sbzfRet.return_code + "," + sbzfRet.result_code, sbzfRet.return_msg);
+                    case ePayWay.BCF:
+                        ReturnBCFPayMaster bcfRet = BCFPayBLL.BCFPay(payMaster);
+                        if (null == bcfRet || null == bcfRet.content) return PayNoReply();
+                        PayContent bcfData = bcfRet.content;
+                        PayReturnMaster bcfPay = PayResult(PayState(Eq(bcfData.returnCode, BCFPayCode.BCFCode) && Eq(bcfData.status, BCFPayCode.BCFStaSUCCESS), Eq(bcfData.status, BCFPayCode.BCFStaUSERPAYING) || Eq(bcfData.status, BCFPayCode.BCFStaWAITING)), bcfData.outTradeNo, bcfData.returnCode, bcfData.returnMsg);
+                        bcfPay.buyer_id = bcfData.id;
+                        return bcfPay;
+                    case ePayWay.LKL:
+                        returnPayNewMaster lklRet = LKLPayNewBLL.LKLmicropay(payMaster);
+                        if (null == lklRet) return PayNoReply();
+                        // 付款接口BBS10000表示交易处理中，需查询结果。
+                        PayReturnMaster lklPay = PayResult(PayState(Eq(lklRet.code, LKLCode.LKLCode00000), Eq(lklRet.code, LKLCode.LKLCode10000)), null != lklRet.resp_data ? lklRet.resp_data.out_trade_no : payMaster.PayOrdNo, lklRet.code, lklRet.msg);
+                        lklPay.buyer_id = null != lklRet.resp_data ? lklRet.resp_data.trade_no : null;
+                        return lklPay;
+                    case ePayWay.NXYJH:
+                        NXYJHReturnPayMaster<NXYJHData> nxyjhRet = NXYJHPayBLL.NXYJHOpenMicroPay(payMaster);
+                        if (null == nxyjhRet) return PayNoReply();
+                        bool nxyjhOk = Eq(nxyjhRet.return_code, NXYJHCode.NXYJHCode0000) && null != nxyjhRet.data;
+                        PayReturnMaster nxyjhPay = PayResult(PayState(nxyjhOk && Eq(nxyjhRet.data.order_state, NXYJHCode.NXYJHStateSUCCESS), nxyjhOk && Eq(nxyjhRet.data.order_state, NXYJHCode.NXYJHStateUSERPAYING)), null != nxyjhRet.data ? nxyjhRet.data.mer_order_no : null, nxyjhRet.err_code ?? nxyjhRet.return_code, nxyjhRet.err_msg ?? nxyjhRet.return_msg);
+                        nxyjhPay.buyer_id = null != nxyjhRet.data ? nxyjhRet.data.source_order_no : null;
+                        return nxyjhPay;
+                    case ePayWay.HSM:
+                        HSMPayMaster<HSMPayData> hsmRet = HSMPayBLL.HSMpassScan(payMaster);
+                        if (null == hsmRet) return PayNoReply();
+                        bool hsmOk = Eq(hsmRet.code, HSMCode.HSMCode200) && null != hsmRet.data;
+                        PayReturnMaster hsmPay = PayResult(PayState(hsmOk && Eq(hsmRet.data.payStatus, HSMCode.HSMStatus2), hsmOk && (Eq(hsmRet.data.payStatus, HSMCode.HSMStatus0) || Eq(hsmRet.data.payStatus, HSMCode.HSMStatus1))), null != hsmRet.data ? hsmRet.data.platformOrderNo : null, hsmRet.code, null != hsmRet.data ? hsmRet.data.payStatusDesc : hsmRet.msg);
+                        hsmPay.buyer_id = null != hsmRet.data ? hsmRet.data.threeTransOrderNo : null;
+                        return hsmPay;
+                    case ePayWay.JBK:
+                        JBKReturnPayMaster jbkRet = JBKPayBLL.JBKCreate(payMaster);
+                        if (null == jbkRet) return PayNoReply();
+                        return PayResult(PayState(jbkRet.result && Eq(jbkRet.orderState, JBKCode.JBKOrderState7), jbkRet.result && Eq(jbkRet.orderState, JBKCode.JBKOrderState1)), jbkRet.orderId, jbkRet.orderState, jbkRet.orderStateDes ?? jbkRet.message);
+                    case ePayWay.SQBPOS:
+                        SQBPOSReturnPayMaster sqbposRet = SQBPOSPayBLL.SQBPOSipay(payMaster);
+                        if (null == sqbposRet || null == sqbposRet.response || null == sqbposRet.response.body) return PayNoReply();
+                        SQBPOSBizResponseMaster sqbposBiz = sqbposRet.response.body.biz_response;
+                        bool sqbposOk = Eq(sqbposRet.response.body.result_code, SQBPOSCode.SQBPOSCode200) && null != sqbposBiz && Eq(sqbposBiz.result_code, SQBPOSCode.SQBPOSCode200) && null != sqbposBiz.data;
+                        string sqbposStatus = sqbposOk ? sqbposBiz.data.order_status : null;
+                        string sqbposOrder = sqbposOk ? (null != sqbposBiz.data.tenders && sqbposBiz.data.tenders.Count > 0 ? sqbposBiz.data.tenders[0].tender_sn : sqbposBiz.data.order_sn) : null;
+                        PayReturnMaster sqbposPay = PayResult(PayState(sqbposStatus == "4", sqbposStatus == "1" || sqbposStatus == "3"), sqbposOrder, null != sqbposBiz ? sqbposBiz.error_code ?? sqbposBiz.result_code : sqbposRet.response.body.result_code, null != sqbposBiz ? sqbposBiz.error_message : null);
+                        sqbposPay.buyer_id = sqbposOk ? sqbposBiz.data.order_sn : null;
+                        return sqbposPay;
+                    case ePayWay.WFTZF:
+                        ReturnWFTZFPayMaster wftzfRet = WFTZFPayBLL.WFTZFscan_pay(payMaster);
+                        if (null == wftzfRet) return PayNoReply();
+                        bool wftzfOk = Eq(wftzfRet.return_code, WFTZFCode.WFTZFCodeSUCCESS);
+                        PayReturnMaster wftzfPay = PayResult(PayState(wftzfOk && Eq(wftzfRet.result_code, WFTZFCode.WFTZFresuCodeSUCCESS), wftzfOk && Eq(wftzfRet.result_code, WFTZFCode.WFTZFresuCodePAYING)), wftzfRet.out_trade_no, wftzfRet.return_code, !string.IsNullOrEmpty(wftzfRet.return_msg) ? HttpUtility.UrlDecode(wftzfRet.return_msg) : "支付失败");
+                        wftzfPay.buyer_id = wftzfRet.trade_no;
+                        return wftzfPay;
+                    case ePayWay.FHB:
+                        FHBPayMaster<FHBPayData> fhbRet = FHBPayBLL.FHBpassScan(payMaster);
+                        if (null == fhbRet) return PayNoReply();
+                        bool fhbOk = Eq(fhbRet.code, HSMCode.HSMCode200) && null != fhbRet.data;
+                        PayReturnMaster fhbPay = PayResult(PayState(fhbOk && Eq(fhbRet.data.payStatus, HSMCode.HSMStatus2), fhbOk && (Eq(fhbRet.data.payStatus, HSMCode.HSMStatus0) || Eq(fhbRet.data.payStatus, HSMCode.HSMStatus1))), null != fhbRet.data ? fhbRet.data.platformOrderNo : null, fhbRet.code, null != fhbRet.data ? fhbRet.data.payStatusDesc : fhbRet.msg);
+                        fhbPay.buyer_id = null != fhbRet.data ? fhbRet.data.threeTransOrderNo : null;
+                        return fhbPay;
+                    case ePayWay.KLXFJ:
+                        KLXFJReturnMaster klxfjRet = KLXFJPayBLL.KLXFJPay(payMaster);
+                        if (null == klxfjRet) return PayNoReply();
+                        string klxfjStatus = null != klxfjRet.data ? klxfjRet.data.code : "1";
+                        return PayResult(PayState(klxfjRet.code == KLXFJPayCode.KLXFJSUCCESS && klxfjStatus == "0", false), payMaster.PayOrdNo, klxfjRet.code, null != klxfjRet.data ? klxfjRet.data.msg : "未返回结果");
+                    case ePayWay.ZFNH:
+                        returnZFNHPayMaster zfnhRet = ZFNHPayBLL.ZFNHCreate(payMaster);
+                        if (null == zfnhRet) return PayNoReply();
+                        PayReturnMaster zfnhPay = PayResult(PayState(Eq(zfnhRet.code, ZFNHCode.ZFNHCode200), Eq(zfnhRet.code, ZFNHCode.ZFNHCode201)), zfnhRet.out_trade_no, zfnhRet.code, zfnhRet.message);
+                        zfnhPay.buyer_id = zfnhRet.transaction_id;
+                        return zfnhPay;
+                    case ePayWay.GTJX:
+                        GTJXReturnPayMaster gtjxRet = GTJXPayBLL.GTJXScanQrPay(payMaster);
+                        if (null == gtjxRet) return PayNoReply();
+                        bool gtjxOk = Eq(gtjxRet.retCode, GTJXCode.GTJXCodeSUCCESS);
+                        return PayResult(PayState(gtjxOk && Eq(gtjxRet.trxStatus, GTJXCode.GTJXStatus202), gtjxOk && Eq(gtjxRet.trxStatus, GTJXCode.GTJXStatus201)), gtjxRet.thirdOrderNo, gtjxRet.retCode + gtjxRet.trxStatus, gtjxRet.trxMsg ?? gtjxRet.retMsg);
+                    case ePayWay.HKMQ:
+                        ReturnHKMQPayMaster hkmqRet = HKMQPayBLL.HKMQpassivepay(payMaster);
+                        if (null == hkmqRet) return PayNoReply();
+                        bool hkmqOk = Eq(hkmqRet.return_code, HKMQCode.HKMQCoode);
+                        return PayResult(PayState(hkmqOk && Eq(hkmqRet.trade_status, HKMQCode.HKMQSta1), hkmqOk && Eq(hkmqRet.trade_status, HKMQCode.HKMQSta3)), hkmqRet.channel_trade_no ?? hkmqRet.trade_no, hkmqRet.return_code + "," + hkmqRet.error_code, hkmqRet.return_msg + "," + hkmqRet.error_msg);
+                    case ePayWay.LDYS:
+                        ReturnLDYSPayMaster ldysRet = LDYSPayBLL.LDYSbarCodePay(payMaster);
+                        if (null == ldysRet) return PayNoReply();
+                        bool ldysOk = Eq(ldysRet.code, LDYSCode.LDYSCode0);
+                        PayReturnMaster ldysPay = PayResult(PayState(ldysOk && Eq(ldysRet.orderStatus, LDYSCode.LDYSsta4), ldysOk && Eq(ldysRet.orderStatus, LDYSCode.LDYSsta3)), ldysRet.orderNo, ldysRet.code, ldysRet.msg);
+                        ldysPay.buyer_id = ldysRet.channelTransOrderNo;
+                        return ldysPay;
+                    case ePayWay.LJNCSYYH:
+                        ReturnLJNCSYYHPayDataMaster ljncRet = LJNCSYYHPayBLL.LJNCSYYHPay(payMaster);
+                        if (null == ljncRet) return PayNoReply();
+                        bool ljncOk = Eq(ljncRet.errcode, LJNCSYYHCode.LJNCSYYHErrcode0);
+                        PayReturnMaster ljncPay = PayResult(PayState(ljncOk && Eq(ljncRet.status, LJNCSYYHCode.LJNCSYYHSta1), ljncOk && !Eq(ljncRet.status, LJNCSYYHCode.LJNCSYYHSta4)), ljncRet.ord_no, ljncRet.errcode, ljncRet.msg);
+                        ljncPay.buyer_id = ljncRet.trade_no;
+                        return ljncPay;
+                    case ePayWay.HSB:
+                        ReturnHSBPayMaster<HSBPayMaster> hsbRet = HSBPayBLL.HSBunifiedOrder(payMaster);
+                        if (null == hsbRet) return PayNoReply();
+                        bool hsbOk = Eq(hsbRet.code, HSBCode.HSBcode0) && null != hsbRet.data;
+                        PayReturnMaster hsbPay = PayResult(PayState(hsbOk && Eq(hsbRet.data.orderState, HSBCode.HSBState2), hsbOk && Eq(hsbRet.data.orderState, HSBCode.HSBState1)), null != hsbRet.data ? hsbRet.data.payOrderId : null, hsbRet.code, null != hsbRet.data && !string.IsNullOrEmpty(hsbRet.data.errMsg) ? hsbRet.data.errMsg : hsbRet.msg);
+                        hsbPay.buyer_id = null != hsbRet.data ? hsbRet.data.platformMchOrderNo : null;
+                        return hsbPay;
+                    case ePayWay.HLB:
+                        HLBPayExendMaster hlbRet = HLBPayBLL.HLBPassive(payMaster);
+                        if (null == hlbRet) return PayNoReply();
+                        bool hlbOk = Eq(hlbRet.responseCode, HLBCode.HLBCode0000) && null != hlbRet.data;
+                        return PayResult(PayState(hlbOk && Eq(hlbRet.data.orderStatus, HLBCode.HLBStaSUCCESS), hlbOk && (Eq(hlbRet.data.orderStatus, HLBCode.HLBStaDOING) || Eq(hlbRet.data.orderStatus, HLBCode.HLBStaRECEIVE))), null != hlbRet.data ? hlbRet.data.orderNo : null, hlbRet.responseCode, hlbRet.responseMessage);
+                    case ePayWay.YSZF:
+                        ReturnYSZFPayMaster<ReturnYSZFPayData> yszfRet = YSZFPayBLL.YSZFscanPay(payMaster);
+                        if (null == yszfRet) return PayNoReply();
+                        bool yszfOk = Eq(yszfRet.sysRetcode, YSZFCode.YSZFRetcode000000) && null != yszfRet.data;
+                        return PayResult(PayState(yszfOk && Eq(yszfRet.data.finRetcode, YSZFCode.YSZFRetcode00), yszfOk && (Eq(yszfRet.data.finRetcode, YSZFCode.YSZFRetcode99) || Eq(yszfRet.data.finRetcode, YSZFCode.YSZFRetcode98))), null != yszfRet.data ? yszfRet.data.outTrace : null, null != yszfRet.data ? yszfRet.data.finRetcode : yszfRet.sysRetcode, null != yszfRet.data && !string.IsNullOrEmpty(yszfRet.data.appendRetmsg) ? yszfRet.data.appendRetmsg : yszfRet.sysRetmsg);
+                    case ePayWay.YB:
+                        ReturnYBPayMaster ybRet = YBPayBLL.YBPay(payMaster);
+                        if (null == ybRet || null == ybRet.result) return PayNoReply();
+                        bool ybOk = Eq(ybRet.result.code, YBCode.YBcodeOPR00000) || Eq(ybRet.result.code, YBCode.YBcode00000);
+                        PayReturnMaster ybPay = PayResult(PayState(ybOk && Eq(ybRet.result.status, YBCode.YBstaSUCCESS), ybOk && Eq(ybRet.result.status, YBCode.YBstaPROCESSING)), ybRet.result.orderId, ybRet.result.code, ybRet.result.message);
+                        ybPay.buyer_id = ybRet.result.bankOrderId;
+                        return ybPay;
+                    case ePayWay.TYZF:
+                        ReturnTYZFPayMaster tyzfRet = TYZFPayBLL.TYZFscan_pay(payMaster);
+                        if (null == tyzfRet) return PayNoReply();
+                        bool tyzfOk = Eq(tyzfRet.Code, TYZFCode.TYZFCode00);
+                        return PayResult(PayState(tyzfOk && Eq(tyzfRet.respcode, TYZFCode.TYZFRespcodeCode00), tyzfOk && (Eq(tyzfRet.respcode, TYZFCode.TYZFRespcodeCodeNP) || Eq(tyzfRet.respcode, TYZFCode.TYZFRespcodeCodeRB))), tyzfRet.orderid, tyzfRet.respcode ?? tyzfRet.Code, tyzfRet.respExplain ?? tyzfRet.result);
+                    case ePayWay.KLZF:
+                        ReturnKLZFQueryMaster klzfRet = KLZFPayBLL.KLZFmicro_payExtend(payMaster);
+                        if (null == klzfRet) return PayNoReply();
+                        bool klzfOk = Eq(klzfRet.return_code, KLZFCode.KLZFCode000000);
+                        PayReturnMaster klzfPay = PayResult(PayState(klzfOk && Eq(klzfRet.org_txn_state, KLZFCode.KLZFstate1), klzfOk && (Eq(klzfRet.org_txn_state, KLZFCode.KLZFstateP) || Eq(klzfRet.org_txn_state, KLZFCode.KLZFstate9))), klzfRet.out_order_no, klzfRet.return_code, klzfRet.return_msg);
+                        klzfPay.buyer_id = klzfRet.third_order_no;
+                        return klzfPay;
+                    case ePayWay.SYF:
+                        ReturnSYFPayMaster<ReturnSYFPayData> syfRet = SYFPayBLL.SYFmicro_pay(payMaster);
+                        if (null == syfRet) return PayNoReply();
+                        bool syfOk = Eq(syfRet.code, SYFCode.SYFCode0000) && null != syfRet.data;
+                        return PayResult(PayState(syfOk && Eq(syfRet.data.pay_result, SYFCode.SYFresult0), syfOk && !Eq(syfRet.data.pay_result, SYFCode.SYFresult0) && Eq(syfRet.data.need_query, "Y")), null != syfRet.data ? syfRet.data.out_trade_no : null, syfRet.code, syfRet.msg);
+                    case ePayWay.JYEF:
+                        ReturnXYJHZFPayMaster jyefRet = XYJHZFPayBLL.XYJHZFQrCodePay(payMaster);
+                        if (null == jyefRet) return PayNoReply();
+                        bool jyefOk = Eq(jyefRet.code, XYJHZFPayCode.XYJHZF0000);
+                        return PayResult(PayState(jyefOk && Eq(jyefRet.status, XYJHZFPayCode.XYJHZFsta00), jyefOk && Eq(jyefRet.status, XYJHZFPayCode.XYJHZFsta05)), jyefRet.trade_no, jyefRet.code, jyefRet.message);
+                    case ePayWay.SFT:
+                        ReturnSFTPayMaster sftRet = SFTPayBLL.SFTauthPay(payMaster);
+                        if (null == sftRet) return PayNoReply();
+                        bool sftOk = Eq(sftRet.returnCode, SFTCode.SFTCodeSUCCESS) && Eq(sftRet.resultCode, SFTCode.SFTCodeSUCCESS);
+                        return PayResult(PayState(sftOk && Eq(sftRet.status, SFTCode.SFTStaSUCCESS), sftOk && (Eq(sftRet.status, SFTCode.SFTStaPAY_ING) || Eq(sftRet.status, SFTCode.SFTStaPAY_INIT))), sftRet.outTradeNo, sftRet.returnCode + "," + sftRet.errorCode, sftRet.returnMsg + "," + sftRet.errorCodeDes);
+                    case ePayWay.WYF:
+                        ReturnWYFPayMaster wyfRet = WYFPayBLL.WYFmicroPay(payMaster);
+                        if (null == wyfRet) return PayNoReply();
+                        bool wyfOk = Eq(wyfRet.result_code, WYFCode.WYFCodesu);
+                        return PayResult(PayState(wyfOk && Eq(wyfRet.pay_status, WYFCode.WYFCodeStaSu), wyfOk && Eq(wyfRet.pay_status, WYFCode.WYFCodeStaIng)), wyfRet.transaction_id, wyfRet.result_code + "," + wyfRet.pay_status, wyfRet.error_msg);
+                    case ePayWay.HFTX:
+                        HFTXRequestPayMaster hftxRet = HFTXPayBLL.HFTXmicropay(payMaster);
+                        if (null == hftxRet || null == hftxRet.data) return PayNoReply();
+                        HFTXRequestPayData hftxData = hftxRet.data;
+                        return PayResult(PayState(Eq(hftxData.trans_stat, HFTXPayCode.HFTXstatS), Eq(hftxData.trans_stat, HFTXPayCode.HFTXstatP) || Eq(hftxData.trans_stat, HFTXPayCode.HFTXstatI)), hftxData.party_order_id, hftxData.resp_code, hftxData.resp_desc);
+                    case ePayWay.XYZF:
+                        XYZFReturnPayMaster xyzfRet = XYZFPayBLL.XYZFScanByMerchant(payMaster);
+                        if (null == xyzfRet) return PayNoReply();
+                        return PayResult(PayState(Eq(xyzfRet.code, XYZFCode.XYZYCode000000), Eq(xyzfRet.code, XYZFCode.XYZYCode222222)), null != xyzfRet.data ? xyzfRet.data.torderNo : null, xyzfRet.code, xyzfRet.msg);
+                    case ePayWay.HNNX:
+                        HNNXReturnPayMaster hnnxRet = HNNXPayBLL.HNNXpay(payMaster);
+                        if (null == hnnxRet) return PayNoReply();
+                        bool hnnxOk = Eq(hnnxRet.code, HNNXCode.HNNXcode000000);
+                        return PayResult(PayState(hnnxOk && Eq(hnnxRet.TransStatus, HNNXCode.HNNXSta0), hnnxOk && Eq(hnnxRet.TransStatus, HNNXCode.HNNXSta5)), payMaster.PayOrdNo, hnnxRet.code, hnnxRet.message);
+                    case ePayWay.JSNS:
+                        JSNSPayMaster jsnsRet = JSNSPayBLL.JSNSMcpReq(payMaster);
+                        if (null == jsnsRet || null == jsnsRet.Message) return PayNoReply();
+                        MCPRes jsnsRes = jsnsRet.Message.MCPRes;
+                        bool jsnsOk = null != jsnsRes && null != jsnsRes.Head && null != jsnsRes.Body && Eq(jsnsRes.Head.SysRtnCd, JSNSPayCode.JSNSCd000000);
+                        Head jsnsErr = null != jsnsRet.Message.ErrorRes ? jsnsRet.Message.ErrorRes.Head : null;
+                        return PayResult(PayState(jsnsOk && Eq(jsnsRes.Body.BizStsCd, JSNSPayCode.JSNSStsCdS), jsnsOk && Eq(jsnsRes.Body.BizStsCd, JSNSPayCode.JSNSStsCdP)), jsnsOk ? jsnsRes.Body.OrdrId : null, null != jsnsErr ? jsnsErr.SysRtnCd : null, null != jsnsErr && null != jsnsErr.SysRtnDesc ? jsnsErr.SysRtnDesc : "交易失败");
+                    // 以下通道的BLL不在本程序中，与未知支付方式一样返回失败。
+                    case ePayWay.HJ:
+                    case ePayWay.ZG:
+                    case ePayWay.EMF:
+                    case ePayWay.YHF:
+                    case ePayWay.HMQ:
+                    case ePayWay.JDJH:
+                    case ePayWay.NS:
+                    case ePayWay.JFZF:
+                    case ePayWay.XXF:
+                    case ePayWay.NYYH:
+                    case ePayWay.TG:
+                    case ePayWay.YZZF:
+                    case ePayWay.NYYHNEW:
+                    case ePayWay.YNNX:
+                    case ePayWay.JC:
+                    case ePayWay.YZF:
+                    case ePayWay.HRT:
+                    case ePayWay.XYYHGF:
+                    case ePayWay.ZYZHF:
+                    case ePayWay.YCF:
+                    case ePayWay.YGZXFJ:
+                    case ePayWay.LSY:
+                    case ePayWay.WGJ:
+                    case ePayWay.YXZF:
+                    case ePayWay.HFZF:
                     default:
                         PayReturnMaster retPay = new PayReturnMaster();
                         retPay.return_code = PayCode.PayPAYERROR;

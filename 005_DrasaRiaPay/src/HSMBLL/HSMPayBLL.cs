@@ -1,6 +1,7 @@
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.Pay.CommBLL;
+using DrasaRia.Pay.FHBBLL;
 using DrasaRia.TLog;
 using Newtonsoft.Json;
 using System;
@@ -58,16 +59,16 @@ namespace DrasaRia.Pay.HSMBLL
                 // The signature covers exactly these dictionary entries. Adding a field to param
                 // without keeping it in the signed source would make the signature mismatch on the
                 // server.
-                string signsource = HSMHelper.getParamSrc(param).Trim();
+                string signsource = FHBPayHelper.getParamSrc(param).Trim();
                 // remark2 holds the signing key for this provider. The signature travels beside
                 // the body, not inside the JSON.
-                string sign = HSMHelper.Sign(APICommonData.HSMConfig.remark2.Trim(), signsource, "UTF-8");
+                string sign = FHBPayHelper.Sign(APICommonData.HSMConfig.remark2.Trim(), signsource, "UTF-8");
                 string json = JsonConvert.SerializeObject(param);
                 byte[] data = Encoding.UTF8.GetBytes(json);
                 // The body is encrypted before logging because it carries the customer's payment
                 // authCode. The reply is logged in plain text.
                 Log.SaveLogOnlinePay(string.Format("惠收米被扫支付请求参数:{0},请求地址:{1}", DESHelper.AesEncrypt(json), HSMPayBLL.PostUrl));
-                string returnmsg = HSMHelper.httpPost(weixin_url, data, sign, partnerCode);
+                string returnmsg = FHBPayHelper.httpPost(weixin_url, data, sign, partnerCode);
                 Log.SaveLogOnlinePay(string.Format("惠收米被扫支付返回参数:{0}", returnmsg));
                 JsonFile<HSMPayMaster<HSMPayData>> entity = new JsonFile<HSMPayMaster<HSMPayData>>();
                 HSMPayMaster<HSMPayData> model = new HSMPayMaster<HSMPayData>();
@@ -99,12 +100,12 @@ namespace DrasaRia.Pay.HSMBLL
                     { "orderNo", querypayMaster.PayOrder.Trim()},
                     { "partnerCode", partnerCode}
                 };
-                string signsource = HSMHelper.getParamSrc(param).Trim();
-                string sign = HSMHelper.Sign(APICommonData.HSMConfig.remark2.Trim(), signsource, "UTF-8");
+                string signsource = FHBPayHelper.getParamSrc(param).Trim();
+                string sign = FHBPayHelper.Sign(APICommonData.HSMConfig.remark2.Trim(), signsource, "UTF-8");
                 string json = JsonConvert.SerializeObject(param);
                 byte[] data = Encoding.UTF8.GetBytes(json);
                 Log.SaveLogOnlinePay(string.Format("惠收米订单支付结果查询接口请求参数:{0}", DESHelper.AesEncrypt(json)));
-                string returnmsg = HSMHelper.httpPost(weixin_url, data, sign, partnerCode);
+                string returnmsg = FHBPayHelper.httpPost(weixin_url, data, sign, partnerCode);
                 Log.SaveLogOnlinePay(string.Format("惠收米订单支付结果查询接口返回参数:{0}", returnmsg));
                 JsonFile<HSMPayMaster<HSMPayData>> entity = new JsonFile<HSMPayMaster<HSMPayData>>();
                 HSMPayMaster<HSMPayData> model = new HSMPayMaster<HSMPayData>();
@@ -137,12 +138,12 @@ namespace DrasaRia.Pay.HSMBLL
                     { "partnerCode", partnerCode},
                     { "refundAmount", refundApply.RefundAmt}
                 };
-                string signsource = HSMHelper.getParamSrc(param).Trim();
-                string sign = HSMHelper.Sign(APICommonData.HSMConfig.remark2.Trim(), signsource, "UTF-8");
+                string signsource = FHBPayHelper.getParamSrc(param).Trim();
+                string sign = FHBPayHelper.Sign(APICommonData.HSMConfig.remark2.Trim(), signsource, "UTF-8");
                 string json = JsonConvert.SerializeObject(param);
                 byte[] data = Encoding.UTF8.GetBytes(json);
                 Log.SaveLogOnlinePay(string.Format("惠收米退款申请接口请求参数:{0}", DESHelper.AesEncrypt(json)));
-                string returnmsg = HSMHelper.httpPost(weixin_url, data, sign, partnerCode);
+                string returnmsg = FHBPayHelper.httpPost(weixin_url, data, sign, partnerCode);
                 Log.SaveLogOnlinePay(string.Format("惠收米退款申请接口返回参数:{0}", returnmsg));
                 JsonFile<HSMPayMaster<HSMRefundData>> entity = new JsonFile<HSMPayMaster<HSMRefundData>>();
                 HSMPayMaster<HSMRefundData> model = new HSMPayMaster<HSMRefundData>();
@@ -173,12 +174,12 @@ namespace DrasaRia.Pay.HSMBLL
                     { "partnerCode", partnerCode},
                     { "refundOrderNo", refundApply.orderID}
                 };
-                string signsource = HSMHelper.getParamSrc(param).Trim();
-                string sign = HSMHelper.Sign(APICommonData.HSMConfig.remark2.Trim(), signsource, "UTF-8");
+                string signsource = FHBPayHelper.getParamSrc(param).Trim();
+                string sign = FHBPayHelper.Sign(APICommonData.HSMConfig.remark2.Trim(), signsource, "UTF-8");
                 string json = JsonConvert.SerializeObject(param);
                 byte[] data = Encoding.UTF8.GetBytes(json);
                 Log.SaveLogOnlinePay(string.Format("惠收米退款查询接口请求参数:{0}", DESHelper.AesEncrypt(json)));
-                string returnmsg = HSMHelper.httpPost(weixin_url, data, sign, partnerCode);
+                string returnmsg = FHBPayHelper.httpPost(weixin_url, data, sign, partnerCode);
                 Log.SaveLogOnlinePay(string.Format("惠收米退款查询接口返回参数:{0}", returnmsg));
                 JsonFile<HSMPayMaster<HSMRefundQueryData>> entity = new JsonFile<HSMPayMaster<HSMRefundQueryData>>();
                 HSMPayMaster<HSMRefundQueryData> model = new HSMPayMaster<HSMRefundQueryData>();

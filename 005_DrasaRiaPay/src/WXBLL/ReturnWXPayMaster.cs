@@ -23,5 +23,10 @@ namespace DrasaRia.Pay.WXBLL
 
         public string trade_state { get; set; }
 
+        /// <summary>
+        /// 付款失败时的错误码，USERPAYING表示用户支付中
+        /// </summary>
+        public string err_code { get; set; }
+
     }
 }

@@ -83,7 +83,7 @@ namespace DrasaRia.ItemManage.Entity
                 }
                 else if (string.Compare(PromType, "G", true) == 0)//套餐促销
                 {
-                    type = PromTypeEnum.S;
+                    type = PromTypeEnum.G;
                 }
                 else if (string.Compare(PromType, "DZ", true) == 0)//搭赠促销
                 {

@@ -12,7 +12,7 @@ namespace DrasaRia.TControl.UcUserControl
     {
         #region Public
         //当UC被选中
-        public event SelectCustEventHandler Selected;
+        public event ControlEventArgs.SelectCustEventHandler Selected;
         //当前客户的信息
         public SortingCustComMaster CurrentCust { get; set; }
         #endregion
@@ -74,7 +74,7 @@ namespace DrasaRia.TControl.UcUserControl
             // tile.
             if (this.Selected != null)
             {
-                this.Selected(this, new SelectCustEventArgs() { Cust = CurrentCust, UCCust = this });
+                this.Selected(this, new ControlEventArgs.SelectCustEventArgs() { Cust = CurrentCust, UCCust = this });
             }
         }
         #endregion

@@ -1,4 +1,5 @@
 using DrasaRia.API;
+using DrasaRia.Common;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ResultModel;
 using DrasaRia.TControl.ControlEventArgs;
@@ -503,7 +504,7 @@ namespace DrasaRia.TControl.UcUserControl
 
 
                 //上传订单分拣量
-                string compCode = APICommonData.loginToken.sysCompany.compCode;
+                string compCode = APICommonData.GetInstance().loginToken.sysCompany.compCode;
                 APIUploadSalesSorting item = new APIUploadSalesSorting();
                 item.compCode = compCode;
                 // overwrite is set to "1" and exactly one detail line is sent per call.
