@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Common;
+using DrasaRia.Pay.TicketBLL;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using DrasaRia.TLog;

@@ -2,6 +2,7 @@ namespace DrasaRia.MainMenu
 {
     using DrasaRia.API;
     using DrasaRia.Common;
+    using DrasaRiaBarCode = DrasaRia.Common.DrasaRiaBarCode;
     using DrasaRia.CustManage.Entity;
     using DrasaRia.CustManageUI;
     using DrasaRia.Device;

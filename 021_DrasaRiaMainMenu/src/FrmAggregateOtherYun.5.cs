@@ -308,7 +308,7 @@ namespace DrasaRia.MainMenu
 									{
 										// Customer visit totals are adjusted on a background
 										// thread so the UI is not held by the network call.
-										new Thread(delegate
+										new Thread(delegate ()
 										{
 											CustomerBLL.GetInstance().HandleTtlTimes(base.StoreId, curCustMaster.id, curCustMaster.custCode, "1");
 										})
@@ -372,7 +372,7 @@ namespace DrasaRia.MainMenu
 								// The stored-value path skips the visit-count update here.
 								if (!isVipTicket && curCustMaster != null)
 								{
-									new Thread(delegate
+									new Thread(delegate ()
 									{
 										CustomerBLL.GetInstance().HandleTtlTimes(base.StoreId, curCustMaster.id, curCustMaster.custCode, "1");
 									})

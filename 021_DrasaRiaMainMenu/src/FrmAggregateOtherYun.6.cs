@@ -22,7 +22,7 @@ namespace DrasaRia.MainMenu
             // Blocks only when the login staff flag and the ReturnTicket rule both deny the right.
             // No message is shown here; the return button is re-enabled so the cashier can try
             // again.
-            if (!SysConfig.GetInstance().G_LoginStaff.TicketReturn && !GetStaffRule(DrasaRiaBaseForm.Authorize.ReturnTicket, base.StaffCode))
+            if (!SysConfig.GetInstance().G_LoginStaff.TicketReturn && !GetStaffRule(DrasaRia.BaseForm.Authorize.TicketReturn, base.StaffCode))
             {
                 flag = true;
                 this.btnReturn.Enabled = true;

@@ -500,7 +500,7 @@ namespace DrasaRia.MainMenu {
                         {
                             // currentRecharge is passed by ref and may be changed by the call. It
                             // is later stored as the ledger's pre-balance.
-                            rm = CustomerBLL.GetInstance().PosCustAddRecharge(this.curCustMaster, payValue, dFreeValue, ref currentRecharge, this.crlmGuid, base.POSId, CurrentPayment.Id, "", model, base.StoreId, CurrentPayment.PayName, true, "RYA", null, null);
+                            rm = CustomerBLL.GetInstance().PosCustAddRecharge(this.curCustMaster, payValue, dFreeValue, out currentRecharge, this.crlmGuid, base.POSId, CurrentPayment.Id, "", model, base.StoreId, CurrentPayment.PayName, true, "RYA", null, null);
                             if (!rm.IsSuccess)
                             {
                                 if (!string.IsNullOrEmpty(rm.ErrorMessage))

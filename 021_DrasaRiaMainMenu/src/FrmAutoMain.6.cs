@@ -18,7 +18,6 @@ using FrmHelper;
 
 using Google.Protobuf;
 
-using YtPosOrderPrepared.Services.Request;
 
 namespace DrasaRia.MainMenu
 {

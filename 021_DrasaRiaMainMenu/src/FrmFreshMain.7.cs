@@ -19,7 +19,6 @@ using DrasaRia.Pay;
 using FrmHelper;
 using DrasaRia.Device;
 using Newtonsoft.Json;
-using ReaderB;
 using DrasaRia.AiManage;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;

@@ -42,7 +42,6 @@ using DrasaRia.Pay.SocketYKTPay;
 using AForge.Video.DirectShow;
 using AForge.Video;
 using System.Drawing.Imaging;
-using CaptureTaskLib;
 using DrasaRia.Sockets;
 using DrasaRia.SysManageUI;
 using System.Management;
@@ -55,7 +54,6 @@ using DrasaRia.GoodTraffic;
 using Newtonsoft.Json.Linq;
 
 using System.Data.SQLite;
-using Ai.IService.Device;
 
 using CommonHelper;
 using System.Linq;

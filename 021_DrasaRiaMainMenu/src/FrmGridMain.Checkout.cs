@@ -19,7 +19,6 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
 using DrasaRia.ManageUI;
 using DrasaRia.TData;
-using GoodTraffic_SDK;
 using System.Drawing.Printing;
 
 namespace DrasaRia.MainMenu

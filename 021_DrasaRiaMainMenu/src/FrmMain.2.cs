@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Common;
+using WXPayfaceAPI = DrasaRia.Pay.WXPayfaceBLL.WXPayfaceAPI;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
@@ -392,7 +393,7 @@ namespace DrasaRia.MainMenu
 
                         // The order is always repriced with the selected customer, including null
                         // when GetCustStatus rejected the customer.
-                        CommonSales.RefreshAllSalesByProm(SelectedCustomer,isOpenHisProInfo:true);
+                        CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Customer, true);
                     }
                 }
             }
@@ -441,7 +442,7 @@ namespace DrasaRia.MainMenu
                     // captured before the dialog is restored here; null was already turned into an
                     // empty string.
                     SelectedCustomer.custOpenExpire = custOpenExpire;
-                    CommonSales.RefreshAllSalesByProm(SelectedCustomer);
+                    CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Customer, true);
                 }
             }
         }
@@ -612,7 +613,7 @@ namespace DrasaRia.MainMenu
                     //刷新销售数据
                     SelectedCustomer = custMaster;
 
-                    CommonSales.RefreshAllSalesByProm(SelectedCustomer, true);
+                    CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Customer, true);
                 }
             }
         }
@@ -632,7 +633,7 @@ namespace DrasaRia.MainMenu
                 }
 
                 this.SelectedCustomer = null;
-                CommonSales.RefreshAllSalesByProm(SelectedCustomer, true);
+                CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Customer, true);
             }
 
             // Staff flagged AddCustomer must pass the Authorize.Customer check before the add
@@ -721,7 +722,7 @@ namespace DrasaRia.MainMenu
                                 // customer a second time.
                                 isRechargeSaleType = true;
                                 SelectedCustomer = frmRecharge.SelectCustomer;
-                                CommonSales.RefreshAllSalesByProm(SelectedCustomer);
+                                CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Customer, true);
                             }
                         }
                     }
@@ -744,7 +745,7 @@ namespace DrasaRia.MainMenu
                     if (cust != null)
                     {
                         SelectedCustomer = cust;
-                        CommonSales.RefreshAllSalesByProm(SelectedCustomer);
+                        CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Customer, true);
                     }
                 }
             }

@@ -29,14 +29,12 @@ using TextBoxWatermark;
 using System.Management;
 using DrasaRia.ResultModel;
 using DrasaRia.API;
-using Gizwits;
 using CommonHelper;
 using DrasaRia.Pay;
 using Image = System.Drawing.Image;
 using System.Collections.Concurrent;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.StockManage;
-using YuTooAIFoodDll.ivisemotion.ivisemotionuc;
 
 namespace DrasaRia.MainMenu
 {

@@ -14,7 +14,6 @@ using DrasaRia.TData;
 using DrasaRia.TLog;
 using CommonHelper;
 using Google.Protobuf;
-using KotoPayment.KTPayBLL;
 using Newtonsoft.Json;
 using OpenCvSharp;
 using OpenCvSharp.Extensions;
@@ -28,7 +27,6 @@ using System.Speech.Synthesis;
 using System.Web;
 using System.Windows.Forms;
 using WMPLib;
-using zxing;
 namespace DrasaRia.MainMenu
 {
     public partial class FrmMsMain : BaseForm

@@ -1426,5 +1426,64 @@ namespace DrasaRia.MainMenu
                 }
             }
         }
+    
+
+        /// <summary>
+        /// 赊账: 把记账付款行提交到云端, 成功后把返回的赊账记录存到本地
+        /// </summary>
+        private bool ExecuteChargeAccount(SalesPayMaster salesPay)
+        {
+            ResultModel<CustReturnData> rm = null;
+            CustChargeAccountJson json = new CustChargeAccountJson();
+            json.posId = this.POSId;
+            json.storeId = this.StoreId;
+            json.storeName = SysConfig.GetInstance().G_StoreInfo.StoreName;
+            json.custId = SelectedCustomer.id;
+            json.custCode = SelectedCustomer.custCode;
+            json.custName = SelectedCustomer.custName;
+            json.custMobile = SelectedCustomer.custMobile;
+            json.transId = salesPay.SalesId;
+            json.transNo = salesPay.SalesNo;
+            json.transDate = Utils.CurrentDateToString;
+            json.ttlQty = "1";
+            json.ttlAmt = salesPay.PayAmt.ToString();
+            json.createdTime = Utils.CurrentDateTimeToString;
+            json.createdBy = this.StaffId;
+            json.handoverId = SysConfig.GetInstance().HandoverHId;
+            json.payId = salesPay.PayId;
+            json.payCode = salesPay.PayCode;
+            json.payName = salesPay.PayName;
+            json.orderType = salesPay.SalesType;
+            FrmWaiting fw = new FrmWaiting(delegate (object obj, EventArgs args)
+            {
+                rm = CustManage.BLL.CustomerBLL.GetInstance().DoCustChargeAccount(json);
+            }, 30, "正在飞速执行中,请稍后...", false, true);
+            fw.StartPosition = FormStartPosition.CenterScreen;
+            fw.ShowDialog(this);
+            string waitMsg = fw.Message;
+            fw.Dispose();
+            if (!string.IsNullOrEmpty(waitMsg) || rm == null || !rm.IsSuccess)
+            {
+                TLog.Log.SaveLogByBusiness(!string.IsNullOrEmpty(waitMsg) ? waitMsg : rm?.ErrorMessage);
+                DrasaRiaMessageBox.ShowMsg("赊账失败！.", "提示");
+                return false;
+            }
+            if (!rm.Data.code.Equals("0"))
+            {
+                TLog.Log.SaveLogByBusiness(rm.Data.msg);
+                DrasaRiaMessageBox.ShowMsg(rm.Data.msg, "提示");
+                return false;
+            }
+            CustChargeAccountJson result = new JsonFile<CustChargeAccountJson>().GetInstanceByStr(rm.Data.data);
+            if (result != null)
+            {
+                result.remark = "会员：" + json.custCode + "本次赊账：" + result.transAmt;
+                result.isDelete = "0";
+                result.isUpload = "1";
+                CustManage.BLL.CustBLL.GetInstance().AddCustChargeLedger(new List<CustChargeAccountJson>() { result });
+                TLog.Log.SaveLogByBusiness(result.remark);
+            }
+            return true;
+        }
     }
 }

@@ -9,6 +9,7 @@ using DrasaRia.CustManage;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Common;
+using DrasaRiaBarCode = DrasaRia.Common.DrasaRiaBarCode;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage;
 using DrasaRia.ItemManage.BLL;

@@ -4,7 +4,6 @@ using CommonHelper;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Common;
-using HH.Ws.ImpInterface.ReqJsonEntity;
 using Newtonsoft.Json;
 using DrasaRia.CustManageUI;
 using DrasaRia.TControl;

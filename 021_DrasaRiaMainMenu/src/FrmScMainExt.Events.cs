@@ -1,4 +1,5 @@
 using DrasaRia.Common;
+using DrasaRiaBarCode = DrasaRia.Common.DrasaRiaBarCode;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;

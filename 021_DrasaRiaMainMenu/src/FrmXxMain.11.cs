@@ -29,7 +29,6 @@ using CommonHelper;
 using WMPLib;
 using Aliyun.OSS;
 using DrasaRia.Sockets;
-using AForce3;
 using AForge.Video.DirectShow;
 
 namespace DrasaRia.MainMenu

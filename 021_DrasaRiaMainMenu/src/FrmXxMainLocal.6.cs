@@ -22,7 +22,6 @@ using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.TLog;
-using ExpressTrack.API;
 using FrmHelper;
 using DrasaRia.Sockets;
 using Newtonsoft.Json;

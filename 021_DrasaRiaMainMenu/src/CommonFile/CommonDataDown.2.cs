@@ -162,7 +162,7 @@ namespace DrasaRia.MainMenu.CommonFile
 
 
                     WebSocketMessage webSocketMsg = new WebSocketMessage();
-                    webSocketMsg.MsgType = WebSocketMsgType.InStockFlow;
+                    webSocketMsg.MsgType = WebSocketMsgType.inStockFlowMqMsg;
                     webSocketMsg.MsgContent = strMsg;
                     SysConfig.GetInstance().WebSocketMsgBySet(webSocketMsg);
                     SysConfig.GetInstance().SocketMessageStr = webSocketMsg.MsgType.ToString();
@@ -207,7 +207,7 @@ namespace DrasaRia.MainMenu.CommonFile
 
 
                     WebSocketMessage webSocketMsg = new WebSocketMessage();
-                    webSocketMsg.MsgType = WebSocketMsgType.TransStockFlow;
+                    webSocketMsg.MsgType = WebSocketMsgType.transStockFlowMqMsg;
                     webSocketMsg.MsgContent = strMsg;
                     SysConfig.GetInstance().WebSocketMsgBySet(webSocketMsg);
                     SysConfig.GetInstance().SocketMessageStr = webSocketMsg.MsgType.ToString();
@@ -250,7 +250,7 @@ namespace DrasaRia.MainMenu.CommonFile
 
 
                     WebSocketMessage webSocketMsg = new WebSocketMessage();
-                    webSocketMsg.MsgType = WebSocketMsgType.OutStockFlow;
+                    webSocketMsg.MsgType = WebSocketMsgType.outStockFlowMqMsg;
                     webSocketMsg.MsgContent = strMsg;
                     SysConfig.GetInstance().WebSocketMsgBySet(webSocketMsg);
                     SysConfig.GetInstance().SocketMessageStr = webSocketMsg.MsgType.ToString();
@@ -292,7 +292,7 @@ namespace DrasaRia.MainMenu.CommonFile
 
 
                     WebSocketMessage webSocketMsg = new WebSocketMessage();
-                    webSocketMsg.MsgType = WebSocketMsgType.ReturnStockFlow;
+                    webSocketMsg.MsgType = WebSocketMsgType.returnStockFlowMqMsg;
                     webSocketMsg.MsgContent = strMsg;
                     SysConfig.GetInstance().WebSocketMsgBySet(webSocketMsg);
                     SysConfig.GetInstance().SocketMessageStr = webSocketMsg.MsgType.ToString();
@@ -307,7 +307,7 @@ namespace DrasaRia.MainMenu.CommonFile
 
                         WebSocketMessage webSocketMsg = new WebSocketMessage();
 
-                        webSocketMsg.MsgType = WebSocketMsgType.TimeItemRemind;
+                        webSocketMsg.MsgType = WebSocketMsgType.timeItemRemindMsg;
 
 
 
@@ -3662,7 +3662,7 @@ namespace DrasaRia.MainMenu.CommonFile
                                 if (SysConfig.GetInstance().SysINITwoData.OpenSVCodeForm == "1" && !string.IsNullOrEmpty(strVoice))
                                 {
                                     WebSocketMessage webSocketMsg = new WebSocketMessage();
-                                    webSocketMsg.MsgType = WebSocketMsgType.SVCode;
+                                    webSocketMsg.MsgType = WebSocketMsgType.tableUpdateMqMsg;
                                     webSocketMsg.MsgContent = strVoice;
 
                                     SysConfig.GetInstance().WebSocketMsgBySet(webSocketMsg);
@@ -3752,6 +3752,32 @@ namespace DrasaRia.MainMenu.CommonFile
         }
         #endregion
 
-
+        /// <summary>
+        /// 云端推送的估清数量写入本地估清表, 成功后重新加载内存中的估清列表
+        /// </summary>
+        private void PosGuQingQty(object obj)
+        {
+            List<ItemGuQing> lstYunGuQing = obj as List<ItemGuQing>;
+            if (lstYunGuQing == null || lstYunGuQing.Count <= 0)
+                return;
+            try
+            {
+                List<DBSQLCommand> lstCommand = new List<DBSQLCommand>();
+                foreach (ItemGuQing guqing in lstYunGuQing)
+                {
+                    if (string.IsNullOrEmpty(guqing.sysUpdateTimeStr))
+                        guqing.sysUpdateTimeStr = guqing.sysUpdateTime;
+                    lstCommand.Add(ItemManage.BLL.ItemGuQingBLL.GetInstance().Update(guqing));
+                }
+                if (SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstCommand))
+                {
+                    SysConfig.GetInstance().G_LstItemGuQing = ItemManage.BLL.ItemGuQingBLL.GetInstance().GetModelGuQingList();
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogByError("webscoket推送估清更新失败:" + ex.Message);
+            }
+        }
     }
 }
