@@ -102,6 +102,14 @@ namespace DrasaRia.API
         public string isSyncMain { get; set; } = "0";
         public PosStore POS_Store { get; set; }
         /// <summary>
+        /// 所属公司（分拣）
+        /// </summary>
+        public SysCompany sysCompany { get; set; }
+        /// <summary>
+        /// 登录员工
+        /// </summary>
+        public TokenStaff posStaff { get; set; }
+        /// <summary>
         /// 上级门店类型
         /// </summary>
         public string parentStoreVersionType { get; set; }
@@ -210,6 +218,16 @@ namespace DrasaRia.API
         public string refresh_token { get; set; }
         public int expires_in { get; set; }
 
+    }
+    public class SysCompany
+    {
+        public string compCode { get; set; }
+        public string compName { get; set; }
+    }
+    public class TokenStaff
+    {
+        public string staffCode { get; set; }
+        public string staffName { get; set; }
     }
     public class PosStore
     {

@@ -769,6 +769,12 @@ namespace DrasaRia.ItemManageUI
 
         private void ptbVenderAdd_Click(object sender, EventArgs e)
         {
+            // Staff whose account hides vendors cannot add one.
+            if (SysConfig.GetInstance().G_LoginStaff.NotShowVender)
+            {
+                DrasaRiaMessageBox.ShowMsg("当前登陆账户无权限！", new int[0]);
+                return;
+            }
             FrmAddVendor frmAdd = new FrmAddVendor();
             frmAdd.StartPosition = FormStartPosition.CenterParent;
             frmAdd.ShowDialog();

@@ -584,6 +584,63 @@ namespace DrasaRia.ItemManageUI
 
                 this.Cursor = Cursors.Default;
             }
+
+            /// <summary>
+            /// This copies the trimmed text into every row's member price cell without checking it, and
+            /// an empty text is copied too.
+            /// </summary>
+            private void txtVip_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+            {
+                for (int i = 0; i < this.dgvItemSku.Rows.Count; i++)
+                {
+                    this.dgvItemSku.Rows[i].Cells["VipPrice1"].Value = this.txtVip.Text.Trim();
+                }
+            }
+
+            private void txtSelfNum_TextChanged(object sender, EventArgs e)
+            {
+                string strSelfNum = this.txtSelfNum.Text;
+                // The text is copied to every row only when it is non-empty and colour-size mode is
+                // on. Clearing the box leaves the rows as they are.
+                if (strSelfNum != null && !string.IsNullOrEmpty(strSelfNum) && this.chbIsColorSize.Checked == true)
+                {
+                    for (int i = 0; this.dgvItemSku != null && this.dgvItemSku.Rows.Count > 0 && i < this.dgvItemSku.Rows.Count; i++)
+                    {
+                        this.dgvItemSku.Rows[i].Cells["SelfNum"].Value = strSelfNum;
+                    }
+                }
+            }
+
+            /// <summary>
+            /// 商品分类修改-根据服装设置中的前缀类型生成商品条码
+            /// </summary>
+            private void cmbCategoryId_SelectionChangeCommitted(object sender, EventArgs e)
+            {
+                if (SysConfig.GetInstance().G_ItemCodeConfig != null)
+                {
+                    // The barcode depends on the category only when auto codes are enabled with the
+                    // "cate" prefix, so only then is it rebuilt and the variants regenerated.
+                    if (SysConfig.GetInstance().G_ItemCodeConfig.IsUsedSetting == "1" && string.Compare(SysConfig.GetInstance().G_ItemCodeConfig.ItemCodePrefix, "cate", true) == 0)
+                    {
+                        bool isclothes = chbIsColorSize.Checked ? true : false;
+                        txtSpuCode.Text = GetClothingItemCode(isclothes);
+
+                        //颜色尺寸
+                        produceColorSize();
+                    }
+
+                    // Self numbers with a category prefix are made again for every existing variant,
+                    // and the grid is rebound to show them.
+                    if (intSelfNumEnable == "1" && string.Compare(SysConfig.GetInstance().G_SelfNumConfig.SelfNumPrefix, "cate", true) == 0 && listColorSize != null && listColorSize.Count > 0)
+                    {
+                        foreach (var item in listColorSize)
+                        {
+                            item.SelfNum = GenerateItemSelfNum();
+                        }
+                        Bind(listColorSize);
+                    }
+                }
+            }
             #endregion
 
         /// <summary>

@@ -135,6 +135,7 @@ namespace DrasaRia.ItemManageUI
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new System.Drawing.Size(120, 16);
             this.lblTitle.TabIndex = 1;
+            this.lblTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pnlTitle_MouseDown);
             // 
             // pictureBox12
             // 
@@ -331,6 +332,7 @@ namespace DrasaRia.ItemManageUI
             this.cmbCategoryId.Name = "cmbCategoryId";
             this.cmbCategoryId.Size = new System.Drawing.Size(140, 23);
             this.cmbCategoryId.TabIndex = 14;
+            this.cmbCategoryId.SelectionChangeCommitted += new System.EventHandler(this.cmbCategoryId_SelectionChangeCommitted);
             // 
             // ptbCateAdd
             // 
@@ -492,6 +494,7 @@ namespace DrasaRia.ItemManageUI
             this.txtVip.Name = "txtVip";
             this.txtVip.Size = new System.Drawing.Size(170, 23);
             this.txtVip.TabIndex = 30;
+            this.txtVip.Validating += new System.ComponentModel.CancelEventHandler(this.txtVip_Validating);
             // 
             // tButton10
             // 
@@ -533,6 +536,7 @@ namespace DrasaRia.ItemManageUI
             this.txtSelfNum.Name = "txtSelfNum";
             this.txtSelfNum.Size = new System.Drawing.Size(170, 23);
             this.txtSelfNum.TabIndex = 34;
+            this.txtSelfNum.TextChanged += new System.EventHandler(this.txtSelfNum_TextChanged);
             // 
             // tButton12
             // 

@@ -36,7 +36,7 @@ namespace DrasaRia
         /// 0-开始交易 1-删除商品  2--取消交易  3--结算 4--挂单 5取单 6--商品优惠 7--商品赠送 8--修改数量 9--开钱箱
         /// 10增加商品数量 11减少商品数量
         /// </summary>
-        public void DjStrOverlay(SalesDetailMaster objDetails, string Types, SalesHMaster salesMaster, CustMaster Currentcust)
+        public void DjStrOverlay(SalesDetailMaster objDetails, string Types = "0", SalesHMaster salesMaster = null, CustMaster Currentcust = null)
         {
             if (SysConfig.GetInstance().SysINIData.OpenStrOverlay == "1")
             {

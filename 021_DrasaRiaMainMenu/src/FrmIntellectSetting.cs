@@ -2388,7 +2388,7 @@ namespace DrasaRia.MainMenu
                     }
                     else
                     {
-                        Form uc = new FrmAddClorthes() { StartPosition = FormStartPosition.CenterParent };
+                        Form uc = new FrmAddClorthesNew() { StartPosition = FormStartPosition.CenterParent };
                         uc.ShowDialog();
 
                     }

@@ -561,7 +561,7 @@ namespace DrasaRia.MainMenu
                     thread2.Start();
                 }
                 //重新加载此参数信息
-                SysConfig.GetInstance().lstStorePrinter = SysManage.BLL.StorePrinterBLL.getInstance().GetKStorePrinterList();
+                SysConfig.GetInstance().lstStorePrinter = SysManage.BLL.StorePrinterBLL.getInstance().GetKStorePrinterList(string.Empty, null);
                 //重新本地收单支付方式
                 CommonCache.RefreshLocalPay();
                 // A store without a store code always gets "0" for checkPayPlug. Otherwise the

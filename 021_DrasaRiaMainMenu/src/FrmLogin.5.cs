@@ -35,7 +35,7 @@ namespace DrasaRia.MainMenu
             string error;
             if (SysConfig.GetInstance().OpenPettyCash)
             {
-                using (DigitForm f = new DigitForm("输入备用金", DigitCat.备用金, 0M))
+                using (DigitForm f = new DigitForm("输入备用金", DigitCat.PettyCash, 0M))
                 {
                     f.StartPosition = FormStartPosition.CenterParent;
                     f.TopMost = true;
@@ -296,7 +296,7 @@ namespace DrasaRia.MainMenu
             //备用金
             if (SysConfig.GetInstance().OpenPettyCash)
             {
-                using (DigitForm f = new DigitForm("输入备用金", DigitCat.备用金, 0M))
+                using (DigitForm f = new DigitForm("输入备用金", DigitCat.PettyCash, 0M))
                 {
                     f.StartPosition = FormStartPosition.CenterParent;
                     f.TopMost = true;

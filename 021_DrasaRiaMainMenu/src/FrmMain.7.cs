@@ -428,7 +428,7 @@ namespace DrasaRia.MainMenu
                 if (!string.IsNullOrEmpty(itemtype) && itemtype.Equals("G") && lstSales != null && lstSales.Count > 0 && SysConfig.GetInstance().TradeType == TradeTypeEnum.HalfAndFull)
                 {
                     var com = new ComboList(lstSales, CurrentUCSalesRow.Width);
-                    FrmUCAnchor Popframe = new FrmUCAnchor(CurrentUCSalesRow, com, new Point(0, 0),true);
+                    ItemManageUI.FrmUCAnchor Popframe = new ItemManageUI.FrmUCAnchor(CurrentUCSalesRow, com, new Point(0, 0),true);
                     Popframe.Show(this.FindForm());
                 }
             }

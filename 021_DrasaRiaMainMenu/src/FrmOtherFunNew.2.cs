@@ -64,11 +64,11 @@ namespace DrasaRia.MainMenu
             // The tile's Tag must hold the integer of an Authorize value as text. A null Tag or
             // non-numeric text throws here. An integer with no matching case casts without error,
             // runs no branch and just closes the menu.
-            DrasaRia.BaseForm.Authorize permission = (DrasaRia.BaseForm.Authorize)int.Parse(((PictureBox)sender).Tag.ToString());
+            DrasaRia.BaseForm.Authorize permission = (DrasaRia.BaseForm.Authorize)int.Parse(((Control)sender).Tag.ToString());
             SetWinLocation(1, 1);
             switch (permission)
             {
-                case DrasaRia.BaseForm.Authorize.StkCQuery:
+                case DrasaRia.BaseForm.Authorize.StockQuery:
                     // Staff whose own right is set go straight in. Others must pass GetStaffRule
                     // for the same function under StaffCode, and a refusal closes the menu without
                     // opening anything.
@@ -82,7 +82,7 @@ namespace DrasaRia.MainMenu
                     }
                     // OtherFunBySet runs only after the checks pass, right before the screen
                     // opens.
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.StkCQuery);
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.StockQuery);
                     Form frmQS = new FrmQueryStock(Keyboard);
                     frmQS.StartPosition = FormStartPosition.CenterScreen;
                     frmQS.FormBorderStyle = FormBorderStyle.None;
@@ -91,20 +91,20 @@ namespace DrasaRia.MainMenu
                     frmQS.ShowDialog();
                     // This runs after the modal screen has closed, so the sales screen reflects
                     // what was changed there.
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
-                case DrasaRia.BaseForm.Authorize.FunKeySeting:
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.FunKeySeting);
+                case DrasaRia.BaseForm.Authorize.Shortcut:
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.Shortcut);
                     Form frmBM = new FrmShortKeyNew();
                     frmBM.StartPosition = FormStartPosition.CenterScreen;
                     frmBM.MaximizeBox = false;
                     frmBM.MinimizeBox = false;
                     frmBM.TopMost = true;
                     frmBM.ShowDialog();
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
-                case DrasaRia.BaseForm.Authorize.Store:
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.Store);
+                case DrasaRia.BaseForm.Authorize.ParamSet:
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.ParamSet);
                     FrmParamUI frmParamUI = new FrmParamUI();
                     if (SysConfig.GetInstance().G_uiConfig.UIShowWinTask)
                     {
@@ -126,7 +126,7 @@ namespace DrasaRia.MainMenu
                         || SysConfig.GetInstance().TradeType == TradeTypeEnum.Hairdressing
                         || SysConfig.GetInstance().TradeType == TradeTypeEnum.Beauty)
                     {
-                        CommonFormSet.RefreshParamBySet(this, CommonFormSet.GetParamBySet(DrasaRia.BaseForm.Authorize.Store, new TransferParam()));
+                        CommonFormSet.RefreshParamBySet(this, CommonFormSet.GetParamBySet(DrasaRia.BaseForm.Authorize.ParamSet, new TransferParam()));
                     }
                     else
                     {
@@ -149,7 +149,7 @@ namespace DrasaRia.MainMenu
                                 frmMain.ucSalesRowList.AmountRoundType = SysConfig.GetInstance().G_BaseParamConfig.RoundType;
 
                                 //刷新参数
-                                CommonFormSet.RefreshParamBySet(frmMain, CommonFormSet.GetParamBySet(DrasaRia.BaseForm.Authorize.Store, new TransferParam()));
+                                CommonFormSet.RefreshParamBySet(frmMain, CommonFormSet.GetParamBySet(DrasaRia.BaseForm.Authorize.ParamSet, new TransferParam()));
                             }
                             if (G_IsGrid)
                             {
@@ -160,19 +160,19 @@ namespace DrasaRia.MainMenu
                                 frmGridMain.G_SaleHGridInfo.SingleRoundType = SysConfig.GetInstance().G_BaseParamConfig.sRoundType;
 
                                 //刷新参数
-                                CommonFormSet.RefreshParamBySet(frmGridMain, CommonFormSet.GetParamBySet(DrasaRia.BaseForm.Authorize.Store, new TransferParam()));
+                                CommonFormSet.RefreshParamBySet(frmGridMain, CommonFormSet.GetParamBySet(DrasaRia.BaseForm.Authorize.ParamSet, new TransferParam()));
                             }
                         }
                     }
                     break;
-                case DrasaRia.BaseForm.Authorize.FileManage:
+                case DrasaRia.BaseForm.Authorize.DataSwap:
                     DataSwapForm();
                     break;
-                case DrasaRia.BaseForm.Authorize.BisGoods:
+                case DrasaRia.BaseForm.Authorize.OrderGoods:
                     //云进销存打开订单新界面
                     if (string.Compare(DrasaRia.API.APICommonData.openEbizPurOrder, "1", true) == 0)
                     {
-                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.BisGoods);
+                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.OrderGoods);
                         DrasaRia.GoodTraffic.FrmTradeTraffic frmTrade = new DrasaRia.GoodTraffic.FrmTradeTraffic();
                         frmTrade.StartPosition = FormStartPosition.CenterScreen;
                         frmTrade.FormBorderStyle = FormBorderStyle.None;
@@ -196,14 +196,14 @@ namespace DrasaRia.MainMenu
                                 return;
                             }
                         }
-                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.BisGoods);
+                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.OrderGoods);
                         DrasaRia.GoodTraffic.FrmGoodsTraffic frmGoodsTraffic = new DrasaRia.GoodTraffic.FrmGoodsTraffic();
                         frmGoodsTraffic.StartPosition = FormStartPosition.CenterScreen;
                         frmGoodsTraffic.FormBorderStyle = FormBorderStyle.None;
                         ShowForm(frmGoodsTraffic);
                     }
                     break;
-                case DrasaRia.BaseForm.Authorize.GooodsIn:
+                case DrasaRia.BaseForm.Authorize.PurchaseGoods:
                     // The WeighLens version is rejected before any rights check.
                     if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.WeighLensVersion)//ai连锁版不支持
                     {
@@ -225,8 +225,8 @@ namespace DrasaRia.MainMenu
                     CommonSales.GetInstance().LstItemStock.Clear();
                     if (SysConfig.GetInstance().SysINIData.OpenGoodWeigh)
                     {
-                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.GooodsIn);
-                        DrasaRia.GoodTraffic.FrmGoodsMain frmGoodsMain = new FrmGoodsMain("StockFlow");
+                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.PurchaseGoods);
+                        FrmGoodsMain frmGoodsMain = new FrmGoodsMain("StockFlow");
                         frmGoodsMain.StartPosition = FormStartPosition.CenterScreen;
                         frmGoodsMain.FormBorderStyle = FormBorderStyle.None;
                         ShowForm(frmGoodsMain);
@@ -234,7 +234,7 @@ namespace DrasaRia.MainMenu
                     }
                     else
                     {
-                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.GooodsIn);
+                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.PurchaseGoods);
                         JsonFile<DoStockFlowMgrMaster> json = new JsonFile<DoStockFlowMgrMaster>();
                         DoStockFlowMgrMaster o = new DoStockFlowMgrMaster();
                         // Getorder reads the draft saved under the "StockFlow" key and may return
@@ -284,7 +284,7 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().SysINIData.OpenGoodWeigh)
                     {
                         CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.TransferCargo);
-                        DrasaRia.GoodTraffic.FrmGoodsMain frmGoodsMain = new FrmGoodsMain("Allocting");
+                        FrmGoodsMain frmGoodsMain = new FrmGoodsMain("Allocting");
                         frmGoodsMain.StartPosition = FormStartPosition.CenterScreen;
                         frmGoodsMain.FormBorderStyle = FormBorderStyle.None;
                         ShowForm(frmGoodsMain);
@@ -293,18 +293,18 @@ namespace DrasaRia.MainMenu
                     else
                     {
                         CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.TransferCargo);
-                        DrasaRia.GoodTraffic.FrmAllocating frmAllocating = new DrasaRia.GoodTraffic.FrmAllocating();
+                        DrasaRia.GoodTraffic.FrmAllocating frmAllocating = new DrasaRia.GoodTraffic.FrmAllocating(null);
                         frmAllocating.StartPosition = FormStartPosition.CenterScreen;
                         frmAllocating.FormBorderStyle = FormBorderStyle.None;
                         ShowForm(frmAllocating);
                     }
                     break;
-                case DrasaRia.BaseForm.Authorize.ItemManage:
+                case DrasaRia.BaseForm.Authorize.EditItems:
                     if (!SysConfig.GetInstance().G_LoginStaff.ItemManage)//控制人员权限
                     {
-                        // The fallback authorisation here asks for ItemLstEdit, not the tile's own
-                        // ItemManage value.
-                        if (!GetStaffRule(DrasaRia.BaseForm.Authorize.ItemLstEdit, StaffCode))
+                        // The fallback authorisation asks for ItemManage, the right behind the
+                        // staff flag checked above, not the tile's own EditItems value.
+                        if (!GetStaffRule(DrasaRia.BaseForm.Authorize.ItemManage, StaffCode))
                         {
                             this.Close();
                             return;
@@ -312,14 +312,14 @@ namespace DrasaRia.MainMenu
                     }
                     ShowItemList(SysConfig.GetInstance().TradeType);
                     break;
-                case DrasaRia.BaseForm.Authorize.BracodeMgr:
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.BracodeMgr);
+                case DrasaRia.BaseForm.Authorize.BarCode:
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.BarCode);
                     DrasaRia.ItemManageUI.FrmBarCodeList frmBarCodeList = new DrasaRia.ItemManageUI.FrmBarCodeList();
                     frmBarCodeList.StartPosition = FormStartPosition.CenterScreen;
                     ShowForm(frmBarCodeList);
                     break;
-                case DrasaRia.BaseForm.Authorize.Coupon:
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.CouponPay);
+                case DrasaRia.BaseForm.Authorize.consume:
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.consume);
                     // The using block disposes the coupon dialog as soon as it closes, before the
                     // sales screen is refreshed.
                     using (FrmCouponPay frmCouponPay = new FrmCouponPay())
@@ -329,7 +329,7 @@ namespace DrasaRia.MainMenu
                         frmCouponPay.Activate();
                         frmCouponPay.ShowDialog();
                     }
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
                 case DrasaRia.BaseForm.Authorize.DataClear:
                     if (!SysConfig.GetInstance().G_LoginStaff.DataClear)//控制人员权限
@@ -345,9 +345,9 @@ namespace DrasaRia.MainMenu
                     frm.StartPosition = FormStartPosition.CenterScreen;
                     frm.ShowInTaskbar = false;
                     frm.ShowDialog();
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
-                case DrasaRia.BaseForm.Authorize.StockTakeMgr:
+                case DrasaRia.BaseForm.Authorize.StockTake:
                     if (!SysConfig.GetInstance().G_LoginStaff.StockTake)//控制人员权限
                     {
                         if (!GetStaffRule(permission, StaffCode))
@@ -366,7 +366,7 @@ namespace DrasaRia.MainMenu
                         }
                         else
                         {
-                            CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.StockTakeMgr);
+                            CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.StockTake);
                             DrasaRia.StockManageUI.FrmCloudPickTake frmCloudPickTake = new DrasaRia.StockManageUI.FrmCloudPickTake();
                             frmCloudPickTake.StartPosition = FormStartPosition.CenterParent;
                             ShowForm(frmCloudPickTake);
@@ -380,8 +380,8 @@ namespace DrasaRia.MainMenu
                         frmTake.ShowDialog();
                     }
                     break;
-                case DrasaRia.BaseForm.Authorize.CstPrint://打印小票
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.CstPrint);
+                case DrasaRia.BaseForm.Authorize.LabelPrinting://打印小票
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.LabelPrinting);
                     using (FrmPrintItem frmPrintItem = new FrmPrintItem())
                     {
                         frmPrintItem.MaximizeBox = false;
@@ -391,9 +391,9 @@ namespace DrasaRia.MainMenu
                         frmPrintItem.ShowInTaskbar = false;
                         frmPrintItem.ShowDialog();
                     }
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
-                case DrasaRia.BaseForm.Authorize.CxProm:
+                case DrasaRia.BaseForm.Authorize.IsPromotion:
                     if (SysConfig.GetInstance().G_LoginStaff.IsPromotion)
                     {
                         if (!GetStaffRule(permission, StaffCode))
@@ -402,7 +402,7 @@ namespace DrasaRia.MainMenu
                             return;
                         }
                     }
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.CxProm);
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.IsPromotion);
                     using (DrasaRia.ItemManageUI.FrmPromList frmPromList = new DrasaRia.ItemManageUI.FrmPromList())
                     {
                         frmPromList.MinimizeBox = false;
@@ -410,9 +410,9 @@ namespace DrasaRia.MainMenu
                         frmPromList.ShowInTaskbar = false;
                         frmPromList.ShowDialog();
                     }
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
-                case DrasaRia.BaseForm.Authorize.breakage:
+                case DrasaRia.BaseForm.Authorize.BadDebt:
                     // Write-offs exist only for cloud-version stores. Others get the chain-only
                     // message without any rights check.
                     if (SysConfig.GetInstance().G_StoreInfo.yunVersionData)
@@ -429,8 +429,8 @@ namespace DrasaRia.MainMenu
                         // and no saved breakage draft is read.
                         if (SysConfig.GetInstance().SysINIData.OpenGoodWeigh)
                         {
-                            CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.breakage);
-                            DrasaRia.GoodTraffic.FrmGoodsMain frmGoodsMain = new FrmGoodsMain("Breakage");
+                            CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.BadDebt);
+                            FrmGoodsMain frmGoodsMain = new FrmGoodsMain("Breakage");
                             frmGoodsMain.StartPosition = FormStartPosition.CenterScreen;
                             frmGoodsMain.FormBorderStyle = FormBorderStyle.None;
                             ShowForm(frmGoodsMain);
@@ -438,7 +438,7 @@ namespace DrasaRia.MainMenu
                         }
                         else
                         {
-                            CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.breakage);
+                            CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.BadDebt);
                             JsonFile<Stockadjh> json = new JsonFile<Stockadjh>();
                             Stockadjh o = new Stockadjh();
                             o = json.Getorder(o, "Breakage");
@@ -468,44 +468,44 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                     break;
-                case DrasaRia.BaseForm.Authorize.otherCount:
+                case DrasaRia.BaseForm.Authorize.GoodsDispose:
                     if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.WeighLensVersion)//ai连锁版不支持
                     {
                         DrasaRiaMessageBox.ShowMsg("暂时不支持该功能.");
                         this.Close();
                         return;
                     }
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.otherCount);
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.GoodsDispose);
                     DrasaRia.GoodTraffic.FrmGoodsDispose frmG1 = new DrasaRia.GoodTraffic.FrmGoodsDispose();
                     frmG1.StartPosition = FormStartPosition.CenterScreen;
                     ShowForm(frmG1);
                     break;
-                case DrasaRia.BaseForm.Authorize.Add_Cut:
+                case DrasaRia.BaseForm.Authorize.InComeExpenditure:
                     if (SysConfig.GetInstance().G_LoginStaff.IsPaymentTermAdd)//控制人员权限
                     {
-                        if (!GetStaffRule(DrasaRia.BaseForm.Authorize.OtherInCome, StaffCode))
+                        if (!GetStaffRule(DrasaRia.BaseForm.Authorize.IsPaymentTermAdd, StaffCode))
                         {
                             Close();
                             return;
                         }
                     }
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.Add_Cut);
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.InComeExpenditure);
                     Form frmS = new FrmIncomeOut(Keyboard);
                     frmS.StartPosition = FormStartPosition.CenterScreen;
                     frmS.ShowInTaskbar = false;
                     frmS.ShowDialog();
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
-                case DrasaRia.BaseForm.Authorize.OrderMgr:
+                case DrasaRia.BaseForm.Authorize.AllBillsManage:
                     if (SysConfig.GetInstance().G_LoginStaff.AllOrders)//控制人员权限
                     {
-                        if (!GetStaffRule(DrasaRia.BaseForm.Authorize.CSCatchOrder, StaffCode))
+                        if (!GetStaffRule(DrasaRia.BaseForm.Authorize.AllOrders, StaffCode))
                         {
                             this.Close();
                             return;
                         }
                     }
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.OrderMgr);
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.AllBillsManage);
                     DrasaRia.MainMenu.MoreForm.FrmOrder frm2 = null;
                     // POS types "M" and "A" attach the order screen to frmMain and "T" to
                     // frmGridMain. Any other type gets an order screen with no sales screen behind
@@ -523,10 +523,11 @@ namespace DrasaRia.MainMenu
                         frm2 = new DrasaRia.MainMenu.MoreForm.FrmOrder();
                     }
                     frm2.StartPosition = FormStartPosition.Manual;
+                    frm2.ShowInTaskbar = false;
                     frm2.WindowState = FormWindowState.Maximized;
                     ShowForm(frm2);
                     break;
-                case DrasaRia.BaseForm.Authorize.CouponBuy:
+                case DrasaRia.BaseForm.Authorize.CouponSalesManage:
                     // The trade code is compared without case, so "SV" and "sv" are both rejected
                     // before the cloud check.
                     if (string.Compare(SysConfig.GetInstance().G_StoreInfo.TradeType, "sv", true) == 0)
@@ -541,7 +542,7 @@ namespace DrasaRia.MainMenu
                         Close();
                         return;
                     }
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.CouponBuy);
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.CouponSalesManage);
                     using (Form frmCpBuy = new FrmCouponpurh())
                     {
                         frmCpBuy.StartPosition = FormStartPosition.CenterScreen;
@@ -549,9 +550,9 @@ namespace DrasaRia.MainMenu
                         frmCpBuy.Activate();
                         frmCpBuy.ShowDialog();
                     }
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
-                case DrasaRia.BaseForm.Authorize.AppointmentTable:
+                case DrasaRia.BaseForm.Authorize.AdvanceManage:
                     // Appointments check standalone mode before the trade code; coupon purchase
                     // checks them the other way round.
                     if (SysConfig.GetInstance().StoreSysCodeIsNull)//单机版
@@ -603,7 +604,7 @@ namespace DrasaRia.MainMenu
                     // user is told and the menu closes.
                     if (frmDcCashAppointment != null)
                     {
-                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.AppointmentTable);
+                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.AdvanceManage);
                         frmDcCashAppointment.StartPosition = FormStartPosition.Manual;
                         frmDcCashAppointment.ShowInTaskbar = false;
                         ShowForm(frmDcCashAppointment);
@@ -615,7 +616,7 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                     break;
-                case DrasaRia.BaseForm.Authorize.AdjustPriceMange:
+                case DrasaRia.BaseForm.Authorize.ModifyPrice:
                     // okType stays empty unless weigh mode is on and the selection dialog returns
                     // OK. An empty value sends cloud stores to the price-adjust draft path; only
                     // "KSPrice" opens the weigh goods screen.
@@ -653,8 +654,8 @@ namespace DrasaRia.MainMenu
                         }
                         if (okType == "KSPrice")
                         {
-                            CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.AdjustPriceMange);
-                            DrasaRia.GoodTraffic.FrmGoodsMain frmGoodsMain = new FrmGoodsMain("KSPrice");
+                            CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.ModifyPrice);
+                            FrmGoodsMain frmGoodsMain = new FrmGoodsMain("KSPrice");
                             frmGoodsMain.StartPosition = FormStartPosition.CenterScreen;
                             frmGoodsMain.FormBorderStyle = FormBorderStyle.None;
                             ShowForm(frmGoodsMain);
@@ -720,7 +721,7 @@ namespace DrasaRia.MainMenu
                                     }
                                 }
                             }
-                            CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.AdjustPriceMange);
+                            CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.ModifyPrice);
                             DrasaRia.GoodTraffic.FrmCloudAdjustEdit frmAdjustEdit = new FrmCloudAdjustEdit(o);
                             frmAdjustEdit.StartPosition = FormStartPosition.CenterScreen;
                             frmAdjustEdit.FormBorderStyle = FormBorderStyle.None;
@@ -735,10 +736,10 @@ namespace DrasaRia.MainMenu
                         frmAdtList.ShowDialog();
                     }
                     break;
-                case DrasaRia.BaseForm.Authorize.ProMgr:
+                case DrasaRia.BaseForm.Authorize.Production:
                     if (SysConfig.GetInstance().G_StoreInfo.yunVersionData)
                     {
-                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.ProMgr);
+                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.Production);
                         DrasaRia.GoodTraffic.FrmProduction frmFrmProduction = new DrasaRia.GoodTraffic.FrmProduction();
                         frmFrmProduction.StartPosition = FormStartPosition.CenterScreen;
                         frmFrmProduction.FormBorderStyle = FormBorderStyle.None;
@@ -752,14 +753,14 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                     break;
-                case DrasaRia.BaseForm.Authorize.CashCouponBuy:
+                case DrasaRia.BaseForm.Authorize.PreCard:
                     if (SysConfig.GetInstance().StoreSysCodeIsNull)//单机版
                     {
                         DrasaRiaMessageBox.ShowMsg("单机版不支持此功能!", "提示");
                         Close();
                         return;
                     }
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.CashCouponBuy);
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.PreCard);
                     using (Form frmCCBuy = new FrmPreCardBuy())
                     {
                         frmCCBuy.StartPosition = FormStartPosition.CenterScreen;
@@ -767,10 +768,10 @@ namespace DrasaRia.MainMenu
                         frmCCBuy.Activate();
                         frmCCBuy.ShowDialog();
                     }
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
-                case DrasaRia.BaseForm.Authorize.pacel:
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.pacel);
+                case DrasaRia.BaseForm.Authorize.Prepackaging:
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.Prepackaging);
                     using (FrmPrepackaging frmPrepackaging = new FrmPrepackaging())
                     {
                         frmPrepackaging.Location = new Point(0, 0);
@@ -782,14 +783,14 @@ namespace DrasaRia.MainMenu
                         frmPrepackaging.Size = new Size(iFrmWidth, iFrmHeight);//设置窗口的大小
                         frmPrepackaging.ShowDialog();
                     }
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
-                case DrasaRia.BaseForm.Authorize.AiRecognitionOpen://AI摄像头
+                case DrasaRia.BaseForm.Authorize.IntellectSetting://AI摄像头
                     // AI recognition opens only when IsOpenIntel is exactly "1". Otherwise a
                     // message is shown, and the menu still closes at the end.
                     if (SysConfig.GetInstance().SysINIData.IsOpenIntel == "1")
                     {
-                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.AiRecognitionOpen);
+                        CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.IntellectSetting);
                         if (!Utils.SHowOpen("FrmIntellectSettingThree"))
                         {
                             using (FrmIntellectSettingThree frmIntellectSettingThree = new FrmIntellectSettingThree(FrmFsMain))
@@ -822,7 +823,7 @@ namespace DrasaRia.MainMenu
                         DrasaRiaMessageBox.ShowMsg("请先启动AI服务或者开启AI智能识别!");
                     }
                     break;
-                case DrasaRia.BaseForm.Authorize.SalesTest:
+                case DrasaRia.BaseForm.Authorize.POSPractice:
                     // Leaving practice mode needs only confirmation. Entering it also needs the
                     // rights check, and only entering refreshes the parameters.
                     if (POSPractice)
@@ -852,18 +853,18 @@ namespace DrasaRia.MainMenu
                             POSPractice = true;
                             Log.SaveLogByBusiness(StaffName + "开启练习模式！");
                             DrasaRiaMessageBox.ShowMsg("开启成功！", "练习模式");
-                            CommonFormSet.RefreshParamBySet(this, CommonFormSet.GetParamBySet(DrasaRia.BaseForm.Authorize.Store, new TransferParam()));
+                            CommonFormSet.RefreshParamBySet(this, CommonFormSet.GetParamBySet(DrasaRia.BaseForm.Authorize.ParamSet, new TransferParam()));
                         }
                     }
                     break;
-                case DrasaRia.BaseForm.Authorize.Con_KitchenPrio:
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.Con_KitchenPrio);
+                case DrasaRia.BaseForm.Authorize.CookPrint:
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.CookPrint);
                     Form frmComOrder = new FrmCookPrint();
                     frmComOrder.StartPosition = FormStartPosition.CenterScreen;
                     frmComOrder.ShowInTaskbar = false;
                     frmComOrder.Activate();
                     frmComOrder.ShowDialog();
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
                 case DrasaRia.BaseForm.Authorize.VideoMonitor:
                     // With no purchased product list, the break closes the menu with no message,
@@ -941,22 +942,22 @@ namespace DrasaRia.MainMenu
                         Log.SaveLogByError("打开视频监控错误:" + ex.Message);
                     }
                     break;
-                case DrasaRia.BaseForm.Authorize.WelCard:
+                case DrasaRia.BaseForm.Authorize.QueryCard:
                     if (SysConfig.GetInstance().StoreSysCodeIsNull)//单机版
                     {
                         DrasaRiaMessageBox.ShowMsg("单机版不支持此功能!", "提示");
                         Close();
                         return;
                     }
-                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.WelCard);
+                    CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.QueryCard);
                     Form frmCard = new FrmQueryCard();
                     frmCard.StartPosition = FormStartPosition.CenterScreen;
                     frmCard.ShowInTaskbar = false;
                     frmCard.Activate();
                     frmCard.ShowDialog();
-                    CommonSales.RefreshFrontBySet(this);//刷新界面
+                    CommonSales.RefreshFrontBySet(this, null);//刷新界面
                     break;
-                case DrasaRia.BaseForm.Authorize.AiRecognition:
+                case DrasaRia.BaseForm.Authorize.AIDetection:
                     // Standalone stores, with no store system code, cannot use cloud AI
                     // recognition.
                     if (SysConfig.GetInstance().StoreSysCodeIsNull)//单机版

@@ -279,9 +279,9 @@ namespace DrasaRia.MainMenu
             {
                 if (c != null)
                 {
-                    // Each call adds another LabelBoxClick handler, so this is only run once per
+                    // Each call adds another BoxClick handler, so this is only run once per
                     // label.
-                    c.Click += LabelBoxClick;
+                    c.Click += BoxClick;
                 }
             }
         }

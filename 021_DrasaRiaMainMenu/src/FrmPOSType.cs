@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace DrasaRia.MainMenu
 {
+    using Resources = DrasaRia.MainMenu.Properties.Resources;
     public class FrmPOSType : UserControl
     {
         private System.ComponentModel.IContainer components = null;

@@ -112,10 +112,10 @@ namespace DrasaRia.MainMenu
             List<string> lstTab = new List<string> { "pos_item_guqing_ledger" };
             FrmWaiting waitFrm = new FrmWaiting(
                 UploadCustomer_DoWork,
-                waitTime: 120,
-                msg: @"正在上传估清流水,请稍后...",
-                bShowProgress: false,
-                isAllPreviewMode: true);
+                120,
+                @"正在上传估清流水,请稍后...",
+                false,
+                true);
             waitFrm.StartPosition = FormStartPosition.CenterScreen;
             waitFrm.TopMost = true;
             waitFrm.ShowDialog();

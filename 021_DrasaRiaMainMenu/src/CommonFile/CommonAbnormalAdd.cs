@@ -350,7 +350,7 @@ namespace DrasaRia.MainMenu.CommonFile
                                                              objRetailSaleCommApi.objSalesH.SalesNo,
                                                              SysConfig.GetInstance().G_LoginStaff.StaffName,
                                                              objRetailSaleCommApi.objSalesH.PayAmt,
-                                                             commPay.PayName));
+                                                             commPay.PayName), null, null);
                     // Advances the cached day counter so the next GetMaxSalesNo does not hand out
                     // the same number again.
                     SalesHBLL.nDayMaxNo = SalesHBLL.nDayMaxNo + 1;

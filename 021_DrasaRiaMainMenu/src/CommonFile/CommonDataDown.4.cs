@@ -378,7 +378,7 @@ namespace DrasaRia.MainMenu.CommonFile
                 // This throws when no staff is logged in. The exception is caught below and
                 // reported as a failed insert.
                 wmMaster.CreatedBy = SysConfig.GetInstance().G_LoginStaff.Id;
-                ResultModel<bool> success = ItemBLL.getInstance().WMPrintAdd(wmMaster);
+                ResultModel<string> success = ItemBLL.getInstance().WMPrintAdd(wmMaster);
                 if (success.IsSuccess)
                 {
                     // The state is reset to "0" only on a successful insert. On failure it stays
@@ -425,7 +425,7 @@ namespace DrasaRia.MainMenu.CommonFile
                 wmMaster.createdTime = SysConfig.CurrentDateTimeString;
                 wmMaster.CreatedBy = SysConfig.GetInstance().G_LoginStaff.Id;
 
-                ResultModel<bool> success = ItemBLL.getInstance().WMPrintAdd(wmMaster);
+                ResultModel<string> success = ItemBLL.getInstance().WMPrintAdd(wmMaster);
                 if (success.IsSuccess)
                 {
                     if (SysConfig.GetInstance().IsWMLog) { Log.SaveLogByBusiness("补打-本地写入外卖打印记录成功."); }

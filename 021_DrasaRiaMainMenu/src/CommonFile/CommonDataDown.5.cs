@@ -537,7 +537,7 @@ namespace DrasaRia.MainMenu.CommonFile
                     {
                         //获取当天有的打印数据
                         //4. 查询today 条件 substr(createdTime,1,10) = date('now')" 备注：提示表名不能加。
-                        List<WaimaiPrintMaster> lstData = ItemBLL.getInstance().GetWMPrintModelList(string.Format(" where substr(createdTime,1,10) = date('now') "));
+                        List<WaimaiPrintMaster> lstData = ItemBLL.getInstance().GetWMPrintModelList(string.Format(" where substr(createdTime,1,10) = date('now') "), null);
                         if (lstData != null && lstData.Count > 0)
                         {
                             for (int i = 0; i < SysConfig.GetInstance().lstWMPrint.Count; i++)

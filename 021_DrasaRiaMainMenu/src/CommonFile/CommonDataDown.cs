@@ -12,7 +12,7 @@ namespace DrasaRia.MainMenu.CommonFile
 {
     public partial class CommonDataDown
     {
-        public event NetWorkStateHandler ExecuteNetWorkState;
+        public event FrmDataSwap.NetWorkStateHandler ExecuteNetWorkState;
         System.Timers.Timer Timer_Dataswap = new System.Timers.Timer();//实现下载表格的定时
         System.Timers.Timer Timer_WebSocket = new System.Timers.Timer();//实现定时请求方法
         System.Timers.Timer Timer_StartProgram = new System.Timers.Timer();//程序启动后测试与远程服务器的网络状态
