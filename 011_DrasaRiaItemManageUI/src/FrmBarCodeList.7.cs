@@ -41,13 +41,13 @@ namespace DrasaRia.ItemManageUI
 						// scales. SaveScale then writes an empty line, which clears that brand's
 						// earlier list.
 						List<BarCodeSetData> drasariaScale = scales.FindAll(p => p.Brand.Equals("0"));
-						SaveScale(drasariaScale, "DH");
+						BarCodeComm.BarCodeAll.GetInstance().SaveScale(drasariaScale, "DH");
 						List<BarCodeSetData> cas = scales.FindAll(p => p.Brand.Equals("1"));
-						SaveScale(cas, "DJ");
+						BarCodeComm.BarCodeAll.GetInstance().SaveScale(cas, "DJ");
 						// TLD scales are sorted by IPName so the files rebuilt below list them in
 						// a stable order.
 						List<BarCodeSetData> tldScale = scales.FindAll(p => p.Brand.Equals("3")).OrderBy(p => p.IPName).ToList();
-						SaveScale(tldScale, "TLD");
+						BarCodeComm.BarCodeAll.GetInstance().SaveScale(tldScale, "TLD");
 						if (scale.Brand.Equals("3"))
 						{
 							// Only the removed TLD scale's own per-IP files are deleted; the
@@ -153,35 +153,6 @@ namespace DrasaRia.ItemManageUI
 				},
 				DataFile = "Command1.xml"
 			};
-		}
-
-		private void SaveScale(List<BarCodeSetData> lstScale, string brand)
-		{
-			string json = "";
-			// On a null or empty list, json stays empty, and FileMode.Create truncates the file to
-			// just a line break.
-			if (lstScale != null && lstScale.Count > 0)
-			{
-				JsonFile<List<BarCodeSetData>> jsonObject = new JsonFile<List<BarCodeSetData>>();
-				json = jsonObject.GetJsonString(lstScale);
-			}
-			try
-			{
-				using (System.IO.FileStream fStreamTaskPath = new System.IO.FileStream(System.Windows.Forms.Application.StartupPath + string.Format("\\BarCode\\{0}_IPelecPLUType.ini", brand), System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite))
-				{
-					using (System.IO.StreamWriter sTask = new System.IO.StreamWriter(fStreamTaskPath, System.Text.Encoding.GetEncoding("GB2312")))
-					{
-						sTask.WriteLine(json);
-						sTask.Close();
-					}
-					if (fStreamTaskPath != null)
-						fStreamTaskPath.Close();
-				}
-			}
-			catch (Exception ex)
-			{
-				DrasaRiaMessageBox.ShowMsg("保存终端配置失败" + ex.Message);
-			}
 		}
 
 		/// <summary>

@@ -45,8 +45,6 @@ namespace DrasaRia.ItemManageUI
         private string DicDownLog { get; set; } = Application.StartupPath + @"\BarCode\DownLog";
         string strDicBarCode = Application.StartupPath + @"\BarCode";
         string strBarCodeFileName = Application.StartupPath + @"\BarCode\BarCode.txt";
-        string strAclasHotKeyFileName = Application.StartupPath + @"\BarCode\HotKey.txt";
-        string strDrasaRiaHotKeyFileName = Application.StartupPath + @"\BarCode\DrasaRiaHotKey.txt";
 
         /// <summary>
         /// 价格倍数
@@ -86,13 +84,6 @@ namespace DrasaRia.ItemManageUI
 
         //是否全选的PLU
         private bool IsSelectAllPLU { get; set; }
-        /// <summary>
-        /// 寺冈雷达SG
-        /// </summary>
-        string strSGBarCode = Application.StartupPath + @"\BarCode\Digicon";
-        string strSGFileName = Application.StartupPath + @"\BarCode\Digicon\plu_import.csv";
-        string strSGFolder = Application.StartupPath + @"\BarCode\Digicon";
-        string strSGHotKeyName = Application.StartupPath + @"\BarCode\Digicon\kas_import.csv";
 
         #region 1. 窗体的加载
         /// <summary>
@@ -361,7 +352,7 @@ namespace DrasaRia.ItemManageUI
 
 
             //水天称参数清零的分类复选框
-            List<CategoryMaster> cateNames = CategoryBLL.getInstance().GetTakeWeightCates();
+            List<CategoryMaster> cateNames = CategoryBLL.getInstance().GetTakeWeightCates(string.Empty, null);
             // The leading "QBFL" entry stands for all categories; code reading the selection must
             // treat that Id specially.
             var m = new CategoryMaster();
@@ -373,7 +364,7 @@ namespace DrasaRia.ItemManageUI
             ucComCheckBoxList1.DisplayMember = "CateName";
 
             //水天称参数清零的供应商复选框
-            List<VendorMaster> vendorlist = VendorBLL.getInstance().GetVendorZlList(" and i.MeasureFlag in ('Z','S') and i.Status = 0 ");
+            List<VendorMaster> vendorlist = VendorBLL.getInstance().GetVendorZlList(" and i.MeasureFlag in ('Z','S') and i.Status = 0 ", null);
             // An empty Id on the first vendor entry stands for all vendors.
             var nulVendor = new VendorMaster();
             nulVendor.Id = "";

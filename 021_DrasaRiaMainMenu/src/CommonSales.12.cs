@@ -236,7 +236,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public static void RefreshCustInfo(object sender, DrasaRia.CustManage.Entity.CustNotifyEventArgs e)
+        public static void RefreshCustInfo(object sender, CustNotifyEventArgs e)
         {
             // Handlers are invoked only when at least one is subscribed. Without subscribers the
             // notice is dropped.

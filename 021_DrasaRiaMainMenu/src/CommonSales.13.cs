@@ -180,7 +180,7 @@ namespace DrasaRia.MainMenu
             objDetail.LabelRoundType = SysConfig.GetInstance().G_BaseParamConfig.LabelRoundtype;
 
             objDetail.DynamicAttrList = obj.ReturnDynamicAttrList;
-            objDetail.Define5 = GetDynamicAttr(obj);
+            objDetail.Define5 = GetDynamicAttr(obj, null);
 
             objDetail.Define3 = param.Define3;
             objDetail.SalespersonId = param.SalespersonId;
@@ -489,7 +489,7 @@ namespace DrasaRia.MainMenu
             objDetail.LabelRoundType = SysConfig.GetInstance().G_BaseParamConfig.LabelRoundtype;
 
             objDetail.DynamicAttrList = obj.ReturnDynamicAttrList;
-            objDetail.Define5 = GetDynamicAttr(obj);
+            objDetail.Define5 = GetDynamicAttr(obj, null);
 
             objDetail.Define3 = param.Define3;
             objDetail.SalespersonId = param.SalespersonId;
@@ -614,7 +614,7 @@ namespace DrasaRia.MainMenu
             model.LabelRoundType = SysConfig.GetInstance().G_BaseParamConfig.LabelRoundtype;
 
             model.DynamicAttrList = obj.ReturnDynamicAttrList;
-            model.Define5 = GetDynamicAttr(obj);
+            model.Define5 = GetDynamicAttr(obj, null);
 
             model.Define3 = "";
             model.SalespersonId = "";

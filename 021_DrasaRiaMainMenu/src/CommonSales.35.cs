@@ -273,16 +273,4 @@ namespace DrasaRia.MainMenu
 
         #endregion
     }
-
-    public class YunPrintItemMaster
-    {
-        /// <summary>
-        /// 销售单
-        /// </summary>
-        public YunPrintSalesh posSalesh { get; set; }
-        /// <summary>
-        /// 销售单明细
-        /// </summary>
-        public List<YunPrintSalesdetail> posSalesdetailList { get; set; }
-    }
 }

@@ -542,7 +542,7 @@ namespace DrasaRia.MainMenu
                         {
                             //重新行号
                             p.LineNo = UcFreshSalesRowList.SalesItemList.Count + 1;
-                            AddUCSalesRow(p, true, alone: false);
+                            AddUCSalesRow(p, true, IgnoreMerge: false);
                         });
                     }
                 }
@@ -566,7 +566,7 @@ namespace DrasaRia.MainMenu
                     {
                         //重新行号
                         p.LineNo = UcFreshSalesRowList.SalesItemList.Count + 1;
-                        AddUCSalesRow(p, alone: false);
+                        AddUCSalesRow(p, IgnoreMerge: false);
                     });
                 }
 
@@ -583,7 +583,7 @@ namespace DrasaRia.MainMenu
                     {
                         //重新行号
                         p.LineNo = UcFreshSalesRowList.SalesItemList.Count + 1;
-                        AddUCSalesRow(p, alone: false);
+                        AddUCSalesRow(p, IgnoreMerge: false);
                     });
                 }
 
@@ -614,7 +614,7 @@ namespace DrasaRia.MainMenu
                     {
                         //重新行号
                         p.LineNo = UcFreshSalesRowList.SalesItemList.Count + 1;
-                        AddUCSalesRow(p, alone: false);
+                        AddUCSalesRow(p, IgnoreMerge: false);
                     });
                 }
 

@@ -91,7 +91,7 @@ namespace DrasaRia.MainMenu
 
                 // Promotions are worked out again for the whole cart because the quantity has
                 // changed.
-                CommonSales.RefreshAllSalesByProm(SelectedCustomer);
+                CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.ChangeQty);
             }
         }
 

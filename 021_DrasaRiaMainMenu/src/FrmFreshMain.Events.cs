@@ -654,7 +654,7 @@ namespace DrasaRia.MainMenu
         /// <param name="AddValue"></param>
         /// <param name="IgnoreMerge"></param>
         /// <param name="sku"></param>
-        private void AddUCSalesRow(SalesDetailMaster objDetail, bool AddValue, bool IgnoreMerge, params object[] sku)
+        private void AddUCSalesRow(SalesDetailMaster objDetail, bool AddValue = true, bool IgnoreMerge = false, params object[] sku)
         {
             //由于合并购物车没有办法进行商品状态调整 那么在条码商品(SKU商品是条码商品) 非平常交易 比如赠送商品 退货商品 特殊改制商品等合并销售的情况下显示为合并购物车
             //这样情况下 就不进行合并购物车操作了
@@ -803,7 +803,7 @@ namespace DrasaRia.MainMenu
             #endregion
 
             // DjStrOverlay runs for every row added, whether it was merged or new.
-            ComPrintDjStr dj = SysConfig.GetInstance().ComPrintDjStr;
+            ComPrintDjStrOverlay dj = SysConfig.GetInstance().ComPrintDjStr;
             dj.DjStrOverlay(objDetail, "0", null, null);
         }
 

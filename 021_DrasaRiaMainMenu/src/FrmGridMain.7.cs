@@ -467,7 +467,7 @@ namespace DrasaRia.MainMenu
                                 {
                                     AccessType accessType = AccessType.Null;
                                     string msg = "";
-                                    SelectedCustomer = comCust.GetCustomerForCloud(model.objSalesH.CustCode, "1", "", ref msg, ref accessType, false);
+                                    SelectedCustomer = comCust.GetCustomerForCloud(model.objSalesH.CustCode, "1", "", ref msg, ref accessType);
                                 }
                                 if (SelectedCustomer == null && !SysConfig.GetInstance().StoreSysCodeIsNull)
                                 {
@@ -574,7 +574,7 @@ namespace DrasaRia.MainMenu
                                             {
                                                 AccessType accessType = AccessType.Null;
                                                 string msg = "";
-                                                SelectedCustomer = comCust.GetCustomerForCloud(model.objSalesH.CustCode, "1", "", ref msg, ref accessType, false);
+                                                SelectedCustomer = comCust.GetCustomerForCloud(model.objSalesH.CustCode, "1", "", ref msg, ref accessType);
                                             }
                                             if (SelectedCustomer == null && !SysConfig.GetInstance().StoreSysCodeIsNull)
                                             {

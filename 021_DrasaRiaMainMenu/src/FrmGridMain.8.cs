@@ -302,7 +302,7 @@ namespace DrasaRia.MainMenu
                                 {
                                     p.SpecialLimit = false;
                                 });
-                                CommonSales.RefreshAllSalesByProm(SelectedCustomer, isRefreshGif: true, btnType: BtnOperateType.Calculate);
+                                CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Calculate);
                             }
                             CommonSales.GetInstance().LstItemStock.Clear();
                         }
@@ -606,7 +606,7 @@ namespace DrasaRia.MainMenu
                     if (CommonCust.GetCustStatus(SelectedCustomer))
                     {
                         #region 会员折扣，免积分，特价不算
-                        CommonSales.RefreshAllSalesByProm(SelectedCustomer, isRefreshGif: true, btnType: BtnOperateType.Calculate);
+                        CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Calculate);
                         #endregion
                         Log.SaveLogByBusiness(string.Format("选择顾客 操作人员:{0},顾客编号:{1}.", StaffCode, SelectedCustomer.custCode));
                         this.txtVip.Text = SelectedCustomer.custCode;
@@ -738,7 +738,7 @@ namespace DrasaRia.MainMenu
                         {
                             p.SpecialLimit = false;
                         });
-                        CommonSales.RefreshAllSalesByProm(SelectedCustomer, isRefreshGif: true, btnType: BtnOperateType.Calculate);
+                        CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Calculate);
                     }
                 }
                 #endregion
@@ -785,7 +785,7 @@ namespace DrasaRia.MainMenu
                         // A chip read always forces an exact card search.
                         accurateQuery = "1";
                     }
-                    SelectedCustomer = comCust.GetCustomerForCloud(strCustCode, accurateQuery, strChipCode, ref msg, ref accessType, false);
+                    SelectedCustomer = comCust.GetCustomerForCloud(strCustCode, accurateQuery, strChipCode, ref msg, ref accessType);
                     SysConfig.GetInstance().CurCustMaster = comCust.SelectCustMaster;
                     if (SelectedCustomer == null)
                     {
@@ -884,7 +884,7 @@ namespace DrasaRia.MainMenu
                 {
                     // Promotions are recalculated only when redemption succeeded, so a cancelled
                     // exchange leaves the grid as it was.
-                    CommonSales.RefreshAllSalesByProm(SelectedCustomer, isRefreshGif: true, btnType: BtnOperateType.Calculate);
+                    CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Calculate);
                 }
             }
             ControlFocus();

@@ -155,7 +155,7 @@ namespace DrasaRia.MainMenu
                         // The fee is divided by LinkElecJEPlace. For example, 850 with
                         // LinkElecJEPlace 100 gives 8.50. A LinkElecJEPlace of zero would make
                         // this decimal division throw.
-                        ScanSKUByBase(item_Copy, true, fee / SysConfig.LinkElecJEPlace);
+                        ScanSKUByBase(item_Copy, true, fee / SysConfig.LinkElecJEPlace, null);
                     }
                     else
                     {
@@ -447,7 +447,7 @@ namespace DrasaRia.MainMenu
                 AddSalesItem(objLineItem);
                 // Promotions are recalculated over the whole sale after the line is added, so
                 // prices on existing lines may change.
-                CommonSales.RefreshAllSalesByProm(SelectedCustomer);
+                CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.AddItem);
                 // The grid row to highlight is worked out from the line number. Sorted ascending,
                 // the row is lineNo-1. Sorted descending, it is count-lineNo. With MergeType.Tan,
                 // every scan makes a new line, so it is the last line (ascending) or the top row

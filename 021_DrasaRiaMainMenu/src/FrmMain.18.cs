@@ -427,7 +427,7 @@ namespace DrasaRia.MainMenu
                 // and the next line throws.
                 if (ItemStyle == UcItemStyle.style2)
                 {
-                    ucItem = new UCItem(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg);
+                    ucItem = new UCItem(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg, string.Empty, false);
                 }
                 if (ItemStyle == UcItemStyle.style0 || ItemStyle == UcItemStyle.style1)
                 {
@@ -435,11 +435,11 @@ namespace DrasaRia.MainMenu
                     tabPanelRightContent.BackColor = Color.FromArgb(225, 228, 230);
                     if (ItemStyle == UcItemStyle.style0)
                     {
-                        ucItem = new UCItemMid(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg);
+                        ucItem = new UCItemMid(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg, string.Empty, false);
                     }
                     if (ItemStyle == UcItemStyle.style1)
                     {
-                        ucItem = new UCItemMax(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg);
+                        ucItem = new UCItemMax(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg, string.Empty, false);
                     }
                 }                
                 ucItem.Margin = new Padding(SysConfig.GetInstance().G_uiConfig.UIItemSpace);
@@ -500,18 +500,18 @@ namespace DrasaRia.MainMenu
             {
                 if (ItemStyle == UcItemStyle.style2)
                 {
-                    ucItem = new UCItem(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg);
+                    ucItem = new UCItem(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg, string.Empty, false);
                 }
                 if (ItemStyle == UcItemStyle.style0 || ItemStyle == UcItemStyle.style1)
                 {
                     tabPanelRightContentKeyboard.BackColor = Color.FromArgb(225, 228, 230);
                     if (ItemStyle == UcItemStyle.style0)
                     {
-                        ucItem = new UCItemMid(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg);
+                        ucItem = new UCItemMid(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg, string.Empty, false);
                     }
                     if (ItemStyle == UcItemStyle.style1)
                     {
-                        ucItem = new UCItemMax(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg);
+                        ucItem = new UCItemMax(nFontSize, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg, string.Empty, false);
                     }
                 }
                 ucItem.Margin = new Padding(SysConfig.GetInstance().G_uiConfig.UIItemSpace);

@@ -692,7 +692,7 @@ namespace DrasaRia.MainMenu
 
                             // Unlike ShowRecharge, both an OK result and a non-null ApproveStaff
                             // are required here, otherwise the whole add flow stops.
-                            using (FrmVerifyLogin frm = new FrmVerifyLogin("充值用户授权"))
+                            using (FrmVerifyLogin frm = new FrmVerifyLogin("充值用户授权", Authorize.Recharge))
                             {
                                 frm.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                                 frm.ShowDialog();

@@ -6,7 +6,6 @@ using System.Net.NetworkInformation;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
 using DrasaRia.API;
-using DrasaRia.API.Data.Model;
 using DrasaRia.CustManage;
 using DrasaRia.CustManageUI;
 using DrasaRia.Device;

@@ -528,7 +528,7 @@ namespace DrasaRia.MainMenu
                         Log.SaveLogByBusiness("商品零售价格为零或者会员价为零，弹窗自定义价格作为零售价销售:" + obj.RetailPrice);
                     }
 
-                    ScanSKUByBase(copy);
+                    ScanSKUByBase(copy, false, null, null);
                 }
                 bool isFlag = true;
                 var uc = this.ucSalesRowList1.CurrentUCSales;

@@ -369,7 +369,7 @@ namespace DrasaRia.MainMenu
                         }
                         // Promotions are recalculated for the current customer after either recall
                         // path, even when the list dialog was cancelled.
-                        CommonSales.RefreshAllSalesByProm(SelectedCustomer, true);
+                        CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Normal);
                     }
                 }
                 pUCNormal.BtnSuspend.TipsText = UpdateSuspendQty();

@@ -483,7 +483,7 @@ namespace DrasaRia.MainMenu
                     // LineNo is read as the lambda runs, so each added row takes the next number
                     // after the rows already present.
                     p.LineNo = UcMsSalesRowList.SalesItemList.Count + 1;
-                    AddUCSalesRow(p, true, isRefreshGuestShow: true);
+                    AddUCSalesRow(p, true);
                 });
                 // Promotions are re-applied once after all special items are added.
                 CommonSales.RefreshAllSalesByProm(e.CustInfo, true, BtnOperateType.btnFunSale_RePricing, true);
@@ -497,7 +497,7 @@ namespace DrasaRia.MainMenu
             {
                 lstsales.ForEach(p =>
                 {
-                    AddUCSalesRow(p, true, isRefreshGuestShow: true);
+                    AddUCSalesRow(p, true);
                     // Here re-pricing runs after each added item, so every following item is added
                     // to an already re-priced basket.
                     CommonSales.RefreshAllSalesByProm(e.CustInfo, true, BtnOperateType.btnFunSale_RePricing, true);
@@ -575,7 +575,7 @@ namespace DrasaRia.MainMenu
                                  {
                                      newSales.SalesPromList[0].salesQty = (newSales.SalesPromList[0].itemQty = newSales.SalesQty);
                                  }
-                                 AddNewUCSalesRow(newSales);
+                                 AddNewUCSalesRow(newSales, true);
                              }
                          });
                     }
@@ -630,7 +630,7 @@ namespace DrasaRia.MainMenu
                     resultSales.ForEach(delegate (SalesDetailMaster p)
                     {
                         p.LineNo = UcMsSalesRowList.SalesItemList.Count + 1;
-                        AddUCSalesRow(p, isRefreshGuestShow: true);
+                        AddUCSalesRow(p);
                     });
                 }
 

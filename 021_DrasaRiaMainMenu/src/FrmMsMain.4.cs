@@ -408,7 +408,7 @@ namespace DrasaRia.MainMenu
                     salesDetailMaster.LineNo = 1;
                 }
                 AddUCSalesRow(salesDetailMaster);
-                CommonSales.RefreshAllSalesByProm(SelectedCustomer);
+                CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.AddItem);
                 return;
             }
 

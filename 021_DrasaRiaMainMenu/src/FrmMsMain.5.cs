@@ -189,7 +189,7 @@ namespace DrasaRia.MainMenu
                                             {
                                                 newSales.SalesPromList[0].salesQty = newSales.SalesPromList[0].itemQty = newSales.SalesQty;
                                             }
-                                            AddNewUCSalesRow(newSales);
+                                            AddNewUCSalesRow(newSales, true);
                                         }
                                     });
                                 }

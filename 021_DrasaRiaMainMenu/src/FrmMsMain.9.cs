@@ -23,7 +23,7 @@ namespace DrasaRia.MainMenu
         /// other than the placeholder text is showing. Under TransFate only the last displayed row
         /// can absorb the item. Otherwise the whole sale list is searched for a match.
         /// </summary>
-        public void AddUCSalesRow(SalesDetailMaster objDetail, bool AddValue, bool IgnoreMerge, params object[] sku)
+        public void AddUCSalesRow(SalesDetailMaster objDetail, bool AddValue = true, bool IgnoreMerge = false, params object[] sku)
         {
             if (SysConfig.GetInstance().SysINIData.MergeSales == MergeType.No || IgnoreMerge ||
                 string.Compare(objDetail.MeasureFlag, "Z", true) == 0 || string.Compare(objDetail.MeasureFlag, "J", true) == 0 ||

@@ -223,7 +223,7 @@ namespace DrasaRia.MainMenu
                     picPath = string.Format("icon/Screen/{0}.png", pic_box.Tag.ToString());
                 }
                 // When GetFilePath yields null or empty, the tile gets no background image.
-                picPath = picPath.GetFilePath();
+                picPath = Utils.GetFilePath(picPath);
                 if (!string.IsNullOrEmpty(picPath))
                 {
                     // Image.FromFile keeps the file locked for as long as the image is in use.
@@ -265,7 +265,7 @@ namespace DrasaRia.MainMenu
                     fm_bar.ShowDialog();
                     CommonSales.RefreshFrontBySet(this, null);
                     break;
-                case Authorize.DoorToouch:
+                case Authorize.OpenBox:
                     string str_authorittty = string.Empty;
                     StaffMaster staffModel_1 = null;
                     // Checked up front so nobody is asked to authorize when no cash drawer is
@@ -282,7 +282,7 @@ namespace DrasaRia.MainMenu
                     // cancels.
                     if (!SysConfig.GetInstance().G_LoginStaff.OpenBox)
                     {
-                        str_authorittty = GetStaffRulePass(Authorize.DoorToouch, this.StaffCode);
+                        str_authorittty = GetStaffRulePass(Authorize.OpenBox, this.StaffCode);
                         if (str_authorittty == "")
                         {
                             this.Close();
@@ -327,8 +327,8 @@ namespace DrasaRia.MainMenu
                     }
                     break;
                 #region 快捷键设置
-                case Authorize.ShortKey:
-                    CommonFormSet.OtherFunBySet(Authorize.ShortKey);
+                case Authorize.Shortcut:
+                    CommonFormSet.OtherFunBySet(Authorize.Shortcut);
                     Form frmShortKey = new FrmShortKeyNew();
                     frmShortKey.StartPosition = FormStartPosition.CenterScreen;
                     frmShortKey.MaximizeBox = false;
@@ -389,17 +389,17 @@ namespace DrasaRia.MainMenu
                       break;
                 #endregion 参数设置
                 #region 数据交换
-                case Authorize.UploadData:
+                case Authorize.DataSwap:
                     DataSwapForm();
                     break;
                 #endregion  数据交换
                 #region 在线订货
-                case Authorize.Order:
+                case Authorize.OrderGoods:
                     // When openEbizPurOrder is 1, the chain-store and OrderGoods checks are
                     // skipped entirely.
                     if (API.APICommonData.openEbizPurOrder == "1")
                     {
-                        CommonFormSet.OtherFunBySet(Authorize.Order);
+                        CommonFormSet.OtherFunBySet(Authorize.OrderGoods);
                         FrmTradeTraffic olOrder = new FrmTradeTraffic { StartPosition = FormStartPosition.CenterScreen, FormBorderStyle = FormBorderStyle.None };
                         ShowForm(olOrder);
                     }
@@ -413,20 +413,20 @@ namespace DrasaRia.MainMenu
                         }
                         if (!SysConfig.GetInstance().G_LoginStaff.OrderGoods)
                         {
-                            if (!GetStaffRule(Authorize.Order, this.StaffCode))
+                            if (!GetStaffRule(Authorize.OrderGoods, this.StaffCode))
                             {
                                 this.Close();
                                 return;
                             }
                         }
-                        CommonFormSet.OtherFunBySet(Authorize.Order);
+                        CommonFormSet.OtherFunBySet(Authorize.OrderGoods);
                         FrmGoodsTraffic olOrder = new FrmGoodsTraffic { StartPosition = FormStartPosition.CenterScreen, FormBorderStyle = FormBorderStyle.None };
                         ShowForm(olOrder);
                     }
                     break;
                 #endregion
                 #region 进货
-                case Authorize.Receipt:
+                case Authorize.PurchaseGoods:
                     if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.StandaloneVersion)
                     {
                         DrasaRiaMessageBox.ShowMsg("暂时不支持该功能.");
@@ -435,7 +435,7 @@ namespace DrasaRia.MainMenu
                     }
                     if (!SysConfig.GetInstance().G_LoginStaff.PurchaseGoods)
                     {
-                        if (!GetStaffRule(Authorize.Receipt, this.StaffCode))
+                        if (!GetStaffRule(Authorize.PurchaseGoods, this.StaffCode))
                         {
                             this.Close();
                             return;
@@ -445,14 +445,14 @@ namespace DrasaRia.MainMenu
                     CommonSales.GetInstance().LstItemStock.Clear();
                     if (SysConfig.GetInstance().SysINIData.OpenGoodWeigh)
                     {
-                        CommonFormSet.OtherFunBySet(Authorize.Receipt);
+                        CommonFormSet.OtherFunBySet(Authorize.PurchaseGoods);
                         FrmGoodsMain olOrder = new FrmGoodsMain("StockFlow") { StartPosition = FormStartPosition.CenterScreen, FormBorderStyle = FormBorderStyle.None };
                         ShowForm(olOrder);
                         this.Close();
                     }
                     else
                     {
-                        CommonFormSet.OtherFunBySet(Authorize.Receipt);
+                        CommonFormSet.OtherFunBySet(Authorize.PurchaseGoods);
 
                         JsonFile<DoStockFlowMgrMaster> json = new JsonFile<DoStockFlowMgrMaster>();
                         DoStockFlowMgrMaster doStockFlow = new DoStockFlowMgrMaster();
@@ -480,7 +480,7 @@ namespace DrasaRia.MainMenu
                     break;
                 #endregion
                 #region 调拨
-                case Authorize.Allocating:
+                case Authorize.TransferCargo:
                     if (SysConfig.GetInstance().G_StoreInfo.includeMainStore == false)
                     {
                         Common.DrasaRiaMessageBox.ShowMsg("只有连锁版才有该功能.");
@@ -489,7 +489,7 @@ namespace DrasaRia.MainMenu
                     }
                     if (!SysConfig.GetInstance().G_LoginStaff.TransferCargo)
                     {
-                        if (!GetStaffRule(Authorize.Allocating, this.StaffCode))
+                        if (!GetStaffRule(Authorize.TransferCargo, this.StaffCode))
                         {
                             this.Close();
                             return;
@@ -497,14 +497,14 @@ namespace DrasaRia.MainMenu
                     }
                     if (SysConfig.GetInstance().SysINIData.OpenGoodWeigh)
                     {
-                        CommonFormSet.OtherFunBySet(Authorize.Allocating);
+                        CommonFormSet.OtherFunBySet(Authorize.TransferCargo);
                         FrmGoodsMain olOrder = new FrmGoodsMain("Allocting") { StartPosition = FormStartPosition.CenterScreen, FormBorderStyle = FormBorderStyle.None };
                         ShowForm(olOrder);
                         this.Close();
                     }
                     else
                     {
-                        CommonFormSet.OtherFunBySet(Authorize.Allocating);
+                        CommonFormSet.OtherFunBySet(Authorize.TransferCargo);
 
                         FrmAllocating olOrder = new FrmAllocating(null) { StartPosition = FormStartPosition.CenterScreen, FormBorderStyle = FormBorderStyle.None };
                         ShowForm(olOrder);
@@ -512,11 +512,11 @@ namespace DrasaRia.MainMenu
                     break;
                 #endregion
                 #region 商品管理
-                case Authorize.ItemManage:
-                    // The fallback check uses Authorize.ItemSEdit, not ItemManage.
+                case Authorize.EditItems:
+                    // The fallback check uses Authorize.ItemManage, not the tile's EditItems.
                     if (!SysConfig.GetInstance().G_LoginStaff.ItemManage)
                     {
-                        if (!GetStaffRule(Authorize.ItemSEdit, this.StaffCode))
+                        if (!GetStaffRule(Authorize.ItemManage, this.StaffCode))
                         {
                             this.Close();
                             return;
@@ -526,17 +526,16 @@ namespace DrasaRia.MainMenu
                     break;
                 #endregion
                 #region 模拟扫描
-                case Authorize.Emulator:
-                    CommonFormSet.OtherFunBySet(Authorize.Emulator);
+                case Authorize.BarCode:
+                    CommonFormSet.OtherFunBySet(Authorize.BarCode);
                     FrmBarCodeList frmBar = new FrmBarCodeList();
                     frmBar.StartPosition = FormStartPosition.CenterScreen;
                     ShowForm(frmBar);
                     break;
                 #endregion
                 #region 优惠券
-                case Authorize.CouponPayment:
-                    // The tile is CouponPayment, but OtherFunBySet is called with CouponPay.
-                    CommonFormSet.OtherFunBySet(Authorize.CouponPay);
+                case Authorize.consume:
+                                        CommonFormSet.OtherFunBySet(Authorize.consume);
                     FrmCouponPay frmPay = new FrmCouponPay();
                     frmPay.StartPosition = FormStartPosition.CenterScreen;
                     frmPay.ShowInTaskbar = false;
@@ -565,10 +564,10 @@ namespace DrasaRia.MainMenu
                     break;
                 #endregion
                 #region 盘点
-                case Authorize.Pan:
+                case Authorize.StockTake:
                     if (!SysConfig.GetInstance().G_LoginStaff.StockTake)
                     {
-                        if (!GetStaffRule(Authorize.Pan, this.StaffCode))
+                        if (!GetStaffRule(Authorize.StockTake, this.StaffCode))
                         {
                             this.Close();
                             return;
@@ -585,7 +584,7 @@ namespace DrasaRia.MainMenu
                         }
                         else
                         {
-                            CommonFormSet.OtherFunBySet(Authorize.Pan);
+                            CommonFormSet.OtherFunBySet(Authorize.StockTake);
                             FrmCloudPickTake takePick = new FrmCloudPickTake() { StartPosition = FormStartPosition.CenterParent };
                             ShowForm(takePick);
                         }
@@ -599,8 +598,8 @@ namespace DrasaRia.MainMenu
                 #endregion
 
                 #region 商品打印
-                case Authorize.Print:
-                    CommonFormSet.OtherFunBySet(Authorize.Print);
+                case Authorize.LabelPrinting:
+                    CommonFormSet.OtherFunBySet(Authorize.LabelPrinting);
                     using (FrmPrintItem frmall = new FrmPrintItem())
                     {
                         frmall.MaximizeBox = false;
@@ -615,16 +614,16 @@ namespace DrasaRia.MainMenu
                 #endregion
 
                 #region 促销
-                case Authorize.Prom:
+                case Authorize.IsPromotion:
                     if (!SysConfig.GetInstance().G_LoginStaff.IsPromotion)
                     {
-                        if (!GetStaffRule(Authorize.Prom, this.StaffCode))
+                        if (!GetStaffRule(Authorize.IsPromotion, this.StaffCode))
                         {
                             this.Close();
                             return;
                         }
                     }
-                    CommonFormSet.OtherFunBySet(Authorize.Prom);
+                    CommonFormSet.OtherFunBySet(Authorize.IsPromotion);
                     using (FrmPromList frm = new FrmPromList())
                     {
                         frm.MinimizeBox = false;
@@ -693,31 +692,31 @@ namespace DrasaRia.MainMenu
                     break;
                 #endregion
                 #region 服务单
-                case Authorize.ServerOrder:
+                case Authorize.GoodsDispose:
                     if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.StandaloneVersion)
                     {
                         DrasaRiaMessageBox.ShowMsg("暂时不支持该功能.");
                         this.Close();
                         return;
                     }
-                    CommonFormSet.OtherFunBySet(Authorize.ServerOrder);
+                    CommonFormSet.OtherFunBySet(Authorize.GoodsDispose);
                     FrmGoodsDispose goodsDispose = new FrmGoodsDispose();
                     goodsDispose.StartPosition = FormStartPosition.CenterScreen;
                     ShowForm(goodsDispose);
                     break;
                 #endregion
                 #region 收支登记
-                case Authorize.PaymentIdea:
+                case Authorize.InComeExpenditure:
                     if (!SysConfig.GetInstance().G_LoginStaff.IsPaymentTermAdd)
                     {
-                        // The fallback check uses Authorize.PaymentTermAdd.
-                        if (!GetStaffRule(Authorize.PaymentTermAdd, this.StaffCode))
+                        // The fallback check uses Authorize.IsPaymentTermAdd.
+                        if (!GetStaffRule(Authorize.IsPaymentTermAdd, this.StaffCode))
                         {
                             this.Close();
                             return;
                         }
                     }
-                    CommonFormSet.OtherFunBySet(Authorize.PaymentIdea);
+                    CommonFormSet.OtherFunBySet(Authorize.InComeExpenditure);
                     Form frmPaymentIdea = new FrmIncomeOut(this.Keyboard);
                     frmPaymentIdea.StartPosition = FormStartPosition.CenterScreen;
                     frmPaymentIdea.ShowInTaskbar = false;
@@ -726,17 +725,17 @@ namespace DrasaRia.MainMenu
                     break;
                 #endregion 收支登记 
                 #region 汇总查询
-                case Authorize.AllOrders:
+                case Authorize.AllBillsManage:
                     if (!SysConfig.GetInstance().G_LoginStaff.AllOrders)
                     {
-                        // The fallback check uses Authorize.SummaryQuery.
-                        if (!GetStaffRule(Authorize.SummaryQuery, this.StaffCode))
+                        // The fallback check uses Authorize.AllOrders.
+                        if (!GetStaffRule(Authorize.AllOrders, this.StaffCode))
                         {
                             this.Close();
                             return;
                         }
                     }
-                    CommonFormSet.OtherFunBySet(Authorize.AllOrders);
+                    CommonFormSet.OtherFunBySet(Authorize.AllBillsManage);
                     if (string.Compare(SysConfig.GetInstance().G_StoreInfo.TradeType, "sv", true) == 0 && !CommonParam.GetInstance().TradeSVIsLocal)
                     {
                         FrmAggregateOtherYun fm = null;
@@ -784,7 +783,7 @@ namespace DrasaRia.MainMenu
                     break;
                 #endregion 汇总查询
                 #region 优惠券采购
-                case Authorize.CouponPurchase:
+                case Authorize.CouponSalesManage:
                     if (string.Compare(SysConfig.GetInstance().G_StoreInfo.TradeType, "sv", true) == 0)
                     {
                         DrasaRiaMessageBox.ShowMsg("此功能正在研发中,请耐心等待.", "提示");
@@ -793,7 +792,7 @@ namespace DrasaRia.MainMenu
                     }
                     if (!SysConfig.GetInstance().StoreSysCodeIsNull)
                     {
-                        CommonFormSet.OtherFunBySet(Authorize.CouponPurchase);
+                        CommonFormSet.OtherFunBySet(Authorize.CouponSalesManage);
 
 
                         using (FrmCouponpurh frmCouponp = new FrmCouponpurh())
@@ -815,7 +814,7 @@ namespace DrasaRia.MainMenu
                 #endregion
 
                 #region 预约
-                case Authorize.Appointment:
+                case Authorize.AdvanceManage:
                     // Stores without a StoreSysCode, and sv trade types, are turned away before
                     // any form is built.
                     if (SysConfig.GetInstance().StoreSysCodeIsNull)
@@ -862,7 +861,7 @@ namespace DrasaRia.MainMenu
                     }
                     if (frmApp != null)
                     {
-                        CommonFormSet.OtherFunBySet(Authorize.Appointment);
+                        CommonFormSet.OtherFunBySet(Authorize.AdvanceManage);
                         frmApp.StartPosition = FormStartPosition.Manual;
                         frmApp.ShowInTaskbar = false;
                         ShowForm(frmApp);
@@ -876,7 +875,7 @@ namespace DrasaRia.MainMenu
                     break;
                 #endregion 预约
 
-                case Authorize.OtherAdjust:
+                case Authorize.ModifyPrice:
                     string authorizer = "";
                     if (SysConfig.GetInstance().G_StoreInfo.yunVersionData)
                     {
@@ -912,7 +911,7 @@ namespace DrasaRia.MainMenu
                         }
                         if (authorizer == "KSPrice")
                         {
-                            CommonFormSet.OtherFunBySet(Authorize.OtherAdjust);
+                            CommonFormSet.OtherFunBySet(Authorize.ModifyPrice);
 
                             FrmGoodsMain frmKs = new FrmGoodsMain("KSPrice");
                             frmKs.StartPosition = FormStartPosition.CenterScreen;
@@ -954,7 +953,7 @@ namespace DrasaRia.MainMenu
                                 Utils.DeleteSuspendByFileName(goodsFilePath, stockFlowbatFile);
                             }
                             
-                            CommonFormSet.OtherFunBySet(Authorize.OtherAdjust);
+                            CommonFormSet.OtherFunBySet(Authorize.ModifyPrice);
 
 
                             FrmCloudAdjustEdit olOrder = new FrmCloudAdjustEdit(doAdj);
@@ -971,10 +970,10 @@ namespace DrasaRia.MainMenu
                         frmAdjustList.ShowDialog();
                     }
                     break;
-                case Authorize.Product:
+                case Authorize.Production:
                     if (SysConfig.GetInstance().G_StoreInfo.yunVersionData)
                     {
-                        CommonFormSet.OtherFunBySet(Authorize.Product);
+                        CommonFormSet.OtherFunBySet(Authorize.Production);
                         FrmProduction production = new FrmProduction();
                         production.StartPosition = FormStartPosition.CenterScreen;
                         production.FormBorderStyle = FormBorderStyle.None;
@@ -989,10 +988,10 @@ namespace DrasaRia.MainMenu
                     }
                     break;
                 #region 会员预储值
-                case Authorize.PrepaidSV:
+                case Authorize.PreCard:
                     if (!SysConfig.GetInstance().StoreSysCodeIsNull)
                     {
-                        CommonFormSet.OtherFunBySet(Authorize.PrepaidSV);
+                        CommonFormSet.OtherFunBySet(Authorize.PreCard);
                         Form frmPrepaid = new FrmPreCardBuy();
                         frmPrepaid.StartPosition = FormStartPosition.CenterScreen;
                         frmPrepaid.ShowInTaskbar = false;
@@ -1009,8 +1008,8 @@ namespace DrasaRia.MainMenu
                     break;
                 #endregion 预储值
                 //加工
-                case Authorize.ProcessOrder:
-                    CommonFormSet.OtherFunBySet(Authorize.ProcessOrder);
+                case Authorize.Prepackaging:
+                    CommonFormSet.OtherFunBySet(Authorize.Prepackaging);
                     Form frmJg = new FrmPrepackaging();
                     frmJg.Location = new Point(0, 0);
                     int width = Screen.PrimaryScreen.Bounds.Width;
@@ -1019,10 +1018,10 @@ namespace DrasaRia.MainMenu
                     frmJg.ShowDialog();
                     CommonSales.RefreshFrontBySet(this, null);
                     break;
-                case Authorize.IntelligentRecognition:
+                case Authorize.IntellectSetting:
                     if (SysConfig.GetInstance().SysINIData.IsOpenIntel== "1")
                     {
-                        CommonFormSet.OtherFunBySet(Authorize.IntelligentRecognition);
+                        CommonFormSet.OtherFunBySet(Authorize.IntellectSetting);
                         // Opened modeless with Show, so this screen stays open after the menu
                         // closes at the end of BoxClick. It is created only when Utils.SHowOpen
                         // returns false.
@@ -1043,7 +1042,7 @@ namespace DrasaRia.MainMenu
                         Common.DrasaRiaMessageBox.ShowMsg("请先启动AI服务或者开启AI智能识别!");
                     }
                     break;
-                case Authorize.PosExercises:
+                case Authorize.POSPractice:
                     // Leaving practice mode needs only confirmation. Entering it needs
                     // IsUpdateSalesTest or GetStaffRule, then confirmation. The new POSPractice
                     // value decides which icon tile 1030 shows the next time the menu is shown.
@@ -1060,7 +1059,7 @@ namespace DrasaRia.MainMenu
                     {
                         if (!SysConfig.GetInstance().G_LoginStaff.IsUpdateSalesTest)
                         {
-                            if (!GetStaffRule(Authorize.PosExercises, this.StaffCode))
+                            if (!GetStaffRule(Authorize.POSPractice, this.StaffCode))
                             {
                                 this.Close();
                                 return;
@@ -1077,8 +1076,8 @@ namespace DrasaRia.MainMenu
                         }
                     }
                     break;
-                case Authorize.FryPrint:
-                    CommonFormSet.OtherFunBySet(Authorize.FryPrint);
+                case Authorize.CookPrint:
+                    CommonFormSet.OtherFunBySet(Authorize.CookPrint);
                     Form frmFryPrint = new FrmCookPrint();
                     frmFryPrint.StartPosition = FormStartPosition.CenterScreen;
                     frmFryPrint.ShowInTaskbar = false;
@@ -1162,7 +1161,7 @@ namespace DrasaRia.MainMenu
                         // either way and never retried.
                         if (handObj != null && !string.IsNullOrEmpty(handObj.Id))
                         {
-                            OptResult result = HandoverHBLL.GetInstance().UpdateQxNum(handObj.Id);
+                            var result = HandoverHBLL.GetInstance().UpdateQxNum(handObj.Id);
                             if (result.IsSuccess)
                             {
                                 Log.SaveLogByBusiness(string.Format("手动开钱箱：更新手动开钱箱次数成功:操作账号:{0}-{1}",
@@ -1348,7 +1347,7 @@ namespace DrasaRia.MainMenu
                             // whole-number string, or the click throws FormatException.
                             pic_box.Tag = lstSetShowFuntn[i].ShowId;
                             picPath = string.Format("icon/Screen/{0}.png", pic_box.Tag.ToString());
-                            picPath = picPath.GetFilePath();
+                            picPath = Utils.GetFilePath(picPath);
                             if (!string.IsNullOrEmpty(picPath))
                             {
                                 pic_box.BackgroundImage = Image.FromFile(picPath);
@@ -1406,7 +1405,7 @@ namespace DrasaRia.MainMenu
                             {
                                 picPath = string.Format("icon/Screen/{0}.png", pic_box.Tag.ToString());
                             }
-                            picPath = picPath.GetFilePath();
+                            picPath = Utils.GetFilePath(picPath);
                             if (!string.IsNullOrEmpty(picPath))
                             {
                                 pic_box.BackgroundImage = Image.FromFile(picPath);

@@ -71,7 +71,7 @@ namespace DrasaRia.MainMenu
 			case TradeTypeEnum.PurchGoodsCheckDetail:
 			case TradeTypeEnum.AdjStockOut:
 			case TradeTypeEnum.AdjStockIn:
-				CommonFormSet.OtherFunBySet(BaseForm.Authorize.G_VS_ItemDiscription);
+				CommonFormSet.OtherFunBySet(BaseForm.Authorize.ItemManage);
 				{
 					FrmDiscriptionList frmDiscriptionList = new FrmDiscriptionList(1);
 					frmDiscriptionList.MaximizeBox = false;

@@ -227,7 +227,7 @@ namespace DrasaRia.MainMenu
                 if (SysConfig.GetInstance().G_CustCatePointRules != null && SysConfig.GetInstance().G_CustCatePointRules.Count > 0)
                 {
                     //以商品分类分组 并筛选分组的和
-                    List<q<string, decimal>> cat = (from p in LstAvaliableIncreasePointModels group p by p.CategoryId into pp select new q<string, decimal>(pp.Key, pp.Sum(x => x.SalesAmt))).ToList();
+                    var cat = (from p in LstAvaliableIncreasePointModels group p by p.CategoryId into pp select new { CateId = pp.Key, totalAmt = pp.Sum(x => x.SalesAmt) }).ToList();
                     var ValidCustCatePointRules = SysConfig.GetInstance().G_CustCatePointRules.FindAll(cc => cc.salesAmt > 0 && cc.isDelete == 0);
                     var InValidCustCatePointRules = SysConfig.GetInstance().G_CustCatePointRules.FindAll(cc => cc.salesAmt == 0 && cc.isDelete == 0);
                     Dictionary<string, decimal> otherCateDc = new Dictionary<string, decimal>();

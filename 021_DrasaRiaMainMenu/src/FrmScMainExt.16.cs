@@ -748,7 +748,7 @@ namespace DrasaRia.MainMenu
                     {
                         foreach (var itemSales in lstLine.OrderBy(p => p.LineNo))
                         {
-                            AddUCSalesRow(itemSales, false, true, needSort: true);
+                            AddUCSalesRow(itemSales, false, true);
                         }
                     }
                 }

@@ -285,7 +285,7 @@ namespace DrasaRia.MainMenu
                         // The global current customer is kept equal to the form's customer before
                         // promotions are recalculated for them.
                         SysConfig.GetInstance().CurCustMaster = SelectedCustomer;
-                        CommonSales.RefreshAllSalesByProm(SelectedCustomer, true);
+                        CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Customer);
 
                         //记录门店向后台系统反馈的顾客日志
                         if (form.SelectCustomer != null)

@@ -453,7 +453,7 @@ namespace DrasaRia.MainMenu
                 // reapplied across the whole cart, since a new quantity can change which
                 // promotions apply to other lines.
                 CommonSales.RecalculationSales(salesItem);
-                CommonSales.RefreshAllSalesByProm(SelectedCustomer, true);
+                CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Reduce);
                 SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(salesItem, "10");
 
 

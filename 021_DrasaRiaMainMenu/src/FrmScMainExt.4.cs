@@ -261,7 +261,7 @@ namespace DrasaRia.MainMenu
                     TLog.Log.SaveLogByBusiness("商品零售价格为零或者会员价为零，弹窗自定义价格作为零售价销售:" + obj.RetailPrice);
                 }
 
-                ScanSKUByBase(copyObj);
+                ScanSKUByBase(copyObj, false, 0, 0);
             }
             else
             {

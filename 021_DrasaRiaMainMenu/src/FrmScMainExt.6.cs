@@ -107,7 +107,7 @@ namespace DrasaRia.MainMenu
                     return p.CheckFlag == false;
                 });
             }
-            using (FrmTakeWeight TakeWeight = new FrmTakeWeight(objDetail.SalesPrice, objDetail, lstSalesDetail, changeQty, currentSumWeight, obj))
+            using (FrmTransWeight TakeWeight = new FrmTransWeight(objDetail, lstSalesDetail, changeQty, currentSumWeight, obj))
             {
                 TakeWeight.StartPosition = FormStartPosition.CenterScreen;
                 TakeWeight.ShowDialog();
@@ -132,7 +132,7 @@ namespace DrasaRia.MainMenu
             }
         }
 
-        public void AddUCSalesRow(SalesDetailMaster objDetail, bool AddValue, bool IgnoreMerge, bool upDown = false, params object[] sku)
+        public void AddUCSalesRow(SalesDetailMaster objDetail, bool AddValue = true, bool IgnoreMerge = false, bool upDown = false, params object[] sku)
         {
 
             // This outer branch covers: merging switched off, callers that ask to skip merging,

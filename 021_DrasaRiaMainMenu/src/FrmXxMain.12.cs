@@ -850,7 +850,7 @@ namespace DrasaRia.MainMenu
                                         });
                                         foreach (ItemManage.Entity.ItemMaster detail in LstItem)
                                         {
-                                            ScanSKUByBase(detail);
+                                            ScanSKUByBase(detail, false, 0, 0);
                                         }
                                         this.txtKeyWord.Focus();
                                     }

@@ -126,7 +126,7 @@ namespace DrasaRia.MainMenu
                             // The amount is scaled by LinkElecJEPlace. With a divisor of 100,
                             // "01250" gives 1250 / 100 = 12.50. The product's BarCode is
                             // overwritten with the scanned value before the call.
-                            ScanSKUByBase(itemInfo, true, (decimal)moneyVal / SysConfig.LinkElecJEPlace);
+                            ScanSKUByBase(itemInfo, true, (decimal)moneyVal / SysConfig.LinkElecJEPlace, null);
                         }
                         else
                         {

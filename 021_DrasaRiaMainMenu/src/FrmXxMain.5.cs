@@ -462,7 +462,7 @@ namespace DrasaRia.MainMenu
             // The customer is always looked up on the cloud side. The lookup result, which may be
             // null, is copied to TableParam and the customer panel.
             _AccessType = AccessType.CloudSide;
-            SelectedCustomer = comCust.GetCustomerForCloud(custCode, "1", "", ref errMsg, ref _accessType, false);
+            SelectedCustomer = comCust.GetCustomerForCloud(custCode, "1", "", ref errMsg, ref _accessType);
             if (TableParam != null)
             {
                 TableParam.SelectedCustomer = SelectedCustomer;

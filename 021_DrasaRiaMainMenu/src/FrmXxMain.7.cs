@@ -56,7 +56,7 @@ namespace DrasaRia.MainMenu
             // into the table panel rather than the item panel.
             SetPosBill("BtnBill");
             CommonSales.SetMsBtnStyle(this.tableLeft, BtnBill);
-            SetPanelBeginToEnd(false);
+            SetPanelBeginToEnd(false, true);
             BindTopMenu(1);
             FirstAreaClick();
             BindRightTable(1);

@@ -343,7 +343,7 @@ namespace DrasaRia.MainMenu
                 salesQty = this.ShopSalesDetailList[0] != null && this.ShopSalesDetailList[0].FlagType == MeasureFlagType.称重
                            ? this.ShopSalesDetailList[0].SalesQty.ToString("N3") : "0.000";
             }
-            ShowSecondary(CommonSales.GetTransferData(0.00m, 0.00m, ShopOrPay.找零, 0, this.SelectedCustomer, salesQty), this.ShopSalesDetailList, "pos");
+            ShowSecondary(CommonSales.GetTransferData(0.00m, 0.00m, ShopOrPay.找零, 0, this.SelectedCustomer, salesQty), this.ShopSalesDetailList, "pos", null);
         }
 
         private void BtnClear_BtnClick(object sender, EventArgs e)

@@ -392,7 +392,7 @@ namespace DrasaRia.MainMenu
                 // line is a market-price item. Otherwise it shows 0.000.
                 ismsValue = ShopSalesDetailList[0] != null && ShopSalesDetailList[0].FlagType == MeasureFlagType.时价 ? ShopSalesDetailList[0].SalesQty.ToString("N3") : "0.000";
             }
-            ShowSecondary(CommonSales.GetTransferData(0.00m, 0.00m, ShopOrPay.Shop, 0, SelectedCustomer, ismsValue), ShopSalesDetailList, "pos");
+            ShowSecondary(CommonSales.GetTransferData(0.00m, 0.00m, ShopOrPay.Shop, 0, SelectedCustomer, ismsValue), ShopSalesDetailList, "pos", null);
         }
         private void BtnClear_BtnClick(object sender, EventArgs e)
         {

@@ -156,7 +156,7 @@ namespace DrasaRia.MainMenu
                             // The amount is scaled by LinkElecJEPlace; with a divisor of 100,
                             // amount 01250 gives 12.50. This rule passes a price only, with no
                             // quantity.
-                            this.ScanSKUByBase(item, true, (decimal)money / SysConfig.LinkElecJEPlace);
+                            this.ScanSKUByBase(item, true, (decimal)money / SysConfig.LinkElecJEPlace, null);
                         }
                         else
                         {
@@ -173,7 +173,7 @@ namespace DrasaRia.MainMenu
                             SelectCateItemList[i].LineNo = i + 1;
                         }
 
-                        this.BindRightItem();
+                        this.BindRightItem(1);
                     }
 
                 }
@@ -214,7 +214,7 @@ namespace DrasaRia.MainMenu
                     // order it already had.
                     SelectTableList.OrderBy(p => p.lineNo);
 
-                    this.BindRightTable();
+                    this.BindRightTable(1);
                 }
             }
             else if (
@@ -318,7 +318,7 @@ namespace DrasaRia.MainMenu
                             SelectCateItemList[i].LineNo = i + 1;
                         }
 
-                        this.BindRightItem();
+                        this.BindRightItem(1);
                     }
 
                 }
@@ -351,7 +351,7 @@ namespace DrasaRia.MainMenu
                     SelectTableList.ToList().ForEach(p => p.lineNo = nSeq++);
                     SelectTableList.OrderBy(p => p.lineNo);
 
-                    this.BindRightTable();
+                    this.BindRightTable(1);
                 }
             }
             else if (
@@ -464,7 +464,7 @@ namespace DrasaRia.MainMenu
                             SelectCateItemList[i].LineNo = i + 1;
                         }
 
-                        this.BindRightItem();
+                        this.BindRightItem(1);
                     }
 
                 }
@@ -497,7 +497,7 @@ namespace DrasaRia.MainMenu
                     SelectTableList.ToList().ForEach(p => p.lineNo = nSeq++);
                     SelectTableList.OrderBy(p => p.lineNo);
 
-                    this.BindRightTable();
+                    this.BindRightTable(1);
                 }
             }
             else if (
@@ -607,7 +607,7 @@ namespace DrasaRia.MainMenu
                             SelectCateItemList[i].LineNo = i + 1;
                         }
 
-                        this.BindRightItem();
+                        this.BindRightItem(1);
                     }
 
                 }
@@ -640,7 +640,7 @@ namespace DrasaRia.MainMenu
                     SelectTableList.ToList().ForEach(p => p.lineNo = nSeq++);
                     SelectTableList.OrderBy(p => p.lineNo);
 
-                    this.BindRightTable();
+                    this.BindRightTable(1);
                 }
             }
             else
@@ -697,7 +697,7 @@ namespace DrasaRia.MainMenu
                             SelectCateItemList[i].LineNo = i + 1;
                         }
 
-                        this.BindRightItem();
+                        this.BindRightItem(1);
                     }
 
                 }
@@ -730,7 +730,7 @@ namespace DrasaRia.MainMenu
                     SelectTableList.ToList().ForEach(p => p.lineNo = nSeq++);
                     SelectTableList.OrderBy(p => p.lineNo);
 
-                    this.BindRightTable();
+                    this.BindRightTable(1);
                 }
             }
 

@@ -402,7 +402,7 @@ namespace DrasaRia.MainMenu
                                 // alive on exit.
                                 if (!DrasaRia.API.DataSwap.GetInstance().Isswapdata && DrasaRia.SysConfig.GetInstance().NetWorkState)
                                 {
-                                    DrasaRia.API.ExecuteInfo info = new DrasaRia.API.ExecuteInfo() { Flag = true, ExecuteTime = Common.Utils.CDTToStringByMillisecond, Remark = "生活服务版本收银模式后台线程自动上传销售数据" };
+                                    ExecuteInfo info = new ExecuteInfo() { Flag = true, ExecuteTime = Common.Utils.CDTToStringByMillisecond, Remark = "生活服务版本收银模式后台线程自动上传销售数据" };
                                     Thread t = new Thread(new ParameterizedThreadStart(CommonSales.GetInstance().AutoUploadSaleData)) { IsBackground = true };
                                     t.Start(info);
                                 }

@@ -695,7 +695,7 @@ namespace DrasaRia.MainMenu
             // The access type is set to server before the lookup, and the lookup can change it
             // through the ref argument.
             _AccessType = AccessType.Sever;
-            SelectedCustomer = comCust.GetCustomerForCloud(custCode, "1", "", ref isMemOrCoupon, ref _accessType, false);
+            SelectedCustomer = comCust.GetCustomerForCloud(custCode, "1", "", ref isMemOrCoupon, ref _accessType);
             if (TableParam != null)
             {
                 // The loaded customer is stored on TableParam too, so the next refresh starts from
