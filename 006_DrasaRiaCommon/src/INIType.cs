@@ -3,7 +3,9 @@ namespace DrasaRia.Common
     /// <summary>
     /// Keys for local configuration settings. Every member has an explicit number, so moving a line
     /// does not change any key. Reusing or renumbering a value would make old stored settings match
-    /// a different key.
+    /// a different key. A name given as another name (X = Y) is a name the settings screens write
+    /// key Y under; these stand where ToString() (a binary search over the names sorted by value)
+    /// still gives Y's name, so reader and writer use one key; a new name can move that.
     /// </summary>
     public enum INIType
     {
@@ -11,6 +13,7 @@ namespace DrasaRia.Common
         /// Holds 0 or 1, as the trailing note gives.
         /// </summary>
         RememberMe = 0,   // 记住密码[0,1]
+        CUST_ACCURATE_QUERY = AccurateQuery,
 
         LoginAccount = 1, // 最后登录账套
 
@@ -20,6 +23,7 @@ namespace DrasaRia.Common
         DataSource = 4,// 数据源
         UserId = 5, // 用户
         Password = 6, // 密码
+        CUST_RECHARGE_NO_PAY = CustRechargeNoPay,
         Port = 7, // 端口
 
         /// <summary>
@@ -27,6 +31,7 @@ namespace DrasaRia.Common
         /// switches.
         /// </summary>
         Posid = 8, // posid
+        TIME_CARD_CS_SMS_TIP = TimeCardCSmTip,
         SalePrinter = 9,// 销售小票机
         OrderPrinter = 10,// 酒水单机
         OrderChuDaPrinter = 11,// 出打机
@@ -142,6 +147,7 @@ namespace DrasaRia.Common
         LinkCashBoxType = 71,//钱箱端口		
         LinkCashBoxInst = 72,//佣金指令	
 
+        IsOpenSetDeductType = OpenSetDeductType,
         IsLinkCustScreen = 73, //是否深圳联迪双屏			   
         LinkCustScreenPort = 74,//联迪顾客显示器	
         LinkCustScreenBaudRate = 75,//联迪顾客显示器	波特率		
@@ -176,6 +182,7 @@ namespace DrasaRia.Common
         HWRightMargin = 96,//右边距
 
         IsPrintInComeOut = 97,//是否打印进出明细小票
+        _33_POSTYPE = PosType,
         IsPrintWMCGD = 98,//首页显示沟通列表选项
 
         /// <summary>
@@ -185,6 +192,7 @@ namespace DrasaRia.Common
         IsPrintRechargeReturn = 100,//是否打印外卖退货小票IsPrintRechargeReturn
         PFPrintPaper = 101,//批发小票静打打印纸张
         //0：普通销售 1：餐饮 2：外卖 3：批发 4：团购 5：会员
+        POS_SalStatus = SalesStatusEnum,
         SalesStatusEnum = 102,//商城订单销售类型 
         MPayCode = 103,//门店付款码开关
         IsOpenFace = 104,//免密支付-刷脸支付开关
@@ -206,6 +214,7 @@ namespace DrasaRia.Common
         IsTagDriveInstructions4 = 116,
         IsLableDriveInstructions = 117,
         IsLableDriveInstructionsCustom = 118,
+        PrintItemMoreShow = IsPrintItemMoreShow,
         IsLableDriveInstructionsCustom1 = 119,
         IsLableDriveInstructionsCustom2 = 120,
         IsLableDriveInstructionsCustom3 = 121,
@@ -233,6 +242,7 @@ namespace DrasaRia.Common
         IsTagLablePrint = 139,//是否使用新标签打印模式（使用缓存IDC模式）
         IsPrintItemMoreShow = 140,//是否多行打印商品
         IsStockSetPrintNum = 141,//是否单次备货有打印份数
+        SalesStatus = SalesStatusEnum,
         IsGQTomorrowHF = 142,//IsGQTomorrowHF 过期商品次日回封 IsGQTomorrowHF
         IsCreatedTimeOrder = 143,//是否显示下单时间IsCreatedTimeOrder
         LabelNoClear = 144,//设备不清空贴标
@@ -252,6 +262,7 @@ namespace DrasaRia.Common
         ABarCodeType = 154,
         ABarCodePort = 155,
 
+        销售模式 = SalesStatusEnum,
         DownPyCode = 156,//显示单个中文查询
 
         SalesRemark = 157,//订单备注以及不需要打印购物小票
@@ -308,6 +319,7 @@ namespace DrasaRia.Common
         IsPrintAllocating = 197,//分店调拨IsPrintAllocating
         IsMealNo = 198,//自动门店取餐号
         DefaultMealNo = 199,//默认值
+        CUST_ADD_SALESMAN_VALUE = CustAddSalesmanValue,
         MaxMealNo = 200,//最大值
         PrefixMealNo = 201,//前缀
         SalesMaxMealNo = 202,//Sales最大值
@@ -359,6 +371,7 @@ namespace DrasaRia.Common
         SalesDetailCateAmt = 239,//是否条码查询统计区间金额
         CateItemSearch = 240,//类别是否单一查询
         OpenItemCateShow = 241,//指定显示商品类别
+        HandAfterBombBoxPrint = HandAfterBombBox,
         SubmitAdvertisingSpace = 242,//提交云商品广告位
         SkuItemAccurate = 243,//自编码精准查询
         ExcludePYCodeSelect = 244,//拼音码查询商品中排除自编码开头的商品5开头
@@ -396,6 +409,8 @@ namespace DrasaRia.Common
         WMNoShowPrice = 276,//外挂显示重量是否显示价格
         WMNoShowAmt = 277,//外挂显示重量是否显示金额
         SalesNoShowSZAmt = 278,//销售小票是否显示主单实收
+        CUST_ADD_SALESMAN = CustAddSalesman,
+        PrintItemYiJiCategroyTotal = PrintItemYiJiCateTotal,
         WMPrintNum = 279,//外挂显示重量打印机打印份数
         OpenWBKH = 280,//桌号小票打印网络客户
         WmNoSelectPrint = 281,//外卖撤销订单后不显示小票框
@@ -430,6 +445,7 @@ namespace DrasaRia.Common
         VoiceType = 310,//ai提示方式
         ItemType = 311,//Ai配合商城
         AiRequestTime = 312,//Ai请求时间间隔
+        ItemCategoryDiscountList = ItemCateDisCountList,
         AiPiFuValue = 313,//Ai识别图清晰度
         VoiceFirstLocation = 314,//语音播放优先级
         AiReturnItemQty = 315,//AI监听退货状态
@@ -552,15 +568,18 @@ namespace DrasaRia.Common
 
 
         AclasLabel = 418,
+        CUST_RECHARGE_TICKET_ANONYM = CustRechargeTicketAnonym,
 
 
         /// <summary>
         /// Row, column and blank-margin keys run in sets of four, one key per tag slot 1-4.
         /// </summary>
         TagPrintRows = 419,//标签打印行数1
+        BUY_TIME_CARD_SMS_TIP = BuyTimeCardSmTip,
         TagPrintRows2=420,//标签打印行数2
         TagPrintRows3=421,//标签打印行数3
         TagPrintRows4=422,//标签打印行数4
+        CUST_VOICE_BROADCAST = custVoiceBroadcast,
         TagPrintCols=423,//标签打印行列数1
         TagPrintCols2 = 424,//
         TagPrintCols3 = 425,//
@@ -584,6 +603,7 @@ namespace DrasaRia.Common
         ICEquipmentType = 439,
         ICSec = 440,
         ICSecPass = 441,
+        CUST_FACE_RECOGNITION = CustFaceRecognition,
         IsIcPass = 442,//是否自动校验客户开卡密码
         ICPort = 443,
         ICBaud = 444,
@@ -598,6 +618,7 @@ namespace DrasaRia.Common
 
         DelSalesItem = 451,//销售后一条商品全部作废
         UseUnPrice = 452,//使用未售商品最新零价
+        ai_brand_type = AiBrandType,
         SyncPrice = 453,//云网同步指导零售价
 
         ScanBarCode = 454,//获取当前扫码枪码
@@ -626,6 +647,7 @@ namespace DrasaRia.Common
         /// Controls whether the wholesale price is filled in automatically.
         /// </summary>
         isAutoFillPrice = 475,//开启自动携带批发价格
+        RECHARGE_SMS_TIP = RechargeSmTip,
         IsOpenNewWholesalePrint = 476,//是否使用新批发交接单
         DownElecPrefixItem = 477,//电子称约定前不下自编码
 
@@ -653,6 +675,7 @@ namespace DrasaRia.Common
         IsOpenNoCodeItem = 491,//开启无编码商品扫码自添加
         StartPos = 492,//车牌号
         HandOverRestart = 493,
+        CUST_ADD_WRIT = CustAddWrit,
 
         DownStoreNo = 494,//强行下载门市代号
         AutoDownScale = 495,//自动上传本地医疗市场
@@ -672,6 +695,7 @@ namespace DrasaRia.Common
         IsCloseTakeWeight = 506,//生鲜不获取称重
         RetailFresh = 507,//零售生鲜
         AIModeType = 508,//Ai模式
+        BUY_SHOP_CARD_SMS_TIP = BuyShopCardSmTip,
         IsHideBtnList = 509,//是否隐藏显示列表
         DisorderSalesNo = 510,//开启乱序单号
         SalesPrintPicking = 511,//是否销售小票显示拣货区
@@ -687,6 +711,7 @@ namespace DrasaRia.Common
         BarcodePriceFontSize = 521,//标签价格字体
         NotAllowMakeWeight = 522,//不允许放点
         NoWeightTip = 523,//不允许放点提示内容
+        TIMES_SELECT_FILTER_BEVERDUE = TimesSelectFilterBeverdue,
         SelectBarCodeIsAll = 524,//文本框默认全部状态
         AutoShowScreen = 525,//自动开启屏幕配置
         AutoMode = 526,//Auto模式
@@ -721,6 +746,7 @@ namespace DrasaRia.Common
         custCash = 551,//客户现金充值限制免密
         LocalPrintStoreName = 552,//本地服务器打印增加门店名称
         SecondShowCustAmt = 553,//对接深圳城市场小票项目长度
+        IsOpenColor = OpenColor,
         InventoryType = 554,//盘点类型
         IsNoRechargeLargeGiveaway = 555,//充值赠送搜索
         OpenSearchDataPerformance = 556,//充值赠送搜索
@@ -735,6 +761,7 @@ namespace DrasaRia.Common
         CurSelectPreLabel1 = 562,//云标签当前选择打印齐所系数
         PreLabelWidth1 = 563,//当前选择打印齐所宽度
         PreLabelHeight1 = 564,//当前选择打印齐所高度
+        CUST_ADD_PHONE_WRIT = CustAddPhoneWrit,
         CurSelectPreLabel2 = 565,//云标签当前选择打印齐所系数
         PreLabelWidth2 = 566,//当前选择打印齐所宽度
         PreLabelHeight2 = 567,//当前选择打印齐所高度
@@ -764,6 +791,7 @@ namespace DrasaRia.Common
         IsOpenCustPayNoneedPwd=590,//开启参与员工支付会员消费免密
         ShopTrolleyPrice=591,//开启购物车merge价格
         ReverseQty=592,//开启快捷键添加减一
+        IS_NO_RECHARGE_LARGE_GIVEAWAY = IsNoRechargeLargeGiveaway,
         AddWeight=593,//开启快捷键添加20-80重量
         IsShowOpenMoney=594,//开启快捷键添加20-80重量
         AddReducePoint=595,//开启加扣分模式
@@ -772,9 +800,12 @@ namespace DrasaRia.Common
         SimplifiedToTraditional=598,//字符串简体转繁体
         SetShowFunction=599,//设置显示功能
         RoundToAmt=600,//四舍五入到元
+        _532_AiBrandType = AiBrandType,
         GrossWeightTypeList=601,//毛重选择方案切换
+        FOLLOW_SALES_MAI_LING = FollowSalesMaiLing,
         CustRechargeNoPay=602,//客户充值放弃支付后可充值情况
         PrintSalesReport=603,//交接是否打印运动会报告
+        CUST_CLOSEVIPFACE = CloseVIPFace,
         PrtCardBuyPrintHideCode=604,//充值卡打印n客户编号
         ShowWxZfbPayCode=605,//显示WX或ZFB收款码
         ShowXJPayVoiceAmt=606,//显示CX或XJ收款码
@@ -864,6 +895,7 @@ namespace DrasaRia.Common
         BarQueryTime = 671,//时长折扣商品条码查询次数
         // Keys from 672 on are the names the screens read and write. A name that differs from an older
         // key only in case is an alias of it, since keys are matched without regard to case.
+        OpenItemCategoryDiscount = OpenItemCateDisCount,
         ADVANCESALEPRINT = 672,
         AbBarCodePort = 673,
         AbBarCodeSendCom = 674,
@@ -912,6 +944,7 @@ namespace DrasaRia.Common
         DHPrintPagesHalf = 727,
         DecimalDigit = 728,
         DefaultBuyCouponNumber = 729,
+        NoCategoryDiscountCoverage = NoCateDisCountCoverage,
         DisplayDiscount = DisplayDisCount,
         DownTime = 731,
         DownloadTimeFile = 732,
@@ -1131,39 +1164,6 @@ namespace DrasaRia.Common
         当前吊牌的种类 = 976,
         挂单取单小票设置 = 977,
         挂单提醒打印 = 978,
-        // Other names the settings screens write a key under: each screen writes the value and the
-        // SysINIData property that GetSysINIData fills from the key named here, so both are one key.
-        _33_POSTYPE = PosType,
-        _532_AiBrandType = AiBrandType,
-        ai_brand_type = AiBrandType,
-        SalesStatus = SalesStatusEnum,
-        POS_SalStatus = SalesStatusEnum,
-        销售模式 = SalesStatusEnum,
-        CUST_ACCURATE_QUERY = AccurateQuery,
-        CUST_ADD_PHONE_WRIT = CustAddPhoneWrit,
-        CUST_ADD_SALESMAN = CustAddSalesman,
-        CUST_ADD_SALESMAN_VALUE = CustAddSalesmanValue,
-        CUST_ADD_WRIT = CustAddWrit,
-        CUST_CLOSEVIPFACE = CloseVIPFace,
-        CUST_FACE_RECOGNITION = CustFaceRecognition,
-        CUST_RECHARGE_NO_PAY = CustRechargeNoPay,
-        CUST_RECHARGE_TICKET_ANONYM = CustRechargeTicketAnonym,
-        CUST_VOICE_BROADCAST = custVoiceBroadcast,
-        BUY_SHOP_CARD_SMS_TIP = BuyShopCardSmTip,
-        BUY_TIME_CARD_SMS_TIP = BuyTimeCardSmTip,
-        FOLLOW_SALES_MAI_LING = FollowSalesMaiLing,
-        IS_NO_RECHARGE_LARGE_GIVEAWAY = IsNoRechargeLargeGiveaway,
-        RECHARGE_SMS_TIP = RechargeSmTip,
-        TIME_CARD_CS_SMS_TIP = TimeCardCSmTip,
-        TIMES_SELECT_FILTER_BEVERDUE = TimesSelectFilterBeverdue,
-        HandAfterBombBoxPrint = HandAfterBombBox,
-        ItemCategoryDiscountList = ItemCateDisCountList,
-        NoCategoryDiscountCoverage = NoCateDisCountCoverage,
-        OpenItemCategoryDiscount = OpenItemCateDisCount,
         PrintItemCategroyTotal = PrintItemCateTotal,
-        PrintItemYiJiCategroyTotal = PrintItemYiJiCateTotal,
-        IsOpenColor = OpenColor,
-        IsOpenSetDeductType = OpenSetDeductType,
-        PrintItemMoreShow = IsPrintItemMoreShow,
     }
 }

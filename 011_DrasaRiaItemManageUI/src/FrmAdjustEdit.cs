@@ -1029,7 +1029,7 @@ namespace DrasaRia.ItemManageUI
 
         private void btnPorted_Click(object sender, EventArgs e)
         {
-            FrmImportedAdjust importItem = new FrmImportedAdjust();
+            GoodTraffic.FrmCloudAdjustImport importItem = new GoodTraffic.FrmCloudAdjustImport(adjustType);
             importItem.StartPosition = FormStartPosition.CenterParent;
             importItem.ShowDialog();
             if (importItem.DialogResult == DialogResult.OK)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using DrasaRia.BarCodeComm;
@@ -88,6 +89,11 @@ namespace DrasaRia.ItemManageUI
         private void btnOK_Click(object sender, EventArgs e)
         {
             BarCodeAll.GetInstance().SaveScale(PluTypeList, BarCodeAll.GetInstance().GetBrandFile(barCodesCaleType));
+            if (barCodesCaleType == BarCodesCaleType.TLD)
+            {
+                // Toledo downloads read the shared device list, so it is rebuilt from the saved scales.
+                BarCodeAll.GetInstance().SaveTldScale(PluTypeList.OrderBy(p => p.IPName).ToList());
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

@@ -70,91 +70,13 @@ namespace DrasaRia.ItemManageUI
 								System.IO.File.Delete(strTldTransScale);
 							}
 
-							// The shared TLD files are deleted and then rebuilt from the remaining
-							// TLD scales, so no entry for the removed scale can survive. If no TLD
-							// scale remains, they stay deleted.
-							strTldDeviceList = strDicBarCode + "\\TldDeviceList.xml";
-							if (System.IO.File.Exists(strTldDeviceList))
-							{
-								System.IO.File.Delete(strTldDeviceList);
-							}
-
-							strTldScaleAddress = strDicBarCode + "\\TldScaleAddress.ini";
-							if (System.IO.File.Exists(strTldScaleAddress))
-							{
-								System.IO.File.Delete(strTldScaleAddress);
-							}
-
-							strTldTransScale = strDicBarCode + "\\TldTransScale.ini";
-							if (System.IO.File.Exists(strTldTransScale))
-							{
-								System.IO.File.Delete(strTldTransScale);
-							}
-							if (tldScale != null && tldScale.Count > 0)
-							{
-								Devices devArray = new Devices();
-								devArray.Scale = new List<Scales>();
-								IniApi.IniWriteFile("CONFIG", "THREADNUM", "10", "TldScaleAddress.ini");
-								IniApi.IniWriteFile("CONFIG", "MEDIA", "1", "TldScaleAddress.ini");
-                              
-								// The INI sections and the XML device list are both built in the
-								// same IPName order taken from the sorted tldScale.
-								tldScale.ForEach(p =>
-								{
-									IniApi.IniWriteFile(p.IPName, "NAME", p.PLUType, "TldScaleAddress.ini");
-									IniApi.IniWriteFile(p.IPName, "IP", p.IP, "TldScaleAddress.ini");
-									IniApi.IniWriteFile(p.IPName, "PORT", "3001", "TldScaleAddress.ini");
-									IniApi.IniWriteFile(p.IPName, "STYLE", "0", "TldScaleAddress.ini");
-									try
-									{
-										//添加任务栏路径
-										using (System.IO.FileStream fStreamTaskPath = new System.IO.FileStream(strTldTransScale, System.IO.FileMode.Append, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite))
-										{
-											using (System.IO.StreamWriter sTask = new System.IO.StreamWriter(fStreamTaskPath, System.Text.Encoding.GetEncoding("GB2312")))
-											{
-												string str = p.IPName + ":" + strDicBarCode + "\\BarCode.txt";
-												sTask.WriteLine(str);
-												sTask.Close();
-											}
-											if (fStreamTaskPath != null)
-												fStreamTaskPath.Close();
-										}
-									}
-									catch
-									{
-
-									}
-									devArray.Scale.Add(GetTldScale(p));
-								});
-								string strPath = strDicBarCode + "\\TldDeviceList.xml";
-
-								xmlUtils.Save(devArray, strPath, Encoding.UTF8);
-							}
+							BarCodeComm.BarCodeAll.GetInstance().SaveTldScale(tldScale);
 						}
 					}
 				}
 			}
 		}
 		#endregion
-		private static Scales GetTldScale(BarCodeSetData scale)
-		{
-			return new Scales()
-			{
-				DeviceID = scale.IPName,
-				ScaleNo = scale.IPName,
-				ScaleType = scale.PLUType,
-				ConnectParams = new ConnectParam()
-				{
-					NetworkParams = new NetworkParam()
-					{
-						Address = scale.IP,
-						Port = "3001"
-					}
-				},
-				DataFile = "Command1.xml"
-			};
-		}
-
 		/// <summary>
 		/// 查询条码称信息
 		/// </summary>

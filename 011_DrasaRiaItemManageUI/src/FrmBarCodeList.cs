@@ -25,7 +25,6 @@ namespace DrasaRia.ItemManageUI
         [DllImport("kernel32.dll")]
         private static extern bool SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
 
-        public XmlUtils xmlUtils { get; set; } = new XmlUtils();
         bool aclasIsInit;
         List<PLU> abPlus;
         List<ABHotKey> abKeys;

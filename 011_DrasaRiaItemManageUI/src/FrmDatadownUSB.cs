@@ -18,6 +18,7 @@ using DrasaRia.Sockets;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.CustManage;
 using DrasaRia.SysManage.Entity;
+using DrasaRia.StockManage.Entity;
 using DrasaRia.API;
 
 namespace DrasaRia.ItemManageUI

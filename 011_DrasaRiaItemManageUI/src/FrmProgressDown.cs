@@ -12,7 +12,7 @@ namespace DrasaRia.ItemManageUI
     /// </summary>
     public partial class FrmProgressDown : BaseForm
     {
-        private readonly List<BarList> barIps;
+        protected List<BarList> barIps;
         private readonly string strBarCodeFileName = Application.StartupPath + @"\BarCode\BarCode.txt";
         private readonly string strAclasHotKeyFileName = Application.StartupPath + @"\BarCode\HotKey.txt";
 
@@ -25,10 +25,17 @@ namespace DrasaRia.ItemManageUI
         private void FrmProgressDown_Load(object sender, EventArgs e)
         {
             dgvBar.DataSource = barIps;
-            new Thread(DownAll) { IsBackground = true }.Start();
+            new Thread(() =>
+            {
+                DownAll();
+                BeginInvoke(new Action(() => btnClose.Enabled = true));
+            }) { IsBackground = true }.Start();
         }
 
-        private void DownAll()
+        /// <summary>
+        /// 逐台下发（后台线程）
+        /// </summary>
+        protected virtual void DownAll()
         {
             using (Aclas aclas = new Aclas())
             {
@@ -51,10 +58,9 @@ namespace DrasaRia.ItemManageUI
                     ShowCompletion(bar, "下发完成");
                 }
             }
-            BeginInvoke(new Action(() => btnClose.Enabled = true));
         }
 
-        private void ShowCompletion(BarList bar, string completion)
+        protected void ShowCompletion(BarList bar, string completion)
         {
             bar.Completion = string.Format("{0}:{1}", bar.Name, completion);
             BeginInvoke(new Action(() => dgvBar.Refresh()));

@@ -461,7 +461,7 @@ namespace DrasaRia.MainMenu
 				CommonSales.OpenDemagnetizing();
 				PayIsBegin = true;
 
-				using (var fp = new FrmPay(SelectedCustomer, this))
+				using (var fp = new FrmPay(SelectedCustomer, this, null))
 				{
 					Button temp = sender as Button;
 					string barCode = txtKeyWord.Text.Trim();
@@ -733,10 +733,10 @@ namespace DrasaRia.MainMenu
 							tempClone.SalesQty = DataParse.GetDecimal(str, 3);
 							totalAmt = tempClone.ShopSalesAmt;
 						}
-                        if (OpenWin && CurObjDetial != null)
+                        if (openwin && curObjDetial != null)
                         {
-							CurObjDetial.SalesQty = decimal.Round(Math.Truncate(SysConfig.GetInstance().G_hardwareConfig.LinkElecScaleXS * num * 1000) * 0.001M, 3);
-							totalAmt = CurObjDetial.ShopSalesAmt;
+							curObjDetial.SalesQty = decimal.Round(Math.Truncate(SysConfig.GetInstance().G_hardwareConfig.LinkElecScaleXS * num * 1000) * 0.001M, 3);
+							totalAmt = curObjDetial.ShopSalesAmt;
                         }
 						UcTakeWeight.SetDatasource(obj, totalAmt, flag1, isAccum);
 					}));

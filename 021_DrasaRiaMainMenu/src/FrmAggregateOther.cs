@@ -134,6 +134,37 @@ namespace DrasaRia.MainMenu
         public FrmOrder Father { get; set; }
 
         /// <summary>
+        /// A type of "2" (compared case-insensitively) applies the ordering-screen colour; any
+        /// other value, as the callers' "1", shows the POS version as the title.
+        /// </summary>
+        public FrmAggregateOther(string type)
+        {
+            InitializeComponent();
+            //销售退货：根据倍数进行有效检索
+            billQty = SysConfig.GetInstance().G_BaseParamConfig.BaseBillQty;
+            if (string.Compare(type, "2", true) == 0)
+            {
+                this.panel1.BackColor = base.GetColor();
+            }
+            else
+            {
+                this.lblTitle.Text = Common.Utils.GetPOSVersion();
+            }
+        }
+
+        /// <summary>The constructor used from the main screen.</summary>
+        public FrmAggregateOther(FrmMain _frmMain) : this("1")
+        {
+            frmMain = _frmMain;
+        }
+
+        /// <summary>The constructor used from the grid main screen.</summary>
+        public FrmAggregateOther(FrmGridMain _frmGridMain) : this("1")
+        {
+            frmGridMain = _frmGridMain;
+        }
+
+        /// <summary>
         /// 销售单详细信息
         /// </summary>
         private void BindDetail(SalesHMaster objSalesH)

@@ -79,7 +79,7 @@ namespace DrasaRia.MainMenu
                         else
                         {
 
-                            param = CommonSales.GetItemParam(main: null, itemSelect: e.Item, detail: null);
+                            param = CommonSales.GetItemParam(null, e.Item, null);
                             using (FrmAutoDiscountDetailMore confirm1 = new FrmAutoDiscountDetailMore(param))
                             {
                                 confirm1.StartPosition = FormStartPosition.Manual;
@@ -107,7 +107,7 @@ namespace DrasaRia.MainMenu
             }
             else
             {
-                param = CommonSales.GetItemParam(main: null, itemSelect: e.Item, detail: null);
+                param = CommonSales.GetItemParam(null, e.Item, null);
                 using (FrmAutoDiscountDetailMore confirm = new FrmAutoDiscountDetailMore(param))
                 {
                     confirm.StartPosition = FormStartPosition.Manual;

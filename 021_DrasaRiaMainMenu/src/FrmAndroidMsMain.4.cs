@@ -255,18 +255,18 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().SysINIData.MergeSales == MergeType.按商品合并2)
                     {
                         //需要销售的商品合并到单页上已经存在的行
-                        ResultSales.ToList().Select(p => new ab<string, decimal>(p.ItemCode, p.SalesPrice)).ToList().Distinct().
+                        ResultSales.ToList().Select(p => new Tuple<string, decimal>(p.ItemCode, p.SalesPrice)).ToList().Distinct().
                             ToList().ForEach(item =>
                             {
                                 var skuSales = ResultSales.FindAll(p =>
-                                    string.Compare(p.ItemCode, item._T1, true) == 0 && p.SalesPrice == item._T2);
+                                    string.Compare(p.ItemCode, item.Item1, true) == 0 && p.SalesPrice == item.Item2);
 
                                 var findSalesQty = skuSales.Sum(sale => sale.SalesQty);
 
                                 SalesDetailMaster sales = ucAndroidSalesRowList1.SalesItemList.Find(p =>
                                 {
-                                    return (string.Compare(p.ItemCode, item._T1, true) == 0 &&
-                                            p.SalesPrice == item._T2);
+                                    return (string.Compare(p.ItemCode, item.Item1, true) == 0 &&
+                                            p.SalesPrice == item.Item2);
                                 });
 
                                 if (sales != null)
@@ -446,7 +446,7 @@ namespace DrasaRia.MainMenu
             {
                 return obj;
             }
-            TransferParam param = CommonSales.GetItemParam(obj);
+            TransferParam param = CommonSales.GetItemParam(obj, null, null);
             param.UpdateType = true;
             param.DicAuthority = dicData;
             param.Define3 = obj.Define3;

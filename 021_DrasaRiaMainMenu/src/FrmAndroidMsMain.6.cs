@@ -391,7 +391,7 @@ namespace DrasaRia.MainMenu
             }
             // The face-pay device is released after the cart is cleared and before the form
             // closes.
-            WXPayfaceBLL.WXPayfaceAPI.WXFacePayCommonBLL.ReleaseWxpayface();
+            DrasaRia.Pay.WXPayfaceBLL.WXPayfaceAPI.WXFacePayCommonBLL.ReleaseWxpayface();
              Close();
         }
 

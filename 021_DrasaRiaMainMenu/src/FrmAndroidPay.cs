@@ -851,7 +851,7 @@ namespace DrasaRia.MainMenu
 			{
 				if ("1" != DrasaRia.SysConfig.GetInstance().SysINIData.IsOpenUpScreenMain)
 				{
-					FrmSocketYKT frmSWPay = new FrmSocketYKT(payValue, CurrentSalesCommmon.objSalesH.Id, SysConfig.SYKTPayCode);
+					FrmSocketYKT frmSWPay = new FrmSocketYKT(payValue, CurrentSalesCommmon.objSalesH.Id, SysConfig.SYKTPayCode, CurrentSalesCommmon);
 					frmSWPay.StartPosition = FormStartPosition.CenterParent;
 					frmSWPay.ShowDialog();
 					if (frmSWPay.DialogResult != System.Windows.Forms.DialogResult.OK)
@@ -865,7 +865,7 @@ namespace DrasaRia.MainMenu
 				}
 				else
 				{
-					FrmSocketYKT frmSWPay = new FrmSocketYKT(payValue, CurrentSalesCommmon.objSalesH.Id, SysConfig.SYKTPayCode);
+					FrmSocketYKT frmSWPay = new FrmSocketYKT(payValue, CurrentSalesCommmon.objSalesH.Id, SysConfig.SYKTPayCode, CurrentSalesCommmon);
 					UpMonitorsResolution.ScreenShowFrm(frmSWPay, true);
 					if (frmSWPay.DialogResult != System.Windows.Forms.DialogResult.OK)
 					{
@@ -1848,7 +1848,7 @@ namespace DrasaRia.MainMenu
 			FrmWaiting fw = new FrmWaiting(delegate (object obj, EventArgs args)
 			{
 				// 充值提交后台
-				rm = CustomerBLL.GetInstance().PosCustSalesRecharge(this.SelectedCustomer, -salesPay.PayAmt, 0, ref currentRecharge, this.CurrentSalesCommmon.objSalesH.Id, this.POSId, this.CurrentPayment.Id, this.CurrentSalesCommmon.objSalesH.Id, model, this.StoreId, this.CurrentPayment.PayName);
+				rm = CustomerBLL.GetInstance().PosCustSalesRecharge(this.SelectedCustomer, -salesPay.PayAmt, 0, out currentRecharge, this.CurrentSalesCommmon.objSalesH.Id, this.POSId, this.CurrentPayment.Id, this.CurrentSalesCommmon.objSalesH.Id, model, this.StoreId, this.CurrentPayment.PayName, null);
 				if (rm.Data.code.Equals("0"))
 				{
 					if (rm.Data.data != null && !string.IsNullOrEmpty(rm.Data.data.rechargeNo))

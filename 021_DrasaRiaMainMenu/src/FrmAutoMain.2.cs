@@ -21,6 +21,8 @@ namespace DrasaRia.MainMenu
     {
 
         #region 扫描条码
+        private delegate void ShowInfoDelegate(BardCodeHooK.BarCodes barCode);
+
         /// <summary>
         /// 扫描条码后信息显示
         /// </summary>
@@ -156,7 +158,7 @@ namespace DrasaRia.MainMenu
         {
             if (DrasaRiaMessageBox.ShowConfirmMsg("确认是否退出系统", "自助收银") == System.Windows.Forms.DialogResult.Yes)
             {
-                FrmVerifyLogin model = new FrmVerifyLogin();
+                FrmVerifyLogin model = new FrmVerifyLogin(0);
                 model.StartPosition = FormStartPosition.CenterScreen;
 
                 model.ShowDialog();

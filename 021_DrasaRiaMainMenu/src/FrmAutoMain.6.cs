@@ -96,7 +96,7 @@ namespace DrasaRia.MainMenu
 
                         //支付
                         GetPromDiscountByTotal(SelectedCustomer, this.ucAutoItemList1.SalesItemList);
-                        List<VerifyProm> lstVerifyProm2 = CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.MemberDiscount);
+                        List<PromHMaster> lstVerifyProm2 = CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.MemberDiscount);
                         CommonSales.RefreshShopByDisAmtProm(SelectedCustomer, this.ucAutoItemList1.SalesItemList, lstVerifyProm2);
                         this.lblTextName.Visible = true;
                         VipDiscount = "会员:" + SelectedCustomer.custName + VipNew;

@@ -291,7 +291,7 @@ namespace DrasaRia.MainMenu
             // Order matters: member prices are refreshed first, then SPU promotions, then amount
             // discounts, then TD promotions. Each step works on the lines the previous one left.
             // Promotions run only in sales mode with Sales status.
-            List<PromHMaster> lstProms = CommonSales.GetVerifyLstProm(SelectedCustomer);
+            List<PromHMaster> lstProms = CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.NoSale);
             if (calcAgain)
             {
                 CommonSales.RefreshCustPrice(this.ucAutoNewItemList1.SalesItemList, SelectedCustomer);

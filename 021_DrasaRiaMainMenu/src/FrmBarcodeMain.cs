@@ -412,7 +412,7 @@ namespace DrasaRia.MainMenu
             LoadAiPromEvent();
             // These are static events holding handlers of this instance. The form stays reachable
             // from them until the handlers are removed.
-            CommonUitls.RefreshAiTPriceByPromEvent += new EventArg.RefreshAiTPriceEventHandler(RefreshAiTPriceByProm);
+            CommonUitls.RefreshAiTPriceByPromEvent += new DrasaRia.SysManageUI.EventArg.RefreshAiTPriceEventHandler(RefreshAiTPriceByProm);
             CommonFormSet.RefreshParamSet += new RefreshParamSetEventHandler(RefreshParamBySet);
             lblDay.Text = System.DateTime.Now.ToString("yyyy-MM-dd");
             lblTime.Text = System.DateTime.Now.ToString("HH:mm");

@@ -153,7 +153,7 @@ namespace DrasaRia.MainMenu
                                 JsonFile<SalesCommonMaster> Jsonfile = new JsonFile<SalesCommonMaster>();
                                 Jsonfile.fileName = Utils.GetSuspendFilePath();
 
-                                Jsonfile.saveData = salesCommonMaster;
+                                Jsonfile.Save(salesCommonMaster);
                                 DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("操作人员:{0},删除单号成功,单号:{1}.", StaffCode, oldSalesMaster.TableNumberNo));
                                 suspendSales = salesCommonMaster;
                                 //厨打
@@ -538,7 +538,7 @@ namespace DrasaRia.MainMenu
                         if (oldQty == inputFree)
                         {
                             salesItemObj.Define4 = freeRemark;
-                            CommonSales.GetFreeItem(salesItemObj);
+                            CommonSales.GetFreeItem(salesItemObj, null, FreeGoodsType.手动操作);
                         }
                         else
                         {
@@ -557,7 +557,7 @@ namespace DrasaRia.MainMenu
                             clonFreeItem.SalesQty = inputFree;
                             clonFreeItem.id = Utils.GuidToStringID();
                             clonFreeItem.Define4 = freeRemark;
-                            CommonSales.GetFreeItem(clonFreeItem);
+                            CommonSales.GetFreeItem(clonFreeItem, null, FreeGoodsType.手动操作);
 
                             // The gift line is numbered after the current row count, not after the
                             // highest line number.
@@ -610,7 +610,7 @@ namespace DrasaRia.MainMenu
             string returnRemark;
             // CheckCurrentItem may refuse without a message, so the message is shown only when one
             // is returned.
-            if (!CommonSales.CheckCurrentItem(out returnRemark, currentItem, "数量"))
+            if (!CommonSales.CheckCurrentItem(out returnRemark, currentItem, "数量", BtnOperateType.Add))
             {
                 if (!String.IsNullOrEmpty(returnRemark))
                 {

@@ -320,7 +320,7 @@ namespace DrasaRia.MainMenu
         {
             // This one staff code, and any staff with the Recharge right, skip the authorization
             // prompt. Others must cancel or get approval from another staff member.
-            if (!SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001") && !StaffBLL.GetInstance().GetModel(base.StaffId).Recharge)
+            if (!SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001") && !DrasaRia.SysManage.BLL.StaffBLL.GetInstance().GetModel(base.StaffId).Recharge)
             {
                 DialogResult result = DrasaRiaMessageBox.ShowConfirmMsg("当前用户没有充值权限，是否选择其他用户充值?", "用户选择提示");
                 if (result == DialogResult.No)
@@ -468,7 +468,7 @@ namespace DrasaRia.MainMenu
         private void RefreshShopSalesByProm(bool calcAgain)
         {
             //获取所有有效的促销数据
-            List<PromHMaster> lstProm = CommonSales.GetVerifyLstProm(SelectedCustomer);
+            List<PromHMaster> lstProm = CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.NoSale);
 
             #region 刷新商品价格
 

@@ -626,7 +626,7 @@ namespace DrasaRia.MainMenu
 		}
 		private void BtnShoortCutClick(object sender, EventArgs e)
 		{
-			using (FrmShortKeys frmShortKeys = new FrmShortKeys())
+			using (FrmShortKeyNew frmShortKeys = new FrmShortKeyNew())
 			{
 				frmShortKeys.StartPosition = FormStartPosition.CenterScreen;
 				frmShortKeys.MaximizeBox = false;

@@ -202,7 +202,7 @@ namespace DrasaRia.MainMenu {
 						} else {
 							//称为零时，弹出称重数量输入框
 
-							CommonFormSet.ReturnWeight(objDetail, UcFreshSalesRowList.SalesItemList);
+							CommonFormSet.ReturnWeight(objDetail, UcFreshSalesRowList.SalesItemList, false, 0);
 							if (objDetail.SalesQty == 0) {
 								openwin = true;
 								curObjDetial = Clone<SalesDetailMaster>.GetObject(objDetail);

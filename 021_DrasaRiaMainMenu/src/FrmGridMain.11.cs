@@ -118,7 +118,7 @@ namespace DrasaRia.MainMenu
                     ItemMaster item = null;
                     // Reloads the item master for this line; if it cannot be found, the line is
                     // left as it is.
-                    CommonSales.GetItemWriteBack(ref item, sdm);
+                    CommonSales.GetItemWriteBack(ref item, sdm, true);
 
                     if (item == null)
                     {

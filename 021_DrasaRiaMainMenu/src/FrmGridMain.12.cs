@@ -487,7 +487,7 @@ namespace DrasaRia.MainMenu
                             ParamSet(item.Value);
                             if (POSPractice == true)
                             {
-                                FrmAnchorTips.ShowTips(pnlborder, "当前是收银练习模式\n请注意!!!", color: Color.FromArgb(237, 122, 37), fontSize: 10, width: 5000, bMiddle: true, stringAlignment: StringAlignment.Center, lineAlignment: StringAlignment.Center);
+                                FrmAnchorTips.ShowTips(pnlborder, "当前是收银练习模式\n请注意!!!", background: Color.FromArgb(237, 122, 37), fontSize: 10, autoCloseTime: 5000, blnTopMost: true, stringAlignment: StringAlignment.Center, lineAlignment: StringAlignment.Center);
                             }
                             break;
                         case Authorize.DataSwitch:

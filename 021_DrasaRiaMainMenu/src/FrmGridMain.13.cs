@@ -216,7 +216,7 @@ namespace DrasaRia.MainMenu
                     // the cashier is told where to switch it on.
                     if (!SysConfig.GetInstance().NeedHandover)
                     {
-                        DrasaRiaMessageBox.ShowMsg("未开启交班功能，需要在其它-参数设置-基础设置里面开启交班 .", enContentType.Info);
+                        DrasaRiaMessageBox.ShowMsg("未开启交班功能，需要在其它-参数设置-基础设置里面开启交班 .", 10);
                         break;
                     }
                     picJiaoban_Click(null, null);

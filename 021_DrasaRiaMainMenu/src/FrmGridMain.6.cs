@@ -167,7 +167,7 @@ namespace DrasaRia.MainMenu
         public void DownLoadPay()
         {
             //下载支付方式
-            PayConfiguration.PayParmerConfigurationExtend(StoreId, POSId);
+            PayConfiguration.PayParmerConfigurationExtend(StoreId, POSId, true);
         }
 
         private void BtnAddWeightClick(object sender, EventArgs e)
@@ -212,7 +212,7 @@ namespace DrasaRia.MainMenu
                         // unchanged if weighing fails or returns a negative value.
                         DrasaRia.ItemManage.Entity.SalesDetailMaster newDetail = DrasaRia.Common.Clone<SalesDetailMaster>.GetObject(objDetail);
                         //打开获取重量窗口
-                        if (!CommonSales.OpenWinWeight(objItem, newDetail))
+                        if (!CommonSales.OpenWinWeight(objItem, newDetail, null, false))
                         {
                             DrasaRiaMessageBox.ShowMsg("当前商品获取重量失败,请检查设备是否正常再试!");
                             return;

@@ -148,7 +148,7 @@ namespace DrasaRia.MainMenu
                             this.txtKeyword.Focus();
                             return;
                         }
-                        List<PromHMaster> lstProm = CommonSales.GetVerifyLstProm(SelectedCustomer);
+                        List<PromHMaster> lstProm = CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.NoSale);
                         // Special-promotion replacement runs only for the cloud version and only
                         // when the customer has promotions to verify; otherwise the grid goes to
                         // payment unchanged.

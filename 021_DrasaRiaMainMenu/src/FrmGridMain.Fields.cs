@@ -123,6 +123,21 @@ namespace DrasaRia.MainMenu
             (ReturnFocusControl ?? txtKeyword).Focus();
         }
 
+        /// <summary>
+        /// 锁屏: 锁屏窗口打开期间主窗体不可用.
+        /// </summary>
+        private void picLock_Click(object sender, EventArgs e)
+        {
+            this.Enabled = false;
+            using (FrmLockSys form = new FrmLockSys())
+            {
+                form.StartPosition = FormStartPosition.CenterScreen;
+                form.ShowDialog();
+            }
+            this.Enabled = true;
+            ControlFocus();
+        }
+
         #region 窗体控件
         private System.ComponentModel.IContainer components;
         private TableLayoutPanel tlp01;

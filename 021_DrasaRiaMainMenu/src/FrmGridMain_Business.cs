@@ -276,7 +276,7 @@ namespace DrasaRia.MainMenu
             if (SysConfig.GetInstance().G_StoreInfo != null && SysConfig.GetInstance().G_StoreInfo.includeMainStore)
             {
                 //判断开卡操作是否授权了
-                if (CommonFunction.GetStoreManagePref("2516", DrasaRia.SysConfig.GetInstance().SubstorePermmgrList) == false)
+                if (JsonFile<bool>.IsSubstorePermmgr("2516", DrasaRia.SysConfig.GetInstance().SubstorePermmgrList) == false)
                 {
                     DrasaRiaMessageBox.ShowMsg("总店没有授权分店此权限!");
                     return;

@@ -94,7 +94,7 @@ namespace DrasaRia.MainMenu
 
             string orgDefine5 = salesDetail.Define5 ?? "";
 
-            TransferParam param = CommonSales.GetItemParam(salesDetail);
+            TransferParam param = CommonSales.GetItemParam(salesDetail, null, null);
             // Weighed items take their new quantity and price from the weighing dialog, not the
             // discount dialog. A new weight is then checked against stock unless negative stock is
             // allowed.

@@ -538,7 +538,7 @@ namespace DrasaRia.MainMenu
             if (SalesMode && base.SalesStatus == SalesStatusEnum.Normal)
             {
                 List<SalesDetailMaster> ResultSales = null;
-                CommonSales.RefreshSingleSkuProm(SelectedCustomer, UcMsSalesRowList.SalesItemList, CommonSales.GetLstPromByCondition(lstAll, PromTypeEnum.BuySaleSku), out ResultSales, null, calcAgaina: calcAgain);
+                CommonSales.RefreshSingleSkuProm(SelectedCustomer, UcMsSalesRowList.SalesItemList, CommonSales.GetLstPromByCondition(lstAll, PromTypeEnum.BuySaleSku), ref ResultSales, null, calcAgain: calcAgain);
                 if (ResultSales != null && ResultSales.Count > 0)
                 {
                     // With merging by item and price, each extra line from the promotion is added
@@ -602,7 +602,7 @@ namespace DrasaRia.MainMenu
             if (SalesMode && base.SalesStatus == SalesStatusEnum.Normal)
             {
                 List<SalesDetailMaster> resultSales = null;
-                CommonSales.RefreshShopByDzProm(SelectedCustomer, UcMsSalesRowList.SalesItemList, ref resultSales, CommonSales.GetLstPromByCondition(lstAll, PromTypeEnum.AddXToMfy));
+                CommonSales.RefreshShopByDzProm(SelectedCustomer, UcMsSalesRowList.SalesItemList, ref resultSales, CommonSales.GetLstPromByCondition(lstAll, PromTypeEnum.AddXToMfy), CashType.NORMAL);
                 if (resultSales != null && resultSales.Count > 0)
                 {
                     resultSales.ForEach(delegate (SalesDetailMaster p)
@@ -624,7 +624,7 @@ namespace DrasaRia.MainMenu
                 }
 
                 resultSales = null;
-                CommonSales.RefreshShopByTdProm(SelectedCustomer, UcMsSalesRowList.SalesItemList, CommonSales.GetLstPromByCondition(lstAll, PromTypeEnum.StepRule), out resultSales);
+                CommonSales.RefreshShopByTdProm(SelectedCustomer, UcMsSalesRowList.SalesItemList, CommonSales.GetLstPromByCondition(lstAll, PromTypeEnum.StepRule), ref resultSales);
                 if (resultSales != null && resultSales.Count > 0)
                 {
                     resultSales.ForEach(delegate (SalesDetailMaster p)
@@ -635,7 +635,7 @@ namespace DrasaRia.MainMenu
                 }
 
                 resultSales = null;
-                CommonSales.RefreshShopByHgProm(SelectedCustomer, UcMsSalesRowList.SalesItemList, out resultSales, CommonSales.GetLstPromByCondition(lstAll, PromTypeEnum.X_MFY));
+                CommonSales.RefreshShopByHgProm(SelectedCustomer, UcMsSalesRowList.SalesItemList, ref resultSales, CommonSales.GetLstPromByCondition(lstAll, PromTypeEnum.X_MFY));
                 if (resultSales != null && resultSales.Count > 0)
                 {
                     resultSales.ForEach(delegate (SalesDetailMaster p)

@@ -666,7 +666,7 @@ namespace DrasaRia.MainMenu
                     SRoundType sRoundType = DrasaRia.SysConfig.GetInstance().G_BaseParamConfig.sRoundType;
                     itemRetailPrice = Math.Round(ParamBLL.GetInstance().GetLabelRoundValue(amount, roundType, sRoundType), 2);
                     //重量标签数据
-                    itemmaster.RetailPrice = objDetail.SalesPrice.GetDecimal().GetValueOrDefault();
+                    itemmaster.RetailPrice = objDetail.SalesPrice.GetDecimal();
                     // OrgPrice1 and Price carry the weight and the label amount to the print
                     // routines, and both overwrite the item object passed in.
                     itemmaster.OrgPrice1 = scaleSelfPrice;

@@ -489,7 +489,7 @@ namespace DrasaRia.MainMenu
                 iframe.ShowDialog();
                 // The main screen is refreshed after the full-screen order window closes, so
                 // changes made there show up.
-                CommonSales.RefreshFrontBySet(this);
+                CommonSales.RefreshFrontBySet(this, null);
             }
         }
         private void btnAssessOutStock_Click(object sender, EventArgs e)

@@ -236,7 +236,7 @@ namespace DrasaRia.MainMenu
 
         private void BtnShoortCutClick(object sender, EventArgs e)
         {
-            var frmShort = new FrmShortKeys();
+            var frmShort = new FrmShortKeyNew();
             frmShort.StartPosition = FormStartPosition.CenterScreen;
             frmShort.MaximizeBox = false;
             frmShort.MinimizeBox = false;

@@ -63,7 +63,7 @@ namespace DrasaRia.MainMenu
                 {
                     // If the user cancels the weight dialog, the search box is cleared and
                     // refocused so the next scan begins fresh, and nothing is added.
-                    if (!CommonSales.OpenWinWeight(objItem, objDetail, this.UcMsSalesRowList.SalesItemList))
+                    if (!CommonSales.OpenWinWeight(objItem, objDetail, this.UcMsSalesRowList.SalesItemList, false))
                     {
                         txtKeyWord.Text = string.Empty;
                         txtKeyWord.Focus();
@@ -72,7 +72,7 @@ namespace DrasaRia.MainMenu
                 }
                 else
                 {
-                    CommonFormSet.ReturnWeight(objDetail, this.UcMsSalesRowList.SalesItemList);
+                    CommonFormSet.ReturnWeight(objDetail, this.UcMsSalesRowList.SalesItemList, false, 0);
                 }
 
                 // A zero weight adds nothing. This check comes before the sign flip, so a return
@@ -204,7 +204,7 @@ namespace DrasaRia.MainMenu
                         {
                             if (objDetail.RetailPrice > 0 && objDetail.EnjoyVIPPrice && !objDetail.FreeGoods)
                             {
-                                List<PromHList> promList = CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.PromDiscountAmount);
+                                List<PromHMaster> promList = CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.PromDiscountAmount);
                                 CommonSales.RefreshShopByDisAmtProm(SelectedCustomer, this.UcMsSalesRowList.SalesItemList, promList, objDetail);
                             }
                         }
@@ -782,6 +782,8 @@ namespace DrasaRia.MainMenu
             }
         }
 
+        private static readonly object lockRemind = new object();
+
         /// <summary>
         /// 导购是否推送了提醒
         /// </summary>
@@ -794,7 +796,7 @@ namespace DrasaRia.MainMenu
                 WebSocketMessage objMsg = SysConfig.GetInstance().WebSocketMsgByGet();
                 if (objMsg != null)
                 {
-                    FrmWebSocketBox frmBox = new FrmWebSocketBox("0");             
+                    FrmWebSocketBox frmBox = new FrmWebSocketBox();             
                     frmBox.G_objMsg = objMsg;
                     frmBox.TopMost = true;
                     frmBox.Show();

@@ -925,13 +925,13 @@ namespace DrasaRia.MainMenu
             if (CurrentItem.FlagType == MeasureFlagType.WEIGHT && string.IsNullOrEmpty(CurrentItem.mapCode) ||
             !string.IsNullOrEmpty(CurrentItem.stkmapCode) && !CurrentItem.stkmapCode.Equals("0"))
             {
-                HardConfigParam hardParam = SysConfig.GetInstance().G_hardwareConfig;
+                HardwareSettingMaster hardParam = SysConfig.GetInstance().G_hardwareConfig;
                 param.SalesItemList = ScMainRowList.SalesItemList;
                 SalesDetailMaster entity = CommonSales.GetDataBaseByDetail(CurrentItem, param);
                 //强制设置
                 if ((CurrentItem.mapCodeQty ?? 0) == 0)
                 {
-                    CommonFormSet.ReturnWeight(entity, ScMainRowList.SalesItemList);
+                    CommonFormSet.ReturnWeight(entity, ScMainRowList.SalesItemList, false, 0);
                 }
                 //序号
                 if (ScMainRowList.SalesItemList != null)
@@ -1318,7 +1318,7 @@ namespace DrasaRia.MainMenu
                 {
                     // This is the third-party path. The customer reference is the buyer id, or
                     // else Define3, or else LklRemark.
-                    string ReturnPayValue = frm.ReturnPayValue;
+                    decimal ReturnPayValue = frm.ReturnPayValue;
                     ReturnTransId = frm.ReturnTransId;
                     PayType = frm.PayType;
                     orderCustRef = !string.IsNullOrEmpty(frm.ReturnbuyerId) ? frm.ReturnbuyerId : (

@@ -247,7 +247,7 @@ namespace DrasaRia.MainMenu
             {
                 // The border is drawn only in the blue skin. Only the top edge gets width 1; the
                 // other three edges have width 0.
-                if (SysConfig.GetInstance().Skin == skinColour.pBlueStyle)
+                if (SysConfig.GetInstance().Skin == (int)SkinType.blue)
                 {
                     ControlPaint.DrawBorder(e.Graphics,
                  this.ClientRectangle,
@@ -374,7 +374,7 @@ namespace DrasaRia.MainMenu
                         if (orgiQty == giftQty)
                         {
                             sdm.Define4 = freeRemark;
-                            CommonSales.GetFreeItem(sdm);
+                            CommonSales.GetFreeItem(sdm, null, FreeGoodsType.手动操作);
                         }
                         else
                         {
@@ -389,7 +389,7 @@ namespace DrasaRia.MainMenu
                             // the id of the row they were cloned from.
                             newSdm.id = Utils.GuidToStringID();
                             newSdm.Define4 = freeRemark;
-                            CommonSales.GetFreeItem(newSdm);
+                            CommonSales.GetFreeItem(newSdm, null, FreeGoodsType.手动操作);
 
                             // The new free row is numbered after the last row and appended to the
                             // end of the list, not inserted next to its source.

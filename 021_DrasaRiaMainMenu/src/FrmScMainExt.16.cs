@@ -378,7 +378,7 @@ namespace DrasaRia.MainMenu
             }
             UcSalesRowList.Controls.Clear();
             var isShowbezel = !string.IsNullOrEmpty(SalesNo);
-            RefreshShopUI(BtnOperateType.None, isRefreshCustom: true, isShowBezel: isShowbezel);
+            RefreshShopUI(BtnOperateType.None, true, isShowbezel);
             tableNo = "";
         }
 

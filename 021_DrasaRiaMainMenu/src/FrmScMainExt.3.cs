@@ -368,7 +368,7 @@ namespace DrasaRia.MainMenu
                     // code with a positive mapped quantity.
                     if (!SysConfig.GetInstance().G_BaseParamConfig.NeStockAllowSales)//7.1.56 当库存不足时，禁止销售参数
                     {
-                        if (salesItem.IsStock == 1 || salesItem.ItemType.Equals(ItemTypeEnum.G.ToString())
+                        if (salesItem.IsStock == 1 || salesItem.ItemType.Equals("G")
                             || (!string.IsNullOrEmpty(salesItem.stkmapCode) && salesItem.stkmapCode.Equals("1") && !string.IsNullOrEmpty(salesItem.mapCode) && salesItem.mapCodeQty > 0)
                             )
                         {

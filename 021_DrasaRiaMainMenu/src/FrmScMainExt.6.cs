@@ -697,7 +697,7 @@ namespace DrasaRia.MainMenu
                 DelFlag = false;
 
                 DailyOperateLog.SaveOpeLog("1", $"商品:{obj.ItemName}[{obj.ItemCode}],零售价格:{obj.RetailPrice},数量:{obj.SalesQty},行号:{obj.LineNo}",
-                    authorizer: strauthorizer);
+                    null, strauthorizer);
                 // The authorizer is cleared after logging so that it cannot be recorded against a
                 // later delete.
                 strauthorizer = string.Empty;
@@ -811,7 +811,7 @@ namespace DrasaRia.MainMenu
                 {
                     string ip = SysConfig.GetInstance().SysINIData.StrOverlayIp;
                     uint port = uint.Parse(SysConfig.GetInstance().SysINIData.StrOverlayType);
-                    DrasaRiaBarCode.OSDStrOverlay.WFOSD_clear(ip, port);
+                    DrasaRiaBarCode.OSDStrOverlay.WFOSD_clear(ip, port, null);
                 }
             }
             catch (Exception ex)

@@ -69,7 +69,7 @@ namespace DrasaRia.MainMenu
                 // quantity.
                 if (currentItem.mapCodeQty.GetValueOrDefault() == 0)
                 {
-                    CommonFormSet.ReturnWeight(findSalesItem, UcSalesRowList.SalesItemList, true);
+                    CommonFormSet.ReturnWeight(findSalesItem, UcSalesRowList.SalesItemList, true, 0);
                 }
                 if (findSalesItem.SalesQty <= 0)
                 {

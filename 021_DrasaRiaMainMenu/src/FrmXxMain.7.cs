@@ -180,7 +180,7 @@ namespace DrasaRia.MainMenu
             {
                 // Fetches up to 5000 items, first page only, on the waiting dialog's worker with a
                 // 30 limit; items beyond that are not loaded.
-                result = StockBLL.GetInstance().GetSvPosItems(StoreId, "", 5000, 1);
+                result = StockBLL.GetInstance().GetSvPosItems(StoreId, "", 5000, 1, "");
             };
             FrmWaiting f = new FrmWaiting(threadstart, 30, "正在查询商品信息,请稍后...");
             f.StartPosition = FormStartPosition.CenterScreen;

@@ -231,7 +231,7 @@ namespace DrasaRia.MainMenu
             //非电子条码，或电子条码允许优惠时，才计算会员价
             if ((elecBar && SysConfig.ElecIsDiscount) || !elecBar)
             {
-                if (this.SalesMode && this.SalesStatus == SalesStatusEnum.POS销售 && !objDetail.IsDiscount &&
+                if (SalesMode && this.SalesStatus == SalesStatusEnum.POS销售 && !objDetail.IsDiscount &&
                     objDetail.EnjoyVIPPrice && !objDetail.FreeGoods && SelectedCustomer != null && !SysConfig.GetInstance().SysINIData.IsUseUnPrice)
                 {
                     objDetail.SalesPrice = CommonSales.GetVipPrice(SelectedCustomer, objDetail);
@@ -362,7 +362,7 @@ namespace DrasaRia.MainMenu
             // In return mode the quantity is negated after every quantity source has been applied.
             // Only electronic-barcode lines also negate OrgSalesAmt, because only
             // CalcScanSKUByElecBar fills it from the barcode.
-            if (!this.SalesMode)
+            if (!SalesMode)
             {
                 objDetail.SalesQty = -objDetail.SalesQty;
                 if (elecBar)
@@ -506,7 +506,7 @@ namespace DrasaRia.MainMenu
                             // "无", TagPrinter is used, and after that the system default printer.
                             string printerName = string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.PreLabel) || SysConfig.GetInstance().SysINIData.PreLabel == "无" ? SysConfig.GetInstance().SysINIData.TagPrinter : SysConfig.GetInstance().SysINIData.PreLabel;
                             pdIndependentWeight.PrinterSettings.PrinterName = string.IsNullOrEmpty(printerName) ? pdIndependentWeight.DefaultPageSettings.PrinterSettings.PrinterName : printerName;
-                            if (!Printer.GetInstance().GetPrintStatus(pdIndependentWeight.PrinterSettings.PrinterName))
+                            if (!DrasaRia.Device.Printer.Printer.GetInstance().GetPrintStatus(pdIndependentWeight.PrinterSettings.PrinterName))
                             {
                                 TLog.Log.SaveLogByError("请检查---其他--参数设置--硬件设置 中的标签打印是否开启或检查打印机是否有纸张..");
                                 // If the label printer is not ready, the method returns here.

@@ -585,7 +585,7 @@ namespace DrasaRia.MainMenu
             //判断交班按钮是否开启交班功能
             if (!SysConfig.GetInstance().NeedHandover)
             {
-                DrasaRiaMessageBox.ShowMsg("未开启交班功能，需要在其它-参数设置-基础设置里面开启交班 .", DrasaRiaMessageBoxButton.Ok);
+                DrasaRiaMessageBox.ShowMsg("未开启交班功能，需要在其它-参数设置-基础设置里面开启交班 .", 10);
                 return;
             }
             HiddenFrmKeyword();

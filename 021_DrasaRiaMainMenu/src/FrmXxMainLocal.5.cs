@@ -95,7 +95,7 @@ namespace DrasaRia.MainMenu
                 }
 
                 // && binds tighter than ||, so this reads (BtnBill and IsBillOrder) or BtnPos.
-                if ((JsMode == SysEnum.EnumJsMode.BtnBill.ToString() && IsBillOrder || JsMode == SysEnum.EnumJsMode.BtnPos.ToString()))
+                if ((JsMode == "BtnBill" && IsBillOrder || JsMode == "BtnPos"))
                 {
                     // HideCateIds is taken as a comma-separated list of ids each wrapped in single
                     // quotes, so the category id is quoted before comparing; an unquoted entry
@@ -241,7 +241,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
 
-                if ((JsMode == SysEnum.EnumJsMode.BtnBill.ToString() && IsBillOrder || JsMode == SysEnum.EnumJsMode.BtnPos.ToString()))
+                if ((JsMode == "BtnBill" && IsBillOrder || JsMode == "BtnPos"))
                 {
                     var cateIdsStr = SysConfig.GetInstance().HideCateIds;
                     if (cateIdsStr != null && cateIdsStr.Length > 0)
@@ -284,7 +284,7 @@ namespace DrasaRia.MainMenu
                         {
                             item.BarCode = barCode;
                             //重量码下，按计量方式和是否允许小数换算数量
-                            if (string.Compare(item.MeasureFlag, MeasureType.S.ToString(), true) == 0)
+                            if (string.Compare(item.MeasureFlag, MeasureFlagType.S.ToString(), true) == 0)
                             {
                                 if (SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal == false)
                                 {
@@ -390,7 +390,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
 
-                if ((JsMode == SysEnum.EnumJsMode.BtnBill.ToString() && IsBillOrder || JsMode == SysEnum.EnumJsMode.BtnPos.ToString()))
+                if ((JsMode == "BtnBill" && IsBillOrder || JsMode == "BtnPos"))
                 {
                     var cateIdsStr = SysConfig.GetInstance().HideCateIds;
                     if (cateIdsStr != null && cateIdsStr.Length > 0)
@@ -432,7 +432,7 @@ namespace DrasaRia.MainMenu
                         {
                             item.BarCode = barCode;
                             //重量码下，按计量方式和是否允许小数换算数量
-                            if (string.Compare(item.MeasureFlag, MeasureType.S.ToString(), true) == 0)
+                            if (string.Compare(item.MeasureFlag, MeasureFlagType.S.ToString(), true) == 0)
                             {
                                 if (SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal == false)
                                 {
@@ -534,7 +534,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
 
-                if ((JsMode == SysEnum.EnumJsMode.BtnBill.ToString() && IsBillOrder || JsMode == SysEnum.EnumJsMode.BtnPos.ToString()))
+                if ((JsMode == "BtnBill" && IsBillOrder || JsMode == "BtnPos"))
                 {
                     var cateIdsStr = SysConfig.GetInstance().HideCateIds;
                     if (cateIdsStr != null && cateIdsStr.Length > 0)
@@ -577,7 +577,7 @@ namespace DrasaRia.MainMenu
                         {
                             item.BarCode = barCode;
                             //重量码下，按计量方式和是否允许小数换算数量
-                            if (string.Compare(item.MeasureFlag, MeasureType.S.ToString(), true) == 0)
+                            if (string.Compare(item.MeasureFlag, MeasureFlagType.S.ToString(), true) == 0)
                             {
                                 if (SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal == false)
                                 {
@@ -648,7 +648,7 @@ namespace DrasaRia.MainMenu
                 // Fallback for any key that fits no scale rule, including scale rules with a wrong
                 // length or prefix.
                 searchKey = txtKeyWord.Text.Trim();
-                if ((JsMode == SysEnum.EnumJsMode.BtnBill.ToString() && IsBillOrder || JsMode == SysEnum.EnumJsMode.BtnPos.ToString()))
+                if ((JsMode == "BtnBill" && IsBillOrder || JsMode == "BtnPos"))
                 {
                     var cateIdsStr = SysConfig.GetInstance().HideCateIds;
                     if (cateIdsStr != null && cateIdsStr.Length > 0)

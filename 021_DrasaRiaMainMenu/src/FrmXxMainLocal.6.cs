@@ -69,7 +69,7 @@ namespace DrasaRia.MainMenu
         {
             // Staff who have the AddItem flag but lack the table-setting right are turned away
             // without a message.
-            if (SysConfig.GetInstance().G_LoginStaff.AddItem && !DrasaRiaBaseForm.GetStaffRule(Authorize.表台设置, base.StaffCode))
+            if (SysConfig.GetInstance().G_LoginStaff.AddItem && !DrasaRia.BaseForm.GetStaffRule(Authorize.表台设置, base.StaffCode))
             {
                 return;
             }
@@ -419,7 +419,7 @@ namespace DrasaRia.MainMenu
                                 // After a quick checkout the screen returns to sale mode, not
                                 // refund. The cart becomes a new empty list rather than null, so
                                 // later checks see a count of 0.
-                                DrasaRiaBaseForm.SalesMode = true;
+                                DrasaRia.BaseForm.SalesMode = true;
                                 this.ShopSalesDetailList = new List<SalesDetailMaster>();
                                 this.dgvTableDetailInfo.DataSource = null;
                                 this.BtnPay.BtnText = "收款    " + DrasaRia.SysConfig.GetInstance().paySymbol + 0.00M.ToString("N2");

@@ -567,7 +567,7 @@ namespace DrasaRia.MainMenu
                                                         strWhere = string.Format(" where SalesId ='{0}'", targetModel.PreSalesId);
                                                         // The count of records under the target order sets
                                                         // the starting line number for the copied lines.
-                                                        int recordCount = PreSalesHBLL.GetInstance().GetRecordCount(strWhere);
+                                                        int recordCount = PreSalesHBLL.GetInstance().GetRecordCount(strWhere, null);
                                                         string targetRemark = sourceList_PreSave[0].remark;
                                                         string targetSalesmanId1 = sourceList_PreSave[0].salesmanId1;
                                                         string targetSalesmanCode1 = sourceList_PreSave[0].salesmanCode1;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text;
 using System.Windows.Forms;
 using DrasaRia.Common;
 
@@ -45,6 +46,94 @@ namespace DrasaRia.BarCodeComm
             {
                 DrasaRiaMessageBox.ShowMsg("保存终端配置失败" + ex.Message);
             }
+        }
+
+        public XmlUtils xmlUtils { get; set; } = new XmlUtils();
+
+        /// <summary>
+        /// Rebuilds the shared TLD files (TldDeviceList.xml, TldScaleAddress.ini, TldTransScale.ini)
+        /// from these TLD scales, in their order.
+        /// </summary>
+        public void SaveTldScale(List<BarCodeSetData> tldScale)
+        {
+            // The shared TLD files are deleted and then rebuilt from these TLD scales, so no entry
+            // for a removed scale can survive. With no TLD scale they stay deleted.
+            string strTldDeviceList = strDicBarCode + "\\TldDeviceList.xml";
+            if (System.IO.File.Exists(strTldDeviceList))
+            {
+                System.IO.File.Delete(strTldDeviceList);
+            }
+
+            string strTldScaleAddress = strDicBarCode + "\\TldScaleAddress.ini";
+            if (System.IO.File.Exists(strTldScaleAddress))
+            {
+                System.IO.File.Delete(strTldScaleAddress);
+            }
+
+            string strTldTransScale = strDicBarCode + "\\TldTransScale.ini";
+            if (System.IO.File.Exists(strTldTransScale))
+            {
+                System.IO.File.Delete(strTldTransScale);
+            }
+            if (tldScale != null && tldScale.Count > 0)
+            {
+                Devices devArray = new Devices();
+                devArray.Scale = new List<Scales>();
+                IniApi.IniWriteFile("CONFIG", "THREADNUM", "10", "TldScaleAddress.ini");
+                IniApi.IniWriteFile("CONFIG", "MEDIA", "1", "TldScaleAddress.ini");
+                              
+                // The INI sections and the XML device list are both built in the
+                // same IPName order taken from the sorted tldScale.
+                tldScale.ForEach(p =>
+                {
+                    IniApi.IniWriteFile(p.IPName, "NAME", p.PLUType, "TldScaleAddress.ini");
+                    IniApi.IniWriteFile(p.IPName, "IP", p.IP, "TldScaleAddress.ini");
+                    IniApi.IniWriteFile(p.IPName, "PORT", "3001", "TldScaleAddress.ini");
+                    IniApi.IniWriteFile(p.IPName, "STYLE", "0", "TldScaleAddress.ini");
+                    try
+                    {
+                        //添加任务栏路径
+                        using (System.IO.FileStream fStreamTaskPath = new System.IO.FileStream(strTldTransScale, System.IO.FileMode.Append, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite))
+                        {
+                            using (System.IO.StreamWriter sTask = new System.IO.StreamWriter(fStreamTaskPath, System.Text.Encoding.GetEncoding("GB2312")))
+                            {
+                                string str = p.IPName + ":" + strDicBarCode + "\\BarCode.txt";
+                                sTask.WriteLine(str);
+                                sTask.Close();
+                            }
+                            if (fStreamTaskPath != null)
+                                fStreamTaskPath.Close();
+                        }
+                    }
+                    catch
+                    {
+
+                    }
+                    devArray.Scale.Add(GetTldScale(p));
+                });
+                string strPath = strDicBarCode + "\\TldDeviceList.xml";
+
+                xmlUtils.Save(devArray, strPath, Encoding.UTF8);
+            }
+        }
+
+        private static Scales GetTldScale(BarCodeSetData scale)
+        {
+            return new Scales()
+            {
+                DeviceID = scale.IPName,
+                ScaleNo = scale.IPName,
+                ScaleType = scale.PLUType,
+                ConnectParams = new ConnectParam()
+                {
+                    NetworkParams = new NetworkParam()
+                    {
+                        Address = scale.IP,
+                        Port = "3001"
+                    }
+                },
+                DataFile = "Command1.xml"
+            };
         }
     }
 }

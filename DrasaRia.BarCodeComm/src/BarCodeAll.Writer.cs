@@ -35,35 +35,61 @@ namespace DrasaRia.BarCodeComm
         string strSGFolder = Application.StartupPath + @"\BarCode\Digicon";
         string strSGHotKeyName = Application.StartupPath + @"\BarCode\Digicon\kas_import.csv";
 
+        private decimal? ratioData;
+        private string elecPrefixItem;
+        private string barcodeRule;
+        private decimal? labelNo;
+        private string abSaveType;
+
+        /// <summary>
+        /// 价格倍数（计重商品的价格乘以此数）；未设置时取保存的设置
+        /// </summary>
+        public decimal RatioData
+        {
+            get { return ratioData ?? (ratioData = SysConfig.GetInstance().SysINIData.RatioPrice).Value; }
+            set { ratioData = value; }
+        }
+
+        /// <summary>
+        /// 条码前缀；未设置时取保存的条码秤设置
+        /// </summary>
+        public string ElecPrefixItem
+        {
+            get { return elecPrefixItem ?? (elecPrefixItem = ElecSetting != null ? ElecSetting.LinkElecPrefixItem ?? "" : SysConfig.ElecPrefixItem ?? ""); }
+            set { elecPrefixItem = value; }
+        }
+
+        /// <summary>
+        /// 条码规则（FFWWWWWEEEEEC 等）；未设置时取保存的条码秤设置
+        /// </summary>
+        public string BarcodeRule
+        {
+            get { return barcodeRule ?? (barcodeRule = ElecSetting != null && !string.IsNullOrEmpty(ElecSetting.LinkElecBarRule) ? ElecSetting.LinkElecBarRule : "FFWWWWWEEEEEC"); }
+            set { barcodeRule = value; }
+        }
+
+        /// <summary>
+        /// 标签编号；未设置时取保存的设置
+        /// </summary>
+        public decimal LabelNo
+        {
+            get { return labelNo ?? (labelNo = DataParse.GetDecimal(INIFile.GetInstance().IniReadValue("POS", INIType.CurrentDownLabelNum.ToString()))).Value; }
+            set { labelNo = value; }
+        }
+
+        /// <summary>
+        /// 爱宝PLU保存方式（286/288）；未设置时取保存的设置
+        /// </summary>
+        public string AbSaveType
+        {
+            get { return abSaveType ?? (abSaveType = INIFile.GetInstance().IniReadValue("POS", INIType.ElecPLUSaveType.ToString())); }
+            set { abSaveType = value; }
+        }
+
         private static HardwareSettingMaster ElecSetting
         {
             get { return HardwareSettingBLL.GetInstance().GetElecSettingModel(); }
         }
-
-        /// <summary>
-        /// 价格倍数（计重商品的价格乘以此数）
-        /// </summary>
-        public decimal RatioData { get; set; } = SysConfig.GetInstance().SysINIData.RatioPrice;
-
-        /// <summary>
-        /// 条码前缀
-        /// </summary>
-        public string ElecPrefixItem { get; set; } = ElecSetting != null ? ElecSetting.LinkElecPrefixItem : SysConfig.ElecPrefixItem;
-
-        /// <summary>
-        /// 条码规则（FFWWWWWEEEEEC 等）
-        /// </summary>
-        public string BarcodeRule { get; set; } = ElecSetting != null ? ElecSetting.LinkElecBarRule : "FFWWWWWEEEEEC";
-
-        /// <summary>
-        /// 标签编号
-        /// </summary>
-        public decimal LabelNo { get; set; } = DataParse.GetDecimal(INIFile.GetInstance().IniReadValue("POS", INIType.CurrentDownLabelNum.ToString()));
-
-        /// <summary>
-        /// 爱宝PLU保存方式（286/288）
-        /// </summary>
-        public string AbSaveType { get; set; } = INIFile.GetInstance().IniReadValue("POS", INIType.ElecPLUSaveType.ToString());
 
         /// <summary>
         /// 当前选中的条码秤
