@@ -338,7 +338,7 @@ namespace DrasaRia.MainMenu
         private string SetRecharge(string custId, decimal returnCost, bool isPrint, PaymentMaster CurrentPayment, SalesHMaster salesHMaster)
         {
             string result = "";
-            accessType = AccessType.dbLocalAccess;
+            accessType = AccessType.Local;
             decimal currentRecharge = 0.00m;
             // The member is reloaded so that the balance before the refund is current. A null
             // result is treated as a network timeout.

@@ -142,7 +142,7 @@ namespace DrasaRia.MainMenu
             if (dt.Rows.Count > 0)
             {
                 int index = (pagerControl5.PageIndex - 1) * pagerControl5.PageSize + 1;
-                Utils.CountTableAddLineNo(dt, "LineNo", index);
+                Utils.CountTableAddLineNo(dt, "LineNo", index, 0);
             }
             dgvHandover.DataSource = dt;
             pagerControl5.DrawControl(result.TTLCount);
@@ -196,6 +196,25 @@ namespace DrasaRia.MainMenu
             else
             {
                 this.btnPrintInvoice.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// 按单据Id从本地库打印：销售单走通用打印（isPrintDetail 同交班打印），其他状态（如返销）按状态打印；
+        /// 返销单据的充值总额交给小票读取
+        /// </summary>
+        private void CommonPrintSales(SalesStatusEnum salesStatusEnum, string strSalesId, PRINTDOCTYPE printDocType, int isPrintDetail = 0, decimal ttlScRemainAmt = 0)
+        {
+            SysConfig.GetInstance().ttlscRemainAmt = ttlScRemainAmt;
+            if (salesStatusEnum == SalesStatusEnum.销售)
+            {
+                using (FrmCommonPrint frmPrint = new FrmCommonPrint(strSalesId, (ItemMaster)null, printDocType, true, null, isPrintDetail))
+                {
+                }
+            }
+            else
+            {
+                CommonBasePrint.PrintSalesById(strSalesId, salesStatusEnum);
             }
         }
 

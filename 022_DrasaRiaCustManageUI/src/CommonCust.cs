@@ -60,7 +60,8 @@ namespace DrasaRia.CustManageUI
         /// <param name="flag">是否精确查询</param>
         /// <param name="chipCode">会员卡号</param>
         /// <param name="Msg">消息</param>
-        public CustMaster GetCustomerForCloud(string strWhere, string flag, string chipCode, ref string Msg, ref AccessType _accessType)
+        /// <param name="isShowWait">false runs the query on the calling thread with no wait dialog</param>
+        public CustMaster GetCustomerForCloud(string strWhere, string flag, string chipCode, ref string Msg, ref AccessType _accessType, bool isShowWait = true)
         {
             // 判断是否门店
             ReturnCustList = null;
@@ -73,7 +74,7 @@ namespace DrasaRia.CustManageUI
                     if (!SysConfig.GetInstance().StoreSysCodeIsNull)
                     {
                         // 如果输入了或者扫描了卡号
-                        ReturnCustList = QueryCustDataForOnline(strWhere, flag, chipCode, ref Msg);
+                        ReturnCustList = QueryCustDataForOnline(strWhere, flag, chipCode, ref Msg, "", "", isShowWait);
                         if (ReturnCustList != null && ReturnCustList.Count > 0)
                         {
                             CommonReturnCust(strWhere, _accessType);
@@ -99,7 +100,7 @@ namespace DrasaRia.CustManageUI
         /// <param name="chipCode">会员卡号</param>
         /// <param name="Msg">消息</param>
         /// <returns></returns>
-        private List<CustMaster> QueryCustDataForOnline(string strWhere, string flag, string chipCode, ref string Msg, string isExactQry = "", string custName = "")
+        private List<CustMaster> QueryCustDataForOnline(string strWhere, string flag, string chipCode, ref string Msg, string isExactQry = "", string custName = "", bool isShowWait = true)
         {
             Msg = "";
             pageCount = 0;
@@ -116,6 +117,10 @@ namespace DrasaRia.CustManageUI
             if (string.Compare(SysConfig.GetInstance().G_StoreInfo.TradeType,"sv",true)==0)
             {
                 resultModel = CustomerBLL.GetInstance().GetPosCustfeeList(strWhere, pageSize, pageIndex, flag, qtype, czToStoreId, "", chipCode, "", "");
+            }
+            else if (!isShowWait)
+            {
+                resultModel = CustomerBLL.GetInstance().GetPosCustfeeList(strWhere, pageSize, pageIndex, flag, qtype, czToStoreId, SysConfig.GetInstance().SearchIsWhole, chipCode, isExactQry, custName);
             }
             else
             {

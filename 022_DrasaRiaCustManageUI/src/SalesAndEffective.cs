@@ -18,7 +18,12 @@ namespace DrasaRia.CustManageUI
         Server = 1,
         Local = 2,
         None = 3,
-        Sv = 4
+        Sv = 4,
+
+        Online = Cloud, CloudSide = Cloud, posInline = Cloud,
+        Sever = Server,
+        LocalDB = Local, dbLocalAccess = Local, Off = Local, NoNet = Local,
+        none = None, UnKnow = None, Null = None, NoUse = None
     }
 
     /// <summary>
