@@ -5,7 +5,7 @@ using DrasaRia.TData;
 namespace DrasaRia
 {
     /// <summary>
-    /// Conversions called as x.GetDecimal(), x.GetInt(), x.GetIntValue() and text.ToDBC(). The namespace is DrasaRia so that
+    /// Conversions called as x.GetDecimal(), x.GetInt(), x.GetIntValue(), text.ToDBC(), text.IsNum(), text.IsEmptyOrNull() and text.IsNotEmptyOrNull(). The namespace is DrasaRia so that
     /// every part (all of them under DrasaRia.*) sees them, whether it imports DrasaRia.Common or DrasaRia.TData.
     /// </summary>
     public static class DataExtensions
@@ -77,6 +77,24 @@ namespace DrasaRia
         public static string ToDBC(this string input)
         {
             return DataParse.ToDBC(input);
+        }
+
+        public static bool IsEmptyOrNull(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        public static bool IsNotEmptyOrNull(this string value)
+        {
+            return !string.IsNullOrEmpty(value);
+        }
+
+        /// <summary>
+        /// 是否为纯数字：按 Utils.IsNum
+        /// </summary>
+        public static bool IsNum(this string value)
+        {
+            return Utils.IsNum(value);
         }
     }
 }

@@ -418,7 +418,7 @@ namespace DrasaRia.MainMenu
             {
                 // This runs inside the waiting dialog with a limit of 30. currentRecharge is
                 // passed by ref and receives the balance from the call.
-                rm = CustManage.BLL.CustomerBLL.GetInstance().PosCustAddRecharge(curCustMaster, payValue, freeValue, ref currentRecharge, crlmGuid, POSId, CurrentPayment.Id, "", custRechargeLedgerMaster, StoreId, CurrentPayment.PayName, true, "RYA");
+                rm = CustManage.BLL.CustomerBLL.GetInstance().PosCustAddRecharge(curCustMaster, payValue, freeValue, out currentRecharge, crlmGuid, POSId, CurrentPayment.Id, "", custRechargeLedgerMaster, StoreId, CurrentPayment.PayName, true, "RYA");
                 if (!rm.IsSuccess)
                 {
                     if (!String.IsNullOrEmpty(rm.ErrorMessage))

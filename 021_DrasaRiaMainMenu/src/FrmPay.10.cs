@@ -457,7 +457,7 @@ namespace DrasaRia.MainMenu
 
                 // This runs inside the wait dialog's callback, with a 30-second limit. rm and
                 // payRemark are assigned here and read after the dialog closes.
-                rm = CustomerBLL.GetInstance().PosCustAddRecharge(SelectedCustomer, payValue, 0m, ref ttlRecharge, payguid, this.POSId, CurrentPayment.Id, CurrentSalesCommmon.objSalesH.Id, tmpMoadel, this.StoreId, CurrentPayment.PayName, false);
+                rm = CustomerBLL.GetInstance().PosCustAddRecharge(SelectedCustomer, payValue, 0m, out ttlRecharge, payguid, this.POSId, CurrentPayment.Id, CurrentSalesCommmon.objSalesH.Id, tmpMoadel, this.StoreId, CurrentPayment.PayName, false);
                 if (!rm.IsSuccess)
                 {
                     if (!string.IsNullOrEmpty(rm.ErrorMessage))

@@ -722,7 +722,7 @@ namespace DrasaRia.MainMenu
                 {
                     // The recharge call runs inside the waiting dialog. rm is assigned there and
                     // read only after ShowDialog returns.
-                    rm = CustomerBLL.GetInstance().PosCustAddRecharge(SelectedCustomer, payValue, 0, ref currentRecharge, guid, POSId, CurrentPayment.Id, CurrentSalesCommmon.objSalesH.Id, tmpMoadel, StoreId, CurrentPayment.PayName);
+                    rm = CustomerBLL.GetInstance().PosCustAddRecharge(SelectedCustomer, payValue, 0, out currentRecharge, guid, POSId, CurrentPayment.Id, CurrentSalesCommmon.objSalesH.Id, tmpMoadel, StoreId, CurrentPayment.PayName);
                     if (!rm.IsSuccess)
                     {
                         if (!string.IsNullOrEmpty(rm.ErrorMessage))

@@ -654,10 +654,10 @@ namespace DrasaRia.CustManage.BLL
             }
 
             string httpAuthorization = APICommonData.GetInstance().ReqestAuthorization;
-            // Only startDate, endDate, paging and storeId vary; custCode is not sent, and the list
-            // is fixed to docType 1 and refund statuses 1 and 4.
-            returnResult = InvokingAPI.HttpGet(string.Format("{0}/api/posCustrechargeledger/pageWithSum?storeId={1}&issueStoreId=null&nameOrCode=&rechargeNo=&rechargeType=&cashierName=&cashierCode=&payName=null&custGradeId=&docType=1&startDate={2}&endDate={3}&tagName=&source=&payChannel=&remark=&page={4}&limit={5}&refundStatusList=1,4",
-                httpURL, storeId, startDate, endDate, pageIndex, pageSize), httpAuthorization);
+            // Only startDate, endDate, paging, storeId and custCode vary; the list is fixed to
+            // docType 1 and refund statuses 1 and 4.
+            returnResult = InvokingAPI.HttpGet(string.Format("{0}/api/posCustrechargeledger/pageWithSum?storeId={1}&issueStoreId=null&nameOrCode=&rechargeNo=&rechargeType=&cashierName=&cashierCode=&payName=null&custGradeId=&docType=1&startDate={2}&endDate={3}&tagName=&source=&payChannel=&remark=&page={4}&limit={5}&refundStatusList=1,4&custCode={6}",
+                httpURL, storeId, startDate, endDate, pageIndex, pageSize, custCode), httpAuthorization);
 
             result.IsSuccess = returnResult.IsSuccess;
             // On failure or an empty response Data stays null.

@@ -692,7 +692,7 @@ namespace DrasaRia.CustManage.BLL
         /// <param name="payName">支付方式Name</param>
         /// <param name="isCustRefund">是否退卡时，敞口售后冲抵2.4加入字段</param>
         /// <returns></returns>
-        public ResultModel<CustResultJosnToData> PosCustAddRecharge(CustMaster custMaster, decimal payValue, decimal addValue, out decimal currenttlRecharge, string guid, string posId, string payId, string salesId, CustRechargeLedgerMaster crlmModel, string currentStoreId, string payName, bool isCustRefund, string bizType, decimal? posCustRecRate, string transactionId = null)
+        public ResultModel<CustResultJosnToData> PosCustAddRecharge(CustMaster custMaster, decimal payValue, decimal addValue, out decimal currenttlRecharge, string guid, string posId, string payId, string salesId, CustRechargeLedgerMaster crlmModel, string currentStoreId, string payName, bool isCustRefund = false, string bizType = null, decimal? posCustRecRate = null, string transactionId = null)
         {
             // A general top-up is always sent as type "RCA". It passes no other-fee list, so that
             // list stays unset in the request.

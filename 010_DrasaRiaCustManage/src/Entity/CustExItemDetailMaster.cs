@@ -54,7 +54,7 @@ namespace DrasaRia.CustManage.Entity
         private string _posid;
         private string _exchangedate;
         private string _exchangetype;
-        private decimal _pointvalue;
+        private decimal? _pointvalue;
         private string _custId;
         private string _itemid;
         private string _pointruleid;
@@ -83,7 +83,7 @@ namespace DrasaRia.CustManage.Entity
         /// Upload flag that marks whether this record still needs syncing; its default is 0.
         /// </summary>
         private int _isupload;
-        private decimal _exChangeQty;
+        private decimal? _exChangeQty;
         private string _itemCode;
 
         public string id
@@ -111,7 +111,7 @@ namespace DrasaRia.CustManage.Entity
         }
 
         //积分值
-        public decimal pointValue
+        public decimal? pointValue
         {
             get { return _pointvalue; }
             set { _pointvalue = value; }
@@ -256,7 +256,7 @@ namespace DrasaRia.CustManage.Entity
         /// <summary>
         /// 兑换商品数量
         /// </summary>
-        public decimal exChangeQty
+        public decimal? exChangeQty
         {
             get { return _exChangeQty; }
             set { _exChangeQty = value; }

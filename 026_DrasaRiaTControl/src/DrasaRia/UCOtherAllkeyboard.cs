@@ -16,7 +16,7 @@ namespace DrasaRia
         }
 
         /// <summary>把所有按键的字号设为 size 磅。</summary>
-        public void SetButtonFontSize(int size)
+        public void SetButtonFontSize(float size)
         {
             foreach (Control c in Grid.Controls)
                 c.Font = new Font(c.Font.FontFamily, size);
