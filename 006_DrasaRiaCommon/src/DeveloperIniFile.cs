@@ -98,9 +98,13 @@ namespace DrasaRia.Common
         /// <returns></returns>
         public string IniReadValue(string Section, string Key)
         {
-            StringBuilder temp = new StringBuilder(10000);
             // Values longer than the buffer come back cut short, and a missing key gives an empty
             // string.
+            if (!INIFile.IsWindows)
+            {
+                return INIFile.ReadFileValue(developerinipath, Section, Key);
+            }
+            StringBuilder temp = new StringBuilder(10000);
             int i = GetPrivateProfileString(Section, Key, "", temp, 10000, developerinipath);
             return temp.ToString();
         }
@@ -130,7 +134,11 @@ namespace DrasaRia.Common
         public void UpdateFile()
         {
             // Passing null for section, key and value makes Windows write its cached profile
-            // changes to disk.
+            // changes to disk. INIFile's writer off Windows caches nothing.
+            if (!INIFile.IsWindows)
+            {
+                return;
+            }
             WritePrivateProfileString(null, null, null, developerinipath);
         }
 

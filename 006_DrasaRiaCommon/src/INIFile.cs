@@ -30,8 +30,8 @@ namespace DrasaRia.Common
 
         // The profile functions exist only on Windows; elsewhere (Mono) the file is read and
         // written by ReadFileValue/WriteFileValue with the same rules: names match without case,
-        // a missing key reads "", a null value removes the key. INIFileTwo and INIFileCode use
-        // them too.
+        // a missing key or file reads "", a write creates a missing file, a null value removes the
+        // key. INIFileTwo, INIFileCode and the other profile wrappers use them too.
         internal static readonly bool IsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
 
         private INIFile()
@@ -99,7 +99,7 @@ namespace DrasaRia.Common
         {
             lock (_fileLock)
             {
-                List<string> lines = new List<string>(File.ReadAllLines(path, Encoding.Default));
+                List<string> lines = new List<string>(File.Exists(path) ? File.ReadAllLines(path, Encoding.Default) : new string[0]);
                 int insertAt;
                 int index = FindKey(lines, section, key, out insertAt);
                 if (index >= 0)
@@ -124,6 +124,10 @@ namespace DrasaRia.Common
         {
             lock (_fileLock)
             {
+                if (!File.Exists(path))
+                {
+                    return "";
+                }
                 List<string> lines = new List<string>(File.ReadAllLines(path, Encoding.Default));
                 int insertAt;
                 int index = FindKey(lines, section, key, out insertAt);

@@ -6,20 +6,49 @@ using System.IO;
 namespace DrasaRia.Common
 {
 	/// <summary>
-	/// Static helpers over the same profile functions, resolving files under the application base
-	/// folder.
+	/// Static helpers over the same profile functions (INIFile's reader/writer off Windows),
+	/// resolving files under the application base folder.
 	/// </summary>
 	public static class IniApi
     {
         [DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
-        public static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
+        private static extern long ApiWritePrivateProfileString(string section, string key, string val, string filePath);
 
 
         [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
-        public static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+        private static extern int ApiGetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
 
         [DllImport("kernel32", EntryPoint = "GetPrivateProfileInt")]
-        public static extern int GetPrivateProfileInt(string section, string key, int def, string filePath);
+        private static extern int ApiGetPrivateProfileInt(string section, string key, int def, string filePath);
+
+        public static long WritePrivateProfileString(string section, string key, string val, string filePath)
+        {
+            if (!INIFile.IsWindows)
+            {
+                INIFile.WriteFileValue(filePath, section, key, val);
+                return 1;
+            }
+            return ApiWritePrivateProfileString(section, key, val, filePath);
+        }
+
+        public static int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath)
+        {
+            if (!INIFile.IsWindows)
+            {
+                return retVal.Clear().Append(INIFile.ReadFileValue(filePath, section, key)).Length;
+            }
+            return ApiGetPrivateProfileString(section, key, def, retVal, size, filePath);
+        }
+
+        public static int GetPrivateProfileInt(string section, string key, int def, string filePath)
+        {
+            int value;
+            if (!INIFile.IsWindows)
+            {
+                return int.TryParse(INIFile.ReadFileValue(filePath, section, key), out value) ? value : def;
+            }
+            return ApiGetPrivateProfileInt(section, key, def, filePath);
+        }
 
         /// <summary>
         /// 获取文件路径

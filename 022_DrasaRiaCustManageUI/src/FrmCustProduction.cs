@@ -884,7 +884,7 @@ namespace DrasaRia.CustManageUI
         /// <summary>
         /// 向本机数据库保存一份当前缴工本费订单信息
         /// </summary>
-        public bool InsertSayPay(string strContend,String strSelectContend)
+        public static bool InsertSayPay(string strContend,String strSelectContend)
         {
             bool r = false;
             //json转换
@@ -951,7 +951,7 @@ namespace DrasaRia.CustManageUI
         /// <summary>
         /// 向本机数据库保存一份当前缴工本费订单信息
         /// </summary>
-        public bool InsertSayPayExcend(string strContend)
+        public static bool InsertSayPayExcend(string strContend)
         {
             bool r = false;
             //json转换

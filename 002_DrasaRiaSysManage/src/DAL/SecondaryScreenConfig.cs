@@ -1,12 +1,14 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
+using DrasaRia.Common;
 
 namespace DrasaRia.SysManage.DAL
 {
     /// <summary>
-    /// Static wrapper over the Win32 private profile API; every property reads or writes one key in
-    /// the SecondaryScreen section of Config/SecondaryScreen.ini on each access, with no caching.
+    /// Static wrapper over the Win32 private profile API (INIFile's reader/writer off Windows);
+    /// every property reads or writes one key in the SecondaryScreen section of
+    /// Config/SecondaryScreen.ini on each access, with no caching.
     /// </summary>
     public class SecondaryScreenConfig
     {
@@ -16,9 +18,28 @@ namespace DrasaRia.SysManage.DAL
         /// </summary>
         private const int MAX_LEN = 250;
         [DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
-        private static extern bool WritePrivateProfileString(string section, string key, string val, string filePath);
+        private static extern bool ApiWritePrivateProfileString(string section, string key, string val, string filePath);
         [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
-        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+        private static extern int ApiGetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+
+        private static bool WritePrivateProfileString(string section, string key, string val, string filePath)
+        {
+            if (!INIFile.IsWindows)
+            {
+                INIFile.WriteFileValue(filePath, section, key, val);
+                return true;
+            }
+            return ApiWritePrivateProfileString(section, key, val, filePath);
+        }
+
+        private static int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath)
+        {
+            if (!INIFile.IsWindows)
+            {
+                return retVal.Clear().Append(INIFile.ReadFileValue(filePath, section, key)).Length;
+            }
+            return ApiGetPrivateProfileString(section, key, def, retVal, size, filePath);
+        }
 
         /// <summary>
         /// Key and section names as stored in the file; renaming any of them orphans values already
