@@ -228,6 +228,68 @@ namespace DrasaRia.CustManageUI
                 lblAmt.Text = "0";
             }
         }
+        /// <summary>
+        /// Pages LstPackage PageSize at a time and shows the first page.
+        /// </summary>
+        private void LoadLstPackage()
+        {
+            PageTtlSize = Math.Max(1, (LstPackage.Count + PageSize - 1) / PageSize);
+            PageIndex = 1;
+            BindPackage(PageIndex);
+        }
+
+        /// <summary>
+        /// Shows the member passed in by the caller, or blanks the labels when there is none.
+        /// </summary>
+        private void ShowCustomer()
+        {
+            lblCustName.Text = SelectCustomer == null ? "" : string.Format("{0}({1})", SelectCustomer.custName, SelectCustomer.custCode);
+            lblCustPhone.Text = SelectCustomer == null ? "" : SelectCustomer.custMobile;
+        }
+
+        /// <summary>
+        /// 验证购买金额: the amount label holds the price of the chosen coupon or package.
+        /// </summary>
+        private bool Vertify_Banding(ref decimal payAmt)
+        {
+            if (!decimal.TryParse(lblAmt.Text.Trim(), out payAmt) || payAmt <= 0)
+            {
+                DrasaRiaMessageBox.ShowMsg("购买金额不正确", "提示");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The payment record that is serialized into the order's PayInfo for recovery.
+        /// </summary>
+        private SalesPayMaster GetSalesPay(decimal payValue, string strTransId, string strRemark, string payType)
+        {
+            SalesPayMaster spm = new SalesPayMaster();
+            spm.Id = Utils.GuidToStringID();
+            spm.ChangeFlag = 0;
+            spm.PayCode = CurrentPayment.PayCode;
+            spm.PayId = CurrentPayment.Id;
+            spm.POSId = POSId;
+            spm.StoreId = StoreId;
+            spm.PayName = CurrentPayment.PayName;
+            spm.StoreCode = StoreId;
+            spm.PayDate = Utils.CurrentDateToString;
+            spm.PayAmt = payValue;
+            spm.PayTransId = strTransId;
+            spm.IsAllowChange = CurrentPayment.AllowChange == 1;
+            spm.StoreName = SysConfig.GetInstance().G_StoreInfo.StoreName;
+            spm.LklRemark = "";
+            spm.Remark = strRemark;
+            spm.Define1 = payType;
+            spm.OnlinePay = CurrentPayment.OnlinePay;
+            spm.CreatedTime = Utils.CurrentDateTimeToString;
+            spm.CreatedBy = StaffId;
+            spm.Define2 = "";
+            spm.AllowPoint = CurrentPayment.AllowPoint;
+            return spm;
+        }
+
         private void BtnRightClick(object sender, EventArgs e)
         {
             // PageIndex is 1-based and only changes within 1..PageTtlSize before the page is
