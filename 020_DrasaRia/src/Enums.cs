@@ -87,6 +87,12 @@ namespace DrasaRia
         timeItemRemindMsg = 7,
         appPrintItemMqMsg = 8,
         tableUpdateMqMsg = 9,
+        /// <summary>外卖平台订单消息(meituan/jingdong/elm/fsdr/canDao 的 *OrderMqMsg)</summary>
+        WaimaiOrder,
+        /// <summary>云标签打印(bqPrintAddMqMsg)</summary>
+        YunBqPrint,
+        /// <summary>本机计时商品快到钟提醒</summary>
+        MsgTypeWarning,
     }
 
     /// <summary>

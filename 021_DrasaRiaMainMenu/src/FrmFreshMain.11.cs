@@ -260,7 +260,7 @@ namespace DrasaRia.MainMenu
                 // Recognition is set to idle while the modal dialog is open. The finally block
                 // always sets it back to normal, even after an error or an early return.
                 ChangeAiRegzStatu(AiOperationMode.Idle);
-                using (var frmCust = new FrmCustSelect(null, AccessType.QUERY))
+                using (var frmCust = new FrmCustSelect(null, AccessType.Cloud))
                 {
                     frmCust.StartPosition = FormStartPosition.CenterScreen;
                     frmCust.ShowDialog();
@@ -295,7 +295,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void ViewCustomer()
         {
-            using (var cs = new FrmCustSelect(null, AccessType.VIEW, new CustMaster[] { SelectedCustomer }))
+            using (var cs = new FrmCustSelect(null, AccessType.Cloud, new CustMaster[] { SelectedCustomer }))
             {
                 cs.StartPosition = FormStartPosition.CenterScreen;
                 cs.ShowDialog();

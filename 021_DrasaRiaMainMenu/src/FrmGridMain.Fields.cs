@@ -55,6 +55,15 @@ namespace DrasaRia.MainMenu
 
         public bool YdpShortcut;
 
+        /// <summary>
+        /// 打印开关图标(参数设置后 FrmOtherFun 刷新), 同 FrmMain.SetPicPrint
+        /// </summary>
+        public System.Drawing.Image SetPicPrint
+        {
+            get { return this.picPrinter.Image; }
+            set { this.picPrinter.Image = value; }
+        }
+
         private bool IsPay;
 
         private bool IsKbdInput;

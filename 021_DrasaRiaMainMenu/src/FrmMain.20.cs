@@ -526,7 +526,7 @@ namespace DrasaRia.MainMenu
             // UChandler.SelectCustomer.
             if (SelectedCustomer == null)
             {
-                using (FrmCustSelect frmCustSelect = new FrmCustSelect(frmKeyborad, AccessType.Scan))
+                using (FrmCustSelect frmCustSelect = new FrmCustSelect(frmKeyborad, AccessType.Cloud))
                 {
                     frmCustSelect.StartPosition = FormStartPosition.CenterScreen;
                     frmCustSelect.ShowDialog();

@@ -189,7 +189,7 @@ namespace DrasaRia.MainMenu
 
             // The selection dialog opens even after a cancel, so the cashier can pick another
             // member straight away.
-            using (CustManageUI.FrmCustSelect frm = new CustManageUI.FrmCustSelect(frmKeyborad, CustManageUI.AccessType.Only_Sel))
+            using (CustManageUI.FrmCustSelect frm = new CustManageUI.FrmCustSelect(frmKeyborad, CustManageUI.AccessType.Cloud))
             {
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();

@@ -721,7 +721,7 @@ namespace DrasaRia.MainMenu
                 });
                 CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Free);
             }
-            using (DrasaRia.CustManageUI.FrmCustSelect frm = new DrasaRia.CustManageUI.FrmCustSelect(frmKeyborad, CustManageUI.AccessType.POS销售))
+            using (DrasaRia.CustManageUI.FrmCustSelect frm = new DrasaRia.CustManageUI.FrmCustSelect(frmKeyborad, CustManageUI.AccessType.Cloud))
             {
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();

@@ -2354,7 +2354,7 @@ namespace DrasaRia.MainMenu
             string keyWordStr = string.Format("商品:{0} 销售价格:{1}/{2} ", obj.ItemName, objDetail.SalesPrice.ToString("N2"), obj.UnitName);
             if (obj.FlagType == MeasureFlagType.WEIGHT)
             {
-                FrmTakeWeight frmItemWeight = new FrmTakeWeight(objDetail.SalesPrice, objDetail, null, changeQty, currentSumWeight, obj);
+                FrmTransWeight frmItemWeight = new FrmTransWeight(objDetail, null, changeQty, currentSumWeight, obj);
                 frmItemWeight.StartPosition = FormStartPosition.CenterScreen;
                 frmItemWeight.ShowDialog();
                 if (frmItemWeight.DialogResult == DialogResult.OK)

@@ -109,7 +109,7 @@ namespace DrasaRia.MainMenu
                 // new member is picked.
                 CommonSales.RefreshAllSalesByProm(this.SelectedCustomer, true, BtnOperateType.DeleteAll, true);
             }
-            using (var frmCustSelect = new FrmCustSelect(frmKeyborad, AccessType.MainChange))
+            using (var frmCustSelect = new FrmCustSelect(frmKeyborad, AccessType.Cloud))
             {
                 frmCustSelect.StartPosition = FormStartPosition.CenterScreen;
                 frmCustSelect.ShowDialog();

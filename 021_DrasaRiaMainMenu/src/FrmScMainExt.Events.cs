@@ -283,7 +283,7 @@ namespace DrasaRia.MainMenu
         /// <param name="Operate"></param>
         private void GetCustMaster(UChandler Operate)
         {
-            using (FrmCustSelect frmCustSelect = new FrmCustSelect(frmKeyborad, AccessType.销售出货, SelectedCustomer))
+            using (FrmCustSelect frmCustSelect = new FrmCustSelect(frmKeyborad, AccessType.Cloud, SelectedCustomer))
             {
                 frmCustSelect.StartPosition = FormStartPosition.CenterScreen;
                 frmCustSelect.ShowDialog();

@@ -490,7 +490,7 @@ namespace DrasaRia.MainMenu
                         RefreshShopCart();
                     }
                 }
-                using (FrmCustSelect fCustSelect = new FrmCustSelect(frmKeyborad, AccessType.Street))
+                using (FrmCustSelect fCustSelect = new FrmCustSelect(frmKeyborad, AccessType.Cloud))
                 {
                     fCustSelect.StartPosition = FormStartPosition.CenterScreen;
                     fCustSelect.ShowDialog();
@@ -545,7 +545,7 @@ namespace DrasaRia.MainMenu
                         ClearCustInfo();
                     }
                 }
-                using (FrmCustSelect fCustSelect = new FrmCustSelect(frmKeyborad, AccessType.All))
+                using (FrmCustSelect fCustSelect = new FrmCustSelect(frmKeyborad, AccessType.Cloud))
                 {
                     fCustSelect.StartPosition = FormStartPosition.CenterScreen;
                     fCustSelect.ShowDialog();

@@ -369,7 +369,7 @@ namespace DrasaRia
         {
             decimal num = 0m;
             decimal num2 = 0m;
-            using (FrmCustSelect frmCustSelect = new FrmCustSelect(frmKeyborad, AccessType.SelectOne, new CustMaster[0]))
+            using (FrmCustSelect frmCustSelect = new FrmCustSelect(frmKeyborad, AccessType.Cloud, new CustMaster[0]))
             {
                 frmCustSelect.StartPosition = FormStartPosition.CenterScreen;
                 frmCustSelect.ShowDialog();
