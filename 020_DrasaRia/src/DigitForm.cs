@@ -1,7 +1,5 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
-using DrasaRia.MainMenu;
 using DrasaRia.TControl;
 
 namespace DrasaRia
@@ -36,14 +34,8 @@ namespace DrasaRia
             {
                 return;
             }
-            foreach (UcNumKey key in Controls.OfType<UcNumKey>())
-            {
-                key.NumDot.Enabled = false;
-            }
-            foreach (TextBox txt in Controls.OfType<TextBox>())
-            {
-                txt.KeyPress += (s, k) => k.Handled |= k.KeyChar == '.';
-            }
+            NumKey1.NumDot.Enabled = false;
+            txtNumber.KeyPress += (s, k) => k.Handled |= k.KeyChar == '.';
         }
     }
 }

@@ -170,7 +170,7 @@ namespace DrasaRia.TControl
 
         #endregion
 
-        private System.Windows.Forms.TextBox txtNumber;
+        protected System.Windows.Forms.TextBox txtNumber;
         private DrasaRia.TControl.TButton btnOK;
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Panel panel2;
@@ -178,6 +178,6 @@ namespace DrasaRia.TControl
         private System.Windows.Forms.Label lblLine9;
         private System.Windows.Forms.Panel palTitle;
         private System.Windows.Forms.PictureBox picClose;
-        private DrasaRia.MainMenu.UcNumKey NumKey1;
+        protected DrasaRia.MainMenu.UcNumKey NumKey1;
     }
 }
