@@ -424,7 +424,7 @@ namespace DrasaRia.MainMenu
                 {
                     // Table fields are mapped one to one, except that ShopSalesPrice also takes
                     // salesPrice and HandoverId takes the current handover instead of a value from
-                    // the line. SetSalesDetailList repeats this mapping, so the two must be
+                    // the line. CommonSales.SetSalesDetailList repeats this mapping, so the two must be
                     // changed together.
                     DrasaRia.ItemManage.Entity.SalesDetailMaster objSalesDetail = new ItemManage.Entity.SalesDetailMaster();
                     objSalesDetail.id = tableSalesDetail.id;
@@ -475,75 +475,6 @@ namespace DrasaRia.MainMenu
                 DrasaRia.TLog.Log.SaveLogByError(ex.Message);
             }
             // Returns null both for null input and when the copy throws; the error is only logged.
-            return null;
-        }
-
-        /// <summary>
-        /// 桌台明细转成正常行
-        /// </summary>
-        /// <param name="lstTableSalesDetail"></param>
-        /// <returns></returns>
-        private List<ItemManage.Entity.SalesDetailMaster> SetSalesDetailList(List<DrasaRia.API.TableSalesDetailMaster> lstTableSalesDetail)
-        {
-            try
-            {
-                // A null input list gives an empty list; null is returned only when an exception
-                // is caught.
-                List<ItemManage.Entity.SalesDetailMaster> lstSelSalDetail = new List<ItemManage.Entity.SalesDetailMaster>();
-                if (lstTableSalesDetail != null)
-                {
-                    for (int i = 0; i < lstTableSalesDetail.Count; i++)
-                    {
-                        ItemManage.Entity.SalesDetailMaster objSalesDetail = new ItemManage.Entity.SalesDetailMaster();
-                        objSalesDetail.id = lstTableSalesDetail[i].id;
-                        objSalesDetail.SalesNo = lstTableSalesDetail[i].salesNo;
-                        objSalesDetail.ItemName = lstTableSalesDetail[i].itemName;
-                        objSalesDetail.CreatedTime = lstTableSalesDetail[i].createdTime;
-                        objSalesDetail.RetailPrice = lstTableSalesDetail[i].retailPrice.GetDecimal();
-                        objSalesDetail.VIPPrice = lstTableSalesDetail[i].vipprice.GetDecimal();
-                        objSalesDetail.SalesPrice = lstTableSalesDetail[i].salesPrice.GetDecimal();
-                        objSalesDetail.ShopSalesPrice = lstTableSalesDetail[i].salesPrice.GetDecimal();
-                        objSalesDetail.SalesQty = lstTableSalesDetail[i].salesQty.GetDecimal();
-                        objSalesDetail.SalesAmt = lstTableSalesDetail[i].salesAmt.GetDecimal();
-                        objSalesDetail.LineNo = lstTableSalesDetail[i].lineNo.GetInt();
-                        objSalesDetail.ItemCode = lstTableSalesDetail[i].itemCode;
-                        objSalesDetail.ItemId = lstTableSalesDetail[i].itemId;
-                        objSalesDetail.ReturnQty = lstTableSalesDetail[i].returnQty;
-                        objSalesDetail.ItemType = lstTableSalesDetail[i].itemType;
-                        objSalesDetail.allReturnQty = lstTableSalesDetail[i].allReturnQty;
-                        objSalesDetail.CostPrice = lstTableSalesDetail[i].costPrice.GetDecimal();
-                        objSalesDetail.CategoryId = lstTableSalesDetail[i].categoryId;
-                        objSalesDetail.CategoryName = lstTableSalesDetail[i].categoryName;
-                        objSalesDetail.BrandId = lstTableSalesDetail[i].brandId;
-                        //brandName
-                        objSalesDetail.BrandName = lstTableSalesDetail[i].brandName;
-                        objSalesDetail.VendorId = lstTableSalesDetail[i].vendorId;
-                        //vendorName
-                        objSalesDetail.VendorName = lstTableSalesDetail[i].vendorName;
-                        //UnitName
-                        objSalesDetail.UnitName = lstTableSalesDetail[i].unitName;
-                        //自编码
-                        objSalesDetail.SelfNum = lstTableSalesDetail[i].selfNum;
-                        //自定义1
-                        objSalesDetail.Define1 = lstTableSalesDetail[i].define1;
-                        //自定义2
-                        objSalesDetail.Define2 = lstTableSalesDetail[i].define2;
-                        //自定义3
-                        objSalesDetail.Define3 = lstTableSalesDetail[i].define3;
-                        objSalesDetail.SalespersonId = lstTableSalesDetail[i].salespersonId;
-                        objSalesDetail.SalespersonCode = lstTableSalesDetail[i].salespersonCode;
-                        objSalesDetail.SalespersonName = lstTableSalesDetail[i].salespersonName;
-                        objSalesDetail.HandoverId = SysConfig.GetInstance().HandoverHId;
-                        objSalesDetail.IsEnjoyVIPPrice = lstTableSalesDetail[i].isEnjoyVIPPrice;
-                        lstSelSalDetail.Add(objSalesDetail);
-                    }
-                }
-                return lstSelSalDetail;
-            }
-            catch (Exception ex)
-            {
-                TLog.Log.SaveLogByError(ex.Message);
-            }
             return null;
         }
 

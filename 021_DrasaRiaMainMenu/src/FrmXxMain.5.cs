@@ -190,7 +190,7 @@ namespace DrasaRia.MainMenu
                                 if (SysConfig.G_SecondScreenConfig != null && SysConfig.G_SecondScreenConfig.IsOenScreen)
                                 {
                                     var salesDetailMaster = SetSalesDetail(item);
-                                    var salesDetailMasterList = SetSalesDetailList(apiStoreTable.preSaleshDto.posPreSalesdetailList);
+                                    var salesDetailMasterList = CommonSales.SetSalesDetailList(apiStoreTable.preSaleshDto.posPreSalesdetailList);
                                     AddSecondary(salesDetailMaster, salesDetailMasterList, "bill");
 
                                     string tQty = string.Empty;

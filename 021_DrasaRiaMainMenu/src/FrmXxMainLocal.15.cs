@@ -454,67 +454,6 @@ namespace DrasaRia.MainMenu
             return null;
         }
         #endregion
-        #region 获取销售单根据桌台列表对象
-        /// <summary>
-        /// 获取销售单根据桌台列表对象
-        /// </summary>
-        /// <param name="lstTableSalesDetail">桌台销售单列表对象</param>
-        /// <returns>销售单列表对象</returns>
-        private List<ItemManage.Entity.SalesDetailMaster> SetSalesDetailList(List<API.TableSalesDetailMaster> lstTableSalesDetail)
-        {
-            try
-            {
-                List<ItemManage.Entity.SalesDetailMaster> salesDetailList = new List<ItemManage.Entity.SalesDetailMaster>();
-                if (lstTableSalesDetail != null)
-                {
-                    for (int i = 0; i < lstTableSalesDetail.Count; i++)
-                    {
-                        ItemManage.Entity.SalesDetailMaster objDetail = new ItemManage.Entity.SalesDetailMaster();
-                        objDetail.id = lstTableSalesDetail[i].id;
-                        objDetail.SalesNo = lstTableSalesDetail[i].salesNo;
-                        objDetail.ItemName = lstTableSalesDetail[i].itemName;
-                        objDetail.CreatedTime = lstTableSalesDetail[i].createdTime;
-                        objDetail.RetailPrice = lstTableSalesDetail[i].retailPrice.GetDecimal();
-                        objDetail.VIPPrice = lstTableSalesDetail[i].vipprice.GetDecimal();
-                        objDetail.SalesPrice = lstTableSalesDetail[i].salesPrice.GetDecimal();
-                        objDetail.ShopSalesPrice = lstTableSalesDetail[i].salesPrice.GetDecimal();
-                        objDetail.SalesQty = lstTableSalesDetail[i].salesQty.GetDecimal();
-                        objDetail.SalesAmt = lstTableSalesDetail[i].salesAmt.GetDecimal();
-                        objDetail.LineNo = lstTableSalesDetail[i].lineNo.GetInt();
-                        objDetail.ItemCode = lstTableSalesDetail[i].itemCode;
-                        objDetail.ItemId = lstTableSalesDetail[i].itemId;
-                        objDetail.ReturnQty = lstTableSalesDetail[i].returnQty;
-                        objDetail.ItemType = lstTableSalesDetail[i].itemType;
-                        objDetail.allReturnQty = lstTableSalesDetail[i].allReturnQty;
-                        objDetail.CostPrice = lstTableSalesDetail[i].costPrice.GetDecimal();
-                        objDetail.CategoryId = lstTableSalesDetail[i].categoryId;
-                        objDetail.CategoryName = lstTableSalesDetail[i].categoryName;
-                        objDetail.BrandId = lstTableSalesDetail[i].brandId;
-                        objDetail.BrandName = lstTableSalesDetail[i].brandName;
-                        objDetail.VendorId = lstTableSalesDetail[i].vendorId;
-                        objDetail.VendorName = lstTableSalesDetail[i].vendorName;
-                        objDetail.UnitName = lstTableSalesDetail[i].unitName;
-                        objDetail.SelfNum = lstTableSalesDetail[i].selfNum;
-                        objDetail.Define1 = lstTableSalesDetail[i].define1;
-                        objDetail.Define2 = lstTableSalesDetail[i].define2;
-                        objDetail.Define3 = lstTableSalesDetail[i].define3;
-                        objDetail.SalespersonId = lstTableSalesDetail[i].salespersonId;
-                        objDetail.SalespersonCode = lstTableSalesDetail[i].salespersonCode;
-                        objDetail.SalespersonName = lstTableSalesDetail[i].salespersonName;
-                        objDetail.HandoverId = SysConfig.GetInstance().HandoverHId;
-                        objDetail.IsEnjoyVIPPrice = lstTableSalesDetail[i].isEnjoyVIPPrice;
-                        salesDetailList.Add(objDetail);
-                    }
-                }
-                return salesDetailList;
-            }
-            catch (Exception ex)
-            {
-                DrasaRia.TLog.Log.SaveLogByError(ex.Message);
-            }
-            return null;
-        }
-        #endregion
         #endregion
 
         /// <summary>

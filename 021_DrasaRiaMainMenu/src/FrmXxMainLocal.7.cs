@@ -160,7 +160,7 @@ namespace DrasaRia.MainMenu
                                 if (SysConfig.G_SecondScreenConfig != null && SysConfig.G_SecondScreenConfig.IsOenScreen==true)
                                 {
                                     SalesDetailMaster SelectSalDetail = SetSalesDetail(details);
-                                    List<SalesDetailMaster> SaleListDetail = SetSalesDetailList(apiStoreTable.preSaleshDto.posPreSalesdetailList);
+                                    List<SalesDetailMaster> SaleListDetail = CommonSales.SetSalesDetailList(apiStoreTable.preSaleshDto.posPreSalesdetailList);
                                     AddSecondary(SelectSalDetail, SaleListDetail, "bill");
                                     string strQty = string.Empty;
                                     if (SaleListDetail != null && SaleListDetail.Count > 0)
