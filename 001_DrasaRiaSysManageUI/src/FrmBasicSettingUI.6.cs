@@ -362,7 +362,7 @@ namespace DrasaRia.SysManageUI
         {
             try
             {
-                List<DrasaRia.ItemManage.Entity.PaymentType> listPaymentType = DrasaRia.ItemManage.BLL.PaymentBLL.GetInstance().GetModelList();
+                List<DrasaRia.ItemManage.Entity.PaymentMaster> listPaymentType = DrasaRia.ItemManage.BLL.PaymentBLL.GetInstance().GetModelList(null, null);
 
                 List<ParamMaster> list =
                     ParamBLL.GetInstance().GetBaseParamList();

@@ -84,6 +84,14 @@ namespace DrasaRia.API
         }
 
         /// <summary>
+        /// 下载门店全部商品图片，本地已有的跳过
+        /// </summary>
+        public static void ImageDown(string storeId)
+        {
+            DownItemImages(BLLMaster.GetItemImageByUpdate(storeId, null, null, false), true);
+        }
+
+        /// <summary>
         /// 按图片路径补商品图片名称
         /// </summary>
         public static void UpdateImageNameByItem()

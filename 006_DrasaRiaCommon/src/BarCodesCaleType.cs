@@ -38,6 +38,7 @@ namespace DrasaRia.Common
         Toledo = TLD,
         ABBarCode = AB,
         Ab = AB,
+        DrasaRia = AB,
         /// <summary>
         /// 星衡条码秤
         /// </summary>
@@ -60,7 +61,6 @@ namespace DrasaRia.Common
         Aclas = 7,
         CAB = 8,
         DhRemoveDish = 9,
-        DrasaRia = 10,
         NoSelect = 11,
         SemTai = 12,
         StarPOS = 13,

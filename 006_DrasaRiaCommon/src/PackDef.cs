@@ -456,6 +456,22 @@ namespace DrasaRia.Common
             /// 无
             /// </summary>
             None,
+            /// <summary>
+            /// 商品（PLU）数据
+            /// </summary>
+            AclasData,
+            /// <summary>
+            /// 热键数据
+            /// </summary>
+            TLDData,
+            /// <summary>
+            /// 无法识别的数据类型
+            /// </summary>
+            PackEnd,
+            /// <summary>
+            /// 全部数据
+            /// </summary>
+            ALL,
         }
 
         /// <summary>

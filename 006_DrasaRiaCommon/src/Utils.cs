@@ -2282,7 +2282,7 @@ namespace DrasaRia.Common
             {
                 strDbPath = filePath + "\\AppData\\POS_" + dbStr + ".db";
             }
-            string strConnect = string.Format("Data Source={0};Pooling=true;password=YOUR_DB_PASSWORD;Integrated Security=True;Cache Size=6000;", strDbPath);
+            string strConnect = string.Format("Data Source={0};Pooling=true;{1}Integrated Security=True;Cache Size=6000;", strDbPath, DbPassword);
             return strConnect;
         }
 
@@ -2421,13 +2421,25 @@ namespace DrasaRia.Common
         }
 
         /// <summary>
+        /// 本地库密码：App.config 的 DbPassword，空则不加密
+        /// </summary>
+        private static string DbPassword
+        {
+            get
+            {
+                string pwd = System.Configuration.ConfigurationManager.AppSettings["DbPassword"];
+                return string.IsNullOrEmpty(pwd) ? "" : "password=" + pwd + ";";
+            }
+        }
+
+        /// <summary>
         /// 连接字符串
         /// </summary>
         /// <param name="strFile"></param>
         /// <returns></returns>
         public static string GetConnectString(string strFile)
         {
-            string strConnect = string.Format("Data Source={0};Pooling=true;password=YOUR_DB_PASSWORD;Integrated Security=True;Cache Size=6000;", strFile);
+            string strConnect = string.Format("Data Source={0};Pooling=true;{1}Integrated Security=True;Cache Size=6000;", strFile, DbPassword);
             return strConnect;
         }
 
@@ -2874,7 +2886,7 @@ namespace DrasaRia.Common
             strConnect = "";
             string filePath = Application.StartupPath;
             string strCurPath = GetSalesDbFilePath();
-            string tempStr = string.Format("Data Source={0};Pooling=true;password=YOUR_DB_PASSWORD;Integrated Security=True;Cache Size=6000;", strCurPath);
+            string tempStr = string.Format("Data Source={0};Pooling=true;{1}Integrated Security=True;Cache Size=6000;", strCurPath, DbPassword);
 
             // The comparison ignores case, so a connection string that differs only in letter case
             // counts as already current and is left alone.

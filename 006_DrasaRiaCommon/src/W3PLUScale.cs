@@ -142,6 +142,28 @@ namespace DrasaRia.Common
 
         public FixedQuantitys FixedQuantity { get; set; }
 
+        public string ItemCode { get; set; }
+
+        public string ItemName { get; set; }
+
+        public string ItemAdjunct { get; set; }
+
+        public string MeasureFlag { get; set; }
+
+        public decimal RetailPrice { get; set; }
+
+        public string IngrCode { get; set; }
+
+        public string ItemSpec { get; set; }
+
+        public string ElecPLU { get; set; }
+
+        public decimal ValidityDays { get; set; }
+
+        public string Remark { get; set; }
+
+        public string PlaceOrigin { get; set; }
+
     }
     public class AlternativeItems
     {

@@ -15,6 +15,7 @@ using DrasaRia.TLog;
 using DrasaRia.TData;
 using System.IO;
 using DrasaRia.SysManage;
+using DrasaRia.BarCodeComm;
 
 namespace DrasaRia.ItemManageUI
 {
@@ -430,11 +431,11 @@ namespace DrasaRia.ItemManageUI
                             {
                                 ItemCode = p.ItemCode,
                                 ItemName = p.ItemName,
-                                ItemAdjunct = p.ItemAdjunct,
+                                ItemAdjunct = p.plusMaterial,
                                 MeasureFlag = p.MeasureFlag,
                                 RetailPrice = p.RetailPrice ,
-                                IngrCode = p.IngrCode,
-                                ItemSpec = p.ItemSpec,
+                                IngrCode = p.component,
+                                ItemSpec = p.Specification,
                                 ElecPLU = p.ElecPLU,
                                 ValidityDays = p.ValidityDays,
                                 Remark = p.Remark,
@@ -461,7 +462,7 @@ namespace DrasaRia.ItemManageUI
                             string obj = "";
                             FrmWaiting frm = new FrmWaiting(new EventHandler<EventArgs>((sender, e) =>
                             {
-                                obj = MTScale.Transfer_Ethernet_D("DeviceList.xml", task);
+                                obj = MTScale.ExecuteTask(task.TaskID, strTaskPath, strScaleOutputPath + "\\TaskResult.xml", true);
                             }), 30, "正在下载条码信息,请稍后...", false, true)
                             { StartPosition = FormStartPosition.CenterScreen };
                             frm.ShowDialog(this);
@@ -505,7 +506,7 @@ namespace DrasaRia.ItemManageUI
                             {
                                 // The Old transfer gets a 60-second limit. Only a result of 0 is
                                 // reported, as completion; other results show nothing.
-                                nResult = MTScale.Transfer_Ethernet_EX("TransScale.ini");
+                                nResult = MTScale.Transfer_Ethernet_EX("TransScale.ini", 0);
                             }), 60, "正在下载条码信息,请稍后...", false, true)
                             { StartPosition = FormStartPosition.CenterScreen };
                             frm.ShowDialog(this);

@@ -132,7 +132,7 @@ namespace DrasaRia.ItemManageUI
                 }
 
 
-            }, 365, "正在下载商品库存......", isEncodeURI: false);
+            }, 365, "正在下载商品库存......");
             form.StartPosition = FormStartPosition.CenterScreen;
             form.ShowDialog();
         }
@@ -164,7 +164,7 @@ namespace DrasaRia.ItemManageUI
             Form form = new FrmWaiting((object sender, EventArgs args) =>
             {
                 m = DrasariaXiafa();
-            }, 365, "正在传输数据......", isEncodeURI: false);
+            }, 365, "正在传输数据......");
             form.StartPosition = FormStartPosition.CenterScreen;
             form.ShowDialog();
             // Both -1 (device not opened, or buffer/file step failed) and 0 land here. m also
@@ -482,7 +482,7 @@ namespace DrasaRia.ItemManageUI
             Form form = new FrmWaiting((object sender, EventArgs args) =>
             {
                 m =ImportTextCMD();
-            }, 120, "正在传输数据......", isEncodeURI: false);
+            }, 120, "正在传输数据......");
             form.StartPosition = FormStartPosition.CenterScreen;
             form.ShowDialog();
             if (m <= 0)
@@ -681,7 +681,7 @@ namespace DrasaRia.ItemManageUI
             Form form = new FrmWaiting((object sender, EventArgs args) =>
             {
                 m = ImportTextCMD9800();
-            }, 120, "正在传输数据......", isEncodeURI: false);
+            }, 120, "正在传输数据......");
             form.StartPosition = FormStartPosition.CenterScreen;
             form.ShowDialog();
             if (m <= 0)

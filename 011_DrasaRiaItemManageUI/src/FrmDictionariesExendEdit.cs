@@ -103,7 +103,7 @@ namespace DrasaRia.ItemManageUI
                     FrmWaiting fw = new FrmWaiting(delegate
                     {
                         sysResult = HttpPostBLL.AddCloudSpecs(specsMaster).Data;
-                    }, FrmWaiting.WaitType.Type2, "正在添加属性信息，请稍后...");
+                    }, 60, "正在添加属性信息，请稍后...");
                     fw.StartPosition = FormStartPosition.CenterScreen;
                     fw.ShowDialog(this);
                     // Any message from the waiting form is shown first. The result is still
@@ -233,7 +233,7 @@ namespace DrasaRia.ItemManageUI
                     FrmWaiting fw = new FrmWaiting(delegate
                     {
                         sysResult = HttpPostBLL.AddCloudSpecs(specsMaster).Data;
-                    }, FrmWaiting.WaitType.Type2, "正在添加属性信息，请稍后...");
+                    }, 60, "正在添加属性信息，请稍后...");
                     fw.StartPosition = FormStartPosition.CenterScreen;
                     fw.ShowDialog(this);
                     if (!string.IsNullOrEmpty(fw.Message))

@@ -36,6 +36,7 @@ namespace DrasaRia.ItemManageUI
         public List<ItemDynamicAttrHMaster> itemDynamicAttrJsonList { get; set; }
         public string ItemExtId { get; set; }
         private string OldItemType { get; set; }
+        public FrmDiscriptionList frmDiscriptionList { get; set; }
 
         private List<ItemCopyMaster> listCopy = new List<ItemCopyMaster>();
         private List<ItemMaster> listItem = new List<ItemMaster>();

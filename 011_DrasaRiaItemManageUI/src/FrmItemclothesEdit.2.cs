@@ -460,7 +460,7 @@ namespace DrasaRia.ItemManageUI
             // The dialog gets a copy, so ListSize changes only when the user confirms with a
             // non-empty selection.
             List<SpecsMaster> SelectedList = new List<SpecsMaster>(this.ListSize.ToArray());
-            FrmSelectColorSize selfrm = new FrmSelectColorSize("SZ", this.SizeGroupId, SelectedList);
+            FrmChooseColorSize selfrm = new FrmChooseColorSize("SZ", this.SizeGroupId, SelectedList);
             selfrm.StartPosition = FormStartPosition.CenterParent;
             selfrm.ShowDialog(this);
 
@@ -519,7 +519,7 @@ namespace DrasaRia.ItemManageUI
             string NameList = string.Empty;
             // The colour dialog works on a copy of ListColor, the same way as the size dialog.
             List<SpecsMaster> SelectedList = new List<SpecsMaster>(this.ListColor.ToArray());
-            FrmSelectColorSize selfrm = new FrmSelectColorSize("CL", this.ColorGroupId, SelectedList);
+            FrmChooseColorSize selfrm = new FrmChooseColorSize("CL", this.ColorGroupId, SelectedList);
             selfrm.StartPosition = FormStartPosition.CenterParent;
             selfrm.ShowDialog(this);
 

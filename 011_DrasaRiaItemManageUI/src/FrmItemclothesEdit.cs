@@ -19,6 +19,212 @@ namespace DrasaRia.ItemManageUI
 {
     public partial class FrmItemclothesEdit : BaseForm
     {
+        #region 属性
+        public ItemSpuMaster SpuMaster { get; set; }
+        public ItemMaster ItemMaster { get; set; }
+        public SpuCommealMaster SpuCommealMaster { get; set; }
+        public StockLedgerMaster StockLedgerMaster { get; set; }
+        public ItemColorSizeMaster ItemColorSizeMaster { get; set; }
+        public List<ItemColorSizeMaster> listItemColorSize { get; set; }
+        public List<ItemMaster> listColorSize { get; set; }
+        public List<ItemMaster> listNewColorSize { get; set; }
+        public List<ItemMaster> listOldColorSize { get; set; }
+        public List<ItemMaster> listSKUitem { get; set; }
+        public List<StockLedgerMaster> listStock { get; set; }
+        public List<ItemExtMaster> listitemExtMaster { get; set; }
+        public List<SpecsMaster> ListColor;
+        public List<SpecsMaster> ListSize;
+        public string ColorGroupId;
+        public string SizeGroupId;
+        public string ColorCodeList;
+        public string SizeCodeList;
+        private string oldColorGroupId;
+        private string oldSizeGroupId;
+        private string oldColorCodeList;
+        private string oldSizeCodeList;
+        private string oldColorNameList;
+        private string oldSizeNameList;
+        private decimal oldPurchasePrice;
+        private string OldItemType;
+        private int priceStatu;
+        private string intSelfNumEnable = string.Empty;
+        private string pSelfNumCateCode = string.Empty;
+        private FrmItemclothesList frmItemclothesList;
+        #endregion
+
+        /// <summary>
+        /// 新增服装商品
+        /// </summary>
+        public FrmItemclothesEdit(FrmItemclothesList frmList)
+        {
+            InitForm(frmList);
+            SpuMaster.ObjectState = DataState.KAdd;
+            chkFreeCode.Checked = SysConfig.GetInstance().SysINIData.FreeCode == "1";
+            chbColor.Checked = SysConfig.GetInstance().SysINIData.OpenColor.ToString().ToLower() != "false";
+            chbIsColorSize.Checked = chbColor.Checked;
+            ClearText();
+        }
+
+        /// <summary>
+        /// 编辑服装商品
+        /// </summary>
+        public FrmItemclothesEdit(FrmItemclothesList frmList, ItemSpuMaster spuMaster)
+        {
+            InitForm(frmList);
+            SpuMaster = spuMaster;
+            SpuMaster.ObjectState = DataState.Modify;
+            chkPrintItem.Visible = false;
+            btnContinue.Visible = false;
+            txtSpuCode.Enabled = false;
+            btnautocode.Enabled = false;
+            txtSpuName.Text = spuMaster.SpuName;
+            txtPyCode.Text = spuMaster.PyCode;
+            txtSelfNum.Text = spuMaster.SelfNum;
+            cmbUnit.SelectedValue = spuMaster.UnitId ?? string.Empty;
+            cmbCategory.SelectedValue = spuMaster.CategoryId ?? string.Empty;
+            cmbBrand.SelectedValue = spuMaster.BrandId ?? string.Empty;
+            cmbPlaceOrigin.SelectedValue = spuMaster.VendorId ?? string.Empty;
+            txtPlaceOrigin.Text = spuMaster.PlaceOrigin;
+            txtPurchasePrice.Text = spuMaster.PurchasePrice.ToString();
+            txtRetailPrice.Text = spuMaster.RetailPrice.ToString();
+            txtMinPrice.Text = spuMaster.MinPrice.ToString();
+            txtVipPrice1.Text = spuMaster.VipPrice1.ToString();
+            txtVipPrice2.Text = spuMaster.VipPrice2.ToString();
+            txtVipPrice3.Text = spuMaster.VipPrice3.ToString();
+            txtVipPrice4.Text = spuMaster.VipPrice4.ToString();
+            txtVipPrice5.Text = spuMaster.VipPrice5.ToString();
+            txtWholePrice1.Text = spuMaster.WholePrice1.ToString();
+            txtWholePrice2.Text = spuMaster.WholePrice2.ToString();
+            txtWholePrice3.Text = spuMaster.WholePrice3.ToString();
+            txtWholePrice4.Text = spuMaster.WholePrice4.ToString();
+            txtWholePrice5.Text = spuMaster.WholePrice5.ToString();
+            rbnItemType1.Checked = string.Compare(spuMaster.ItemType, "S", true) != 0;
+            rbnItemType2.Checked = !rbnItemType1.Checked;
+            chkIsStock.Checked = spuMaster.IsStock != 0;
+            txtMinStock.Text = spuMaster.MinStock.ToString();
+            txtMaxStock.Text = spuMaster.MaxStock.ToString();
+            clbIsPoint.Checked = string.Compare(spuMaster.IsPoint, "Y", true) == 0;
+            txtPointValue.Text = clbIsPoint.Checked ? spuMaster.PointValue.ToString() : string.Empty;
+            cmbDeductType.SelectedValue = spuMaster.DeductType ?? "N";
+            txtDeductValue.Text = DataParse.GetDecimal(spuMaster.DeductValue.ToString(), 3).ToString();
+            txtSpecification.Text = spuMaster.Specification;
+            txtValidityDays.Text = string.IsNullOrEmpty(spuMaster.ValidityDays) ? "0" : spuMaster.ValidityDays;
+            dtpProductionDate.Checked = !string.IsNullOrEmpty(spuMaster.ProductionDate);
+            if (dtpProductionDate.Checked)
+            {
+                dtpProductionDate.Text = spuMaster.ProductionDate;
+            }
+            numericUpDown1.Value = Math.Min(Math.Max(spuMaster.SortNo, -99999999), 99999999);
+            txtRemark.Text = spuMaster.Remark;
+            rbnStatus1.Checked = string.Compare(spuMaster.Status, "1", true) != 0;
+            rbnStatus2.Checked = !rbnStatus1.Checked;
+            chkIsEnjoyVIPPrice.Checked = string.Compare(spuMaster.IsEnjoyVIPPrice, "1", true) == 0;
+            chbIsOnlineSale.Checked = string.Compare(spuMaster.IsOnlineSale, "1", true) == 0;
+            chbIsFee.Checked = string.Compare(spuMaster.IsFree, "1", true) == 0;
+            txtcomponent.Text = spuMaster.component;
+            txtgrade.Text = spuMaster.grade;
+            txtplusMaterial.Text = spuMaster.plusMaterial;
+            chkisAlterItemPrice.Checked = string.Compare(spuMaster.isAlterItemPrice, "1", true) == 0;
+            chbIsColorSize.Checked = string.Compare(spuMaster.IsColorSize, "Y", true) == 0;
+            if (chbIsColorSize.Checked)
+            {
+                cmbColorSizePlan.SelectedValue = spuMaster.ColorSizePlan ?? "SCS";
+            }
+            txtSpuCode.Text = spuMaster.SpuCode;
+            txtColorGroup.Text = oldColorNameList = spuMaster.ColorNameList;
+            txtSizeGroup.Text = oldSizeNameList = spuMaster.SizeNameList;
+            oldColorGroupId = ColorGroupId = spuMaster.ColorGroupId;
+            oldSizeGroupId = SizeGroupId = spuMaster.SizeGroupId;
+            oldColorCodeList = spuMaster.ColorCodeList;
+            oldSizeCodeList = spuMaster.SizeCodeList;
+            oldPurchasePrice = spuMaster.PurchasePrice;
+            OldItemType = spuMaster.ItemType;
+            listOldColorSize = ItemBLL.getInstance().GetItemSpu(spuMaster.SpuCode) ?? new List<ItemMaster>();
+            listNewColorSize = new List<ItemMaster>(listOldColorSize);
+            foreach (ItemMaster item in listOldColorSize)
+            {
+                // 已有的颜色、尺码作为选择框的默认选中项
+                if (!string.IsNullOrEmpty(item.Define1) && ListColor.Find(p => p.SpecsCode == item.Define1) == null)
+                {
+                    ListColor.Add(new SpecsMaster { SpecsCode = item.Define1, SpecsName = item.Color });
+                }
+                if (!string.IsNullOrEmpty(item.Define2) && ListSize.Find(p => p.SpecsCode == item.Define2) == null)
+                {
+                    ListSize.Add(new SpecsMaster { SpecsCode = item.Define2, SpecsName = item.Size });
+                }
+            }
+            Bind(listNewColorSize);
+        }
+
+        private void InitForm(FrmItemclothesList frmList)
+        {
+            InitializeComponent();
+            this.pnlTitle.BackColor = this.GetColor();
+            frmItemclothesList = frmList;
+            if (SysConfig.GetInstance().G_SelfNumConfig != null)
+            {
+                intSelfNumEnable = SysConfig.GetInstance().G_SelfNumConfig.IsUsedSelfNumSetting;
+            }
+            SpuMaster = new ItemSpuMaster();
+            ItemMaster = new ItemMaster();
+            SpuCommealMaster = new SpuCommealMaster();
+            listItemColorSize = new List<ItemColorSizeMaster>();
+            listColorSize = new List<ItemMaster>();
+            listNewColorSize = new List<ItemMaster>();
+            listOldColorSize = new List<ItemMaster>();
+            listSKUitem = new List<ItemMaster>();
+            listStock = new List<StockLedgerMaster>();
+            listitemExtMaster = new List<ItemExtMaster>();
+            ListColor = new List<SpecsMaster>();
+            ListSize = new List<SpecsMaster>();
+            UnitDate();
+            BrandDate();
+            VendorDate();
+            CategoryDate();
+            DeductTypeDate();
+            ColorSizePlanDate();
+            SetDisplayCloumn();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (!Verify())
+                return;
+            if (Save())
+            {
+                DrasaRiaMessageBox.ShowMsg("保存成功");
+                if (SpuMaster.ObjectState == DataState.KAdd)
+                {
+                    SetPrintItem();
+                    string isPrintItemFZ = chkPrintItem.Checked ? "1" : "0";
+                    INIFile.GetInstance().IniWriteValue("POS", INIType.IsPrintItemFZ, isPrintItemFZ);
+                    SysConfig.GetInstance().SysINIData.IsPrintItemFZ = isPrintItemFZ;
+                }
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+            else
+            {
+                DrasaRiaMessageBox.ShowMsg("保存失败");
+            }
+        }
+
+        /// <summary>
+        /// 根据设置不同条码保存规则，生成条码
+        /// </summary>
+        public string GetClothingItemCode(bool IsColorSize)
+        {
+            if (!SysConfig.GetInstance().StoreSysCodeIsNull && !string.IsNullOrEmpty(DrasaRia.API.APICommonData.GetInstance().userId) && SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.MainStore
+                && SysConfig.GetInstance().G_ItemCodeConfig != null && SysConfig.GetInstance().G_ItemCodeConfig.IsUsedSetting == "1")
+            {
+                return this.GetLocalClothing();
+            }
+            string id1 = IsColorSize ? DateTime.Now.ToString("ff") : DateTime.Now.ToString("ddHHssfff");
+            long tick = DateTime.Now.Ticks;
+            Random ran = new Random((int)(tick & 0xffffffffL) | (int)(tick >> 32));
+            return id1 + ran.Next(1000, 9999).ToString();
+        }
+
         public bool Save()
         {
             try

@@ -300,7 +300,7 @@ namespace DrasaRia.GoodTraffic
                     }
                     break;
                 case TradeTypeEnum.Sports:
-                    Form frmss = new FrmItemEdit();
+                    Form frmss = new FrmAddItem();
                     frmss.StartPosition = FormStartPosition.CenterParent;
                     frmss.ShowDialog();
                     if (SysConfig.GetInstance().ItemChange)

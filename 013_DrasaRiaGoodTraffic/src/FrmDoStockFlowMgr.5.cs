@@ -388,7 +388,7 @@ namespace DrasaRia.GoodTraffic
                     }
                 case TradeTypeEnum.Commmodity:               //进货编辑//--F4从商品资料定位到进货单新增商品信息
                     {
-                        using (FrmItemEdit frm = new FrmItemEdit())
+                        using (FrmAddItem frm = new FrmAddItem())
                         {
                             frm.StartPosition = FormStartPosition.CenterParent;
                             frm.ShowDialog();

@@ -152,4 +152,12 @@ namespace DrasaRia
         public const int ALIGN_MIDDLE = 1;
         public const int ALIGN_RIGHT = 2;
     }
+
+    /// <summary>
+    /// 提示框关联打开的窗体
+    /// </summary>
+    public enum OpenFormType
+    {
+        CustomerSystemSettingForm = 0,
+    }
 }

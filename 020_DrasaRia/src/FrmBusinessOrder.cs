@@ -6,6 +6,7 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.DAL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.Pay.CommBLL;
+using DrasaRia.Pay.YGZXFJBLL;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TBLog;

@@ -12,6 +12,7 @@ using DrasaRia.ResultModel;
 using System.Linq.Expressions;
 using Newtonsoft.Json.Linq;
 using DrasaRia.Pay.CommBLL;
+using DrasaRia.Pay.DYBLL;
 
 using Newtonsoft.Json;
 using DrasaRia.TLog;

@@ -18,6 +18,7 @@ using DrasaRia.Pay.GZXFJBLL;
 using Newtonsoft.Json;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.Pay.WKXFJBLL;
+using DrasaRia.Pay.YGZXFJBLL;
 using DrasaRia.Sockets;
 
 namespace DrasaRia
@@ -782,7 +783,7 @@ namespace DrasaRia
                             // and reports status 0.
                             objUseCodeResults.status = 0;
                             //关闭滚码成功通知，设备会启动一个定时器，超时设备会自动关闭可以支付的功能
-                            string strCloseUseCoderResponse = SocketHardwareClient.ClientSent(JsonConvert.SerializeObject(objUseCodeResults));
+                            SocketHardwareClient.ClientSent(JsonConvert.SerializeObject(objUseCodeResults));
 
 
                             PostUseCodeResultsMaster objPostPayCore1 = StocketHarwareHelp.GetInstance().GzUseCodeRetrunResults.data;
@@ -1014,7 +1015,7 @@ namespace DrasaRia
                             objUseCodeResults.cmd = "1004";
                             objUseCodeResults.date_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                             objUseCodeResults.msgid = this.G_TransId;
-                            string strCloseUseCoderResponse = SocketHardwareClient.ClientSent(JsonConvert.SerializeObject(objUseCodeResults));
+                            SocketHardwareClient.ClientSent(JsonConvert.SerializeObject(objUseCodeResults));
                         }
                     }
                     else if (string.Compare(strPayCode, SysConfig.XFJPayCode, true) == 0 && parmMaster.XFJName == "WKZF-ioopos")

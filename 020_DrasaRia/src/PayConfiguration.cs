@@ -30,6 +30,7 @@ using DrasaRia.Pay.ZFBPYPBLL;
 using DrasaRia.Pay.WFTZFBLL;
 using DrasaRia.Pay.NXYJHZF;
 using DrasaRia.Pay.SDSZBLL;
+using DrasaRia.Pay.HFZFBLL;
 using Log = DrasaRia.TLog.Log;
 namespace DrasaRia
 {

@@ -750,7 +750,7 @@ namespace DrasaRia.MainMenu
             // action.
             if (!SysConfig.GetInstance().G_LoginStaff.OpenBox)
             {
-                strAuthCode = BaseForm.GetStaffRulePass(Authorize.VerifyBox, strStaffCode);
+                strAuthCode = BaseForm.GetStaffRulePass(Authorize.OpenBox, strStaffCode);
                 if (strAuthCode == "")
                 {
                     return;
@@ -1637,7 +1637,7 @@ namespace DrasaRia.MainMenu
 
         public static void OpenAllOrder()
         {
-            if (!SysConfig.GetInstance().G_LoginStaff.AllOrders && !BaseForm.GetStaffRule(Authorize.VerifyAllOrder, SysConfig.GetInstance().G_LoginStaff.StaffCode))
+            if (!SysConfig.GetInstance().G_LoginStaff.AllOrders && !BaseForm.GetStaffRule(Authorize.AllOrders, SysConfig.GetInstance().G_LoginStaff.StaffCode))
             {
                 return;
             }
@@ -3644,7 +3644,7 @@ namespace DrasaRia.MainMenu
             {
                 if (!SysConfig.GetInstance().G_LoginStaff.StockQuery)
                 {
-                    var result = BaseForm.GetStaffRule(Authorize.VerifyItemStockSearch, staffcode);
+                    var result = BaseForm.GetStaffRule(Authorize.StockQuery, staffcode);
                     if (result == false)
                     {
                         return;

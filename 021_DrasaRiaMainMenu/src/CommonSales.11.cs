@@ -474,7 +474,7 @@ namespace DrasaRia.MainMenu
                     // Deleting needs either the staff member's DeleteBills right or the POS
                     // held-order delete permission for staffcode. Without either, nothing is
                     // deleted and false is returned.
-                    if (!SysConfig.GetInstance().G_LoginStaff.DeleteBills && !DrasaRia.BaseForm.GetStaffRule(DrasaRia.BaseForm.Authorize.POS挂单删除, staffcode))
+                    if (!SysConfig.GetInstance().G_LoginStaff.DeleteBills && !DrasaRia.BaseForm.GetStaffRule(DrasaRia.BaseForm.Authorize.DeleteBills, staffcode))
                         return false;
                     if (salesSuspendList != null)
                     {
@@ -538,7 +538,7 @@ namespace DrasaRia.MainMenu
             {
                 // Creating the form is the whole of the print step here, so the using block is
                 // left empty.
-                using (FrmCommonPrint frm = new FrmCommonPrint(obj))
+                using (FrmCommonPrint frm = new FrmCommonPrint(obj, "1"))
                 {
                 }
             }

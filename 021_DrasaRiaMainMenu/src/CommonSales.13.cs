@@ -384,7 +384,7 @@ namespace DrasaRia.MainMenu
             objDetail.PrintKitSeting = obj.printKitSeting;
             objDetail.PrintLabSeting = obj.printLabSeting;
 
-            objDetail.ItemCreatedTime = obj.CreatedTime as DateTime?;
+            objDetail.ItemCreatedTime = obj.CreatedTime;
             objDetail.ItemInitStock = obj.InitStock;
             // For example, a final price of 12.5 with a quantity of 3 gives a subtotal of 37.5.
             // This is not rounded here.

@@ -214,7 +214,7 @@ namespace DrasaRia.MainMenu
                     string msg = string.Format("当前商品[{0}]因售价为零,不允许销售！可能存在非正常修改商品价格,或者员工权限等原因，请检查！",
                         objSaleDetail.ItemName);
                     TLog.Log.SaveLogByBusiness(msg);
-                    DrasaRia.Common.DrasaRiaMessageBox.ShowMsg(msg, MsgBoxIcon.Information);
+                    DrasaRia.Common.DrasaRiaMessageBox.ShowMsg(msg);
                     flag = false;
                 }
                 // The first failing line stops the loop and returns null, so lines before it have

@@ -381,9 +381,9 @@ namespace DrasaRia.MainMenu
 		{
 			int divisor = 100; //除数
 			isRate = false;
-			// Only customers whose discount type is 定义2 get a rate. Everyone else gets the value
+			// Only customers whose discount type is Two (retail price rate) get a rate. Everyone else gets the value
 			// unchanged and isRate false.
-			if (objCust != null && objCust.DisCountType == DrasaRia.CustManage.Entity.DisTypeEnum.定义2)
+			if (objCust != null && objCust.DisCountType == DrasaRia.CustManage.Entity.DisTypeEnum.Two)
 			{
 				isRate = true;
 				decimal? dValue = nValue * objCust.discountRate;

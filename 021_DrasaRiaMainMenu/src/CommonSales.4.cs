@@ -789,5 +789,46 @@ namespace DrasaRia.MainMenu
             }
         }
         #endregion
+
+        // Holders that let the scale-price steps share the sales line and the special-price
+        // promotion items that match it.
+        private class ParHelper
+        {
+            public SalesDetailMaster objDetail;
+        }
+
+        private class Par_lyRate
+        {
+            public SalesDetailMaster objDetail;
+        }
+
+        private class ParPromHelper
+        {
+            public ParHelper Par;
+            public List<PromItemMaster> lstPromItems;
+            public bool isjoinpoint;
+
+            public void Prom(PromHMaster p)
+            {
+                List<PromItemMaster> items = p.lstPromItem == null ? null : p.lstPromItem.FindAll(i => i.ItemCode == Par.objDetail.ItemCode);
+                if (items != null && items.Count > 0)
+                {
+                    lstPromItems.AddRange(items);
+                    isjoinpoint = p.IsJoinPoint;
+                }
+            }
+        }
+
+        private class Par_lsPromIt
+        {
+            public Par_lyRate Par;
+            public List<PromItemMaster> lstPromItems;
+
+            public void Prom(PromHMaster p)
+            {
+                if (p.lstPromItem != null)
+                    lstPromItems.AddRange(p.lstPromItem.FindAll(i => i.ItemCode == Par.objDetail.ItemCode));
+            }
+        }
     }
 }

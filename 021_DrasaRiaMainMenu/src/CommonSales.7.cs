@@ -274,7 +274,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().G_LoginStaff.AbridgedQuantity == false)
                 {
-                    StaffMaster staff = BaseForm.GetApproveStaffByRule(BaseForm.Authorize.JianShao, strStaffCode, false);
+                    StaffMaster staff = BaseForm.GetApproveStaffByRule(BaseForm.Authorize.AbridgedQuantity, strStaffCode, false);
 
                     if (staff != null)
                     {
@@ -299,7 +299,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().G_LoginStaff.SingleChangePrice == false)
                 {
-                    StaffMaster staff = BaseForm.GetApproveStaffByRule(BaseForm.Authorize.GaiJia, strStaffCode, isAi);
+                    StaffMaster staff = BaseForm.GetApproveStaffByRule(BaseForm.Authorize.SingleChangePrice, strStaffCode, isAi);
 
                     if (staff != null)
                     {
@@ -324,7 +324,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().G_LoginStaff.SingleLsChangePriceAi == false)
                 {
-                    StaffMaster staff = BaseForm.GetApproveStaffByRule(BaseForm.Authorize.LsGaiJiaAi, strStaffCode, isAi);
+                    StaffMaster staff = BaseForm.GetApproveStaffByRule(BaseForm.Authorize.SingleLsChangePriceAi, strStaffCode, isAi);
 
                     if (staff != null)
                     {
@@ -349,7 +349,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().G_LoginStaff.SingleDiscount == false)
                 {
-                    StaffMaster staff = BaseForm.GetApproveStaffByRule(BaseForm.Authorize.DanPinDaZhe, strStaffCode);
+                    StaffMaster staff = BaseForm.GetApproveStaffByRule(BaseForm.Authorize.SingleDiscount, strStaffCode, false);
 
                     if (staff != null)
                     {
@@ -374,7 +374,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().G_LoginStaff.TotalDiscount == false)
                 {
-                    StaffMaster staff = BaseForm.GetApproveStaffByRule(BaseForm.Authorize.QuanDanDaZhe, strStaffCode, false, userMsg);
+                    StaffMaster staff = BaseForm.GetApproveStaffByRule(BaseForm.Authorize.TotalDiscount, strStaffCode, false, userMsg);
 
                     if (staff != null)
                     {

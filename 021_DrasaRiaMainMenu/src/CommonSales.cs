@@ -107,6 +107,11 @@ namespace DrasaRia.MainMenu
 
         public ChangeEnum TransferOfChange { get; set; }
 
+        public enum ChangeEnum
+        {
+            None, SalesAndRecharge, RechargeAndSales
+        }
+
         public string OSDStr = "";
         string id = "";
         bool ExecuteSaveSales(SalesCommonMaster salesCommon, bool allowPrint, CustMaster objCust)

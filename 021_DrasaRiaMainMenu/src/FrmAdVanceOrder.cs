@@ -18,6 +18,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Threading;
 using DrasaRia.API;
+using DrasaRia.ItemManageUI;
 namespace DrasaRia.MainMenu
 {
     public partial class FrmAdVanceOrder :BaseForm
@@ -517,7 +518,7 @@ namespace DrasaRia.MainMenu
             {
                 return;
             }
-            ResultModel<WaimaiReturnData> rm = ItemBLL.getInstance().PosAppointmentDelete(ids, HttpOperate.UpdateOrCancel);
+            ResultModel<WaimaiReturnData> rm = ItemBLL.getInstance().PosAppointmentDelete(ids, HttpOperate.POST);
             if (rm.IsSuccess)
             {
                 DrasaRiaMessageBox.ShowMsg("删除成功", "提示");

@@ -16,6 +16,8 @@ namespace DrasaRia.MainMenu
 {
     public partial class FrmAggregateOther : BaseForm
     {
+        private int InitScan;
+
         private void FrmAggregateOther_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
@@ -612,7 +614,7 @@ namespace DrasaRia.MainMenu
 
                 if (serviceResp.IsSuccess)
                 {
-                    DailyOperateLog.SaveOpeLog("18", string.Format("在线支付补单,订单号:{0},操作人员:{1},支付金额:{2},支付方式:{3}", lstSelect.objSalesH.SalesNo, StaffName, lstSelect.PayAmt, CurrentPayment.PayName));
+                    DailyOperateLog.SaveOpeLog("18", string.Format("在线支付补单,订单号:{0},操作人员:{1},支付金额:{2},支付方式:{3}", lstSelect.objSalesH.SalesNo, StaffName, lstSelect.PayAmt, CurrentPayment.PayName), null, null);
                     // The cached day counter is bumped only if it is already loaded. If it is null
                     // it stays null.
                     SalesHBLL.nDayMaxNo = SalesHBLL.nDayMaxNo == null ? null : (SalesHBLL.nDayMaxNo + 1);

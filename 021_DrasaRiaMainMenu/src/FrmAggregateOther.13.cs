@@ -176,7 +176,7 @@ namespace DrasaRia.MainMenu
                                 // dgvH, because both grids sit side by side in the same panel the
                                 // anchor form is attached to.
                                 int subCurY = dgvH.Width + this.dgvDetail.GetCellDisplayRectangle(5, e.RowIndex, true).Left + 10;
-                                FrmUCAnchor frmAnchor = new FrmUCAnchor(this.panel1, comboList, new Point(subCurY, subCurX));
+                                FrmUCAnchor frmAnchor = new FrmUCAnchor(this.panel1, comboList, new Point(subCurY, subCurX), true);
                                 frmAnchor.Show(this.FindForm());
                             }
                         }

@@ -19,6 +19,7 @@ using DrasaRia.Device;
 using DrasaRia.GoodTraffic;
 using Newtonsoft.Json;
 using DrasaRia.Pay.MTBLL;
+using DrasaRia.Pay.MTData;
 using DrasaRia.Pay;
 
 namespace DrasaRia.MainMenu

@@ -209,7 +209,7 @@ namespace DrasaRia.MainMenu
                 {
                     //记录一下日最大号值
                     SalesHBLL.nDayMaxNo++;
-                    DailyOperateLog.SaveOpeLog("18", string.Format("在线支付补单,订单号:{0},操作人员:{1},支付金额:{2},支付方式:{3}",objSalesHMaster.SalesNo,StaffName,lstSelect.PayAmt,CurrentPayment.PayName));
+                    DailyOperateLog.SaveOpeLog("18", string.Format("在线支付补单,订单号:{0},操作人员:{1},支付金额:{2},支付方式:{3}",objSalesHMaster.SalesNo,StaffName,lstSelect.PayAmt,CurrentPayment.PayName), null, null);
                     TLog.Log.SaveLogOnlinePay(string.Format("手动补单成功,单据号:{0},单据金额:{1},支付方式:{2},补单人:{3}",lstSelect.objSalesH.SalesNo, lstSelect.PayAmt, lstSelect.PayCode,StaffName));
                     ReplaceOrder.ReplaceDeletePutOrderNew(lstSelect.TableSalesNo);
                     return true;

@@ -19,6 +19,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DrasaRia.ItemManageUI;
 
 namespace DrasaRia.MainMenu
 {

@@ -190,7 +190,7 @@ namespace DrasaRia.MainMenu
                 // Line numbers continue across pages rather than restarting. For example, page 3
                 // with a page size of 20 starts at (3-1)*20+1 = 41.
                 int index = (pagerControl5.PageIndex - 1) * pagerControl5.PageSize + 1;
-                Utils.CountTableAddLineNo(dt, "LineNo", index);
+                Utils.CountTableAddLineNo(dt, "LineNo", index, 0);
             }
             dgvHandover.DataSource = dt;
             int count = result.TTLCount;

@@ -388,7 +388,7 @@ namespace DrasaRia.MainMenu
                     DrasaRiaMessageBox.ShowMsg("手动补单失败");
                 }
                 //刷新列表
-                AbnormalData();
+                AbnormalData(null);
             }
             else if (string.Compare(btnRePrint.Text, "重新执行F2", true) == 0)
             {

@@ -364,7 +364,7 @@ namespace DrasaRia.MainMenu
 									DrasaRia.API.sales thisOnlineSalesH = objSalesHMaster;
 									// A failed online refund stops the void, so the cloud order is
 									// never voided while the money stays unrefunded.
-									if (!Refund(OnlinePayAmt, OnlinePayCode, OnlinePayOrderId, thisOnlineSalesH.salesNo, OnlinePayName))
+									if (!Refund(OnlinePayAmt, OnlinePayCode, OnlinePayName, OnlinePayOrderId, thisOnlineSalesH.salesNo, OnlinePayAmt.ToString(), true))
 									{
 										return;
 									}

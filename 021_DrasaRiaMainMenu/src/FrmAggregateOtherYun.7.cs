@@ -444,7 +444,7 @@ namespace DrasaRia.MainMenu
                 }
 
                 //积分抵现
-                DataSet ds = SalesPayBLL.GetInstance().GetPayCodeAmt(objSalesH.id, PayType.PC.ToString());
+                DataSet ds = SalesPayBLL.GetInstance().GetPayCodeAmt(objSalesH.id, "PC");
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
                 {
                     isPC = true;

@@ -111,14 +111,14 @@ namespace DrasaRia.MainMenu
             // depends on whether the cloud-data mode is on.
             if (!CommonParam.GetInstance().YunVersionData)
             {
-                SQLHelper sql = SQLHelper.GetInstance().GetSQLHelper();
+                ISQLHelper sql = SQLHelper.GetInstance().GetSQLHelper();
                 model.IsSuccess = sql.ExecuteSqlTran(arrSqlEx);
             }
             else
             {
 
                 string shopConn; Utils.GetDefaultSalesConnect(out shopConn);
-                SalesHelper sql = SalesHelper.GetInstance().GetSQLHelper();
+                ISQLHelper sql = SalesHelper.GetInstance().GetSQLHelper();
 
                 model.IsSuccess = sql.ExecuteSqlTran(arrSqlEx);
             }

@@ -362,7 +362,7 @@ namespace DrasaRia.MainMenu
         {
             if (ucAutoItemList1.Controls.Count > 0)
             {
-                var uc = (UCAutoItem)ucAutoItemList1.Controls[0];
+                var uc = (UCAutoNewItem)ucAutoItemList1.Controls[0];
                 if (uc != null && uc.salesItem != null)
                 {
                     var pageSize = GetPageSize();
@@ -398,7 +398,7 @@ namespace DrasaRia.MainMenu
         {
             if (ucAutoItemList1.Controls.Count > 0)
             {
-                var uc = (UCAutoItem)ucAutoItemList1.Controls[this.ucAutoItemList1.Controls.Count - 1];
+                var uc = (UCAutoNewItem)ucAutoItemList1.Controls[this.ucAutoItemList1.Controls.Count - 1];
                 if (uc != null && uc.salesItem != null)
                 {
                     var pageSize = GetPageSize();

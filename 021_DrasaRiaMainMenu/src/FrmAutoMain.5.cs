@@ -508,7 +508,7 @@ namespace DrasaRia.MainMenu
 					{
 						return;
 					}
-					UCAutoItem autoItem = sender as UCAutoItem;
+					UCAutoNewItem autoItem = sender as UCAutoNewItem;
 					this.ucAutoItemList1.SalesItemList.Remove(autoItem.salesItem);
 					int lineNo = 0;
 					this.ucAutoItemList1.SalesItemList.ForEach(delegate(SalesDetailMaster p)

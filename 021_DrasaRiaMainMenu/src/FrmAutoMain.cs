@@ -143,8 +143,8 @@ namespace DrasaRia.MainMenu
         private AxWMPLib.AxWindowsMediaPlayer axWindowsMediaPlayer1;
         private System.Windows.Forms.Timer timerImgLoop;
         private System.Windows.Forms.PictureBox ptnIamge;
-        private UCAutoItem ucAutoItem1;
-        private UCAutoItemList ucAutoItemList1;
+        private UCAutoNewItem ucAutoItem1;
+        private UCAutoNewItemList ucAutoItemList1;
         private System.Windows.Forms.Panel pnlLowright;
         private System.Windows.Forms.Panel pnlPage;
         private System.Windows.Forms.Panel pnlPage1;
@@ -511,7 +511,7 @@ namespace DrasaRia.MainMenu
                 //已存在的列表中
                 if (this.ucAutoItemList1.Controls.Count > 0)
                 {
-                    UCAutoItem ucOld = (UCAutoItem)(this.ucAutoItemList1.Controls[this.ucAutoItemList1.Controls.Count - 1]);
+                    UCAutoNewItem ucOld = (UCAutoNewItem)(this.ucAutoItemList1.Controls[this.ucAutoItemList1.Controls.Count - 1]);
                     int maxNo = 1;
                     if (ucOld != null && ucOld.salesItem != null)
                     {

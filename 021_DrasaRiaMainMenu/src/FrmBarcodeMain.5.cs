@@ -695,7 +695,7 @@ namespace DrasaRia.MainMenu
 				{
 					mode = 0,
 					weight = globalWeight,
-					stable = (aiStableflag ? WeightStatusType.eWeightStable : WeightStatusType.eWeightUnstable),
+					stable = (aiStableflag ? WeightStatusType.Stable : WeightStatusType.Unstable),
 					matchType = MatchingType.eMatchingAll
 				};
 				// The SDK decides from the weight and its stability whether recognition should

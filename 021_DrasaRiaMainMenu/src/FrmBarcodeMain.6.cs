@@ -47,7 +47,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
 
-                if (replay.Status.Code != ReplyCodeType.Completed)
+                if (replay.Status.Code != ReplyCodeType.Success)
                 {
                     YoTooAi.GetInstance().YtLog.Error(string.Format("识别异常：{0}", replay.Status.Msg));
                     return;
@@ -157,7 +157,7 @@ namespace DrasaRia.MainMenu
                 }
 
                 // A failed mark is only logged. It is not retried and the user is not told.
-                if (markReply.Code != ReplyCodeType.Completed)
+                if (markReply.Code != ReplyCodeType.Success)
                 {
                     YoTooAi.GetInstance().YtLog.Error(string.Format("{0}", markReply.Msg));
                 }

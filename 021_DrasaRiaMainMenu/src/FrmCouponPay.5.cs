@@ -195,7 +195,7 @@ namespace DrasaRia.MainMenu
                 // message and logs the ErrorCode.
                 if (objMsg.IsSuccess)
                 {
-                    CommonBasePrint.PrintSalesByModel(CurrentSalesCommmon, base.SalesStatus, base.AllowPrint);
+                    CommonBasePrint.PrintSalesByModel(CurrentSalesCommmon, base.SalesStatus, base.AllowPrint, null);
                     Log.SaveLogOnlinePay(string.Format("先券后物收银销售单成功,销售单号:{0}", CurrentSalesCommmon.objSalesH.SalesNo));
                     isSave = true;
                 }

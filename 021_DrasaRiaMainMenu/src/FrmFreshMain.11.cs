@@ -212,7 +212,7 @@ namespace DrasaRia.MainMenu
                 if (SelectedCustomer != null)
                 {
                     //会员充值
-                    if (e.UChandle == UChandler.RECHARGE)
+                    if (e.UChandle == UChandler.Recharge)
                     {
                         if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                         {
@@ -233,7 +233,7 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                     //查看会员，编辑会员
-                    if (e.UChandle == UChandler.EDIT)
+                    if (e.UChandle == UChandler.View)
                     {
                         ViewCustomer();
                         return;
@@ -669,7 +669,7 @@ namespace DrasaRia.MainMenu
             // amount are reset for the next sale.
             if (isShowChange)
             {
-                ShowPayChangeInfo();
+                CommonFormSet.ShowPayChangeInfo(UcFreshSalesRowList, ChangeAmt, SalesNo);
                 ChangeAmt = 0;
                 SalesNo = "";
                 ReturnSalesAmt = 0;

@@ -552,7 +552,7 @@ namespace DrasaRia.MainMenu
 			// setup at once.
 			if (text == "1" && (string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.SalePrinter) || SysConfig.GetInstance().SysINIData.SalePrinter == "无"))
 			{
-				Form form = new FrmSalesPrintSetup();
+				Form form = new MoreForm.FrmSalesPrintSetup();
 				form.StartPosition = FormStartPosition.CenterScreen;
 				form.TopMost = true;
 				form.ShowDialog();

@@ -29,7 +29,6 @@ using CommonHelper;
 using DrasaRia.Pay;
 using ZXing.QrCode;
 using DrasaRia.ItemManageUI;
-using static DrasaRia.StockManageUI.FrmBrandYDSales;
 
 namespace DrasaRia.MainMenu
 {

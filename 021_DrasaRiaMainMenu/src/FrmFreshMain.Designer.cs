@@ -106,7 +106,7 @@ namespace DrasaRia.MainMenu
             this.BtnFree = new DrasaRia.TControl.UCButton();
             this.BtnClear = new DrasaRia.TControl.UCButton();
             this.BtnReduceQty = new DrasaRia.TControl.UCButton();
-            this.UcCustomer = new UCFsCustomer();
+            this.UcCustomer = new UCMsCustomer();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.lblDisc = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();

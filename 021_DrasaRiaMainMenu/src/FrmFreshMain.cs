@@ -27,7 +27,6 @@ using CommonHelper;
 using OpenCvSharp;
 using DrasaRia.ResultModel;
 using System.Data;
-using static DrasaRia.TControl.UCCustomer;
 using DrasaRia.TLog;
 using System.Timers;
 using DrasaRia.CustManage.BLL;
@@ -134,7 +133,7 @@ namespace DrasaRia.MainMenu
         private UCButton BtnReduceQty;
         private TButton btnAiTesting;
         private Button BtnCustPay;
-        private UCFsCustomer UcCustomer;
+        private UCMsCustomer UcCustomer;
         private UCButton BtnBusinessOrder;
         private FlowLayoutPanel flowLayoutPanel3;
         private TableLayoutPanel tableLayoutPanel2;

@@ -35,11 +35,11 @@ namespace DrasaRia.MainMenu
             try
             {
                 AiWeightJudge wj = new AiWeightJudge();
-                wj.mode = WeightMode.Default;
+                wj.mode = 0;
                 wj.weight = globalWeight;
                 // The engine decides whether to identify, so the stable flag must reflect the
                 // scale state at the moment of the call.
-                wj.stable = aiStableflag ? DrasaRia.API.WeightStatusType.STABLE : DrasaRia.API.WeightStatusType.UNSTABLE;
+                wj.stable = aiStableflag ? DrasaRia.API.WeightStatusType.Stable : DrasaRia.API.WeightStatusType.Unstable;
                 wj.matchType = MatchingType.Normal;
                 var aiWeightJudgeReply = YoTooAi.GetInstance().YtSDK.AiClient.AiWeightJudge(wj);
                 // Returns true only when the engine asks to identify. A failed or thrown call also
@@ -97,7 +97,7 @@ namespace DrasaRia.MainMenu
                 matchRequest.Weight = globalWeight;
                 // Sent as stable regardless of aiStableflag, since this method runs only after the
                 // weight logic has decided to identify.
-                matchRequest.Stable = DrasaRia.API.WeightStatusType.STABLE;
+                matchRequest.Stable = DrasaRia.API.WeightStatusType.Stable;
                 var aiMatchingReply = YoTooAi.GetInstance().YtSDK.AiClient.AiMatching(matchRequest);
                 // A missing reply, a missing status and a non-success code all return before
                 // identifyID is set. In those cases the previous identifyID stays in place, and a
@@ -115,7 +115,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
 
-                if (aiMatchingReply.Status.Code != ReplyCodeType.SUCCESS)
+                if (aiMatchingReply.Status.Code != ReplyCodeType.Success)
                 {
                     YoTooAi.GetInstance().YtLog.Error(string.Format("识别异常：{0}", aiMatchingReply.Status.Msg));
                     return;
@@ -227,12 +227,12 @@ namespace DrasaRia.MainMenu
                         return;
                     }
 
-                    if (markReply.Code != ReplyCodeType.SUCCESS)
+                    if (markReply.Code != ReplyCodeType.Success)
                     {
                         YoTooAi.GetInstance().YtLog.Error($"{markReply.Msg}");
                         return;
                     }
-                    if (markReply.Code == ReplyCodeType.SUCCESS)
+                    if (markReply.Code == ReplyCodeType.Success)
                     {
                         Log.SaveLogByAi("商品'" + strplu + "'学习成功.");
                     }

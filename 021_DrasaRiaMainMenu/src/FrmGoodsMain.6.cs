@@ -557,7 +557,7 @@ namespace DrasaRia.MainMenu
                     mode = 0,
                     weight = globalWeight,
                     matchType = MatchingType.DEFAULT,
-                    stable = aiStableflag ? WeightStatusType.STABLE : WeightStatusType.UN_STABLE
+                    stable = aiStableflag ? WeightStatusType.Stable : WeightStatusType.Unstable
                 };
 
                 var result = YoTooAi.GetInstance().YtSDK.AiClient.AiWeightJudge(range);
@@ -597,7 +597,7 @@ namespace DrasaRia.MainMenu
                     MaxNum = 5,
                     MatchType = MatchingType.WEIGHT,
                     Weight = globalWeight,
-                    Stable = WeightStatusType.STABLE,//暂固定传
+                    Stable = WeightStatusType.Stable,//暂固定传
                 };
 
                 AiMatchingReply reply = YoTooAi.GetInstance().YtSDK.AiClient.AiMatching(request);
@@ -607,7 +607,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
 
-                if (reply.Status.Code != ReplyCodeType.SUCCESS)
+                if (reply.Status.Code != ReplyCodeType.Success)
                 {
                     YoTooAi.GetInstance().YtLog.Error(string.Format("识别异常：{0}", reply.Status.Msg));
                     return;

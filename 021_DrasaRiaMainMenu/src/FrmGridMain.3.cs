@@ -495,7 +495,7 @@ namespace DrasaRia.MainMenu
                 if (SysConfig.GetInstance().SysINIData.IsUseUnPrice)
                 {
                     objDetail.IsUseUnPrice = SysConfig.GetInstance().SysINIData.IsUseUnPrice;
-                    objDetail.VIPPrice = objDetail.VIPPrice2 = objDetail.VIPPrice3 = objDetail.VIPPrice4 = objDetail.VIPPrice5 =
+                    objDetail.VIPPrice2 = objDetail.VIPPrice3 = objDetail.VIPPrice4 = objDetail.VIPPrice5 = objDetail.VIPPrice =
                         objDetail.RetailPrice;
                     objDetail.WholePrice1 = objDetail.WholePrice2 = objDetail.WholePrice3 = objDetail.WholePrice4 = objDetail.WholePrice5 =
                         objDetail.RetailPrice;

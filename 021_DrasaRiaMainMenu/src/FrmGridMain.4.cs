@@ -732,7 +732,7 @@ namespace DrasaRia.MainMenu
                             // chosen, opens the printer setup straight away.
                             if (string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.SalePrinter) || SysConfig.GetInstance().SysINIData.SalePrinter == "无")
                             {
-                                var frmPrinterSet = new MainMenu.FrmSalesPrintSetup()
+                                var frmPrinterSet = new MoreForm.FrmSalesPrintSetup()
                                 {
                                     StartPosition = FormStartPosition.CenterScreen,
                                     TopMost = true

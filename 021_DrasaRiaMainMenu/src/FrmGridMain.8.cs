@@ -847,7 +847,7 @@ namespace DrasaRia.MainMenu
             ClosePayMsg();
             if (SelectedCustomer == null)
             {
-                GetCustMaster(UChandler.JF);
+                GetCustMaster(UChandler.ExChange);
             }
             else
             {

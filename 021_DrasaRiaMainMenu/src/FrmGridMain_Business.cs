@@ -46,7 +46,7 @@ namespace DrasaRia.MainMenu
             // happens in this call; the cashier presses recharge again once a member is chosen.
             if (SelectedCustomer == null)
             {
-                GetCustMaster(UChandler.VipRecharge);
+                GetCustMaster(UChandler.Recharge);
             }
             else
             {
@@ -121,7 +121,7 @@ namespace DrasaRia.MainMenu
         private void btnVipCust_Click(object sender, EventArgs e)
         {
             ClosePayMsg();
-            GetCustMaster(UChandler.VipPoint);
+            GetCustMaster(UChandler.View);
             ControlFocus();
         }
 
@@ -146,15 +146,15 @@ namespace DrasaRia.MainMenu
                         // Stays empty for any operation other than the three handled here, so an
                         // empty log line is written in that case.
                         string Logstr = "";
-                        if (Operate == UChandler.VipPoint)
+                        if (Operate == UChandler.View)
                         {
                             Logstr = string.Format("操作人员:{0},{2},对会员为:{1}的卡号{3}进行了查看操作.", StaffCode, SelectedCustomer.custName, "点击了查看按钮", SelectedCustomer.custCode);
                         }
-                        if (Operate == UChandler.VipRecharge)
+                        if (Operate == UChandler.Recharge)
                         {
                             Logstr = string.Format("操作人员:{0},{2},对会员为:{1}的卡号{3}进行充值操作.", StaffCode, SelectedCustomer.custName, "点击了充值按钮", SelectedCustomer.custCode);
                         }
-                        if (Operate == UChandler.VipExchange)
+                        if (Operate == UChandler.ExChange)
                         {
                             Logstr = string.Format("操作人员:{0},{2},对会员为:{1}的卡号{3}进行积分兑换操作.", StaffCode, SelectedCustomer.custName, "点击了积分兑换按钮", SelectedCustomer.custCode);
                         }

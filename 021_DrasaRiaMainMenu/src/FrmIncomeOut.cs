@@ -438,7 +438,7 @@ namespace DrasaRia.MainMenu
                             }
                             #endregion
                         }
-                        API.DataSwap.GetInstance().AutoUploadloadData(true, SysConfig.GetInstance().G_StoreInfo);
+                        API.DataSwap.GetInstance().AutoUploadloadData(true, SysConfig.GetInstance().G_StoreInfo, SysConfig.GetInstance().MainPOSClient);
                         JsonFile<IncomeOutMaster> jsonInComeOut = new JsonFile<IncomeOutMaster>();
                         ResultModel<List<IncomeOutMaster>> result = null;
                         string strJosn = "";
@@ -664,7 +664,7 @@ namespace DrasaRia.MainMenu
         }
         private void btnSetup_Click(object sender, EventArgs e)
         {
-            Form formSetup = new FrmSetup(FrmSetup.SetupType.IncomeOutType);
+            Form formSetup = new FrmSetup(FrmSetup.SetupType.other);
             formSetup.StartPosition = FormStartPosition.CenterScreen;
             formSetup.TopMost = true;
             formSetup.ShowInTaskbar = true;
@@ -932,7 +932,7 @@ namespace DrasaRia.MainMenu
             // empty transaction id.
             if (CurrentPayment.IsOnlinePay && string.Compare(CurrentPayment.PayCode, SysConfig.SYKTPayCode, true) != 0 && string.Compare(CurrentPayment.PayCode, SysConfig.ABYXFJPayCode, true) != 0)
             {
-                using (FrmLinePay frm = new FrmLinePay(CurrentPayment.PayCode, resultPayAmt, strUUID,null))
+                using (FrmLinePay frm = new FrmLinePay(CurrentPayment.PayCode, resultPayAmt, strUUID, null, string.Empty, false))
                 {
                     frm.StartPosition = FormStartPosition.CenterParent;
                     frm.ShowDialog();
@@ -1156,7 +1156,7 @@ namespace DrasaRia.MainMenu
                     }
                     #endregion
 
-                    API.DataSwap.GetInstance().AutoUploadloadData(true, SysConfig.GetInstance().G_StoreInfo);
+                    API.DataSwap.GetInstance().AutoUploadloadData(true, SysConfig.GetInstance().G_StoreInfo, SysConfig.GetInstance().MainPOSClient);
                     JsonFile<IncomeOutMaster> jsonInComeOut = new JsonFile<IncomeOutMaster>();
                     ResultModel<List<IncomeOutMaster>> result = null;
                     string strJosn = "";

@@ -175,7 +175,7 @@ namespace DrasaRia.MainMenu
             if (SalesDetails != null && SalesDetails.Count > 0)
             {
                 //刷新购物车
-                CommonSales.RefreshAllSalesByProm(e.CustInfo);
+                CommonSales.RefreshAllSalesByProm(e.CustInfo, true, BtnOperateType.Manual, true);
             }
         }
 
@@ -867,7 +867,7 @@ namespace DrasaRia.MainMenu
         {
             // Loads the child categories of strCatCode, passing UICateIncludeItem through as it
             // is. The paging arrows show only when there are more children than fit on one page.
-            int isincludesubcat = DrasaRia.SysConfig.GetInstance().G_uiConfig.UICateIncludeItem;
+            bool isincludesubcat = DrasaRia.SysConfig.GetInstance().G_uiConfig.UICateIncludeItem;
             CatSecondList = CategoryBLL.getInstance().GetModelByChild(isincludesubcat, strCatCode);
             if (CatSecondList != null && CatSecondList.Count > nCatSecondPageSize)
             {
@@ -1380,7 +1380,7 @@ namespace DrasaRia.MainMenu
             for (int idx = 0; idx < nRightPageSize; idx++)
             {
                 //商品按钮事件
-                UCItem ucitem = new UCItem(nFont, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg);
+                UCItem ucitem = new UCItem(nFont, G_FontName, SysConfig.GetInstance().G_uiConfig.UIShowItemCode, SysConfig.GetInstance().G_uiConfig.UIShowItemImage, SysConfig.GetInstance().UCItemOpacityImg, string.Empty, false);
                 ucitem.BackColor = System.Drawing.ColorTranslator.FromHtml("#339933");
                 ucitem.Margin = new Padding(SysConfig.GetInstance().G_uiConfig.UIItemSpace);
                 ucitem.Dock = DockStyle.Fill;
@@ -2326,7 +2326,7 @@ namespace DrasaRia.MainMenu
                 return;
             }
             //第N次查询商品
-            if (ItemBLL.getInstance().GetTTLCountByKeyword(itemCode, "") > 0)
+            if (ItemBLL.getInstance().GetTTLCountByKeyword(itemCode, "", "0") > 0)
             {
                 // The floating keyboard is hidden before the modal pick list, which is handed the
                 // same keyboard instance.

@@ -435,7 +435,7 @@ namespace DrasaRia.MainMenu
                         return;
                     }
 
-                    if (learnReply.Code != ReplyCodeType.YTA_OK)
+                    if (learnReply.Code != ReplyCodeType.Success)
                     {
                         IsStudyStatus = false;
                         txtReturnInfo.Text = DateTime.Now + "-" + learnReply.Msg;
@@ -443,7 +443,7 @@ namespace DrasaRia.MainMenu
                         return;
                     }
 
-                    if (learnReply.Code == ReplyCodeType.YTA_OK)
+                    if (learnReply.Code == ReplyCodeType.Success)
                     {
                         IsStudyStatus = false;
                         txtReturnInfo.Text = DateTime.Now + "-" + "学习成功";
@@ -1342,7 +1342,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
 
-                if (reply.Code != ReplyCodeType.YTA_OK)
+                if (reply.Code != ReplyCodeType.Success)
                 {
                     YoTooAi.GetInstance().YtLog.Error($"{reply.Msg}");
                     // The SDK's "参数错误" reply is shown as "item never learned".
@@ -1358,7 +1358,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
 
-                if (reply.Code == ReplyCodeType.YTA_OK)
+                if (reply.Code == ReplyCodeType.Success)
                 {
                     txtReturnInfo.Text = DateTime.Now + "-" + "矫正成功";
                     return;
@@ -1417,13 +1417,13 @@ namespace DrasaRia.MainMenu
                         return;
                     }
 
-                    if (reply.Code != ReplyCodeType.YTA_OK)
+                    if (reply.Code != ReplyCodeType.Success)
                     {
                         YoTooAi.GetInstance().YtLog.Error($"{reply.Msg}");
                         return;
                     }
 
-                    if (reply.Code == ReplyCodeType.YTA_OK)
+                    if (reply.Code == ReplyCodeType.Success)
                     {
                         txtReturnInfo.Text = DateTime.Now + "-" + "删除成功";
                         return;
@@ -1488,7 +1488,7 @@ namespace DrasaRia.MainMenu
                     YoTooAi.GetInstance().YtLog.Error("StudyModeMatching返回空结果");
                     return;
                 }
-                if (reply.Status.Code != ReplyCodeType.YTA_OK)
+                if (reply.Status.Code != ReplyCodeType.Success)
                 {
                     YoTooAi.GetInstance().YtLog.Error($"识别异常：{reply.Status.Msg}");
                     return;
@@ -1521,7 +1521,7 @@ namespace DrasaRia.MainMenu
                 YoTooAi.GetInstance().YtLog.Error("AiMatching返回空结果");
                 return;
             }
-            if (reply.Status.Code != ReplyCodeType.YTA_OK)
+            if (reply.Status.Code != ReplyCodeType.Success)
             {
                 YoTooAi.GetInstance().YtLog.Error($"识别异常：{reply.Status.Msg}");
                 return;

@@ -14,6 +14,7 @@ using DrasaRia.TLog;
 using FrmHelper;
 using DrasaRia.TControl;
 using Newtonsoft.Json;
+using DrasaRia.ItemManageUI;
 namespace DrasaRia.MainMenu
 {
     /// <summary>
@@ -402,7 +403,7 @@ namespace DrasaRia.MainMenu
             if (row.SalesItem.sCombo == "1" && row.FlavorItem != null)
             {
                 // The flavour panel opens modeless, owned by this form.
-                var frmAnchor = new FrmUCAnchor(row, row.FlavorItem, new Point(0, 0));
+                var frmAnchor = new FrmUCAnchor(row, row.FlavorItem, new Point(0, 0), true);
                 frmAnchor.Show(FindForm());
             }
         }

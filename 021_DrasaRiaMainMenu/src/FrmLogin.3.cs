@@ -289,14 +289,14 @@ namespace DrasaRia.MainMenu
                     // On the Irregular layout both screen forms are created together, but only
                     // when the horizontal one is missing, so an existing vertical form may be
                     // replaced.
-                    if (DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreen == null)
+                    if (DrasaRia.SysConfig.GetInstance().G_frmSecondScreen == null)
                     {
                         DrasaRia.SysConfig.G_frmSecondaryScreenNew = new FrmDeputyScreenV();
-                        DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreen = new FrmDeputyScreenH();
+                        DrasaRia.SysConfig.GetInstance().G_frmSecondScreen = new FrmSecondScreen();
                         DrasaRia.TLog.Log.SaveLogBySecondScreen("创建副屏成功.");
                     }
                     ///开始启动副屏
-                    DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreen.ShowDoubleScreen();
+                    DrasaRia.SysConfig.GetInstance().G_frmSecondScreen.ShowDoubleScreen();
                     if (DrasaRia.SysConfig.G_SecondScreenConfig.PlayImageVideo)
                     {
                         DrasaRia.TLog.Log.SaveLogByBusiness(String.Format("广告登录--IsScreenAdsTunOff----:{0}", DrasaRia.SysConfig.GetInstance().G_ScreenAdsTunOffConfig.IsScreenAdsTunOff));
@@ -311,21 +311,21 @@ namespace DrasaRia.MainMenu
                                 String firstfile = "";
                                 String videofile = DrasaRia.Common.JsonFile<String>.ForeachFile(filepath, ref firstfile);
                                 DrasaRia.TLog.Log.SaveLogBySecondScreen("开始播放视频-配置.");
-                                DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreen.PlayVideo(videofile);
+                                DrasaRia.SysConfig.GetInstance().G_frmSecondScreen.PlayVideo(videofile);
                             }
                             else
                             {
                                 DrasaRia.TLog.Log.SaveLogByBusiness("广告登录-系统广告开始");
                                 // PlayChangeTime is in seconds and is passed in milliseconds, so 5
                                 // becomes 5000.
-                                DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreen.StartImgLoop(filepath, DrasaRia.SysConfig.G_SecondScreenConfig.PlayChangeTime * 1000);
+                                DrasaRia.SysConfig.GetInstance().G_frmSecondScreen.StartImgLoop(filepath, DrasaRia.SysConfig.G_SecondScreenConfig.PlayChangeTime * 1000);
                             }
 
                         }
                         else
                         {
                             DrasaRia.TLog.Log.SaveLogByBusiness("广告登录-系统广告开始");
-                            DrasaRia.SysConfig.GetInstance().G_frmSecondaryScreen.StartImgLoop(DrasaRia.SysConfig.G_SecondScreenConfig.FilesPath, DrasaRia.SysConfig.G_SecondScreenConfig.PlayChangeTime * 1000);
+                            DrasaRia.SysConfig.GetInstance().G_frmSecondScreen.StartImgLoop(DrasaRia.SysConfig.G_SecondScreenConfig.FilesPath, DrasaRia.SysConfig.G_SecondScreenConfig.PlayChangeTime * 1000);
                         }
                     }
                 }

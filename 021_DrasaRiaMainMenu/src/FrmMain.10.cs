@@ -151,7 +151,7 @@ namespace DrasaRia.MainMenu
             //隐藏查询控件
             HiddenFrmKeyword();
 
-            if (DrasaRia.SysConfig.GetInstance().G_StoreInfo.StoreType != StoreActType.门店)
+            if (DrasaRia.SysConfig.GetInstance().G_StoreInfo.StoreType != "1")
             {
                 txtKeyword.Focus();
                 DrasaRia.Common.DrasaRiaMessageBox.ShowMsg("总店,区域店不允许开单.");
@@ -187,7 +187,7 @@ namespace DrasaRia.MainMenu
                 {
                     SuspendStockQtyNotEnough = false;
                     string errMsg;
-                    if (CommonSales.CompareAllQty(lstSalesDetail, DrasaRia.BaseForm.FrmBase.SalesMode, out errMsg) == false)
+                    if (CommonSales.CompareAllQty(lstSalesDetail, DrasaRia.BaseForm.SalesMode, out errMsg) == false)
                     {
                         SuspendStockQtyNotEnough = true;
                         DrasaRiaMessageBox.ShowMsg(errMsg);
@@ -218,7 +218,7 @@ namespace DrasaRia.MainMenu
                 #endregion
 
                 bool SpecialSalesIsOk = false;
-                if (DrasaRia.BaseForm.FrmBase.SalesMode)//当前为销售 非退货模式
+                if (DrasaRia.BaseForm.SalesMode)//当前为销售 非退货模式
                 {
                     // In sales mode a negative total cannot be paid, and in return mode a positive
                     // total cannot be refunded; a zero total passes both checks.

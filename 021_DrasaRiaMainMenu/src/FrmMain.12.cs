@@ -448,7 +448,7 @@ namespace DrasaRia.MainMenu
             // An empty staff code or staff code 1001 skips the permission checks. Any other
             // cashier needs the main-screen give right or the item-give authorisation, or the
             // give-away stops here.
-            if (!string.IsNullOrEmpty(StaffCode) && StaffCode != "1001" && !SysConfig.GetInstance().G_LoginStaff.MainGive && !GetStaffRule(BaseForm.Authorize.ItemGive, StaffCode))
+            if (!string.IsNullOrEmpty(StaffCode) && StaffCode != "1001" && !SysConfig.GetInstance().G_LoginStaff.MainGive && !GetStaffRule(BaseForm.Authorize.MainGive, StaffCode))
             {
                 this.txtKeyword.Focus();
                 return;

@@ -866,7 +866,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         public void DownLoadPay()
         {
-            DrasaRia.PayConfiguration.PayParmerConfigurationExtend(StoreId, POSId);
+            DrasaRia.PayConfiguration.PayParmerConfigurationExtend(StoreId, POSId, false);
         }
         #endregion
     }

@@ -720,7 +720,7 @@ namespace DrasaRia.MainMenu
                 // switching to wholesale.
                 if (SysConfig.GetInstance().G_LoginStaff.WholesType)
                 {
-                    if (!GetStaffRule(Authorize.DPContinuity_changingModel, StaffCode))
+                    if (!GetStaffRule(Authorize.WholesType, StaffCode))
                         return;
                 }
                 SysConfig.GetInstance().G_SalesStatusEnum = SalesStatusEnum.Wholesale;

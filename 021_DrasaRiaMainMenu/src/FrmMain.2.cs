@@ -202,7 +202,7 @@ namespace DrasaRia.MainMenu
 
                 // Only staff flagged WholesType need an extra Authorize.Other check to enter
                 // wholesale; switching back to normal needs only the confirmation.
-                if (DrasaRia.SysConfig.GetInstance().G_LoginStaff.WholesType && !GetStaffRule(Authorize.Other, StaffCode))
+                if (DrasaRia.SysConfig.GetInstance().G_LoginStaff.WholesType && !GetStaffRule(Authorize.WholesType, StaffCode))
                 {
                     return;
                 }
@@ -266,7 +266,7 @@ namespace DrasaRia.MainMenu
                     }
 
                     //新增
-                    if (eventArgs.UChandle == DrasaRia.UChandler.Add)
+                    if (eventArgs.UChandle == DrasaRia.UChandler.AddCust)
                     {
                         if (DrasaRia.SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                         {
@@ -278,7 +278,7 @@ namespace DrasaRia.MainMenu
                         if (this.SelectedCustomer != null)
                         {
                             //防止批发销售时客户信息为空
-                            GetCustMaster(DrasaRia.UChandler.Operate);
+                            GetCustMaster(DrasaRia.UChandler.View);
                         }
                         else
                         {
@@ -301,7 +301,7 @@ namespace DrasaRia.MainMenu
                 {
                     //增加的时候没有选择会员的时候执行依然对错之间的会员流程
                     //增加
-                    if (eventArgs.UChandle == UChandler.Add)
+                    if (eventArgs.UChandle == UChandler.AddCust)
                     {
                         if (DrasaRia.SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
                         {
@@ -345,9 +345,9 @@ namespace DrasaRia.MainMenu
                         if (CommonCust.GetCustStatus(SelectedCustomer))
                         {
                             string str = "";
-                            // Only Operate, Recharge and ExChange produce text; any other handler
+                            // Only View, Recharge and ExChange produce text; any other handler
                             // value logs an empty string.
-                            if (Operate == UChandler.Operate)
+                            if (Operate == UChandler.View)
                             {
                                 str = string.Format("操作人员:{0},{2},对会员为:{1}的卡号{3}进行了查看操作.", this.StaffCode, SelectedCustomer.custName, "点击了查看按钮", SelectedCustomer.custCode);
                             }
@@ -640,7 +640,7 @@ namespace DrasaRia.MainMenu
             // dialog opens.
             if (DrasaRia.SysConfig.GetInstance().G_LoginStaff.AddCustomer)
             {
-                if (!this.GetStaffRule(Authorize.Customer, StaffCode))
+                if (!GetStaffRule(Authorize.AddCustomer, StaffCode))
                 {
                     return;
                 }
@@ -779,7 +779,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
 
-                using (FrmVerifyLogin frm = new FrmVerifyLogin("用户授权", Authorize.ManageSys))
+                using (FrmVerifyLogin frm = new FrmVerifyLogin("用户授权", Authorize.IsMangePerm))
                 {
                     frm.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                     // TopMost keeps the authorisation prompt above the full-screen main window.

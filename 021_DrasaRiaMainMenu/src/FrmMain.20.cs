@@ -523,7 +523,7 @@ namespace DrasaRia.MainMenu
         {
             // With no customer, a selection dialog opens, and a chosen customer triggers a full
             // reprice of the basket. When a customer is already set, GetCustMaster is called with
-            // UChandler.SelectCustomer.
+            // UChandler.Query.
             if (SelectedCustomer == null)
             {
                 using (FrmCustSelect frmCustSelect = new FrmCustSelect(frmKeyborad, AccessType.Cloud))
@@ -549,7 +549,7 @@ namespace DrasaRia.MainMenu
             }
             else
             {
-                GetCustMaster(UChandler.SelectCustomer);
+                GetCustMaster(UChandler.Query);
             }
 
         }

@@ -455,7 +455,7 @@ namespace DrasaRia.MainMenu
                 if (salesItem == null) return;
                 // Staff flagged with CutQuantity need the DelItem authorization. If they do not
                 // have it, the delete stops without changes.
-                if (SysConfig.GetInstance().G_LoginStaff.CutQuantity && !GetStaffRule(Authorize.DelItem, StaffCode)) return;
+                if (SysConfig.GetInstance().G_LoginStaff.CutQuantity && !GetStaffRule(Authorize.CutQuantity, StaffCode)) return;
                 if (SysConfig.GetInstance().SysINIData.IsDelSalesItem && DrasaRiaMessageBox.ShowConfirmMsg("是否删除?", "删除提示") == DialogResult.No)
                     return;
                 //删除行

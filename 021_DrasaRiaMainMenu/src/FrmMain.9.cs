@@ -24,7 +24,7 @@ namespace DrasaRia.MainMenu
                     // banned from suspending need the suspend permission to be granted at this
                     // point, or the click does nothing.
                     if (!SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001") &&
-                    SysConfig.GetInstance().G_LoginStaff.ProhibitBills && !GetStaffRule(Authorize.SuspendBillsAND业务员挂单, StaffCode))
+                    SysConfig.GetInstance().G_LoginStaff.ProhibitBills && !GetStaffRule(Authorize.ProhibitBills, StaffCode))
                     {
                         return;
                     }
@@ -417,7 +417,7 @@ namespace DrasaRia.MainMenu
                     string suspendprintout = SysConfig.GetInstance().SysINIData.SuspendPrintOut;
                     // Taking back a parked order needs either the staff's own take-back right or
                     // the take-back permission granted here; without one, the click does nothing.
-                    if (!SysConfig.GetInstance().G_LoginStaff.TakeBackBills && !GetStaffRule(Authorize.TakeBackBillsAND业务员取回, StaffCode))
+                    if (!SysConfig.GetInstance().G_LoginStaff.TakeBackBills && !GetStaffRule(Authorize.TakeBackBills, StaffCode))
                     {
                         return;
                     }

@@ -26,8 +26,6 @@ using DrasaRia.TControl;
 using DrasaRia.ManageUI;
 using DrasaRia.ItemManageUI;
 using CommonHelper;
-using static DrasaRia.Sockets.SimpleCalculatorHandler;
-using static DrasaRia.Sockets.AsyncTcpClientHelper;
 using DrasaRia.ReportUI;
 using DrasaRia.TBLog;
 

@@ -339,7 +339,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
                 //删除权限
-                if (!SysConfig.GetInstance().G_LoginStaff.AbridgedQuantity && !GetStaffRule(Authorize.DSub_SubProduct_Indail_1321, StaffCode))
+                if (!SysConfig.GetInstance().G_LoginStaff.AbridgedQuantity && !GetStaffRule(Authorize.AbridgedQuantity, StaffCode))
                 { return; }
 
                 decimal qty = 1;//记录上一个值为了日志记录

@@ -372,7 +372,7 @@ namespace DrasaRia.MainMenu
                         CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Normal);
                     }
                 }
-                pUCNormal.BtnSuspend.TipsText = UpdateSuspendQty();
+                BtnSuspend.TipsText = UpdateSuspendQty();
                 txtKeyWord.Focus();
             }
             catch

@@ -186,7 +186,7 @@ namespace DrasaRia.MainMenu
         {
             // Read here, before the table branch clears the basket, and tested at the end of the
             // method.
-            var isPrintSus = DrasaRia.Common.INIFile.GetInstance().IniReadValue("POS", INIType.SusPrint.ToString());
+            var isPrintSus = DrasaRia.Common.INIFile.GetInstance().IniReadValue("POS", INIType.SuspendPrint.ToString());
             //挂单对象
             SalesCommonMaster suspendObj = new SalesCommonMaster();
 
@@ -357,7 +357,7 @@ namespace DrasaRia.MainMenu
                             ClearTableInfo();
                             SalesCompleteByClear();
                             TableBtnShow(false);
-                            suspend.tableStatus = (int)TableStatus.NOEAT;
+                            suspend.tableStatus = (int)TableStatusType.Free;
                             if (suspend.lstSalesDetail != null && suspend.lstSalesDetail.Count > 0)
                             {
                                 for (int i = 0; i < suspend.lstSalesDetail.Count; i++)

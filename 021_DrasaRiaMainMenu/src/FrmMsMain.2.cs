@@ -156,7 +156,7 @@ namespace DrasaRia.MainMenu
                     if (!string.IsNullOrEmpty(text) && text.Length >= 16 && text.IsNum()
                         && !string.IsNullOrEmpty(SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode))
                     {
-                        if (text.checkIsMobilePayCode())
+                        if (Utils.checkIsMobilePayCode(text))
                         {
                             this.txtKeyWord.Text = string.Empty;
                             fm.G_FkmCode = text;

@@ -582,7 +582,7 @@ namespace DrasaRia.MainMenu
                 handoverDetail.Id = Utils.GuidToStringID();
                 handoverDetail.DocNo = custRechargeLedger.rechargeNo;
                 handoverDetail.DocType = custRechargeLedger.rechargeType;
-                handoverDetail.TAType = HandoverTAType.A.ToString();
+                handoverDetail.TAType = "A";
                 handoverDetail.DocId = custRechargeLedger.id;
                 handoverDetail.PayDate = custRechargeLedger.rechargeDate;
                 handoverDetail.PayAmt = custRechargeLedger.rechargeAmt;

@@ -357,7 +357,7 @@ namespace DrasaRia.MainMenu
 						{
 							// A positive adjustment needs identity verification before the payment
 							// is applied. If it fails, nothing is posted.
-							if (!base.VerifyIdentity(false))
+							if (!this.VerifyIdentity(false))
 							{
 								return;
 							}

@@ -722,7 +722,7 @@ namespace DrasaRia.MainMenu
                 {
                     // The recharge call runs inside the waiting dialog. rm is assigned there and
                     // read only after ShowDialog returns.
-                    rm = CustomerBLL.GetInstance().PosCustAddRecharge(SelectedCustomer, payValue, 0, out currentRecharge, guid, POSId, CurrentPayment.Id, CurrentSalesCommmon.objSalesH.Id, tmpMoadel, StoreId, CurrentPayment.PayName);
+                    rm = DrasaRia.CustManage.BLL.CustomerBLL.GetInstance().PosCustAddRecharge(SelectedCustomer, payValue, 0, out currentRecharge, guid, POSId, CurrentPayment.Id, CurrentSalesCommmon.objSalesH.Id, tmpMoadel, StoreId, CurrentPayment.PayName);
                     if (!rm.IsSuccess)
                     {
                         if (!string.IsNullOrEmpty(rm.ErrorMessage))
@@ -810,7 +810,7 @@ namespace DrasaRia.MainMenu
 
                     // The print form is only constructed and disposed here. Nothing else is called
                     // on it.
-                    using (FrmCommonPrint fc = new FrmCommonPrint(custPrintData))
+                    using (FrmCommonPrint fc = new FrmCommonPrint(custPrintData, false))
                     {
                     }
 

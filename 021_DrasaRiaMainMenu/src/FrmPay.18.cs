@@ -123,7 +123,7 @@ namespace DrasaRia.MainMenu
                 objSalesHMaster.SalesAmt = CommonSales.GetRoundValue(this.TTLFactPayAmt);
                 objSalesHMaster.PayAmt = this.GetPayAmt();
             }
-            objSalesHMaster.DiscountAmt = Utils.ParseDecimal("0.00");
+            objSalesHMaster.DiscountAmt = 0.00M;
             objSalesHMaster.SingleTTLDiscAmt = this.SingleDiscountAmt;
             // The whole-order discount is the total discount value less the part already counted
             // as single-item discount.
@@ -202,7 +202,7 @@ namespace DrasaRia.MainMenu
                 item.ShopAmt = item.IsExchangeGoods ? item.SalesAmt : item.ShopSalesAmt;
                 // A free line has no single-item discount. Its whole retail value is booked as
                 // whole-order discount on the next line instead.
-                item.SingleTTLDiscAmt = item.FreeGoods ? Utils.ParseDecimal("0.00") : Math.Round(item.DiscountByOne * item.SalesQty, 2) + item.DiscountAmount + Math.Round(item.SingleDiscAmt, 2) + Math.Round(item.VIPDiscAmt * item.SalesQty, 2);
+                item.SingleTTLDiscAmt = item.FreeGoods ? 0.00M : Math.Round(item.DiscountByOne * item.SalesQty, 2) + item.DiscountAmount + Math.Round(item.SingleDiscAmt, 2) + Math.Round(item.VIPDiscAmt * item.SalesQty, 2);
                 item.FullOrderTTLDiscAmt = item.FreeGoods ? Math.Round(item.RetailPrice * item.SalesQty, 2) : (item.DzDiscountAmt + item.GroupDiscountAmt + item.TdDiscountAmt + item.HgDiscountAmt + item.FullMarkdownAmt + item.TTLDiscAmt);
                 // A line that fails verification stops the whole sale. The per-line discount
                 // fields have not been cleared yet at this point.
@@ -212,7 +212,7 @@ namespace DrasaRia.MainMenu
                 }
                 if (!CommonSales.VerifySubtotal(item)) {
                     string info = string.Format("当前商品[{0}]因售价为零,不允许销售！可能存在非正常修改商品价格,或者员工权限等原因，请检查！", item.ItemName);
-                    DrasaRiaMessageBox.ShowMsg(info, new int[] { (int)IconKind.WARNING_ICON });
+                    DrasaRiaMessageBox.ShowMsg(info);
                     DrasaRia.TLog.Log.SaveLogByBusiness(info);
                     return false;
                 }

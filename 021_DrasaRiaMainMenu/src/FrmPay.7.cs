@@ -693,7 +693,7 @@ namespace DrasaRia.MainMenu
                             // ZFBPYPItem runs before the screen opens, using the amount about to
                             // be charged.
                             ZFBPYPItem(payValue);
-                            using (FrmHFZFPay frm = new FrmHFZFPay(CurrentPayment.PayCode, payValue, CurrentSalesCommmon.objSalesH.Id, CurrentSalesCommmon, G_FkmCode))
+                            using (FrmHFZFPay frm = new FrmHFZFPay(CurrentPayment.PayCode, payValue, CurrentSalesCommmon.objSalesH.Id, CurrentSalesCommmon, G_FkmCode, false))
                             {
                                 frm.StartPosition = FormStartPosition.CenterScreen;
                                 frm.ShowDialog();
@@ -739,7 +739,7 @@ namespace DrasaRia.MainMenu
                                 TLog.Log.SaveLogOnlinePay(rem);
                             }
                             ZFBPYPItem(payValue);
-                            using (FrmLinePay frm = new FrmLinePay(CurrentPayment.PayCode, payValue, CurrentSalesCommmon.objSalesH.Id, CurrentSalesCommmon, G_FkmCode))
+                            using (FrmLinePay frm = new FrmLinePay(CurrentPayment.PayCode, payValue, CurrentSalesCommmon.objSalesH.Id, CurrentSalesCommmon, G_FkmCode, false))
                             {
                                 frm.iSPay = true;
                                 frm.PaybyCust = PaybyCust;

@@ -276,7 +276,7 @@ namespace DrasaRia.MainMenu
             {
                 return true;
             }
-            bool flag1 = SysConfig.GetInstance().G_CustPointConfig.CustSMSValid;
+            string flag1 = SysConfig.GetInstance().G_CustPointConfig.CustSMSValid;
             string flag2 = SysConfig.GetInstance().G_CustPointConfig.CustPwdValid;
             // Customers who fail IsVerifyCustCustomer are handled by CustPwdValid. "2" skips the
             // password check, and "0" refuses the sale. Any other value falls through and allows

@@ -17,6 +17,14 @@ namespace DrasaRia.MainMenu
 
     public partial class FrmPay : BaseForm
     {
+        // How change is handled at payment; the names of one choice share its value.
+        public enum ChangeEnum
+        {
+            not, THEREISNOCHAIN = not, CashPayment = not,
+            section, REALCHANGE = section, WantIgnore = section,
+            rounding, SPECIFYCHAIN = rounding, WantSave = rounding, 转入到押金账户 = rounding
+        }
+
         public bool isShieldPay = false;
 
         public IdentityCard IdentityObj { get; set; }

@@ -2374,8 +2374,8 @@ namespace DrasaRia.MainMenu
             }
             else if (obj.FlagType == MeasureFlagType.PCS)
             {
-                // Counted items use the same dialog, with the extra argument 1.
-                FrmTakeWeight frmItemWeight = new FrmTakeWeight(objDetail.SalesPrice, objDetail, null, changeQty, currentSumWeight, obj, 1);
+                // Counted items use the same dialog, which counts portions by weight.
+                FrmTransWeight frmItemWeight = new FrmTransWeight(objDetail, null, changeQty, currentSumWeight, obj);
                 frmItemWeight.StartPosition = FormStartPosition.CenterScreen;
                 frmItemWeight.ShowDialog();
                 if (frmItemWeight.DialogResult == DialogResult.OK)

@@ -350,7 +350,7 @@ namespace DrasaRia.MainMenu
                 CommonFormSet.SetRetailCateBtnSkin(btn, SysConfig.GetInstance().TradeType, true);
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.FlatAppearance.BorderSize = 0;
-                btn.Font = new Font(BaseForm.BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                btn.Font = new Font(BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
                 btn.ForeColor = Color.White;
                 btn.Dock = DockStyle.Fill;
 
@@ -717,7 +717,7 @@ namespace DrasaRia.MainMenu
                     CommonFormSet.SetRetailCateBtnSkin(btn, SysConfig.GetInstance().TradeType, true);
                     btn.FlatStyle = FlatStyle.Flat;
                     btn.FlatAppearance.BorderSize = 0;
-                    btn.Font = new Font(BaseForm.BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new Font(BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
                     btn.ForeColor = Color.White;
                     btn.Dock = DockStyle.Fill;
                     btn.Click += new EventHandler(btnSecondMenu_Click);

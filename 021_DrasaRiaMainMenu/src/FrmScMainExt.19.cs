@@ -173,7 +173,7 @@ namespace DrasaRia.MainMenu
         List<ItemMaster> tempDataList = new List<ItemMaster>();
         for (int j = 0; j < shoppe.Length; j++)
         {
-          foreach (var item in RightItemList.Where(p => p.ShoppeId == shoppe[j]).ToList())
+          foreach (var item in RightItemList.Where(p => p.shoppeId == shoppe[j]).ToList())
           {
             tempDataList.Add(item);
           }

@@ -298,7 +298,7 @@ namespace DrasaRia.MainMenu
             }
             else
             {
-                GetCustMaster(UChandler.CheckNumber);
+                GetCustMaster(UChandler.View);
 
             }
         }

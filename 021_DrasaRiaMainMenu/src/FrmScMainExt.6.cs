@@ -36,11 +36,8 @@ using DrasaRia.ReportUI;
 using DrasaRia.TLog;
 using DrasaRia.GoodTraffic;
 using OpenCvSharp;
-using static DrasaRia.Device.TwoInOneMachineHelper;
 
 
-using static DrasaRia.ManageUI.TestSpecialItemManage;
-using static DrasaRia.CustManageUI.TestBuyDeduction;
 
 namespace DrasaRia.MainMenu
 {

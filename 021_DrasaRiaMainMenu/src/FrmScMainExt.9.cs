@@ -172,7 +172,7 @@ namespace DrasaRia.MainMenu
                     //账号二维码优先 直接支付
                     if (!string.IsNullOrEmpty(keyboardCode) && keyboardCode.Length >= 16 && keyboardCode.IsNum() && !string.IsNullOrEmpty(DrasaRia.SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode))
                     {
-                        if (keyboardCode.checkIsMobilePayCode())
+                        if (Utils.checkIsMobilePayCode(keyboardCode))
                         {
                             f.PayType = YdPayType.HBPay;
                             txtKeyword.Text = string.Empty;

@@ -299,15 +299,15 @@ namespace DrasaRia.MainMenu
                         if (status)
                         {
                             string tlMsg = "";
-                            if (Operate == UChandler.查看会员)
+                            if (Operate == UChandler.View)
                             {
                                 tlMsg = $"操作人员:{base.StaffCode},{"点击了查看按钮"},对会员为:{SelectedCustomer.custName}的卡号{SelectedCustomer.custCode}进行了查看操作.";
                             }
-                            if (Operate == UChandler.充值)
+                            if (Operate == UChandler.Recharge)
                             {
                                 tlMsg = $"操作人员:{base.StaffCode},{"点击了充值按钮"},对会员为:{SelectedCustomer.custName}的卡号{SelectedCustomer.custCode}进行充值操作.";
                             }
-                            if (Operate == UChandler.积分兑换)
+                            if (Operate == UChandler.ExChange)
                             {
                                 tlMsg = $"操作人员:{base.StaffCode},{"点击了积分兑换按钮"},对会员为:{SelectedCustomer.custName}的卡号{SelectedCustomer.custCode}进行积分兑换操作.";
                             }

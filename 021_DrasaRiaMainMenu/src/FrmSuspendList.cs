@@ -347,7 +347,7 @@ namespace DrasaRia.MainMenu
                 if (item != null)
                 {
                     //如果没有删除订单权限权限，则不能删除单号
-                    if (!SysConfig.GetInstance().G_LoginStaff.DeleteBills && !BaseForm.GetStaffRule(Authorize.PstDeleteOrder, StaffCode))
+                    if (!SysConfig.GetInstance().G_LoginStaff.DeleteBills && !BaseForm.GetStaffRule(Authorize.DeleteBills, StaffCode))
                     {
                         return;
                     }
@@ -449,7 +449,7 @@ namespace DrasaRia.MainMenu
         private void picClose_Click(object sender, EventArgs e)
         {
 
-            using (FrmParamUI frmLogin = new FrmParamUI((int)ParamConfig.SaleOption))
+            using (FrmParamUI frmLogin = new FrmParamUI())
             {
                 frmLogin.StartPosition = FormStartPosition.Manual;
                 frmLogin.WindowState = FormWindowState.Maximized;                               

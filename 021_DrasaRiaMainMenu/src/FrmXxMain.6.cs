@@ -32,12 +32,12 @@ namespace DrasaRia.MainMenu
                 // unopened table blocks editing. A null TableParam passes both checks.
                 if (JsMode != "BtnPos")
                 {
-                    if (TableParam != null && TableParam.TableStatus == (int)StatusType.Settlement)
+                    if (TableParam != null && TableParam.TableStatus == (int)TableStatusEnum.已结账)
                     {
                         DrasaRiaMessageBox.ShowMsg("已经结账的单不允许操作!");
                         return;
                     }
-                    if (TableParam != null && TableParam.TableStatus == (int)StatusType.NotOpen)
+                    if (TableParam != null && TableParam.TableStatus == (int)TableStatusEnum.未开台)
                     {
                         DrasaRiaMessageBox.ShowMsg("未开台的桌不允许操作!");
                         return;
@@ -437,12 +437,12 @@ namespace DrasaRia.MainMenu
                 txtKeyWord.Focus();
                 if (JsMode != "BtnPos")
                 {
-                    if (TableParam != null && TableParam.TableStatus == (int)StatusType.Settlement)
+                    if (TableParam != null && TableParam.TableStatus == (int)TableStatusEnum.已结账)
                     {
                         DrasaRiaMessageBox.ShowMsg("已经结账的单不允许操作!");
                         return;
                     }
-                    if (TableParam != null && TableParam.TableStatus == (int)StatusType.NotOpen)
+                    if (TableParam != null && TableParam.TableStatus == (int)TableStatusEnum.未开台)
                     {
                         DrasaRiaMessageBox.ShowMsg("未开台的桌不允许操作!");
                         return;

@@ -224,7 +224,7 @@ namespace DrasaRia.MainMenu
                   
                     // In un-priced mode every member and wholesale tier is collapsed to the retail
                     // price, so no tier can undercut the entered price.
-                    objDetail.VIPPrice = objDetail.VIPPrice2 = objDetail.VIPPrice3 = objDetail.VIPPrice4 = objDetail.VIPPrice5 = objDetail.RetailPrice;
+                    objDetail.VIPPrice2 = objDetail.VIPPrice3 = objDetail.VIPPrice4 = objDetail.VIPPrice5 = objDetail.VIPPrice = objDetail.RetailPrice;
                     objDetail.WholePrice1 = objDetail.WholePrice2 = objDetail.WholePrice3 = objDetail.WholePrice4 = objDetail.WholePrice5 = objDetail.RetailPrice;
                 }
             }

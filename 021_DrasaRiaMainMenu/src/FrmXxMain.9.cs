@@ -38,7 +38,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (this.TableParam != null
                         && this.TableParam.TableStatus != null
-                        && this.TableParam.TableStatus.Value == (int)TableStatusEnum.结账)
+                        && this.TableParam.TableStatus.Value == (int)TableStatusEnum.已结账)
                     {
                         DrasaRiaMessageBox.ShowMsg("已经结账的单不允许操作!");
                         return;
@@ -355,7 +355,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (this.TableParam != null
                         && this.TableParam.TableStatus != null
-                        && this.TableParam.TableStatus.Value == (int)TableStatusEnum.结账)
+                        && this.TableParam.TableStatus.Value == (int)TableStatusEnum.已结账)
                     {
                         DrasaRiaMessageBox.ShowMsg("已经结账的单不允许操作!");
                         return;
@@ -443,8 +443,8 @@ namespace DrasaRia.MainMenu
                 return;
             }
             // Only tables in the opened or ordering states may change table.
-            if (this.TableParam.TableStatus != (int)TableStatusEnum.开台
-                && this.TableParam.TableStatus != (int)TableStatusEnum.点单)
+            if (this.TableParam.TableStatus != (int)TableStatusEnum.已开台
+                && this.TableParam.TableStatus != (int)TableStatusEnum.已点单)
             {
                 DrasaRiaMessageBox.ShowMsg("开台或点单的台才允许换桌!");
                 return;
@@ -691,7 +691,7 @@ namespace DrasaRia.MainMenu
                 }
                 else
                 {
-                    if (JsMode != "BtnPos" && this.TableParam != null && this.TableParam.TableStatus != null && this.TableParam.TableStatus.Value == (int)TableStatusEnum.结账)
+                    if (JsMode != "BtnPos" && this.TableParam != null && this.TableParam.TableStatus != null && this.TableParam.TableStatus.Value == (int)TableStatusEnum.已结账)
                     {
                         DrasaRiaMessageBox.ShowMsg("已经结账的单不允许操作!");
                         return;
@@ -720,7 +720,7 @@ namespace DrasaRia.MainMenu
         {
             try
             {
-                if (JsMode != "BtnPos" && this.TableParam != null && this.TableParam.TableStatus != null && this.TableParam.TableStatus.Value == (int)TableStatusEnum.结账)
+                if (JsMode != "BtnPos" && this.TableParam != null && this.TableParam.TableStatus != null && this.TableParam.TableStatus.Value == (int)TableStatusEnum.已结账)
                 {
                     DrasaRiaMessageBox.ShowMsg("已经结账的单不允许操作!");
                     return;
@@ -765,7 +765,7 @@ namespace DrasaRia.MainMenu
         {
             try
             {
-                if (JsMode != "BtnPos" && this.TableParam != null && this.TableParam.TableStatus != null && this.TableParam.TableStatus.Value == (int)TableStatusEnum.结账)
+                if (JsMode != "BtnPos" && this.TableParam != null && this.TableParam.TableStatus != null && this.TableParam.TableStatus.Value == (int)TableStatusEnum.已结账)
                 {
                     DrasaRiaMessageBox.ShowMsg("已经结账的单不允许操作!");
                     return;

@@ -78,14 +78,14 @@ namespace DrasaRia.MainMenu
                     return false;
                 }
                 //商品的计时方案
-                var programe = TimeProgrameList.Find(s => s.pscode == salesDetail.itemCode);
+                var programe = TimeProgrameList.Find(s => s.itemId == salesDetail.itemId);
                 if (programe == null)
                 {
                     Msg = "未找到相应的计时方案！";
                     return false;
                 }
                 //商品的计时规则
-                var timerule = TimeruleList.Find(s => s.pscode == programe.pscode);
+                var timerule = TimeruleList.Find(s => s.id == programe.ruleId);
 
                 // A fixed-charge rule (ruleType "0") with ladder pricing turned off can never be
                 // clocked. It is refused here for every optType, not only for starting the clock.
@@ -203,7 +203,7 @@ namespace DrasaRia.MainMenu
                         }
 
                         decimal fixPrice = Convert.ToDecimal(timerule.fixPrice);  //基础规则价格
-                        var gradeSteps = timerule.timeruleGradeList.FindAll(s=>s.timId==timerule.id).ToList();//梯度价格集合
+                        var gradeSteps = timerule.timeruleGradeList.FindAll(s=>s.ruleId==timerule.id).ToList();//梯度价格集合
                         // When the selected customer's grade has a price for this rule, it
                         // replaces fixPrice. If several entries match, the last one wins. With no
                         // customer selected, the list price stays.
@@ -245,11 +245,11 @@ namespace DrasaRia.MainMenu
                             //计算方式(是否含初始阶段)   1是 0否 
                             if (timerule.includeAll == 1)
                             {
-                                // Stages are sorted by stageOrder from highest to lowest, so the
+                                // Stages are sorted by lineNo from highest to lowest, so the
                                 // first stage whose threshold is exceeded is the highest one
                                 // reached. The last entry is the lowest stage.
                                 var timerULeStages =
-                                    timerule.timeruleStageList.OrderByDescending(s => s.stageOrder).ToList();
+                                    timerule.timeruleStageList.OrderByDescending(s => s.lineNo).ToList();
 
                                 foreach (var stage in timerULeStages)
                                 {
@@ -268,7 +268,7 @@ namespace DrasaRia.MainMenu
                                         stageTime = stageTime*60;
                                         stagePrice = stagePrice/60;
                                     }
-                                    var gradeSteps1 = timerule.timeruleGradeList.FindAll(s => s.stageId == stage.id).
+                                    var gradeSteps1 = timerule.timeruleGradeList.FindAll(s => s.timeId == stage.id).
                                         ToList();
 
                                     // The first stage exceeded prices the whole span. For example,
@@ -310,7 +310,7 @@ namespace DrasaRia.MainMenu
                                     if (stageEndTime != null && stage.id == stageEndTime.id && stageSpan <= stageTime)
                                     {
                                         var timePrice = fixPrice;
-                                        var gradeSteps2 = timerule.timeruleGradeList.FindAll(s => s.timId == timerule.id).ToList();
+                                        var gradeSteps2 = timerule.timeruleGradeList.FindAll(s => s.ruleId == timerule.id).ToList();
                                         foreach (var g in gradeSteps2)
                                         {
                                             if (g != null && SelectedCustomer != null)
@@ -335,7 +335,7 @@ namespace DrasaRia.MainMenu
                             {
                                 // Stages are walked from lowest to highest order. Each stage runs
                                 // from its own stageTtlTime up to the next stage's stageTtlTime.
-                                var stageList = timerule.timeruleStageList.OrderBy(s => s.stageOrder).ToList();
+                                var stageList = timerule.timeruleStageList.OrderBy(s => s.lineNo).ToList();
 
                                 decimal amt = 0;
                                 for (int i = 0; i < stageList.Count; i++)
@@ -360,7 +360,7 @@ namespace DrasaRia.MainMenu
                                         if (stageTime != basePriceTime)
                                         {
                                             decimal fixSprice = fixPrice / basePriceTime;
-                                            var gradeSteps1 = timerule.timeruleGradeList.FindAll(s => s.timId == timerule.id).ToList();
+                                            var gradeSteps1 = timerule.timeruleGradeList.FindAll(s => s.ruleId == timerule.id).ToList();
                                             foreach (var g in gradeSteps1)
                                             {
                                                 if (gradeSteps1 != null && SelectedCustomer != null)
@@ -390,7 +390,7 @@ namespace DrasaRia.MainMenu
                                         }
                                         
                                         var singlePrice = stagePrice;
-                                        var stageGradeSteps = timerule.timeruleGradeList.FindAll(s => s.stageId == stageList[i].id).
+                                        var stageGradeSteps = timerule.timeruleGradeList.FindAll(s => s.timeId == stageList[i].id).
                                             ToList();
                                         foreach (var g in stageGradeSteps)
                                         {
@@ -456,7 +456,7 @@ namespace DrasaRia.MainMenu
                                         else
                                         {
                                             decimal singlePrice = stagePrice;
-                                            var stageGradeSteps = timerule.timeruleGradeList.FindAll(s => s.stageId == stageList[i].id).
+                                            var stageGradeSteps = timerule.timeruleGradeList.FindAll(s => s.timeId == stageList[i].id).
                                            ToList();
                                             foreach (var g in stageGradeSteps)
                                             {
@@ -514,7 +514,7 @@ namespace DrasaRia.MainMenu
                             else if (timerule.includeAll == 2)
                             {
                                 decimal payment = fixPrice; //基础收费
-                                var ruleGradeSteps=timerule.timeruleGradeList.FindAll(s => s.timId == timerule.id).ToList();
+                                var ruleGradeSteps=timerule.timeruleGradeList.FindAll(s => s.ruleId == timerule.id).ToList();
                                 foreach (var g in ruleGradeSteps)
                                 {
                                     if (g != null && SelectedCustomer != null)
@@ -534,7 +534,7 @@ namespace DrasaRia.MainMenu
                                     // A matching grade price replaces the overtime hourly price,
                                     // not the base price.
                                     var gradeSteps1 =
-                                           timerule.timeruleGradeList.FindAll(s => s.timId == timerule.id).ToList();
+                                           timerule.timeruleGradeList.FindAll(s => s.ruleId == timerule.id).ToList();
                                     foreach (var g in gradeSteps1)
                                     {
                                         if (g != null && SelectedCustomer != null)
@@ -555,7 +555,7 @@ namespace DrasaRia.MainMenu
                                     int lessHour = (int)surplus % 60;//不足小时部分
                                     if (lessHour>0)
                                     {
-                                        var stages = timerule.timeruleStageList.OrderBy(s => s.stageOrder);
+                                        var stages = timerule.timeruleStageList.OrderBy(s => s.lineNo);
                                         foreach (var stage in stages)
                                         {
                                             var stageStartTime = Convert.ToInt32(stage.stageTtlTime);
@@ -636,7 +636,7 @@ namespace DrasaRia.MainMenu
                                     // it is the first entry for the rule and matches the customer.
                                     // Otherwise the period's noVipPrice applies, which also covers
                                     // the case with no customer selected.
-                                    var grades = timerule.timeruleGradeList.Find(s => s.timId == timerule.id);
+                                    var grades = timerule.timeruleGradeList.Find(s => s.ruleId == timerule.id);
                                     if (grades != null && SelectedCustomer != null && SelectedCustomer.gradeId == grades.gradeId)
                                     {
                                         fixPrice = Convert.ToDecimal(grades.gradePrice);

@@ -632,7 +632,7 @@ namespace DrasaRia.MainMenu
                     return;
                 // Staff of the wholesale type need the WholesaleSale right before switching to
                 // wholesale. Switching back to retail needs only the confirmation.
-                if (SysConfig.GetInstance().G_LoginStaff.WholesType && !GetStaffRule(BaseForm.Authorize.WholesaleSale, this.StaffCode))
+                if (SysConfig.GetInstance().G_LoginStaff.WholesType && !GetStaffRule(BaseForm.Authorize.WholesType, this.StaffCode))
                     return;
             }
             else
@@ -746,14 +746,14 @@ namespace DrasaRia.MainMenu
                     {
                         // After a parameter change in practice mode, a tip is shown above the
                         // discount label for 5000 ms as a reminder.
-                        case Authorize.SysParam://如果是基础参数设置
+                        case Authorize.ParamSet://如果是基础参数设置
                             ParamSet(item.Value);
                             if (this.POSPractice)
                             {
                                 FrmAnchorTips.ShowTips(this.lblDisc, "当前是收银练习模式\n请注意!!!", AnchorTipsLocation.TOP, Color.FromArgb(237, 122, 37), null, null, 10, 5000, true, StringAlignment.Center, StringAlignment.Center);
                             }
                             break;
-                        case Authorize.SetData:
+                        case Authorize.DataSwap:
                             DataSwaps();
                             break;
                     }

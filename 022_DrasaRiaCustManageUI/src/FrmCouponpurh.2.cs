@@ -494,7 +494,7 @@ namespace DrasaRia.CustManageUI
                                                         if (payAmt > 0m && SysConfig.GetInstance().SysINIData.PayOpenVoice == "1")
                                                         {
                                                             this.salesPayStr = this.CurrentPayment.PayCode + ":" + payAmt;
-                                                            Voice.OpenVoice(this.salesPayStr, BaseForm.SalesMode, SysConfig.GetInstance().SysINIData.VoiceChannel, SysConfig.GetInstance().SysINIData.PayVoicePlayingTime);
+                                                            Voice.OpenVoice(this.salesPayStr, BaseForm.SalesMode);
                                                         }
                                                         if (this.isprintCouponBuy)
                                                         {
@@ -720,7 +720,7 @@ namespace DrasaRia.CustManageUI
                                         if (payAmt > 0m && SysConfig.GetInstance().SysINIData.PayOpenVoice == "1")
                                         {
                                             this.salesPayStr = this.CurrentPayment.PayCode + ":" + payAmt;
-                                            Voice.OpenVoice(this.salesPayStr, BaseForm.SalesMode, SysConfig.GetInstance().SysINIData.VoiceChannel, SysConfig.GetInstance().SysINIData.PayVoicePlayingTime);
+                                            Voice.OpenVoice(this.salesPayStr, BaseForm.SalesMode);
                                         }
                                         if (this.isprintCouponBuy)
                                         {

@@ -930,7 +930,7 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
                         if (payAmt > 0 && SysConfig.GetInstance().SysINIData.PayOpenVoice == "1")
                         {
                             this.salesPayStr = this.CurrentPayment.PayCode + ":" + payAmt;
-                            Voice.OpenVoice(salesPayStr, BaseForm.SalesMode, SysConfig.GetInstance().SysINIData.VoiceChannel, SysConfig.GetInstance().SysINIData.PayVoicePlayingTime);
+                            Voice.OpenVoice(salesPayStr, BaseForm.SalesMode);
                         }
                         if (this.isprintCouponBuy)
                         {

@@ -1127,7 +1127,7 @@ namespace DrasaRia.CustManageUI
                 if (payValue > 0 && SysConfig.GetInstance().SysINIData.PayOpenVoice == "1")
                 {
                     salesPayStr = CurrentPayment.PayCode + ":" + payValue;
-                    Voice.OpenVoice(salesPayStr, SalesMode, SysConfig.GetInstance().SysINIData.VoiceChannel, SysConfig.GetInstance().SysINIData.PayVoicePlayingTime);
+                    Voice.OpenVoice(salesPayStr, SalesMode);
                 }
 
                 // The cash drawer opens only for pay code "RB" with a linked drawer. The command

@@ -190,7 +190,7 @@ namespace DrasaRia.BarCodeComm
                         }
                         else
                         {
-                            DrasaRiaMessageBox.ShowMsg(msg, Helpers.FormIconType.Success);
+                            DrasaRiaMessageBox.ShowMsg(msg);
                         }
                     }
                     else
@@ -1039,7 +1039,7 @@ namespace DrasaRia.BarCodeComm
                 // The hot-key file is written only for this pack type. It runs after the PLU file
                 // is closed, so a failure here returns false even though the PLU file is already
                 // complete.
-                if (drasaRiaDataType == PackDef.PACKTYPE.PACK_INACTIVEBackups)
+                if (drasaRiaDataType == PackDef.PACKTYPE.TLDData)
                 {
                     // Hot keys allow PLU numbers 1 to 50, or 1 to 140 when the 288 model is
                     // selected. Numbers above the limit get a message line and are left out of

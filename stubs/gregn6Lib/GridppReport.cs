@@ -12,6 +12,22 @@ namespace gregn6Lib
         string AsString { get; set; }
     }
 
+    public delegate void _IGridppReportEvents_InitializeEventHandler();
+    public delegate void _IGridppReportEvents_FetchRecordEventHandler();
+
+    public interface IGRField
+    {
+        string Name { get; }
+        object Value { get; set; }
+        string AsString { get; set; }
+    }
+
+    public interface IGRRecordset
+    {
+        void Append();
+        void Post();
+    }
+
     public interface IGRColumnContent
     {
         int RowsPerPage { get; set; }
@@ -20,6 +36,7 @@ namespace gregn6Lib
     public interface IGRDetailGrid
     {
         IGRColumnContent ColumnContent { get; }
+        IGRRecordset Recordset { get; }
     }
 
     public interface IGridppReport
@@ -28,10 +45,17 @@ namespace gregn6Lib
         void SaveToFile(string pathFile);
         IGRParameter ParameterByName(string name);
         IGRDetailGrid DetailGrid { get; }
+        IGRField FieldByName(string name);
+        event _IGridppReportEvents_InitializeEventHandler Initialize;
+        event _IGridppReportEvents_FetchRecordEventHandler FetchRecord;
+        void Print(bool showPrintDialog);
+        void PrintPreview(bool showModal);
     }
 
     public class GridppReport : IGridppReport, IGRDetailGrid, IGRColumnContent
     {
+        readonly Dictionary<string, IGRField> fields = new Dictionary<string, IGRField>();
+        readonly List<Dictionary<string, object>> records = new List<Dictionary<string, object>>();
         readonly Dictionary<string, IGRParameter> parameters = new Dictionary<string, IGRParameter>();
         string template;
 
@@ -53,6 +77,32 @@ namespace gregn6Lib
 
         public IGRDetailGrid DetailGrid => this;
 
+        public event _IGridppReportEvents_InitializeEventHandler Initialize;
+        public event _IGridppReportEvents_FetchRecordEventHandler FetchRecord;
+
+        public IGRField FieldByName(string name)
+        {
+            if (!fields.TryGetValue(name, out var field))
+                fields[name] = field = new Field(name);
+            return field;
+        }
+
+        // Printing and preview only run the report's events, which fill the parameters and rows.
+        public void Print(bool showPrintDialog) => Generate();
+
+        public void PrintPreview(bool showModal) => Generate();
+
+        void Generate()
+        {
+            records.Clear();
+            Initialize?.Invoke();
+            FetchRecord?.Invoke();
+        }
+
+        IGRRecordset recordset;
+
+        IGRRecordset IGRDetailGrid.Recordset => recordset ?? (recordset = new Recordset(this));
+
         IGRColumnContent IGRDetailGrid.ColumnContent => this;
 
         int IGRColumnContent.RowsPerPage { get; set; }
@@ -62,6 +112,32 @@ namespace gregn6Lib
             public Parameter(string name) { Name = name; }
             public string Name { get; }
             public string AsString { get; set; } = "";
+        }
+
+        class Recordset : IGRRecordset
+        {
+            readonly GridppReport report;
+            public Recordset(GridppReport report) { this.report = report; }
+
+            public void Append()
+            {
+                foreach (var field in report.fields.Values) field.Value = null;
+            }
+
+            public void Post()
+            {
+                var row = new Dictionary<string, object>();
+                foreach (var field in report.fields.Values) row[field.Name] = field.Value;
+                report.records.Add(row);
+            }
+        }
+
+        class Field : IGRField
+        {
+            public Field(string name) { Name = name; }
+            public string Name { get; }
+            public object Value { get; set; }
+            public string AsString { get => System.Convert.ToString(Value); set => Value = value; }
         }
     }
 }

@@ -144,6 +144,39 @@ namespace DrasaRia.SysManage.BLL
         }
 
         /// <summary>
+        /// 会员选择是否开启（本机界面设置）
+        /// </summary>
+        public bool GetShowCustSelectSetting()
+        {
+            return UISettingDAL.GetInstance().GetUIParamSetting().ShowCustSelect;
+        }
+
+        /// <summary>
+        /// 保存会员设置：会员选择、生日提醒、最近售价、到期提醒、开卡提醒及押金
+        /// </summary>
+        public ResultModel<bool> SaveCustParamSetting(string lastUpdateBy, bool showCustSelect, string custBirthdayRemind, string custBirthdayRemindDay, string baseLastSPrice,
+            string custDueDate, string custDueDateDay, string custOpenCard, string custOpenCardDay, string custForegift)
+        {
+            ResultModel<bool> result = new ResultModel<bool>();
+            List<ParamMaster> lst = GetParams(new BaseParamMaster().ParamType, lastUpdateBy, null, "CustBirthdayRemind", custBirthdayRemind, "CustBirthdayRemindDay", custBirthdayRemindDay,
+                "BaseLastSPrice", baseLastSPrice, "CustDueDate", custDueDate, "CustDueDateDay", custDueDateDay, "CustOpenCard", custOpenCard, "CustOpenCardDay", custOpenCardDay);
+            // "SelectSetup" 表示本版本不在此设置押金
+            if (custForegift != "SelectSetup")
+            {
+                lst.AddRange(GetParams(new CustPointMaster().ParamType, lastUpdateBy, null, "CustForegift", custForegift));
+            }
+            result.IsSuccess = SaveParamList(lst);
+            if (result.IsSuccess)
+            {
+                UISettingMaster uiSetting = UISettingDAL.GetInstance().GetUIParamSetting();
+                uiSetting.ShowCustSelect = showCustSelect;
+                result.IsSuccess = UISettingDAL.GetInstance().SaveUIParamSetting(uiSetting);
+            }
+            result.Data = result.IsSuccess;
+            return result;
+        }
+
+        /// <summary>
         /// 消费机设置（本机 ini）
         /// </summary>
         public ParmMaster GetXFJSettingModel()
@@ -316,6 +349,31 @@ namespace DrasaRia.SysManage.BLL
                 result.IsSuccess = UISettingDAL.GetInstance().SaveUIParamSetting(uiSetting);
             }
             return result;
+        }
+
+        /// <summary>
+        /// 保存基础设置：交班、零钱备用金及基础参数
+        /// </summary>
+        public bool SaveBasicSetting(string lastUpdateBy, bool isInit, bool needHandover, bool openPettyCash, string qtyNumber, string roundType, string transferOfChange,
+            string defaultPayCode, string priceNumber, string costType, string neStockAllowSales, string singleRoundType, string salesPriceIsLowCostPrice, string defaultYdPayCode,
+            string baseIsChangeWeight, string baseTransferAmtTips, string baseNoCodeProfit, string baseGroupCost, string baseNoCodeProfitRate, bool localYdPay)
+        {
+            List<ParamMaster> lst = GetParams("HandoverSetting", lastUpdateBy, null, "NeedHandover", needHandover ? "1" : "0", "OpenPettyCash", openPettyCash ? "Y" : "N");
+            lst.AddRange(GetParams(new BaseParamMaster().ParamType, lastUpdateBy, null, "QtyNumber", qtyNumber, "RoundType", roundType, "TransferOfChange", transferOfChange,
+                "DefaultPayCode", defaultPayCode, "PriceNumber", priceNumber, "CostType", costType, "NeStockAllowSales", neStockAllowSales, "SingleRoundType", singleRoundType,
+                "SalesPriceIsLowCostPrice", salesPriceIsLowCostPrice, "DefaultYdPayCode", defaultYdPayCode, "BaseIsChangeWeight", baseIsChangeWeight,
+                "BaseTransferAmtTips", baseTransferAmtTips, "BaseNoCodeProfit", baseNoCodeProfit, "BaseGroupCost", baseGroupCost, "BaseNoCodeProfitRate", baseNoCodeProfitRate));
+            return SaveParamList(lst);
+        }
+
+        /// <summary>
+        /// 保存免密登录、退单记账、挂单、顾客价、不退货、超额提醒及单据数量
+        /// </summary>
+        public bool SaveCustBirthdayBasicSetting(string lastUpdateBy, string passwordFreeLogin, string baseIsReturnBookkeeping, string hoAllowSuspend, string baseIsPriceCustom,
+            string baseNotReturned, string overstepRemind, string baseBillQty, string storeId)
+        {
+            return SaveParamList(GetParams(new BaseParamMaster().ParamType, lastUpdateBy, storeId, "PasswordFreeLogin", passwordFreeLogin, "BaseIsReturnBookkeeping", baseIsReturnBookkeeping,
+                "HOAllowSuspend", hoAllowSuspend, "BaseIsPriceCustom", baseIsPriceCustom, "BaseNotReturned", baseNotReturned, "OverstepRemind", overstepRemind, "BaseBillQty", baseBillQty));
         }
 
         /// <summary>

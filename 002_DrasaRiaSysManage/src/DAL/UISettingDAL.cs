@@ -123,6 +123,8 @@ namespace DrasaRia.SysManage.DAL
             // This flag uses "0"/"1" rather than "N"/"Y" and defaults to shown: a missing key
             // gives true, and only the exact value "0" gives false.
             settingMaster.ShowCustomerPanel = (string.IsNullOrEmpty(showCustPanel) ? 1 : (showCustPanel.Equals("0") ? 0 : 1)) == 1;
+            //是否开启会员选择
+            settingMaster.ShowCustSelect = ReadUIIniFile("ShowCustSelect") == "1";
             //分类面板默认模式是否为套菜模式
             string isNormalOrWhole = ReadUIIniFile("IsNormalOrWhole");
             settingMaster.IsNormalOrWhole = (string.IsNullOrEmpty(isNormalOrWhole) ? 0 : (isNormalOrWhole.Equals("N") ? 0 : 1)) == 1;
@@ -223,6 +225,7 @@ namespace DrasaRia.SysManage.DAL
                 WriteUIIniFile("UIShowWinTask", ssm.UIShowWinTask.Equals(false) ? "N" : "Y");
                 //是否显示会员面板
                 WriteUIIniFile("ShowCustomerPanel", ssm.ShowCustomerPanel.Equals(false) ? "0" : "1");
+                WriteUIIniFile("ShowCustSelect", ssm.ShowCustSelect ? "1" : "0");
                 //分类面板默认模型是否为套菜模式
                 WriteUIIniFile("IsNormalOrWhole", ssm.IsNormalOrWhole.Equals(false) ? "N" : "Y");
                 //销售界面数据表字体大小

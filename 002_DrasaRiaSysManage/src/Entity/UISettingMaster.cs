@@ -20,6 +20,8 @@ namespace DrasaRia.SysManage.Entity
         public bool UICateShowChild { get; set; }
         public bool UIShowWinTask { get; set; }
         public bool ShowCustomerPanel { get; set; }
+        public bool ShowCustSelect { get; set; }
+        public string LastUpdateBy { get; set; }
         public bool IsNormalOrWhole { get; set; }
         public int GridFontSize { get; set; }
         public int GridHeight { get; set; }
@@ -48,5 +50,12 @@ namespace DrasaRia.SysManage.Entity
         /// 不显示原价
         /// </summary>
         public bool IsNoDisplayOrgPrice { get { return DisplayOrgPrice == "1"; } }
+        /// <summary>
+        /// 面板样式（由 UcMsStyle 得出，未设置为 Mid）
+        /// </summary>
+        public DrasaRia.Common.UcItemStyle MsControlStyle
+        {
+            get { DrasaRia.Common.UcItemStyle style; return System.Enum.TryParse(UcMsStyle, out style) ? style : DrasaRia.Common.UcItemStyle.Mid; }
+        }
     }
 }

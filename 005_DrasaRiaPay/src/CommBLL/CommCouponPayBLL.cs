@@ -1,3 +1,4 @@
+using DrasaRia.Pay.DYBLL;
 using DrasaRia.Pay.KSBLL;
 using DrasaRia.Pay.MTBLL;
 using DrasaRia.Pay.MTData;

@@ -12,6 +12,7 @@ using DrasaRia.Pay.SQBBLL;
 using DrasaRia.Pay.WFTZFBLL;
 using DrasaRia.Pay.WXBLL;
 using DrasaRia.Pay.YBBLL;
+using DrasaRia.Pay.YGZXFJBLL;
 using DrasaRia.Pay.YSBLL;
 using DrasaRia.Pay.YSZFBLL;
 using System;

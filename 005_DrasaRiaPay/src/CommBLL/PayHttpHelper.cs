@@ -5,7 +5,10 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Web;
+using DrasaRia.Common;
+using DrasaRia.Pay.RSABLL;
 using DrasaRia.TLog;
+using Newtonsoft.Json;
 using RestSharp;
 
 namespace DrasaRia.Pay.CommBLL
@@ -53,6 +56,31 @@ namespace DrasaRia.Pay.CommBLL
             {
                 Log.SaveLogOnlinePay(string.Format("支付POST请求失败,请求地址:{0},错误码:{1}", url, ex.ToString()));
                 return string.Empty;
+            }
+        }
+
+        // 参数按ASCII排序拼接后加key做MD5签名(sign),以JSON提交,请求与应答记日志
+        public static string SignedJsonPost(string url, Dictionary<string, string> paramsMap, string key, string logName)
+        {
+            paramsMap.Add("sign", Md5Helper.Encrypt(string.Format("{0}&key={1}", ParamSrc(paramsMap), key)));
+            string body = JsonConvert.SerializeObject(paramsMap);
+            Log.SaveLogOnlinePay(string.Format("{0}请求参数:{1}", logName, DESHelper.AesEncrypt(body)));
+            string resp = Post(url, Encoding.UTF8.GetBytes(body), "application/json;charset=UTF-8");
+            Log.SaveLogOnlinePay(string.Format("{0}返回参数:{1}", logName, resp));
+            return resp;
+        }
+
+        // 同上,应答JSON转实体;任何异常记日志并返回null
+        public static T SignedJsonPost<T>(string url, Dictionary<string, string> paramsMap, string key, string logName) where T : class
+        {
+            try
+            {
+                return new JsonFile<T>().GetInstanceByStr(SignedJsonPost(url, paramsMap, key, logName));
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogOnlinePay(string.Format("{0}失败,错误码:{1}", logName, ex.ToString()));
+                return null;
             }
         }
 

@@ -1,7 +1,7 @@
 namespace DrasaRia.Pay.RSABLL
 {
     /// <summary>
-    /// Result codes for this provider; 0 is the only success value.
+    /// Result codes for this provider.
     /// </summary>
     public enum RSACode
     {
@@ -11,6 +11,8 @@ namespace DrasaRia.Pay.RSABLL
         SXF0003 = 3,    //交易异常
         SXF0004 = 4,    //交易超时
         SXF0005 = 5,    //交易结果未知
-        SXF0006 = 6    //系统内部错误
+        SXF0006 = 6,    //系统内部错误
+        Success = 7,    //交易成功
+        Fail = 8    //交易失败
     }
 }

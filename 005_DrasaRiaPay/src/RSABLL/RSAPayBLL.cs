@@ -52,7 +52,7 @@ namespace DrasaRia.Pay.RSABLL
         /// unset. A network or parse failure therefore reaches the caller as a message, not as an
         /// exception.
         /// </summary>
-        public static ResponseDataMaster<ReturnOrderMaster> RSAreverseScan(PayMaster payMaster)
+        public static ResponseDataMaster<ReturnOrderMaster> RSAreverseScan(string ordNo, string Amt, string PayCode, string Paytype)
         {
             ResponseDataMaster<ReturnOrderMaster> responseDataMaster = new ResponseDataMaster<ReturnOrderMaster>();
             try
@@ -60,10 +60,10 @@ namespace DrasaRia.Pay.RSABLL
                 DealOrderMaster dealOrderMaster = new DealOrderMaster
                 {
                     mno = APICommonData.SXFConfig.DrasariaSxfMno.Trim(),
-                    ordNo = payMaster.PayOrdNo,
-                    authCode = payMaster.PayAuthNo,
-                    amt = payMaster.PayAmt.ToString(),
-                    payType = payMaster.PayChannel,
+                    ordNo = ordNo,
+                    authCode = PayCode,
+                    amt = Amt,
+                    payType = Paytype,
                     subject = "商品",
                     timeExpire = "2",
                     notifyUrl = ""
@@ -119,15 +119,15 @@ namespace DrasaRia.Pay.RSABLL
         /// Returns null on any exception, so callers must tell a null result apart from a reply
         /// with a failure code.
         /// </summary>
-        public static ResponseDataMaster<ReturnQueryOrderMaster> RSAqueryOrder(QueryPayMaster querypayMaster)
+        public static ResponseDataMaster<ReturnQueryOrderMaster> RSAqueryOrderExtend(string ordNo, string uuid)
         {
             try
             {
                 QueryOrderMaster queryOrderMaster = new QueryOrderMaster
                 {
                     mno = APICommonData.SXFConfig.DrasariaSxfMno.Trim(),
-                    ordNo = querypayMaster.PayOrder,
-                    uuid = string.Empty
+                    ordNo = ordNo,
+                    uuid = uuid
                 };
                 string postUrl = string.Format("{0}/query", (object)APICommonData.HttpRsaURL);
                 string shareRsaRequest = RSAPayBLL.ShareRSARequest<QueryOrderMaster>(queryOrderMaster, postUrl);
@@ -139,6 +139,14 @@ namespace DrasaRia.Pay.RSABLL
                 Log.SaveLogOnlinePay("随行付查询订单失败错误码:" + ex.Message);
                 return (ResponseDataMaster<ReturnQueryOrderMaster>)null;
             }
+        }
+
+        // 订单已支付成功时返回true
+        public static bool RSAqueryOrder(string ordNo, string uuid)
+        {
+            ResponseDataMaster<ReturnQueryOrderMaster> retu = RSAqueryOrderExtend(ordNo, uuid);
+            return retu != null && retu.respData != null && string.Compare(retu.code, RSACode.Success.ToString(), true) == 0
+                && string.Compare(retu.respData.bizCode, RSABusCode.RSA_Bus_Code0000, true) == 0 && string.Compare(retu.respData.tranSts, RSABusCode.RSA_Bus_CodeSUCCESS, true) == 0;
         }
 
         /// <summary>

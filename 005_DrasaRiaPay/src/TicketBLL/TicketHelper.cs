@@ -21,5 +21,23 @@ namespace DrasaRia.Pay.TicketBLL
                     return couponType;
             }
         }
+
+        // 券不可用时的提示
+        public static string getTicketStaus(string status)
+        {
+            switch (status)
+            {
+                case "0":
+                    return "券未生效";
+                case "2":
+                    return "券已核销";
+                case "3":
+                    return "券已过期";
+                case "4":
+                    return "券已作废";
+                default:
+                    return "券不可用";
+            }
+        }
     }
 }

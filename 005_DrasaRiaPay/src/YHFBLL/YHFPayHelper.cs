@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
+using DrasaRia.Pay.CommBLL;
+using DrasaRia.SysManage.Entity;
 using DrasaRia.TLog;
 using Newtonsoft.Json.Linq;
 
 namespace DrasaRia.Pay.YHFBLL
 {
     /// <summary>
-    /// 应答JSON的读取
+    /// 应答JSON的读取与签名提交
     /// </summary>
     public class YHFPayHelper
     {
@@ -32,6 +35,21 @@ namespace DrasaRia.Pay.YHFBLL
         {
             JToken node = json.SelectToken(nodeName);
             return node == null ? string.Empty : node.ToString();
+        }
+
+        // 加入商户号后按PayHttpHelper.SignedJsonPost签名提交,返回应答原文;失败(含未取到配置)返回null
+        public static string SignJsonPost(wp_store_payconfigMaster config, Func<wp_store_payconfigMaster, string> url, string mchName, Dictionary<string, string> data, string title)
+        {
+            try
+            {
+                data.Add(mchName, config.mchId.Trim());
+                return PayHttpHelper.SignedJsonPost(url(config).Trim(), data, config.signKey.Trim(), title);
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogOnlinePay(string.Format("{0}失败,错误码:{1}", title, ex.ToString()));
+                return null;
+            }
         }
     }
 }

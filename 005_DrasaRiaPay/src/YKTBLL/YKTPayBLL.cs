@@ -175,4 +175,43 @@ namespace DrasaRia.Pay.YKTBLL
         /// </summary>
         public static readonly string YKTPay3 = "3";
     }
+
+    // 一卡通支付:报文以JSON放在表单字段data中提交
+    public class YKTPayBLL
+    {
+        public static ReturnPayMaster YKTPayrequest(string orderNo, string money, List<ItemMaster> listItem)
+        {
+            return YKTSend(API.APICommonData.YKTConfig.payUrl, new requestPayMaster { OrderNo = orderNo, Money = money, Info = listItem }, "支付");
+        }
+
+        public static ReturnPayMaster YKTPayquery(string orderNo)
+        {
+            return YKTSend(API.APICommonData.YKTConfig.payQueryUrl, new requestPayMaster { OrderNo = orderNo }, "查询");
+        }
+
+        public static ReturnPayMaster YKTPaycancel(string orderNo)
+        {
+            return YKTSend(API.APICommonData.YKTConfig.returnUrl, new requestPayMaster { OrderNo = orderNo }, "撤销");
+        }
+
+        // 签名:机号+订单号+金额+密钥的MD5
+        private static ReturnPayMaster YKTSend(string url, requestPayMaster request, string title)
+        {
+            try
+            {
+                request.SN = API.APICommonData.YKTConfig.appid;
+                request.Sign = YKTHelper.MD5Encrypt(request.SN + request.OrderNo + request.Money + API.APICommonData.YKTConfig.signKey.Trim());
+                string json = Newtonsoft.Json.JsonConvert.SerializeObject(request);
+                Log.SaveLogOnlinePay(string.Format("一卡通{0}请求参数:{1},请求地址:{2}", title, DESHelper.AesEncrypt(json), url));
+                string responseMsg = YKTHelper.httpPost("POST", url.Trim(), System.Text.Encoding.UTF8.GetBytes("data=" + System.Web.HttpUtility.UrlEncode(json, System.Text.Encoding.UTF8)));
+                Log.SaveLogOnlinePay(string.Format("一卡通{0}返回参数:{1}", title, responseMsg));
+                return new JsonFile<ReturnPayMaster>().GetInstanceByStr(responseMsg);
+            }
+            catch (System.Exception ex)
+            {
+                Log.SaveLogOnlinePay(string.Format("一卡通{0}失败,错误码:{1}", title, ex.ToString()));
+                return null;
+            }
+        }
+    }
 }

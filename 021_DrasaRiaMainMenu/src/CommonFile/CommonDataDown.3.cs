@@ -25,6 +25,36 @@ namespace DrasaRia.MainMenu.CommonFile
     {
         #region  定时器 外卖
 
+        // 获取外卖参数 on websocket login (background thread): delivery methods, auto arrival, delivery contact.
+        private void GetWaimaiParam()
+        {
+            try
+            {
+                ResultModel<ResultParamData> rm = WMCommonlBLL.getInstance().GetWaimaiParam(SysConfig.GetInstance().G_StoreInfo.Id, "CSY");
+                if (rm == null || !rm.IsSuccess || rm.Data == null || string.IsNullOrEmpty(rm.Data.data))
+                {
+                    TLog.Log.SaveLogByError("Websocket登录获取外卖参数失败:" + (rm == null ? "" : rm.ErrorMessage));
+                    return;
+                }
+                WaimaiLogisticsTypeList lstType = new JsonFile<WaimaiLogisticsTypeList>().GetInstanceByStr(rm.Data.data);
+                SysConfig.GetInstance().lstWaimaiLogisticsType = lstType;
+                if (lstType != null && lstType.posWaimaiShop != null)
+                {
+                    SysConfig.GetInstance().isAutoArrival = lstType.posWaimaiShop.isAutoArrival;
+                    WaimaiDeliveryPerson person = new JsonFile<WaimaiDeliveryPerson>().GetInstanceByStr(lstType.posWaimaiShop.deliveryPerson);
+                    if (person != null)
+                    {
+                        SysConfig.GetInstance().deliveryName = person.deliveryName;
+                        SysConfig.GetInstance().deliveryPhone = person.deliveryPhone;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                TLog.Log.SaveLogByError("Websocket登录获取外卖参数失败:" + ex.Message);
+            }
+        }
+
 
 
         /// <summary>

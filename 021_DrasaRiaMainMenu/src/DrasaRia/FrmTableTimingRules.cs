@@ -675,7 +675,7 @@ namespace DrasaRia
                 {
                     // Asks for page 1 with a page size of 1000, so only the first 1000 member
                     // levels are loaded.
-                    result = CustomerBLL.GetInstance().PosCustGrade(null, null, StoreId, 1000, 1);
+                    result = CustomerBLL.GetInstance().PosCustGrade(null, null, StoreId, 1000, 1, HttpOperate.GET);
                 }, 60, "正在查询会员级别,请稍后...", false, true);
                 f.StartPosition = FormStartPosition.CenterScreen;
                 f.ShowDialog(this);

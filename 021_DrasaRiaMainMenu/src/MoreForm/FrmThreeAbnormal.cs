@@ -688,7 +688,7 @@ namespace DrasaRia.MainMenu.MoreForm
 				}
 				lstSelect.lstSalesDetail = list;
 				lstSelect.GroupSalesCost = SysConfig.GetInstance().G_BaseParamConfig.BaseGroupCost == "1";
-				ResultModel<bool> resultModel = SalesCommonBLL.GetInstance().SaveSalesNo(lstSelect, flag2, SysConfig.GetInstance().StoreSysCodeIsNull);
+				ResultModel<string> resultModel = SalesCommonBLL.GetInstance().SaveSalesNo(lstSelect, flag2, SysConfig.GetInstance().StoreSysCodeIsNull);
 				if (resultModel.IsSuccess)
 				{
 					// The day's sales counter moves on only after a successful save. A null

@@ -665,7 +665,7 @@ namespace DrasaRia.ItemManage.BLL
             return resultModelReceive;
         }
 
-        public ResultModel<WaimaiReturnData> PosAppointmentAdd(SalesAdvanceOrderH salesAdvanceOrderH, HttpOperate operate)
+        public ResultModel<WaimaiReturnData> PosAppointmentAdd(SalesAdvanceOrderH salesAdvanceOrderH, DrasaRia.CustManage.Entity.HttpOperate operate)
         {
             ResultModel<WaimaiReturnData> resultModel = new ResultModel<WaimaiReturnData>();
             ResultModel<string> model = new ResultModel<string>();
@@ -680,7 +680,7 @@ namespace DrasaRia.ItemManage.BLL
 
             string DataQueue = new JsonFile<SalesAdvanceOrderH>().GetJsonString(salesAdvanceOrderH);
 
-            if (operate == HttpOperate.Add)
+            if (operate == DrasaRia.CustManage.Entity.HttpOperate.POST)
             {
                 model = InvokingAPI.HttpPost(string.Format("{0}/api/posSalesadvanceorderh/add", url), APICommonData.GetInstance().ReqestAuthorization, DataQueue, false);
             }
@@ -757,7 +757,7 @@ namespace DrasaRia.ItemManage.BLL
 
 
 
-        public ResultModel<WaimaiReturnData> PosAppointmentUpdate(SalesAdvanceOrderH salesAdvanceOrderH, HttpOperate operate)
+        public ResultModel<WaimaiReturnData> PosAppointmentUpdate(SalesAdvanceOrderH salesAdvanceOrderH, DrasaRia.CustManage.Entity.HttpOperate operate)
         {
             ResultModel<WaimaiReturnData> resultModel = new ResultModel<WaimaiReturnData>();
             ResultModel<string> model = new ResultModel<string>();
@@ -772,7 +772,7 @@ namespace DrasaRia.ItemManage.BLL
 
             string DataQueue = new JsonFile<SalesAdvanceOrderH>().GetJsonString(salesAdvanceOrderH);
 
-            if (operate == HttpOperate.Add)
+            if (operate == DrasaRia.CustManage.Entity.HttpOperate.POST)
             {
                 model = InvokingAPI.HttpPost(string.Format("{0}/api/posSalesadvanceorderh/edit", url), APICommonData.GetInstance().ReqestAuthorization, DataQueue, false);
             }

@@ -116,7 +116,7 @@ namespace DrasaRia.ItemManage.BLL
         /// <param name="idList"></param>
         /// <param name="operate"></param>
         /// <returns></returns>
-        public ResultModel<WaimaiReturnData> PosAppointmentDelete(List<string> idList,HttpOperate operate)
+        public ResultModel<WaimaiReturnData> PosAppointmentDelete(List<string> idList,DrasaRia.CustManage.Entity.HttpOperate operate)
         {
             ResultModel<WaimaiReturnData> dataResult = new ResultModel<WaimaiReturnData>();
             ResultModel<string> result = new ResultModel<string>();
@@ -130,7 +130,7 @@ namespace DrasaRia.ItemManage.BLL
             } 
             string strJson = new JsonFile<string>().GetListToJson(idList);
 
-            if (operate == HttpOperate.post)
+            if (operate == DrasaRia.CustManage.Entity.HttpOperate.POST)
             {
                 result = InvokingAPI.HttpPost(string.Format("{0}/api/posSalesadvanceorderh/delBatch", url),
                     APICommonData.GetInstance().ReqestAuthorization, strJson, false);

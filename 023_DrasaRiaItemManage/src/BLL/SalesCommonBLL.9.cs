@@ -227,7 +227,7 @@ namespace DrasaRia.ItemManage.BLL
                     addition.ShopPrice = objDetail.ShopPrice;
                     addition.SalesAmt = ttlSalesAmt;
                     addition.ShopAmt = ttlShopAmt;
-                    addition.FlagType = objDetail.FlagType;
+                    addition.MeasureFlag = objDetail.MeasureFlag;
                     // SalesQty is overwritten only after the amounts above are computed, because
                     // those amounts need the per-combo quantity. Moving this line up would scale
                     // the amounts by the main quantity a second time.
@@ -265,7 +265,7 @@ namespace DrasaRia.ItemManage.BLL
                 {
                     //可以退货数量
                     decimal unReturnQty =
-                        dalH.GetUnReturnQty(objDetail.ReturnSalesNo, addition.BarCode, null, addition.RetailPrice);
+                        dalH.GetUnReturnQty(objDetail.ReturnSalesNo, addition.barCode, null, addition.RetailPrice);
 
                     //单笔退货数量
                     SalesDetailMaster returnItem;
@@ -279,7 +279,7 @@ namespace DrasaRia.ItemManage.BLL
                     }
                     else
                     {
-                        returnItem = objSalesH.SalesList.FirstOrDefault(p => p.BarCode == addition.BarCode && p.SalesPrice == addition.RetailPrice);
+                        returnItem = objSalesH.SalesList.FirstOrDefault(p => p.barCode == addition.barCode && p.SalesPrice == addition.RetailPrice);
                     }
                     if (returnItem != null)
                     {
@@ -331,7 +331,7 @@ namespace DrasaRia.ItemManage.BLL
                     addition.ShopPrice = addition.ShopPrice;
                     addition.SalesAmt = ttlSalesAmt;
                     addition.ShopAmt = ttlShopAmt;
-                    addition.FlagType = objDetail.FlagType;
+                    addition.MeasureFlag = objDetail.MeasureFlag;
                     // SalesQty is replaced only after the amount shares have been computed from
                     // the earlier values.
                     addition.SalesQty = ttlSalesQty;
@@ -407,7 +407,7 @@ namespace DrasaRia.ItemManage.BLL
                     // on the next lines.
                     addition.SalesAmt = ttlSalesAmt;
                     addition.ShopAmt = ttlShopAmt;
-                    addition.FlagType = objDetail.FlagType;
+                    addition.MeasureFlag = objDetail.MeasureFlag;
                     addition.SalesQty = ttlSalesQty;
 
                     //处理退货商品价格

@@ -411,7 +411,7 @@ namespace DrasaRia.ItemManage.BLL
             return dal.IsByUsed(UnitId);
         }
 
-        public ResultModel<ReturnUnitsData> PosUnit(string id, string unitName, string storeId, DrasaRia.API.HttpOperate operate)
+        public ResultModel<ReturnUnitsData> PosUnit(string id, string unitName, string storeId, DrasaRia.CustManage.Entity.HttpOperate operate)
         {
             ResultModel<ReturnUnitsData> resultMoudle = new ResultModel<ReturnUnitsData>();
             ReturnUnitsData returnData = new ReturnUnitsData();
@@ -419,7 +419,7 @@ namespace DrasaRia.ItemManage.BLL
             string YunURL = APICommonData.GetInstance().HttpURLYunExchange;
             // Only Post sends a request. Any other operate returns a default, failed result with
             // empty data.
-            if (operate == HttpOperate.Post)
+            if (operate == DrasaRia.CustManage.Entity.HttpOperate.POST)
             {
                 // JSON is built by string formatting, so quotes or backslashes in the values are
                 // not escaped.

@@ -2323,5 +2323,10 @@ namespace DrasaRia.ItemManage.Entity
             get;
             set;
         }
+        // Sofa items (CateCode "18") carry length/width in CostPrice/Precision; the main screen moves them to NetWeigth/NetTare.
+        public decimal CostPrice { get; set; }
+        public decimal Precision { get; set; }
+        public decimal NetWeigth { get; set; }
+        public decimal NetTare { get; set; }
     }
 }

@@ -455,7 +455,7 @@ namespace DrasaRia.CustManageUI
             {
                 // The charge uses payAmt from the constructor, and every attempt gets a new
                 // GUID-based id, so a retry after a cancel does not reuse the earlier id.
-                using (FrmLinePay frmLinePay = new FrmLinePay(CurrentPayment.PayCode, payAmt, DrasaRia.Common.Utils.GuidToStringID()))
+                using (FrmLinePay frmLinePay = new FrmLinePay(CurrentPayment.PayCode, payAmt, DrasaRia.Common.Utils.GuidToStringID(), null, string.Empty, false))
                 {
                     frmLinePay.StartPosition = FormStartPosition.CenterParent;
                     frmLinePay.ShowDialog();

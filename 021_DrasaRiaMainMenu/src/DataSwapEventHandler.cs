@@ -1,0 +1,4 @@
+namespace DrasaRia.MainMenu
+{
+    public delegate void DataSwapEventHandler(DataSwapStateArgs eventArgs);
+}
