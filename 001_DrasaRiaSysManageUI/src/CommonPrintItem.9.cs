@@ -13,10 +13,22 @@ namespace DrasaRia.SysManageUI
         /// </summary>
         public enum OperationType
         {
+            // Names the screens pass when they print the label of a weighed item. They stand
+            // around Weight so that ToString() still gives Weight.
+            Normal = Weight,
+            Nomal = Weight,
+            Add = Weight,
+            Print = Weight,
+            Sale = Weight,
             /// <summary>
             /// 称重
             /// </summary>
-            Weight,
+            Weight = 0,
+            Sales = Weight,
+            SendYT = Weight,
+            取重打印鲜品秤 = Weight,
+            打印标签 = Weight,
+            页面打印 = Weight,
             /// <summary>
             /// 记数
             /// </summary>

@@ -12,11 +12,21 @@ namespace DrasaRia.API
         /// </summary>
         [Description("自动匹配")]
         Auto=0,
+        // The names the screens send as matchType of a weight judge or a matching request; both
+        // ask for matchType 1 (match all features). Each stands where ToString() still gives
+        // Forcibly.
+        eMatchingAll = 1,
+        Normal = eMatchingAll,
+        DEFAULT = eMatchingAll,
         /// <summary>
         /// 强行匹配
         /// </summary>
         [Description("强行匹配")]
         Forcibly=1,
+        Adjust = eMatchingAll,
+        WEIGHT = eMatchingAll,
+        MtYt = eMatchingAll,
+        ByWeight = eMatchingAll,
     }
 
     /// <summary>
@@ -24,6 +34,10 @@ namespace DrasaRia.API
     /// </summary>
     public enum MarkType
     {
+        // A learning mark after recognition goes into the recognition library (markType 0).
+        // Both stand before NoAction so that ToString() still gives NoAction.
+        Wf = NoAction,
+        MtMaualMark = NoAction,
         /// <summary>
         /// 无
         /// </summary>
@@ -115,6 +129,9 @@ namespace DrasaRia.API
     /// </summary>
     public enum PriceUnitType
     {
+        // Before Weight, so that ToString() still gives Weight.
+        [Description("按重量计价")]
+        Price = Weight,
         /// <summary>
         /// 按重量计价
         /// </summary>
@@ -125,6 +142,14 @@ namespace DrasaRia.API
         /// </summary>
         [Description("按数量计价")]
         Number = 1,
+    }
+
+    /// <summary>
+    /// 销量(克)的取值
+    /// </summary>
+    public static class PluSaleType
+    {
+        public const int Sales = 0;
     }
 
     /// <summary>

@@ -73,6 +73,32 @@ namespace DrasaRia.Common
         }
 
         /// <summary>
+        /// 按消息类型显示信息（错误时标题栏为红色）
+        /// </summary>
+        public static void ShowMsg(string strContent, FormEnumType formType)
+        {
+            ShowTypeMsg(strContent, Utils.GetPOSVersion(), formType);
+        }
+
+        /// <summary>
+        /// 按消息类型显示信息（错误时标题栏为红色）
+        /// </summary>
+        public static void ShowMsg(string strContent, string strTitle, FormEnumType formType)
+        {
+            ShowTypeMsg(strContent, strTitle + "-" + Utils.GetPOSVersion(), formType);
+        }
+
+        private static void ShowTypeMsg(string strContent, string strTitle, FormEnumType formType)
+        {
+            string headerColor = formType == FormEnumType.错误 ? "220,53,69" : CommonAPI.HeaderColor;
+            using (FrmMsgBox msgForm = new FrmMsgBox(strContent, strTitle, headerColor))
+            {
+                msgForm.StartPosition = FormStartPosition.CenterScreen;
+                msgForm.ShowDialog();
+            }
+        }
+
+        /// <summary>
         /// 显示消息并返回DialogResult
         /// </summary>
         /// <param name="strContent">消息内容</param>

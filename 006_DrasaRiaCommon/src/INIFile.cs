@@ -656,6 +656,10 @@ namespace DrasaRia.Common
             string ZW_AiReturnItemQty = IniReadValue("POS", INIType.AiReturnItemQty.ToString());
 
             string ZW_AiVideoSelect = IniReadValue("POS", INIType.AiVideoSelect.ToString());
+            string ZW_IsShowVideo = IniReadValue("POS", INIType.IsShowVideo.ToString());
+            string ZW_IsOpenRememberMe = IniReadValue("DrasaRiaSortersCloud", INIType.IsRememberPwd.ToString());
+            string ZW_RememberUser = IniReadValue("DrasaRiaSortersCloud", INIType.RememberUser.ToString());
+            string ZW_RememberPwd = IniReadValue("DrasaRiaSortersCloud", INIType.RememberPwd.ToString());
 
             string ZW_AiTriggerType = IniReadValue("POS", INIType.AiTriggerType.ToString());
             string ZW_AiVoicePlayType = IniReadValue("POS", INIType.AiVoicePlayType.ToString());
@@ -1720,6 +1724,10 @@ namespace DrasaRia.Common
             SData.AiReturnItemQty = !string.IsNullOrEmpty(ZW_AiReturnItemQty) ? ZW_AiReturnItemQty : "0";
 
             SData.AiVideoSelect = !string.IsNullOrEmpty(ZW_AiVideoSelect) ? ZW_AiVideoSelect : "0";
+            SData.IsShowVideo = !string.IsNullOrEmpty(ZW_IsShowVideo) ? ZW_IsShowVideo : "0";
+            SData.IsOpenRememberMe = !string.IsNullOrEmpty(ZW_IsOpenRememberMe) ? ZW_IsOpenRememberMe : "0";
+            SData.RememberUser = ZW_RememberUser;
+            SData.RememberPwd = ZW_RememberPwd;
 
             SData.AiTriggerType = !string.IsNullOrEmpty(ZW_AiTriggerType) ? ZW_AiTriggerType : "0";
             SData.AiVoicePlayType = !string.IsNullOrEmpty(ZW_AiVoicePlayType) ? ZW_AiVoicePlayType : "0";

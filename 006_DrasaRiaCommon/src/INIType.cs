@@ -1007,6 +1007,7 @@ namespace DrasaRia.Common
         IsRememberPwd = 798,
         IsShowItems = isShowItems,
         IsShowKeyboard = 799,
+        IsShowVideo = 979,
         IsShowOrder = 800,
         IsStartingWeighingWay = 802,
         Is_Refund_Vouch = 804,

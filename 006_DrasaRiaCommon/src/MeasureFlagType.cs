@@ -106,5 +106,6 @@ namespace DrasaRia.Common
         计重模式 = 63,
         计量商品 = 64,
         质保自定义 = 65,
+        Batch = 66,
     }
 }

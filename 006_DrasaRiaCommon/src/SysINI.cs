@@ -284,6 +284,10 @@ namespace DrasaRia.Common
         private string _voicefirstlocation;
         private string _aireturnitemqty;
         private string _aivideoselect;
+        private string _isshowvideo;
+        private string _isopenrememberme;
+        private string _rememberuser;
+        private string _rememberpwd;
         private string _aitriggertype;
         private string _aivoiceplaytype;
         private string _wmvoiceplaynum;
@@ -4588,6 +4592,42 @@ namespace DrasaRia.Common
         {
             get { return this._aivideoselect; }
             set { this._aivideoselect = value; }
+        }
+
+        /// <summary>
+        /// 关闭界面后重新显示AI视频窗体
+        /// </summary>
+        public string IsShowVideo
+        {
+            get { return this._isshowvideo; }
+            set { this._isshowvideo = value; }
+        }
+
+        /// <summary>
+        /// 记住密码开关
+        /// </summary>
+        public string IsOpenRememberMe
+        {
+            get { return this._isopenrememberme; }
+            set { this._isopenrememberme = value; }
+        }
+
+        /// <summary>
+        /// 记住的用户帐号
+        /// </summary>
+        public string RememberUser
+        {
+            get { return this._rememberuser; }
+            set { this._rememberuser = value; }
+        }
+
+        /// <summary>
+        /// 记住的用户密码
+        /// </summary>
+        public string RememberPwd
+        {
+            get { return this._rememberpwd; }
+            set { this._rememberpwd = value; }
         }
 
         /// <summary>

@@ -126,13 +126,29 @@ namespace DrasaRia.AiManage.CommonFile
     /// </summary>
     public enum AiOperationMode
     {
+        // Names the sales screens use: recognition (and learning) is back on after a dialog, the
+        // settings or manual mode, and off while they are up. Each alias stands where
+        // ToString() (a binary search over the names sorted by value) still gives Start or Stop.
+        Normal = Start,
+        CurrentLogin = Start,
+        INFERENCE = Start,
         /// <summary>
         /// 0：启用
         /// </summary>
         Start = 0,
+        Auto = Start,
+        DisableIdentifyMode = Stop,
+        OpenOtherFun = Stop,
         /// <summary>
         /// 1：停用
         /// </summary>
-        Stop = 1
+        Stop = 1,
+        Busy = Stop,
+        Idle = Stop,
+        AiCheck = Stop,
+        Adjust = Stop,
+        TRAIN = Stop,
+        Manual = Stop,
+        ShouD = Stop
     }
 }

@@ -5,11 +5,15 @@ namespace DrasaRia
     /// </summary>
     public enum DigitCat
     {
+        // Whole-number quantity entry of the sales rows (the decimal point is switched off);
+        // Int stands before Qty so that ToString() still gives Qty.
+        Int = Qty,
         /// <summary>
         /// Values are set explicitly, so reordering members keeps each number. A new member needs
         /// an unused value.
         /// </summary>
         Qty = 0,
+        HanDigit = Qty,
         Amount = 1,
         Discount = 2,
         PettyCash = 3,
@@ -67,6 +71,9 @@ namespace DrasaRia
         ExChange = 2,
         Query = 3,
         View = 4,
+        // The member panel's button selects a member; clicks on its labels show the member.
+        selCust = Query,
+        showCust = View,
     }
 
     /// <summary>

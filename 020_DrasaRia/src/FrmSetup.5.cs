@@ -13,7 +13,12 @@ namespace DrasaRia
             wm,
             cust,
             handover,
-            other
+            other,
+            // The settings the prepackaging, sales pad and AI training screens open are on the
+            // other tab.
+            Main = other,
+            Sale = other,
+            SetupSecond = other
 
         }
 

@@ -755,7 +755,7 @@ namespace DrasaRia.MainMenu
                     if (frmPayRemark.DialogResult == DialogResult.OK)
                     {
                         strRemark = frmPayRemark.strPayRemark;
-                        DailyOperateLog.SaveOpeLog("13", string.Format("券码:{0},券类型:{1},券值:{2},券使用日期:{3},撤销原因:{4}", lstCoupons[0].couponCode, lstCoupons[0].couponType, lstCoupons[0].discount, lstCoupons[0].Validity, strRemark));
+                        DailyOperateLog.SaveOpeLog("13", string.Format("券码:{0},券类型:{1},券值:{2},券使用日期:{3},撤销原因:{4}", lstCoupons[0].CouponNo, lstCoupons[0].CouponType, lstCoupons[0].CouponAmt, lstCoupons[0].Validity, strRemark));
                         CancelCoupon(lstCoupons[0]);
                         txtCouponCode.Text = string.Empty;
                         txtCouponCode.Focus();

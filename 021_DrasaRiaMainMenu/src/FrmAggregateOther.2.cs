@@ -11,6 +11,7 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.Pay.CommBLL;
+using DrasaRia.Pay.YGZXFJBLL;
 
 namespace DrasaRia.MainMenu
 {

@@ -20,6 +20,7 @@ using DrasaRia.ItemManageUI;
 using DrasaRia.ManageUI;
 using DrasaRia.Pay;
 using DrasaRia.Pay.CommBLL;
+using DrasaRia.Pay.YGZXFJBLL;
 using DrasaRia.Report;
 using DrasaRia.ResultModel;
 using DrasaRia.StockManage;

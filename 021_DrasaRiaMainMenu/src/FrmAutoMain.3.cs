@@ -384,7 +384,7 @@ namespace DrasaRia.MainMenu
 						this.lstSalesPay.RemoveAll((SalesPayMaster p) => p.PayCode.Equals(DrasaRia.SysConfig.ADPayCode));
 						return false;
 					}
-					DrasaRia.FrmOrderSheet frmOrderSheet = new DrasaRia.FrmOrderSheet(rechargeAmt, objSalesHMaster.Id, this.SelectedCustomer, reChargePoints);
+					FrmOrderSheet frmOrderSheet = new FrmOrderSheet(rechargeAmt, objSalesHMaster.Id, this.SelectedCustomer, reChargePoints);
 					frmOrderSheet.StartPosition = FormStartPosition.CenterScreen;
 					frmOrderSheet.TopMost = true;
 					frmOrderSheet.ShowDialog();

@@ -169,7 +169,7 @@ namespace DrasaRia.MainMenu
                     {
                         try
                         {
-                            queryCrl = SalesCtr.SelQuerySalesPayState(salesPay.id, SysConfig.GetInstance().HandoverHId);
+                            queryCrl = SalesCtr.SelQuerySalesPayState(salesPay.Id, SysConfig.GetInstance().HandoverHId);
                             if (queryCrl != null)
                             {
                                 // States 1 and 2 mean the recharge went through; the card usage
@@ -186,8 +186,8 @@ namespace DrasaRia.MainMenu
                                     // Any other state backs out the attached points and the bank
                                     // payment for this sale, so a half-done payment does not leave
                                     // charges behind.
-                                    CzCtr.CancelAnnexPoint(salesPay.id, StaffCode);
-                                    CzCtr.CancelBankPay(salesPay.id, StaffCode, StaffName);
+                                    CzCtr.CancelAnnexPoint(salesPay.Id, StaffCode);
+                                    CzCtr.CancelBankPay(salesPay.Id, StaffCode, StaffName);
                                     queryResult = true;///查询结果
                                 }
                             }

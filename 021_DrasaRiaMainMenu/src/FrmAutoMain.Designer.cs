@@ -46,8 +46,8 @@ namespace DrasaRia.MainMenu
             this.pnlPay1 = new Panel();
             this.lblPay = new Label();
             this.pnlLowright = new Panel();
-            this.ucAutoItem1 = new UCAutoNewItem(this.ucAutoItemList1);
             this.ucAutoItemList1 = new UCAutoNewItemList();
+            this.ucAutoItem1 = new UCAutoNewItem(this.ucAutoItemList1);
             this.pnlPage = new Panel();
             this.picUP = new PictureBox();
             this.picDown = new PictureBox();

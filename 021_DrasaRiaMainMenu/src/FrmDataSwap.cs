@@ -1509,7 +1509,7 @@ namespace DrasaRia.MainMenu
 
             // The choice is saved to the app settings and to APICommonData.DataChange, so it takes
             // effect now and survives a restart.
-            AppConfigOperation.UpdateSeeting("DataChange", value);
+            HttpPostBLL.SaveConfig(value, "DataChange");
             APICommonData.DataChange = value;
         }
 

@@ -145,7 +145,7 @@ namespace DrasaRia.MainMenu
             {
                 Voice.AddItemVoice();
             }
-            using (FrmItemEdit frm = new FrmItemEdit())
+            using (FrmAddItem frm = new FrmAddItem())
             {
                 frm.StartPosition = FormStartPosition.CenterParent;
                 frm.ShowDialog();

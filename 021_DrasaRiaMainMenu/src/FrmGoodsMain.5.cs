@@ -160,7 +160,7 @@ namespace DrasaRia.MainMenu {
                     }
                     break;
                 case Common.TradeTypeEnum.CareService://美容服务
-                    var frmBeauty = new FrmItemEdit();
+                    var frmBeauty = new FrmAddItem();
                     frmBeauty.StartPosition = FormStartPosition.CenterParent;
                     frmBeauty.ShowDialog();
                     if (DrasaRia.SysConfig.GetInstance().ItemChange)

@@ -209,7 +209,7 @@ namespace DrasaRia.MainMenu
 
             // Lines offered for a whole-cart discount are those outside any campaign that either
             // have no price limit or have a retail price different from the shop price.
-            listSalesDetailMaster = listSaleDetail.FindAll(p => p.CampaignId == "" && (p.PriceLimit == "0" || p.RetailPrice != p.ShopSalesPrice));
+            listSalesDetailMaster = listSaleDetail.FindAll(p => (p.SalesPromList == null || p.SalesPromList.Count == 0) && (!p.SpecialLimit || p.RetailPrice != p.ShopSalesPrice));
             // Of those, a line qualifies if it may take a discount, or if changing the price of
             // non-discountable goods is allowed and coverage either is off or the line has no
             // discount yet.

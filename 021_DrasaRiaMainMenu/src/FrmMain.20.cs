@@ -27,7 +27,6 @@ using System.Speech.Synthesis;
 using System.Net.Http;
 using DrasaRia.Sockets;
 using DrasaRia.TBLog;
-using static DrasaRia.ReportUI.FrmRptSalesByDayDatailNew;
 using DrasaRia.TControl;
 
 

@@ -1336,7 +1336,7 @@ namespace DrasaRia.MainMenu
                     }
                 case TradeTypeEnum.VegetableMeat:
                     {
-                        Form frmAdd = new FrmItemEdit();
+                        Form frmAdd = new FrmAddItem();
                         frmAdd.StartPosition = FormStartPosition.CenterParent;
                         frmAdd.ShowDialog();
                         if (SysConfig.GetInstance().ItemChange)

@@ -379,7 +379,7 @@ namespace DrasaRia.MainMenu
             {
                 DrasaRia.Common.Voice.AddItemVoice();
             }
-            using (FrmItemEdit frm = new FrmItemEdit())
+            using (FrmAddItem frm = new FrmAddItem())
             {
                 frm.StartPosition = FormStartPosition.CenterParent;
                 frm.ShowDialog();

@@ -582,7 +582,7 @@ namespace DrasaRia.MainMenu
                                     // nothing.
                                     if (DrasaRia.SysConfig.GetInstance().TradeType == TradeTypeEnum.TradeShanghuQueue)
                                     {
-                                        Form frm = new FrmItemEdit();
+                                        Form frm = new FrmAddItem();
                                         frm.StartPosition = FormStartPosition.CenterParent;
                                         frm.ShowDialog();
                                         // When the editor reports a change, both item caches are

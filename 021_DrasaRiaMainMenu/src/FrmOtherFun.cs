@@ -585,7 +585,7 @@ namespace DrasaRia.MainMenu
                         else
                         {
                             CommonFormSet.OtherFunBySet(Authorize.StockTake);
-                            FrmCloudPickTake takePick = new FrmCloudPickTake() { StartPosition = FormStartPosition.CenterParent };
+                            FrmCloudTakeNew takePick = new FrmCloudTakeNew() { StartPosition = FormStartPosition.CenterParent };
                             ShowForm(takePick);
                         }
                     }

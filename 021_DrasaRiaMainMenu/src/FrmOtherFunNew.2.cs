@@ -367,7 +367,7 @@ namespace DrasaRia.MainMenu
                         else
                         {
                             CommonFormSet.OtherFunBySet(DrasaRia.BaseForm.Authorize.StockTake);
-                            DrasaRia.StockManageUI.FrmCloudPickTake frmCloudPickTake = new DrasaRia.StockManageUI.FrmCloudPickTake();
+                            DrasaRia.StockManageUI.FrmCloudTakeNew frmCloudPickTake = new DrasaRia.StockManageUI.FrmCloudTakeNew();
                             frmCloudPickTake.StartPosition = FormStartPosition.CenterParent;
                             ShowForm(frmCloudPickTake);
                         }

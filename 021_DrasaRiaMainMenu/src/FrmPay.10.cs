@@ -401,6 +401,16 @@ namespace DrasaRia.MainMenu
             }
             return 0;
         }
+        // Stored-value card payment of the AD line (principal, gift cards, free amount); the
+        // customer returned with the new balance replaces SelectedCustomer.
+        private bool ExecuteReChargePay(SalesPayMaster salesPay, ref ReturnType rt, decimal nAdPayAmt, decimal nGwkPayAmt, List<CustCardPay> gwkPay, decimal nFreePayAmt)
+        {
+            CustMaster cust = SelectedCustomer;
+            bool ok = CommonSales.GetInstance().OnLineAdPay(salesPay, ref cust, ref rt, nAdPayAmt, nGwkPayAmt, gwkPay, nFreePayAmt);
+            SelectedCustomer = cust;
+            return ok;
+        }
+
         /// <summary>
         /// Moves payValue of change into the member's stored-value account online. After the server
         /// succeeds, it writes the ledger locally and, if handover is enabled, adds a handover

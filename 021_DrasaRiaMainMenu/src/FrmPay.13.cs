@@ -311,7 +311,7 @@ namespace DrasaRia.MainMenu
             PaymentMaster currentPayment = SysConfig.GetInstance().GetPaymentByCache(payface.PayWay);
             if (currentPayment == null)
             {
-                DrasaRiaMessageBox.ShowMsg(string.Format("该支付方式禁止销售"), MessageDialogType.FaceMessage);
+                DrasaRiaMessageBox.ShowMsg(string.Format("该支付方式禁止销售"));
                 return;
             }
             Pay.WXPayfaceBLL.WXPayfaceAPI.ReturnPayMaster returnPayface = new Pay.WXPayfaceBLL.WXPayfaceAPI.ReturnPayMaster();
@@ -367,7 +367,7 @@ namespace DrasaRia.MainMenu
                             }
                             else
                             {
-                                DrasaRiaMessageBox.ShowMsg(string.Format("刷脸支付失败,错误码:{0},错误描述:{1}", returnCode, returnMsg), MessageDialogType.FaceMessage);
+                                DrasaRiaMessageBox.ShowMsg(string.Format("刷脸支付失败,错误码:{0},错误描述:{1}", returnCode, returnMsg));
 
                             }
                         }
@@ -415,7 +415,7 @@ namespace DrasaRia.MainMenu
                     }
                     else
                     {
-                        DrasaRiaMessageBox.ShowMsg(string.Format("刷脸支付失败,错误码:{0},错误描述:{1}", returnCode, returnMsg), MessageDialogType.FaceMessage);
+                        DrasaRiaMessageBox.ShowMsg(string.Format("刷脸支付失败,错误码:{0},错误描述:{1}", returnCode, returnMsg));
                         return;
                     }
 

@@ -687,7 +687,7 @@ namespace DrasaRia.MainMenu
                     }
                 case TradeTypeEnum.VegetableMeat:
                     {
-                        Form frmAdd = new FrmItemEdit();
+                        Form frmAdd = new FrmAddItem();
                         frmAdd.StartPosition = FormStartPosition.CenterParent;
                         frmAdd.ShowDialog();
                         if (SysConfig.GetInstance().ItemChange)

@@ -147,7 +147,7 @@ namespace DrasaRia.MainMenu
 
         // Only on this category path, items of ItemType "2" get every price field set to 0 before
         // they are shown. The keyword path above leaves prices as they are.
-        RightItemList.Where(p => p.ItemType == "2").ToList().ForEach(p => p.UnitPrice = p.RetailPrice = p.WPrice1 = p.VipPrice = 0);
+        RightItemList.Where(p => p.ItemType == "2").ToList().ForEach(p => p.Price = p.RetailPrice = p.WholePrice1 = p.VipPrice1 = 0);
       }
       if (DisPlayCateList != null && DisPlayCateList.Length > 0)
       {
@@ -189,8 +189,8 @@ namespace DrasaRia.MainMenu
 
       if (isGroup)
       {
-        // Group items are ordered by GConvert, and SortDB is ignored for them.
-        RightItemList = RightItemList.OrderBy(p => p.GConvert).ToList();
+        // Group items are ordered by SortNo, and SortDB is ignored for them.
+        RightItemList = RightItemList.OrderBy(p => p.SortNo).ToList();
       }
       else
       {

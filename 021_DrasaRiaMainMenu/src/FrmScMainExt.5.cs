@@ -451,7 +451,7 @@ namespace DrasaRia.MainMenu
                                 //合并相同的
                                 var plist = ResultSales.FindAll(gds => gds.ItemCode == item.ic);
                                 decimal sqty = plist.Sum(sale => sale.SalesQty);
-                                var vs = this.UcSalesRowList.SalesItemList.Find(gdt => gdt.ItemCode == item.ic && gdt.IsFree == "0" && gdt.IsSalesPromItem != "1" && gdt.FreeGoods == false);
+                                var vs = this.UcSalesRowList.SalesItemList.Find(gdt => gdt.ItemCode == item.ic && gdt.IsFree == "0" && (gdt.SalesPromList == null || gdt.SalesPromList.Count == 0) && gdt.FreeGoods == false);
                                 if (vs != null)
                                 {
                                     vs.SalesQty = vs.SalesQty + sqty;

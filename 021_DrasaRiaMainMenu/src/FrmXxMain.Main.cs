@@ -49,7 +49,6 @@ namespace DrasaRia.MainMenu
             SysTimer.Enabled = true;
             autoSalesRemindTimer.Interval = 5000;
             autoSalesRemindTimer.Tick += autoSalesRemindTimer_Tick;
-            this.Load += FrmXxMain_Load;
         }
 
         private void FrmXxMain_Load(object sender, EventArgs e)
@@ -418,6 +417,17 @@ namespace DrasaRia.MainMenu
             if (string.IsNullOrEmpty(rm.Data.data))
                 return null;
             return new JsonFile<APIStoreTable>().GetInstanceByStr(rm.Data.data);
+        }
+        /// <summary>
+        /// 清台后,该桌台不再有待处理的扫码订单
+        /// </summary>
+        private void TableHandleList()
+        {
+            List<StoreTable> lstTable = SysConfig.GetInstance().lstStoreTableSys;
+            if (lstTable == null || TableParam == null)
+                return;
+            lstTable.RemoveAll(p => p.id == TableParam.TableId);
+            SysConfig.GetInstance().smSVCount = lstTable.Count;
         }
         #endregion
     }

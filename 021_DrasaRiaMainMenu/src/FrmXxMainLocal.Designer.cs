@@ -1189,15 +1189,14 @@ namespace DrasaRia.MainMenu
             this.tableRightMenu.ColumnCount = 1;
             this.tableRightMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tableRightMenu.Controls.Add(this.tableFirstArea, 0, 0);
-            this.tableRightMenu.Controls.Add(this.panelBottom, 0, 4);
-            this.tableRightMenu.Controls.Add(this.tableLayoutPanel1, 0, 3);
+            this.tableRightMenu.Controls.Add(this.panelBottom, 0, 3);
             this.tableRightMenu.Dock = DockStyle.Fill;
             this.tableRightMenu.Margin = new Padding(0);
-            this.tableRightMenu.RowCount = 5;
+            this.tableRightMenu.RowCount = 4;
+            this.tableRightMenu.RowStyles.Add(new RowStyle(SizeType.Absolute, 56F));
             this.tableRightMenu.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableRightMenu.RowStyles.Add(new RowStyle(SizeType.Absolute, 0F));
-            this.tableRightMenu.RowStyles.Add(new RowStyle(SizeType.Absolute, 56F));
-            this.tableRightMenu.RowStyles.Add(new RowStyle(SizeType.Absolute, 60F));
+            this.tableRightMenu.RowStyles.Add(new RowStyle(SizeType.Absolute, 116F));
             this.tableRightMenu.BackColor = Color.FromArgb(248, 241, 230);
             this.tableRightMenu.TabIndex = 6;
             this.tableRightMenu.Name = "tableRightMenu";
@@ -1294,10 +1293,12 @@ namespace DrasaRia.MainMenu
             this.tableLayoutPanel1.Controls.Add(this.btnKeyBoard, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.btnSearchKey, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this.UCNav, 3, 0);
-            this.tableLayoutPanel1.Dock = DockStyle.Fill;
             this.tableLayoutPanel1.Margin = new Padding(0);
             this.tableLayoutPanel1.RowCount = 1;
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel1.BackColor = Color.FromArgb(248, 241, 230);
+            this.tableLayoutPanel1.Dock = DockStyle.Top;
+            this.tableLayoutPanel1.Size = new Size(800, 56);
             this.tableLayoutPanel1.TabIndex = 2;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
@@ -1551,6 +1552,7 @@ namespace DrasaRia.MainMenu
             this.panelBottom.Controls.Add(this.label13);
             this.panelBottom.Controls.Add(this.label16);
             this.panelBottom.Controls.Add(this.label15);
+            this.panelBottom.Controls.Add(this.tableLayoutPanel1);
             this.panelBottom.Margin = new Padding(0);
             this.panelBottom.Dock = DockStyle.Fill;
             this.panelBottom.BackColor = Color.FromArgb(58, 88, 170);
@@ -1659,7 +1661,7 @@ namespace DrasaRia.MainMenu
             this.label10.Text = "";
             this.label10.TextAlign = ContentAlignment.MiddleLeft;
             this.label10.BackColor = ColorTranslator.FromHtml("#bbbbbb");
-            this.label10.Location = new Point(360, 22);
+            this.label10.Location = new Point(360, 78);
             this.label10.Size = new Size(16, 16);
             this.label10.TabIndex = 10;
             this.label10.Name = "label10";
@@ -1672,7 +1674,7 @@ namespace DrasaRia.MainMenu
             this.lblZeroTable.Text = "空闲(0)";
             this.lblZeroTable.TextAlign = ContentAlignment.MiddleLeft;
             this.lblZeroTable.Cursor = Cursors.Hand;
-            this.lblZeroTable.Location = new Point(378, 18);
+            this.lblZeroTable.Location = new Point(378, 74);
             this.lblZeroTable.Size = new Size(88, 24);
             this.lblZeroTable.TabIndex = 20;
             this.lblZeroTable.Click += new EventHandler(this.lblZeroTable_Click);
@@ -1686,7 +1688,7 @@ namespace DrasaRia.MainMenu
             this.label11.Text = "";
             this.label11.TextAlign = ContentAlignment.MiddleLeft;
             this.label11.BackColor = ColorTranslator.FromHtml("#009aca");
-            this.label11.Location = new Point(470, 22);
+            this.label11.Location = new Point(470, 78);
             this.label11.Size = new Size(16, 16);
             this.label11.TabIndex = 11;
             this.label11.Name = "label11";
@@ -1699,7 +1701,7 @@ namespace DrasaRia.MainMenu
             this.lblOneTable.Text = "开台(0)";
             this.lblOneTable.TextAlign = ContentAlignment.MiddleLeft;
             this.lblOneTable.Cursor = Cursors.Hand;
-            this.lblOneTable.Location = new Point(488, 18);
+            this.lblOneTable.Location = new Point(488, 74);
             this.lblOneTable.Size = new Size(88, 24);
             this.lblOneTable.TabIndex = 21;
             this.lblOneTable.Click += new EventHandler(this.lblOneTable_Click);
@@ -1713,7 +1715,7 @@ namespace DrasaRia.MainMenu
             this.label13.Text = "";
             this.label13.TextAlign = ContentAlignment.MiddleLeft;
             this.label13.BackColor = ColorTranslator.FromHtml("#ed713b");
-            this.label13.Location = new Point(580, 22);
+            this.label13.Location = new Point(580, 78);
             this.label13.Size = new Size(16, 16);
             this.label13.TabIndex = 12;
             this.label13.Name = "label13";
@@ -1726,7 +1728,7 @@ namespace DrasaRia.MainMenu
             this.lblTwoTalbe.Text = "点单(0)";
             this.lblTwoTalbe.TextAlign = ContentAlignment.MiddleLeft;
             this.lblTwoTalbe.Cursor = Cursors.Hand;
-            this.lblTwoTalbe.Location = new Point(598, 18);
+            this.lblTwoTalbe.Location = new Point(598, 74);
             this.lblTwoTalbe.Size = new Size(88, 24);
             this.lblTwoTalbe.TabIndex = 22;
             this.lblTwoTalbe.Click += new EventHandler(this.lblTwoTalbe_Click);
@@ -1740,7 +1742,7 @@ namespace DrasaRia.MainMenu
             this.label15.Text = "";
             this.label15.TextAlign = ContentAlignment.MiddleLeft;
             this.label15.BackColor = ColorTranslator.FromHtml("#0A0708");
-            this.label15.Location = new Point(690, 22);
+            this.label15.Location = new Point(690, 78);
             this.label15.Size = new Size(16, 16);
             this.label15.TabIndex = 13;
             this.label15.Name = "label15";
@@ -1753,7 +1755,7 @@ namespace DrasaRia.MainMenu
             this.label16.Text = "未清台(0)";
             this.label16.TextAlign = ContentAlignment.MiddleLeft;
             this.label16.Cursor = Cursors.Hand;
-            this.label16.Location = new Point(708, 18);
+            this.label16.Location = new Point(708, 74);
             this.label16.Size = new Size(88, 24);
             this.label16.TabIndex = 23;
             this.label16.Click += new EventHandler(this.label16_Click);

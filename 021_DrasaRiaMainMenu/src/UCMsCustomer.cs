@@ -121,7 +121,7 @@ namespace DrasaRia.MainMenu
         {
             // The button sends selCust with this control as sender. Clicks on the labels and panel
             // send showCust with the clicked control as sender instead.
-            CustClick?.Invoke(this, new UcCustEventArgs() { UChandle = UChandler.selCust});
+            CustClick?.Invoke(this, new UcCustEventArgs() { UChandle = UChandler.Query});
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace DrasaRia.MainMenu
         /// <param name="e"></param>
         private void CustCodeClick(object sender, EventArgs e)
         {
-            this.CustClick?.Invoke(sender, new UcCustEventArgs() { UChandle = UChandler.showCust });
+            this.CustClick?.Invoke(sender, new UcCustEventArgs() { UChandle = UChandler.View });
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace DrasaRia.MainMenu
         /// <param name="e"></param>
         private void BalanceClick(object sender, EventArgs e)
         {
-            this.CustClick?.Invoke(sender, new UcCustEventArgs() { UChandle = UChandler.showCust });
+            this.CustClick?.Invoke(sender, new UcCustEventArgs() { UChandle = UChandler.View });
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace DrasaRia.MainMenu
         /// <param name="e"></param>
         private void PanelCustClick(object sender, EventArgs e)
         {
-            this.CustClick?.Invoke(sender, new UcCustEventArgs() { UChandle = UChandler.showCust });
+            this.CustClick?.Invoke(sender, new UcCustEventArgs() { UChandle = UChandler.View });
         }
     }
 }

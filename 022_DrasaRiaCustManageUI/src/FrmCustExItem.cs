@@ -1,6 +1,7 @@
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
+using DrasaRia.TData;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -37,13 +38,19 @@ namespace DrasaRia.CustManageUI
 
         private void BindData()
         {
-            ResultModel<DataTable> rm = CustomerBLL.GetInstance().FindCustexruledetailInfo(StoreId, txtKeyword.Text.Trim(), "A");
-            if (!rm.IsSuccess || rm.ErrorCode != "0")
+            // The store's exchange rules: ItemCode, ItemName, PointValue, ExRuleId, ItemId.
+            DataSet ds = CustExRuleDetailBLL.GetInstance().GetListForExItem("");
+            DataTable all = ds != null && ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
+            DataTable items = all.Clone();
+            string key = txtKeyword.Text.Trim();
+            foreach (DataRow r in all.Rows)
             {
-                DrasaRiaMessageBox.ShowMsg("兑换商品查询失败" + rm.ErrorMessage, "提示");
-                return;
+                if (key.Length == 0 || r["ItemCode"].ToString().Contains(key) || r["ItemName"].ToString().Contains(key))
+                {
+                    items.ImportRow(r);
+                }
             }
-            dgvItems.DataSource = rm.Data;
+            dgvItems.DataSource = items;
             ShowNeedPoint();
         }
 

@@ -23,6 +23,8 @@ namespace DrasaRia.CustManageUI
         Online = Cloud, CloudSide = Cloud, posInline = Cloud,
         Sever = Server,
         LocalDB = Local, dbLocalAccess = Local, Off = Local, NoNet = Local,
+        // Start values before a cloud member lookup or cloud payment sets the real one.
+        men = Cloud, Legal = Cloud, HaveRight = Cloud,
         none = None, UnKnow = None, Null = None, NoUse = None
     }
 

@@ -82,6 +82,11 @@ namespace DrasaRia.SysManage.Entity
         PR=2,
         RO=3,
         RP=4,
-        PS=5
+        PS=5,
+        // Order types the label print screen compares by name.
+        ORDER_In=6,
+        ORDER_YIn=7,
+        ORDER_ShopIn=8,
+        ORDER_Prom=9
     }
 }

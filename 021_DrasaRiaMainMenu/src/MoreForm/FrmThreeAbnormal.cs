@@ -5,6 +5,7 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu.Properties;
 using DrasaRia.Pay.CommBLL;
+using DrasaRia.Pay.YGZXFJBLL;
 using DrasaRia.Pay.XKXFJBLL;
 using DrasaRia.ResultModel;
 using DrasaRia.TBLog;

@@ -279,7 +279,7 @@ namespace DrasaRia.ItemManage.BLL
                     }
                     else
                     {
-                        returnItem = objSalesH.SalesList.FirstOrDefault(p => p.barCode == addition.barCode && p.SalesPrice == addition.RetailPrice);
+                        returnItem = objSalesH.salesDetailMasterslist.FirstOrDefault(p => p.barCode == addition.barCode && p.SalesPrice == addition.RetailPrice);
                     }
                     if (returnItem != null)
                     {

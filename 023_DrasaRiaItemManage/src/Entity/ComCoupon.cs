@@ -156,6 +156,10 @@ namespace DrasaRia.ItemManage.Entity
         /// 券额
         /// </summary>
         public decimal CouponAmt { get; set; }
+        /// <summary>
+        /// 券使用日期
+        /// </summary>
+        public string Validity { get; set; }
 
         /// <summary>
         /// 券号

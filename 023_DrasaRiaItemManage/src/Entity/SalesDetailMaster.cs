@@ -1586,6 +1586,19 @@ namespace DrasaRia.ItemManage.Entity
         public PromTypeEnum PromType { get; set; }
 
         /// <summary>
+        /// 促销加入的行
+        /// </summary>
+        public bool IsPromAdd { get; set; }
+
+        /// <summary>
+        /// 促销降价: 方式、折扣率、降价值
+        /// </summary>
+        public bool IsPromCutPrice { get; set; }
+        public int CutPriceType { get; set; }
+        public decimal DiscountRate { get; set; }
+        public decimal CutPriceValue { get; set; }
+
+        /// <summary>
         /// 导购ID
         /// </summary>
         public string shoppeId { get; set; }
