@@ -359,16 +359,16 @@ namespace DrasaRia
             // btnPay_Click has its own copy of this switch for retries.
             switch ((ePayWay)Enum.Parse(typeof(ePayWay), payCode, true))
             {
-                case ePayWay.Pay12:
-                case ePayWay.Pay13:
-                case ePayWay.Pay14:
-                case ePayWay.Pay15:
-                case ePayWay.Pay16:
-                case ePayWay.Pay31:
+                case ePayWay.XH:
+                case ePayWay.XHT:
+                case ePayWay.QHNX:
+                case ePayWay.GSNX:
+                case ePayWay.HHYH:
+                case ePayWay.XXH:
                     // 17 digits of local time, from the year down to the millisecond.
                     G_TransId = DateTime.Now.ToString("yyyyMMddHHmmssfff");
                     break;
-                case ePayWay.Pay6:
+                case ePayWay.FY:
                     isOpenIdPay = true;
                     // A fixed prefix, the store code, "A" and the GUID, cut to 30 characters.
                     G_TransId = string.Format("1428{0}A{1}", strStoreCode, G_TransId).Substring(0, 30);//1428
@@ -377,7 +377,7 @@ namespace DrasaRia
                         lstPayItem = getPayItemListExend(currentSalesCommmon.lstSalesDetail);
                     }
                     break;
-                case ePayWay.Pay29://腾讯云
+                case ePayWay.TXY://腾讯云
                     string storeAuthToken = string.Empty;
                     if (APICommonData.TXYConfig != null && APICommonData.TXYConfig.payStoreAuthToken != null)
                     {
@@ -387,42 +387,42 @@ namespace DrasaRia
                         G_TransId = string.Format("{0}{1}{2}", storeAuthToken, PayPosId, G_TransId).Substring(0, 32);
                     }
                     break;
-                case ePayWay.Pay34://阿里支付宝
+                case ePayWay.NS://阿里支付宝
                     lblRemark.Visible = true;
                     G_TransId = string.Format("{0}{1}A{2}", PayPosId, strStoreCode, TransId).Substring(0, 32);
                     break;
-                case ePayWay.Pay19://建行银联小程序Osg
-                case ePayWay.Pay32://建行银联小程序Padch
-                case ePayWay.Pay62://建行微信小程序Padch
+                case ePayWay.CCB://建行银联小程序Osg
+                case ePayWay.KDB://建行银联小程序Padch
+                case ePayWay.JQB://建行微信小程序Padch
                     G_TransId = string.Format("{0}{1}A{2}", PayPosId, strStoreCode, TransId).Substring(0, 30);
                     break;
-                case ePayWay.Pay38://通联
+                case ePayWay.NYYH://通联
                     // The store code followed by the 17-digit timestamp, not cut to any length.
                     G_TransId = (strStoreCode + DateTime.Now.ToString("yyyyMMddHHmmssfff")).Trim();
                     break;
-                case ePayWay.Pay43://建行微信小程序
+                case ePayWay.YS://建行微信小程序
                     isOpenIdPay = true;
                     // An 8-digit date, the store code, "A" and the GUID, cut to 32 characters.
                     G_TransId = string.Format("{0}{1}A{2}", DateTime.Now.ToString("yyyyMMdd"), strStoreCode, TransId).Substring(0, 32);
                     break;
-                case ePayWay.Pay48://拉卡拉
+                case ePayWay.KG://拉卡拉
                     G_TransId = PayPosId + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                     if (currentSalesCommmon != null)
                     {
                         lstPayItem = getPayItemListExend(currentSalesCommmon.lstSalesDetail);
                     }
                     break;
-                case ePayWay.Pay5://扫码支付
-                case ePayWay.Pay7://支付宝查询
-                case ePayWay.Pay8://微信客户收款码
-                case ePayWay.Pay22://微信通用渠道
-                case ePayWay.Pay23://支付宝通用渠道
-                case ePayWay.Pay51://富友
-                case ePayWay.Pay61://微盛
-                case ePayWay.Pay75://易钱
-                case ePayWay.Pay89://心意兴付
-                case ePayWay.Pay90://快钱
-                case ePayWay.Pay99://大华
+                case ePayWay.SQB://扫码支付
+                case ePayWay.SB://支付宝查询
+                case ePayWay.LS://微信客户收款码
+                case ePayWay.LFT://微信通用渠道
+                case ePayWay.HD://支付宝通用渠道
+                case ePayWay.LFTHY://富友
+                case ePayWay.YZF://微盛
+                case ePayWay.WFTZF://易钱
+                case ePayWay.YSZF://心意兴付
+                case ePayWay.YB://快钱
+                case ePayWay.HFTX://大华
                     isOpenIdPay = true;
                     // The POS id, the store code and "A" come first, then the GUID, all cut to 32
                     // characters. The composed string must reach 32 characters or Substring
@@ -440,8 +440,8 @@ namespace DrasaRia
                         lblRemark.Text = "按回车键可碰一碰,也可直接扫码支付";
                     }
                     break;
-                case ePayWay.Pay1: //微信支付
-                case ePayWay.Pay2: //支付宝
+                case ePayWay.WX: //微信支付
+                case ePayWay.LKL: //支付宝
                     if (currentSalesCommmon != null)
                     {
                         lstPayItem = getPayItemListExend(currentSalesCommmon.lstSalesDetail);
@@ -451,12 +451,12 @@ namespace DrasaRia
                     btnZFBScanPay.Visible = false;
                     ptbZFBScanPay.Visible = false;
                     break;
-                case ePayWay.Pay0://微信扫码
+                case ePayWay.ZFB://微信扫码
                     G_TransId = string.Format("{0}{1}A{2}", PayPosId, strStoreCode, TransId).Substring(0, 32);
                     btnScanWXPay.Visible = false;
                     ptbScanWXPay.Visible = false;
                     break;
-                case ePayWay.Pay63:
+                case ePayWay.HRT:
                     // An 8-digit date plus the first 12 characters of the GUID, 20 characters in
                     // all.
                     G_TransId = (DateTime.Now.ToString("yyyyMMdd") + TransId).Trim().Substring(0, 20);
@@ -467,19 +467,19 @@ namespace DrasaRia
                     btnZFBScanPay.Tag = "Pay";
                     btnZFBScanPay.Font = new System.Drawing.Font("微軟正黑體", 12F);
                     break;
-                case ePayWay.Pay68://数币-> 兴业==2
+                case ePayWay.YCF://数币-> 兴业==2
                     // Cut to 32 characters, then upper-cased.
                     G_TransId = string.Format("{0}{1}A{2}", PayPosId, strStoreCode, TransId).Substring(0, 32).ToUpper();
                     break;
-                case ePayWay.Pay70://快收
-                case ePayWay.Pay77://拉卡拉--->工行认证支付 //ICBC-JSAPI
+                case ePayWay.HSM://快收
+                case ePayWay.FHB://拉卡拉--->工行认证支付 //ICBC-JSAPI
                     G_TransId = DateTime.Now.ToString("yyyyMMddHHmmssfff") + strStoreCode + PayPosId;
                     break;
-                case ePayWay.Pay73:
+                case ePayWay.YGZXFJ:
                     // A 14-digit timestamp to the second, then the store code and the POS id.
                     G_TransId = DateTime.Now.ToString("yyyyMMddHHmmss") + strStoreCode + PayPosId;
                     break;
-                case ePayWay.Pay72://中行
+                case ePayWay.SQBPOS://中行
                     G_TransId = string.Format("{0}{1}", PayPosId, TransId).Substring(0, 32);
                     // Both collecting buttons become device buttons. Their tags "Pay" and "Yu"
                     // send them to Orders in the click handlers, for the pay codes those handlers
@@ -501,7 +501,7 @@ namespace DrasaRia
                         btnScanWXPay.Tag = "Yu";
                     }
                     break;
-                case ePayWay.Pay91://多合一
+                case ePayWay.ABF://多合一
                     // A case-insensitive match on the configured channel decides which
                     // order-number format this code uses.
                     if (string.Compare(APICommonData.GetInstance().ABFPayChannel, SysConfig.FYPayCode, true) == 0)
@@ -614,9 +614,9 @@ namespace DrasaRia
                 if (!isPDAuthNoExtend(strAuthNo))
                 {
                     // Pay49, Pay51 and Pay73 send any code without prefix checks.
-                    if (string.Compare(strPayCode, ePayWay.Pay49.ToString(), true) != 0 &&
-                        string.Compare(strPayCode, ePayWay.Pay51.ToString(), true) != 0 &&
-                        string.Compare(strPayCode, ePayWay.Pay73.ToString(), true) != 0)
+                    if (string.Compare(strPayCode, ePayWay.HYQB.ToString(), true) != 0 &&
+                        string.Compare(strPayCode, ePayWay.LFTHY.ToString(), true) != 0 &&
+                        string.Compare(strPayCode, ePayWay.YGZXFJ.ToString(), true) != 0)
                     {
                         Log.SaveLogOnlinePay(string.Format("当前输入的付款码:{0}", strAuthNo));
                         // Every prefix rule below assumes at least 16 characters, which also keeps
@@ -738,14 +738,14 @@ namespace DrasaRia
                             else
                             {
                                 //数字钱包
-                                if (strPayCode.Equals(ePayWay.Pay19.ToString()) && prefix2 == "0100" && strAuthNo.Length >= 18)
+                                if (strPayCode.Equals(ePayWay.CCB.ToString()) && prefix2 == "0100" && strAuthNo.Length >= 18)
                                 {
                                     // eCNY is accepted only in a dialog opened with Pay19, for
                                     // codes starting "0100" that are at least 18 characters long.
                                     strPayTypeCode = "eCNY";
                                     this.PayType = "数字人民币";
                                 }
-                                else if (strPayCode.Equals(ePayWay.Pay63.ToString()) && prefix == "96" && strAuthNo.Length == 18)
+                                else if (strPayCode.Equals(ePayWay.HRT.ToString()) && prefix == "96" && strAuthNo.Length == 18)
                                 {
                                     this.PayType = "和卡";
                                 }
@@ -775,20 +775,20 @@ namespace DrasaRia
                 {
                     switch ((ePayWay)Enum.Parse(typeof(ePayWay), strPayCode, true))
                     {
-                        case ePayWay.Pay12:
-                        case ePayWay.Pay13:
-                        case ePayWay.Pay14:
-                        case ePayWay.Pay15:
-                        case ePayWay.Pay16:
-                        case ePayWay.Pay31:
+                        case ePayWay.XH:
+                        case ePayWay.XHT:
+                        case ePayWay.QHNX:
+                        case ePayWay.GSNX:
+                        case ePayWay.HHYH:
+                        case ePayWay.XXH:
                             G_TransId = DateTime.Now.ToString("yyyyMMddHHmmssfff");
                             break;
-                        case ePayWay.Pay6:
+                        case ePayWay.FY:
                             G_TransId = Utils.GuidToStringID();
                             G_TransId = string.Format("1428{0}A{1}", strStoreCode, G_TransId).Substring(0, 30);
                             //1428
                             break;
-                        case ePayWay.Pay29:
+                        case ePayWay.TXY:
                             G_TransId = Utils.GuidToStringID();
                             string storeAuthToken = string.Empty;
                             if (APICommonData.TXYConfig != null && APICommonData.TXYConfig.payStoreAuthToken != null)
@@ -797,36 +797,36 @@ namespace DrasaRia
                                 G_TransId = string.Format("{0}{1}A{2}", storeAuthToken, strStoreCode, G_TransId).Substring(0, 32);
                             }
                             break;
-                        case ePayWay.Pay19://建行
-                        case ePayWay.Pay32://建行银联小程序Padch
-                        case ePayWay.Pay62://建行微信小程序Padch
+                        case ePayWay.CCB://建行
+                        case ePayWay.KDB://建行银联小程序Padch
+                        case ePayWay.JQB://建行微信小程序Padch
                             G_TransId = Utils.GuidToStringID();
                             G_TransId = string.Format("{0}{1}A{2}", PayPosId, strStoreCode, G_TransId).Substring(0, 30);
                             break;
-                        case ePayWay.Pay38://通联
+                        case ePayWay.NYYH://通联
                             G_TransId = (strStoreCode + DateTime.Now.ToString("yyyyMMddHHmmssfff")).Trim();
                             break;
-                        case ePayWay.Pay43:
+                        case ePayWay.YS:
                             G_TransId = string.Format("{0}{1}A{2}", DateTime.Now.ToString("yyyyMMdd"), strStoreCode, Utils.GuidToStringID()).Substring(0, 32);
                             break;
-                        case ePayWay.Pay48://拉卡拉
+                        case ePayWay.KG://拉卡拉
                             G_TransId = (PayPosId + DateTime.Now.ToString("yyyyMMddHHmmssfff")).Trim();
                             break;
-                        case ePayWay.Pay63:
+                        case ePayWay.HRT:
                             G_TransId = Utils.GuidToStringID();
                             G_TransId = (DateTime.Now.ToString("yyyyMMdd") + G_TransId).Substring(0, 20);
                             break;
-                        case ePayWay.Pay68:
+                        case ePayWay.YCF:
                             G_TransId = string.Format("{0}{1}A{2}", PayPosId, strStoreCode, Utils.GuidToStringID()).Substring(0, 32).ToUpper();
                             break;
-                        case ePayWay.Pay70://快收
-                        case ePayWay.Pay77://拉卡拉
+                        case ePayWay.HSM://快收
+                        case ePayWay.FHB://拉卡拉
                             G_TransId = DateTime.Now.ToString("yyyyMMddHHmmssfff") + strStoreCode + PayPosId;
                             break;
-                        case ePayWay.Pay73:
+                        case ePayWay.YGZXFJ:
                             G_TransId = DateTime.Now.ToString("yyyyMMddHHmmss") + strStoreCode + PayPosId;
                             break;
-                        case ePayWay.Pay91://多合一
+                        case ePayWay.ABF://多合一
                             if (string.Compare(APICommonData.GetInstance().ABFPayChannel, SysConfig.FYPayCode, true) == 0)
                             {
                                 isOpenIdPay = true;
@@ -1846,12 +1846,12 @@ namespace DrasaRia
                     // full GUID.
                     switch ((ePayWay)Enum.Parse(typeof(ePayWay), strPayCode, true))
                     {
-                        case ePayWay.Pay6://当面付
+                        case ePayWay.FY://当面付
                             G_TransId = Utils.GuidToStringID();
                             string strWStime = "1428" + DateTime.Now.ToString("yyyyMMdd");//1428
                             G_TransId = string.Format("{0}{1}", strWStime, G_TransId.Substring(0, 18));
                             break;
-                        case ePayWay.Pay62://建行
+                        case ePayWay.JQB://建行
                             G_TransId = Utils.GuidToStringID();
                             G_TransId = G_TransId.Substring(0, 30);
                             break;
@@ -2248,7 +2248,7 @@ namespace DrasaRia
                 // its 20-character form.
                 switch ((ePayWay)Enum.Parse(typeof(ePayWay), strPayCode, true))
                 {
-                    case ePayWay.Pay63:
+                    case ePayWay.HRT:
                         G_TransId = Utils.GuidToStringID();
                         G_TransId = (DateTime.Now.ToString("yyyyMMdd") + G_TransId).Trim().Substring(0, 20);
                         break;

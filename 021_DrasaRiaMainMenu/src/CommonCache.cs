@@ -456,7 +456,7 @@ namespace DrasaRia.MainMenu
                                     {
                                         ItemId = strImageName,
                                         ItemCode = strItemCode,
-                                        Imgbyte = CommonImage.ImgageToByte(image)
+                                        Imgbyte = File.ReadAllBytes(image)
                                     });
                                 }
                             }

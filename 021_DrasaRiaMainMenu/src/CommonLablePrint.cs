@@ -224,7 +224,7 @@ namespace DrasaRia.MainMenu
                 }
                 // IsPrintLable selects the product-sticker barcode type and caption setting
                 // instead of the shelf-tag ones. All queued tickets are sent in one call.
-                string strPrintResult = Printer.GetInstance().DoPrintByPosition(printDoc, lstTicket, SysConfig.GetInstance().G_LabelConfig.TagLabelFontType, TagWidth, TagHeight, (BARCODETYPE)(IsPrintLable ? SysConfig.GetInstance().G_LabelConfig.LabelBarcodeType : SysConfig.GetInstance().G_LabelConfig.TagBarcodeType), IsPrintLable ? SysConfig.GetInstance().G_LabelConfig.ShowLabelBarcodeLabel : SysConfig.GetInstance().G_LabelConfig.ShowTagBarcodeLabel);
+                string strPrintResult = Printer.GetInstance().DoPrintByPosition(printDoc, lstTicket, SysConfig.GetInstance().G_LabelConfig.TagLabelFontType, TagWidth, TagHeight, (BARCODETYPE)(IsPrintLable ? SysConfig.GetInstance().G_LabelConfig.LabelBarcodeType : SysConfig.GetInstance().G_LabelConfig.TagBarcodeType), IsPrintLable ? SysConfig.GetInstance().G_LabelConfig.ShowLabelBarcodeLabel : SysConfig.GetInstance().G_LabelConfig.ShowTagBarcodeLabel, DrasaRia.TData.DataParse.GetInt(SysConfig.GetInstance().SysINIData.ColumnNumber) + 1, DrasaRia.TData.DataParse.GetInt(SysConfig.GetInstance().SysINIData.ColumnClearance), IsPrintLable, (int)SysConfig.GetInstance().G_LabelConfig.ItemLabelWidth, (int)SysConfig.GetInstance().G_LabelConfig.ItemLabelHeight, SysConfig.GetInstance().G_LabelConfig.CurSelectLabelTemplate);
                 // A non-empty result string is an error message from the print call. In that case,
                 // and when the printer status check fails, no cut command is sent.
                 if (!string.IsNullOrEmpty(strPrintResult))
@@ -408,7 +408,7 @@ namespace DrasaRia.MainMenu
                 // sticker barcode settings.
                 string strPrintResult = Printer.GetInstance().DoPrintByPosition(printdoc,
                     new List<Ticket>() { t }, SysConfig.GetInstance().G_LabelConfig.TagLabelFontType, TagWidth, TagHeight,
-                    (BARCODETYPE)SysConfig.GetInstance().G_LabelConfig.LabelBarcodeType, SysConfig.GetInstance().G_LabelConfig.ShowLabelBarcodeLabel);
+                    (BARCODETYPE)SysConfig.GetInstance().G_LabelConfig.LabelBarcodeType, SysConfig.GetInstance().G_LabelConfig.ShowLabelBarcodeLabel, 1, 0, true, (int)SysConfig.GetInstance().G_LabelConfig.ItemLabelWidth, (int)SysConfig.GetInstance().G_LabelConfig.ItemLabelHeight, SysConfig.GetInstance().G_LabelConfig.CurSelectLabelTemplate);
                 if (!string.IsNullOrEmpty(strPrintResult))
                 {
                     DrasaRiaMessageBox.ShowMsg(strPrintResult, "提示");

@@ -107,7 +107,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            using (FrmAdVanceAdd frmAdvanceAdd = new FrmAdVanceAdd(AdvanceType.Add))
+            using (FrmAppointmentAdd frmAdvanceAdd = new FrmAppointmentAdd("add"))
             {
                 frmAdvanceAdd.StartPosition = FormStartPosition.CenterScreen;
                 frmAdvanceAdd.Owner = this;              

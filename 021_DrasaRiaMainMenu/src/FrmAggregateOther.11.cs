@@ -141,6 +141,7 @@ namespace DrasaRia.MainMenu
 
         private void FrmAggregateOther_Shown(object sender, EventArgs e)
         {
+            parmMaster = SysManage.BLL.ParamBLL.GetInstance().GetXFJSettingModel();
             this.dgvDetail.Columns["ReturnRemark"].HeaderCell.Style.ForeColor = Color.Red;
             // Screens 768 pixels high or less get smaller pages so the grids fit without
             // scrolling.
@@ -189,7 +190,7 @@ namespace DrasaRia.MainMenu
             keybd_event(0x14, 0, 0, UIntPtr.Zero);
             keybd_event(0x14, 0, 2, UIntPtr.Zero);
 
-            SetColumn();
+            SetColumn(dgvDetail);
             MergeDataGridView mgv = new MergeDataGridView(this.dgvExtItem, new int[] { 0, 1 });
 
         }

@@ -614,7 +614,7 @@ namespace DrasaRia.MainMenu
         {
             // Sends the current sales header and detail fields, so these must be set before
             // calling; returns whether the transfer succeeded.
-            return CommonEtStore.GetInstance().EtStoreCloudService(MongodbHelper.StoreElecType.TTL.ToString(), CurrSalesMaster, CurrSalesDetail);
+            return CommonEtStore.GetInstance().EtStoreCloudService("TTL", CurrSalesMaster, CurrSalesDetail);
 
         }
 
@@ -684,7 +684,7 @@ namespace DrasaRia.MainMenu
                 // otherwise isOK stays false and nothing is shown.
                 for (int i = 0; i < etStoreTypes.Count; i++)
                 {
-                    if (etStoreTypes[i].platformType.Contains(MongodbHelper.StoreElecType.TTL.ToString()))
+                    if (etStoreTypes[i].platformType.Contains("TTL"))
                     {
                         flag = true;
                     }
@@ -755,7 +755,7 @@ namespace DrasaRia.MainMenu
                     if (frmPayRemark.DialogResult == DialogResult.OK)
                     {
                         strRemark = frmPayRemark.strPayRemark;
-                        DailyOperateLog.SaveOpeLog("13", string.Format("券码:{0},券类型:{1},券值:{2},券使用日期:{3},撤销原因:{4}", lstCoupons[0].CouponNo, lstCoupons[0].CouponType, lstCoupons[0].CouponAmt, lstCoupons[0].Validity, strRemark));
+                        DailyOperateLog.SaveOpeLog("13", string.Format("券码:{0},券类型:{1},券值:{2},券使用日期:{3},撤销原因:{4}", lstCoupons[0].CouponNo, lstCoupons[0].CouponType, lstCoupons[0].CouponAmt, lstCoupons[0].Validity, strRemark), null, null);
                         CancelCoupon(lstCoupons[0]);
                         txtCouponCode.Text = string.Empty;
                         txtCouponCode.Focus();

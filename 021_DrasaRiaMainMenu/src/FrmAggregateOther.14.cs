@@ -112,7 +112,7 @@ namespace DrasaRia.MainMenu
         /// empty setting gives an empty list, and any exception gives null, which callers treat as
         /// no deposit items.
         /// </summary>
-        public List<ItemMaster> getLstYJItems()
+        public static List<ItemMaster> getLstYJItems()
         {
             try
             {
@@ -254,6 +254,86 @@ namespace DrasaRia.MainMenu
 
         #endregion
 
+        #region 组合支付原路退回
+        /// <summary>
+        /// 2种支付方式：线下(现金/自定义)+线上，或2种线下，返回2；线上支付行由payOnline带出。
+        /// 2种都为线上支付时isTwoPay为true，整单由云端退款。
+        /// </summary>
+        internal static int twoPayCodeShown(List<SalesPayMaster> lstSalesPay, bool isRefundAll, out SalesPayMaster payOnline, out bool isTwoPay)
+        {
+            int online, offline;
+            payOnline = CountPayKinds(lstSalesPay, out online, out offline);
+            isTwoPay = online == 2;
+            if (isTwoPay)
+                payOnline = new SalesPayMaster();
+            return online + offline;
+        }
+
+        internal static int twoPayCodeShown(List<SalesPayMaster> lstSalesPay, bool isRefundAll, out SalesPayMaster payOnline)
+        {
+            bool isTwoPay;
+            return twoPayCodeShown(lstSalesPay, isRefundAll, out payOnline, out isTwoPay);
+        }
+
+        /// <summary>
+        /// 3种及以上支付方式：线下支付行数加上线上支付(最多1种可原路退回)
+        /// </summary>
+        internal static int multiplePayCodeShown(List<SalesPayMaster> lstSalesPay, bool isRefundAll, out SalesPayMaster payOnline)
+        {
+            int online, offline;
+            payOnline = CountPayKinds(lstSalesPay, out online, out offline);
+            return online <= 1 ? online + offline : offline;
+        }
+
+        private static SalesPayMaster CountPayKinds(List<SalesPayMaster> lstSalesPay, out int online, out int offline)
+        {
+            online = 0; offline = 0;
+            SalesPayMaster payOnline = new SalesPayMaster();
+            foreach (SalesPayMaster salesPay in lstSalesPay)
+            {
+                PaymentMaster emPayment = SysConfig.GetInstance().G_LstPayment.Find(p => p.PayCode == salesPay.PayCode);
+                if (emPayment == null)
+                    continue;
+                if (emPayment.OnlinePay == "1" && emPayment.IsSys == 1)
+                {
+                    if (online++ == 0)
+                        payOnline = salesPay;
+                }
+                else if (emPayment.PayName == "现金" || (emPayment.OnlinePay == "0" && emPayment.IsSys != 1))
+                {
+                    offline++;
+                }
+            }
+            return payOnline;
+        }
+
+        /// <summary>
+        /// 退货金额按门店抹零方式取整
+        /// </summary>
+        internal static decimal TTLSalesAmt(decimal returnAmt)
+        {
+            if (returnAmt == 0)
+                return 0.00M;
+            decimal amt = Math.Round(returnAmt, 2);
+            switch (SysConfig.GetInstance().G_BaseParamConfig.RoundType)
+            {
+                case "1": return Math.Floor(amt);
+                case "2": return Math.Floor(amt * 10) / 10;
+                case "3": return Math.Round(amt, 0, MidpointRounding.AwayFromZero);
+                case "4": return Math.Round(amt, 1, MidpointRounding.AwayFromZero);
+                default: return amt;
+            }
+        }
+
+        /// <summary>
+        /// 含购物卡支付的单据不允许退货
+        /// </summary>
+        private bool IsRefund(List<SalesPayMaster> lstSalesPay)
+        {
+            return lstSalesPay != null && lstSalesPay.Exists(p => p.PayCode == "GWK");
+        }
+        #endregion
+
         /// <summary>
         /// 判断是不是滴钱券和滴钱券+支付方式
         /// </summary>
@@ -390,6 +470,11 @@ namespace DrasaRia.MainMenu
 
         }
 
+        private void chKRefund_Click(object sender, EventArgs e)
+        {
+            btnSearch_Click(sender, e);
+        }
+
         private void chKRefund_CheckedChanged(object sender, EventArgs e)
         {
             chKRefund_Click(null, null);
@@ -500,7 +585,7 @@ namespace DrasaRia.MainMenu
         }
 
         #region 退款异常
-        private void SetColumn()
+        internal static void SetColumn(DataGridView dgvDetail)
         {
             try
             {
@@ -602,51 +687,51 @@ namespace DrasaRia.MainMenu
 
                     if (!bool0)
                     {
-                        this.dgvDetail.Columns["lineNoDataGridViewTextBoxColumn1"].Visible = false;
+                        dgvDetail.Columns["lineNoDataGridViewTextBoxColumn1"].Visible = false;
                     }
                     if (!bool1)
                     {
-                        this.dgvDetail.Columns["itemCodeDataGridViewTextBoxColumn"].Visible = false;
+                        dgvDetail.Columns["itemCodeDataGridViewTextBoxColumn"].Visible = false;
                     }
                     if (!bool2)
                     {
-                        this.dgvDetail.Columns["allReturnQty"].Visible = false;
+                        dgvDetail.Columns["allReturnQty"].Visible = false;
                     }
                     if (!bool3)
                     {
-                        this.dgvDetail.Columns["AllowReturnQty"].Visible = false;
+                        dgvDetail.Columns["AllowReturnQty"].Visible = false;
                     }
                     if (!bool7)
                     {
-                        this.dgvDetail.Columns["RetailPrice"].Visible = false;
+                        dgvDetail.Columns["RetailPrice"].Visible = false;
                     }
                     if (!bool8)
                     {
-                        this.dgvDetail.Columns["Define5"].Visible = false;
+                        dgvDetail.Columns["Define5"].Visible = false;
                     }
                     if (!bool9)
                     {
-                        this.dgvDetail.Columns["returnReason"].Visible = false;
+                        dgvDetail.Columns["returnReason"].Visible = false;
                     }
                     if (!bool10)
                     {
-                        this.dgvDetail.Columns["SelfNum"].Visible = false;
+                        dgvDetail.Columns["SelfNum"].Visible = false;
                     }
                     if (!bool13)
                     {
-                        this.dgvDetail.Columns["spuCode"].Visible = false;
+                        dgvDetail.Columns["spuCode"].Visible = false;
                     }
                     if (!bool14)
                     {
-                        this.dgvDetail.Columns["SalespersonName"].Visible = false;
+                        dgvDetail.Columns["SalespersonName"].Visible = false;
                     }
                     if (!bool15)
                     {
-                        this.dgvDetail.Columns["remarkDefine3"].Visible = false;
+                        dgvDetail.Columns["remarkDefine3"].Visible = false;
                     }
                     if (!bool16)
                     {
-                        this.dgvDetail.Columns["ReturnRemark"].Visible = false;
+                        dgvDetail.Columns["ReturnRemark"].Visible = false;
                     }
 
                 }
@@ -654,18 +739,18 @@ namespace DrasaRia.MainMenu
                 {
                     // With no saved setting for this screen, all optional detail columns are
                     // hidden.
-                    this.dgvDetail.Columns["lineNoDataGridViewTextBoxColumn1"].Visible = false;
-                    this.dgvDetail.Columns["itemCodeDataGridViewTextBoxColumn"].Visible = false;
-                    this.dgvDetail.Columns["allReturnQty"].Visible = false;
-                    this.dgvDetail.Columns["AllowReturnQty"].Visible = false;
-                    this.dgvDetail.Columns["RetailPrice"].Visible = false;
-                    this.dgvDetail.Columns["Define5"].Visible = false;
-                    this.dgvDetail.Columns["returnReason"].Visible = false;
-                    this.dgvDetail.Columns["SelfNum"].Visible = false;
-                    this.dgvDetail.Columns["spuCode"].Visible = false;
-                    this.dgvDetail.Columns["SalespersonName"].Visible = false;
-                    this.dgvDetail.Columns["remarkDefine3"].Visible = false;
-                    this.dgvDetail.Columns["ReturnRemark"].Visible = false;
+                    dgvDetail.Columns["lineNoDataGridViewTextBoxColumn1"].Visible = false;
+                    dgvDetail.Columns["itemCodeDataGridViewTextBoxColumn"].Visible = false;
+                    dgvDetail.Columns["allReturnQty"].Visible = false;
+                    dgvDetail.Columns["AllowReturnQty"].Visible = false;
+                    dgvDetail.Columns["RetailPrice"].Visible = false;
+                    dgvDetail.Columns["Define5"].Visible = false;
+                    dgvDetail.Columns["returnReason"].Visible = false;
+                    dgvDetail.Columns["SelfNum"].Visible = false;
+                    dgvDetail.Columns["spuCode"].Visible = false;
+                    dgvDetail.Columns["SalespersonName"].Visible = false;
+                    dgvDetail.Columns["remarkDefine3"].Visible = false;
+                    dgvDetail.Columns["ReturnRemark"].Visible = false;
                 }
 
             }

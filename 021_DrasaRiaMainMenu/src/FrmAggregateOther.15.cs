@@ -89,6 +89,61 @@ namespace DrasaRia.MainMenu
              }
         }
         /// <summary>
+        /// 在线支付原路退款(退回该支付行的金额)
+        /// </summary>
+        public bool Refund(decimal refundAmt, string payCode, string thirdOrderID, string salesNo, string payName)
+        {
+            RefundApplyMaster refundApplyMaster = new RefundApplyMaster();
+            refundApplyMaster.RefundAmt = refundAmt.ToString();
+            refundApplyMaster.PayWay = payCode;
+            if (string.Compare(payCode, SysConfig.XFJPayCode, true) == 0 && parmMaster.XFJName == "GZKJ-TJ-DJ8" && parmMaster.XFJPostMethod == "1")
+            {
+                refundApplyMaster.PayWay = "YGZXFJ";
+            }
+            refundApplyMaster.ThirdOrderID = thirdOrderID;
+            refundApplyMaster.RefundOrderID = string.Compare(payCode, SysConfig.HRTPayCode, true) != 0 ? "R" + DateTime.Now.ToString("yyyyMMddHHmmssfff") : DateTime.Now.ToString("yyyyMMddHHmmssfff");
+            refundApplyMaster.OrderAmt = refundAmt.ToString();
+            refundApplyMaster.Define1 = string.Format("{0},{1},{2}", SysConfig.G_payConfig.PayLinkURL, SysConfig.GetInstance().G_StoreConfig.PayServiceNo, SysConfig.GetInstance().G_StoreConfig.PayserviceToken);
+            refundApplyMaster.Define2 = strPayType;
+            refundApplyMaster.Define3 = Define3;
+            refundApplyMaster.Define4 = "R" + DateTime.Now.ToString("yyMMddHHmmssff");
+            refundApplyMaster.DeviceNo = POSId;
+            refundApplyMaster.StoreId = StoreId;
+            refundApplyMaster.StoreCode = SysConfig.GetInstance().G_StoreInfo.StoreSysCode;
+            refundApplyMaster.StoreName = SysConfig.GetInstance().G_StoreInfo.StoreName;
+            refundApplyMaster.PayIP = SysConfig.GetLocalIP();
+            refundApplyMaster.LogIn = SysConfig.GetInstance().G_LoginStaff.StaffCode.Trim();
+            refundApplyMaster.RefundTime = DateTime.Now.ToString("yyyyMMddHHmmss");
+            ReturnRefundMaster refundMaster = new ReturnRefundMaster();
+            FrmWaiting waiting = new FrmWaiting((obj, args) =>
+            {
+                refundMaster = commPayBLL.CommRefund(refundApplyMaster);
+            }, 280, "正在申请退款,请稍等...");
+            waiting.StartPosition = FormStartPosition.CenterScreen;
+            waiting.ShowDialog(this);
+            if (!string.IsNullOrEmpty(waiting.Message))
+            {
+                DrasaRiaMessageBox.ShowMsg(waiting.Message);
+                return false;
+            }
+            if (refundMaster != null && string.Compare(refundMaster.return_code, "SUCCESS", true) == 0 && string.Compare(refundMaster.result_code, "SUCCESS", true) == 0)
+            {
+                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]申请退款成功,退款金额:[{1}]", payName, refundApplyMaster.RefundAmt));
+                TLog.Log.SaveLogOnlinePay(string.Format("[{0}]申请退款成功,退款金额:[{1}],订单号:{2},退款订单号:{3},退款操作人:{4}",
+                    payName, refundApplyMaster.RefundAmt, thirdOrderID, salesNo, this.StaffName));
+                return true;
+            }
+            string strReturnMessage = (refundMaster != null && string.Compare(refundMaster.return_code, "SUCCESS", true) != 0) ? refundMaster.return_code : string.Empty;
+            string strReturnDesc = (refundMaster != null && string.Compare(refundMaster.return_code, "SUCCESS", true) != 0) ? refundMaster.return_msg : string.Empty;
+            string strResultCode = refundMaster != null ? refundMaster.result_code : string.Empty;
+            string strErrCodeDes = refundMaster != null ? refundMaster.err_code_des : string.Empty;
+            DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]申请退款失败,退款金额:[{1}],错误码:[{2},{3}],错误描述;[{4},{5}]",
+                payName, refundApplyMaster.RefundAmt, strReturnMessage, strResultCode, strReturnDesc, strErrCodeDes));
+            TLog.Log.SaveLogOnlinePay(string.Format("[{0}]申请退款失败,退款金额:[{1}],订单号:{2},退款订单号:{3},退款操作人:{4},错误码:[{5},{6}],错误描述;[{7},{8}]",
+                payName, refundApplyMaster.RefundAmt, thirdOrderID, salesNo, this.StaffName, strReturnMessage, strResultCode, strReturnDesc, strErrCodeDes));
+            return false;
+        }
+        /// <summary>
         /// 退款金额制
         /// </summary>
         /// <param name="lstRefundSales"></param>

@@ -294,7 +294,7 @@ namespace DrasaRia.MainMenu
                                     {
                                         string errorMsg = "";
                                         string chargeJson = "";
-                                        if (CancelCloudChargeAccount(strSalesId, ref chargeJson, out errorMsg))
+                                        if (CancelCustCoupons(strSalesId, ref chargeJson, out errorMsg))
                                         {
                                             JsonFile<CustChargeAccountJson> jsonFile = new JsonFile<CustChargeAccountJson>();
                                             CustChargeAccountJson chargeAccount = jsonFile.GetInstanceByStr(chargeJson);
@@ -665,7 +665,7 @@ namespace DrasaRia.MainMenu
         private bool ReturnLogicCheck(SalesHMaster objSalesH, List<SalesDetailMaster> lstDetail)
         {
             var isError = false;
-            if (!SysConfig.GetInstance().G_LoginStaff.TicketReturn && !GetStaffRule(Authorize.退货, StaffCode))
+            if (!SysConfig.GetInstance().G_LoginStaff.TicketReturn && !GetStaffRule(Authorize.TicketReturn, StaffCode))
             {
                 isError = true;
                 btnReturn.Enabled = true;

@@ -390,7 +390,7 @@ namespace DrasaRia.MainMenu
                 (string.Compare(tradeTpe, "KC", true) == 0 && SysConfig.GetInstance().YJItem != "" && !string.IsNullOrEmpty(SysConfig.GetInstance().YJItem)))
             {
                 //查询一级档口项标识                
-                lstYJItems = getLstYJItems();
+                lstYJItems = FrmAggregateOther.getLstYJItems();
 
                 //设置退一级档口按钮状态
                 btnRefundYJ.Visible = true;
@@ -399,7 +399,7 @@ namespace DrasaRia.MainMenu
 
             // Runs after tabs are removed and columns are shown or renamed, so it sees the final
             // grid layout.
-            SetColumn();
+            FrmAggregateOther.SetColumn(dgvDetail);
 
         }
 

@@ -283,7 +283,7 @@ namespace DrasaRia.MainMenu
 							{
 								string msg = "";
 								string posObj = "";
-								if (InsertSalesByYun(strSalesId, ref posObj, out msg))
+								if (DoPostCouponsCancel(strSalesId, ref posObj, out msg))
 								{
 									JsonFile<CustChargeAccountJson> jsonFileObj2 = new JsonFile<CustChargeAccountJson>();
 									CustChargeAccountJson custChargeAccountInfo = jsonFileObj2.GetInstanceByStr(posObj);
@@ -345,7 +345,7 @@ namespace DrasaRia.MainMenu
 									DrasaRia.ItemManage.Entity.SalesHMaster salesHMaster = new DrasaRia.ItemManage.Entity.SalesHMaster();
 									SetReturnSalesH(salesHMaster, thisVIPSalesH, thisVIPSalesDList);
 									CurrentPayment = SysConfig.GetInstance().G_LstPayment.Find((DrasaRia.ItemManage.Entity.PaymentMaster p) => p.PayCode == "AD");
-									string rechargeMsg = SetRecharge(thisVIPSalesH.custId, thisTimeVIPPayAmt, isAdd: false, CurrentPayment, salesHMaster);
+									string rechargeMsg = SetRecharge(thisVIPSalesH.custId, thisTimeVIPPayAmt, false, CurrentPayment, salesHMaster);
 									// Any non-empty message from the recharge means the card was
 									// not refunded, so the void stops before the cloud write.
 									if (rechargeMsg != "")
@@ -483,7 +483,7 @@ namespace DrasaRia.MainMenu
 				}
 				if (frmMain != null)
 				{
-					frmMain.SalesCompleteByClear(isAlert: true);
+					frmMain.SalesCompleteByClear(true);
 					frmMain.ucCustomer1.SetControlSalesStatus(SysConfig.GetInstance().G_SalesStatusEnum);
 					if (DrasaRia.BaseForm.SalesMode)
 					{
@@ -496,7 +496,7 @@ namespace DrasaRia.MainMenu
 				}
 				else if (frmGridMain != null)
 				{
-					frmGridMain.SalesCompleteByClear(isAlert: true);
+					frmGridMain.SalesCompleteByClear(true);
 					if (DrasaRia.BaseForm.SalesMode)
 					{
 						frmGridMain.SetSalesStus();
@@ -567,7 +567,7 @@ namespace DrasaRia.MainMenu
 					curCustMaster = CustBLL.GetInstance().GetModel(strCustId);
 				}
 			}
-			CommonSales.RefreshAllSalesByProm(curCustMaster, showLoading: true, DrasaRia.Common.BtnOperateType.VoidSalesMultiplexing, isVoidSales: true);
+			CommonSales.RefreshAllSalesByProm(curCustMaster, true, DrasaRia.Common.BtnOperateType.VoidSalesMultiplexing, true);
 			if (base.ParentForm != null)
 			{
 				base.ParentForm.Close();

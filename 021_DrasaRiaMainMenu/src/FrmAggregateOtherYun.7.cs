@@ -230,6 +230,21 @@ namespace DrasaRia.MainMenu
             return;
         }
 
+        private int twoPayCodeShown(List<SalesPayMaster> lstSalesPay, bool isRefundAll, out SalesPayMaster payOnline)
+        {
+            return FrmAggregateOther.twoPayCodeShown(lstSalesPay, isRefundAll, out payOnline);
+        }
+
+        private int multiplePayCodeShown(List<SalesPayMaster> lstSalesPay, bool isRefundAll, out SalesPayMaster payOnline)
+        {
+            return FrmAggregateOther.multiplePayCodeShown(lstSalesPay, isRefundAll, out payOnline);
+        }
+
+        private decimal TTLSalesAmt(decimal returnAmt)
+        {
+            return FrmAggregateOther.TTLSalesAmt(returnAmt);
+        }
+
         private bool SzAndRb(List<SalesPayMaster> lstSalesPay)
         {
             bool res = false;

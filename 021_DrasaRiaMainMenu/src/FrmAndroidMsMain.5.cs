@@ -82,7 +82,7 @@ namespace DrasaRia.MainMenu
             {
                 shopttlAmt += dbAmt;
             }
-            using (FrmAndroidPay frmPay = new FrmAndroidPay(salesDetails, shopttlAmt, SelectedCustomer, roundAmt, this, pyfsType))
+            using (FrmAndroidPay frmPay = this is FrmAndroidMain ? new FrmAndroidPay(salesDetails, shopttlAmt, SelectedCustomer, roundAmt, (FrmAndroidMain)this, pyfsType) : new FrmAndroidPay(salesDetails, shopttlAmt, SelectedCustomer, roundAmt, this, pyfsType))
             {
                 // When the upper-screen setting is "1", the pay form is shown through
                 // UpMonitorsResolution instead of as a dialog on this screen.

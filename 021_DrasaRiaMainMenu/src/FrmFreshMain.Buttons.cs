@@ -53,7 +53,7 @@ namespace DrasaRia.MainMenu
         }
 
         // 显示副屏
-        private void ShowSecondary(ScreenTransferData transferData)
+        internal void ShowSecondary(ScreenTransferData transferData)
         {
             if (SysConfig.G_SecondScreenConfig == null || !SysConfig.G_SecondScreenConfig.IsOenScreen || SysConfig.SecondType == ScreenType.SingleScreen)
             {

@@ -583,8 +583,8 @@ namespace DrasaRia.MainMenu
                     }
                 }
 
-                // The UCNormal instance is created but not used by the count.
-                UCNormal frmN = new UCNormal(StaffCode);
+                // The UCSuspendCancel instance is created but not used by the count.
+                UCSuspendCancel frmN = new UCSuspendCancel(StaffCode);
                 int qty = fileNameList.Count;
                 curStr = qty.ToString();
             }

@@ -26,7 +26,7 @@ namespace DrasaRia.MainMenu
 {
     public partial class FrmMsMain : DrasaRia.BaseForm
     {
-        private UCNormal pUCNormal;
+        private UCSuspendCancel pUCNormal;
         private System.Windows.Forms.Timer formTimer;
         private System.Timers.Timer TimerNetWork = new System.Timers.Timer();
         private int NetWrokInterval { get; set; } = 30000;

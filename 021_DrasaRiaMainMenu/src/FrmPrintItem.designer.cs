@@ -44,7 +44,7 @@ namespace DrasaRia.MainMenu
         private void btnImprot_Click(object sender, System.EventArgs e)
         {
             List<ItemMaster> SelectListItem = new List<ItemMaster>();
-            using (FrmPrintItemImprot bdt = new FrmPrintItemImprot())
+            using (DrasaRia.GoodTraffic.FrmGoodImport bdt = new DrasaRia.GoodTraffic.FrmGoodImport("TH", string.Empty))
             {
                 bdt.StartPosition = FormStartPosition.CenterParent;
                 bdt.ShowDialog();

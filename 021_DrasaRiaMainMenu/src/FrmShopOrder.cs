@@ -93,6 +93,27 @@ namespace DrasaRia.MainMenu
         }
 
         /// <summary>
+        /// 按平台查询当天各状态的外卖订单数量，显示在状态按钮旁
+        /// </summary>
+        private void SetStateNum(string waimaiType, string isPaid)
+        {
+            long startTimeSpan = Utils.ConvertDataTimeToLong(Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00"));
+            long endTimeSpan = Utils.ConvertDataTimeToLong(Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59"));
+            ResultModel<ResultComDataState> resultModel = WMCommonlBLL.getInstance().PostWMStateCount(waimaiType, isPaid, startTimeSpan, endTimeSpan, "c");
+            if (resultModel == null || !resultModel.IsSuccess || resultModel.Data == null || resultModel.Data.code != "0" || string.IsNullOrEmpty(resultModel.Data.data))
+            {
+                return;
+            }
+            JObject counts = JObject.Parse(resultModel.Data.data);
+            lblDjd.Text = (counts["countWaitReceive"] ?? 0).ToString();
+            lblDps.Text = (counts["countWaitDelivery"] ?? 0).ToString();
+            lblDsy.Text = (counts["countDsyIsPaid"] ?? 0).ToString();
+            lblWancheng.Text = (counts["countFinish"] ?? 0).ToString();
+            lblZuofei.Text = (counts["countCancel"] ?? 0).ToString();
+            lblUserCancel.Text = (counts["countUserApplyCancel"] ?? 0).ToString();
+        }
+
+        /// <summary>
         /// 选中订单(或列表刷新后)加载右侧明细
         /// </summary>
         private void ucShopOrderRowList1_Selected(object sender, SelectShopOrderItemEventArgs e)

@@ -628,6 +628,28 @@ namespace DrasaRia.Pay.CommBLL
         /// 优慧付
         /// </summary>
         [Description("优慧付")]
-        YHFZF = 102
+        YHFZF = 102,
+
+        // The pay codes the self-service pay screen (FrmSelfPay) switches on.
+        YSPAY = 103,
+        TRADEWAY = 104,
+        MPOSPAY = 105,
+        CBPAY = 106,
+        POALIPAY = 107,
+        SHAPAY = 108,
+        XFPAY = 109,
+        GDAPAY = 110,
+        ALLINPAY = 111,
+        SWIPAY = 112,
+        YGYPAY = 113,
+        KQDAPAY = 114,
+        CCBPAY = 115,
+        NEWCBPAY = 116,
+        TRADECCBPAY = 117,
+        CCBFAS = 118,
+        SFTPAY = 119,
+        LKLPAY = 120,
+        LSPAY = 121,
+        CCBDSF = 122
     }
 }

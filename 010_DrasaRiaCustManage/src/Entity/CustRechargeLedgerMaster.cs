@@ -89,13 +89,6 @@ namespace DrasaRia.CustManage.Entity
         public decimal preBalanceAmt { get; set; }
 
         /// <summary>
-        /// 充值付款状态(1、2 成功)、付款后余额、已用购物卡
-        /// </summary>
-        public int rechargeState { get; set; }
-        public decimal paymentBalance { get; set; }
-        public decimal ttlUseGwk { get; set; }
-
-        /// <summary>
         /// This is free text with no format enforced.
         /// </summary>
         private string _remark;

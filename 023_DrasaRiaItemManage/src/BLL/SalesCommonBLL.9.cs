@@ -223,7 +223,7 @@ namespace DrasaRia.ItemManage.BLL
                         ? 0
                         : decimal.Round(objDetail.ShopAmt * addition.RetailPrice * addition.SalesQty / ttlCommealAmt, 2);
 
-                    addition.DiscountPrice = objDetail.DiscountPrice;
+                    addition.SingleDiscPrice = objDetail.SingleDiscPrice;
                     addition.ShopPrice = objDetail.ShopPrice;
                     addition.SalesAmt = ttlSalesAmt;
                     addition.ShopAmt = ttlShopAmt;
@@ -239,7 +239,7 @@ namespace DrasaRia.ItemManage.BLL
                     // here, so they commit together with the rest of the sale.
                     lstCommand.Add(dalDetail.Add(addition));
                     if (InsertStock)
-                        lstCommand.AddRange(RealStockBLL.GetInstance().HandleRealStock(addition, true));
+                        lstCommand.AddRange(HandleRealStock(addition, true));
                 });
             }
         }
@@ -261,6 +261,8 @@ namespace DrasaRia.ItemManage.BLL
             {
                 decimal ttlCommealAmt = objDetail.LstComboSales.Sum(p => p.RetailPrice * p.SalesQty);
                 decimal nPQty = 0;
+                // Read before the loop, which overwrites each part's SalesQty.
+                decimal firstYunQty = objDetail.LstComboSales[0].SalesQty;
                 objDetail.LstComboSales.ForEach(delegate (SalesDetailMaster addition)
                 {
                     //可以退货数量
@@ -272,10 +274,10 @@ namespace DrasaRia.ItemManage.BLL
                     if (isYun)
                     {
                         // A cloud line is matched by item code and sale price. A non-cloud line is
-                        // matched by bar code and retail price.
-                        var item = objDetail.YunSalesDetail.posSaleitem.FirstOrDefault(p =>
-                            p.Code == addition.ItemCode && p.Price == addition.SalesPrice);
-                        returnItem = SalesHBLL.Instance.ConvertYunModelToSalesModel(item);
+                        // matched by bar code and retail price. The return screen has already
+                        // turned the cloud sale's part lines into local lines in LstComboSales.
+                        returnItem = objDetail.LstComboSales.FirstOrDefault(p =>
+                            p.ItemCode == addition.ItemCode && p.SalesPrice == addition.SalesPrice);
                     }
                     else
                     {
@@ -285,9 +287,9 @@ namespace DrasaRia.ItemManage.BLL
                     {
                         if (isYun)
                         {
-                            // Only the first cloud line's Qty is checked. When it is 1, the part
+                            // Only the first cloud line's quantity is checked. When it is 1, the part
                             // quantity is scaled by the returned quantity without a cap.
-                            if (objDetail.YunSalesDetail.posSaleitem[0].Qty == 1)
+                            if (firstYunQty == 1)
                             {
                                 unReturnQty = returnItem.SalesQty * addition.SalesQty;
                             }
@@ -301,7 +303,7 @@ namespace DrasaRia.ItemManage.BLL
                         }
                         else
                         {
-                            if (returnItem.BarCodeIsWeight == TypeCommon.RemarkType.Weight)
+                            if (returnItem.ElecBarItem)
                             {
                                 // Weighed items scale by the returned weight with no cap, because
                                 // their quantity is a measured amount rather than a count.
@@ -327,7 +329,7 @@ namespace DrasaRia.ItemManage.BLL
                         ? 0
                         : decimal.Round(objDetail.ShopAmt * addition.SalesAmt * unReturnQty / ttlCommealAmt, 2);
 
-                    addition.DiscountPrice = addition.DiscountPrice;
+                    addition.SingleDiscPrice = addition.SingleDiscPrice;
                     addition.ShopPrice = addition.ShopPrice;
                     addition.SalesAmt = ttlSalesAmt;
                     addition.ShopAmt = ttlShopAmt;
@@ -338,7 +340,7 @@ namespace DrasaRia.ItemManage.BLL
 
                     // The part inherits the main line's weighed flag, so stock handling treats it
                     // the same way as the main line.
-                    addition.BarCodeIsWeight = objDetail.BarCodeIsWeight;
+                    addition.ElecBarItem = objDetail.ElecBarItem;
         
                     //处理退货商品价格
                     switch (objSalesH.SalesType)
@@ -346,23 +348,23 @@ namespace DrasaRia.ItemManage.BLL
                         case "IC":
                         case "OC":
                             addition.ShopPrice = addition.ShopPrice == 0 ? 0 : -Math.Abs(unReturnQty);
-                            addition.DiscountPrice = addition.DiscountPrice == 0 ? 0 : -Math.Abs(unReturnQty);
-                            SalesHBLL.Instance.CheckReturnSales(ref addition, false, unReturnQty);
+                            addition.SingleDiscPrice = addition.SingleDiscPrice == 0 ? 0 : -Math.Abs(unReturnQty);
+                            SalesHBLL.GetInstance().CheckReturnSales(ref addition, false, unReturnQty);
                             break;
 
                         case "R":
                         case "S":
-                            SalesHBLL.Instance.CheckReturnSales(ref addition, true, unReturnQty);
+                            SalesHBLL.GetInstance().CheckReturnSales(ref addition, true, unReturnQty);
                             break;
                         default:
-                            SalesHBLL.Instance.CheckReturnSales(ref addition, false, unReturnQty);
+                            SalesHBLL.GetInstance().CheckReturnSales(ref addition, false, unReturnQty);
                             break;
                     }
 
                     nPQty += addition.SalesAmt;
                     lstCommand.Add(dalDetail.Add(addition));
                     if (InsertStock)
-                        lstCommand.AddRange(RealStockBLL.GetInstance().HandleRealStock(addition, true));
+                        lstCommand.AddRange(HandleRealStock(addition, true));
                     
                 });
             }
@@ -416,25 +418,43 @@ namespace DrasaRia.ItemManage.BLL
                         case "IC":
                         case "OC":
                             addition.ShopPrice = addition.ShopPrice == 0 ? 0 : -Math.Abs(unReturnQty);
-                            addition.DiscountPrice = addition.DiscountPrice == 0 ? 0 : -Math.Abs(unReturnQty);
-                            SalesHBLL.Instance.CheckReturnSales(ref addition, false, unReturnQty);
+                            addition.SingleDiscPrice = addition.SingleDiscPrice == 0 ? 0 : -Math.Abs(unReturnQty);
+                            SalesHBLL.GetInstance().CheckReturnSales(ref addition, false, unReturnQty);
                             break;
 
                         case "R":
                         case "S":
-                            SalesHBLL.Instance.CheckReturnSales(ref addition, true, unReturnQty);
+                            SalesHBLL.GetInstance().CheckReturnSales(ref addition, true, unReturnQty);
                             break;
                         default:
-                            SalesHBLL.Instance.CheckReturnSales(ref addition, false, unReturnQty);
+                            SalesHBLL.GetInstance().CheckReturnSales(ref addition, false, unReturnQty);
                             break;
                     }
 
                     nPQty += addition.SalesAmt;
                     lstCommand.Add(dalDetail.Add(addition));
                     if (InsertStock)
-                        lstCommand.AddRange(RealStockBLL.GetInstance().HandleRealStock(addition, true));
+                        lstCommand.AddRange(HandleRealStock(addition, true));
                 });
             }
+        }
+
+        //更新实时库存
+        private List<DBSQLCommand> HandleRealStock(SalesDetailMaster objDetail, bool isOut)
+        {
+            List<DBSQLCommand> lstStock = new List<DBSQLCommand>();
+            if (objDetail.IsStock == 1)
+            {
+                // Going out, a sold quantity lowers stock and a return or void quantity, which
+                // is negative, raises it again.
+                StockLedgerMaster objStock = new StockLedgerMaster();
+                objStock.StoreId = objDetail.StoreId;
+                objStock.ItemId = objDetail.ItemId;
+                objStock.ItemCode = objDetail.ItemCode;
+                objStock.Qty = isOut ? -objDetail.SalesQty : objDetail.SalesQty;
+                lstStock = StockLedgerBLL.GetInstance().UpStockByLedger(new List<StockLedgerMaster> { objStock });
+            }
+            return lstStock;
         }
 
         /// <summary>

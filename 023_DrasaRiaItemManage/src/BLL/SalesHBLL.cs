@@ -54,6 +54,19 @@ namespace DrasaRia.ItemManage.BLL
             return dal.UpdateCancelStatus(model);
         }
 
+        //退货、作废明细：数量和金额记为负数，退货时记下本次退货数量
+        public void CheckReturnSales(ref SalesDetailMaster objDetail, bool isReturn, decimal returnQty)
+        {
+            objDetail.SalesQty = -Math.Abs(objDetail.SalesQty);
+            objDetail.SalesAmt = -Math.Abs(objDetail.SalesAmt);
+            objDetail.ShopAmt = -Math.Abs(objDetail.ShopAmt);
+            objDetail.CostAmt = decimal.Round(objDetail.CostPrice * objDetail.SalesQty, 4);
+            if (isReturn)
+            {
+                objDetail.ReturnQty = Math.Abs(returnQty);
+            }
+        }
+
         #region 异常订单上传
 
         /// <summary>

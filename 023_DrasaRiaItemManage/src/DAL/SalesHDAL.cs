@@ -921,6 +921,36 @@ namespace DrasaRia.ItemManage.DAL
         }
 
 
+        //原单中该商品还可退的数量
+        public decimal GetUnReturnQty(string salesNo, string barCode, string itemId, decimal salesPrice)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select ifnull(sum(SalesQty-ifnull(allReturnQty,0)),0) unReturnQty FROM POS_SalesDetail WHERE IsDelete=0 and SalesNo=@SalesNo and barCode=@barCode and SalesPrice=@SalesPrice");
+            if (!string.IsNullOrEmpty(itemId))
+            {
+                strSql.Append(" and ItemId=@ItemId");
+            }
+            SQLiteParameter[] parameters = {
+                        new SQLiteParameter("@SalesNo", DbType.String, 50),
+                        new SQLiteParameter("@barCode", DbType.String, 50),
+                        new SQLiteParameter("@SalesPrice", DbType.Decimal),
+                        new SQLiteParameter("@ItemId", DbType.String, 50)};
+            parameters[0].Value = salesNo;
+            parameters[1].Value = barCode;
+            parameters[2].Value = salesPrice;
+            parameters[3].Value = itemId;
+            DataTable dt;
+            if (CommonParam.GetInstance().YunVersionData)
+            {
+                dt = Utils.GetDataSet(strSql.ToString(), false, parameters).Tables[0];
+            }
+            else
+            {
+                dt = SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSql.ToString(), parameters).Tables[0];
+            }
+            return dt.Rows.Count > 0 ? DataParse.GetDecimal(dt.Rows[0]["unReturnQty"]) : 0;
+        }
+
         /// <summary>
         /// 是否已经退货
         /// </summary>

@@ -136,10 +136,6 @@ namespace DrasaRia.ItemManage.Entity
         }
         private string _allowReturn = "0";
         public decimal defPayAmt { get; set; } = 0.00M;
-        /// <summary>
-        /// 付款后余额
-        /// </summary>
-        public decimal Balance { get; set; }
         public int allowBonus { get; set; } = 1;
         public bool AllowBonus
         {

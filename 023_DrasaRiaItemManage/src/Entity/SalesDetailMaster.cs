@@ -1740,6 +1740,7 @@ namespace DrasaRia.ItemManage.Entity
         public System.Drawing.Image OperateImage { get; set; }
         public bool IsExchangeGoods { get; set; } //是否换购
         public decimal OriginalSetQty { get; set; } //套餐父级数量
+        public int StatusMark { get; set; } //套餐明细状态标记
 
         public bool CheckFlag { get; set; } //选择框
 
