@@ -127,7 +127,7 @@ namespace DrasaRia.SysManageUI
             SysConfig.GetInstance().SysINIData.MatchLength = matchLength;
 
             // Always written as "1" on save, whatever the form shows.
-            INIFile.GetInstance().IniWriteValue("POS", INIType.OpenMatchLength, "1");
+            INIFile.GetInstance().IniWriteValue("POS", "OpenMatchLength", "1");
             string payShowRemarkList = chkPayShowRemarkList.Checked?"1":"0";
             INIFile.GetInstance().IniWriteValue("POS", INIType.PayShowRemarkList, payShowRemarkList);
             SysConfig.GetInstance().SysINIData.PayShowRemarkList = payShowRemarkList;

@@ -7,6 +7,7 @@ namespace DrasaRia.ItemManageUI
     /// </summary>
     public static class HIDConstant
     {
+        // No file holds the terminal's USB ids: set these to the device's own.
         public const UInt16 VENDOR_ID = 0x0483;
         public const UInt16 PRODUCT_ID = 0x5750;
 

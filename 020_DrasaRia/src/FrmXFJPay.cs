@@ -105,6 +105,42 @@ namespace DrasaRia
         private bool IsWhile;
         private string queryPayValue;
 
+        public FrmXFJPay(string payCode, decimal payValue, string id, SalesCommonMaster currentSalesCommmon)
+        {
+            InitializeComponent();
+            isHit = !SysConfig.GetInstance().SysINIData.IsPay;
+            strPayCode = payCode;
+            parmMaster = SysManage.BLL.ParamBLL.GetInstance().GetXFJSettingModel();
+            strStoreCode = SysConfig.GetInstance().G_StoreInfo.StoreSysCode;
+            PayPosId = POSId;
+            orderId = id;
+            G_TransId = id;
+            txtPayValue.Enabled = false;
+            txtPayValue.Text = payValue.ToString("N2");
+            if (string.Compare(payCode, SysConfig.XFJPayCode, true) == 0)
+            {
+                lblTitle.Text = "消费机";
+                if ((parmMaster.XFJName == "GZKJ-TJ-DJ8" && parmMaster.XFJPostMethod == "1") || parmMaster.XFJName == "WKZF-ioopos")
+                {
+                    G_TransId = DateTime.Now.ToString("yyyyMMddHHmmss") + strStoreCode + PayPosId;
+                }
+            }
+            else if (string.Compare(payCode, SysConfig.XKXFJPayCode, true) == 0)
+            {
+                lblTitle.Text = "鑫考消费机";
+                G_TransId = string.Format("{0}{1}{2}", PayPosId, strStoreCode, G_TransId).Substring(0, 32);
+            }
+            SalesHMaster = currentSalesCommmon;
+            if (currentSalesCommmon != null)
+            {
+                SaveOrder(currentSalesCommmon, strPayCode, payValue);
+            }
+            else
+            {
+                Isdeal = true;
+            }
+        }
+
         #region 按钮事件
         #region 重新支付
         private void btnPay_Click(object sender, EventArgs e)

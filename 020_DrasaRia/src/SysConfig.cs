@@ -867,6 +867,20 @@ namespace DrasaRia
         }
 
         /// <summary>
+        /// 代金券页 tbpCoupon 的行：0 选择行，1 列表行
+        /// </summary>
+        public enum TabCoup
+        {
+            SelectTab = 0,
+            DisplayTab = 1
+        }
+
+        /// <summary>
+        /// AI视频窗体（IsShowVideo 为 "1" 时关闭界面后重新显示）
+        /// </summary>
+        public BaseForm baseFormOpenCV { get; set; }
+
+        /// <summary>
         /// 语音播报
         /// </summary>
         private string _wmvopath;

@@ -1132,7 +1132,7 @@ namespace DrasaRia.MainMenu
                     // Begin 打印顾客联
                     if (DrasaRia.SysConfig.GetInstance().SysINIData.WMPrintCustomer == "1")
                     {
-                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList))
+                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList, "", null, 0))
                         {
                         }
                     }
@@ -1140,7 +1140,7 @@ namespace DrasaRia.MainMenu
                     // Begin 打印热敏票据
                     if (DrasaRia.SysConfig.GetInstance().SysINIData.WMPrintStub == "1")
                     {
-                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList, "cgd"))
+                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList, "cgd", null, 0))
                         {
                         }
                     }
@@ -1171,7 +1171,7 @@ namespace DrasaRia.MainMenu
                     //  Begin 打印顾客联
                     if (DrasaRia.SysConfig.GetInstance().SysINIData.WMPrintCustomer == "1")
                     {
-                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList))
+                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList, "", null, 0))
                         {
                         }
                     }
@@ -1179,7 +1179,7 @@ namespace DrasaRia.MainMenu
                     // Begin 打印热敏票据
                     if (DrasaRia.SysConfig.GetInstance().SysINIData.WMPrintStub == "1")
                     {
-                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList, "cgd"))
+                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList, "cgd", null, 0))
                         {
                         }
                     }

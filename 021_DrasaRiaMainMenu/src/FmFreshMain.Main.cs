@@ -26,6 +26,7 @@ using DrasaRia.ItemManage;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ManageUI;
 using DrasaRia.AiManage;
+using DrasaRia.AiManage.AiCheck;
 using DrasaRia.SysManageUI;
 using DrasaRia.ItemManageUI;
 using DrasaRia.ResultModel;

@@ -503,7 +503,7 @@ namespace DrasaRia.MainMenu
                         CustPrintData custPrintData = GetPrintData(custRechargeLedgerMaster, rm.Data.data.ttlUseRecharge);
                         if (custPrintData != null)
                         {
-                            using (new FrmCommonPrint(custPrintData))
+                            using (new FrmCommonPrint(custPrintData, false))
                             {
                             }
                         }

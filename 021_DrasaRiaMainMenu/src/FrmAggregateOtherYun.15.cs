@@ -645,7 +645,7 @@ namespace DrasaRia.MainMenu
                             API.sales objSalesHMaster = this.objSalesHMaster;
                             SalesHMaster salesMaster = SetSalesReplaceWM(objSalesHMaster);
                             List<salesPay> lstsalesPay = SetSalesPayReplaceWM(objSalesHMaster);
-                            using (FrmCommonPrint frmPrint = new FrmCommonPrint(objSalesHMaster, salesMaster.salesDetailMasterslist, lstsalesPay))
+                            using (FrmCommonPrint frmPrint = new FrmCommonPrint(objSalesHMaster, salesMaster.salesDetailMasterslist, lstsalesPay, true))
                             {
                               
                             }
@@ -670,7 +670,7 @@ namespace DrasaRia.MainMenu
                         List<salesPay> lstsalesPay = SetSalesPayReplaceWM(objSalesHMaster);
                         if (SysConfig.GetInstance().SysINIData.PFXiaoPiao == "1")
                         {
-                            using (FrmCommonPrint frmPrint = new FrmCommonPrint(objSalesHMaster, objReturnSalesH.salesDetailMasterslist, lstsalesPay))
+                            using (FrmCommonPrint frmPrint = new FrmCommonPrint(objSalesHMaster, objReturnSalesH.salesDetailMasterslist, lstsalesPay, true))
                             {
                                
                             }
@@ -739,7 +739,7 @@ namespace DrasaRia.MainMenu
                 {
                     SalesHMaster objSalesHMaster = SetSalesReplaceWM(this.objSalesHMaster);
                     List<salesPay> lstsalesPay = SetSalesPayReplaceWM(this.objSalesHMaster);
-                    using (FrmCommonPrint frmPrint = new FrmCommonPrint(this.objSalesHMaster, objSalesHMaster.salesDetailMasterslist, lstsalesPay))
+                    using (FrmCommonPrint frmPrint = new FrmCommonPrint(this.objSalesHMaster, objSalesHMaster.salesDetailMasterslist, lstsalesPay, true))
                     {
                     }
                 }

@@ -516,7 +516,7 @@ namespace DrasaRia.MainMenu
                     //支付飞易付交易数据
                     var payDetail = SetSalesPayReplaceWM(objSalesHMaster);
 
-                    using (FrmCommonPrint fp = new FrmCommonPrint(objSalesHMaster, model.salesDetailMasterslist, payDetail))
+                    using (FrmCommonPrint fp = new FrmCommonPrint(objSalesHMaster, model.salesDetailMasterslist, payDetail, true))
                         ;
                 }
                 else if (string.Compare(SysConfig.GetInstance().G_StoreInfo.TradeType, "sv", true) == 0

@@ -244,7 +244,7 @@ namespace DrasaRia.MainMenu
 								FrmWaiting frmWaiting = new FrmWaiting(delegate
 								{
 									ret = CustomerBLL.GetInstance().DoPostCouponsDel(base.StoreId, strSalesId);
-								}, 30, "正在获取优惠券使用记录,请稍后...", showMsg: false, showCancelBtn: true);
+								}, 30, "正在获取优惠券使用记录,请稍后...", false, true);
 								frmWaiting.StartPosition = FormStartPosition.CenterScreen;
 								frmWaiting.ShowDialog(this);
 								if (!string.IsNullOrEmpty(frmWaiting.Message))
@@ -406,7 +406,7 @@ namespace DrasaRia.MainMenu
 					FrmWaiting frmWaiting2 = new FrmWaiting(delegate(object objReturn, EventArgs args)
 					{
 						rmWrite2 = ItemBLL.getInstance().GetYunReturn(strSalesNR, t3dStatus);
-					}, 60, "正在加载数据,请稍后...", showMsg: false, showCancelBtn: true);
+					}, 60, "正在加载数据,请稍后...", false, true);
 					frmWaiting2.StartPosition = FormStartPosition.CenterScreen;
 					frmWaiting2.ShowDialog();
 					if (!string.IsNullOrEmpty(frmWaiting2.Message))

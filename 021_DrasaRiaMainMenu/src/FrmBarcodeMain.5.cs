@@ -1,6 +1,7 @@
 using DrasaRia;
 using DrasaRia.API;
 using DrasaRia.AiManage.CommonFile;
+using DrasaRia.AiManage.AiCheck;
 using DrasaRia.Common;
 using DrasaRia.Device;
 using DrasaRia.ItemManage.Entity;

@@ -1,5 +1,6 @@
 using DrasaRia.API;
 using DrasaRia.AiManage.CommonFile;
+using DrasaRia.AiManage.AiCheck;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.Entity;

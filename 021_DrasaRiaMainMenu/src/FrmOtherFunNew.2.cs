@@ -26,6 +26,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DrasaRia.AiManage;
+using DrasaRia.AiManage.AiCheck;
 using DrasaRia.Pay;
 using DrasaRia.GoodTraffic;
 using NAudio.MediaFoundation;

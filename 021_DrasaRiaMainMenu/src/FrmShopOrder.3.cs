@@ -625,7 +625,7 @@ namespace DrasaRia.MainMenu
                                                     {
                                                         if (SysConfig.GetInstance().SysINIData.WMPrintCustomerPS == "1")
                                                         {
-                                                            using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList))
+                                                            using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList, "", null, 0))
                                                             {
                                                             }
                                                         }
@@ -642,7 +642,7 @@ namespace DrasaRia.MainMenu
                                                     //打印骑手小票！
                                                     if (SysConfig.GetInstance().SysINIData.WMPrintCustomerPS == "1")
                                                     {
-                                                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList))
+                                                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList, "", null, 0))
                                                         {
 
                                                         }
@@ -650,7 +650,7 @@ namespace DrasaRia.MainMenu
                                                     //打印配送小票！
                                                     if (SysConfig.GetInstance().SysINIData.WMPrintStubPS == "1")
                                                     {
-                                                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList, "cgd"))
+                                                        using (FrmCommonPrint frm = new FrmCommonPrint(waimaiListStr, false, waimaiListStr.waimaiDetailList, "cgd", null, 0))
                                                         {
                                                         }
                                                     }

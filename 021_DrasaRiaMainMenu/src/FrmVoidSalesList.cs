@@ -443,7 +443,7 @@ namespace DrasaRia.MainMenu
 
             // The handover id, trade type and sales-number mode come from the global config at the
             // moment of voiding, not from the sale row.
-            OResult = SalesCommonBLL.GetInstance().SaveVoidSalesTicke(strSalesId, this.POSId, this.StaffId, this.StaffCode, this.StaffName, InsertStock, SysConfig.GetInstance().HandoverHId, null, "", SysConfig.GetInstance().TradeType, DisorderSalesNo, "");
+            OResult = SalesCommonBLL.GetInstance().SaveVoidSalesTicke(strSalesId, this.POSId, this.StaffId, this.StaffCode, this.StaffName, InsertStock, SysConfig.GetInstance().HandoverHId, null, "", SysConfig.GetInstance().TradeType, DisorderSalesNo, "", 0, 0);
             #endregion
             if (OResult.IsSuccess)
             {

@@ -14,6 +14,11 @@ namespace DrasaRia.MainMenu
         /// </summary>
         public WebSocketMessage G_objMsg { get; set; }
 
+        /// <summary>
+        /// 外卖订单消息确认后, 主屏打开网店订单
+        /// </summary>
+        public static event EventHandler ShowWmFrmLoad;
+
         public FrmWebSocketBox()
         {
             InitializeComponent();
@@ -30,6 +35,10 @@ namespace DrasaRia.MainMenu
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
+            if (G_objMsg != null && G_objMsg.MsgType == WebSocketMsgType.WaimaiOrder && ShowWmFrmLoad != null)
+            {
+                ShowWmFrmLoad(this, EventArgs.Empty);
+            }
         }
     }
 }

@@ -53,6 +53,20 @@ namespace DrasaRia.MainMenu
             lblAmt.Text = string.Empty;
         }
         /// <summary>
+        /// 用作列表表头: 显示列名, 不显示增减与删除按钮
+        /// </summary>
+        public void SetLabelName()
+        {
+            lblSeq.Text = "序号";
+            lblItemName.Text = "商品名称";
+            lblAmtUnit.Text = "价格/单位";
+            lblNumber.Text = "数量";
+            lblAmt.Text = "总价";
+            pnlDelete.Visible = false;
+            picAddQty.Visible = false;
+            picReduceQty.Visible = false;
+        }
+        /// <summary>
         /// 载入销售行记录
         /// </summary>
         /// <param name="objSalesDetail"></param>

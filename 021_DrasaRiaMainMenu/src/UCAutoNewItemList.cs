@@ -30,6 +30,10 @@ namespace DrasaRia.MainMenu
         /// 重新定位到商品编号输入框
         /// </summary>
         public event EventHandler FocusItemCode;
+        /// <summary>
+        /// 删除销售行后通知主屏刷新合计与分页(sender 为被删除的行)
+        /// </summary>
+        public event EventHandler OnUpdateChanged;
 
         /// <summary>
         /// 石油类商品抹零金额单位1：角、2：分、3：元
@@ -214,6 +218,8 @@ namespace DrasaRia.MainMenu
             //删除销售行后刷新促销活动列表
             if (this.RefreshProm != null)
                 this.RefreshProm(true);
+            if (this.OnUpdateChanged != null)
+                this.OnUpdateChanged(item, EventArgs.Empty);
         }
         /// <summary>
         /// 销售行在界面上选中事件

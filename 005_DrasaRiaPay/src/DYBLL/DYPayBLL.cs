@@ -48,12 +48,18 @@ namespace DrasaRia.Pay.DYBLL
 
         private static T Post<T>(string action, JObject paramObj, string name) where T : DYReturnBase, new()
         {
+            return Post<T>("douyin", action, paramObj, "抖音" + name);
+        }
+
+        // platform为云交换服务 /waimai/ 下的券平台路由,name为日志中的券名与操作
+        internal static T Post<T>(string platform, string action, JObject paramObj, string name) where T : DYReturnBase, new()
+        {
             try
             {
                 string jsonBody = paramObj.ToString(Formatting.None, null);
-                Log.SaveLogOnlinePay(string.Format("抖音{0}请求参数:{1}", name, DESHelper.AesEncrypt(jsonBody)));
-                string backHTML = PayHttpHelper.Post(string.Format("{0}/waimai/douyin/{1}", RqstURL, action), Encoding.UTF8.GetBytes(jsonBody), "application/json;charset=UTF-8");
-                Log.SaveLogOnlinePay(string.Format("抖音{0}返回参数:{1}", name, backHTML));
+                Log.SaveLogOnlinePay(string.Format("{0}请求参数:{1}", name, DESHelper.AesEncrypt(jsonBody)));
+                string backHTML = PayHttpHelper.Post(string.Format("{0}/waimai/{1}/{2}", RqstURL, platform, action), Encoding.UTF8.GetBytes(jsonBody), "application/json;charset=UTF-8");
+                Log.SaveLogOnlinePay(string.Format("{0}返回参数:{1}", name, backHTML));
                 T result = new T();
                 if (!string.IsNullOrEmpty(backHTML))
                 {
@@ -70,7 +76,7 @@ namespace DrasaRia.Pay.DYBLL
             }
             catch (Exception ex)
             {
-                Log.SaveLogOnlinePay(string.Format("抖音{0}失败,错误描述:{1}", name, ex.ToString()));
+                Log.SaveLogOnlinePay(string.Format("{0}失败,错误描述:{1}", name, ex.ToString()));
                 return null;
             }
         }
