@@ -152,6 +152,18 @@ namespace DrasaRia.Common
             string strID = Guid.NewGuid().ToString().Replace("-", "");
             return strID;
         }
+        // 导出Excel：isMerge 时带说明行导出，否则按 unExportColumnNames 排除列导出
+        public static void ExportExcel(DataTable dataTableToExport, DataGridView dataGridView, string[] unExportColumnNames, string pathStr, bool isMerge)
+        {
+            if (isMerge)
+            {
+                ExcelRenderXLSX.ExportExtendExcel(dataTableToExport, dataGridView, pathStr, true);
+            }
+            else
+            {
+                ExcelRenderXLSX.ExportExcel(dataTableToExport, dataGridView, unExportColumnNames, pathStr);
+            }
+        }
         /// <summary>
         /// 验证手机号码
         /// </summary>

@@ -764,6 +764,101 @@ namespace DrasaRia.MainMenu
         }
         #endregion
 
+        #region CH云服务请求
+        /// <summary>
+        /// CH 云服务接口，地址取门店电子平台设置(platformType含CH)的etStoreAddr
+        /// </summary>
+        public bool CHCloudService(SalesHMaster sales, List<SalesDetailMaster> lstSalesDetail)
+        {
+            try
+            {
+                if (sales == null || lstSalesDetail == null)
+                {
+                    return false;
+                }
+                storeelec = SysConfig.GetInstance().StoreElecset.LastOrDefault(p => p.platformType.Contains("CH"));
+                if (storeelec == null || string.IsNullOrEmpty(storeelec.etStoreAddr))
+                {
+                    return false;
+                }
+
+                DateTime salesTime = Convert.ToDateTime(sales.SalesTime);
+                saleshdr hdr = new saleshdr();
+                hdr.storecode = storeelec.etStoreCode;
+                hdr.tillid = sales.POSId;
+                hdr.txdate_yyyymmdd = salesTime.ToString("yyyyMMdd");
+                hdr.txtime_hhmmss = salesTime.ToString("HHmmss");
+                hdr.salestype = sales.SalesType;
+                hdr.txdocno = sales.SalesNo;
+                hdr.orgtxdocno = sales.ReturnSalesNo;
+                hdr.cashier = sales.CashierCode;
+                hdr.vipcode = sales.CustCode;
+                hdr.salesman = sales.SalesmanCode1;
+
+                ArrayOfSalesitem items = new ArrayOfSalesitem();
+                foreach (var itemSales in lstSalesDetail)
+                {
+                    salesitem item = new salesitem();
+                    item.lineno = itemSales.LineNo;
+                    item.itemcode = itemSales.ItemCode;
+                    item.qty = itemSales.SalesQty;
+                    item.originalprice = itemSales.RetailPrice;
+                    item.sellingprice = itemSales.SalesPrice;
+                    item.netamount = itemSales.SalesAmt;
+                    hdr.netqty = hdr.netqty + itemSales.SalesQty;
+                    hdr.netamount = hdr.netamount + itemSales.SalesAmt;
+                    items.Add(item);
+                }
+                hdr.originalamount = sales.SalesAmt;
+                hdr.sellingamount = hdr.netamount;
+                hdr.paidamount = sales.PayAmt;
+                hdr.changeamount = sales.ChangeAmt ?? 0;
+
+                ArrayOfSalestender tenders = new ArrayOfSalestender();
+                var strpayinfo = sales.PayInfo.Split(';');
+                for (int i = 0; i < strpayinfo.Length; i++)
+                {
+                    string Paymodel = strpayinfo[i];
+                    if (string.IsNullOrEmpty(Paymodel))
+                    {
+                        break;
+                    }
+                    string[] list = Paymodel.Split(':');
+                    salestender tender = new salestender();
+                    tender.lineno = i + 1;
+                    tender.tendercode = list[0];
+                    //单支付方式按销售金额
+                    tender.payamount = strpayinfo.Length > 2 ? Convert.ToDecimal(string.IsNullOrEmpty(list[1]) ? "0" : list[1]) : hdr.netamount;
+                    tender.baseamount = tender.payamount;
+                    tenders.Add(tender);
+                }
+
+                postsalescreaterequest request = new postsalescreaterequest();
+                request.salestotal = hdr;
+                request.salesitems = items;
+                request.salestenders = tenders;
+                Log.SaveLogByBusiness("CH接口传参:" + JsonConvert.SerializeObject(request));
+
+                var binding = new System.ServiceModel.BasicHttpBinding(storeelec.etStoreAddr.StartsWith("https", StringComparison.OrdinalIgnoreCase) ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None);
+                SalesTransServiceSoapClient client = new SalesTransServiceSoapClient(binding, new System.ServiceModel.EndpointAddress(storeelec.etStoreAddr));
+                postsalescreateresponse result = client.postsalescreate(request);
+                client.Close();
+
+                if (result == null || result.header == null || result.header.responsecode != 0)
+                {
+                    Log.SaveLogByError("调用CH接口失败!" + (result == null || result.header == null ? "" : result.header.responsemessage));
+                    return false;
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogByError("调用CH接口失败!" + ex);
+                return false;
+            }
+        }
+        #endregion
+
         public bool EtStoreCloudService(string EtStoreType, SalesHMaster sales, List<SalesDetailMaster> lstSalesDetails)
         {
             bool flag = false;

@@ -55,10 +55,190 @@ namespace DrasaRia.MainMenu
             decimal nFreePayAmt,
             PointLedgerMaster objPoint)
         {
-            CustMaster cust = SelectedCustomer;
-            bool ok = CommonSales.GetInstance().OnLineAdPay(salesPay, ref cust, ref rt, nAdPayAmt, nGwkPayAmt, gwkPay, nFreePayAmt, objPoint != null ? objPoint.pointValue : 0);
-            SelectedCustomer = cust;
-            return ok;
+            #region 充值支付
+
+            ///充值支付
+            var resultType = rt;
+            var queryCrl = new CustRechargeLedgerMaster();
+            var currentRecharge = SelectedCustomer.ttlUseRecharge;
+            var orgCurrentRecharge = currentRecharge;
+            //重新配置信息
+            var model = new CustRechargeLedgerMaster
+            {
+                handoverId = SysConfig.GetInstance().HandoverHId,
+                cashierId = StaffId,
+                cashierCode = StaffCode,
+                cashierName = StaffName,
+                custCardPays = gwkPay,
+            };
+            // Points are recorded only when a nonzero point value is present, so a zero value
+            // leaves remarkCustUseAddPoint unset.
+            if (objPoint != null && objPoint.pointValue != 0)
+            {
+                model.remarkCustUseAddPoint = objPoint.pointValue;
+            }
+            //拼接备注
+            if (nAdPayAmt > 0)
+            {
+                // The remark is built in the order member card, shopping card, gift amount; the +=
+                // lines rely on this first assignment, or they append to a null remark.
+                model.remark = string.Format("会员卡：{0}，付款{1}元 ", SelectedCustomer.custCode, nAdPayAmt);
+            }
+            if (nGwkPayAmt > 0)
+            {
+                model.remark += "购物卡支付 " + nGwkPayAmt;
+            }
+            ///如果是递减方式
+            if (SysConfig.GetInstance().RatioPay.First().Key == RatioPays.passive)
+            {
+                // In the passive ratio mode both the recharge part and the gift part are sent as
+                // negative amounts, so a payment of 30 with 5 gift goes out as czAmt -30 and
+                // freeAmt -5.
+                model.rcuCzFreeAmtVo = new RcuCzFreeAmtVo { czAmt = -nAdPayAmt, freeAmt = -nFreePayAmt };
+                model.remark += "赠送金额支付" + nFreePayAmt;
+            }
+            ReturnMsg rm = null;
+            var strMsg = "";
+            var payment = CurrentPayment;
+            // The payment runs inside a modal waiting dialog with a 15 second argument, and the
+            // lambda writes resultType, strMsg and rm, which are read only after ShowDialog
+            // returns.
+            var waiting = new FrmWaiting((s, ea) =>
+            {
+                try
+                {
+                    // queryCrl is never reassigned before this point, so its cardleList is
+                    // whatever a fresh CustRechargeLedgerMaster holds; the split-card path runs
+                    // only if that list starts non-empty.
+                    if (queryCrl.cardleList.Count <= 0)
+                    {
+                        // SalesMode picks the ratio recharge call, which reports errors through
+                        // strMsg; otherwise RcuPay reports through rm and strMsg stays empty.
+                        resultType = BaseForm.SalesMode
+                          ? SalesCtr.RechargePayByRatio(model, this.SelectedCustomer, payment, salesPay, out strMsg)
+                          : CzCtr.RcuPay(model, this.SelectedCustomer, payment, salesPay, out rm);
+                    }
+                    else
+                    {
+                        rm = CzCtr.RcuPaySplitCard(queryCrl, model, this.SelectedCustomer, payment, salesPay);
+                        // The split-card path sets success only when ReturnResult is true;
+                        // otherwise resultType keeps the value copied from rt on entry.
+                        if (rm.ReturnResult == true)
+                        {
+                            resultType = ReturnType.ExecSuccess;
+                        }
+                    }
+                    this.txtItemCode.Focus();
+                }
+                catch (Exception ex)
+                {
+                    this.txtItemCode.Focus();
+                    strMsg = ex.Message;
+                    TLog.Log.SaveExceptionByTime("付款异常", ex);
+                    resultType = ReturnType.ExecDBException;
+                }
+            }, 15, "正在飞速付款中,请稍后...", false, true) { AllowEnabled = false, StartPosition = FormStartPosition.CenterScreen };
+            waiting.ShowDialog(this);
+            waiting.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Thread.Sleep(100);
+            // rt is written back before the outcome is judged, so the caller sees the first
+            // attempt's result even on the status-query branch; the query branch overwrites it
+            // again below.
+            rt = resultType;
+            #endregion
+            var queryResult = true;
+            #region 执行付款返回
+            switch (resultType)
+            {
+                case ReturnType.ExecSuccess:
+                    return true;
+                // A network exception returns at once with no status query, and strMsg is only
+                // filled when the ratio call or the catch set it.
+                case ReturnType.ExecNetException:
+                    DrasaRiaMessageBox.ShowMsg(strMsg);
+                    return false;
+                // Any other outcome, including a database exception from the catch above, leaves
+                // the payment state uncertain, so the server is asked what actually happened to
+                // this salesPay id.
+                default:
+
+                    #region 执行查询充值付款状态
+                    var waiting2 = new FrmWaiting((s2, arg2) =>
+                    {
+                        try
+                        {
+                            queryCrl = SalesCtr.SelQuerySalesPayState(salesPay.SalesId, SysConfig.GetInstance().HandoverHId);
+                            if (queryCrl != null)
+                            {
+                                // States 1 and 2 mean the recharge went through; the card usage
+                                // total and the member's usable recharge balance are reloaded from
+                                // the server instead of being recomputed locally.
+                                if (queryCrl.rechargeState == 1 || queryCrl.rechargeState == 2)
+                                {
+                                    queryCrl.ttlUseGwk = DataParse.GetDecimal(queryCrl.cardleList.Sum(p => p.PayAmt));
+                                    queryResult = true;///查询结果
+                                    SelectedCustomer.ttlRecharge = DataParse.GetDecimal(CzCtr.CalcCustRechargeLst(SelectedCustomer.id));
+                                }
+                                else
+                                {
+                                    // Any other state backs out the attached points and the bank
+                                    // payment for this sale, so a half-done payment does not leave
+                                    // charges behind.
+                                    CzCtr.CancelAnnexPoint(salesPay.SalesId, StaffCode);
+                                    CzCtr.CancelBankPay(salesPay.SalesId, StaffCode, StaffName);
+                                    queryResult = true;///查询结果
+                                }
+                            }
+                            else
+                            {
+                                queryResult = false;
+                            }
+                            // resultType becomes success whenever the query itself returns without
+                            // throwing, whether the recharge went through or was cancelled.
+                            resultType = ReturnType.ExecSuccess;
+                            // When the query returns null, this line throws and control goes to
+                            // the catch, so a null result ends as a network exception.
+                            CurrentPayment.Balance = queryCrl.ttlRecharge;///改变付款信息
+                            this.txtItemCode.Focus();
+                        }
+                        catch (Exception ex)
+                        {
+                            this.txtItemCode.Focus();
+                            TLog.Log.SaveLogByBusiness("异常详细" + (ex == null ? "" : ex.ToString()));
+                            //再次确认付款是否成功
+                            var bankPayCtr = (from p in salesPay.salesBankPays
+                                              where p.paymentId == 99
+                                              select p).FirstOrDefault();
+                            if (bankPayCtr != null)
+                            {
+                                salesPay.salesBankPays.Remove(bankPayCtr);
+                            }
+                            queryResult = false;
+                            ///用来区分消费是成功还一不成功
+                            resultType = ReturnType.ExecNetException;
+                            // The inner exception message is preferred when present, since it
+                            // carries the server's text.
+                            strMsg = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
+                            strMsg = strMsg.Replace("ERROR:", "operation cancel order fail | ");
+                        }
+                    }, 25, "正在飞速付款中,请稍后...", false, true) { AllowEnabled = false, StartPosition = FormStartPosition.CenterScreen };
+                    waiting2.ShowDialog(this);
+                    waiting2.Dispose();
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    Thread.Sleep(100);
+                    #endregion
+                    // queryResult is overwritten here and is not read afterwards, so the return
+                    // value depends only on resultType.
+                    queryResult = false;
+                    rt = resultType;
+                    // true only when the status query completed; the caller must still read rt to
+                    // tell a query error from a payment error.
+                    return resultType == ReturnType.ExecSuccess;
+            }
+            #endregion
         }
         #endregion
 

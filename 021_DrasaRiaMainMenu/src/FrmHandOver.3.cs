@@ -677,7 +677,7 @@ namespace DrasaRia.MainMenu
 
             // This repoints the shared SQLite connection string at the yearly archive file. Later
             // data access through SQLiteDALCommon uses it too.
-            SQLiteDALCommon.G_connectionString = string.Format("Data Source={0};Pooling=true;password=YOUR_DB_PASSWORD;Integrated Security=True;Cache Size=6000;", backDataPath);
+            SQLiteDALCommon.G_connectionString = Utils.GetConnectString(backDataPath);
 
             bool isAll = false;
             // Everything is archived only when a store system code and a user id are both present.

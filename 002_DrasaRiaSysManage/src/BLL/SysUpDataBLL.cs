@@ -1,3 +1,4 @@
+using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using System;
@@ -724,6 +725,71 @@ namespace DrasaRia.SysManage.BLL
                 sCommand.Sql = sbSql.ToString();
                 sCommand.Parameters = null;
             }
+            return sCommand;
+        }
+
+        /// <summary>
+        /// 打印设置参数（PrinterSetting）：SavePrinterSetting 只做更新，缺少的Key按默认值补齐
+        /// </summary>
+        private DBSQLCommand PrintCommand(string strStoreId)
+        {
+            PrinterSettingMaster model = new PrinterSettingMaster();
+            List<ParamMaster> lst = new List<ParamMaster> {
+                new ParamMaster { ParamKey = "FooterBlankRow", ParamValue = model.FooterBlankRow.ToString() },
+                new ParamMaster { ParamKey = "PrintRowSpace", ParamValue = model.PrintRowSpace.ToString() },
+                new ParamMaster { ParamKey = "PrintTickerNum", ParamValue = model.PrintTickerNum.ToString() },
+                new ParamMaster { ParamKey = "PrintTickerReturnNum", ParamValue = model.PrintTickerReturnNum.ToString() },
+                new ParamMaster { ParamKey = "PrintHOTickerNum", ParamValue = model.PrintHOTickerNum.ToString() },
+                new ParamMaster { ParamKey = "PaperType", ParamValue = model.PaperType },
+                new ParamMaster { ParamKey = "PrintCustName", ParamValue = model.PrintCustName ? "Y" : "N" },
+                new ParamMaster { ParamKey = "PrintItemCode", ParamValue = model.PrintItemCode ? "Y" : "N" },
+                new ParamMaster { ParamKey = "PrinterSales", ParamValue = model.PrinterSales },
+                new ParamMaster { ParamKey = "PrinterLabel", ParamValue = model.PrinterLabel },
+                new ParamMaster { ParamKey = "IsComNameLine", ParamValue = model.IsComNameLine ? "Y" : "N" },
+                new ParamMaster { ParamKey = "SalesFontType", ParamValue = model.SalesFontType },
+                new ParamMaster { ParamKey = "IsPrintUnit", ParamValue = model.IsPrintUnit ? "Y" : "N" },
+                new ParamMaster { ParamKey = "IsPrintSrcPrice", ParamValue = model.IsPrintSrcPrice ? "Y" : "N" },
+                new ParamMaster { ParamKey = "PrintAmountFormat", ParamValue = model.PrintAmountFormat.ToString() } };
+            foreach (ParamMaster param in lst)
+            {
+                param.ParamType = model.ParamType;
+            }
+            return StoreParamCommand(strStoreId, lst);
+        }
+
+        /// <summary>
+        /// 基础、商品编码、自编码、副屏广告参数：ParamBLL 保存时只做更新，缺少的Key按默认值补齐
+        /// </summary>
+        private DBSQLCommand ParamCommand(string strStoreId)
+        {
+            List<ParamMaster> lst = BaseParamBLL.GetParamList(new BaseParamMaster(), null, strStoreId);
+            lst.AddRange(BaseParamBLL.GetParamList(new ItemCodeMaster(), null, strStoreId));
+            lst.AddRange(BaseParamBLL.GetParamList(new SelfNumMaster(), null, strStoreId));
+            lst.AddRange(BaseParamBLL.GetParamList(new ScreenAdsTunOffMaster(), null, strStoreId));
+            return StoreParamCommand(strStoreId, lst);
+        }
+
+        /// <summary>
+        /// 参数类型下不存在该Key时新增（已有的参数值不变）
+        /// </summary>
+        private DBSQLCommand StoreParamCommand(string strStoreId, List<ParamMaster> lst)
+        {
+            StringBuilder sbSql = new StringBuilder();
+            List<SQLiteParameter> lstPara = new List<SQLiteParameter>();
+            lstPara.Add(new SQLiteParameter("@StoreId", strStoreId ?? ""));
+            lstPara.Add(new SQLiteParameter("@LastUpdateTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")));
+            for (int i = 0; i < lst.Count; i++)
+            {
+                sbSql.AppendFormat("INSERT INTO POS_StoreParam(Id,StoreId,ParamKey,ParamValue,ParamType,IsUpload,LastUpdateTime) SELECT @Id{0},@StoreId,@ParamKey{0},@ParamValue{0},@ParamType{0},0,@LastUpdateTime "
+                    + "WHERE NOT EXISTS(SELECT 1 FROM POS_StoreParam WHERE ParamType=@ParamType{0} AND ParamKey=@ParamKey{0});", i);
+                lstPara.Add(new SQLiteParameter("@Id" + i, Guid.NewGuid().ToString("N")));
+                lstPara.Add(new SQLiteParameter("@ParamKey" + i, lst[i].ParamKey));
+                lstPara.Add(new SQLiteParameter("@ParamValue" + i, lst[i].ParamValue ?? ""));
+                lstPara.Add(new SQLiteParameter("@ParamType" + i, lst[i].ParamType));
+            }
+            DBSQLCommand sCommand = new DBSQLCommand();
+            sCommand.Sql = sbSql.ToString();
+            sCommand.Parameters = lstPara.ToArray();
             return sCommand;
         }
 

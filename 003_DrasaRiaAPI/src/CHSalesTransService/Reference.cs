@@ -747,5 +747,11 @@ namespace DrasaRia.API.CHSalesTransService {
                 this.extensionDataField = value;
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public int responsecode { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string responsemessage { get; set; }
     }
 }

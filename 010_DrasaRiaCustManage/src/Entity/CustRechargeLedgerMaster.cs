@@ -367,6 +367,24 @@ namespace DrasaRia.CustManage.Entity
         /// </summary>
         public decimal? freePoint { get; set; } = 0.00M;
 
+        /// <summary>
+        /// 卡类支付明细(查询付款状态带回)
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public List<CustCardPay> cardleList { get; set; } = new List<CustCardPay>();
+
+        /// <summary>
+        /// 付款状态(1已付款)
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public int rechargeState { get; set; }
+
+        /// <summary>
+        /// 卡类支付合计
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public decimal ttlUseGwk { get; set; }
+
         #endregion
     }
 }

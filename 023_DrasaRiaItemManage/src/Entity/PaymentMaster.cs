@@ -178,6 +178,11 @@ namespace DrasaRia.ItemManage.Entity
         /// </summary>
         public int payTimeOut { get; set; } = 15;
         public string paySymbol { get; set; }
+        /// <summary>
+        /// 付款后余额(储值卡支付)
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public decimal Balance { get; set; }
         string _allowReturnname;
 
         #endregion

@@ -380,5 +380,11 @@ namespace DrasaRia.ItemManage.Entity
         /// 实际支付金额(控制找零标识：根据销售上去的为默认是否为找零标识)
         /// </summary>
         public decimal? payActAmt { get; set; }
+
+        /// <summary>
+        /// 银行卡支付明细
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public System.Collections.Generic.List<SalesBankPay> salesBankPays { get; set; } = new System.Collections.Generic.List<SalesBankPay>();
     }
 }
