@@ -1557,23 +1557,7 @@ namespace DrasaRia.MainMenu
                     string _resultMessage = resultMsg.Data.data;
                     if (!string.IsNullOrEmpty(_resultMessage))
                     {
-                        JsonFile<WaimaiLogisticsTypeList> jsonFile = new JsonFile<WaimaiLogisticsTypeList>();
-                        WaimaiLogisticsTypeList waimaiLogisticsTypeList = jsonFile.GetInstanceByStr(_resultMessage);
-                        // This is assigned even when parsing returns null. isAutoArrival and the
-                        // delivery contact are set only when posWaimaiShop is present.
-                        SysConfig.GetInstance().lstWaimaiLogisticsType = waimaiLogisticsTypeList;//外卖物流方式
-                        if (waimaiLogisticsTypeList != null && waimaiLogisticsTypeList.posWaimaiShop != null)
-                        {
-                            SysConfig.GetInstance().isAutoArrival = waimaiLogisticsTypeList.posWaimaiShop.isAutoArrival;//是否外卖到店自动上传到达时间
-                            string _Person = waimaiLogisticsTypeList.posWaimaiShop.deliveryPerson;
-                            JsonFile<WaimaiDeliveryPerson> jsonFileParson = new JsonFile<WaimaiDeliveryPerson>();
-                            WaimaiDeliveryPerson waimaiDeliveryPerson = jsonFileParson.GetInstanceByStr(_Person);
-                            if (waimaiDeliveryPerson != null)
-                            {
-                                SysConfig.GetInstance().deliveryName = waimaiDeliveryPerson.deliveryName;
-                                SysConfig.GetInstance().deliveryPhone = waimaiDeliveryPerson.deliveryPhone;
-                            }
-                        }
+                        CommonFile.CommonDataDown.SetWaimaiParam(_resultMessage);
                     }
                 }
             }

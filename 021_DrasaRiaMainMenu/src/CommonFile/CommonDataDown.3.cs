@@ -36,22 +36,28 @@ namespace DrasaRia.MainMenu.CommonFile
                     TLog.Log.SaveLogByError("Websocket登录获取外卖参数失败:" + (rm == null ? "" : rm.ErrorMessage));
                     return;
                 }
-                WaimaiLogisticsTypeList lstType = new JsonFile<WaimaiLogisticsTypeList>().GetInstanceByStr(rm.Data.data);
-                SysConfig.GetInstance().lstWaimaiLogisticsType = lstType;
-                if (lstType != null && lstType.posWaimaiShop != null)
-                {
-                    SysConfig.GetInstance().isAutoArrival = lstType.posWaimaiShop.isAutoArrival;
-                    WaimaiDeliveryPerson person = new JsonFile<WaimaiDeliveryPerson>().GetInstanceByStr(lstType.posWaimaiShop.deliveryPerson);
-                    if (person != null)
-                    {
-                        SysConfig.GetInstance().deliveryName = person.deliveryName;
-                        SysConfig.GetInstance().deliveryPhone = person.deliveryPhone;
-                    }
-                }
+                SetWaimaiParam(rm.Data.data);
             }
             catch (Exception ex)
             {
                 TLog.Log.SaveLogByError("Websocket登录获取外卖参数失败:" + ex.Message);
+            }
+        }
+
+        // 外卖参数 JSON: delivery methods, auto arrival and the delivery contact (a JSON string inside it) into SysConfig.
+        internal static void SetWaimaiParam(string data)
+        {
+            WaimaiLogisticsTypeList lstType = new JsonFile<WaimaiLogisticsTypeList>().GetInstanceByStr(data);
+            SysConfig.GetInstance().lstWaimaiLogisticsType = lstType;
+            if (lstType != null && lstType.posWaimaiShop != null)
+            {
+                SysConfig.GetInstance().isAutoArrival = lstType.posWaimaiShop.isAutoArrival;
+                WaimaiDeliveryPerson person = new JsonFile<WaimaiDeliveryPerson>().GetInstanceByStr(lstType.posWaimaiShop.deliveryPerson);
+                if (person != null)
+                {
+                    SysConfig.GetInstance().deliveryName = person.deliveryName;
+                    SysConfig.GetInstance().deliveryPhone = person.deliveryPhone;
+                }
             }
         }
 
