@@ -841,6 +841,15 @@ namespace DrasaRia.ItemManageUI
         }
 
         /// <summary>
+        /// 记下本次下发的条码秤：按日在下载日志目录写一行（时间、IP、名称、秤型）
+        /// </summary>
+        private void SetBarDevice(BarList bar)
+        {
+            string strLog = string.Format("{0}\t{1}\t{2}\t{3}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), bar.IP, bar.Name, bar.Type) + Environment.NewLine;
+            File.AppendAllText(Path.Combine(DicDownLog, DateTime.Now.ToString("yyyyMMdd") + ".txt"), strLog, Encoding.UTF8);
+        }
+
+        /// <summary>
         /// 创建文件
         /// </summary>
         /// <returns></returns>

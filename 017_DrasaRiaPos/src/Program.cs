@@ -1,5 +1,7 @@
 using DrasaRia.Common;
 using DrasaRia.MainMenu;
+using DrasaRia.SysManage.BLL;
+using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using System;
 using System.Data.SQLite;
@@ -48,6 +50,11 @@ namespace DrasaRia.Pos
 
             SysConfig.POSId = INIFile.GetInstance().IniReadValue("POS", INIType.Posid.ToString());
             SysConfig.GetInstance().FirstInitPOS = firstInitPOS;
+
+            // The program's own upgrade brings an older database up to date and seeds the store's
+            // print and parameter rows, which the login reads.
+            StoreMaster store = StoreBLL.GetInstance().GetSysStore();
+            SysUpDataBLL.GetInstance().SysUpData(store.Id, SysConfig.POSId, store.StoreName, SysConfig.GetInstance().MainPOSClient);
 
             // FrmGuide opens FrmLogin and hides itself; FrmLogin opens the main form of the store's
             // trade and POS type itself.

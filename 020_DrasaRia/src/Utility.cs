@@ -32,6 +32,30 @@ namespace DrasaRia
         }
 
         /// <summary>
+        /// 兼容旧版：旧版的预包装标签模板放在报表模板目录，新版从预包装目录读取，缺的复制过去
+        /// </summary>
+        public static void CompatibleTemplateCopy()
+        {
+            try
+            {
+                string path = GetReportTemplatePath();
+                if (!Directory.Exists(path)) return;
+                string prePath = GetPreReportTemplatePath();
+                foreach (string file in Directory.GetFiles(path, "预包装*.grf"))
+                {
+                    string target = prePath + Path.GetFileName(file);
+                    if (File.Exists(target)) continue;
+                    Directory.CreateDirectory(prePath);
+                    File.Copy(file, target);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.SaveLogByError("兼容模板复制失败：" + ex.Message);
+            }
+        }
+
+        /// <summary>
         /// 初始化Gridpp协议：注册报表组件
         /// </summary>
         public static void RegisterGridppReport()

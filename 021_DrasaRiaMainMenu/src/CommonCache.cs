@@ -285,7 +285,7 @@ namespace DrasaRia.MainMenu
             }                
             //加载本地支付
             RefreshLocalPay();
-            //下载自动调整条码大小比例文件
+            //商品变更自动下发条码秤
             AutoDownScale.GetInstance().AutoDownLoad();
             CommonCache.GetInstance().GetNewAddItemPermmgr();
         }

@@ -780,5 +780,55 @@ namespace DrasaRia.MainMenu
                 txtCouponCode.Select();
             }
         }
+
+        /// <summary> 按券码查询已核销的代金券(本机代金券支付记录)
+        /// </summary>
+        private void SelectTicket()
+        {
+            lstCoupons = new List<ListCoupons>();
+            string strCode = txtCouponCode.Text.Trim();
+            if (string.IsNullOrEmpty(strCode))
+            {
+                return;
+            }
+            SalesPayMaster salesPay = SalesCommonBLL.GetInstance().GetSalesHSalesNo(strCode);
+            if (salesPay == null || salesPay.PayCode != SysConfig.DJQPayCode)
+            {
+                DrasaRiaMessageBox.ShowMsg("未查询到已核销的代金券", "代金券");
+                return;
+            }
+            lstCoupons.Add(new ListCoupons { CouponNo = strCode, CouponAmt = salesPay.PayAmt, Validity = salesPay.PayDate });
+        }
+
+        /// <summary> 绑定代金券列表
+        /// </summary>
+        private void couponData(List<ListCoupons> lstData)
+        {
+            dgvCoupon.DataSource = null;
+            dgvCoupon.DataSource = lstData;
+        }
+
+        /// <summary> 撤销已核销的代金券
+        /// </summary>
+        private void CancelCoupon(ListCoupons coupon)
+        {
+            bool isCancel = false;
+            FrmWaiting frm = new FrmWaiting((objYun, args) =>
+            {
+                isCancel = DJQRefund(new List<string> { coupon.CouponNo });
+            }, 90, "正在撤销券，请稍后...", false);
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            frm.ShowDialog(this);
+            if (isCancel)
+            {
+                lstCoupons.Remove(coupon);
+                couponData(lstCoupons);
+                DrasaRiaMessageBox.ShowMsg("撤销成功", "代金券");
+            }
+            else
+            {
+                DrasaRiaMessageBox.ShowMsg(string.IsNullOrEmpty(frm.Message) ? "撤销失败,详见日志描述" : frm.Message, "代金券");
+            }
+        }
     }
 }

@@ -123,6 +123,15 @@ namespace DrasaRia.MainMenu
             BtnCustPay.Visible = blnShowCustPay;
         }
 
+        // 常用按钮：未开启的折扣速结、称重加购不占列宽，其余按钮平分
+        private void LoadNormalBtn()
+        {
+            bool blnOrderPay = SysConfig.GetInstance().SysINIData.IsDisOrderPay;
+            bool blnAddWeight = SysConfig.GetInstance().SysINIData.IsAddWeight;
+            TableNormalBtn.ColumnStyles[4] = blnOrderPay ? new ColumnStyle(SizeType.Percent, 16.66667F) : new ColumnStyle(SizeType.Absolute, 0);
+            TableNormalBtn.ColumnStyles[5] = blnAddWeight ? new ColumnStyle(SizeType.Percent, 16.66667F) : new ColumnStyle(SizeType.Absolute, 0);
+        }
+
         private void BtnYdPayClick(object sender, EventArgs e)
         {
             if (SysConfig.GetInstance().SysINIData.IsShowYdPay)

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Web.Script.Serialization;
 using System.Speech.Synthesis;
-using System.Speech.AudioFormat;
 using System.Data.SQLite;
 
 using System.Windows.Forms;

@@ -737,5 +737,26 @@ namespace DrasaRia.MainMenu
                 }
             }
         }
+
+        /// <summary>
+        /// 通知云端外卖单已写入库存（isUpdateStockFlag）
+        /// </summary>
+        private void YunPlus(string id, string stockFlag)
+        {
+            string URL = string.IsNullOrEmpty(DrasaRia.API.APICommonData.GetInstance().HttpRegURLWMCS) ? DrasaRia.API.APICommonData.GetInstance().HttpURLWaiMai : DrasaRia.API.APICommonData.GetInstance().HttpRegURLWMCS;
+            if (string.IsNullOrEmpty(URL))
+            {
+                return;
+            }
+            WaimaiMaster wmMaster = new WaimaiMaster();
+            wmMaster.Id = id;
+            wmMaster.isUpdateStockFlag = stockFlag;
+            string strdata = new JsonFile<WaimaiMaster>().GetJsonString(wmMaster);
+            ResultModel<string> rm = InvokingAPI.HttpPost(String.Format("{0}/waimai/posWaimaiOrder/updateStockFlag", URL), API.APICommonData.GetInstance().ReqestAuthorization, strdata, false);
+            if (rm == null || !rm.IsSuccess)
+            {
+                Log.SaveLogByBusiness("外卖单库存标记上传失败:" + id + (rm == null ? "" : rm.ErrorMessage));
+            }
+        }
     }
 }

@@ -24,7 +24,6 @@ using DrasaRia.CustManage.Entity;
 using DrasaRia.Device;
 using System.Data.SQLite;
 using DrasaRia.CommonTool;
-using System.Speech.Recognition;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.StockManage.BLL;
 using DrasaRia.StockManage;

@@ -119,6 +119,16 @@ namespace DrasaRia.SysManage.BLL
         }
 
         /// <summary>
+        /// 品类积分规则写入当前分类名称，名称有变化的规则标记为待上传
+        /// </summary>
+        public bool UpDataCustCatePointRule()
+        {
+            string cateName = "(SELECT g.CateName FROM POS_Category g WHERE g.Id=POS_CustCatePointRule.CateId)";
+            string sql = string.Format("UPDATE POS_CustCatePointRule SET cateName={0},IsUpload=0 WHERE IsDelete=0 AND ifnull(CateId,'')<>'' AND ifnull(cateName,'')<>ifnull({0},'');", cateName);
+            return SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(sql, null) >= 0;
+        }
+
+        /// <summary>
         /// 是否需要交班（HandoverSetting.NeedHandover 为 "1"）
         /// </summary>
         public bool GetHOSetting()

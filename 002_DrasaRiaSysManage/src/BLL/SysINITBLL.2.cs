@@ -524,7 +524,7 @@ namespace DrasaRia.SysManage.BLL
             return SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lst);
         }
 
-        private StringBuilder PrepackageTemplate(string docType, string StoreId, StringBuilder strSql)
+        internal StringBuilder PrepackageTemplate(string docType, string StoreId, StringBuilder strSql)
         {
             // Only "L100", "L100_1" and "L100_2" append templates. Any other docType leaves just
             // the delete, so its templates are removed without being replaced. The match is exact

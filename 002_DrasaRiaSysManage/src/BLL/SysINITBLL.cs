@@ -1,8 +1,10 @@
+using DrasaRia.Common;
 using DrasaRia.ResultModel;
 using DrasaRia.SysManage.DAL;
 using DrasaRia.TData;
 using DrasaRia.TLog;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
@@ -104,6 +106,107 @@ namespace DrasaRia.SysManage.BLL
             cmd.Sql = strSql.ToString();
             cmd.Parameters = parameters;
             return cmd;
+        }
+
+        /// <summary>
+        /// 初始化后保留数据库版本（版本表被清空后重写当前版本，避免重复升级）
+        /// </summary>
+        private List<KeyValuePair<string, string>> ModifyTabNameList
+        {
+            get
+            {
+                object ver = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("SELECT VersionId FROM POS_CurrentVersion LIMIT 1;", null);
+                return new List<KeyValuePair<string, string>> {
+                    new KeyValuePair<string, string>("POS_CurrentVersion", string.Format("INSERT INTO POS_CurrentVersion(VersionId,initSQLStatus) VALUES({0},0);", DataParse.GetInt64(ver))) };
+            }
+        }
+
+        /// <summary>
+        /// 积分、充值流水清空后，保留会员但余额归零
+        /// </summary>
+        private readonly List<KeyValuePair<string, string>> ModifyCustPointBalanceList = new List<KeyValuePair<string, string>> {
+            new KeyValuePair<string, string>("POS_CustPointBalance", "UPDATE POS_CustPointBalance SET TTLPoints=0,TTLRecharge=0,IsUpload=0;"),
+            new KeyValuePair<string, string>("POS_Customer", "UPDATE POS_Customer SET TTLPoints=0,TTLRecharge=0,IsUpload=0;") };
+
+        /// <summary>
+        /// 单据清空后，保留库存但在途数量归零
+        /// </summary>
+        private readonly List<KeyValuePair<string, string>> ModifyStockList = new List<KeyValuePair<string, string>> {
+            new KeyValuePair<string, string>("POS_Stock", "UPDATE POS_Stock SET GitQty=0,IsUpload=0;") };
+
+        // 预包装模板项：名称,标题,类型,X,Y,宽,高,是否打印（40*30mm，按96dpi像素）
+        private static readonly object[][] PrepackageItems = {
+            new object[] { "SHOPNAME", "店铺名称", 0, 0, 0, 151, 16, 1 },
+            new object[] { "COMMODITYNAME", "品名", 8, 0, 16, 151, 16, 1 },
+            new object[] { "WEIGHT", "重量", 0, 0, 32, 75, 16, 1 },
+            new object[] { "PRICE", "单价", 0, 75, 32, 76, 16, 1 },
+            new object[] { "TOTAL", "金额", 0, 0, 48, 75, 16, 1 },
+            new object[] { "PRODUCTDATE", "包装日期", 0, 75, 48, 76, 16, 1 },
+            new object[] { "EXPIREDDATE", "保质期", 0, 0, 64, 151, 16, 1 },
+            new object[] { "BARCODE", "条码", 3, 0, 80, 151, 30, 1 },
+            new object[] { "BARCODETEXT", "条码文字", 0, 0, 0, 151, 16, 0 },
+            new object[] { "QRCODE", "二维码", 4, 0, 0, 40, 40, 0 },
+            new object[] { "QRCODEOTHER", "其他二维码", 4, 0, 0, 40, 40, 0 },
+            new object[] { "ITEMREMARK", "商品备注", 0, 0, 0, 151, 16, 0 },
+            new object[] { "CUSTPRICE", "会员价", 0, 0, 0, 75, 16, 0 },
+            new object[] { "CUSTTOTAL", "会员金额", 0, 0, 0, 75, 16, 0 },
+            new object[] { "PLACEORIGIN", "产地", 0, 0, 0, 151, 16, 0 },
+            new object[] { "VENDORNAME", "供应商", 0, 0, 0, 151, 16, 0 },
+            new object[] { "PRINTTIME", "打印时间", 0, 0, 0, 151, 16, 0 },
+            new object[] { "PRODUCTTIME", "包装时间", 0, 0, 0, 151, 16, 0 },
+            new object[] { "GROSSWEIGHT", "毛重", 0, 0, 0, 75, 16, 0 },
+            new object[] { "POSID", "机号", 0, 0, 0, 75, 16, 0 },
+            new object[] { "CUSTCODE", "会员编号", 0, 0, 0, 151, 16, 0 },
+            new object[] { "CUSTNAME", "会员名称", 0, 0, 0, 151, 16, 0 },
+            new object[] { "CUSTPHONE", "会员电话", 0, 0, 0, 151, 16, 0 },
+            new object[] { "USERDEFINED1", "自定义1", 0, 0, 0, 151, 16, 0 },
+            new object[] { "USERDEFINED2", "自定义2", 0, 0, 0, 151, 16, 0 },
+            new object[] { "USERDEFINED3", "自定义3", 0, 0, 0, 151, 16, 0 },
+            new object[] { "USERDEFINED4", "自定义4", 0, 0, 0, 151, 16, 0 },
+            new object[] { "USERDEFINED5", "自定义5", 0, 0, 0, 151, 16, 0 } };
+
+        /// <summary>
+        /// 预包装模板 L100（40*30）
+        /// </summary>
+        private StringBuilder PrepackageTemplateL100(StringBuilder strSql, string StoreId)
+        {
+            return PrepackageTemplateRows(strSql, StoreId, "L100", 40, 30);
+        }
+
+        /// <summary>
+        /// 预包装模板 L100_1（60*40）
+        /// </summary>
+        private StringBuilder PrepackageTemplateL1001(StringBuilder strSql, string StoreId)
+        {
+            return PrepackageTemplateRows(strSql, StoreId, "L100_1", 60, 40);
+        }
+
+        /// <summary>
+        /// 预包装模板 L100_2（40*30）
+        /// </summary>
+        private StringBuilder PrepackageTemplateL1002(StringBuilder strSql, string StoreId)
+        {
+            return PrepackageTemplateRows(strSql, StoreId, "L100_2", 40, 30);
+        }
+
+        /// <summary>
+        /// 按纸张尺寸（mm）缩放预包装模板项，生成该模板缺少项的插入语句
+        /// </summary>
+        private StringBuilder PrepackageTemplateRows(StringBuilder strSql, string StoreId, string docType, int pageWidth, int pageHeight)
+        {
+            decimal rateX = pageWidth / 40m, rateY = pageHeight / 30m;
+            string storeId = (StoreId ?? string.Empty).Replace("'", "''");
+            for (int i = 0; i < PrepackageItems.Length; i++)
+            {
+                object[] item = PrepackageItems[i];
+                strSql.AppendFormat("INSERT INTO POS_PrintTemplate(Id,StoreId,DocType,ItemNo,LineNo,ContentType,ContentName,ContentRemark,SrcContent,FixedMode,IsLineHead,IsEditContent,Content,IsEditFontSize,FontSize,IsEditTextAlign,TextAlign,IsEditWidth,WidthPercent,HeightPercent,IsEditWrap,IsWrap,IsEditPrint,IsPrint,IsEditXY,X,Y,IsDelete,IsUpload,LastUpdateTime,IsBold,IsPrintTitleName,PageWidth,PageHeight) "
+                    + "SELECT '{0}','{1}','{2}',{3},{3},{4},'{5}','{6}','',4,0,0,'',1,9,1,0,1,{7},{8},1,0,1,{9},1,{10},{11},0,0,'{12}',0,1,{13},{14} "
+                    + "WHERE NOT EXISTS(SELECT 1 FROM POS_PrintTemplate WHERE DocType='{2}' AND ContentName='{5}');",
+                    Utils.GuidToStringID(), storeId, docType, i, item[2], item[0], item[1],
+                    (int)((int)item[5] * rateX), (int)((int)item[6] * rateY), item[7], (int)((int)item[3] * rateX), (int)((int)item[4] * rateY),
+                    Utils.CurrentDateTimeToString, pageWidth, pageHeight);
+            }
+            return strSql;
         }
     }
 }

@@ -430,6 +430,13 @@ namespace DrasaRia.SysManage.BLL
             return command;
         }
         /// <summary>
+        /// 首页展示模块（POS_MenuItem）配置数据升级：旧数据未设置的启用标识、排序号补为默认值，首页按 Disabled=0 读取
+        /// </summary>
+        private void ExecuteColumnInfo()
+        {
+            SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("UPDATE POS_MenuItem SET Disabled=0 WHERE Disabled IS NULL; UPDATE POS_MenuItem SET SortNo=0 WHERE SortNo IS NULL;", null);
+        }
+        /// <summary>
         /// Builds the 2022010100 schema step, mostly adding SysUpdateTime to master-data tables. It
         /// follows the same null-when-skipped and ref-version rules as the earlier steps.
         /// </summary>

@@ -729,6 +729,205 @@ namespace DrasaRia.SysManage.BLL
         }
 
         /// <summary>
+        /// 7. 品类积分规则表
+        /// </summary>
+        private DBSQLCommand SevenCommand(ref long dbVer, string strStoreId)
+        {
+            if (!StepDue(ref dbVer, 2018110601)) return null;
+            StringBuilder sbSql = new StringBuilder(" CREATE TABLE IF NOT EXISTS POS_CustCatePointRule (Id varchar(50) NOT NULL, StoreId varchar(50) NOT NULL, SalesAmt decimal(15,2) DEFAULT 0, CateId varchar(50), PointCateType char(1) DEFAULT '0', IsDelete integer DEFAULT 0, IsUpload integer DEFAULT 0, "
+                + "CreatedTime varchar(19), CreatedBy varchar(50), LastUpdateTime varchar(19), LastUpdateBy varchar(50), PRIMARY KEY (Id)); ");
+            if (!CheckColumnsExists("cateName", "sqlite", "POS_CustCatePointRule"))
+            {
+                sbSql.Append("ALTER TABLE POS_CustCatePointRule ADD COLUMN cateName varchar(50); ");
+            }
+            return StepCommand(ref dbVer, sbSql);
+        }
+
+        /// <summary>
+        /// 8. 单据门店名称（FiveCommand 增加的 StoreName 列）补齐为当前门店名称
+        /// </summary>
+        private DBSQLCommand EightCommand(ref long dbVer, string strStoreId, string storeName)
+        {
+            if (!StepDue(ref dbVer, 2018112001)) return null;
+            StringBuilder sbSql = new StringBuilder();
+            foreach (string tableName in new string[] { "POS_SalesH", "POS_SalesDetail", "POS_SalesPay", "POS_HandoverH", "POS_HandoverDetail", "POS_CustPointLedger" })
+            {
+                sbSql.AppendFormat("UPDATE {0} SET StoreName=@StoreName WHERE ifnull(StoreName,'')=''; ", tableName);
+            }
+            return StepCommand(ref dbVer, sbSql, new SQLiteParameter("@StoreName", storeName ?? string.Empty));
+        }
+
+        /// <summary>
+        /// 9. 规格、规格组、规格组明细表
+        /// </summary>
+        private DBSQLCommand NineCommand(ref long dbVer, string strStoreId)
+        {
+            if (!StepDue(ref dbVer, 2018120401)) return null;
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append(" CREATE TABLE IF NOT EXISTS POS_Specs (Id varchar(50) NOT NULL, StoreId varchar(50) NOT NULL, SpecsType varchar(10), SpecsCode varchar(20), SpecsName varchar(50), Remark varchar(100), IsDelete integer DEFAULT 0, IsUpload integer DEFAULT 0, "
+                + "CreatedTime varchar(19), CreatedBy varchar(50), LastUpdateTime varchar(19), LastUpdateBy varchar(50), PRIMARY KEY (Id)); ");
+            sbSql.Append(" CREATE TABLE IF NOT EXISTS POS_SpecsGroup (Id varchar(50) NOT NULL, StoreId varchar(50) NOT NULL, SpecsType varchar(10), GroupName varchar(50), Remark varchar(100), IsDelete integer DEFAULT 0, IsUpload integer DEFAULT 0, "
+                + "CreatedTime varchar(19), CreatedBy varchar(50), LastUpdateTime varchar(19), LastUpdateBy varchar(50), PRIMARY KEY (Id)); ");
+            sbSql.Append(" CREATE TABLE IF NOT EXISTS POS_SpecsGroupRef (Id varchar(50) NOT NULL, StoreId varchar(50) NOT NULL, SpecsGroupId varchar(50), SpecsId varchar(50), SpecsCode varchar(20), IsDelete integer DEFAULT 0, IsUpload integer DEFAULT 0, "
+                + "CreatedTime varchar(19), CreatedBy varchar(50), LastUpdateTime varchar(19), LastUpdateBy varchar(50), PRIMARY KEY (Id)); ");
+            return StepCommand(ref dbVer, sbSql);
+        }
+
+        /// <summary>
+        /// 10. 款式（SPU）档案表；之后各步骤再加的列不在此建
+        /// </summary>
+        private DBSQLCommand TenCommand(ref long dbVer, string strStoreId)
+        {
+            if (!StepDue(ref dbVer, 2018121801)) return null;
+            return StepCommand(ref dbVer, new StringBuilder(@" CREATE TABLE IF NOT EXISTS POS_ItemSpu (Id varchar(50) NOT NULL, StoreId varchar(50) NOT NULL, SpuCode varchar(30), SpuName varchar(100), PyCode varchar(50), Specification varchar(50), PlaceOrigin varchar(50),
+                    UnitId varchar(50), CategoryId varchar(50), BrandId varchar(50), VendorId varchar(50), ItemType varchar(1), MeasureFlag varchar(1), Status varchar(1), PurchasePrice decimal(15,4), RetailPrice decimal(15,4), PackFactor decimal(15,4),
+                    DeductType varchar(1), DeductValue decimal(15,4), IsColorSize varchar(1), ColorSizePlan varchar(50), SpecsGroupId varchar(50), ColorGroupId varchar(50), ColorCodeList varchar(500), ColorNameList varchar(500),
+                    SizeGroupId varchar(50), SizeCodeList varchar(500), SizeNameList varchar(500), Remark varchar(100), IsStock integer, IsPoint varchar(1), PointValue integer, InitStock decimal(15,4), MinStock decimal(15,4), MaxStock decimal(15,4),
+                    IsEnjoyVIPPrice char(1) DEFAULT '1', VipPrice1 decimal(15,4), VipPrice2 decimal(15,4), VipPrice3 decimal(15,4), VipPrice4 decimal(15,4), VipPrice5 decimal(15,4),
+                    WholePrice1 decimal(15,4), WholePrice2 decimal(15,4), WholePrice3 decimal(15,4), WholePrice4 decimal(15,4), WholePrice5 decimal(15,4), IsOnlineSale varchar(1), IsFree varchar(1),
+                    IsDelete integer DEFAULT 0, IsUpload integer DEFAULT 0, CreatedTime varchar(19), CreatedBy varchar(50), LastUpdateTime varchar(19), LastUpdateBy varchar(50), PRIMARY KEY (Id)); "));
+        }
+
+        /// <summary>
+        /// 11. 促销适用会员等级表
+        /// </summary>
+        private DBSQLCommand ElevenCommand(ref long dbVer, string strStoreId)
+        {
+            if (!StepDue(ref dbVer, 2019010801)) return null;
+            return StepCommand(ref dbVer, new StringBuilder(" CREATE TABLE IF NOT EXISTS POS_PromCustGrade (Id varchar(50) NOT NULL, StoreId varchar(50) NOT NULL, PromId varchar(50), PromCode varchar(50), CustGradeId varchar(50), CustGradeCode varchar(30), IsDelete integer DEFAULT 0, IsUpload integer DEFAULT 0, "
+                + "CreatedTime varchar(19), CreatedBy varchar(50), LastUpdateTime varchar(19), LastUpdateBy varchar(50), PRIMARY KEY (Id)); "));
+        }
+
+        /// <summary>
+        /// 12. 移动支付交易记录表
+        /// </summary>
+        private DBSQLCommand TwelveCommand(ref long dbVer, string strStoreId)
+        {
+            if (!StepDue(ref dbVer, 2019012201)) return null;
+            return StepCommand(ref dbVer, new StringBuilder(" CREATE TABLE IF NOT EXISTS POS_MobilePayTrans (Id varchar(50) NOT NULL, StoreId varchar(50) NOT NULL, POSId varchar(2), TransId varchar(50), PayCode varchar(10), PayStatus varchar(10), sellAmount decimal(15,4), AliWXTransId varchar(100), "
+                + "Define1 varchar(100), Define2 varchar(100), IsDelete integer DEFAULT 0, IsUpload integer DEFAULT 0, CreatedTime varchar(19), PRIMARY KEY (Id)); "));
+        }
+
+        /// <summary>
+        /// 13. 套餐商品明细表
+        /// </summary>
+        private DBSQLCommand ThirteenCommand(ref long dbVer, string strStoreId)
+        {
+            if (!StepDue(ref dbVer, 2019030501)) return null;
+            return StepCommand(ref dbVer, new StringBuilder(" CREATE TABLE IF NOT EXISTS POS_ItemCommeal (Id varchar(50) NOT NULL, StoreId varchar(50) NOT NULL, PItemId varchar(50), ItemId varchar(50), ItemCode varchar(30), ItemQty decimal(15,4), IsDelete integer DEFAULT 0, isUpload integer DEFAULT 0, "
+                + "createdTime varchar(19), LastUpdateTime varchar(19), LastUpdateBy varchar(50), PRIMARY KEY (Id)); "));
+        }
+
+        /// <summary>
+        /// 14. 员工角色表
+        /// </summary>
+        private DBSQLCommand FourteenCommand(ref long dbVer, string strStoreId)
+        {
+            if (!StepDue(ref dbVer, 2019031901)) return null;
+            return StepCommand(ref dbVer, new StringBuilder(" CREATE TABLE IF NOT EXISTS POS_StaffRole (Id varchar(50) NOT NULL, StoreId varchar(50) NOT NULL, StaffId varchar(50), StaffCode varchar(30), RoleId varchar(50), RoleName varchar(50), IsDelete integer DEFAULT 0, IsUpload integer DEFAULT 0, "
+                + "CreatedTime varchar(19), CreatedBy varchar(50), LastUpdateTime varchar(19), LastUpdateBy varchar(50), PRIMARY KEY (Id)); "));
+        }
+
+        /// <summary>
+        /// 15. 随行付支付配置表
+        /// </summary>
+        private DBSQLCommand FifteenCommand(ref long dbVer, string strStoreId)
+        {
+            if (!StepDue(ref dbVer, 2019041601)) return null;
+            return StepCommand(ref dbVer, new StringBuilder(" CREATE TABLE IF NOT EXISTS POS_SXFConfig (Id varchar(50) NOT NULL, StoreId varchar(50) NOT NULL, DrasariaSxfOrgid varchar(50), DrasariaSxfMno varchar(50), DrasariaSxfPrikey varchar(4000), DrasariaSxfPublicKey varchar(4000), SxfPublicKey varchar(4000), "
+                + "IsDelete integer DEFAULT 0, IsUpload integer DEFAULT 0, createdTime varchar(19), PRIMARY KEY (Id)); "));
+        }
+
+        /// <summary>
+        /// 16. 销售明细、支付按单据读取的索引
+        /// </summary>
+        private DBSQLCommand SixteenCommand(ref long dbVer, string strStoreId)
+        {
+            if (!StepDue(ref dbVer, 2019050701)) return null;
+            StringBuilder sbSql = new StringBuilder();
+            if (!CheckIndexExists("index_POS_SalesDetail_SalesId", "sqlite", "POS_SalesDetail"))
+            {
+                sbSql.Append("CREATE INDEX index_POS_SalesDetail_SalesId ON POS_SalesDetail(SalesId); ");
+            }
+            if (!CheckIndexExists("index_POS_SalesPay_SalesId", "sqlite", "POS_SalesPay"))
+            {
+                sbSql.Append("CREATE INDEX index_POS_SalesPay_SalesId ON POS_SalesPay(SalesId); ");
+            }
+            return StepCommand(ref dbVer, sbSql);
+        }
+
+        /// <summary>
+        /// 17. 库存流水按日期读取的索引
+        /// </summary>
+        private DBSQLCommand SeventeenCommand(ref long dbVer, string strStoreId)
+        {
+            if (!StepDue(ref dbVer, 2019052101)) return null;
+            StringBuilder sbSql = new StringBuilder();
+            if (!CheckIndexExists("index_POS_StockLedger_TransDate", "sqlite", "POS_StockLedger"))
+            {
+                sbSql.Append("CREATE INDEX index_POS_StockLedger_TransDate ON POS_StockLedger(TransDate); ");
+            }
+            return StepCommand(ref dbVer, sbSql);
+        }
+
+        /// <summary>
+        /// 18. 积分流水按会员读取的索引
+        /// </summary>
+        private DBSQLCommand EighteenCommand(ref long dbVer, string strStoreId)
+        {
+            if (!StepDue(ref dbVer, 2019061101)) return null;
+            StringBuilder sbSql = new StringBuilder();
+            if (!CheckIndexExists("index_POS_CustPointLedger_CustId", "sqlite", "POS_CustPointLedger"))
+            {
+                sbSql.Append("CREATE INDEX index_POS_CustPointLedger_CustId ON POS_CustPointLedger(CustId); ");
+            }
+            return StepCommand(ref dbVer, sbSql);
+        }
+
+        /// <summary>
+        /// 19. 打印机列表、打印模板坐标列；主机删除预包装模板，由 RepairCommand 按新模板重建
+        /// </summary>
+        private DBSQLCommand NineteenCommand(ref long dbVer, string strStoreId, bool MainPos)
+        {
+            if (!StepDue(ref dbVer, 2019071601)) return null;
+            StringBuilder sbSql = new StringBuilder(" CREATE TABLE IF NOT EXISTS POS_Store_Printer (id varchar(50) NOT NULL, storeId varchar(50) NOT NULL, printerName varchar(50) DEFAULT NULL, printerFace varchar(1) DEFAULT 'D', printerDI varchar(32) DEFAULT NULL, printerType varchar(5) NOT NULL, "
+                + "printQty integer DEFAULT 1, paperWidth integer DEFAULT 58, beepEnable varchar(10) DEFAULT 'Y', autoCut varchar(10) DEFAULT 'Y', printMode integer DEFAULT '1', createdBy varchar(50) DEFAULT NULL, createdTime varchar(50) DEFAULT NULL, "
+                + "lastUpdateBy varchar(50) DEFAULT NULL, lastUpdateTime varchar(50) DEFAULT NULL, isUpload integer DEFAULT '0', isDelete integer DEFAULT '0', PRIMARY KEY(id)); ");
+            if (!CheckColumnsExists("X", "sqlite", "POS_PrintTemplate"))
+            {
+                sbSql.Append("ALTER TABLE POS_PrintTemplate ADD COLUMN X decimal(10,2) DEFAULT 0; ");
+            }
+            if (!CheckColumnsExists("Y", "sqlite", "POS_PrintTemplate"))
+            {
+                sbSql.Append("ALTER TABLE POS_PrintTemplate ADD COLUMN Y decimal(10,2) DEFAULT 0; ");
+            }
+            if (MainPos)
+            {
+                sbSql.Append("DELETE FROM POS_PrintTemplate WHERE DocType IN ('L100','L100_1','L100_2'); ");
+            }
+            return StepCommand(ref dbVer, sbSql);
+        }
+
+        /// <summary>
+        /// 版本不高于 nVer 时该步骤需执行，dbVer 先置为 nVer（与 SixCommand 相同的 &lt;= 判断）
+        /// </summary>
+        private static bool StepDue(ref long dbVer, long nVer)
+        {
+            if (dbVer > nVer) return false;
+            dbVer = nVer;
+            return true;
+        }
+
+        /// <summary>
+        /// 步骤脚本最后写入新版本号（dbVer 加一）
+        /// </summary>
+        private static DBSQLCommand StepCommand(ref long dbVer, StringBuilder sbSql, params SQLiteParameter[] parameters)
+        {
+            sbSql.AppendFormat("UPDATE POS_CurrentVersion SET VersionId='{0}';", ++dbVer);
+            return new DBSQLCommand { Sql = sbSql.ToString(), Parameters = parameters.Length == 0 ? null : parameters };
+        }
+
+        /// <summary>
         /// 打印设置参数（PrinterSetting）：SavePrinterSetting 只做更新，缺少的Key按默认值补齐
         /// </summary>
         private DBSQLCommand PrintCommand(string strStoreId)
@@ -767,6 +966,22 @@ namespace DrasaRia.SysManage.BLL
             lst.AddRange(BaseParamBLL.GetParamList(new SelfNumMaster(), null, strStoreId));
             lst.AddRange(BaseParamBLL.GetParamList(new ScreenAdsTunOffMaster(), null, strStoreId));
             return StoreParamCommand(strStoreId, lst);
+        }
+
+        /// <summary>
+        /// 预包装模板缺少的项按默认模板补齐（已有项不变）
+        /// </summary>
+        private DBSQLCommand RepairCommand(string strStoreId)
+        {
+            StringBuilder sbSql = new StringBuilder();
+            foreach (string docType in new string[] { "L100", "L100_1", "L100_2" })
+            {
+                sbSql = SysINITBLL.GetInstance().PrepackageTemplate(docType, strStoreId, sbSql);
+            }
+            DBSQLCommand sCommand = new DBSQLCommand();
+            sCommand.Sql = sbSql.ToString();
+            sCommand.Parameters = null;
+            return sCommand;
         }
 
         /// <summary>

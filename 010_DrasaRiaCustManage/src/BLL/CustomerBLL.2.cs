@@ -741,6 +741,30 @@ namespace DrasaRia.CustManage.BLL
             return rt;
         }
 
+        /// <summary>
+        /// 查询会员兑换明细(关键字按会员卡号、会员姓名、单号匹配),失败返回null
+        /// </summary>
+        public List<CustExItemDetailMaster> PosCustexitemdetail(string storeId, string custCode, string custName, string transCode, string startDate, string endDate)
+        {
+            if (null == APICommonData.GetInstance().loginToken)
+            {
+                return null;
+            }
+            string HttpURLYun = APICommonData.GetInstance().HttpURLYunExchange;
+            ResultModel<string> rtStrModel = InvokingAPI.HttpGet(string.Format("{0}/api/posCustexitemdetail/list?storeId={1}&custCode={2}&custName={3}&transCode={4}&startDate={5}&endDate={6}", HttpURLYun,
+                Uri.EscapeDataString(storeId), Uri.EscapeDataString(custCode), Uri.EscapeDataString(custName), Uri.EscapeDataString(transCode), Uri.EscapeDataString(startDate), Uri.EscapeDataString(endDate)), APICommonData.GetInstance().ReqestAuthorization);
+            if (string.IsNullOrEmpty(rtStrModel.Data))
+            {
+                return null;
+            }
+            JObject jsonResult = JObject.Parse(rtStrModel.Data);
+            if (jsonResult["code"] + "" != "0" || jsonResult["data"] == null)
+            {
+                return null;
+            }
+            return jsonResult["data"].ToObject<List<CustExItemDetailMaster>>();
+        }
+
         public ResultModel<DataTable> FindCustexruledetailInfo(string storeId, string itemName, string exchangeType)
         {
             ResultModel<DataTable> rt = new ResultModel<DataTable>();

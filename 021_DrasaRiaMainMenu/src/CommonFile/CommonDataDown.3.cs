@@ -101,6 +101,53 @@ namespace DrasaRia.MainMenu.CommonFile
             }
         }
 
+        /// <summary>
+        /// 从oss下载本门店的外卖订单json（waimai/门店Id/*.json），未打印过的写入打印记录并打印
+        /// </summary>
+        private void WMJsonDownOss()
+        {
+            lock (lockDJDWMPrint)
+            {
+                try
+                {
+                    var oss = SysConfig.GetInstance().G_OSSConfig;
+                    if (oss == null || SysConfig.GetInstance().StoreSysCodeIsNull)
+                    {
+                        return;
+                    }
+                    Aliyun.OSS.OssClient client = new Aliyun.OSS.OssClient(oss.Endpoint, oss.AccessKeyId, oss.AccessKeySecret);
+                    Aliyun.OSS.ListObjectsRequest request = new Aliyun.OSS.ListObjectsRequest(oss.Bucketname) { Prefix = "waimai/" + SysConfig.GetInstance().G_StoreInfo.Id + "/" };
+                    foreach (Aliyun.OSS.OssObjectSummary summary in client.ListObjects(request).ObjectSummaries)
+                    {
+                        if (!summary.Key.EndsWith(".json"))
+                        {
+                            continue;
+                        }
+                        string json;
+                        using (Aliyun.OSS.OssObject ossObject = client.GetObject(new Aliyun.OSS.GetObjectRequest(oss.Bucketname, summary.Key)))
+                        using (System.IO.StreamReader reader = new System.IO.StreamReader(ossObject.Content, System.Text.Encoding.UTF8))
+                        {
+                            json = reader.ReadToEnd();
+                        }
+                        WaimaiMaster waimai = new JsonFile<WaimaiMaster>().GetInstanceByStr(json);
+                        if (waimai == null || SysConfig.GetInstance().lstReceiptOrderPrint.Contains(waimai.orderId))
+                        {
+                            continue;
+                        }
+                        if (InsertWMPrint(waimai, 3))
+                        {
+                            CommonBasePrint.PrintWMSales(waimai, "1");
+                        }
+                        SysConfig.GetInstance().lstReceiptOrderPrint.Add(waimai.orderId);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    TLog.Log.SaveLogByError("oss下载外卖订单打印出错:" + ex.Message);
+                }
+            }
+        }
+
 
 
         /// <summary>

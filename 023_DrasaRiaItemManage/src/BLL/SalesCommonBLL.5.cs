@@ -22,6 +22,29 @@ namespace DrasaRia.ItemManage.BLL
     public partial class SalesCommonBLL
     {
         #region 保存或更新退货单(按单退货)
+
+        /// <summary>
+        /// 保存退货单(按单退货),未指定支付方式时按找零支付方式退款
+        /// </summary>
+        public ResultModel<string> SaveReturnByPartTicket(SalesHMaster objReturnSalesH, List<SalesDetailMaster> lstDetail, string strChangePayCode, bool boolInsertStock, string strHandoverId, bool isFenTanReturnAmt, decimal lastReturnAmt, decimal returnAmt, string returnPayTypeName, PaymentMaster curPayment)
+        {
+            ReturnSaveMethodModel returnSaveMethodModel = new ReturnSaveMethodModel
+            {
+                objReturnSalesH = objReturnSalesH,
+                lstDetail = lstDetail,
+                strChangePayCode = strChangePayCode,
+                boolInsertStock = boolInsertStock,
+                strHandoverId = strHandoverId,
+                isFenTanReturnAmt = isFenTanReturnAmt,
+                lastReturnAmt = lastReturnAmt,
+                returnAmt = returnAmt,
+                returnPayTypeName = returnPayTypeName,
+                pointCashInAmt = 0,
+                curPayment = curPayment ?? PaymentBLL.GetInstance().GetModelPayCode(strChangePayCode) ?? new PaymentMaster { PayCode = strChangePayCode }
+            };
+            return SaveReturnByPartTicket(returnSaveMethodModel, false, null, string.Empty, false);
+        }
+
         /// <summary>
         /// 保存或更新退货单(按单退货)
         /// </summary>

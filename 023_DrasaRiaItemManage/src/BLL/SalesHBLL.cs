@@ -112,6 +112,14 @@ namespace DrasaRia.ItemManage.BLL
         }
 
         /// <summary>
+        /// 获取单据编号(顺序单号)
+        /// </summary>
+        public string GetMaxSalesNo(string strPOSId)
+        {
+            return InnerGetMaxSalesNoBy(strPOSId, false, true);
+        }
+
+        /// <summary>
         /// 获取单据编号
         /// </summary>
         /// <param name="strPOSId"></param>
