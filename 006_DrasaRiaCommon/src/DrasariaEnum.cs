@@ -793,6 +793,7 @@ namespace DrasaRia.Common
         UcItemMid = Mid,
         UCMsItemMid = Mid,
         中图 = Mid,
+        style0 = Mid,
         /// <summary>
         /// 中等(商品名称、商品类别、折扣、特价)
         /// </summary>
@@ -805,6 +806,7 @@ namespace DrasaRia.Common
         Max = 1,
         UcItemMax = Max,
         大图 = Max,
+        style1 = Max,
 
         /// <summary>
         /// 最小(商品名称、商品类别)
@@ -814,11 +816,9 @@ namespace DrasaRia.Common
         UcItemMin = MLs,
         Min = MLs,
         S = MLs,
+        style2 = MLs,
+        普通 = MLs,
         FreshLS = 3,
         Rect = 4,
-        style0 = 5,
-        style1 = 6,
-        style2 = 7,
-        普通 = 8,
     };
 }

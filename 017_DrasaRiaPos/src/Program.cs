@@ -10,14 +10,26 @@ using System.Windows.Forms;
 
 namespace DrasaRia.Pos
 {
-    class Program
+    public class Program
     {
         [STAThread]
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            bool firstInitPOS = Prepare();
 
+            // FrmGuide opens FrmLogin and hides itself; FrmLogin opens the main form of the store's
+            // trade and POS type itself.
+            Application.Run(firstInitPOS ? (Form)new FrmGuide() : new FrmLogin());
+        }
+
+        /// <summary>
+        /// Makes the databases and settings ready for the first screen; true where the POS has never
+        /// been set up.
+        /// </summary>
+        public static bool Prepare()
+        {
             // AppData holds the schema beside the exe; the two templates the program copies are
             // made from it once, with the rows a fresh install needs (AppData/POS_Init_Rows.sql).
             string appData = Path.Combine(Application.StartupPath, "AppData");
@@ -55,10 +67,7 @@ namespace DrasaRia.Pos
             // print and parameter rows, which the login reads.
             StoreMaster store = StoreBLL.GetInstance().GetSysStore();
             SysUpDataBLL.GetInstance().SysUpData(store.Id, SysConfig.POSId, store.StoreName, SysConfig.GetInstance().MainPOSClient);
-
-            // FrmGuide opens FrmLogin and hides itself; FrmLogin opens the main form of the store's
-            // trade and POS type itself.
-            Application.Run(firstInitPOS ? (Form)new FrmGuide() : new FrmLogin());
+            return firstInitPOS;
         }
 
         private static void CreateTemplate(string path, string sql)
