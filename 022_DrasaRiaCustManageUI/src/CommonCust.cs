@@ -320,7 +320,7 @@ namespace DrasaRia.CustManageUI
         public void SetAccurateQuerySelect(bool isAutomatic)
         {
             string isAccurateQuery = isAutomatic ? "true" : "false";
-            INIFile.GetInstance().IniWriteValue(INISection.POS.ToString(), INIType.AccurateQuery, isAccurateQuery);
+            INIFile.GetInstance().IniWriteValue(INISection.POS.ToString(), INIType.AutomaticManualSelectCust, isAccurateQuery);
             if (SysConfig.GetInstance().SysINIData != null)
             {
                 SysConfig.GetInstance().SysINIData.AutomaticManualSelectCust = isAutomatic;

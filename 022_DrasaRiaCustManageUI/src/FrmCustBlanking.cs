@@ -571,12 +571,12 @@ namespace DrasaRia.CustManageUI
         {
             if (rdbAddPoint.Checked)
             {
-                INIFile.GetInstance().IniWriteValue("POS", INIType.LastAddTimingMode, "0");
+                INIFile.GetInstance().IniWriteValue("POS", INIType.AddReducePoint, "0");
                 SysConfig.GetInstance().SysINIData.AddReducePoint = "0";
             }
             else
             {
-                INIFile.GetInstance().IniWriteValue("POS", INIType.LastAddTimingMode, "1");
+                INIFile.GetInstance().IniWriteValue("POS", INIType.AddReducePoint, "1");
                 SysConfig.GetInstance().SysINIData.AddReducePoint = "1";
             }
         }

@@ -53,7 +53,7 @@ namespace DrasaRia.SysManage.BLL
         }
 
         /// <summary>
-        /// 保存会员积分配置（更新该类型下已有的参数）
+        /// 保存会员积分配置（参数不存在时先新增，再更新）
         /// </summary>
         public ResultModel<bool> SaveCustPoint(CustPointMaster model, string lastUpdateTime)
         {
@@ -61,6 +61,7 @@ namespace DrasaRia.SysManage.BLL
             List<DBSQLCommand> lstCommand = new List<DBSQLCommand>();
             foreach (ParamMaster param in BaseParamBLL.GetParamList(model, model.LastUpdateBy, null))
             {
+                ParamBLL.GetInstance().AddParam(param);
                 param.LastUpdateTime = lastUpdateTime;
                 lstCommand.Add(ParamBLL.GetInstance().UpdateCommand(param));
             }

@@ -59,7 +59,8 @@ namespace DrasaRia.SysManage.Entity
         public int LinkElecJEPlaceS { get; set; }
         public int LinkElecZLPlaceS { get; set; }
         public string LinkDownSpecialPrice { get; set; }
-        public string LinkElecIsRGW { get; set; }
+        // "0" as for a missing row: without HardwareSetting rows (a fresh store) the till reads it when an item is added.
+        public string LinkElecIsRGW { get; set; } = "0";
         public string LinkUsePcsDecimal { get; set; }
         public string LinkElecNsPrice { get; set; }
         public string LinkElecCustPrice { get; set; }

@@ -23,7 +23,7 @@ namespace DrasaRia.ItemManage.BLL
             //取得销售单及明细
             SalesCommonMaster SalesCommonMaster = this.GetModelById(strId, false, qtynumber);
 
-            if (SalesCommonMaster == null)
+            if (SalesCommonMaster == null || SalesCommonMaster.objSalesH == null)
             {
                 model.ErrorMessage = "单据未找到.";
 

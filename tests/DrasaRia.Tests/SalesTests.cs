@@ -1,0 +1,218 @@
+using System.Collections.Generic;
+using System.Linq;
+using DrasaRia.Common;
+using DrasaRia.ItemManage.BLL;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.MainMenu;
+using DrasaRia.SysManage.BLL;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    /// <summary>
+    /// The till's sale: lines as the screens build them (CommonSales), the cash checkout the
+    /// screens run (GetSalesData, then SalesCommonBLL.SaveSalesNo), parked sales, voids and returns.
+    /// </summary>
+    [Collection("Pos")]
+    public class SalesTests
+    {
+        public SalesTests(PosFixture pos)
+        {
+            // What the login loads for a cashier of the standalone store.
+            var cfg = SysConfig.GetInstance();
+            cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.G_CustPointConfig = pm.custPointConfig;
+            cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+            cfg.G_SalesStatusEnum = SalesStatusEnum.Retail;
+            cfg.SalesMode = true;
+            if (PaymentBLL.GetInstance().GetModelPayCode("RB") == null)
+            {
+                PaymentBLL.GetInstance().Add(new PaymentMaster { Id = Utils.GuidToStringID(), StoreId = cfg.G_StoreInfo.Id, PayCode = "RB", PayName = "现金", Disabled = "0", AllowChange = 1, AllowReturn = "1", IsSys = 1, CreatedTime = Utils.CurrentDateTimeToString });
+            }
+            cfg.G_LstPayment = PaymentBLL.GetInstance().GetModelListEnable(new[] { "IsHidden=0" });
+        }
+
+        private static ItemMaster Item(decimal price)
+        {
+            string id = Utils.GuidToStringID();
+            return new ItemMaster { Id = id, ItemCode = id.Substring(0, 8), ItemName = "商品" + price, RetailPrice = price, PurchasePrice = price / 2, MeasureFlag = "J", UnitName = "个", IsEnjoyVIPPrice = "1", IsDiscount = "0", IsPoint = "1", ItemType = "N" };
+        }
+
+        private static SalesDetailMaster Scan(decimal price, decimal qty, decimal changedPrice = 0)
+        {
+            return CommonSales.GetDataBaseByDetail(Item(price), new TransferParam { SalesQty = qty, SalesPrice = changedPrice });
+        }
+
+        /// <summary>Cash checkout of the lines, as the member and scale screens settle a sale.</summary>
+        private static SalesCommonMaster PayCash(List<SalesDetailMaster> lines, decimal orderDiscount = 0)
+        {
+            PaymentMaster cash = SysConfig.GetInstance().G_LstPayment.Find(p => p.PayCode == SysConfig.RBPayCode);
+            decimal pay = CommonSales.GetShopSalesAmt(lines, out _) - orderDiscount;
+            Assert.True(CommonSales.GetInstance().GetSalesData(lines, cash, null, pay, orderDiscount, "收银结账", out SalesCommonMaster sale));
+            var saved = SalesCommonBLL.GetInstance().SaveSalesNo(sale, sale.InsertStock, SysConfig.GetInstance().StoreSysCodeIsNull, 0);
+            Assert.True(saved.IsSuccess, saved.ErrorMessage);
+            return sale;
+        }
+
+        [Fact]
+        public void ScannedItemSellsAtItsRetailPrice()
+        {
+            SalesDetailMaster line = Scan(12.5m, 3);
+            Assert.Equal(12.5m, line.SalesPrice);
+            Assert.Equal(37.5m, line.ShopSalesAmt);
+            Assert.Equal(0m, line.SingleDiscAmt);
+        }
+
+        [Fact]
+        public void ChangedPriceKeepsRetailAndRecordsTheSingleDiscount()
+        {
+            SalesDetailMaster line = Scan(12m, 2, 9.5m);
+            Assert.Equal(12m, line.RetailPrice);
+            Assert.Equal(9.5m, line.SalesPrice);
+            Assert.Equal(5m, line.SingleDiscAmt);
+            Assert.Equal(19m, line.ShopSalesAmt);
+        }
+
+        [Theory]
+        [InlineData("0", 12.37, 0)]
+        [InlineData("1", 12, 0.37)]
+        [InlineData("2", 12.3, 0.07)]
+        [InlineData("3", 12, 0.37)]
+        [InlineData("4", 12.4, -0.03)]
+        [InlineData("5", 12, 0.37)]
+        public void TotalIsRoundedByTheStoreRoundType(string roundType, double total, double roundOff)
+        {
+            var param = SysConfig.GetInstance().G_BaseParamConfig;
+            string before = param.RoundType;
+            param.RoundType = roundType;
+            try
+            {
+                var lines = new List<SalesDetailMaster> { Scan(10m, 1), Scan(2.37m, 1) };
+                Assert.Equal((decimal)total, CommonSales.GetShopSalesAmt(lines, out decimal round));
+                Assert.Equal((decimal)roundOff, round);
+            }
+            finally { param.RoundType = before; }
+        }
+
+        [Fact]
+        public void PaidCashSaleSavesHeaderLinesAndPayment()
+        {
+            SalesCommonMaster sale = PayCash(new List<SalesDetailMaster> { Scan(12.5m, 3), Scan(10m, 1) });
+
+            SalesCommonMaster saved = SalesCommonBLL.GetInstance().GetModelById(sale.objSalesH.Id);
+            Assert.StartsWith("S", saved.objSalesH.SalesNo);
+            Assert.Equal(47.5m, saved.objSalesH.SalesAmt);
+            Assert.Equal(new[] { 10m, 37.5m }, saved.lstSalesDetail.Select(d => d.SalesAmt).OrderBy(a => a));
+            SalesPayMaster pay = Assert.Single(saved.lstSalesPay);
+            Assert.Equal("RB", pay.PayCode);
+            Assert.Equal(47.5m, pay.PayAmt);
+        }
+
+        [Fact]
+        public void SavedSaleKeepsTheChangedPriceDiscountOnItsHeader()
+        {
+            SalesCommonMaster sale = PayCash(new List<SalesDetailMaster> { Scan(12m, 2, 9.5m) });
+
+            SalesHMaster saved = SalesCommonBLL.GetInstance().GetModelById(sale.objSalesH.Id).objSalesH;
+            Assert.Equal(19m, saved.SalesAmt);
+            Assert.Equal(5m, saved.SingleTTLDiscAmt);
+            Assert.Equal(24m, saved.RetailAmt);
+        }
+
+        [Fact]
+        public void WholeOrderDiscountIsSharedOverTheLinesByAmount()
+        {
+            SalesCommonMaster sale = PayCash(new List<SalesDetailMaster> { Scan(30m, 1), Scan(20m, 1) }, 5m);
+
+            SalesCommonMaster saved = SalesCommonBLL.GetInstance().GetModelById(sale.objSalesH.Id);
+            Assert.Equal(45m, saved.objSalesH.SalesAmt);
+            Assert.Equal(5m, saved.objSalesH.FullOrderTTLDiscAmt);
+            Assert.Equal(new[] { 18m, 27m }, saved.lstSalesDetail.Select(d => d.SalesAmt).OrderBy(a => a));
+        }
+
+        [Fact]
+        public void ParkedSaleIsTakenBackWithItsLines()
+        {
+            // FrmMain's 挂单: the grid's lines with their amounts go to a file in SuspendSales.
+            var parked = new SalesCommonMaster
+            {
+                objSalesH = new SalesHMaster { SalesType = "S", SaleStatus = "S", CreatedTime = SysConfig.CurrentDateTimeString },
+                lstSalesDetail = new List<SalesDetailMaster> { Scan(8m, 2) },
+            };
+            parked.lstSalesDetail.ForEach(p => p.SalesAmt = p.SalesPrice * p.SalesQty);
+            var file = new JsonFile<SalesCommonMaster> { fileName = Utils.GetSuspendFilePath() };
+            file.Save(parked);
+
+            // 取回: the list read from the folder, then the file removed.
+            SalesCommonMaster back = CommonSales.GetSuspendData().Single(s => s.FilePath == file.fileName);
+            SalesDetailMaster line = Assert.Single(back.lstSalesDetail);
+            Assert.Equal(parked.lstSalesDetail[0].ItemCode, line.ItemCode);
+            Assert.Equal(16m, line.SalesAmt);
+            Assert.True(Utils.DeleteSuspendByFileName(back.FilePath, back.FileName));
+            Assert.DoesNotContain(CommonSales.GetSuspendData(), s => s.FilePath == file.fileName);
+        }
+
+        private static global::DrasaRia.ResultModel<string> Void(string salesId)
+        {
+            var cfg = SysConfig.GetInstance();
+            var staff = cfg.G_LoginStaff;
+            return SalesCommonBLL.GetInstance().SaveVoidSalesTicke(salesId, SysConfig.POSId, staff.Id, staff.StaffCode, staff.StaffName, true,
+                cfg.HandoverHId, staff, Utils.CurrentDateToString, cfg.TradeType, false, cfg.G_BaseParamConfig.BaseGroupCost, 0, 0, cfg.G_BaseParamConfig.QtyNumber);
+        }
+
+        [Fact]
+        public void VoidedSaleIsReversedOnceOnly()
+        {
+            SalesCommonMaster sale = PayCash(new List<SalesDetailMaster> { Scan(6m, 2) });
+            // As the sales query screen (FrmAggregateOther) voids a receipt.
+            var first = Void(sale.objSalesH.Id);
+            Assert.True(first.IsSuccess, first.ErrorMessage);
+            SalesCommonMaster reversal = SalesCommonBLL.GetInstance().GetModelById(first.Data);
+            Assert.Equal(-12m, reversal.objSalesH.SalesAmt);
+            Assert.Equal(-2m, Assert.Single(reversal.lstSalesDetail).SalesQty);
+
+            var again = Void(sale.objSalesH.Id);
+            Assert.False(again.IsSuccess);
+            Assert.Contains("已经取消", again.ErrorMessage);
+            Assert.Equal("单据未找到.", Void(Utils.GuidToStringID()).ErrorMessage);
+        }
+
+        [Fact]
+        public void PartReturnOfASavedSaleRefundsTheReturnedQuantity()
+        {
+            SalesCommonMaster sale = PayCash(new List<SalesDetailMaster> { Scan(5m, 3) });
+            var staff = SysConfig.GetInstance().G_LoginStaff;
+
+            // The returnable lines of the receipt, one of three returned.
+            List<SalesDetailMaster> lines = SalesDetailBLL.GetInstance().GetListByReturnData(sale.objSalesH.Id, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+            SalesDetailMaster line = Assert.Single(lines);
+            Assert.Equal(3m, line.AllowReturnQty);
+            line.ReturnQty = 1;
+            var header = new SalesHMaster
+            {
+                CreatedBy = staff.Id, CashierId = staff.Id, CashierCode = staff.StaffCode, CashierName = staff.StaffName,
+                POSId = SysConfig.POSId, SalesDate = Utils.CurrentDateToString, SalesTime = Utils.CurrentDateTimeToString,
+                StoreId = sale.objSalesH.StoreId, StoreCode = sale.objSalesH.StoreId, CreatedTime = Utils.CurrentDateTimeToString,
+                ReturnSalesId = sale.objSalesH.Id, ReturnSalesNo = sale.objSalesH.SalesNo, SalesQty = -1,
+            };
+            // The sales query screen's cash refund of the returned lines (FrmAggregateOther).
+            var model = new ReturnSaveMethodModel
+            {
+                objReturnSalesH = header, lstDetail = new List<SalesDetailMaster> { line }, strChangePayCode = "RB", boolInsertStock = true,
+                strHandoverId = SysConfig.GetInstance().HandoverHId, lastReturnAmt = 5, returnAmt = 5, returnPayTypeName = "现金",
+                curPayment = PaymentBLL.GetInstance().GetModelPayCode("RB"), staffMaster = staff, tradeType = SysConfig.GetInstance().TradeType,
+            };
+            var result = SalesCommonBLL.GetInstance().SaveReturnByPartTicket(model, false, null, "", false);
+            Assert.True(result.IsSuccess, result.ErrorMessage);
+
+            SalesHMaster saved = SalesHBLL.GetInstance().GetModelBySalesNo(result.Data);
+            Assert.Equal("R", saved.SalesType);
+            Assert.Equal(-5m, saved.SalesAmt);
+            Assert.Equal(-5m, Assert.Single(SalesCommonBLL.GetInstance().GetModelById(saved.Id).lstSalesPay).PayAmt);
+            Assert.Equal(2m, Assert.Single(SalesDetailBLL.GetInstance().GetListByReturnData(sale.objSalesH.Id, 0)).AllowReturnQty);
+        }
+    }
+}
