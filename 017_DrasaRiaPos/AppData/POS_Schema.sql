@@ -2322,7 +2322,9 @@ CREATE TABLE IF NOT EXISTS POS_Staff (
     travelAgencyId TEXT,
     shoppeId TEXT,
     CommonCommission TEXT DEFAULT '9000,9001',
-    minDiscountValue NUMERIC DEFAULT 0
+    minDiscountValue NUMERIC DEFAULT 0,
+    CashierCommission TEXT,
+    planNo TEXT
 );
 CREATE TABLE IF NOT EXISTS pos_staff_work_rel (
     id TEXT,

@@ -957,7 +957,7 @@ namespace DrasaRia.SysManage.BLL
         }
 
         /// <summary>
-        /// 基础、商品编码、自编码、副屏广告参数：ParamBLL 保存时只做更新，缺少的Key按默认值补齐
+        /// 基础、商品编码、自编码、副屏广告、交班及会员设置参数：ParamBLL 保存时只做更新，缺少的Key按默认值补齐
         /// </summary>
         private DBSQLCommand ParamCommand(string strStoreId)
         {
@@ -965,6 +965,13 @@ namespace DrasaRia.SysManage.BLL
             lst.AddRange(BaseParamBLL.GetParamList(new ItemCodeMaster(), null, strStoreId));
             lst.AddRange(BaseParamBLL.GetParamList(new SelfNumMaster(), null, strStoreId));
             lst.AddRange(BaseParamBLL.GetParamList(new ScreenAdsTunOffMaster(), null, strStoreId));
+            //交班设置（是否交班、交班打印、零钱备用金）及会员生日提醒、押金，默认关闭
+            lst.Add(new ParamMaster { ParamType = "HandoverSetting", ParamKey = "NeedHandover", ParamValue = "0" });
+            lst.Add(new ParamMaster { ParamType = "HandoverSetting", ParamKey = "HOIsNeedPrint", ParamValue = "N" });
+            lst.Add(new ParamMaster { ParamType = "HandoverSetting", ParamKey = "OpenPettyCash", ParamValue = "N" });
+            lst.Add(new ParamMaster { ParamType = new BaseParamMaster().ParamType, ParamKey = "CustBirthdayRemind", ParamValue = "" });
+            lst.Add(new ParamMaster { ParamType = new BaseParamMaster().ParamType, ParamKey = "CustBirthdayRemindDay", ParamValue = "" });
+            lst.Add(new ParamMaster { ParamType = new CustPointMaster().ParamType, ParamKey = "CustForegift", ParamValue = "" });
             return StoreParamCommand(strStoreId, lst);
         }
 
