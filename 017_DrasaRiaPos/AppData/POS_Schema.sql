@@ -674,6 +674,8 @@ CREATE TABLE IF NOT EXISTS POS_HandoverH (
     LastUpdateTime TEXT,
     LastUpdateBy TEXT
 );
+-- No Qty, CateName, UnitName or BrandName here: the item queries take them from POS_Stock and the
+-- joined tables beside PI.*, and a column of the same name would hide them (read back empty).
 CREATE TABLE IF NOT EXISTS POS_Item (
     Status TEXT,
     SpuId TEXT,
@@ -746,14 +748,10 @@ CREATE TABLE IF NOT EXISTS POS_Item (
     IsSys INTEGER,
     CreatedTime TEXT,
     StoreId TEXT,
-    BrandName TEXT,
     InitStock NUMERIC,
     SpuCode TEXT,
     SpuName TEXT,
     CreatedBy TEXT,
-    UnitName TEXT,
-    Qty NUMERIC,
-    CateName TEXT,
     VendorName TEXT,
     VendorCode TEXT,
     ItemImageValue TEXT,
@@ -969,6 +967,7 @@ CREATE TABLE IF NOT EXISTS POS_ItemCommeal (
     LastUpdateTime TEXT,
     LastUpdateBy TEXT,
     createdTime TEXT,
+    CreatedBy TEXT,
     StoreId TEXT,
     SysUpdateTime TEXT
 );
@@ -2347,6 +2346,8 @@ CREATE TABLE IF NOT EXISTS POS_StaffRole (
     LastUpdateTime TEXT,
     RoleName TEXT
 );
+-- ItemName, ProfitQty, ProfitPrice, RealRetailPrice and PurchasePriceAmt are worked out by the
+-- stocktake queries beside S.*; columns of the same name here would hide them.
 CREATE TABLE IF NOT EXISTS POS_STKDetail (
     IsDelete INTEGER,
     ItemCode TEXT,
@@ -2368,12 +2369,7 @@ CREATE TABLE IF NOT EXISTS POS_STKDetail (
     Define2 TEXT,
     STKCode TEXT,
     UnitId TEXT,
-    UnitName TEXT,
-    ItemName TEXT,
-    ProfitQty NUMERIC,
-    ProfitPrice NUMERIC,
-    RealRetailPrice NUMERIC,
-    PurchasePriceAmt NUMERIC
+    UnitName TEXT
 );
 CREATE TABLE IF NOT EXISTS POS_STKOutInDetail (
     IsDelete INTEGER,

@@ -4,6 +4,7 @@ using System.Linq;
 using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
+using DrasaRia.TData;
 using Xunit;
 
 namespace DrasaRia.Tests
@@ -46,6 +47,15 @@ namespace DrasaRia.Tests
             // FrmMain.ShowItemList builds its tiles for style0, style1 and style2 only.
             SysConfig.GetInstance().G_uiConfig = new UISettingMaster { UcMsStyle = setting };
             Assert.Contains(CommonFormSet.GetUcItemStyle(), new[] { UcItemStyle.style0, UcItemStyle.style1, UcItemStyle.style2 });
+        }
+
+        [Fact]
+        public void FreshStoreKeepsPricesAndQuantitiesToTwoPlaces()
+        {
+            // The item screens round typed prices and quantities to the seeded decimal places.
+            var baseParam = CommonParamBLL.GetInstance().GetModel(INIFile.GetInstance().GetSysINIData()).baseParamConfig;
+            Assert.Equal(12.35m, DataParse.GetDecimal("12.35", baseParam.PriceNumber));
+            Assert.Equal(1.5m, DataParse.GetDecimal("1.5", baseParam.QtyNumber));
         }
     }
 }

@@ -619,8 +619,7 @@ namespace DrasaRia.SysManage.BLL
             paramJingDongJeMult.ParamType = obj.ParamType;
             paramJingDongJeMult.StoreId = storeId;
             // AddParam runs at once, outside the transaction collected in lstCommand. Its effect
-            // remains even if the transaction below fails. Only these last four keys are added
-            // with the store id before their update.
+            // remains even if the transaction below fails.
             ParamBLL.GetInstance().AddParam(paramJingDongJeMult);
             lstCommand.Add(ParamBLL.GetInstance().UpdateCommand(paramJingDongJeMult));
             //18码金额取值单位
@@ -650,6 +649,14 @@ namespace DrasaRia.SysManage.BLL
             paramLinkUseItemPrice.StoreId = storeId;
             ParamBLL.GetInstance().AddParam(paramLinkUseItemPrice);
             lstCommand.Add(ParamBLL.GetInstance().UpdateCommand(paramLinkUseItemPrice));
+            // A store without these rows (a fresh install) gets them here, or the updates would
+            // change nothing and the scale layout would be lost at the next start.
+            foreach (ParamMaster param in new[] { paramPefix, paramRule, paramJEOutJE, paramJEOutZL, paramJEOutJE_S, paramJEOutZL_S,
+                paramDiscount, paramSpecialPrice, paramUsePcsDecimal, paramElecNsPrice, paramElecCustPrice, paramElecPrcRound, paramUseBarCodeAmt })
+            {
+                param.StoreId = storeId;
+                ParamBLL.GetInstance().AddParam(param);
+            }
 
             #endregion
 

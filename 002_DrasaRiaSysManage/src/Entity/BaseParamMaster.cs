@@ -13,8 +13,9 @@ namespace DrasaRia.SysManage.Entity
         public string ParamType
         { get { return "BaseSetting"; } }
 
-        public int QtyNumber { get; set; }
-        public int PriceNumber { get; set; }
+        // Quantity and price: 2 places, as the screens take for a missing row (FrmGuideElec, frmMain); the upgrade seeds a new store from these defaults.
+        public int QtyNumber { get; set; } = 2;
+        public int PriceNumber { get; set; } = 2;
         public string RoundType { get; set; }
         public string SingleRoundType { get; set; }
         public string LabelRoundtype { get; set; }
