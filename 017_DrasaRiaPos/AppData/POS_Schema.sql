@@ -2462,7 +2462,6 @@ CREATE TABLE IF NOT EXISTS POS_Stock (
     TransId TEXT,
     TransNo TEXT,
     TransDate TEXT,
-    TransTime TEXT,
     TransType TEXT,
     TransItemId TEXT,
     StoreName TEXT,

@@ -374,9 +374,8 @@ namespace DrasaRia.ItemManage.DAL
 								GROUP BY sl.ItemId
 							) lsqtyb_2 on l.ItemId = lsqtyb_2.ItemId
                             where 1==1  ");
-                // Here @search is bound exactly as passed, with no % added.
-                // GetPurchaseSalesDepositPage wraps it as %search%, so the caller decides whether
-                // wildcards are present. '^' is the LIKE escape character.
+                // @search is wrapped as %search%, as in GetPurchaseSalesDepositPage, so the count
+                // matches the listed rows. '^' is the LIKE escape character.
                 if (!string.IsNullOrEmpty(search))
                 {
                     parameter = new SQLiteParameter[]{
@@ -386,7 +385,7 @@ namespace DrasaRia.ItemManage.DAL
                     };
                     parameter[0].Value = startTime;
                     parameter[1].Value = endTime;
-                    parameter[2].Value = search;
+                    parameter[2].Value = "%" + search + "%";
                     strSql.Append(" and ( l.ItemName like @search ESCAPE '^' OR l.ItemCode like @search ESCAPE '^' ) ");
                 }
                 else
@@ -512,7 +511,7 @@ namespace DrasaRia.ItemManage.DAL
                     };
                     parameter[0].Value = startTime;
                     parameter[1].Value = endTime;
-                    parameter[2].Value = search;
+                    parameter[2].Value = "%" + search + "%";
                     strSql.Append(" and ( l.ItemName like @search ESCAPE '^' OR l.ItemCode like @search ESCAPE '^' ) ");
                 }
                 else
@@ -1126,9 +1125,8 @@ namespace DrasaRia.ItemManage.DAL
                     };
                     parameter[0].Value = startTime;
                     parameter[1].Value = endTime;
-                    // @search is bound as given, without % wrapping, the same as in
-                    // GetPurchaseSalesDepositCount.
-                    parameter[2].Value = search;
+                    // @search is wrapped as %search%, the same as in GetPurchaseSalesDepositPage.
+                    parameter[2].Value = "%" + search + "%";
                     strSql.Append(" and ( l.ItemName like @search ESCAPE '^' OR l.ItemCode like @search ESCAPE '^' ) ");
                 }
                 else
@@ -1249,7 +1247,7 @@ namespace DrasaRia.ItemManage.DAL
                     };
                     parameter[0].Value = startTime;
                     parameter[1].Value = endTime;
-                    parameter[2].Value = search;
+                    parameter[2].Value = "%" + search + "%";
                     strSql.Append(" and ( l.ItemName like @search ESCAPE '^' OR l.ItemCode like @search ESCAPE '^' ) ");
                 }
                 else
