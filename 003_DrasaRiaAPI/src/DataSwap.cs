@@ -1584,7 +1584,12 @@ namespace DrasaRia.API
                 }
                 else
                 {
-                    strSql = columnsBuilder.ToString().Trim(',') + ") " +
+                    // The local tables have no key for REPLACE to clash on, so a row with the same Id
+                    // is deleted first; a row changed on the server then replaces the local one.
+                    string idColumn = lstColumnName.FirstOrDefault(c => string.Compare(c, "Id", StringComparison.OrdinalIgnoreCase) == 0);
+                    string strDelete = idColumn != null && !string.IsNullOrEmpty((objLIst[idColumn]?.ToString() ?? "").Trim())
+                        ? $" Delete From {QuoteIdentifier(strTableName)} Where {idColumn}=@{idColumn}; " : "";
+                    strSql = strDelete + columnsBuilder.ToString().Trim(',') + ") " +
                              valuesBuilder.ToString().Trim(',') + ")";
                 }
 
