@@ -191,6 +191,8 @@ CREATE TABLE IF NOT EXISTS POS_BuyProduct (
     expireTime TEXT,
     createdTime TEXT
 );
+-- No Status, MeasureFlag or CategoryId here: item queries joined with POS_Category use those names
+-- unqualified for the item's own columns, which a column here would make ambiguous.
 CREATE TABLE IF NOT EXISTS POS_Category (
     CateCode TEXT,
     Id TEXT,
@@ -212,9 +214,6 @@ CREATE TABLE IF NOT EXISTS POS_Category (
     aiStatus TEXT DEFAULT '0',
     ItemId TEXT,
     SalesQty NUMERIC,
-    CategoryId TEXT,
-    Status TEXT,
-    MeasureFlag TEXT,
     autoDisable TEXT,
     SysUpdateTime TEXT
 );
@@ -676,6 +675,9 @@ CREATE TABLE IF NOT EXISTS POS_HandoverH (
 );
 -- No Qty, CateName, UnitName or BrandName here: the item queries take them from POS_Stock and the
 -- joined tables beside PI.*, and a column of the same name would hide them (read back empty).
+-- Likewise no VendorName/VendorCode (POS_Vendor), CateCode/businessCode (POS_Category), the
+-- pos_itemext values (component, grade, lyRate, shoppeId, printKitSeting, ...), shoppeNo/shoppeName
+-- (POS_ItemShoppe) or PItemId (POS_ItemCommeal).
 CREATE TABLE IF NOT EXISTS POS_Item (
     Status TEXT,
     SpuId TEXT,
@@ -752,34 +754,14 @@ CREATE TABLE IF NOT EXISTS POS_Item (
     SpuCode TEXT,
     SpuName TEXT,
     CreatedBy TEXT,
-    VendorName TEXT,
-    VendorCode TEXT,
     ItemImageValue TEXT,
     ItemImageName TEXT,
     ElecPLU TEXT,
     Define4 TEXT,
-    CateCode TEXT,
-    component TEXT,
-    grade TEXT,
-    plusMaterial TEXT,
-    userDefined1 TEXT,
-    userDefined2 TEXT,
-    userDefined3 TEXT,
-    userDefined4 TEXT,
-    userDefined5 TEXT,
-    grossWeight NUMERIC,
-    lyRate NUMERIC,
-    shoppeId TEXT,
-    shoppeNo TEXT,
-    shoppeName TEXT,
     defaultImagePath TEXT,
     isSamePrice TEXT,
-    printKitSeting TEXT,
-    printLabSeting TEXT,
-    businessCode TEXT,
     spufavoriteId TEXT,
     spufavoriteSeqNo TEXT,
-    PItemId TEXT,
     orderId TEXT,
     orderNo TEXT,
     printType TEXT,
@@ -2448,6 +2430,8 @@ CREATE TABLE IF NOT EXISTS POS_STKTake (
     CreatedName TEXT,
     AprrovedName TEXT
 );
+-- No ItemName or Specification here: the stock list (StockDAL.GetList) takes them from POS_Item
+-- beside A.*.
 CREATE TABLE IF NOT EXISTS POS_Stock (
     id TEXT,
     StoreId TEXT,
@@ -2465,7 +2449,6 @@ CREATE TABLE IF NOT EXISTS POS_Stock (
     TransType TEXT,
     TransItemId TEXT,
     StoreName TEXT,
-    ItemName TEXT,
     BrandName TEXT,
     CateName TEXT,
     UnitName TEXT,
@@ -2485,7 +2468,6 @@ CREATE TABLE IF NOT EXISTS POS_Stock (
     ReQty NUMERIC,
     tables TEXT,
     StoreCode TEXT,
-    Specification TEXT,
     PurchasePrice TEXT,
     ItemType TEXT,
     BrandId TEXT
