@@ -89,7 +89,8 @@ CREATE TABLE IF NOT EXISTS pos_beauty (
     createDate TEXT,
     createTime TEXT,
     isUpload INTEGER,
-    isDelete INTEGER
+    isDelete INTEGER,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_biz_operate_log (
     isupload INTEGER,
@@ -135,7 +136,8 @@ CREATE TABLE IF NOT EXISTS pos_bonus_plandetail (
     createdBy TEXT,
     lastUpdateTime TEXT,
     lastUpdateBy TEXT,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_bonus_planH (
     id TEXT,
@@ -148,7 +150,8 @@ CREATE TABLE IF NOT EXISTS pos_bonus_planH (
     createdBy TEXT,
     lastUpdateTime TEXT,
     lastUpdateBy TEXT,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_Brand (
     BrandName TEXT,
@@ -182,14 +185,16 @@ CREATE TABLE IF NOT EXISTS POS_BusinessOrder (
     BusinessStatus INTEGER,
     OrderStatus INTEGER,
     CreatedBy TEXT,
-    CreatedTime TEXT
+    CreatedTime TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_BuyProduct (
     id TEXT,
     productId TEXT,
     productName TEXT,
     expireTime TEXT,
-    createdTime TEXT
+    createdTime TEXT,
+    PRIMARY KEY (id)
 );
 -- No Status, MeasureFlag or CategoryId here: item queries joined with POS_Category use those names
 -- unqualified for the item's own columns, which a column here would make ambiguous.
@@ -220,7 +225,8 @@ CREATE TABLE IF NOT EXISTS POS_Category (
 CREATE TABLE IF NOT EXISTS POS_CurrentVersion (
     VersionId INTEGER,
     initSQLStatus INTEGER DEFAULT 0,
-    SrcContent TEXT
+    SrcContent TEXT,
+    PRIMARY KEY (VersionId)
 );
 CREATE TABLE IF NOT EXISTS pos_cust_product_ledger (
     docStatus TEXT,
@@ -258,7 +264,8 @@ CREATE TABLE IF NOT EXISTS pos_cust_product_ledger (
     transNo TEXT,
     salesmanId TEXT,
     salesmanCode TEXT,
-    salesmanName TEXT
+    salesmanName TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_CustCatePointRule (
     Id TEXT,
@@ -272,7 +279,8 @@ CREATE TABLE IF NOT EXISTS POS_CustCatePointRule (
     CreatedBy TEXT,
     LastUpdateTime TEXT,
     LastUpdateBy TEXT,
-    cateName TEXT
+    cateName TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_CustChargeLedger (
     Id TEXT,
@@ -432,7 +440,8 @@ CREATE TABLE IF NOT EXISTS POS_CustItemTimesLedger (
     salesmanName TEXT,
     cashierId TEXT,
     cashierCode TEXT,
-    cashierName TEXT
+    cashierName TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_Customer (
     IsUpload INTEGER,
@@ -794,7 +803,8 @@ CREATE TABLE IF NOT EXISTS POS_Item_Addition (
     batchDelNo TEXT DEFAULT '',
     chargeType TEXT DEFAULT 'F',
     isMustSel INTEGER DEFAULT '0',
-    mustSelNum NUMERIC DEFAULT '0.00'
+    mustSelNum NUMERIC DEFAULT '0.00',
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_Item_Addition_Group (
     isDelete INTEGER DEFAULT '0',
@@ -811,7 +821,8 @@ CREATE TABLE IF NOT EXISTS POS_Item_Addition_Group (
     sysUpdateTime TEXT,
     batchDelNo TEXT,
     isSingleSel INTEGER DEFAULT '0',
-    selectMode TEXT
+    selectMode TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_item_changelog (
     id TEXT,
@@ -846,7 +857,8 @@ CREATE TABLE IF NOT EXISTS pos_item_combo (
     createdBy TEXT,
     createdTime TEXT,
     batchDelNo TEXT DEFAULT '',
-    isUpload INTEGER DEFAULT '0'
+    isUpload INTEGER DEFAULT '0',
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_item_combo_group (
     isDelete INTEGER DEFAULT '0',
@@ -865,7 +877,8 @@ CREATE TABLE IF NOT EXISTS pos_item_combo_group (
     lastUpdateTime TEXT,
     lineNo INTEGER,
     batchDelNo TEXT DEFAULT '',
-    isUpload INTEGER DEFAULT '0'
+    isUpload INTEGER DEFAULT '0',
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_item_dynamic_attr (
     id TEXT,
@@ -883,7 +896,8 @@ CREATE TABLE IF NOT EXISTS pos_item_dynamic_attr (
     lastUpdateTime TEXT,
     isUpload INTEGER,
     isSingleSel INTEGER DEFAULT 0,
-    defaultVal TEXT
+    defaultVal TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_item_guqing (
     isDelete INTEGER DEFAULT 0,
@@ -897,7 +911,8 @@ CREATE TABLE IF NOT EXISTS pos_item_guqing (
     sortNo INTEGER,
     guqingTime TEXT,
     dayRecover INTEGER DEFAULT 0,
-    recoverDate TEXT
+    recoverDate TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_item_guqing_ledger (
     id TEXT,
@@ -918,7 +933,8 @@ CREATE TABLE IF NOT EXISTS pos_item_guqing_ledger (
     status TEXT DEFAULT '0',
     batchId TEXT,
     CreatedTime TEXT,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_item_limitprom (
     itemId TEXT,
@@ -936,7 +952,8 @@ CREATE TABLE IF NOT EXISTS pos_item_limitprom (
     createdTime TEXT,
     createdBy TEXT,
     sysUpdateTime TEXT,
-    limitSalesPrice NUMERIC DEFAULT 0.00
+    limitSalesPrice NUMERIC DEFAULT 0.00,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_ItemCommeal (
     ItemCode TEXT,
@@ -951,7 +968,8 @@ CREATE TABLE IF NOT EXISTS POS_ItemCommeal (
     createdTime TEXT,
     CreatedBy TEXT,
     StoreId TEXT,
-    SysUpdateTime TEXT
+    SysUpdateTime TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_ItemDB (
     PurchasePrice NUMERIC,
@@ -999,7 +1017,8 @@ CREATE TABLE IF NOT EXISTS POS_Itemext (
     packingFree TEXT,
     IsDelete INTEGER DEFAULT 0,
     SysUpdateTime TEXT,
-    isDeposit INTEGER DEFAULT 1
+    isDeposit INTEGER DEFAULT 1,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_Itemformula (
     id TEXT,
@@ -1023,7 +1042,8 @@ CREATE TABLE IF NOT EXISTS POS_Itemformula (
     VendorName TEXT,
     UnitName TEXT,
     IsStock INTEGER,
-    IsMultiPackage INTEGER
+    IsMultiPackage INTEGER,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_itemgroup (
     IsDelete INTEGER DEFAULT '0',
@@ -1038,7 +1058,8 @@ CREATE TABLE IF NOT EXISTS pos_itemgroup (
     createdBy TEXT,
     lastUpdateTime TEXT,
     lastUpdateBy TEXT,
-    SysUpdateTime TEXT
+    SysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_itemimage (
     Id TEXT,
@@ -1093,7 +1114,8 @@ CREATE TABLE IF NOT EXISTS POS_ItemShoppe (
     StoreId TEXT,
     shoppeStatus INTEGER DEFAULT 0,
     remark TEXT,
-    isDelete INTEGER DEFAULT 0
+    isDelete INTEGER DEFAULT 0,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_ItemSpu (
     Id TEXT,
@@ -1175,7 +1197,8 @@ CREATE TABLE IF NOT EXISTS POS_ItemSpu (
     userDefined5 TEXT,
     shoppeId TEXT,
     lyRate NUMERIC,
-    isDeposit INTEGER DEFAULT 1
+    isDeposit INTEGER DEFAULT 1,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS pos_itemspu_image (
     Id TEXT,
@@ -1192,7 +1215,8 @@ CREATE TABLE IF NOT EXISTS pos_itemspu_image (
     LastUpdateTime TEXT,
     LastUpdateBy TEXT,
     ImageUrl TEXT,
-    SysUpdateTime TEXT
+    SysUpdateTime TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_Log (
     LogDate TEXT PRIMARY KEY
@@ -1227,7 +1251,8 @@ CREATE TABLE IF NOT EXISTS POS_MobilePayTrans (
     AliWXTransId TEXT,
     IsUpload INTEGER DEFAULT 0,
     IsDelete INTEGER DEFAULT 0,
-    PayCode TEXT
+    PayCode TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_OSSConfig (
     Endpoint TEXT,
@@ -1235,7 +1260,8 @@ CREATE TABLE IF NOT EXISTS POS_OSSConfig (
     AccessKeySecret TEXT,
     Bucketname TEXT,
     Define1 TEXT,
-    Define2 TEXT
+    Define2 TEXT,
+    PRIMARY KEY (Bucketname)
 );
 CREATE TABLE IF NOT EXISTS POS_Payment (
     PayName TEXT,
@@ -1383,7 +1409,8 @@ CREATE TABLE IF NOT EXISTS pos_pre_salesdetail (
     groupName TEXT,
     itemStatus INTEGER DEFAULT '0',
     returnReason TEXT,
-    isRemindClock TEXT
+    isRemindClock TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_pre_salesh (
     Id TEXT,
@@ -1478,7 +1505,8 @@ CREATE TABLE IF NOT EXISTS pos_pre_salesh (
     areaCode TEXT,
     areaName TEXT,
     personNum INTEGER,
-    teaAmt NUMERIC
+    teaAmt NUMERIC,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_pre_table (
     id TEXT,
@@ -1501,7 +1529,8 @@ CREATE TABLE IF NOT EXISTS pos_pre_table (
     createdTime TEXT,
     lastUpdateBy TEXT,
     lastUpdateTime TEXT,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_print_log (
     id TEXT,
@@ -1520,7 +1549,8 @@ CREATE TABLE IF NOT EXISTS pos_print_log (
     define1 TEXT,
     define2 TEXT,
     define3 TEXT,
-    remark TEXT
+    remark TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_PrintTemplate (
     Id TEXT,
@@ -1584,7 +1614,8 @@ CREATE TABLE IF NOT EXISTS POS_PromCustGrade (
     LastUpdateBy TEXT,
     PromId TEXT,
     CustGradeId TEXT,
-    CustGradeCode TEXT
+    CustGradeCode TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_PromH (
     PromStartTime TEXT,
@@ -1694,7 +1725,8 @@ CREATE TABLE IF NOT EXISTS POS_PromoterRecord (
     SalesH TEXT,
     SalesDetail TEXT,
     CreatedTime TEXT,
-    CreatedBy TEXT
+    CreatedBy TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_PromStore (
     IsDelete INTEGER,
@@ -1830,7 +1862,8 @@ CREATE TABLE IF NOT EXISTS POS_Salescampaign (
     campaignCode TEXT,
     vendorFixedRebate NUMERIC DEFAULT 0,
     itemPurPrice NUMERIC DEFAULT 0,
-    promPurPrice NUMERIC DEFAULT 0
+    promPurPrice NUMERIC DEFAULT 0,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_salesCoupon (
     id TEXT,
@@ -1854,7 +1887,8 @@ CREATE TABLE IF NOT EXISTS pos_salesCoupon (
     lastUpdateTime TEXT,
     lastUpdateBy TEXT,
     IsUpload INTEGER,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_SalesDetail (
     SalesQty NUMERIC,
@@ -2017,7 +2051,8 @@ CREATE TABLE IF NOT EXISTS pos_salesDetailBonus (
     batchId TEXT,
     processTime TEXT,
     sysUpdateTime TEXT,
-    isUpload INTEGER DEFAULT 0
+    isUpload INTEGER DEFAULT 0,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_SalesH (
     Id TEXT,
@@ -2144,7 +2179,8 @@ CREATE TABLE IF NOT EXISTS POS_SalesH_ext (
     teaAmt NUMERIC,
     isUpload INTEGER DEFAULT 0,
     salesManCodes TEXT,
-    salesManNames TEXT
+    salesManNames TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_SalesMan_Bonus (
     Id TEXT,
@@ -2175,7 +2211,8 @@ CREATE TABLE IF NOT EXISTS POS_SalesMan_Bonus (
     costPrice NUMERIC DEFAULT 0,
     transTime TEXT,
     performanceAmt NUMERIC DEFAULT 0,
-    createdTime TEXT
+    createdTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_salesman_catesetting (
     cateId TEXT,
@@ -2192,7 +2229,8 @@ CREATE TABLE IF NOT EXISTS pos_salesman_catesetting (
     lastUpdateByName TEXT,
     lastUpdateTime TEXT,
     sysUpdateTime TEXT,
-    vipDeductRate NUMERIC DEFAULT 0.00
+    vipDeductRate NUMERIC DEFAULT 0.00,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_SalesPay (
     Id TEXT,
@@ -2250,7 +2288,8 @@ CREATE TABLE IF NOT EXISTS POS_Specs (
     Remark TEXT,
     IsDelete INTEGER DEFAULT 0,
     IsUpload INTEGER DEFAULT 0,
-    CreatedTime TEXT
+    CreatedTime TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_SpecsGroup (
     Id TEXT,
@@ -2263,7 +2302,8 @@ CREATE TABLE IF NOT EXISTS POS_SpecsGroup (
     IsUpload INTEGER DEFAULT 0,
     CreatedTime TEXT,
     CreatedBy TEXT,
-    LastUpdateTime TEXT
+    LastUpdateTime TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_SpecsGroupRef (
     Id TEXT,
@@ -2276,7 +2316,8 @@ CREATE TABLE IF NOT EXISTS POS_SpecsGroupRef (
     CreatedTime TEXT,
     CreatedBy TEXT,
     LastUpdateTime TEXT,
-    LastUpdateBy TEXT
+    LastUpdateBy TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_Staff (
     StaffName TEXT,
@@ -2312,7 +2353,8 @@ CREATE TABLE IF NOT EXISTS pos_staff_work_rel (
     staffWorkId TEXT,
     staffId TEXT,
     storeId TEXT,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_StaffRole (
     StaffId TEXT,
@@ -2326,7 +2368,8 @@ CREATE TABLE IF NOT EXISTS POS_StaffRole (
     CreatedTime TEXT,
     CreatedBy TEXT,
     LastUpdateTime TEXT,
-    RoleName TEXT
+    RoleName TEXT,
+    PRIMARY KEY (Id)
 );
 -- ItemName, ProfitQty, ProfitPrice, RealRetailPrice and PurchasePriceAmt are worked out by the
 -- stocktake queries beside S.*; columns of the same name here would hide them.
@@ -2638,7 +2681,8 @@ CREATE TABLE IF NOT EXISTS POS_Store_Account (
     id TEXT,
     storeId TEXT,
     isCzAmtLimit TEXT,
-    czMaxAmt NUMERIC
+    czMaxAmt NUMERIC,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS pos_store_area (
     areaCode TEXT,
@@ -2652,7 +2696,8 @@ CREATE TABLE IF NOT EXISTS pos_store_area (
     lastUpdateBy TEXT,
     lastUpdateTime TEXT,
     isUpload INTEGER DEFAULT 0,
-    lineNo INTEGER
+    lineNo INTEGER,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_store_dictitem (
     typeNo TEXT,
@@ -2674,7 +2719,8 @@ CREATE TABLE IF NOT EXISTS pos_store_dictitem (
     createdTime TEXT,
     createdBy TEXT,
     createdByName TEXT,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_store_elecsetting (
     StoreId TEXT,
@@ -2682,7 +2728,8 @@ CREATE TABLE IF NOT EXISTS pos_store_elecsetting (
     etStoreCode TEXT,
     etStoreName TEXT,
     etStoreAddr TEXT,
-    platformType TEXT
+    platformType TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_Store_Frontprintsetting (
     createdTime TEXT,
@@ -2699,7 +2746,8 @@ CREATE TABLE IF NOT EXISTS POS_Store_Frontprintsetting (
     define2 TEXT,
     createdBy TEXT,
     lastUpdateTime TEXT,
-    lastUpdateBy TEXT
+    lastUpdateBy TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_store_printer (
     id TEXT,
@@ -2720,7 +2768,8 @@ CREATE TABLE IF NOT EXISTS pos_store_printer (
     lastUpdateBy TEXT,
     lastUpdateTime TEXT,
     printerSpec TEXT,
-    tagTemplate TEXT
+    tagTemplate TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_store_table (
     id TEXT,
@@ -2763,7 +2812,8 @@ CREATE TABLE IF NOT EXISTS pos_store_table (
     isCapita INTEGER,
     deleteTime TEXT,
     sysUpdateTime TEXT,
-    disableName TEXT
+    disableName TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_store_table_item (
     id TEXT,
@@ -2778,7 +2828,8 @@ CREATE TABLE IF NOT EXISTS pos_store_table_item (
     createdTime TEXT,
     lastUpdateBy TEXT,
     lastUpdateTime TEXT,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_StoreConfig (
     StoreId TEXT,
@@ -2837,7 +2888,8 @@ CREATE TABLE IF NOT EXISTS POS_StoreLinkagesParam (
     IsUpload INTEGER,
     LastUpdateTime TEXT,
     LastUpdateBy TEXT,
-    SysUpdateTime TEXT
+    SysUpdateTime TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_StoreParam (
     ParamKey TEXT,
@@ -2854,7 +2906,8 @@ CREATE TABLE IF NOT EXISTS POS_Substore_Permmgr (
     id TEXT,
     storeId TEXT,
     parentStoreId TEXT,
-    permissionJson TEXT
+    permissionJson TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_SXFConfig (
     Id TEXT,
@@ -2866,7 +2919,8 @@ CREATE TABLE IF NOT EXISTS POS_SXFConfig (
     DrasariaSxfMno TEXT,
     IsDelete INTEGER,
     IsUpload INTEGER DEFAULT 0,
-    createdTime TEXT
+    createdTime TEXT,
+    PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS POS_SysRole (
     Id TEXT,
@@ -2960,7 +3014,8 @@ CREATE TABLE IF NOT EXISTS pos_timeprogramme (
     createdBy TEXT,
     lastUpdateTime TEXT,
     lastUpdateBy TEXT,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_timerule (
     isDelete INTEGER DEFAULT '0',
@@ -2990,7 +3045,8 @@ CREATE TABLE IF NOT EXISTS pos_timerule (
     overTimeAmt NUMERIC DEFAULT '0.00',
     timeSection INTEGER DEFAULT '0',
     timeByover INTEGER DEFAULT '0',
-    overTimeHourPrice NUMERIC DEFAULT '0.00'
+    overTimeHourPrice NUMERIC DEFAULT '0.00',
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_timerulegrade (
     isDelete INTEGER DEFAULT '0',
@@ -3001,7 +3057,8 @@ CREATE TABLE IF NOT EXISTS pos_timerulegrade (
     gradeId TEXT,
     gradePrice NUMERIC DEFAULT '0.00',
     lineNo INTEGER,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_timerulestage (
     isDelete INTEGER DEFAULT '0',
@@ -3012,7 +3069,8 @@ CREATE TABLE IF NOT EXISTS pos_timerulestage (
     stageValue NUMERIC DEFAULT '0.00',
     includeAll INTEGER DEFAULT '1',
     lineNo INTEGER DEFAULT '0',
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_timeruletime (
     isDelete INTEGER DEFAULT '0',
@@ -3023,7 +3081,8 @@ CREATE TABLE IF NOT EXISTS pos_timeruletime (
     endTime TEXT,
     noVipPrice NUMERIC DEFAULT '0.00',
     lineNo INTEGER,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_travelagency (
     id TEXT,
@@ -3042,7 +3101,8 @@ CREATE TABLE IF NOT EXISTS pos_travelagency (
     lastUpdateBy TEXT,
     lastUpdateByName TEXT,
     lastUpdateTime TEXT,
-    sysUpdateTime TEXT
+    sysUpdateTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_traveltask (
     taskNo TEXT,
@@ -3059,7 +3119,8 @@ CREATE TABLE IF NOT EXISTS pos_traveltask_detail (
     planNo TEXT,
     storeId TEXT,
     isDelete INTEGER DEFAULT '0',
-    deleteTime TEXT
+    deleteTime TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS POS_Unit (
     Id TEXT,
@@ -3176,7 +3237,8 @@ CREATE TABLE IF NOT EXISTS POS_WMPrint_Log (
     amt NUMERIC,
     remark TEXT,
     createdTime TEXT,
-    CreatedBy TEXT
+    CreatedBy TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_ycDoc_log (
     id TEXT,
@@ -3190,7 +3252,8 @@ CREATE TABLE IF NOT EXISTS pos_ycDoc_log (
     remark TEXT,
     createTime TEXT,
     createDate TEXT,
-    createByName TEXT
+    createByName TEXT,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS sorting_record (
     allowMoreSorting TEXT,
@@ -3331,7 +3394,8 @@ CREATE TABLE IF NOT EXISTS wp_store_payconfigExtend (
     remark5 TEXT,
     remark6 TEXT,
     remark7 TEXT,
-    isDelete INTEGER DEFAULT 0
+    isDelete INTEGER DEFAULT 0,
+    PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS wp_SWwhiteList (
     processname TEXT
