@@ -50,8 +50,7 @@ namespace DrasaRia
                 {
                     return false;
                 }
-                return reply.ActivateExpireDate == 0
-                    || reply.ActivateExpireDate > (ulong)DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+                return reply.ActivateExpireDate > (ulong)DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             }
         }
 

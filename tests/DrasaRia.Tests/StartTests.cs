@@ -1,9 +1,12 @@
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
+using DrasaRia.TControl;
 using DrasaRia.TData;
 using Xunit;
 
@@ -28,25 +31,49 @@ namespace DrasaRia.Tests
         }
 
         [Theory]
-        [InlineData("123456", true)]
-        [InlineData("654321", false)]
-        public void LoginAcceptsTheAdministratorOnlyWithHisPassword(string password, bool accepted)
+        [InlineData("123456", "已经停用")]
+        [InlineData("654321", "密码错误")]
+        public void LoginAcceptsTheAdministratorOnlyWithHisPassword(string password, string stoppedAt)
         {
-            // The login finds the staff in this list and compares the MD5 of the typed password.
-            var admin = StaffBLL.GetInstance().GetModelListByLogin().Single(p => p.StaffCode == "1001");
-            Assert.Equal(accepted, string.Compare(admin.Password, CommonAPI.MD5ToString(password), true) == 0);
-            Assert.Equal("A", admin.StaffTypeNo);
+            SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            using (var login = new FrmLogin())
+            {
+                Call(login, "AllStaffData");
+                // Disabled, the account passes the password check only to stop at the next one, before a screen opens.
+                login.G_LstStaff.Single(p => p.StaffCode == "1001").Disabled = 1;
+                Field<TextBox>(login, "txtUserId").Text = "1001";
+                Field<TextBox>(login, "txtPassword").Text = password;
+                string shown = null;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var box = Application.OpenForms.OfType<FrmMsgBox>().FirstOrDefault();
+                        if (box == null) return;
+                        shown = box.Controls.Find("lblContent", true)[0].Text;
+                        box.Close();
+                    };
+                    timer.Start();
+                    Call(login, "LoginSys");
+                }
+                Assert.Contains(stoppedAt, shown);
+            }
         }
 
+        private static void Call(object form, string method) =>
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+        private static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
         [Theory]
-        [InlineData("Mid")]
-        [InlineData("Max")]
-        [InlineData("")]
-        public void TouchMainScreenHasATileForEveryItemStyleSetting(string setting)
+        [InlineData("Mid", UcItemStyle.Mid)]
+        [InlineData("Max", UcItemStyle.Max)]
+        [InlineData("", UcItemStyle.Min)]
+        public void TouchMainScreenTakesTheItemStyleOfItsSetting(string setting, UcItemStyle style)
         {
-            // FrmMain.ShowItemList builds its tiles for style0, style1 and style2 only.
             SysConfig.GetInstance().G_uiConfig = new UISettingMaster { UcMsStyle = setting };
-            Assert.Contains(CommonFormSet.GetUcItemStyle(), new[] { UcItemStyle.style0, UcItemStyle.style1, UcItemStyle.style2 });
+            Assert.Equal(style, CommonFormSet.GetUcItemStyle());
         }
 
         [Fact]

@@ -11,8 +11,6 @@ namespace DrasaRia.Pay.HJBLL
     // 汇聚:表单请求,hmac为各参数值依次拼接后加密钥的MD5
     public class HJPayBLL
     {
-        public static string QueryURL = APICommonData.HJConfig != null && !string.IsNullOrEmpty(APICommonData.HJConfig.drasariaServiceNo) ? APICommonData.HJConfig.drasariaServiceNo.Trim() : "https://www.joinpay.com/trade/queryOrder.action";
-
         public static HJReturnQueryMaster HJquery(QueryPayMaster queryPayMaster)
         {
             try
@@ -26,7 +24,7 @@ namespace DrasaRia.Pay.HJBLL
                     { "hmac", Md5Helper.Encrypt(merchantNo + orderNo + APICommonData.HJConfig.signKey.Trim()) }
                 };
                 Log.SaveLogOnlinePay(string.Format("汇聚订单查询请求参数:{0}", DESHelper.AesEncrypt(PayHttpHelper.ParamSrc(dic))));
-                string respStr = PayHttpHelper.FormPost(QueryURL, dic);
+                string respStr = PayHttpHelper.FormPost(APICommonData.HJConfig.payQueryUrl.Trim(), dic);
                 Log.SaveLogOnlinePay(string.Format("汇聚订单查询返回参数:{0}", respStr));
                 return new JsonFile<HJReturnQueryMaster>().GetInstanceByStr(respStr);
             }
