@@ -1,0 +1,81 @@
+using DrasaRia.API;
+using DrasaRia.Pay.CommBLL;
+using DrasaRia.SysManage.Entity;
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    /// <summary>Addresses and checks that come from the configuration or the engine, not from fixed values.</summary>
+    [Collection("Pos")]
+    public class FixedValuesJobTests
+    {
+        // Answers one request on a free local port with the reply given; returns the request body.
+        private static string Serve(string reply, Action<string> call)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            using (var http = new HttpListener())
+            {
+                http.Prefixes.Add(url);
+                http.Start();
+                var served = Task.Run(() =>
+                {
+                    var ctx = http.GetContext();
+                    string body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                    byte[] answer = Encoding.UTF8.GetBytes(reply);
+                    ctx.Response.OutputStream.Write(answer, 0, answer.Length);
+                    ctx.Response.Close();
+                    return body;
+                });
+                call(url);
+                return served.Wait(10000) ? served.Result : null;
+            }
+        }
+
+        [Fact]
+        public void HuijuOrderQueryGoesToTheConfiguredQueryAddress()
+        {
+            QueryReturnMaster result = null;
+            string sent = Serve("{\"r2_OrderNo\":\"HJ-1\",\"ra_Status\":\"100\",\"rb_Code\":\"100\",\"rc_CodeMsg\":\"ok\"}", url =>
+            {
+                APICommonData.HJConfig = new wp_store_payconfigMaster { mchId = "888", signKey = "k", payQueryUrl = url + "query" };
+                result = new CommPayBLL().CommQueryPay(new QueryPayMaster { PayWay = "HJ", PayOrder = "HJ-1" });
+            });
+            Assert.Contains("p2_OrderNo=HJ-1", sent);
+            Assert.Equal(PayCode.PaySUCCESS, result.result_code);
+            Assert.Equal("HJ-1", result.ThreeOrderID);
+        }
+
+        [Theory]
+        [InlineData(false, false)]
+        [InlineData(true, true)]
+        public void AiEngineIsActivatedOnlyUntilTheExpiryDateItReports(bool withExpiry, bool activated)
+        {
+            string expiry = withExpiry ? ",\"activateExpireDate\":" + DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeMilliseconds() : "";
+            var sdk = YoTooAi.GetInstance().YtSDK;
+            YtHttpClient engine = sdk.AiClient;
+            bool result = false;
+            try
+            {
+                Serve("{\"status\":{\"code\":1},\"activateInfo\":{\"cdKey\":\"K\"}" + expiry + "}", url =>
+                {
+                    sdk.AiClient = new YtHttpClient(url.TrimEnd('/'));
+                    result = YoTooAi.GetInstance().IsActivate;
+                });
+            }
+            finally
+            {
+                sdk.AiClient = engine;
+            }
+            Assert.Equal(activated, result);
+        }
+    }
+}
