@@ -828,7 +828,7 @@ namespace DrasaRia.MainMenu
             }
             else
             {
-                string path = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, @"Img\LogoImage\fshpxx_mainlogo.png");
+                string path = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, @"Img/LogoImage/fshpxx_mainlogo.png");
                 pictureBox1.BackgroundImage = System.Drawing.Image.FromFile(path);
             }
         }

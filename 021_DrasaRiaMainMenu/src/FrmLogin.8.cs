@@ -510,7 +510,7 @@ namespace DrasaRia.MainMenu
                 // With no cloud image URL, the bundled default logo under the startup folder is
                 // used.
                 string configPath;
-                configPath = Path.Combine(System.Windows.Forms.Application.StartupPath, @"Img\LogoImage\login_mainlogo.png");
+                configPath = Path.Combine(System.Windows.Forms.Application.StartupPath, @"Img/LogoImage/login_mainlogo.png");
                 this.BackgroundImage = Image.FromFile(configPath);
                 lblYunShortcuts.Text = "云后台快捷方式生成";
                 if (uCkeyboard1.Visible)
