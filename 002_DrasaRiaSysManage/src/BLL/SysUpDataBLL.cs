@@ -972,6 +972,18 @@ namespace DrasaRia.SysManage.BLL
             lst.Add(new ParamMaster { ParamType = new BaseParamMaster().ParamType, ParamKey = "CustBirthdayRemind", ParamValue = "" });
             lst.Add(new ParamMaster { ParamType = new BaseParamMaster().ParamType, ParamKey = "CustBirthdayRemindDay", ParamValue = "" });
             lst.Add(new ParamMaster { ParamType = new CustPointMaster().ParamType, ParamKey = "CustForegift", ParamValue = "" });
+            //硬件设置（客显、钱箱、电子秤）：HardwareSettingBLL 保存时只做更新，按其读取时的默认值补齐
+            string[] hwDefaults = { "LinkCustScreen", "N", "LinkCustScreenPort", "COM1", "LinkCustScreenBaudRate", "2400", "LinkCashBox", "N",
+                "LinkCashBoxInst", "27,112,0,128,128", "LinkCashBoxType", "1", "LinkElecScale", "N", "LinkElecScaleBaudRate", "9600",
+                "LinkElecScalePort", "", "LinkElecScaleXS", "1", "LinkElecBrand", "AB", "LinkElecOpenWin", "N", "LinkElecAccum", "N",
+                "LinkElecScaleTransType", "AUTO", "LinkElecAutoConfirm", "N", "LinkElecPrefixItem", "21", "LinkElecBarRule", "FFWWWWWEEEEEC",
+                "LinkElecJEPlace", "100", "LinkElecZLPlace", "1000", "LinkElecJEPlaceS", "100", "LinkElecZLPlaceS", "1000", "LinkElecDiscount", "0",
+                "LinkDownSpecialPrice", "0", "LinkUsePcsDecimal", "0", "LinkElecNsPrice", "1", "LinkElecCustPrice", "0", "LinkElecPrcRound", "2",
+                "LinkUseBarCodeAmt", "1", "LinkElecJeMult", "1", "Link18UseAmtQty", "0", "Link18UsePriceQty", "0", "LinkUseItemPrice", "0", "LinkElecIsRGW", "0" };
+            for (int i = 0; i < hwDefaults.Length; i += 2)
+            {
+                lst.Add(new ParamMaster { ParamType = new HardwareSettingMaster().ParamType, ParamKey = hwDefaults[i], ParamValue = hwDefaults[i + 1] });
+            }
             return StoreParamCommand(strStoreId, lst);
         }
 
