@@ -252,7 +252,7 @@ namespace DrasaRia
         /// </summary>
         public StoreAccountMaster G_StoreAccount { get; set; }
 
-        private ComPrintDjStrOverlay _comPrintDjStr;
+        private ComPrintDjStrOverlay _comPrintDjStr = new ComPrintDjStrOverlay();
         public ComPrintDjStrOverlay ComPrintDjStr
         {
             get { return _comPrintDjStr; }
