@@ -27,6 +27,7 @@ namespace DrasaRia.Common
         R = NormalSales,
         Common = NormalSales,
         STANDARD = NormalSales,
+        SalesStatus = NormalSales,
         /// <summary>
         /// NormalSales is 0 and WholeSales is 2. The value 1 has no name.
         /// </summary>
@@ -74,7 +75,6 @@ namespace DrasaRia.Common
         SALES = 12,
         SaleStatus_Draft = 13,
         SalesLoading = 14,
-        SalesStatus = 15,
         SalesStatus0 = 16,
         SalesStatusIng = 17,
         Settle = 18,
