@@ -475,7 +475,7 @@ namespace DrasaRia.MainMenu
 				new Point(0, this.Height - 1),
 				new Point(this.Width, this.Height - 1)
 				);
-			e.Graphics.Dispose();
+			p.Dispose();
 		}
 
 		private void lblItemNameCode_Click(object sender, EventArgs e)
