@@ -204,7 +204,7 @@ namespace DrasaRia.MainMenu
             {
                 // With no categories the menu strip is hidden and allCateDisPlay is set, so all
                 // items show without a category filter.
-                tRightMenu.Visible = false;
+                tRightTopMeun.Visible = false;
                 btnLeftCat.Visible = false;
                 btnRightCat.Visible = false;
                 allCateDisPlay = true;//大类无数据时直接显示所有数据
@@ -294,7 +294,7 @@ namespace DrasaRia.MainMenu
         {
             // Text search always reads G_LstItemCache. The flags OpenSearchZJ, CurrentClassItem
             // and ArbitrarilySearch choose between exact and substring matching on BarCode and
-            // ItemCode.
+            // GroupBarCode.
             if (cacheSearch )
             {
                 if (SysConfig.GetInstance().SysINIData.OpenSearchZJ == "1")
@@ -307,11 +307,11 @@ namespace DrasaRia.MainMenu
                         {
                             if (isGroup)
                             {
-                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemCode == strKeyword).Where(q => q.BarCode.IndexOf(strKeyword) > -1).ToList();
+                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.GroupBarCode == strKeyword).Where(q => q.BarCode.IndexOf(strKeyword) > -1).ToList();
                             }
                             else
                             {
-                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode == strKeyword).Where(q => q.ItemCode.IndexOf(strKeyword) > -1).ToList();
+                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode == strKeyword).Where(q => q.GroupBarCode.IndexOf(strKeyword) > -1).ToList();
 
                             }
                         }
@@ -319,11 +319,11 @@ namespace DrasaRia.MainMenu
                         {
                             if (isGroup)
                             {
-                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemCode.IndexOf(strKeyword) > -1).Where(q => q.BarCode == strKeyword && q.ItemCode == strKeyword).ToList();
+                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.GroupBarCode.IndexOf(strKeyword) > -1).Where(q => q.BarCode == strKeyword && q.GroupBarCode == strKeyword).ToList();
                             }
                             else
                             {
-                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode.IndexOf(strKeyword) > -1).Where(q => q.BarCode == strKeyword && q.ItemCode == strKeyword).ToList();
+                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode.IndexOf(strKeyword) > -1).Where(q => q.BarCode == strKeyword && q.GroupBarCode == strKeyword).ToList();
 
                             }
 
@@ -333,12 +333,12 @@ namespace DrasaRia.MainMenu
                     {
                         if (SysConfig.GetInstance().SysINIData.ArbitrarilySearch == "1")
                         {
-                            RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode.IndexOf(strKeyword) > -1 || p.ItemCode.IndexOf(strKeyword) > -1).ToList();
+                            RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode.IndexOf(strKeyword) > -1 || p.GroupBarCode.IndexOf(strKeyword) > -1).ToList();
 
                         }
                         else
                         {
-                            RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode == strKeyword || p.ItemCode == strKeyword).ToList();
+                            RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode == strKeyword || p.GroupBarCode == strKeyword).ToList();
 
                         }
 
@@ -352,11 +352,11 @@ namespace DrasaRia.MainMenu
                         {
                             if (isGroup)
                             {
-                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemCode == strKeyword).Where(q => q.BarCode.IndexOf(strKeyword) > -1).ToList();
+                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.GroupBarCode == strKeyword).Where(q => q.BarCode.IndexOf(strKeyword) > -1).ToList();
                             }
                             else
                             {
-                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode == strKeyword).Where(q => q.ItemCode.IndexOf(strKeyword) > -1).ToList();
+                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode == strKeyword).Where(q => q.GroupBarCode.IndexOf(strKeyword) > -1).ToList();
 
                             }
                         }
@@ -364,11 +364,11 @@ namespace DrasaRia.MainMenu
                         {
                             if (isGroup)
                             {
-                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemCode == strKeyword).Where(q => q.BarCode == strKeyword && q.ItemCode == strKeyword).ToList();
+                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.GroupBarCode == strKeyword).Where(q => q.BarCode == strKeyword && q.GroupBarCode == strKeyword).ToList();
                             }
                             else
                             {
-                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode == strKeyword).Where(q => q.BarCode == strKeyword && q.ItemCode == strKeyword).ToList();
+                                RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode == strKeyword).Where(q => q.BarCode == strKeyword && q.GroupBarCode == strKeyword).ToList();
 
                             }
 
@@ -378,7 +378,7 @@ namespace DrasaRia.MainMenu
                     {
                         if (SysConfig.GetInstance().SysINIData.ArbitrarilySearch == "1")
                         {
-                            RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode.IndexOf(strKeyword) > -1 || p.ItemCode.IndexOf(strKeyword) > -1).ToList();
+                            RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode.IndexOf(strKeyword) > -1 || p.GroupBarCode.IndexOf(strKeyword) > -1).ToList();
                             // Only this branch sorts by MeasureFlag here. In the non-group path
                             // the SortDB ordering below re-sorts the list again.
                             RightItemList = RightItemList.OrderByDescending(p => p.MeasureFlag).ToList();
@@ -386,7 +386,7 @@ namespace DrasaRia.MainMenu
                         }
                         else
                         {
-                            RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode == strKeyword || p.ItemCode == strKeyword).ToList();
+                            RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode == strKeyword || p.GroupBarCode == strKeyword).ToList();
 
                         }
 
@@ -402,7 +402,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (isGroup)
                     {
-                        RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.ItemCode == strKeyword || p.ItemCode.IndexOf(strKeyword) > -1);
+                        RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.GroupBarCode == strKeyword || p.GroupBarCode.IndexOf(strKeyword) > -1);
                         if (RightItemList == null || RightItemList.Count <= 0)
                         {
                             RightItemList = ItemBLL.getInstance().GetItemGroupList(strKeyword);
@@ -410,7 +410,7 @@ namespace DrasaRia.MainMenu
                     }
                     else
                     {
-                        RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.BarCode == strKeyword || p.BarCode.IndexOf(strKeyword) > -1 || p.ItemCode == strKeyword || p.ItemCode.IndexOf(strKeyword) > -1);
+                        RightItemList = SysConfig.GetInstance().G_LstItemCache.FindAll(p => p.CatCode != null && p.CatCode.StartsWith(strKeyword));
                         if (RightItemList == null || RightItemList.Count <= 0)
                         {
                             RightItemList = ItemBLL.getInstance().GetModelListByCat(strKeyword,strShoppId);
@@ -430,10 +430,10 @@ namespace DrasaRia.MainMenu
                     }
                 }
                 #region 补充沙发长宽高数据
-                // Items of CateCode "18" carry their dimensions in CostPrice and Precision. The
+                // Items of CatCode "18" carry their dimensions in CostPrice and Precision. The
                 // values are moved into NetWeigth and NetTare and the source fields are zeroed.
                 // This happens only on category loads, and each load gets fresh items.
-                RightItemList.Where(x => x.CateCode == "18").ToList().ForEach(p =>
+                RightItemList.Where(x => x.CatCode == "18").ToList().ForEach(p =>
                 {
                     p.NetWeigth = p.CostPrice;
                     p.NetTare = p.Precision;
@@ -444,7 +444,7 @@ namespace DrasaRia.MainMenu
             }
 
             #region  商品菜单双击进入某个大类数据
-            // Only the first element is used. It holds comma-separated CategoryId values.
+            // Only the first element is used. It holds comma-separated CategoryMasterId values.
             // Each filter narrows the previous result, so more than one distinct id leaves the
             // list empty. The loop stops as soon as the list is empty.
             if (DisPlayCateList != null && DisPlayCateList.Length > 0)
@@ -454,7 +454,7 @@ namespace DrasaRia.MainMenu
 
                 for (int i = 0; i < cateItemArr.Length; i++)
                 {
-                    RightItemList = RightItemList.Where(p => p.CategoryId == cateItemArr[i]).ToList();
+                    RightItemList = RightItemList.Where(p => p.CategoryMasterId == cateItemArr[i]).ToList();
                     if (RightItemList.Count == 0)
                     {
                         break;
@@ -476,7 +476,7 @@ namespace DrasaRia.MainMenu
                 {
                     // An item matching several of the clerk's counters is added once per match, so
                     // it can appear more than once.
-                    foreach (var item in RightItemList.Where(p => p.shoppeId.Contains(shoppe[i])).ToList())
+                    foreach (var item in RightItemList.Where(p => p.ShoppeIds.Contains(shoppe[i])).ToList())
                     {
                         tempList.Add(item);
                     }
@@ -500,7 +500,7 @@ namespace DrasaRia.MainMenu
             {
                 if (SysConfig.GetInstance().SysINIData.SortDB == "0")
                 {
-                    RightItemList = RightItemList.OrderBy(p => p.ItemCode).ToList();
+                    RightItemList = RightItemList.OrderBy(p => p.GroupBarCode).ToList();
                 }
                 else if (SysConfig.GetInstance().SysINIData.SortDB == "1")
                 {
@@ -508,7 +508,7 @@ namespace DrasaRia.MainMenu
                 }
                 else if (SysConfig.GetInstance().SysINIData.SortDB == "2")
                 {
-                    RightItemList = RightItemList.OrderBy(p => p.SortNo).ToList();
+                    RightItemList = RightItemList.OrderBy(p => p.ItemLoc).ToList();
                 }
                 else if (SysConfig.GetInstance().SysINIData.SortDB == "3")
                 {

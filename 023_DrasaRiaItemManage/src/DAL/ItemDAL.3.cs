@@ -125,6 +125,7 @@ namespace DrasaRia.ItemManage.DAL
                         if (drWorkDay["CategoryId"] != DBNull.Value)
                         {
                             model.CategoryId = drWorkDay["CategoryId"].ToString();
+                            model.CategoryMasterId = model.CategoryId;
                         }
                     }
                     if (dt.Columns.Contains("BrandId"))
@@ -208,7 +209,13 @@ namespace DrasaRia.ItemManage.DAL
                         if (drWorkDay["ItemCode"] != DBNull.Value)
                         {
                             model.ItemCode = drWorkDay["ItemCode"].ToString();
+                            model.GroupBarCode = model.ItemCode;
                         }
+                    }
+                    if (dt.Columns.Contains("BarCode"))
+                    {
+                        // A null bar code reads as empty: the main screen's item search reads it.
+                        model.BarCode = drWorkDay["BarCode"].ToString();
                     }
                     if (dt.Columns.Contains("IsDiscount"))
                     {
@@ -520,6 +527,7 @@ namespace DrasaRia.ItemManage.DAL
                         if (drWorkDay["SortNo"] != DBNull.Value)
                         {
                             model.SortNo = DataParse.GetInt(drWorkDay["SortNo"].ToString());
+                            model.ItemLoc = model.SortNo;
                         }
                         else
                         {
@@ -679,6 +687,7 @@ namespace DrasaRia.ItemManage.DAL
                         if (drWorkDay["CateCode"] != DBNull.Value)
                         {
                             model.CateCode = drWorkDay["CateCode"].ToString();
+                            model.CatCode = model.CateCode;
                         }
                     }
                     if (dt.Columns.Contains("CateName"))
@@ -803,6 +812,7 @@ namespace DrasaRia.ItemManage.DAL
                         if (drWorkDay["shoppeId"] != DBNull.Value)
                         {
                             model.shoppeId = drWorkDay["shoppeId"].ToString();
+                            model.ShoppeIds = model.shoppeId;
                         }
                     }
                     if (dt.Columns.Contains("shoppeNo"))

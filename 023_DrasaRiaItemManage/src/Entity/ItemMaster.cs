@@ -2328,5 +2328,11 @@ namespace DrasaRia.ItemManage.Entity
         public decimal Precision { get; set; }
         public decimal NetWeigth { get; set; }
         public decimal NetTare { get; set; }
+        // The main screen's item search (FrmMain) reads these; the item mapping fills them from ItemCode, SortNo, CateCode, CategoryId and shoppeId.
+        public string GroupBarCode { get; set; }
+        public int ItemLoc { get; set; }
+        public string CatCode { get; set; }
+        public string CategoryMasterId { get; set; }
+        public string ShoppeIds { get; set; }
     }
 }
