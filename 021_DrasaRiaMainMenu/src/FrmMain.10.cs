@@ -238,7 +238,7 @@ namespace DrasaRia.MainMenu
 
                         // Exclusive promotions are only applied for the cloud build and only when
                         // such promotions exist for the selected customer.
-                        if (BaseForm.IsCloudVer() == true)
+                        if (BaseForm.IsCloudVer(false) == true)
                         {
                             if (TempLstSalesProm != null && TempLstSalesProm.Count > 0)
                             {
