@@ -1538,7 +1538,7 @@ namespace DrasaRia.ItemManage.Entity
         /// <summary>
         /// SPU编码
         /// </summary>
-        public string SpuCode { get; set; }
+        public string SpuCode { get; set; } = "";
         /// <summary>
         /// SPUID
         /// </summary>
