@@ -493,6 +493,10 @@ namespace DrasaRia.MainMenu
             {
                 buttons.Add(btnOther);
             }
+            if (SysConfig.GetInstance().PayImgList == null)
+            {
+                SysConfig.GetInstance().PayImgList = new List<ItemImage>();
+            }
             for (int i = 0; lstPayment != null && i < lstPayment.Count && i < 4; i++)
             {
                 PaymentMaster objPay = lstPayment[i];
