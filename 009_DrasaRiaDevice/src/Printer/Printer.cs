@@ -438,32 +438,41 @@ namespace DrasaRia.Device.Printer
             // Backslashes and single quotes are escaped so the name can sit inside the quoted WQL
             // literal. A null name becomes an empty literal and matches no printer.
             string printName = (strPrintName ?? string.Empty).Replace("\\", "\\\\").Replace("'", "\\'");
-            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(string.Format("SELECT * from Win32_Printer WHERE Name = '{0}'", printName)))
+            try
             {
-                using (ManagementObjectCollection Collection = searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(string.Format("SELECT * from Win32_Printer WHERE Name = '{0}'", printName)))
                 {
-                    try
+                    using (ManagementObjectCollection Collection = searcher.Get())
                     {
-                        foreach (ManagementObject printer in Collection)
+                        try
                         {
-                            foreach (PropertyData property in printer.Properties)
+                            foreach (ManagementObject printer in Collection)
                             {
-                                // The printer counts as online only if a matching Win32_Printer
-                                // reports WorkOffline false. No match, or a WorkOffline value of
-                                // true, returns false.
-                                if (string.Compare(property.Name, "WorkOffline", true) == 0
-                                        && string.Compare(property.Value.ToString(), "false", true) == 0)
+                                foreach (PropertyData property in printer.Properties)
                                 {
-                                    boolPrintStatus = true;
+                                    // The printer counts as online only if a matching Win32_Printer
+                                    // reports WorkOffline false. No match, or a WorkOffline value of
+                                    // true, returns false.
+                                    if (string.Compare(property.Name, "WorkOffline", true) == 0
+                                            && string.Compare(property.Value.ToString(), "false", true) == 0)
+                                    {
+                                        boolPrintStatus = true;
+                                    }
                                 }
                             }
                         }
-                    }
-                    catch (ManagementException ex)
-                    {
-                        Log.SaveLogByError("打印状态:" + ex.Message);
+                        catch (ManagementException ex)
+                        {
+                            Log.SaveLogByError("打印状态:" + ex.Message);
+                        }
                     }
                 }
+            }
+            catch (NotImplementedException ex)
+            {
+                // No WMI here (Mono): the printer counts as online when the print system has it.
+                Log.SaveLogByError("打印状态:" + ex.Message);
+                boolPrintStatus = new PrinterSettings { PrinterName = strPrintName }.IsValid;
             }
             return boolPrintStatus;
         }
@@ -498,6 +507,12 @@ namespace DrasaRia.Device.Printer
             int tempType = 0;
             float paperWidth = ps.DefaultPageSettings.PrintableArea.Width;//打印纸宽度
             float paperHeight = ps.DefaultPageSettings.PrintableArea.Height;
+            if (paperHeight == 0)
+            {
+                // Mono leaves PrintableArea empty; the paper's size stands for it there.
+                paperWidth = ps.DefaultPageSettings.PaperSize.Width;
+                paperHeight = ps.DefaultPageSettings.PaperSize.Height;
+            }
             float curContentWidth = paperWidth;//当前内容物宽度
             float tempX = 0;
             float tempY = 0;
