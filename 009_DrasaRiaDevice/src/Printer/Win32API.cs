@@ -40,9 +40,22 @@ namespace DrasaRia.Device.Printer
         /// <param name="szPrinter">要被打开的打印机的名称</param>
         /// <param name="hPrinter">用于保存返回的打印机句柄的变量的地址</param>
         /// <param name="pd">必须被设置成空指针NULL(0)</param>
-        /// <returns></returns>
+        /// <returns>false also where the Windows spooler (winspool.Drv) is absent; that is logged</returns>
+        public static bool OpenPrinter(string szPrinter, out IntPtr hPrinter, IntPtr pd)
+        {
+            try
+            {
+                return OpenPrinterA(szPrinter, out hPrinter, pd);
+            }
+            catch (DllNotFoundException ex)
+            {
+                hPrinter = IntPtr.Zero;
+                DrasaRia.TLog.Log.SaveLogByError("打开打印机:" + ex.Message);
+                return false;
+            }
+        }
         [DllImport("winspool.Drv", EntryPoint = "OpenPrinterA", SetLastError = true, CharSet = CharSet.Auto, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
-        public static extern bool OpenPrinter([MarshalAs(UnmanagedType.LPStr)] string szPrinter, out IntPtr hPrinter, IntPtr pd);
+        private static extern bool OpenPrinterA([MarshalAs(UnmanagedType.LPStr)] string szPrinter, out IntPtr hPrinter, IntPtr pd);
 
         /// <summary> 
         /// 开始一个打印任务
