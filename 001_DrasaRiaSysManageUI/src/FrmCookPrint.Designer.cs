@@ -392,7 +392,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.checkBox.DataPropertyName = "recordId";
             this.checkBox.FalseValue = "false";
-            this.checkBox.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.checkBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.checkBox.HeaderText = "";
             this.checkBox.Name = "checkBox";
             this.checkBox.Resizable = System.Windows.Forms.DataGridViewTriState.True;

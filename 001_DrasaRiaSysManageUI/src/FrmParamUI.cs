@@ -154,10 +154,10 @@ namespace DrasaRia.SysManageUI
                 this.ShowBtnBackColor(btnHW);
                 new FrmHWSetting
                 {
-                    // The page becomes an MDI child placed in the right pane, with its border
+                    // The page becomes a child window placed in the right pane, with its border
                     // removed and maximized so it fills that pane. Every menu handler builds its
                     // page the same way.
-                    MdiParent        = this,
+                    TopLevel         = false,
                     Parent           = splitContainer1.Panel2,
                     FormBorderStyle  = FormBorderStyle.None,
                     WindowState      = FormWindowState.Maximized
@@ -168,7 +168,7 @@ namespace DrasaRia.SysManageUI
                 this.ShowBtnBackColor(btnBQPrint);
                 new FrmTagLabelSetting
                 {
-                    MdiParent        = this,
+                    TopLevel         = false,
                     Parent           = splitContainer1.Panel2,
                     FormBorderStyle  = FormBorderStyle.None,
                     WindowState      = FormWindowState.Maximized
@@ -180,7 +180,7 @@ namespace DrasaRia.SysManageUI
                 // The printer page is opened with 1 here, while the receipt button passes 0.
                 new FrmPrinterSetting(1)
                 {
-                    MdiParent        = this,
+                    TopLevel         = false,
                     Parent           = splitContainer1.Panel2,
                     FormBorderStyle  = FormBorderStyle.None,
                     WindowState      = FormWindowState.Maximized
@@ -191,7 +191,7 @@ namespace DrasaRia.SysManageUI
                 this.ShowBtnBackColor(btnBasicSetting);
                 new FrmBasicSettingUI
                 {
-                    MdiParent        = this,
+                    TopLevel         = false,
                     Parent           = splitContainer1.Panel2,
                     FormBorderStyle  = FormBorderStyle.None,
                     WindowState      = FormWindowState.Maximized
@@ -275,7 +275,7 @@ namespace DrasaRia.SysManageUI
             this.ShowBtnBackColor(this.btnHW);
             new FrmHWSetting
                     {
-                        MdiParent       = this,
+                        TopLevel        = false,
                         Parent          = this.splitContainer1.Panel2,
                         FormBorderStyle = FormBorderStyle.None,
                         WindowState     = FormWindowState.Maximized
@@ -298,7 +298,7 @@ namespace DrasaRia.SysManageUI
             this.ShowBtnBackColor(this.btnBasicSetting);
             new FrmBasicSettingUI
                         {
-                            MdiParent       = this,
+                            TopLevel        = false,
                             Parent          = this.splitContainer1.Panel2,
                             FormBorderStyle = FormBorderStyle.None,
                             WindowState     = FormWindowState.Maximized
@@ -311,7 +311,7 @@ namespace DrasaRia.SysManageUI
             this.ShowBtnBackColor(this.btnTicketSetting);
             new FrmPrinterSetting(0)
                             {
-                                MdiParent       = this,
+                                TopLevel        = false,
                                 Parent          = this.splitContainer1.Panel2,
                                 FormBorderStyle = FormBorderStyle.None,
                                 WindowState     = FormWindowState.Maximized
@@ -323,7 +323,7 @@ namespace DrasaRia.SysManageUI
         {
             this.ShowBtnBackColor(this.btnDZCSetting);
             FrmElecSetting form = new FrmElecSetting();
-            form.MdiParent      = this;
+            form.TopLevel       = false;
             form.Parent         = this.splitContainer1.Panel2;
             form.FormBorderStyle = FormBorderStyle.None;
             form.WindowState    = FormWindowState.Maximized;
@@ -340,7 +340,7 @@ namespace DrasaRia.SysManageUI
             this.ShowBtnBackColor(this.btnSYUI);
             new FrmUISetting
                     {
-                        MdiParent       = this,
+                        TopLevel        = false,
                         Parent          = this.splitContainer1.Panel2,
                         FormBorderStyle = FormBorderStyle.None,
                         WindowState     = FormWindowState.Maximized
@@ -353,7 +353,7 @@ namespace DrasaRia.SysManageUI
             this.ShowBtnBackColor(this.btnAbout);
             new FrmAbout
                     {
-                        MdiParent       = this,
+                        TopLevel        = false,
                         Parent          = this.splitContainer1.Panel2,
                         FormBorderStyle = FormBorderStyle.None,
                         WindowState     = FormWindowState.Maximized
@@ -365,7 +365,7 @@ namespace DrasaRia.SysManageUI
             this.ShowBtnBackColor(this.btnBQPrint);
             new FrmTagLabelSetting
                     {
-                        MdiParent       = this,
+                        TopLevel        = false,
                         Parent          = this.splitContainer1.Panel2,
                         FormBorderStyle = FormBorderStyle.None,
                         WindowState     = FormWindowState.Maximized
@@ -378,7 +378,7 @@ namespace DrasaRia.SysManageUI
             this.ShowBtnBackColor(this.btnScreenSetting);
             new FrmSecondaryScreen
                     {
-                        MdiParent       = this,
+                        TopLevel        = false,
                         Parent          = this.splitContainer1.Panel2,
                         FormBorderStyle = FormBorderStyle.None,
                         WindowState     = FormWindowState.Maximized
@@ -391,7 +391,7 @@ namespace DrasaRia.SysManageUI
             this.ShowBtnBackColor(this.btnScreenSetting);
             new FrmMainScreen
                     {
-                        MdiParent = this,
+                        TopLevel = false,
                         Parent = this.splitContainer1.Panel2,
                         FormBorderStyle = FormBorderStyle.None,
                         WindowState = FormWindowState.Maximized
@@ -403,7 +403,7 @@ namespace DrasaRia.SysManageUI
             this.ShowBtnBackColor(this.btnStoreInfo);
             new FrmStoreSet
                     {
-                        MdiParent = this,
+                        TopLevel = false,
                         Parent = this.splitContainer1.Panel2,
                         FormBorderStyle = FormBorderStyle.None,
                         WindowState = FormWindowState.Maximized
@@ -416,7 +416,7 @@ namespace DrasaRia.SysManageUI
             this.ShowBtnBackColor(this.btnQuickMenuSetUp);
             new FrmQuickMenu
                 {
-                    MdiParent       = this,
+                    TopLevel        = false,
                     Parent          = this.splitContainer1.Panel2,
                     FormBorderStyle = FormBorderStyle.None,
                     WindowState     = FormWindowState.Maximized
@@ -428,7 +428,7 @@ namespace DrasaRia.SysManageUI
             this.ShowBtnBackColor(this.btnItemSetup);
             new FrmItemSetup
                 {
-                    MdiParent       = this,
+                    TopLevel        = false,
                     Parent          = this.splitContainer1.Panel2,
                     FormBorderStyle = FormBorderStyle.None,
                     WindowState     = FormWindowState.Maximized

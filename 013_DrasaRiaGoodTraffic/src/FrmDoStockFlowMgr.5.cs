@@ -386,7 +386,7 @@ namespace DrasaRia.GoodTraffic
                         }
                         break;
                     }
-                case TradeTypeEnum.Commmodity:               //进货编辑//--F4从商品资料定位到进货单新增商品信息
+                case TradeTypeEnum.Retail:               //进货编辑//--F4从商品资料定位到进货单新增商品信息
                     {
                         using (FrmAddItem frm = new FrmAddItem())
                         {
@@ -399,8 +399,8 @@ namespace DrasaRia.GoodTraffic
                         }
                         break;
                     }
-                case TradeTypeEnum.StockFlow:
-                case TradeTypeEnum.StockFlowEdit:      //开单界面
+                case TradeTypeEnum.Multis:
+                case TradeTypeEnum.Fresh:      //开单界面
                     {
                         using (FrmAddItem frm = new FrmAddItem())
                         {

@@ -161,7 +161,7 @@ namespace DrasaRia.ManageUI
                     // cached.
                     if (obj is Form)
                     {
-                        (obj as Form).MdiParent = this;
+                        (obj as Form).TopLevel = false;
 
                         // Tab pages are found by menu code (btn.Name), but forms are cached by
                         // class name, so two menu codes sharing one class get two pages and one

@@ -57,8 +57,12 @@ namespace DrasaRia.MainMenu
 
             protected override void WndProc(ref Message m_Msg)
             {
-                // Reapplied before default handling, so the control cannot bring the bar back.
-                CommonFormSet.ShowScrollBar(m_Msg.HWnd, this.m_Horz, this.m_Show);
+                // Reapplied before default handling, so the control cannot bring the bar back
+                // (user32 is there on Windows only).
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                {
+                    CommonFormSet.ShowScrollBar(m_Msg.HWnd, this.m_Horz, this.m_Show);
+                }
                 base.WndProc(ref m_Msg);
             }
         }

@@ -1346,9 +1346,9 @@ namespace DrasaRia.MainMenu
                         }
                     }
                     break;
-                case TradeTypeEnum.Normal:
-                case TradeTypeEnum.HotelAdd:
-                case TradeTypeEnum.HotelUpdate:
+                case TradeTypeEnum.Retail:
+                case TradeTypeEnum.Multis:
+                case TradeTypeEnum.LiveServer:
                     {
                         Form frmAdd = new FrmAddItem();
                         frmAdd.StartPosition = FormStartPosition.CenterParent;

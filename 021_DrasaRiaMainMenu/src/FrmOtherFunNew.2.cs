@@ -66,7 +66,7 @@ namespace DrasaRia.MainMenu
             // non-numeric text throws here. An integer with no matching case casts without error,
             // runs no branch and just closes the menu.
             DrasaRia.BaseForm.Authorize permission = (DrasaRia.BaseForm.Authorize)int.Parse(((Control)sender).Tag.ToString());
-            SetWinLocation(1, 1);
+            this.Location = new Point(-this.Width, -this.Height);//移出屏幕
             switch (permission)
             {
                 case DrasaRia.BaseForm.Authorize.StockQuery:

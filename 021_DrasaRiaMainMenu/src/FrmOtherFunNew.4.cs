@@ -49,7 +49,7 @@ namespace DrasaRia.MainMenu
 		{
 			switch (tradeType)
 			{
-			case TradeTypeEnum.PurchStock:
+			case TradeTypeEnum.Clothing:
 			{
 				FrmItemclothesList frmItemclothesList = new FrmItemclothesList(1);
 				frmItemclothesList.MaximizeBox = false;
@@ -58,7 +58,7 @@ namespace DrasaRia.MainMenu
 				this.ShowForm(frmItemclothesList);
 				break;
 			}
-			case TradeTypeEnum.AdjStock:
+			case TradeTypeEnum.Beauty:
 			{
 				FrmSpecificationItemList frmSpecificationItemList = new FrmSpecificationItemList(1);
 				frmSpecificationItemList.MaximizeBox = false;
@@ -67,10 +67,10 @@ namespace DrasaRia.MainMenu
 				this.ShowForm(frmSpecificationItemList);
 				break;
 			}
-			case TradeTypeEnum.ReturnPurchStock:
-			case TradeTypeEnum.PurchGoodsCheckDetail:
-			case TradeTypeEnum.AdjStockOut:
-			case TradeTypeEnum.AdjStockIn:
+			case TradeTypeEnum.Retail:
+			case TradeTypeEnum.Multis:
+			case TradeTypeEnum.LiveServer:
+			case TradeTypeEnum.Fresh:
 				CommonFormSet.OtherFunBySet(BaseForm.Authorize.ItemManage);
 				{
 					FrmDiscriptionList frmDiscriptionList = new FrmDiscriptionList(1);

@@ -409,7 +409,7 @@ namespace DrasaRia.MainMenu
             this.lbl_38.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_38.Name = "lbl_38";
             this.lbl_38.Tag = "38";
-            this.lbl_38.Text = "记账";
+            this.lbl_38.Text = "现金收支";
             this.lbl_38.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // tlp_43
@@ -467,7 +467,7 @@ namespace DrasaRia.MainMenu
             this.lbl_42.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_42.Name = "lbl_42";
             this.lbl_42.Tag = "42";
-            this.lbl_42.Text = "消费券管理";
+            this.lbl_42.Text = "礼券销售";
             this.lbl_42.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // tlp_45
@@ -753,7 +753,7 @@ namespace DrasaRia.MainMenu
             this.lbl_20.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_20.Name = "lbl_20";
             this.lbl_20.Tag = "20";
-            this.lbl_20.Text = "损益";
+            this.lbl_20.Text = "报损";
             this.lbl_20.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // tlp_30
@@ -782,7 +782,7 @@ namespace DrasaRia.MainMenu
             this.lbl_30.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_30.Name = "lbl_30";
             this.lbl_30.Tag = "30";
-            this.lbl_30.Text = "报废";
+            this.lbl_30.Text = "货流通知";
             this.lbl_30.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // palSPGL
@@ -861,7 +861,7 @@ namespace DrasaRia.MainMenu
             this.lbl_28.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_28.Name = "lbl_28";
             this.lbl_28.Tag = "28";
-            this.lbl_28.Text = "打印设置";
+            this.lbl_28.Text = "标签打印";
             this.lbl_28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // tlp_46
@@ -890,7 +890,7 @@ namespace DrasaRia.MainMenu
             this.lbl_46.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_46.Name = "lbl_46";
             this.lbl_46.Tag = "46";
-            this.lbl_46.Text = "菜单打包";
+            this.lbl_46.Text = "预包装";
             this.lbl_46.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // tlp_26
@@ -919,7 +919,7 @@ namespace DrasaRia.MainMenu
             this.lbl_26.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_26.Name = "lbl_26";
             this.lbl_26.Tag = "26";
-            this.lbl_26.Text = "条码打印";
+            this.lbl_26.Text = "条码传秤";
             this.lbl_26.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // tlp_15
@@ -1102,7 +1102,7 @@ namespace DrasaRia.MainMenu
             this.lbl_25.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_25.Name = "lbl_25";
             this.lbl_25.Tag = "25";
-            this.lbl_25.Text = "数据交接";
+            this.lbl_25.Text = "数据传输";
             this.lbl_25.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // tlp_13
@@ -1299,7 +1299,7 @@ namespace DrasaRia.MainMenu
             this.lbl_49.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_49.Name = "lbl_49";
             this.lbl_49.Tag = "49";
-            this.lbl_49.Text = "POS菜谱打印";
+            this.lbl_49.Text = "厨打设置";
             this.lbl_49.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // tlp_27
@@ -1328,7 +1328,7 @@ namespace DrasaRia.MainMenu
             this.lbl_27.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_27.Name = "lbl_27";
             this.lbl_27.Tag = "1010";
-            this.lbl_27.Text = "付款劵归集";
+            this.lbl_27.Text = "核券";
             this.lbl_27.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // tableLayoutPanel36
@@ -1357,7 +1357,7 @@ namespace DrasaRia.MainMenu
             this.lbl_60.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_60.Name = "lbl_60";
             this.lbl_60.Tag = "60";
-            this.lbl_60.Text = "健康码诊断";
+            this.lbl_60.Text = "AI检测";
             this.lbl_60.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // tableLayoutPanel34
@@ -1416,7 +1416,7 @@ namespace DrasaRia.MainMenu
             this.lbl_59.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.lbl_59.Name = "lbl_59";
             this.lbl_59.Tag = "59";
-            this.lbl_59.Text = "授权管理";
+            this.lbl_59.Text = "查余额";
             this.lbl_59.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lbl_59.Visible = false;
             // 
