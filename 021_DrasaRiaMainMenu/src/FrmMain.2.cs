@@ -60,6 +60,11 @@ namespace DrasaRia.MainMenu
             txtKeyword.Focus();
             ShowYdPay();
             ShowReprintSalesdocBtn();
+            //由由团餐AI
+            if (DrasaRia.SysConfig.GetInstance().SysINIData.IsOpenIntel == "1" && AiType.Equals("6") && Utils.IsYtSDKTC())
+            {
+                YYTCSDK();
+            }
 
             string title = string.Format("收银员:{0}", this.StaffName);
             lblVersionTilte.Text = title + "(" + this.POSId + ")";

@@ -574,9 +574,9 @@ namespace DrasaRia.MainMenu
                 if (AiType.Equals("6") || AiType.Equals("8"))
                 {
                     //学习模式开关
-                    btnStudyMode.Visible = false;
+                    btnStudyMode.Visible = true;
                     //影像识别开关
-                    btnActive.Visible = false;
+                    btnActive.Visible = true;
                     // These fixed positions depend on whether the reprint button is shown and
                     // whether the screen is wider than 1366 pixels.
                     if (!btnOpenReprintSalesdoc.Visible)
