@@ -37,10 +37,10 @@ namespace DrasaRia.Common
                 if (!dictSP.ContainsKey(name))
                 {
                     sp = new SerialPort(name, spSetting.baudrate, spSetting.parity, spSetting.dataBits, spSetting.stopBits);
-                    sp.ReceivedBytesThreshold = 2;
                     dictSP.Add(name, sp);
                     try
                     {
+                        sp.ReceivedBytesThreshold = 2;
                         sp.Open();
                         flag = dictSP[name].IsOpen;
                     }

@@ -1,0 +1,79 @@
+using System.IO.Ports;
+using System.Reflection;
+using System.Windows.Forms;
+using DrasaRia.AiManage;
+using DrasaRia.AiManage.AiCheck;
+using DrasaRia.API;
+using DrasaRia.Common;
+using DrasaRia.MainMenu;
+using OpenCvSharp;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    [Collection("Pos")]
+    public class AiDeviceJobTests
+    {
+        public AiDeviceJobTests(PosFixture pos) { }
+
+        private static object Call(FrmAiCheck form, string method, params object[] args)
+        {
+            return typeof(FrmAiCheck).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        [Fact]
+        public void YoYoCheckScreenShowsTheAbsentEnginesFailure()
+        {
+            // The 识别 button of AI校验(由由) asks the engine's HTTP client; no engine answers here.
+            using (var form = new FrmYAiCheck(OtherType.AiCode))
+            {
+                Call(form, "btnRegz_Click", null, null);
+                string msg = ((Label)form.Controls.Find("lblMsg", true)[0]).Text;
+                Assert.StartsWith("识别异常:", msg);
+                Assert.Contains("ConnectFailure", msg);
+            }
+        }
+
+        [Fact]
+        public void TeamMealEngineStartStopsAtTheScrubbedKeyAndActivationFindsNoPipe()
+        {
+            // FrmMain.YYTCSDK starts the engine with the shipped (scrubbed) vendor key; FrmActiva then asks its state.
+            var run = AiGrpc.GetInstance().Run("YOUR_APP_ID", "YOUR_APP_KEY", @"D:\YtSDK");
+            Assert.Equal(YoYo.YuTooAiFoodPb.StatusCode.ErrParams, run.Code);
+            Assert.Equal("厂商密钥不能为空", run.Msg);
+            var state = AiGrpc.GetInstance().GetActivateState();
+            Assert.Equal(YoYo.YuTooAiFoodPb.StatusCode.ErrUnknown, state.Code);
+            Assert.Equal("通讯管道未连接", state.Msg);
+        }
+
+        [Fact]
+        public void CheckScreenTurnsTheCamerasMatIntoAPicture()
+        {
+            // The camera's last frame is an OpenCvSharp Mat (CapVideo); the check screen sends it as a JPEG.
+            // As in the program, the forms (Mono's GTK 2 theme) come up before OpenCvSharp (which links GTK 3).
+            var saved = SysConfig.GetInstance().capVideo;
+            using (var form = new FrmAiCheck(OtherType.YunCloud))
+            {
+                SysConfig.GetInstance().capVideo = new CapVideo { frame = new Mat(48, 64, MatType.CV_8UC3, Scalar.All(128)) };
+                try
+                {
+                    var jpeg = (byte[])Call(form, "GetCameraBytes");
+                    Assert.Equal(new byte[] { 0xFF, 0xD8 }, new[] { jpeg[0], jpeg[1] });
+                }
+                finally
+                {
+                    SysConfig.GetInstance().capVideo.frame.Dispose();
+                    SysConfig.GetInstance().capVideo = saved;
+                }
+            }
+        }
+
+        [Fact]
+        public void CustomerDisplayPortThatIsAbsentDoesNotOpen()
+        {
+            // CustomerDisplayUtil logs "客显COM1打开时异常!" when this returns false.
+            var sp = new SerialPortUtil.S_SP { baudrate = 9600, parity = Parity.None, dataBits = 8, stopBits = StopBits.One };
+            Assert.False(SerialPortUtil.GetInstance().OpenSerialPort("COM1", sp));
+        }
+    }
+}
