@@ -1,0 +1,127 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrasaRia.Device.Printer;
+using DrasaRia.ItemManage.BLL;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.ManageUI;
+using DrasaRia.SysManage.BLL;
+using DrasaRia.SysManage.Entity;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    /// <summary>
+    /// What a fresh standalone store holds for the jobs its first screens reach (issue 37): the rows
+    /// POS_Init_Rows.sql and the upgrade seed, and the images the code opens without a check.
+    /// </summary>
+    [Collection("Pos")]
+    public class FreshStoreJobTests
+    {
+        public FreshStoreJobTests(PosFixture pos) { }
+
+        [Fact]
+        public void FreshStoreOffersTheBackOffice()
+        {
+            // FrmMain shows 管理后台 only on a Standard store.
+            Assert.Equal(StoreVersionInfo.Standard, StoreBLL.GetInstance().GetSysStore().StoreVersion);
+        }
+
+        [Fact]
+        public void AdministratorHoldsTheRightsTheTillAndBackOfficeCheck()
+        {
+            StaffMaster admin = StaffBLL.GetInstance().GetModelListByLogin().Single(p => p.StaffCode == "1001");
+            // 收款, 改数量/减数量, 整单取消, 取回挂单, 进货, 盘点, 库存查询, 商品管理, 管理后台.
+            Assert.True(admin.CreateSales && admin.AbridgedQuantity && admin.BulkCancel && admin.TakeBackBills && admin.PurchaseGoods
+                && admin.StockTake && admin.StockQuery && admin.ItemManage && admin.SysManage);
+            Assert.Equal(1, admin.IsMangePerm);
+            // The 1000+ codes forbid (禁止单品删除, 挂单): none is seeded.
+            Assert.False(admin.CutQuantity || admin.ProhibitBills);
+        }
+
+        [Fact]
+        public void EveryBackOfficeEntryOpensAScreenOfTheProgram()
+        {
+            var menu = MenuItemBLL.GetInstance().GetAllModelList();
+            var tops = menu.Where(p => p.MainMenuCode == "0").ToList();
+            Assert.NotEmpty(tops);
+            Assert.All(tops, top => Assert.Contains(menu, p => p.MainMenuCode == top.MenuCode));
+            // FrmSys.btnMenu_Click: Assembly.CreateInstance(MenuClass) of the program, which needs a
+            // public constructor it can call without arguments.
+            Assembly program = typeof(FrmSys).Assembly;
+            foreach (MenuItemMaster entry in menu.Where(p => p.MainMenuCode != "0"))
+            {
+                Type type = program.GetType(entry.MenuClass);
+                Assert.True(type != null && typeof(Form).IsAssignableFrom(type), entry.MenuClass);
+                Assert.True(type.GetConstructors().Any(c => c.GetParameters().All(a => a.IsDefined(typeof(ParamArrayAttribute), false))), entry.MenuClass);
+            }
+        }
+
+        [Fact]
+        public void CashGivesTheTillItsCurrencySymbol()
+        {
+            // FrmLogin.LoaPaySymbol takes SysConfig.paySymbol from the RB row; the sales rows paint it.
+            PaymentMaster cash = PaymentBLL.GetInstance().GetIncomeOutList().Single(p => p.PayCode == "RB");
+            Assert.Equal("¥", cash.paySymbol);
+            Assert.Contains(PaymentBLL.GetInstance().GetModelListEnable(), p => p.PayCode == "RB");
+        }
+
+        [Fact]
+        public void DefaultTemplatesHoldTheRowsThePrintCodeReads()
+        {
+            // As the login loads them; the sales ticket then formats its rows with the sale's values.
+            PTemplateManager.GetInstance().InitTemplate(new[] { "S0", "H0", "C0", "B0" });
+            var sales = PTemplateManager.GetInstance().dictSaleTicketTemplate;
+            foreach (string key in new[] { "TICKETNAME", "TOPLOGO", "TITLE", "SHOPNAME", "MEALNO", "SHOPNO", "CASHIERNAME", "CASHIERNO", "SALESNO", "POSID",
+                "TABLENO", "TABLENAME", "TICKETNO", "SERIALNO", "CREATEDTIME", "TITLENAME", "TITLEQTY", "TITLEPRICE", "TITLEAMT", "BOTTOMLOGO", "FOOTER" })
+            {
+                Assert.True(sales.ContainsKey(key), key);
+            }
+            Assert.Equal("现金:4.00", string.Format(sales["PAY"].Content, "现金", "4.00"));
+            Assert.Equal("找零:6.00", string.Format(sales["CHANGE"].Content, "6.00"));
+            Assert.Equal("收银员:1001(管理员)", string.Format(PTemplateManager.GetInstance().dictHandoverTemplate["CASHIER"].Content, "1001", "管理员"));
+            Assert.True(PTemplateManager.GetInstance().dictChargeTemplate.ContainsKey("CHARGE"));
+            Assert.True(PTemplateManager.GetInstance().dictTimecardTemplate.ContainsKey("BUYAMT"));
+        }
+
+        [Fact]
+        public void HardwareSettingsSavedOnTheGuideAreReadBack()
+        {
+            HardwareSettingMaster saved = HardwareSettingBLL.GetInstance().GetElecSettingModel();
+            // The barcode-scale screen sets its rule list from this value (null threw there).
+            Assert.Equal("FFWWWWWEEEEEC", saved.LinkElecBarRule);
+            try
+            {
+                // FrmGuideHard.SaveHard: the drawer and the customer display at 9600 baud.
+                HardwareSettingMaster hw = HardwareSettingBLL.GetInstance().GetElecSettingModel();
+                hw.LinkCashBox = true;
+                hw.LinkCustScreen = true;
+                hw.LinkCustScreenBaudRate = 9600;
+                Assert.True(HardwareSettingBLL.GetInstance().SaveHWSettingMaster(hw).IsSuccess);
+                HardwareSettingMaster read = HardwareSettingBLL.GetInstance().GetElecSettingModel();
+                Assert.True(read.LinkCashBox && read.LinkCustScreen);
+                Assert.Equal(9600, read.LinkCustScreenBaudRate);
+            }
+            finally
+            {
+                HardwareSettingBLL.GetInstance().SaveHWSettingMaster(saved);
+            }
+        }
+
+        [Theory]
+        [InlineData("icon/Backend/bgClose.ico")]
+        [InlineData("Img/LogoImage/login_mainlogo.png")]
+        [InlineData("Img/LogoImage/fshpxx_mainlogo.png")]
+        public void ImagesTheScreensOpenWithoutACheckShipBesideTheProgram(string file)
+        {
+            // FrmSys.InitTab, FrmLogin's Shown handler and FrmFreshMain load these by path.
+            using (Image image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file)))
+            {
+                Assert.True(image.Width > 0);
+            }
+        }
+    }
+}
