@@ -10,6 +10,7 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.ManageUI;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
+using DrasaRia.TData;
 using Xunit;
 
 namespace DrasaRia.Tests
@@ -57,6 +58,27 @@ namespace DrasaRia.Tests
                 Type type = program.GetType(entry.MenuClass);
                 Assert.True(type != null && typeof(Form).IsAssignableFrom(type), entry.MenuClass);
                 Assert.True(type.GetConstructors().Any(c => c.GetParameters().All(a => a.IsDefined(typeof(ParamArrayAttribute), false))), entry.MenuClass);
+            }
+        }
+
+        [Fact]
+        public void AnAuthorisedStaffSeesTheBackOfficeOfHisManagementCodes()
+        {
+            // FrmSys.InitMainMenu for a staff who authorised himself: entries whose code, or whose
+            // top entry's code, his ManageList holds.
+            SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("INSERT INTO POS_Staff(Id,StoreId,StaffCode,StaffName,Password,StaffTypeNo,CashierCommission,Disabled,IsSys,IsDelete,IsUpload) "
+                + "VALUES('ST37','1','3701','店长','x','A','01,53,1010',0,0,0,0);", null);
+            try
+            {
+                StaffMaster staff = StaffBLL.GetInstance().GetModelByStaffCode("3701");
+                Assert.Equal(new[] { "53" }, staff.ManageList);
+                var shown = MenuItemBLL.GetInstance().GetAllModelList().Where(p => staff.ManageList.Contains(p.MenuCode) || staff.ManageList.Contains(p.MainMenuCode)).ToList();
+                Assert.Contains(shown, p => p.MenuClass == "DrasaRia.ItemManageUI.FrmPaymentList");
+                Assert.All(shown, p => Assert.StartsWith("53", p.MenuCode));
+            }
+            finally
+            {
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("DELETE FROM POS_Staff WHERE Id='ST37'", null);
             }
         }
 

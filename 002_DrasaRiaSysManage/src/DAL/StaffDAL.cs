@@ -161,7 +161,7 @@ namespace DrasaRia.SysManage.DAL
 
         /// <summary>
         /// 权限码的比对方式同 FrmVerifyLogin: 两位补零, 逗号分隔. 管理权限(MangePerm/IsMangePerm)同登录:
-        /// 含 51 至 58 任一码.
+        /// 含 51 至 58 任一码; ManageList 为其中所含的码.
         /// </summary>
         private static void SetPerm(StaffMaster model)
         {
@@ -170,7 +170,9 @@ namespace DrasaRia.SysManage.DAL
             {
                 typeof(StaffMaster).GetProperty(perm.Key).SetValue(model, codes.Contains(perm.Value.ToString().PadLeft(2, '0')), null);
             }
-            model.MangePerm = codes.Any(p => string.CompareOrdinal(p, "51") >= 0 && string.CompareOrdinal(p, "58") <= 0 && p.Length == 2);
+            // 管理后台(FrmSys)按 ManageList 列出菜单: 一级菜单编码即 51 至 58 的管理权限码.
+            model.ManageList = codes.Where(p => string.CompareOrdinal(p, "51") >= 0 && string.CompareOrdinal(p, "58") <= 0 && p.Length == 2).ToList();
+            model.MangePerm = model.ManageList.Count > 0;
             model.IsMangePerm = model.MangePerm ? 1 : 0;
         }
     }
