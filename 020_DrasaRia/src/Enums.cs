@@ -74,6 +74,10 @@ namespace DrasaRia
         // The member panel's button selects a member; clicks on its labels show the member.
         selCust = Query,
         showCust = View,
+        // The member panel's recharge, points and new-member buttons.
+        RECHARGE = Recharge,
+        ADD = AddCust,
+        POINTS = ExChange,
     }
 
     /// <summary>

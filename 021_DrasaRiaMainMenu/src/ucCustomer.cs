@@ -201,7 +201,7 @@ namespace DrasaRia.MainMenu
             {
                 UcClick(this, new UcCustEventArgs()
                 {
-                    UChandle = UChandler.Recharge,
+                    UChandle = UChandler.RECHARGE,
                 });
             }
         }
@@ -214,7 +214,7 @@ namespace DrasaRia.MainMenu
             {
                 UcClick(this, new UcCustEventArgs()
                 {
-                    UChandle = UChandler.ExChange,
+                    UChandle = UChandler.POINTS,
                 });
             }
         }
@@ -228,7 +228,7 @@ namespace DrasaRia.MainMenu
             {
                 UcClick(this, new UcCustEventArgs()
                 {
-                    UChandle = UChandler.AddCust,
+                    UChandle = UChandler.ADD,
                 });
             }
         }
