@@ -509,9 +509,11 @@ namespace DrasaRia.Device.Printer
             float paperHeight = ps.DefaultPageSettings.PrintableArea.Height;
             if (paperHeight == 0)
             {
-                // Mono leaves PrintableArea empty; the paper's size stands for it there.
-                paperWidth = ps.DefaultPageSettings.PaperSize.Width;
-                paperHeight = ps.DefaultPageSettings.PaperSize.Height;
+                // Mono leaves PrintableArea empty, and its libgdiplus lays text out in points
+                // whatever the page unit: draw in points, on the paper's size in points.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                paperWidth = ps.DefaultPageSettings.PaperSize.Width * 0.72f;
+                paperHeight = ps.DefaultPageSettings.PaperSize.Height * 0.72f;
             }
             float curContentWidth = paperWidth;//当前内容物宽度
             float tempX = 0;
