@@ -371,7 +371,7 @@ namespace DrasaRia
                                     this.strPayTypeCode, this.G_TransId, executeValue.ToString()));
                         strPayMsg = "交易失败";
                     }
-                }, 60, "正在飞速支付,请稍等...", cancelEnable: false, timerVisable: true)
+                }, 60, "正在飞速支付,请稍等...", display_load: false, enable_cameraai: true)
                 {
                     // 设置窗体显示的位置为父窗体的中心
                     StartPosition = FormStartPosition.CenterParent
@@ -493,7 +493,7 @@ namespace DrasaRia
                     query = false;
                     strPayMsg = "无订单支付信息,请确认该订单是否已支付";
                 }
-            }, 60, "正在查询订单信息,请稍等...", cancelEnable: true, timerVisable: true);
+            }, 60, "正在查询订单信息,请稍等...", display_load: true, enable_cameraai: true);
 
             f.StartPosition = FormStartPosition.CenterScreen;
             // obj 被触发时的对象 args 触发后所需的参数集合 

@@ -70,7 +70,7 @@ namespace DrasaRia
         /// <summary>
         /// 构造方法
         /// </summary>
-        public FrmWaiting(EventHandler<EventArgs> method, int maxWaitTime, string waitMessage, bool cancelEnable = false, bool timerVisable = true, bool allowChange = true)
+        public FrmWaiting(EventHandler<EventArgs> method, int maxWaitTime, string waitMessage, bool cancelEnable = false, bool timerVisable = true, bool allowChange = true, bool display_load = true, bool enable_cameraai = false)
         {
             // Callers pass seconds; int.MaxValue marks "no timeout" and is kept as is, since
             // multiplying it by 1000 would overflow. For example, 30 becomes 30000 ms.
@@ -81,6 +81,9 @@ namespace DrasaRia
             this.Initialize(method, maxWaitTime, waitMessage, cancelEnable, timerVisable);
             // allowChange is AllowEnabled given at construction.
             this.AllowEnabled = allowChange;
+            // display_load shows the loading picture. enable_cameraai: the wait box drives no
+            // camera recognition in this program, so the value has nothing to switch.
+            this.picLoading.Visible = display_load;
         }
 
         /// <summary>
