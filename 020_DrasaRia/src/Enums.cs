@@ -100,6 +100,8 @@ namespace DrasaRia
         YunBqPrint,
         /// <summary>本机计时商品快到钟提醒</summary>
         MsgTypeWarning,
+        /// <summary>扫码点餐新订单提醒(tableUpdateMqMsg)</summary>
+        SVCode,
     }
 
     /// <summary>

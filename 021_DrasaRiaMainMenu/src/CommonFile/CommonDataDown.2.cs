@@ -3662,7 +3662,7 @@ namespace DrasaRia.MainMenu.CommonFile
                                 if (SysConfig.GetInstance().SysINITwoData.OpenSVCodeForm == "1" && !string.IsNullOrEmpty(strVoice))
                                 {
                                     WebSocketMessage webSocketMsg = new WebSocketMessage();
-                                    webSocketMsg.MsgType = WebSocketMsgType.tableUpdateMqMsg;
+                                    webSocketMsg.MsgType = WebSocketMsgType.SVCode;
                                     webSocketMsg.MsgContent = strVoice;
 
                                     SysConfig.GetInstance().WebSocketMsgBySet(webSocketMsg);
