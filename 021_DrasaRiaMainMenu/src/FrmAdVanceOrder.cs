@@ -518,7 +518,7 @@ namespace DrasaRia.MainMenu
             {
                 return;
             }
-            ResultModel<WaimaiReturnData> rm = ItemBLL.getInstance().PosAppointmentDelete(ids, HttpOperate.POST);
+            ResultModel<WaimaiReturnData> rm = ItemBLL.getInstance().PosAppointmentDelete(ids, HttpOperate.UpdateOrCancel);
             if (rm.IsSuccess)
             {
                 DrasaRiaMessageBox.ShowMsg("删除成功", "提示");

@@ -695,7 +695,7 @@ namespace DrasaRia.MainMenu
             }
 
             // All checked ids are deleted in one request; the list is reloaded only on success.
-            ResultModel<WaimaiReturnData> rt = ItemBLL.getInstance().PosAppointmentDelete(ids, HttpOperate.POST);
+            ResultModel<WaimaiReturnData> rt = ItemBLL.getInstance().PosAppointmentDelete(ids, HttpOperate.Delete);
             if (rt.IsSuccess)
             {
 

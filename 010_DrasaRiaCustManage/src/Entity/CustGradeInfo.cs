@@ -197,6 +197,11 @@ namespace DrasaRia.CustManage.Entity
         GET = 0,
         POST = 1,
         PUT = 2,
-        DELETE = 3
+        DELETE = 3,
+        // The names the appointment and advance-order calls give: post sends the batch delete,
+        // Delete and UpdateOrCancel are their own operations.
+        post = POST,
+        Delete = DELETE,
+        UpdateOrCancel = 4
     }
 }

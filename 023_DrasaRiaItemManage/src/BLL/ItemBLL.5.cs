@@ -130,7 +130,7 @@ namespace DrasaRia.ItemManage.BLL
             } 
             string strJson = new JsonFile<string>().GetListToJson(idList);
 
-            if (operate == DrasaRia.CustManage.Entity.HttpOperate.POST)
+            if (operate == DrasaRia.CustManage.Entity.HttpOperate.post)
             {
                 result = InvokingAPI.HttpPost(string.Format("{0}/api/posSalesadvanceorderh/delBatch", url),
                     APICommonData.GetInstance().ReqestAuthorization, strJson, false);
