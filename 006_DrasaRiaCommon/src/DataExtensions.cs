@@ -56,6 +56,14 @@ namespace DrasaRia
         }
 
         /// <summary>
+        /// 金额列表合计，null 为0
+        /// </summary>
+        public static decimal sum(this System.Collections.Generic.IEnumerable<decimal> values)
+        {
+            return values == null ? 0M : System.Linq.Enumerable.Sum(values);
+        }
+
+        /// <summary>
         /// 转为 bool：设置值 "1" 或 "true" 为真，其余为假
         /// </summary>
         public static bool GetBoolValue(this object obj)

@@ -34,7 +34,7 @@ namespace DrasaRia.MainMenu
         }
 
         /// <summary>
-        /// 从云端读取会员储值余额
+        /// 从云端读取会员可用储值余额
         /// </summary>
         public static decimal CalcCustRechargeLst(string custId)
         {
@@ -44,7 +44,7 @@ namespace DrasaRia.MainMenu
             {
                 throw new Exception(string.IsNullOrEmpty(rm.ErrorMessage) ? "查询会员储值余额失败" : rm.ErrorMessage);
             }
-            return cust.ttlRecharge;
+            return cust.ttlUseRecharge;
         }
 
         /// <summary>

@@ -169,7 +169,7 @@ namespace DrasaRia.MainMenu
                     {
                         try
                         {
-                            queryCrl = SalesCtr.SelQuerySalesPayState(salesPay.SalesId, SysConfig.GetInstance().HandoverHId);
+                            queryCrl = SalesCtr.SelQuerySalesPayState(salesPay.Id, SysConfig.GetInstance().HandoverHId);
                             if (queryCrl != null)
                             {
                                 // States 1 and 2 mean the recharge went through; the card usage
@@ -177,17 +177,17 @@ namespace DrasaRia.MainMenu
                                 // the server instead of being recomputed locally.
                                 if (queryCrl.rechargeState == 1 || queryCrl.rechargeState == 2)
                                 {
-                                    queryCrl.ttlUseGwk = DataParse.GetDecimal(queryCrl.cardleList.Sum(p => p.PayAmt));
+                                    queryCrl.ttlUseGwk = DataParse.GetDecimal(queryCrl.cardleList.Sum(p => p.canUsePay.sum()));
                                     queryResult = true;///查询结果
-                                    SelectedCustomer.ttlRecharge = DataParse.GetDecimal(CzCtr.CalcCustRechargeLst(SelectedCustomer.id));
+                                    SelectedCustomer.ttlUseRecharge = DataParse.GetDecimal(CzCtr.CalcCustRechargeLst(SelectedCustomer.id));
                                 }
                                 else
                                 {
                                     // Any other state backs out the attached points and the bank
                                     // payment for this sale, so a half-done payment does not leave
                                     // charges behind.
-                                    CzCtr.CancelAnnexPoint(salesPay.SalesId, StaffCode);
-                                    CzCtr.CancelBankPay(salesPay.SalesId, StaffCode, StaffName);
+                                    CzCtr.CancelAnnexPoint(salesPay.Id, StaffCode);
+                                    CzCtr.CancelBankPay(salesPay.Id, StaffCode, StaffName);
                                     queryResult = true;///查询结果
                                 }
                             }
@@ -200,7 +200,7 @@ namespace DrasaRia.MainMenu
                             resultType = ReturnType.ExecSuccess;
                             // When the query returns null, this line throws and control goes to
                             // the catch, so a null result ends as a network exception.
-                            CurrentPayment.Balance = queryCrl.ttlRecharge;///改变付款信息
+                            CurrentPayment.Balance = queryCrl.paymentBalance;///改变付款信息
                             this.txtItemCode.Focus();
                         }
                         catch (Exception ex)

@@ -44,7 +44,6 @@ namespace DrasaRia.MainMenu
             ResultModel<CustReturnData> rm = CustomerBLL.GetInstance().GetCustrechargeledger(SysConfig.GetInstance().G_StoreInfo.Id, salesId, ref crl);
             if (rm.IsSuccess && rm.Data != null && rm.Data.code == "0" && crl != null)
             {
-                crl.rechargeState = 1;
                 crl.cardleList = crl.custCardPays ?? crl.cardleList;
             }
             return crl;

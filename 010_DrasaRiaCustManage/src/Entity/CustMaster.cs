@@ -352,6 +352,15 @@ namespace DrasaRia.CustManage.Entity
                     return 0;
                 }
             }
+            // Setting the usable amount sets the balance it comes from; a value equal to the
+            // current usable amount (as a JSON round trip gives back) changes nothing.
+            set
+            {
+                if (value != ttlUseRecharge)
+                {
+                    ttlRecharge = value + (minCustValue ?? 0);
+                }
+            }
         }
 
         /// <summary>
@@ -835,6 +844,11 @@ namespace DrasaRia.CustManage.Entity
         /// 支付本金(-0.0.9)
         /// </summary>
         public decimal PayAmt { get; set; } = 0.00M;
+
+        /// <summary>
+        /// 卡类可用支付金额(查询付款状态带回)
+        /// </summary>
+        public List<decimal> canUsePay { get; set; }
 
     }
 

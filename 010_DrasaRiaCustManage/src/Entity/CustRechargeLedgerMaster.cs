@@ -374,10 +374,14 @@ namespace DrasaRia.CustManage.Entity
         public List<CustCardPay> cardleList { get; set; } = new List<CustCardPay>();
 
         /// <summary>
-        /// 付款状态(1已付款)
+        /// 付款状态(1、2已付款),查询付款状态时由台账带回
         /// </summary>
-        [Newtonsoft.Json.JsonIgnore]
         public int rechargeState { get; set; }
+
+        /// <summary>
+        /// 付款后余额(查询付款状态带回)
+        /// </summary>
+        public decimal paymentBalance { get; set; }
 
         /// <summary>
         /// 卡类支付合计
