@@ -3054,6 +3054,7 @@ CREATE TABLE IF NOT EXISTS pos_timerulegrade (
     ruleId TEXT,
     storeId TEXT,
     timeId TEXT,
+    stageId TEXT,
     gradeId TEXT,
     gradePrice NUMERIC DEFAULT '0.00',
     lineNo INTEGER,

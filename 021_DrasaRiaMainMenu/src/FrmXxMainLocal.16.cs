@@ -268,7 +268,7 @@ namespace DrasaRia.MainMenu
                                         stageTime = stageTime*60;
                                         stagePrice = stagePrice/60;
                                     }
-                                    var gradeSteps1 = timerule.timeruleGradeList.FindAll(s => s.timeId == stage.id).
+                                    var gradeSteps1 = timerule.timeruleGradeList.FindAll(s => s.stageId == stage.id).
                                         ToList();
 
                                     // The first stage exceeded prices the whole span. For example,
@@ -390,7 +390,7 @@ namespace DrasaRia.MainMenu
                                         }
                                         
                                         var singlePrice = stagePrice;
-                                        var stageGradeSteps = timerule.timeruleGradeList.FindAll(s => s.timeId == stageList[i].id).
+                                        var stageGradeSteps = timerule.timeruleGradeList.FindAll(s => s.stageId == stageList[i].id).
                                             ToList();
                                         foreach (var g in stageGradeSteps)
                                         {
@@ -456,7 +456,7 @@ namespace DrasaRia.MainMenu
                                         else
                                         {
                                             decimal singlePrice = stagePrice;
-                                            var stageGradeSteps = timerule.timeruleGradeList.FindAll(s => s.timeId == stageList[i].id).
+                                            var stageGradeSteps = timerule.timeruleGradeList.FindAll(s => s.stageId == stageList[i].id).
                                            ToList();
                                             foreach (var g in stageGradeSteps)
                                             {

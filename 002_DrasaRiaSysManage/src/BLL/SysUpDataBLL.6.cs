@@ -273,6 +273,10 @@ namespace DrasaRia.SysManage.BLL
                                       sysUpdateTime  varchar(20) DEFAULT NULL,
                                       PRIMARY KEY (id)
                                     ); ");
+                if (!CheckColumnsExists("stageId", "sqlite", "pos_timerulegrade"))
+                {
+                    dmlBuilder.Append("ALTER TABLE pos_timerulegrade add COLUMN stageId varchar(50);");
+                }
 
                 dmlBuilder.Append(@"CREATE TABLE IF NOT EXISTS pos_timerulestage (
                                   id varchar(50) NOT NULL ,

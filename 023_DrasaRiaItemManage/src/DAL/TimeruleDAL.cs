@@ -341,6 +341,10 @@ namespace DrasaRia.ItemManage.DAL
                     {
                         model.timeId = dataRow["timeId"].ToString();
                     }
+                    if (dataRow["stageId"] != DBNull.Value)
+                    {
+                        model.stageId = dataRow["stageId"].ToString();
+                    }
                     if (dataRow["gradeId"] != DBNull.Value)
                     {
                         model.gradeId = dataRow["gradeId"].ToString();

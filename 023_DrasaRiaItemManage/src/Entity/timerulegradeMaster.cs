@@ -31,6 +31,11 @@ namespace DrasaRia.ItemManage.Entity
         public string timeId { get; set; }
 
         /// <summary>
+        /// 关联的阶梯Id
+        /// </summary>
+        public string stageId { get; set; }
+
+        /// <summary>
         /// 会员等级Id
         /// </summary>
         public string gradeId { get; set; }
