@@ -261,8 +261,6 @@ namespace DrasaRia.ItemManage.BLL
             {
                 decimal ttlCommealAmt = objDetail.LstComboSales.Sum(p => p.RetailPrice * p.SalesQty);
                 decimal nPQty = 0;
-                // Read before the loop, which overwrites each part's SalesQty.
-                decimal firstYunQty = objDetail.LstComboSales[0].SalesQty;
                 objDetail.LstComboSales.ForEach(delegate (SalesDetailMaster addition)
                 {
                     //可以退货数量
@@ -274,10 +272,10 @@ namespace DrasaRia.ItemManage.BLL
                     if (isYun)
                     {
                         // A cloud line is matched by item code and sale price. A non-cloud line is
-                        // matched by bar code and retail price. The return screen has already
-                        // turned the cloud sale's part lines into local lines in LstComboSales.
-                        returnItem = objDetail.LstComboSales.FirstOrDefault(p =>
-                            p.ItemCode == addition.ItemCode && p.SalesPrice == addition.SalesPrice);
+                        // matched by bar code and retail price.
+                        var item = objDetail.YunSalesDetail.posSaleitem.FirstOrDefault(p =>
+                            p.Code == addition.ItemCode && p.Price == addition.SalesPrice);
+                        returnItem = SalesHBLL.GetInstance().ConvertYunModelToSalesModel(item);
                     }
                     else
                     {
@@ -287,9 +285,9 @@ namespace DrasaRia.ItemManage.BLL
                     {
                         if (isYun)
                         {
-                            // Only the first cloud line's quantity is checked. When it is 1, the part
+                            // Only the first cloud line's Qty is checked. When it is 1, the part
                             // quantity is scaled by the returned quantity without a cap.
-                            if (firstYunQty == 1)
+                            if (objDetail.YunSalesDetail.posSaleitem[0].Qty == 1)
                             {
                                 unReturnQty = returnItem.SalesQty * addition.SalesQty;
                             }

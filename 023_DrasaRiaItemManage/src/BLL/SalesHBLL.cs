@@ -49,6 +49,15 @@ namespace DrasaRia.ItemManage.BLL
             return instance;
         }
 
+        /// <summary>
+        /// 云端销售商品行转为本地销售明细(编码、售价、数量),空行为null
+        /// </summary>
+        public SalesDetailMaster ConvertYunModelToSalesModel(YunSaleItem item)
+        {
+            if (item == null) return null;
+            return new SalesDetailMaster { ItemCode = item.Code, SalesPrice = item.Price, SalesQty = item.Qty };
+        }
+
         public DBSQLCommand UpdateCancelStatus(SalesHMaster model)
         {
             return dal.UpdateCancelStatus(model);

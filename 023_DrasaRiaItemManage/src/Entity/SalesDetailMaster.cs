@@ -1736,6 +1736,8 @@ namespace DrasaRia.ItemManage.Entity
         public List<ItemComBoGroup> LstGroups { get; set; } //套餐分组
         public List<ItemComBo> LstCombo { get; set; } // 商品绑定的套餐
         public List<SalesDetailMaster> LstComboSales { get; set; }  //套餐明细
+        [Newtonsoft.Json.JsonIgnore]
+        public YunSalesDetailMaster YunSalesDetail { get; set; } //云端销售单明细(退货)
         public List<SalesDetailMaster> LstPackageSales { get; set; } //包装明细
         public System.Drawing.Image OperateImage { get; set; }
         public bool IsExchangeGoods { get; set; } //是否换购
