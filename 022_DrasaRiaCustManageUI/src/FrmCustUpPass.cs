@@ -42,6 +42,23 @@ namespace DrasaRia.CustManageUI
                 txtConfirmPass.Focus();
                 return;
             }
+            // An empty store system code means standalone mode: the password is checked and
+            // changed in the local member table only, as the password reset does.
+            if (string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode))
+            {
+                if (!string.IsNullOrEmpty(custMaster.password) && string.Compare(custMaster.password, Utils.ToMD5String(txtOldPass.Text), true) != 0)
+                {
+                    DrasaRiaMessageBox.ShowMsg("原密码错误！");
+                    txtOldPass.Focus();
+                    return;
+                }
+                CustBLL.GetInstance().ChangePassword(custMaster.id, txtNewPass.Text);
+                Log.SaveLogByBusiness(string.Format("单机版修改会员密码:{0}", custMaster.custCode));
+                custMaster.password = Utils.ToMD5String(txtNewPass.Text);
+                DialogResult = DialogResult.OK;
+                Close();
+                return;
+            }
             ResultModel<CustReturnData> rm = CustomerBLL.GetInstance().CustChangePassword(custMaster.id, txtOldPass.Text, txtNewPass.Text);
             if (rm.IsSuccess && rm.Data != null && rm.Data.code == "0")
             {
