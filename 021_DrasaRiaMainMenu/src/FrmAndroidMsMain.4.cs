@@ -835,7 +835,7 @@ namespace DrasaRia.MainMenu
         /// <param name="salesAmt"></param>
         private bool OpenWinWeight(ItemMaster obj, SalesDetailMaster objDetail, bool changeQty, decimal currentSumWeight)
         {
-            FrmTransWeight frmWeight = new FrmTransWeight(objDetail,ucAndroidSalesRowList1.SalesItemList,changeQty,currentSumWeight, obj);
+            FrmTakeWeight frmWeight = new FrmTakeWeight(objDetail.SalesPrice,objDetail,ucAndroidSalesRowList1.SalesItemList,changeQty,currentSumWeight, obj);
             frmWeight.StartPosition = FormStartPosition.CenterScreen;
             frmWeight.ShowDialog();
             if (frmWeight.DialogResult == DialogResult.OK)

@@ -788,7 +788,7 @@ namespace DrasaRia.MainMenu
 
         private bool OpenWinWeight(ItemMaster obj, SalesDetailMaster objDetail, bool changeQty = false, decimal currentSumWeight = 0) {
             obj.IsShow = true;
-            FrmTransWeight vFrmTakeWeight = new FrmTransWeight(objDetail, this.ucGoodsRowList1.SalesItemList, changeQty, currentSumWeight, obj);
+            FrmTakeWeight vFrmTakeWeight = new FrmTakeWeight(objDetail.SalesPrice, objDetail, this.ucGoodsRowList1.SalesItemList, changeQty, currentSumWeight, obj);
             vFrmTakeWeight.StartPosition = FormStartPosition.CenterScreen;
             vFrmTakeWeight.ShowDialog();
             if (vFrmTakeWeight.DialogResult == DialogResult.OK)

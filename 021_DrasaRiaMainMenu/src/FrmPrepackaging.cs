@@ -2354,7 +2354,7 @@ namespace DrasaRia.MainMenu
             string keyWordStr = string.Format("商品:{0} 销售价格:{1}/{2} ", obj.ItemName, objDetail.SalesPrice.ToString("N2"), obj.UnitName);
             if (obj.FlagType == MeasureFlagType.WEIGHT)
             {
-                FrmTransWeight frmItemWeight = new FrmTransWeight(objDetail, null, changeQty, currentSumWeight, obj);
+                FrmTakeWeight frmItemWeight = new FrmTakeWeight(objDetail.SalesPrice, objDetail, null, changeQty, currentSumWeight, obj);
                 frmItemWeight.StartPosition = FormStartPosition.CenterScreen;
                 frmItemWeight.ShowDialog();
                 if (frmItemWeight.DialogResult == DialogResult.OK)
@@ -2374,8 +2374,8 @@ namespace DrasaRia.MainMenu
             }
             else if (obj.FlagType == MeasureFlagType.PCS)
             {
-                // Counted items use the same dialog, which counts portions by weight.
-                FrmTransWeight frmItemWeight = new FrmTransWeight(objDetail, null, changeQty, currentSumWeight, obj);
+                // Counted items use the same dialog, with the extra argument 1.
+                FrmTakeWeight frmItemWeight = new FrmTakeWeight(objDetail.SalesPrice, objDetail, null, changeQty, currentSumWeight, obj, 1);
                 frmItemWeight.StartPosition = FormStartPosition.CenterScreen;
                 frmItemWeight.ShowDialog();
                 if (frmItemWeight.DialogResult == DialogResult.OK)

@@ -71,6 +71,18 @@ namespace DrasaRia.MainMenu
             lblUnitName.Text = unitName;
         }
 
+        /// <summary>
+        /// 按给定的销售价称重(FrmTakeWeight)
+        /// </summary>
+        protected FrmTransWeight(decimal salesPrice, SalesDetailMaster objDtail, List<SalesDetailMaster> lstSales, bool changeQty, decimal currentSumWeight, ItemMaster obj)
+            : this(objDtail, lstSales, changeQty, currentSumWeight, obj)
+        {
+            this.RetailPrice = salesPrice;
+            this.txtPrice.TextChanged -= txtPrice_TextChanged;
+            this.txtPrice.Text = RetailPrice.ToString("N2");
+            this.txtPrice.TextChanged += txtPrice_TextChanged;
+        }
+
         public int weightNumber = 0;
 
         public bool IsOpenPrint;

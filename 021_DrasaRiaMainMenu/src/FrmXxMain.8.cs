@@ -676,7 +676,7 @@ namespace DrasaRia.MainMenu
         /// <returns></returns>
         private bool OpenWinWeight(ItemMaster obj, SalesDetailMaster objDetail, bool changeQty, decimal currentSumWeight)
         {
-            FrmTransWeight frmTkeWeight = new FrmTransWeight(objDetail, this.ShopSalesDetailList, changeQty, currentSumWeight, obj);
+            FrmTakeWeight frmTkeWeight = new FrmTakeWeight(objDetail.SalesPrice, objDetail, this.ShopSalesDetailList, changeQty, currentSumWeight, obj);
 
             frmTkeWeight.StartPosition = FormStartPosition.CenterScreen;
             frmTkeWeight.ShowDialog();

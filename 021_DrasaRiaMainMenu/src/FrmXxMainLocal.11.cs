@@ -560,7 +560,7 @@ namespace DrasaRia.MainMenu
         }
         private bool OpenWinWeight(DrasaRia.ItemManage.Entity.ItemMaster obj, SalesDetailMaster objDetail, bool changeQty, decimal currentSumWeight)
         {
-            FrmTransWeight frm = new FrmTransWeight(objDetail, ShopSalesDetailList, changeQty, currentSumWeight, obj);
+            FrmTakeWeight frm = new FrmTakeWeight(objDetail.SalesPrice, objDetail, ShopSalesDetailList, changeQty, currentSumWeight, obj);
 
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
