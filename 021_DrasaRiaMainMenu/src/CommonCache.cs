@@ -456,7 +456,7 @@ namespace DrasaRia.MainMenu
                                     {
                                         ItemId = strImageName,
                                         ItemCode = strItemCode,
-                                        Imgbyte = File.ReadAllBytes(image)
+                                        Imgbyte = CommonImage.ImgageToByte(image)
                                     });
                                 }
                             }

@@ -60,5 +60,16 @@ namespace DrasaRia.CommonTool
                 return ms.ToArray();
             }
         }
+
+        /// <summary>
+        /// 图片文件转字节数组（读出图片后按上面的方式保存）
+        /// </summary>
+        public static byte[] ImgageToByte(string imagePath)
+        {
+            using (Image image = Image.FromFile(imagePath))
+            {
+                return ImgageToByte(image);
+            }
+        }
     }
 }
