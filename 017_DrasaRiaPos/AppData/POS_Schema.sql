@@ -3071,6 +3071,7 @@ CREATE TABLE IF NOT EXISTS pos_timerulestage (
     includeAll INTEGER DEFAULT '1',
     lineNo INTEGER DEFAULT '0',
     sysUpdateTime TEXT,
+    stageEndTime NUMERIC,
     PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_timeruletime (

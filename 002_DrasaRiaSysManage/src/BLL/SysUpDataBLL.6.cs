@@ -290,6 +290,10 @@ namespace DrasaRia.SysManage.BLL
                                   sysUpdateTime  varchar(20) DEFAULT NULL,
                                   PRIMARY KEY (id)
                                 ) ; ");
+                if (!CheckColumnsExists("stageEndTime", "sqlite", "pos_timerulestage"))
+                {
+                    dmlBuilder.Append("ALTER TABLE pos_timerulestage add COLUMN stageEndTime decimal(8,2);");
+                }
 
                 dmlBuilder.Append(@"CREATE TABLE IF NOT EXISTS pos_timeruletime (
                                   id varchar(50) NOT NULL ,
