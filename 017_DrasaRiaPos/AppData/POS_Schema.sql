@@ -3054,6 +3054,7 @@ CREATE TABLE IF NOT EXISTS pos_timerulegrade (
     ruleId TEXT,
     storeId TEXT,
     timeId TEXT,
+    stageId TEXT,
     gradeId TEXT,
     gradePrice NUMERIC DEFAULT '0.00',
     lineNo INTEGER,
@@ -3070,6 +3071,7 @@ CREATE TABLE IF NOT EXISTS pos_timerulestage (
     includeAll INTEGER DEFAULT '1',
     lineNo INTEGER DEFAULT '0',
     sysUpdateTime TEXT,
+    stageEndTime NUMERIC,
     PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_timeruletime (

@@ -273,6 +273,10 @@ namespace DrasaRia.SysManage.BLL
                                       sysUpdateTime  varchar(20) DEFAULT NULL,
                                       PRIMARY KEY (id)
                                     ); ");
+                if (!CheckColumnsExists("stageId", "sqlite", "pos_timerulegrade"))
+                {
+                    dmlBuilder.Append("ALTER TABLE pos_timerulegrade add COLUMN stageId varchar(50);");
+                }
 
                 dmlBuilder.Append(@"CREATE TABLE IF NOT EXISTS pos_timerulestage (
                                   id varchar(50) NOT NULL ,
@@ -286,6 +290,10 @@ namespace DrasaRia.SysManage.BLL
                                   sysUpdateTime  varchar(20) DEFAULT NULL,
                                   PRIMARY KEY (id)
                                 ) ; ");
+                if (!CheckColumnsExists("stageEndTime", "sqlite", "pos_timerulestage"))
+                {
+                    dmlBuilder.Append("ALTER TABLE pos_timerulestage add COLUMN stageEndTime decimal(8,2);");
+                }
 
                 dmlBuilder.Append(@"CREATE TABLE IF NOT EXISTS pos_timeruletime (
                                   id varchar(50) NOT NULL ,
