@@ -66,7 +66,7 @@ namespace DrasaRia.SysManageUI
                 DrasaRiaMessageBox.ShowMsg("请先获取验证码", "注册云账户");
                 return;
             }
-            RegStoreInfo regInfo = new RegStoreInfo { softwareServiceID = txtCode.Text.Trim(), codeId = codeId };
+            RegStoreInfo regInfo = new RegStoreInfo { code = txtCode.Text.Trim(), codeId = codeId, storeName = storeName, mobile = mobile, password = password, storeId = StoreId };
             var result = HttpPostBLL.RegStoreInfo(APICommonData.HttpRegURL, regInfo);
             RegSuccessInfo info = result.Data != null && result.Data.code == "0" ? result.Data.data : null;
             if (info == null || string.IsNullOrEmpty(info.storeSysCode))

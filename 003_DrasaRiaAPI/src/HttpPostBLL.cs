@@ -845,10 +845,18 @@ namespace DrasaRia.API
                         objResult.ErrorMessage = jsonObj["msg"] + "";
                         if (objResult.ErrorCode.Equals("0"))
                         {
-                            StoreInfoByJson data = jsonObj["data"].ToObject<StoreInfoByJson>();
-                            if (data!=null)
+                            try
                             {
-                                objResult.Data = data;
+                                StoreInfoByJson data = jsonObj["data"].ToObject<StoreInfoByJson>();
+                                if (data != null)
+                                {
+                                    objResult.Data = data;
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                objResult.IsSuccess = false;
+                                DrasaRia.TLog.Log.SaveLogByError($"获取门店信息:{ex.Message} {result.Data}");
                             }
                         }
                     }

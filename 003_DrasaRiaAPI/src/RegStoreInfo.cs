@@ -10,6 +10,22 @@ namespace DrasaRia.API
 
         public string codeId { get; set; }
 
+        /// <summary>
+        /// 短信验证码
+        /// </summary>
+        public string code { get; set; }
+
+        public string storeName { get; set; }
+
+        public string mobile { get; set; }
+
+        public string password { get; set; }
+
+        /// <summary>
+        /// 本机门店Id, 云端门店沿用
+        /// </summary>
+        public string storeId { get; set; }
+
         public string timeStamp { get; set; }
 
         public string sign { get; set; }

@@ -3296,7 +3296,7 @@ namespace DrasaRia
                 wp_store_payconfigExtendBLL.GetInstance().GetPayDecode(storeId, out strData);
             if (lstpayConfigExtend != null && lstpayConfigExtend.Count > 0)
             {
-                string strKey = PayDecryptMaster.DecryptECB(strData, storeId.Substring(0, 24));
+                string strKey = PayDecryptMaster.DecryptECB(strData, storeId.Length > 24 ? storeId.Substring(0, 24) : storeId);
                 foreach (wp_store_payconfigExtendMaster lsData in lstpayConfigExtend)
                 {
                     PropertyInfo[] propLstpayConfigExtend = lsData.GetType().GetProperties();

@@ -112,6 +112,7 @@ namespace DrasaRia.MainMenu
                                 //获客参数
                                 if (SysConfig.GetInstance().G_StoreInfo.StoreVersion != StoreVersionInfo.SaaS)
                                 {
+                                    SysConfig.POSClientId = POSClientBLL.GetInstance().GetModelByPOSId(SysConfig.POSId)?.Id;
                                     HttpPostBLL.GetPOSClinetInfo(SysConfig.POSClientId);
                                 }
                                 DataSwap.GetInstance().GetCloudParam(SysConfig.GetInstance().G_StoreInfo.Id);

@@ -162,6 +162,8 @@ namespace DrasaRia.SysManage.DAL
                     {
                         model.StoreSysCode = dr["StoreSysCode"].ToString();
                     }
+                    // A store with a cloud system code keeps its data with the cloud.
+                    model.yunVersionData = !string.IsNullOrEmpty(model.StoreSysCode);
                     if (dr["Remark"] != DBNull.Value)
                     {
                         model.Remark = dr["Remark"].ToString();

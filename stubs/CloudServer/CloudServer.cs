@@ -1,0 +1,368 @@
+// Stand-in of the cloud server that the program calls (registration, cloud login, full and incremental
+// download, upload, store and terminal checks, pay configuration). It is not the real service: it answers
+// on 127.0.0.1 only, from its own SQLite data file, with the request and reply shapes the program's callers
+// (HttpPostBLL, DataSwap, PayConfiguration) read. Its tables have the program's own layout (POS_Schema.sql),
+// seed.sql fills a new data file, and batchSelect runs the SQL the program sends against that data.
+// Start: mono CloudServer.exe PORT [DATAFILE]   (see README, "Cloud stand-in").
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace DrasaRia.CloudServer
+{
+    public class CloudServer
+    {
+        private readonly HttpListener listener = new HttpListener();
+        private readonly string connection;
+        private readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
+        private Thread loop;
+        public string BaseUrl { get; private set; }
+
+        public static void Main(string[] args)
+        {
+            int port = args.Length > 0 ? int.Parse(args[0]) : 18046;
+            string dataFile = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cloud.db");
+            CloudServer server = new CloudServer(port, dataFile);
+            server.Start();
+            Console.WriteLine("cloud stand-in listening on {0}, data {1}", server.BaseUrl, dataFile);
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        public CloudServer(int port, string dataFile)
+        {
+            BaseUrl = string.Format("http://127.0.0.1:{0}", port);
+            listener.Prefixes.Add(BaseUrl + "/");
+            connection = string.Format("Data Source={0};", dataFile);
+            if (!File.Exists(dataFile))
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                Execute(File.ReadAllText(Path.Combine(dir, "POS_Schema.sql")));
+                // The cloud keeps a change time on every table (downloads filter on it).
+                foreach (DataRow row in Query("SELECT name FROM sqlite_master WHERE type='table'").Rows)
+                {
+                    string table = row["name"].ToString();
+                    if (!Query(string.Format("PRAGMA table_info([{0}])", table)).Rows.Cast<DataRow>().Any(c => string.Equals(c["name"].ToString(), "SysUpdateTime", StringComparison.OrdinalIgnoreCase)))
+                        Execute(string.Format("ALTER TABLE [{0}] ADD COLUMN SysUpdateTime TEXT", table));
+                }
+                Execute(File.ReadAllText(Path.Combine(dir, "seed.sql")));
+            }
+        }
+
+        public void Start()
+        {
+            listener.Start();
+            loop = new Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = listener.GetContext(); } catch { break; }
+                    ThreadPool.QueueUserWorkItem(_ => Serve(context));
+                }
+            }) { IsBackground = true };
+            loop.Start();
+        }
+
+        public void Stop()
+        {
+            listener.Stop();
+            listener.Close();
+        }
+
+        private void Serve(HttpListenerContext context)
+        {
+            string path = context.Request.Url.AbsolutePath.TrimEnd('/');
+            string body;
+            using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                body = reader.ReadToEnd();
+            int status = 200;
+            object reply;
+            try
+            {
+                reply = Route(context.Request, path, body, ref status);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("{0} {1}: {2}", path, body.Length > 300 ? body.Substring(0, 300) : body, ex.Message);
+                reply = Fail("9999", ex.Message);
+            }
+            Console.WriteLine("{0} {1} {2} -> {3}", DateTime.Now.ToString("HH:mm:ss"), context.Request.HttpMethod, context.Request.Url.PathAndQuery, status);
+            byte[] bytes = reply as byte[] ?? Encoding.UTF8.GetBytes(reply as string ?? JsonConvert.SerializeObject(reply));
+            context.Response.StatusCode = status;
+            context.Response.ContentType = reply is byte[] ? "application/zip" : "application/json;charset=UTF-8";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        private object Route(HttpListenerRequest request, string path, string body, ref int status)
+        {
+            string q(string name) => request.QueryString[name];
+            if (path == "/ucenter/getToken") return GetToken(JObject.Parse(body));
+            if (path == "/ucenter/getCode") return GetCode(q("mobile"));
+            if (path == "/ucenter/register") return Register(JObject.Parse(body));
+            if (path == "/api/common/getServerTime") return Ok((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds);
+            // The export service is called without a token: the store id and system code name the store.
+            if (path == "/image/exportDbData") return Export(JObject.Parse(body), ref status);
+            string storeId = StoreOf(request);
+            if (storeId == null)
+            {
+                status = 401;
+                return Fail("401", "token无效");
+            }
+            if (path == "/api/commonInterface/batchSelect") return BatchSelect(JObject.Parse(body));
+            if (path == "/api/common/batchUploadToDB") return Upload(JObject.Parse(body));
+            if (path.StartsWith("/api/posStore/getStoreInfo/")) return StoreInfo(path.Substring(path.LastIndexOf('/') + 1));
+            if (path.StartsWith("/api/posPosclient/")) return PosClient(storeId, path.Substring(path.LastIndexOf('/') + 1));
+            if (path == "/hpay/wpStorePayconfig/queryPayConfigListV2") return PayConfig(q("storeId"));
+            if (path == "/api/posCouponh/page") return Page("pos_couponh", storeId, q("page"), q("limit"));
+            if (path == "/comm/Whitelist/getWhiteList") return Ok(new JArray());
+            status = 404;
+            return Fail("404", "stand-in has no route " + path);
+        }
+
+        #region login and registration
+        private object GetToken(JObject req)
+        {
+            // username is the account, or "account:staffCode" for a staff login.
+            string[] user = req.Value<string>("username").Split(':');
+            DataTable account = Query("SELECT * FROM cloud_user WHERE mobile=@p0", user[0]);
+            if (account.Rows.Count == 0) return Fail("1", "账号不存在", "27014");
+            DataRow acc = account.Rows[0];
+            if (acc["disabled"].ToString() == "1") return Fail("1", "账号已禁用", "101001");
+            string password = req.Value<string>("password");
+            if (user.Length > 1)
+            {
+                DataTable staff = Query("SELECT * FROM POS_Staff WHERE StoreId=@p0 AND StaffCode=@p1 AND IsDelete=0", acc["storeId"], user[1]);
+                if (staff.Rows.Count == 0) return Fail("1", "账号不存在", "27014");
+                if (!string.Equals(staff.Rows[0]["Password"].ToString(), password, StringComparison.OrdinalIgnoreCase)) return Fail("1", "密码错误", "27013");
+            }
+            else if (acc["password"].ToString() != password) return Fail("1", "密码错误", "27013");
+            DataRow store = Query("SELECT * FROM POS_Store WHERE Id=@p0", acc["storeId"]).Rows[0];
+            string token = Guid.NewGuid().ToString("N");
+            lock (tokens) tokens[token] = acc["storeId"].ToString();
+            JObject posStore = new JObject
+            {
+                ["id"] = store["Id"].ToString(),
+                ["storeName"] = store["StoreName"].ToString(),
+                ["storeSysCode"] = store["StoreSysCode"].ToString(),
+                ["storeVersionType"] = store["StoreVersionType"].ToString(),
+                ["expiretionTime"] = store["ExpiretionTime"].ToString(),
+                ["parentId"] = store["ParentId"].ToString(),
+                ["tradeType"] = store["TradeType"].ToString(),
+                ["storeType"] = store["StoreType"].ToString(),
+                ["mobileNo"] = acc["mobile"].ToString(),
+                ["checkPayPlug"] = "0"
+            };
+            JObject data = new JObject
+            {
+                ["access_token"] = token,
+                ["expires_in"] = 7200,
+                ["token_type"] = "Bearer",
+                ["storeId"] = store["Id"].ToString(),
+                ["storeSysCode"] = store["StoreSysCode"].ToString(),
+                ["expiretionTime"] = store["ExpiretionTime"].ToString(),
+                ["storeVersionType"] = store["StoreVersionType"].ToString(),
+                ["parentId"] = store["ParentId"].ToString(),
+                ["serverTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                ["posStore"] = posStore.ToString(Formatting.None),
+                ["apos_api_domain"] = BaseUrl,
+                ["apos_exportdb"] = BaseUrl,
+                ["apos_env"] = "standin"
+            };
+            return new JObject { ["code"] = "0", ["msg"] = "成功", ["data"] = data };
+        }
+
+        private object GetCode(string mobile)
+        {
+            if (string.IsNullOrEmpty(mobile) || mobile.Length != 11) return Fail("1", "手机号不正确");
+            // No SMS goes out here: the code is kept in the data file, where the tester reads it.
+            string id = Guid.NewGuid().ToString("N");
+            string code = new Random().Next(100000, 999999).ToString();
+            Execute("INSERT INTO cloud_smscode(id,mobile,code,createdTime) VALUES(@p0,@p1,@p2,datetime('now','localtime'))", id, mobile, code);
+            Console.WriteLine("sms code for {0}: {1}", mobile, code);
+            return Ok(new JObject { ["id"] = id, ["customerMobile"] = mobile, ["validSeconds"] = "300" });
+        }
+
+        private object Register(JObject req)
+        {
+            string mobile = req.Value<string>("mobile");
+            DataTable sms = Query("SELECT * FROM cloud_smscode WHERE id=@p0 AND mobile=@p1 AND code=@p2", req.Value<string>("codeId"), mobile, req.Value<string>("code"));
+            if (sms.Rows.Count == 0) return Fail("1", "验证码错误");
+            if (Query("SELECT 1 FROM cloud_user WHERE mobile=@p0", mobile).Rows.Count > 0) return Fail("1", "手机号已注册");
+            // The store keeps the id the till has, so the till's data and the cloud's stay one store.
+            string storeId = req.Value<string>("storeId");
+            if (string.IsNullOrEmpty(storeId) || Query("SELECT 1 FROM POS_Store WHERE Id=@p0", storeId).Rows.Count > 0)
+                storeId = Guid.NewGuid().ToString("N");
+            string sysCode = "S" + DateTime.Now.ToString("yyMMddHHmmss");
+            string expire = DateTime.Now.AddYears(1).ToString("yyyy-MM-dd");
+            Execute("INSERT INTO POS_Store(Id,StoreCode,StoreName,TradeType,StoreType,StoreVersionType,StoreSysCode,ExpiretionTime,isCheckPos,ParentId,Disabled,IsDelete,IsSys,createdTime,SysUpdateTime) "
+                + "VALUES(@p0,'0001',@p1,'1','1','standard',@p2,@p3,'0','',0,0,1,datetime('now','localtime'),datetime('now','localtime'))", storeId, req.Value<string>("storeName"), sysCode, expire);
+            Execute("INSERT INTO cloud_user(mobile,password,storeId,disabled) VALUES(@p0,@p1,@p2,'0')", mobile, req.Value<string>("password"), storeId);
+            return Ok(new JObject { ["storeSysCode"] = sysCode, ["storeName"] = req.Value<string>("storeName"), ["mobileNo"] = mobile, ["expiretionTime"] = expire, ["storeId"] = storeId, ["apos_api_domain"] = BaseUrl });
+        }
+        #endregion
+
+        #region data
+        private object BatchSelect(JObject req)
+        {
+            JArray data = new JArray();
+            foreach (JObject table in req["tableNames"])
+            {
+                // The SQL is the program's own, run as it is sent.
+                DataTable rows = Query(table.Value<string>("Value"));
+                data.Add(new JObject { ["tableName"] = table.Value<string>("Key"), ["list"] = JArray.FromObject(rows) });
+            }
+            return Ok(data);
+        }
+
+        private object Upload(JObject req)
+        {
+            using (SQLiteConnection conn = Open())
+            using (SQLiteTransaction tran = conn.BeginTransaction())
+            {
+                foreach (JObject part in req["allDataList"])
+                {
+                    string table = part.Value<string>("tableName");
+                    HashSet<string> columns = new HashSet<string>(Query(string.Format("PRAGMA table_info([{0}])", table)).Rows.Cast<DataRow>().Select(r => r["name"].ToString()), StringComparer.OrdinalIgnoreCase);
+                    string key = part.Value<string>("primaryKey") ?? "id";
+                    foreach (JObject row in part["dataList"] ?? new JArray())
+                    {
+                        List<JProperty> props = row.Properties().Where(p => columns.Contains(p.Name) && !p.Name.Equals("SysUpdateTime", StringComparison.OrdinalIgnoreCase)).ToList();
+                        using (SQLiteCommand cmd = conn.CreateCommand())
+                        {
+                            cmd.Transaction = tran;
+                            cmd.CommandText = string.Format("DELETE FROM [{0}] WHERE [{1}]=@k", table, key);
+                            cmd.Parameters.AddWithValue("@k", (string)row.Properties().FirstOrDefault(p => p.Name.Equals(key, StringComparison.OrdinalIgnoreCase))?.Value);
+                            cmd.ExecuteNonQuery();
+                            cmd.Parameters.Clear();
+                            cmd.CommandText = string.Format("INSERT INTO [{0}]({1},SysUpdateTime) VALUES({2},datetime('now','localtime'))", table,
+                                string.Join(",", props.Select(p => "[" + p.Name + "]")), string.Join(",", props.Select((p, i) => "@v" + i)));
+                            for (int i = 0; i < props.Count; i++)
+                                cmd.Parameters.AddWithValue("@v" + i, props[i].Value.Type == JTokenType.Null ? null : ((JValue)props[i].Value).Value);
+                            cmd.ExecuteNonQuery();
+                        }
+                    }
+                }
+                tran.Commit();
+            }
+            return Ok("");
+        }
+
+        private object Export(JObject req, ref int status)
+        {
+            string storeId = req.Value<string>("storeId");
+            if (Query("SELECT 1 FROM POS_Store WHERE Id=@p0 AND StoreSysCode=@p1", storeId, req.Value<string>("storeSysCode")).Rows.Count == 0)
+            {
+                status = 403;
+                return Fail("403", "门店不存在");
+            }
+            // One table a request: a zip of <table>.header (tab-separated names) and <table>.data
+            // (fields split by ~/~, each record ending in ~l~d, \N for null).
+            JObject tab = (JObject)req["tableList"][0];
+            string table = tab.Value<string>("tableName");
+            string sql = string.Format("SELECT * FROM [{0}] WHERE StoreId=@p0", table);
+            if (!string.IsNullOrEmpty(tab.Value<string>("selectBeginTime"))) sql += " AND SysUpdateTime>=@p1";
+            sql += " " + tab.Value<string>("extCondition");
+            DataTable rows = Query(sql, storeId, tab.Value<string>("selectBeginTime"));
+            StringBuilder data = new StringBuilder();
+            foreach (DataRow row in rows.Rows)
+                data.Append(string.Join("~/~", row.ItemArray.Select(v => v == DBNull.Value ? "\\N" : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))).Append("~l~d\n");
+            MemoryStream zip = new MemoryStream();
+            using (System.IO.Compression.ZipArchive archive = new System.IO.Compression.ZipArchive(zip, System.IO.Compression.ZipArchiveMode.Create, true))
+            {
+                foreach (KeyValuePair<string, string> file in new Dictionary<string, string> { [table + ".header"] = string.Join("\t", rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName)), [table + ".data"] = data.ToString() })
+                    using (StreamWriter writer = new StreamWriter(archive.CreateEntry(file.Key).Open(), new UTF8Encoding(false)))
+                        writer.Write(file.Value);
+            }
+            return zip.ToArray();
+        }
+
+        private object StoreInfo(string storeId)
+        {
+            DataTable store = Query("SELECT * FROM POS_Store WHERE Id=@p0", storeId);
+            if (store.Rows.Count == 0) return Fail("1", "门店不存在");
+            DataRow s = store.Rows[0];
+            return Ok(new JObject
+            {
+                ["parentId"] = s["ParentId"].ToString(),
+                ["storeVersionType"] = s["StoreVersionType"].ToString(),
+                ["expiretionTime"] = s["ExpiretionTime"].ToString(),
+                ["isCheckPos"] = s["isCheckPos"].ToString(),
+                ["storeClearFlag"] = s["StoreClearFlag"].ToString(),
+                ["th3dChannel"] = ""
+            });
+        }
+
+        private object PosClient(string storeId, string clientId)
+        {
+            // A terminal the cloud has not seen waits for approval when the store checks its terminals.
+            DataTable client = Query("SELECT * FROM POS_POSClient WHERE id=@p0", clientId);
+            if (client.Rows.Count == 0) return Ok(null);
+            return Ok(new JObject { ["id"] = clientId, ["isActive"] = client.Rows[0]["isActive"].ToString(), ["storeId"] = storeId });
+        }
+
+        private object PayConfig(string storeId)
+        {
+            JArray list = JArray.FromObject(Query("SELECT * FROM wp_store_payconfig WHERE storeId=@p0 AND status='1'", storeId));
+            return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = new JObject { ["encryptData"] = list } };
+        }
+
+        private object Page(string table, string storeId, string page, string limit)
+        {
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) ? y : 20;
+            DataTable rows = Query(string.Format("SELECT * FROM [{0}] WHERE StoreId=@p0 LIMIT {1} OFFSET {2}", table, l, (p - 1) * l), storeId);
+            return Ok(new JObject { ["records"] = JArray.FromObject(rows), ["total"] = rows.Rows.Count, ["current"] = p });
+        }
+        #endregion
+
+        #region helpers
+        private string StoreOf(HttpListenerRequest request)
+        {
+            string auth = request.Headers["Authorization"] ?? "";
+            string token = auth.StartsWith("Bearer ") ? auth.Substring(7).Trim() : auth;
+            lock (tokens) return tokens.TryGetValue(token, out string storeId) ? storeId : null;
+        }
+
+        private static JObject Ok(object data) => new JObject { ["code"] = "0", ["msg"] = "成功", ["success"] = true, ["data"] = data == null ? null : JToken.FromObject(data) };
+
+        private static JObject Fail(string code, string msg, string errorCode = null) => new JObject { ["code"] = code, ["msg"] = msg, ["errorCode"] = errorCode ?? code, ["success"] = false };
+
+        private SQLiteConnection Open()
+        {
+            SQLiteConnection conn = new SQLiteConnection(connection);
+            conn.Open();
+            return conn;
+        }
+
+        private DataTable Query(string sql, params object[] values)
+        {
+            using (SQLiteConnection conn = Open())
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                DataTable table = new DataTable();
+                new SQLiteDataAdapter(cmd).Fill(table);
+                return table;
+            }
+        }
+
+        private void Execute(string sql, params object[] values)
+        {
+            using (SQLiteConnection conn = Open())
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+        #endregion
+    }
+}

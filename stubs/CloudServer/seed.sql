@@ -1,0 +1,21 @@
+-- Data of a new stand-in data file: one cloud store (id 1, as a fresh till's store), its account,
+-- staff, terminal, categories, units, items, payments and pay configuration. Change it with sqlite3.
+CREATE TABLE IF NOT EXISTS cloud_user (mobile TEXT PRIMARY KEY, password TEXT, storeId TEXT, disabled TEXT DEFAULT '0');
+CREATE TABLE IF NOT EXISTS cloud_smscode (id TEXT PRIMARY KEY, mobile TEXT, code TEXT, createdTime TEXT);
+INSERT INTO cloud_user (mobile, password, storeId) VALUES ('13800000001', '123456', '1');
+INSERT INTO POS_Store (Id, StoreCode, StoreName, TradeType, StoreType, StoreVersionType, StoreSysCode, ExpiretionTime, isCheckPos, ParentId, Disabled, IsDelete, IsUpload, IsSys, createdTime, SysUpdateTime)
+VALUES ('1', '0001', '云端门店', '1', '1', 'standard', 'S0001', date('now', '+1 year'), '0', '', 0, 0, 1, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
+INSERT INTO POS_Staff (Id, StoreId, StoreCode, StaffCode, StaffName, Password, StaffTypeNo, Disabled, IsDelete, IsUpload, IsSys, SysUpdateTime)
+VALUES ('1', '1', '0001', '1001', '管理员', 'e10adc3949ba59abbe56e057f20f883e', 'A', 0, 0, 1, 1, datetime('now', 'localtime')),
+       ('2', '1', '0001', '1002', '云收银员', 'e10adc3949ba59abbe56e057f20f883e', 'B', 0, 0, 1, 0, datetime('now', 'localtime'));
+INSERT INTO POS_Unit (Id, StoreId, UnitCode, UnitName, IsSys, IsDelete, IsUpload, CreatedTime, SysUpdateTime)
+VALUES ('U1', '1', '01', '个', 0, 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
+INSERT INTO POS_Category (Id, CateCode, CateName, PId, StoreId, SortNo, IsSys, IsDelete, IsUpload, IsShowFront, CreatedTime, SysUpdateTime)
+VALUES ('C1', '01', '云饮料', '0', '1', 1, 0, 0, 1, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
+INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, BarCode, CategoryId, UnitId, RetailPrice, PurchasePrice, VipPrice1, MinPrice, Status, ItemType, MeasureFlag, IsDiscount, IsStock, IsPoint, IsDelete, IsUpload, IsSys, SortNo, PYCode, CreatedTime, SysUpdateTime)
+VALUES ('I1', '1', '690000000001', '云可乐', '690000000001', 'C1', 'U1', 3.50, 2.00, 3.50, 0, '0', '0', 'P', '1', 1, '1', 0, 1, 0, 1, 'YKL', datetime('now', 'localtime'), datetime('now', 'localtime')),
+       ('I2', '1', '690000000002', '云矿泉水', '690000000002', 'C1', 'U1', 2.00, 1.00, 2.00, 0, '0', '0', 'P', '1', 1, '1', 0, 1, 0, 2, 'YKQS', datetime('now', 'localtime'), datetime('now', 'localtime'));
+INSERT INTO POS_POSClient (id, StoreId, POSId, POSName, isActive, IsDelete, IsUpload, CreatedTime, SysUpdateTime)
+VALUES ('1', '1', '001', '收银机001', 1, 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
+-- Coupons the cloud hands out (the till keeps none of its own; /api/posCouponh/page reads them).
+CREATE TABLE IF NOT EXISTS pos_couponh (id TEXT PRIMARY KEY, StoreId TEXT, couponName TEXT, couponType TEXT, faceValue NUMERIC, beginDate TEXT, endDate TEXT, isExpired TEXT DEFAULT '0', SysUpdateTime TEXT);
