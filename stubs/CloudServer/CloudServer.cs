@@ -124,6 +124,12 @@ namespace DrasaRia.CloudServer
             if (path == "/hpay/wpStorePayconfig/queryPayConfigListV2") return PayConfig(q("storeId"));
             if (path == "/api/posCouponh/page") return Page("pos_couponh", storeId, q("page"), q("limit"));
             if (path == "/comm/Whitelist/getWhiteList") return Ok(new JArray());
+            if (path == "/api/posStoreDayh/selectDaySettle") return DaySettle(storeId, q("fromDate"), q("toDate"), false);
+            if (path == "/api/posStoreDayh/addDaySettle")
+            {
+                JObject req = JObject.Parse(body);
+                return DaySettle(storeId, req.Value<string>("fromDate"), req.Value<string>("toDate"), true);
+            }
             status = 404;
             return Fail("404", "stand-in has no route " + path);
         }
@@ -283,6 +289,39 @@ namespace DrasaRia.CloudServer
                         writer.Write(file.Value);
             }
             return zip.ToArray();
+        }
+
+        private object DaySettle(string storeId, string from, string to, bool settle)
+        {
+            // With no range, the day runs from the end of the last settled day (or today's start) to now.
+            if (string.IsNullOrEmpty(from))
+            {
+                object last = Query("SELECT max(toDate) FROM cloud_dayend WHERE storeId=@p0", storeId).Rows[0][0];
+                from = last == DBNull.Value ? DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss") : DateTime.Parse(last.ToString()).AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss");
+                to = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            }
+            // The figures come from the sales the till uploaded.
+            const string sales = " FROM POS_SalesH WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND CreatedTime BETWEEN @p1 AND @p2";
+            DataRow total = Query("SELECT IFNULL(SUM(SalesAmt),0) amt, COUNT(*) num, IFNULL(SUM(SalesAmt-IFNULL(CostAmt,0)),0) gain, IFNULL(SUM(CASE WHEN SalesAmt<0 THEN -SalesAmt ELSE 0 END),0) ret" + sales, storeId, from, to).Rows[0];
+            JArray pays = JArray.FromObject(Query("SELECT PayCode payCode, PayName payName, SUM(PayAmt) payAmt, COUNT(*) payNum FROM POS_SalesPay WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND CreatedTime BETWEEN @p1 AND @p2 GROUP BY PayCode, PayName", storeId, from, to));
+            JObject day = new JObject
+            {
+                ["totalAmt"] = Convert.ToDecimal(total["amt"]),
+                ["totalNum"] = Convert.ToDecimal(total["num"]),
+                ["sumGainAmt"] = Convert.ToDecimal(total["gain"]),
+                ["turnOver"] = Convert.ToDecimal(total["amt"]),
+                ["realAmt"] = Convert.ToDecimal(total["amt"]),
+                ["returnCount"] = new JObject { ["salesAmt"] = Convert.ToDecimal(total["ret"]) },
+                ["paySummary"] = pays,
+                ["fromDate"] = from,
+                ["toDate"] = to
+            };
+            if (settle)
+            {
+                if (Query("SELECT 1 FROM cloud_dayend WHERE storeId=@p0 AND toDate>=@p1", storeId, from).Rows.Count > 0) return Fail("1", "该时间段已日结");
+                Execute("INSERT INTO cloud_dayend(storeId,fromDate,toDate,totalAmt,createdTime) VALUES(@p0,@p1,@p2,@p3,datetime('now','localtime'))", storeId, from, to, Convert.ToDecimal(total["amt"]));
+            }
+            return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = day };
         }
 
         private object StoreInfo(string storeId)

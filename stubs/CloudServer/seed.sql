@@ -5,9 +5,9 @@ CREATE TABLE IF NOT EXISTS cloud_smscode (id TEXT PRIMARY KEY, mobile TEXT, code
 INSERT INTO cloud_user (mobile, password, storeId) VALUES ('13800000001', '123456', '1');
 INSERT INTO POS_Store (Id, StoreCode, StoreName, TradeType, StoreType, StoreVersionType, StoreSysCode, ExpiretionTime, isCheckPos, ParentId, Disabled, IsDelete, IsUpload, IsSys, createdTime, SysUpdateTime)
 VALUES ('1', '0001', '云端门店', '1', '1', 'standard', 'S0001', date('now', '+1 year'), '0', '', 0, 0, 1, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
-INSERT INTO POS_Staff (Id, StoreId, StoreCode, StaffCode, StaffName, Password, StaffTypeNo, Disabled, IsDelete, IsUpload, IsSys, SysUpdateTime)
-VALUES ('1', '1', '0001', '1001', '管理员', 'e10adc3949ba59abbe56e057f20f883e', 'A', 0, 0, 1, 1, datetime('now', 'localtime')),
-       ('2', '1', '0001', '1002', '云收银员', 'e10adc3949ba59abbe56e057f20f883e', 'B', 0, 0, 1, 0, datetime('now', 'localtime'));
+INSERT INTO POS_Staff (Id, StoreId, StoreCode, StaffCode, StaffName, Password, StaffTypeNo, CashierCommission, Disabled, IsDelete, IsUpload, IsSys, SysUpdateTime)
+VALUES ('1', '1', '0001', '1001', '管理员', 'e10adc3949ba59abbe56e057f20f883e', 'A', '01,02,03,04,05,06,07,08,09,10,11,12,13,14,15,16,17,18,19,20,21,22,23,24,25,26,27,28,29,30,31,32,33,34,35,37,38,39,40,41,42,43,44,45,46,47,48,49,50,51,52,53,54,55,56,57,58,59,60,61', 0, 0, 1, 1, datetime('now', 'localtime')),
+       ('2', '1', '0001', '1002', '云收银员', 'e10adc3949ba59abbe56e057f20f883e', 'B', '01,02,03', 0, 0, 1, 0, datetime('now', 'localtime'));
 INSERT INTO POS_Unit (Id, StoreId, UnitCode, UnitName, IsSys, IsDelete, IsUpload, CreatedTime, SysUpdateTime)
 VALUES ('U1', '1', '01', '个', 0, 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
 INSERT INTO POS_Category (Id, CateCode, CateName, PId, StoreId, SortNo, IsSys, IsDelete, IsUpload, IsShowFront, CreatedTime, SysUpdateTime)
@@ -15,7 +15,11 @@ VALUES ('C1', '01', '云饮料', '0', '1', 1, 0, 0, 1, 1, datetime('now', 'local
 INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, BarCode, CategoryId, UnitId, RetailPrice, PurchasePrice, VipPrice1, MinPrice, Status, ItemType, MeasureFlag, IsDiscount, IsStock, IsPoint, IsDelete, IsUpload, IsSys, SortNo, PYCode, CreatedTime, SysUpdateTime)
 VALUES ('I1', '1', '690000000001', '云可乐', '690000000001', 'C1', 'U1', 3.50, 2.00, 3.50, 0, '0', '0', 'P', '1', 1, '1', 0, 1, 0, 1, 'YKL', datetime('now', 'localtime'), datetime('now', 'localtime')),
        ('I2', '1', '690000000002', '云矿泉水', '690000000002', 'C1', 'U1', 2.00, 1.00, 2.00, 0, '0', '0', 'P', '1', 1, '1', 0, 1, 0, 2, 'YKQS', datetime('now', 'localtime'), datetime('now', 'localtime'));
+INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime, SysUpdateTime)
+VALUES ('P1', '1', 'RB', '现金', 1, '0', 1, 1, 1, 0, 1, '1', 0, 1, '1', '1', '0', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
 INSERT INTO POS_POSClient (id, StoreId, POSId, POSName, isActive, IsDelete, IsUpload, CreatedTime, SysUpdateTime)
 VALUES ('1', '1', '001', '收银机001', 1, 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
 -- Coupons the cloud hands out (the till keeps none of its own; /api/posCouponh/page reads them).
 CREATE TABLE IF NOT EXISTS pos_couponh (id TEXT PRIMARY KEY, StoreId TEXT, couponName TEXT, couponType TEXT, faceValue NUMERIC, beginDate TEXT, endDate TEXT, isExpired TEXT DEFAULT '0', SysUpdateTime TEXT);
+-- Days the store has settled (day end).
+CREATE TABLE IF NOT EXISTS cloud_dayend (storeId TEXT, fromDate TEXT, toDate TEXT, totalAmt NUMERIC, createdTime TEXT);

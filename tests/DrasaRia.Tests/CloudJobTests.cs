@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using DrasaRia.API;
+using DrasaRia.SysManage.BLL;
+using DrasaRia.TData;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    [Collection("Pos")]
+    public class CloudJobTests
+    {
+        public CloudJobTests(PosFixture pos) { }
+
+        private static ISQLHelper Db { get { return SQLHelper.GetInstance().GetSQLHelper(); } }
+
+        [Fact]
+        public void CloudLoginLoadsTheStoreAndTheFullDownloadBringsItsStaffAndItems()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = Path.Combine(Path.GetTempPath(), "cloud-" + Guid.NewGuid().ToString("N") + ".db");
+            var cloud = new DrasaRia.CloudServer.CloudServer(port, data);
+            cloud.Start();
+            try
+            {
+                APICommonData.HttpRegURL = cloud.BaseUrl;
+                APICommonData.GetInstance().YunUpDataURL = cloud.BaseUrl;
+                // The store as the registration form saves it, then as the login reads it.
+                Assert.True(StoreBLL.GetInstance().RegYunStoreInfo("1", "S0001", "", "13800000001", "123456", "门店"));
+                var store = StoreBLL.GetInstance().GetSysStore();
+                SysConfig.GetInstance().G_StoreInfo = store;
+                Assert.True(store.yunVersionData);
+                var user = UserBLL.GetInstance().GetModelActive();
+                APICommonData.GetInstance().StoreSysCode = store.StoreSysCode;
+                APICommonData.GetInstance().userId = user.UserName;
+                APICommonData.GetInstance().userPassword = user.Password;
+
+                Assert.Equal("0", HttpPostBLL.GetTokenByAutoLogin());
+                Assert.Equal("1", APICommonData.GetInstance().loginToken.storeId);
+                var info = HttpPostBLL.GetPOSStoreInfo(store.Id, APICommonData.GetInstance().HttpURLYunExchange);
+                Assert.Equal(DateTime.Today.AddYears(1).ToString("yyyy-MM-dd"), info.Data.expiretionTime);
+
+                var steps = DataSwap.GetInstance().DownloadAllDataByLink(store.Id, "", false, "", store.StoreSysCode, store.TradeType, "", false, false, false, "");
+                Assert.NotEmpty(steps);
+                Assert.Empty(steps.Where(s => !s.IsExecute).Select(s => s.SortNo + " " + s.StepName));
+                Assert.Equal("云可乐", Db.ExecuteScalar("SELECT ItemName FROM POS_Item WHERE id='I1'", null));
+                Assert.Equal("云收银员", Db.ExecuteScalar("SELECT StaffName FROM POS_Staff WHERE StaffCode='1002'", null));
+                Assert.Equal("云端门店", StoreBLL.GetInstance().GetSysStore().StoreName);
+            }
+            finally
+            {
+                cloud.Stop();
+                APICommonData.GetInstance().userId = null;
+                APICommonData.GetInstance().loginToken = new TokenMaster();
+                Db.ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User; DELETE FROM POS_Item WHERE id IN ('I1','I2'); DELETE FROM POS_Category WHERE Id='C1'; DELETE FROM POS_Unit WHERE Id='U1'; DELETE FROM POS_Staff WHERE Id='2'; DELETE FROM POS_Payment WHERE id='P1'; DELETE FROM POS_POSClient WHERE id='1'");
+                SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+                File.Delete(data);
+            }
+        }
+    }
+}
