@@ -614,9 +614,12 @@ namespace DrasaRia
             get { return 1; }
         }
 
+        /// <summary>
+        /// 主机: the store's first till (lowest number among its terminals); the others are 副机.
+        /// </summary>
         public bool MainPOSClient
         {
-            get { return true; }
+            get { return POSClientBLL.GetInstance().GetRecordCount(" AND POSId<@POSId", new[] { new System.Data.SQLite.SQLiteParameter("@POSId", POSId ?? "") }) == 0; }
         }
 
         private bool _firstInitPOS = false;

@@ -208,7 +208,7 @@ namespace DrasaRia.CloudServer
             if (string.IsNullOrEmpty(storeId) || Query("SELECT 1 FROM POS_Store WHERE Id=@p0", storeId).Rows.Count > 0)
                 storeId = Guid.NewGuid().ToString("N");
             string sysCode = "S" + DateTime.Now.ToString("yyMMddHHmmss");
-            string expire = DateTime.Now.AddYears(1).ToString("yyyy-MM-dd");
+            string expire = DateTime.Now.AddMonths(1).ToString("yyyy-MM-dd"); // the one-month trial the till announces
             Execute("INSERT INTO POS_Store(Id,StoreCode,StoreName,TradeType,StoreType,StoreVersionType,StoreSysCode,ExpiretionTime,isCheckPos,ParentId,Disabled,IsDelete,IsSys,createdTime,SysUpdateTime) "
                 + "VALUES(@p0,'0001',@p1,'1','1','standard',@p2,@p3,'0','',0,0,1,datetime('now','localtime'),datetime('now','localtime'))", storeId, req.Value<string>("storeName"), sysCode, expire);
             Execute("INSERT INTO cloud_user(mobile,password,storeId,disabled) VALUES(@p0,@p1,@p2,'0')", mobile, req.Value<string>("password"), storeId);
