@@ -40,10 +40,8 @@ namespace DrasaRia.MainMenu
         {
             GetSetCustomKeys();
             ShowCustomKeys();
-            if (!string.IsNullOrEmpty(SysConfig.GetInstance().ColorStr))
-            {
-                SetColor(SysConfig.GetInstance().ColorStr);
-            }
+            string colorStr = string.IsNullOrEmpty(SysConfig.GetInstance().ColorStr) ? INIFile.GetInstance().IniReadValue("POS", INIType.ColorStr.ToString()) : SysConfig.GetInstance().ColorStr;
+            SetColor(string.IsNullOrEmpty(colorStr) ? "60,108,196" : colorStr);
             DataGridView();
             SetColumn();
             // The button list starts shown; the saved setting "1" hides it.

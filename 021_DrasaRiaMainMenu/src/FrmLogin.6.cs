@@ -156,11 +156,11 @@ namespace DrasaRia.MainMenu
                 //是否记录账号
                 if (SysConfig.GetInstance().SysINIData.RememberMe)
                 {
-                    INIFile.GetInstance().IniWriteValue("POS", INIType.UserId, staffModel.StaffCode);
+                    INIFile.GetInstance().IniWriteValue("POS", INIType.LoginAccount, staffModel.StaffCode);
                 }
                 else
                 {
-                    INIFile.GetInstance().IniWriteValue("POS", INIType.UserId, string.Empty);
+                    INIFile.GetInstance().IniWriteValue("POS", INIType.LoginAccount, string.Empty);
                 }
 
                 try

@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using System.Data.SQLite;
+using DrasaRia.TData;
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.CommonTool;
@@ -53,8 +55,17 @@ namespace DrasaRia.MainMenu
                 txtConfirmPassword.Focus();
                 return;
             }
-            ResultModel<ReturnGoods> result = HttpPostBLL.UpdatePassword(staff.Id, CommonAPI.MD5ToString(newPassword));
-            if (!result.IsSuccess || result.Data == null || result.Data.code != "0")
+            if (SysConfig.GetInstance().StoreSysCodeIsNull)
+            {
+                SQLiteParameter[] parms = { new SQLiteParameter("@Password", CommonAPI.MD5ToString(newPassword)), new SQLiteParameter("@Id", staff.Id) };
+                if (SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("UPDATE POS_Staff SET Password=@Password,IsUpload=0 WHERE Id=@Id;", parms) == 0)
+                {
+                    DrasaRiaMessageBox.ShowMsg("修改密码失败.", "修改密码");
+                    return;
+                }
+            }
+            ResultModel<ReturnGoods> result = SysConfig.GetInstance().StoreSysCodeIsNull ? null : HttpPostBLL.UpdatePassword(staff.Id, CommonAPI.MD5ToString(newPassword));
+            if (result != null && (!result.IsSuccess || result.Data == null || result.Data.code != "0"))
             {
                 string msg = result.Data != null && !string.IsNullOrEmpty(result.Data.msg) ? result.Data.msg : result.ErrorMessage;
                 Log.SaveLogByBusiness(string.Format("员工{0}修改密码失败:{1}", userId, msg));

@@ -272,6 +272,33 @@ namespace DrasaRia.CustManageUI
                 cust.chipCode = strChipCode;
             }
 
+            if (SysConfig.GetInstance().StoreSysCodeIsNull)
+            {
+                if (isAdd)
+                {
+                    cust.id = Utils.GuidToStringID();
+                    cust.createdBy = StaffId;
+                    cust.createdTime = Utils.CurrentDateTimeToString;
+                    cust.joinDate = DateTime.Today.ToString("yyyy-MM-dd");
+                }
+                if (txtCustPass.Text.Length > 0)
+                {
+                    cust.password = Utils.ToMD5String(txtCustPass.Text);
+                }
+                ResultModel<string> lrm = isAdd ? CustBLL.GetInstance().Add(cust, false) : CustBLL.GetInstance().Update(cust, false);
+                if (!lrm.IsSuccess)
+                {
+                    DrasaRiaMessageBox.ShowMsg(string.IsNullOrEmpty(lrm.ErrorMessage) ? "会员保存失败" : lrm.ErrorMessage, "提示");
+                    return;
+                }
+                CustId = cust.id;
+                custCode = cust.custCode;
+                Log.SaveLogByBusiness(string.Format("{0}会员:{1}", isAdd ? "新增" : "修改", cust.custCode));
+                CloseDiv();
+                DialogResult = DialogResult.OK;
+                Close();
+                return;
+            }
             ResultModel<CustReturnData> rm = null;
             FrmWaiting frmwa = new FrmWaiting((obj, args) =>
             {

@@ -456,6 +456,12 @@ namespace DrasaRia.CustManageUI
             GC.Collect();
             GC.WaitForPendingFinalizers();
             System.Threading.Thread.Sleep(50);
+            // A cloud call that threw inside FrmWaiting leaves rm unset.
+            if (rm == null)
+            {
+                DrasaRiaMessageBox.ShowMsg("转移失败！");
+                return;
+            }
             if (rm.IsSuccess)
             {
                 if (rm.Data.code.Equals("0"))

@@ -2,6 +2,8 @@ using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.TData;
+using DrasaRia.ItemManage.BLL;
+using DrasaRia.ItemManage.Entity;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -120,14 +122,33 @@ namespace DrasaRia.CustManageUI
                 isUpload = 1
             };
             List<CustExItemDetailMaster> lstExItem = new List<CustExItemDetailMaster> { model };
-            ResultModel<CustExItemReturnJson> rm = CustomerBLL.GetInstance().PosCustexitemdetail(lstExItem);
-            if (!rm.IsSuccess || rm.Data == null || rm.Data.code != "0")
+            if (SysConfig.GetInstance().StoreSysCodeIsNull)
             {
-                DrasaRiaMessageBox.ShowMsg("积分兑换失败!" + (rm.Data == null ? rm.ErrorMessage : rm.Data.msg), "提示");
-                return;
+                // A standalone store keeps the exchange, the member's point balance and a point ledger row (E: 兑换积分) locally.
+                model.isUpload = 0;
+                cust.ttlPoints -= needPoint;
+                List<DBSQLCommand> sqlList = new List<DBSQLCommand> { CustExItemDetailBLL.GetInstance().AddCommand(model),
+                    CustBLL.GetInstance().selectCustPoint(cust.id) ? CustBLL.GetInstance().UpdatCommand(cust) : CustBLL.GetInstance().insertCustPoint(cust),
+                    PointLedgerBLL.GetInstance().AddDBCommand(new PointLedgerMaster { id = Utils.GuidToStringID(), custId = cust.id, custCode = cust.custCode, custName = cust.custName, pointType = "E", pointValue = -needPoint,
+                        transId = model.id, transCode = model.transCode, transDate = model.exchangeDate, storeId = StoreId, storeCode = StoreId, createdBy = StaffId, createdTime = SysConfig.CurrentDateTimeString, ObjectState = DrasaRia.DataState.Added }) };
+                if (!CustExItemDetailBLL.GetInstance().ExItemExcuteSql(sqlList))
+                {
+                    cust.ttlPoints += needPoint;
+                    DrasaRiaMessageBox.ShowMsg("积分兑换失败!", "提示");
+                    return;
+                }
             }
-            CustExItemDetailBLL.GetInstance().Add(model);
-            cust.ttlPoints -= needPoint;
+            else
+            {
+                ResultModel<CustExItemReturnJson> rm = CustomerBLL.GetInstance().PosCustexitemdetail(lstExItem);
+                if (!rm.IsSuccess || rm.Data == null || rm.Data.code != "0")
+                {
+                    DrasaRiaMessageBox.ShowMsg("积分兑换失败!" + (rm.Data == null ? rm.ErrorMessage : rm.Data.msg), "提示");
+                    return;
+                }
+                CustExItemDetailBLL.GetInstance().Add(model);
+                cust.ttlPoints -= needPoint;
+            }
             custPointBalance = new PointBalance { ttlpoints = cust.ttlPoints };
             using (new FrmCommonPrint(lstExItem, needPoint, cust.ttlPoints))
             {

@@ -169,8 +169,16 @@ namespace DrasaRia.CustManageUI
             }
             Log.SaveLogByBusiness(string.Format("查询会员,查询条件:{0}", strCustCode));
             string strMsg = "";
-            this._AccessType = AccessType.Cloud;
-            SelectCustomer = comCust.GetCustomerForCloud(strCustCode, "1", this.strChipCode, ref strMsg, ref _accessType);
+            this._AccessType = SysConfig.GetInstance().StoreSysCodeIsNull ? AccessType.Local : AccessType.Cloud;
+            if (_accessType == AccessType.Local)
+            {
+                comCust.GetCustDataForLocal(strCustCode, "2", ref strMsg);
+                SelectCustomer = comCust.SelectCustMaster;
+            }
+            else
+            {
+                SelectCustomer = comCust.GetCustomerForCloud(strCustCode, "1", this.strChipCode, ref strMsg, ref _accessType);
+            }
             SetLblStyle(_accessType, isShowMsg ? strMsg : "");
             this.CurrentIsEndDateExpire = false;
             this.ShowCustomer();

@@ -245,7 +245,8 @@ namespace DrasaRia.SysManage.DAL
 
         public DataSet GetSalesPayDetailByHandoverId(string HandoverId)
         {
-            return SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet("SELECT * FROM POS_HandoverDetail WHERE IsDelete=0 AND HandoverId=@HandoverId order by PayTime ", HandoverIdParam(HandoverId));
+            return SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet("SELECT DocNo,DocType,TAType,PayCode,PayName,PayAmt,PayTime FROM POS_HandoverDetail WHERE IsDelete=0 AND HandoverId=@HandoverId "
+                + " UNION ALL SELECT SalesNo,CASE SalesType WHEN 'I' THEN 'IC' ELSE 'OC' END,'T',PayCode,PayName,PayAmt,CreatedTime FROM POS_SalesPay WHERE IsDelete=0 AND HandoverId=@HandoverId AND SalesType IN ('I','O') order by PayTime ", HandoverIdParam(HandoverId));
         }
 
         /// <summary>
