@@ -40,8 +40,10 @@ namespace DrasaRia.MainMenu
         {
             GetSetCustomKeys();
             ShowCustomKeys();
-            string colorStr = string.IsNullOrEmpty(SysConfig.GetInstance().ColorStr) ? INIFile.GetInstance().IniReadValue("POS", INIType.ColorStr.ToString()) : SysConfig.GetInstance().ColorStr;
-            SetColor(string.IsNullOrEmpty(colorStr) ? "60,108,196" : colorStr);
+            if (!string.IsNullOrEmpty(SysConfig.GetInstance().ColorStr))
+            {
+                SetColor(SysConfig.GetInstance().ColorStr);
+            }
             DataGridView();
             SetColumn();
             // The button list starts shown; the saved setting "1" hides it.
