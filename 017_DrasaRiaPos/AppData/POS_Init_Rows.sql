@@ -15,7 +15,7 @@ INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowCh
 VALUES ('1', '1', 'RB', '现金', 1, '0', 1, 1, 1, 0, 0, '1', 0, 1, '1', '1', '0', '¥', datetime('now', 'localtime'));
 -- The back office (FrmSys): top entries under the management rights codes 51-58 and named as
 -- BaseForm.Authorize names them; each side entry opens the part's screen of that class, named by
--- its caption.
+-- its caption (FrmSys creates it without arguments, so FrmParamUI, which takes its tabs, is not one).
 INSERT INTO POS_MenuItem (id, MenuCode, MenuName, MainMenuCode, SortNo, MenuClass, MenuAssembly, Disabled, IsDelete, IsUpload, createdTime)
 SELECT column1, column2, column3, column4, column5, column6, column7, 0, 0, 0, datetime('now', 'localtime') FROM (VALUES
     ('53', '53', '商品管理', '0', 1, '', ''),
@@ -47,10 +47,9 @@ SELECT column1, column2, column3, column4, column5, column6, column7, 0, 0, 0, d
     ('5106', '5106', '会员统计列表', '51', 6, 'DrasaRia.ReportUI.FrmCustCountList', 'DrasaRia.ReportUI'),
     ('5107', '5107', '进销存报表', '51', 7, 'DrasaRia.ReportUI.FrmPurchaseSalesDeposit', 'DrasaRia.ReportUI'),
     ('5501', '5501', '员工管理', '55', 1, 'DrasaRia.SysManageUI.FrmStaffList', 'DrasaRia.SysManageUI'),
-    ('5701', '5701', '参数设置', '57', 1, 'DrasaRia.SysManageUI.FrmParamUI', 'DrasaRia.SysManageUI'),
-    ('5702', '5702', '数据清除', '57', 2, 'DrasaRia.SysManageUI.FrmDataClear', 'DrasaRia.SysManageUI'),
-    ('5703', '5703', '厨打设置', '57', 3, 'DrasaRia.SysManageUI.FrmCookPrint', 'DrasaRia.SysManageUI'),
-    ('5704', '5704', '关于', '57', 4, 'DrasaRia.SysManageUI.FrmAbout', 'DrasaRia.SysManageUI'));
+    ('5701', '5701', '数据清除', '57', 1, 'DrasaRia.SysManageUI.FrmDataClear', 'DrasaRia.SysManageUI'),
+    ('5702', '5702', '厨打设置', '57', 2, 'DrasaRia.SysManageUI.FrmCookPrint', 'DrasaRia.SysManageUI'),
+    ('5703', '5703', '关于', '57', 3, 'DrasaRia.SysManageUI.FrmAbout', 'DrasaRia.SysManageUI'));
 -- The default print templates the print code reads by type (PTemplateManager): S0 sales ticket, H0
 -- handover, C0 recharge, B0 cash in/out and times card; one row per ContentName the print code looks
 -- up, its Content the format string it fills ({0}, {1}: the values the code passes).

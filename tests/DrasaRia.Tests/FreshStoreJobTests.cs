@@ -51,13 +51,13 @@ namespace DrasaRia.Tests
             Assert.NotEmpty(tops);
             Assert.All(tops, top => Assert.Contains(menu, p => p.MainMenuCode == top.MenuCode));
             // FrmSys.btnMenu_Click: Assembly.CreateInstance(MenuClass) of the program, which needs a
-            // public constructor it can call without arguments.
+            // public constructor without parameters (a params one does not do).
             Assembly program = typeof(FrmSys).Assembly;
             foreach (MenuItemMaster entry in menu.Where(p => p.MainMenuCode != "0"))
             {
                 Type type = program.GetType(entry.MenuClass);
                 Assert.True(type != null && typeof(Form).IsAssignableFrom(type), entry.MenuClass);
-                Assert.True(type.GetConstructors().Any(c => c.GetParameters().All(a => a.IsDefined(typeof(ParamArrayAttribute), false))), entry.MenuClass);
+                Assert.True(type.GetConstructor(Type.EmptyTypes) != null, entry.MenuClass);
             }
         }
 
