@@ -141,6 +141,7 @@ namespace DrasaRia.MainMenu
             G_SaleHGridInfo.SingleRoundType = DrasaRia.SysConfig.GetInstance().G_BaseParamConfig.sRoundType;
             // 清楚上次付款数据
             this.bsSalesDetail.DataSource = G_SaleHGridInfo.SalesItemList = new List<SalesDetailMaster>();
+            dgvSales.DataSource = null;//Mono binds the columns to the list's fields only when the grid's source is set anew
             dgvSales.DataSource = this.bsSalesDetail;
             if (isClearAll)
             {

@@ -40,10 +40,8 @@ namespace DrasaRia.MainMenu
         {
             GetSetCustomKeys();
             ShowCustomKeys();
-            if (!string.IsNullOrEmpty(SysConfig.GetInstance().ColorStr))
-            {
-                SetColor(SysConfig.GetInstance().ColorStr);
-            }
+            string savedColor = INIFile.GetInstance().IniReadValue("POS", INIType.ColorStr.ToString());
+            SetColor(string.IsNullOrEmpty(savedColor) ? SysConfig.GetInstance().SysINIData.GridColorStr : savedColor);
             DataGridView();
             SetColumn();
             // The button list starts shown; the saved setting "1" hides it.
