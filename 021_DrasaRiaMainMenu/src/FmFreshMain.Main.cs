@@ -390,7 +390,7 @@ namespace DrasaRia.MainMenu
 					}
                     #region 特殊促销
 					List<PromHMaster> lstPromH = CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.SpecialSales);
-					if (IsCloudVer() && lstPromH != null && lstPromH.Count > 0)
+					if (IsCloudVer(false) && lstPromH != null && lstPromH.Count > 0)
 					{
 						List<CheckPromInfo> lstSpecialPromhInfo = new List<CheckPromInfo>();
 						string IsSpecialSales = CommonSales.CheckSalesBySpecialProm(UcFreshSalesRowList.SalesItemList, SelectedCustomer, ref lstSpecialPromhInfo);

@@ -76,7 +76,7 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                     var lstprom = CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.Sale);
-                    if (IsCloudVer() && lstprom != null && lstprom.Count > 0)
+                    if (IsCloudVer(false) && lstprom != null && lstprom.Count > 0)
                     {
                         //检测是否存在跨部门促销商品，如有则判断需拆分的销售商品
                         List<CheckPromInfo> lstPromInfo = new List<CheckPromInfo>();

@@ -638,7 +638,7 @@ namespace DrasaRia.MainMenu
             BtnShopOrder.IsShowTips = false;
             // Order polling runs only for the cloud version with orders on. The timer is stopped
             // before its interval is reset.
-            if (IsCloudVer() && SysConfig.GetInstance().SysINIData.IsOrder)
+            if (IsCloudVer(false) && SysConfig.GetInstance().SysINIData.IsOrder)
             {
                 TimerShopOrder.Stop();
                 TimerShopOrder.Interval = ShopOrderInterval;
