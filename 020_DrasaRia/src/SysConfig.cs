@@ -43,7 +43,7 @@ namespace DrasaRia
         }
 
         #region 一些参数
-        public bool SalesMode { get; set; } //收银 或者 整单
+        public bool SalesMode { get; set; } = true; //收银 或者 整单 (the till starts selling, as BaseForm.SalesMode)
 
         #endregion
 
