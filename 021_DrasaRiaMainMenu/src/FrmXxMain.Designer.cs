@@ -920,6 +920,7 @@ namespace DrasaRia.MainMenu
             this.define4.HeaderText = "套餐单号";
             this.define4.ReadOnly = true;
             this.define4.Width = 80;
+            this.define4.Name = "define4";
             // 
             // salespersonName
             // 
@@ -1059,6 +1060,8 @@ namespace DrasaRia.MainMenu
             // 
             this.tableLayoutPanel3.ColumnCount = 4;
             this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 105F));
+            this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
+            this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
             this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
             this.tableLayoutPanel3.Controls.Add(this.btnStartClock, 0, 0);
             this.tableLayoutPanel3.Controls.Add(this.btnEndClock, 1, 0);
