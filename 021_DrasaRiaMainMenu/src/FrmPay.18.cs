@@ -123,6 +123,15 @@ namespace DrasaRia.MainMenu
                 objSalesHMaster.SalesAmt = CommonSales.GetRoundValue(this.TTLFactPayAmt);
                 objSalesHMaster.PayAmt = this.GetPayAmt();
             }
+            else
+            {
+                // A return without a receipt is an R sale, as a held return is (FrmMain.9); its
+                // amounts are stored with the sign flipped, as its payments are below.
+                objSalesHMaster.SalesType = "R";
+                objSalesHMaster.RetailAmt = -Decimal.Round(ttlnobarAmt + ttlbarAmt, 2);
+                objSalesHMaster.SalesAmt = -CommonSales.GetRoundValue(this.TTLFactPayAmt);
+                objSalesHMaster.PayAmt = -this.GetPayAmt();
+            }
             objSalesHMaster.DiscountAmt = 0.00M;
             objSalesHMaster.SingleTTLDiscAmt = this.SingleDiscountAmt;
             // The whole-order discount is the total discount value less the part already counted
@@ -139,8 +148,7 @@ namespace DrasaRia.MainMenu
             }
             else
             {
-                // The number is prefixed with the sales type. SalesType is set only in sales mode,
-                // so outside it the prefix is whatever value the header already held.
+                // The number is prefixed with the sales type (S, W, or R in return mode).
                 objSalesHMaster.SalesNo = objSalesHMaster.SalesType + SalesHBLL.GetInstance().GetMaxSalesNo(this.POSId, bIsNoSortSales);
             }
 
