@@ -57,13 +57,11 @@ namespace DrasaRia.MainMenu
             }
             if (e.KeyCode == Keys.Return)
             {
-                // The key is pressed and released only on the first Enter. InitScan keeps later
-                // Enters from toggling it back. The second call, with flag 2, releases the key
-                // pressed by the first.
+                // Caps Lock is pressed and released only on the first Enter. InitScan keeps later
+                // Enters from toggling it back.
                 if (InitScan == 0)
                 {
-                    keybd_event(0x14, 0, 0, UIntPtr.Zero);
-                    keybd_event(0x14, 0, 2, UIntPtr.Zero);
+                    SendKeys.Send("{CAPSLOCK}");
                     InitScan = 1;
                 }
                 txtKeyword.Focus();
@@ -187,8 +185,10 @@ namespace DrasaRia.MainMenu
                 this.dgvDetail.Columns["Define5"].HeaderText = "加料";
             }
             // The same key press and release is sent once when the form is shown.
-            keybd_event(0x14, 0, 0, UIntPtr.Zero);
-            keybd_event(0x14, 0, 2, UIntPtr.Zero);
+            SendKeys.Send("{CAPSLOCK}");
+            // The database selector starts on its first entry (all databases), as each tab change
+            // sets it; left at -1 the first search read its empty SelectedValue.
+            CbbSelectDB.SelectedIndex = 0;
 
             SetColumn(dgvDetail);
             MergeDataGridView mgv = new MergeDataGridView(this.dgvExtItem, new int[] { 0, 1 });

@@ -115,8 +115,6 @@ namespace DrasaRia.MainMenu
         private string strRemark = string.Empty;
         private string orderFileName = string.Empty;
         private bool isprintSalesDetailexend = false;
-        [System.Runtime.InteropServices.DllImport("user32.dll")]
-        private static extern void keybd_event(byte bVk, byte bScan, uint dwFlags, UIntPtr dwExtraInfo);
 
         /// <summary>当前销售主档记录</summary>
         private SalesHMaster objSalesHMaster { get; set; }
