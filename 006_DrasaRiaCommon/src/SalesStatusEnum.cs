@@ -27,7 +27,6 @@ namespace DrasaRia.Common
         R = NormalSales,
         Common = NormalSales,
         STANDARD = NormalSales,
-        SalesStatus = NormalSales,
         /// <summary>
         /// NormalSales is 0 and WholeSales is 2. The value 1 has no name.
         /// </summary>
@@ -35,6 +34,7 @@ namespace DrasaRia.Common
         ADD = NormalSales,
         Add = NormalSales,
         开单 = NormalSales,
+        SalesStatus = NormalSales,
         Wholesale = WholeSales,
         WHOLESALE = WholeSales,
         wholesale = WholeSales,
@@ -51,8 +51,8 @@ namespace DrasaRia.Common
         批发商品 = WholeSales,
         一键批发 = WholeSales,
         W = WholeSales,
-        D = WholeSales,
         WholeSales = 2,//批发
+        D = WholeSales,
         Batch = WholeSales,
         batch = WholeSales,
         BullSale = WholeSales,
