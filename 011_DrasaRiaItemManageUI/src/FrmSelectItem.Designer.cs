@@ -543,7 +543,7 @@ namespace DrasaRia.ItemManageUI {
             // 
             // bsData
             // 
-            this.bsData.DataSource = typeof(DrasaRia.StockManage.Entity.StockMaster);
+            this.bsData.DataSource = typeof(DrasaRia.ItemManage.Entity.ItemMaster);
             // 
             // pagerControl1
             // 
