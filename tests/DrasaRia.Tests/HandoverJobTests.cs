@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using DrasaRia.Common;
+using DrasaRia.ItemManage.DAL;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.MainMenu;
+using DrasaRia.SysManage.BLL;
+using DrasaRia.SysManage.Entity;
+using DrasaRia.TData;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    [Collection("Pos")]
+    public class HandoverJobTests
+    {
+        public HandoverJobTests(PosFixture pos)
+        {
+            // What the login loads for the cashier of the standalone store.
+            var cfg = SysConfig.GetInstance();
+            cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+        }
+
+        private static SalesPayMaster CashInOut(HandoverHMaster shift, string no, string type, decimal amt)
+        {
+            // FrmIncomeOut's 日台账 row on a store without the cloud data version.
+            return new SalesPayMaster
+            {
+                Id = Utils.GuidToStringID(), SalesId = no, SalesNo = no, PayCode = "RB", PayName = "现金", PayAmt = amt, POSId = shift.POSId, StoreId = "1", StoreCode = "1",
+                PayDate = DateTime.Today.ToString("yyyy-MM-dd"), CreatedTime = SysConfig.CurrentDateTimeString, CreatedBy = "1", HandoverId = shift.Id, SalesType = type, LineNo = 1
+            };
+        }
+
+        // Two cash sales of 23.00, a cash in of 50 and a cash out of 20 in the shift: F9 交班 (FrmHandOver) shows 53.00 of cash in the drawer.
+        [Fact]
+        public void HandoverCountsTheShiftsCashInAndOut()
+        {
+            var shift = new HandoverHMaster { Id = Utils.GuidToStringID(), HandoverCode = DateTime.Now.ToString("yyMMddHHmmssfff"), StartTime = SysConfig.CurrentDateTimeString,
+                Status = 0, POSId = SysConfig.POSId, StoreId = "1", StaffId = "1", StaffCode = "1001", StaffName = "admin", PettyCash = 0, CreatedTime = SysConfig.CurrentDateTimeString };
+            Assert.True(HandoverHBLL.GetInstance().Add(shift).IsSuccess);
+            var sale = new HandoverDetailMater
+            {
+                Id = Utils.GuidToStringID(), DocId = "S42", DocNo = "S42", DocType = "S", TAType = "T", PayCode = "RB", PayName = "现金", PayAmt = 23, DocAmt = 23,
+                HandoverId = shift.Id, HandoverCode = shift.HandoverCode, POSId = shift.POSId, StoreId = "1", PayDate = DateTime.Today.ToString("yyyy-MM-dd"), PayTime = SysConfig.CurrentDateTimeString
+            };
+            var pay = new SalesPayDAL();
+            try
+            {
+                Assert.True(SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(new List<DBSQLCommand> {
+                    HandoverDetailBLL.GetInstance().Add(sale), pay.Add(CashInOut(shift, "I42", "I", 50)), pay.Add(CashInOut(shift, "O42", "O", -20)) }));
+
+                using (var form = new FrmHandOver())
+                {
+                    var shown = (HandoverHMaster)typeof(FrmHandOver).GetField("objHandoverH", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Assert.Equal(23m, shown.TTLSalesAmt);
+                    Assert.Equal(30m, shown.TtlIncAmt);
+                    Assert.Equal(2, shown.TtlIncTicket);
+                    Assert.Equal(53m, shown.TTLCash);
+                }
+            }
+            finally
+            {
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(string.Format("DELETE FROM POS_SalesPay WHERE HandoverId='{0}'; DELETE FROM POS_HandoverDetail WHERE HandoverId='{0}'; DELETE FROM POS_HandoverH WHERE Id='{0}';", shift.Id), null);
+            }
+        }
+    }
+}
