@@ -136,7 +136,8 @@ namespace DrasaRia.MainMenu
                                 {
                                     strvalue = "";
                                 }
-                                this.dgvDetail.Rows[e.RowIndex].Cells["ReturnQty"].Value = strvalue;
+                                // The bound column is decimal?; Mono's grid doesn't convert text as .NET's does.
+                                this.dgvDetail.Rows[e.RowIndex].Cells["ReturnQty"].Value = strvalue == "" ? null : (decimal?)DataParse.GetDecimal(strvalue);
                                 this.dgvDetail.Refresh();
                             }
                         }
