@@ -472,7 +472,7 @@ namespace DrasaRia.Device.Printer
             {
                 // No WMI here (Mono): the printer counts as online when the print system has it.
                 Log.SaveLogByError("打印状态:" + ex.Message);
-                boolPrintStatus = new PrinterSettings { PrinterName = strPrintName }.IsValid;
+                boolPrintStatus = PrinterSettings.InstalledPrinters.Cast<string>().Contains(strPrintName);
             }
             return boolPrintStatus;
         }

@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DrasaRia.Common;
+using DrasaRia.Device.Printer;
+using DrasaRia.ItemManage.BLL;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.MainMenu;
+using DrasaRia.SysManage.BLL;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    /// <summary>
+    /// Checkout and the return without a receipt on the pay screen (FrmPay) as the till opens it:
+    /// the amount typed into its box and 确认 pressed; and the printer calls the receipt and the
+    /// cash drawer rest on, where the machine has no Windows spooler or WMI.
+    /// </summary>
+    [Collection("Pos")]
+    public class CheckoutJobTests
+    {
+        public CheckoutJobTests(PosFixture pos)
+        {
+            // What the login loads for a cashier of the standalone store.
+            var cfg = SysConfig.GetInstance();
+            cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.G_CustPointConfig = pm.custPointConfig;
+            cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+            cfg.G_SalesStatusEnum = SalesStatusEnum.Retail;
+            cfg.ColorStr = "86,152,87"; // the skin colour FrmMain sets
+            if (PaymentBLL.GetInstance().GetModelPayCode("RB") == null)
+            {
+                PaymentBLL.GetInstance().Add(new PaymentMaster { Id = Utils.GuidToStringID(), StoreId = cfg.G_StoreInfo.Id, PayCode = "RB", PayName = "现金", Disabled = "0", AllowChange = 1, AllowReturn = "1", IsSys = 1, CreatedTime = Utils.CurrentDateTimeToString });
+            }
+            cfg.G_LstPayment = PaymentBLL.GetInstance().GetModelListEnable(new[] { "IsHidden=0" });
+        }
+
+        private static SalesDetailMaster Scan(decimal price)
+        {
+            // In return mode the till scans each line with quantity -1 (FrmMain, 无单退货 F7).
+            string id = Utils.GuidToStringID();
+            var item = new ItemMaster { Id = id, ItemCode = id.Substring(0, 8), ItemName = "商品" + price, RetailPrice = price, PurchasePrice = price / 2, MeasureFlag = "J", UnitName = "个", IsEnjoyVIPPrice = "1", IsDiscount = "0", IsPoint = "1", ItemType = "N" };
+            return CommonSales.GetDataBaseByDetail(item, new TransferParam { SalesQty = BaseForm.SalesMode ? 1 : -1 });
+        }
+
+        /// <summary>Opens the pay screen on the lines, types the cash amount and presses 确认.</summary>
+        private static SalesCommonMaster PayOnScreen(string cash, params decimal[] prices)
+        {
+            var order = new SalesHGridMaster { SalesItemList = prices.Select(Scan).ToList() };
+            using (var pay = new FrmPay(null, order, null, null))
+            {
+                pay.Show();
+                pay.Controls.Find("txtPayValue", true).Single().Text = cash;
+                ((Button)pay.Controls.Find("btnOK", true).Single()).PerformClick();
+                Assert.False(string.IsNullOrEmpty(pay.ReturnSalesId));
+                return SalesCommonBLL.GetInstance().GetModelById(pay.ReturnSalesId);
+            }
+        }
+
+        [Fact]
+        public void CashPaidOverTheTotalSavesTheSaleWithItsChange()
+        {
+            BaseForm.SalesMode = true;
+            SalesCommonMaster saved = PayOnScreen("20", 3.5m, 12m);
+
+            Assert.Equal("S", saved.objSalesH.SalesType);
+            Assert.Equal(15.5m, saved.objSalesH.SalesAmt);
+            Assert.Equal(4.5m, saved.objSalesH.ChangeAmt);
+            Assert.Equal(2, saved.lstSalesDetail.Count);
+            SalesPayMaster cash = Assert.Single(saved.lstSalesPay);
+            Assert.Equal("RB", cash.PayCode);
+            Assert.Equal(15.5m, cash.PayAmt);
+        }
+
+        [Fact]
+        public void ReturnWithoutReceiptSavesANegativeReturnSale()
+        {
+            BaseForm.SalesMode = false;
+            try
+            {
+                SalesCommonMaster saved = PayOnScreen("12", 12m);
+
+                Assert.Equal("R", saved.objSalesH.SalesType);
+                Assert.StartsWith("R", saved.objSalesH.SalesNo);
+                Assert.Equal(-12m, saved.objSalesH.SalesAmt);
+                Assert.Equal(-1m, Assert.Single(saved.lstSalesDetail).SalesQty);
+                Assert.Equal(-12m, Assert.Single(saved.lstSalesPay).PayAmt);
+            }
+            finally { BaseForm.SalesMode = true; }
+        }
+
+        [Fact]
+        public void PrinterStatusAndRawPrinterFailAsAnAbsentDeviceWithoutWmiOrSpooler()
+        {
+            // No WMI under Mono: the status comes from the print system, which has no such printer.
+            Assert.False(Printer.GetInstance().GetPrintStatus("NoSuchPrinter"));
+            // No winspool.Drv: the raw ESC/POS and cash-drawer path can't open the printer.
+            Assert.False(PrinterCmd.SendCmd("NoSuchPrinter", CMDTYPE.OpenCashBox));
+        }
+    }
+}
