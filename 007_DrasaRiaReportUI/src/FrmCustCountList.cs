@@ -70,7 +70,7 @@ namespace DrasaRia.ReportUI
                 Utils.CountTableAddLineNo(dt, "LineNo", lineno, count);
                 // The export works from this copy, not from the table bound to the grid.
                 saleHDataTable = dt.Copy();
-                this.salesHMasterBindingSource.DataSource = dt;
+                this.dgvSaleH.DataSource = dt;
                 this.pagerControl1.DrawControl(result.TTLCount);
             }
         }

@@ -95,7 +95,7 @@ namespace DrasaRia.ReportUI
                 saleDetailDataTable = dataTable.Copy();
                 dgvSalesDetailList.CustomGridColumns = new List<string>() { "salesQtyDataGridViewTextBoxColumn" };
                 dgvSalesDetailList.CustomFormats = SysConfig.GetInstance().G_BaseParamConfig.QtyNumber.ToString();
-                salesDetailMasterBindingSource.DataSource = dataTable;
+                dgvSalesDetailList.DataSource = dataTable;
                 pagerControl1.DrawControl(result.TTLCount);
             }
         }

@@ -128,7 +128,7 @@ namespace DrasaRia.ReportUI {
 					"salesQtyDataGridViewTextBoxColumn"
 				};
 				this.dgvSalesDetailList.CustomFormats = SysConfig.GetInstance().G_BaseParamConfig.QtyNumber.ToString();
-				this.salesDetailMasterBindingSource.DataSource = dataTable;
+				this.dgvSalesDetailList.DataSource = dataTable;
 				this.pagerControl1.DrawControl(result.TTLCount);
 			}
 		}

@@ -80,7 +80,7 @@ namespace DrasaRia.ReportUI
                 // grid's bound table untouched.
                 saleHDataTable = dt.Copy();
 
-                salesHMasterBindingSource.DataSource = dt;
+                dgvSaleH.DataSource = dt;
                 pagerControl1.DrawControl(result.TTLCount);
             }
         }
