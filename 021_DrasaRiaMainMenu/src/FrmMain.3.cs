@@ -111,15 +111,16 @@ namespace DrasaRia.MainMenu
 
                 // Custom bindings are stored as the modifier key code followed by the key code,
                 // e.g. Ctrl+K gives "17" + "75" = "1775". A plain key is its code alone.
+                // KeyCode is used, as Mono also puts the modifier bits into KeyValue.
                 string key_value = string.Empty;
                 if(e.Alt)//Alt和其他键结合
                 {
                     key_value = "18";
                     // Pressing only the modifier reports that modifier's own code. Skipping it
                     // stops a bare Alt/Ctrl/Shift press from matching a binding.
-                    if(e.KeyValue != 18)
+                    if((int)e.KeyCode != 18)
                     {
-                        key_value += e.KeyValue;
+                        key_value += (int)e.KeyCode;
 
                         CustomKeys singleKey = SysConfig.GetInstance().lstCustomKeys.Find(p => p.CustomKeyValue == key_value);
 
@@ -134,9 +135,9 @@ namespace DrasaRia.MainMenu
                 else if (e.Control)//Ctrl和其他键结合
                 {
                     key_value = "17";
-                    if (e.KeyValue != 17)
+                    if ((int)e.KeyCode != 17)
                     {
-                        key_value += e.KeyValue;
+                        key_value += (int)e.KeyCode;
 
                         CustomKeys singleKey = SysConfig.GetInstance().lstCustomKeys.Find(p => p.CustomKeyValue == key_value);
 
@@ -149,9 +150,9 @@ namespace DrasaRia.MainMenu
                 else if (e.Shift)//shift和其他键结合
                 {
                     key_value = "16";
-                    if (e.KeyValue != 16)
+                    if ((int)e.KeyCode != 16)
                     {
-                        key_value += e.KeyValue;
+                        key_value += (int)e.KeyCode;
 
                         CustomKeys singleKey = SysConfig.GetInstance().lstCustomKeys.Find(p => p.CustomKeyValue == key_value);
 
@@ -163,7 +164,7 @@ namespace DrasaRia.MainMenu
                 }
                 else
                 {
-                    key_value += e.KeyValue;
+                    key_value += (int)e.KeyCode;
 
                     CustomKeys singleKey = SysConfig.GetInstance().lstCustomKeys.Find(p => p.CustomKeyValue == key_value);
 

@@ -579,12 +579,13 @@ namespace DrasaRia.MainMenu
             }
             // These are Windows virtual key codes: 33–46 covers PageUp through Delete, 65–90
             // covers letters, and 112–123 covers F1–F12.
-            if ((e.KeyValue >= 33 && e.KeyValue <= 46) || (e.KeyValue >= 65 && e.KeyValue <= 90) ||
-                (e.KeyValue >= 112 && e.KeyValue <= 123))//控制键+字母+功能键
+            // KeyCode is read, as Mono also puts the modifier bits into KeyValue.
+            if (((int)e.KeyCode >= 33 && (int)e.KeyCode <= 46) || ((int)e.KeyCode >= 65 && (int)e.KeyCode <= 90) ||
+                ((int)e.KeyCode >= 112 && (int)e.KeyCode <= 123))//控制键+字母+功能键
             {
                 // This is string concatenation, not addition. Ctrl (17) plus F12 (123) gives
                 // "17123".
-                ModalKeyValue = ModalKeyValue + e.KeyValue;
+                ModalKeyValue = ModalKeyValue + (int)e.KeyCode;
                 if (!string.IsNullOrWhiteSpace(e.KeyCode.ToString()))
                 {
                     // The combined value stays within 65–90 only when no modifier was pressed.
@@ -614,26 +615,26 @@ namespace DrasaRia.MainMenu
                     strBuilder.Append(e.KeyCode);
                 }
             }
-            else if ((e.Modifiers != 0) && (e.KeyValue >= 48 && e.KeyValue <= 57))//修饰键+数字
+            else if ((e.Modifiers != 0) && ((int)e.KeyCode >= 48 && (int)e.KeyCode <= 57))//修饰键+数字
             {
                 // Digit key names are "D0" to "D9", so Substring(1) leaves just the digit. Ctrl+1
                 // gives "Ctrl+1" with value "1749". A digit without a modifier falls through and
                 // is not accepted.
                 strBuilder.Append(e.KeyCode.ToString().Substring(1));
-                ModalKeyValue = ModalKeyValue + e.KeyValue;
+                ModalKeyValue = ModalKeyValue + (int)e.KeyCode;
             }
 
             //除号和乘号单独设置
-            else if (e.KeyValue == 111)
+            else if ((int)e.KeyCode == 111)
             {
                 // 111 and 106 are the numeric-keypad divide and multiply keys. They get their own
                 // symbols because their KeyCode names are not "/" or "*".
-                ModalKeyValue = ModalKeyValue + e.KeyValue;
+                ModalKeyValue = ModalKeyValue + (int)e.KeyCode;
                 strBuilder.Append("/");
             }
-            else if (e.KeyValue == 106)
+            else if ((int)e.KeyCode == 106)
             {
-                ModalKeyValue = ModalKeyValue + e.KeyValue;
+                ModalKeyValue = ModalKeyValue + (int)e.KeyCode;
                 strBuilder.Append("*");
             }
 
