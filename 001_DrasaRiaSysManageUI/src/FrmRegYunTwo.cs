@@ -84,6 +84,7 @@ namespace DrasaRia.SysManageUI
             }
             APICommonData.GetInstance().userId = userId;
             APICommonData.GetInstance().userPassword = password;
+            APICommonData.GetInstance().StoreSysCode = info.storeSysCode;
             Log.SaveLogByBusiness(string.Format("注册云账户成功,门店编码:{0}", info.storeSysCode));
             DialogResult = DialogResult.OK;
         }
