@@ -63,5 +63,38 @@ namespace DrasaRia.Tests
                 File.Delete(data);
             }
         }
+        [Fact]
+        public void TheStoresFirstTillIsItsMainTillAndALaterOneIsASubTill()
+        {
+            string posId = SysConfig.POSId;
+            try
+            {
+                Db.ExecuteNonQuery("INSERT INTO POS_POSClient(id, StoreId, POSId, IsDelete, isActive) VALUES ('mc1', '1', '001', 0, 1), ('mc2', '1', '002', 0, 1)");
+                SysConfig.POSId = "002";
+                Assert.False(SysConfig.GetInstance().MainPOSClient);
+                SysConfig.POSId = "001";
+                Assert.True(SysConfig.GetInstance().MainPOSClient);
+            }
+            finally
+            {
+                SysConfig.POSId = posId;
+                Db.ExecuteNonQuery("DELETE FROM POS_POSClient WHERE id IN ('mc1','mc2')");
+            }
+        }
+
+        [Fact]
+        public void PayConfigurationOfAStoreIdShorterThan24CharactersIsRead()
+        {
+            try
+            {
+                Db.ExecuteNonQuery("INSERT INTO wp_store_payconfigExtend(id, storeId, PayType, mchId, status, remark5) VALUES ('pc1', '1', 'WX', 'M1001', '1', '')");
+                var configs = PayConfiguration.GetDecodePayNew("1");
+                Assert.Equal("M1001", configs.Single().mchId);
+            }
+            finally
+            {
+                Db.ExecuteNonQuery("DELETE FROM wp_store_payconfigExtend WHERE id='pc1'");
+            }
+        }
     }
 }
