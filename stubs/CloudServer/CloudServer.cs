@@ -242,18 +242,23 @@ namespace DrasaRia.CloudServer
                     foreach (JObject row in part["dataList"] ?? new JArray())
                     {
                         List<JProperty> props = row.Properties().Where(p => columns.Contains(p.Name) && !p.Name.Equals("SysUpdateTime", StringComparison.OrdinalIgnoreCase)).ToList();
+                        // A row the cloud has is updated in the columns sent (columns the till never sends, such
+                        // as a terminal's approval, stay); a new row is inserted.
+                        string keyValue = (string)row.Properties().FirstOrDefault(p => p.Name.Equals(key, StringComparison.OrdinalIgnoreCase))?.Value;
                         using (SQLiteCommand cmd = conn.CreateCommand())
                         {
                             cmd.Transaction = tran;
-                            cmd.CommandText = string.Format("DELETE FROM [{0}] WHERE [{1}]=@k", table, key);
-                            cmd.Parameters.AddWithValue("@k", (string)row.Properties().FirstOrDefault(p => p.Name.Equals(key, StringComparison.OrdinalIgnoreCase))?.Value);
-                            cmd.ExecuteNonQuery();
-                            cmd.Parameters.Clear();
-                            cmd.CommandText = string.Format("INSERT INTO [{0}]({1},SysUpdateTime) VALUES({2},datetime('now','localtime'))", table,
-                                string.Join(",", props.Select(p => "[" + p.Name + "]")), string.Join(",", props.Select((p, i) => "@v" + i)));
+                            cmd.CommandText = string.Format("UPDATE [{0}] SET {1}SysUpdateTime=datetime('now','localtime') WHERE [{2}]=@k", table,
+                                string.Concat(props.Select((p, i) => "[" + p.Name + "]=@v" + i + ",")), key);
+                            cmd.Parameters.AddWithValue("@k", keyValue);
                             for (int i = 0; i < props.Count; i++)
                                 cmd.Parameters.AddWithValue("@v" + i, props[i].Value.Type == JTokenType.Null ? null : ((JValue)props[i].Value).Value);
-                            cmd.ExecuteNonQuery();
+                            if (cmd.ExecuteNonQuery() == 0)
+                            {
+                                cmd.CommandText = string.Format("INSERT INTO [{0}]({1}SysUpdateTime) VALUES({2}datetime('now','localtime'))", table,
+                                    string.Concat(props.Select(p => "[" + p.Name + "],")), string.Concat(props.Select((p, i) => "@v" + i + ",")));
+                                cmd.ExecuteNonQuery();
+                            }
                         }
                     }
                 }
