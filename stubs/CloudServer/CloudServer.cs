@@ -124,6 +124,8 @@ namespace DrasaRia.CloudServer
             if (path == "/hpay/wpStorePayconfig/queryPayConfigListV2") return PayConfig(q("storeId"));
             if (path == "/api/posCouponh/page") return Page("pos_couponh", storeId, q("page"), q("limit"));
             if (path == "/comm/Whitelist/getWhiteList") return Ok(new JArray());
+            if (path == "/api/posPayactivity/getItemList") return JArray.FromObject(Query("SELECT * FROM pos_payactivity_item WHERE StoreId=@p0", storeId));
+            if (path == "/api/common/updatePosclientVersion") return PosClientVersion(storeId, JObject.Parse(body));
             if (path == "/api/posStoreDayh/selectDaySettle") return DaySettle(storeId, q("fromDate"), q("toDate"), false);
             if (path == "/api/posStoreDayh/addDaySettle")
             {
@@ -351,6 +353,19 @@ namespace DrasaRia.CloudServer
             DataTable client = Query("SELECT * FROM POS_POSClient WHERE id=@p0", clientId);
             if (client.Rows.Count == 0) return Ok(null);
             return Ok(new JObject { ["id"] = clientId, ["isActive"] = client.Rows[0]["isActive"].ToString(), ["storeId"] = storeId });
+        }
+
+        private object PosClientVersion(string storeId, JObject req)
+        {
+            // A terminal the cloud has not seen is added; it waits for approval when the store checks its terminals.
+            string posId = req.Value<string>("posId");
+            Execute("UPDATE POS_POSClient SET CurrentVersion=@p2, LastLoginTime=@p3, POSIP=@p4, POSName=IFNULL(@p5,POSName), SysUpdateTime=datetime('now','localtime') WHERE StoreId=@p0 AND POSId=@p1",
+                storeId, posId, req.Value<string>("currentVersion"), req.Value<string>("lastLoginTime"), req.Value<string>("posIp"), req.Value<string>("posName"));
+            if (Query("SELECT 1 FROM POS_POSClient WHERE StoreId=@p0 AND POSId=@p1", storeId, posId).Rows.Count == 0)
+                Execute("INSERT INTO POS_POSClient(id,StoreId,POSId,POSIP,POSName,CurrentVersion,LastLoginTime,IsDelete,isActive,CreatedTime,SysUpdateTime) "
+                    + "SELECT @p2,@p0,@p1,@p3,@p4,@p5,@p6,0,CASE WHEN isCheckPos='1' THEN 0 ELSE 1 END,datetime('now','localtime'),datetime('now','localtime') FROM POS_Store WHERE Id=@p0",
+                    storeId, posId, Guid.NewGuid().ToString("N"), req.Value<string>("posIp"), req.Value<string>("posName"), req.Value<string>("currentVersion"), req.Value<string>("lastLoginTime"));
+            return Ok("");
         }
 
         private object PayConfig(string storeId)

@@ -23,3 +23,5 @@ VALUES ('1', '1', '001', '收银机001', 1, 0, 1, datetime('now', 'localtime'), 
 CREATE TABLE IF NOT EXISTS pos_couponh (id TEXT PRIMARY KEY, StoreId TEXT, couponName TEXT, couponType TEXT, faceValue NUMERIC, beginDate TEXT, endDate TEXT, isExpired TEXT DEFAULT '0', SysUpdateTime TEXT);
 -- Days the store has settled (day end).
 CREATE TABLE IF NOT EXISTS cloud_dayend (storeId TEXT, fromDate TEXT, toDate TEXT, totalAmt NUMERIC, createdTime TEXT);
+-- Items a pay channel's promotion applies to (/api/posPayactivity/getItemList).
+CREATE TABLE IF NOT EXISTS pos_payactivity_item (id TEXT PRIMARY KEY, StoreId TEXT, ItemCode TEXT, payChannel TEXT, PayCode TEXT, SysUpdateTime TEXT);
