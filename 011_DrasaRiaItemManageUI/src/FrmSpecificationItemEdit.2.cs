@@ -81,11 +81,11 @@ namespace DrasaRia.ItemManageUI
                 // value becomes unchecked.
                 if (dgvItemSku.Rows[i].Cells["StyleId"].Value.ToString() == "1")
                 {
-                    ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = true;
+                    ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = "True";
                 }
                 else
                 {
-                    ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = false;
+                    ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = "False";
                 }
             }
             // The extension record is read from the first variant only. An empty itemsList throws

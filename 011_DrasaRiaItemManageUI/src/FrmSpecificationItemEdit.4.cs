@@ -103,16 +103,16 @@ namespace DrasaRia.ItemManageUI
                     if (dgvItemSku.Rows[j].Cells["StyleId"].EditedFormattedValue.ToString() == "True")
                     {
                         isSel = true;
-                        ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[j].Cells["StyleId"]).Value = true;
+                        ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[j].Cells["StyleId"]).Value = "True";
                     }
                     else
                     {
-                        ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[j].Cells["StyleId"]).Value = false;
+                        ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[j].Cells["StyleId"]).Value = "False";
                     }
                 }
                 if (!isSel && dgvItemSku.Rows.Count >= 1)
                 {
-                    ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[0].Cells["StyleId"]).Value = true;
+                    ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[0].Cells["StyleId"]).Value = "True";
                 }
             }
         }
@@ -802,12 +802,12 @@ namespace DrasaRia.ItemManageUI
                     {
                         if (e.RowIndex == i)
                         {
-                            ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = true;
+                            ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = "True";
 
                         }
                         else
                         {
-                            ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = false;
+                            ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = "False";
                         }
                     }
                 }
@@ -836,11 +836,11 @@ namespace DrasaRia.ItemManageUI
                 if (dgvItemSku.Rows[i].Cells["StyleId"].EditedFormattedValue.ToString() == "True")
                 {
                     isSelect = true;
-                    ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = true;
+                    ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = "True";
                 }
                 else
                 {
-                    ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = false;
+                    ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[i].Cells["StyleId"]).Value = "False";
                 }
 
 
@@ -849,7 +849,7 @@ namespace DrasaRia.ItemManageUI
             // If no row is ticked, the first row becomes the main variant.
             if (!isSelect)
             {
-                ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[0].Cells["StyleId"]).Value = true;
+                ((DataGridViewCheckBoxCell)this.dgvItemSku.Rows[0].Cells["StyleId"]).Value = "True";
             }
             //添加款式自动添加商品名称
             if (dgvItemSku.Rows.Count >= 2)

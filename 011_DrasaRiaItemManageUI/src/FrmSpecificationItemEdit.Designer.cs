@@ -890,6 +890,7 @@ namespace DrasaRia.ItemManageUI
             this.txtValidityDays.Name = "txtValidityDays";
             this.txtValidityDays.Size = new System.Drawing.Size(170, 23);
             this.txtValidityDays.TabIndex = 64;
+            this.txtValidityDays.Text = "0";
             // 
             // lblProductionDate
             // 

@@ -619,11 +619,11 @@ namespace DrasaRia.ItemManageUI
                 if (dgvItemSku.Rows[i].Cells["StyleId"].EditedFormattedValue.ToString() == "True")
                 {
                     flag = true;
-                    ((DataGridViewCheckBoxCell)dgvItemSku.Rows[i].Cells["StyleId"]).Value = true;
+                    ((DataGridViewCheckBoxCell)dgvItemSku.Rows[i].Cells["StyleId"]).Value = "True";
                 }
                 else
                 {
-                    ((DataGridViewCheckBoxCell)dgvItemSku.Rows[i].Cells["StyleId"]).Value = false;
+                    ((DataGridViewCheckBoxCell)dgvItemSku.Rows[i].Cells["StyleId"]).Value = "False";
 
                 }
             }
@@ -631,7 +631,7 @@ namespace DrasaRia.ItemManageUI
             {
                 if (dgvItemSku.Rows.Count >= 1)
                 {
-                    ((DataGridViewCheckBoxCell)dgvItemSku.Rows[0].Cells["StyleId"]).Value = true;
+                    ((DataGridViewCheckBoxCell)dgvItemSku.Rows[0].Cells["StyleId"]).Value = "True";
 
                 }
             }
