@@ -214,7 +214,7 @@ namespace DrasaRia.GoodTraffic
                 // built.
                 this.doStockFlowMgrMaster.ttlAmt = sfDetail.Sum(p => DataParse.GetDecimal(p.totalAmt, 3)).ToString();
                 this.doStockFlowMgrMaster.batchStockInfoList = batchPhaseList;
-                API.PosStore Store = APICommonData.GetInstance().tokenReturn.data != null ? APICommonData.GetInstance().tokenReturn.data.POS_Store : null;
+                API.PosStore Store = APICommonData.GetInstance().tokenReturn?.data != null ? APICommonData.GetInstance().tokenReturn.data.POS_Store : null;
                 // Only stores not on the new settlement mode get the prepayment dialog; cancelling
                 // it aborts the submit, while the other path sends a prepayment of zero and the
                 // form's own remark.

@@ -515,6 +515,7 @@ namespace DrasaRia.GoodTraffic
             this.pnlDown.Controls.Add(this.tableLayoutPanel1);
             this.pnlDown.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlDown.Name = "pnlDown";
+            this.pnlDown.Size = new System.Drawing.Size(1024, 130);
             // 
             // tableLayoutPanel1
             // 
@@ -523,6 +524,7 @@ namespace DrasaRia.GoodTraffic
             this.tableLayoutPanel1.Controls.Add(this.panel2);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.ColumnCount = 3;
             // 
             // panel2
             // 
@@ -654,6 +656,7 @@ namespace DrasaRia.GoodTraffic
             this.panel5.Controls.Add(this.panel6);
             this.panel5.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(1024, 30);
             // 
             // panel6
             // 
