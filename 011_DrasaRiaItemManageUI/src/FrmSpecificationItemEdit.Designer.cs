@@ -794,6 +794,7 @@ namespace DrasaRia.ItemManageUI
             // rbnStatus1
             // 
             this.rbnStatus1.AutoSize = true;
+            this.rbnStatus1.Checked = true;
             this.rbnStatus1.Text = "启用";
             this.rbnStatus1.Font = new System.Drawing.Font("宋体", 10.5F);
             this.rbnStatus1.Location = new System.Drawing.Point(0, 3);

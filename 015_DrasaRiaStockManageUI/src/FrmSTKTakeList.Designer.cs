@@ -68,7 +68,7 @@ namespace DrasaRia.StockManageUI
             this.pnlTitle.Controls.Add(this.lblTitle);
             this.pnlTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTitle.Name = "pnlTitle";
-            this.pnlTitle.Height = 50;
+            this.pnlTitle.Size = new System.Drawing.Size(960, 50);
             // 
             // lblTitle
             // 
