@@ -518,7 +518,7 @@ namespace DrasaRia.StockManageUI
                             qty = DataParse.GetDecimal(DataParse.ToDBC(e.FormattedValue.ToString()), SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                             price = DataParse.GetDecimal(this.dgvItem.Rows[e.RowIndex].Cells["Price"].Value.ToString());
                             this.dgvItem.Rows[e.RowIndex].Cells["Qty"].Value = qty;
-                            this.dgvItem.Rows[e.RowIndex].Cells["TTLAmt"].Value = (qty * price).ToString();
+                            this.dgvItem.Rows[e.RowIndex].Cells["TTLAmt"].Value = qty * price;
                         }
 
 
@@ -555,7 +555,7 @@ namespace DrasaRia.StockManageUI
                             qty = DataParse.GetDecimal(this.dgvItem.Rows[e.RowIndex].Cells["Qty"].Value.ToString());
                           
                             this.dgvItem.Rows[e.RowIndex].Cells["Price"].Value = price;
-                            this.dgvItem.Rows[e.RowIndex].Cells["TTLAmt"].Value = (qty * price).ToString();
+                            this.dgvItem.Rows[e.RowIndex].Cells["TTLAmt"].Value = qty * price;
                         }
                     }
                 }
