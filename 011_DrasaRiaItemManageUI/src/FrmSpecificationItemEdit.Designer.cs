@@ -794,6 +794,7 @@ namespace DrasaRia.ItemManageUI
             // rbnStatus1
             // 
             this.rbnStatus1.AutoSize = true;
+            this.rbnStatus1.Checked = true;
             this.rbnStatus1.Text = "启用";
             this.rbnStatus1.Font = new System.Drawing.Font("宋体", 10.5F);
             this.rbnStatus1.Location = new System.Drawing.Point(0, 3);
@@ -890,6 +891,7 @@ namespace DrasaRia.ItemManageUI
             this.txtValidityDays.Name = "txtValidityDays";
             this.txtValidityDays.Size = new System.Drawing.Size(170, 23);
             this.txtValidityDays.TabIndex = 64;
+            this.txtValidityDays.Text = "0";
             // 
             // lblProductionDate
             // 
@@ -905,7 +907,8 @@ namespace DrasaRia.ItemManageUI
             // dtpProductionDate
             // 
             this.dtpProductionDate.Font = new System.Drawing.Font("宋体", 10.5F);
-            this.dtpProductionDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpProductionDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpProductionDate.CustomFormat = "yyyy-MM-dd";
             this.dtpProductionDate.ShowCheckBox = true;
             this.dtpProductionDate.Location = new System.Drawing.Point(675, 56);
             this.dtpProductionDate.Name = "dtpProductionDate";
