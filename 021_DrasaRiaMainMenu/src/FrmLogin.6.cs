@@ -246,7 +246,7 @@ namespace DrasaRia.MainMenu
             string TradeType = SysConfig.GetInstance().G_StoreInfo.TradeType;//店铺行业
             string isLoginUpIndustry = SysConfig.GetInstance().SysINIData.LoginUpIndustry;//登入是否检测上传行业
             //快速收银
-            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.ScMart && SysConfig.PosType == PosTypes.SelfUse)
+            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.Multis && SysConfig.PosType == PosTypes.WeightWeighting)
             {
                 using (FrmScMain frmShowSc = new FrmScMain())
                 {
@@ -257,7 +257,7 @@ namespace DrasaRia.MainMenu
                 }
             }
             //扫秤
-            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.ScMart && SysConfig.PosType == PosTypes.ScBody)
+            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.Multis && SysConfig.PosType == PosTypes.ArtificialWeighing)
             {
                 using (FrmScMainExt frmShowSc = new FrmScMainExt())
                 {

@@ -201,7 +201,7 @@ namespace DrasaRia.MainMenu
         {
             // Both catering weighing modes require the restaurant trade type; otherwise a notice
             // is shown and nothing is saved.
-            if (SysConfig.GetInstance().TradeType != TradeTypeEnum.Restaurant)
+            if (SysConfig.GetInstance().TradeType != TradeTypeEnum.Multis)
             {
                 DrasaRiaMessageBox.ShowMsg("请先注册快餐行业", "收银模式");
                 return;
@@ -224,7 +224,7 @@ namespace DrasaRia.MainMenu
         /// <param name="e"></param>
         private void BtnMultisExtClick(object sender, EventArgs e)
         {
-            if (SysConfig.GetInstance().TradeType != TradeTypeEnum.Restaurant)
+            if (SysConfig.GetInstance().TradeType != TradeTypeEnum.Multis)
             {
                 DrasaRiaMessageBox.ShowMsg("请先注册快餐行业", "收银模式");
                 return;
