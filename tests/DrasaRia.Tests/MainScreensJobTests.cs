@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Linq;
+using System.Reflection;
+using DrasaRia.Common;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.MainMenu;
+using DrasaRia.SysManage.BLL;
+using DrasaRia.SysManage.Entity;
+using DrasaRia.TData;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    [Collection("Pos")]
+    public class MainScreensJobTests
+    {
+        public MainScreensJobTests(PosFixture pos)
+        {
+            var cfg = SysConfig.GetInstance();
+            if (cfg.G_StoreInfo == null) cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+        }
+
+        private static void Insert(string sql, params object[] values)
+        {
+            var ps = new SQLiteParameter[values.Length];
+            for (int i = 0; i < values.Length; i++) ps[i] = new SQLiteParameter("@p" + i, values[i]);
+            SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(sql, ps);
+        }
+
+        private static object Call(FrmTable form, string method, params object[] args)
+        {
+            return typeof(FrmTable).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        // FrmTable as the table list runs it: a table opened for 2 with two items, changed to a free
+        // table, its order taken back from the new table, then the table cleared (FrmMsMain.DeleteTable).
+        [Fact]
+        public void ATableOrderMovesToAFreeTableAndIsTakenBackThere()
+        {
+            string store = SysConfig.GetInstance().G_StoreInfo.Id;
+            Insert("INSERT INTO pos_store_area (id, areaCode, areaName, storeId, isDelete, lineNo) VALUES ('mtArea', 'MA', '大厅MT', @p0, 0, 1)", store);
+            Insert("INSERT INTO pos_store_table (id, StoreId, areaId, tableCode, tableName, personNum, lineNo, status, isDisable, isDelete) VALUES ('mt1', @p0, 'mtArea', 'MT1', '1号桌MT', 4, 1, 0, 0, 0), ('mt2', @p0, 'mtArea', 'MT2', '2号桌MT', 4, 2, 0, 0, 0)", store);
+            List<StoreTable> tables = StoreTabelBLL.GetInstance().GetList(null, 1000, 1);
+            StoreTable first = tables.Single(p => p.tableCode == "MT1"), second = tables.Single(p => p.tableCode == "MT2");
+            var lines = new List<SalesDetailMaster>
+            {
+                new SalesDetailMaster { ItemId = "mtTea", ItemName = "奶茶", SalesQty = 1, SalesPrice = 12 },
+                new SalesDetailMaster { ItemId = "mtCoffee", ItemName = "咖啡", SalesQty = 1, SalesPrice = 15 },
+            };
+
+            using (var form = new FrmTable(new TransferParam { ActionType = ActionTypes.取单 }))
+            {
+                Assert.True((bool)Call(form, "SaveTable", first, 2, "", lines));
+                typeof(FrmTable).GetField("moveSales", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Call(form, "GetTableSales", "MT1"));
+                Call(form, "MoveTable", second, null);
+
+                Assert.Null(Call(form, "GetTableSales", "MT1"));
+                var moved = (SalesCommonMaster)Call(form, "GetTableSales", "MT2");
+                Assert.Equal(2, moved.EatNumber);
+                Assert.Equal("mt2", moved.tableId);
+                Assert.Equal(27m, moved.lstSalesDetail.Sum(p => p.SalesAmt));
+
+                Assert.True(TableExtBLL.GetInstance().DeleteByTableId(second.id).IsSuccess);
+                Assert.Null(Call(form, "GetTableSales", "MT2"));
+            }
+        }
+    }
+}
