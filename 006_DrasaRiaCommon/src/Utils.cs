@@ -2272,7 +2272,7 @@ namespace DrasaRia.Common
             {
                 if (item.Contains("POS_Sales"))
                 {
-                    strDb = item.Replace(string.Format("{0}\\AppData\\POS_Sales", filePath), "").Replace(".db", ""); ;
+                    strDb = Path.GetFileNameWithoutExtension(item).Replace("POS_Sales", "");
                     LstDbConnect.Add(strDb, item);
                 }
             }

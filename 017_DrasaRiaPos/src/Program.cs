@@ -54,6 +54,8 @@ namespace DrasaRia.Pos
             SqlSugarHelper.GetInstance().LogConnectionString = logConnect;
             string salesConnect;
             Utils.GetDefaultSalesConnect(out salesConnect);
+            // The half-year sales files that the sales queries, uploads and shift totals look up.
+            Utils.GetSalesDbList();
 
             // The schema creates only the tables that are missing, so it runs on every start.
             ExecuteSql(SQLHelper.ConnectionString, schema);
