@@ -2266,7 +2266,7 @@ namespace DrasaRia.Common
             // digits. Dictionary.Add throws on a duplicate key, so a second call without clearing
             // the lookup fails at the first file already listed.
             string filePath = Application.StartupPath;
-            string[] paths = System.IO.Directory.GetFiles(string.Format("{0}\\AppData", filePath));
+            string[] paths = System.IO.Directory.GetFiles(string.Format("{0}/AppData", filePath));
             string strDb = "";
             foreach (var item in paths)
             {
