@@ -2266,13 +2266,13 @@ namespace DrasaRia.Common
             // digits. Dictionary.Add throws on a duplicate key, so a second call without clearing
             // the lookup fails at the first file already listed.
             string filePath = Application.StartupPath;
-            string[] paths = System.IO.Directory.GetFiles(string.Format("{0}\\AppData", filePath));
+            string[] paths = System.IO.Directory.GetFiles(string.Format("{0}/AppData", filePath));
             string strDb = "";
             foreach (var item in paths)
             {
                 if (item.Contains("POS_Sales"))
                 {
-                    strDb = item.Replace(string.Format("{0}\\AppData\\POS_Sales", filePath), "").Replace(".db", ""); ;
+                    strDb = Path.GetFileNameWithoutExtension(item).Replace("POS_Sales", "");
                     LstDbConnect.Add(strDb, item);
                 }
             }
