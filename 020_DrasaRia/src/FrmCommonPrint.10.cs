@@ -2283,11 +2283,12 @@ namespace DrasaRia
                             for (int i = 0; i < Footers.Length; i++)
                             {
                                 string temps = Footers[i];
-                                // The byte count in the system code page approximates printed
+                                // The byte count in the Chinese code page (936, the system code page
+                                // this was written for; Mono's default is UTF-8) approximates printed
                                 // width. A double-byte character counts 2, so each 42 bytes is
                                 // treated as one 21-character line. For example, a 60-byte line is
                                 // cut into 21 characters plus the rest.
-                                int count = Encoding.Default.GetByteCount(temps);
+                                int count = Encoding.GetEncoding(936).GetByteCount(temps);
 
                                 if (count > 42 && count <= 84)
                                 {
@@ -2374,7 +2375,7 @@ namespace DrasaRia
                             for (int i = 0; i < Footers.Length; i++)
                             {
                                 string temps = Footers[i];
-                                int count = Encoding.Default.GetByteCount(temps);
+                                int count = Encoding.GetEncoding(936).GetByteCount(temps);
 
                                 // In the narrower layout, each 28 bytes is treated as one
                                 // 14-character line.
