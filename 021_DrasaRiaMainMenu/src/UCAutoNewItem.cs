@@ -183,7 +183,7 @@ namespace DrasaRia.MainMenu
             System.Drawing.Pen aPen = new System.Drawing.Pen(System.Drawing.ColorTranslator.FromHtml("#d7d7d7"), 2);
             e.Graphics.DrawLine(aPen,
                    new Point(0, 170), new Point(this.Width, 170));
-            e.Graphics.Dispose();
+            aPen.Dispose();
         }
         /// <summary>
         /// 商品数量 + 1
