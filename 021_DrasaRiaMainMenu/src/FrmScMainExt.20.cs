@@ -641,6 +641,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         public void UpdateLogoImg()
         {
+            if (SysConfig.GetInstance().G_User == null) return;
             string url = SysConfig.GetInstance().G_User.logoImgUrl;
             if (!string.IsNullOrEmpty(url))
             {
