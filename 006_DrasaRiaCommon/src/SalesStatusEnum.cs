@@ -91,7 +91,7 @@ namespace DrasaRia.Common
         挂单 = 28,
         挂账 = 29,
         收银 = 30,
-        结束 = 31,
+        结束 = NormalSales,
         销售模式 = 32,
         销售状态 = 33,
     }
