@@ -767,8 +767,20 @@ namespace DrasaRia
 
         [DllImport("user32.dll")]
         public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
-        [DllImport("user32.dll")]
-        public static extern bool ReleaseCapture();
+        [DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
+        private static extern bool ReleaseCaptureA();
+        /// <returns>false where user32 has no ReleaseCapture (Mono): the press then only drags nothing</returns>
+        public static bool ReleaseCapture()
+        {
+            try
+            {
+                return ReleaseCaptureA();
+            }
+            catch (TypeLoadException)
+            {
+                return false;
+            }
+        }
 
         #endregion
 
