@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrasaRia.Common;
+using DrasaRia.ItemManage.BLL;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.MainMenu;
+using DrasaRia.ReportUI;
+using DrasaRia.SysManage.BLL;
+using DrasaRia.SysManageUI;
+using DrasaRia.TData;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    /// <summary>The More menu (更多), the settings window and the back-office screens, as they run under Mono.</summary>
+    [Collection("Pos")]
+    public class MoreMenuJobTests
+    {
+        public MoreMenuJobTests(PosFixture pos)
+        {
+            // What the login and FrmMain set before the menu opens: the store, the base parameters, the colour, the staff.
+            SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            SysConfig.GetInstance().G_BaseParamConfig = CommonParamBLL.GetInstance().GetModel(SysConfig.GetInstance().SysINIData).baseParamConfig;
+            SysConfig.GetInstance().ColorStr = "86,152,87";
+            SysConfig.GetInstance().G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void EveryMoreMenuTileRunsTheEntryItsCaptionNames()
+        {
+            // FrmOtherFunNew.BoxClick switches on the tile's Tag; the caption is the name of that case.
+            var expected = new Dictionary<string, BaseForm.Authorize>
+            {
+                { "订单管理", BaseForm.Authorize.AllBillsManage }, { "现金收支", BaseForm.Authorize.InComeExpenditure },
+                { "预约管理", BaseForm.Authorize.AdvanceManage }, { "礼券销售", BaseForm.Authorize.CouponSalesManage },
+                { "充值卡充值", BaseForm.Authorize.PreCard }, { "促销管理", BaseForm.Authorize.IsPromotion },
+                { "库存查询", BaseForm.Authorize.StockQuery }, { "盘点", BaseForm.Authorize.StockTake },
+                { "进货", BaseForm.Authorize.PurchaseGoods }, { "调拨", BaseForm.Authorize.TransferCargo },
+                { "订货", BaseForm.Authorize.OrderGoods }, { "报损", BaseForm.Authorize.BadDebt },
+                { "货流通知", BaseForm.Authorize.GoodsDispose }, { "标签打印", BaseForm.Authorize.LabelPrinting },
+                { "预包装", BaseForm.Authorize.Prepackaging }, { "条码传秤", BaseForm.Authorize.BarCode },
+                { "商品管理", BaseForm.Authorize.EditItems }, { "生产", BaseForm.Authorize.Production },
+                { "参数设置", BaseForm.Authorize.ParamSet }, { "数据传输", BaseForm.Authorize.DataSwap },
+                { "数据清理", BaseForm.Authorize.DataClear }, { "商品调价", BaseForm.Authorize.ModifyPrice },
+                { "快捷键设置", BaseForm.Authorize.Shortcut }, { "练习模式", BaseForm.Authorize.POSPractice },
+                { "厨打设置", BaseForm.Authorize.CookPrint }, { "智能识别", BaseForm.Authorize.IntellectSetting },
+                { "核券", BaseForm.Authorize.consume }, { "AI检测", BaseForm.Authorize.AIDetection },
+                { "视频监控", BaseForm.Authorize.VideoMonitor }, { "查余额", BaseForm.Authorize.QueryCard },
+            };
+            using (var menu = new FrmOtherFunNew())
+            {
+                List<Label> captions = AllControls(menu).OfType<Label>().Where(l => l.Name.StartsWith("lbl_")).ToList();
+                Assert.Equal(expected.Count, captions.Count);
+                foreach (Label caption in captions)
+                {
+                    var tile = (PictureBox)menu.Controls.Find("pic_" + caption.Name.Substring(4), true).Single();
+                    Assert.Equal(tile.Tag, caption.Tag);
+                    Assert.Equal(expected[caption.Text], (BaseForm.Authorize)int.Parse(caption.Tag.ToString()));
+                }
+            }
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in AllControls(c)) yield return child;
+            }
+        }
+
+        [Fact]
+        public void SettingsWindowHostsItsPagesInTheRightPane()
+        {
+            using (var settings = new FrmParamUI())
+            {
+                // Load opens the basic page (LoadFrmUI); the basic entry opens a page the same way.
+                settings.Show();
+                typeof(FrmParamUI).GetMethod("btnBasicSetting_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(settings, new object[] { null, EventArgs.Empty });
+                Control pane = Field<SplitContainer>(settings, "splitContainer1").Panel2;
+                Assert.Equal(2, pane.Controls.OfType<FrmBasicSettingUI>().Count(f => !f.TopLevel));
+                Assert.All(pane.Controls.OfType<Form>(), f => Assert.True(f.Visible));
+                settings.Close();
+            }
+        }
+
+        [Fact]
+        public void KeyScreenRecordsACtrlKeyUnderTheValueTheTillLooksUp()
+        {
+            using (var keys = new FrmShortKeyNew())
+            {
+                TextBox box = Field<Panel>(keys, "pnl1").Controls.OfType<TextBox>().First();
+                keys.ActiveControl = box;
+                // FrmMain_KeyDown looks a binding up as "17" (Ctrl) followed by the key code.
+                keys.tbox_KeyDown(box, new KeyEventArgs(Keys.Control | Keys.K));
+                Assert.Equal("Ctrl+K", box.Text);
+                Assert.Equal("1775", box.Name);
+            }
+        }
+
+        [Fact]
+        public void ItemSalesReportGridShowsTheRowsOfTheQuery()
+        {
+            string day = DateTime.Now.ToString("yyyy-MM-dd"), now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            var item = new ItemMaster { Id = Utils.GuidToStringID(), ItemCode = "MM0001", ItemName = "MM", FullName = "MM", PYCode = "MM", StoreId = "1", Status = "0", RetailPrice = 6m, PurchasePrice = 2m, ItemType = "N", CreatedTime = now };
+            var head = new SalesHMaster { Id = Utils.GuidToStringID(), SalesNo = "MM" + DateTime.Now.Ticks, StoreId = "1", SalesDate = day, SalesTime = now, CreatedTime = now, SalesAmt = 12m, RetailAmt = 12m, SalesQty = 2m, SalesType = "1" };
+            var line = new SalesDetailMaster { id = Utils.GuidToStringID(), SalesId = head.Id, SalesNo = head.SalesNo, ItemId = item.Id, ItemCode = item.ItemCode, ItemName = item.ItemName, StoreId = "1", SalesQty = 2m, SalesPrice = 6m, SalesAmt = 12m, CostPrice = 2m, SalesDate = day, CreatedTime = now };
+            SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(new List<DBSQLCommand> { ItemBLL.getInstance().Add(item), SalesHBLL.GetInstance().Add(head), SalesDetailBLL.GetInstance().Add(line) });
+            using (var report = new FrmItemSaleList())
+            {
+                report.Show();
+                report.LoadData();
+                var grid = Field<DataGridView>(report, "dgvSalesDetailList");
+                // Reading the cells is what the grid does when it paints them.
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => "MM0001".Equals(r.Cells["itemCodeDataGridViewTextBoxColumn"].Value));
+                Assert.Equal(2m, Convert.ToDecimal(row.Cells["SalesQty"].Value));
+                Assert.All(grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()), c => Assert.Null(Record.Exception(() => c.Value)));
+                report.Close();
+            }
+        }
+    }
+}
