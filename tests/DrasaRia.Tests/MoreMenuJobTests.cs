@@ -117,6 +117,7 @@ namespace DrasaRia.Tests
             using (var report = new FrmItemSaleList())
             {
                 report.Show();
+                Field<Control>(report, "txtNameOrCode").Text = "MM0001";   // the user's search for the item
                 report.LoadData();
                 var grid = Field<DataGridView>(report, "dgvSalesDetailList");
                 // Reading the cells is what the grid does when it paints them.
