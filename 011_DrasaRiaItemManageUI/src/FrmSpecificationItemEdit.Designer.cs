@@ -826,6 +826,7 @@ namespace DrasaRia.ItemManageUI
             // chkIsEnjoyVIPPrice
             // 
             this.chkIsEnjoyVIPPrice.AutoSize = true;
+            this.chkIsEnjoyVIPPrice.Checked = true;
             this.chkIsEnjoyVIPPrice.Text = "享受会员价";
             this.chkIsEnjoyVIPPrice.Font = new System.Drawing.Font("宋体", 10.5F);
             this.chkIsEnjoyVIPPrice.Location = new System.Drawing.Point(385, 26);
