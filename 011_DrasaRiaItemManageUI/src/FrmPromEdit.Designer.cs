@@ -320,7 +320,7 @@ namespace DrasaRia.ItemManageUI
             // 
             // bs
             // 
-            this.bs.DataSource = typeof(DrasaRia.ItemManage.Entity.PromItemsMaster);
+            this.bs.DataSource = typeof(DrasaRia.ItemManage.Entity.PromItemMaster);
             // 
             // txtRemark
             // 
