@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using DrasaRia.Common;
+using DrasaRia.ItemManage.BLL;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.StockManage.Entity;
+using DrasaRia.StockManageUI;
+using DrasaRia.SysManage.BLL;
+using DrasaRia.TData;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    /// <summary>
+    /// Stock in and out from the back office (库存管理 → 商品出入库 → 新增): the slip FrmSTKOutInHEdit finds the
+    /// scanned item, and the quantity typed into its grid sets the line's quantity and amount.
+    /// </summary>
+    [Collection("Pos")]
+    public class StockJobTests
+    {
+        public StockJobTests(PosFixture pos)
+        {
+            var cfg = SysConfig.GetInstance();
+            cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+        }
+
+        [Fact]
+        public void QuantityTypedOnTheSlipSetsTheLineAmount()
+        {
+            var item = new ItemMaster
+            {
+                Id = Utils.GuidToStringID(), ItemCode = "SK0001", ItemName = "StockJob", PYCode = "SJ", StoreId = "1",
+                CreatedTime = SysConfig.CurrentDateTimeString, RetailPrice = 3m, PurchasePrice = 0.5m,
+                Status = "0", IsStock = 1, MeasureFlag = "P", ItemType = "N", IsPoint = "N", DeductType = "0", ObjectState = DataState.Added
+            };
+            Assert.True(ItemCommealBLL.GetInstance().SaveItemCommel(new ItemCommealCommMaster
+            {
+                ItemManage = item, ItemExtMaster = new ItemExtMaster { Id = item.Id, StoreId = "1" }, ItemCommealMaster = new List<ItemCommealMaster>(),
+                ItemCopyMaster = new List<ItemCopyMaster>(), ItemimageMaster = new ItemimageMaster(), StockLedgerMaster = new List<StockLedgerMaster>()
+            }).IsSuccess);
+
+            using (var form = new FrmSTKOutInHEdit())
+            {
+                const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((TextBox)typeof(FrmSTKOutInHEdit).GetField("txtcode", any).GetValue(form)).Text = "SK0001";
+                form.search();
+                Assert.Single(form.STKOutInDetailList);
+
+                // The quantity cell is left with 10 typed in it: the grid validates the typed text.
+                var grid = (DataGridView)typeof(FrmSTKOutInHEdit).GetField("dgvItem", any).GetValue(form);
+                var args = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs), any | BindingFlags.Public,
+                    null, new object[] { grid.Columns["Qty"].Index, 0, "10" }, null);
+                typeof(FrmSTKOutInHEdit).GetMethod("dgvItem_CellValidating", any).Invoke(form, new object[] { grid, args });
+
+                STKOutInDetailMaster line = form.STKOutInDetailList[0];
+                Assert.Equal(10m, line.Qty);
+                Assert.Equal(5m, line.TTLAmt);
+            }
+        }
+    }
+}
