@@ -1813,9 +1813,6 @@ CREATE TABLE IF NOT EXISTS POS_PurchaseH (
     SettleTtlPayAmt NUMERIC,
     SettleTtlFreeAmt NUMERIC,
     StoreName TEXT,
-    VendorName TEXT,
-    CreatedName TEXT,
-    AprrovedName TEXT,
     PurchaseTypeName TEXT
 );
 CREATE TABLE IF NOT EXISTS POS_Salescampaign (
@@ -2445,9 +2442,7 @@ CREATE TABLE IF NOT EXISTS POS_STKOutInH (
     Remark TEXT,
     Status INTEGER,
     CreatedByName TEXT,
-    AprrovedByName TEXT,
-    CreatedName TEXT,
-    AprrovedName TEXT
+    AprrovedByName TEXT
 );
 CREATE TABLE IF NOT EXISTS POS_STKTake (
     Id TEXT,
@@ -2469,9 +2464,7 @@ CREATE TABLE IF NOT EXISTS POS_STKTake (
     STKType TEXT,
     IsDelete INTEGER,
     CreatedByName TEXT,
-    AprrovedByName TEXT,
-    CreatedName TEXT,
-    AprrovedName TEXT
+    AprrovedByName TEXT
 );
 -- No ItemName or Specification here: the stock list (StockDAL.GetList) takes them from POS_Item
 -- beside A.*.
@@ -2534,9 +2527,6 @@ CREATE TABLE IF NOT EXISTS POS_StockAdjH (
     TTLLossAmt NUMERIC DEFAULT 0,
     LastUpdateTime TEXT,
     LastUpdateBy TEXT,
-    AdjTypeName TEXT,
-    StaffName TEXT,
-    AprrovedName TEXT,
     AprrovedByName TEXT
 );
 CREATE TABLE IF NOT EXISTS POS_StockAdjItem (
