@@ -111,6 +111,8 @@ namespace DrasaRia.CloudServer
             if (path == "/api/common/getServerTime") return Ok((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds);
             // The export service is called without a token: the store id and system code name the store.
             if (path == "/image/exportDbData") return Export(JObject.Parse(body), ref status);
+            // The pay gateway (upay) signs with its terminal, not with the cloud token.
+            if (path.StartsWith("/upay/v2/")) return Upay(path.Substring(9), request.Headers["Authorization"], body);
             string storeId = StoreOf(request);
             if (storeId == null)
             {
@@ -370,7 +372,11 @@ namespace DrasaRia.CloudServer
 
         private object PayConfig(string storeId)
         {
-            JArray list = JArray.FromObject(Query("SELECT * FROM wp_store_payconfig WHERE storeId=@p0 AND status='1'", storeId));
+            // A gateway row without an address is served here, at the stand-in's own address.
+            DataTable rows = Query("SELECT * FROM wp_store_payconfig WHERE storeId=@p0 AND status='1'", storeId);
+            foreach (DataRow row in rows.Rows)
+                if (string.IsNullOrEmpty(row["drasariaServiceNo"].ToString())) row["drasariaServiceNo"] = BaseUrl;
+            JArray list = JArray.FromObject(rows);
             return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = new JObject { ["encryptData"] = list } };
         }
 
@@ -380,6 +386,70 @@ namespace DrasaRia.CloudServer
             DataTable rows = Query(string.Format("SELECT * FROM [{0}] WHERE StoreId=@p0 LIMIT {1} OFFSET {2}", table, l, (p - 1) * l), storeId);
             return Ok(new JObject { ["records"] = JArray.FromObject(rows), ["total"] = rows.Rows.Count, ["current"] = p });
         }
+        #endregion
+
+        #region pay gateway
+        // The scan-pay gateway that the SQB pay way calls (pay, query, refund): the body is signed as
+        // MD5(body + terminal key) in the header "Authorization: <terminal_sn> <sign>"; the key is the
+        // remark4 of the store's SQB pay configuration whose remark3 is that terminal.
+        private object Upay(string action, string auth, string body)
+        {
+            string[] parts = (auth ?? "").Split(' ');
+            JObject req = JObject.Parse(body);
+            DataTable config = Query("SELECT * FROM wp_store_payconfig WHERE payType='SQB' AND status='1' AND remark3=@p0", req.Value<string>("terminal_sn"));
+            if (parts.Length != 2 || config.Rows.Count == 0 || parts[0] != req.Value<string>("terminal_sn"))
+                return UpayFail("400", "ILLEGAL_TERMINAL", "终端不存在");
+            string sign;
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                sign = string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(body + config.Rows[0]["remark4"])).Select(b => b.ToString("x2")));
+            if (!string.Equals(sign, parts[1], StringComparison.OrdinalIgnoreCase)) return UpayFail("400", "ILLEGAL_SIGN", "签名错误");
+            string storeId = config.Rows[0]["storeId"].ToString(), client = req.Value<string>("client_sn");
+            DataTable order = Query("SELECT * FROM cloud_pay_order WHERE storeId=@p0 AND clientSn=@p1", storeId, client);
+            if (action == "payX")
+            {
+                if (order.Rows.Count > 0) return UpayFail("400", "CLIENT_SN_CONFLICT", "订单号重复");
+                long amount = long.Parse(req.Value<string>("total_amount"));
+                string code = req.Value<string>("dynamic_id") ?? "";
+                // A payer's code is 18 digits; no payer stands behind any other.
+                if (code.Length != 18 || !code.All(char.IsDigit)) return UpayBiz("PAY_FAIL", "EP01", "付款码无效", null);
+                string sn = DateTime.Now.ToString("yyyyMMddHHmmss") + new Random().Next(100000, 999999);
+                Execute("INSERT INTO cloud_pay_order(sn,storeId,terminalSn,clientSn,totalAmount,refundAmount,dynamicId,status,createdTime) VALUES(@p0,@p1,@p2,@p3,@p4,0,@p5,'PAID',datetime('now','localtime'))",
+                    sn, storeId, req.Value<string>("terminal_sn"), client, amount, code);
+                Console.WriteLine("pay {0} {1} fen by {2}", client, amount, code);
+                return UpayBiz("PAY_SUCCESS", null, null, OrderData(storeId, client));
+            }
+            if (order.Rows.Count == 0) return UpayBiz("FAIL", "UPAY_ORDER_NOT_EXISTS", "订单不存在", null);
+            if (action == "query") return UpayBiz("SUCCESS", null, null, OrderData(storeId, client));
+            if (action == "refund")
+            {
+                long refund = long.Parse(req.Value<string>("refund_amount")), paid = Convert.ToInt64(order.Rows[0]["totalAmount"]), before = Convert.ToInt64(order.Rows[0]["refundAmount"]);
+                if (refund <= 0 || before + refund > paid) return UpayBiz("REFUND_ERROR", "UPAY_REFUND_INVALID_AMOUNT", "退款金额超过可退金额", null);
+                Execute("UPDATE cloud_pay_order SET refundAmount=@p2, status=@p3 WHERE storeId=@p0 AND clientSn=@p1", storeId, client, before + refund, before + refund == paid ? "REFUNDED" : "PARTIAL_REFUNDED");
+                Console.WriteLine("refund {0} {1} fen", client, refund);
+                return UpayBiz("REFUND_SUCCESS", null, null, OrderData(storeId, client));
+            }
+            return UpayFail("404", "UNKNOWN_ACTION", "stand-in has no gateway action " + action);
+        }
+
+        private JObject OrderData(string storeId, string client)
+        {
+            DataRow o = Query("SELECT * FROM cloud_pay_order WHERE storeId=@p0 AND clientSn=@p1", storeId, client).Rows[0];
+            return new JObject
+            {
+                ["sn"] = o["sn"].ToString(),
+                ["client_sn"] = client,
+                ["trade_no"] = o["sn"].ToString(),
+                ["order_status"] = o["status"].ToString(),
+                ["total_amount"] = o["totalAmount"].ToString(),
+                ["refund_amount"] = o["refundAmount"].ToString(),
+                ["finish_time"] = o["createdTime"].ToString()
+            };
+        }
+
+        private static JObject UpayBiz(string result, string error, string message, JObject data) =>
+            new JObject { ["result_code"] = "200", ["biz_response"] = new JObject { ["result_code"] = result, ["error_code"] = error, ["error_message"] = message, ["data"] = data } };
+
+        private static JObject UpayFail(string code, string error, string message) => new JObject { ["result_code"] = code, ["error_code"] = error, ["error_message"] = message };
         #endregion
 
         #region helpers

@@ -25,3 +25,11 @@ CREATE TABLE IF NOT EXISTS pos_couponh (id TEXT PRIMARY KEY, StoreId TEXT, coupo
 CREATE TABLE IF NOT EXISTS cloud_dayend (storeId TEXT, fromDate TEXT, toDate TEXT, totalAmt NUMERIC, createdTime TEXT);
 -- Items a pay channel's promotion applies to (/api/posPayactivity/getItemList).
 CREATE TABLE IF NOT EXISTS pos_payactivity_item (id TEXT PRIMARY KEY, StoreId TEXT, ItemCode TEXT, payChannel TEXT, PayCode TEXT, SysUpdateTime TEXT);
+-- The store's scan-pay payment and its gateway configuration. The terminal and key are the placeholder
+-- values the program itself names; the gateway's address is left empty, so the stand-in serves it.
+INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime, SysUpdateTime)
+VALUES ('P2', '1', 'SQB', '扫码支付', 0, '0', 0, 0, 2, 0, 1, '1', 0, 1, '1', '1', '1', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
+INSERT INTO wp_store_payconfig (id, storeId, status, payType, drasariaServiceNo, appid, mchId, remark3, remark4, isUploadItem, IsDelete, createdTime, sysUpdateTime)
+VALUES ('PC1', '1', '1', 'SQB', '', '', '', 'YOUR_TERMINAL_SN', 'YOUR_TERMINAL_KEY', '0', 0, datetime('now', 'localtime'), datetime('now', 'localtime'));
+-- Orders the pay gateway holds (pay, query, refund).
+CREATE TABLE IF NOT EXISTS cloud_pay_order (sn TEXT PRIMARY KEY, storeId TEXT, terminalSn TEXT, clientSn TEXT, totalAmount INTEGER, refundAmount INTEGER, dynamicId TEXT, status TEXT, createdTime TEXT);
