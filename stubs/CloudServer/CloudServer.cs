@@ -404,7 +404,10 @@ namespace DrasaRia.CloudServer
                 sign = string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(body + config.Rows[0]["remark4"])).Select(b => b.ToString("x2")));
             if (!string.Equals(sign, parts[1], StringComparison.OrdinalIgnoreCase)) return UpayFail("400", "ILLEGAL_SIGN", "签名错误");
             string storeId = config.Rows[0]["storeId"].ToString(), client = req.Value<string>("client_sn");
-            DataTable order = Query("SELECT * FROM cloud_pay_order WHERE storeId=@p0 AND clientSn=@p1", storeId, client);
+            // An order is named by the gateway's sn where the request gives one, else by the till's client_sn.
+            DataTable order = string.IsNullOrEmpty(req.Value<string>("sn")) ? Query("SELECT * FROM cloud_pay_order WHERE storeId=@p0 AND clientSn=@p1", storeId, client)
+                : Query("SELECT * FROM cloud_pay_order WHERE storeId=@p0 AND sn=@p1", storeId, req.Value<string>("sn"));
+            if (order.Rows.Count > 0) client = order.Rows[0]["clientSn"].ToString();
             if (action == "payX")
             {
                 if (order.Rows.Count > 0) return UpayFail("400", "CLIENT_SN_CONFLICT", "订单号重复");
