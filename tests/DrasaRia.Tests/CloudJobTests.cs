@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using DrasaRia.API;
+using DrasaRia.Pay.CommBLL;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.TData;
 using Xunit;
@@ -63,6 +64,39 @@ namespace DrasaRia.Tests
                 File.Delete(data);
             }
         }
+        [Fact]
+        public void AScannedCodePaysThroughTheCloudsPayGatewayAndItsReturnIsRefundedThere()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = Path.Combine(Path.GetTempPath(), "cloud-" + Guid.NewGuid().ToString("N") + ".db");
+            var cloud = new DrasaRia.CloudServer.CloudServer(port, data);
+            cloud.Start();
+            try
+            {
+                // The store's SQB configuration as the login saves it from the cloud's reply (its gateway
+                // address is the stand-in's), then read and handed to the SQB gateway as the login does.
+                Db.ExecuteNonQuery("INSERT INTO wp_store_payconfigExtend(id, storeId, PayType, status, drasariaServiceNo, appid, mchId, remark3, remark4, isUploadItem, remark5) VALUES ('PC1', '1', 'SQB', '1', @url, '', '', 'YOUR_TERMINAL_SN', 'YOUR_TERMINAL_KEY', '0', '')", new[] { new System.Data.SQLite.SQLiteParameter("@url", cloud.BaseUrl) });
+                APICommonData.SQBConfig = PayConfiguration.getPayConfig(PayConfiguration.GetDecodePayNew("1"), SysConfig.SQBPayCode);
+
+                // The pay as the scan-pay dialog sends it for a scanned code, then the return's refund.
+                var pay = new CommPayBLL();
+                var paid = pay.CommPay(new PayMaster { PayWay = "SQB", PayOrdNo = "001S0001A" + Guid.NewGuid().ToString("N"), PayAmt = 3.5m, PayAuthNo = "134567890123456789", StoreCode = "S0001", DeviceNo = SysConfig.POSId });
+                Assert.Equal(PayCode.PaySUCCESS, paid.trade_state);
+                var refund = pay.CommRefund(new RefundApplyMaster { PayWay = "SQB", ThirdOrderID = paid.ThreeOrderID, RefundOrderID = "R" + DateTime.Now.ToString("yyyyMMddHHmmssfff"), RefundAmt = "3.5" });
+                Assert.Equal(PayCode.PaySUCCESS, refund.result_code);
+            }
+            finally
+            {
+                cloud.Stop();
+                Db.ExecuteNonQuery("DELETE FROM wp_store_payconfigExtend WHERE id='PC1'");
+                APICommonData.SQBConfig = null;
+                File.Delete(data);
+            }
+        }
+
         [Fact]
         public void TheStoresFirstTillIsItsMainTillAndALaterOneIsASubTill()
         {
