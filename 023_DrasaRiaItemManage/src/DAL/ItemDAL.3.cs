@@ -706,10 +706,7 @@ namespace DrasaRia.ItemManage.DAL
                     }
                     if (dt.Columns.Contains("SelfNum"))
                     {
-                        if (drWorkDay["SelfNum"] != DBNull.Value)
-                        {
-                            model.SelfNum = drWorkDay["SelfNum"].ToString();
-                        }
+                        model.SelfNum = drWorkDay["SelfNum"] != DBNull.Value ? drWorkDay["SelfNum"].ToString() : "";
                     }
                     if (dt.Columns.Contains("SumSalesQty"))
                     {
