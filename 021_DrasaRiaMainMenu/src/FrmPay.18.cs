@@ -166,6 +166,7 @@ namespace DrasaRia.MainMenu
             objSalesHMaster.SerialNum = serialNum;
             this._returnSalesNo = serialNum;
             this.ReturnSalesId = objSalesHMaster.Id;
+            this.ReturnSalesAmt = objSalesHMaster.SalesAmt;
             objSalesHMaster.SalesTime = Utils.CurrentDateTimeToString;
             objSalesHMaster.CashierId = this.StaffId;
             objSalesHMaster.CashierName = this.StaffName;
