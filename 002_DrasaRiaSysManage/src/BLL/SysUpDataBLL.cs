@@ -948,7 +948,7 @@ namespace DrasaRia.SysManage.BLL
                 new ParamMaster { ParamKey = "SalesFontType", ParamValue = model.SalesFontType },
                 new ParamMaster { ParamKey = "IsPrintUnit", ParamValue = model.IsPrintUnit ? "Y" : "N" },
                 new ParamMaster { ParamKey = "IsPrintSrcPrice", ParamValue = model.IsPrintSrcPrice ? "Y" : "N" },
-                new ParamMaster { ParamKey = "PrintAmountFormat", ParamValue = model.PrintAmountFormat.ToString() } };
+                new ParamMaster { ParamKey = "PrintAmountFormat", ParamValue = "2" } };
             foreach (ParamMaster param in lst)
             {
                 param.ParamType = model.ParamType;
