@@ -175,3 +175,13 @@ SELECT column1 || '_' || column3, '1', column1, column2, 0, 0, column3, column4,
     ('B0', 100, 'BUYAMT', '次数', '次数:{0}', 9, 0, 1),
     ('B0', 110, 'TOTALTIMES', '备注', '备注:{0}', 9, 0, 1),
     ('B0', 120, 'CSPLIT', '分隔线', '', 9, 0, 1));
+-- M100, the amount label that a return by receipt prints (CommonLablePrint.doPrintAmt reads these four rows by name;
+-- the page size 40 x 30 mm is the label size it falls back to).
+INSERT INTO POS_PrintTemplate (Id, StoreId, DocType, ItemNo, LineNo, ContentType, ContentName, ContentRemark, SrcContent, FixedMode, IsLineHead, IsEditContent, Content,
+    IsEditFontSize, FontSize, IsEditTextAlign, TextAlign, IsEditWidth, WidthPercent, HeightPercent, IsEditWrap, IsWrap, IsEditPrint, IsPrint, IsEditXY, IsDelete, IsUpload, IsBold, PageWidth, PageHeight, LastUpdateTime)
+SELECT 'M100_' || column2, '1', 'M100', column1, 0, 0, column2, column3, '', 4, 0, 1, '',
+    1, column4, 1, 1, 0, 100, 0, 0, 0, 1, column5, 1, 0, 0, 0, 40, 30, datetime('now', 'localtime') FROM (VALUES
+    (10, 'SHOPNAME', '店铺名称', 9, 1),
+    (20, 'QRCODE', '二维码', 9, 0),
+    (30, 'PRODUCTTIME', '日期', 8, 1),
+    (40, 'TOTAL', '总金额', 12, 1));
