@@ -8,7 +8,8 @@ namespace DrasaRia.Common
     public enum PromTypeEnum
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name; a new name can move that.
+        // over the names sorted by value) gave the original name; SALE, PromType1001 and PromType1010,
+        // joined to the special-price and all-promotions values the till asks for, moved that for some.
         NONE = None,
         Null = None,
         NULL = None,
@@ -25,6 +26,7 @@ namespace DrasaRia.Common
         SpecialPrice = S,
         S = 1, //满送
         SpecialProm = S,
+        SALE = S,
         单品特价 = S,
         特价 = S,
         DISCOUNT = D,
@@ -138,14 +140,14 @@ namespace DrasaRia.Common
         PromMarkdown = 77,
         PromMedicineMemeber = 78,
         PromRule = 79,
-        PromType1001 = 80,
+        PromType1001 = SpecialPrice,
         PromType1003 = 81,
         PromType1004 = 82,
         PromType1006 = 83,
         PromType1007 = 84,
         PromType1008 = 85,
         PromType1009 = 86,
-        PromType1010 = 87,
+        PromType1010 = NoSale,
         PromTypeEnumAmountSingle = 88,
         PromTypeEnumDiscSales = 89,
         PromTypeEnumFixedFullPrice = 90,
@@ -164,7 +166,6 @@ namespace DrasaRia.Common
         PromotiongGetPickup = 103,
         ReturnWeight = 104,
         Sale = 105,
-        SALE = Sale,
         SendBagPrice = 106,
         ShopByDisAmt = 107,
         ShopDisAmt = 108,
