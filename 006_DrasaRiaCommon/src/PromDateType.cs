@@ -7,11 +7,11 @@ namespace DrasaRia.Common
         /// <summary>
         /// Week is 0 and is the default.
         /// </summary>
-        Week = 0, //周
         W = Week,
-        Month = 1, //月
+        FixedWeek = Week,
+        Week = 0, //周
         M = Month,
-        FixedMonth = 2,
-        FixedWeek = 3,
+        Month = 1, //月
+        FixedMonth = Month,
     }
 }

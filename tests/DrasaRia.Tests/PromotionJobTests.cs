@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using DrasaRia.Common;
+using DrasaRia.ItemManage.BLL;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.MainMenu;
+using DrasaRia.StockManage.Entity;
+using DrasaRia.SysManage.BLL;
+using DrasaRia.TData;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    /// <summary>
+    /// A special-price promotion saved and approved as FrmPromEdit does, then priced by the till's
+    /// promotion step (FrmMain.RefreshShopSalesByProm).
+    /// </summary>
+    [Collection("Pos")]
+    public class PromotionJobTests
+    {
+        public PromotionJobTests(PosFixture pos)
+        {
+            var cfg = SysConfig.GetInstance();
+            cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+            cfg.SalesMode = true;
+        }
+
+        [Fact]
+        public void ApprovedSpecialPriceSellsAtItsPriceOnTheTill()
+        {
+            var cfg = SysConfig.GetInstance();
+            var item = new ItemMaster
+            {
+                Id = Utils.GuidToStringID(), ItemCode = "PJ0001", ItemName = "特价水", PYCode = "TJS", StoreId = "1",
+                CreatedTime = SysConfig.CurrentDateTimeString, RetailPrice = 10m, PurchasePrice = 5m,
+                Status = "0", IsStock = 1, MeasureFlag = "P", ItemType = "N", IsPoint = "N", DeductType = "0", ObjectState = DataState.Added
+            };
+            Assert.True(ItemCommealBLL.GetInstance().SaveItemCommel(new ItemCommealCommMaster
+            {
+                ItemManage = item, ItemExtMaster = new ItemExtMaster { Id = item.Id, StoreId = "1" }, ItemCommealMaster = new List<ItemCommealMaster>(),
+                ItemCopyMaster = new List<ItemCopyMaster>(), ItemimageMaster = new ItemimageMaster(), StockLedgerMaster = new List<StockLedgerMaster>()
+            }).IsSuccess);
+
+            // FrmPromEdit: 特价 (S) for members and others, today all day, every weekday; 保存 then 审核.
+            string code = "PJ" + DateTime.Now.ToString("HHmmssfff");
+            var prom = new PromHMaster
+            {
+                Id = Utils.GuidToStringID(), PromCode = code, StoreId = "1", CreatedTime = SysConfig.CurrentDateTimeString, CreatedBy = "1",
+                IsUpload = 0, IsDelete = 0, Status = 0, CreatedByAccount = "1001", isCustLapDisc = "0", PromName = "TJ", PromType = "S",
+                PromGradeId = "NONE", PromStartDate = DateTime.Today, PromEndDate = DateTime.Today, PromStartTime = "00:00", PromEndTime = "23:59",
+                EFMon = 1, EFTue = 1, EFWed = 1, EFThu = 1, EFFri = 1, EFSat = 1, EFSun = 1, promDateType = "W",
+                lstPromItem = new List<PromItemMaster> { new PromItemMaster { Id = Utils.GuidToStringID(), PromCode = code, StoreId = "1", ItemType = "SKU",
+                    ItemId = item.Id, ItemCode = item.ItemCode, ItemValue = 7.5m, IsUpload = 0, IsDelete = 0, CreatedTime = SysConfig.CurrentDateTimeString } },
+                lstPromStore = new List<PromStoreMaster> { new PromStoreMaster { Id = Utils.GuidToStringID(), StoreId = "1", IsDelete = 0, IsUpload = 0 } },
+                ObjectState = DataState.New
+            };
+            Assert.True(PromotionBLL.GetInstance().SavePromotion(prom).IsSuccess);
+            Assert.True(PromHBLL.GetInstance().Check(code, 1, SysConfig.CurrentDateTimeString, "1", "1001"));
+            cfg.PromHList = PromotionBLL.GetInstance().GetTodayAfterEFPromList();
+
+            // FrmMain.RefreshShopSalesByProm: all valid promotions, then the single-item ones priced.
+            cfg.G_LstItemCache = ItemBLL.getInstance().GetAllList(cfg.HideCateIds);
+            var line = CommonSales.GetDataBaseByDetail(cfg.G_LstItemCache.Find(p => p.ItemCode == "PJ0001"), new TransferParam { SalesQty = 2 });
+            var lines = new List<SalesDetailMaster> { line };
+            List<PromHMaster> verified = CommonSales.GetVerifyLstProm(null, PromTypeEnum.PromType1010);
+            List<SalesDetailMaster> result = null;
+            CommonSales.RefreshSingleSkuProm(null, lines, CommonSales.GetLstPromByCondition(verified, PromTypeEnum.PromType1001), ref result, null, true);
+            Assert.Equal(7.5m, line.SalesPrice);
+            Assert.Equal(code, line.PromCode);
+        }
+    }
+}
