@@ -186,8 +186,13 @@ namespace DrasaRia.MainMenu
             }
             // The same key press and release is sent once when the form is shown.
             SendKeys.Send("{CAPSLOCK}");
-            // The database selector starts on its first entry (all databases), as each tab change
-            // sets it; left at -1 the first search read its empty SelectedValue.
+            // The database selector lists 全部 (the current database) and the historical sales
+            // databases by id, so SelectedValue is the id each search and print reads.
+            List<DBMaster> lstDB = Utils.GetFileDB();
+            lstDB.Insert(0, new DBMaster() { DBId = "XTK", DBName = "全部" });
+            CbbSelectDB.DataSource = lstDB;
+            CbbSelectDB.DisplayMember = "DBName";
+            CbbSelectDB.ValueMember = "DBId";
             CbbSelectDB.SelectedIndex = 0;
 
             SetColumn(dgvDetail);

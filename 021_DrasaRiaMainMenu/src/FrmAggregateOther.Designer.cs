@@ -245,8 +245,6 @@ namespace DrasaRia.MainMenu
             // 
             this.CbbSelectDB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CbbSelectDB.Font = new System.Drawing.Font("微软雅黑", 10.5F);
-            this.CbbSelectDB.Items.AddRange(new object[] {
-            "全部"});
             this.CbbSelectDB.Visible = false;
             this.CbbSelectDB.Location = new System.Drawing.Point(7, 8);
             this.CbbSelectDB.Name = "CbbSelectDB";
