@@ -822,6 +822,9 @@ namespace DrasaRia.MainMenu
             }
 
             frmSys.ShowDialog();
+            // Mono's ShowDialog disables the open forms and enables them again only when the dialog
+            // closes; FrmSys only hides itself, so the main window is enabled here.
+            this.Enabled = true;
             frmSys.Activate();
 
             // Goods or categories edited in the console reload the category menu, then the flags
