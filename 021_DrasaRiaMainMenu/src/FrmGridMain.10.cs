@@ -108,6 +108,7 @@ namespace DrasaRia.MainMenu
             // The checkout form stays hidden until the modal back-office form closes, then it is
             // shown and focus returns to the scan box.
             this.frmSys.ShowDialog();
+            this.Enabled = true;   // as in FrmMain: Mono's ShowDialog leaves the forms disabled while FrmSys only hides
             this.frmSys.Activate();
             this.Visible = true;
             this.Activate();

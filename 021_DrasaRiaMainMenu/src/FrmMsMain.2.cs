@@ -369,6 +369,7 @@ namespace DrasaRia.MainMenu
                 }
             }
             frmSys.ShowDialog();
+            this.Enabled = true;   // as in FrmMain: Mono's ShowDialog leaves the forms disabled while FrmSys only hides
 
             //退出总管理菜单，如果数据有修改，重新加载数据，刷新界面
             frmSys.Activate();
