@@ -573,15 +573,11 @@ namespace DrasaRia.SysManageUI
                 int height = 75;
                 int width = 40;
                 Dictionary<string, DrasaRia.SysManage.Entity.PrintTemplateMaster> dictTagTemp = PTemplateManager.GetInstance().dictTagTemplate;//标签模板分辨
-                // Without tag templates the method stops before the page size and canvas are set.
-                if (dictTagTemp == null || dictTagTemp.Count == 0)
-                {
-                    return;
-                }
-                // The templates must contain a SHOPNAME entry, or the indexer throws; its page
-                // size is taken for the whole tag.
-                width = DataParse.GetInt(dictTagTemp["SHOPNAME"].PageWidth);
-                height = DataParse.GetInt(dictTagTemp["SHOPNAME"].PageHeight);
+                // The SHOPNAME entry's page size is taken for the whole tag; without tag templates
+                // the size is 0 and falls back to the INI value below.
+                bool hasTemp = dictTagTemp != null && dictTagTemp.ContainsKey("SHOPNAME");
+                width = hasTemp ? DataParse.GetInt(dictTagTemp["SHOPNAME"].PageWidth) : 0;
+                height = hasTemp ? DataParse.GetInt(dictTagTemp["SHOPNAME"].PageHeight) : 0;
 
                 if (curTagTemplate == "T1")
                 {
