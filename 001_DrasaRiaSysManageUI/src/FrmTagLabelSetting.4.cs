@@ -107,6 +107,8 @@ namespace DrasaRia.SysManageUI
             this.cbDriveInstructions = new System.Windows.Forms.ComboBox();
             this.label12 = new System.Windows.Forms.Label();
             this.btnTestPrint = new System.Windows.Forms.Button();
+            this.chkIsNeedTagPrint = new System.Windows.Forms.CheckBox();
+            this.cbBoxTagPrinter = new System.Windows.Forms.ComboBox();
             this.cbBoxLabelCompatibleMode = new System.Windows.Forms.CheckBox();
             this.chkBoxShowBarcodeLabel = new System.Windows.Forms.CheckBox();
             this.cbBoxBarcodeType = new System.Windows.Forms.ComboBox();
@@ -769,6 +771,8 @@ namespace DrasaRia.SysManageUI
             this.c.Controls.Add(this.cbDriveInstructions);
             this.c.Controls.Add(this.label12);
             this.c.Controls.Add(this.btnTestPrint);
+            this.c.Controls.Add(this.chkIsNeedTagPrint);
+            this.c.Controls.Add(this.cbBoxTagPrinter);
             this.c.Controls.Add(this.cbBoxLabelCompatibleMode);
             this.c.Controls.Add(this.chkBoxShowBarcodeLabel);
             this.c.Controls.Add(this.cbBoxBarcodeType);
@@ -1132,6 +1136,22 @@ namespace DrasaRia.SysManageUI
             this.btnTestPrint.Text = "打印测试页";
             this.btnTestPrint.UseVisualStyleBackColor = true;
             this.btnTestPrint.Click += new System.EventHandler(this.btnTestPrint_Click);
+            // 
+            // chkIsNeedTagPrint
+            // 
+            this.chkIsNeedTagPrint.AutoSize = true;
+            this.chkIsNeedTagPrint.Location = new System.Drawing.Point(17, 556);
+            this.chkIsNeedTagPrint.Name = "chkIsNeedTagPrint";
+            this.chkIsNeedTagPrint.Text = "启用标签打印";
+            this.chkIsNeedTagPrint.CheckedChanged += new System.EventHandler(this.chkIsNeedTagPrint_CheckedChanged);
+            // 
+            // cbBoxTagPrinter
+            // 
+            this.cbBoxTagPrinter.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbBoxTagPrinter.Location = new System.Drawing.Point(17, 576);
+            this.cbBoxTagPrinter.Name = "cbBoxTagPrinter";
+            this.cbBoxTagPrinter.Size = new System.Drawing.Size(134, 21);
+            this.cbBoxTagPrinter.SelectedIndexChanged += new System.EventHandler(this.cbBoxTagPrinter_SelectedIndexChanged);
             // 
             // cbBoxLabelCompatibleMode
             // 
@@ -1789,6 +1809,8 @@ namespace DrasaRia.SysManageUI
         private System.Windows.Forms.ComboBox cbDriveInstructions;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.Button btnTestPrint;
+        private System.Windows.Forms.CheckBox chkIsNeedTagPrint;
+        private System.Windows.Forms.ComboBox cbBoxTagPrinter;
         private System.Windows.Forms.CheckBox cbBoxLabelCompatibleMode;
         private System.Windows.Forms.CheckBox chkBoxShowBarcodeLabel;
         private System.Windows.Forms.ComboBox cbBoxBarcodeType;

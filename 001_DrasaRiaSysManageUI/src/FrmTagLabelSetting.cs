@@ -882,6 +882,13 @@ namespace DrasaRia.SysManageUI
             comPrintZhilin.DisplayMember = "key";
             comPrintZhilin.ValueMember = "value";
             comPrintZhilin.SelectedValue = SysConfig.GetInstance().SysINIData.PrintZhiLing ?? "0";
+            // 启用标签打印 and 标签打印机, which the label print screen asks for.
+            chkIsNeedTagPrint.Checked = SysConfig.GetInstance().SysINIData.isNeedTagPrint == 1;
+            foreach (string printer in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
+            {
+                cbBoxTagPrinter.Items.Add(printer);
+            }
+            cbBoxTagPrinter.SelectedItem = SysConfig.GetInstance().SysINIData.TagPrinter;
             isLock = false;
         }
 
@@ -1651,6 +1658,33 @@ namespace DrasaRia.SysManageUI
             txtGap.Text = GetIniInt(gapKey).ToString();
             txtBarBaseDot.Text = SysConfig.GetInstance().SysINIData.IsBarBaseDot.ToString();
             isLock = false;
+        }
+
+        private void chkIsNeedTagPrint_CheckedChanged(object sender, EventArgs e)
+        {
+            if (isLock)
+            {
+                return;
+            }
+            string value = chkIsNeedTagPrint.Checked ? "1" : "0";
+            INIFile.GetInstance().IniWriteValue("POS", INIType.IsNeedTagPrint, value);
+            SysConfig.GetInstance().SysINIData.isNeedTagPrint = DataParse.GetInt(value);
+        }
+
+        /// <summary>
+        /// The chosen printer serves both labels (TagPrinter) and price tags (LablePrinter).
+        /// </summary>
+        private void cbBoxTagPrinter_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (isLock || cbBoxTagPrinter.SelectedItem == null)
+            {
+                return;
+            }
+            string printer = cbBoxTagPrinter.SelectedItem.ToString();
+            INIFile.GetInstance().IniWriteValue("POS", INIType.TagPrinter, printer);
+            INIFile.GetInstance().IniWriteValue("POS", INIType.LablePrinter, printer);
+            SysConfig.GetInstance().SysINIData.TagPrinter = printer;
+            SysConfig.GetInstance().SysINIData.LablePrinter = printer;
         }
 
         private void cbDriveInstructions_SelectedIndexChanged(object sender, EventArgs e)
