@@ -189,3 +189,26 @@ SELECT 'M100_' || column2, '1', 'M100', column1, 0, 0, column2, column3, '', 4, 
     (20, 'QRCODE', '二维码', 9, 0),
     (30, 'PRODUCTTIME', '日期', 8, 1),
     (40, 'TOTAL', '总金额', 12, 1));
+-- L0 (40 x 30 mm item label) and T0 (75 x 40 mm tag), the label templates the label print screen (标签打印)
+-- reads by name (CommonPrintItem.innerComboTagData looks up every ContentName below); shop name, item name,
+-- price and barcode print, the other items are there for the label design page to switch on.
+INSERT INTO POS_PrintTemplate (Id, StoreId, DocType, ItemNo, LineNo, ContentType, ContentName, ContentRemark, SrcContent, FixedMode, IsLineHead, IsEditContent, Content,
+    IsEditFontSize, FontSize, IsEditTextAlign, TextAlign, IsEditWidth, WidthPercent, HeightPercent, IsEditWrap, IsWrap, IsEditPrint, IsPrint, IsEditXY, IsDelete, IsUpload, IsBold, PageWidth, PageHeight, LastUpdateTime)
+SELECT dt || '_' || column2, '1', dt, column1, 0, column4, column2, column3, '', 4, 0, 1, '',
+    1, 9, 1, 0, 1, 151, column7, 0, 0, 1, column5, 1, 0, 0, 0, pw, ph, datetime('now', 'localtime')
+FROM (SELECT 'L0' AS dt, 40 AS pw, 30 AS ph UNION ALL SELECT 'T0', 75, 40), (VALUES
+    (10, 'TOPLOGO', '顶部LOGO', 2, 0, 0, 16), (20, 'SHOPNAME', '店铺名称', 0, 1, 0, 16), (30, 'COMMODITYNAME', '品名', 0, 1, 16, 16),
+    (40, 'COMMODITYNAMECONTAIN', '品名(含规格)', 0, 0, 0, 16), (50, 'PRICE', '零售价', 0, 1, 32, 16), (60, 'VIPPRICE', '会员价', 0, 0, 0, 16),
+    (70, 'VIPPRICE2', '会员价2', 0, 0, 0, 16), (80, 'VIPPRICE3', '会员价3', 0, 0, 0, 16), (90, 'VIPPRICE4', '会员价4', 0, 0, 0, 16),
+    (100, 'WHOLEPRICE1', '批发价', 0, 0, 0, 16), (110, 'SPECIAL', '规格', 0, 0, 0, 16), (120, 'UNIT', '单位', 0, 0, 0, 16),
+    (130, 'PRODUCTADDR', '产地', 0, 0, 0, 16), (140, 'GRADE', '等级', 0, 0, 0, 16), (150, 'GOODSNO', '货号', 0, 0, 0, 16),
+    (160, 'SPUCODE', '款号', 0, 0, 0, 16), (170, 'COMPONENT', '成分', 0, 0, 0, 16), (180, 'CLOTHINGCOLOR', '颜色', 0, 0, 0, 16),
+    (190, 'CLOTHINGSIZE', '尺码', 0, 0, 0, 16), (200, 'QTY', '数量', 0, 0, 0, 16), (210, 'BRANDNAME', '品牌', 0, 0, 0, 16),
+    (220, 'VENDORNAME', '供应商', 0, 0, 0, 16), (230, 'VENDORCODE', '供应商编码', 0, 0, 0, 16), (240, 'PRODUCTIONDATE', '生产日期', 0, 0, 0, 16),
+    (250, 'EXPIREDDATE', '保质期', 0, 0, 0, 16), (260, 'CREATEDTIME', '打印时间', 0, 0, 0, 16), (270, 'PLUSMATERIAL', '配料', 0, 0, 0, 16),
+    (280, 'BARCODE', '条码', 3, 1, 48, 30), (290, 'BARCODETEXT', '条码文字', 0, 0, 0, 16), (300, 'QRCODE', '二维码', 4, 0, 0, 40),
+    (310, 'BOTTOMLOGO', '底部LOGO', 2, 0, 0, 16), (320, 'USERDEFINED1', '自定义1', 0, 0, 0, 16), (330, 'USERDEFINED2', '自定义2', 0, 0, 0, 16),
+    (340, 'USERDEFINED3', '自定义3', 0, 0, 0, 16), (350, 'USERDEFINED4', '自定义4', 0, 0, 0, 16), (360, 'USERDEFINED5', '自定义5', 0, 0, 0, 16),
+    (370, 'LineNo', '行号', 0, 0, 0, 16), (380, 'SelfNumItemCode', '自编码', 0, 0, 0, 16), (390, 'DisPrice', '促销价', 0, 0, 0, 16),
+    (400, 'PromStartDate', '促销开始', 0, 0, 0, 16), (410, 'PromEndDate', '促销结束', 0, 0, 0, 16), (420, 'SysTime', '系统时间', 0, 0, 0, 16),
+    (430, 'ItemQR', '商品二维码', 4, 0, 0, 40), (440, 'BZQRemak', '保质期说明', 0, 0, 0, 16), (450, 'KwRemark', '口味说明', 0, 0, 0, 16));
