@@ -44,7 +44,7 @@ namespace DrasaRia.CustManageUI
             }
             // An empty store system code means standalone mode: the password is checked and
             // changed in the local member table only, as the password reset does.
-            if (string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode))
+            if (SysConfig.GetInstance().StoreSysCodeIsNull)
             {
                 if (!string.IsNullOrEmpty(custMaster.password) && string.Compare(custMaster.password, Utils.ToMD5String(txtOldPass.Text), true) != 0)
                 {
