@@ -262,7 +262,7 @@ namespace DrasaRia.GoodTraffic
 
                                 this.dgvItem.RefreshEdit();
 
-                                this.dgvItem.Rows[e.RowIndex].Cells["totalAmt"].Value = (nQty * nTransPrice).GetDecimal(SysConfig.GetInstance().G_BaseParamConfig.PriceNumber).ToString();
+                                this.dgvItem.Rows[e.RowIndex].Cells["totalAmt"].Value = (nQty * nTransPrice).GetDecimal(SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                             }
                         }
                     }
@@ -325,7 +325,7 @@ namespace DrasaRia.GoodTraffic
                         this.dgvItem.Rows[e.RowIndex].Cells["transPrice"].Value = nTransPrice;
                         dgvItem.RefreshEdit();
 
-                        this.dgvItem.Rows[e.RowIndex].Cells["totalAmt"].Value = (nQty * nTransPrice).GetDecimal(SysConfig.GetInstance().G_BaseParamConfig.PriceNumber).ToString();
+                        this.dgvItem.Rows[e.RowIndex].Cells["totalAmt"].Value = (nQty * nTransPrice).GetDecimal(SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                     }
 
                     // The footer totals are refreshed after every validated cell in a real row,

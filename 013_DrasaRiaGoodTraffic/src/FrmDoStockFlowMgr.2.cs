@@ -260,7 +260,7 @@ namespace DrasaRia.GoodTraffic
                             // empty catch.
                             doublePurc = DataParse.GetDecimal(dgvItem.Rows[e.RowIndex].Cells["PurchasePrice"].Value.ToString(), 4);
                             dgvItem.Rows[e.RowIndex].Cells["ItemQty"].Value = doubleQy;
-                            dgvItem.Rows[e.RowIndex].Cells["totalAmt"].Value = DataParse.GetDecimal((doubleQy * doublePurc), SysConfig.GetInstance().G_BaseParamConfig.PriceNumber).ToString();
+                            dgvItem.Rows[e.RowIndex].Cells["totalAmt"].Value = DataParse.GetDecimal((doubleQy * doublePurc), SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                         }
 
                     }
@@ -299,7 +299,7 @@ namespace DrasaRia.GoodTraffic
                             doublePurc = DataParse.GetDecimal(DataParse.ToDBC(e.FormattedValue.ToString()), 4);
                             doubleQy = DataParse.GetDecimal(dgvItem.Rows[e.RowIndex].Cells["ItemQty"].Value.ToString(), SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                             dgvItem.Rows[e.RowIndex].Cells["PurchasePrice"].Value = doublePurc;
-                            dgvItem.Rows[e.RowIndex].Cells["totalAmt"].Value = DataParse.GetDecimal((doubleQy * doublePurc), SysConfig.GetInstance().G_BaseParamConfig.PriceNumber).ToString(); //金额小计
+                            dgvItem.Rows[e.RowIndex].Cells["totalAmt"].Value = DataParse.GetDecimal((doubleQy * doublePurc), SysConfig.GetInstance().G_BaseParamConfig.PriceNumber); //金额小计
                             if (isDoRPriceRate)
                             {
                                 // Editing the purchase price re-applies the row's markup percent
@@ -468,7 +468,7 @@ namespace DrasaRia.GoodTraffic
                             // price as it is.
                             if (valmem > 0 && valmem45 > 0)
                             {
-                                dgvItem.Rows[e.RowIndex].Cells["RetailPrice"].Value = DataParse.GetDecimal(valmem45 + (valmem45 * valmem), 4).ToString(); //销售价
+                                dgvItem.Rows[e.RowIndex].Cells["RetailPrice"].Value = DataParse.GetDecimal(valmem45 + (valmem45 * valmem), 4); //销售价
                             }
                             dgvItem.Refresh();
                         }

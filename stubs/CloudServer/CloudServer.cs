@@ -134,6 +134,15 @@ namespace DrasaRia.CloudServer
                 JObject req = JObject.Parse(body);
                 return DaySettle(storeId, req.Value<string>("fromDate"), req.Value<string>("toDate"), true);
             }
+            // Stock flows: purchase receipt (进货), transfer (调拨) and its receipt (货流通知), loss (报损), the cloud's stock.
+            if (path == "/api/posStockflowrh/doStockFlowMgr") return StockFlow(JObject.Parse(body));
+            if (path == "/api/posStockflowrh/getInStoreByTransferTag") return ChainStores(q("outStoreId"));
+            if (path == "/api/posStockflowrh/queryPendingStockFlowPage") return PendingFlows(storeId, q("page"), q("limit"));
+            if (path == "/api/posStockflowrh/doConfirmStockFlow") return ConfirmFlow(storeId, JObject.Parse(body));
+            if (path == "/api/posStock/queryMyStockInfo") return MyStock(JObject.Parse(body));
+            if (path == "/api/posStockadjtype/get") return Ok(Query("SELECT Id, AdjTypeCode, AdjTypeName FROM POS_StockAdjType WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND IFNULL(Disabled,0)=0", q("storeId")));
+            if (path == "/api/posStockadjh/addReimb") return AddLoss(JObject.Parse(body));
+            if (path == "/api/posStockadjh/approve") return ApproveLoss(JObject.Parse(body));
             status = 404;
             return Fail("404", "stand-in has no route " + path);
         }
@@ -386,6 +395,124 @@ namespace DrasaRia.CloudServer
             DataTable rows = Query(string.Format("SELECT * FROM [{0}] WHERE StoreId=@p0 LIMIT {1} OFFSET {2}", table, l, (p - 1) * l), storeId);
             return Ok(new JObject { ["records"] = JArray.FromObject(rows), ["total"] = rows.Rows.Count, ["current"] = p });
         }
+        #endregion
+
+        #region stock flows
+        // A flow's lines move the cloud's stock (POS_Stock, one row a store and item, with a POS_StockLedger row):
+        // a purchase receipt (CIn) saved as received (transStatus 4) adds to the receiving store; a transfer (CTrans)
+        // sent (transStatus 1) takes from the sending store and waits for the receiving store, whose confirmation adds
+        // what it counted; a draft (-1) moves nothing. A loss (报损) is saved, then its approval takes its lines.
+        private object StockFlow(JObject req)
+        {
+            string id = req.Value<string>("stockFlowId"), type = req.Value<string>("orderType"), trans = req.Value<string>("transStatus");
+            DataTable old = Query("SELECT transStatus, orderNo FROM cloud_stockflowh WHERE id=@p0", id);
+            if (old.Rows.Count > 0 && old.Rows[0]["transStatus"].ToString() != "-1") return Fail("1", "单据已提交,不能重复保存");
+            string no = old.Rows.Count > 0 ? old.Rows[0]["orderNo"].ToString() : type.ToUpper() + DateTime.Now.ToString("yyMMddHHmmssfff");
+            string inStore = req.Value<string>("inStoreId"), outStore = req.Value<string>("outStoreId");
+            Execute("DELETE FROM cloud_stockflowh WHERE id=@p0; DELETE FROM cloud_stockflowdetail WHERE stockFlowId=@p0", id);
+            Execute("INSERT INTO cloud_stockflowh(id,orderNo,orderType,optType,transStatus,inStoreId,outStoreId,inStoreName,outStoreName,ttlQty,ttlAmt,prepayAmt,remark,createByCode,createdByTime,outByTime) "
+                + "VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,(SELECT StoreName FROM POS_Store WHERE Id=@p5),(SELECT StoreName FROM POS_Store WHERE Id=@p6),@p7,@p8,@p9,@p10,@p11,datetime('now','localtime'),CASE WHEN @p4='1' THEN datetime('now','localtime') END)",
+                id, no, type, req.Value<string>("optType"), trans, inStore, outStore, req.Value<string>("ttlQty"), req.Value<string>("ttlAmt"), req.Value<string>("prepayAmt"), req.Value<string>("remark"), req.Value<string>("createdByCode"));
+            foreach (JObject d in req["stockFlowDetails"] ?? new JArray())
+            {
+                string detailId = Guid.NewGuid().ToString("N");
+                decimal qty = Dec(d, "transQty"), free = Dec(d, "freeQty");
+                Execute("INSERT INTO cloud_stockflowdetail(id,stockFlowId,itemId,itemCode,itemName,unitName,salesPrice,transPrice,transQty,freeQty,totalAmt,remark,sortNo) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12)",
+                    detailId, id, d.Value<string>("itemId"), d.Value<string>("itemCode"), d.Value<string>("itemName"), d.Value<string>("unitName"), d.Value<string>("salesPrice"), d.Value<string>("transPrice"), qty, free, d.Value<string>("totalAmt"), d.Value<string>("remark"), d.Value<int?>("sortNo"));
+                if (type == "CIn" && trans == "4") MoveStock(inStore, d.Value<string>("itemId"), d.Value<string>("itemCode"), qty + free, type, id, no, d.Value<string>("transPrice"));
+                if (type == "CTrans" && trans == "1") MoveStock(outStore, d.Value<string>("itemId"), d.Value<string>("itemCode"), -(qty + free), type, id, no, d.Value<string>("transPrice"));
+            }
+            Console.WriteLine("stock flow {0} {1} status {2}: {3} -> {4}", type, no, trans, outStore, inStore);
+            // The till reads the flow's number from the message, after its '-'.
+            return new JObject { ["code"] = "0", ["msg"] = "保存成功-" + no, ["success"] = true, ["data"] = id };
+        }
+
+        private object ChainStores(string outStoreId)
+        {
+            // The stores a transfer may go to: the chain's head store and its branches, less the sending store.
+            DataTable me = Query("SELECT IFNULL(ParentId,'') FROM POS_Store WHERE Id=@p0", outStoreId);
+            string head = me.Rows.Count == 0 || me.Rows[0][0].ToString() == "" ? outStoreId : me.Rows[0][0].ToString();
+            DataTable stores = Query("SELECT Id id, StoreName storeName, StoreSysCode storeSysCode, ParentId parentId, StoreType storeType, StoreVersionType storeVersionType FROM POS_Store WHERE (Id=@p0 OR ParentId=@p0) AND Id<>@p1 AND IFNULL(IsDelete,0)=0", head, outStoreId);
+            return Ok(new JObject { ["storeInfo"] = JArray.FromObject(stores) });
+        }
+
+        private object PendingFlows(string storeId, string page, string limit)
+        {
+            // Transfers sent to this store and not received yet, each with its lines.
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            const string where = " FROM cloud_stockflowh WHERE inStoreId=@p0 AND orderType='CTrans' AND transStatus='1'";
+            int total = Convert.ToInt32(Query("SELECT COUNT(*)" + where, storeId).Rows[0][0]);
+            JArray records = JArray.FromObject(Query(string.Format("SELECT *{0} ORDER BY createdByTime LIMIT {1} OFFSET {2}", where, l, (p - 1) * l), storeId));
+            foreach (JObject r in records)
+                r["posStockflowdetailList"] = JArray.FromObject(Query("SELECT * FROM cloud_stockflowdetail WHERE stockFlowId=@p0 ORDER BY sortNo", r.Value<string>("id")));
+            return new JObject { ["code"] = "0", ["msg"] = "成功", ["total"] = total, ["size"] = l, ["current"] = p, ["pages"] = (total + l - 1) / l, ["records"] = records };
+        }
+
+        private object ConfirmFlow(string storeId, JObject req)
+        {
+            string id = req.Value<string>("stockFlowId");
+            DataTable flow = Query("SELECT * FROM cloud_stockflowh WHERE id=@p0 AND inStoreId=@p1", id, storeId);
+            if (flow.Rows.Count == 0) return Fail("1", "货流单不存在");
+            if (flow.Rows[0]["transStatus"].ToString() != "1") return Fail("1", "货流单已确认");
+            string no = flow.Rows[0]["orderNo"].ToString();
+            foreach (JObject c in req["confirmedReqDetails"] ?? new JArray())
+            {
+                DataTable line = Query("SELECT * FROM cloud_stockflowdetail WHERE id=@p0 AND stockFlowId=@p1", c.Value<string>("detailId"), id);
+                if (line.Rows.Count == 0) continue;
+                decimal qty = Dec(c, "realRsvQty"), free = Dec(c, "realFreeQty");
+                Execute("UPDATE cloud_stockflowdetail SET realTransQty=@p1 WHERE id=@p0", line.Rows[0]["id"], qty);
+                MoveStock(storeId, line.Rows[0]["itemId"].ToString(), line.Rows[0]["itemCode"].ToString(), qty + free, "CTrans", id, no, line.Rows[0]["transPrice"].ToString());
+            }
+            Execute("UPDATE cloud_stockflowh SET transStatus=@p1, inByTime=datetime('now','localtime'), remark=IFNULL(NULLIF(@p2,''),remark) WHERE id=@p0", id, req.Value<string>("transStatus"), req.Value<string>("remark"));
+            Console.WriteLine("stock flow {0} received by {1}", no, storeId);
+            return Ok(id);
+        }
+
+        private object MyStock(JObject req)
+        {
+            List<string> ids = (req["itemIdList"] ?? new JArray()).Select(t => (string)t).ToList();
+            if (ids.Count == 0) return Ok(new JArray());
+            object[] values = new object[] { req.Value<string>("storeId") }.Concat(ids).ToArray();
+            return Ok(Query(string.Format("SELECT ItemId itemId, Qty qty, GitQty gitQty FROM POS_Stock WHERE StoreId=@p0 AND ItemId IN ({0})", string.Join(",", ids.Select((v, i) => "@p" + (i + 1)))), values));
+        }
+
+        private object AddLoss(JObject req)
+        {
+            string id = req.Value<string>("id"), storeId = req.Value<string>("storeId");
+            if (Query("SELECT 1 FROM POS_StockAdjH WHERE id=@p0", id).Rows.Count > 0) return Fail("1", "报损单已存在");
+            Execute("INSERT INTO POS_StockAdjH(id,DocNo,Status,StoreId,StockAdjTypeId,StockAdjTypeCode,Remark,CreatedBy,CreatedByName,CreatedTime,StockDate,TTLLossAmt,IsDelete,SysUpdateTime) "
+                + "VALUES(@p0,@p1,0,@p2,@p3,@p4,@p5,@p6,@p7,@p8,date('now','localtime'),@p9,0,datetime('now','localtime'))",
+                id, req.Value<string>("docNo"), storeId, req.Value<string>("reimbTypeId"), req.Value<string>("transType"), req.Value<string>("remark"), req.Value<string>("createdBy"), req.Value<string>("createdByName"), req.Value<string>("createTime"), Dec(req, "reimbPrice"));
+            foreach (JObject d in req["reimburseDetails"] ?? new JArray())
+                Execute("INSERT INTO POS_StockAdjItem(id,StockAdjId,StoreId,ItemId,ItemCode,ItemName,Qty,PurchasePrice,LossAmt,CreatedTime,IsDelete,SysUpdateTime) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,datetime('now','localtime'),0,datetime('now','localtime'))",
+                    Guid.NewGuid().ToString("N"), id, storeId, d.Value<string>("itemId"), d.Value<string>("itemCode"), d.Value<string>("itemName"), Dec(d, "qty"), Dec(d, "price"), Dec(d, "lossAmt"));
+            return Ok(id);
+        }
+
+        private object ApproveLoss(JObject req)
+        {
+            DataTable head = Query("SELECT * FROM POS_StockAdjH WHERE id=@p0 AND StoreId=@p1", req.Value<string>("id"), req.Value<string>("storeId"));
+            if (head.Rows.Count == 0) return Fail("1", "报损单不存在");
+            if (head.Rows[0]["Status"].ToString() != "0") return Fail("1", "报损单已审核");
+            DataRow h = head.Rows[0];
+            foreach (DataRow d in Query("SELECT * FROM POS_StockAdjItem WHERE StockAdjId=@p0", h["id"]).Rows)
+                MoveStock(h["StoreId"].ToString(), d["ItemId"].ToString(), d["ItemCode"].ToString(), -Convert.ToDecimal(d["Qty"]), "GD", h["id"].ToString(), h["DocNo"].ToString(), d["PurchasePrice"].ToString());
+            Execute("UPDATE POS_StockAdjH SET Status=1, AprrovedTime=datetime('now','localtime'), SysUpdateTime=datetime('now','localtime') WHERE id=@p0", h["id"]);
+            Console.WriteLine("loss {0} approved", h["DocNo"]);
+            return Ok(h["id"].ToString());
+        }
+
+        private void MoveStock(string storeId, string itemId, string itemCode, decimal qty, string transType, string transId, string transNo, string price)
+        {
+            // A store's stock row of an item carries the item's id, as the till keeps it.
+            Execute("INSERT INTO POS_Stock(id,StoreId,ItemId,ItemCode,Qty,GitQty,IsDelete,CreatedTime) SELECT @p1,@p0,@p1,@p2,0,0,0,datetime('now','localtime') WHERE NOT EXISTS(SELECT 1 FROM POS_Stock WHERE StoreId=@p0 AND ItemId=@p1)", storeId, itemId, itemCode);
+            Execute("UPDATE POS_Stock SET Qty=IFNULL(Qty,0)+@p2, SysUpdateTime=datetime('now','localtime') WHERE StoreId=@p0 AND ItemId=@p1", storeId, itemId, qty);
+            Execute("INSERT INTO POS_StockLedger(Id,StoreId,Qty,GitQty,IsDelete,CreatedTime,TransId,TransNo,TransDate,TransTime,TransType,ItemId,ItemCode,ItemCostPrice,SysUpdateTime) "
+                + "VALUES(@p0,@p1,@p2,0,0,datetime('now','localtime'),@p3,@p4,date('now','localtime'),time('now','localtime'),@p5,@p6,@p7,@p8,datetime('now','localtime'))",
+                Guid.NewGuid().ToString("N"), storeId, qty, transId, transNo, transType, itemId, itemCode, decimal.TryParse(price, out decimal pr) ? pr : 0m);
+        }
+
+        private static decimal Dec(JObject o, string name) => decimal.TryParse((string)o[name], System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out decimal v) ? v : 0m;
         #endregion
 
         #region pay gateway

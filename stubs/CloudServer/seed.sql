@@ -13,8 +13,8 @@ VALUES ('U1', '1', '01', '个', 0, 0, 1, datetime('now', 'localtime'), datetime(
 INSERT INTO POS_Category (Id, CateCode, CateName, PId, StoreId, SortNo, IsSys, IsDelete, IsUpload, IsShowFront, CreatedTime, SysUpdateTime)
 VALUES ('C1', '01', '云饮料', '0', '1', 1, 0, 0, 1, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
 INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, BarCode, CategoryId, UnitId, RetailPrice, PurchasePrice, VipPrice1, MinPrice, Status, ItemType, MeasureFlag, IsDiscount, IsStock, IsPoint, IsDelete, IsUpload, IsSys, SortNo, PYCode, CreatedTime, SysUpdateTime)
-VALUES ('I1', '1', '690000000001', '云可乐', '690000000001', 'C1', 'U1', 3.50, 2.00, 3.50, 0, '0', '0', 'P', '1', 1, '1', 0, 1, 0, 1, 'YKL', datetime('now', 'localtime'), datetime('now', 'localtime')),
-       ('I2', '1', '690000000002', '云矿泉水', '690000000002', 'C1', 'U1', 2.00, 1.00, 2.00, 0, '0', '0', 'P', '1', 1, '1', 0, 1, 0, 2, 'YKQS', datetime('now', 'localtime'), datetime('now', 'localtime'));
+VALUES ('I1', '1', '690000000001', '云可乐', '690000000001', 'C1', 'U1', 3.50, 2.00, 3.50, 0, '0', 'N', 'P', '1', 1, '1', 0, 1, 0, 1, 'YKL', datetime('now', 'localtime'), datetime('now', 'localtime')),
+       ('I2', '1', '690000000002', '云矿泉水', '690000000002', 'C1', 'U1', 2.00, 1.00, 2.00, 0, '0', 'N', 'P', '1', 1, '1', 0, 1, 0, 2, 'YKQS', datetime('now', 'localtime'), datetime('now', 'localtime'));
 INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime, SysUpdateTime)
 VALUES ('P1', '1', 'RB', '现金', 1, '0', 1, 1, 1, 0, 1, '1', 0, 1, '1', '1', '0', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
 INSERT INTO POS_POSClient (id, StoreId, POSId, POSName, isActive, IsDelete, IsUpload, CreatedTime, SysUpdateTime)
@@ -33,3 +33,17 @@ INSERT INTO wp_store_payconfig (id, storeId, status, payType, drasariaServiceNo,
 VALUES ('PC1', '1', '1', 'SQB', '', '', '', 'YOUR_TERMINAL_SN', 'YOUR_TERMINAL_KEY', '0', 0, datetime('now', 'localtime'), datetime('now', 'localtime'));
 -- Orders the pay gateway holds (pay, query, refund).
 CREATE TABLE IF NOT EXISTS cloud_pay_order (sn TEXT PRIMARY KEY, storeId TEXT, terminalSn TEXT, clientSn TEXT, totalAmount INTEGER, refundAmount INTEGER, dynamicId TEXT, status TEXT, createdTime TEXT);
+-- Stock flows (purchase receipts, transfers) and their lines; the stock they move is POS_Stock with POS_StockLedger.
+CREATE TABLE IF NOT EXISTS cloud_stockflowh (id TEXT PRIMARY KEY, orderNo TEXT, orderType TEXT, optType TEXT, transStatus TEXT, inStoreId TEXT, outStoreId TEXT, inStoreName TEXT, outStoreName TEXT, ttlQty TEXT, ttlAmt TEXT, prepayAmt TEXT, remark TEXT, createByCode TEXT, createdByTime TEXT, outByTime TEXT, inByTime TEXT);
+CREATE TABLE IF NOT EXISTS cloud_stockflowdetail (id TEXT PRIMARY KEY, stockFlowId TEXT, itemId TEXT, itemCode TEXT, itemName TEXT, unitName TEXT, salesPrice TEXT, transPrice TEXT, transQty NUMERIC, freeQty NUMERIC, realTransQty NUMERIC, totalAmt TEXT, remark TEXT, sortNo INTEGER);
+-- The chain the store may join: head store H1 and a second branch (store 1 becomes a branch with
+-- UPDATE POS_Store SET ParentId='H1' WHERE Id='1'), and the store's loss reasons (报损原因).
+INSERT INTO POS_Store (Id, StoreCode, StoreName, TradeType, StoreType, StoreVersionType, StoreSysCode, ExpiretionTime, isCheckPos, ParentId, Disabled, IsDelete, IsUpload, IsSys, createdTime, SysUpdateTime)
+VALUES ('H1', '0000', '云端总店', '1', '0', 'standard', 'S0000', date('now', '+1 year'), '0', '', 0, 0, 1, 1, datetime('now', 'localtime'), datetime('now', 'localtime')),
+       ('2', '0002', '云端分店二', '1', '1', 'standard', 'S0002', date('now', '+1 year'), '0', 'H1', 0, 0, 1, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
+INSERT INTO POS_StockAdjType (Id, StoreId, AdjTypeCode, AdjTypeName, Disabled, IsDelete, IsUpload, CreatedTime, SysUpdateTime)
+VALUES ('AT1', '1', '01', '过期', 0, 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime')),
+       ('AT2', '1', '02', '破损', 0, 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
+-- The store's vendor (进货 asks for one).
+INSERT INTO POS_Vendor (Id, VendorCode, VendorName, StoreId, IsSys, Disabled, PYCode, IsDelete, IsUpload, CreatedTime, SysUpdateTime)
+VALUES ('V1', '001', '云端供应商', '1', 0, 0, 'YDGYS', 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
