@@ -30,7 +30,12 @@ namespace DrasaRia.GoodTraffic
         public FrmGoodsStockadjh(Stockadjh draft)
         {
             InitializeComponent();
-            stockadjh = draft ?? new Stockadjh { docNo = "BS" + DateTime.Now.ToString("yyMMddHHmmssfff") };
+            // The More menu hands on an empty slip (no number) when no draft was kept.
+            stockadjh = draft ?? new Stockadjh();
+            if (string.IsNullOrEmpty(stockadjh.docNo))
+            {
+                stockadjh.docNo = "BS" + DateTime.Now.ToString("yyMMddHHmmssfff");
+            }
             if (stockadjh.reimburseDetails == null)
             {
                 stockadjh.reimburseDetails = new List<reimburseDetails>();
@@ -95,7 +100,7 @@ namespace DrasaRia.GoodTraffic
                 {
                     foreach (ItemMaster item in frm.ReturnItemList)
                     {
-                        AddItem(item.ItemId, item.ItemCode, item.ItemName, item.PurchasePrice, 1);
+                        AddItem(item.Id, item.ItemCode, item.ItemName, item.PurchasePrice, 1);
                     }
                     txtCode.Text = string.Empty;
                     DataBind();
