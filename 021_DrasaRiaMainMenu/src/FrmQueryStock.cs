@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.StockManage.BLL;
+using DrasaRia.StockManage.Entity;
+using System.Collections.Generic;
 
 namespace DrasaRia.MainMenu
 {
@@ -38,6 +40,15 @@ namespace DrasaRia.MainMenu
 
         private void LoadData()
         {
+            // A cloud store's stock is kept by the cloud (its receipts, transfers and losses move it there).
+            if (SysConfig.GetInstance().G_StoreInfo.yunVersionData)
+            {
+                var page = StockBLL.GetInstance().Getinfobyinterface(StoreId, string.Empty, txtKeyword.Text.Trim(), chkExcludeZero.Checked, pagerControl1.PageSize, pagerControl1.PageIndex, StaffCode, string.Empty, string.Empty);
+                bool found = page.IsSuccess && page.Data != null && page.Data.code == "0";
+                dgvStock.DataSource = found ? new JsonFile<List<StockQueryItemJson>>().GetInstanceByStr(page.Data.records) : null;
+                pagerControl1.DrawControl(found ? page.Data.total : 0);
+                return;
+            }
             var result = StockBLL.GetInstance().GetDataSetByStock(string.Empty, txtKeyword.Text.Trim(), chkExcludeZero.Checked, pagerControl1.PageSize, pagerControl1.PageIndex, string.Empty);
             dgvStock.DataSource = result.Data;
             pagerControl1.DrawControl(result.TTLCount);

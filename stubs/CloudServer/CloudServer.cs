@@ -140,6 +140,7 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posStockflowrh/queryPendingStockFlowPage") return PendingFlows(storeId, q("page"), q("limit"));
             if (path == "/api/posStockflowrh/doConfirmStockFlow") return ConfirmFlow(storeId, JObject.Parse(body));
             if (path == "/api/posStock/queryMyStockInfo") return MyStock(JObject.Parse(body));
+            if (path == "/api/stockController/page") return StockPage(q("storeIds"), q("param"), q("stock"), q("page"), q("limit"));
             if (path == "/api/posStockadjtype/get") return Ok(Query("SELECT Id, AdjTypeCode, AdjTypeName FROM POS_StockAdjType WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND IFNULL(Disabled,0)=0", q("storeId")));
             if (path == "/api/posStockadjh/addReimb") return AddLoss(JObject.Parse(body));
             if (path == "/api/posStockadjh/approve") return ApproveLoss(JObject.Parse(body));
@@ -474,6 +475,17 @@ namespace DrasaRia.CloudServer
             if (ids.Count == 0) return Ok(new JArray());
             object[] values = new object[] { req.Value<string>("storeId") }.Concat(ids).ToArray();
             return Ok(Query(string.Format("SELECT ItemId itemId, Qty qty, GitQty gitQty FROM POS_Stock WHERE StoreId=@p0 AND ItemId IN ({0})", string.Join(",", ids.Select((v, i) => "@p" + (i + 1)))), values));
+        }
+
+        private object StockPage(string storeId, string param, string excludeZero, string page, string limit)
+        {
+            // The stock query: the store's stock-kept items with their stock, by code, name or pinyin.
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            string from = " FROM POS_Item I LEFT JOIN POS_Stock S ON S.StoreId=@p0 AND S.ItemId=I.id LEFT JOIN POS_Unit U ON U.Id=I.UnitId WHERE I.StoreId=@p0 AND I.IsStock=1 AND IFNULL(I.IsDelete,0)=0"
+                + (string.IsNullOrEmpty(param) ? "" : " AND (I.ItemCode LIKE @p1 OR I.ItemName LIKE @p1 OR I.PYCode LIKE @p1)") + (excludeZero == "true" ? " AND IFNULL(S.Qty,0)<>0" : "");
+            int total = Convert.ToInt32(Query("SELECT COUNT(*)" + from, storeId, "%" + param + "%").Rows[0][0]);
+            DataTable rows = Query(string.Format("SELECT I.id, I.StoreId storeId, I.ItemCode itemCode, I.ItemName itemName, I.Specification specification, U.UnitName unitName, I.RetailPrice retailPrice, I.PurchasePrice purchasePrice, IFNULL(S.Qty,0) qty, IFNULL(S.GitQty,0) gitQty{0} ORDER BY I.ItemCode LIMIT {1} OFFSET {2}", from, l, (p - 1) * l), storeId, "%" + param + "%");
+            return new JObject { ["code"] = "0", ["current"] = p, ["size"] = l, ["total"] = total, ["pages"] = (total + l - 1) / l, ["records"] = JArray.FromObject(rows), ["summary"] = new JObject() };
         }
 
         private object AddLoss(JObject req)
