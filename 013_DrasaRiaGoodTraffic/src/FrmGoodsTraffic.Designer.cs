@@ -57,7 +57,7 @@ namespace DrasaRia.GoodTraffic
             this.pnlTitle.Controls.Add(this.lblTitle);
             this.pnlTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTitle.Name = "pnlTitle";
-            this.pnlTitle.Height = 50;
+            this.pnlTitle.Size = new System.Drawing.Size(900, 50);
             // 
             // lblTitle
             // 

@@ -141,6 +141,9 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posStockflowrh/doConfirmStockFlow") return ConfirmFlow(storeId, JObject.Parse(body));
             if (path == "/api/posStock/queryMyStockInfo") return MyStock(JObject.Parse(body));
             if (path == "/api/stockController/page") return StockPage(q("storeIds"), q("param"), q("stock"), q("page"), q("limit"));
+            if (path == "/api/posCategory/cateNodesDataNew") return Ok(CateNodes(q("storeId"), "0"));
+            if (path == "/api/posItem/getPosItems") return OrderItems(q("storeId"), q("param"), q("categoryIds"), q("page"), q("limit"));
+            if (path == "/api/posPurchaseh/orderGoodsV2") return OrderGoods(JObject.Parse(body));
             if (path == "/api/posStockadjtype/get") return Ok(Query("SELECT Id, AdjTypeCode, AdjTypeName FROM POS_StockAdjType WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND IFNULL(Disabled,0)=0", q("storeId")));
             if (path == "/api/posStockadjh/addReimb") return AddLoss(JObject.Parse(body));
             if (path == "/api/posStockadjh/approve") return ApproveLoss(JObject.Parse(body));
@@ -486,6 +489,47 @@ namespace DrasaRia.CloudServer
             int total = Convert.ToInt32(Query("SELECT COUNT(*)" + from, storeId, "%" + param + "%").Rows[0][0]);
             DataTable rows = Query(string.Format("SELECT I.id, I.StoreId storeId, I.ItemCode itemCode, I.ItemName itemName, I.Specification specification, U.UnitName unitName, I.RetailPrice retailPrice, I.PurchasePrice purchasePrice, IFNULL(S.Qty,0) qty, IFNULL(S.GitQty,0) gitQty{0} ORDER BY I.ItemCode LIMIT {1} OFFSET {2}", from, l, (p - 1) * l), storeId, "%" + param + "%");
             return new JObject { ["code"] = "0", ["current"] = p, ["size"] = l, ["total"] = total, ["pages"] = (total + l - 1) / l, ["records"] = JArray.FromObject(rows), ["summary"] = new JObject() };
+        }
+
+        // Ordering (订货): a branch orders the chain's items from its head store, which supplies them.
+        private JArray CateNodes(string storeId, string parent)
+        {
+            JArray nodes = new JArray();
+            foreach (DataRow c in Query("SELECT Id, CateCode, CateName, PId FROM POS_Category WHERE StoreId=@p0 AND IFNULL(PId,'0') IN (@p1, CASE WHEN @p1='0' THEN '' END) AND IFNULL(IsDelete,0)=0 ORDER BY SortNo", storeId, parent).Rows)
+                nodes.Add(new JObject { ["id"] = c["Id"].ToString(), ["cateCode"] = c["CateCode"].ToString(), ["cateName"] = c["CateName"].ToString(), ["title"] = c["CateName"].ToString(), ["pid"] = c["PId"].ToString(), ["children"] = CateNodes(storeId, c["Id"].ToString()) });
+            return nodes;
+        }
+
+        private object OrderItems(string storeId, string param, string categoryIds, string page, string limit)
+        {
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            List<string> cates = (categoryIds ?? "").Split(',').Where(c => c != "" && c != "0").ToList();
+            string from = " FROM POS_Item I LEFT JOIN POS_Unit U ON U.Id=I.UnitId LEFT JOIN POS_Stock S ON S.StoreId=@p0 AND S.ItemId=I.id"
+                + " LEFT JOIN POS_Stock H ON H.StoreId=(SELECT NULLIF(ParentId,'') FROM POS_Store WHERE Id=@p0) AND H.ItemId=I.id WHERE I.StoreId=@p0 AND I.IsStock=1 AND IFNULL(I.IsDelete,0)=0 AND IFNULL(I.Status,'0') IN ('0','3')"
+                + (string.IsNullOrEmpty(param) ? "" : " AND (I.ItemCode LIKE @p1 OR I.ItemName LIKE @p1 OR I.PYCode LIKE @p1)")
+                + (cates.Count == 0 ? "" : " AND I.CategoryId IN (" + string.Join(",", cates.Select((c, i) => "@p" + (i + 2))) + ")");
+            object[] values = new object[] { storeId, "%" + param + "%" }.Concat(cates).ToArray();
+            int total = Convert.ToInt32(Query("SELECT COUNT(*)" + from, values).Rows[0][0]);
+            DataTable rows = Query(string.Format("SELECT I.id, I.ItemCode itemCode, I.ItemName itemName, I.ItemType itemType, I.CategoryId categoryId, U.UnitName unitName, I.PurchasePrice purchasePrice, I.RetailPrice retailPrice, I.VipPrice1 vipPrice1, I.SelfNum selfNum, I.Specification specification, "
+                + "IFNULL(S.Qty,0) stockQty, IFNULL(H.Qty,0) outStockQtys, '1' minPurchNum{0} ORDER BY I.ItemCode LIMIT {1} OFFSET {2}", from, l, (p - 1) * l), values);
+            return new JObject { ["code"] = "0", ["current"] = p, ["size"] = l, ["total"] = total, ["pages"] = (total + l - 1) / l, ["records"] = JArray.FromObject(rows) };
+        }
+
+        private object OrderGoods(JObject req)
+        {
+            // The order is kept as a purchase order of the branch (PurchaseType 'O'), for its head store to supply.
+            string storeId = req.Value<string>("storeId"), id = Guid.NewGuid().ToString("N"), code = "DH" + DateTime.Now.ToString("yyMMddHHmmssfff");
+            JArray items = (JArray)req["items"] ?? new JArray();
+            decimal total = items.Sum(i => Dec((JObject)i, "qty") * Dec((JObject)i, "purchasePrice"));
+            Execute("INSERT INTO POS_PurchaseH(Id,StoreId,PurchaseCode,PurchaseType,PurchaseDate,PurchaseTTLAmt,Remark,Status,CreatedBy,CreatedTime,Define1,StoreName,IsDelete,SysUpdateTime) "
+                + "VALUES(@p0,@p1,@p2,'O',date('now','localtime'),@p3,@p4,0,@p5,datetime('now','localtime'),@p6,(SELECT StoreName FROM POS_Store WHERE Id=@p1),0,datetime('now','localtime'))",
+                id, storeId, code, total, req.Value<string>("remark"), req.Value<string>("createdBy"), req.Value<string>("expertSendGoodsDate"));
+            foreach (JObject i in items)
+                Execute("INSERT INTO POS_PurchaseDetail(Id,PurchaseId,StoreId,ItemId,ItemCode,ItemName,UnitName,Qty,Price,PurchasePrice,TTLAmt,SortNo,Remark,CreatedTime,IsDelete,SysUpdateTime) "
+                    + "VALUES(@p0,@p1,@p2,(SELECT id FROM POS_Item WHERE StoreId=@p2 AND ItemCode=@p3),@p3,@p4,@p5,@p6,@p7,@p7,@p8,@p9,@p10,datetime('now','localtime'),0,datetime('now','localtime'))",
+                    Guid.NewGuid().ToString("N"), id, storeId, i.Value<string>("itemCode"), i.Value<string>("ItemName"), i.Value<string>("unitName"), Dec(i, "qty"), Dec(i, "purchasePrice"), Dec(i, "qty") * Dec(i, "purchasePrice"), i.Value<int?>("sortNo"), i.Value<string>("remark"));
+            Console.WriteLine("order {0} of store {1}: {2} lines", code, storeId, items.Count);
+            return new JObject { ["code"] = "0", ["msg"] = "订货成功-" + code, ["success"] = true, ["data"] = code };
         }
 
         private object AddLoss(JObject req)
