@@ -144,6 +144,9 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posCategory/cateNodesDataNew") return Ok(CateNodes(q("storeId"), "0"));
             if (path == "/api/posItem/getPosItems") return OrderItems(q("storeId"), q("param"), q("categoryIds"), q("page"), q("limit"));
             if (path == "/api/posPurchaseh/orderGoodsV2") return OrderGoods(JObject.Parse(body));
+            if (path == "/api/ebizopenapi/getCateTree") return Ok(Query("SELECT Id id, CateName cateName, PId pid, CateCode cateCode FROM POS_Category WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 ORDER BY SortNo", q("storeId")));
+            if (path == "/api/ebizopenapi/getPosItemskuPage") return TradeItems(q("storeId"), q("param"), q("cateCode"), q("page"), q("limit"));
+            if (path == "/api/ebizopenapi/applyOrder") return TradeOrder(JObject.Parse(body));
             if (path == "/api/posStockadjtype/get") return Ok(Query("SELECT Id, AdjTypeCode, AdjTypeName FROM POS_StockAdjType WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND IFNULL(Disabled,0)=0", q("storeId")));
             if (path == "/api/posStockadjh/addReimb") return AddLoss(JObject.Parse(body));
             if (path == "/api/posStockadjh/approve") return ApproveLoss(JObject.Parse(body));
@@ -198,7 +201,8 @@ namespace DrasaRia.CloudServer
                 ["posStore"] = posStore.ToString(Formatting.None),
                 ["apos_api_domain"] = BaseUrl,
                 ["apos_exportdb"] = BaseUrl,
-                ["apos_env"] = "standin"
+                ["apos_env"] = "standin",
+                ["openEbizPurOrder"] = Query("SELECT paramValue FROM cloud_store_param WHERE storeId=@p0 AND paramKey='openEbizPurOrder'", store["Id"]).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "0"
             };
             return new JObject { ["code"] = "0", ["msg"] = "成功", ["data"] = data };
         }
@@ -517,19 +521,44 @@ namespace DrasaRia.CloudServer
 
         private object OrderGoods(JObject req)
         {
-            // The order is kept as a purchase order of the branch (PurchaseType 'O'), for its head store to supply.
-            string storeId = req.Value<string>("storeId"), id = Guid.NewGuid().ToString("N"), code = "DH" + DateTime.Now.ToString("yyMMddHHmmssfff");
-            JArray items = (JArray)req["items"] ?? new JArray();
-            decimal total = items.Sum(i => Dec((JObject)i, "qty") * Dec((JObject)i, "purchasePrice"));
+            string code = SaveOrder(req.Value<string>("storeId"), "O", req.Value<string>("remark"), req.Value<string>("createdBy"), req.Value<string>("expertSendGoodsDate"),
+                ((JArray)req["items"] ?? new JArray()).Cast<JObject>().Select(i => Tuple.Create(i.Value<string>("itemCode"), i.Value<string>("ItemName"), i.Value<string>("unitName"), Dec(i, "qty"), Dec(i, "purchasePrice"), i.Value<string>("remark"))).ToList());
+            return new JObject { ["code"] = "0", ["msg"] = "订货成功-" + code, ["success"] = true, ["data"] = code };
+        }
+
+        // The store orders through the trade platform (云进销存) where its parameter openEbizPurOrder is 1 (cloud_store_param).
+        private object TradeItems(string storeId, string param, string cateCode, string page, string limit)
+        {
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            string from = " FROM POS_Item I LEFT JOIN POS_Unit U ON U.Id=I.UnitId LEFT JOIN POS_Category C ON C.Id=I.CategoryId"
+                + " LEFT JOIN POS_Stock H ON H.StoreId=(SELECT NULLIF(ParentId,'') FROM POS_Store WHERE Id=@p0) AND H.ItemId=I.id WHERE I.StoreId=@p0 AND IFNULL(I.IsDelete,0)=0"
+                + (string.IsNullOrEmpty(param) ? "" : " AND (I.ItemCode LIKE @p1 OR I.ItemName LIKE @p1 OR I.PYCode LIKE @p1)") + (string.IsNullOrEmpty(cateCode) || cateCode == "0" ? "" : " AND (C.Id=@p2 OR C.CateCode=@p2)");
+            int total = Convert.ToInt32(Query("SELECT COUNT(*)" + from, storeId, "%" + param + "%", cateCode).Rows[0][0]);
+            DataTable rows = Query(string.Format("SELECT I.id itemId, I.ItemCode itemCode, I.ItemName itemName, U.UnitName unitName, C.CateName cateName, I.PurchasePrice salesPrice, I.RetailPrice retailPrice, I.Specification specName, IFNULL(H.Qty,0) avalQty{0} ORDER BY I.ItemCode LIMIT {1} OFFSET {2}", from, l, (p - 1) * l), storeId, "%" + param + "%", cateCode);
+            return new JObject { ["code"] = "0", ["total"] = total, ["size"] = l, ["records"] = JArray.FromObject(rows) };
+        }
+
+        private object TradeOrder(JObject req)
+        {
+            string code = SaveOrder(req.Value<string>("storeId"), "E", req.Value<string>("remark"), req.Value<string>("createBy"), req.Value<string>("deliverDate"),
+                ((JArray)req["orderDetailList"] ?? new JArray()).Cast<JObject>().Select(i => Tuple.Create(i.Value<string>("itemCode"), i.Value<string>("itemName"), i.Value<string>("unitName"), Dec(i, "salesQty"), Dec(i, "salesPrice"), i.Value<string>("remark"))).ToList());
+            return new JObject { ["code"] = "0", ["msg"] = "订货成功-" + code, ["success"] = "true" };
+        }
+
+        // An order is kept as a purchase order of the store (PurchaseType O: from the head store, E: through the trade platform).
+        private string SaveOrder(string storeId, string type, string remark, string createdBy, string sendDate, List<Tuple<string, string, string, decimal, decimal, string>> lines)
+        {
+            string id = Guid.NewGuid().ToString("N"), code = "DH" + DateTime.Now.ToString("yyMMddHHmmssfff");
             Execute("INSERT INTO POS_PurchaseH(Id,StoreId,PurchaseCode,PurchaseType,PurchaseDate,PurchaseTTLAmt,Remark,Status,CreatedBy,CreatedTime,Define1,StoreName,IsDelete,SysUpdateTime) "
-                + "VALUES(@p0,@p1,@p2,'O',date('now','localtime'),@p3,@p4,0,@p5,datetime('now','localtime'),@p6,(SELECT StoreName FROM POS_Store WHERE Id=@p1),0,datetime('now','localtime'))",
-                id, storeId, code, total, req.Value<string>("remark"), req.Value<string>("createdBy"), req.Value<string>("expertSendGoodsDate"));
-            foreach (JObject i in items)
+                + "VALUES(@p0,@p1,@p2,@p3,date('now','localtime'),@p4,@p5,0,@p6,datetime('now','localtime'),@p7,(SELECT StoreName FROM POS_Store WHERE Id=@p1),0,datetime('now','localtime'))",
+                id, storeId, code, type, lines.Sum(i => i.Item4 * i.Item5), remark, createdBy, sendDate);
+            int sort = 1;
+            foreach (var i in lines)
                 Execute("INSERT INTO POS_PurchaseDetail(Id,PurchaseId,StoreId,ItemId,ItemCode,ItemName,UnitName,Qty,Price,PurchasePrice,TTLAmt,SortNo,Remark,CreatedTime,IsDelete,SysUpdateTime) "
                     + "VALUES(@p0,@p1,@p2,(SELECT id FROM POS_Item WHERE StoreId=@p2 AND ItemCode=@p3),@p3,@p4,@p5,@p6,@p7,@p7,@p8,@p9,@p10,datetime('now','localtime'),0,datetime('now','localtime'))",
-                    Guid.NewGuid().ToString("N"), id, storeId, i.Value<string>("itemCode"), i.Value<string>("ItemName"), i.Value<string>("unitName"), Dec(i, "qty"), Dec(i, "purchasePrice"), Dec(i, "qty") * Dec(i, "purchasePrice"), i.Value<int?>("sortNo"), i.Value<string>("remark"));
-            Console.WriteLine("order {0} of store {1}: {2} lines", code, storeId, items.Count);
-            return new JObject { ["code"] = "0", ["msg"] = "订货成功-" + code, ["success"] = true, ["data"] = code };
+                    Guid.NewGuid().ToString("N"), id, storeId, i.Item1, i.Item2, i.Item3, i.Item4, i.Item5, i.Item4 * i.Item5, sort++, i.Item6);
+            Console.WriteLine("order {0} ({1}) of store {2}: {3} lines", code, type, storeId, lines.Count);
+            return code;
         }
 
         private object AddLoss(JObject req)

@@ -47,3 +47,5 @@ VALUES ('AT1', '1', '01', '过期', 0, 0, 1, datetime('now', 'localtime'), datet
 -- The store's vendor (进货 asks for one).
 INSERT INTO POS_Vendor (Id, VendorCode, VendorName, StoreId, IsSys, Disabled, PYCode, IsDelete, IsUpload, CreatedTime, SysUpdateTime)
 VALUES ('V1', '001', '云端供应商', '1', 0, 0, 'YDGYS', 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
+-- A store's cloud parameters handed out at login: openEbizPurOrder=1 makes 订货 order through the trade platform (云进销存).
+CREATE TABLE IF NOT EXISTS cloud_store_param (storeId TEXT, paramKey TEXT, paramValue TEXT);

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using DrasaRia.API;
+using DrasaRia.MainMenu;
+using DrasaRia.StockManage.Entity;
+using DrasaRia.SysManage.BLL;
+using DrasaRia.TData;
+using Xunit;
+
+namespace DrasaRia.Tests
+{
+    /// <summary>
+    /// A cloud store's stock: 进货 and 调拨 save their flows to the cloud (the stand-in), which moves the
+    /// store's stock there, and 库存查询 lists what the cloud holds.
+    /// </summary>
+    [Collection("Pos")]
+    public class StockCloudJobTests
+    {
+        public StockCloudJobTests(PosFixture pos) { }
+
+        private static ISQLHelper Db { get { return SQLHelper.GetInstance().GetSQLHelper(); } }
+
+        [Fact]
+        public void AReceiptOfTenLessATransferOfThreeShowsSevenInTheStockQuery()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = Path.Combine(Path.GetTempPath(), "cloud-" + Guid.NewGuid().ToString("N") + ".db");
+            var cloud = new DrasaRia.CloudServer.CloudServer(port, data);
+            cloud.Start();
+            try
+            {
+                APICommonData.HttpRegURL = cloud.BaseUrl;
+                APICommonData.GetInstance().YunUpDataURL = cloud.BaseUrl;
+                Assert.True(StoreBLL.GetInstance().RegYunStoreInfo("1", "S0001", "", "13800000001", "123456", "门店"));
+                SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+                SysConfig.GetInstance().G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+                SysConfig.GetInstance().ColorStr = "86,152,87"; // the skin colour FrmMain sets
+                var user = UserBLL.GetInstance().GetModelActive();
+                APICommonData.GetInstance().StoreSysCode = "S0001";
+                APICommonData.GetInstance().userId = user.UserName;
+                APICommonData.GetInstance().userPassword = user.Password;
+                Assert.Equal("0", HttpPostBLL.GetTokenByAutoLogin());
+
+                // The flows as 进货 (received at once) and 调拨 (sent to the head store) save them.
+                Func<string, string, string, string, string, string> save = (type, status, inStore, outStore, qty) => GoodsTrafficBLL.APIdoStockFlowMgr(new DoStockFlowMgrMaster
+                {
+                    stockFlowId = Guid.NewGuid().ToString("N"), optType = "C", orderType = type, transStatus = status, inStoreId = inStore, outStoreId = outStore,
+                    stockFlowDetails = new List<stockFlowDetails> { new stockFlowDetails { itemId = "I1", itemCode = "690000000001", itemName = "云可乐", transQty = qty, freeQty = "0", transPrice = "2" } }
+                }).Data.code;
+                Assert.Equal("0", save("CIn", "4", "1", null, "10"));
+                Assert.Equal("0", save("CTrans", "1", "H1", "1", "3"));
+
+                using (var form = new FrmQueryStock(null))
+                {
+                    typeof(FrmQueryStock).GetMethod("LoadData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    var grid = (DataGridView)typeof(FrmQueryStock).GetField("dgvStock", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    var cola = ((List<StockQueryItemJson>)grid.DataSource).Find(p => p.itemCode == "690000000001");
+                    Assert.Equal(7m, cola.qty);
+                }
+            }
+            finally
+            {
+                cloud.Stop();
+                APICommonData.GetInstance().userId = null;
+                APICommonData.GetInstance().loginToken = new TokenMaster();
+                Db.ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User");
+                SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+                File.Delete(data);
+            }
+        }
+    }
+}
