@@ -79,6 +79,8 @@ namespace DrasaRia.SysManageUI
             this.pictureBox3.Location = new System.Drawing.Point(820, 12);
             this.pictureBox3.Size = new System.Drawing.Size(26, 26);
             this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.BackgroundImage = global::DrasaRia.SysManageUI.Properties.Resources.all_closeMin;
+            this.pictureBox3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox3.Click += new System.EventHandler(this.pictureBox3_Click);
             // 
             // panel1

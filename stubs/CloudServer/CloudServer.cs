@@ -137,6 +137,8 @@ namespace DrasaRia.CloudServer
             // Stock flows: purchase receipt (进货), transfer (调拨) and its receipt (货流通知), loss (报损), the cloud's stock.
             if (path == "/api/posStockflowrh/doStockFlowMgr") return StockFlow(JObject.Parse(body));
             if (path == "/api/posStockflowrh/getInStoreByTransferTag") return ChainStores(q("outStoreId"));
+            if (path == "/api/posStockflowrh/pageWithDetail") return FlowPage(request.QueryString);
+            if (path == "/api/posStore/selectStoreByAddress") return ChainStorePage(q("storeId"), q("storeName"), q("page"), q("limit"));
             if (path == "/api/posStockflowrh/queryPendingStockFlowPage") return PendingFlows(storeId, q("page"), q("limit"));
             if (path == "/api/posStockflowrh/doConfirmStockFlow") return ConfirmFlow(storeId, JObject.Parse(body));
             if (path == "/api/posStock/queryMyStockInfo") return MyStock(JObject.Parse(body));
@@ -418,9 +420,10 @@ namespace DrasaRia.CloudServer
             string no = old.Rows.Count > 0 ? old.Rows[0]["orderNo"].ToString() : type.ToUpper() + DateTime.Now.ToString("yyMMddHHmmssfff");
             string inStore = req.Value<string>("inStoreId"), outStore = req.Value<string>("outStoreId");
             Execute("DELETE FROM cloud_stockflowh WHERE id=@p0; DELETE FROM cloud_stockflowdetail WHERE stockFlowId=@p0", id);
-            Execute("INSERT INTO cloud_stockflowh(id,orderNo,orderType,optType,transStatus,inStoreId,outStoreId,inStoreName,outStoreName,ttlQty,ttlAmt,prepayAmt,remark,createByCode,createdByTime,outByTime) "
-                + "VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,(SELECT StoreName FROM POS_Store WHERE Id=@p5),(SELECT StoreName FROM POS_Store WHERE Id=@p6),@p7,@p8,@p9,@p10,@p11,datetime('now','localtime'),CASE WHEN @p4='1' THEN datetime('now','localtime') END)",
-                id, no, type, req.Value<string>("optType"), trans, inStore, outStore, req.Value<string>("ttlQty"), req.Value<string>("ttlAmt"), req.Value<string>("prepayAmt"), req.Value<string>("remark"), req.Value<string>("createdByCode"));
+            Execute("INSERT INTO cloud_stockflowh(id,orderNo,orderType,optType,transStatus,inStoreId,outStoreId,inStoreName,outStoreName,ttlQty,ttlAmt,prepayAmt,remark,createByCode,createdByTime,outByTime,vendorName) "
+                + "VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,(SELECT StoreName FROM POS_Store WHERE Id=@p5),(SELECT StoreName FROM POS_Store WHERE Id=@p6),@p7,@p8,@p9,@p10,@p11,datetime('now','localtime'),CASE WHEN @p4='1' THEN datetime('now','localtime') END,@p12)",
+                id, no, type, req.Value<string>("optType"), trans, inStore, outStore, req.Value<string>("ttlQty"), req.Value<string>("ttlAmt"), req.Value<string>("prepayAmt"), req.Value<string>("remark"), req.Value<string>("createdByCode"),
+                (req["stockFlowDetails"] ?? new JArray()).Select(d => (string)d["vendorName"]).FirstOrDefault(v => !string.IsNullOrEmpty(v)));
             foreach (JObject d in req["stockFlowDetails"] ?? new JArray())
             {
                 string detailId = Guid.NewGuid().ToString("N");
@@ -435,6 +438,24 @@ namespace DrasaRia.CloudServer
             return new JObject { ["code"] = "0", ["msg"] = "保存成功-" + no, ["success"] = true, ["data"] = id };
         }
 
+        private object FlowPage(System.Collections.Specialized.NameValueCollection q)
+        {
+            // The lists of receipts (进货单列表) and transfers (调货单列表), each flow with its lines.
+            int p = Math.Max(1, int.TryParse(q["page"], out int x) ? x : 1), l = int.TryParse(q["limit"], out int y) && y > 0 ? y : 20;
+            string where = " FROM cloud_stockflowh WHERE (inStoreId=@p0 OR outStoreId=@p0) AND transStatus<>'-1'";
+            string[] filters = { "orderType", "inStoreId", "outStoreId", "orderNo", "transStatus" };
+            object[] values = new object[] { q["storeIds"] }.Concat(filters.Select(f => (object)q[f])).Concat(new object[] { q["starttime"], q["endtime"] }).ToArray();
+            for (int i = 0; i < filters.Length; i++)
+                if (!string.IsNullOrEmpty(q[filters[i]])) where += string.Format(" AND {0}=@p{1}", filters[i], i + 1);
+            if (long.TryParse(q["starttime"], out long _) && long.TryParse(q["endtime"], out long _))
+                where += " AND CAST(strftime('%s', createdByTime, 'utc') AS INTEGER)*1000 BETWEEN CAST(@p6 AS INTEGER) AND CAST(@p7 AS INTEGER)";
+            int total = Convert.ToInt32(Query("SELECT COUNT(*)" + where, values).Rows[0][0]);
+            JArray records = JArray.FromObject(Query(string.Format("SELECT *, createByCode createdByCode{0} ORDER BY createdByTime DESC LIMIT {1} OFFSET {2}", where, l, (p - 1) * l), values));
+            foreach (JObject r in records)
+                r["posStockflowdetailList"] = JArray.FromObject(Query("SELECT * FROM cloud_stockflowdetail WHERE stockFlowId=@p0 ORDER BY sortNo", r.Value<string>("id")));
+            return new JObject { ["code"] = "0", ["total"] = total, ["size"] = l, ["current"] = p, ["pages"] = (total + l - 1) / l, ["records"] = records };
+        }
+
         private object ChainStores(string outStoreId)
         {
             // The stores a transfer may go to: the chain's head store and its branches, less the sending store.
@@ -442,6 +463,16 @@ namespace DrasaRia.CloudServer
             string head = me.Rows.Count == 0 || me.Rows[0][0].ToString() == "" ? outStoreId : me.Rows[0][0].ToString();
             DataTable stores = Query("SELECT Id id, StoreName storeName, StoreSysCode storeSysCode, ParentId parentId, StoreType storeType, StoreVersionType storeVersionType FROM POS_Store WHERE (Id=@p0 OR ParentId=@p0) AND Id<>@p1 AND IFNULL(IsDelete,0)=0", head, outStoreId);
             return Ok(new JObject { ["storeInfo"] = JArray.FromObject(stores) });
+        }
+
+        private object ChainStorePage(string headId, string name, string page, string limit)
+        {
+            // The store picker of 调拨: the head store and its branches, by name.
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            const string from = " FROM POS_Store WHERE (Id=@p0 OR ParentId=@p0) AND IFNULL(IsDelete,0)=0 AND StoreName LIKE @p1";
+            int total = Convert.ToInt32(Query("SELECT COUNT(*)" + from, headId, "%" + name + "%").Rows[0][0]);
+            DataTable rows = Query(string.Format("SELECT Id id, StoreName storeName, IFNULL(factAddress,'') factAddress{0} ORDER BY StoreCode LIMIT {1} OFFSET {2}", from, l, (p - 1) * l), headId, "%" + name + "%");
+            return new JObject { ["code"] = "0", ["total"] = total, ["size"] = l, ["current"] = p, ["pages"] = (total + l - 1) / l, ["records"] = JArray.FromObject(rows) };
         }
 
         private object PendingFlows(string storeId, string page, string limit)

@@ -34,7 +34,7 @@ VALUES ('PC1', '1', '1', 'SQB', '', '', '', 'YOUR_TERMINAL_SN', 'YOUR_TERMINAL_K
 -- Orders the pay gateway holds (pay, query, refund).
 CREATE TABLE IF NOT EXISTS cloud_pay_order (sn TEXT PRIMARY KEY, storeId TEXT, terminalSn TEXT, clientSn TEXT, totalAmount INTEGER, refundAmount INTEGER, dynamicId TEXT, status TEXT, createdTime TEXT);
 -- Stock flows (purchase receipts, transfers) and their lines; the stock they move is POS_Stock with POS_StockLedger.
-CREATE TABLE IF NOT EXISTS cloud_stockflowh (id TEXT PRIMARY KEY, orderNo TEXT, orderType TEXT, optType TEXT, transStatus TEXT, inStoreId TEXT, outStoreId TEXT, inStoreName TEXT, outStoreName TEXT, ttlQty TEXT, ttlAmt TEXT, prepayAmt TEXT, remark TEXT, createByCode TEXT, createdByTime TEXT, outByTime TEXT, inByTime TEXT);
+CREATE TABLE IF NOT EXISTS cloud_stockflowh (id TEXT PRIMARY KEY, orderNo TEXT, orderType TEXT, optType TEXT, transStatus TEXT, inStoreId TEXT, outStoreId TEXT, inStoreName TEXT, outStoreName TEXT, ttlQty TEXT, ttlAmt TEXT, prepayAmt TEXT, remark TEXT, createByCode TEXT, createdByTime TEXT, outByTime TEXT, inByTime TEXT, vendorName TEXT);
 CREATE TABLE IF NOT EXISTS cloud_stockflowdetail (id TEXT PRIMARY KEY, stockFlowId TEXT, itemId TEXT, itemCode TEXT, itemName TEXT, unitName TEXT, salesPrice TEXT, transPrice TEXT, transQty NUMERIC, freeQty NUMERIC, realTransQty NUMERIC, totalAmt TEXT, remark TEXT, sortNo INTEGER);
 -- The chain the store may join: head store H1 and a second branch (store 1 becomes a branch with
 -- UPDATE POS_Store SET ParentId='H1' WHERE Id='1'), and the store's loss reasons (报损原因).
