@@ -297,7 +297,7 @@ namespace DrasaRia.MainMenu
         {
             bool state = false;
             decimal nSumSalesQty = GetLstSalesWeight(lstSales, objDetail.SalesQty, false, changeQty, custCashier);
-            using (FrmTransWeight frm = new FrmTransWeight(objDetail, lstSales, changeQty, nSumSalesQty, obj))
+            using (FrmTakeWeight frm = new FrmTakeWeight(objDetail.SalesPrice, objDetail, lstSales, changeQty, nSumSalesQty, obj))
             {
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowInTaskbar = false;

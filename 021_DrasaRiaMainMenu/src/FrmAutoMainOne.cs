@@ -2617,7 +2617,7 @@ namespace DrasaRia.MainMenu
         private bool OpenWinWeight(ItemMaster obj, SalesDetailMaster objDetail, bool changeQty, decimal currentSumWeight)
         {
             var strObj = string.Format("商品:{0} 销售价格:{1}/{2} ", obj.ItemName, objDetail.SalesPrice.ToString("N2"), obj.UnitName);
-            using (FrmTransWeight frmweight = new FrmTransWeight(objDetail, ucAutoNewItemList1.SalesItemList, changeQty, currentSumWeight, obj))
+            using (FrmTakeWeight frmweight = new FrmTakeWeight(objDetail.SalesPrice, objDetail, ucAutoNewItemList1.SalesItemList, changeQty, currentSumWeight, obj))
             {
                 frmweight.StartPosition = FormStartPosition.CenterScreen;
                 frmweight.ShowDialog();

@@ -220,7 +220,7 @@ namespace DrasaRia.MainMenu
         private bool OpenWinWeight(ItemMaster obj, SalesDetailMaster objDetail, bool changeQty, decimal currentSumWeight)
         {
             var saleLst = G_SaleHGridInfo.SalesItemList;
-            using (FrmTransWeight frm = new FrmTransWeight(objDetail, saleLst, changeQty, currentSumWeight, obj))
+            using (FrmTakeWeight frm = new FrmTakeWeight(objDetail.SalesPrice, objDetail, saleLst, changeQty, currentSumWeight, obj))
             {
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();

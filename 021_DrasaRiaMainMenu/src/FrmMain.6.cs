@@ -453,7 +453,7 @@ namespace DrasaRia.MainMenu
                 reslut = ucSalesRowList1.SalesItemList.FindAll(p => !p.CheckFlag);
             }
 
-            using (FrmTransWeight frmTakeWeight = new FrmTransWeight(objDetail, reslut, changeQty, currentSumWeight, obj))
+            using (FrmTakeWeight frmTakeWeight = new FrmTakeWeight(objDetail.SalesPrice, objDetail, reslut, changeQty, currentSumWeight, obj))
             {
 
                 frmTakeWeight.StartPosition = FormStartPosition.CenterScreen;

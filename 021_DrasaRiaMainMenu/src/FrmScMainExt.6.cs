@@ -104,7 +104,7 @@ namespace DrasaRia.MainMenu
                     return p.CheckFlag == false;
                 });
             }
-            using (FrmTransWeight TakeWeight = new FrmTransWeight(objDetail, lstSalesDetail, changeQty, currentSumWeight, obj))
+            using (FrmTakeWeight TakeWeight = new FrmTakeWeight(objDetail.SalesPrice, objDetail, lstSalesDetail, changeQty, currentSumWeight, obj))
             {
                 TakeWeight.StartPosition = FormStartPosition.CenterScreen;
                 TakeWeight.ShowDialog();
