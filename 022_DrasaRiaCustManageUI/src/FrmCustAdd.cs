@@ -368,7 +368,7 @@ namespace DrasaRia.CustManageUI
             FrmWaiting frmwa = new FrmWaiting((obj, args) =>
             {
                 // Page 1 with a page size of 10000 loads all labels in one request.
-                result = CustomerBLL.GetInstance().PosCustLabel(null, StoreId, "", "", 10000, 1, HttpOperate.GET, null);
+                result = CustomerBLL.GetInstance().PosCustLabel(null, StoreId, "", "", 10000, 1, HttpOperate.NONE, null);
             }, 60, "正在查询会员标签,请稍后...", false, true);
             frmwa.StartPosition = FormStartPosition.CenterScreen;
             frmwa.ShowDialog(this);

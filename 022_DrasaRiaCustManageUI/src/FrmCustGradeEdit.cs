@@ -277,7 +277,7 @@ namespace DrasaRia.CustManageUI
                 // The delegate runs inside the waiting form. rm and empty are captured by it and
                 // read here only after ShowDialog returns.
                 FrmWaiting strMsg = new FrmWaiting((obj, args) => {
-                    rm = CustomerBLL.GetInstance().PosCustGrade(getModel.Data, (string)null, (string)null, 0, 0, HttpOperate.PUT, (string)null);
+                    rm = CustomerBLL.GetInstance().PosCustGrade(getModel.Data, (string)null, (string)null, 0, 0, HttpOperate.Update, (string)null);
                     if (!rm.IsSuccess)
                     {
                         if (!string.IsNullOrEmpty(rm.ErrorMessage))
@@ -348,7 +348,7 @@ namespace DrasaRia.CustManageUI
                 return;
             }
             FrmWaiting frmWaiting = new FrmWaiting((obj, args) => {
-                rm = CustomerBLL.GetInstance().PosCustGrade(getModel.Data, (string)null, (string)null, 0, 0, HttpOperate.POST, (string)null);
+                rm = CustomerBLL.GetInstance().PosCustGrade(getModel.Data, (string)null, (string)null, 0, 0, HttpOperate.Add, (string)null);
                 if (!rm.IsSuccess)
                 {
                     if (!string.IsNullOrEmpty(rm.ErrorMessage))

@@ -396,7 +396,7 @@ namespace DrasaRia.CustManageUI
                         // This runs inside FrmWaiting's worker delegate. rm is only read after
                         // ShowDialog returns, so the dialog's modal loop is what keeps the UI
                         // thread from reading rm before the call completes.
-                        rm = CustomerBLL.GetInstance().PosCustDepoSitLedger(param.Data, HttpOperate.POST);
+                        rm = CustomerBLL.GetInstance().PosCustDepoSitLedger(param.Data, HttpOperate.Create);
                     }, 30, "正在寄存商品信息,请稍后...", false, true);
                     frm.StartPosition = FormStartPosition.CenterScreen;
                     frm.ShowDialog(this);

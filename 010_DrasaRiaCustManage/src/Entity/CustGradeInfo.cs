@@ -202,6 +202,13 @@ namespace DrasaRia.CustManage.Entity
         // Delete and UpdateOrCancel are their own operations.
         post = POST,
         Delete = DELETE,
-        UpdateOrCancel = 4
+        UpdateOrCancel = 4,
+        // The names the member, grade, deposit, appointment and unit calls give: adding and
+        // creating post, updating puts, the label list (NONE) is the query.
+        Add = POST,
+        Create = POST,
+        Post = POST,
+        Update = PUT,
+        NONE = GET
     }
 }

@@ -680,7 +680,7 @@ namespace DrasaRia.ItemManage.BLL
 
             string DataQueue = new JsonFile<SalesAdvanceOrderH>().GetJsonString(salesAdvanceOrderH);
 
-            if (operate == DrasaRia.CustManage.Entity.HttpOperate.POST)
+            if (operate == DrasaRia.CustManage.Entity.HttpOperate.Add)
             {
                 model = InvokingAPI.HttpPost(string.Format("{0}/api/posSalesadvanceorderh/add", url), APICommonData.GetInstance().ReqestAuthorization, DataQueue, false);
             }
@@ -772,7 +772,7 @@ namespace DrasaRia.ItemManage.BLL
 
             string DataQueue = new JsonFile<SalesAdvanceOrderH>().GetJsonString(salesAdvanceOrderH);
 
-            if (operate == DrasaRia.CustManage.Entity.HttpOperate.POST)
+            if (operate == DrasaRia.CustManage.Entity.HttpOperate.Add)
             {
                 model = InvokingAPI.HttpPost(string.Format("{0}/api/posSalesadvanceorderh/edit", url), APICommonData.GetInstance().ReqestAuthorization, DataQueue, false);
             }

@@ -419,7 +419,7 @@ namespace DrasaRia.ItemManage.BLL
             string YunURL = APICommonData.GetInstance().HttpURLYunExchange;
             // Only Post sends a request. Any other operate returns a default, failed result with
             // empty data.
-            if (operate == DrasaRia.CustManage.Entity.HttpOperate.POST)
+            if (operate == DrasaRia.CustManage.Entity.HttpOperate.Post)
             {
                 // JSON is built by string formatting, so quotes or backslashes in the values are
                 // not escaped.
