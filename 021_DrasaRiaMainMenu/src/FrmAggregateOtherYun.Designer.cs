@@ -957,8 +957,6 @@ namespace DrasaRia.MainMenu
             this.thqtyEdit.HeaderText = "编辑";
             this.thqtyEdit.Name = "thqtyEdit";
             this.thqtyEdit.ReadOnly = true;
-            this.thqtyEdit.Text = "编辑";
-            this.thqtyEdit.UseColumnTextForLinkValue = true;
             this.thqtyEdit.Width = 60;
             // 
             // Define5
@@ -1119,6 +1117,9 @@ namespace DrasaRia.MainMenu
             this.lyRate,
             this.define2Sv,
             this.define3Sv});
+            // The link text is set once the column is in the grid (Mono's setter reaches the grid).
+            this.thqtyEdit.Text = "编辑";
+            this.thqtyEdit.UseColumnTextForLinkValue = true;
             this.dgvDetail.Font = new System.Drawing.Font("微软雅黑", 10.5F);
             this.dgvDetail.RowHeadersVisible = false;
             this.dgvDetail.RowTemplate.Height = 36;
