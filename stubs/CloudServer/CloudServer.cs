@@ -134,6 +134,9 @@ namespace DrasaRia.CloudServer
                 JObject req = JObject.Parse(body);
                 return DaySettle(storeId, req.Value<string>("fromDate"), req.Value<string>("toDate"), true);
             }
+            if (path == "/api/posCustchargeledger/isCustchargeledgerOrder") return ChargeState(storeId, q("transNo"));
+            if (path == "/order/posSalesh/thirdDetails") return SaleLedgers(q("transId"));
+            if (path == "/order/posSalesh/listSalesDetailPage") return SalesPage(storeId, q("salesNo"), q("startDate"), q("endDate"), q("page"), q("limit"));
             status = 404;
             return Fail("404", "stand-in has no route " + path);
         }
@@ -185,7 +188,9 @@ namespace DrasaRia.CloudServer
                 ["posStore"] = posStore.ToString(Formatting.None),
                 ["apos_api_domain"] = BaseUrl,
                 ["apos_exportdb"] = BaseUrl,
-                ["apos_env"] = "standin"
+                ["apos_env"] = "standin",
+                // The products the store has bought (POS_BuyProduct rows), which the till keeps for the session.
+                ["buyProductList"] = JArray.FromObject(Query("SELECT * FROM POS_BuyProduct")).ToString(Formatting.None)
             };
             return new JObject { ["code"] = "0", ["msg"] = "成功", ["data"] = data };
         }
@@ -386,6 +391,48 @@ namespace DrasaRia.CloudServer
             DataTable rows = Query(string.Format("SELECT * FROM [{0}] WHERE StoreId=@p0 LIMIT {1} OFFSET {2}", table, l, (p - 1) * l), storeId);
             return Ok(new JObject { ["records"] = JArray.FromObject(rows), ["total"] = rows.Rows.Count, ["current"] = p });
         }
+        #endregion
+
+        #region cloud orders
+        // The store's uploaded sales as the cloud orders screen lists them: a page of sale heads, each with
+        // its item lines and payments, filtered by receipt number and by the creation time range (ms).
+        private object SalesPage(string storeId, string salesNo, string start, string end, string page, string limit)
+        {
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            string from = long.TryParse(start, out long s) ? new DateTime(1970, 1, 1).AddMilliseconds(s).ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss") : "0000";
+            string to = long.TryParse(end, out long e) ? new DateTime(1970, 1, 1).AddMilliseconds(e).ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss") : "9999";
+            const string where = " FROM POS_SalesH WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND (@p1 IS NULL OR @p1='' OR SalesNo=@p1) AND CreatedTime BETWEEN @p2 AND @p3";
+            int total = Convert.ToInt32(Query("SELECT COUNT(*)" + where, storeId, salesNo, from, to).Rows[0][0]);
+            JArray records = new JArray();
+            foreach (DataRow head in Query("SELECT *" + where + string.Format(" ORDER BY CreatedTime DESC LIMIT {0} OFFSET {1}", l, (p - 1) * l), storeId, salesNo, from, to).Rows)
+            {
+                JObject sale = JObject.FromObject(Row(head));
+                sale["items"] = JArray.FromObject(Query("SELECT * FROM POS_SalesDetail WHERE SalesId=@p0 AND IFNULL(IsDelete,0)=0 ORDER BY LineNo", head["Id"]));
+                sale["payments"] = JArray.FromObject(Query("SELECT * FROM POS_SalesPay WHERE SalesId=@p0 AND IFNULL(IsDelete,0)=0 ORDER BY LineNo", head["Id"]));
+                records.Add(sale);
+            }
+            return Ok(new JObject { ["records"] = records, ["total"] = total, ["size"] = l, ["current"] = p, ["pages"] = (total + l - 1) / l });
+        }
+
+        // What the cloud holds beside one sale (the orders screen reads it before a return): its salesman
+        // bonus lines, the member point ledger it made, and its gift-card (GWK) and coupon (YHJ) payments.
+        private object SaleLedgers(string saleId) => Ok(new JObject
+        {
+            ["posSalesmanBonusList"] = JArray.FromObject(Query("SELECT * FROM POS_SalesMan_Bonus WHERE TransId=@p0 AND IFNULL(IsDelete,0)=0", saleId)),
+            ["posCustpointledgerList"] = JArray.FromObject(Query("SELECT * FROM POS_CustPointLedger WHERE TransId=@p0 AND IFNULL(IsDelete,0)=0", saleId)),
+            ["posSalesPayGWKList"] = JArray.FromObject(Query("SELECT * FROM POS_SalesPay WHERE SalesId=@p0 AND PayCode='GWK' AND IFNULL(IsDelete,0)=0", saleId)),
+            ["posSalesPayYHJList"] = JArray.FromObject(Query("SELECT * FROM POS_SalesPay WHERE SalesId=@p0 AND PayCode='YHJ' AND IFNULL(IsDelete,0)=0", saleId))
+        });
+
+        // Whether a sale was put on a member's account (a charge ledger row of its receipt) and whether that was repaid.
+        private object ChargeState(string storeId, string transNo)
+        {
+            DataTable rows = Query("SELECT RepayNo FROM pos_custchargeledger WHERE StoreId=@p0 AND TransNo=@p1 AND IFNULL(IsDelete,0)=0", storeId, transNo);
+            return Ok(new JObject { ["isCharge"] = rows.Rows.Count > 0, ["isHuankuan"] = rows.Rows.Cast<DataRow>().Any(r => !string.IsNullOrEmpty(r["RepayNo"].ToString())) });
+        }
+
+        private static Dictionary<string, object> Row(DataRow row) =>
+            row.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => row[c] == DBNull.Value ? null : row[c]);
         #endregion
 
         #region pay gateway
