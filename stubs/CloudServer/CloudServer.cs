@@ -134,6 +134,9 @@ namespace DrasaRia.CloudServer
                 JObject req = JObject.Parse(body);
                 return DaySettle(storeId, req.Value<string>("fromDate"), req.Value<string>("toDate"), true);
             }
+            if (path == "/order/refound/save") return SaveRefund(JObject.Parse(body));
+            if (path == "/order/refound/applyRefound") return ApplyRefund(storeId, q("salesNo"));
+            if (path == "/order/posStockledger/getBySales") return Ok(JArray.FromObject(Query("SELECT * FROM POS_StockLedger WHERE StoreId=@p0 AND TransNo=@p1 AND IFNULL(IsDelete,0)=0", storeId, q("salesNo"))));
             if (path == "/api/posCustchargeledger/isCustchargeledgerOrder") return ChargeState(storeId, q("transNo"));
             if (path == "/order/posSalesh/thirdDetails") return SaleLedgers(q("transId"));
             if (path == "/order/posSalesh/listSalesDetailPage") return SalesPage(storeId, q("salesNo"), q("startDate"), q("endDate"), q("page"), q("limit"));
@@ -429,6 +432,47 @@ namespace DrasaRia.CloudServer
         {
             DataTable rows = Query("SELECT RepayNo FROM pos_custchargeledger WHERE StoreId=@p0 AND TransNo=@p1 AND IFNULL(IsDelete,0)=0", storeId, transNo);
             return Ok(new JObject { ["isCharge"] = rows.Rows.Count > 0, ["isHuankuan"] = rows.Rows.Cast<DataRow>().Any(r => !string.IsNullOrEmpty(r["RepayNo"].ToString())) });
+        }
+
+        // A return of a cloud sale comes in two steps: the till sends the return (head, lines, payments, stock
+        // ledger, bonus) under the original receipt, then asks for it to be carried out; the cloud then books
+        // the return's rows, counts the returned quantity on the original lines and answers the booked return.
+        private readonly Dictionary<string, JObject> refunds = new Dictionary<string, JObject>();
+
+        private object SaveRefund(JObject req)
+        {
+            lock (refunds) refunds[req.Value<string>("salesNo")] = req;
+            return Ok("");
+        }
+
+        private object ApplyRefund(string storeId, string salesNo)
+        {
+            JObject req;
+            lock (refunds)
+                if (!refunds.TryGetValue(salesNo ?? "", out req)) return Fail("1", "没有该单据的退货申请");
+            JObject head = (JObject)req["posSalesh"];
+            if (head == null || head.Value<string>("storeId") != storeId) return Fail("1", "没有该单据的退货申请");
+            JArray lines = req["posSalesdetail"] as JArray ?? new JArray();
+            foreach (JObject line in lines)
+            {
+                DataTable origin = Query("SELECT SalesQty, IFNULL(allReturnQty,0) done FROM POS_SalesDetail WHERE Id=@p0", line.Value<string>("returnSalesItemId"));
+                if (origin.Rows.Count == 0) return Fail("1", "原单商品不存在");
+                decimal qty = Math.Abs(line.Value<decimal>("salesQty"));
+                if (Convert.ToDecimal(origin.Rows[0]["done"]) + qty > Math.Abs(Convert.ToDecimal(origin.Rows[0]["SalesQty"]))) return Fail("1", "退货数量超过可退数量");
+            }
+            JArray parts = new JArray();
+            foreach (KeyValuePair<string, string> part in new Dictionary<string, string> { ["POS_SalesH"] = "posSalesh", ["POS_SalesDetail"] = "posSalesdetail", ["POS_SalesPay"] = "posSalespay", ["POS_StockLedger"] = "posStockledger", ["POS_SalesMan_Bonus"] = "posSalesmanBonus" })
+            {
+                JToken rows = req[part.Value];
+                if (rows == null || rows.Type == JTokenType.Null) continue;
+                parts.Add(new JObject { ["tableName"] = part.Key, ["dataList"] = rows is JArray ? rows : new JArray(rows) });
+            }
+            Upload(new JObject { ["allDataList"] = parts });
+            foreach (JObject line in lines)
+                Execute("UPDATE POS_SalesDetail SET allReturnQty=IFNULL(allReturnQty,0)+@p1, SysUpdateTime=datetime('now','localtime') WHERE Id=@p0", line.Value<string>("returnSalesItemId"), Math.Abs(line.Value<decimal>("salesQty")));
+            lock (refunds) refunds.Remove(salesNo);
+            Console.WriteLine("return {0} of {1}: {2}", head.Value<string>("salesNo"), salesNo, head.Value<decimal>("salesAmt"));
+            return Ok(req);
         }
 
         private static Dictionary<string, object> Row(DataRow row) =>
