@@ -78,6 +78,8 @@ namespace DrasaRia.MainMenu
             : this(objDtail, lstSales, changeQty, currentSumWeight, obj)
         {
             this.RetailPrice = salesPrice;
+            this.byWeight = true;
+            this.lblUnType.Visible = false;
             this.txtPrice.TextChanged -= txtPrice_TextChanged;
             this.txtPrice.Text = RetailPrice.ToString("N2");
             this.txtPrice.TextChanged += txtPrice_TextChanged;
@@ -139,6 +141,19 @@ namespace DrasaRia.MainMenu
         /// 每份商品重量
         /// </summary>
         private decimal GrossWeight { get; set; } = 0.000M;
+
+        /// <summary>
+        /// 取重(FrmTakeWeight): 数量就是重量,不换算份数
+        /// </summary>
+        private bool byWeight;
+
+        /// <summary>
+        /// 重量换算的数量: 按每份重量取整份数; 取重或没有每份重量的商品就是重量本身
+        /// </summary>
+        private decimal Portions(decimal weight)
+        {
+            return byWeight || GrossWeight <= 0 ? weight : Math.Truncate(weight / GrossWeight);
+        }
 
         #endregion 属性
 
@@ -372,7 +387,7 @@ namespace DrasaRia.MainMenu
 
                     // The portion count is always rounded down. Example: 0.950 on the scale with
                     // 0.300 per portion gives 3 portions, and only those 3 are priced.
-                    var qty = Math.Truncate(weightMoney / GrossWeight);
+                    var qty = Portions(weightMoney);
                     this.txtGrossWeight.Text = qty.ToString();
 
                     string strPrice = this.txtPrice.Text.Trim();
@@ -674,7 +689,7 @@ namespace DrasaRia.MainMenu
                         // 3.000, and with 0.500 per portion that is 6 portions.
                         this.txtWeight.Text = Math.Round((dec / RetailPrice), QtyNumber).ToString();
                         SalesQty = Math.Round((dec / RetailPrice), QtyNumber);
-                        this.txtGrossWeight.Text = Math.Truncate(SalesQty / GrossWeight).ToString();
+                        this.txtGrossWeight.Text = Portions(SalesQty).ToString();
                         this.txtWeight.TextChanged += txtWeight_TextChanged;
                     }
                 }
@@ -704,7 +719,7 @@ namespace DrasaRia.MainMenu
                         if (decimal.TryParse(strPrice, out decPrice))
                         {
                             this.SalesQty = dec;
-                            var GrossWeights = Math.Truncate(SalesQty / GrossWeight);
+                            var GrossWeights = Portions(SalesQty);
                             this.txtGrossWeight.Text = GrossWeights.ToString();
                             this.txtAmt.Text = Math.Round(GrossWeights * decPrice, 2, MidpointRounding.AwayFromZero).ToString();
                             if (DrasaRia.SysConfig.GetInstance().G_BaseParamConfig.sRoundType == SRoundType.bottom)
@@ -1030,7 +1045,7 @@ namespace DrasaRia.MainMenu
                         if (decimal.TryParse(strWeight, out dec))
                         {
                             this.SalesQty = dec;
-                            var parts = Math.Truncate(SalesQty / GrossWeight);
+                            var parts = Portions(SalesQty);
                             this.txtGrossWeight.Text = parts.ToString();
                             this.txtAmt.Text = Math.Round(parts * decPrice, 2, MidpointRounding.AwayFromZero).ToString();
 
