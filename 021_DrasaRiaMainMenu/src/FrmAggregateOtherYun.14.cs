@@ -480,7 +480,8 @@ namespace DrasaRia.MainMenu
 
                             if (ReturnQty == "0")
                                 ReturnQty = "";
-                            dgvDetail.Rows[e.RowIndex].Cells["ReturnQty"].Value = ReturnQty;
+                            // The bound column is decimal?; Mono's grid doesn't convert text as .NET's does.
+                            dgvDetail.Rows[e.RowIndex].Cells["ReturnQty"].Value = ReturnQty == "" ? null : (decimal?)DataParse.GetDecimal(ReturnQty);
                             dgvDetail.Refresh();
                         }
                     }
