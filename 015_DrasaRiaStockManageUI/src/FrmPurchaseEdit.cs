@@ -596,7 +596,7 @@ namespace DrasaRia.StockManageUI
                             // row's current price. For example, Qty 4 at Price 2.5 gives 10.
                             price = DataParse.GetDecimal(this.dgvItemS.Rows[e.RowIndex].Cells["Price"].Value.ToString(), SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                             this.dgvItemS.Rows[e.RowIndex].Cells["Qty"].Value = trueqty;
-                            this.dgvItemS.Rows[e.RowIndex].Cells["TTLAmt"].Value = DataParse.GetDecimal(trueqty * price, SysConfig.GetInstance().G_BaseParamConfig.PriceNumber).ToString();
+                            this.dgvItemS.Rows[e.RowIndex].Cells["TTLAmt"].Value = DataParse.GetDecimal(trueqty * price, SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                         }
                     }
                     //价格
@@ -628,7 +628,7 @@ namespace DrasaRia.StockManageUI
                             // current quantity.
                             trueqty = DataParse.GetDecimal(this.dgvItemS.Rows[e.RowIndex].Cells["Qty"].Value.ToString(), SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                             this.dgvItemS.Rows[e.RowIndex].Cells["Price"].Value = price;
-                            this.dgvItemS.Rows[e.RowIndex].Cells["TTLAmt"].Value = DataParse.GetDecimal(price * trueqty, SysConfig.GetInstance().G_BaseParamConfig.PriceNumber).ToString();
+                            this.dgvItemS.Rows[e.RowIndex].Cells["TTLAmt"].Value = DataParse.GetDecimal(price * trueqty, SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                         }
                     }
                     //赠送数量
