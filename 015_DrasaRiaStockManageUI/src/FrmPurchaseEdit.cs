@@ -378,8 +378,9 @@ namespace DrasaRia.StockManageUI
                 }
                 else
                 {
-                    // The order keeps the status it was loaded with.
+                    // The order keeps the status it was loaded with; SavePurchase updates a header in the Update state.
                     this.PurchaseHMaster.Status = PurchaseHMaster.Status;
+                    this.PurchaseHMaster.ObjectState = DataState.Update;
                     this.PurchaseHMaster.LastUpdateBy = StaffId;
                     this.PurchaseHMaster.LastUpdateTime = SysConfig.CurrentDateTimeString;
                     if (this.PurchaseDetailList.Find(p => p.ObjectState == DataState.Update) != null)
@@ -471,6 +472,9 @@ namespace DrasaRia.StockManageUI
             // Status 1 is the approved state; End locks the form for it when an order is reopened.
             this.PurchaseHMaster.Status = 1;
             PurchaseCommMaster.PurchaseHMaster = this.PurchaseHMaster;
+            PurchaseCommMaster.PurchaseDetailList = this.PurchaseDetailList;
+            // A receipt made from an order (TransId) marks that order fully (2) or partly (1) received.
+            string docStatus = this.PurchaseHMaster.PurchaseType == DrasaRia.SysManage.Entity.EnumOrder.PR.ToString() && PurchaseDetailList.FindAll(p => p.ObjectState != DataState.Delete).Sum(p => p.Qty) < PurchaseHBLL.GetInstance().Sum(this.PurchaseHMaster.TransCode) ? "1" : "2";
             // The stored status is checked again just before approval, so that an order already
             // approved, possibly from another session, is not approved twice.
             if (PurchaseHBLL.GetInstance().CurrentStatus(OutInCode) >= 1)
@@ -479,7 +483,7 @@ namespace DrasaRia.StockManageUI
                 return;
             }
 
-            if (PurchaseCommBLL.GetInstance().SaveAprroved(PurchaseCommMaster, null, null, null, SysConfig.GetInstance().TradeType.ToString(), false, false).IsSuccess)
+            if (PurchaseCommBLL.GetInstance().SaveAprroved(PurchaseCommMaster, this.PurchaseHMaster.TransId, docStatus, null, SysConfig.GetInstance().TradeType.ToString(), false, false).IsSuccess)
             {
                 DrasaRiaMessageBox.ShowMsg("采购订单:" + OutInCode + "审核成功");
 

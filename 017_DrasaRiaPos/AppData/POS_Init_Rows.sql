@@ -38,7 +38,7 @@ SELECT column1, column2, column3, column4, column5, column6, column7, 0, 0, 0, d
     ('5202', '5202', '盘点单', '52', 2, 'DrasaRia.StockManageUI.FrmSTKTakeList', 'DrasaRia.StockManageUI'),
     ('5801', '5801', '在线订货', '58', 1, 'DrasaRia.GoodTraffic.FrmGoodsTraffic', 'DrasaRia.GoodTraffic'),
     ('5802', '5802', '货流通知', '58', 2, 'DrasaRia.GoodTraffic.FrmGoodsDispose', 'DrasaRia.GoodTraffic'),
-    ('5803', '5803', '商品采购', '58', 3, 'DrasaRia.StockManageUI.FrmPurchaseEdit', 'DrasaRia.StockManageUI'),
+    ('5803', '5803', '商品采购', '58', 3, 'DrasaRia.StockManageUI.FrmPurchaseList', 'DrasaRia.StockManageUI'),
     ('5401', '5401', '促销计划', '54', 1, 'DrasaRia.ItemManageUI.FrmPromList', 'DrasaRia.ItemManageUI'),
     ('5601', '5601', '会员列表', '56', 1, 'DrasaRia.CustManageUI.FrmCustList', 'DrasaRia.CustManageUI'),
     ('5602', '5602', '会员积分配置', '56', 2, 'DrasaRia.CustManageUI.FrmPointConfig', 'DrasaRia.CustManageUI'),
