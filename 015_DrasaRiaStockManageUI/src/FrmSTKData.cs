@@ -265,9 +265,9 @@ namespace DrasaRia.StockManageUI
                             dPrice = DataParse.GetDecimal(this.dgvSTKdifference.Rows[e.RowIndex].Cells["RetailPrice"].Value.ToString(), SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                             // Writing the bound cells updates the row's object. The row stays in
                             // the current filter even if its sign changes, until the next query.
-                            this.dgvSTKdifference.Rows[e.RowIndex].Cells["STKQty"].Value = dQty.ToString();
-                            this.dgvSTKdifference.Rows[e.RowIndex].Cells["ProfitQty"].Value = (dQty - ImageQty).ToString();
-                            this.dgvSTKdifference.Rows[e.RowIndex].Cells["ProfitPrice"].Value = DataParse.GetDecimal((dQty - ImageQty) * dPrice, SysConfig.GetInstance().G_BaseParamConfig.PriceNumber).ToString();//盈亏价
+                            this.dgvSTKdifference.Rows[e.RowIndex].Cells["STKQty"].Value = dQty;
+                            this.dgvSTKdifference.Rows[e.RowIndex].Cells["ProfitQty"].Value = dQty - ImageQty;
+                            this.dgvSTKdifference.Rows[e.RowIndex].Cells["ProfitPrice"].Value = DataParse.GetDecimal((dQty - ImageQty) * dPrice, SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);//盈亏价
                             // Totals are read from the list objects, so they must be recomputed
                             // after the cells above are written.
                             Aggregate(ReturnSTKDetailList); //合计 
