@@ -38,6 +38,7 @@ namespace DrasaRia.StockManageUI
             this.btnQuery = new DrasaRia.TControl.TButton();
             this.btnApprove = new DrasaRia.TControl.TButton();
             this.btnDelete = new DrasaRia.TControl.TButton();
+            this.btnAdd = new DrasaRia.TControl.TButton();
             this.panel2 = new System.Windows.Forms.Panel();
             this.pagerControl1 = new DrasaRia.TControl.PagerControl();
             this.dgvTake = new DrasaRia.TControl.TDataGridView();
@@ -190,6 +191,7 @@ namespace DrasaRia.StockManageUI
             // 
             // panel2
             // 
+            this.panel2.Controls.Add(this.btnAdd);
             this.panel2.Controls.Add(this.pagerControl1);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel2.Name = "panel2";
@@ -201,6 +203,14 @@ namespace DrasaRia.StockManageUI
             this.pagerControl1.Size = new System.Drawing.Size(560, 36);
             this.pagerControl1.Name = "pagerControl1";
             this.pagerControl1.OnPageChanged += new System.EventHandler(this.pagerControl1_OnPageChanged);
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Location = new System.Drawing.Point(820, 11);
+            this.btnAdd.Size = new System.Drawing.Size(80, 34);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Text = "新增";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // dgvTake
             // 
@@ -359,6 +369,7 @@ namespace DrasaRia.StockManageUI
         private DrasaRia.TControl.TButton btnQuery;
         private DrasaRia.TControl.TButton btnApprove;
         private DrasaRia.TControl.TButton btnDelete;
+        private DrasaRia.TControl.TButton btnAdd;
         private System.Windows.Forms.Panel panel2;
         private DrasaRia.TControl.PagerControl pagerControl1;
         private DrasaRia.TControl.TDataGridView dgvTake;

@@ -8,7 +8,7 @@ using DrasaRia.StockManage.Entity;
 namespace DrasaRia.StockManageUI
 {
     /// <summary>
-    /// 本地盘点单列表：按单号、日期、状态查询，查看明细，审核（写库存台账）或删除未审核的盘点单
+    /// 本地盘点单列表：按单号、日期、状态查询，查看明细，新增（FrmSTKTakeEdit），审核（写库存台账）或删除未审核的盘点单
     /// </summary>
     public partial class FrmSTKTakeList : BaseForm
     {
@@ -67,6 +67,17 @@ namespace DrasaRia.StockManageUI
         private void pagerControl1_OnPageChanged(object sender, EventArgs e)
         {
             LoadData();
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            using (FrmSTKTakeEdit frm = new FrmSTKTakeEdit { StartPosition = FormStartPosition.CenterParent })
+            {
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    LoadData();
+                }
+            }
         }
 
         private void btnApprove_Click(object sender, EventArgs e)
