@@ -80,7 +80,7 @@ namespace DrasaRia.StockManageUI
 
         private void dgvItem_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (e.RowIndex < 0 || string.Compare(dgvItem.Columns[e.ColumnIndex].Name, "STKQty", true) != 0 || !dgvItem.IsCurrentCellInEditMode)
+            if (e.RowIndex < 0 || string.Compare(dgvItem.Columns[e.ColumnIndex].Name, "STKQty", true) != 0)
             {
                 return;
             }
