@@ -22,7 +22,7 @@ namespace DrasaRia.MainMenu
 			this.CurrentPayment = new PaymentMaster();
 			// Payment opens only with at least one scanned item and a positive total. Otherwise
 			// the click does nothing beyond resetting the payment state.
-			if (this.ucAutoItemList1.SalesItemList.Count > 0 && this.ucAutoItemList1.TTLSalesAmt > 0m)
+			if (this.ucAutoItemList1.SalesItemList.Count > 0 && this.ucAutoItemList1.ShopTTLSalesAmt > 0m)
 			{
 				string filePath = DrasaRia.Common.Utils.GetFilePath("icon/Audio/PayWaiting.mp3");
 				this.Voice(filePath);

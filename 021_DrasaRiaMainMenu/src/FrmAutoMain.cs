@@ -569,7 +569,7 @@ namespace DrasaRia.MainMenu
                 this.lblVip.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
                 this.lblInput.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
                 this.lblCall.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                string pathName = Path.Combine(Application.StartupPath, "Img\\LogoImage\\window_autologo.png");
+                string pathName = Path.Combine(Application.StartupPath, @"Img/LogoImage/window_autologo.png");
                 // A missing logo file throws an exception here. It is logged, and UpdateLogoImg is
                 // skipped.
                 this.pnlLogon.BackgroundImage = Image.FromFile(pathName);

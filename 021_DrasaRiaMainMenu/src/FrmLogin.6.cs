@@ -454,9 +454,9 @@ namespace DrasaRia.MainMenu
                                 frmfresh = new FrmAndroidSelect();
                                 frmfresh.StartPosition = FormStartPosition.Manual;//设置弹窗位置
                             }
-                            else if (Screen.PrimaryScreen.Bounds.Width >= 1366 && Screen.PrimaryScreen.Bounds.Height >= 768)
+                            else if (Screen.PrimaryScreen.Bounds.Width >= 1024 && Screen.PrimaryScreen.Bounds.Height >= 768)
                             {
-                                //如果是屏幕1366*768 
+                                //横屏(宽1024以上,如1366*768、1280*1024)
                                 frmfresh = new FrmAutoMain();
                                 frmfresh.StartPosition = FormStartPosition.Manual;
                                 frmfresh.WindowState = FormWindowState.Maximized;
