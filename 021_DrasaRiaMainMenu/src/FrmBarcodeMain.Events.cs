@@ -15,6 +15,8 @@ namespace DrasaRia.MainMenu
         {
             // The constructor leaves the form transparent; the timer fades it in.
             formTimer.Start();
+            // The theme colour the settings screens paint with, loaded as the other main screens load it.
+            CommonSales.ChangeThemeStyle(null);
         }
 
         private void FrmBarcodeMain_Shown(object sender, EventArgs e)
