@@ -134,9 +134,69 @@ namespace DrasaRia.CloudServer
                 JObject req = JObject.Parse(body);
                 return DaySettle(storeId, req.Value<string>("fromDate"), req.Value<string>("toDate"), true);
             }
+            // Members' stored value, as the self-service screen uses it (member login, balance pay, its ledger).
+            if (path == "/api/posCustfee/getlist") return CustList(storeId, q("condition"));
+            if (path == "/api/posCustomer/getById") return CustById(storeId, q("id"));
+            if (path == "/api/posCustfee/recharge") return CustRecharge(storeId, JObject.Parse(body));
+            if (path == "/api/posCustrechargeledger/getBySalesId") return LedgerBySales(storeId, q("salesId"));
             status = 404;
             return Fail("404", "stand-in has no route " + path);
         }
+
+        #region member stored value
+        // A member as the till reads CustMaster: ttlRecharge is the balance, the usable part follows from it;
+        // discountType/discountRate are the grade's member price (0: retail price, 2: a rate in percent).
+        private static JObject Cust(DataRow c) => new JObject
+        {
+            ["id"] = c["id"].ToString(), ["custCode"] = c["custCode"].ToString(), ["custName"] = c["custName"].ToString(),
+            ["custMobile"] = c["custMobile"].ToString(), ["password"] = c["password"].ToString(), ["status"] = c["status"].ToString(),
+            ["storeId"] = c["storeId"].ToString(), ["isPoint"] = 0, ["ttlRecharge"] = Convert.ToDecimal(c["ttlRecharge"]),
+            ["discountType"] = c["discountType"].ToString(), ["discountRate"] = Convert.ToDecimal(c["discountRate"])
+        };
+
+        private object CustList(string storeId, string condition)
+        {
+            // The card number or the mobile, exactly; the reply is the page itself, as the till parses it.
+            JArray records = new JArray(Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND (custCode=@p1 OR custMobile=@p1)", storeId, condition ?? "").Rows.Cast<DataRow>().Select(Cust));
+            return new JObject { ["current"] = 1, ["pages"] = 1, ["size"] = records.Count, ["total"] = records.Count, ["records"] = records };
+        }
+
+        private object CustById(string storeId, string id)
+        {
+            DataTable c = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, id ?? "");
+            return c.Rows.Count == 0 ? Fail("1", "会员不存在") : Ok(Cust(c.Rows[0]));
+        }
+
+        private object CustRecharge(string storeId, JObject req)
+        {
+            // rechargeAmt is negative when a sale is paid from the balance; the balance may not go below 0.
+            JObject ledger = (JObject)req["rechargeledger"];
+            DataTable c = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, ledger.Value<string>("custId"));
+            if (c.Rows.Count == 0) return Fail("1", "会员不存在");
+            decimal amt = ledger.Value<decimal>("rechargeAmt") + ledger.Value<decimal?>("freeAmt").GetValueOrDefault();
+            decimal balance = Convert.ToDecimal(c.Rows[0]["ttlRecharge"]) + amt;
+            if (balance < 0) return Fail("1", "会员余额不足");
+            string rechargeNo = "RCU" + DateTime.Now.ToString("yyMMddHHmmssfff");
+            Execute("UPDATE cloud_customer SET ttlRecharge=@p0 WHERE id=@p1", balance, c.Rows[0]["id"]);
+            Execute("INSERT INTO cloud_recharge_ledger(id,storeId,custId,salesId,rechargeType,rechargeAmt,balance,rechargeNo,createdTime) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,datetime('now','localtime'))",
+                ledger.Value<string>("id"), storeId, c.Rows[0]["id"], ledger.Value<string>("salesId"), ledger.Value<string>("rechargeType"), amt, balance, rechargeNo);
+            JObject cust = Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", c.Rows[0]["id"]).Rows[0]);
+            return Ok(new JObject { ["customer"] = cust, ["rechargeNo"] = rechargeNo });
+        }
+
+        private object LedgerBySales(string storeId, string salesId)
+        {
+            // A ledger row is found by the sale or by its own id (the till asks with either).
+            DataTable l = Query("SELECT * FROM cloud_recharge_ledger WHERE storeId=@p0 AND (salesId=@p1 OR id=@p1)", storeId, salesId ?? "");
+            if (l.Rows.Count == 0) return Fail("1", "未查询到储值流水");
+            DataRow r = l.Rows[0];
+            return Ok(new JObject
+            {
+                ["id"] = r["id"].ToString(), ["custId"] = r["custId"].ToString(), ["salesId"] = r["salesId"].ToString(), ["rechargeNo"] = r["rechargeNo"].ToString(),
+                ["rechargeAmt"] = Convert.ToDecimal(r["rechargeAmt"]), ["rechargeState"] = 1, ["paymentBalance"] = Convert.ToDecimal(r["balance"])
+            });
+        }
+        #endregion
 
         #region login and registration
         private object GetToken(JObject req)
