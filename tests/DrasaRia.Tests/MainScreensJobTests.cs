@@ -66,5 +66,43 @@ namespace DrasaRia.Tests
                 Assert.Null(Call(form, "GetTableSales", "MT2"));
             }
         }
+
+        // FrmAutoMain (self-service) as the login opens it: a scale label (FFWWWWWEEEEEC, prefix 20) scanned by code is
+        // added at the label's amount in the till's normal status (the screen names it SaleStatus_Draft), and the cart
+        // total its pay opens on (ShopTTLSalesAmt) is that amount.
+        [Fact]
+        public void SelfServiceScreenAddsAScaleLabelAtItsAmount()
+        {
+            var cfg = SysConfig.GetInstance();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.G_CustPointConfig = pm.custPointConfig;
+            cfg.G_SalesStatusEnum = SalesStatusEnum.NormalSales;
+            // The store's settings the login loads (the screen's pay download reads them on its own thread).
+            if (cfg.G_StoreConfig == null) cfg.G_StoreConfig = StoreConfigBLL.GetInstance().GetModelById(cfg.G_StoreInfo.Id) ?? new StoreConfigMaster();
+            Insert("INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, RetailPrice, PurchasePrice, Status, MeasureFlag, ItemType, IsStock, IsDelete, IsSys) VALUES ('msAuto1', @p0, '90451', '称重香蕉', 10, 5, '0', 'Z', '0', 0, 0, 0)", cfg.G_StoreInfo.Id);
+            string rule = SysConfig.ElecBarRule, prefix = SysConfig.ElecPrefixItem;
+            SysConfig.ElecBarRule = "FFWWWWWEEEEEC";
+            SysConfig.ElecPrefixItem = "20";
+            try
+            {
+                using (var form = new FrmAutoMain())
+                {
+                    typeof(FrmAutoMain).GetMethod("FrmAutoMain_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
+                    typeof(FrmAutoMain).GetMethod("ScanSKU", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(form, new object[] { "2090451012507" });
+
+                    var list = (UCAutoNewItemList)typeof(FrmAutoMain).GetField("ucAutoItemList1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    SalesDetailMaster line = Assert.Single(list.SalesItemList);
+                    Assert.Equal(1.25m, line.SalesQty);
+                    Assert.Equal(12.5m, list.ShopTTLSalesAmt);
+                }
+            }
+            finally
+            {
+                SysConfig.ElecBarRule = rule;
+                SysConfig.ElecPrefixItem = prefix;
+            }
+        }
     }
 }
