@@ -554,6 +554,7 @@ namespace DrasaRia.MainMenu
             this.tableRight.Controls.Add(this.tableLayoutPanel3, 0, 4);
             this.tableRight.Controls.Add(this.tableLayoutPanel4, 0, 5);
             this.tableRight.Controls.Add(this.tableRightMenu, 1, 0);
+            this.tableRight.SetRowSpan(this.tableRightMenu, 6);
             this.tableRight.Dock = DockStyle.Fill;
             this.tableRight.Margin = new Padding(0);
             this.tableRight.RowCount = 6;
@@ -1206,6 +1207,7 @@ namespace DrasaRia.MainMenu
             this.tableFirstArea.ColumnCount = 4;
             this.tableFirstArea.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tableFirstArea.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 0F));
+            this.tableFirstArea.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
             this.tableFirstArea.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
             this.tableFirstArea.Controls.Add(this.lblAreaTooltip, 1, 0);
             this.tableFirstArea.Controls.Add(this.BtnFirstAreaLeft, 2, 0);

@@ -134,6 +134,9 @@ namespace DrasaRia.CloudServer
                 JObject req = JObject.Parse(body);
                 return DaySettle(storeId, req.Value<string>("fromDate"), req.Value<string>("toDate"), true);
             }
+            // Life-service tables (FrmXxMain): areas, tables.
+            if (path == "/api/posStoreArea/findList") return AreaList(storeId);
+            if (path == "/api/posStoreTable/findPage") return TablePage(storeId, q("areaId"), q("tableName"), q("isDisable"), q("status"), q("page"), q("limit"));
             status = 404;
             return Fail("404", "stand-in has no route " + path);
         }
@@ -385,6 +388,25 @@ namespace DrasaRia.CloudServer
             int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) ? y : 20;
             DataTable rows = Query(string.Format("SELECT * FROM [{0}] WHERE StoreId=@p0 LIMIT {1} OFFSET {2}", table, l, (p - 1) * l), storeId);
             return Ok(new JObject { ["records"] = JArray.FromObject(rows), ["total"] = rows.Rows.Count, ["current"] = p });
+        }
+        #endregion
+
+        #region life-service tables (FrmXxMain)
+        // The store's areas and tables (pos_store_area, pos_store_table); a table's open order is
+        // its preSalesId row of pos_pre_salesh, whose amount the table shows.
+        private object AreaList(string storeId) =>
+            Ok(Query("SELECT * FROM pos_store_area WHERE storeId=@p0 AND IFNULL(isDelete,0)=0 ORDER BY lineNo", storeId));
+
+        private object TablePage(string storeId, string areaId, string tableName, string isDisable, string status, string page, string limit)
+        {
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            string where = "t.StoreId=@p0 AND IFNULL(t.isDelete,0)=0 AND (@p1 IS NULL OR @p1='' OR t.areaId=@p1) AND (@p2 IS NULL OR @p2='' OR t.tableName LIKE '%'||@p2||'%')"
+                + " AND (@p3 IS NULL OR @p3='' OR t.isDisable=@p3) AND (@p4 IS NULL OR @p4='' OR t.status=@p4)";
+            int total = Convert.ToInt32(Query("SELECT COUNT(*) FROM pos_store_table t WHERE " + where, storeId, areaId, tableName, isDisable, status).Rows[0][0]);
+            DataTable rows = Query(string.Format("SELECT t.*, h.SalesAmt AS realSalesAmt FROM pos_store_table t LEFT JOIN pos_pre_salesh h ON h.Id=t.preSalesId WHERE {0} ORDER BY t.lineNo LIMIT {1} OFFSET {2}", where, l, (p - 1) * l),
+                storeId, areaId, tableName, isDisable, status);
+            // A page reply carries its paging at the top (the caller reads total, current, pages, size, records there).
+            return new JObject { ["code"] = "0", ["msg"] = "成功", ["current"] = p, ["pages"] = (total + l - 1) / l, ["size"] = l, ["total"] = total, ["records"] = JArray.FromObject(rows) };
         }
         #endregion
 
