@@ -109,13 +109,12 @@ namespace DrasaRia.MainMenu
             objDetail.IsStock = obj.IsStock;
             objDetail.ItemCode = obj.ItemCode;
             objDetail.barCode = obj.BarCode;
-            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.跨境电商)
+            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.LiveServer)
             {
                     objDetail.ItemName = obj.ItemName;
             }
             objDetail.ItemId = obj.Id;
-            // OrgItemName is copied from objDetail.ItemName, which is only set above for
-            // cross-border trade.
+            // OrgItemName is copied from objDetail.ItemName, set above for this (sv) screen's trade.
             objDetail.OrgItemName = objDetail.ItemName;
             // PrimalRetailPrice keeps the raw item price, while RetailPrice below takes the custom
             // price from GetPriceCustom.

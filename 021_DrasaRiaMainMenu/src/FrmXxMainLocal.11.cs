@@ -53,12 +53,10 @@ namespace DrasaRia.MainMenu
             objDetail.IsStock = obj.IsStock;
             objDetail.ItemCode = obj.ItemCode;
             objDetail.barCode = obj.BarCode;
-            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.五金建材)
+            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.LiveServer)
                 objDetail.ItemName = obj.ItemName;
             objDetail.ItemId = obj.Id;
-            // This copies whatever ItemName holds at this point. The name is set above only for
-            // the hardware/building-materials trade type, so moving this line changes what is kept
-            // as the original name.
+            // This copies whatever ItemName holds at this point (set above for this sv screen's trade).
             objDetail.OrgItemName = objDetail.ItemName;
             objDetail.PrimalRetailPrice = obj.RetailPrice;
             objDetail.PriceIsZero = obj.PriceIsZero;
