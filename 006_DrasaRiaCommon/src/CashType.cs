@@ -24,6 +24,9 @@ namespace DrasaRia.Common
         /// </summary>
         LiveServer = 4,
         生活服务 = LiveServer,
+        // The life-service (sv) screens' pay: FrmPay's table constructor sets Table, its cloud settlement reads LiveCashier.
+        LiveCashier = LiveServer,
+        Table = LiveServer,
         FreshType = Fresh,
         生鲜 = Fresh,
         生鲜收银 = Fresh,
@@ -77,7 +80,6 @@ namespace DrasaRia.Common
         Item = 33,
         ItemNoKeyClick = 34,
         KuCun = 35,
-        LiveCashier = 36,
         MaiZhang = 37,
         MobilePay = 38,
         Money = 39,
@@ -102,7 +104,6 @@ namespace DrasaRia.Common
         Supermarket = 55,
         超市 = Supermarket,
         SwitchBill = 56,
-        Table = 57,
         TableMsType = 58,
         TableSmType = 59,
         TableType = 60,

@@ -137,6 +137,11 @@ namespace DrasaRia.CloudServer
             // Life-service tables (FrmXxMain): areas, tables.
             if (path == "/api/posStoreArea/findList") return AreaList(storeId);
             if (path == "/api/posStoreTable/findPage") return TablePage(storeId, q("areaId"), q("tableName"), q("isDisable"), q("status"), q("page"), q("limit"));
+            if (path == "/order/posPreSalesh/addTableOrder") return SaveTableOrder(storeId, JObject.Parse(body), 1);
+            if (path == "/order/posPreSalesh/editTableOrder") return SaveTableOrder(storeId, JObject.Parse(body), 2);
+            if (path == "/order/posPreSalesh/detail") return TableDetail(storeId, q("tableId"));
+            if (path == "/order/posPreSalesh/settleTableOrder") return SettleTableOrder(storeId, JObject.Parse(body));
+            if (path == "/order/posPreSalesh/clearTableOrder") return ClearTable(storeId, q("tableId"));
             status = 404;
             return Fail("404", "stand-in has no route " + path);
         }
@@ -392,8 +397,9 @@ namespace DrasaRia.CloudServer
         #endregion
 
         #region life-service tables (FrmXxMain)
-        // The store's areas and tables (pos_store_area, pos_store_table); a table's open order is
-        // its preSalesId row of pos_pre_salesh, whose amount the table shows.
+        // The store's areas and tables (pos_store_area, pos_store_table); a table's open order is its
+        // preSalesId row of cloud_table_order (the order as the till sent it, with its lines), whose
+        // amount the table shows. Table status: 0 free, 1 opened, 2 ordered, 5 paid and not cleared.
         private object AreaList(string storeId) =>
             Ok(Query("SELECT * FROM pos_store_area WHERE storeId=@p0 AND IFNULL(isDelete,0)=0 ORDER BY lineNo", storeId));
 
@@ -403,10 +409,104 @@ namespace DrasaRia.CloudServer
             string where = "t.StoreId=@p0 AND IFNULL(t.isDelete,0)=0 AND (@p1 IS NULL OR @p1='' OR t.areaId=@p1) AND (@p2 IS NULL OR @p2='' OR t.tableName LIKE '%'||@p2||'%')"
                 + " AND (@p3 IS NULL OR @p3='' OR t.isDisable=@p3) AND (@p4 IS NULL OR @p4='' OR t.status=@p4)";
             int total = Convert.ToInt32(Query("SELECT COUNT(*) FROM pos_store_table t WHERE " + where, storeId, areaId, tableName, isDisable, status).Rows[0][0]);
-            DataTable rows = Query(string.Format("SELECT t.*, h.SalesAmt AS realSalesAmt FROM pos_store_table t LEFT JOIN pos_pre_salesh h ON h.Id=t.preSalesId WHERE {0} ORDER BY t.lineNo LIMIT {1} OFFSET {2}", where, l, (p - 1) * l),
+            DataTable rows = Query(string.Format("SELECT t.*, o.salesAmt AS realSalesAmt FROM pos_store_table t LEFT JOIN cloud_table_order o ON o.id=t.preSalesId WHERE {0} ORDER BY t.lineNo LIMIT {1} OFFSET {2}", where, l, (p - 1) * l),
                 storeId, areaId, tableName, isDisable, status);
             // A page reply carries its paging at the top (the caller reads total, current, pages, size, records there).
             return new JObject { ["code"] = "0", ["msg"] = "成功", ["current"] = p, ["pages"] = (total + l - 1) / l, ["size"] = l, ["total"] = total, ["records"] = JArray.FromObject(rows) };
+        }
+
+        private object SaveTableOrder(string storeId, JObject order, int status)
+        {
+            string id = order.Value<string>("id"), tableId = order.Value<string>("tableId");
+            DataTable table = Query("SELECT * FROM pos_store_table WHERE StoreId=@p0 AND id=@p1 AND IFNULL(isDelete,0)=0", storeId, tableId);
+            if (table.Rows.Count == 0) return Fail("1", "桌台不存在");
+            string open = table.Rows[0]["preSalesId"].ToString();
+            // Opening takes a free table; an order is edited only on the table it stands on.
+            if (status == 1 && table.Rows[0]["status"].ToString() != "0") return Fail("1", "桌台已开台");
+            if (status == 2 && open != id) return Fail("1", "桌台订单不存在");
+            if (status == 2 && (order["posPreSalesdetailList"] as JArray ?? new JArray()).Count == 0) status = 1;
+            if (status != 1)
+            {
+                // An edit gives the order's lines and what it changes; what it leaves out (the sales number) stays.
+                JObject stored = JObject.Parse(Query("SELECT body FROM cloud_table_order WHERE id=@p0", id).Rows[0]["body"].ToString());
+                stored.Merge(order, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace, MergeNullValueHandling = MergeNullValueHandling.Ignore });
+                order = stored;
+            }
+            Execute("INSERT OR REPLACE INTO cloud_table_order(id,storeId,tableId,salesNo,salesAmt,status,body,createdTime) VALUES(@p0,@p1,@p2,@p3,@p4,'open',@p5,datetime('now','localtime'))",
+                id, storeId, tableId, order.Value<string>("salesNo"), order.Value<decimal?>("salesAmt") ?? 0, order.ToString(Formatting.None));
+            Execute("UPDATE pos_store_table SET status=@p2, preSalesId=@p3, realPersonNum=@p4, sysUpdateTime=datetime('now','localtime') WHERE StoreId=@p0 AND id=@p1",
+                storeId, tableId, status, id, order.Value<decimal?>("personNum"));
+            return Ok(id);
+        }
+
+        private object TableDetail(string storeId, string tableId)
+        {
+            DataTable table = Query("SELECT t.*, o.body FROM pos_store_table t LEFT JOIN cloud_table_order o ON o.id=t.preSalesId WHERE t.StoreId=@p0 AND t.id=@p1", storeId, tableId);
+            if (table.Rows.Count == 0) return Fail("1", "桌台不存在");
+            JObject reply = JObject.FromObject(table.Rows.Cast<DataRow>().Select(r => table.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "body").ToDictionary(c => c.ColumnName, c => r[c])).First());
+            string body = table.Rows[0]["body"].ToString();
+            reply["preSaleshDto"] = string.IsNullOrEmpty(body) ? null : JObject.Parse(body);
+            return Ok(reply);
+        }
+
+        // Paying a table's order makes it a sale of the store (POS_SalesH, POS_SalesDetail, POS_SalesPay,
+        // each column the order names), and leaves the table paid and not yet cleared.
+        private object SettleTableOrder(string storeId, JObject pay)
+        {
+            DataTable order = Query("SELECT * FROM cloud_table_order WHERE storeId=@p0 AND id=@p1", storeId, pay.Value<string>("preSalesId"));
+            if (order.Rows.Count == 0) return Fail("1", "订单不存在");
+            if (order.Rows[0]["status"].ToString() == "paid") return Fail("1", "订单已收银");
+            JObject sale = JObject.Parse(order.Rows[0]["body"].ToString());
+            decimal paid = (pay["proSalesPayList"] as JArray ?? new JArray()).Sum(x => x.Value<decimal?>("payAmt") ?? 0) - (pay.Value<decimal?>("changeAmt") ?? 0);
+            if (paid < (sale.Value<decimal?>("salesAmt") ?? 0)) return Fail("1", "付款金额不足");
+            sale["payAmt"] = paid;
+            sale["changeAmt"] = pay.Value<decimal?>("changeAmt") ?? 0;
+            sale["handoverId"] = pay.Value<string>("handoverId");
+            sale["status"] = "1";
+            string salesId = sale.Value<string>("id"), salesNo = sale.Value<string>("salesNo");
+            using (SQLiteConnection conn = Open())
+            using (SQLiteTransaction tran = conn.BeginTransaction())
+            {
+                InsertNamed(conn, tran, "POS_SalesH", sale, null);
+                foreach (JObject line in sale["posPreSalesdetailList"] as JArray ?? new JArray())
+                    InsertNamed(conn, tran, "POS_SalesDetail", line, new Dictionary<string, object> { ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId });
+                int n = 0;
+                foreach (JObject line in pay["proSalesPayList"] as JArray ?? new JArray())
+                    InsertNamed(conn, tran, "POS_SalesPay", line, new Dictionary<string, object> { ["Id"] = Guid.NewGuid().ToString("N"), ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId,
+                        ["LineNo"] = (++n).ToString(), ["POSId"] = pay.Value<string>("posId"), ["PayDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["HandoverId"] = pay.Value<string>("handoverId") });
+                tran.Commit();
+            }
+            Execute("UPDATE cloud_table_order SET status='paid', body=@p1 WHERE id=@p0", salesId, sale.ToString(Formatting.None));
+            Execute("UPDATE pos_store_table SET status=5 WHERE StoreId=@p0 AND preSalesId=@p1", storeId, salesId);
+            return TableDetail(storeId, sale.Value<string>("tableId"));
+        }
+
+        private object ClearTable(string storeId, string tableId)
+        {
+            DataTable table = Query("SELECT t.preSalesId, o.status FROM pos_store_table t LEFT JOIN cloud_table_order o ON o.id=t.preSalesId WHERE t.StoreId=@p0 AND t.id=@p1", storeId, tableId);
+            if (table.Rows.Count == 0) return Fail("1", "桌台不存在");
+            // An order not yet paid is dropped with the table; a paid one stays a sale.
+            Execute("DELETE FROM cloud_table_order WHERE id=@p0 AND status='open'", table.Rows[0]["preSalesId"]);
+            Execute("UPDATE pos_store_table SET status=0, preSalesId=NULL, realPersonNum=NULL, sysUpdateTime=datetime('now','localtime') WHERE StoreId=@p0 AND id=@p1", storeId, tableId);
+            return Ok(tableId);
+        }
+
+        private static void InsertNamed(SQLiteConnection conn, SQLiteTransaction tran, string table, JObject row, Dictionary<string, object> set)
+        {
+            HashSet<string> columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            using (SQLiteCommand info = new SQLiteCommand(string.Format("PRAGMA table_info([{0}])", table), conn, tran))
+            using (SQLiteDataReader reader = info.ExecuteReader())
+                while (reader.Read()) columns.Add(reader["name"].ToString());
+            Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            foreach (JProperty prop in row.Properties())
+                if (columns.Contains(prop.Name) && prop.Value is JValue v) values[prop.Name] = v.Value;
+            foreach (KeyValuePair<string, object> kv in set ?? new Dictionary<string, object>()) values[kv.Key] = kv.Value;
+            using (SQLiteCommand cmd = new SQLiteCommand(string.Format("INSERT INTO [{0}]({1}) VALUES({2})", table, string.Join(",", values.Keys.Select(k => "[" + k + "]")), string.Join(",", values.Keys.Select((k, i) => "@v" + i))), conn, tran))
+            {
+                int i = 0;
+                foreach (object value in values.Values) cmd.Parameters.AddWithValue("@v" + i++, value);
+                cmd.ExecuteNonQuery();
+            }
         }
         #endregion
 

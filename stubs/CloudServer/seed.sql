@@ -33,3 +33,5 @@ INSERT INTO wp_store_payconfig (id, storeId, status, payType, drasariaServiceNo,
 VALUES ('PC1', '1', '1', 'SQB', '', '', '', 'YOUR_TERMINAL_SN', 'YOUR_TERMINAL_KEY', '0', 0, datetime('now', 'localtime'), datetime('now', 'localtime'));
 -- Orders the pay gateway holds (pay, query, refund).
 CREATE TABLE IF NOT EXISTS cloud_pay_order (sn TEXT PRIMARY KEY, storeId TEXT, terminalSn TEXT, clientSn TEXT, totalAmount INTEGER, refundAmount INTEGER, dynamicId TEXT, status TEXT, createdTime TEXT);
+-- Orders standing on the life-service tables (FrmXxMain): the order as the till sent it, open or paid.
+CREATE TABLE IF NOT EXISTS cloud_table_order (id TEXT PRIMARY KEY, storeId TEXT, tableId TEXT, salesNo TEXT, salesAmt NUMERIC, status TEXT, body TEXT, createdTime TEXT);
