@@ -137,6 +137,8 @@ namespace DrasaRia.CloudServer
             // Life-service tables (FrmXxMain): areas, tables.
             if (path == "/api/posStoreArea/findList") return AreaList(storeId);
             if (path == "/api/posStoreTable/findPage") return TablePage(storeId, q("areaId"), q("tableName"), q("isDisable"), q("status"), q("page"), q("limit"));
+            if (path == "/api/posStoreArea/add") return AddAreaOrTable(storeId, "pos_store_area", JObject.Parse(body));
+            if (path == "/api/posStoreTable/add") return AddAreaOrTable(storeId, "pos_store_table", JObject.Parse(body));
             if (path == "/order/posPreSalesh/addTableOrder") return SaveTableOrder(storeId, JObject.Parse(body), 1);
             if (path == "/order/posPreSalesh/editTableOrder") return SaveTableOrder(storeId, JObject.Parse(body), 2);
             if (path == "/order/posPreSalesh/detail") return TableDetail(storeId, q("tableId"));
@@ -415,6 +417,32 @@ namespace DrasaRia.CloudServer
             return new JObject { ["code"] = "0", ["msg"] = "成功", ["current"] = p, ["pages"] = (total + l - 1) / l, ["size"] = l, ["total"] = total, ["records"] = JArray.FromObject(rows) };
         }
 
+        // 新增区域 / 新增桌台: the cloud names the new row and hands it back as it keeps it.
+        private object AddAreaOrTable(string storeId, string table, JObject row)
+        {
+            bool isTable = table == "pos_store_table";
+            string code = row.Value<string>(isTable ? "tableCode" : "areaCode");
+            if (Query(string.Format("SELECT 1 FROM {0} WHERE storeId=@p0 AND {1}=@p1 AND IFNULL(isDelete,0)=0", table, isTable ? "tableCode" : "areaCode"), storeId, code).Rows.Count > 0)
+                return Fail("1", isTable ? "桌台编号已存在" : "区域编码已存在");
+            DataTable area = Query("SELECT * FROM pos_store_area WHERE storeId=@p0 AND id=@p1", storeId, row.Value<string>("areaId"));
+            if (isTable && area.Rows.Count == 0) return Fail("1", "区域不存在");
+            string id = Guid.NewGuid().ToString("N");
+            Dictionary<string, object> set = new Dictionary<string, object> { ["id"] = id, ["storeId"] = storeId, ["isDelete"] = 0, ["createdTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") };
+            if (isTable)
+            {
+                set["status"] = 0;
+                set["areaCode"] = area.Rows[0]["areaCode"];
+                set["areaName"] = area.Rows[0]["areaName"];
+            }
+            using (SQLiteConnection conn = Open())
+            using (SQLiteTransaction tran = conn.BeginTransaction())
+            {
+                InsertNamed(conn, tran, table, row, set);
+                tran.Commit();
+            }
+            return Ok(Query(string.Format("SELECT * FROM {0} WHERE id=@p0", table), id).Rows.Cast<DataRow>().Select(r => r.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => r[c])).First());
+        }
+
         private object SaveTableOrder(string storeId, JObject order, int status)
         {
             string id = order.Value<string>("id"), tableId = order.Value<string>("tableId");
@@ -457,7 +485,8 @@ namespace DrasaRia.CloudServer
             if (order.Rows.Count == 0) return Fail("1", "订单不存在");
             if (order.Rows[0]["status"].ToString() == "paid") return Fail("1", "订单已收银");
             JObject sale = JObject.Parse(order.Rows[0]["body"].ToString());
-            decimal paid = (pay["proSalesPayList"] as JArray ?? new JArray()).Sum(x => x.Value<decimal?>("payAmt") ?? 0) - (pay.Value<decimal?>("changeAmt") ?? 0);
+            // Each pay line carries what it pays of the order (the change already taken off).
+            decimal paid = (pay["proSalesPayList"] as JArray ?? new JArray()).Sum(x => x.Value<decimal?>("payAmt") ?? 0);
             if (paid < (sale.Value<decimal?>("salesAmt") ?? 0)) return Fail("1", "付款金额不足");
             sale["payAmt"] = paid;
             sale["changeAmt"] = pay.Value<decimal?>("changeAmt") ?? 0;
