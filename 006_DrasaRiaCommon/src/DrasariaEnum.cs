@@ -595,32 +595,35 @@ namespace DrasaRia.Common
         LiveServer = 6,
         Sv = LiveServer,
         ServiceTrade = LiveServer,
+        // FrmXxMain and FrmXxMainLocal, opened only for this trade, give a sale line its item name under these names.
+        跨境电商 = LiveServer,
+        五金建材 = LiveServer,
+        VEG = Fresh,
 
         /// <summary>
         /// 生鲜
         /// </summary>
         [Description("生鲜行业")]
         Fresh = 7,
-        VEG = Fresh,
         VegetableMeat = Fresh,
+        HairdressingBeauty = Beauty,
+        BeautySalon = Beauty,
+        Cosmetology = Beauty,
+        Hairdressing = Beauty,
 
         /// <summary>
         /// 美业
         /// </summary>
         [Description("美业行业")]
         Beauty = 8,
-        BeautySalon = Beauty,
-        Cosmetology = Beauty,
-        Hairdressing = Beauty,
-        HairdressingBeauty = Beauty,
         旅游 = Travelagency,
+        旅行社类 = Travelagency,
 
         /// <summary>
         /// 导游
         /// </summary>
         [Description("导游行业")]
         Travelagency = 9,
-        旅行社类 = Travelagency,
         AdjStock = 10,
         AdjStockIn = 11,
         AdjStockOut = 12,
@@ -668,19 +671,19 @@ namespace DrasaRia.Common
         Normal = 54,
         DrugStore = Pharmacy,
         PHARMACY = Pharmacy,
-        Pharmacy = 55,
         PharmacyTrade = Pharmacy,
+        Pharmacy = 55,
         Photo = 56,
         PrintBill = 57,
         PurchGoodsCheckDetail = 58,
         PurchStock = 59,
         Refund = 60,
         Catering = Restaurant,
-        Restaurant = 61,
+        m_Restaurant = Restaurant,
         Foodservice = Restaurant,
         Restuarant = Restaurant,
         cy = Restaurant,
-        m_Restaurant = Restaurant,
+        Restaurant = 61,
         餐饮 = Restaurant,
         Ret = 62,
         Retail800 = 63,
@@ -705,8 +708,8 @@ namespace DrasaRia.Common
         StockFlowEdit = 82,
         Summer = 83,
         SuperMarkey = SuperMarket,
-        SuperMarket = 84,
         Supermarket = SuperMarket,
+        SuperMarket = 84,
         m_SuperMarket = SuperMarket,
         超市 = SuperMarket,
         TD = 85,
@@ -724,8 +727,8 @@ namespace DrasaRia.Common
         VipHemaning = 97,
         WMarket = 98,
         WaiterBorrowBill = 99,
-        批发销售 = Wholesale,
         Wholesale = 100,
+        批发销售 = Wholesale,
         Wine = 101,
         XianTao = 102,
         Xingshi = 103,
@@ -745,7 +748,6 @@ namespace DrasaRia.Common
         zalberia = 117,
         zx = 118,
         专柜 = 119,
-        五金建材 = 120,
         亿纹商户 = 121,
         便利店 = 122,
         品牌 = 123,
@@ -762,7 +764,6 @@ namespace DrasaRia.Common
         站点收档 = 133,
         解决方案 = 134,
         解放鞋 = 135,
-        跨境电商 = 136,
     };
 
     /// <summary>

@@ -109,7 +109,7 @@ namespace DrasaRia.MainMenu
             objDetail.IsStock = obj.IsStock;
             objDetail.ItemCode = obj.ItemCode;
             objDetail.barCode = obj.BarCode;
-            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.LiveServer)
+            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.跨境电商)
             {
                     objDetail.ItemName = obj.ItemName;
             }

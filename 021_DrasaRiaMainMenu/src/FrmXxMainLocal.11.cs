@@ -53,7 +53,7 @@ namespace DrasaRia.MainMenu
             objDetail.IsStock = obj.IsStock;
             objDetail.ItemCode = obj.ItemCode;
             objDetail.barCode = obj.BarCode;
-            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.LiveServer)
+            if (SysConfig.GetInstance().TradeType == TradeTypeEnum.五金建材)
                 objDetail.ItemName = obj.ItemName;
             objDetail.ItemId = obj.Id;
             // This copies whatever ItemName holds at this point (set above for this sv screen's trade).
