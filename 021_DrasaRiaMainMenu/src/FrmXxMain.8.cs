@@ -114,8 +114,7 @@ namespace DrasaRia.MainMenu
                     objDetail.ItemName = obj.ItemName;
             }
             objDetail.ItemId = obj.Id;
-            // OrgItemName is copied from objDetail.ItemName, which is only set above for
-            // cross-border trade.
+            // OrgItemName is copied from objDetail.ItemName, set above for this (sv) screen's trade.
             objDetail.OrgItemName = objDetail.ItemName;
             // PrimalRetailPrice keeps the raw item price, while RetailPrice below takes the custom
             // price from GetPriceCustom.

@@ -152,9 +152,85 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posStockadjtype/get") return Ok(Query("SELECT Id, AdjTypeCode, AdjTypeName FROM POS_StockAdjType WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND IFNULL(Disabled,0)=0", q("storeId")));
             if (path == "/api/posStockadjh/addReimb") return AddLoss(JObject.Parse(body));
             if (path == "/api/posStockadjh/approve") return ApproveLoss(JObject.Parse(body));
+            if (path == "/order/refound/save") return SaveRefund(JObject.Parse(body));
+            if (path == "/order/refound/applyRefound") return ApplyRefund(storeId, q("salesNo"));
+            if (path == "/order/posStockledger/getBySales") return Ok(JArray.FromObject(Query("SELECT * FROM POS_StockLedger WHERE StoreId=@p0 AND TransNo=@p1 AND IFNULL(IsDelete,0)=0", storeId, q("salesNo"))));
+            if (path == "/api/posCustchargeledger/isCustchargeledgerOrder") return ChargeState(storeId, q("transNo"));
+            if (path == "/order/posSalesh/thirdDetails") return SaleLedgers(q("transId"));
+            if (path == "/order/posSalesh/listSalesDetailPage") return SalesPage(storeId, q("salesNo"), q("startDate"), q("endDate"), q("page"), q("limit"));
+            // Members' stored value, as the self-service screen uses it (member login, balance pay, its ledger).
+            if (path == "/api/posCustfee/getlist") return CustList(storeId, q("condition"));
+            if (path == "/api/posCustomer/getById") return CustById(storeId, q("id"));
+            if (path == "/api/posCustfee/recharge") return CustRecharge(storeId, JObject.Parse(body));
+            if (path == "/api/posCustrechargeledger/getBySalesId") return LedgerBySales(storeId, q("salesId"));
+            // Life-service tables (FrmXxMain): areas, tables.
+            if (path == "/api/posStoreArea/findList") return AreaList(storeId);
+            if (path == "/api/posStoreTable/findPage") return TablePage(storeId, q("areaId"), q("tableName"), q("isDisable"), q("status"), q("page"), q("limit"));
+            if (path == "/api/posStoreArea/add") return AddAreaOrTable(storeId, "pos_store_area", JObject.Parse(body));
+            if (path == "/api/posStoreTable/add") return AddAreaOrTable(storeId, "pos_store_table", JObject.Parse(body));
+            if (path == "/order/posPreSalesh/addTableOrder") return SaveTableOrder(storeId, JObject.Parse(body), 1);
+            if (path == "/order/posPreSalesh/editTableOrder") return SaveTableOrder(storeId, JObject.Parse(body), 2);
+            if (path == "/order/posPreSalesh/detail") return TableDetail(storeId, q("tableId"));
+            if (path == "/order/posPreSalesh/settleTableOrder") return SettleTableOrder(storeId, JObject.Parse(body));
+            if (path == "/order/posPreSalesh/clearTableOrder") return ClearTable(storeId, q("tableId"));
             status = 404;
             return Fail("404", "stand-in has no route " + path);
         }
+
+        #region member stored value
+        // A member as the till reads CustMaster: ttlRecharge is the balance, the usable part follows from it;
+        // discountType/discountRate are the grade's member price (0: retail price, 2: a rate in percent).
+        private static JObject Cust(DataRow c) => new JObject
+        {
+            ["id"] = c["id"].ToString(), ["custCode"] = c["custCode"].ToString(), ["custName"] = c["custName"].ToString(),
+            ["custMobile"] = c["custMobile"].ToString(), ["password"] = c["password"].ToString(), ["status"] = c["status"].ToString(),
+            ["storeId"] = c["storeId"].ToString(), ["isPoint"] = 0, ["ttlRecharge"] = Convert.ToDecimal(c["ttlRecharge"]),
+            ["discountType"] = c["discountType"].ToString(), ["discountRate"] = Convert.ToDecimal(c["discountRate"])
+        };
+
+        private object CustList(string storeId, string condition)
+        {
+            // The card number or the mobile, exactly; the reply is the page itself, as the till parses it.
+            JArray records = new JArray(Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND (custCode=@p1 OR custMobile=@p1)", storeId, condition ?? "").Rows.Cast<DataRow>().Select(Cust));
+            return new JObject { ["current"] = 1, ["pages"] = 1, ["size"] = records.Count, ["total"] = records.Count, ["records"] = records };
+        }
+
+        private object CustById(string storeId, string id)
+        {
+            DataTable c = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, id ?? "");
+            return c.Rows.Count == 0 ? Fail("1", "会员不存在") : Ok(Cust(c.Rows[0]));
+        }
+
+        private object CustRecharge(string storeId, JObject req)
+        {
+            // rechargeAmt is negative when a sale is paid from the balance; the balance may not go below 0.
+            JObject ledger = (JObject)req["rechargeledger"];
+            DataTable c = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, ledger.Value<string>("custId"));
+            if (c.Rows.Count == 0) return Fail("1", "会员不存在");
+            decimal amt = ledger.Value<decimal>("rechargeAmt") + ledger.Value<decimal?>("freeAmt").GetValueOrDefault();
+            decimal balance = Convert.ToDecimal(c.Rows[0]["ttlRecharge"]) + amt;
+            if (balance < 0) return Fail("1", "会员余额不足");
+            string rechargeNo = "RCU" + DateTime.Now.ToString("yyMMddHHmmssfff");
+            Execute("UPDATE cloud_customer SET ttlRecharge=@p0 WHERE id=@p1", balance, c.Rows[0]["id"]);
+            Execute("INSERT INTO cloud_recharge_ledger(id,storeId,custId,salesId,rechargeType,rechargeAmt,balance,rechargeNo,createdTime) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,datetime('now','localtime'))",
+                ledger.Value<string>("id"), storeId, c.Rows[0]["id"], ledger.Value<string>("salesId"), ledger.Value<string>("rechargeType"), amt, balance, rechargeNo);
+            JObject cust = Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", c.Rows[0]["id"]).Rows[0]);
+            return Ok(new JObject { ["customer"] = cust, ["rechargeNo"] = rechargeNo });
+        }
+
+        private object LedgerBySales(string storeId, string salesId)
+        {
+            // A ledger row is found by the sale or by its own id (the till asks with either).
+            DataTable l = Query("SELECT * FROM cloud_recharge_ledger WHERE storeId=@p0 AND (salesId=@p1 OR id=@p1)", storeId, salesId ?? "");
+            if (l.Rows.Count == 0) return Fail("1", "未查询到储值流水");
+            DataRow r = l.Rows[0];
+            return Ok(new JObject
+            {
+                ["id"] = r["id"].ToString(), ["custId"] = r["custId"].ToString(), ["salesId"] = r["salesId"].ToString(), ["rechargeNo"] = r["rechargeNo"].ToString(),
+                ["rechargeAmt"] = Convert.ToDecimal(r["rechargeAmt"]), ["rechargeState"] = 1, ["paymentBalance"] = Convert.ToDecimal(r["balance"])
+            });
+        }
+        #endregion
 
         #region login and registration
         private object GetToken(JObject req)
@@ -204,7 +280,9 @@ namespace DrasaRia.CloudServer
                 ["apos_api_domain"] = BaseUrl,
                 ["apos_exportdb"] = BaseUrl,
                 ["apos_env"] = "standin",
-                ["openEbizPurOrder"] = Query("SELECT paramValue FROM cloud_store_param WHERE storeId=@p0 AND paramKey='openEbizPurOrder'", store["Id"]).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "0"
+                ["openEbizPurOrder"] = Query("SELECT paramValue FROM cloud_store_param WHERE storeId=@p0 AND paramKey='openEbizPurOrder'", store["Id"]).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "0",
+                // The products the store has bought (POS_BuyProduct rows), which the till keeps for the session.
+                ["buyProductList"] = JArray.FromObject(Query("SELECT * FROM POS_BuyProduct")).ToString(Formatting.None)
             };
             return new JObject { ["code"] = "0", ["msg"] = "成功", ["data"] = data };
         }
@@ -629,6 +707,230 @@ namespace DrasaRia.CloudServer
         }
 
         private static decimal Dec(JObject o, string name) => decimal.TryParse((string)o[name], System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out decimal v) ? v : 0m;
+        #endregion
+
+        #region cloud orders
+        // The store's uploaded sales as the cloud orders screen lists them: a page of sale heads, each with
+        // its item lines and payments, filtered by receipt number and by the creation time range (ms).
+        private object SalesPage(string storeId, string salesNo, string start, string end, string page, string limit)
+        {
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            string from = long.TryParse(start, out long s) ? new DateTime(1970, 1, 1).AddMilliseconds(s).ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss") : "0000";
+            string to = long.TryParse(end, out long e) ? new DateTime(1970, 1, 1).AddMilliseconds(e).ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss") : "9999";
+            const string where = " FROM POS_SalesH WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND (@p1 IS NULL OR @p1='' OR SalesNo=@p1) AND CreatedTime BETWEEN @p2 AND @p3";
+            int total = Convert.ToInt32(Query("SELECT COUNT(*)" + where, storeId, salesNo, from, to).Rows[0][0]);
+            JArray records = new JArray();
+            foreach (DataRow head in Query("SELECT *" + where + string.Format(" ORDER BY CreatedTime DESC LIMIT {0} OFFSET {1}", l, (p - 1) * l), storeId, salesNo, from, to).Rows)
+            {
+                JObject sale = JObject.FromObject(Row(head));
+                sale["items"] = JArray.FromObject(Query("SELECT * FROM POS_SalesDetail WHERE SalesId=@p0 AND IFNULL(IsDelete,0)=0 ORDER BY LineNo", head["Id"]));
+                sale["payments"] = JArray.FromObject(Query("SELECT * FROM POS_SalesPay WHERE SalesId=@p0 AND IFNULL(IsDelete,0)=0 ORDER BY LineNo", head["Id"]));
+                records.Add(sale);
+            }
+            return Ok(new JObject { ["records"] = records, ["total"] = total, ["size"] = l, ["current"] = p, ["pages"] = (total + l - 1) / l });
+        }
+
+        // What the cloud holds beside one sale (the orders screen reads it before a return): its salesman
+        // bonus lines, the member point ledger it made, and its gift-card (GWK) and coupon (YHJ) payments.
+        private object SaleLedgers(string saleId) => Ok(new JObject
+        {
+            ["posSalesmanBonusList"] = JArray.FromObject(Query("SELECT * FROM POS_SalesMan_Bonus WHERE TransId=@p0 AND IFNULL(IsDelete,0)=0", saleId)),
+            ["posCustpointledgerList"] = JArray.FromObject(Query("SELECT * FROM POS_CustPointLedger WHERE TransId=@p0 AND IFNULL(IsDelete,0)=0", saleId)),
+            ["posSalesPayGWKList"] = JArray.FromObject(Query("SELECT * FROM POS_SalesPay WHERE SalesId=@p0 AND PayCode='GWK' AND IFNULL(IsDelete,0)=0", saleId)),
+            ["posSalesPayYHJList"] = JArray.FromObject(Query("SELECT * FROM POS_SalesPay WHERE SalesId=@p0 AND PayCode='YHJ' AND IFNULL(IsDelete,0)=0", saleId))
+        });
+
+        // Whether a sale was put on a member's account (a charge ledger row of its receipt) and whether that was repaid.
+        private object ChargeState(string storeId, string transNo)
+        {
+            DataTable rows = Query("SELECT RepayNo FROM pos_custchargeledger WHERE StoreId=@p0 AND TransNo=@p1 AND IFNULL(IsDelete,0)=0", storeId, transNo);
+            return Ok(new JObject { ["isCharge"] = rows.Rows.Count > 0, ["isHuankuan"] = rows.Rows.Cast<DataRow>().Any(r => !string.IsNullOrEmpty(r["RepayNo"].ToString())) });
+        }
+
+        // A return of a cloud sale comes in two steps: the till sends the return (head, lines, payments, stock
+        // ledger, bonus) under the original receipt, then asks for it to be carried out; the cloud then books
+        // the return's rows, counts the returned quantity on the original lines and answers the booked return.
+        private readonly Dictionary<string, JObject> refunds = new Dictionary<string, JObject>();
+
+        private object SaveRefund(JObject req)
+        {
+            lock (refunds) refunds[req.Value<string>("salesNo")] = req;
+            return Ok("");
+        }
+
+        private object ApplyRefund(string storeId, string salesNo)
+        {
+            JObject req;
+            lock (refunds)
+                if (!refunds.TryGetValue(salesNo ?? "", out req)) return Fail("1", "没有该单据的退货申请");
+            JObject head = (JObject)req["posSalesh"];
+            if (head == null || head.Value<string>("storeId") != storeId) return Fail("1", "没有该单据的退货申请");
+            JArray lines = req["posSalesdetail"] as JArray ?? new JArray();
+            foreach (JObject line in lines)
+            {
+                DataTable origin = Query("SELECT SalesQty, IFNULL(allReturnQty,0) done FROM POS_SalesDetail WHERE Id=@p0", line.Value<string>("returnSalesItemId"));
+                if (origin.Rows.Count == 0) return Fail("1", "原单商品不存在");
+                decimal qty = Math.Abs(line.Value<decimal>("salesQty"));
+                if (Convert.ToDecimal(origin.Rows[0]["done"]) + qty > Math.Abs(Convert.ToDecimal(origin.Rows[0]["SalesQty"]))) return Fail("1", "退货数量超过可退数量");
+            }
+            JArray parts = new JArray();
+            foreach (KeyValuePair<string, string> part in new Dictionary<string, string> { ["POS_SalesH"] = "posSalesh", ["POS_SalesDetail"] = "posSalesdetail", ["POS_SalesPay"] = "posSalespay", ["POS_StockLedger"] = "posStockledger", ["POS_SalesMan_Bonus"] = "posSalesmanBonus" })
+            {
+                JToken rows = req[part.Value];
+                if (rows == null || rows.Type == JTokenType.Null) continue;
+                parts.Add(new JObject { ["tableName"] = part.Key, ["dataList"] = rows is JArray ? rows : new JArray(rows) });
+            }
+            Upload(new JObject { ["allDataList"] = parts });
+            foreach (JObject line in lines)
+                Execute("UPDATE POS_SalesDetail SET allReturnQty=IFNULL(allReturnQty,0)+@p1, SysUpdateTime=datetime('now','localtime') WHERE Id=@p0", line.Value<string>("returnSalesItemId"), Math.Abs(line.Value<decimal>("salesQty")));
+            lock (refunds) refunds.Remove(salesNo);
+            Console.WriteLine("return {0} of {1}: {2}", head.Value<string>("salesNo"), salesNo, head.Value<decimal>("salesAmt"));
+            return Ok(req);
+        }
+
+        private static Dictionary<string, object> Row(DataRow row) =>
+            row.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => row[c] == DBNull.Value ? null : row[c]);
+        #endregion
+
+        #region life-service tables (FrmXxMain)
+        // The store's areas and tables (pos_store_area, pos_store_table); a table's open order is its
+        // preSalesId row of cloud_table_order (the order as the till sent it, with its lines), whose
+        // amount the table shows. Table status: 0 free, 1 opened, 2 ordered, 5 paid and not cleared.
+        private object AreaList(string storeId) =>
+            Ok(Query("SELECT * FROM pos_store_area WHERE storeId=@p0 AND IFNULL(isDelete,0)=0 ORDER BY lineNo", storeId));
+
+        private object TablePage(string storeId, string areaId, string tableName, string isDisable, string status, string page, string limit)
+        {
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            string where = "t.StoreId=@p0 AND IFNULL(t.isDelete,0)=0 AND (@p1 IS NULL OR @p1='' OR t.areaId=@p1) AND (@p2 IS NULL OR @p2='' OR t.tableName LIKE '%'||@p2||'%')"
+                + " AND (@p3 IS NULL OR @p3='' OR t.isDisable=@p3) AND (@p4 IS NULL OR @p4='' OR t.status=@p4)";
+            int total = Convert.ToInt32(Query("SELECT COUNT(*) FROM pos_store_table t WHERE " + where, storeId, areaId, tableName, isDisable, status).Rows[0][0]);
+            DataTable rows = Query(string.Format("SELECT t.*, o.salesAmt AS realSalesAmt FROM pos_store_table t LEFT JOIN cloud_table_order o ON o.id=t.preSalesId WHERE {0} ORDER BY t.lineNo LIMIT {1} OFFSET {2}", where, l, (p - 1) * l),
+                storeId, areaId, tableName, isDisable, status);
+            // A page reply carries its paging at the top (the caller reads total, current, pages, size, records there).
+            return new JObject { ["code"] = "0", ["msg"] = "成功", ["current"] = p, ["pages"] = (total + l - 1) / l, ["size"] = l, ["total"] = total, ["records"] = JArray.FromObject(rows) };
+        }
+
+        // 新增区域 / 新增桌台: the cloud names the new row and hands it back as it keeps it.
+        private object AddAreaOrTable(string storeId, string table, JObject row)
+        {
+            bool isTable = table == "pos_store_table";
+            string code = row.Value<string>(isTable ? "tableCode" : "areaCode");
+            if (Query(string.Format("SELECT 1 FROM {0} WHERE storeId=@p0 AND {1}=@p1 AND IFNULL(isDelete,0)=0", table, isTable ? "tableCode" : "areaCode"), storeId, code).Rows.Count > 0)
+                return Fail("1", isTable ? "桌台编号已存在" : "区域编码已存在");
+            DataTable area = Query("SELECT * FROM pos_store_area WHERE storeId=@p0 AND id=@p1", storeId, row.Value<string>("areaId"));
+            if (isTable && area.Rows.Count == 0) return Fail("1", "区域不存在");
+            string id = Guid.NewGuid().ToString("N");
+            Dictionary<string, object> set = new Dictionary<string, object> { ["id"] = id, ["storeId"] = storeId, ["isDelete"] = 0, ["createdTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") };
+            if (isTable)
+            {
+                set["status"] = 0;
+                set["areaCode"] = area.Rows[0]["areaCode"];
+                set["areaName"] = area.Rows[0]["areaName"];
+            }
+            using (SQLiteConnection conn = Open())
+            using (SQLiteTransaction tran = conn.BeginTransaction())
+            {
+                InsertNamed(conn, tran, table, row, set);
+                tran.Commit();
+            }
+            return Ok(Query(string.Format("SELECT * FROM {0} WHERE id=@p0", table), id).Rows.Cast<DataRow>().Select(r => r.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => r[c])).First());
+        }
+
+        private object SaveTableOrder(string storeId, JObject order, int status)
+        {
+            string id = order.Value<string>("id"), tableId = order.Value<string>("tableId");
+            DataTable table = Query("SELECT * FROM pos_store_table WHERE StoreId=@p0 AND id=@p1 AND IFNULL(isDelete,0)=0", storeId, tableId);
+            if (table.Rows.Count == 0) return Fail("1", "桌台不存在");
+            string open = table.Rows[0]["preSalesId"].ToString();
+            // Opening takes a free table; an order is edited only on the table it stands on.
+            if (status == 1 && table.Rows[0]["status"].ToString() != "0") return Fail("1", "桌台已开台");
+            if (status == 2 && open != id) return Fail("1", "桌台订单不存在");
+            if (status == 2 && (order["posPreSalesdetailList"] as JArray ?? new JArray()).Count == 0) status = 1;
+            if (status != 1)
+            {
+                // An edit gives the order's lines and what it changes; what it leaves out (the sales number) stays.
+                JObject stored = JObject.Parse(Query("SELECT body FROM cloud_table_order WHERE id=@p0", id).Rows[0]["body"].ToString());
+                stored.Merge(order, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace, MergeNullValueHandling = MergeNullValueHandling.Ignore });
+                order = stored;
+            }
+            Execute("INSERT OR REPLACE INTO cloud_table_order(id,storeId,tableId,salesNo,salesAmt,status,body,createdTime) VALUES(@p0,@p1,@p2,@p3,@p4,'open',@p5,datetime('now','localtime'))",
+                id, storeId, tableId, order.Value<string>("salesNo"), order.Value<decimal?>("salesAmt") ?? 0, order.ToString(Formatting.None));
+            Execute("UPDATE pos_store_table SET status=@p2, preSalesId=@p3, realPersonNum=@p4, sysUpdateTime=datetime('now','localtime') WHERE StoreId=@p0 AND id=@p1",
+                storeId, tableId, status, id, order.Value<decimal?>("personNum"));
+            return Ok(id);
+        }
+
+        private object TableDetail(string storeId, string tableId)
+        {
+            DataTable table = Query("SELECT t.*, o.body FROM pos_store_table t LEFT JOIN cloud_table_order o ON o.id=t.preSalesId WHERE t.StoreId=@p0 AND t.id=@p1", storeId, tableId);
+            if (table.Rows.Count == 0) return Fail("1", "桌台不存在");
+            JObject reply = JObject.FromObject(table.Rows.Cast<DataRow>().Select(r => table.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "body").ToDictionary(c => c.ColumnName, c => r[c])).First());
+            string body = table.Rows[0]["body"].ToString();
+            reply["preSaleshDto"] = string.IsNullOrEmpty(body) ? null : JObject.Parse(body);
+            return Ok(reply);
+        }
+
+        // Paying a table's order makes it a sale of the store (POS_SalesH, POS_SalesDetail, POS_SalesPay,
+        // each column the order names), and leaves the table paid and not yet cleared.
+        private object SettleTableOrder(string storeId, JObject pay)
+        {
+            DataTable order = Query("SELECT * FROM cloud_table_order WHERE storeId=@p0 AND id=@p1", storeId, pay.Value<string>("preSalesId"));
+            if (order.Rows.Count == 0) return Fail("1", "订单不存在");
+            if (order.Rows[0]["status"].ToString() == "paid") return Fail("1", "订单已收银");
+            JObject sale = JObject.Parse(order.Rows[0]["body"].ToString());
+            // Each pay line carries what it pays of the order (the change already taken off).
+            decimal paid = (pay["proSalesPayList"] as JArray ?? new JArray()).Sum(x => x.Value<decimal?>("payAmt") ?? 0);
+            if (paid < (sale.Value<decimal?>("salesAmt") ?? 0)) return Fail("1", "付款金额不足");
+            sale["payAmt"] = paid;
+            sale["changeAmt"] = pay.Value<decimal?>("changeAmt") ?? 0;
+            sale["handoverId"] = pay.Value<string>("handoverId");
+            sale["status"] = "1";
+            string salesId = sale.Value<string>("id"), salesNo = sale.Value<string>("salesNo");
+            using (SQLiteConnection conn = Open())
+            using (SQLiteTransaction tran = conn.BeginTransaction())
+            {
+                InsertNamed(conn, tran, "POS_SalesH", sale, null);
+                foreach (JObject line in sale["posPreSalesdetailList"] as JArray ?? new JArray())
+                    InsertNamed(conn, tran, "POS_SalesDetail", line, new Dictionary<string, object> { ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId });
+                int n = 0;
+                foreach (JObject line in pay["proSalesPayList"] as JArray ?? new JArray())
+                    InsertNamed(conn, tran, "POS_SalesPay", line, new Dictionary<string, object> { ["Id"] = Guid.NewGuid().ToString("N"), ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId,
+                        ["LineNo"] = (++n).ToString(), ["POSId"] = pay.Value<string>("posId"), ["PayDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["HandoverId"] = pay.Value<string>("handoverId") });
+                tran.Commit();
+            }
+            Execute("UPDATE cloud_table_order SET status='paid', body=@p1 WHERE id=@p0", salesId, sale.ToString(Formatting.None));
+            Execute("UPDATE pos_store_table SET status=5 WHERE StoreId=@p0 AND preSalesId=@p1", storeId, salesId);
+            return TableDetail(storeId, sale.Value<string>("tableId"));
+        }
+
+        private object ClearTable(string storeId, string tableId)
+        {
+            DataTable table = Query("SELECT t.preSalesId, o.status FROM pos_store_table t LEFT JOIN cloud_table_order o ON o.id=t.preSalesId WHERE t.StoreId=@p0 AND t.id=@p1", storeId, tableId);
+            if (table.Rows.Count == 0) return Fail("1", "桌台不存在");
+            // An order not yet paid is dropped with the table; a paid one stays a sale.
+            Execute("DELETE FROM cloud_table_order WHERE id=@p0 AND status='open'", table.Rows[0]["preSalesId"]);
+            Execute("UPDATE pos_store_table SET status=0, preSalesId=NULL, realPersonNum=NULL, sysUpdateTime=datetime('now','localtime') WHERE StoreId=@p0 AND id=@p1", storeId, tableId);
+            return Ok(tableId);
+        }
+
+        private static void InsertNamed(SQLiteConnection conn, SQLiteTransaction tran, string table, JObject row, Dictionary<string, object> set)
+        {
+            HashSet<string> columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            using (SQLiteCommand info = new SQLiteCommand(string.Format("PRAGMA table_info([{0}])", table), conn, tran))
+            using (SQLiteDataReader reader = info.ExecuteReader())
+                while (reader.Read()) columns.Add(reader["name"].ToString());
+            Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            foreach (JProperty prop in row.Properties())
+                if (columns.Contains(prop.Name) && prop.Value is JValue v) values[prop.Name] = v.Value;
+            foreach (KeyValuePair<string, object> kv in set ?? new Dictionary<string, object>()) values[kv.Key] = kv.Value;
+            using (SQLiteCommand cmd = new SQLiteCommand(string.Format("INSERT INTO [{0}]({1}) VALUES({2})", table, string.Join(",", values.Keys.Select(k => "[" + k + "]")), string.Join(",", values.Keys.Select((k, i) => "@v" + i))), conn, tran))
+            {
+                int i = 0;
+                foreach (object value in values.Values) cmd.Parameters.AddWithValue("@v" + i++, value);
+                cmd.ExecuteNonQuery();
+            }
+        }
         #endregion
 
         #region pay gateway

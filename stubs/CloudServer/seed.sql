@@ -49,3 +49,13 @@ INSERT INTO POS_Vendor (Id, VendorCode, VendorName, StoreId, IsSys, Disabled, PY
 VALUES ('V1', '001', '云端供应商', '1', 0, 0, 'YDGYS', 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
 -- A store's cloud parameters handed out at login: openEbizPurOrder=1 makes 订货 order through the trade platform (云进销存).
 CREATE TABLE IF NOT EXISTS cloud_store_param (storeId TEXT, paramKey TEXT, paramValue TEXT);
+-- Members with stored value (/api/posCustfee/getlist, /api/posCustfee/recharge) and their ledger; member 8001, password 123456 (MD5), balance 100.
+CREATE TABLE IF NOT EXISTS cloud_customer (id TEXT PRIMARY KEY, storeId TEXT, custCode TEXT, custName TEXT, custMobile TEXT, password TEXT, status TEXT, ttlRecharge NUMERIC, discountType TEXT, discountRate NUMERIC);
+CREATE TABLE IF NOT EXISTS cloud_recharge_ledger (id TEXT PRIMARY KEY, storeId TEXT, custId TEXT, salesId TEXT, rechargeType TEXT, rechargeAmt NUMERIC, balance NUMERIC, rechargeNo TEXT, createdTime TEXT);
+INSERT INTO cloud_customer (id, storeId, custCode, custName, custMobile, password, status, ttlRecharge, discountType, discountRate)
+VALUES ('CU1', '1', '8001', '储值会员', '13900000001', 'e10adc3949ba59abbe56e057f20f883e', 'Y', 100, '0', 100);
+-- The stored-value payment (AD) that a balance pay records.
+INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime, SysUpdateTime)
+VALUES ('P3', '1', 'AD', '储值卡', 1, '0', 0, 0, 3, 0, 1, '1', 0, 1, '0', '1', '0', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
+-- Orders standing on the life-service tables (FrmXxMain): the order as the till sent it, open or paid.
+CREATE TABLE IF NOT EXISTS cloud_table_order (id TEXT PRIMARY KEY, storeId TEXT, tableId TEXT, salesNo TEXT, salesAmt NUMERIC, status TEXT, body TEXT, createdTime TEXT);
