@@ -142,9 +142,9 @@ namespace DrasaRia.ItemManage.BLL
         {
             ResultModel<string> rModelstr = new ResultModel<string>();
             List<DBSQLCommand> commands = new List<DBSQLCommand>();
-            // DataState.Modified maps to an insert and DataState.Update to an update; any other
+            // DataState.Add (as FrmSizeGroup gives a new group) maps to an insert and DataState.Update to an update; any other
             // state adds no command, and the empty list is still passed to ExecuteSqlTran.
-            if (model.ObjectState == DataState.Modified)
+            if (model.ObjectState == DataState.Add)
             {
                 commands.Add(Add(model));
             }

@@ -138,11 +138,11 @@ namespace DrasaRia.ItemManage.BLL
             ResultModel<string> rModelstr = new ResultModel<string>();
             List<DBSQLCommand> commands = new List<DBSQLCommand>();
             // All links are saved in one transaction, so one failing command fails the whole
-            // batch; Modified inserts, and every other state, including unchanged rows, is written
+            // batch; Add (the state the size and colour screens give a new link) inserts, and every other state, including unchanged rows, is written
             // as an update.
             foreach (SpecsGroupRefMaster supm in model)
             {
-                if (supm.ObjectState == DataState.Modified)
+                if (supm.ObjectState == DataState.Add)
                 {
                     commands.Add(Add(supm));
                 }
@@ -210,8 +210,8 @@ namespace DrasaRia.ItemManage.BLL
             ResultModel<string> rModelstr = new ResultModel<string>();
             List<DBSQLCommand> commands = new List<DBSQLCommand>();
 
-            // Same rule as Save for a single link: Modified inserts, anything else updates.
-            if (model.ObjectState == DataState.Modified)
+            // Same rule as Save for a single link: Add inserts, anything else updates.
+            if (model.ObjectState == DataState.Add)
             {
                 commands.Add(Add(model));
             }
