@@ -9,6 +9,10 @@ VALUES ('1', '1', 0, 0, datetime('now', 'localtime'));
 INSERT INTO POS_Staff (Id, StoreId, StoreCode, StaffCode, StaffName, Password, StaffTypeNo, CashierCommission, Disabled, IsDelete, IsUpload, IsSys)
 VALUES ('1', '1', '0001', '1001', '管理员', 'e10adc3949ba59abbe56e057f20f883e', 'A',
         '01,02,03,04,05,06,07,08,09,10,11,12,13,14,15,16,17,18,19,20,21,22,23,24,25,26,27,28,29,30,31,32,33,34,35,37,38,39,40,41,42,43,44,45,46,47,48,49,50,51,52,53,54,55,56,57,58,59,60,61', 0, 0, 0, 1);
+-- The store's system brand (code 00000, IsSys 1; BrandsBLL.GetSysVendor / GetBrandBySys): the brand the item library
+-- import (FrmImportItem) and the pack and add-on items give their items, which FrmAddPackingItem calls 默认品牌.
+INSERT INTO POS_Brand (Id, StoreId, BrandCode, BrandName, PYCode, IsSys, IsDelete, IsUpload, CreatedTime)
+VALUES ('1', '1', '00000', '默认品牌', 'MRPP', 1, 0, 0, datetime('now', 'localtime'));
 -- Cash, the one payment a fresh store offers (its symbol is the till's currency symbol); other
 -- methods are added in the payment list.
 INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime)
@@ -213,3 +217,12 @@ FROM (SELECT 'L0' AS dt, 40 AS pw, 30 AS ph UNION ALL SELECT 'T0', 0, 0), (VALUE
     (370, 'LineNo', '行号', 0, 0, 0, 16), (380, 'SelfNumItemCode', '自编码', 0, 0, 0, 16), (390, 'DisPrice', '促销价', 0, 0, 0, 16),
     (400, 'PromStartDate', '促销开始', 0, 0, 0, 16), (410, 'PromEndDate', '促销结束', 0, 0, 0, 16), (420, 'SysTime', '系统时间', 0, 0, 0, 16),
     (430, 'ItemQR', '商品二维码', 4, 0, 0, 40), (440, 'BZQRemak', '保质期说明', 0, 0, 0, 16), (450, 'KwRemark', '口味说明', 0, 0, 0, 16));
+
+-- The item library (商品库) that 商品库信息列表 (FrmImportItem, ItemdbDAL.GetItemDBList) lists and imports into
+-- POS_Item; nothing in the program writes it and data clearing keeps it, so it ships with the database. A few
+-- everyday items with in-store barcodes (prefix 20), prices and pinyin codes, without images.
+INSERT INTO POS_ItemDB (ItemCode, ItemName, PYCode, UnitName, PurchasePrice, RetailPrice) VALUES
+    ('2000000000015', '矿泉水550ml', 'KQS550ML', '瓶', 1.00, 2.00),
+    ('2000000000022', '纯牛奶250ml', 'CNN250ML', '盒', 2.00, 3.50),
+    ('2000000000039', '方便面', 'FBM', '袋', 2.50, 4.00),
+    ('2000000000046', '苏打饼干', 'SDBG', '包', 4.00, 6.50);
