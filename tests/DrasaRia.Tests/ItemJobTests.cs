@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
+using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
 using DrasaRia.SysManage.BLL;
 using Xunit;
@@ -49,6 +51,49 @@ namespace DrasaRia.Tests
             {
                 Assert.Equal("ItemJob", Field<TextBox>(edit, "txtSpuName").Text);
             }
+        }
+
+        // 商品库信息列表 (FrmImportItem): the library its grid lists (Loads), the system brand its constructor reads and
+        // gives every item, and a ticked library row saved to POS_Item through ItemBLL.SaveItem as 确定 builds it.
+        [Fact]
+        public void ItemLibraryRowIsImportedUnderTheSystemBrand()
+        {
+            ItemDBMaster row;
+            string brandId;
+            using (var form = new FrmImportItem())
+            {
+                Assert.NotNull(form.BrandsMaster);
+                brandId = form.BrandsMaster.Id;
+                form.Loads();
+                row = Field<DataGridView>(form, "dgvItem").DataSource is List<ItemDBMaster> rows && rows.Count > 0 ? rows[0] : null;
+            }
+            Assert.NotNull(row);
+            var item = new ItemMaster
+            {
+                Id = Utils.GuidToStringID(), ItemCode = "IL" + row.ItemCode.Substring(2), ItemName = row.ItemName, FullName = row.ItemName,
+                PYCode = row.PYCode, PurchasePrice = row.PurchasePrice, RetailPrice = row.RetailPrice, VipPrice1 = row.RetailPrice,
+                StoreId = "1", Status = "0", ItemType = "N", MeasureFlag = "P", IsDiscount = "Y", IsPoint = "N", DeductType = "N",
+                IsStock = 1, BrandId = brandId, CreatedTime = SysConfig.CurrentDateTimeString
+            };
+            Assert.True(ItemBLL.getInstance().SaveItem(new List<ItemMaster> { item }, new List<ItemimageMaster>()));
+            var saved = ItemBLL.getInstance().GetModelByKeyword(item.ItemCode);
+            Assert.Equal(row.RetailPrice, saved.RetailPrice);
+            Assert.Equal("默认品牌", saved.BrandName);
+        }
+
+        // 商品尺码 (FrmSizeGroup): a new group saved in the Add state is stored, and renaming it (Update) changes that
+        // row instead of inserting a second one.
+        [Fact]
+        public void SizeGroupIsAddedAndRenamed()
+        {
+            var group = new SpecsGroupMaster { ObjectState = DataState.Add, Id = Utils.GuidToStringID(), GroupName = "IJSize", SpecsType = "SZ", StoreId = "1" };
+            Assert.True(SpecsGroupBLL.GetInstance().Save(group).IsSuccess);
+            Assert.Equal("IJSize", SpecsGroupBLL.GetInstance().GetModel(group.Id).GroupName);
+            group.ObjectState = DataState.Update;
+            group.GroupName = "IJSize2";
+            Assert.True(SpecsGroupBLL.GetInstance().Save(group).IsSuccess);
+            Assert.Equal("IJSize2", SpecsGroupBLL.GetInstance().GetModel(group.Id).GroupName);
+            Assert.Single(SpecsGroupBLL.GetInstance().GetResultMoudle("SZ", "IJSize", 100, 1).Data);
         }
     }
 }
