@@ -44,9 +44,9 @@ namespace DrasaRia.ItemManage.BLL
         {
             ResultModel<string> rModelstr = new ResultModel<string>();
             List<DBSQLCommand> commands = new List<DBSQLCommand>();
-            // Modified means a new SPU, Update means an edit; with any other state only the
-            // extension rows below are written.
-            if (spuCommealMaster.SpuMaster.ObjectState == DataState.Modified)//添加
+            // Add (the state the clothing item forms give a new SPU) means a new SPU, Update means an
+            // edit; with any other state only the extension rows below are written.
+            if (spuCommealMaster.SpuMaster.ObjectState == DataState.Add)//添加
             {
                 //增加SPUMaster
                 if (spuCommealMaster.SpuMaster.Id == null || string.IsNullOrEmpty(spuCommealMaster.SpuMaster.Id.ToString()))
@@ -79,9 +79,9 @@ namespace DrasaRia.ItemManage.BLL
                 commands.Add(SpuDAL.Update(spuCommealMaster.SpuMaster));
                 foreach (ItemMaster im in spuCommealMaster.ItemMaster)
                 {
-                    // For SKUs during an edit: Modified inserts, Empty updates, and every other
+                    // For SKUs during an edit: Add inserts, Empty updates, and every other
                     // state deletes by Id.
-                    if (im.ObjectState == DataState.Modified)
+                    if (im.ObjectState == DataState.Add)
                     {
                         commands.Add(ItemDAL.Add(im));
 
