@@ -909,10 +909,10 @@ namespace DrasaRia.ItemManageUI
             txtVip.Text = txtRetailPrice.Text;//会员价格随着零售价的更改而改变
             for (int i = 0; i < dgvItemSku.Rows.Count; i++)
             {
-                // Cell values are updated in place without checks, so the grid can hold text that
-                // is not a number.
-                dgvItemSku.Rows[i].Cells["RetailPrice"].Value = txtRetailPrice.Text.Trim();
-                dgvItemSku.Rows[i].Cells["VipPrice1"].Value = txtVip.Text.Trim();
+                // The bound price columns hold decimals, so the text is parsed as produceColorSize
+                // parses it (empty or unparsable text gives 0).
+                dgvItemSku.Rows[i].Cells["RetailPrice"].Value = DataParse.GetDecimal(txtRetailPrice.Text.Trim());
+                dgvItemSku.Rows[i].Cells["VipPrice1"].Value = DataParse.GetDecimal(txtVip.Text.Trim());
             }
         }
         #endregion

@@ -586,14 +586,14 @@ namespace DrasaRia.ItemManageUI
             }
 
             /// <summary>
-            /// This copies the trimmed text into every row's member price cell without checking it, and
-            /// an empty text is copied too.
+            /// This copies the member price into every row's member price cell as the decimal the
+            /// bound column holds (empty or unparsable text gives 0, as produceColorSize reads it).
             /// </summary>
             private void txtVip_Validating(object sender, System.ComponentModel.CancelEventArgs e)
             {
                 for (int i = 0; i < this.dgvItemSku.Rows.Count; i++)
                 {
-                    this.dgvItemSku.Rows[i].Cells["VipPrice1"].Value = this.txtVip.Text.Trim();
+                    this.dgvItemSku.Rows[i].Cells["VipPrice1"].Value = DataParse.GetDecimal(this.txtVip.Text.Trim());
                 }
             }
 
