@@ -190,7 +190,7 @@ namespace DrasaRia.ItemManageUI
             this.lblCode.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblCode.Location = new System.Drawing.Point(10, 16);
             this.lblCode.Name = "lblCode";
-            this.lblCode.Size = new System.Drawing.Size(80, 14);
+            this.lblCode.Size = new System.Drawing.Size(80, 20);
             this.lblCode.TabIndex = 0;
             // 
             // txtCode
@@ -223,7 +223,7 @@ namespace DrasaRia.ItemManageUI
             this.lblItemName.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblItemName.Location = new System.Drawing.Point(285, 16);
             this.lblItemName.Name = "lblItemName";
-            this.lblItemName.Size = new System.Drawing.Size(80, 14);
+            this.lblItemName.Size = new System.Drawing.Size(80, 20);
             this.lblItemName.TabIndex = 3;
             // 
             // txtItemName
@@ -243,7 +243,7 @@ namespace DrasaRia.ItemManageUI
             this.lblPYCode.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblPYCode.Location = new System.Drawing.Point(560, 16);
             this.lblPYCode.Name = "lblPYCode";
-            this.lblPYCode.Size = new System.Drawing.Size(80, 14);
+            this.lblPYCode.Size = new System.Drawing.Size(80, 20);
             this.lblPYCode.TabIndex = 5;
             // 
             // txtPYCode
@@ -262,7 +262,7 @@ namespace DrasaRia.ItemManageUI
             this.lblSpecification.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblSpecification.Location = new System.Drawing.Point(10, 50);
             this.lblSpecification.Name = "lblSpecification";
-            this.lblSpecification.Size = new System.Drawing.Size(80, 14);
+            this.lblSpecification.Size = new System.Drawing.Size(80, 20);
             this.lblSpecification.TabIndex = 7;
             // 
             // txtSpecification
@@ -281,7 +281,7 @@ namespace DrasaRia.ItemManageUI
             this.lblUnitId.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblUnitId.Location = new System.Drawing.Point(285, 50);
             this.lblUnitId.Name = "lblUnitId";
-            this.lblUnitId.Size = new System.Drawing.Size(80, 14);
+            this.lblUnitId.Size = new System.Drawing.Size(80, 20);
             this.lblUnitId.TabIndex = 9;
             // 
             // cmbUnitId
@@ -301,7 +301,7 @@ namespace DrasaRia.ItemManageUI
             this.lblCategoryId.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblCategoryId.Location = new System.Drawing.Point(560, 50);
             this.lblCategoryId.Name = "lblCategoryId";
-            this.lblCategoryId.Size = new System.Drawing.Size(80, 14);
+            this.lblCategoryId.Size = new System.Drawing.Size(80, 20);
             this.lblCategoryId.TabIndex = 11;
             // 
             // cmbCategoryId
@@ -322,7 +322,7 @@ namespace DrasaRia.ItemManageUI
             this.lblBrandId.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblBrandId.Location = new System.Drawing.Point(10, 84);
             this.lblBrandId.Name = "lblBrandId";
-            this.lblBrandId.Size = new System.Drawing.Size(80, 14);
+            this.lblBrandId.Size = new System.Drawing.Size(80, 20);
             this.lblBrandId.TabIndex = 13;
             // 
             // cmbBrandId
@@ -342,7 +342,7 @@ namespace DrasaRia.ItemManageUI
             this.lblVendor.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblVendor.Location = new System.Drawing.Point(285, 84);
             this.lblVendor.Name = "lblVendor";
-            this.lblVendor.Size = new System.Drawing.Size(80, 14);
+            this.lblVendor.Size = new System.Drawing.Size(80, 20);
             this.lblVendor.TabIndex = 15;
             // 
             // cmbPlaceOrigin
@@ -374,7 +374,7 @@ namespace DrasaRia.ItemManageUI
             this.lblPlaceOrigin.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblPlaceOrigin.Location = new System.Drawing.Point(560, 84);
             this.lblPlaceOrigin.Name = "lblPlaceOrigin";
-            this.lblPlaceOrigin.Size = new System.Drawing.Size(80, 14);
+            this.lblPlaceOrigin.Size = new System.Drawing.Size(80, 20);
             this.lblPlaceOrigin.TabIndex = 18;
             // 
             // txtPlaceOrigin
@@ -393,7 +393,7 @@ namespace DrasaRia.ItemManageUI
             this.lblPurchasePrice.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblPurchasePrice.Location = new System.Drawing.Point(10, 118);
             this.lblPurchasePrice.Name = "lblPurchasePrice";
-            this.lblPurchasePrice.Size = new System.Drawing.Size(80, 14);
+            this.lblPurchasePrice.Size = new System.Drawing.Size(80, 20);
             this.lblPurchasePrice.TabIndex = 20;
             // 
             // txtPurchasePrice
@@ -414,7 +414,7 @@ namespace DrasaRia.ItemManageUI
             this.lblRetailPrice.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblRetailPrice.Location = new System.Drawing.Point(285, 118);
             this.lblRetailPrice.Name = "lblRetailPrice";
-            this.lblRetailPrice.Size = new System.Drawing.Size(80, 14);
+            this.lblRetailPrice.Size = new System.Drawing.Size(80, 20);
             this.lblRetailPrice.TabIndex = 22;
             // 
             // txtRetailPrice
@@ -435,7 +435,7 @@ namespace DrasaRia.ItemManageUI
             this.lblVipPrice1.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblVipPrice1.Location = new System.Drawing.Point(560, 118);
             this.lblVipPrice1.Name = "lblVipPrice1";
-            this.lblVipPrice1.Size = new System.Drawing.Size(80, 14);
+            this.lblVipPrice1.Size = new System.Drawing.Size(80, 20);
             this.lblVipPrice1.TabIndex = 24;
             // 
             // txtVipPrice1
@@ -455,7 +455,7 @@ namespace DrasaRia.ItemManageUI
             this.lblWholePrice1.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblWholePrice1.Location = new System.Drawing.Point(10, 152);
             this.lblWholePrice1.Name = "lblWholePrice1";
-            this.lblWholePrice1.Size = new System.Drawing.Size(80, 14);
+            this.lblWholePrice1.Size = new System.Drawing.Size(80, 20);
             this.lblWholePrice1.TabIndex = 26;
             // 
             // txtWholePrice1
@@ -475,7 +475,7 @@ namespace DrasaRia.ItemManageUI
             this.lblMinPrice.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblMinPrice.Location = new System.Drawing.Point(285, 152);
             this.lblMinPrice.Name = "lblMinPrice";
-            this.lblMinPrice.Size = new System.Drawing.Size(80, 14);
+            this.lblMinPrice.Size = new System.Drawing.Size(80, 20);
             this.lblMinPrice.TabIndex = 28;
             // 
             // txtMinPrice
@@ -494,7 +494,7 @@ namespace DrasaRia.ItemManageUI
             this.lblSelfNum.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblSelfNum.Location = new System.Drawing.Point(560, 152);
             this.lblSelfNum.Name = "lblSelfNum";
-            this.lblSelfNum.Size = new System.Drawing.Size(80, 14);
+            this.lblSelfNum.Size = new System.Drawing.Size(80, 20);
             this.lblSelfNum.TabIndex = 30;
             // 
             // txtSelfNum
@@ -525,7 +525,7 @@ namespace DrasaRia.ItemManageUI
             this.lblInitStock.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblInitStock.Location = new System.Drawing.Point(10, 186);
             this.lblInitStock.Name = "lblInitStock";
-            this.lblInitStock.Size = new System.Drawing.Size(80, 14);
+            this.lblInitStock.Size = new System.Drawing.Size(80, 20);
             this.lblInitStock.TabIndex = 33;
             // 
             // txtQty
@@ -544,7 +544,7 @@ namespace DrasaRia.ItemManageUI
             this.lblInternalCode.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblInternalCode.Location = new System.Drawing.Point(285, 186);
             this.lblInternalCode.Name = "lblInternalCode";
-            this.lblInternalCode.Size = new System.Drawing.Size(80, 14);
+            this.lblInternalCode.Size = new System.Drawing.Size(80, 20);
             this.lblInternalCode.TabIndex = 35;
             // 
             // txtInternalCode
@@ -563,7 +563,7 @@ namespace DrasaRia.ItemManageUI
             this.lblProductionDate.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblProductionDate.Location = new System.Drawing.Point(560, 186);
             this.lblProductionDate.Name = "lblProductionDate";
-            this.lblProductionDate.Size = new System.Drawing.Size(80, 14);
+            this.lblProductionDate.Size = new System.Drawing.Size(80, 20);
             this.lblProductionDate.TabIndex = 37;
             // 
             // dtpProductionDate
@@ -584,7 +584,7 @@ namespace DrasaRia.ItemManageUI
             this.lblValidityDays.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblValidityDays.Location = new System.Drawing.Point(10, 220);
             this.lblValidityDays.Name = "lblValidityDays";
-            this.lblValidityDays.Size = new System.Drawing.Size(80, 14);
+            this.lblValidityDays.Size = new System.Drawing.Size(80, 20);
             this.lblValidityDays.TabIndex = 39;
             // 
             // txtValidityDays
@@ -603,7 +603,7 @@ namespace DrasaRia.ItemManageUI
             this.lblIsPoint.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblIsPoint.Location = new System.Drawing.Point(285, 220);
             this.lblIsPoint.Name = "lblIsPoint";
-            this.lblIsPoint.Size = new System.Drawing.Size(80, 14);
+            this.lblIsPoint.Size = new System.Drawing.Size(80, 20);
             this.lblIsPoint.TabIndex = 41;
             // 
             // comIsPoint
@@ -624,7 +624,7 @@ namespace DrasaRia.ItemManageUI
             this.lblPointValue.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblPointValue.Location = new System.Drawing.Point(560, 220);
             this.lblPointValue.Name = "lblPointValue";
-            this.lblPointValue.Size = new System.Drawing.Size(80, 14);
+            this.lblPointValue.Size = new System.Drawing.Size(80, 20);
             this.lblPointValue.TabIndex = 43;
             // 
             // txtPointValue
@@ -645,7 +645,7 @@ namespace DrasaRia.ItemManageUI
             this.lblColor.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblColor.Location = new System.Drawing.Point(10, 254);
             this.lblColor.Name = "lblColor";
-            this.lblColor.Size = new System.Drawing.Size(80, 14);
+            this.lblColor.Size = new System.Drawing.Size(80, 20);
             this.lblColor.TabIndex = 45;
             // 
             // txtColor
@@ -664,7 +664,7 @@ namespace DrasaRia.ItemManageUI
             this.lblSize.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblSize.Location = new System.Drawing.Point(285, 254);
             this.lblSize.Name = "lblSize";
-            this.lblSize.Size = new System.Drawing.Size(80, 14);
+            this.lblSize.Size = new System.Drawing.Size(80, 20);
             this.lblSize.TabIndex = 47;
             // 
             // txtSize
@@ -683,7 +683,7 @@ namespace DrasaRia.ItemManageUI
             this.lblgrossWeight.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblgrossWeight.Location = new System.Drawing.Point(560, 254);
             this.lblgrossWeight.Name = "lblgrossWeight";
-            this.lblgrossWeight.Size = new System.Drawing.Size(80, 14);
+            this.lblgrossWeight.Size = new System.Drawing.Size(80, 20);
             this.lblgrossWeight.TabIndex = 49;
             // 
             // txtgrossWeight
@@ -702,7 +702,7 @@ namespace DrasaRia.ItemManageUI
             this.lblSortNo.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblSortNo.Location = new System.Drawing.Point(10, 288);
             this.lblSortNo.Name = "lblSortNo";
-            this.lblSortNo.Size = new System.Drawing.Size(80, 14);
+            this.lblSortNo.Size = new System.Drawing.Size(80, 20);
             this.lblSortNo.TabIndex = 51;
             // 
             // numericUpDown1
@@ -723,7 +723,7 @@ namespace DrasaRia.ItemManageUI
             this.lblRate.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblRate.Location = new System.Drawing.Point(285, 288);
             this.lblRate.Name = "lblRate";
-            this.lblRate.Size = new System.Drawing.Size(80, 14);
+            this.lblRate.Size = new System.Drawing.Size(80, 20);
             this.lblRate.TabIndex = 53;
             // 
             // lblRateText
@@ -744,7 +744,7 @@ namespace DrasaRia.ItemManageUI
             this.lblCreate.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblCreate.Location = new System.Drawing.Point(560, 288);
             this.lblCreate.Name = "lblCreate";
-            this.lblCreate.Size = new System.Drawing.Size(80, 14);
+            this.lblCreate.Size = new System.Drawing.Size(80, 20);
             this.lblCreate.TabIndex = 55;
             // 
             // lblCreatetime
@@ -765,7 +765,7 @@ namespace DrasaRia.ItemManageUI
             this.lblItemType.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblItemType.Location = new System.Drawing.Point(10, 322);
             this.lblItemType.Name = "lblItemType";
-            this.lblItemType.Size = new System.Drawing.Size(80, 14);
+            this.lblItemType.Size = new System.Drawing.Size(80, 20);
             this.lblItemType.TabIndex = 57;
             // 
             // pnlItemType
@@ -818,7 +818,7 @@ namespace DrasaRia.ItemManageUI
             this.lblMeasureFlag.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblMeasureFlag.Location = new System.Drawing.Point(10, 356);
             this.lblMeasureFlag.Name = "lblMeasureFlag";
-            this.lblMeasureFlag.Size = new System.Drawing.Size(80, 14);
+            this.lblMeasureFlag.Size = new System.Drawing.Size(80, 20);
             this.lblMeasureFlag.TabIndex = 62;
             // 
             // pnlMeasureFlag
@@ -894,7 +894,7 @@ namespace DrasaRia.ItemManageUI
             this.lblStatus.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblStatus.Location = new System.Drawing.Point(10, 390);
             this.lblStatus.Name = "lblStatus";
-            this.lblStatus.Size = new System.Drawing.Size(80, 14);
+            this.lblStatus.Size = new System.Drawing.Size(80, 20);
             this.lblStatus.TabIndex = 69;
             // 
             // pnlStatus
@@ -1005,7 +1005,7 @@ namespace DrasaRia.ItemManageUI
             this.lblRemark.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblRemark.Location = new System.Drawing.Point(10, 458);
             this.lblRemark.Name = "lblRemark";
-            this.lblRemark.Size = new System.Drawing.Size(80, 14);
+            this.lblRemark.Size = new System.Drawing.Size(80, 20);
             this.lblRemark.TabIndex = 80;
             // 
             // txtRemark
@@ -1024,7 +1024,7 @@ namespace DrasaRia.ItemManageUI
             this.lblVipPrice2.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblVipPrice2.Location = new System.Drawing.Point(10, 16);
             this.lblVipPrice2.Name = "lblVipPrice2";
-            this.lblVipPrice2.Size = new System.Drawing.Size(80, 14);
+            this.lblVipPrice2.Size = new System.Drawing.Size(80, 20);
             this.lblVipPrice2.TabIndex = 82;
             // 
             // txtVipPrice2
@@ -1044,7 +1044,7 @@ namespace DrasaRia.ItemManageUI
             this.lblVipPrice3.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblVipPrice3.Location = new System.Drawing.Point(285, 16);
             this.lblVipPrice3.Name = "lblVipPrice3";
-            this.lblVipPrice3.Size = new System.Drawing.Size(80, 14);
+            this.lblVipPrice3.Size = new System.Drawing.Size(80, 20);
             this.lblVipPrice3.TabIndex = 84;
             // 
             // txtVipPrice3
@@ -1064,7 +1064,7 @@ namespace DrasaRia.ItemManageUI
             this.lblVipPrice4.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblVipPrice4.Location = new System.Drawing.Point(560, 16);
             this.lblVipPrice4.Name = "lblVipPrice4";
-            this.lblVipPrice4.Size = new System.Drawing.Size(80, 14);
+            this.lblVipPrice4.Size = new System.Drawing.Size(80, 20);
             this.lblVipPrice4.TabIndex = 86;
             // 
             // txtVipPrice4
@@ -1084,7 +1084,7 @@ namespace DrasaRia.ItemManageUI
             this.lblVipPrice5.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblVipPrice5.Location = new System.Drawing.Point(10, 50);
             this.lblVipPrice5.Name = "lblVipPrice5";
-            this.lblVipPrice5.Size = new System.Drawing.Size(80, 14);
+            this.lblVipPrice5.Size = new System.Drawing.Size(80, 20);
             this.lblVipPrice5.TabIndex = 88;
             // 
             // txtVipPrice5
@@ -1104,7 +1104,7 @@ namespace DrasaRia.ItemManageUI
             this.lblWholePrice2.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblWholePrice2.Location = new System.Drawing.Point(285, 50);
             this.lblWholePrice2.Name = "lblWholePrice2";
-            this.lblWholePrice2.Size = new System.Drawing.Size(80, 14);
+            this.lblWholePrice2.Size = new System.Drawing.Size(80, 20);
             this.lblWholePrice2.TabIndex = 90;
             // 
             // txtWholePrice2
@@ -1124,7 +1124,7 @@ namespace DrasaRia.ItemManageUI
             this.lblWholePrice3.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblWholePrice3.Location = new System.Drawing.Point(560, 50);
             this.lblWholePrice3.Name = "lblWholePrice3";
-            this.lblWholePrice3.Size = new System.Drawing.Size(80, 14);
+            this.lblWholePrice3.Size = new System.Drawing.Size(80, 20);
             this.lblWholePrice3.TabIndex = 92;
             // 
             // txtWholePrice3
@@ -1144,7 +1144,7 @@ namespace DrasaRia.ItemManageUI
             this.lblWholePrice4.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblWholePrice4.Location = new System.Drawing.Point(10, 84);
             this.lblWholePrice4.Name = "lblWholePrice4";
-            this.lblWholePrice4.Size = new System.Drawing.Size(80, 14);
+            this.lblWholePrice4.Size = new System.Drawing.Size(80, 20);
             this.lblWholePrice4.TabIndex = 94;
             // 
             // txtWholePrice4
@@ -1164,7 +1164,7 @@ namespace DrasaRia.ItemManageUI
             this.lblWholePrice5.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblWholePrice5.Location = new System.Drawing.Point(285, 84);
             this.lblWholePrice5.Name = "lblWholePrice5";
-            this.lblWholePrice5.Size = new System.Drawing.Size(80, 14);
+            this.lblWholePrice5.Size = new System.Drawing.Size(80, 20);
             this.lblWholePrice5.TabIndex = 96;
             // 
             // txtWholePrice5
@@ -1184,7 +1184,7 @@ namespace DrasaRia.ItemManageUI
             this.lblMinStock.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblMinStock.Location = new System.Drawing.Point(560, 84);
             this.lblMinStock.Name = "lblMinStock";
-            this.lblMinStock.Size = new System.Drawing.Size(80, 14);
+            this.lblMinStock.Size = new System.Drawing.Size(80, 20);
             this.lblMinStock.TabIndex = 98;
             // 
             // txtMinStock
@@ -1203,7 +1203,7 @@ namespace DrasaRia.ItemManageUI
             this.lblMaxStock.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblMaxStock.Location = new System.Drawing.Point(10, 118);
             this.lblMaxStock.Name = "lblMaxStock";
-            this.lblMaxStock.Size = new System.Drawing.Size(80, 14);
+            this.lblMaxStock.Size = new System.Drawing.Size(80, 20);
             this.lblMaxStock.TabIndex = 100;
             // 
             // txtMaxStock
@@ -1222,7 +1222,7 @@ namespace DrasaRia.ItemManageUI
             this.lblDeductType.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblDeductType.Location = new System.Drawing.Point(285, 118);
             this.lblDeductType.Name = "lblDeductType";
-            this.lblDeductType.Size = new System.Drawing.Size(80, 14);
+            this.lblDeductType.Size = new System.Drawing.Size(80, 20);
             this.lblDeductType.TabIndex = 102;
             // 
             // cmbDeductType
@@ -1243,7 +1243,7 @@ namespace DrasaRia.ItemManageUI
             this.lblDeductValue.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblDeductValue.Location = new System.Drawing.Point(560, 118);
             this.lblDeductValue.Name = "lblDeductValue";
-            this.lblDeductValue.Size = new System.Drawing.Size(80, 14);
+            this.lblDeductValue.Size = new System.Drawing.Size(80, 20);
             this.lblDeductValue.TabIndex = 104;
             // 
             // txtDeductValue
@@ -1262,7 +1262,7 @@ namespace DrasaRia.ItemManageUI
             this.label34.Font = new System.Drawing.Font("宋体", 10.5F);
             this.label34.Location = new System.Drawing.Point(10, 152);
             this.label34.Name = "label34";
-            this.label34.Size = new System.Drawing.Size(80, 14);
+            this.label34.Size = new System.Drawing.Size(80, 20);
             this.label34.TabIndex = 106;
             // 
             // txtkitchen
@@ -1292,7 +1292,7 @@ namespace DrasaRia.ItemManageUI
             this.lblDynamic.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblDynamic.Location = new System.Drawing.Point(10, 186);
             this.lblDynamic.Name = "lblDynamic";
-            this.lblDynamic.Size = new System.Drawing.Size(80, 14);
+            this.lblDynamic.Size = new System.Drawing.Size(80, 20);
             this.lblDynamic.TabIndex = 109;
             // 
             // btnAddDynamic
@@ -1382,7 +1382,7 @@ namespace DrasaRia.ItemManageUI
             this.lblChooineCode.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblChooineCode.Location = new System.Drawing.Point(10, 16);
             this.lblChooineCode.Name = "lblChooineCode";
-            this.lblChooineCode.Size = new System.Drawing.Size(80, 14);
+            this.lblChooineCode.Size = new System.Drawing.Size(80, 20);
             this.lblChooineCode.TabIndex = 118;
             // 
             // txtChooineCode
@@ -1437,7 +1437,7 @@ namespace DrasaRia.ItemManageUI
             this.lblBarcode.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblBarcode.Location = new System.Drawing.Point(10, 226);
             this.lblBarcode.Name = "lblBarcode";
-            this.lblBarcode.Size = new System.Drawing.Size(80, 14);
+            this.lblBarcode.Size = new System.Drawing.Size(80, 20);
             this.lblBarcode.TabIndex = 122;
             // 
             // txtBarcode

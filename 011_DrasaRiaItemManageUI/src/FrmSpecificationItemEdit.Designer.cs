@@ -260,7 +260,7 @@ namespace DrasaRia.ItemManageUI
             this.lblSpuCode.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblSpuCode.Location = new System.Drawing.Point(10, 28);
             this.lblSpuCode.Name = "lblSpuCode";
-            this.lblSpuCode.Size = new System.Drawing.Size(80, 14);
+            this.lblSpuCode.Size = new System.Drawing.Size(80, 20);
             this.lblSpuCode.TabIndex = 7;
             // 
             // txtSpuCode
@@ -289,7 +289,7 @@ namespace DrasaRia.ItemManageUI
             this.lblSpuName.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblSpuName.Location = new System.Drawing.Point(300, 28);
             this.lblSpuName.Name = "lblSpuName";
-            this.lblSpuName.Size = new System.Drawing.Size(80, 14);
+            this.lblSpuName.Size = new System.Drawing.Size(80, 20);
             this.lblSpuName.TabIndex = 10;
             // 
             // txtSpuName
@@ -309,7 +309,7 @@ namespace DrasaRia.ItemManageUI
             this.lblPyCode.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblPyCode.Location = new System.Drawing.Point(590, 28);
             this.lblPyCode.Name = "lblPyCode";
-            this.lblPyCode.Size = new System.Drawing.Size(80, 14);
+            this.lblPyCode.Size = new System.Drawing.Size(80, 20);
             this.lblPyCode.TabIndex = 12;
             // 
             // txtPyCode
@@ -328,7 +328,7 @@ namespace DrasaRia.ItemManageUI
             this.lblCategory.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblCategory.Location = new System.Drawing.Point(10, 60);
             this.lblCategory.Name = "lblCategory";
-            this.lblCategory.Size = new System.Drawing.Size(80, 14);
+            this.lblCategory.Size = new System.Drawing.Size(80, 20);
             this.lblCategory.TabIndex = 14;
             // 
             // cmbCategoryId
@@ -349,7 +349,7 @@ namespace DrasaRia.ItemManageUI
             this.lblUnit.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblUnit.Location = new System.Drawing.Point(300, 60);
             this.lblUnit.Name = "lblUnit";
-            this.lblUnit.Size = new System.Drawing.Size(80, 14);
+            this.lblUnit.Size = new System.Drawing.Size(80, 20);
             this.lblUnit.TabIndex = 16;
             // 
             // cmbUnit
@@ -369,7 +369,7 @@ namespace DrasaRia.ItemManageUI
             this.lblBrand.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblBrand.Location = new System.Drawing.Point(590, 60);
             this.lblBrand.Name = "lblBrand";
-            this.lblBrand.Size = new System.Drawing.Size(80, 14);
+            this.lblBrand.Size = new System.Drawing.Size(80, 20);
             this.lblBrand.TabIndex = 18;
             // 
             // cmbBrand
@@ -389,7 +389,7 @@ namespace DrasaRia.ItemManageUI
             this.lblPlaceOrigin.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblPlaceOrigin.Location = new System.Drawing.Point(10, 92);
             this.lblPlaceOrigin.Name = "lblPlaceOrigin";
-            this.lblPlaceOrigin.Size = new System.Drawing.Size(80, 14);
+            this.lblPlaceOrigin.Size = new System.Drawing.Size(80, 20);
             this.lblPlaceOrigin.TabIndex = 20;
             // 
             // cmbVender
@@ -409,7 +409,7 @@ namespace DrasaRia.ItemManageUI
             this.label4.Font = new System.Drawing.Font("宋体", 10.5F);
             this.label4.Location = new System.Drawing.Point(300, 92);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(80, 14);
+            this.label4.Size = new System.Drawing.Size(80, 20);
             this.label4.TabIndex = 22;
             // 
             // txtSelfNum
@@ -429,7 +429,7 @@ namespace DrasaRia.ItemManageUI
             this.lblDeductType.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblDeductType.Location = new System.Drawing.Point(590, 92);
             this.lblDeductType.Name = "lblDeductType";
-            this.lblDeductType.Size = new System.Drawing.Size(80, 14);
+            this.lblDeductType.Size = new System.Drawing.Size(80, 20);
             this.lblDeductType.TabIndex = 24;
             // 
             // cmbDeductType
@@ -450,7 +450,7 @@ namespace DrasaRia.ItemManageUI
             this.lblDeductValue.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblDeductValue.Location = new System.Drawing.Point(10, 124);
             this.lblDeductValue.Name = "lblDeductValue";
-            this.lblDeductValue.Size = new System.Drawing.Size(80, 14);
+            this.lblDeductValue.Size = new System.Drawing.Size(80, 20);
             this.lblDeductValue.TabIndex = 26;
             // 
             // txtDeductValue
@@ -469,7 +469,7 @@ namespace DrasaRia.ItemManageUI
             this.lblIsStock.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblIsStock.Location = new System.Drawing.Point(300, 124);
             this.lblIsStock.Name = "lblIsStock";
-            this.lblIsStock.Size = new System.Drawing.Size(80, 14);
+            this.lblIsStock.Size = new System.Drawing.Size(80, 20);
             this.lblIsStock.TabIndex = 28;
             // 
             // chkIsStock
@@ -490,7 +490,7 @@ namespace DrasaRia.ItemManageUI
             this.label2.Font = new System.Drawing.Font("宋体", 10.5F);
             this.label2.Location = new System.Drawing.Point(590, 124);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(80, 14);
+            this.label2.Size = new System.Drawing.Size(80, 20);
             this.label2.TabIndex = 30;
             // 
             // chbIsPoint
@@ -511,7 +511,7 @@ namespace DrasaRia.ItemManageUI
             this.lblItemType.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblItemType.Location = new System.Drawing.Point(10, 156);
             this.lblItemType.Name = "lblItemType";
-            this.lblItemType.Size = new System.Drawing.Size(80, 14);
+            this.lblItemType.Size = new System.Drawing.Size(80, 20);
             this.lblItemType.TabIndex = 32;
             // 
             // panel2
@@ -552,7 +552,7 @@ namespace DrasaRia.ItemManageUI
             this.label5.Font = new System.Drawing.Font("宋体", 10.5F);
             this.label5.Location = new System.Drawing.Point(10, 188);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(80, 14);
+            this.label5.Size = new System.Drawing.Size(80, 20);
             this.label5.TabIndex = 36;
             // 
             // panel3
@@ -779,7 +779,7 @@ namespace DrasaRia.ItemManageUI
             this.lblstatus.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblstatus.Location = new System.Drawing.Point(10, 28);
             this.lblstatus.Name = "lblstatus";
-            this.lblstatus.Size = new System.Drawing.Size(80, 14);
+            this.lblstatus.Size = new System.Drawing.Size(80, 20);
             this.lblstatus.TabIndex = 53;
             // 
             // panel4
@@ -820,7 +820,7 @@ namespace DrasaRia.ItemManageUI
             this.label9.Font = new System.Drawing.Font("宋体", 10.5F);
             this.label9.Location = new System.Drawing.Point(300, 28);
             this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(80, 14);
+            this.label9.Size = new System.Drawing.Size(80, 20);
             this.label9.TabIndex = 57;
             // 
             // chkIsEnjoyVIPPrice
@@ -842,7 +842,7 @@ namespace DrasaRia.ItemManageUI
             this.label29.Font = new System.Drawing.Font("宋体", 10.5F);
             this.label29.Location = new System.Drawing.Point(590, 28);
             this.label29.Name = "label29";
-            this.label29.Size = new System.Drawing.Size(80, 14);
+            this.label29.Size = new System.Drawing.Size(80, 20);
             this.label29.TabIndex = 59;
             // 
             // chbIsFee
@@ -863,7 +863,7 @@ namespace DrasaRia.ItemManageUI
             this.label30.Font = new System.Drawing.Font("宋体", 10.5F);
             this.label30.Location = new System.Drawing.Point(10, 60);
             this.label30.Name = "label30";
-            this.label30.Size = new System.Drawing.Size(80, 14);
+            this.label30.Size = new System.Drawing.Size(80, 20);
             this.label30.TabIndex = 61;
             // 
             // txtPlaceOrigin
@@ -882,7 +882,7 @@ namespace DrasaRia.ItemManageUI
             this.lblValidityDays.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblValidityDays.Location = new System.Drawing.Point(300, 60);
             this.lblValidityDays.Name = "lblValidityDays";
-            this.lblValidityDays.Size = new System.Drawing.Size(80, 14);
+            this.lblValidityDays.Size = new System.Drawing.Size(80, 20);
             this.lblValidityDays.TabIndex = 63;
             // 
             // txtValidityDays
@@ -902,7 +902,7 @@ namespace DrasaRia.ItemManageUI
             this.lblProductionDate.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblProductionDate.Location = new System.Drawing.Point(590, 60);
             this.lblProductionDate.Name = "lblProductionDate";
-            this.lblProductionDate.Size = new System.Drawing.Size(80, 14);
+            this.lblProductionDate.Size = new System.Drawing.Size(80, 20);
             this.lblProductionDate.TabIndex = 65;
             // 
             // dtpProductionDate
@@ -924,7 +924,7 @@ namespace DrasaRia.ItemManageUI
             this.label33.Font = new System.Drawing.Font("宋体", 10.5F);
             this.label33.Location = new System.Drawing.Point(10, 92);
             this.label33.Name = "label33";
-            this.label33.Size = new System.Drawing.Size(80, 14);
+            this.label33.Size = new System.Drawing.Size(80, 20);
             this.label33.TabIndex = 67;
             // 
             // numericUpDown1
@@ -945,7 +945,7 @@ namespace DrasaRia.ItemManageUI
             this.lblgrade.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblgrade.Location = new System.Drawing.Point(300, 92);
             this.lblgrade.Name = "lblgrade";
-            this.lblgrade.Size = new System.Drawing.Size(80, 14);
+            this.lblgrade.Size = new System.Drawing.Size(80, 20);
             this.lblgrade.TabIndex = 69;
             // 
             // txtgrade
@@ -964,7 +964,7 @@ namespace DrasaRia.ItemManageUI
             this.lblcomponent.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblcomponent.Location = new System.Drawing.Point(590, 92);
             this.lblcomponent.Name = "lblcomponent";
-            this.lblcomponent.Size = new System.Drawing.Size(80, 14);
+            this.lblcomponent.Size = new System.Drawing.Size(80, 20);
             this.lblcomponent.TabIndex = 71;
             // 
             // txtcomponent
@@ -982,7 +982,7 @@ namespace DrasaRia.ItemManageUI
             this.lbluserDefined1.AutoSize = false;
             this.lbluserDefined1.Location = new System.Drawing.Point(10, 124);
             this.lbluserDefined1.Name = "lbluserDefined1";
-            this.lbluserDefined1.Size = new System.Drawing.Size(80, 14);
+            this.lbluserDefined1.Size = new System.Drawing.Size(80, 20);
             this.lbluserDefined1.TabIndex = 73;
             this.lbluserDefined1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lbluserDefined1_LinkClicked);
             // 
@@ -1001,7 +1001,7 @@ namespace DrasaRia.ItemManageUI
             this.lbluserDefined2.AutoSize = false;
             this.lbluserDefined2.Location = new System.Drawing.Point(300, 124);
             this.lbluserDefined2.Name = "lbluserDefined2";
-            this.lbluserDefined2.Size = new System.Drawing.Size(80, 14);
+            this.lbluserDefined2.Size = new System.Drawing.Size(80, 20);
             this.lbluserDefined2.TabIndex = 75;
             this.lbluserDefined2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lbluserDefined2_LinkClicked);
             // 
@@ -1020,7 +1020,7 @@ namespace DrasaRia.ItemManageUI
             this.lbluserDefined3.AutoSize = false;
             this.lbluserDefined3.Location = new System.Drawing.Point(590, 124);
             this.lbluserDefined3.Name = "lbluserDefined3";
-            this.lbluserDefined3.Size = new System.Drawing.Size(80, 14);
+            this.lbluserDefined3.Size = new System.Drawing.Size(80, 20);
             this.lbluserDefined3.TabIndex = 77;
             this.lbluserDefined3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lbluserDefined3_LinkClicked);
             // 
@@ -1039,7 +1039,7 @@ namespace DrasaRia.ItemManageUI
             this.lbluserDefined4.AutoSize = false;
             this.lbluserDefined4.Location = new System.Drawing.Point(10, 156);
             this.lbluserDefined4.Name = "lbluserDefined4";
-            this.lbluserDefined4.Size = new System.Drawing.Size(80, 14);
+            this.lbluserDefined4.Size = new System.Drawing.Size(80, 20);
             this.lbluserDefined4.TabIndex = 79;
             this.lbluserDefined4.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lbluserDefined4_LinkClicked);
             // 
@@ -1059,7 +1059,7 @@ namespace DrasaRia.ItemManageUI
             this.lblRemark.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblRemark.Location = new System.Drawing.Point(300, 156);
             this.lblRemark.Name = "lblRemark";
-            this.lblRemark.Size = new System.Drawing.Size(80, 14);
+            this.lblRemark.Size = new System.Drawing.Size(80, 20);
             this.lblRemark.TabIndex = 81;
             // 
             // txtRemark
@@ -1096,7 +1096,7 @@ namespace DrasaRia.ItemManageUI
             this.label10.Font = new System.Drawing.Font("宋体", 10.5F);
             this.label10.Location = new System.Drawing.Point(10, 28);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(80, 14);
+            this.label10.Size = new System.Drawing.Size(80, 20);
             this.label10.TabIndex = 84;
             // 
             // txtkitchen
@@ -1126,7 +1126,7 @@ namespace DrasaRia.ItemManageUI
             this.label12.Font = new System.Drawing.Font("宋体", 10.5F);
             this.label12.Location = new System.Drawing.Point(300, 28);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(80, 14);
+            this.label12.Size = new System.Drawing.Size(80, 20);
             this.label12.TabIndex = 87;
             // 
             // txtLab
@@ -1156,7 +1156,7 @@ namespace DrasaRia.ItemManageUI
             this.label11.Font = new System.Drawing.Font("宋体", 10.5F);
             this.label11.Location = new System.Drawing.Point(10, 60);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(80, 14);
+            this.label11.Size = new System.Drawing.Size(80, 20);
             this.label11.TabIndex = 90;
             // 
             // btnAddDynamic
