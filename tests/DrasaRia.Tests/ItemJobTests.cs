@@ -95,5 +95,31 @@ namespace DrasaRia.Tests
             Assert.Equal("IJSize2", SpecsGroupBLL.GetInstance().GetModel(group.Id).GroupName);
             Assert.Single(SpecsGroupBLL.GetInstance().GetResultMoudle("SZ", "IJSize", 100, 1).Data);
         }
+
+        // 新增服装商品 (FrmAddClorthesNew) saves a new style (CreateClothing) with its colour/size rows through
+        // SpuCommealBLL; the clothing edit (FrmItemclothesEdit, Modify) then adds a row in the Insert state.
+        [Fact]
+        public void ClothingStyleIsSavedWithItsColourSizeRowsAndGetsANewRowOnEdit()
+        {
+            var spu = new ItemSpuMaster { Id = Utils.GuidToStringID(), StoreId = "1", SpuCode = "IJCL1", SpuName = "IJShirt", ObjectState = DataState.CreateClothing };
+            ItemMaster Sku(string color, string size) => new ItemMaster
+            {
+                Id = Utils.GuidToStringID(), SpuId = spu.Id, SpuCode = spu.SpuCode, ItemCode = spu.SpuCode + color + size, ItemName = spu.SpuName,
+                Color = color, Size = size, PYCode = "IJSHIRT", RetailPrice = 20m, StoreId = "1", Status = "0", ItemType = "N", MeasureFlag = "P", ObjectState = DataState.Insert
+            };
+            var first = Sku("Red", "L");
+            var master = new SpuCommealMaster { SpuMaster = spu, ItemMaster = new List<ItemMaster> { first }, StockLedgerMaster = new List<StockLedgerMaster>(), itemExtMaster = new List<ItemExtMaster>() };
+            Assert.True(SpuCommealBLL.GetInstance().Save(master).IsSuccess);
+            var saved = ItemBLL.getInstance().GetModelByMultiCode("IJCL1RedL", string.Empty);
+            Assert.Equal("Red", saved.Color);
+            Assert.Equal("L", saved.Size);
+
+            spu.ObjectState = DataState.Modify;
+            first.ObjectState = DataState.Unchanged;
+            master.ItemMaster = new List<ItemMaster> { first, Sku("Red", "M") };
+            Assert.True(SpuCommealBLL.GetInstance().Save(master).IsSuccess);
+            Assert.NotNull(ItemBLL.getInstance().GetModelByMultiCode("IJCL1RedL", string.Empty));
+            Assert.Equal("M", ItemBLL.getInstance().GetModelByMultiCode("IJCL1RedM", string.Empty).Size);
+        }
     }
 }
