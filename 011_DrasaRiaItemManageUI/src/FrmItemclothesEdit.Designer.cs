@@ -707,7 +707,8 @@ namespace DrasaRia.ItemManageUI
             // dtpProductionDate
             // 
             this.dtpProductionDate.Font = new System.Drawing.Font("宋体", 10.5F);
-            this.dtpProductionDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpProductionDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpProductionDate.CustomFormat = "yyyy-MM-dd";
             this.dtpProductionDate.ShowCheckBox = true;
             this.dtpProductionDate.Location = new System.Drawing.Point(572, 220);
             this.dtpProductionDate.Name = "dtpProductionDate";

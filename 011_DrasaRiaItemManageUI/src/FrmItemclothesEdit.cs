@@ -141,17 +141,18 @@ namespace DrasaRia.ItemManageUI
             OldItemType = spuMaster.ItemType;
             listOldColorSize = ItemBLL.getInstance().GetItemSpu(spuMaster.SpuCode) ?? new List<ItemMaster>();
             listNewColorSize = new List<ItemMaster>(listOldColorSize);
-            foreach (ItemMaster item in listOldColorSize)
+            // 已有的颜色、尺码作为选择框的默认选中项：款式记下的编码与名称列表（"B,A,"）一一对应
+            string[] colorCodes = (spuMaster.ColorCodeList ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] colorNames = (spuMaster.ColorNameList ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < colorCodes.Length && i < colorNames.Length; i++)
             {
-                // 已有的颜色、尺码作为选择框的默认选中项
-                if (!string.IsNullOrEmpty(item.Define1) && ListColor.Find(p => p.SpecsCode == item.Define1) == null)
-                {
-                    ListColor.Add(new SpecsMaster { SpecsCode = item.Define1, SpecsName = item.Color });
-                }
-                if (!string.IsNullOrEmpty(item.Define2) && ListSize.Find(p => p.SpecsCode == item.Define2) == null)
-                {
-                    ListSize.Add(new SpecsMaster { SpecsCode = item.Define2, SpecsName = item.Size });
-                }
+                ListColor.Add(new SpecsMaster { SpecsCode = colorCodes[i], SpecsName = colorNames[i] });
+            }
+            string[] sizeCodes = (spuMaster.SizeCodeList ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] sizeNames = (spuMaster.SizeNameList ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < sizeCodes.Length && i < sizeNames.Length; i++)
+            {
+                ListSize.Add(new SpecsMaster { SpecsCode = sizeCodes[i], SpecsName = sizeNames[i] });
             }
             Bind(listNewColorSize);
         }
