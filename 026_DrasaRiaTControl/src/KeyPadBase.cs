@@ -86,6 +86,9 @@ namespace DrasaRia.TControl
         /// <summary>把按键序列送到当前输入框。</summary>
         protected virtual void SendText(string keys)
         {
+            // Mono's SendKeys takes in braces only key names and its own special characters ({1}, {.} throw).
+            if (keys != null && keys.Length == 3 && keys[0] == '{' && "+^%~(){}[]".IndexOf(keys[1]) < 0)
+                keys = keys.Substring(1, 1);
             if (!string.IsNullOrEmpty(keys))
                 SendKeys.Send(keys);
         }
