@@ -26,9 +26,9 @@ namespace DrasaRia.CommonTool
         public static string HeaderColor { get; set; } = "0,153,203";
 
         /// <summary>
-        /// 云后台RSA公钥 (Base64 X.509 SubjectPublicKeyInfo)
+        /// 云后台RSA公钥 (Base64 X.509 SubjectPublicKeyInfo), from App.config's YunRSAPublicKey
         /// </summary>
-        public static string RSAPublicKey { get; } = "<RSA_PUBLIC_KEY>";
+        public static string RSAPublicKey { get; } = System.Configuration.ConfigurationManager.AppSettings["YunRSAPublicKey"];
 
         /// <summary>
         /// MD5 of the UTF-8 bytes as 32 lower-case hex characters.

@@ -2,7 +2,8 @@
 // download, upload, store and terminal checks, pay configuration). It is not the real service: it answers
 // on 127.0.0.1 only, from its own SQLite data file, with the request and reply shapes the program's callers
 // (HttpPostBLL, DataSwap, PayConfiguration) read. Its tables have the program's own layout (POS_Schema.sql),
-// seed.sql fills a new data file, and batchSelect runs the SQL the program sends against that data.
+// seed.sql fills a new data file, and batchSelect runs the SQL the program sends against that data. What the
+// till encrypts with the cloud's public key it reads with its own private key, cloud_rsa_private.pem.
 // Start: mono CloudServer.exe PORT [DATAFILE]   (see README, "Cloud stand-in").
 using System;
 using System.Collections.Generic;
@@ -15,6 +16,10 @@ using System.Text;
 using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Encodings;
+using Org.BouncyCastle.Crypto.Engines;
+using Org.BouncyCastle.Security;
 
 namespace DrasaRia.CloudServer
 {
@@ -207,7 +212,11 @@ namespace DrasaRia.CloudServer
             JObject ledger = (JObject)req["rechargeledger"];
             DataTable c = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, ledger.Value<string>("custId"));
             if (c.Rows.Count == 0) return Fail("1", "会员不存在");
-            decimal amt = ledger.Value<decimal>("rechargeAmt") + ledger.Value<decimal?>("freeAmt").GetValueOrDefault();
+            // sign is the ledger id and amounts encrypted with the cloud's public key; the amounts are taken from it.
+            JObject sign = JObject.Parse(RsaDecrypt(req.Value<string>("sign") ?? ""));
+            if (sign.Value<string>("rechargeledgerId") != ledger.Value<string>("id") || sign.Value<decimal>("rechargeAmt") != ledger.Value<decimal>("rechargeAmt"))
+                return Fail("1", "签名校验失败");
+            decimal amt = sign.Value<decimal>("rechargeAmt") + sign.Value<decimal>("freeAmt");
             decimal balance = Convert.ToDecimal(c.Rows[0]["ttlRecharge"]) + amt;
             if (balance < 0) return Fail("1", "会员余额不足");
             string rechargeNo = "RCU" + DateTime.Now.ToString("yyMMddHHmmssfff");
@@ -216,6 +225,27 @@ namespace DrasaRia.CloudServer
                 ledger.Value<string>("id"), storeId, c.Rows[0]["id"], ledger.Value<string>("salesId"), ledger.Value<string>("rechargeType"), amt, balance, rechargeNo);
             JObject cust = Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", c.Rows[0]["id"]).Rows[0]);
             return Ok(new JObject { ["customer"] = cust, ["rechargeNo"] = rechargeNo });
+        }
+
+        // PKCS#1 v1.5 with the stand-in's private key (cloud_rsa_private.pem, whose public key is the till's YunRSAPublicKey),
+        // block by block, so both one-block (RSAEncrypt) and sectioned (RsaSectionEncrypt) texts are read.
+        private static string RsaDecrypt(string base64)
+        {
+            string pem = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cloud_rsa_private.pem"));
+            string key = string.Concat(pem.Split('\n').SkipWhile(l => !l.StartsWith("-----BEGIN")).Skip(1).TakeWhile(l => !l.StartsWith("-----END")).Select(l => l.Trim()));
+            IAsymmetricBlockCipher cipher = new Pkcs1Encoding(new RsaEngine());
+            cipher.Init(false, PrivateKeyFactory.CreateKey(Convert.FromBase64String(key)));
+            byte[] data = Convert.FromBase64String(base64);
+            int size = cipher.GetInputBlockSize();
+            using (MemoryStream plain = new MemoryStream())
+            {
+                for (int offset = 0; offset < data.Length; offset += size)
+                {
+                    byte[] block = cipher.ProcessBlock(data, offset, Math.Min(size, data.Length - offset));
+                    plain.Write(block, 0, block.Length);
+                }
+                return Encoding.UTF8.GetString(plain.ToArray());
+            }
         }
 
         private object LedgerBySales(string storeId, string salesId)

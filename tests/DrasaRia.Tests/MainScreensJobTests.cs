@@ -104,5 +104,49 @@ namespace DrasaRia.Tests
                 SysConfig.ElecPrefixItem = prefix;
             }
         }
+
+        // 会员支付 on the self-service screen as ExecuteReChargePay runs it (SalesCtr): the debit is encrypted with
+        // App.config's cloud key and the cloud stand-in takes 5.50 from member 8001's balance of 100, in its ledger.
+        [Fact]
+        public void SelfServiceMemberPayDebitsTheCloudBalance()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cloud-" + System.Guid.NewGuid().ToString("N") + ".db");
+            var cloud = new DrasaRia.CloudServer.CloudServer(port, data);
+            cloud.Start();
+            string custDomain = DrasaRia.API.APICommonData.GetInstance()._httpCustDomainURL;
+            try
+            {
+                DrasaRia.API.APICommonData.HttpRegURL = cloud.BaseUrl;
+                DrasaRia.API.APICommonData.GetInstance()._httpCustDomainURL = cloud.BaseUrl; // App.config's AposCustsDomainURL
+                Assert.True(StoreBLL.GetInstance().RegYunStoreInfo("1", "S0001", "", "13800000001", "123456", "门店"));
+                DrasaRia.API.APICommonData.GetInstance().StoreSysCode = "S0001";
+                DrasaRia.API.APICommonData.GetInstance().userId = "13800000001";
+                DrasaRia.API.APICommonData.GetInstance().userPassword = "123456";
+                Assert.Equal("0", DrasaRia.API.HttpPostBLL.GetTokenByAutoLogin());
+
+                var cust = new DrasaRia.CustManage.Entity.CustMaster { id = "CU1", custCode = "8001", ttlRecharge = 100m };
+                var payment = new PaymentMaster();
+                string salesId = Utils.GuidToStringID();
+                var pay = new SalesPayMaster { Id = salesId, SalesId = salesId, POSId = "001", PayId = "P3", StoreId = "1", PayName = "储值卡", PayAmt = 5.5m };
+                var model = new DrasaRia.CustManage.Entity.CustRechargeLedgerMaster { custCardPays = new List<DrasaRia.CustManage.Entity.CustCardPay>() };
+                Assert.Equal(ReturnType.ExecSuccess, SalesCtr.RechargePayByRatio(model, cust, payment, pay, out string msg));
+                Assert.Equal(94.5m, payment.Balance);
+                Assert.Equal(94.5m, SalesCtr.SelQuerySalesPayState(salesId, "").paymentBalance);
+            }
+            finally
+            {
+                cloud.Stop();
+                DrasaRia.API.APICommonData.GetInstance()._httpCustDomainURL = custDomain;
+                DrasaRia.API.APICommonData.GetInstance().userId = null;
+                DrasaRia.API.APICommonData.GetInstance().loginToken = new DrasaRia.API.TokenMaster();
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User", null);
+                SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+                System.IO.File.Delete(data);
+            }
+        }
     }
 }
