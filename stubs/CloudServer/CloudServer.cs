@@ -173,6 +173,13 @@ namespace DrasaRia.CloudServer
             if (path == "/order/posPreSalesh/detail") return TableDetail(storeId, q("tableId"));
             if (path == "/order/posPreSalesh/settleTableOrder") return SettleTableOrder(storeId, JObject.Parse(body));
             if (path == "/order/posPreSalesh/clearTableOrder") return ClearTable(storeId, q("tableId"));
+            // Reservations and advance orders (预约 FrmAppointment, 预订 FrmAdVanceOrder, FrmAppointmentAdd).
+            if (path == "/api/posSalesadvanceorderh/add") return SaveAdvance(storeId, JObject.Parse(body), false);
+            if (path == "/api/posSalesadvanceorderh/edit") return SaveAdvance(storeId, JObject.Parse(body), true);
+            if (path == "/api/posSalesadvanceorderh/delBatch") return DeleteAdvance(storeId, JArray.Parse(body));
+            if (path == "/api/posSalesadvanceorderh/page") return AdvancePage(q("storeId"), FromMillis(q("starttime")), FromMillis(q("endtime")), true, q("fuzzySearch"), q("useStatus"), null, q("page"), q("limit"));
+            if (path == "/api/salesAdvanceOrder/getSalesadVanceOrderPage") return AdvancePage(q("storeId"), Day(q("startDate"), false), Day(q("endDate"), true), q("queryMode") == "2", q("fuzzySearch"), null, q("orderStatus"), q("page"), q("limit"));
+            if (path == "/api/posSalesadvanceorderdetail/getSalesadVanceOrderDetailPage") return AdvanceDetailPage(q("storeId"), q("advanceOrderId"), q("itemSearch"));
             status = 404;
             return Fail("404", "stand-in has no route " + path);
         }
@@ -931,6 +938,92 @@ namespace DrasaRia.CloudServer
                 cmd.ExecuteNonQuery();
             }
         }
+        #endregion
+
+        #region reservations and advance orders (FrmAppointment, FrmAdVanceOrder)
+        // A reservation (预约) or advance order (预订) is a row of cloud_advance_order: the order as the till
+        // sent it (body, with its lines) and the columns the lists filter on. The cloud numbers a new order
+        // and its lines; an edit replaces what the till sends; a delete marks the rows deleted.
+        private object SaveAdvance(string storeId, JObject order, bool edit)
+        {
+            string id = order.Value<string>("id");
+            if (edit)
+            {
+                DataTable old = Query("SELECT body, useStatus FROM cloud_advance_order WHERE storeId=@p0 AND id=@p1 AND isDelete='0'", storeId, id);
+                if (old.Rows.Count == 0) return Fail("1", "预约单不存在");
+                if (old.Rows[0]["useStatus"].ToString() == "1") return Fail("1", "预约单已完成");
+                JObject stored = JObject.Parse(old.Rows[0]["body"].ToString());
+                stored.Merge(order, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace, MergeNullValueHandling = MergeNullValueHandling.Ignore });
+                order = stored;
+            }
+            else
+            {
+                id = Guid.NewGuid().ToString("N");
+                int n = Convert.ToInt32(Query("SELECT COUNT(*) FROM cloud_advance_order WHERE storeId=@p0", storeId).Rows[0][0]);
+                order["id"] = id;
+                order["advanceNo"] = string.Format("YY{0}{1}{2:0000}", storeId, DateTime.Now.ToString("yyyyMMdd"), n + 1);
+                order["createdTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                order["useStatus"] = 0;
+                order["orderStatus"] = 0;
+                order["isDelete"] = "0";
+            }
+            int line = 0;
+            foreach (JObject detail in order["details"] as JArray ?? new JArray())
+            {
+                if (string.IsNullOrEmpty(detail.Value<string>("id"))) detail["id"] = Guid.NewGuid().ToString("N");
+                detail["advanceOrderId"] = id;
+                detail["sortNo"] = ++line;
+                if (detail["isPresent"] == null || detail["isPresent"].Type == JTokenType.Null) detail["isPresent"] = "0";
+            }
+            Execute("INSERT OR REPLACE INTO cloud_advance_order(id,storeId,advanceNo,custName,custPhone,transDate,startTime,useStatus,orderStatus,isDelete,body) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,'0',@p9)",
+                id, storeId, order.Value<string>("advanceNo"), order.Value<string>("custName"), order.Value<string>("custPhone"), order.Value<string>("transDate"),
+                order.Value<string>("startTime"), order.Value<int?>("useStatus") ?? 0, order.Value<int?>("orderStatus") ?? 0, order.ToString(Formatting.None));
+            return Ok(id);
+        }
+
+        private object DeleteAdvance(string storeId, JArray ids)
+        {
+            int n = 0;
+            using (SQLiteConnection conn = Open())
+            using (SQLiteTransaction tran = conn.BeginTransaction())
+            {
+                foreach (JToken id in ids)
+                    using (SQLiteCommand cmd = new SQLiteCommand("UPDATE cloud_advance_order SET isDelete='1' WHERE storeId=@s AND id=@i AND isDelete='0'", conn, tran))
+                    {
+                        cmd.Parameters.AddWithValue("@s", storeId);
+                        cmd.Parameters.AddWithValue("@i", (string)id);
+                        n += cmd.ExecuteNonQuery();
+                    }
+                if (n != ids.Count) return Fail("1", "预约单不存在");
+                tran.Commit();
+            }
+            return Ok(n);
+        }
+
+        // The store's orders whose appointment time (or, for the advance-order list's order-time query, order
+        // time) falls in the range, newest first; the search finds an order number, name or phone.
+        private object AdvancePage(string storeId, DateTime? from, DateTime? to, bool byStart, string search, string useStatus, string orderStatus, string page, string limit)
+        {
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            List<JObject> rows = Query("SELECT * FROM cloud_advance_order WHERE storeId=@p0 AND isDelete='0' AND (@p1 IS NULL OR @p1='' OR advanceNo LIKE '%'||@p1||'%' OR custName LIKE '%'||@p1||'%' OR custPhone LIKE '%'||@p1||'%')"
+                + " AND (@p2 IS NULL OR @p2='' OR useStatus=@p2) AND (@p3 IS NULL OR @p3='' OR orderStatus=@p3) ORDER BY transDate DESC", storeId, search, useStatus, orderStatus).Rows.Cast<DataRow>()
+                .Where(r => DateTime.TryParse(r[byStart ? "startTime" : "transDate"].ToString(), out DateTime t) && (from == null || t >= from) && (to == null || t <= to))
+                .Select(r => JObject.Parse(r["body"].ToString())).ToList();
+            return new JObject { ["code"] = "0", ["msg"] = "成功", ["current"] = p, ["pages"] = (rows.Count + l - 1) / l, ["size"] = l, ["total"] = rows.Count, ["records"] = new JArray(rows.Skip((p - 1) * l).Take(l)) };
+        }
+
+        private object AdvanceDetailPage(string storeId, string orderId, string search)
+        {
+            DataTable order = Query("SELECT body FROM cloud_advance_order WHERE storeId=@p0 AND id=@p1", storeId, orderId);
+            List<JToken> lines = order.Rows.Count == 0 ? new List<JToken>() : (JObject.Parse(order.Rows[0]["body"].ToString())["details"] as JArray ?? new JArray())
+                .Where(d => string.IsNullOrEmpty(search) || (d.Value<string>("itemCode") ?? "").Contains(search) || (d.Value<string>("itemName") ?? "").Contains(search)).ToList();
+            return new JObject { ["code"] = "0", ["msg"] = "成功", ["current"] = 1, ["pages"] = 1, ["size"] = lines.Count, ["total"] = lines.Count, ["records"] = new JArray(lines) };
+        }
+
+        // The reservation list sends its range as the till's local milliseconds since 1970; the advance-order list as days.
+        private static DateTime? FromMillis(string ms) => long.TryParse(ms, out long v) ? new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(v).ToLocalTime() : (DateTime?)null;
+
+        private static DateTime? Day(string text, bool end) => DateTime.TryParse(text, out DateTime d) ? (end ? d.Date.AddDays(1).AddTicks(-1) : d.Date) : (DateTime?)null;
         #endregion
 
         #region pay gateway

@@ -59,3 +59,5 @@ INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowCh
 VALUES ('P3', '1', 'AD', '储值卡', 1, '0', 0, 0, 3, 0, 1, '1', 0, 1, '0', '1', '0', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
 -- Orders standing on the life-service tables (FrmXxMain): the order as the till sent it, open or paid.
 CREATE TABLE IF NOT EXISTS cloud_table_order (id TEXT PRIMARY KEY, storeId TEXT, tableId TEXT, salesNo TEXT, salesAmt NUMERIC, status TEXT, body TEXT, createdTime TEXT);
+-- Reservations and advance orders (FrmAppointment, FrmAdVanceOrder): the order as the till sent it, with its lines.
+CREATE TABLE IF NOT EXISTS cloud_advance_order (id TEXT PRIMARY KEY, storeId TEXT, advanceNo TEXT, custName TEXT, custPhone TEXT, transDate TEXT, startTime TEXT, useStatus INTEGER, orderStatus INTEGER, isDelete TEXT, body TEXT);

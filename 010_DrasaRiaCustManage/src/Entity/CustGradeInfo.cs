@@ -198,11 +198,11 @@ namespace DrasaRia.CustManage.Entity
         POST = 1,
         PUT = 2,
         DELETE = 3,
-        // The names the appointment and advance-order calls give: post sends the batch delete,
-        // Delete and UpdateOrCancel are their own operations.
+        // The names the appointment and advance-order calls give: their deletes (Delete, UpdateOrCancel)
+        // are the batch delete that the call posts (post).
         post = POST,
-        Delete = DELETE,
-        UpdateOrCancel = 4,
+        Delete = post,
+        UpdateOrCancel = post,
         // The names the member, grade, deposit, appointment and unit calls give: adding and
         // creating post, updating puts, the label list (NONE) is the query.
         Add = POST,
