@@ -13,6 +13,14 @@ VALUES ('1', '1', '0001', '1001', '管理员', 'e10adc3949ba59abbe56e057f20f883e
 -- import (FrmImportItem) and the pack and add-on items give their items, which FrmAddPackingItem calls 默认品牌.
 INSERT INTO POS_Brand (Id, StoreId, BrandCode, BrandName, PYCode, IsSys, IsDelete, IsUpload, CreatedTime)
 VALUES ('1', '1', '00000', '默认品牌', 'MRPP', 1, 0, 0, datetime('now', 'localtime'));
+-- The store's system unit (00), category (00) and vendor (00000), IsSys 1, beside the brand: the defaults FrmAddItem sets
+-- (DefaultSet), FrmAddPackingItem requires (默认供应商/类别) and the upgrade's 无码商品 999999999 (SysINITBLL.InitItem) gets.
+INSERT INTO POS_Unit (Id, StoreId, UnitCode, UnitName, PyCode, IsSys, IsDelete, IsUpload, CreatedTime)
+VALUES ('1', '1', '00', '默认单位', 'MRDW', 1, 0, 0, datetime('now', 'localtime'));
+INSERT INTO POS_Category (Id, CateCode, CateName, PId, StoreId, SortNo, IsSys, IsDelete, IsUpload, IsShowFront, CreatedTime)
+VALUES ('1', '00', '默认类别', '0', '1', 0, 1, 0, 0, 1, datetime('now', 'localtime'));
+INSERT INTO POS_Vendor (Id, VendorCode, VendorName, StoreId, IsSys, Disabled, PYCode, IsDelete, IsUpload, CreatedTime)
+VALUES ('1', '00000', '默认供应商', '1', 1, 0, 'MRGYS', 0, 0, datetime('now', 'localtime'));
 -- Cash, the one payment a fresh store offers (its symbol is the till's currency symbol); other
 -- methods are added in the payment list.
 INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime)

@@ -109,6 +109,21 @@ namespace DrasaRia.SysManage.BLL
         }
 
         /// <summary>
+        /// 门店缺少的系统数据：默认颜色组、尺码组，无码商品（挂系统单位、类别、品牌、供应商）
+        /// </summary>
+        internal List<DBSQLCommand> InitStoreData(string StoreId)
+        {
+            ISQLHelper helper = SQLHelper.GetInstance().GetSQLHelper();
+            Func<string, string> sysId = table => Convert.ToString(helper.ExecuteScalar("SELECT Id FROM " + table + " WHERE IsSys=1 AND IsDelete=0 LIMIT 1;", null));
+            List<DBSQLCommand> lst = new List<DBSQLCommand>();
+            if (helper.ExecuteScalar("SELECT 1 FROM POS_SpecsGroup WHERE Id=@Id;", new SQLiteParameter[] { new SQLiteParameter("@Id", StoreId + "CLGroup00") }) == null)
+                lst.Add(InitSPUspecs(StoreId));
+            if (helper.ExecuteScalar("SELECT 1 FROM POS_Item WHERE ItemCode='999999999';", null) == null)
+                lst.Add(InitItem(StoreId, sysId("POS_Unit"), sysId("POS_Category"), sysId("POS_Brand"), sysId("POS_Vendor")));
+            return lst;
+        }
+
+        /// <summary>
         /// 初始化后保留数据库版本（版本表被清空后重写当前版本，避免重复升级）
         /// </summary>
         private List<KeyValuePair<string, string>> ModifyTabNameList

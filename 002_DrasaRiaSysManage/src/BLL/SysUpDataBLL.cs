@@ -268,6 +268,8 @@ namespace DrasaRia.SysManage.BLL
                 {
                     sCommandList.Add(sCommand);
                 }
+
+                sCommandList.AddRange(SysINITBLL.GetInstance().InitStoreData(strStoreId));
             }
             
 
