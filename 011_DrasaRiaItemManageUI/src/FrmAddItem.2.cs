@@ -549,14 +549,13 @@ namespace DrasaRia.ItemManageUI
                     commeal.ObjectState = DataState.Added;
                     if (rbnItemType.Checked)
                     {
-                        // 大包装：本商品为主，子商品记在包装字段，并复制一份子商品
+                        // 大包装：本商品为主，子商品记在包装字段（子商品已由 FrmAddPackingItem 保存）
                         commeal.ItemCode = ItemMaster.ItemCode;
                         commeal.ItemName = ItemMaster.ItemName;
                         commeal.RetailPrice = ItemMaster.RetailPrice;
                         commeal.PackagingCode = item.ItemCode;
                         commeal.PackagingId = item.Id;
                         commeal.PItemId = item.Id;
-                        ItemCopyMaster.Add(JsonConvert.DeserializeObject<ItemCopyMaster>(JsonConvert.SerializeObject(item)));
                     }
                     else
                     {
