@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DrasaRia.Common;
 using DrasaRia.Device.Printer;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
@@ -131,6 +132,26 @@ namespace DrasaRia.Tests
             {
                 HardwareSettingBLL.GetInstance().SaveHWSettingMaster(saved);
             }
+        }
+
+        [Fact]
+        public void TheUpgradeGivesAFreshStoreItsNoCodeItemAndDefaultColourSizeGroups()
+        {
+            // FrmMain.btnNoCode_Click sells through this item; it stands on the store's system unit, category,
+            // brand and vendor, the defaults FrmAddPackingItem.Verify requires.
+            ItemMaster noCode = ItemBLL.getInstance().GetModelByKeyword("999999999");
+            Assert.Equal("无码商品", noCode.ItemName);
+            Assert.Equal(UnitsBLL.getInstance().GetSystemUnit().id, noCode.UnitId);
+            Assert.Equal(CategoryBLL.getInstance().GetSysCategory().Id, noCode.CategoryId);
+            Assert.Equal(BrandsBLL.getInstance().GetSysVendor().Id, noCode.BrandId);
+            Assert.Equal(VendorBLL.getInstance().GetSystemVendor().Id, noCode.VendorId);
+            // FrmChooseColorSize offers the colour groups with their colours (a clothing item takes one).
+            SpecsGroupMaster colour = SpecsGroupBLL.GetInstance().GetResultMoudle("CL", string.Empty, 10000, 1).Data.Single(p => p.GroupName == "默认颜色组");
+            Assert.Contains(SpecsBLL.GetInstance().GetSpecs(colour.Id, "CL"), p => p.SpecsName == "均色");
+            // The upgrade runs on every start and adds them once.
+            Assert.True(SysUpDataBLL.GetInstance().SysUpData("1", SysConfig.POSId, "", true).IsSuccess);
+            Assert.Equal(1L, Convert.ToInt64(SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("SELECT count(1) FROM POS_Item WHERE ItemCode='999999999'", null)));
+            Assert.Equal(1L, Convert.ToInt64(SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("SELECT count(1) FROM POS_SpecsGroup WHERE GroupName='默认尺码组'", null)));
         }
 
         [Theory]
