@@ -614,13 +614,16 @@ namespace DrasaRia.ItemManageUI
                 if (result.IsSuccess)
                 {
                     SysConfig.GetInstance().ItemChange = true;
-                    //新商品加入商品缓存
+                    //新商品及其大包装商品（FrmAddPackingItem 已保存）加入商品缓存
                     if (SysConfig.GetInstance().CacheSearchItem && SysConfig.GetInstance().G_LstItemCache != null)
                     {
-                        var newItem = ItemBLL.getInstance().GetModel(ItemMaster.Id);
-                        if (newItem != null)
+                        foreach (var newId in new[] { ItemMaster.Id }.Concat(rbnItemType.Checked ? lstItems.Select(p => p.Id) : new string[0]))
                         {
-                            SysConfig.GetInstance().G_LstItemCache.Add(newItem);
+                            var newItem = ItemBLL.getInstance().GetModel(newId);
+                            if (newItem != null && !SysConfig.GetInstance().G_LstItemCache.Exists(p => p.Id == newId))
+                            {
+                                SysConfig.GetInstance().G_LstItemCache.Add(newItem);
+                            }
                         }
                     }
                     if (!SysConfig.GetInstance().G_StoreInfo.yunVersionData)//单机版进行推送

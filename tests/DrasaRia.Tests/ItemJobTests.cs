@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DrasaRia.Common;
@@ -120,6 +121,49 @@ namespace DrasaRia.Tests
             Assert.True(SpuCommealBLL.GetInstance().Save(master).IsSuccess);
             Assert.NotNull(ItemBLL.getInstance().GetModelByMultiCode("IJCL1RedL", string.Empty));
             Assert.Equal("M", ItemBLL.getInstance().GetModelByMultiCode("IJCL1RedM", string.Empty).Size);
+        }
+
+        // 大包装: FrmAddItem's + opens FrmAddPackingItem (which saves the pack item), then the item's 保存 saves the
+        // item; with the till's item cache on (as login fills it), both codes are then found in the cache FrmMain scans.
+        [Fact]
+        public void PackItemFromTheEditorIsInTheTillCacheBesideItsItem()
+        {
+            var cfg = SysConfig.GetInstance();
+            cfg.CacheSearchItem = true;
+            cfg.G_LstItemCache = ItemBLL.getInstance().GetAllList(cfg.HideCateIds);
+            try
+            {
+                List<ItemMaster> packs;
+                using (var pack = new FrmAddPackingItem("IJCola", string.Empty))
+                {
+                    Field<TextBox>(pack, "txtItemCode").Text = "IJPK02";
+                    Field<TextBox>(pack, "txtItemName").Text = "IJColaBox";
+                    Field<TextBox>(pack, "txtQty").Text = "12";
+                    Field<TextBox>(pack, "txtPurchasePrice").Text = "24";
+                    Field<TextBox>(pack, "txtRetailPrice").Text = "36";
+                    Field<TextBox>(pack, "txtVip").Text = "36";
+                    Field<TextBox>(pack, "txtWholePrice1").Text = "36";
+                    Assert.True(pack.Verify());
+                    Assert.True(pack.LocalSave());
+                    packs = pack.ReturnItemList;
+                }
+                using (var form = new FrmAddItem())
+                {
+                    packs.ForEach(m => { m.Pid = Utils.GuidToStringID(); m.Qty = m.SalesQty; form.lstItems.Add(m); });
+                    Field<TextBox>(form, "txtItemCode").Text = "IJPK01";
+                    Field<TextBox>(form, "txtItemName").Text = "IJCola";
+                    Field<TextBox>(form, "txtPurchasePrice").Text = "2";
+                    Field<TextBox>(form, "txtRetailPrice").Text = "3.5";
+                    Assert.True(form.Verify());
+                    Assert.True(form.Save("N", out _));
+                }
+                Assert.Equal(3.5m, cfg.G_LstItemCache.Single(p => p.ItemCode == "IJPK01").RetailPrice);
+                Assert.Equal(36m, cfg.G_LstItemCache.Single(p => p.ItemCode == "IJPK02").RetailPrice);
+            }
+            finally
+            {
+                cfg.CacheSearchItem = false;
+            }
         }
     }
 }
