@@ -865,13 +865,8 @@ namespace DrasaRia.CloudServer
                 set["areaCode"] = area.Rows[0]["areaCode"];
                 set["areaName"] = area.Rows[0]["areaName"];
             }
-            using (SQLiteConnection conn = Open())
-            using (SQLiteTransaction tran = conn.BeginTransaction())
-            {
-                InsertNamed(conn, tran, table, row, set);
-                tran.Commit();
-            }
-            return Ok(Query(string.Format("SELECT * FROM {0} WHERE id=@p0", table), id).Rows.Cast<DataRow>().Select(r => r.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => r[c])).First());
+            Upload(new JObject { ["allDataList"] = new JArray { Part(table, new[] { With(row, set) }) } });
+            return Ok(Row(Query(string.Format("SELECT * FROM {0} WHERE id=@p0", table), id).Rows[0]));
         }
 
         private object SaveTableOrder(string storeId, JObject order, int status)
@@ -902,7 +897,9 @@ namespace DrasaRia.CloudServer
         {
             DataTable table = Query("SELECT t.*, o.body FROM pos_store_table t LEFT JOIN cloud_table_order o ON o.id=t.preSalesId WHERE t.StoreId=@p0 AND t.id=@p1", storeId, tableId);
             if (table.Rows.Count == 0) return Fail("1", "桌台不存在");
-            JObject reply = JObject.FromObject(table.Rows.Cast<DataRow>().Select(r => table.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "body").ToDictionary(c => c.ColumnName, c => r[c])).First());
+            Dictionary<string, object> head = Row(table.Rows[0]);
+            head.Remove("body");
+            JObject reply = JObject.FromObject(head);
             string body = table.Rows[0]["body"].ToString();
             reply["preSaleshDto"] = string.IsNullOrEmpty(body) ? null : JObject.Parse(body);
             return Ok(reply);
@@ -924,18 +921,14 @@ namespace DrasaRia.CloudServer
             sale["handoverId"] = pay.Value<string>("handoverId");
             sale["status"] = "1";
             string salesId = sale.Value<string>("id"), salesNo = sale.Value<string>("salesNo");
-            using (SQLiteConnection conn = Open())
-            using (SQLiteTransaction tran = conn.BeginTransaction())
-            {
-                InsertNamed(conn, tran, "POS_SalesH", sale, null);
-                foreach (JObject line in sale["posPreSalesdetailList"] as JArray ?? new JArray())
-                    InsertNamed(conn, tran, "POS_SalesDetail", line, new Dictionary<string, object> { ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId });
-                int n = 0;
-                foreach (JObject line in pay["proSalesPayList"] as JArray ?? new JArray())
-                    InsertNamed(conn, tran, "POS_SalesPay", line, new Dictionary<string, object> { ["Id"] = Guid.NewGuid().ToString("N"), ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId,
-                        ["LineNo"] = (++n).ToString(), ["POSId"] = pay.Value<string>("posId"), ["PayDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["HandoverId"] = pay.Value<string>("handoverId") });
-                tran.Commit();
-            }
+            int n = 0;
+            Upload(new JObject { ["allDataList"] = new JArray {
+                Part("POS_SalesH", new[] { sale }),
+                Part("POS_SalesDetail", (sale["posPreSalesdetailList"] as JArray ?? new JArray()).Select(line =>
+                    With((JObject)line, new Dictionary<string, object> { ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId }))),
+                Part("POS_SalesPay", (pay["proSalesPayList"] as JArray ?? new JArray()).Select(line =>
+                    With((JObject)line, new Dictionary<string, object> { ["Id"] = Guid.NewGuid().ToString("N"), ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId,
+                        ["LineNo"] = (++n).ToString(), ["POSId"] = pay.Value<string>("posId"), ["PayDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["HandoverId"] = pay.Value<string>("handoverId") }))) } });
             Execute("UPDATE cloud_table_order SET status='paid', body=@p1 WHERE id=@p0", salesId, sale.ToString(Formatting.None));
             Execute("UPDATE pos_store_table SET status=5 WHERE StoreId=@p0 AND preSalesId=@p1", storeId, salesId);
             return TableDetail(storeId, sale.Value<string>("tableId"));
@@ -951,22 +944,19 @@ namespace DrasaRia.CloudServer
             return Ok(tableId);
         }
 
-        private static void InsertNamed(SQLiteConnection conn, SQLiteTransaction tran, string table, JObject row, Dictionary<string, object> set)
+        // One table's rows as Upload takes them (an entry of its allDataList).
+        private static JObject Part(string table, IEnumerable<JObject> rows) => new JObject { ["tableName"] = table, ["dataList"] = new JArray(rows) };
+
+        // A copy of a row the till sent, with the cloud's own columns set over it.
+        private static JObject With(JObject row, Dictionary<string, object> set)
         {
-            HashSet<string> columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            using (SQLiteCommand info = new SQLiteCommand(string.Format("PRAGMA table_info([{0}])", table), conn, tran))
-            using (SQLiteDataReader reader = info.ExecuteReader())
-                while (reader.Read()) columns.Add(reader["name"].ToString());
-            Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-            foreach (JProperty prop in row.Properties())
-                if (columns.Contains(prop.Name) && prop.Value is JValue v) values[prop.Name] = v.Value;
-            foreach (KeyValuePair<string, object> kv in set ?? new Dictionary<string, object>()) values[kv.Key] = kv.Value;
-            using (SQLiteCommand cmd = new SQLiteCommand(string.Format("INSERT INTO [{0}]({1}) VALUES({2})", table, string.Join(",", values.Keys.Select(k => "[" + k + "]")), string.Join(",", values.Keys.Select((k, i) => "@v" + i))), conn, tran))
+            JObject copy = (JObject)row.DeepClone();
+            foreach (KeyValuePair<string, object> kv in set)
             {
-                int i = 0;
-                foreach (object value in values.Values) cmd.Parameters.AddWithValue("@v" + i++, value);
-                cmd.ExecuteNonQuery();
+                copy.Properties().FirstOrDefault(p => p.Name.Equals(kv.Key, StringComparison.OrdinalIgnoreCase))?.Remove();
+                copy[kv.Key] = kv.Value == null || kv.Value == DBNull.Value ? JValue.CreateNull() : JToken.FromObject(kv.Value);
             }
+            return copy;
         }
         #endregion
 
