@@ -255,7 +255,7 @@ namespace DrasaRia.MainMenu
             {
                 return;
             }
-            e.Handled = e.KeyChar != '.' || txt.Text.Replace(txt.SelectedText, "").Contains(".");
+            e.Handled = e.KeyChar != '.' || txt.Text.Remove(txt.SelectionStart, txt.SelectionLength).Contains(".");
         }
 
         public static void RefreshParamBySet(object sender, Dictionary<Authorize, TransferParam> keyValues)
