@@ -15,19 +15,23 @@ namespace DrasaRia.Common
        NoneFree = N,
        NotFreeGoods = N,
 
+       Manual = M,
+       ManuFreeGoods = M,
+       手动操作 = M,
+       DealCurrentItem = M,
+       Integration = M,
        /// <summary>
        /// 1---单笔满送
        /// </summary>
        M = 1,
-       Manual = M,
-       ManuFreeGoods = M,
-       手动操作 = M,
+       OtherGoods = M,
        DZ = D,
+       FREE_TYPE = D,
+       Dz = D,
        /// <summary>
        /// 2--一定数量的送
        /// </summary>
        D = 2,
-       Dz = D,
        DzGoods = D,
 
        /// <summary>
@@ -35,10 +39,6 @@ namespace DrasaRia.Common
        /// </summary>
        Hg = 3,
        HgGoods = Hg,
-       DealCurrentItem = 4,
-       FREE_TYPE = 5,
-       Integration = 6,
-       OtherGoods = 7,
        PromLimitDis = 8,
     }
 }

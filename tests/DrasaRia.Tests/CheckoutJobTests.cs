@@ -49,7 +49,12 @@ namespace DrasaRia.Tests
         /// <summary>Opens the pay screen on the lines, types the cash amount and presses 确认.</summary>
         private static SalesCommonMaster PayOnScreen(string cash, params decimal[] prices)
         {
-            var order = new SalesHGridMaster { SalesItemList = prices.Select(Scan).ToList() };
+            return PayOnScreen(cash, prices.Select(Scan).ToList());
+        }
+
+        private static SalesCommonMaster PayOnScreen(string cash, List<SalesDetailMaster> lines)
+        {
+            var order = new SalesHGridMaster { SalesItemList = lines };
             using (var pay = new FrmPay(null, order, null, null))
             {
                 pay.Show();
@@ -73,6 +78,30 @@ namespace DrasaRia.Tests
             SalesPayMaster cash = Assert.Single(saved.lstSalesPay);
             Assert.Equal("RB", cash.PayCode);
             Assert.Equal(15.5m, cash.PayAmt);
+        }
+
+        [Fact]
+        public void CentsOfTheTotalAreSavedOnAFreshStore()
+        {
+            BaseForm.SalesMode = true;
+            SalesCommonMaster saved = PayOnScreen("30", 29.95m);
+
+            Assert.Equal(29.95m, saved.objSalesH.SalesAmt);
+            Assert.Equal(0.05m, saved.objSalesH.ChangeAmt);
+        }
+
+        [Fact]
+        public void ASaleWithAGiftedLineIsSavedWithTheGiftAtNoCharge()
+        {
+            BaseForm.SalesMode = true;
+            var lines = new List<SalesDetailMaster> { Scan(8m), Scan(5m) };
+            // 赠送 (Ctrl+F) on the touch main screen gives the whole selected line.
+            CommonSales.GetFreeItem(lines[1], null, FreeGoodsType.DealCurrentItem);
+            SalesCommonMaster saved = PayOnScreen("8", lines);
+
+            Assert.Equal(8m, saved.objSalesH.SalesAmt);
+            Assert.Equal(2, saved.lstSalesDetail.Count);
+            Assert.Equal(0m, saved.lstSalesDetail.Single(p => p.ItemCode == lines[1].ItemCode).SalesAmt);
         }
 
         [Fact]

@@ -13,10 +13,11 @@ namespace DrasaRia.SysManage.Entity
         public string ParamType
         { get { return "BaseSetting"; } }
 
-        // Quantity and price: 2 places, as the screens take for a missing row (FrmGuideElec, frmMain); the upgrade seeds a new store from these defaults.
+        // Quantity and price: 2 places, as the screens take for a missing row (FrmGuideElec, frmMain), and RoundType 0 (不抹零, as FrmBasicSettingUI
+        // shows it); the upgrade seeds a new store from these defaults.
         public int QtyNumber { get; set; } = 2;
         public int PriceNumber { get; set; } = 2;
-        public string RoundType { get; set; }
+        public string RoundType { get; set; } = "0";
         public string SingleRoundType { get; set; }
         public string LabelRoundtype { get; set; }
         public string CostType { get; set; }
