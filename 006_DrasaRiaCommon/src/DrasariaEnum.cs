@@ -470,22 +470,23 @@ namespace DrasaRia.Common
         /// always false, so check it by equality.
         /// </summary>
         None = 0,
+        CommonItem = None,
         不定价_定量 = UnPrice,
         定量不定价 = UnPrice,
-        B = UnPrice,
         UnPrice = 1,
+        B = UnPrice,
         PriceUnlock = UnPrice,
         C = UnQuantity,
-        QtyUnlock = UnQuantity,
         UnQuantity = 2,
+        QtyUnlock = UnQuantity,
         不定价不定量 = UnPriceAndQty,
         不定量不定价 = UnPriceAndQty,
-        不定价_不定量 = UnPriceAndQty,
         /// <summary>
         /// Changing this number breaks the relation UnPriceAndQty == UnPrice | UnQuantity that
         /// bitwise checks depend on.
         /// </summary>
         UnPriceAndQty = 3,
+        不定价_不定量 = UnPriceAndQty,
         UnPriceAndUnQty = UnPriceAndQty,
         AllUnlock = UnPriceAndQty,
         D = UnPriceAndQty,
@@ -494,7 +495,6 @@ namespace DrasaRia.Common
         BDJPLQ = 5,
         BaseUnit = 6,
         BuDingJia2 = 7,
-        CommonItem = 8,
         DingZhong = 9,
         FeeNotQty = 10,
         Fen = 11,

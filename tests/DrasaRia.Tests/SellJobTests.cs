@@ -75,5 +75,14 @@ namespace DrasaRia.Tests
             Assert.Equal(3.5m, lines[0].SalesPrice);
             Assert.Equal(14.5m, CommonSales.GetShopSalesAmt(lines, out _));
         }
+
+        [Fact]
+        public void PlusAcceptsAnOrdinaryLine()
+        {
+            // FrmMain's 加 checks the selected line before it raises its quantity.
+            var item = new ItemMaster { Id = Utils.GuidToStringID(), ItemCode = "SJ0003", ItemName = "矿泉水", RetailPrice = 2m, MeasureFlag = "P", UnPrice = "0", UnQuantity = "0", ItemType = "N" };
+            SalesDetailMaster line = CommonSales.GetDataBaseByDetail(item, new TransferParam { SalesQty = 1 });
+            Assert.True(CommonSales.CheckCurrentItem(out string error, line, "数量", BtnOperateType.Add), error);
+        }
     }
 }
