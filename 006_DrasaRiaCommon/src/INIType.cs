@@ -34,6 +34,7 @@ namespace DrasaRia.Common
         TIME_CARD_CS_SMS_TIP = TimeCardCSmTip,
         SalePrinter = 9,// 销售小票机
         OrderPrinter = 10,// 酒水单机
+        Str_CateSortType = SortDB,
         OrderChuDaPrinter = 11,// 出打机
         TagPrinter = 12, // 吊牌机
         LablePrinter = 13,// 标价机
@@ -89,6 +90,8 @@ namespace DrasaRia.Common
         DownloadNewTime = 38, //下载最新数据  时间
 
         IsPrintRecharge = 39, //是否打充值小票
+        PRINT_UNITTXT = TxtPrintConpany,
+        FormSkin = SkinBD,
         CustTimesPrint = 40,//是否打印次卡详细小票 CustTimesPrint
         IsOverdueCustTimes = 41,//是否打印过期次卡IsOverdueCustTimes
         IsServerSalesPrint = 42,//是否开启结账后销售小票打印
@@ -104,6 +107,7 @@ namespace DrasaRia.Common
         IsShowSearchKeyboard = 48,//是否开启显示键盘
 
         PrintRechargeNum = 49,//充值单打印份数
+        OPEN_CUST_CASH = custCash,
 
         PrintCouponBuyNum = 50,//购卡券打印份数
 
@@ -139,6 +143,7 @@ namespace DrasaRia.Common
         /// </summary>
         IsAllElecIp = 66, //是否接入了电子秤 [0是没有，1是有]			   
         AccurateQuery = 67, //云OS精准查询功能			   
+        Print = IsNeedPrint,
         AutomaticManualSelectCust = 68, //云OS自动手动选择会员	
 
         AmtRateQuery = 69,//金额明细		   
@@ -183,6 +188,7 @@ namespace DrasaRia.Common
 
         IsPrintInComeOut = 97,//是否打印进出明细小票
         _33_POSTYPE = PosType,
+        VoicePlayingTime = PayVoicePlayingTime,
         IsPrintWMCGD = 98,//首页显示沟通列表选项
 
         /// <summary>
@@ -203,6 +209,7 @@ namespace DrasaRia.Common
         PrePicking = 109,//预拣完才能结账
         WholesContent = 110,//客户录入界面显示的label文本
         IsReceiveData = 111,//会员开卡消费接收数据
+        ConSweep = ConntinuousSweep,
         CloseWebSocketUpdateData = 112,//是否关闭ABcket自动更信息
         /// <summary>
         /// Keys 113 to 137 come in parallel sets: tag 1-4, label, label custom and custom 1-4,
@@ -226,7 +233,9 @@ namespace DrasaRia.Common
         /// </summary>
         IsPrePackageDriveInstructions = 124,//nIsPreDInstructions
         IsAmtDriveInstructions = 125,//nIsPreDInstructions
+        ISWEIGH_SALE = KGPrice,
         IsTagGap = 126,
+        IsCopyName = IsCopyItemName,
         IsTagGap2 = 127,
         IsTagGap3 = 128,
         IsTagGap4 = 129,
@@ -236,6 +245,7 @@ namespace DrasaRia.Common
         IsLableGapCustom2 = 133,
         IsLableGapCustom3 = 134,
         IsLableGapCustom4 = 135,
+        Skin_收银 = SkinBD,
         IsPreGap = 136,
         IsAmtGap = 137,
         IsBarBaseDot = 138,
@@ -338,6 +348,7 @@ namespace DrasaRia.Common
         IsPrintOrderGoodsA4 = 209,//调拨单是否打印纸质 A4
         IsPrintStockFlow = 210,//是否打印进出明细小票
         IsPrintTypeStockFlow = 211,//是否打印进出明细小票 true 2联 false单联
+        CUST_TWO_FACE = ScreenFace,
         IsPrintAdvance = 212,//登记预付开关
         SortDB = 213,//DB数据文件夹排序IsPrintAdvance
         IsPrintBlind = 214,//交接小票是否打印盲点明细
@@ -359,6 +370,7 @@ namespace DrasaRia.Common
         HandoverDetailCatePrint = 227,//交接打印孙大类销售占比
         TableNumber = 228,//餐饮桌号
         TableSuspend = 229,//挂单香/培育店暂停
+        IsShowKeyboard = IsShowSearchKeyboard,
         CountItemFrame = 230,//框定商品总计数量
         CloseScodeBVoice = 231,//关闭5码30000-40000之间自编码下载
         SalesDetailCateTatol = 232,//条码查询显示按类别小计
@@ -386,6 +398,7 @@ namespace DrasaRia.Common
         HandCouponActAmt = 253,// 门店交接M营销折扣列
         HandEndPrintTotalAmt = 254,// 交接打印销售總額 /退货总额
         HandEndPrintTurnOver = 255,// 交接打印营业额
+        IsShowOrder = IsOrder,
         PrintItemCateTotal = 256,// 销售明细商品区间显示合计
         PrintItemYiJiCateTotal = 257,//销售明细商品打印一级类别总计
         PayDetailPrintRB = 258,//交接明细增加返佣
@@ -398,6 +411,7 @@ namespace DrasaRia.Common
         PrintAmtQRCode = 265,//打印小票时候是否打印小二维码
         HandOpenAdvancePayInfo = 266,//交接重打打开交班预收款零售预付款详情 
         CheckAfterClearTable = 267,//结账后保留单号
+        CUSTPAYENABLE = ShowCustPay,
         DisplayTicketName = 268,//显示小票名称
         PrintBLXP = 269,//开启金额小票之后开启小票
         OpenBinaryPrint = 270,//开启BinaryType打印控制
@@ -436,6 +450,7 @@ namespace DrasaRia.Common
         OpenWeightSetCountItem = 301,//AI附加商品外称商品加入附加商品选项说明ai使用参数为true时盘点桌子不显示
         OpenAIVoice = 302,//ai商品未扫描时语音提示
         CloseAiStudy = 303,//AI图片上传时收集图片
+        PlayVoiceVolumeValue = PayPlayVoiceVolume,
         OpenASAiVedioTopMode = 304,//开启AI 摄像头视频置顶模式
         OpenAiRegzNoClear = 305,
         CloseTopOrderItem = 306,//关闭AI重复检测置顶选择项
@@ -457,6 +472,7 @@ namespace DrasaRia.Common
         CJAIActionValue = 321,//Ai参数过期背景触发动作参数
         VoiceSelectType = 322,//文字转语音方式
         VoiceSex = 323,//语音性别
+        HandOpenAdvancePayInfoPrint = HandOpenAdvancePayInfo,
         OpenChangeSystemTime = 324,//修改系统时间
         BillDay = 325,//日期识别
         OpenLocaSalesCpys = 326,//开启混合云本地销售服务
@@ -514,6 +530,7 @@ namespace DrasaRia.Common
         ItemLabelCustomWidth2 = 370,//标价机标签宽度
         ItemLabelCustomHeight2 = 371,//标价机标签高度
         ItemLabelCustom3 = 372,//标价机标签设置Custom
+        downitemtype = ItemType,
         ItemLabelCustomWidth3 = 373,//标价机标签宽度
         ItemLabelCustomHeight3 = 374,//标价机标签高度
         ItemLabelCustom4 = 375,//标价机标签设置Custom
@@ -526,7 +543,9 @@ namespace DrasaRia.Common
         AutomaticReceiptPhone = 380,// 自动接单电话
         PickUpNumberContent = 381,//取货号码提示页
         PickUpTimeContent = 382,//自动接单时间
+        PURCHASE_ORDER = SameBarCodeMerge,
         AutomaticPeiSongType = 383,//自动接单配送类别
+        SvrUpScreen = IsOpenUpScreenMain,
 
         CurrentClassItem = 384,//心
         ArbitrarilySearch = 385,//模糊查询 
@@ -551,6 +570,7 @@ namespace DrasaRia.Common
         AiTwoCoordinate =404,//ai视频二个	
         AiThreeCoordinate = 405,//ai视频左		
         AiFourCoordinate =406,//ai视频右		
+        AutoDownScale8 = AutoDownScale,
         CloseFuPintItemImg = 407,//关闭复品品图片
         CloseItemTtlAmt = 408,//时鲜单位品 关闭小计金额
         WMPrintType=409,//厨打打印机打印模式
@@ -579,6 +599,7 @@ namespace DrasaRia.Common
         TagPrintRows2=420,//标签打印行数2
         TagPrintRows3=421,//标签打印行数3
         TagPrintRows4=422,//标签打印行数4
+        WMPrintQRType = WeightPrintType,
         CUST_VOICE_BROADCAST = custVoiceBroadcast,
         TagPrintCols=423,//标签打印行列数1
         TagPrintCols2 = 424,//
@@ -633,8 +654,10 @@ namespace DrasaRia.Common
         KGsessionKey=463,
 
         isShowItems =464,//小票项目是否上下显示
+        PrintLabelConfig = PrintPrice,
         IsItemNameorselfNum=465,//商品名称or自编码
         RestartElecAccum=466,//是否重启称架累加
+        PickUpPartReamk = IsPickUpPartRemark,
         DisPlayUnit=467,//1kg转换
         custVoiceBroadcast=468,
         VoiceChannel=469,
@@ -674,11 +697,13 @@ namespace DrasaRia.Common
 
         IsOpenNoCodeItem = 491,//开启无编码商品扫码自添加
         StartPos = 492,//车牌号
+        PosCurrentMaxMealNo = SalesMaxMealNo,
         HandOverRestart = 493,
         CUST_ADD_WRIT = CustAddWrit,
 
         DownStoreNo = 494,//强行下载门市代号
         AutoDownScale = 495,//自动上传本地医疗市场
+        LineBQPrintShowStock = BQPrintShowStock,
 
         DownWholePrice = 496,//下载零售价和批发价
 
@@ -709,6 +734,7 @@ namespace DrasaRia.Common
         BarcodeItemColNum = 519,//标签生产数量
         BarcodeItemNameFontSize = 520,//标签品名字体
         BarcodePriceFontSize = 521,//标签价格字体
+        KitPrintBySupType = SupKitPrint,
         NotAllowMakeWeight = 522,//不允许放点
         NoWeightTip = 523,//不允许放点提示内容
         TIMES_SELECT_FILTER_BEVERDUE = TimesSelectFilterBeverdue,
@@ -749,6 +775,7 @@ namespace DrasaRia.Common
         IsOpenColor = OpenColor,
         InventoryType = 554,//盘点类型
         IsNoRechargeLargeGiveaway = 555,//充值赠送搜索
+        Skin = SkinBD,
         OpenSearchDataPerformance = 556,//充值赠送搜索
         isHideOrder=557,
         IsOpenAutoHandover = 558,//开启删除复品
@@ -769,6 +796,7 @@ namespace DrasaRia.Common
         PrintCurSelectPreLabelTypeName = 569,//销售小票预包装类型
         PrintCurSelectPreLabelRL = 570,//销售小票预包装是否带量
         PrintZhiLing = 571,//打印指令咩
+        PayPlayingTime = PayVoicePlayingTime,
 
         QueryPriceByLocal = 572,//查询价格使用本地服务器
         SalesPrintShowBJZJ = 573,//开启销售按原价减直减
@@ -781,6 +809,7 @@ namespace DrasaRia.Common
         ClosePayCustADTip=580,//关闭会员收银首次广告弹窗
         PrintCancelOrder=581,//打印撤销订单小票
         DiscountList=582,//单项折扣名单展示
+        IsPrint = IsNeedPrint,
         SelectItemIsAdd=583,//开启商品类别查询加入购物车
         SelectItemIsAddNew=584,//开启商品类别查询加入购物车数量1
         HideGridDisCount=585,//隐藏折扣两个字
@@ -820,6 +849,7 @@ namespace DrasaRia.Common
         AmtLabelCompatibleMode=614,//金额标签方向兼容模式
 
         MainLogoFilePath=615,//底部图片POS主页图片
+        BaseIsNeedOrderPrint = IsNeedOrderPrint,
         IsOpenUpItemDownBarCode=616,//开启通知商品上下码
         UpItemDownBarCodeList=617,//开启上下码过滤名单
         SetCustomKeys=618,//自定义
@@ -832,10 +862,12 @@ namespace DrasaRia.Common
         CallMeal=625,//广播取餐语音
         ShowYdPay=626,//返回预支付码
         DisOrderPay=627,//扫码订单付款
+        UpItemDownBarCode = IsOpenUpItemDownBarCode,
         ShowCustPay=628,//支付寸子退币
         ShowPayCode=629,//支付寸子退币到付码
         CustPayAmt=630,//支付退币金额
         ContinueCustPay=631,//支付之后继续扫码订单
+        HandOpenAdvancePay = HandOpenAdvancePayInfo,
         CustFixedAmt=632,//为妥在狠支付结账允许预约金额支付时单选谁的懂款方式
         IcSoundBees=633,//IGkis为单0 顺蜂为单1
         CustreChargeactItemIsShowCode=634,//充值活动中赠送金额描述顾客自动款是否显示
@@ -902,11 +934,9 @@ namespace DrasaRia.Common
         AbBarCodeSendPort = 675,
         AiStateSuccess = 676,
         AllowPrint = 677,
-        AutoDownScale8 = 678,
         AutoManualAiVedio = 679,
-        AutoSupKitPrint = 680,
+        AutoSupKitPrint = SupKitPrint,
         BarStatus = 683,
-        BaseIsNeedOrderPrint = 684,
         BaseTakeCode = 685,
         BaseTakeTime = 686,
         Baudrate = 687,
@@ -920,17 +950,14 @@ namespace DrasaRia.Common
         COMP_SHOW = 695,
         CUSTFIXEDAMT = CustFixedAmt,
         CUSTPAYAMT = CustPayAmt,
-        CUSTPAYENABLE = 696,
         CUST_QUICKSHOP = 704,
         CUST_QUICKSHOP_CONFIRM = 705,
         CUST_QUICKSHOP_QTY = 706,
-        CUST_TWO_FACE = 709,
         CardOperation = 711,
         CatExcludeAll = 712,
         CloseMTakeWeight = 713,
         CoinBillNum = 714,
         ColorStr = 715,
-        ConSweep = 716,
         CouponBuy = 717,
         CouponBuyIsPrint = 718,
         CurSelectLable = 719,
@@ -951,12 +978,9 @@ namespace DrasaRia.Common
         ElecPLUSaveType = 733,
         EnableLandscape = 734,
         FilterPrintReceiptCateId = 737,
-        FormSkin = 738,
         HWSettingStr = 739,
         HandDetailPrintCateOne = 741,
         HandHandOverDetailPrint = 742,
-        HandOpenAdvancePay = 743,
-        HandOpenAdvancePayInfoPrint = 744,
         HandOverDetailPrint = 745,
         HandOverWhichCodeDelete = 747,
         HandPrint = 748,
@@ -985,20 +1009,17 @@ namespace DrasaRia.Common
         ISOPENCUSTPAYNONEEDPWD = IsOpenCustPayNoneedPwd,
         ISOpenFace = IsOpenFace,
         ISREGYUN = 772,
-        ISWEIGH_SALE = 773,
         IS_FlowPrint = 774,
         IncomeOutTicketCount = 776,
         IntBasePrintKitPosScript = 777,
         IsAccurate = 778,
         IsColumnDisplay = 780,
-        IsCopyName = 781,
         IsDoubletop = 782,
         IsHideOrder = isHideOrder,
         IsICPass = IsIcPass,
         IsNewWholesalePrint = 786,
         IsOldVersionXX = 787,
         IsOpenAggregatePay = 788,
-        IsPrint = 792,
         IsPrintAppPF = 793,
         IsPrintLetter = 794,
         IsPrintNum = 795,
@@ -1006,9 +1027,7 @@ namespace DrasaRia.Common
         IsPrintWDPay = 797,
         IsRememberPwd = 798,
         IsShowItems = isShowItems,
-        IsShowKeyboard = 799,
         IsShowVideo = 979,
-        IsShowOrder = 800,
         IsStartingWeighingWay = 802,
         Is_Refund_Vouch = 804,
         Is_Scan_Vouch = 805,
@@ -1020,12 +1039,10 @@ namespace DrasaRia.Common
         KeyList = 811,
         Keyboard = KeyBoard,
         KeyboardSearchMain = 812,
-        KitPrintBySupType = 813,
         LabelDefaultTemplate = 814,
         LastAddTimingMode = 815,
         LastDownDateTime = 816,
         LeftMargin = 817,
-        LineBQPrintShowStock = 818,
         LoginFailedTimes = 819,
         LousPan = 820,
         MaiLingIsPrint = 821,
@@ -1033,7 +1050,6 @@ namespace DrasaRia.Common
         NewAndOld = 823,
         NoPrintMore = 825,
         OFSWITCH = 826,
-        OPEN_CUST_CASH = 827,
         OpenColorSize = 828,
         OpenReturnLogin = 833,
         OpenSVReturnData = 834,
@@ -1051,20 +1067,13 @@ namespace DrasaRia.Common
         POS_ICSector = 847,
         POS主题皮肤 = 849,
         PRINT_SETTING = 850,
-        PRINT_UNITTXT = 851,
         PS40Descs = 852,
-        PURCHASE_ORDER = 853,
         P_Important9 = 854,
         PageHeaderHeight = 855,
         PayPlayVoice = 856,
-        PayPlayingTime = 857,
         PickUpNumberALiasName = 858,
         PickUpNumberALiasValue = 859,
-        PickUpPartReamk = 860,
         PlayPayCashOpenVoice = 861,
-        PlayVoiceVolumeValue = 862,
-        PosCurrentMaxMealNo = 863,
-        Print = 864,
         PrintByKG = 865,
         PrintCardNum = 866,
         PrintComapny = 867,
@@ -1074,7 +1083,6 @@ namespace DrasaRia.Common
         PrintDefaultTag = 871,
         PrintDetailCateAmt = 873,
         PrintDetailCateTotal = 874,
-        PrintLabelConfig = 878,
         PrintOrder = 879,
         PrintRechargeBill = 880,
         PrintRechargeBillNum = 881,
@@ -1117,12 +1125,8 @@ namespace DrasaRia.Common
         SerialPortBaud = 922,
         ShowPaymentInfo = 924,
         ShowSearchKeyboard = 925,
-        Skin = 926,
-        Skin_收银 = 927,
         StartReprint = 928,
         StoreManagement = 929,
-        Str_CateSortType = 930,
-        SvrUpScreen = 932,
         SwCnt = 933,
         SwitchTableHand = 934,
         SyncPriceMTake = 935,
@@ -1139,17 +1143,13 @@ namespace DrasaRia.Common
         TicketDefaultTemplate = 948,
         TldDataType = 949,
         TopMargin = 950,
-        UpItemDownBarCode = 951,
-        VIP_FACE_DIV_SELECT = 952,
+        VIP_FACE_DIV_SELECT = intFaceDIVSelect,
         VeryNumber = 953,
-        VoicePlayingTime = 954,
-        WMPrintQRType = 955,
         WholesalePrint = 956,
         XFSET_HQBANFF = 957,
         YJPrintSet = 958,
         cbxIsPrintBlanking = 962,
         closeTicket = CloseTicket,
-        downitemtype = 963,
         isCustomPrint = 964,
         isOpenTranHPriceType = 965,
         isPrintCateTotalInfoHO = 966,
