@@ -72,5 +72,46 @@ namespace DrasaRia.Tests
             Assert.Equal(7.5m, line.SalesPrice);
             Assert.Equal(code, line.PromCode);
         }
+
+        [Fact]
+        public void ApprovedFullReductionTakesItsAmountOffOnTheTill()
+        {
+            var cfg = SysConfig.GetInstance();
+            var item = new ItemMaster
+            {
+                Id = Utils.GuidToStringID(), ItemCode = "PJ0002", ItemName = "满减水", PYCode = "MJS", StoreId = "1",
+                CreatedTime = SysConfig.CurrentDateTimeString, RetailPrice = 25m, PurchasePrice = 10m,
+                Status = "0", IsStock = 1, MeasureFlag = "P", ItemType = "N", IsPoint = "N", DeductType = "0", ObjectState = DataState.Added
+            };
+            Assert.True(ItemCommealBLL.GetInstance().SaveItemCommel(new ItemCommealCommMaster
+            {
+                ItemManage = item, ItemExtMaster = new ItemExtMaster { Id = item.Id, StoreId = "1" }, ItemCommealMaster = new List<ItemCommealMaster>(),
+                ItemCopyMaster = new List<ItemCopyMaster>(), ItemimageMaster = new ItemimageMaster(), StockLedgerMaster = new List<StockLedgerMaster>()
+            }).IsSuccess);
+
+            // FrmPromEdit: 满减 (F), spend 20 take 2 once, on all items, today all day; 保存 then 审核.
+            string code = "FR" + DateTime.Now.ToString("HHmmssfff");
+            var prom = new PromHMaster
+            {
+                Id = Utils.GuidToStringID(), PromCode = code, StoreId = "1", CreatedTime = SysConfig.CurrentDateTimeString, CreatedBy = "1",
+                IsUpload = 0, IsDelete = 0, Status = 0, CreatedByAccount = "1001", isCustLapDisc = "0", PromName = "MJ", PromType = "F",
+                PromGradeId = "NONE", PromStartDate = DateTime.Today, PromEndDate = DateTime.Today, PromStartTime = "00:00", PromEndTime = "23:59",
+                EFMon = 1, EFTue = 1, EFWed = 1, EFThu = 1, EFFri = 1, EFSat = 1, EFSun = 1, promDateType = "W",
+                FullAmount = 20m, ReduceAmount = 2m, ReduceMultiple = 1, ReductItemType = "ALL", lstPromItem = new List<PromItemMaster>(),
+                lstPromStore = new List<PromStoreMaster> { new PromStoreMaster { Id = Utils.GuidToStringID(), StoreId = "1", IsDelete = 0, IsUpload = 0 } },
+                ObjectState = DataState.New
+            };
+            Assert.True(PromotionBLL.GetInstance().SavePromotion(prom).IsSuccess);
+            Assert.True(PromHBLL.GetInstance().Check(code, 1, SysConfig.CurrentDateTimeString, "1", "1001"));
+            cfg.PromHList = PromotionBLL.GetInstance().GetTodayAfterEFPromList();
+
+            // FrmMain.RefreshShopSalesByProm: all valid promotions, then the 满减 step on the sale of 25.
+            cfg.G_LstItemCache = ItemBLL.getInstance().GetAllList(cfg.HideCateIds);
+            var lines = new List<SalesDetailMaster> { CommonSales.GetDataBaseByDetail(cfg.G_LstItemCache.Find(p => p.ItemCode == "PJ0002"), new TransferParam { SalesQty = 1 }) };
+            List<PromHMaster> verified = CommonSales.GetVerifyLstProm(null, PromTypeEnum.PromType1010);
+            CommonSales.RefreshByFullMarkdownProm(null, lines, CommonSales.GetLstPromByCondition(verified, PromTypeEnum.PromType1004));
+            Assert.Equal(2m, CommonSales.GetInstance().FullMarkdownAmt);
+            Assert.Equal(code, lines[0].PromCode);
+        }
     }
 }
