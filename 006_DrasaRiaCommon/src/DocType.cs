@@ -17,7 +17,7 @@ namespace DrasaRia.Common
        UnSingle,
        ChangeOrder = 2,
        Document = 3,
-       NormalOrder = 4,
+       NormalOrder = Document,
        Return = 5,
        Sale = 6,
     }

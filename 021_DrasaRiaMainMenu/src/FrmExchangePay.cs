@@ -28,7 +28,7 @@ namespace DrasaRia.MainMenu
         {
             InitializeComponent();
             this.lstSales = lstSales;
-            this.lstOrgDetail = lstOrgDetail;
+            this.lstOrgDetail = CommonClone.ObjClone<List<SalesDetailMaster>>.DeepClone(lstOrgDetail);
             this.salesAmt = salesAmt;
             this.cust = cust;
             this.orgSalesH = orgSalesH;
@@ -153,7 +153,6 @@ namespace DrasaRia.MainMenu
                 DrasaRiaMessageBox.ShowMsg(string.IsNullOrEmpty(result.ErrorMessage) ? "换货单保存失败" : result.ErrorMessage, "换货支付");
                 return;
             }
-            SalesHBLL.nDayMaxNo = SalesHBLL.nDayMaxNo == null ? null : (SalesHBLL.nDayMaxNo + 1);
             CurrentSalesCommmon = salesCommon;
             lstSalesPay = salesCommon.lstSalesPay;
             IsPrint = chkPrint.Checked;
