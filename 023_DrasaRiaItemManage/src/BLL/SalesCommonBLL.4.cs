@@ -159,7 +159,7 @@ namespace DrasaRia.ItemManage.BLL
         /// <returns></returns>
         public List<SalesDetailMaster> GetSalesDetailList(string strWhere, SQLiteParameter[] parameter, bool isPrintSalesDetailPrint, bool isPriceUnequalMerge, params int[] qtynumber)
         {
-            DataSet dsDetail = SalesDetailBLL.GetInstance().GetSalesDetailList(strWhere, isPrintSalesDetailPrint, isPriceUnequalMerge);
+            DataSet dsDetail = SalesDetailBLL.GetInstance().GetSalesDetailList(strWhere, parameter, isPrintSalesDetailPrint, isPriceUnequalMerge);
             return SalesDetailBLL.GetInstance().DataSalesDetailTableToList(dsDetail.Tables[0], qtynumber);
         }
 

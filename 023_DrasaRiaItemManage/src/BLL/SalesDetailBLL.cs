@@ -62,9 +62,9 @@ namespace DrasaRia.ItemManage.BLL
             return dal.GetReturnDetailList(strWhere);
         }
 
-        public DataSet GetSalesDetailList(string strWhere, bool isPrintSalesDetailPrint, bool isPriceUnequalMerge)
+        public DataSet GetSalesDetailList(string strWhere, SQLiteParameter[] parameters, bool isPrintSalesDetailPrint, bool isPriceUnequalMerge)
         {
-            return dal.GetSalesDetailList(strWhere, isPrintSalesDetailPrint, isPriceUnequalMerge);
+            return dal.GetSalesDetailList(strWhere, parameters, isPrintSalesDetailPrint, isPriceUnequalMerge);
         }
 
 

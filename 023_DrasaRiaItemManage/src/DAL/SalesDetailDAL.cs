@@ -2079,7 +2079,7 @@ namespace DrasaRia.ItemManage.DAL
         /// When only isPrintSalesDetailPrint is true, each distinct price gets its own row. When it
         /// is false, lines are merged per item and SalesPrice comes from one of the grouped rows.
         /// </summary>
-        public DataSet GetSalesDetailList(string strWhere, bool isPrintSalesDetailPrint,bool isPriceUnequalMerge)
+        public DataSet GetSalesDetailList(string strWhere, SQLiteParameter[] parameters, bool isPrintSalesDetailPrint,bool isPriceUnequalMerge)
         {
             StringBuilder strSql = new StringBuilder();
             if (isPrintSalesDetailPrint&& isPriceUnequalMerge)
@@ -2112,11 +2112,11 @@ namespace DrasaRia.ItemManage.DAL
             strSql.Append(" Order by ItemCode ");
             if (!CommonParam.GetInstance().YunVersionData)
             {
-                return SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSql.ToString(), null);
+                return SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSql.ToString(), parameters);
             }
             else
             {
-                return Utils.GetDataSet(strSql.ToString(), false, null);
+                return Utils.GetDataSet(strSql.ToString(), false, parameters);
             }
         }
         public DataSet GetSalesDetailListGroupByCate(string strWhere, SQLiteParameter[] parameters)
