@@ -454,11 +454,11 @@ namespace DrasaRia.ReportUI
             if (savefileDialog.ShowDialog() != DialogResult.OK)
                 return;
             string fpath = savefileDialog.FileName;
-            // The chosen path is split at the last backslash. The name keeps whatever the user
+            // The chosen path is split into its folder and name. The name keeps whatever the user
             // typed, and ".xls" is appended later. For example, "C:\out\r1" gives "C:\out\r1.xls",
             // and "r1.xlsx" gives "r1.xlsx.xls".
-            string dir = fpath.Substring(0, fpath.LastIndexOf("\\"));
-            string excelPath = fpath.Substring(fpath.LastIndexOf("\\") + 1);
+            string dir = Path.GetDirectoryName(fpath);
+            string excelPath = Path.GetFileName(fpath);
             if (string.IsNullOrEmpty(dir))
                 return;
             // The template is copied first and rows are written into the copy. The path on the
@@ -627,8 +627,8 @@ namespace DrasaRia.ReportUI
             if (savefileDialog.ShowDialog() != DialogResult.OK)
                 return;
             string fpath = savefileDialog.FileName;
-            string dir = fpath.Substring(0, fpath.LastIndexOf("\\"));
-            string excelPath = fpath.Substring(fpath.LastIndexOf("\\") + 1);
+            string dir = Path.GetDirectoryName(fpath);
+            string excelPath = Path.GetFileName(fpath);
             if (string.IsNullOrEmpty(dir))
                 return;
             CopyFileToDir(new List<string> { modelPath }, dir, excelPath);

@@ -188,6 +188,7 @@ namespace DrasaRia.ManageUI
 
                         (obj as Form).FormBorderStyle = FormBorderStyle.None;
                         (obj as Form).WindowState = FormWindowState.Maximized;
+                        (obj as Form).Dock = DockStyle.Fill;
                         (obj as Form).Activate();
                         (obj as Form).Show();
 
