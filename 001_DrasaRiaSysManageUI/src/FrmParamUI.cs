@@ -183,7 +183,8 @@ namespace DrasaRia.SysManageUI
                     TopLevel         = false,
                     Parent           = splitContainer1.Panel2,
                     FormBorderStyle  = FormBorderStyle.None,
-                    WindowState      = FormWindowState.Maximized
+                    WindowState      = FormWindowState.Maximized,
+                    Dock             = DockStyle.Fill
                 }.Show();
             }
             else
@@ -314,7 +315,8 @@ namespace DrasaRia.SysManageUI
                                 TopLevel        = false,
                                 Parent          = this.splitContainer1.Panel2,
                                 FormBorderStyle = FormBorderStyle.None,
-                                WindowState     = FormWindowState.Maximized
+                                WindowState     = FormWindowState.Maximized,
+                                Dock            = DockStyle.Fill
                             }.Show();
             Utils.CloseForm("FrmPrinterSetting");
         }

@@ -336,7 +336,7 @@ namespace DrasaRia.SysManageUI
             SysConfig.GetInstance().G_PrintSettingConfig.LastUpdateBy = SysConfig.GetInstance().G_LoginStaff.StaffCode;
 
             ////保存字体
-            SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType = cbBoxSalesFontType.SelectedValue.ToString();
+            SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType = Convert.ToString(cbBoxSalesFontType.SelectedValue);
             SysConfig.GetInstance().G_PrintSettingConfig.PrintAmountFormat = ConvertData.GetIntValue(cbbPrintAmountFormat.SelectedValue.ToString());
 
             // The config object itself, already changed above, is what gets saved, so a failed
