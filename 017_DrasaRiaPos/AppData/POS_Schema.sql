@@ -2,6 +2,8 @@
 -- Program runs this on the main database (AppData/pos.db), the log database (POS_Log.db) and
 -- the current half-year sales database, and makes the templates POS_Init.db and
 -- POS_Init_Sales.db from it; each statement creates its table only where it is missing.
+-- No RetailPrice, ItemType, VipPrice1, PlaceOrigin, Specification, ProductionDate, Size or Color here: the
+-- price adjustment lines take them from POS_Item/POS_ItemSpu beside A.*.
 CREATE TABLE IF NOT EXISTS POS_AdjustPriceDetail (
     ItemCode TEXT,
     ItemName TEXT,
@@ -32,15 +34,7 @@ CREATE TABLE IF NOT EXISTS POS_AdjustPriceDetail (
     AdjPNo TEXT,
     LineNo INTEGER,
     Remark TEXT,
-    PurchasePrice NUMERIC,
-    RetailPrice NUMERIC,
-    ItemType TEXT,
-    VipPrice1 NUMERIC,
-    PlaceOrigin TEXT,
-    Specification TEXT,
-    ProductionDate TEXT,
-    Size TEXT,
-    Color TEXT
+    PurchasePrice NUMERIC
 );
 CREATE TABLE IF NOT EXISTS POS_AdjustPriceH (
     AdjPDate TEXT,
@@ -443,10 +437,10 @@ CREATE TABLE IF NOT EXISTS POS_CustItemTimesLedger (
     cashierName TEXT,
     PRIMARY KEY (id)
 );
+-- No GradeName, StoreName, IsPoint or WholePriceType here: the member lists take them from POS_CustGrade and
+-- POS_Store beside A.*, and a column of the same name would hide them (read back empty).
 CREATE TABLE IF NOT EXISTS POS_Customer (
     IsUpload INTEGER,
-    POS_Customer TEXT,
-    POS_CustGrade TEXT,
     CustCode TEXT,
     CustName TEXT,
     Id TEXT,
@@ -479,37 +473,7 @@ CREATE TABLE IF NOT EXISTS POS_Customer (
     chipCode TEXT,
     LastUpdateTime TEXT,
     LastUpdateBy TEXT,
-    GradeName TEXT,
-    IsPoint INTEGER,
-    StoreName TEXT,
-    WholePriceType TEXT,
-    SalesH TEXT,
-    SalesDetail TEXT,
     IsSyn INTEGER,
-    custId TEXT,
-    orgStartDate TEXT,
-    orgEndDate TEXT,
-    proId TEXT,
-    proCode TEXT,
-    proName TEXT,
-    proDays TEXT,
-    payAmt TEXT,
-    transDate TEXT,
-    payId TEXT,
-    payCode TEXT,
-    payName TEXT,
-    transPayNo TEXT,
-    handoverId TEXT,
-    cashierId TEXT,
-    cashierCode TEXT,
-    cashierName TEXT,
-    posId TEXT,
-    define1 TEXT,
-    define2 TEXT,
-    purChannel TEXT,
-    docStatus TEXT,
-    sysUpdateTime TEXT,
-    transNo TEXT,
     allowRecharge TEXT DEFAULT '1'
 );
 CREATE TABLE IF NOT EXISTS POS_CustPointBalance (
@@ -1020,6 +984,7 @@ CREATE TABLE IF NOT EXISTS POS_Itemext (
     isDeposit INTEGER DEFAULT 1,
     PRIMARY KEY (id)
 );
+-- No item, unit, category, brand or vendor values here: the recipe lines take them from the joined tables beside A.*.
 CREATE TABLE IF NOT EXISTS POS_Itemformula (
     id TEXT,
     storeId TEXT,
@@ -1034,15 +999,6 @@ CREATE TABLE IF NOT EXISTS POS_Itemformula (
     createdBy TEXT,
     lastUpdateTime TEXT,
     lastUpdateBy TEXT,
-    CateName TEXT,
-    ItemName TEXT,
-    BrandName TEXT,
-    PurchasePrice NUMERIC,
-    RetailPrice NUMERIC,
-    VendorName TEXT,
-    UnitName TEXT,
-    IsStock INTEGER,
-    IsMultiPackage INTEGER,
     PRIMARY KEY (id)
 );
 CREATE TABLE IF NOT EXISTS pos_itemgroup (
@@ -1617,6 +1573,8 @@ CREATE TABLE IF NOT EXISTS POS_PromCustGrade (
     CustGradeCode TEXT,
     PRIMARY KEY (Id)
 );
+-- No GradeName or item values (ItemId, ItemCode, ItemName, prices, ItemValue) here: the promotion queries take
+-- them from POS_CustGrade and POS_PromItem beside H.*.
 CREATE TABLE IF NOT EXISTS POS_PromH (
     PromStartTime TEXT,
     PromEndTime TEXT,
@@ -1655,19 +1613,12 @@ CREATE TABLE IF NOT EXISTS POS_PromH (
     PromNo TEXT,
     AprrovedTime TEXT,
     AprrovedBy TEXT,
-    GradeName TEXT,
-    ItemId TEXT,
-    ItemCode TEXT,
     promDateType TEXT DEFAULT 'W',
     promMonthDate TEXT,
     promForbidDate TEXT,
     limitDateRange INTEGER DEFAULT 0,
     tdsetting TEXT,
     discRateValue NUMERIC DEFAULT 0.00,
-    ItemName TEXT,
-    RetailPrice NUMERIC,
-    VipPrice1 NUMERIC,
-    ItemValue NUMERIC,
     ApplyRange TEXT,
     suitStore TEXT,
     SysUpdateTime TEXT
@@ -1741,6 +1692,8 @@ CREATE TABLE IF NOT EXISTS POS_PromStore (
     LastUpdateTime TEXT,
     StoreCode TEXT
 );
+-- No item values (RetailPrice, ItemType, VipPrice1, PlaceOrigin, Specification, Size, Color, SpuCode) or StkQty
+-- here: the receipt lines take them from POS_Item and POS_Stock beside S.*.
 CREATE TABLE IF NOT EXISTS POS_PurchaseDetail (
     Id TEXT,
     PurchaseId TEXT,
@@ -1769,18 +1722,9 @@ CREATE TABLE IF NOT EXISTS POS_PurchaseDetail (
     CateName TEXT,
     BrandName TEXT,
     SortNo NUMERIC DEFAULT 0,
-    RetailPrice NUMERIC,
-    ItemType TEXT,
     PurchasePrice NUMERIC,
-    VipPrice1 NUMERIC,
-    PlaceOrigin TEXT,
-    Specification TEXT,
     ProductionDate TEXT,
-    validityDays NUMERIC,
-    Size TEXT,
-    Color TEXT,
-    SpuCode TEXT,
-    StkQty NUMERIC
+    validityDays NUMERIC
 );
 CREATE TABLE IF NOT EXISTS POS_PurchaseH (
     Id TEXT,
@@ -2393,6 +2337,7 @@ CREATE TABLE IF NOT EXISTS POS_STKDetail (
     UnitId TEXT,
     UnitName TEXT
 );
+-- No ItemName, RetailPrice, UnitName or ItemType here: the slip lines take them from POS_Item/POS_Unit beside S.*.
 CREATE TABLE IF NOT EXISTS POS_STKOutInDetail (
     IsDelete INTEGER,
     ItemCode TEXT,
@@ -2413,11 +2358,7 @@ CREATE TABLE IF NOT EXISTS POS_STKOutInDetail (
     Define2 TEXT,
     StoreId TEXT,
     BoxQty NUMERIC,
-    OrgPurchsePrice NUMERIC,
-    ItemName TEXT,
-    RetailPrice NUMERIC,
-    UnitName TEXT,
-    ItemType TEXT
+    OrgPurchsePrice NUMERIC
 );
 CREATE TABLE IF NOT EXISTS POS_STKOutInH (
     Id TEXT,
@@ -2466,7 +2407,7 @@ CREATE TABLE IF NOT EXISTS POS_STKTake (
     CreatedByName TEXT,
     AprrovedByName TEXT
 );
--- No ItemName or Specification here: the stock list (StockDAL.GetList) takes them from POS_Item
+-- No ItemName, UnitName or Specification here: the stock list (StockDAL.GetList) takes them from POS_Item
 -- beside A.*.
 CREATE TABLE IF NOT EXISTS POS_Stock (
     id TEXT,
@@ -2487,7 +2428,6 @@ CREATE TABLE IF NOT EXISTS POS_Stock (
     StoreName TEXT,
     BrandName TEXT,
     CateName TEXT,
-    UnitName TEXT,
     VendorName TEXT,
     LedgerName TEXT,
     ItemCostPrice NUMERIC,
