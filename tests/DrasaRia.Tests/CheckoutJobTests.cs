@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.Device.Printer;
@@ -90,6 +91,40 @@ namespace DrasaRia.Tests
                 Assert.Equal(-12m, Assert.Single(saved.lstSalesPay).PayAmt);
             }
             finally { BaseForm.SalesMode = true; }
+        }
+
+        // 换货 from 订单管理 (FrmAggregateOther opens FrmExchangeGoods as NormalOrder) works with the receipt (有单), and its
+        // pay screen (FrmExchangePay) saves the R sale against the original, counts the returned line and takes one number.
+        [Fact]
+        public void ExchangeFromTheOrderListMarksTheReturnedLine()
+        {
+            BaseForm.SalesMode = true;
+            SalesCommonMaster sale = PayOnScreen("10", 3.5m, 6.5m);
+            SalesDetailMaster org = sale.lstSalesDetail.Single(p => p.SalesPrice == 6.5m);
+            // The line as 订单管理's 换货 hands it over, returned in full, and the item taken instead.
+            SalesDetailMaster back = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(org);
+            back.Orgid = org.id;
+            back.id = Utils.GuidToStringID();
+            back.SalesQty = -1;
+            back.ReturnQty = 1;
+            back.SalesAmt = -6.5m;
+            using (var goods = new FrmExchangeGoods(new List<SalesDetailMaster> { back }, OnlineType.TradeOrder, DocType.NormalOrder, sale.objSalesH, false))
+            {
+                typeof(FrmExchangeGoods).GetMethod("FrmExchangeGoodsShown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(goods, new object[] { goods, System.EventArgs.Empty });
+                Assert.StartsWith("有单", goods.Text);
+            }
+            int? serial = SalesHBLL.nDayMaxNo;
+            SalesHMaster exchange;
+            using (var pay = new FrmExchangePay(new List<SalesDetailMaster> { back, Scan(2m) }, new List<SalesDetailMaster> { back }, -4.5m, null, sale.objSalesH))
+            {
+                pay.Show();
+                typeof(FrmExchangePay).GetMethod("btnOk_BtnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pay, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, pay.DialogResult);
+                exchange = pay.CurrentSalesCommmon.objSalesH;
+            }
+            Assert.Equal(sale.objSalesH.SalesNo, exchange.ReturnSalesNo);
+            Assert.Equal(1m, SalesCommonBLL.GetInstance().GetModelById(sale.objSalesH.Id).lstSalesDetail.Single(p => p.id == org.id).allReturnQty);
+            Assert.Equal(serial + 1, SalesHBLL.nDayMaxNo);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using DrasaRia.Common;
+using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.DAL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu;
@@ -33,6 +34,27 @@ namespace DrasaRia.Tests
                 Id = Utils.GuidToStringID(), SalesId = no, SalesNo = no, PayCode = "RB", PayName = "现金", PayAmt = amt, POSId = shift.POSId, StoreId = "1", StoreCode = "1",
                 PayDate = DateTime.Today.ToString("yyyy-MM-dd"), CreatedTime = SysConfig.CurrentDateTimeString, CreatedBy = "1", HandoverId = shift.Id, SalesType = type, LineNo = 1
             };
+        }
+
+        // The handover slip with 打印销售明细 (FrmCommonPrint's handover print) lists the shift's sales lines by its id.
+        [Fact]
+        public void HandoverSlipListsTheShiftsSalesLines()
+        {
+            string shift = Utils.GuidToStringID();
+            var line = new SalesDetailMaster { id = Utils.GuidToStringID(), SalesId = "S43", SalesNo = "S43", StoreId = "1", HandoverId = shift, CategoryId = "C43", ItemId = "I43", ItemCode = "43", ItemName = "交班明细", SalesPrice = 3.5m, SalesQty = 2, SalesAmt = 7m };
+            try
+            {
+                Assert.True(SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(new List<DBSQLCommand> { SalesDetailBLL.GetInstance().Add(line) }));
+                List<SalesDetailMaster> lines = SalesCommonBLL.GetInstance().GetSalesDetailList(" AND HandoverId=@HandoverId",
+                    new System.Data.SQLite.SQLiteParameter[] { new System.Data.SQLite.SQLiteParameter("@HandoverId", shift) }, false, false, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                SalesDetailMaster printed = Assert.Single(lines);
+                Assert.Equal("交班明细", printed.ItemName);
+                Assert.Equal(7m, printed.SalesAmt);
+            }
+            finally
+            {
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(string.Format("DELETE FROM POS_SalesDetail WHERE HandoverId='{0}';", shift), null);
+            }
         }
 
         // Two cash sales of 23.00, a cash in of 50 and a cash out of 20 in the shift: F9 交班 (FrmHandOver) shows 53.00 of cash in the drawer.

@@ -67,6 +67,15 @@ namespace DrasaRia.Tests
             Assert.Equal(1, found.isPoint);
         }
 
+        // 会员列表 (FrmCustList on a standalone store) shows each member's grade.
+        [Fact]
+        public void MemberListShowsTheGrade()
+        {
+            CustMaster cust = Import(PointGrade(), 0);
+            CustMaster row = Assert.Single(CustBLL.GetInstance().GetResultMoudle(cust.custCode, 20, 1).Data);
+            Assert.Equal("MT积分级别", row.gradeName);
+        }
+
         [Theory]
         [InlineData("code", "1", true)]
         [InlineData("codePart", "1", false)]
