@@ -77,7 +77,11 @@ namespace DrasaRia.SysManageUI
                 return;
             }
             string userId = string.IsNullOrEmpty(info.mobileNo) ? mobile : info.mobileNo;
-            if (!StoreBLL.GetInstance().RegYunStoreInfo(StoreId, info.storeSysCode, info.expiretionTime, userId, password, string.IsNullOrEmpty(info.storeName) ? storeName : info.storeName))
+            // The cloud names the registered store: the till's data takes the id the reply gives.
+            string storeId = string.IsNullOrEmpty(info.storeId) ? StoreId : info.storeId;
+            if (storeId != StoreId)
+                SysINITBLL.GetInstance().InitSysStoreId(storeId);
+            if (!StoreBLL.GetInstance().RegYunStoreInfo(storeId, info.storeSysCode, info.expiretionTime, userId, password, string.IsNullOrEmpty(info.storeName) ? storeName : info.storeName))
             {
                 DrasaRiaMessageBox.ShowMsg("保存注册信息失败", "注册云账户");
                 return;

@@ -124,11 +124,12 @@ namespace DrasaRia.CloudServer
                 status = 401;
                 return Fail("401", "token无效");
             }
-            if (path == "/api/commonInterface/batchSelect") return BatchSelect(JObject.Parse(body));
-            if (path == "/api/common/batchUploadToDB") return Upload(JObject.Parse(body));
+            if (path == "/api/commonInterface/batchSelect") return BatchSelect(storeId, JObject.Parse(body));
+            if (path == "/api/common/batchUploadToDB") return Upload(storeId, JObject.Parse(body));
             if (path.StartsWith("/api/posStore/getStoreInfo/")) return StoreInfo(path.Substring(path.LastIndexOf('/') + 1));
-            if (path.StartsWith("/api/posPosclient/")) return PosClient(storeId, path.Substring(path.LastIndexOf('/') + 1));
-            if (path == "/hpay/wpStorePayconfig/queryPayConfigListV2") return PayConfig(q("storeId"));
+            // A fresh till that has no terminal row yet asks with no id (posPosclient/).
+            if (path.StartsWith("/api/posPosclient")) return PosClient(storeId, path.Substring(path.LastIndexOf('/') + 1));
+            if (path == "/hpay/wpStorePayconfig/queryPayConfigListV2") return PayConfig(storeId);
             if (path == "/api/posCouponh/page") return Page("pos_couponh", storeId, q("page"), q("limit"));
             if (path == "/comm/Whitelist/getWhiteList") return Ok(new JArray());
             if (path == "/api/posPayactivity/getItemList") return JArray.FromObject(Query("SELECT * FROM pos_payactivity_item WHERE StoreId=@p0", storeId));
@@ -355,19 +356,27 @@ namespace DrasaRia.CloudServer
         #endregion
 
         #region data
-        private object BatchSelect(JObject req)
+        private object BatchSelect(string storeId, JObject req)
         {
             JArray data = new JArray();
+            List<string> own = OwnStores(storeId);
             foreach (JObject table in req["tableNames"])
             {
-                // The SQL is the program's own, run as it is sent.
+                // The SQL is the program's own, run as it is sent; the token gets only its own store's
+                // rows and its head store's (a store by its Id, any other row by its StoreId).
                 DataTable rows = Query(table.Value<string>("Value"));
+                DataColumn store = rows.Columns.Cast<DataColumn>().FirstOrDefault(c => c.ColumnName.Equals(table.Value<string>("Key") == "POS_Store" ? "Id" : "StoreId", StringComparison.OrdinalIgnoreCase));
+                foreach (DataRow row in rows.Select())
+                    if (store != null && !own.Contains(row[store].ToString())) row.Delete();
+                rows.AcceptChanges();
                 data.Add(new JObject { ["tableName"] = table.Value<string>("Key"), ["list"] = JArray.FromObject(rows) });
             }
             return Ok(data);
         }
 
-        private object Upload(JObject req)
+        // The rows a token uploads are its store's: their StoreId is the token's, and a row of the same key is
+        // updated only in that store (a store row only as the token's store).
+        private object Upload(string storeId, JObject req)
         {
             using (SQLiteConnection conn = Open())
             using (SQLiteTransaction tran = conn.BeginTransaction())
@@ -377,7 +386,8 @@ namespace DrasaRia.CloudServer
                     string table = part.Value<string>("tableName");
                     HashSet<string> columns = new HashSet<string>(Query(string.Format("PRAGMA table_info([{0}])", table)).Rows.Cast<DataRow>().Select(r => r["name"].ToString()), StringComparer.OrdinalIgnoreCase);
                     string key = part.Value<string>("primaryKey") ?? "id";
-                    foreach (JObject row in part["dataList"] ?? new JArray())
+                    string scope = table.Equals("POS_Store", StringComparison.OrdinalIgnoreCase) ? "Id" : columns.Contains("StoreId") ? "StoreId" : null;
+                    foreach (JObject row in (part["dataList"] ?? new JArray()).Select(r => scope == null ? (JObject)r : With((JObject)r, new Dictionary<string, object> { [scope] = storeId })))
                     {
                         List<JProperty> props = row.Properties().Where(p => columns.Contains(p.Name) && !p.Name.Equals("SysUpdateTime", StringComparison.OrdinalIgnoreCase)).ToList();
                         // A row the cloud has is updated in the columns sent (columns the till never sends, such
@@ -386,9 +396,10 @@ namespace DrasaRia.CloudServer
                         using (SQLiteCommand cmd = conn.CreateCommand())
                         {
                             cmd.Transaction = tran;
-                            cmd.CommandText = string.Format("UPDATE [{0}] SET {1}SysUpdateTime=datetime('now','localtime') WHERE [{2}]=@k", table,
-                                string.Concat(props.Select((p, i) => "[" + p.Name + "]=@v" + i + ",")), key);
+                            cmd.CommandText = string.Format("UPDATE [{0}] SET {1}SysUpdateTime=datetime('now','localtime') WHERE [{2}]=@k{3}", table,
+                                string.Concat(props.Select((p, i) => "[" + p.Name + "]=@v" + i + ",")), key, scope == null ? "" : " AND [" + scope + "]=@s");
                             cmd.Parameters.AddWithValue("@k", keyValue);
+                            cmd.Parameters.AddWithValue("@s", storeId);
                             for (int i = 0; i < props.Count; i++)
                                 cmd.Parameters.AddWithValue("@v" + i, props[i].Value.Type == JTokenType.Null ? null : ((JValue)props[i].Value).Value);
                             if (cmd.ExecuteNonQuery() == 0)
@@ -486,7 +497,7 @@ namespace DrasaRia.CloudServer
         private object PosClient(string storeId, string clientId)
         {
             // A terminal the cloud has not seen waits for approval when the store checks its terminals.
-            DataTable client = Query("SELECT * FROM POS_POSClient WHERE id=@p0", clientId);
+            DataTable client = Query("SELECT * FROM POS_POSClient WHERE id=@p0 AND StoreId=@p1", clientId, storeId);
             if (client.Rows.Count == 0) return Ok(null);
             return Ok(new JObject { ["id"] = clientId, ["isActive"] = client.Rows[0]["isActive"].ToString(), ["storeId"] = storeId });
         }
@@ -503,6 +514,9 @@ namespace DrasaRia.CloudServer
                     storeId, posId, Guid.NewGuid().ToString("N"), req.Value<string>("posIp"), req.Value<string>("posName"), req.Value<string>("currentVersion"), req.Value<string>("lastLoginTime"));
             return Ok("");
         }
+
+        private List<string> OwnStores(string storeId) =>
+            new List<string> { storeId }.Concat(Query("SELECT ParentId FROM POS_Store WHERE Id=@p0 AND IFNULL(ParentId,'')<>''", storeId).Rows.Cast<DataRow>().Select(r => r[0].ToString())).ToList();
 
         private object PayConfig(string storeId)
         {
@@ -817,7 +831,7 @@ namespace DrasaRia.CloudServer
                 if (rows == null || rows.Type == JTokenType.Null) continue;
                 parts.Add(new JObject { ["tableName"] = part.Key, ["dataList"] = rows is JArray ? rows : new JArray(rows) });
             }
-            Upload(new JObject { ["allDataList"] = parts });
+            Upload(storeId, new JObject { ["allDataList"] = parts });
             foreach (JObject line in lines)
                 Execute("UPDATE POS_SalesDetail SET allReturnQty=IFNULL(allReturnQty,0)+@p1, SysUpdateTime=datetime('now','localtime') WHERE Id=@p0", line.Value<string>("returnSalesItemId"), Math.Abs(line.Value<decimal>("salesQty")));
             lock (refunds) refunds.Remove(salesNo);
@@ -865,7 +879,7 @@ namespace DrasaRia.CloudServer
                 set["areaCode"] = area.Rows[0]["areaCode"];
                 set["areaName"] = area.Rows[0]["areaName"];
             }
-            Upload(new JObject { ["allDataList"] = new JArray { Part(table, new[] { With(row, set) }) } });
+            Upload(storeId, new JObject { ["allDataList"] = new JArray { Part(table, new[] { With(row, set) }) } });
             return Ok(Row(Query(string.Format("SELECT * FROM {0} WHERE id=@p0", table), id).Rows[0]));
         }
 
@@ -922,7 +936,7 @@ namespace DrasaRia.CloudServer
             sale["status"] = "1";
             string salesId = sale.Value<string>("id"), salesNo = sale.Value<string>("salesNo");
             int n = 0;
-            Upload(new JObject { ["allDataList"] = new JArray {
+            Upload(storeId, new JObject { ["allDataList"] = new JArray {
                 Part("POS_SalesH", new[] { sale }),
                 Part("POS_SalesDetail", (sale["posPreSalesdetailList"] as JArray ?? new JArray()).Select(line =>
                     With((JObject)line, new Dictionary<string, object> { ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId }))),

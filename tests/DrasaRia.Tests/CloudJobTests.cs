@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.SysManage.BLL;
@@ -64,6 +66,59 @@ namespace DrasaRia.Tests
                 File.Delete(data);
             }
         }
+        [Fact]
+        public void AStoreRegisteredOnTheTillLogsInAsTheStoreTheCloudNamed()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = Path.Combine(Path.GetTempPath(), "cloud-" + Guid.NewGuid().ToString("N") + ".db");
+            var cloud = new DrasaRia.CloudServer.CloudServer(port, data);
+            cloud.Start();
+            try
+            {
+                APICommonData.HttpRegURL = cloud.BaseUrl;
+                SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+                SysConfig.GetInstance().ColorStr = "86,152,87"; // the skin colour FrmMain sets
+                // 注册云账户 as the user fills it: the SMS code from the cloud's data, then 注册.
+                using (var reg = new DrasaRia.SysManageUI.FrmRegYunTwo(true))
+                {
+                    Func<string, object> field = name => typeof(DrasaRia.SysManageUI.FrmRegYunTwo).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(reg);
+                    Action<string> click = name => typeof(DrasaRia.SysManageUI.FrmRegYunTwo).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(reg, new object[] { null, EventArgs.Empty });
+                    ((TextBox)field("txtStoreName")).Text = "新店";
+                    ((TextBox)field("txtMobile")).Text = "13900006701";
+                    click("btnGetCode_BtnClick");
+                    using (var conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + data))
+                    {
+                        conn.Open();
+                        ((TextBox)field("txtCode")).Text = new System.Data.SQLite.SQLiteCommand("SELECT code FROM cloud_smscode", conn).ExecuteScalar().ToString();
+                    }
+                    ((TextBox)field("txtPassword")).Text = "654321";
+                    ((TextBox)field("txtPassword2")).Text = "654321";
+                    click("btnReg_BtnClick");
+                    Assert.Equal(DialogResult.OK, reg.DialogResult);
+                }
+                // The next start's login: the token's store is the till's store, and the download takes no other store's rows.
+                var store = StoreBLL.GetInstance().GetSysStore();
+                SysConfig.GetInstance().G_StoreInfo = store;
+                Assert.Equal("0", HttpPostBLL.GetTokenByAutoLogin());
+                Assert.Equal(store.Id, APICommonData.GetInstance().loginToken.storeId);
+                DataSwap.GetInstance().DownloadAllDataByLink(store.Id, "", false, "", store.StoreSysCode, store.TradeType, "", false, false, false, "");
+                Assert.Null(Db.ExecuteScalar("SELECT ItemName FROM POS_Item WHERE id='I1'", null));
+            }
+            finally
+            {
+                cloud.Stop();
+                APICommonData.GetInstance().userId = null;
+                APICommonData.GetInstance().loginToken = new TokenMaster();
+                SysINITBLL.GetInstance().InitSysStoreId("1");
+                Db.ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User");
+                SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+                File.Delete(data);
+            }
+        }
+
         [Fact]
         public void AScannedCodePaysThroughTheCloudsPayGatewayAndItsReturnIsRefundedThere()
         {

@@ -407,8 +407,9 @@ namespace DrasaRia.SysManage.BLL
         /// <summary>
         /// 初始化系统storeid
         /// </summary>
+        /// <param name="newStoreId">the id the store takes (the cloud's, at registration); a new id when empty</param>
         /// <returns></returns>
-        public bool InitSysStoreId()
+        public bool InitSysStoreId(string newStoreId = null)
         {
             DBSQLCommand command;
             StringBuilder strSQL = new StringBuilder();
@@ -424,9 +425,9 @@ namespace DrasaRia.SysManage.BLL
             DataSet ds = SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSQL.ToString(), null);
             if (ds != null && ds.Tables != null && ds.Tables.Count > 0)
             {
-                // One new id is generated per call and written into every matching table, so all
-                // rows stay linked to the same store.
-                string storeId = Utils.GuidToStringID();
+                // One id per call (the given one, or a new one) is written into every matching
+                // table, so all rows stay linked to the same store.
+                string storeId = string.IsNullOrEmpty(newStoreId) ? Utils.GuidToStringID() : newStoreId;
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
                     strSQL.Clear();
