@@ -9,7 +9,7 @@ namespace DrasaRia.TBLog
 {
     /// <summary>
     /// 业务日志: business orders (POS_BusinessOrder), card-times deduction records (pos_ycDoc_log),
-    /// kitchen print records (pos_print_log), operation log (pos_biz_operate_log) and the last
+    /// kitchen print records (pos_print_log), operation log (pos_biz_operate_logMM, a table a month) and the last
     /// server date (POS_Log), all in the log database of LogHelper.
     /// </summary>
     public class BLog
@@ -299,8 +299,8 @@ namespace DrasaRia.TBLog
         {
             try
             {
-                Db.ExecuteNonQuery(@"INSERT INTO pos_biz_operate_log(id,storeId,posId,operateBy,operateName,operateContent,operateStatus,handoverId,authorizer,operateTime,isupload)
-                    VALUES(@id,@storeId,@posId,@operateBy,@operateName,@operateContent,@operateStatus,@handoverId,@authorizer,@operateTime,0)",
+                Db.ExecuteNonQuery(string.Format(@"INSERT INTO {0}(id,storeId,posId,operateBy,operateName,operateContent,operateStatus,handoverId,authorizer,operateTime,isupload)
+                    VALUES(@id,@storeId,@posId,@operateBy,@operateName,@operateContent,@operateStatus,@handoverId,@authorizer,@operateTime,0)", OperateLogTable(DateTime.Now)),
                     new[] { P("@id", Utils.GuidToStringID()), P("@storeId", storeId), P("@posId", posId), P("@operateBy", operateBy),
                         P("@operateName", operateName), P("@operateContent", operateContent), P("@operateStatus", operateStatus),
                         P("@handoverId", handoverId), P("@authorizer", authorizer), P("@operateTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) });
@@ -316,8 +316,19 @@ namespace DrasaRia.TBLog
         /// </summary>
         public DataSet GetLogCoup(string strDate)
         {
-            return Db.ExecuteDataSet("SELECT * FROM pos_biz_operate_log WHERE substr(operateTime,1,10)=@date ORDER BY operateTime",
+            return Db.ExecuteDataSet(string.Format("SELECT * FROM {0} WHERE substr(operateTime,1,10)=@date ORDER BY operateTime", OperateLogTable(DateTime.Parse(strDate))),
                 new[] { P("@date", strDate) });
+        }
+
+        /// <summary>
+        /// The operation log of a month is its own table, pos_biz_operate_logMM (the uploader, DataSwap, reads the
+        /// current month's); made with pos_biz_operate_log's columns where it is missing.
+        /// </summary>
+        private string OperateLogTable(DateTime date)
+        {
+            string table = "pos_biz_operate_log" + date.Month.ToString("00");
+            Db.ExecuteNonQuery(string.Format("CREATE TABLE IF NOT EXISTS {0} AS SELECT * FROM pos_biz_operate_log WHERE 0", table));
+            return table;
         }
 
         /// <summary>
