@@ -355,6 +355,27 @@ namespace DrasaRia.CustManageUI
         }
 
         /// <summary>
+        /// 查询 (券号): the cloud's saleable coupon of the number typed (GetAvailableCouponsDetailList) joins the
+        /// coupons to sell, which btnOK_Click takes from the grid.
+        /// </summary>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            var result = CustomerBLL.GetInstance().GetAvailableCouponsDetailList(StoreId, txtSearch.Text.Trim(), "", "", "");
+            if (result.Data == null || result.Data.code != "0")
+            {
+                DrasaRiaMessageBox.ShowMsg(result.Data != null ? result.Data.msg : result.ErrorMessage, "提示");
+                return;
+            }
+            List<PosCoupondetail> lstCoup = (dgvAct.DataSource as List<PosCoupondetail>) ?? new List<PosCoupondetail>();
+            lstCoup.AddRange(new JsonFile<List<PosCoupondetail>>().GetInstanceByStr(result.Data.data).Where(p => !lstCoup.Any(c => c.id == p.id)));
+            dgvAct.DataSource = null;
+            dgvAct.DataSource = lstCoup;
+            lblTotal.Text = lstCoup.Count.ToString();
+            lblAmt.Text = lstCoup.Sum(p => { return DataParse.GetDecimal(p.couponRetialPriceStr, 2); }).ToString();
+            txtSearch.Text = string.Empty;
+        }
+
+        /// <summary>
         /// Returns the third-party order id when both return_code and result_code match PaySUCCESS,
         /// ignoring case, and an empty string on any other reply or exception.
         /// </summary>

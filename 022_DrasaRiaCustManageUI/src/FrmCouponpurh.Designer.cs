@@ -432,7 +432,8 @@ namespace DrasaRia.CustManageUI
             this.btnSearch.Size = new System.Drawing.Size(90, 38);
             this.btnSearch.TabIndex = 4;
             this.btnSearch.Text = "查询";
-            this.btnSearch.UseVisualStyleBackColor = true;
+            this.btnSearch.BackColor = System.Drawing.Color.FromArgb(0, 163, 245);
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // btnBatch
             // 

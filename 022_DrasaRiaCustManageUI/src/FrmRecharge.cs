@@ -486,8 +486,8 @@ namespace DrasaRia.CustManageUI
         /// <param name="controlCollection"></param>
         private void SetBtnBackGround(Control.ControlCollection controlCollection)
         {
-            string filePathUn = Path.Combine(Application.StartupPath, "icon\\SalesPic\\KeyUn_1.jpg");
-            string fileKeyDown1 = Path.Combine(Application.StartupPath, "icon\\SalesPic\\KeyUn_2.jpg");
+            string filePathUn = Path.Combine(Application.StartupPath, "icon/SalesPic/KeyUn_1.jpg");
+            string fileKeyDown1 = Path.Combine(Application.StartupPath, "icon/SalesPic/KeyUn_2.jpg");
 
             Image imgUn = !string.IsNullOrEmpty(filePathUn) ? Image.FromFile(filePathUn) : null;
             Image imgKeyDown1 = !string.IsNullOrEmpty(fileKeyDown1) ? Image.FromFile(fileKeyDown1) : null;

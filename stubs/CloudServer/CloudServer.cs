@@ -131,6 +131,9 @@ namespace DrasaRia.CloudServer
             if (path.StartsWith("/api/posPosclient")) return PosClient(storeId, path.Substring(path.LastIndexOf('/') + 1));
             if (path == "/hpay/wpStorePayconfig/queryPayConfigListV2") return PayConfig(storeId);
             if (path == "/api/posCouponh/page") return Page("pos_couponh", storeId, q("page"), q("limit"));
+            // 礼券销售 (FrmCouponpurh): the store's unsold coupons by number, or of a coupon by number range; a sale.
+            if (path == "/api/posCouponh/batchSearchCoupon") return SaleableCoupons(storeId, q("couponNo"), q("couponId"), q("startCouponNo"), q("endCouponNo"));
+            if (path == "/api/posCouponh/doBuyCoupon") return BuyCoupons(storeId, JObject.Parse(body));
             if (path == "/comm/Whitelist/getWhiteList") return Ok(new JArray());
             if (path == "/api/posPayactivity/getItemList") return JArray.FromObject(Query("SELECT * FROM pos_payactivity_item WHERE StoreId=@p0", storeId));
             if (path == "/api/common/updatePosclientVersion") return PosClientVersion(storeId, JObject.Parse(body));
@@ -169,6 +172,9 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posCustomer/getById") return CustById(storeId, q("id"));
             if (path == "/api/posCustfee/recharge") return CustRecharge(storeId, JObject.Parse(body));
             if (path == "/api/posCustrechargeledger/getBySalesId") return LedgerBySales(storeId, q("salesId"));
+            // 充值 (FrmRecharge): the store's recharge activities of the member's grade (the path's last part) that run today.
+            if (path.StartsWith("/api/posCustreactstore/get")) return Ok(Query("SELECT * FROM pos_custreactstore WHERE storeId=@p0 AND IFNULL(custGradeId,'') IN ('',@p1) AND date('now','localtime') BETWEEN actStartDate AND actEndDate",
+                storeId, path.Substring(Math.Min(path.Length, "/api/posCustreactstore/get/".Length))));
             // Life-service tables (FrmXxMain): areas, tables.
             if (path == "/api/posStoreArea/findList") return AreaList(storeId);
             if (path == "/api/posStoreTable/findPage") return TablePage(storeId, q("areaId"), q("tableName"), q("isDisable"), q("status"), q("page"), q("limit"));
@@ -227,12 +233,17 @@ namespace DrasaRia.CloudServer
             decimal amt = sign.Value<decimal>("rechargeAmt") + sign.Value<decimal>("freeAmt");
             decimal balance = Convert.ToDecimal(c.Rows[0]["ttlRecharge"]) + amt;
             if (balance < 0) return Fail("1", "会员余额不足");
-            string rechargeNo = "RCU" + DateTime.Now.ToString("yyMMddHHmmssfff");
+            // The number in three '-' parts (kind, store, serial); the recharge receipt prints the third.
+            string rechargeNo = string.Format("RCU-{0}-{1}", Query("SELECT StoreSysCode FROM POS_Store WHERE Id=@p0", storeId).Rows[0][0], DateTime.Now.ToString("yyMMddHHmmssfff"));
             Execute("UPDATE cloud_customer SET ttlRecharge=@p0 WHERE id=@p1", balance, c.Rows[0]["id"]);
             Execute("INSERT INTO cloud_recharge_ledger(id,storeId,custId,salesId,rechargeType,rechargeAmt,balance,rechargeNo,createdTime) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,datetime('now','localtime'))",
                 ledger.Value<string>("id"), storeId, c.Rows[0]["id"], ledger.Value<string>("salesId"), ledger.Value<string>("rechargeType"), amt, balance, rechargeNo);
             JObject cust = Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", c.Rows[0]["id"]).Rows[0]);
-            return Ok(new JObject { ["customer"] = cust, ["rechargeNo"] = rechargeNo });
+            // The booked ledger row as the till sent it, with the cloud's number, store and the amounts it took
+            // (orgCzAmt the principal, freeAmt the bonus) and the balance after it.
+            JObject booked = With(ledger, new Dictionary<string, object> { ["storeId"] = storeId, ["rechargeNo"] = rechargeNo, ["orgCzAmt"] = sign.Value<decimal>("rechargeAmt"),
+                ["freeAmt"] = sign.Value<decimal>("freeAmt"), ["ttlRecharge"] = balance });
+            return Ok(new JObject { ["customer"] = cust, ["rechargeNo"] = rechargeNo, ["posCustrechargeledger"] = booked });
         }
 
         // PKCS#1 v1.5 with the stand-in's private key (cloud_rsa_private.pem, whose public key is the till's YunRSAPublicKey),
@@ -267,6 +278,46 @@ namespace DrasaRia.CloudServer
                 ["id"] = r["id"].ToString(), ["custId"] = r["custId"].ToString(), ["salesId"] = r["salesId"].ToString(), ["rechargeNo"] = r["rechargeNo"].ToString(),
                 ["rechargeAmt"] = Convert.ToDecimal(r["rechargeAmt"]), ["rechargeState"] = 1, ["paymentBalance"] = Convert.ToDecimal(r["balance"])
             });
+        }
+        #endregion
+
+        #region coupon sales (礼券销售)
+        // A coupon (pos_couponh: face value, sale price, validity) is issued as numbered coupons (cloud_coupondetail);
+        // a number not yet sold can be sold once, to the buyer the till names.
+        private const string CouponDetail = "SELECT d.id, d.storeId, d.couponId, d.couponNo, h.couponName, h.couponType, CASE h.couponType WHEN '1' THEN '代金券' WHEN '2' THEN '折扣券' ELSE '礼品券' END couponTypeName, "
+            + "h.faceValue couponValue, h.salesPrice couponRetialPriceStr, h.salesPrice oldCouponRetialPrice, h.beginDate startDate, h.endDate endDate, h.beginDate||'~'||h.endDate termValidity "
+            + "FROM cloud_coupondetail d JOIN pos_couponh h ON h.id=d.couponId WHERE d.storeId=@p0";
+
+        private object SaleableCoupons(string storeId, string couponNo, string couponId, string start, string end)
+        {
+            DataTable rows = string.IsNullOrEmpty(couponNo)
+                ? Query(CouponDetail + " AND d.couponId=@p1 AND d.couponNo BETWEEN @p2 AND @p3 AND d.isSold='0' AND h.isExpired='0' ORDER BY d.couponNo", storeId, couponId, start, end)
+                : Query(CouponDetail + " AND d.couponNo=@p1 AND d.isSold='0' AND h.isExpired='0'", storeId, couponNo);
+            return rows.Rows.Count == 0 ? Fail("1", "券号不存在或已售出") : Ok(rows);
+        }
+
+        private object BuyCoupons(string storeId, JObject buy)
+        {
+            JArray lines = buy["couponDetailList"] as JArray ?? new JArray();
+            foreach (JObject line in lines)
+                if (Query("SELECT 1 FROM cloud_coupondetail WHERE storeId=@p0 AND id=@p1 AND isSold='0'", storeId, line.Value<string>("couponDetailId")).Rows.Count == 0)
+                    return Fail("1", "券号" + line.Value<string>("couponNo") + "不存在或已售出");
+            string id = buy.Value<string>("couponPurhId");
+            foreach (JObject line in lines)
+                Execute("UPDATE cloud_coupondetail SET isSold='1', custId=@p2, purchaseId=@p3, soldTime=datetime('now','localtime') WHERE storeId=@p0 AND id=@p1", storeId, line.Value<string>("couponDetailId"), buy.Value<string>("custId"), id);
+            Execute("INSERT INTO cloud_coupon_purchase(id,storeId,payCode,payAmt,body,createdTime) VALUES(@p0,@p1,@p2,@p3,@p4,datetime('now','localtime'))", id, storeId, buy.Value<string>("payCode"), buy.Value<decimal?>("payAmt") ?? 0, buy.ToString(Formatting.None));
+            Console.WriteLine("coupon sale {0}: {1} coupons, {2}", id, lines.Count, buy.Value<decimal?>("payAmt"));
+            // The sale's payment as the till keeps it, and the buyer's coupons now valid.
+            buy["posSalespay"] = new JObject
+            {
+                ["Id"] = Guid.NewGuid().ToString("N"), ["SalesId"] = id, ["SalesNo"] = "PCP" + DateTime.Now.ToString("yyyyMMddHHmmssfff"), ["StoreId"] = storeId, ["LineNo"] = 1,
+                ["POSId"] = buy.Value<string>("posId"), ["PayId"] = buy.Value<string>("payId"), ["PayCode"] = buy.Value<string>("payCode"), ["PayName"] = buy.Value<string>("payName"),
+                ["PayAmt"] = buy.Value<decimal?>("payAmt") ?? 0, ["PayTransId"] = buy.Value<string>("transPayNo"), ["PayDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                ["HandoverId"] = buy.Value<string>("handoverId"), ["CreatedBy"] = buy.Value<string>("createdBy"), ["CreatedTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
+            };
+            buy["validCoupondetailList"] = string.IsNullOrEmpty(buy.Value<string>("custId")) ? new JArray()
+                : JArray.FromObject(Query(CouponDetail + " AND d.custId=@p1 AND d.isSold='1'", storeId, buy.Value<string>("custId")));
+            return Ok(buy);
         }
         #endregion
 

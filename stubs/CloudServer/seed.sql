@@ -20,7 +20,12 @@ VALUES ('P1', '1', 'RB', '现金', 1, '0', 1, 1, 1, 0, 1, '1', 0, 1, '1', '1', '
 INSERT INTO POS_POSClient (id, StoreId, POSId, POSName, isActive, IsDelete, IsUpload, CreatedTime, SysUpdateTime)
 VALUES ('1', '1', '001', '收银机001', 1, 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
 -- Coupons the cloud hands out (the till keeps none of its own; /api/posCouponh/page reads them).
-CREATE TABLE IF NOT EXISTS pos_couponh (id TEXT PRIMARY KEY, StoreId TEXT, couponName TEXT, couponType TEXT, faceValue NUMERIC, beginDate TEXT, endDate TEXT, isExpired TEXT DEFAULT '0', SysUpdateTime TEXT);
+CREATE TABLE IF NOT EXISTS pos_couponh (id TEXT PRIMARY KEY, StoreId TEXT, couponName TEXT, couponType TEXT, faceValue NUMERIC, salesPrice NUMERIC, beginDate TEXT, endDate TEXT, isExpired TEXT DEFAULT '0', SysUpdateTime TEXT);
+-- 礼券销售: coupon CP1 (face 10, sold for 8) issued as numbers Q0001-Q0005, which the till sells one by one; the sales.
+CREATE TABLE IF NOT EXISTS cloud_coupondetail (id TEXT PRIMARY KEY, storeId TEXT, couponId TEXT, couponNo TEXT, isSold TEXT DEFAULT '0', custId TEXT, purchaseId TEXT, soldTime TEXT);
+CREATE TABLE IF NOT EXISTS cloud_coupon_purchase (id TEXT PRIMARY KEY, storeId TEXT, payCode TEXT, payAmt NUMERIC, body TEXT, createdTime TEXT);
+INSERT INTO pos_couponh (id, StoreId, couponName, couponType, faceValue, salesPrice, beginDate, endDate, isExpired) VALUES ('CP1', '1', '10元礼券', '1', 10, 8, date('now'), date('now', '+1 year'), '0');
+INSERT INTO cloud_coupondetail (id, storeId, couponId, couponNo) VALUES ('CD1', '1', 'CP1', 'Q0001'), ('CD2', '1', 'CP1', 'Q0002'), ('CD3', '1', 'CP1', 'Q0003'), ('CD4', '1', 'CP1', 'Q0004'), ('CD5', '1', 'CP1', 'Q0005');
 -- Days the store has settled (day end).
 CREATE TABLE IF NOT EXISTS cloud_dayend (storeId TEXT, fromDate TEXT, toDate TEXT, totalAmt NUMERIC, createdTime TEXT);
 -- Items a pay channel's promotion applies to (/api/posPayactivity/getItemList).
@@ -61,3 +66,5 @@ VALUES ('P3', '1', 'AD', '储值卡', 1, '0', 0, 0, 3, 0, 1, '1', 0, 1, '0', '1'
 CREATE TABLE IF NOT EXISTS cloud_table_order (id TEXT PRIMARY KEY, storeId TEXT, tableId TEXT, salesNo TEXT, salesAmt NUMERIC, status TEXT, body TEXT, createdTime TEXT);
 -- Reservations and advance orders (FrmAppointment, FrmAdVanceOrder): the order as the till sent it, with its lines.
 CREATE TABLE IF NOT EXISTS cloud_advance_order (id TEXT PRIMARY KEY, storeId TEXT, advanceNo TEXT, custName TEXT, custPhone TEXT, transDate TEXT, startTime TEXT, useStatus INTEGER, orderStatus INTEGER, isDelete TEXT, body TEXT);
+-- The store's recharge activities (充值活动, /api/posCustreactstore/get/{gradeId}): none seeded; a row gives 充值 an activity to pick.
+CREATE TABLE IF NOT EXISTS pos_custreactstore (id TEXT PRIMARY KEY, storeId TEXT, rechangeName TEXT, custGradeId TEXT, rechageItem TEXT, rechageValue NUMERIC, freeItem TEXT, freeValue NUMERIC, freeItem2 TEXT, freeValue2 NUMERIC, rechargeNum INTEGER, actStartDate TEXT, actEndDate TEXT);

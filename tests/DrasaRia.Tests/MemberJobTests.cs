@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DrasaRia.Common;
@@ -6,6 +7,8 @@ using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
 using DrasaRia.SysManage.BLL;
+using DrasaRia.TControl;
+using DrasaRia.TData;
 using Xunit;
 
 namespace DrasaRia.Tests
@@ -48,6 +51,74 @@ namespace DrasaRia.Tests
                 Assert.Equal(code, select.SelectCustomer.custCode);
                 select.QueryCustomer(code, false);
                 Assert.Equal(mobile, select.SelectCustomer.custMobile);
+            }
+        }
+
+        // 充值 (会员 F10 → 8001 → 充值, FrmRecharge) on a cloud store: 50 in cash raises member 8001's balance of 100 on the
+        // cloud stand-in and on the till.
+        [Fact]
+        public void CloudStoreRechargesAMemberOnTheCloud()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cloud-" + Guid.NewGuid().ToString("N") + ".db");
+            var cloud = new DrasaRia.CloudServer.CloudServer(port, data);
+            cloud.Start();
+            var cfg = SysConfig.GetInstance();
+            try
+            {
+                DrasaRia.API.APICommonData.HttpRegURL = cloud.BaseUrl;
+                Assert.True(StoreBLL.GetInstance().RegYunStoreInfo("1", "S0001", "", "13800000001", "123456", "门店"));
+                cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+                cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+                cfg.ColorStr = "86,152,87"; // the skin colour FrmMain sets
+                cfg.SysINIData = INIFile.GetInstance().GetSysINIData(); // as the login reads them
+                var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+                cfg.G_BaseParamConfig = pm.baseParamConfig;
+                cfg.G_hardwareConfig = pm.hardwareConfig;
+                DrasaRia.API.APICommonData.GetInstance().StoreSysCode = "S0001";
+                DrasaRia.API.APICommonData.GetInstance().userId = "13800000001";
+                DrasaRia.API.APICommonData.GetInstance().userPassword = "123456";
+                Assert.Equal("0", DrasaRia.API.HttpPostBLL.GetTokenByAutoLogin());
+
+                var cust = new CustMaster { id = "CU1", custCode = "8001", custName = "储值会员", storeId = "1", status = "Y", ttlRecharge = 100m };
+                string shown = null;
+                using (var recharge = new FrmRecharge(cust))
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    // The confirmation (充值提示) is answered 确定; 充值成功 is read and closed, as the cashier does.
+                    timer.Tick += (s, e) =>
+                    {
+                        var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmMsgBox || f is FrmConfirmMsgBox);
+                        if (box == null) return;
+                        shown = box.Controls.Find("lblContent", true)[0].Text;
+                        if (box is FrmConfirmMsgBox) ((Button)box.Controls.Find("btnOK", true)[0]).PerformClick();
+                        else box.Close();
+                    };
+                    timer.Start();
+                    recharge.Show();
+                    Application.DoEvents(); // Shown
+                    recharge.Controls.Find("txtBox_Recharge", true)[0].Text = "50";
+                    ((Button)recharge.Controls.Find("btnOK", true)[0]).PerformClick();
+                    Assert.Equal(150m, recharge.SelectCustomer.ttlRecharge);
+                }
+                Assert.Equal("充值成功！", shown);
+                using (var db = new System.Data.SQLite.SQLiteConnection("Data Source=" + data))
+                {
+                    db.Open();
+                    Assert.Equal(150m, Convert.ToDecimal(new System.Data.SQLite.SQLiteCommand("SELECT ttlRecharge FROM cloud_customer WHERE custCode='8001'", db).ExecuteScalar()));
+                }
+            }
+            finally
+            {
+                cloud.Stop();
+                DrasaRia.API.APICommonData.GetInstance().userId = null;
+                DrasaRia.API.APICommonData.GetInstance().loginToken = new DrasaRia.API.TokenMaster();
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User", null);
+                cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+                System.IO.File.Delete(data);
             }
         }
     }
