@@ -134,7 +134,17 @@ namespace DrasaRia.CloudServer
             // 礼券销售 (FrmCouponpurh): the store's unsold coupons by number, or of a coupon by number range; a sale.
             if (path == "/api/posCouponh/batchSearchCoupon") return SaleableCoupons(storeId, q("couponNo"), q("couponId"), q("startCouponNo"), q("endCouponNo"));
             if (path == "/api/posCouponh/doBuyCoupon") return BuyCoupons(storeId, JObject.Parse(body));
-            if (path == "/comm/Whitelist/getWhiteList") return Ok(new JArray());
+            if (path == "/comm/Whitelist/getWhiteList") return Ok(Query("SELECT processname FROM wp_SWwhiteList"));
+            // The store's own settings (cloud_store_param): its stock-flow parameters, and the price a transfer of authType uses.
+            if (path == "/api/posStockflowparam/getSubStoreStockflowParam") return Ok(new JObject(new JProperty("storeId", storeId),
+                Query("SELECT paramKey, paramValue FROM cloud_store_param WHERE storeId=@p0", storeId).Rows.Cast<DataRow>().Select(r => new JProperty(r[0].ToString(), r[1].ToString()))));
+            if (path == "/api/posStockflowPriceAuth/get") return Ok(Query("SELECT paramValue FROM cloud_store_param WHERE storeId=@p0 AND paramKey=@p1", storeId, "stockflowPrice" + q("authType")).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault());
+            // A staff's permission codes: those of the roles the staff holds in the store (POS_StaffRole, POS_SysRolePerm).
+            if (path == "/api/posStaff/getStaffPermissions") return Ok(Query("SELECT DISTINCT P.PermItemCode FROM POS_StaffRole R JOIN POS_SysRolePerm P ON P.RoleId=R.RoleId AND IFNULL(P.IsDelete,0)=0 "
+                + "WHERE R.StoreId=@p0 AND R.StaffId=@p1 AND IFNULL(R.IsDelete,0)=0", storeId, q("staffId")).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            // Handovers (交班): the takeaway orders of a shift; whether the terminal has a shift open in the cloud (life-service login).
+            if (path == "/order/posHandoverh/countWaimaiHandoverh") return WaimaiOfShift(storeId, q("handoverId"));
+            if (path == "/order/posHandoverh/checkPosHandoverh") return OpenShift(storeId, q("posId"));
             if (path == "/api/posPayactivity/getItemList") return JArray.FromObject(Query("SELECT * FROM pos_payactivity_item WHERE StoreId=@p0", storeId));
             if (path == "/api/common/updatePosclientVersion") return PosClientVersion(storeId, JObject.Parse(body));
             if (path == "/api/posStoreDayh/selectDaySettle") return DaySettle(storeId, q("fromDate"), q("toDate"), false);
@@ -172,6 +182,7 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posCustomer/getById") return CustById(storeId, q("id"));
             if (path == "/api/posCustfee/recharge") return CustRecharge(storeId, JObject.Parse(body));
             if (path == "/api/posCustrechargeledger/getBySalesId") return LedgerBySales(storeId, q("salesId"));
+            if (path == "/api/posCustomer/transPointbalance") return TransferBalance(storeId, JObject.Parse(body));
             // 充值 (FrmRecharge): the store's recharge activities of the member's grade (the path's last part) that run today.
             if (path.StartsWith("/api/posCustreactstore/get")) return Ok(Query("SELECT * FROM pos_custreactstore WHERE storeId=@p0 AND IFNULL(custGradeId,'') IN ('',@p1) AND date('now','localtime') BETWEEN actStartDate AND actEndDate",
                 storeId, path.Substring(Math.Min(path.Length, "/api/posCustreactstore/get/".Length))));
@@ -246,6 +257,23 @@ namespace DrasaRia.CloudServer
             return Ok(new JObject { ["customer"] = cust, ["rechargeNo"] = rechargeNo, ["posCustrechargeledger"] = booked });
         }
 
+        // 余额转入 (FrmCustBalanceTransfer): the till sends the two members and the amounts encrypted with the cloud's public key
+        // (in sourceCustId); the balance moves from the first to the second. The stand-in keeps no member points.
+        private object TransferBalance(string storeId, JObject req)
+        {
+            JObject move = JObject.Parse(RsaDecrypt(req.Value<string>("sourceCustId") ?? ""));
+            decimal balance = Dec(move, "balance");
+            DataTable from = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, move.Value<string>("sourceCustId"));
+            DataTable to = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, move.Value<string>("destCustId"));
+            if (from.Rows.Count == 0 || to.Rows.Count == 0) return Fail("1", "会员不存在");
+            if (Dec(move, "point") > 0) return Fail("1", "会员积分不足");
+            if (balance <= 0 || Convert.ToDecimal(from.Rows[0]["ttlRecharge"]) < balance) return Fail("1", "会员余额不足");
+            Execute("UPDATE cloud_customer SET ttlRecharge=ttlRecharge-@p1 WHERE id=@p0", from.Rows[0]["id"], balance);
+            Execute("UPDATE cloud_customer SET ttlRecharge=ttlRecharge+@p1 WHERE id=@p0", to.Rows[0]["id"], balance);
+            Console.WriteLine("balance {0} moved from {1} to {2} by {3}", balance, from.Rows[0]["custCode"], to.Rows[0]["custCode"], req.Value<string>("StaffCode"));
+            return Ok("");
+        }
+
         // PKCS#1 v1.5 with the stand-in's private key (cloud_rsa_private.pem, whose public key is the till's YunRSAPublicKey),
         // block by block, so both one-block (RSAEncrypt) and sectioned (RsaSectionEncrypt) texts are read.
         private static string RsaDecrypt(string base64)
@@ -278,6 +306,30 @@ namespace DrasaRia.CloudServer
                 ["id"] = r["id"].ToString(), ["custId"] = r["custId"].ToString(), ["salesId"] = r["salesId"].ToString(), ["rechargeNo"] = r["rechargeNo"].ToString(),
                 ["rechargeAmt"] = Convert.ToDecimal(r["rechargeAmt"]), ["rechargeState"] = 1, ["paymentBalance"] = Convert.ToDecimal(r["balance"])
             });
+        }
+        #endregion
+
+        #region handovers
+        // The takeaway (外卖) orders a shift took (cloud_waimai_order, which the takeaway platforms would fill: none here)
+        // and their voided part; the caller reads the figures where errorCode is given.
+        private object WaimaiOfShift(string storeId, string handoverId)
+        {
+            DataRow sum = Query("SELECT IFNULL(SUM(CASE WHEN status<>'void' THEN salesAmt END),0) amt, COUNT(CASE WHEN status<>'void' THEN 1 END) qty, "
+                + "IFNULL(SUM(CASE WHEN status='void' THEN salesAmt END),0) voidAmt, COUNT(CASE WHEN status='void' THEN 1 END) voidQty FROM cloud_waimai_order WHERE storeId=@p0 AND handoverId=@p1", storeId, handoverId ?? "").Rows[0];
+            JObject data = new JObject { ["waimaiSalesAmt"] = Convert.ToDecimal(sum["amt"]), ["waimaiSalesQty"] = Convert.ToDecimal(sum["qty"]), ["waimaiVoidAmt"] = Convert.ToDecimal(sum["voidAmt"]),
+                ["waimaiVoidQty"] = Convert.ToDecimal(sum["voidQty"]), ["cpSalesAmt"] = 0m, ["cpHandoverdetailList"] = new JArray(), ["posHandoverdetailList"] = new JArray() };
+            return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = data.ToString(Formatting.None) };
+        }
+
+        // The terminal's latest shift still open (Status 0) among the handovers uploaded: "True" where there is none; the
+        // shift (errorCode 0), or, where it began before today, the shift to hand over first (errorCode 29090).
+        private object OpenShift(string storeId, string posId)
+        {
+            DataTable open = Query("SELECT id, StoreId storeId, HandoverCode handoverCode, POSId posid, StaffId staffId, StaffCode staffCode, StaffName staffName, StartTime startTime FROM POS_HandoverH "
+                + "WHERE StoreId=@p0 AND POSId=@p1 AND Status='0' ORDER BY StartTime DESC LIMIT 1", storeId, posId ?? "");
+            if (open.Rows.Count == 0) return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = "True" };
+            bool stale = string.Compare(open.Rows[0]["startTime"].ToString(), DateTime.Today.ToString("yyyy-MM-dd"), StringComparison.Ordinal) < 0;
+            return new JObject { ["code"] = "0", ["errorCode"] = stale ? "29090" : "0", ["msg"] = stale ? "上一班次未交班" : "成功", ["data"] = JObject.FromObject(Row(open.Rows[0])).ToString(Formatting.None) };
         }
         #endregion
 

@@ -54,11 +54,13 @@ INSERT INTO POS_Vendor (Id, VendorCode, VendorName, StoreId, IsSys, Disabled, PY
 VALUES ('V1', '001', '云端供应商', '1', 0, 0, 'YDGYS', 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
 -- A store's cloud parameters handed out at login: openEbizPurOrder=1 makes 订货 order through the trade platform (云进销存).
 CREATE TABLE IF NOT EXISTS cloud_store_param (storeId TEXT, paramKey TEXT, paramValue TEXT);
--- Members with stored value (/api/posCustfee/getlist, /api/posCustfee/recharge) and their ledger; member 8001, password 123456 (MD5), balance 100.
+-- Members with stored value (/api/posCustfee/getlist, /api/posCustfee/recharge) and their ledger; member 8001, password 123456 (MD5), balance 100;
+-- member 8002 (same password, balance 0), which 余额转入 fills.
 CREATE TABLE IF NOT EXISTS cloud_customer (id TEXT PRIMARY KEY, storeId TEXT, custCode TEXT, custName TEXT, custMobile TEXT, password TEXT, status TEXT, ttlRecharge NUMERIC, discountType TEXT, discountRate NUMERIC);
 CREATE TABLE IF NOT EXISTS cloud_recharge_ledger (id TEXT PRIMARY KEY, storeId TEXT, custId TEXT, salesId TEXT, rechargeType TEXT, rechargeAmt NUMERIC, balance NUMERIC, rechargeNo TEXT, createdTime TEXT);
 INSERT INTO cloud_customer (id, storeId, custCode, custName, custMobile, password, status, ttlRecharge, discountType, discountRate)
-VALUES ('CU1', '1', '8001', '储值会员', '13900000001', 'e10adc3949ba59abbe56e057f20f883e', 'Y', 100, '0', 100);
+VALUES ('CU1', '1', '8001', '储值会员', '13900000001', 'e10adc3949ba59abbe56e057f20f883e', 'Y', 100, '0', 100),
+       ('CU2', '1', '8002', '转入会员', '13900000002', 'e10adc3949ba59abbe56e057f20f883e', 'Y', 0, '0', 100);
 -- The stored-value payment (AD) that a balance pay records.
 INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime, SysUpdateTime)
 VALUES ('P3', '1', 'AD', '储值卡', 1, '0', 0, 0, 3, 0, 1, '1', 0, 1, '0', '1', '0', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
@@ -68,3 +70,5 @@ CREATE TABLE IF NOT EXISTS cloud_table_order (id TEXT PRIMARY KEY, storeId TEXT,
 CREATE TABLE IF NOT EXISTS cloud_advance_order (id TEXT PRIMARY KEY, storeId TEXT, advanceNo TEXT, custName TEXT, custPhone TEXT, transDate TEXT, startTime TEXT, useStatus INTEGER, orderStatus INTEGER, isDelete TEXT, body TEXT);
 -- The store's recharge activities (充值活动, /api/posCustreactstore/get/{gradeId}): none seeded; a row gives 充值 an activity to pick.
 CREATE TABLE IF NOT EXISTS pos_custreactstore (id TEXT PRIMARY KEY, storeId TEXT, rechangeName TEXT, custGradeId TEXT, rechageItem TEXT, rechageValue NUMERIC, freeItem TEXT, freeValue NUMERIC, freeItem2 TEXT, freeValue2 NUMERIC, rechargeNum INTEGER, actStartDate TEXT, actEndDate TEXT);
+-- Takeaway (外卖) orders a shift took, as the takeaway platforms would bring them (countWaimaiHandoverh): none here.
+CREATE TABLE IF NOT EXISTS cloud_waimai_order (id TEXT PRIMARY KEY, storeId TEXT, handoverId TEXT, salesAmt NUMERIC, status TEXT);
