@@ -203,6 +203,11 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posSalesadvanceorderh/page") return AdvancePage(q("storeId"), FromMillis(q("starttime")), FromMillis(q("endtime")), true, q("fuzzySearch"), q("useStatus"), null, q("page"), q("limit"));
             if (path == "/api/salesAdvanceOrder/getSalesadVanceOrderPage") return AdvancePage(q("storeId"), Day(q("startDate"), false), Day(q("endDate"), true), q("queryMode") == "2", q("fuzzySearch"), null, q("orderStatus"), q("page"), q("limit"));
             if (path == "/api/posSalesadvanceorderdetail/getSalesadVanceOrderDetailPage") return AdvanceDetailPage(q("storeId"), q("advanceOrderId"), q("itemSearch"));
+            // The sorting windows (DrasaRiaSorters: WinMain, WinMainSorters, WinMainItemSorters): the company's stores and the picking of their orders.
+            if (path == "/api/posStore/getByCompCodeList") return Ok(Query("SELECT Id id, StoreSysCode storeSysCode, StoreName storeName, StoreCode storeUserCode, ParentId pid, CAST(StoreType AS INTEGER) storeType, TradeType tradeType, "
+                + "IFNULL(Disabled,0) disabled, @p0 compCode, @p0 parentCompCode FROM POS_Store WHERE ((StoreSysCode=@p0 AND IFNULL(ParentId,'')='') OR ParentId=(SELECT Id FROM POS_Store WHERE StoreSysCode=@p0)) "
+                + "AND (@p1 IS NULL OR StoreType=@p1) AND (@p2 IS NULL OR IFNULL(Disabled,0)=CAST(@p2 AS INTEGER)) AND IFNULL(IsDelete,0)=0 ORDER BY StoreCode", q("compCode"), q("storeType"), q("disabled")));
+            if (path.StartsWith("/api/posSalesSorting/") && Sorting(path.Substring(21), request.QueryString, body) is object sorting) return sorting;
             status = 404;
             return Fail("404", "stand-in has no route " + path);
         }
@@ -309,6 +314,52 @@ namespace DrasaRia.CloudServer
         }
         #endregion
 
+        #region sorting (分拣)
+        // A store's orders to its head store (订货, POS_PurchaseH/POS_PurchaseDetail) are what is picked: an order a customer
+        // (the ordering store, on the route of its cloud_store_param routeCode/routeName), a line a sorting line whose picked
+        // quantity and status (4 to pick, 5 picked, 7 out of stock, 9 not now) cloud_sorting keeps.
+        private object Sorting(string action, System.Collections.Specialized.NameValueCollection q, string body)
+        {
+            if (action == "uploadSalesSorting")
+            {
+                foreach (JObject line in JObject.Parse(body)["list"] ?? new JArray())
+                    Execute("INSERT OR REPLACE INTO cloud_sorting(detailId,salesId,outQty,dhQty,outStatus,updateTime) VALUES(@p0,@p1,@p2,@p3,@p4,datetime('now','localtime'))",
+                        line.Value<string>("detailId"), line.Value<string>("salesId"), Dec(line, "outQty"), Dec(line, "dhQty"), line.Value<string>("outStatus"));
+                return Ok(true);
+            }
+            List<JObject> lines = JArray.FromObject(Query("SELECT d.Id id, h.Id salesId, h.PurchaseCode orderNo, h.StoreId custId, s.StoreCode custCode, s.StoreName custName, s.MobileNo custPhone, h.StoreId storeId, s.StoreName storeName, "
+                + "h.PurchaseDate salesDate, h.CreatedTime salesTime, h.Define1 deliverDate, IFNULL(rc.paramValue,'') routeCode, IFNULL(rn.paramValue,'') routeName, d.ItemId itemId, d.ItemCode itemCode, d.ItemName itemName, d.UnitName unitName, "
+                + "i.MeasureFlag measureFlag, d.Qty orderQty, d.Qty salesQty, IFNULL(o.outQty,0) outQty, IFNULL(o.dhQty,0) dhQty, IFNULL(o.outStatus,'4') outStatus, '1' orderStatus, d.SortNo sortNo, d.Remark remark "
+                + "FROM POS_PurchaseH h JOIN POS_PurchaseDetail d ON d.PurchaseId=h.Id JOIN POS_Store s ON s.Id=h.StoreId LEFT JOIN POS_Item i ON i.id=d.ItemId LEFT JOIN cloud_sorting o ON o.detailId=d.Id "
+                + "LEFT JOIN cloud_store_param rc ON rc.storeId=h.StoreId AND rc.paramKey='routeCode' LEFT JOIN cloud_store_param rn ON rn.storeId=h.StoreId AND rn.paramKey='routeName' "
+                + "WHERE h.StoreId=@p0 AND IFNULL(h.IsDelete,0)=0 AND h.PurchaseDate BETWEEN @p1 AND @p2 ORDER BY h.CreatedTime, d.SortNo", q["storeId"], q["startDate"], q["endDate"])).Cast<JObject>()
+                .Where(l => new[] { "salesId", "itemId", "outStatus", "routeCode" }.All(f => string.IsNullOrEmpty(q[f]) || l.Value<string>(f) == q[f]))
+                .Where(l => string.IsNullOrEmpty(q["param"]) || new[] { "custName", "custCode", "itemName", "itemCode", "orderNo" }.Any(f => (l.Value<string>(f) ?? "").Contains(q["param"]))).ToList();
+            Func<IEnumerable<JObject>, string, int> count = (ls, st) => ls.Count(l => l.Value<string>("outStatus") == st);
+            Func<IEnumerable<JObject>, string> complete = ls => ls.All(l => l.Value<string>("outStatus") != "4") ? "1" : "0";
+            switch (action)
+            {
+                case "getSortingRouteList":
+                    return Ok(new JObject { ["sortingNum"] = count(lines, "4"), ["sortedNum"] = count(lines, "5"), ["stockOutNum"] = count(lines, "7"), ["noSoringNum"] = count(lines, "9"),
+                        ["routeList"] = new JArray(lines.Where(l => l.Value<string>("routeCode") != "").GroupBy(l => l.Value<string>("routeCode")).Select(g => new JObject { ["routeCode"] = g.Key, ["routeName"] = g.First()["routeName"] })) });
+                case "getSortingCustList":
+                    return Ok(new JArray(lines.GroupBy(l => l.Value<string>("salesId")).Select(g => new JObject { ["salesId"] = g.Key, ["custId"] = g.First()["custId"], ["custCode"] = g.First()["custCode"],
+                        ["custName"] = g.First()["custName"], ["custPhone"] = g.First()["custPhone"], ["salesTime"] = g.First()["salesTime"], ["isCompleteSorting"] = complete(g) })));
+                case "getSortingItemList":
+                    return Ok(new JArray(lines.GroupBy(l => l.Value<string>("itemId")).Select(g => new JObject { ["itemId"] = g.Key, ["itemName"] = g.First()["itemName"], ["measureFlag"] = g.First()["measureFlag"],
+                        ["salesQty"] = g.Sum(l => l.Value<decimal>("salesQty")), ["outQty"] = g.Sum(l => l.Value<decimal>("outQty")), ["isCompleteSorting"] = complete(g) })));
+                case "getSummarySalesSorting":
+                    int done = lines.Count(l => l.Value<string>("outStatus") != "4");
+                    return Ok(new JObject { ["salesSoringDetailNum"] = done, ["totalSalesSoringDetailNum"] = lines.Count, ["completePercent"] = lines.Count == 0 ? 0 : Math.Round(100m * done / lines.Count, 2),
+                        ["itemDetaiList"] = new JArray(lines.GroupBy(l => l.Value<string>("itemId")).Select(g => new JObject { ["itemName"] = g.First()["itemName"], ["totalSalesSoringNum"] = g.Count(),
+                            ["noSalesSoringNum"] = count(g, "4"), ["salesSoringNum"] = count(g, "5"), ["salesSoringStockoutNum"] = count(g, "7"), ["noSalesSoredNum"] = count(g, "9") })) });
+                case "getSortingDetailPage":
+                    return Ok(new JObject { ["records"] = new JArray(lines), ["total"] = lines.Count, ["size"] = lines.Count, ["pages"] = 1, ["condition"] = "" });
+            }
+            return null;
+        }
+        #endregion
+
         #region handovers
         // The takeaway (外卖) orders a shift took (cloud_waimai_order, which the takeaway platforms would fill: none here)
         // and their voided part; the caller reads the figures where errorCode is given.
@@ -383,9 +434,10 @@ namespace DrasaRia.CloudServer
             DataRow acc = account.Rows[0];
             if (acc["disabled"].ToString() == "1") return Fail("1", "账号已禁用", "101001");
             string password = req.Value<string>("password");
+            // The staff of a staff login, else the store's system staff (its administrator).
+            DataTable staff = Query("SELECT * FROM POS_Staff WHERE StoreId=@p0 AND IsDelete=0 AND (StaffCode=@p1 OR (@p1 IS NULL AND IsSys=1)) ORDER BY StaffCode", acc["storeId"], user.Length > 1 ? user[1] : null);
             if (user.Length > 1)
             {
-                DataTable staff = Query("SELECT * FROM POS_Staff WHERE StoreId=@p0 AND StaffCode=@p1 AND IsDelete=0", acc["storeId"], user[1]);
                 if (staff.Rows.Count == 0) return Fail("1", "账号不存在", "27014");
                 if (!string.Equals(staff.Rows[0]["Password"].ToString(), password, StringComparison.OrdinalIgnoreCase)) return Fail("1", "密码错误", "27013");
             }
@@ -423,7 +475,10 @@ namespace DrasaRia.CloudServer
                 ["apos_env"] = "standin",
                 ["openEbizPurOrder"] = Query("SELECT paramValue FROM cloud_store_param WHERE storeId=@p0 AND paramKey='openEbizPurOrder'", store["Id"]).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "0",
                 // The products the store has bought (POS_BuyProduct rows), which the till keeps for the session.
-                ["buyProductList"] = JArray.FromObject(Query("SELECT * FROM POS_BuyProduct")).ToString(Formatting.None)
+                ["buyProductList"] = JArray.FromObject(Query("SELECT * FROM POS_BuyProduct")).ToString(Formatting.None),
+                // The company the store belongs to (its chain's head store, or itself), which the sorting windows name, and the staff.
+                ["sysCompany"] = JObject.FromObject(Row(Query("SELECT StoreSysCode compCode, StoreName compName FROM POS_Store WHERE Id=IFNULL(NULLIF(@p0,''),@p1)", store["ParentId"], store["Id"]).Rows[0])),
+                ["posStaff"] = staff.Rows.Count == 0 ? null : new JObject { ["staffCode"] = staff.Rows[0]["StaffCode"].ToString(), ["staffName"] = staff.Rows[0]["StaffName"].ToString() }
             };
             return new JObject { ["code"] = "0", ["msg"] = "成功", ["data"] = data };
         }

@@ -72,3 +72,5 @@ CREATE TABLE IF NOT EXISTS cloud_advance_order (id TEXT PRIMARY KEY, storeId TEX
 CREATE TABLE IF NOT EXISTS pos_custreactstore (id TEXT PRIMARY KEY, storeId TEXT, rechangeName TEXT, custGradeId TEXT, rechageItem TEXT, rechageValue NUMERIC, freeItem TEXT, freeValue NUMERIC, freeItem2 TEXT, freeValue2 NUMERIC, rechargeNum INTEGER, actStartDate TEXT, actEndDate TEXT);
 -- Takeaway (外卖) orders a shift took, as the takeaway platforms would bring them (countWaimaiHandoverh): none here.
 CREATE TABLE IF NOT EXISTS cloud_waimai_order (id TEXT PRIMARY KEY, storeId TEXT, handoverId TEXT, salesAmt NUMERIC, status TEXT);
+-- The sorting windows' picking of the orders (POS_PurchaseH lines): what was picked of a line, and its status.
+CREATE TABLE IF NOT EXISTS cloud_sorting (detailId TEXT PRIMARY KEY, salesId TEXT, outQty NUMERIC, dhQty NUMERIC, outStatus TEXT, updateTime TEXT);
