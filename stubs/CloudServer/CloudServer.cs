@@ -441,7 +441,8 @@ namespace DrasaRia.CloudServer
                 if (staff.Rows.Count == 0) return Fail("1", "账号不存在", "27014");
                 if (!string.Equals(staff.Rows[0]["Password"].ToString(), password, StringComparison.OrdinalIgnoreCase)) return Fail("1", "密码错误", "27013");
             }
-            else if (acc["password"].ToString() != password) return Fail("1", "密码错误", "27013");
+            // The sorting windows (WinLogin) send the account's password as its MD5.
+            else if (acc["password"].ToString() != password && !string.Equals(Md5(acc["password"].ToString()), password, StringComparison.OrdinalIgnoreCase)) return Fail("1", "密码错误", "27013");
             DataRow store = Query("SELECT * FROM POS_Store WHERE Id=@p0", acc["storeId"]).Rows[0];
             string token = Guid.NewGuid().ToString("N");
             lock (tokens) tokens[token] = acc["storeId"].ToString();
@@ -1229,9 +1230,7 @@ namespace DrasaRia.CloudServer
             DataTable config = Query("SELECT * FROM wp_store_payconfig WHERE payType='SQB' AND status='1' AND remark3=@p0", req.Value<string>("terminal_sn"));
             if (parts.Length != 2 || config.Rows.Count == 0 || parts[0] != req.Value<string>("terminal_sn"))
                 return UpayFail("400", "ILLEGAL_TERMINAL", "终端不存在");
-            string sign;
-            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
-                sign = string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(body + config.Rows[0]["remark4"])).Select(b => b.ToString("x2")));
+            string sign = Md5(body + config.Rows[0]["remark4"]);
             if (!string.Equals(sign, parts[1], StringComparison.OrdinalIgnoreCase)) return UpayFail("400", "ILLEGAL_SIGN", "签名错误");
             string storeId = config.Rows[0]["storeId"].ToString(), client = req.Value<string>("client_sn");
             // An order is named by the gateway's sn where the request gives one, else by the till's client_sn.
@@ -1291,6 +1290,12 @@ namespace DrasaRia.CloudServer
             string auth = request.Headers["Authorization"] ?? "";
             string token = auth.StartsWith("Bearer ") ? auth.Substring(7).Trim() : auth;
             lock (tokens) return tokens.TryGetValue(token, out string storeId) ? storeId : null;
+        }
+
+        private static string Md5(string text)
+        {
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("x2")));
         }
 
         private static JObject Ok(object data) => new JObject { ["code"] = "0", ["msg"] = "成功", ["success"] = true, ["data"] = data == null ? null : JToken.FromObject(data) };
