@@ -78,6 +78,7 @@ namespace DrasaRia.Tests
                 var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
                 cfg.G_BaseParamConfig = pm.baseParamConfig;
                 cfg.G_hardwareConfig = pm.hardwareConfig;
+                cfg.G_PrintSettingConfig = pm.printerConfig;
                 DrasaRia.API.APICommonData.GetInstance().StoreSysCode = "S0001";
                 DrasaRia.API.APICommonData.GetInstance().userId = "13800000001";
                 DrasaRia.API.APICommonData.GetInstance().userPassword = "123456";
