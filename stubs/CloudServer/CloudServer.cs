@@ -124,13 +124,27 @@ namespace DrasaRia.CloudServer
                 status = 401;
                 return Fail("401", "token无效");
             }
-            if (path == "/api/commonInterface/batchSelect") return BatchSelect(JObject.Parse(body));
-            if (path == "/api/common/batchUploadToDB") return Upload(JObject.Parse(body));
+            if (path == "/api/commonInterface/batchSelect") return BatchSelect(storeId, JObject.Parse(body));
+            if (path == "/api/common/batchUploadToDB") return Upload(storeId, JObject.Parse(body));
             if (path.StartsWith("/api/posStore/getStoreInfo/")) return StoreInfo(path.Substring(path.LastIndexOf('/') + 1));
-            if (path.StartsWith("/api/posPosclient/")) return PosClient(storeId, path.Substring(path.LastIndexOf('/') + 1));
-            if (path == "/hpay/wpStorePayconfig/queryPayConfigListV2") return PayConfig(q("storeId"));
+            // A fresh till that has no terminal row yet asks with no id (posPosclient/).
+            if (path.StartsWith("/api/posPosclient")) return PosClient(storeId, path.Substring(path.LastIndexOf('/') + 1));
+            if (path == "/hpay/wpStorePayconfig/queryPayConfigListV2") return PayConfig(storeId);
             if (path == "/api/posCouponh/page") return Page("pos_couponh", storeId, q("page"), q("limit"));
-            if (path == "/comm/Whitelist/getWhiteList") return Ok(new JArray());
+            // 礼券销售 (FrmCouponpurh): the store's unsold coupons by number, or of a coupon by number range; a sale.
+            if (path == "/api/posCouponh/batchSearchCoupon") return SaleableCoupons(storeId, q("couponNo"), q("couponId"), q("startCouponNo"), q("endCouponNo"));
+            if (path == "/api/posCouponh/doBuyCoupon") return BuyCoupons(storeId, JObject.Parse(body));
+            if (path == "/comm/Whitelist/getWhiteList") return Ok(Query("SELECT processname FROM wp_SWwhiteList"));
+            // The store's own settings (cloud_store_param): its stock-flow parameters, and the price a transfer of authType uses.
+            if (path == "/api/posStockflowparam/getSubStoreStockflowParam") return Ok(new JObject(new JProperty("storeId", storeId),
+                Query("SELECT paramKey, paramValue FROM cloud_store_param WHERE storeId=@p0", storeId).Rows.Cast<DataRow>().Select(r => new JProperty(r[0].ToString(), r[1].ToString()))));
+            if (path == "/api/posStockflowPriceAuth/get") return Ok(Query("SELECT paramValue FROM cloud_store_param WHERE storeId=@p0 AND paramKey=@p1", storeId, "stockflowPrice" + q("authType")).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault());
+            // A staff's permission codes: those of the roles the staff holds in the store (POS_StaffRole, POS_SysRolePerm).
+            if (path == "/api/posStaff/getStaffPermissions") return Ok(Query("SELECT DISTINCT P.PermItemCode FROM POS_StaffRole R JOIN POS_SysRolePerm P ON P.RoleId=R.RoleId AND IFNULL(P.IsDelete,0)=0 "
+                + "WHERE R.StoreId=@p0 AND R.StaffId=@p1 AND IFNULL(R.IsDelete,0)=0", storeId, q("staffId")).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            // Handovers (交班): the takeaway orders of a shift; whether the terminal has a shift open in the cloud (life-service login).
+            if (path == "/order/posHandoverh/countWaimaiHandoverh") return WaimaiOfShift(storeId, q("handoverId"));
+            if (path == "/order/posHandoverh/checkPosHandoverh") return OpenShift(storeId, q("posId"));
             if (path == "/api/posPayactivity/getItemList") return JArray.FromObject(Query("SELECT * FROM pos_payactivity_item WHERE StoreId=@p0", storeId));
             if (path == "/api/common/updatePosclientVersion") return PosClientVersion(storeId, JObject.Parse(body));
             if (path == "/api/posStoreDayh/selectDaySettle") return DaySettle(storeId, q("fromDate"), q("toDate"), false);
@@ -168,6 +182,10 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posCustomer/getById") return CustById(storeId, q("id"));
             if (path == "/api/posCustfee/recharge") return CustRecharge(storeId, JObject.Parse(body));
             if (path == "/api/posCustrechargeledger/getBySalesId") return LedgerBySales(storeId, q("salesId"));
+            if (path == "/api/posCustomer/transPointbalance") return TransferBalance(storeId, JObject.Parse(body));
+            // 充值 (FrmRecharge): the store's recharge activities of the member's grade (the path's last part) that run today.
+            if (path.StartsWith("/api/posCustreactstore/get")) return Ok(Query("SELECT * FROM pos_custreactstore WHERE storeId=@p0 AND IFNULL(custGradeId,'') IN ('',@p1) AND date('now','localtime') BETWEEN actStartDate AND actEndDate",
+                storeId, path.Substring(Math.Min(path.Length, "/api/posCustreactstore/get/".Length))));
             // Life-service tables (FrmXxMain): areas, tables.
             if (path == "/api/posStoreArea/findList") return AreaList(storeId);
             if (path == "/api/posStoreTable/findPage") return TablePage(storeId, q("areaId"), q("tableName"), q("isDisable"), q("status"), q("page"), q("limit"));
@@ -185,6 +203,11 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posSalesadvanceorderh/page") return AdvancePage(q("storeId"), FromMillis(q("starttime")), FromMillis(q("endtime")), true, q("fuzzySearch"), q("useStatus"), null, q("page"), q("limit"));
             if (path == "/api/salesAdvanceOrder/getSalesadVanceOrderPage") return AdvancePage(q("storeId"), Day(q("startDate"), false), Day(q("endDate"), true), q("queryMode") == "2", q("fuzzySearch"), null, q("orderStatus"), q("page"), q("limit"));
             if (path == "/api/posSalesadvanceorderdetail/getSalesadVanceOrderDetailPage") return AdvanceDetailPage(q("storeId"), q("advanceOrderId"), q("itemSearch"));
+            // The sorting windows (DrasaRiaSorters: WinMain, WinMainSorters, WinMainItemSorters): the company's stores and the picking of their orders.
+            if (path == "/api/posStore/getByCompCodeList") return Ok(Query("SELECT Id id, StoreSysCode storeSysCode, StoreName storeName, StoreCode storeUserCode, ParentId pid, CAST(StoreType AS INTEGER) storeType, TradeType tradeType, "
+                + "IFNULL(Disabled,0) disabled, @p0 compCode, @p0 parentCompCode FROM POS_Store WHERE ((StoreSysCode=@p0 AND IFNULL(ParentId,'')='') OR ParentId=(SELECT Id FROM POS_Store WHERE StoreSysCode=@p0)) "
+                + "AND (@p1 IS NULL OR StoreType=@p1) AND (@p2 IS NULL OR IFNULL(Disabled,0)=CAST(@p2 AS INTEGER)) AND IFNULL(IsDelete,0)=0 ORDER BY StoreCode", q("compCode"), q("storeType"), q("disabled")));
+            if (path.StartsWith("/api/posSalesSorting/") && Sorting(path.Substring(21), request.QueryString, body) is object sorting) return sorting;
             status = 404;
             return Fail("404", "stand-in has no route " + path);
         }
@@ -226,12 +249,34 @@ namespace DrasaRia.CloudServer
             decimal amt = sign.Value<decimal>("rechargeAmt") + sign.Value<decimal>("freeAmt");
             decimal balance = Convert.ToDecimal(c.Rows[0]["ttlRecharge"]) + amt;
             if (balance < 0) return Fail("1", "会员余额不足");
-            string rechargeNo = "RCU" + DateTime.Now.ToString("yyMMddHHmmssfff");
+            // The number in three '-' parts (kind, store, serial); the recharge receipt prints the third.
+            string rechargeNo = string.Format("RCU-{0}-{1}", Query("SELECT StoreSysCode FROM POS_Store WHERE Id=@p0", storeId).Rows[0][0], DateTime.Now.ToString("yyMMddHHmmssfff"));
             Execute("UPDATE cloud_customer SET ttlRecharge=@p0 WHERE id=@p1", balance, c.Rows[0]["id"]);
             Execute("INSERT INTO cloud_recharge_ledger(id,storeId,custId,salesId,rechargeType,rechargeAmt,balance,rechargeNo,createdTime) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,datetime('now','localtime'))",
                 ledger.Value<string>("id"), storeId, c.Rows[0]["id"], ledger.Value<string>("salesId"), ledger.Value<string>("rechargeType"), amt, balance, rechargeNo);
             JObject cust = Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", c.Rows[0]["id"]).Rows[0]);
-            return Ok(new JObject { ["customer"] = cust, ["rechargeNo"] = rechargeNo });
+            // The booked ledger row as the till sent it, with the cloud's number, store and the amounts it took
+            // (orgCzAmt the principal, freeAmt the bonus) and the balance after it.
+            JObject booked = With(ledger, new Dictionary<string, object> { ["storeId"] = storeId, ["rechargeNo"] = rechargeNo, ["orgCzAmt"] = sign.Value<decimal>("rechargeAmt"),
+                ["freeAmt"] = sign.Value<decimal>("freeAmt"), ["ttlRecharge"] = balance });
+            return Ok(new JObject { ["customer"] = cust, ["rechargeNo"] = rechargeNo, ["posCustrechargeledger"] = booked });
+        }
+
+        // 余额转入 (FrmCustBalanceTransfer): the till sends the two members and the amounts encrypted with the cloud's public key
+        // (in sourceCustId); the balance moves from the first to the second. The stand-in keeps no member points.
+        private object TransferBalance(string storeId, JObject req)
+        {
+            JObject move = JObject.Parse(RsaDecrypt(req.Value<string>("sourceCustId") ?? ""));
+            decimal balance = Dec(move, "balance");
+            DataTable from = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, move.Value<string>("sourceCustId"));
+            DataTable to = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, move.Value<string>("destCustId"));
+            if (from.Rows.Count == 0 || to.Rows.Count == 0) return Fail("1", "会员不存在");
+            if (Dec(move, "point") > 0) return Fail("1", "会员积分不足");
+            if (balance <= 0 || Convert.ToDecimal(from.Rows[0]["ttlRecharge"]) < balance) return Fail("1", "会员余额不足");
+            Execute("UPDATE cloud_customer SET ttlRecharge=ttlRecharge-@p1 WHERE id=@p0", from.Rows[0]["id"], balance);
+            Execute("UPDATE cloud_customer SET ttlRecharge=ttlRecharge+@p1 WHERE id=@p0", to.Rows[0]["id"], balance);
+            Console.WriteLine("balance {0} moved from {1} to {2} by {3}", balance, from.Rows[0]["custCode"], to.Rows[0]["custCode"], req.Value<string>("StaffCode"));
+            return Ok("");
         }
 
         // PKCS#1 v1.5 with the stand-in's private key (cloud_rsa_private.pem, whose public key is the till's YunRSAPublicKey),
@@ -269,6 +314,116 @@ namespace DrasaRia.CloudServer
         }
         #endregion
 
+        #region sorting (分拣)
+        // A store's orders to its head store (订货, POS_PurchaseH/POS_PurchaseDetail) are what is picked: an order a customer
+        // (the ordering store, on the route of its cloud_store_param routeCode/routeName), a line a sorting line whose picked
+        // quantity and status (4 to pick, 5 picked, 7 out of stock, 9 not now) cloud_sorting keeps.
+        private object Sorting(string action, System.Collections.Specialized.NameValueCollection q, string body)
+        {
+            if (action == "uploadSalesSorting")
+            {
+                foreach (JObject line in JObject.Parse(body)["list"] ?? new JArray())
+                    Execute("INSERT OR REPLACE INTO cloud_sorting(detailId,salesId,outQty,dhQty,outStatus,updateTime) VALUES(@p0,@p1,@p2,@p3,@p4,datetime('now','localtime'))",
+                        line.Value<string>("detailId"), line.Value<string>("salesId"), Dec(line, "outQty"), Dec(line, "dhQty"), line.Value<string>("outStatus"));
+                return Ok(true);
+            }
+            List<JObject> lines = JArray.FromObject(Query("SELECT d.Id id, h.Id salesId, h.PurchaseCode orderNo, h.StoreId custId, s.StoreCode custCode, s.StoreName custName, s.MobileNo custPhone, h.StoreId storeId, s.StoreName storeName, "
+                + "h.PurchaseDate salesDate, h.CreatedTime salesTime, h.Define1 deliverDate, IFNULL(rc.paramValue,'') routeCode, IFNULL(rn.paramValue,'') routeName, d.ItemId itemId, d.ItemCode itemCode, d.ItemName itemName, d.UnitName unitName, "
+                + "i.MeasureFlag measureFlag, d.Qty orderQty, d.Qty salesQty, IFNULL(o.outQty,0) outQty, IFNULL(o.dhQty,0) dhQty, IFNULL(o.outStatus,'4') outStatus, '1' orderStatus, d.SortNo sortNo, d.Remark remark "
+                + "FROM POS_PurchaseH h JOIN POS_PurchaseDetail d ON d.PurchaseId=h.Id JOIN POS_Store s ON s.Id=h.StoreId LEFT JOIN POS_Item i ON i.id=d.ItemId LEFT JOIN cloud_sorting o ON o.detailId=d.Id "
+                + "LEFT JOIN cloud_store_param rc ON rc.storeId=h.StoreId AND rc.paramKey='routeCode' LEFT JOIN cloud_store_param rn ON rn.storeId=h.StoreId AND rn.paramKey='routeName' "
+                + "WHERE h.StoreId=@p0 AND IFNULL(h.IsDelete,0)=0 AND h.PurchaseDate BETWEEN @p1 AND @p2 ORDER BY h.CreatedTime, d.SortNo", q["storeId"], q["startDate"], q["endDate"])).Cast<JObject>()
+                .Where(l => new[] { "salesId", "itemId", "outStatus", "routeCode" }.All(f => string.IsNullOrEmpty(q[f]) || l.Value<string>(f) == q[f]))
+                .Where(l => string.IsNullOrEmpty(q["param"]) || new[] { "custName", "custCode", "itemName", "itemCode", "orderNo" }.Any(f => (l.Value<string>(f) ?? "").Contains(q["param"]))).ToList();
+            Func<IEnumerable<JObject>, string, int> count = (ls, st) => ls.Count(l => l.Value<string>("outStatus") == st);
+            Func<IEnumerable<JObject>, string> complete = ls => ls.All(l => l.Value<string>("outStatus") != "4") ? "1" : "0";
+            switch (action)
+            {
+                case "getSortingRouteList":
+                    return Ok(new JObject { ["sortingNum"] = count(lines, "4"), ["sortedNum"] = count(lines, "5"), ["stockOutNum"] = count(lines, "7"), ["noSoringNum"] = count(lines, "9"),
+                        ["routeList"] = new JArray(lines.Where(l => l.Value<string>("routeCode") != "").GroupBy(l => l.Value<string>("routeCode")).Select(g => new JObject { ["routeCode"] = g.Key, ["routeName"] = g.First()["routeName"] })) });
+                case "getSortingCustList":
+                    return Ok(new JArray(lines.GroupBy(l => l.Value<string>("salesId")).Select(g => new JObject { ["salesId"] = g.Key, ["custId"] = g.First()["custId"], ["custCode"] = g.First()["custCode"],
+                        ["custName"] = g.First()["custName"], ["custPhone"] = g.First()["custPhone"], ["salesTime"] = g.First()["salesTime"], ["isCompleteSorting"] = complete(g) })));
+                case "getSortingItemList":
+                    return Ok(new JArray(lines.GroupBy(l => l.Value<string>("itemId")).Select(g => new JObject { ["itemId"] = g.Key, ["itemName"] = g.First()["itemName"], ["measureFlag"] = g.First()["measureFlag"],
+                        ["salesQty"] = g.Sum(l => l.Value<decimal>("salesQty")), ["outQty"] = g.Sum(l => l.Value<decimal>("outQty")), ["isCompleteSorting"] = complete(g) })));
+                case "getSummarySalesSorting":
+                    int done = lines.Count(l => l.Value<string>("outStatus") != "4");
+                    return Ok(new JObject { ["salesSoringDetailNum"] = done, ["totalSalesSoringDetailNum"] = lines.Count, ["completePercent"] = lines.Count == 0 ? 0 : Math.Round(100m * done / lines.Count, 2),
+                        ["itemDetaiList"] = new JArray(lines.GroupBy(l => l.Value<string>("itemId")).Select(g => new JObject { ["itemName"] = g.First()["itemName"], ["totalSalesSoringNum"] = g.Count(),
+                            ["noSalesSoringNum"] = count(g, "4"), ["salesSoringNum"] = count(g, "5"), ["salesSoringStockoutNum"] = count(g, "7"), ["noSalesSoredNum"] = count(g, "9") })) });
+                case "getSortingDetailPage":
+                    return Ok(new JObject { ["records"] = new JArray(lines), ["total"] = lines.Count, ["size"] = lines.Count, ["pages"] = 1, ["condition"] = "" });
+            }
+            return null;
+        }
+        #endregion
+
+        #region handovers
+        // The takeaway (外卖) orders a shift took (cloud_waimai_order, which the takeaway platforms would fill: none here)
+        // and their voided part; the caller reads the figures where errorCode is given.
+        private object WaimaiOfShift(string storeId, string handoverId)
+        {
+            DataRow sum = Query("SELECT IFNULL(SUM(CASE WHEN status<>'void' THEN salesAmt END),0) amt, COUNT(CASE WHEN status<>'void' THEN 1 END) qty, "
+                + "IFNULL(SUM(CASE WHEN status='void' THEN salesAmt END),0) voidAmt, COUNT(CASE WHEN status='void' THEN 1 END) voidQty FROM cloud_waimai_order WHERE storeId=@p0 AND handoverId=@p1", storeId, handoverId ?? "").Rows[0];
+            JObject data = new JObject { ["waimaiSalesAmt"] = Convert.ToDecimal(sum["amt"]), ["waimaiSalesQty"] = Convert.ToDecimal(sum["qty"]), ["waimaiVoidAmt"] = Convert.ToDecimal(sum["voidAmt"]),
+                ["waimaiVoidQty"] = Convert.ToDecimal(sum["voidQty"]), ["cpSalesAmt"] = 0m, ["cpHandoverdetailList"] = new JArray(), ["posHandoverdetailList"] = new JArray() };
+            return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = data.ToString(Formatting.None) };
+        }
+
+        // The terminal's latest shift still open (Status 0) among the handovers uploaded: "True" where there is none; the
+        // shift (errorCode 0), or, where it began before today, the shift to hand over first (errorCode 29090).
+        private object OpenShift(string storeId, string posId)
+        {
+            DataTable open = Query("SELECT id, StoreId storeId, HandoverCode handoverCode, POSId posid, StaffId staffId, StaffCode staffCode, StaffName staffName, StartTime startTime FROM POS_HandoverH "
+                + "WHERE StoreId=@p0 AND POSId=@p1 AND Status='0' ORDER BY StartTime DESC LIMIT 1", storeId, posId ?? "");
+            if (open.Rows.Count == 0) return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = "True" };
+            bool stale = string.Compare(open.Rows[0]["startTime"].ToString(), DateTime.Today.ToString("yyyy-MM-dd"), StringComparison.Ordinal) < 0;
+            return new JObject { ["code"] = "0", ["errorCode"] = stale ? "29090" : "0", ["msg"] = stale ? "上一班次未交班" : "成功", ["data"] = JObject.FromObject(Row(open.Rows[0])).ToString(Formatting.None) };
+        }
+        #endregion
+
+        #region coupon sales (礼券销售)
+        // A coupon (pos_couponh: face value, sale price, validity) is issued as numbered coupons (cloud_coupondetail);
+        // a number not yet sold can be sold once, to the buyer the till names.
+        private const string CouponDetail = "SELECT d.id, d.storeId, d.couponId, d.couponNo, h.couponName, h.couponType, CASE h.couponType WHEN '1' THEN '代金券' WHEN '2' THEN '折扣券' ELSE '礼品券' END couponTypeName, "
+            + "h.faceValue couponValue, h.salesPrice couponRetialPriceStr, h.salesPrice oldCouponRetialPrice, h.beginDate startDate, h.endDate endDate, h.beginDate||'~'||h.endDate termValidity "
+            + "FROM cloud_coupondetail d JOIN pos_couponh h ON h.id=d.couponId WHERE d.storeId=@p0";
+
+        private object SaleableCoupons(string storeId, string couponNo, string couponId, string start, string end)
+        {
+            DataTable rows = string.IsNullOrEmpty(couponNo)
+                ? Query(CouponDetail + " AND d.couponId=@p1 AND d.couponNo BETWEEN @p2 AND @p3 AND d.isSold='0' AND h.isExpired='0' ORDER BY d.couponNo", storeId, couponId, start, end)
+                : Query(CouponDetail + " AND d.couponNo=@p1 AND d.isSold='0' AND h.isExpired='0'", storeId, couponNo);
+            return rows.Rows.Count == 0 ? Fail("1", "券号不存在或已售出") : Ok(rows);
+        }
+
+        private object BuyCoupons(string storeId, JObject buy)
+        {
+            JArray lines = buy["couponDetailList"] as JArray ?? new JArray();
+            foreach (JObject line in lines)
+                if (Query("SELECT 1 FROM cloud_coupondetail WHERE storeId=@p0 AND id=@p1 AND isSold='0'", storeId, line.Value<string>("couponDetailId")).Rows.Count == 0)
+                    return Fail("1", "券号" + line.Value<string>("couponNo") + "不存在或已售出");
+            string id = buy.Value<string>("couponPurhId");
+            foreach (JObject line in lines)
+                Execute("UPDATE cloud_coupondetail SET isSold='1', custId=@p2, purchaseId=@p3, soldTime=datetime('now','localtime') WHERE storeId=@p0 AND id=@p1", storeId, line.Value<string>("couponDetailId"), buy.Value<string>("custId"), id);
+            Execute("INSERT INTO cloud_coupon_purchase(id,storeId,payCode,payAmt,body,createdTime) VALUES(@p0,@p1,@p2,@p3,@p4,datetime('now','localtime'))", id, storeId, buy.Value<string>("payCode"), buy.Value<decimal?>("payAmt") ?? 0, buy.ToString(Formatting.None));
+            Console.WriteLine("coupon sale {0}: {1} coupons, {2}", id, lines.Count, buy.Value<decimal?>("payAmt"));
+            // The sale's payment as the till keeps it, and the buyer's coupons now valid.
+            buy["posSalespay"] = new JObject
+            {
+                ["Id"] = Guid.NewGuid().ToString("N"), ["SalesId"] = id, ["SalesNo"] = "PCP" + DateTime.Now.ToString("yyyyMMddHHmmssfff"), ["StoreId"] = storeId, ["LineNo"] = 1,
+                ["POSId"] = buy.Value<string>("posId"), ["PayId"] = buy.Value<string>("payId"), ["PayCode"] = buy.Value<string>("payCode"), ["PayName"] = buy.Value<string>("payName"),
+                ["PayAmt"] = buy.Value<decimal?>("payAmt") ?? 0, ["PayTransId"] = buy.Value<string>("transPayNo"), ["PayDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                ["HandoverId"] = buy.Value<string>("handoverId"), ["CreatedBy"] = buy.Value<string>("createdBy"), ["CreatedTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
+            };
+            buy["validCoupondetailList"] = string.IsNullOrEmpty(buy.Value<string>("custId")) ? new JArray()
+                : JArray.FromObject(Query(CouponDetail + " AND d.custId=@p1 AND d.isSold='1'", storeId, buy.Value<string>("custId")));
+            return Ok(buy);
+        }
+        #endregion
+
         #region login and registration
         private object GetToken(JObject req)
         {
@@ -279,13 +434,15 @@ namespace DrasaRia.CloudServer
             DataRow acc = account.Rows[0];
             if (acc["disabled"].ToString() == "1") return Fail("1", "账号已禁用", "101001");
             string password = req.Value<string>("password");
+            // The staff of a staff login, else the store's system staff (its administrator).
+            DataTable staff = Query("SELECT * FROM POS_Staff WHERE StoreId=@p0 AND IsDelete=0 AND (StaffCode=@p1 OR (@p1 IS NULL AND IsSys=1)) ORDER BY StaffCode", acc["storeId"], user.Length > 1 ? user[1] : null);
             if (user.Length > 1)
             {
-                DataTable staff = Query("SELECT * FROM POS_Staff WHERE StoreId=@p0 AND StaffCode=@p1 AND IsDelete=0", acc["storeId"], user[1]);
                 if (staff.Rows.Count == 0) return Fail("1", "账号不存在", "27014");
                 if (!string.Equals(staff.Rows[0]["Password"].ToString(), password, StringComparison.OrdinalIgnoreCase)) return Fail("1", "密码错误", "27013");
             }
-            else if (acc["password"].ToString() != password) return Fail("1", "密码错误", "27013");
+            // The sorting windows (WinLogin) send the account's password as its MD5.
+            else if (acc["password"].ToString() != password && !string.Equals(Md5(acc["password"].ToString()), password, StringComparison.OrdinalIgnoreCase)) return Fail("1", "密码错误", "27013");
             DataRow store = Query("SELECT * FROM POS_Store WHERE Id=@p0", acc["storeId"]).Rows[0];
             string token = Guid.NewGuid().ToString("N");
             lock (tokens) tokens[token] = acc["storeId"].ToString();
@@ -319,7 +476,10 @@ namespace DrasaRia.CloudServer
                 ["apos_env"] = "standin",
                 ["openEbizPurOrder"] = Query("SELECT paramValue FROM cloud_store_param WHERE storeId=@p0 AND paramKey='openEbizPurOrder'", store["Id"]).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "0",
                 // The products the store has bought (POS_BuyProduct rows), which the till keeps for the session.
-                ["buyProductList"] = JArray.FromObject(Query("SELECT * FROM POS_BuyProduct")).ToString(Formatting.None)
+                ["buyProductList"] = JArray.FromObject(Query("SELECT * FROM POS_BuyProduct")).ToString(Formatting.None),
+                // The company the store belongs to (its chain's head store, or itself), which the sorting windows name, and the staff.
+                ["sysCompany"] = JObject.FromObject(Row(Query("SELECT StoreSysCode compCode, StoreName compName FROM POS_Store WHERE Id=IFNULL(NULLIF(@p0,''),@p1)", store["ParentId"], store["Id"]).Rows[0])),
+                ["posStaff"] = staff.Rows.Count == 0 ? null : new JObject { ["staffCode"] = staff.Rows[0]["StaffCode"].ToString(), ["staffName"] = staff.Rows[0]["StaffName"].ToString() }
             };
             return new JObject { ["code"] = "0", ["msg"] = "成功", ["data"] = data };
         }
@@ -355,19 +515,27 @@ namespace DrasaRia.CloudServer
         #endregion
 
         #region data
-        private object BatchSelect(JObject req)
+        private object BatchSelect(string storeId, JObject req)
         {
             JArray data = new JArray();
+            List<string> own = OwnStores(storeId);
             foreach (JObject table in req["tableNames"])
             {
-                // The SQL is the program's own, run as it is sent.
+                // The SQL is the program's own, run as it is sent; the token gets only its own store's
+                // rows and its head store's (a store by its Id, any other row by its StoreId).
                 DataTable rows = Query(table.Value<string>("Value"));
+                DataColumn store = rows.Columns.Cast<DataColumn>().FirstOrDefault(c => c.ColumnName.Equals(table.Value<string>("Key") == "POS_Store" ? "Id" : "StoreId", StringComparison.OrdinalIgnoreCase));
+                foreach (DataRow row in rows.Select())
+                    if (store != null && !own.Contains(row[store].ToString())) row.Delete();
+                rows.AcceptChanges();
                 data.Add(new JObject { ["tableName"] = table.Value<string>("Key"), ["list"] = JArray.FromObject(rows) });
             }
             return Ok(data);
         }
 
-        private object Upload(JObject req)
+        // The rows a token uploads are its store's: their StoreId is the token's, and a row of the same key is
+        // updated only in that store (a store row only as the token's store).
+        private object Upload(string storeId, JObject req)
         {
             using (SQLiteConnection conn = Open())
             using (SQLiteTransaction tran = conn.BeginTransaction())
@@ -377,7 +545,8 @@ namespace DrasaRia.CloudServer
                     string table = part.Value<string>("tableName");
                     HashSet<string> columns = new HashSet<string>(Query(string.Format("PRAGMA table_info([{0}])", table)).Rows.Cast<DataRow>().Select(r => r["name"].ToString()), StringComparer.OrdinalIgnoreCase);
                     string key = part.Value<string>("primaryKey") ?? "id";
-                    foreach (JObject row in part["dataList"] ?? new JArray())
+                    string scope = table.Equals("POS_Store", StringComparison.OrdinalIgnoreCase) ? "Id" : columns.Contains("StoreId") ? "StoreId" : null;
+                    foreach (JObject row in (part["dataList"] ?? new JArray()).Select(r => scope == null ? (JObject)r : With((JObject)r, new Dictionary<string, object> { [scope] = storeId })))
                     {
                         List<JProperty> props = row.Properties().Where(p => columns.Contains(p.Name) && !p.Name.Equals("SysUpdateTime", StringComparison.OrdinalIgnoreCase)).ToList();
                         // A row the cloud has is updated in the columns sent (columns the till never sends, such
@@ -386,9 +555,10 @@ namespace DrasaRia.CloudServer
                         using (SQLiteCommand cmd = conn.CreateCommand())
                         {
                             cmd.Transaction = tran;
-                            cmd.CommandText = string.Format("UPDATE [{0}] SET {1}SysUpdateTime=datetime('now','localtime') WHERE [{2}]=@k", table,
-                                string.Concat(props.Select((p, i) => "[" + p.Name + "]=@v" + i + ",")), key);
+                            cmd.CommandText = string.Format("UPDATE [{0}] SET {1}SysUpdateTime=datetime('now','localtime') WHERE [{2}]=@k{3}", table,
+                                string.Concat(props.Select((p, i) => "[" + p.Name + "]=@v" + i + ",")), key, scope == null ? "" : " AND [" + scope + "]=@s");
                             cmd.Parameters.AddWithValue("@k", keyValue);
+                            cmd.Parameters.AddWithValue("@s", storeId);
                             for (int i = 0; i < props.Count; i++)
                                 cmd.Parameters.AddWithValue("@v" + i, props[i].Value.Type == JTokenType.Null ? null : ((JValue)props[i].Value).Value);
                             if (cmd.ExecuteNonQuery() == 0)
@@ -486,7 +656,7 @@ namespace DrasaRia.CloudServer
         private object PosClient(string storeId, string clientId)
         {
             // A terminal the cloud has not seen waits for approval when the store checks its terminals.
-            DataTable client = Query("SELECT * FROM POS_POSClient WHERE id=@p0", clientId);
+            DataTable client = Query("SELECT * FROM POS_POSClient WHERE id=@p0 AND StoreId=@p1", clientId, storeId);
             if (client.Rows.Count == 0) return Ok(null);
             return Ok(new JObject { ["id"] = clientId, ["isActive"] = client.Rows[0]["isActive"].ToString(), ["storeId"] = storeId });
         }
@@ -503,6 +673,9 @@ namespace DrasaRia.CloudServer
                     storeId, posId, Guid.NewGuid().ToString("N"), req.Value<string>("posIp"), req.Value<string>("posName"), req.Value<string>("currentVersion"), req.Value<string>("lastLoginTime"));
             return Ok("");
         }
+
+        private List<string> OwnStores(string storeId) =>
+            new List<string> { storeId }.Concat(Query("SELECT ParentId FROM POS_Store WHERE Id=@p0 AND IFNULL(ParentId,'')<>''", storeId).Rows.Cast<DataRow>().Select(r => r[0].ToString())).ToList();
 
         private object PayConfig(string storeId)
         {
@@ -817,7 +990,7 @@ namespace DrasaRia.CloudServer
                 if (rows == null || rows.Type == JTokenType.Null) continue;
                 parts.Add(new JObject { ["tableName"] = part.Key, ["dataList"] = rows is JArray ? rows : new JArray(rows) });
             }
-            Upload(new JObject { ["allDataList"] = parts });
+            Upload(storeId, new JObject { ["allDataList"] = parts });
             foreach (JObject line in lines)
                 Execute("UPDATE POS_SalesDetail SET allReturnQty=IFNULL(allReturnQty,0)+@p1, SysUpdateTime=datetime('now','localtime') WHERE Id=@p0", line.Value<string>("returnSalesItemId"), Math.Abs(line.Value<decimal>("salesQty")));
             lock (refunds) refunds.Remove(salesNo);
@@ -865,7 +1038,7 @@ namespace DrasaRia.CloudServer
                 set["areaCode"] = area.Rows[0]["areaCode"];
                 set["areaName"] = area.Rows[0]["areaName"];
             }
-            Upload(new JObject { ["allDataList"] = new JArray { Part(table, new[] { With(row, set) }) } });
+            Upload(storeId, new JObject { ["allDataList"] = new JArray { Part(table, new[] { With(row, set) }) } });
             return Ok(Row(Query(string.Format("SELECT * FROM {0} WHERE id=@p0", table), id).Rows[0]));
         }
 
@@ -922,7 +1095,7 @@ namespace DrasaRia.CloudServer
             sale["status"] = "1";
             string salesId = sale.Value<string>("id"), salesNo = sale.Value<string>("salesNo");
             int n = 0;
-            Upload(new JObject { ["allDataList"] = new JArray {
+            Upload(storeId, new JObject { ["allDataList"] = new JArray {
                 Part("POS_SalesH", new[] { sale }),
                 Part("POS_SalesDetail", (sale["posPreSalesdetailList"] as JArray ?? new JArray()).Select(line =>
                     With((JObject)line, new Dictionary<string, object> { ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId }))),
@@ -1057,9 +1230,7 @@ namespace DrasaRia.CloudServer
             DataTable config = Query("SELECT * FROM wp_store_payconfig WHERE payType='SQB' AND status='1' AND remark3=@p0", req.Value<string>("terminal_sn"));
             if (parts.Length != 2 || config.Rows.Count == 0 || parts[0] != req.Value<string>("terminal_sn"))
                 return UpayFail("400", "ILLEGAL_TERMINAL", "终端不存在");
-            string sign;
-            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
-                sign = string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(body + config.Rows[0]["remark4"])).Select(b => b.ToString("x2")));
+            string sign = Md5(body + config.Rows[0]["remark4"]);
             if (!string.Equals(sign, parts[1], StringComparison.OrdinalIgnoreCase)) return UpayFail("400", "ILLEGAL_SIGN", "签名错误");
             string storeId = config.Rows[0]["storeId"].ToString(), client = req.Value<string>("client_sn");
             // An order is named by the gateway's sn where the request gives one, else by the till's client_sn.
@@ -1119,6 +1290,12 @@ namespace DrasaRia.CloudServer
             string auth = request.Headers["Authorization"] ?? "";
             string token = auth.StartsWith("Bearer ") ? auth.Substring(7).Trim() : auth;
             lock (tokens) return tokens.TryGetValue(token, out string storeId) ? storeId : null;
+        }
+
+        private static string Md5(string text)
+        {
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("x2")));
         }
 
         private static JObject Ok(object data) => new JObject { ["code"] = "0", ["msg"] = "成功", ["success"] = true, ["data"] = data == null ? null : JToken.FromObject(data) };
