@@ -22,6 +22,7 @@ namespace DrasaRia.ItemManageUI
             this.chkAllowChange = new System.Windows.Forms.CheckBox();
             this.chkAllowOverPay = new System.Windows.Forms.CheckBox();
             this.chkAllowPoint = new System.Windows.Forms.CheckBox();
+            this.chkAllowReturn = new System.Windows.Forms.CheckBox();
             this.pnlBottom = new System.Windows.Forms.Panel();
             this.btnSave = new DrasaRia.TControl.TButton();
             this.btnCancel = new DrasaRia.TControl.TButton();
@@ -42,10 +43,11 @@ namespace DrasaRia.ItemManageUI
             this.panel1.Controls.Add(this.chkAllowChange);
             this.panel1.Controls.Add(this.chkAllowOverPay);
             this.panel1.Controls.Add(this.chkAllowPoint);
+            this.panel1.Controls.Add(this.chkAllowReturn);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.BackColor = System.Drawing.Color.White;
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(400, 200);
+            this.panel1.Size = new System.Drawing.Size(400, 228);
             this.panel1.TabIndex = 0;
             // 
             // lblCode
@@ -56,7 +58,7 @@ namespace DrasaRia.ItemManageUI
             this.lblCode.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblCode.Location = new System.Drawing.Point(20, 24);
             this.lblCode.Name = "lblCode";
-            this.lblCode.Size = new System.Drawing.Size(90, 14);
+            this.lblCode.Size = new System.Drawing.Size(90, 20);
             this.lblCode.TabIndex = 1;
             // 
             // txtCode
@@ -75,7 +77,7 @@ namespace DrasaRia.ItemManageUI
             this.lblName.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblName.Location = new System.Drawing.Point(20, 58);
             this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(90, 14);
+            this.lblName.Size = new System.Drawing.Size(90, 20);
             this.lblName.TabIndex = 3;
             // 
             // txtName
@@ -94,7 +96,7 @@ namespace DrasaRia.ItemManageUI
             this.lblSortNo.Font = new System.Drawing.Font("宋体", 10.5F);
             this.lblSortNo.Location = new System.Drawing.Point(20, 92);
             this.lblSortNo.Name = "lblSortNo";
-            this.lblSortNo.Size = new System.Drawing.Size(90, 14);
+            this.lblSortNo.Size = new System.Drawing.Size(90, 20);
             this.lblSortNo.TabIndex = 5;
             // 
             // numSortNo
@@ -147,6 +149,16 @@ namespace DrasaRia.ItemManageUI
             this.chkAllowPoint.Size = new System.Drawing.Size(110, 18);
             this.chkAllowPoint.TabIndex = 10;
             // 
+            // chkAllowReturn
+            // 
+            this.chkAllowReturn.AutoSize = true;
+            this.chkAllowReturn.Text = "允许退货";
+            this.chkAllowReturn.Font = new System.Drawing.Font("宋体", 10.5F);
+            this.chkAllowReturn.Location = new System.Drawing.Point(115, 180);
+            this.chkAllowReturn.Name = "chkAllowReturn";
+            this.chkAllowReturn.Size = new System.Drawing.Size(110, 18);
+            this.chkAllowReturn.TabIndex = 11;
+            // 
             // pnlBottom
             // 
             this.pnlBottom.Controls.Add(this.btnSave);
@@ -185,7 +197,7 @@ namespace DrasaRia.ItemManageUI
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(400, 248);
+            this.ClientSize = new System.Drawing.Size(400, 276);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.pnlBottom);
             this.KeyPreview = true;
@@ -226,6 +238,7 @@ namespace DrasaRia.ItemManageUI
         private System.Windows.Forms.CheckBox chkAllowChange;
         private System.Windows.Forms.CheckBox chkAllowOverPay;
         private System.Windows.Forms.CheckBox chkAllowPoint;
+        private System.Windows.Forms.CheckBox chkAllowReturn;
         private System.Windows.Forms.Panel pnlBottom;
         private DrasaRia.TControl.TButton btnSave;
         private DrasaRia.TControl.TButton btnCancel;

@@ -43,6 +43,7 @@ namespace DrasaRia.ItemManageUI
             chkAllowChange.Checked = payment.AllowChange == 1;
             chkAllowOverPay.Checked = payment.AllowOverPay == 1;
             chkAllowPoint.Checked = payment.AllowPoint == 1;
+            chkAllowReturn.Checked = payment.AllowReturn == "1";
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -55,11 +56,12 @@ namespace DrasaRia.ItemManageUI
                 return;
             }
             payment.PayName = strName;
-            payment.SortNo = (int)numSortNo.Value;
+            payment.SortNo = ConvertData.GetIntValue(numSortNo.Text);
             payment.Disabled = chkEnable.Checked ? "0" : "1";
             payment.AllowChange = chkAllowChange.Checked ? 1 : 0;
             payment.AllowOverPay = chkAllowOverPay.Checked ? 1 : 0;
             payment.AllowPoint = chkAllowPoint.Checked ? 1 : 0;
+            payment.AllowReturn = chkAllowReturn.Checked ? "1" : "0";
             payment.LastUpdateBy = StaffId;
             payment.LastUpdateTime = SysConfig.CurrentDateTimeString;
             ResultModel<string> result;
