@@ -526,6 +526,7 @@ namespace DrasaRia.ItemManageUI
             // rbnItemType1
             // 
             this.rbnItemType1.AutoSize = true;
+            this.rbnItemType1.Checked = true;
             this.rbnItemType1.Text = "单品";
             this.rbnItemType1.Font = new System.Drawing.Font("宋体", 10.5F);
             this.rbnItemType1.Location = new System.Drawing.Point(0, 3);
@@ -569,6 +570,7 @@ namespace DrasaRia.ItemManageUI
             // rbnMeasureFlag1
             // 
             this.rbnMeasureFlag1.AutoSize = true;
+            this.rbnMeasureFlag1.Checked = true;
             this.rbnMeasureFlag1.Text = "普通";
             this.rbnMeasureFlag1.Font = new System.Drawing.Font("宋体", 10.5F);
             this.rbnMeasureFlag1.Location = new System.Drawing.Point(0, 3);
@@ -1295,6 +1297,7 @@ namespace DrasaRia.ItemManageUI
             // 
             // btnContinue
             // 
+            this.btnContinue.Tag = "6";
             this.btnContinue.Text = "续录";
             this.btnContinue.Font = new System.Drawing.Font("宋体", 10.5F);
             this.btnContinue.UseVisualStyleBackColor = true;

@@ -13,8 +13,8 @@ namespace DrasaRia.Tests
 {
     /// <summary>
     /// Items from the back office: the item editor FrmSpecificationItemEdit as 商品资料's 新增 opens it
-    /// (a code and a name typed, the first variant row added, checked and saved through its BLL), then
-    /// the saved item opened again as the list's 编辑 opens it.
+    /// (a code and a name typed, the first variant row added, checked and saved through its BLL, then
+    /// cleared as 续录 clears it), then the saved item opened again as the list's 编辑 opens it.
     /// </summary>
     [Collection("Pos")]
     public class ItemJobTests
@@ -41,9 +41,15 @@ namespace DrasaRia.Tests
                 form.AddItemSku(true);
                 Assert.True(form.Verify());
                 Assert.True(form.Save());
+                // 续录 clears the editor for the next item (ClearText reads the button's Tag).
+                form.ClearText();
+                Assert.Equal(string.Empty, Field<TextBox>(form, "txtSpuCode").Text);
             }
             var item = ItemBLL.getInstance().GetModelByMultiCode("IJ0001", string.Empty);
             Assert.NotNull(item);
+            // 商品类型 and 计价方式 untouched: each group's first choice, 单品 and 普通.
+            Assert.Equal("N", item.ItemType);
+            Assert.Equal("P", item.MeasureFlag);
             Assert.Equal("0", item.Status);
             Assert.Equal("1", item.IsEnjoyVIPPrice);
 
