@@ -18,6 +18,13 @@ namespace DrasaRia.ItemManageUI
         public int actionType = 0;
         private bool isAuthorize = true;
 
+        /// <summary>
+        /// 后台菜单(FrmSys)无参创建
+        /// </summary>
+        public FrmDiscriptionList() : this(0)
+        {
+        }
+
         public FrmDiscriptionList(int actype)
         {
             InitializeComponent();

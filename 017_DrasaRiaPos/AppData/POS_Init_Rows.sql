@@ -28,6 +28,8 @@ VALUES ('1', '1', 'RB', '现金', 1, '0', 1, 1, 1, 0, 0, '1', 0, 1, '1', '1', '0
 -- The back office (FrmSys): top entries under the management rights codes 51-58 and named as
 -- BaseForm.Authorize names them; each side entry opens the part's screen of that class, named by
 -- its caption (FrmSys creates it without arguments, so FrmParamUI, which takes its tabs, is not one).
+-- 商品资料 is the item list (POS_Item) the More menu's 商品管理 opens for this retail store (FrmDiscriptionList);
+-- 规格商品资料 the style list (POS_ItemSpu, FrmSpecificationItemList) with its editor.
 INSERT INTO POS_MenuItem (id, MenuCode, MenuName, MainMenuCode, SortNo, MenuClass, MenuAssembly, Disabled, IsDelete, IsUpload, createdTime)
 SELECT column1, column2, column3, column4, column5, column6, column7, 0, 0, 0, datetime('now', 'localtime') FROM (VALUES
     ('53', '53', '商品管理', '0', 1, '', ''),
@@ -38,7 +40,7 @@ SELECT column1, column2, column3, column4, column5, column6, column7, 0, 0, 0, d
     ('51', '51', '报表查询', '0', 6, '', ''),
     ('55', '55', '员工管理', '0', 7, '', ''),
     ('57', '57', '系统设置', '0', 8, '', ''),
-    ('5301', '5301', '商品资料', '53', 1, 'DrasaRia.ItemManageUI.FrmSpecificationItemList', 'DrasaRia.ItemManageUI'),
+    ('5301', '5301', '商品资料', '53', 1, 'DrasaRia.ItemManageUI.FrmDiscriptionList', 'DrasaRia.ItemManageUI'),
     ('5302', '5302', '支付方式列表', '53', 2, 'DrasaRia.ItemManageUI.FrmPaymentList', 'DrasaRia.ItemManageUI'),
     ('5303', '5303', '调价单', '53', 3, 'DrasaRia.ItemManageUI.FrmAdjustList', 'DrasaRia.ItemManageUI'),
     ('5304', '5304', '条码秤', '53', 4, 'DrasaRia.ItemManageUI.FrmBarCodeList', 'DrasaRia.ItemManageUI'),
@@ -46,6 +48,7 @@ SELECT column1, column2, column3, column4, column5, column6, column7, 0, 0, 0, d
     ('5306', '5306', '单位资料', '53', 6, 'DrasaRia.ItemManageUI.FrmUnitList', 'DrasaRia.ItemManageUI'),
     ('5307', '5307', '商品尺码', '53', 7, 'DrasaRia.ItemManageUI.FrmSizeGroup', 'DrasaRia.ItemManageUI'),
     ('5308', '5308', '商品库信息列表', '53', 8, 'DrasaRia.ItemManageUI.FrmImportItem', 'DrasaRia.ItemManageUI'),
+    ('5309', '5309', '规格商品资料', '53', 9, 'DrasaRia.ItemManageUI.FrmSpecificationItemList', 'DrasaRia.ItemManageUI'),
     ('5201', '5201', '商品出入库', '52', 1, 'DrasaRia.StockManageUI.FrmSTKOutInHList', 'DrasaRia.StockManageUI'),
     ('5202', '5202', '盘点单', '52', 2, 'DrasaRia.StockManageUI.FrmSTKTakeList', 'DrasaRia.StockManageUI'),
     ('5801', '5801', '在线订货', '58', 1, 'DrasaRia.GoodTraffic.FrmGoodsTraffic', 'DrasaRia.GoodTraffic'),

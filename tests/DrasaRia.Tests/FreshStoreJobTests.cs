@@ -63,6 +63,27 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void BackOfficeItemListShowsTheItemsOfTheTill()
+        {
+            // 商品资料 (5301) as FrmSys creates it lists POS_Item, where the till's 新增商品 and the library import save.
+            SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("INSERT INTO POS_Item(Id,StoreId,ItemCode,ItemName,Status,IsDelete,IsUpload) VALUES('FS5301','1','FS5301','FS5301','0',0,0);", null);
+            try
+            {
+                MenuItemMaster entry = MenuItemBLL.GetInstance().GetAllModelList().Single(p => p.MenuCode == "5301");
+                using (var form = (DrasaRia.ItemManageUI.FrmDiscriptionList)typeof(FrmSys).Assembly.CreateInstance(entry.MenuClass))
+                {
+                    form.LoadData("FS5301", null, null);
+                    var grid = (DataGridView)form.Controls.Find("dgvItem", true).Single();
+                    Assert.Contains((System.Collections.Generic.IEnumerable<ItemMaster>)grid.DataSource, p => p.ItemCode == "FS5301");
+                }
+            }
+            finally
+            {
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("DELETE FROM POS_Item WHERE Id='FS5301'", null);
+            }
+        }
+
+        [Fact]
         public void AnAuthorisedStaffSeesTheBackOfficeOfHisManagementCodes()
         {
             // FrmSys.InitMainMenu for a staff who authorised himself: entries whose code, or whose
