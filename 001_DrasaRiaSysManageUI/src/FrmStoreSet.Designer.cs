@@ -56,6 +56,12 @@ namespace DrasaRia.SysManageUI
             this.btnNS = new System.Windows.Forms.Button();
             this.Downloadthirdaccounts = new System.Windows.Forms.Button();
             this.tButton1 = new DrasaRia.TControl.TButton();
+            this.lblTxtPayStoreNames = new System.Windows.Forms.Label();
+            this.lblTxtPhones = new System.Windows.Forms.Label();
+            this.lblTxtCode = new System.Windows.Forms.Label();
+            this.lblPayStatus = new System.Windows.Forms.Label();
+            this.lblTxtaibaoServiceNo = new System.Windows.Forms.Label();
+            this.lblCmdXFJName = new System.Windows.Forms.Label();
             this.tabControl1.SuspendLayout();
             this.btnDeviceDesc.SuspendLayout();
             this.tabPage2.SuspendLayout();
@@ -66,375 +72,446 @@ namespace DrasaRia.SysManageUI
             // 
             // BtnTabPag1
             // 
-            this.BtnTabPag1.Location = new System.Drawing.Point(10, 8);
-            this.BtnTabPag1.Name = "BtnTabPag1";
-            this.BtnTabPag1.Size = new System.Drawing.Size(120, 36);
-            this.BtnTabPag1.TabIndex = 0;
-            this.BtnTabPag1.Text = "BtnTabPag1";
             this.BtnTabPag1.UseVisualStyleBackColor = true;
             this.BtnTabPag1.Click += new System.EventHandler(this.BtnTabPag1_Click);
+            this.BtnTabPag1.Location = new System.Drawing.Point(10, 8);
+            this.BtnTabPag1.Name = "BtnTabPag1";
+            this.BtnTabPag1.Size = new System.Drawing.Size(100, 34);
+            this.BtnTabPag1.TabIndex = 0;
+            this.BtnTabPag1.Text = "设备信息";
             // 
             // BtnTabPag2
             // 
-            this.BtnTabPag2.Location = new System.Drawing.Point(140, 8);
-            this.BtnTabPag2.Name = "BtnTabPag2";
-            this.BtnTabPag2.Size = new System.Drawing.Size(120, 36);
-            this.BtnTabPag2.TabIndex = 1;
-            this.BtnTabPag2.Text = "BtnTabPag2";
             this.BtnTabPag2.UseVisualStyleBackColor = true;
             this.BtnTabPag2.Click += new System.EventHandler(this.BtnTabPag2_Click);
+            this.BtnTabPag2.Location = new System.Drawing.Point(120, 8);
+            this.BtnTabPag2.Name = "BtnTabPag2";
+            this.BtnTabPag2.Size = new System.Drawing.Size(100, 34);
+            this.BtnTabPag2.TabIndex = 1;
+            this.BtnTabPag2.Text = "开通支付";
             // 
             // BtnTabPag3
             // 
-            this.BtnTabPag3.Location = new System.Drawing.Point(270, 8);
-            this.BtnTabPag3.Name = "BtnTabPag3";
-            this.BtnTabPag3.Size = new System.Drawing.Size(120, 36);
-            this.BtnTabPag3.TabIndex = 2;
-            this.BtnTabPag3.Text = "BtnTabPag3";
             this.BtnTabPag3.UseVisualStyleBackColor = true;
             this.BtnTabPag3.Click += new System.EventHandler(this.BtnTabPag3_Click);
-            // 
-            // BtnTabPag5
-            // 
-            this.BtnTabPag5.Location = new System.Drawing.Point(400, 8);
-            this.BtnTabPag5.Name = "BtnTabPag5";
-            this.BtnTabPag5.Size = new System.Drawing.Size(120, 36);
-            this.BtnTabPag5.TabIndex = 3;
-            this.BtnTabPag5.Text = "BtnTabPag5";
-            this.BtnTabPag5.UseVisualStyleBackColor = true;
-            this.BtnTabPag5.Click += new System.EventHandler(this.BtnTabPag5_Click);
+            this.BtnTabPag3.Location = new System.Drawing.Point(230, 8);
+            this.BtnTabPag3.Name = "BtnTabPag3";
+            this.BtnTabPag3.Size = new System.Drawing.Size(100, 34);
+            this.BtnTabPag3.TabIndex = 2;
+            this.BtnTabPag3.Text = "消费机";
             // 
             // BtnTabPag6
             // 
-            this.BtnTabPag6.Location = new System.Drawing.Point(530, 8);
-            this.BtnTabPag6.Name = "BtnTabPag6";
-            this.BtnTabPag6.Size = new System.Drawing.Size(120, 36);
-            this.BtnTabPag6.TabIndex = 4;
-            this.BtnTabPag6.Text = "BtnTabPag6";
             this.BtnTabPag6.UseVisualStyleBackColor = true;
             this.BtnTabPag6.Click += new System.EventHandler(this.BtnTabPag4_Click);
-            this.tabControl1.Controls.Add(this.btnDeviceDesc);
-            this.tabControl1.Controls.Add(this.tabPage2);
-            this.tabControl1.Controls.Add(this.tabPage3);
-            this.tabControl1.Controls.Add(this.tabPage6);
-            this.tabControl1.Controls.Add(this.tabPage7);
+            this.BtnTabPag6.Location = new System.Drawing.Point(340, 8);
+            this.BtnTabPag6.Name = "BtnTabPag6";
+            this.BtnTabPag6.Size = new System.Drawing.Size(100, 34);
+            this.BtnTabPag6.TabIndex = 3;
+            this.BtnTabPag6.Text = "终端绑定";
+            // 
+            // BtnTabPag5
+            // 
+            this.BtnTabPag5.UseVisualStyleBackColor = true;
+            this.BtnTabPag5.Click += new System.EventHandler(this.BtnTabPag5_Click);
+            this.BtnTabPag5.Location = new System.Drawing.Point(450, 8);
+            this.BtnTabPag5.Name = "BtnTabPag5";
+            this.BtnTabPag5.Size = new System.Drawing.Size(100, 34);
+            this.BtnTabPag5.TabIndex = 4;
+            this.BtnTabPag5.Text = "第三方账号";
             // 
             // tabControl1
             // 
             this.tabControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.tabControl1.Location = new System.Drawing.Point(0, 52);
+            this.tabControl1.Location = new System.Drawing.Point(0, 48);
             this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Size = new System.Drawing.Size(1000, 588);
+            this.tabControl1.Size = new System.Drawing.Size(740, 790);
             this.tabControl1.TabIndex = 5;
-            this.btnDeviceDesc.Controls.Add(this.btnGet);
-            this.btnDeviceDesc.Controls.Add(this.btnGetCode);
-            this.btnDeviceDesc.Controls.Add(this.btnPut);
-            this.btnDeviceDesc.Controls.Add(this.btnTest);
-            this.btnDeviceDesc.Controls.Add(this.cmbBoT);
-            this.btnDeviceDesc.Controls.Add(this.cmdXFJName);
-            this.btnDeviceDesc.Controls.Add(this.cmdXFJPort);
-            this.btnDeviceDesc.Controls.Add(this.comPostMethod);
-            this.btnDeviceDesc.Controls.Add(this.label46);
-            this.btnDeviceDesc.Controls.Add(this.label49);
-            this.btnDeviceDesc.Controls.Add(this.label51);
-            this.btnDeviceDesc.Controls.Add(this.label57);
-            this.btnDeviceDesc.Controls.Add(this.linkLabel1);
-            this.btnDeviceDesc.Controls.Add(this.txtCode);
-            this.btnDeviceDesc.Controls.Add(this.txtPayStoreNames);
-            this.btnDeviceDesc.Controls.Add(this.txtPhones);
-            this.btnDeviceDesc.Controls.Add(this.txtaibaoServiceNo);
-            this.btnDeviceDesc.Controls.Add(this.btnDeviceDescInfo);
-            this.btnDeviceDesc.Controls.Add(this.btnWXDeviceDescInfo);
-            this.btnDeviceDesc.Controls.Add(this.btnDownActiveFile);
-            this.btnDeviceDesc.Controls.Add(this.btnPayflush);
-            this.btnDeviceDesc.Controls.Add(this.btnSingle);
-            this.btnDeviceDesc.Controls.Add(this.btnNS);
-            this.btnDeviceDesc.Controls.Add(this.Downloadthirdaccounts);
-            this.btnDeviceDesc.Controls.Add(this.tButton1);
             // 
             // btnDeviceDesc
             // 
             this.btnDeviceDesc.AutoScroll = true;
             this.btnDeviceDesc.Padding = new System.Windows.Forms.Padding(3);
             this.btnDeviceDesc.UseVisualStyleBackColor = true;
-            this.btnDeviceDesc.Location = new System.Drawing.Point(4, 29);
+            this.btnDeviceDesc.Location = new System.Drawing.Point(4, 26);
             this.btnDeviceDesc.Name = "btnDeviceDesc";
-            this.btnDeviceDesc.Size = new System.Drawing.Size(992, 555);
+            this.btnDeviceDesc.Size = new System.Drawing.Size(732, 760);
             this.btnDeviceDesc.TabIndex = 6;
-            this.btnDeviceDesc.Text = "btnDeviceDesc";
+            this.btnDeviceDesc.Text = "设备信息";
             // 
             // tabPage2
             // 
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage2.UseVisualStyleBackColor = true;
-            this.tabPage2.Location = new System.Drawing.Point(4, 29);
+            this.tabPage2.Location = new System.Drawing.Point(4, 26);
             this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Size = new System.Drawing.Size(992, 555);
+            this.tabPage2.Size = new System.Drawing.Size(732, 760);
             this.tabPage2.TabIndex = 7;
-            this.tabPage2.Text = "tabPage2";
+            this.tabPage2.Text = "开通支付";
             // 
             // tabPage3
             // 
             this.tabPage3.AutoScroll = true;
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage3.UseVisualStyleBackColor = true;
-            this.tabPage3.Location = new System.Drawing.Point(4, 29);
+            this.tabPage3.Location = new System.Drawing.Point(4, 26);
             this.tabPage3.Name = "tabPage3";
-            this.tabPage3.Size = new System.Drawing.Size(992, 555);
+            this.tabPage3.Size = new System.Drawing.Size(732, 760);
             this.tabPage3.TabIndex = 8;
-            this.tabPage3.Text = "tabPage3";
+            this.tabPage3.Text = "消费机";
             // 
             // tabPage6
             // 
             this.tabPage6.AutoScroll = true;
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage6.UseVisualStyleBackColor = true;
-            this.tabPage6.Location = new System.Drawing.Point(4, 29);
+            this.tabPage6.Location = new System.Drawing.Point(4, 26);
             this.tabPage6.Name = "tabPage6";
-            this.tabPage6.Size = new System.Drawing.Size(992, 555);
+            this.tabPage6.Size = new System.Drawing.Size(732, 760);
             this.tabPage6.TabIndex = 9;
-            this.tabPage6.Text = "tabPage6";
+            this.tabPage6.Text = "终端绑定";
             // 
             // tabPage7
             // 
             this.tabPage7.AutoScroll = true;
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage7.UseVisualStyleBackColor = true;
-            this.tabPage7.Location = new System.Drawing.Point(4, 29);
+            this.tabPage7.Location = new System.Drawing.Point(4, 26);
             this.tabPage7.Name = "tabPage7";
-            this.tabPage7.Size = new System.Drawing.Size(992, 555);
+            this.tabPage7.Size = new System.Drawing.Size(732, 760);
             this.tabPage7.TabIndex = 10;
-            this.tabPage7.Text = "tabPage7";
+            this.tabPage7.Text = "第三方账号";
             // 
-            // btnGet
+            // btnDeviceDescInfo
             // 
-            this.btnGet.Location = new System.Drawing.Point(12, 12);
-            this.btnGet.Name = "btnGet";
-            this.btnGet.Size = new System.Drawing.Size(110, 30);
-            this.btnGet.TabIndex = 11;
-            this.btnGet.Text = "btnGet";
-            this.btnGet.UseVisualStyleBackColor = true;
+            this.btnDeviceDescInfo.UseVisualStyleBackColor = true;
+            this.btnDeviceDescInfo.Click += new System.EventHandler(this.btnDeviceDescInfo_Click);
+            this.btnDeviceDescInfo.Location = new System.Drawing.Point(8, 12);
+            this.btnDeviceDescInfo.Name = "btnDeviceDescInfo";
+            this.btnDeviceDescInfo.Size = new System.Drawing.Size(180, 32);
+            this.btnDeviceDescInfo.TabIndex = 11;
+            this.btnDeviceDescInfo.Text = "获取有线网卡设备信息";
+            // 
+            // btnWXDeviceDescInfo
+            // 
+            this.btnWXDeviceDescInfo.UseVisualStyleBackColor = true;
+            this.btnWXDeviceDescInfo.Click += new System.EventHandler(this.btnWXDeviceDescInfo_Click);
+            this.btnWXDeviceDescInfo.Location = new System.Drawing.Point(198, 12);
+            this.btnWXDeviceDescInfo.Name = "btnWXDeviceDescInfo";
+            this.btnWXDeviceDescInfo.Size = new System.Drawing.Size(180, 32);
+            this.btnWXDeviceDescInfo.TabIndex = 12;
+            this.btnWXDeviceDescInfo.Text = "获取无线网卡设备信息";
+            // 
+            // btnDownActiveFile
+            // 
+            this.btnDownActiveFile.UseVisualStyleBackColor = true;
+            this.btnDownActiveFile.Click += new System.EventHandler(this.btnDownActiveFile_Click);
+            this.btnDownActiveFile.Location = new System.Drawing.Point(388, 12);
+            this.btnDownActiveFile.Name = "btnDownActiveFile";
+            this.btnDownActiveFile.Size = new System.Drawing.Size(150, 32);
+            this.btnDownActiveFile.TabIndex = 13;
+            this.btnDownActiveFile.Text = "下载AI激活文件";
+            // 
+            // lblTxtPayStoreNames
+            // 
+            this.lblTxtPayStoreNames.AutoSize = false;
+            this.lblTxtPayStoreNames.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblTxtPayStoreNames.Location = new System.Drawing.Point(8, 15);
+            this.lblTxtPayStoreNames.Name = "lblTxtPayStoreNames";
+            this.lblTxtPayStoreNames.Size = new System.Drawing.Size(110, 20);
+            this.lblTxtPayStoreNames.TabIndex = 14;
+            this.lblTxtPayStoreNames.Text = "店铺名称：";
+            // 
+            // txtPayStoreNames
+            // 
+            this.txtPayStoreNames.Location = new System.Drawing.Point(120, 12);
+            this.txtPayStoreNames.Name = "txtPayStoreNames";
+            this.txtPayStoreNames.Size = new System.Drawing.Size(250, 25);
+            this.txtPayStoreNames.TabIndex = 15;
+            // 
+            // lblTxtPhones
+            // 
+            this.lblTxtPhones.AutoSize = false;
+            this.lblTxtPhones.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblTxtPhones.Location = new System.Drawing.Point(8, 47);
+            this.lblTxtPhones.Name = "lblTxtPhones";
+            this.lblTxtPhones.Size = new System.Drawing.Size(110, 20);
+            this.lblTxtPhones.TabIndex = 16;
+            this.lblTxtPhones.Text = "手机号码：";
+            // 
+            // txtPhones
+            // 
+            this.txtPhones.Location = new System.Drawing.Point(120, 44);
+            this.txtPhones.Name = "txtPhones";
+            this.txtPhones.Size = new System.Drawing.Size(250, 25);
+            this.txtPhones.TabIndex = 17;
+            // 
+            // lblTxtCode
+            // 
+            this.lblTxtCode.AutoSize = false;
+            this.lblTxtCode.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblTxtCode.Location = new System.Drawing.Point(8, 79);
+            this.lblTxtCode.Name = "lblTxtCode";
+            this.lblTxtCode.Size = new System.Drawing.Size(110, 20);
+            this.lblTxtCode.TabIndex = 18;
+            this.lblTxtCode.Text = "验证码：";
+            // 
+            // txtCode
+            // 
+            this.txtCode.Location = new System.Drawing.Point(120, 76);
+            this.txtCode.Name = "txtCode";
+            this.txtCode.Size = new System.Drawing.Size(130, 25);
+            this.txtCode.TabIndex = 19;
             // 
             // btnGetCode
             // 
-            this.btnGetCode.Location = new System.Drawing.Point(257, 12);
-            this.btnGetCode.Name = "btnGetCode";
-            this.btnGetCode.Size = new System.Drawing.Size(110, 30);
-            this.btnGetCode.TabIndex = 12;
-            this.btnGetCode.Text = "btnGetCode";
             this.btnGetCode.UseVisualStyleBackColor = true;
             this.btnGetCode.Click += new System.EventHandler(this.btnGetCode_Click_1);
+            this.btnGetCode.Location = new System.Drawing.Point(258, 74);
+            this.btnGetCode.Name = "btnGetCode";
+            this.btnGetCode.Size = new System.Drawing.Size(120, 30);
+            this.btnGetCode.TabIndex = 20;
+            this.btnGetCode.Text = "获取验证码";
+            // 
+            // lblPayStatus
+            // 
+            this.lblPayStatus.AutoSize = false;
+            this.lblPayStatus.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblPayStatus.Location = new System.Drawing.Point(8, 111);
+            this.lblPayStatus.Name = "lblPayStatus";
+            this.lblPayStatus.Size = new System.Drawing.Size(110, 20);
+            this.lblPayStatus.TabIndex = 21;
+            this.lblPayStatus.Text = "审核状态：";
+            // 
+            // label46
+            // 
+            this.label46.AutoSize = true;
+            this.label46.Location = new System.Drawing.Point(120, 111);
+            this.label46.Name = "label46";
+            this.label46.TabIndex = 22;
+            this.label46.Text = "";
+            // 
+            // lblTxtaibaoServiceNo
+            // 
+            this.lblTxtaibaoServiceNo.AutoSize = false;
+            this.lblTxtaibaoServiceNo.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblTxtaibaoServiceNo.Location = new System.Drawing.Point(8, 143);
+            this.lblTxtaibaoServiceNo.Name = "lblTxtaibaoServiceNo";
+            this.lblTxtaibaoServiceNo.Size = new System.Drawing.Size(110, 20);
+            this.lblTxtaibaoServiceNo.TabIndex = 23;
+            this.lblTxtaibaoServiceNo.Text = "服务商编号：";
+            // 
+            // txtaibaoServiceNo
+            // 
+            this.txtaibaoServiceNo.Location = new System.Drawing.Point(120, 140);
+            this.txtaibaoServiceNo.Name = "txtaibaoServiceNo";
+            this.txtaibaoServiceNo.Size = new System.Drawing.Size(250, 25);
+            this.txtaibaoServiceNo.TabIndex = 24;
             // 
             // btnPut
             // 
-            this.btnPut.Location = new System.Drawing.Point(502, 12);
-            this.btnPut.Name = "btnPut";
-            this.btnPut.Size = new System.Drawing.Size(110, 30);
-            this.btnPut.TabIndex = 13;
-            this.btnPut.Text = "btnPut";
             this.btnPut.UseVisualStyleBackColor = true;
+            this.btnPut.Location = new System.Drawing.Point(8, 180);
+            this.btnPut.Name = "btnPut";
+            this.btnPut.Size = new System.Drawing.Size(110, 32);
+            this.btnPut.TabIndex = 25;
+            this.btnPut.Text = "提交申请";
             // 
-            // btnTest
+            // btnPayflush
             // 
-            this.btnTest.Location = new System.Drawing.Point(747, 12);
-            this.btnTest.Name = "btnTest";
-            this.btnTest.Size = new System.Drawing.Size(110, 30);
-            this.btnTest.TabIndex = 14;
-            this.btnTest.Text = "消费机测试";
-            this.btnTest.UseVisualStyleBackColor = true;
-            this.btnTest.Click += new System.EventHandler(this.btnTest_Click);
+            this.btnPayflush.UseVisualStyleBackColor = true;
+            this.btnPayflush.Click += new System.EventHandler(this.btnPayflush_Click);
+            this.btnPayflush.Location = new System.Drawing.Point(128, 180);
+            this.btnPayflush.Name = "btnPayflush";
+            this.btnPayflush.Size = new System.Drawing.Size(110, 32);
+            this.btnPayflush.TabIndex = 26;
+            this.btnPayflush.Text = "刷新审核状态";
             // 
-            // cmbBoT
+            // btnGet
             // 
-            this.cmbBoT.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbBoT.FormattingEnabled = true;
-            this.cmbBoT.Location = new System.Drawing.Point(12, 46);
-            this.cmbBoT.Name = "cmbBoT";
-            this.cmbBoT.Size = new System.Drawing.Size(230, 25);
-            this.cmbBoT.TabIndex = 15;
+            this.btnGet.UseVisualStyleBackColor = true;
+            this.btnGet.Location = new System.Drawing.Point(248, 180);
+            this.btnGet.Name = "btnGet";
+            this.btnGet.Size = new System.Drawing.Size(110, 32);
+            this.btnGet.TabIndex = 27;
+            this.btnGet.Text = "获取支付配置";
+            // 
+            // lblCmdXFJName
+            // 
+            this.lblCmdXFJName.AutoSize = false;
+            this.lblCmdXFJName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblCmdXFJName.Location = new System.Drawing.Point(8, 15);
+            this.lblCmdXFJName.Name = "lblCmdXFJName";
+            this.lblCmdXFJName.Size = new System.Drawing.Size(110, 20);
+            this.lblCmdXFJName.TabIndex = 28;
+            this.lblCmdXFJName.Text = "消费机型号：";
             // 
             // cmdXFJName
             // 
             this.cmdXFJName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmdXFJName.FormattingEnabled = true;
-            this.cmdXFJName.Location = new System.Drawing.Point(257, 46);
-            this.cmdXFJName.Name = "cmdXFJName";
-            this.cmdXFJName.Size = new System.Drawing.Size(230, 25);
-            this.cmdXFJName.TabIndex = 16;
             this.cmdXFJName.SelectedIndexChanged += new System.EventHandler(this.cmdXFJName_SelectedIndexChanged);
+            this.cmdXFJName.Location = new System.Drawing.Point(120, 12);
+            this.cmdXFJName.Name = "cmdXFJName";
+            this.cmdXFJName.Size = new System.Drawing.Size(150, 25);
+            this.cmdXFJName.TabIndex = 29;
+            // 
+            // label49
+            // 
+            this.label49.AutoSize = true;
+            this.label49.AutoSize = false;
+            this.label49.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label49.Location = new System.Drawing.Point(8, 47);
+            this.label49.Name = "label49";
+            this.label49.Size = new System.Drawing.Size(110, 20);
+            this.label49.TabIndex = 30;
+            this.label49.Text = "端口：";
             // 
             // cmdXFJPort
             // 
             this.cmdXFJPort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmdXFJPort.FormattingEnabled = true;
-            this.cmdXFJPort.Location = new System.Drawing.Point(502, 46);
+            this.cmdXFJPort.Location = new System.Drawing.Point(120, 44);
             this.cmdXFJPort.Name = "cmdXFJPort";
-            this.cmdXFJPort.Size = new System.Drawing.Size(230, 25);
-            this.cmdXFJPort.TabIndex = 17;
+            this.cmdXFJPort.Size = new System.Drawing.Size(150, 25);
+            this.cmdXFJPort.TabIndex = 31;
+            // 
+            // label51
+            // 
+            this.label51.AutoSize = true;
+            this.label51.AutoSize = false;
+            this.label51.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label51.Location = new System.Drawing.Point(8, 79);
+            this.label51.Name = "label51";
+            this.label51.Size = new System.Drawing.Size(110, 20);
+            this.label51.TabIndex = 32;
+            this.label51.Text = "波特率：";
+            // 
+            // cmbBoT
+            // 
+            this.cmbBoT.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbBoT.FormattingEnabled = true;
+            this.cmbBoT.Location = new System.Drawing.Point(120, 76);
+            this.cmbBoT.Name = "cmbBoT";
+            this.cmbBoT.Size = new System.Drawing.Size(150, 25);
+            this.cmbBoT.TabIndex = 33;
+            // 
+            // label57
+            // 
+            this.label57.AutoSize = true;
+            this.label57.AutoSize = false;
+            this.label57.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label57.Location = new System.Drawing.Point(8, 111);
+            this.label57.Name = "label57";
+            this.label57.Size = new System.Drawing.Size(110, 20);
+            this.label57.TabIndex = 34;
+            this.label57.Text = "通讯方式：";
             // 
             // comPostMethod
             // 
             this.comPostMethod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comPostMethod.FormattingEnabled = true;
-            this.comPostMethod.Location = new System.Drawing.Point(747, 46);
-            this.comPostMethod.Name = "comPostMethod";
-            this.comPostMethod.Size = new System.Drawing.Size(230, 25);
-            this.comPostMethod.TabIndex = 18;
             this.comPostMethod.SelectedIndexChanged += new System.EventHandler(this.comPostMethod_SelectedIndexChanged);
+            this.comPostMethod.Location = new System.Drawing.Point(120, 108);
+            this.comPostMethod.Name = "comPostMethod";
+            this.comPostMethod.Size = new System.Drawing.Size(150, 25);
+            this.comPostMethod.TabIndex = 35;
             // 
-            // label46
+            // btnTest
             // 
-            this.label46.AutoSize = true;
-            this.label46.Location = new System.Drawing.Point(12, 80);
-            this.label46.Name = "label46";
-            this.label46.TabIndex = 19;
-            this.label46.Text = "label46";
+            this.btnTest.UseVisualStyleBackColor = true;
+            this.btnTest.Click += new System.EventHandler(this.btnTest_Click);
+            this.btnTest.Location = new System.Drawing.Point(8, 148);
+            this.btnTest.Name = "btnTest";
+            this.btnTest.Size = new System.Drawing.Size(110, 32);
+            this.btnTest.TabIndex = 36;
+            this.btnTest.Text = "消费机测试";
             // 
-            // label49
+            // tButton1
             // 
-            this.label49.AutoSize = true;
-            this.label49.Location = new System.Drawing.Point(257, 80);
-            this.label49.Name = "label49";
-            this.label49.TabIndex = 20;
-            this.label49.Text = "label49";
-            // 
-            // label51
-            // 
-            this.label51.AutoSize = true;
-            this.label51.Location = new System.Drawing.Point(502, 80);
-            this.label51.Name = "label51";
-            this.label51.TabIndex = 21;
-            this.label51.Text = "label51";
-            // 
-            // label57
-            // 
-            this.label57.AutoSize = true;
-            this.label57.Location = new System.Drawing.Point(747, 80);
-            this.label57.Name = "label57";
-            this.label57.TabIndex = 22;
-            this.label57.Text = "label57";
+            this.tButton1.UseVisualStyleBackColor = true;
+            this.tButton1.Click += new System.EventHandler(this.tButton1_Click);
+            this.tButton1.Location = new System.Drawing.Point(128, 148);
+            this.tButton1.Name = "tButton1";
+            this.tButton1.Size = new System.Drawing.Size(110, 32);
+            this.tButton1.TabIndex = 37;
+            this.tButton1.Text = "保存消费机";
             // 
             // linkLabel1
             // 
             this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new System.Drawing.Point(12, 114);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.TabIndex = 23;
-            this.linkLabel1.Text = "linkLabel1";
             this.linkLabel1.Click += new System.EventHandler(this.linkLabel1_Click);
-            // 
-            // txtCode
-            // 
-            this.txtCode.Location = new System.Drawing.Point(257, 114);
-            this.txtCode.Name = "txtCode";
-            this.txtCode.Size = new System.Drawing.Size(230, 25);
-            this.txtCode.TabIndex = 24;
-            // 
-            // txtPayStoreNames
-            // 
-            this.txtPayStoreNames.Location = new System.Drawing.Point(502, 114);
-            this.txtPayStoreNames.Name = "txtPayStoreNames";
-            this.txtPayStoreNames.Size = new System.Drawing.Size(230, 25);
-            this.txtPayStoreNames.TabIndex = 25;
-            // 
-            // txtPhones
-            // 
-            this.txtPhones.Location = new System.Drawing.Point(747, 114);
-            this.txtPhones.Name = "txtPhones";
-            this.txtPhones.Size = new System.Drawing.Size(230, 25);
-            this.txtPhones.TabIndex = 26;
-            // 
-            // txtaibaoServiceNo
-            // 
-            this.txtaibaoServiceNo.Location = new System.Drawing.Point(12, 148);
-            this.txtaibaoServiceNo.Name = "txtaibaoServiceNo";
-            this.txtaibaoServiceNo.Size = new System.Drawing.Size(230, 25);
-            this.txtaibaoServiceNo.TabIndex = 27;
-            // 
-            // btnDeviceDescInfo
-            // 
-            this.btnDeviceDescInfo.Location = new System.Drawing.Point(257, 148);
-            this.btnDeviceDescInfo.Name = "btnDeviceDescInfo";
-            this.btnDeviceDescInfo.Size = new System.Drawing.Size(110, 30);
-            this.btnDeviceDescInfo.TabIndex = 28;
-            this.btnDeviceDescInfo.Text = "btnDeviceDescInfo";
-            this.btnDeviceDescInfo.UseVisualStyleBackColor = true;
-            this.btnDeviceDescInfo.Click += new System.EventHandler(this.btnDeviceDescInfo_Click);
-            // 
-            // btnWXDeviceDescInfo
-            // 
-            this.btnWXDeviceDescInfo.Location = new System.Drawing.Point(502, 148);
-            this.btnWXDeviceDescInfo.Name = "btnWXDeviceDescInfo";
-            this.btnWXDeviceDescInfo.Size = new System.Drawing.Size(110, 30);
-            this.btnWXDeviceDescInfo.TabIndex = 29;
-            this.btnWXDeviceDescInfo.Text = "btnWXDeviceDescInfo";
-            this.btnWXDeviceDescInfo.UseVisualStyleBackColor = true;
-            this.btnWXDeviceDescInfo.Click += new System.EventHandler(this.btnWXDeviceDescInfo_Click);
-            // 
-            // btnDownActiveFile
-            // 
-            this.btnDownActiveFile.Location = new System.Drawing.Point(747, 148);
-            this.btnDownActiveFile.Name = "btnDownActiveFile";
-            this.btnDownActiveFile.Size = new System.Drawing.Size(110, 30);
-            this.btnDownActiveFile.TabIndex = 30;
-            this.btnDownActiveFile.Text = "btnDownActiveFile";
-            this.btnDownActiveFile.UseVisualStyleBackColor = true;
-            this.btnDownActiveFile.Click += new System.EventHandler(this.btnDownActiveFile_Click);
-            // 
-            // btnPayflush
-            // 
-            this.btnPayflush.Location = new System.Drawing.Point(12, 182);
-            this.btnPayflush.Name = "btnPayflush";
-            this.btnPayflush.Size = new System.Drawing.Size(110, 30);
-            this.btnPayflush.TabIndex = 31;
-            this.btnPayflush.Text = "btnPayflush";
-            this.btnPayflush.UseVisualStyleBackColor = true;
-            this.btnPayflush.Click += new System.EventHandler(this.btnPayflush_Click);
-            // 
-            // btnSingle
-            // 
-            this.btnSingle.Location = new System.Drawing.Point(257, 182);
-            this.btnSingle.Name = "btnSingle";
-            this.btnSingle.Size = new System.Drawing.Size(110, 30);
-            this.btnSingle.TabIndex = 32;
-            this.btnSingle.Text = "btnSingle";
-            this.btnSingle.UseVisualStyleBackColor = true;
-            this.btnSingle.Click += new System.EventHandler(this.btnSingle_Click);
+            this.linkLabel1.Location = new System.Drawing.Point(8, 16);
+            this.linkLabel1.Name = "linkLabel1";
+            this.linkLabel1.TabIndex = 38;
+            this.linkLabel1.Text = "修改终端绑定";
             // 
             // btnNS
             // 
-            this.btnNS.Location = new System.Drawing.Point(502, 182);
-            this.btnNS.Name = "btnNS";
-            this.btnNS.Size = new System.Drawing.Size(110, 30);
-            this.btnNS.TabIndex = 33;
-            this.btnNS.Text = "btnNS";
             this.btnNS.UseVisualStyleBackColor = true;
             this.btnNS.Click += new System.EventHandler(this.btnNS_Click);
+            this.btnNS.Location = new System.Drawing.Point(8, 48);
+            this.btnNS.Name = "btnNS";
+            this.btnNS.Size = new System.Drawing.Size(110, 32);
+            this.btnNS.TabIndex = 39;
+            this.btnNS.Text = "NS终端";
+            // 
+            // btnSingle
+            // 
+            this.btnSingle.UseVisualStyleBackColor = true;
+            this.btnSingle.Click += new System.EventHandler(this.btnSingle_Click);
+            this.btnSingle.Location = new System.Drawing.Point(128, 48);
+            this.btnSingle.Name = "btnSingle";
+            this.btnSingle.Size = new System.Drawing.Size(110, 32);
+            this.btnSingle.TabIndex = 40;
+            this.btnSingle.Text = "单机模式";
             // 
             // Downloadthirdaccounts
             // 
-            this.Downloadthirdaccounts.Location = new System.Drawing.Point(747, 182);
-            this.Downloadthirdaccounts.Name = "Downloadthirdaccounts";
-            this.Downloadthirdaccounts.Size = new System.Drawing.Size(110, 30);
-            this.Downloadthirdaccounts.TabIndex = 34;
-            this.Downloadthirdaccounts.Text = "Downloadthirdaccounts";
             this.Downloadthirdaccounts.UseVisualStyleBackColor = true;
             this.Downloadthirdaccounts.Click += new System.EventHandler(this.Downloadthirdaccounts_Click);
-            // 
-            // tButton1
-            // 
-            this.tButton1.Location = new System.Drawing.Point(12, 216);
-            this.tButton1.Name = "tButton1";
-            this.tButton1.Size = new System.Drawing.Size(110, 30);
-            this.tButton1.TabIndex = 35;
-            this.tButton1.Text = "保存消费机";
-            this.tButton1.UseVisualStyleBackColor = true;
-            this.tButton1.Click += new System.EventHandler(this.tButton1_Click);
-            // 
-            // tivalid
-            // 
-            this.tivalid.Tick += new System.EventHandler(this.tivalid_Tick);
+            this.Downloadthirdaccounts.Location = new System.Drawing.Point(8, 12);
+            this.Downloadthirdaccounts.Name = "Downloadthirdaccounts";
+            this.Downloadthirdaccounts.Size = new System.Drawing.Size(150, 32);
+            this.Downloadthirdaccounts.TabIndex = 41;
+            this.Downloadthirdaccounts.Text = "下载第三方账号";
+            this.tabControl1.Controls.Add(this.btnDeviceDesc);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Controls.Add(this.tabPage6);
+            this.tabControl1.Controls.Add(this.tabPage7);
+            this.btnDeviceDesc.Controls.Add(this.btnDeviceDescInfo);
+            this.btnDeviceDesc.Controls.Add(this.btnWXDeviceDescInfo);
+            this.btnDeviceDesc.Controls.Add(this.btnDownActiveFile);
+            this.tabPage2.Controls.Add(this.lblTxtPayStoreNames);
+            this.tabPage2.Controls.Add(this.txtPayStoreNames);
+            this.tabPage2.Controls.Add(this.lblTxtPhones);
+            this.tabPage2.Controls.Add(this.txtPhones);
+            this.tabPage2.Controls.Add(this.lblTxtCode);
+            this.tabPage2.Controls.Add(this.txtCode);
+            this.tabPage2.Controls.Add(this.btnGetCode);
+            this.tabPage2.Controls.Add(this.lblPayStatus);
+            this.tabPage2.Controls.Add(this.label46);
+            this.tabPage2.Controls.Add(this.lblTxtaibaoServiceNo);
+            this.tabPage2.Controls.Add(this.txtaibaoServiceNo);
+            this.tabPage2.Controls.Add(this.btnPut);
+            this.tabPage2.Controls.Add(this.btnPayflush);
+            this.tabPage2.Controls.Add(this.btnGet);
+            this.tabPage3.Controls.Add(this.lblCmdXFJName);
+            this.tabPage3.Controls.Add(this.cmdXFJName);
+            this.tabPage3.Controls.Add(this.label49);
+            this.tabPage3.Controls.Add(this.cmdXFJPort);
+            this.tabPage3.Controls.Add(this.label51);
+            this.tabPage3.Controls.Add(this.cmbBoT);
+            this.tabPage3.Controls.Add(this.label57);
+            this.tabPage3.Controls.Add(this.comPostMethod);
+            this.tabPage3.Controls.Add(this.btnTest);
+            this.tabPage3.Controls.Add(this.tButton1);
+            this.tabPage6.Controls.Add(this.linkLabel1);
+            this.tabPage6.Controls.Add(this.btnNS);
+            this.tabPage6.Controls.Add(this.btnSingle);
+            this.tabPage7.Controls.Add(this.Downloadthirdaccounts);
             // 
             // FrmStoreSet
             // 
@@ -442,16 +519,16 @@ namespace DrasaRia.SysManageUI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(1000, 640);
+            this.Font = new System.Drawing.Font("Microsoft YaHei", 9F);
+            this.Name = "FrmStoreSet";
+            this.ClientSize = new System.Drawing.Size(745, 840);
+            this.Text = "店铺信息";
             this.Controls.Add(this.BtnTabPag1);
             this.Controls.Add(this.BtnTabPag2);
             this.Controls.Add(this.BtnTabPag3);
-            this.Controls.Add(this.BtnTabPag5);
             this.Controls.Add(this.BtnTabPag6);
+            this.Controls.Add(this.BtnTabPag5);
             this.Controls.Add(this.tabControl1);
-            this.Font = new System.Drawing.Font("Microsoft YaHei", 9F);
-            this.Name = "FrmStoreSet";
-            this.Text = "FrmStoreSet";
             this.tabPage7.ResumeLayout(false);
             this.tabPage6.ResumeLayout(false);
             this.tabPage3.ResumeLayout(false);
@@ -459,7 +536,6 @@ namespace DrasaRia.SysManageUI
             this.btnDeviceDesc.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
             this.ResumeLayout(false);
-
         }
 
         #endregion
@@ -893,5 +969,11 @@ namespace DrasaRia.SysManageUI
             }
 
         }
+        private System.Windows.Forms.Label lblTxtPayStoreNames;
+        private System.Windows.Forms.Label lblTxtPhones;
+        private System.Windows.Forms.Label lblTxtCode;
+        private System.Windows.Forms.Label lblPayStatus;
+        private System.Windows.Forms.Label lblTxtaibaoServiceNo;
+        private System.Windows.Forms.Label lblCmdXFJName;
     }
 }
