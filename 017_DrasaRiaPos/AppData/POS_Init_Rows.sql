@@ -207,11 +207,12 @@ SELECT 'M100_' || column2, '1', 'M100', column1, 0, 0, column2, column3, '', 4, 
 -- L0 (40 x 30 mm item label) and T0 (tag, page size 0: the label design page shows and keeps its size in POS.INI
 -- TagLabelWidth1/TagLabelHeight1), the label templates the label print screen (标签打印)
 -- reads by name (CommonPrintItem.innerComboTagData looks up every ContentName below); shop name, item name,
--- price and barcode print, the other items are there for the label design page to switch on.
+-- price and barcode print, at Y 0, 16, 32 and 48 (X 0, hundredths of an inch: the X/Y the label print places each
+-- field by), the other items are there for the label design page to switch on.
 INSERT INTO POS_PrintTemplate (Id, StoreId, DocType, ItemNo, LineNo, ContentType, ContentName, ContentRemark, SrcContent, FixedMode, IsLineHead, IsEditContent, Content,
-    IsEditFontSize, FontSize, IsEditTextAlign, TextAlign, IsEditWidth, WidthPercent, HeightPercent, IsEditWrap, IsWrap, IsEditPrint, IsPrint, IsEditXY, IsDelete, IsUpload, IsBold, PageWidth, PageHeight, LastUpdateTime)
+    IsEditFontSize, FontSize, IsEditTextAlign, TextAlign, IsEditWidth, WidthPercent, HeightPercent, IsEditWrap, IsWrap, IsEditPrint, IsPrint, IsEditXY, X, Y, IsDelete, IsUpload, IsBold, PageWidth, PageHeight, LastUpdateTime)
 SELECT dt || '_' || column2, '1', dt, column1, 0, column4, column2, column3, '', 4, 0, 1, '',
-    1, 9, 1, 0, 1, 151, column7, 0, 0, 1, column5, 1, 0, 0, 0, pw, ph, datetime('now', 'localtime')
+    1, 9, 1, 0, 1, 151, column7, 0, 0, 1, column5, 1, 0, column6, 0, 0, 0, pw, ph, datetime('now', 'localtime')
 FROM (SELECT 'L0' AS dt, 40 AS pw, 30 AS ph UNION ALL SELECT 'T0', 0, 0), (VALUES
     (10, 'TOPLOGO', '顶部LOGO', 2, 0, 0, 16), (20, 'SHOPNAME', '店铺名称', 0, 1, 0, 16), (30, 'COMMODITYNAME', '品名', 0, 1, 16, 16),
     (40, 'COMMODITYNAMECONTAIN', '品名(含规格)', 0, 0, 0, 16), (50, 'PRICE', '零售价', 0, 1, 32, 16), (60, 'VIPPRICE', '会员价', 0, 0, 0, 16),

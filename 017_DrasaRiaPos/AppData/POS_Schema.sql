@@ -1578,6 +1578,8 @@ CREATE TABLE IF NOT EXISTS POS_PrintTemplate (
     IsEditPrint INTEGER,
     IsPrint INTEGER,
     IsEditXY INTEGER,
+    X decimal(10,2) DEFAULT 0,
+    Y decimal(10,2) DEFAULT 0,
     IsDelete INTEGER,
     IsUpload INTEGER,
     LastUpdateTime TEXT,

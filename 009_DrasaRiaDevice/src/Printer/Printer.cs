@@ -930,6 +930,14 @@ namespace DrasaRia.Device.Printer
             int pWidth;
             int pHeight;
             int tempX1 = 0;
+            if (ps.DefaultPageSettings.PrintableArea.Height == 0)
+            {
+                // Mono leaves PrintableArea empty, and its libgdiplus places rectangle text in points
+                // but clips it in the page unit: draw in points, scaled to the hundredths of an inch
+                // the label positions are in.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
 
             //特殊打印机类型
             if (this.isPrintType == true && this.columnNumber > 1)
@@ -2040,7 +2048,9 @@ namespace DrasaRia.Device.Printer
                 var img = DrasaRiaBarcode.GetInstance().Get1DBarcodeByZXing(content, BARCODETYPE.CODE_128, width, height, _showLabel);
 
                 barcodeImg = convertMatrix2Bitmap(img, width, graphics);
-                graphics.DrawImage(barcodeImg, new Point(X, Y));
+                // At the bitmap's size in the hundredths of an inch of the label: libgdiplus draws a
+                // bitmap placed at a point one pixel a page unit, whatever its resolution.
+                graphics.DrawImage(barcodeImg, X, Y, barcodeImg.Width * 100f / barcodeImg.HorizontalResolution, barcodeImg.Height * 100f / barcodeImg.VerticalResolution);
 
                 if (_showLabel)
                 {
@@ -2075,7 +2085,7 @@ namespace DrasaRia.Device.Printer
                 {
                     img = DrasaRiaBarcode.GetInstance().Get1DBarcodeByZXing(content, BARCODETYPE.EAN_13, width, height, _showLabel);
                     barcodeImg = convertMatrix2Bitmap(img, width, graphics);
-                    graphics.DrawImage(barcodeImg, new Point(X, Y));
+                    graphics.DrawImage(barcodeImg, X, Y, barcodeImg.Width * 100f / barcodeImg.HorizontalResolution, barcodeImg.Height * 100f / barcodeImg.VerticalResolution);
                 }
                 if (isRevolve == "90" && _showLabel)
                 {
