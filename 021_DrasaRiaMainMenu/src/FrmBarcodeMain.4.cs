@@ -558,7 +558,9 @@ namespace DrasaRia.MainMenu
 
                     FrmWeightSetCount frm = new FrmWeightSetCount(fz_masterObj, OtherType.AiCode);
                     frm.StartPosition = FormStartPosition.CenterScreen;
-                    frm.ShowDialog();
+                    // This runs on the print thread; the dialog is shown on the screen's thread
+                    // (Mono's X11 windows taken from a second thread crashed the program natively).
+                    this.Invoke(new Action(() => frm.ShowDialog()));
                     if (frm.DialogResult == DialogResult.OK)
                     {
                         fz_masterObj.RetailPrice = frm.ReturnRetailPrice;
@@ -580,7 +582,7 @@ namespace DrasaRia.MainMenu
                 {
                     FrmWeightSetCount frm = new FrmWeightSetCount(fz_masterObj, OtherType.AiCode);
                     frm.StartPosition = FormStartPosition.CenterScreen;
-                    frm.ShowDialog();
+                    this.Invoke(new Action(() => frm.ShowDialog()));
                     if (frm.DialogResult == DialogResult.OK)
                     {
                         fz_masterObj.RetailPrice = frm.ReturnRetailPrice;

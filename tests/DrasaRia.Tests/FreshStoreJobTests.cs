@@ -132,6 +132,20 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void LabelTemplatesPlaceTheirFieldsApart()
+        {
+            // The label prints (标签打印's L0, the scale screen's pre-package L100) draw a text row in its
+            // X/Y box and draw no row of another type as text.
+            var label = PrintTpl.GetInstance().GetMapTplFromDB("L0");
+            Assert.Equal(new[] { 0m, 16m, 32m, 48m }, new[] { "SHOPNAME", "COMMODITYNAME", "PRICE", "BARCODE" }.Select(k => label[k].Y));
+            var prepack = PrintTpl.GetInstance().GetMapTplFromDB("L100");
+            Assert.Equal((int)TICKETCONTENTTYPE.Text, prepack["COMMODITYNAME"].ContentType);
+            // 数量/金额 print a title and a value on two lines, above the barcode.
+            Assert.True(prepack["TOTAL"].Y >= prepack["WEIGHT"].Y + prepack["WEIGHT"].HeightPercent && prepack["WEIGHT"].HeightPercent >= 30);
+            Assert.True(prepack["BARCODE"].Y >= prepack["TOTAL"].Y + prepack["TOTAL"].HeightPercent);
+        }
+
+        [Fact]
         public void HardwareSettingsSavedOnTheGuideAreReadBack()
         {
             HardwareSettingMaster saved = HardwareSettingBLL.GetInstance().GetElecSettingModel();

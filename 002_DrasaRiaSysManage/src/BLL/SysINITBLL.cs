@@ -150,15 +150,16 @@ namespace DrasaRia.SysManage.BLL
             new KeyValuePair<string, string>("POS_Stock", "UPDATE POS_Stock SET GitQty=0,IsUpload=0;") };
 
         // 预包装模板项：名称,标题,类型,X,Y,宽,高,是否打印（40*30mm，按96dpi像素）
+        // 重量/单价、金额/包装日期为标题加数值两行，高30；保质期在40*30上放不下，默认不打印
         private static readonly object[][] PrepackageItems = {
             new object[] { "SHOPNAME", "店铺名称", 0, 0, 0, 151, 16, 1 },
-            new object[] { "COMMODITYNAME", "品名", 8, 0, 16, 151, 16, 1 },
-            new object[] { "WEIGHT", "重量", 0, 0, 32, 75, 16, 1 },
-            new object[] { "PRICE", "单价", 0, 75, 32, 76, 16, 1 },
-            new object[] { "TOTAL", "金额", 0, 0, 48, 75, 16, 1 },
-            new object[] { "PRODUCTDATE", "包装日期", 0, 75, 48, 76, 16, 1 },
-            new object[] { "EXPIREDDATE", "保质期", 0, 0, 64, 151, 16, 1 },
-            new object[] { "BARCODE", "条码", 3, 0, 80, 151, 30, 1 },
+            new object[] { "COMMODITYNAME", "品名", 0, 0, 16, 151, 16, 1 },
+            new object[] { "WEIGHT", "重量", 0, 0, 32, 75, 30, 1 },
+            new object[] { "PRICE", "单价", 0, 75, 32, 76, 30, 1 },
+            new object[] { "TOTAL", "金额", 0, 0, 62, 75, 30, 1 },
+            new object[] { "PRODUCTDATE", "包装日期", 0, 75, 62, 76, 30, 1 },
+            new object[] { "EXPIREDDATE", "保质期", 0, 0, 0, 151, 16, 0 },
+            new object[] { "BARCODE", "条码", 3, 0, 92, 151, 24, 1 },
             new object[] { "BARCODETEXT", "条码文字", 0, 0, 0, 151, 16, 0 },
             new object[] { "QRCODE", "二维码", 4, 0, 0, 40, 40, 0 },
             new object[] { "QRCODEOTHER", "其他二维码", 4, 0, 0, 40, 40, 0 },
