@@ -63,6 +63,27 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void BackOfficeItemListShowsTheItemsOfTheTill()
+        {
+            // 商品资料 (5301) as FrmSys creates it lists POS_Item, where the till's 新增商品 and the library import save.
+            SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("INSERT INTO POS_Item(Id,StoreId,ItemCode,ItemName,Status,IsDelete,IsUpload) VALUES('FS5301','1','FS5301','FS5301','0',0,0);", null);
+            try
+            {
+                MenuItemMaster entry = MenuItemBLL.GetInstance().GetAllModelList().Single(p => p.MenuCode == "5301");
+                using (var form = (DrasaRia.ItemManageUI.FrmDiscriptionList)typeof(FrmSys).Assembly.CreateInstance(entry.MenuClass))
+                {
+                    form.LoadData("FS5301", null, null);
+                    var grid = (DataGridView)form.Controls.Find("dgvItem", true).Single();
+                    Assert.Contains((System.Collections.Generic.IEnumerable<ItemMaster>)grid.DataSource, p => p.ItemCode == "FS5301");
+                }
+            }
+            finally
+            {
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("DELETE FROM POS_Item WHERE Id='FS5301'", null);
+            }
+        }
+
+        [Fact]
         public void AnAuthorisedStaffSeesTheBackOfficeOfHisManagementCodes()
         {
             // FrmSys.InitMainMenu for a staff who authorised himself: entries whose code, or whose
@@ -108,6 +129,20 @@ namespace DrasaRia.Tests
             Assert.Equal("收银员:1001(管理员)", string.Format(PTemplateManager.GetInstance().dictHandoverTemplate["CASHIER"].Content, "1001", "管理员"));
             Assert.True(PTemplateManager.GetInstance().dictChargeTemplate.ContainsKey("CHARGE"));
             Assert.True(PTemplateManager.GetInstance().dictTimecardTemplate.ContainsKey("BUYAMT"));
+        }
+
+        [Fact]
+        public void LabelTemplatesPlaceTheirFieldsApart()
+        {
+            // The label prints (标签打印's L0, the scale screen's pre-package L100) draw a text row in its
+            // X/Y box and draw no row of another type as text.
+            var label = PrintTpl.GetInstance().GetMapTplFromDB("L0");
+            Assert.Equal(new[] { 0m, 16m, 32m, 48m }, new[] { "SHOPNAME", "COMMODITYNAME", "PRICE", "BARCODE" }.Select(k => label[k].Y));
+            var prepack = PrintTpl.GetInstance().GetMapTplFromDB("L100");
+            Assert.Equal((int)TICKETCONTENTTYPE.Text, prepack["COMMODITYNAME"].ContentType);
+            // 数量/金额 print a title and a value on two lines, above the barcode.
+            Assert.True(prepack["TOTAL"].Y >= prepack["WEIGHT"].Y + prepack["WEIGHT"].HeightPercent && prepack["WEIGHT"].HeightPercent >= 30);
+            Assert.True(prepack["BARCODE"].Y >= prepack["TOTAL"].Y + prepack["TOTAL"].HeightPercent);
         }
 
         [Fact]
