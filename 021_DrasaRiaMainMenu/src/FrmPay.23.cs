@@ -554,7 +554,9 @@ namespace DrasaRia.MainMenu
         #region 保存
 
         /// <summary>
-        /// Builds the sale (SetSalesData) and saves and prints it through CommonSales.
+        /// Builds the sale (SetSalesData) and saves and prints it through CommonSales. A sale's
+        /// stored-value (AD) line is first charged to the member's balance on the cloud, as the
+        /// other pay screens' saves do; the sale then saves the balance left.
         /// </summary>
         private bool SaveSalesData()
         {
@@ -567,6 +569,13 @@ namespace DrasaRia.MainMenu
             {
                 CommonBasePrint.PrintSalesByModel(CurrentSalesCommmon, SalesStatus, AllowPrint, SelectedCustomer);
                 return true;
+            }
+            var adPay = SalesMode ? lstSalesPay.Find(p => string.Compare(p.PayCode, SysConfig.ADPayCode, true) == 0) : null;
+            ReturnType rt = ReturnType.Fail;
+            if (adPay != null && !ExecuteReChargePay(adPay, ref rt, adPay.PayAmt, 0.00M, null, 0.00M))
+            {
+                lstSalesPay.RemoveAll(p => p.PayCode.Equals(SysConfig.ADPayCode));
+                return false;
             }
             return CommonSales.GetInstance().SaveSalesData(CurrentSalesCommmon, AllowPrint, SelectedCustomer);
         }

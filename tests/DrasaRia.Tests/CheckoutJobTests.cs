@@ -39,7 +39,7 @@ namespace DrasaRia.Tests
             cfg.G_LstPayment = PaymentBLL.GetInstance().GetModelListEnable(new[] { "IsHidden=0" });
         }
 
-        private static SalesDetailMaster Scan(decimal price)
+        internal static SalesDetailMaster Scan(decimal price)
         {
             // In return mode the till scans each line with quantity -1 (FrmMain, 无单退货 F7).
             string id = Utils.GuidToStringID();

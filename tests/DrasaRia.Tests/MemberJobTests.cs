@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +7,9 @@ using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.CustManageUI;
+using DrasaRia.ItemManage.BLL;
+using DrasaRia.ItemManage.Entity;
+using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.TControl;
 using DrasaRia.TData;
@@ -59,6 +63,58 @@ namespace DrasaRia.Tests
         [Fact]
         public void CloudStoreRechargesAMemberOnTheCloud()
         {
+            OnCloudStore(data =>
+            {
+                var cust = new CustMaster { id = "CU1", custCode = "8001", custName = "储值会员", storeId = "1", status = "Y", ttlRecharge = 100m };
+                string shown = null;
+                using (var recharge = new FrmRecharge(cust))
+                using (AnswerDialogs(text => shown = text))
+                {
+                    recharge.Show();
+                    Application.DoEvents(); // Shown
+                    recharge.Controls.Find("txtBox_Recharge", true)[0].Text = "50";
+                    ((Button)recharge.Controls.Find("btnOK", true)[0]).PerformClick();
+                    Assert.Equal(150m, recharge.SelectCustomer.ttlRecharge);
+                }
+                Assert.Equal("充值成功！", shown);
+                Assert.Equal(150m, CloudBalance(data));
+            });
+        }
+
+        // 收款 → 储值卡 (FrmPay) on a cloud store: member 8001 pays a 3.50 sale from its balance of 100; the cloud's balance is
+        // 96.50, and the sale keeps it as the balance left.
+        [Fact]
+        public void CloudStorePaysASaleFromTheMembersBalance()
+        {
+            OnCloudStore(data =>
+            {
+                var cfg = SysConfig.GetInstance();
+                var payments = cfg.G_LstPayment;
+                // The stored-value payment, as the login downloads it from the cloud (an earlier cloud download may hold it).
+                cfg.G_LstPayment = PaymentBLL.GetInstance().GetModelListEnable(new[] { "IsHidden=0" });
+                cfg.G_LstPayment.RemoveAll(p => p.PayCode == "AD");
+                cfg.G_LstPayment.Add(new PaymentMaster { Id = "P3", PayCode = "AD", PayName = "储值卡", Disabled = "0", AllowReturn = "1", AllowPoint = 1 });
+                var cust = new CustMaster { id = "CU1", custCode = "8001", custName = "储值会员", storeId = "1", status = "Y", ttlRecharge = 100m, password = Utils.ToMD5String("123456") };
+                BaseForm.SalesMode = true;
+                try
+                {
+                    using (AnswerDialogs(text => { }))
+                    using (var pay = new FrmPay(cust, new SalesHGridMaster { SalesItemList = new List<SalesDetailMaster> { CheckoutJobTests.Scan(3.5m) } }, null, null))
+                    {
+                        pay.Show();
+                        ((Button)pay.Controls.Find("P3", true).Single()).PerformClick();
+                        ((Button)pay.Controls.Find("btnOK", true).Single()).PerformClick();
+                        Assert.Equal(96.5m, SalesCommonBLL.GetInstance().GetModelById(pay.ReturnSalesId).objSalesH.CustBalance);
+                    }
+                    Assert.Equal(96.5m, CloudBalance(data));
+                }
+                finally { cfg.G_LstPayment = payments; }
+            });
+        }
+
+        /// <summary>Runs a job on the till made cloud store S0001 of a fresh stand-in, logged in as the login leaves it.</summary>
+        private static void OnCloudStore(Action<string> job)
+        {
             var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             probe.Start();
             int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
@@ -79,38 +135,12 @@ namespace DrasaRia.Tests
                 cfg.G_BaseParamConfig = pm.baseParamConfig;
                 cfg.G_hardwareConfig = pm.hardwareConfig;
                 cfg.G_PrintSettingConfig = pm.printerConfig;
+                cfg.G_CustPointConfig = pm.custPointConfig;
                 DrasaRia.API.APICommonData.GetInstance().StoreSysCode = "S0001";
                 DrasaRia.API.APICommonData.GetInstance().userId = "13800000001";
                 DrasaRia.API.APICommonData.GetInstance().userPassword = "123456";
                 Assert.Equal("0", DrasaRia.API.HttpPostBLL.GetTokenByAutoLogin());
-
-                var cust = new CustMaster { id = "CU1", custCode = "8001", custName = "储值会员", storeId = "1", status = "Y", ttlRecharge = 100m };
-                string shown = null;
-                using (var recharge = new FrmRecharge(cust))
-                using (var timer = new Timer { Interval = 100 })
-                {
-                    // The confirmation (充值提示) is answered 确定; 充值成功 is read and closed, as the cashier does.
-                    timer.Tick += (s, e) =>
-                    {
-                        var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmMsgBox || f is FrmConfirmMsgBox);
-                        if (box == null) return;
-                        shown = box.Controls.Find("lblContent", true)[0].Text;
-                        if (box is FrmConfirmMsgBox) ((Button)box.Controls.Find("btnOK", true)[0]).PerformClick();
-                        else box.Close();
-                    };
-                    timer.Start();
-                    recharge.Show();
-                    Application.DoEvents(); // Shown
-                    recharge.Controls.Find("txtBox_Recharge", true)[0].Text = "50";
-                    ((Button)recharge.Controls.Find("btnOK", true)[0]).PerformClick();
-                    Assert.Equal(150m, recharge.SelectCustomer.ttlRecharge);
-                }
-                Assert.Equal("充值成功！", shown);
-                using (var db = new System.Data.SQLite.SQLiteConnection("Data Source=" + data))
-                {
-                    db.Open();
-                    Assert.Equal(150m, Convert.ToDecimal(new System.Data.SQLite.SQLiteCommand("SELECT ttlRecharge FROM cloud_customer WHERE custCode='8001'", db).ExecuteScalar()));
-                }
+                job(data);
             }
             finally
             {
@@ -120,6 +150,41 @@ namespace DrasaRia.Tests
                 SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User", null);
                 cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
                 System.IO.File.Delete(data);
+            }
+        }
+
+        /// <summary>
+        /// Answers the dialogs as the cashier does: the member's password 123456, a confirmation 确定; a message is read
+        /// (shown) and closed.
+        /// </summary>
+        private static Timer AnswerDialogs(Action<string> shown)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var verify = Application.OpenForms.OfType<FrmVerifyCustomer>().FirstOrDefault();
+                if (verify != null)
+                {
+                    verify.Controls.Find("txtPassword", true)[0].Text = "123456";
+                    ((Button)verify.Controls.Find("btnOK", true)[0]).PerformClick();
+                    return;
+                }
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmMsgBox || f is FrmConfirmMsgBox);
+                if (box == null) return;
+                shown(box.Controls.Find("lblContent", true)[0].Text);
+                if (box is FrmConfirmMsgBox) ((Button)box.Controls.Find("btnOK", true)[0]).PerformClick();
+                else box.Close();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static decimal CloudBalance(string data)
+        {
+            using (var db = new System.Data.SQLite.SQLiteConnection("Data Source=" + data))
+            {
+                db.Open();
+                return Convert.ToDecimal(new System.Data.SQLite.SQLiteCommand("SELECT ttlRecharge FROM cloud_customer WHERE custCode='8001'", db).ExecuteScalar());
             }
         }
     }
