@@ -18,6 +18,8 @@ namespace DrasaRia.MainMenu
             InitializeComponent();
             ucBeautyTable1.SelectItem += UcBeautyTableSelectItem;
             UcBeautyRowList.SelectedRowItem += UcBeautyRowListSelectedRowItem;
+            // The theme colour the screens it opens paint with, loaded as the other main screens load it.
+            CommonSales.ChangeThemeStyle(null);
         }
 
         private void UcBeautyTableSelectItem(SelectItemEventArgs e)
@@ -91,6 +93,19 @@ namespace DrasaRia.MainMenu
             UcBeautyRowList.Controls.Clear();
             UcBeautyRowList.CurrentRow = null;
             ShowTotal();
+        }
+
+        /// <summary>
+        /// 更多功能 (预约管理 of a 美业 store opens from here)
+        /// </summary>
+        private void BtnOther_Click(object sender, EventArgs e)
+        {
+            using (FrmOtherFunNew frmOtherFun = new FrmOtherFunNew())
+            {
+                frmOtherFun.StartPosition = FormStartPosition.CenterScreen;
+                frmOtherFun.ShowInTaskbar = false;
+                frmOtherFun.ShowDialog();
+            }
         }
 
         private void BtnExit_Click(object sender, EventArgs e)
