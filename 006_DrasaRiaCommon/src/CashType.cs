@@ -3,7 +3,7 @@ namespace DrasaRia.Common
     public enum CashType
     {
         // Names that share a value stand in value order, placed so that ToString() (a binary search
-        // over the names sorted by value) still gives the original name; a new name can move that.
+        // over the names sorted by value) still gives TouchScreen to ScMainExt their names; a new name can move that.
         /// <summary>
         /// 触屏式
         /// </summary>
@@ -64,11 +64,14 @@ namespace DrasaRia.Common
         CustNoKeyClick = 14,
         DC = 16,
         DcCashI = 17,
+        // 预约管理 (FrmOtherFunNew) opens FrmAppointment without a main screen as DcCashI or DcCashIV; FrmAppointment
+        // opens its add and edit screen without one for DigitalPayStore or 交通码.
+        DigitalPayStore = DcCashI,
+        交通码 = DcCashIV,
         DcCashIV = 18,
         DcCashIX = 19,
         DcCashVII = 20,
         Default = 21,
-        DigitalPayStore = 22,
         DivideSales = 23,
         Fast = 25,
         快餐 = Fast,
@@ -114,7 +117,6 @@ namespace DrasaRia.Common
         WECHATPAY = 63,
         vs = 64,
         zx = 65,
-        交通码 = 66,
         付款 = 67,
         正常交易 = 72,
         正常消费 = 73,

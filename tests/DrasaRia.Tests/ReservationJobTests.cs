@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Common;
@@ -82,6 +84,25 @@ namespace DrasaRia.Tests
                 APICommonData.GetInstance().loginToken = new TokenMaster();
                 File.Delete(data);
             }
+        }
+
+        [Fact]
+        public void TheReservationListOfABeautyStoreOpensItsAddScreen()
+        {
+            // 预约管理 of a 美业 store (FrmOtherFunNew) opens the list without a main screen, as DcCashI; 新增 opens the add screen.
+            FrmAppointmentAdd opened = null;
+            using (var list = new FrmAppointment { CashTypes = CashType.DcCashI })
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    opened = Application.OpenForms.OfType<FrmAppointmentAdd>().FirstOrDefault();
+                    if (opened != null) opened.Close();
+                };
+                timer.Start();
+                typeof(FrmAppointment).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, EventArgs.Empty });
+            }
+            Assert.NotNull(opened);
         }
     }
 }
