@@ -92,6 +92,11 @@ namespace DrasaRia.MainMenu
             lstDetail.ForEach(p => p.sortNo = sortNo++);
             dgvItem.DataSource = null;
             dgvItem.DataSource = lstDetail.ToList();
+            // Mono's link column draws no column text (UseColumnTextForLinkValue), so each row carries it.
+            foreach (DataGridViewRow row in dgvItem.Rows)
+            {
+                row.Cells[colDelete.Index].Value = colDelete.Text;
+            }
             lblTotal.Text = string.Format("合计：{0:0.##}", lstDetail.Sum(p => p.itemQty * p.itemRetailPrice));
         }
 
