@@ -88,6 +88,9 @@ namespace DrasaRia.MainMenu
                         df.StartPosition = FormStartPosition.CenterScreen;
                         df.TopMost = true;
                         df.ShowDialog();
+                        // FrmDataSwap only hides itself; Mono leaves this form disabled and without focus (as after FrmSys).
+                        this.Enabled = true;
+                        txtKeyword.Focus();
                     }
                 }
                 else if (e.Modifiers == Keys.Control && e.KeyCode == Keys.D)
@@ -283,6 +286,9 @@ namespace DrasaRia.MainMenu
                         df.StartPosition = FormStartPosition.CenterScreen;
                         df.TopMost = true;
                         df.ShowDialog();
+                        // FrmDataSwap only hides itself; Mono leaves this form disabled and without focus (as after FrmSys).
+                        this.Enabled = true;
+                        txtKeyword.Focus();
                     }
                 }
                 else if (e.Modifiers == Keys.Control && e.KeyCode == Keys.D)

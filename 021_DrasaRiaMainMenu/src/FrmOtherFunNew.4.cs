@@ -18,6 +18,8 @@ namespace DrasaRia.MainMenu
 				frmDataSwap.StartPosition = FormStartPosition.CenterScreen;
 				frmDataSwap.TopMost = true;
 				frmDataSwap.ShowDialog();
+				// FrmDataSwap only hides itself; Mono leaves this form disabled (as after FrmSys).
+				this.Enabled = true;
 			}
 		}
 
