@@ -108,6 +108,8 @@ namespace DrasaRia.MainMenu.MoreForm
             frm.FormBorderStyle = FormBorderStyle.None;
             frm.Dock = DockStyle.Fill;
             frm.Parent = palShowFrm;
+            // The window goes with its list (返回Esc closes the list).
+            frm.FormClosed += (s, e) => Close();
             frm.Show();
         }
 
