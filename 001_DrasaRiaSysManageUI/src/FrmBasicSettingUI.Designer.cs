@@ -541,7 +541,7 @@ namespace DrasaRia.SysManageUI
             this.tabPage1.Controls.Add(this.label3);
             this.tabPage1.Controls.Add(this.btnSaveBase);
             this.tabPage1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.tabPage1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.tabPage1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.tabPage1.Location = new System.Drawing.Point(4, 64);
             this.tabPage1.Margin = new System.Windows.Forms.Padding(0);
             this.tabPage1.Name = "tabPage1";
@@ -567,7 +567,7 @@ namespace DrasaRia.SysManageUI
             this.chbticket.AutoSize = true;
             this.chbticket.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chbticket.Font = new System.Drawing.Font("黑体", 10F);
-            this.chbticket.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chbticket.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chbticket.Location = new System.Drawing.Point(439, 283);
             this.chbticket.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chbticket.Name = "chbticket";
@@ -592,7 +592,7 @@ namespace DrasaRia.SysManageUI
             this.ckbDisOrderPay.AutoSize = true;
             this.ckbDisOrderPay.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.ckbDisOrderPay.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckbDisOrderPay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.ckbDisOrderPay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.ckbDisOrderPay.Location = new System.Drawing.Point(476, 456);
             this.ckbDisOrderPay.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ckbDisOrderPay.Name = "ckbDisOrderPay";
@@ -606,7 +606,7 @@ namespace DrasaRia.SysManageUI
             this.CkbAllowCancelAmtTips.AutoSize = true;
             this.CkbAllowCancelAmtTips.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.CkbAllowCancelAmtTips.Font = new System.Drawing.Font("黑体", 10F);
-            this.CkbAllowCancelAmtTips.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.CkbAllowCancelAmtTips.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.CkbAllowCancelAmtTips.Location = new System.Drawing.Point(601, 489);
             this.CkbAllowCancelAmtTips.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.CkbAllowCancelAmtTips.Name = "CkbAllowCancelAmtTips";
@@ -643,7 +643,7 @@ namespace DrasaRia.SysManageUI
             this.chkShowCustPay.AutoSize = true;
             this.chkShowCustPay.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkShowCustPay.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkShowCustPay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkShowCustPay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkShowCustPay.Location = new System.Drawing.Point(60, 423);
             this.chkShowCustPay.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkShowCustPay.Name = "chkShowCustPay";
@@ -685,7 +685,7 @@ namespace DrasaRia.SysManageUI
             this.chkGroupSalesCost.AutoSize = true;
             this.chkGroupSalesCost.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkGroupSalesCost.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkGroupSalesCost.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkGroupSalesCost.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkGroupSalesCost.Location = new System.Drawing.Point(369, 231);
             this.chkGroupSalesCost.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkGroupSalesCost.Name = "chkGroupSalesCost";
@@ -722,7 +722,7 @@ namespace DrasaRia.SysManageUI
             this.chkBaseNoCodeProfit.AutoSize = true;
             this.chkBaseNoCodeProfit.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkBaseNoCodeProfit.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkBaseNoCodeProfit.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkBaseNoCodeProfit.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkBaseNoCodeProfit.Location = new System.Drawing.Point(37, 231);
             this.chkBaseNoCodeProfit.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkBaseNoCodeProfit.Name = "chkBaseNoCodeProfit";
@@ -737,7 +737,7 @@ namespace DrasaRia.SysManageUI
             this.chkSalesPriceIsLowCostPrice.AutoSize = true;
             this.chkSalesPriceIsLowCostPrice.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkSalesPriceIsLowCostPrice.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkSalesPriceIsLowCostPrice.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkSalesPriceIsLowCostPrice.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkSalesPriceIsLowCostPrice.Location = new System.Drawing.Point(439, 259);
             this.chkSalesPriceIsLowCostPrice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkSalesPriceIsLowCostPrice.Name = "chkSalesPriceIsLowCostPrice";
@@ -751,7 +751,7 @@ namespace DrasaRia.SysManageUI
             this.chkNeStockAllowSales.AutoSize = true;
             this.chkNeStockAllowSales.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkNeStockAllowSales.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkNeStockAllowSales.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkNeStockAllowSales.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkNeStockAllowSales.Location = new System.Drawing.Point(51, 257);
             this.chkNeStockAllowSales.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkNeStockAllowSales.Name = "chkNeStockAllowSales";
@@ -764,7 +764,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkBaosun.AutoSize = true;
             this.chkBaosun.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkBaosun.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkBaosun.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkBaosun.Location = new System.Drawing.Point(537, 202);
             this.chkBaosun.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkBaosun.Name = "chkBaosun";
@@ -778,7 +778,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkOutStock.AutoSize = true;
             this.chkOutStock.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOutStock.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkOutStock.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkOutStock.Location = new System.Drawing.Point(476, 202);
             this.chkOutStock.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOutStock.Name = "chkOutStock";
@@ -791,7 +791,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkInStock.AutoSize = true;
             this.chkInStock.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkInStock.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkInStock.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkInStock.Location = new System.Drawing.Point(415, 202);
             this.chkInStock.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkInStock.Name = "chkInStock";
@@ -804,7 +804,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label8.AutoSize = true;
             this.label8.Font = new System.Drawing.Font("黑体", 10F);
-            this.label8.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label8.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label8.Location = new System.Drawing.Point(60, 205);
             this.label8.Margin = new System.Windows.Forms.Padding(0);
             this.label8.Name = "label8";
@@ -945,7 +945,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkIsOpenAutoHandover.AutoSize = true;
             this.chkIsOpenAutoHandover.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkIsOpenAutoHandover.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkIsOpenAutoHandover.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkIsOpenAutoHandover.Location = new System.Drawing.Point(404, 42);
             this.chkIsOpenAutoHandover.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkIsOpenAutoHandover.Name = "chkIsOpenAutoHandover";
@@ -958,7 +958,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label39.AutoSize = true;
             this.label39.Font = new System.Drawing.Font("黑体", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label39.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.label39.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.label39.Location = new System.Drawing.Point(13, 6);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(79, 21);
@@ -969,7 +969,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkOpenPettyCash.AutoSize = true;
             this.chkOpenPettyCash.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenPettyCash.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkOpenPettyCash.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkOpenPettyCash.Location = new System.Drawing.Point(294, 42);
             this.chkOpenPettyCash.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOpenPettyCash.Name = "chkOpenPettyCash";
@@ -983,7 +983,7 @@ namespace DrasaRia.SysManageUI
             this.rbHONo.AutoSize = true;
             this.rbHONo.Checked = true;
             this.rbHONo.Font = new System.Drawing.Font("黑体", 10F);
-            this.rbHONo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.rbHONo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.rbHONo.Location = new System.Drawing.Point(160, 42);
             this.rbHONo.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.rbHONo.Name = "rbHONo";
@@ -997,7 +997,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.rbHOYes.AutoSize = true;
             this.rbHOYes.Font = new System.Drawing.Font("黑体", 10F);
-            this.rbHOYes.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.rbHOYes.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.rbHOYes.Location = new System.Drawing.Point(48, 41);
             this.rbHOYes.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.rbHOYes.Name = "rbHOYes";
@@ -1010,7 +1010,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.ChkLocalYdPay.AutoSize = true;
             this.ChkLocalYdPay.Font = new System.Drawing.Font("黑体", 10F);
-            this.ChkLocalYdPay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.ChkLocalYdPay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.ChkLocalYdPay.Location = new System.Drawing.Point(161, 282);
             this.ChkLocalYdPay.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ChkLocalYdPay.Name = "ChkLocalYdPay";
@@ -1024,7 +1024,7 @@ namespace DrasaRia.SysManageUI
             this.chkShowYdPay.AutoSize = true;
             this.chkShowYdPay.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkShowYdPay.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkShowYdPay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkShowYdPay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkShowYdPay.Location = new System.Drawing.Point(60, 390);
             this.chkShowYdPay.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkShowYdPay.Name = "chkShowYdPay";
@@ -1058,7 +1058,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.lblTransferTips.AutoSize = true;
             this.lblTransferTips.Font = new System.Drawing.Font("黑体", 10F);
-            this.lblTransferTips.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.lblTransferTips.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.lblTransferTips.Location = new System.Drawing.Point(181, 489);
             this.lblTransferTips.Name = "lblTransferTips";
             this.lblTransferTips.Size = new System.Drawing.Size(119, 14);
@@ -1082,7 +1082,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.lblFaceTxt.AutoSize = true;
             this.lblFaceTxt.Font = new System.Drawing.Font("黑体", 10F);
-            this.lblFaceTxt.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.lblFaceTxt.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.lblFaceTxt.Location = new System.Drawing.Point(205, 458);
             this.lblFaceTxt.Margin = new System.Windows.Forms.Padding(0);
             this.lblFaceTxt.Name = "lblFaceTxt";
@@ -1096,7 +1096,7 @@ namespace DrasaRia.SysManageUI
             this.chbFacePay.AutoSize = true;
             this.chbFacePay.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chbFacePay.Font = new System.Drawing.Font("黑体", 10F);
-            this.chbFacePay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chbFacePay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chbFacePay.Location = new System.Drawing.Point(18, 454);
             this.chbFacePay.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chbFacePay.Name = "chbFacePay";
@@ -1135,7 +1135,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label15.AutoSize = true;
             this.label15.Font = new System.Drawing.Font("黑体", 10F);
-            this.label15.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label15.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label15.Location = new System.Drawing.Point(439, 140);
             this.label15.Margin = new System.Windows.Forms.Padding(0);
             this.label15.Name = "label15";
