@@ -583,6 +583,7 @@ namespace DrasaRia.Common
         TagPrintCols=423,//标签打印行列数1
         TagPrintCols2 = 424,//
         TagPrintCols3 = 425,//
+        IsOpenColor = OpenColor,
         TagPrintCols4 = 426,//
 
         TagTopBlank = 427,//标签上空白行数
@@ -674,6 +675,7 @@ namespace DrasaRia.Common
 
         IsOpenNoCodeItem = 491,//开启无编码商品扫码自添加
         StartPos = 492,//车牌号
+        FOLLOW_SALES_MAI_LING = FollowSalesMaiLing,
         HandOverRestart = 493,
         CUST_ADD_WRIT = CustAddWrit,
 
@@ -696,6 +698,7 @@ namespace DrasaRia.Common
         RetailFresh = 507,//零售生鲜
         AIModeType = 508,//Ai模式
         BUY_SHOP_CARD_SMS_TIP = BuyShopCardSmTip,
+        开启Ai识图功能开关 = IsOpenIntel,
         IsHideBtnList = 509,//是否隐藏显示列表
         DisorderSalesNo = 510,//开启乱序单号
         SalesPrintPicking = 511,//是否销售小票显示拣货区
@@ -746,7 +749,6 @@ namespace DrasaRia.Common
         custCash = 551,//客户现金充值限制免密
         LocalPrintStoreName = 552,//本地服务器打印增加门店名称
         SecondShowCustAmt = 553,//对接深圳城市场小票项目长度
-        IsOpenColor = OpenColor,
         InventoryType = 554,//盘点类型
         IsNoRechargeLargeGiveaway = 555,//充值赠送搜索
         OpenSearchDataPerformance = 556,//充值赠送搜索
@@ -761,7 +763,6 @@ namespace DrasaRia.Common
         CurSelectPreLabel1 = 562,//云标签当前选择打印齐所系数
         PreLabelWidth1 = 563,//当前选择打印齐所宽度
         PreLabelHeight1 = 564,//当前选择打印齐所高度
-        CUST_ADD_PHONE_WRIT = CustAddPhoneWrit,
         CurSelectPreLabel2 = 565,//云标签当前选择打印齐所系数
         PreLabelWidth2 = 566,//当前选择打印齐所宽度
         PreLabelHeight2 = 567,//当前选择打印齐所高度
@@ -769,6 +770,7 @@ namespace DrasaRia.Common
         PrintCurSelectPreLabelTypeName = 569,//销售小票预包装类型
         PrintCurSelectPreLabelRL = 570,//销售小票预包装是否带量
         PrintZhiLing = 571,//打印指令咩
+        CUST_ADD_PHONE_WRIT = CustAddPhoneWrit,
 
         QueryPriceByLocal = 572,//查询价格使用本地服务器
         SalesPrintShowBJZJ = 573,//开启销售按原价减直减
@@ -802,7 +804,6 @@ namespace DrasaRia.Common
         RoundToAmt=600,//四舍五入到元
         _532_AiBrandType = AiBrandType,
         GrossWeightTypeList=601,//毛重选择方案切换
-        FOLLOW_SALES_MAI_LING = FollowSalesMaiLing,
         CustRechargeNoPay=602,//客户充值放弃支付后可充值情况
         PrintSalesReport=603,//交接是否打印运动会报告
         CUST_CLOSEVIPFACE = CloseVIPFace,
@@ -895,11 +896,12 @@ namespace DrasaRia.Common
         BarQueryTime = 671,//时长折扣商品条码查询次数
         // Keys from 672 on are the names the screens read and write. A name that differs from an older
         // key only in case is an alias of it, since keys are matched without regard to case.
-        OpenItemCategoryDiscount = OpenItemCateDisCount,
         ADVANCESALEPRINT = 672,
         AbBarCodePort = 673,
         AbBarCodeSendCom = 674,
         AbBarCodeSendPort = 675,
+        NoCategoryDiscountCoverage = NoCateDisCountCoverage,
+        OpenItemCategoryDiscount = OpenItemCateDisCount,
         AiStateSuccess = 676,
         AllowPrint = 677,
         AutoDownScale8 = 678,
@@ -944,7 +946,6 @@ namespace DrasaRia.Common
         DHPrintPagesHalf = 727,
         DecimalDigit = 728,
         DefaultBuyCouponNumber = 729,
-        NoCategoryDiscountCoverage = NoCateDisCountCoverage,
         DisplayDiscount = DisplayDisCount,
         DownTime = 731,
         DownloadTimeFile = 732,
@@ -1160,7 +1161,6 @@ namespace DrasaRia.Common
         ziDongUserTicket = ZiDongUserTicket,
         交班明细分类 = 972,
         小票标签种类 = 973,
-        开启Ai识图功能开关 = 974,
         开启扫描加载单据按钮 = 975,
         当前吊牌的种类 = 976,
         挂单取单小票设置 = 977,

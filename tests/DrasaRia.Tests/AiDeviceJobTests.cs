@@ -75,5 +75,23 @@ namespace DrasaRia.Tests
             var sp = new SerialPortUtil.S_SP { baudrate = 9600, parity = Parity.None, dataBits = 8, stopBits = StopBits.One };
             Assert.False(SerialPortUtil.GetInstance().OpenSerialPort("COM1", sp));
         }
+
+        [Fact]
+        public void FreshScreensAiSwitchTurnedOffIsOffAtTheNextStart()
+        {
+            INIFile ini = INIFile.GetInstance();
+            string before = ini.IniReadValue("POS", INIType.IsOpenIntel.ToString());
+            try
+            {
+                // 参数设置 switches AI on; the fresh screen of a standalone store switches it off (FrmFreshMain.SetPanelAIFresh).
+                ini.IniWriteValue("POS", INIType.IsOpenIntel, "1");
+                ini.IniWriteValue("POS", INIType.开启Ai识图功能开关, "0");
+                Assert.Equal("0", ini.GetSysINIData().IsOpenIntel);
+            }
+            finally
+            {
+                ini.IniWriteValue("POS", INIType.IsOpenIntel.ToString(), string.IsNullOrEmpty(before) ? null : before);
+            }
+        }
     }
 }
