@@ -37,10 +37,11 @@ namespace DrasaRia.Common
                 if (!dictSP.ContainsKey(name))
                 {
                     sp = new SerialPort(name, spSetting.baudrate, spSetting.parity, spSetting.dataBits, spSetting.stopBits);
+                    // Mono's SerialPort doesn't implement the receive threshold; the port opens without it.
+                    try { sp.ReceivedBytesThreshold = 2; } catch (NotImplementedException) { }
                     dictSP.Add(name, sp);
                     try
                     {
-                        sp.ReceivedBytesThreshold = 2;
                         sp.Open();
                         flag = dictSP[name].IsOpen;
                     }
