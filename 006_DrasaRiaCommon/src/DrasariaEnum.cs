@@ -771,6 +771,8 @@ namespace DrasaRia.Common
     /// </summary>
     public enum TransType
     {
+        // The scale's own upload (WeightHelper's name for 自动传输); placed first so ToString() still gives Auto.
+        Zi = Auto,
         /// <summary>
         /// 自动传输
         /// </summary>
@@ -779,8 +781,7 @@ namespace DrasaRia.Common
         /// <summary>
         /// 提示传输
         /// </summary>
-        Ask = 1,
-        Zi = 2,
+        Ask = 1
     };
 
     /// <summary>
