@@ -720,6 +720,7 @@ namespace DrasaRia.Common
         IsCloseTakeWeight = 506,//生鲜不获取称重
         RetailFresh = 507,//零售生鲜
         AIModeType = 508,//Ai模式
+        CUST_ADD_PHONE_WRIT = CustAddPhoneWrit,
         BUY_SHOP_CARD_SMS_TIP = BuyShopCardSmTip,
         IsHideBtnList = 509,//是否隐藏显示列表
         DisorderSalesNo = 510,//开启乱序单号
@@ -734,7 +735,6 @@ namespace DrasaRia.Common
         BarcodeItemColNum = 519,//标签生产数量
         BarcodeItemNameFontSize = 520,//标签品名字体
         BarcodePriceFontSize = 521,//标签价格字体
-        KitPrintBySupType = SupKitPrint,
         NotAllowMakeWeight = 522,//不允许放点
         NoWeightTip = 523,//不允许放点提示内容
         TIMES_SELECT_FILTER_BEVERDUE = TimesSelectFilterBeverdue,
@@ -772,6 +772,7 @@ namespace DrasaRia.Common
         custCash = 551,//客户现金充值限制免密
         LocalPrintStoreName = 552,//本地服务器打印增加门店名称
         SecondShowCustAmt = 553,//对接深圳城市场小票项目长度
+        KitPrintBySupType = SupKitPrint,
         IsOpenColor = OpenColor,
         InventoryType = 554,//盘点类型
         IsNoRechargeLargeGiveaway = 555,//充值赠送搜索
@@ -788,7 +789,6 @@ namespace DrasaRia.Common
         CurSelectPreLabel1 = 562,//云标签当前选择打印齐所系数
         PreLabelWidth1 = 563,//当前选择打印齐所宽度
         PreLabelHeight1 = 564,//当前选择打印齐所高度
-        CUST_ADD_PHONE_WRIT = CustAddPhoneWrit,
         CurSelectPreLabel2 = 565,//云标签当前选择打印齐所系数
         PreLabelWidth2 = 566,//当前选择打印齐所宽度
         PreLabelHeight2 = 567,//当前选择打印齐所高度
@@ -829,12 +829,10 @@ namespace DrasaRia.Common
         SimplifiedToTraditional=598,//字符串简体转繁体
         SetShowFunction=599,//设置显示功能
         RoundToAmt=600,//四舍五入到元
-        _532_AiBrandType = AiBrandType,
         GrossWeightTypeList=601,//毛重选择方案切换
         FOLLOW_SALES_MAI_LING = FollowSalesMaiLing,
         CustRechargeNoPay=602,//客户充值放弃支付后可充值情况
         PrintSalesReport=603,//交接是否打印运动会报告
-        CUST_CLOSEVIPFACE = CloseVIPFace,
         PrtCardBuyPrintHideCode=604,//充值卡打印n客户编号
         ShowWxZfbPayCode=605,//显示WX或ZFB收款码
         ShowXJPayVoiceAmt=606,//显示CX或XJ收款码
@@ -877,6 +875,7 @@ namespace DrasaRia.Common
         IdentityCom = 637,//身份证串口
         IdentityBaud = 638,//身份字波特率
         IsShutdown = 639,//用于关机临时记录状态
+        CUST_CLOSEVIPFACE = CloseVIPFace,
 
         IsOpenUpScreenMain = 640,//PosMainV20没开启广告情况下将图片当做广告发送;
         IsOpenAutoLogin = 641,//开启secl'f'gin账户密码自动登录
@@ -944,6 +943,7 @@ namespace DrasaRia.Common
         Block = 689,
         BottomMargin = 690,
         COL = 691,
+        开启Ai识图功能开关 = IsOpenIntel,
         COL_T1 = 692,
         COL_T2 = 693,
         COL_T99 = 694,
@@ -1060,6 +1060,7 @@ namespace DrasaRia.Common
         OrderIsPrint = 839,
         OrderPrintType = 840,
         POS = 841,
+        _532_AiBrandType = AiBrandType,
         POSARGB = 842,
         POSPrintPriceFormat = 843,
         POSType = PosType,
@@ -1160,7 +1161,6 @@ namespace DrasaRia.Common
         ziDongUserTicket = ZiDongUserTicket,
         交班明细分类 = 972,
         小票标签种类 = 973,
-        开启Ai识图功能开关 = 974,
         开启扫描加载单据按钮 = 975,
         当前吊牌的种类 = 976,
         挂单取单小票设置 = 977,
