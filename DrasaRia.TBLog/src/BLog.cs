@@ -27,6 +27,7 @@ namespace DrasaRia.TBLog
 
         private BLog()
         {
+            OperateLogTable(DateTime.Now); // the month's table the uploader reads, there before the first operation is logged
         }
 
         private ISQLHelper Db
