@@ -14,7 +14,7 @@ namespace DrasaRia.SysManageUI
             this.chkOpenMqBQPrintVoice.AutoSize = true;
             this.chkOpenMqBQPrintVoice.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkOpenMqBQPrintVoice.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenMqBQPrintVoice.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkOpenMqBQPrintVoice.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkOpenMqBQPrintVoice.Location = new System.Drawing.Point(319, 26);
             this.chkOpenMqBQPrintVoice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOpenMqBQPrintVoice.Name = "chkOpenMqBQPrintVoice";
@@ -28,7 +28,7 @@ namespace DrasaRia.SysManageUI
             this.chkIsShowUpdateQty.AutoSize = true;
             this.chkIsShowUpdateQty.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkIsShowUpdateQty.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkIsShowUpdateQty.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkIsShowUpdateQty.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkIsShowUpdateQty.Location = new System.Drawing.Point(57, 268);
             this.chkIsShowUpdateQty.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkIsShowUpdateQty.Name = "chkIsShowUpdateQty";
@@ -76,7 +76,7 @@ namespace DrasaRia.SysManageUI
             this.chkBaseNotReturned.AutoSize = true;
             this.chkBaseNotReturned.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkBaseNotReturned.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkBaseNotReturned.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkBaseNotReturned.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkBaseNotReturned.Location = new System.Drawing.Point(291, 52);
             this.chkBaseNotReturned.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkBaseNotReturned.Name = "chkBaseNotReturned";
@@ -90,7 +90,7 @@ namespace DrasaRia.SysManageUI
             this.chkOpenSalesAmtNoCeiling.AutoSize = true;
             this.chkOpenSalesAmtNoCeiling.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkOpenSalesAmtNoCeiling.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenSalesAmtNoCeiling.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkOpenSalesAmtNoCeiling.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkOpenSalesAmtNoCeiling.Location = new System.Drawing.Point(43, 54);
             this.chkOpenSalesAmtNoCeiling.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOpenSalesAmtNoCeiling.Name = "chkOpenSalesAmtNoCeiling";
@@ -104,7 +104,7 @@ namespace DrasaRia.SysManageUI
             this.chkFreshJoinShopWeight.AutoSize = true;
             this.chkFreshJoinShopWeight.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkFreshJoinShopWeight.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkFreshJoinShopWeight.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkFreshJoinShopWeight.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkFreshJoinShopWeight.Location = new System.Drawing.Point(467, 242);
             this.chkFreshJoinShopWeight.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkFreshJoinShopWeight.Name = "chkFreshJoinShopWeight";
@@ -118,7 +118,7 @@ namespace DrasaRia.SysManageUI
             this.chkOpenReprintSalesdoc.AutoSize = true;
             this.chkOpenReprintSalesdoc.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkOpenReprintSalesdoc.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenReprintSalesdoc.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkOpenReprintSalesdoc.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkOpenReprintSalesdoc.Location = new System.Drawing.Point(361, 108);
             this.chkOpenReprintSalesdoc.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOpenReprintSalesdoc.Name = "chkOpenReprintSalesdoc";
@@ -132,7 +132,7 @@ namespace DrasaRia.SysManageUI
             this.chkHOAllowSuspend.AutoSize = true;
             this.chkHOAllowSuspend.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkHOAllowSuspend.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkHOAllowSuspend.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkHOAllowSuspend.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkHOAllowSuspend.Location = new System.Drawing.Point(389, 162);
             this.chkHOAllowSuspend.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkHOAllowSuspend.Name = "chkHOAllowSuspend";
@@ -146,7 +146,7 @@ namespace DrasaRia.SysManageUI
             this.chkBaseIsReturnBookkeeping.AutoSize = true;
             this.chkBaseIsReturnBookkeeping.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkBaseIsReturnBookkeeping.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkBaseIsReturnBookkeeping.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkBaseIsReturnBookkeeping.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkBaseIsReturnBookkeeping.Location = new System.Drawing.Point(315, 134);
             this.chkBaseIsReturnBookkeeping.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkBaseIsReturnBookkeeping.Name = "chkBaseIsReturnBookkeeping";
@@ -160,7 +160,7 @@ namespace DrasaRia.SysManageUI
             this.chkChangeSystemTime.AutoSize = true;
             this.chkChangeSystemTime.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkChangeSystemTime.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkChangeSystemTime.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkChangeSystemTime.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkChangeSystemTime.Location = new System.Drawing.Point(29, 84);
             this.chkChangeSystemTime.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkChangeSystemTime.Name = "chkChangeSystemTime";
@@ -197,7 +197,7 @@ namespace DrasaRia.SysManageUI
             this.cbDelSalesItem.AutoSize = true;
             this.cbDelSalesItem.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.cbDelSalesItem.Font = new System.Drawing.Font("黑体", 10F);
-            this.cbDelSalesItem.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.cbDelSalesItem.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.cbDelSalesItem.Location = new System.Drawing.Point(361, 79);
             this.cbDelSalesItem.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.cbDelSalesItem.Name = "cbDelSalesItem";
@@ -222,7 +222,7 @@ namespace DrasaRia.SysManageUI
             this.cbCursorStay.AutoSize = true;
             this.cbCursorStay.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.cbCursorStay.Font = new System.Drawing.Font("黑体", 10F);
-            this.cbCursorStay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.cbCursorStay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.cbCursorStay.Location = new System.Drawing.Point(1, 163);
             this.cbCursorStay.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.cbCursorStay.Name = "cbCursorStay";
@@ -236,7 +236,7 @@ namespace DrasaRia.SysManageUI
             this.chkTableSuspend.AutoSize = true;
             this.chkTableSuspend.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkTableSuspend.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkTableSuspend.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkTableSuspend.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkTableSuspend.Location = new System.Drawing.Point(57, 242);
             this.chkTableSuspend.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkTableSuspend.Name = "chkTableSuspend";
@@ -270,7 +270,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label4.AutoSize = true;
             this.label4.Font = new System.Drawing.Font("黑体", 10F);
-            this.label4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label4.Location = new System.Drawing.Point(233, 32);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(126, 14);
@@ -281,7 +281,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label2.AutoSize = true;
             this.label2.Font = new System.Drawing.Font("黑体", 10F);
-            this.label2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label2.Location = new System.Drawing.Point(46, 33);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(91, 14);
@@ -303,7 +303,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label71.AutoSize = true;
             this.label71.Font = new System.Drawing.Font("黑体", 10F);
-            this.label71.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label71.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label71.Location = new System.Drawing.Point(60, 60);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(119, 14);
@@ -314,7 +314,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label54.AutoSize = true;
             this.label54.Font = new System.Drawing.Font("黑体", 10F);
-            this.label54.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label54.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label54.Location = new System.Drawing.Point(18, 90);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(161, 14);
@@ -396,7 +396,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkCloseWebSocketUpdateData.AutoSize = true;
             this.chkCloseWebSocketUpdateData.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkCloseWebSocketUpdateData.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkCloseWebSocketUpdateData.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkCloseWebSocketUpdateData.Location = new System.Drawing.Point(24, 188);
             this.chkCloseWebSocketUpdateData.Name = "chkCloseWebSocketUpdateData";
             this.chkCloseWebSocketUpdateData.Size = new System.Drawing.Size(166, 18);
@@ -419,7 +419,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.ckbReceiveData.AutoSize = true;
             this.ckbReceiveData.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckbReceiveData.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.ckbReceiveData.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.ckbReceiveData.Location = new System.Drawing.Point(24, 151);
             this.ckbReceiveData.Name = "ckbReceiveData";
             this.ckbReceiveData.Size = new System.Drawing.Size(138, 18);
@@ -432,7 +432,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.ckbIsUploadSalesData.AutoSize = true;
             this.ckbIsUploadSalesData.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckbIsUploadSalesData.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.ckbIsUploadSalesData.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.ckbIsUploadSalesData.Location = new System.Drawing.Point(24, 114);
             this.ckbIsUploadSalesData.Name = "ckbIsUploadSalesData";
             this.ckbIsUploadSalesData.Size = new System.Drawing.Size(124, 18);
@@ -465,7 +465,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkserve.AutoSize = true;
             this.chkserve.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkserve.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkserve.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkserve.Location = new System.Drawing.Point(24, 76);
             this.chkserve.Name = "chkserve";
             this.chkserve.Size = new System.Drawing.Size(110, 18);
@@ -658,7 +658,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkScreenAdsTunOff.AutoSize = true;
             this.chkScreenAdsTunOff.Font = new System.Drawing.Font("宋体", 10F);
-            this.chkScreenAdsTunOff.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkScreenAdsTunOff.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkScreenAdsTunOff.Location = new System.Drawing.Point(34, 32);
             this.chkScreenAdsTunOff.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkScreenAdsTunOff.Name = "chkScreenAdsTunOff";
@@ -784,7 +784,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkAll.AutoSize = true;
             this.chkAll.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkAll.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkAll.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkAll.Location = new System.Drawing.Point(12, 4);
             this.chkAll.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkAll.Name = "chkAll";
@@ -863,7 +863,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkRegzJoinShop.AutoSize = true;
             this.chkRegzJoinShop.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkRegzJoinShop.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkRegzJoinShop.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkRegzJoinShop.Location = new System.Drawing.Point(9, 76);
             this.chkRegzJoinShop.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkRegzJoinShop.Name = "chkRegzJoinShop";
@@ -908,7 +908,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label94.AutoSize = true;
             this.label94.Font = new System.Drawing.Font("黑体", 10F);
-            this.label94.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label94.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label94.Location = new System.Drawing.Point(10, 248);
             this.label94.Name = "label94";
             this.label94.Size = new System.Drawing.Size(98, 14);
@@ -920,7 +920,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkOpenSaveAiUploadImg.AutoSize = true;
             this.chkOpenSaveAiUploadImg.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenSaveAiUploadImg.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkOpenSaveAiUploadImg.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkOpenSaveAiUploadImg.Location = new System.Drawing.Point(9, 12);
             this.chkOpenSaveAiUploadImg.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOpenSaveAiUploadImg.Name = "chkOpenSaveAiUploadImg";
@@ -954,7 +954,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label89.AutoSize = true;
             this.label89.Font = new System.Drawing.Font("黑体", 10F);
-            this.label89.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label89.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label89.Location = new System.Drawing.Point(141, 44);
             this.label89.Name = "label89";
             this.label89.Size = new System.Drawing.Size(14, 14);
@@ -987,7 +987,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label88.AutoSize = true;
             this.label88.Font = new System.Drawing.Font("黑体", 10F);
-            this.label88.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label88.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label88.Location = new System.Drawing.Point(7, 45);
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(84, 14);
@@ -998,7 +998,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label85.AutoSize = true;
             this.label85.Font = new System.Drawing.Font("黑体", 10F);
-            this.label85.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label85.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label85.Location = new System.Drawing.Point(398, 14);
             this.label85.Name = "label85";
             this.label85.Size = new System.Drawing.Size(112, 14);
@@ -1009,7 +1009,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label86.AutoSize = true;
             this.label86.Font = new System.Drawing.Font("黑体", 10F);
-            this.label86.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label86.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label86.Location = new System.Drawing.Point(412, 47);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(98, 14);
@@ -1063,7 +1063,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkTopMode.AutoSize = true;
             this.chkTopMode.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkTopMode.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkTopMode.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkTopMode.Location = new System.Drawing.Point(9, 74);
             this.chkTopMode.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkTopMode.Name = "chkTopMode";
@@ -1077,7 +1077,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkOpenAiRegzNoClear.AutoSize = true;
             this.chkOpenAiRegzNoClear.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenAiRegzNoClear.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkOpenAiRegzNoClear.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkOpenAiRegzNoClear.Location = new System.Drawing.Point(9, 45);
             this.chkOpenAiRegzNoClear.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOpenAiRegzNoClear.Name = "chkOpenAiRegzNoClear";
@@ -1113,7 +1113,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label29.AutoSize = true;
             this.label29.Font = new System.Drawing.Font("黑体", 10F);
-            this.label29.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label29.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label29.Location = new System.Drawing.Point(441, 46);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(98, 14);
@@ -1124,7 +1124,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkCloseAiStudy.AutoSize = true;
             this.chkCloseAiStudy.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkCloseAiStudy.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.chkCloseAiStudy.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.chkCloseAiStudy.Location = new System.Drawing.Point(9, 16);
             this.chkCloseAiStudy.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkCloseAiStudy.Name = "chkCloseAiStudy";
@@ -1148,7 +1148,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.ckbAutoManual.AutoSize = true;
             this.ckbAutoManual.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckbAutoManual.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.ckbAutoManual.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.ckbAutoManual.Location = new System.Drawing.Point(444, 16);
             this.ckbAutoManual.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ckbAutoManual.Name = "ckbAutoManual";
@@ -1172,7 +1172,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label37.AutoSize = true;
             this.label37.Font = new System.Drawing.Font("黑体", 10F);
-            this.label37.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
+            this.label37.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(22)))), ((int)(((byte)(21)))));
             this.label37.Location = new System.Drawing.Point(441, 75);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(70, 14);

@@ -28,7 +28,7 @@ namespace DrasaRia.SysManageUI
             // 
             chkOpenAiAutomaticStudy.AutoSize = true;
             chkOpenAiAutomaticStudy.Font = new System.Drawing.Font("黑体", 10F);
-            chkOpenAiAutomaticStudy.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkOpenAiAutomaticStudy.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkOpenAiAutomaticStudy.Location = new System.Drawing.Point(15, 7);
             chkOpenAiAutomaticStudy.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chkOpenAiAutomaticStudy.Name = "chkOpenAiAutomaticStudy";
@@ -155,7 +155,7 @@ namespace DrasaRia.SysManageUI
             // 
             chkCloseTopOrderItem.AutoSize = true;
             chkCloseTopOrderItem.Font = new System.Drawing.Font("黑体", 10F);
-            chkCloseTopOrderItem.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkCloseTopOrderItem.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkCloseTopOrderItem.Location = new System.Drawing.Point(450, 664);
             chkCloseTopOrderItem.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chkCloseTopOrderItem.Name = "chkCloseTopOrderItem";
@@ -169,7 +169,7 @@ namespace DrasaRia.SysManageUI
             // 
             chkOpenAiKeyBord.AutoSize = true;
             chkOpenAiKeyBord.Font = new System.Drawing.Font("黑体", 10F);
-            chkOpenAiKeyBord.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkOpenAiKeyBord.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkOpenAiKeyBord.Location = new System.Drawing.Point(278, 678);
             chkOpenAiKeyBord.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chkOpenAiKeyBord.Name = "chkOpenAiKeyBord";
@@ -217,7 +217,7 @@ namespace DrasaRia.SysManageUI
             tabPage5.Controls.Add(CbbCustPayType);
             tabPage5.Controls.Add(btnTab5SaveBase);
             tabPage5.Font = new System.Drawing.Font("黑体", 10F);
-            tabPage5.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            tabPage5.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             tabPage5.Location = new System.Drawing.Point(4, 64);
             tabPage5.Name = "tabPage5";
             tabPage5.Size = new System.Drawing.Size(861, 634);
@@ -280,7 +280,7 @@ namespace DrasaRia.SysManageUI
             chkCustreChargeactItemIsShowCode.AutoSize = true;
             chkCustreChargeactItemIsShowCode.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             chkCustreChargeactItemIsShowCode.Font = new System.Drawing.Font("黑体", 10F);
-            chkCustreChargeactItemIsShowCode.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkCustreChargeactItemIsShowCode.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkCustreChargeactItemIsShowCode.Location = new System.Drawing.Point(20, 146);
             chkCustreChargeactItemIsShowCode.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chkCustreChargeactItemIsShowCode.Name = "chkCustreChargeactItemIsShowCode";
@@ -363,7 +363,7 @@ namespace DrasaRia.SysManageUI
             chkisSendingStockTurnStock.AutoSize = true;
             chkisSendingStockTurnStock.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             chkisSendingStockTurnStock.Font = new System.Drawing.Font("黑体", 10F);
-            chkisSendingStockTurnStock.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkisSendingStockTurnStock.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkisSendingStockTurnStock.Location = new System.Drawing.Point(20, 171);
             chkisSendingStockTurnStock.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chkisSendingStockTurnStock.Name = "chkisSendingStockTurnStock";
@@ -401,7 +401,7 @@ namespace DrasaRia.SysManageUI
             ckbQuePriceFlag.AutoSize = true;
             ckbQuePriceFlag.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             ckbQuePriceFlag.Font = new System.Drawing.Font("黑体", 10F);
-            ckbQuePriceFlag.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            ckbQuePriceFlag.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             ckbQuePriceFlag.Location = new System.Drawing.Point(447, 69);
             ckbQuePriceFlag.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             ckbQuePriceFlag.Name = "ckbQuePriceFlag";
@@ -426,7 +426,7 @@ namespace DrasaRia.SysManageUI
             chkCustCkDgSales.AutoSize = true;
             chkCustCkDgSales.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             chkCustCkDgSales.Font = new System.Drawing.Font("黑体", 10F);
-            chkCustCkDgSales.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkCustCkDgSales.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkCustCkDgSales.Location = new System.Drawing.Point(489, 95);
             chkCustCkDgSales.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chkCustCkDgSales.Name = "chkCustCkDgSales";
@@ -462,7 +462,7 @@ namespace DrasaRia.SysManageUI
             ckbCustQLocal.AutoSize = true;
             ckbCustQLocal.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             ckbCustQLocal.Font = new System.Drawing.Font("黑体", 10F);
-            ckbCustQLocal.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            ckbCustQLocal.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             ckbCustQLocal.Location = new System.Drawing.Point(503, 150);
             ckbCustQLocal.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             ckbCustQLocal.Name = "ckbCustQLocal";
@@ -488,7 +488,7 @@ namespace DrasaRia.SysManageUI
             cbUseUnPrice.AutoSize = true;
             cbUseUnPrice.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             cbUseUnPrice.Font = new System.Drawing.Font("黑体", 10F);
-            cbUseUnPrice.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            cbUseUnPrice.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             cbUseUnPrice.Location = new System.Drawing.Point(13, 197);
             cbUseUnPrice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             cbUseUnPrice.Name = "cbUseUnPrice";
@@ -514,7 +514,7 @@ namespace DrasaRia.SysManageUI
             cbNoVNDiscout.AutoSize = true;
             cbNoVNDiscout.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             cbNoVNDiscout.Font = new System.Drawing.Font("黑体", 10F);
-            cbNoVNDiscout.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            cbNoVNDiscout.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             cbNoVNDiscout.Location = new System.Drawing.Point(34, 656);
             cbNoVNDiscout.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             cbNoVNDiscout.Name = "cbNoVNDiscout";
@@ -540,7 +540,7 @@ namespace DrasaRia.SysManageUI
             chkBaseCustDepositBfree.AutoSize = true;
             chkBaseCustDepositBfree.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             chkBaseCustDepositBfree.Font = new System.Drawing.Font("黑体", 10F);
-            chkBaseCustDepositBfree.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkBaseCustDepositBfree.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkBaseCustDepositBfree.Location = new System.Drawing.Point(496, 41);
             chkBaseCustDepositBfree.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chkBaseCustDepositBfree.Name = "chkBaseCustDepositBfree";
@@ -554,7 +554,7 @@ namespace DrasaRia.SysManageUI
             chkCustSMSValid.AutoSize = true;
             chkCustSMSValid.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             chkCustSMSValid.Font = new System.Drawing.Font("黑体", 10F);
-            chkCustSMSValid.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkCustSMSValid.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkCustSMSValid.Location = new System.Drawing.Point(36, 39);
             chkCustSMSValid.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chkCustSMSValid.Name = "chkCustSMSValid";
@@ -567,7 +567,7 @@ namespace DrasaRia.SysManageUI
             // 
             label42.AutoSize = true;
             label42.Font = new System.Drawing.Font("黑体", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            label42.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0, 0);
+            label42.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             label42.Location = new System.Drawing.Point(13, 5);
             label42.Name = "label42";
             label42.Size = new System.Drawing.Size(102, 21);
@@ -684,7 +684,7 @@ namespace DrasaRia.SysManageUI
             // 
             chkOpenNoShowTPrice.AutoSize = true;
             chkOpenNoShowTPrice.Font = new System.Drawing.Font("黑体", 10F);
-            chkOpenNoShowTPrice.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkOpenNoShowTPrice.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkOpenNoShowTPrice.Location = new System.Drawing.Point(51, 30);
             chkOpenNoShowTPrice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chkOpenNoShowTPrice.Name = "chkOpenNoShowTPrice";
@@ -802,7 +802,7 @@ namespace DrasaRia.SysManageUI
             // 
             chkBaseBounsNegGp.AutoSize = true;
             chkBaseBounsNegGp.Font = new System.Drawing.Font("黑体", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            chkBaseBounsNegGp.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkBaseBounsNegGp.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkBaseBounsNegGp.Location = new System.Drawing.Point(494, 49);
             chkBaseBounsNegGp.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chkBaseBounsNegGp.Name = "chkBaseBounsNegGp";
@@ -838,7 +838,7 @@ namespace DrasaRia.SysManageUI
             chk_BaseCZCashierAsSalesman.AutoSize = true;
             chk_BaseCZCashierAsSalesman.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             chk_BaseCZCashierAsSalesman.Font = new System.Drawing.Font("黑体", 10F);
-            chk_BaseCZCashierAsSalesman.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chk_BaseCZCashierAsSalesman.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chk_BaseCZCashierAsSalesman.Location = new System.Drawing.Point(29, 108);
             chk_BaseCZCashierAsSalesman.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chk_BaseCZCashierAsSalesman.Name = "chk_BaseCZCashierAsSalesman";
@@ -852,7 +852,7 @@ namespace DrasaRia.SysManageUI
             chk_BaseCashierAsSalesman.AutoSize = true;
             chk_BaseCashierAsSalesman.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             chk_BaseCashierAsSalesman.Font = new System.Drawing.Font("黑体", 10F);
-            chk_BaseCashierAsSalesman.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chk_BaseCashierAsSalesman.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chk_BaseCashierAsSalesman.Location = new System.Drawing.Point(29, 79);
             chk_BaseCashierAsSalesman.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             chk_BaseCashierAsSalesman.Name = "chk_BaseCashierAsSalesman";
@@ -865,7 +865,7 @@ namespace DrasaRia.SysManageUI
             // 
             chkPsy.AutoSize = true;
             chkPsy.Font = new System.Drawing.Font("黑体", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            chkPsy.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkPsy.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkPsy.Location = new System.Drawing.Point(413, 49);
             chkPsy.Name = "chkPsy";
             chkPsy.Size = new System.Drawing.Size(68, 17);
@@ -877,7 +877,7 @@ namespace DrasaRia.SysManageUI
             // 
             chkAdmin.AutoSize = true;
             chkAdmin.Font = new System.Drawing.Font("黑体", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            chkAdmin.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkAdmin.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkAdmin.Location = new System.Drawing.Point(331, 49);
             chkAdmin.Name = "chkAdmin";
             chkAdmin.Size = new System.Drawing.Size(68, 17);
@@ -889,7 +889,7 @@ namespace DrasaRia.SysManageUI
             // 
             chkSyy.AutoSize = true;
             chkSyy.Font = new System.Drawing.Font("黑体", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            chkSyy.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkSyy.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkSyy.Location = new System.Drawing.Point(249, 49);
             chkSyy.Name = "chkSyy";
             chkSyy.Size = new System.Drawing.Size(68, 17);
@@ -901,7 +901,7 @@ namespace DrasaRia.SysManageUI
             // 
             chkDgy.AutoSize = true;
             chkDgy.Font = new System.Drawing.Font("黑体", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            chkDgy.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            chkDgy.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             chkDgy.Location = new System.Drawing.Point(167, 49);
             chkDgy.Name = "chkDgy";
             chkDgy.Size = new System.Drawing.Size(68, 17);

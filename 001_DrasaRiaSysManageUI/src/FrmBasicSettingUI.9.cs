@@ -17,7 +17,7 @@ namespace DrasaRia.SysManageUI
         private void InitializeComponentPart2()
         {
             this.label6.Font = new System.Drawing.Font("黑体", 10F);
-            this.label6.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label6.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label6.Location = new System.Drawing.Point(386, 320);
             this.label6.Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
             this.label6.Name = "label6";
@@ -29,7 +29,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label45.AutoSize = true;
             this.label45.Font = new System.Drawing.Font("黑体", 10F);
-            this.label45.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label45.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label45.Location = new System.Drawing.Point(59, 356);
             this.label45.Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
             this.label45.Name = "label45";
@@ -41,7 +41,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label5.AutoSize = true;
             this.label5.Font = new System.Drawing.Font("黑体", 10F);
-            this.label5.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label5.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label5.Location = new System.Drawing.Point(59, 319);
             this.label5.Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
             this.label5.Name = "label5";
@@ -54,7 +54,7 @@ namespace DrasaRia.SysManageUI
             this.ckbTransferOfChange.AutoSize = true;
             this.ckbTransferOfChange.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.ckbTransferOfChange.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckbTransferOfChange.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.ckbTransferOfChange.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.ckbTransferOfChange.Location = new System.Drawing.Point(60, 485);
             this.ckbTransferOfChange.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ckbTransferOfChange.Name = "ckbTransferOfChange";
@@ -68,7 +68,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("黑体", 10F);
-            this.label1.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label1.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label1.Location = new System.Drawing.Point(14, 141);
             this.label1.Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
             this.label1.Name = "label1";
@@ -80,7 +80,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label7.AutoSize = true;
             this.label7.Font = new System.Drawing.Font("黑体", 10F);
-            this.label7.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label7.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label7.Location = new System.Drawing.Point(384, 103);
             this.label7.Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
             this.label7.Name = "label7";
@@ -92,7 +92,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label3.AutoSize = true;
             this.label3.Font = new System.Drawing.Font("黑体", 10F);
-            this.label3.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label3.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label3.Location = new System.Drawing.Point(42, 104);
             this.label3.Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
             this.label3.Name = "label3";
@@ -171,7 +171,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkOpenItemNoExist.AutoSize = true;
             this.chkOpenItemNoExist.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenItemNoExist.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkOpenItemNoExist.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkOpenItemNoExist.Location = new System.Drawing.Point(248, 264);
             this.chkOpenItemNoExist.Name = "chkOpenItemNoExist";
             this.chkOpenItemNoExist.Size = new System.Drawing.Size(180, 18);
@@ -183,7 +183,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkOpenScanSuccessVoice.AutoSize = true;
             this.chkOpenScanSuccessVoice.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenScanSuccessVoice.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkOpenScanSuccessVoice.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkOpenScanSuccessVoice.Location = new System.Drawing.Point(53, 264);
             this.chkOpenScanSuccessVoice.Name = "chkOpenScanSuccessVoice";
             this.chkOpenScanSuccessVoice.Size = new System.Drawing.Size(166, 18);
@@ -313,7 +313,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.ckPlayTipVoice.AutoSize = true;
             this.ckPlayTipVoice.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckPlayTipVoice.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.ckPlayTipVoice.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.ckPlayTipVoice.Location = new System.Drawing.Point(438, 82);
             this.ckPlayTipVoice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ckPlayTipVoice.Name = "ckPlayTipVoice";
@@ -327,7 +327,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.ckShowWxZfbPayCode.AutoSize = true;
             this.ckShowWxZfbPayCode.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckShowWxZfbPayCode.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.ckShowWxZfbPayCode.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.ckShowWxZfbPayCode.Location = new System.Drawing.Point(438, 47);
             this.ckShowWxZfbPayCode.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ckShowWxZfbPayCode.Name = "ckShowWxZfbPayCode";
@@ -340,7 +340,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.cbShowXJPayVoiceAmt.AutoSize = true;
             this.cbShowXJPayVoiceAmt.Font = new System.Drawing.Font("黑体", 10F);
-            this.cbShowXJPayVoiceAmt.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.cbShowXJPayVoiceAmt.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.cbShowXJPayVoiceAmt.Location = new System.Drawing.Point(438, 117);
             this.cbShowXJPayVoiceAmt.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.cbShowXJPayVoiceAmt.Name = "cbShowXJPayVoiceAmt";
@@ -370,7 +370,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkOpenSVCodePrint.AutoSize = true;
             this.chkOpenSVCodePrint.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenSVCodePrint.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkOpenSVCodePrint.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkOpenSVCodePrint.Location = new System.Drawing.Point(439, 298);
             this.chkOpenSVCodePrint.Name = "chkOpenSVCodePrint";
             this.chkOpenSVCodePrint.Size = new System.Drawing.Size(166, 18);
@@ -383,7 +383,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkOpenSVCodeForm.AutoSize = true;
             this.chkOpenSVCodeForm.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenSVCodeForm.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkOpenSVCodeForm.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkOpenSVCodeForm.Location = new System.Drawing.Point(54, 298);
             this.chkOpenSVCodeForm.Name = "chkOpenSVCodeForm";
             this.chkOpenSVCodeForm.Size = new System.Drawing.Size(166, 18);
@@ -396,7 +396,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkOpenSVCodeVoice.AutoSize = true;
             this.chkOpenSVCodeVoice.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenSVCodeVoice.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkOpenSVCodeVoice.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkOpenSVCodeVoice.Location = new System.Drawing.Point(249, 298);
             this.chkOpenSVCodeVoice.Name = "chkOpenSVCodeVoice";
             this.chkOpenSVCodeVoice.Size = new System.Drawing.Size(166, 18);
@@ -421,7 +421,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label35.AutoSize = true;
             this.label35.Font = new System.Drawing.Font("黑体", 10F);
-            this.label35.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label35.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label35.Location = new System.Drawing.Point(50, 181);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(217, 28);
@@ -432,7 +432,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkOpenMainBtnVoice.AutoSize = true;
             this.chkOpenMainBtnVoice.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenMainBtnVoice.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkOpenMainBtnVoice.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkOpenMainBtnVoice.Location = new System.Drawing.Point(248, 228);
             this.chkOpenMainBtnVoice.Name = "chkOpenMainBtnVoice";
             this.chkOpenMainBtnVoice.Size = new System.Drawing.Size(166, 18);
@@ -444,7 +444,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkCloseScodeBVoice.AutoSize = true;
             this.chkCloseScodeBVoice.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkCloseScodeBVoice.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkCloseScodeBVoice.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkCloseScodeBVoice.Location = new System.Drawing.Point(53, 228);
             this.chkCloseScodeBVoice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkCloseScodeBVoice.Name = "chkCloseScodeBVoice";
@@ -457,7 +457,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkOpenAIVoice.AutoSize = true;
             this.chkOpenAIVoice.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenAIVoice.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkOpenAIVoice.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkOpenAIVoice.Location = new System.Drawing.Point(53, 152);
             this.chkOpenAIVoice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOpenAIVoice.Name = "chkOpenAIVoice";
@@ -532,7 +532,7 @@ namespace DrasaRia.SysManageUI
             this.chkIsOpenDataTransfer.AutoSize = true;
             this.chkIsOpenDataTransfer.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkIsOpenDataTransfer.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkIsOpenDataTransfer.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkIsOpenDataTransfer.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkIsOpenDataTransfer.Location = new System.Drawing.Point(74, 639);
             this.chkIsOpenDataTransfer.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkIsOpenDataTransfer.Name = "chkIsOpenDataTransfer";
@@ -557,7 +557,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label17.AutoSize = true;
             this.label17.Font = new System.Drawing.Font("黑体", 10F);
-            this.label17.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label17.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label17.Location = new System.Drawing.Point(300, 641);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(63, 14);
@@ -569,7 +569,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label79.AutoSize = true;
             this.label79.Font = new System.Drawing.Font("黑体", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label79.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0, 0);
+            this.label79.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.label79.Location = new System.Drawing.Point(21, 603);
             this.label79.Name = "label79";
             this.label79.Size = new System.Drawing.Size(102, 21);
@@ -581,7 +581,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label16.AutoSize = true;
             this.label16.Font = new System.Drawing.Font("黑体", 10F);
-            this.label16.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label16.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label16.Location = new System.Drawing.Point(224, 641);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(21, 14);
@@ -606,7 +606,7 @@ namespace DrasaRia.SysManageUI
             this.ckbIsTransPublicData.AutoSize = true;
             this.ckbIsTransPublicData.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.ckbIsTransPublicData.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckbIsTransPublicData.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.ckbIsTransPublicData.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.ckbIsTransPublicData.Location = new System.Drawing.Point(74, 665);
             this.ckbIsTransPublicData.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ckbIsTransPublicData.Name = "ckbIsTransPublicData";
@@ -632,7 +632,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkPayOpenVoice.AutoSize = true;
             this.chkPayOpenVoice.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkPayOpenVoice.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkPayOpenVoice.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkPayOpenVoice.Location = new System.Drawing.Point(438, 152);
             this.chkPayOpenVoice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkPayOpenVoice.Name = "chkPayOpenVoice";
@@ -692,7 +692,7 @@ namespace DrasaRia.SysManageUI
             this.tabPage6.Controls.Add(this.CmbAccurateQueryItem);
             this.tabPage6.Controls.Add(this.btnSaveOther);
             this.tabPage6.Font = new System.Drawing.Font("黑体", 12F);
-            this.tabPage6.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.tabPage6.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.tabPage6.Location = new System.Drawing.Point(4, 64);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
@@ -705,7 +705,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkExcludePYCodeSelect.AutoSize = true;
             this.chkExcludePYCodeSelect.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkExcludePYCodeSelect.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkExcludePYCodeSelect.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkExcludePYCodeSelect.Location = new System.Drawing.Point(474, 60);
             this.chkExcludePYCodeSelect.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkExcludePYCodeSelect.Name = "chkExcludePYCodeSelect";
@@ -719,7 +719,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label98.AutoSize = true;
             this.label98.Font = new System.Drawing.Font("黑体", 10F);
-            this.label98.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label98.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label98.Location = new System.Drawing.Point(708, 92);
             this.label98.Name = "label98";
             this.label98.Size = new System.Drawing.Size(77, 14);
@@ -753,7 +753,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.ckbBatchMandatory.AutoSize = true;
             this.ckbBatchMandatory.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckbBatchMandatory.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.ckbBatchMandatory.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.ckbBatchMandatory.Location = new System.Drawing.Point(638, 33);
             this.ckbBatchMandatory.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ckbBatchMandatory.Name = "ckbBatchMandatory";
@@ -777,7 +777,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.ckbBatchOpenWin.AutoSize = true;
             this.ckbBatchOpenWin.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckbBatchOpenWin.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.ckbBatchOpenWin.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.ckbBatchOpenWin.Location = new System.Drawing.Point(474, 33);
             this.ckbBatchOpenWin.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ckbBatchOpenWin.Name = "ckbBatchOpenWin";
@@ -801,7 +801,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.chkRPrintOrderDReturnItem.AutoSize = true;
             this.chkRPrintOrderDReturnItem.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkRPrintOrderDReturnItem.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkRPrintOrderDReturnItem.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkRPrintOrderDReturnItem.Location = new System.Drawing.Point(167, 607);
             this.chkRPrintOrderDReturnItem.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkRPrintOrderDReturnItem.Name = "chkRPrintOrderDReturnItem";
@@ -826,7 +826,7 @@ namespace DrasaRia.SysManageUI
             this.chkOpenOnlineReturn.AutoSize = true;
             this.chkOpenOnlineReturn.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkOpenOnlineReturn.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenOnlineReturn.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkOpenOnlineReturn.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkOpenOnlineReturn.Location = new System.Drawing.Point(71, 498);
             this.chkOpenOnlineReturn.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOpenOnlineReturn.Name = "chkOpenOnlineReturn";
@@ -862,7 +862,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label10.AutoSize = true;
             this.label10.Font = new System.Drawing.Font("黑体", 9F);
-            this.label10.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label10.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label10.Location = new System.Drawing.Point(247, 530);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(401, 12);
@@ -873,7 +873,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label97.AutoSize = true;
             this.label97.Font = new System.Drawing.Font("黑体", 10F);
-            this.label97.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label97.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label97.Location = new System.Drawing.Point(539, 92);
             this.label97.Name = "label97";
             this.label97.Size = new System.Drawing.Size(119, 14);
@@ -884,7 +884,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label9.AutoSize = true;
             this.label9.Font = new System.Drawing.Font("黑体", 10F);
-            this.label9.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label9.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label9.Location = new System.Drawing.Point(73, 529);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(91, 14);
@@ -913,7 +913,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label13.AutoSize = true;
             this.label13.Font = new System.Drawing.Font("黑体", 9F);
-            this.label13.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label13.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label13.Location = new System.Drawing.Point(247, 561);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(251, 12);
@@ -924,7 +924,7 @@ namespace DrasaRia.SysManageUI
             // 
             this.label12.AutoSize = true;
             this.label12.Font = new System.Drawing.Font("黑体", 10F);
-            this.label12.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.label12.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.label12.Location = new System.Drawing.Point(3, 559);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(161, 14);
@@ -992,7 +992,7 @@ namespace DrasaRia.SysManageUI
             this.chkAllowZeroItem.AutoSize = true;
             this.chkAllowZeroItem.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkAllowZeroItem.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkAllowZeroItem.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkAllowZeroItem.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkAllowZeroItem.Location = new System.Drawing.Point(29, 320);
             this.chkAllowZeroItem.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkAllowZeroItem.Name = "chkAllowZeroItem";
@@ -1017,7 +1017,7 @@ namespace DrasaRia.SysManageUI
             this.chkNoWeightModifyDecQty.AutoSize = true;
             this.chkNoWeightModifyDecQty.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkNoWeightModifyDecQty.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkNoWeightModifyDecQty.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkNoWeightModifyDecQty.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkNoWeightModifyDecQty.Location = new System.Drawing.Point(15, 294);
             this.chkNoWeightModifyDecQty.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkNoWeightModifyDecQty.Name = "chkNoWeightModifyDecQty";
@@ -1031,7 +1031,7 @@ namespace DrasaRia.SysManageUI
             this.chkOpenSalesPrintItemQty.AutoSize = true;
             this.chkOpenSalesPrintItemQty.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkOpenSalesPrintItemQty.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenSalesPrintItemQty.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkOpenSalesPrintItemQty.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkOpenSalesPrintItemQty.Location = new System.Drawing.Point(496, 321);
             this.chkOpenSalesPrintItemQty.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOpenSalesPrintItemQty.Name = "chkOpenSalesPrintItemQty";
@@ -1045,7 +1045,7 @@ namespace DrasaRia.SysManageUI
             this.chkOpenCountItemFrame.AutoSize = true;
             this.chkOpenCountItemFrame.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkOpenCountItemFrame.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenCountItemFrame.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkOpenCountItemFrame.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkOpenCountItemFrame.Location = new System.Drawing.Point(375, 189);
             this.chkOpenCountItemFrame.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOpenCountItemFrame.Name = "chkOpenCountItemFrame";
@@ -1070,7 +1070,7 @@ namespace DrasaRia.SysManageUI
             this.ckbfreeLogin.AutoSize = true;
             this.ckbfreeLogin.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.ckbfreeLogin.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckbfreeLogin.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.ckbfreeLogin.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.ckbfreeLogin.Location = new System.Drawing.Point(43, 26);
             this.ckbfreeLogin.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ckbfreeLogin.Name = "ckbfreeLogin";
@@ -1085,7 +1085,7 @@ namespace DrasaRia.SysManageUI
             this.ckbNdisAlChangePrice.AutoSize = true;
             this.ckbNdisAlChangePrice.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.ckbNdisAlChangePrice.Font = new System.Drawing.Font("黑体", 10F);
-            this.ckbNdisAlChangePrice.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.ckbNdisAlChangePrice.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.ckbNdisAlChangePrice.Location = new System.Drawing.Point(15, 135);
             this.ckbNdisAlChangePrice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ckbNdisAlChangePrice.Name = "ckbNdisAlChangePrice";
@@ -1099,7 +1099,7 @@ namespace DrasaRia.SysManageUI
             this.chkPayShowRemarkList.AutoSize = true;
             this.chkPayShowRemarkList.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkPayShowRemarkList.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkPayShowRemarkList.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkPayShowRemarkList.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkPayShowRemarkList.Location = new System.Drawing.Point(579, 215);
             this.chkPayShowRemarkList.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkPayShowRemarkList.Name = "chkPayShowRemarkList";
@@ -1114,7 +1114,7 @@ namespace DrasaRia.SysManageUI
             this.chkAutomaticPrintAppPF.AutoSize = true;
             this.chkAutomaticPrintAppPF.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkAutomaticPrintAppPF.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkAutomaticPrintAppPF.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkAutomaticPrintAppPF.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkAutomaticPrintAppPF.Location = new System.Drawing.Point(15, 189);
             this.chkAutomaticPrintAppPF.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkAutomaticPrintAppPF.Name = "chkAutomaticPrintAppPF";
@@ -1139,7 +1139,7 @@ namespace DrasaRia.SysManageUI
             this.chkOpenWeight.AutoSize = true;
             this.chkOpenWeight.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkOpenWeight.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkOpenWeight.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkOpenWeight.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkOpenWeight.Location = new System.Drawing.Point(57, 215);
             this.chkOpenWeight.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkOpenWeight.Name = "chkOpenWeight";
@@ -1153,7 +1153,7 @@ namespace DrasaRia.SysManageUI
             this.chkPrintAmtQRCode.AutoSize = true;
             this.chkPrintAmtQRCode.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkPrintAmtQRCode.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkPrintAmtQRCode.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkPrintAmtQRCode.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkPrintAmtQRCode.Location = new System.Drawing.Point(57, 110);
             this.chkPrintAmtQRCode.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkPrintAmtQRCode.Name = "chkPrintAmtQRCode";
@@ -1178,7 +1178,7 @@ namespace DrasaRia.SysManageUI
             this.chkCheckAfterClearTable.AutoSize = true;
             this.chkCheckAfterClearTable.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkCheckAfterClearTable.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkCheckAfterClearTable.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkCheckAfterClearTable.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkCheckAfterClearTable.Location = new System.Drawing.Point(650, 268);
             this.chkCheckAfterClearTable.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkCheckAfterClearTable.Name = "chkCheckAfterClearTable";
@@ -1192,7 +1192,7 @@ namespace DrasaRia.SysManageUI
             this.chkTimeItemVoiceRemind.AutoSize = true;
             this.chkTimeItemVoiceRemind.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkTimeItemVoiceRemind.Font = new System.Drawing.Font("黑体", 10F);
-            this.chkTimeItemVoiceRemind.ForeColor = System.Drawing.Color.FromArgb(0, 5, 22, 21);
+            this.chkTimeItemVoiceRemind.ForeColor = System.Drawing.Color.FromArgb(5, 22, 21);
             this.chkTimeItemVoiceRemind.Location = new System.Drawing.Point(552, 294);
             this.chkTimeItemVoiceRemind.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkTimeItemVoiceRemind.Name = "chkTimeItemVoiceRemind";
