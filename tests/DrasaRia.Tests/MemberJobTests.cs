@@ -123,9 +123,11 @@ namespace DrasaRia.Tests
             var cloud = new DrasaRia.CloudServer.CloudServer(port, data);
             cloud.Start();
             var cfg = SysConfig.GetInstance();
+            string custDomain = DrasaRia.API.APICommonData.GetInstance()._httpCustDomainURL;
             try
             {
                 DrasaRia.API.APICommonData.HttpRegURL = cloud.BaseUrl;
+                DrasaRia.API.APICommonData.GetInstance()._httpCustDomainURL = cloud.BaseUrl; // App.config's AposCustsDomainURL (a token sets it)
                 Assert.True(StoreBLL.GetInstance().RegYunStoreInfo("1", "S0001", "", "13800000001", "123456", "门店"));
                 cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
                 cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
@@ -145,6 +147,7 @@ namespace DrasaRia.Tests
             finally
             {
                 cloud.Stop();
+                DrasaRia.API.APICommonData.GetInstance()._httpCustDomainURL = custDomain;
                 DrasaRia.API.APICommonData.GetInstance().userId = null;
                 DrasaRia.API.APICommonData.GetInstance().loginToken = new DrasaRia.API.TokenMaster();
                 SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User", null);
