@@ -427,10 +427,18 @@ namespace DrasaRia.API
         /// </summary>
         public static string GetTokenByAutoLogin()
         {
+            if (APICommonData.GetInstance().StoreSysCodeIsNull) return "2";//失败
+            return GetTokenByAutoLogin(APICommonData.GetInstance().userId, APICommonData.GetInstance().userPassword);
+        }
+        /// <summary>
+        /// 以帐户及其密码获取Token（分拣登录：不需门店编码）
+        /// </summary>
+        public static string GetTokenByAutoLogin(string userId, string userPassword)
+        {
             string strReturn = "2";//失败
-            if (!APICommonData.GetInstance().StoreSysCodeIsNull && !string.IsNullOrEmpty(APICommonData.GetInstance().userId))
+            if (!string.IsNullOrEmpty(userId))
             {
-                ResultModel<TokenReturnMaster> result = HttpPostBLL.GetLoginToken(APICommonData.HttpRegURL, APICommonData.GetInstance().userId, APICommonData.GetInstance().userPassword);
+                ResultModel<TokenReturnMaster> result = HttpPostBLL.GetLoginToken(APICommonData.HttpRegURL, userId, userPassword);
                 APICommonData.GetInstance().tokenReturn = null;
                 if (result.IsSuccess)
                 {

@@ -67,6 +67,35 @@ namespace DrasaRia.Tests
             }
         }
         [Fact]
+        public void TheSortingLoginLogsInByAccountAndMd5PasswordWithoutAStoreCode()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = Path.Combine(Path.GetTempPath(), "cloud-" + Guid.NewGuid().ToString("N") + ".db");
+            var cloud = new DrasaRia.CloudServer.CloudServer(port, data);
+            cloud.Start();
+            string storeSysCode = APICommonData.GetInstance().StoreSysCode;
+            try
+            {
+                APICommonData.HttpRegURL = cloud.BaseUrl;
+                APICommonData.GetInstance().StoreSysCode = "";
+                // WinLogin's call: the account and the MD5 of the password typed.
+                Assert.Equal("0", HttpPostBLL.GetTokenByAutoLogin("13800000001", DrasaRia.CommonTool.CommonAPI.MD5ToString("123456")));
+                Assert.Equal("S0001", APICommonData.GetInstance().loginToken.sysCompany.compCode);
+                Assert.Equal("1001", APICommonData.GetInstance().loginToken.posStaff.staffCode);
+            }
+            finally
+            {
+                cloud.Stop();
+                APICommonData.GetInstance().StoreSysCode = storeSysCode;
+                APICommonData.GetInstance().loginToken = new TokenMaster();
+                File.Delete(data);
+            }
+        }
+
+        [Fact]
         public void AStoreRegisteredOnTheTillLogsInAsTheStoreTheCloudNamed()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);

@@ -55,9 +55,7 @@ namespace DrasaRia.MainMenu.MainForm
             else
             {
                 _userPwd = CommonAPI.MD5ToString(_userPwd);
-                APICommonData.GetInstance().userId = _userName;
-                APICommonData.GetInstance().userPassword = _userPwd;
-                string res = HttpPostBLL.GetTokenByAutoLogin();
+                string res = HttpPostBLL.GetTokenByAutoLogin(_userName, _userPwd);
                 if (res == "0")
                 {
                     INIFile.GetInstance().IniWriteValue("DrasaRiaSortersCloud", INIType.RememberUser, _userName);   //记住用户帐号
