@@ -91,17 +91,15 @@ namespace DrasaRia.SysManageUI
         /// </summary>
         private void btnTestPrint_Click(object sender, EventArgs e)
         {
-            SalesDetailMaster demo = new SalesDetailMaster
+            ItemMaster demo = new ItemMaster
             {
                 ItemCode = "6901234567892",
                 ItemName = "测试商品",
                 UnitName = "件",
                 RetailPrice = 1M,
-                SalesPrice = 1M,
-                SalesQty = 1M,
-                SalesAmt = 1M
+                PrintCount = 1
             };
-            CommonLablePrint.doLableTagPrint(new List<SalesDetailMaster> { demo }, rbLabel.Checked, null);
+            CommonPrintItem.doTagImportPrint(new List<ItemMaster> { demo }, rbLabel.Checked, false, 1);
         }
 
         /// <summary>
