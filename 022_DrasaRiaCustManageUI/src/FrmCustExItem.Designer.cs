@@ -134,6 +134,7 @@ namespace DrasaRia.CustManageUI
             this.numQty.Size = new System.Drawing.Size(90, 26);
             this.numQty.TabIndex = 6;
             this.numQty.ValueChanged += new System.EventHandler(this.numQty_ValueChanged);
+            this.numQty.TextChanged += new System.EventHandler(this.numQty_ValueChanged);
             // 
             // lblNeed
             // 

@@ -59,7 +59,7 @@ namespace DrasaRia.CustManageUI
         private decimal NeedPoint()
         {
             DataRowView row = dgvItems.CurrentRow == null ? null : dgvItems.CurrentRow.DataBoundItem as DataRowView;
-            return row == null ? 0 : DataParse.GetDecimal(row["PointValue"]) * numQty.Value;
+            return row == null ? 0 : DataParse.GetDecimal(row["PointValue"]) * ConvertData.GetDecimalValue(numQty.Text);
         }
 
         private void ShowNeedPoint()
@@ -104,7 +104,7 @@ namespace DrasaRia.CustManageUI
                 exchangeDate = Utils.CurrentDateToString,
                 exchangeType = "A",
                 pointValue = needPoint,
-                exChangeQty = numQty.Value,
+                exChangeQty = ConvertData.GetDecimalValue(numQty.Text),
                 custId = cust.id,
                 custCode = cust.custCode,
                 custName = cust.custName,

@@ -158,7 +158,7 @@ namespace DrasaRia.CustManageUI
         {
             CustPoint.OpenCustPoint = this.chkEnablePoint.Checked;
             CustPoint.LastUpdateBy = this.StaffId;
-            CustPoint.ConsumeAmt = this.numPointValue.Value;
+            CustPoint.ConsumeAmt = ConvertData.GetDecimalValue(this.numPointValue.Text);
             CustPoint.ByPointScope = this.rbAllItem.Checked ? 0 : 1;
             int byPointType = 0;
             string des = "";//积分规则描述
