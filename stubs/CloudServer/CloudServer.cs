@@ -134,6 +134,10 @@ namespace DrasaRia.CloudServer
             // 礼券销售 (FrmCouponpurh): the store's unsold coupons by number, or of a coupon by number range; a sale.
             if (path == "/api/posCouponh/batchSearchCoupon") return SaleableCoupons(storeId, q("couponNo"), q("couponId"), q("startCouponNo"), q("endCouponNo"));
             if (path == "/api/posCouponh/doBuyCoupon") return BuyCoupons(storeId, JObject.Parse(body));
+            // 核券 (FrmCouponPay's 优惠券: 快速核销, More → 核券): a sold coupon by number, its use by a sale; the store's platform-voucher campaigns.
+            if (path == "/api/posCouponh/checkCoupon") return CheckCoupon(storeId, q("couponNo"));
+            if (path == "/api/posCouponh/couponUsed") return UseCoupons(storeId, JObject.Parse(body));
+            if (path == "/api/posNetcouponh/page") return NetCoupons(storeId, q("isCurrentExpired"), q("couponType"));
             if (path == "/comm/Whitelist/getWhiteList") return Ok(Query("SELECT processname FROM wp_SWwhiteList"));
             // The store's own settings (cloud_store_param): its stock-flow parameters, and the price a transfer of authType uses.
             if (path == "/api/posStockflowparam/getSubStoreStockflowParam") return Ok(new JObject(new JProperty("storeId", storeId),
@@ -387,7 +391,7 @@ namespace DrasaRia.CloudServer
         #region coupon sales (礼券销售)
         // A coupon (pos_couponh: face value, sale price, validity) is issued as numbered coupons (cloud_coupondetail);
         // a number not yet sold can be sold once, to the buyer the till names.
-        private const string CouponDetail = "SELECT d.id, d.storeId, d.couponId, d.couponNo, h.couponName, h.couponType, CASE h.couponType WHEN '1' THEN '代金券' WHEN '2' THEN '折扣券' ELSE '礼品券' END couponTypeName, "
+        private const string CouponDetail = "SELECT d.id, d.storeId, d.couponId, d.couponNo, h.couponName, h.couponType, CASE h.couponType WHEN '0' THEN '整单抵用券' WHEN '1' THEN '品类抵用券' WHEN '2' THEN '单品抵用券' WHEN '3' THEN '整单折扣券' WHEN '4' THEN '品类折扣券' WHEN '5' THEN '单品折扣券' ELSE '赠品券' END couponTypeName, "
             + "h.faceValue couponValue, h.salesPrice couponRetialPriceStr, h.salesPrice oldCouponRetialPrice, h.beginDate startDate, h.endDate endDate, h.beginDate||'~'||h.endDate termValidity "
             + "FROM cloud_coupondetail d JOIN pos_couponh h ON h.id=d.couponId WHERE d.storeId=@p0";
 
@@ -421,6 +425,44 @@ namespace DrasaRia.CloudServer
             buy["validCoupondetailList"] = string.IsNullOrEmpty(buy.Value<string>("custId")) ? new JArray()
                 : JArray.FromObject(Query(CouponDetail + " AND d.custId=@p1 AND d.isSold='1'", storeId, buy.Value<string>("custId")));
             return Ok(buy);
+        }
+
+        // 核券: a sold coupon of the store, valid while unused and in its dates, as the till reads CouponH: the coupon with its
+        // items (cloud_coupon_item; type 2 pays one of them at its face value) and the numbered coupon (posCoupondetail).
+        private object CheckCoupon(string storeId, string couponNo)
+        {
+            DataTable rows = Query(CouponDetail + " AND d.couponNo=@p1 AND d.isSold='1'", storeId, couponNo ?? "");
+            if (rows.Rows.Count == 0) return Fail("1", "券号" + couponNo + "不存在或未售出");
+            DataRow state = Query("SELECT d.isUsed, h.isExpired='0' AND date('now','localtime') BETWEEN h.beginDate AND h.endDate FROM cloud_coupondetail d JOIN pos_couponh h ON h.id=d.couponId WHERE d.id=@p0", rows.Rows[0]["id"]).Rows[0];
+            if (state[0].ToString() == "1") return Fail("1", "券号" + couponNo + "已使用");
+            if (Convert.ToInt32(state[1]) == 0) return Fail("1", "券号" + couponNo + "不在有效期内");
+            JObject coupon = (JObject)JArray.FromObject(rows)[0];
+            coupon["posCoupondetail"] = new JObject { ["id"] = coupon["id"], ["couponRefId"] = coupon["couponId"], ["couponNo"] = couponNo, ["isUsed"] = "0" };
+            coupon["id"] = coupon["couponId"];
+            coupon["couponRetialPrice"] = coupon["couponRetialPriceStr"];
+            coupon["couponItems"] = JArray.FromObject(Query("SELECT itemCode, itemName, itemQty FROM cloud_coupon_item WHERE couponId=@p0", coupon["couponId"].ToString()));
+            return Ok(coupon);
+        }
+
+        // A redemption (couponNos, comma-separated): every coupon must pass the check, then all are marked used by the sale.
+        private object UseCoupons(string storeId, JObject used)
+        {
+            string[] nos = (used.Value<string>("couponNos") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            if (nos.Length == 0) return Fail("1", "没有要核销的券");
+            foreach (string no in nos)
+                if (CheckCoupon(storeId, no) is JObject check && check.Value<string>("code") != "0") return check;
+            foreach (string no in nos)
+                Execute("UPDATE cloud_coupondetail SET isUsed='1', usedSalesId=@p2, usedTime=datetime('now','localtime') WHERE storeId=@p0 AND couponNo=@p1", storeId, no, used.Value<string>("salesId"));
+            Console.WriteLine("coupons used {0}: {1}", used.Value<string>("couponNos"), used.Value<decimal?>("ttlSalesAmt"));
+            return Ok("");
+        }
+
+        // The store's campaigns for platform vouchers (pos_netcouponh), the running ones when isCurrentExpired is 0;
+        // the reply is the page itself, as the till parses it.
+        private object NetCoupons(string storeId, string current, string couponType)
+        {
+            DataTable rows = Query("SELECT * FROM pos_netcouponh WHERE storeId=@p0 AND (IFNULL(@p1,'')<>'0' OR date('now','localtime') BETWEEN startDate AND endDate) AND (IFNULL(@p2,'')='' OR couponType=@p2)", storeId, current, couponType);
+            return new JObject { ["total"] = rows.Rows.Count, ["records"] = JArray.FromObject(rows) };
         }
         #endregion
 

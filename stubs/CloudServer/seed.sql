@@ -14,7 +14,8 @@ INSERT INTO POS_Category (Id, CateCode, CateName, PId, StoreId, SortNo, IsSys, I
 VALUES ('C1', '01', '云饮料', '0', '1', 1, 0, 0, 1, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
 INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, BarCode, CategoryId, UnitId, RetailPrice, PurchasePrice, VipPrice1, MinPrice, Status, ItemType, MeasureFlag, IsDiscount, IsStock, IsPoint, IsDelete, IsUpload, IsSys, SortNo, PYCode, CreatedTime, SysUpdateTime)
 VALUES ('I1', '1', '690000000001', '云可乐', '690000000001', 'C1', 'U1', 3.50, 2.00, 3.50, 0, '0', 'N', 'P', '1', 1, '1', 0, 1, 0, 1, 'YKL', datetime('now', 'localtime'), datetime('now', 'localtime')),
-       ('I2', '1', '690000000002', '云矿泉水', '690000000002', 'C1', 'U1', 2.00, 1.00, 2.00, 0, '0', 'N', 'P', '1', 1, '1', 0, 1, 0, 2, 'YKQS', datetime('now', 'localtime'), datetime('now', 'localtime'));
+       ('I2', '1', '690000000002', '云矿泉水', '690000000002', 'C1', 'U1', 2.00, 1.00, 2.00, 0, '0', 'N', 'P', '1', 1, '1', 0, 1, 0, 2, 'YKQS', datetime('now', 'localtime'), datetime('now', 'localtime')),
+       ('I3', '1', '690000000003', '云礼盒', '690000000003', 'C1', 'U1', 10.00, 6.00, 10.00, 0, '0', 'N', 'P', '1', 1, '1', 0, 1, 0, 3, 'YLH', datetime('now', 'localtime'), datetime('now', 'localtime'));
 INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime, SysUpdateTime)
 VALUES ('P1', '1', 'RB', '现金', 1, '0', 1, 1, 1, 0, 1, '1', 0, 1, '1', '1', '0', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
 INSERT INTO POS_POSClient (id, StoreId, POSId, POSName, isActive, IsDelete, IsUpload, CreatedTime, SysUpdateTime)
@@ -22,9 +23,16 @@ VALUES ('1', '1', '001', '收银机001', 1, 0, 1, datetime('now', 'localtime'), 
 -- Coupons the cloud hands out (the till keeps none of its own; /api/posCouponh/page reads them).
 CREATE TABLE IF NOT EXISTS pos_couponh (id TEXT PRIMARY KEY, StoreId TEXT, couponName TEXT, couponType TEXT, faceValue NUMERIC, salesPrice NUMERIC, beginDate TEXT, endDate TEXT, isExpired TEXT DEFAULT '0', SysUpdateTime TEXT);
 -- 礼券销售: coupon CP1 (face 10, sold for 8) issued as numbers Q0001-Q0005, which the till sells one by one; the sales.
-CREATE TABLE IF NOT EXISTS cloud_coupondetail (id TEXT PRIMARY KEY, storeId TEXT, couponId TEXT, couponNo TEXT, isSold TEXT DEFAULT '0', custId TEXT, purchaseId TEXT, soldTime TEXT);
+-- 核券 redeems a sold number once (isUsed): CP1 is of type 2 (单品抵用), paying for one of its items (cloud_coupon_item), 云礼盒 at 10.
+CREATE TABLE IF NOT EXISTS cloud_coupondetail (id TEXT PRIMARY KEY, storeId TEXT, couponId TEXT, couponNo TEXT, isSold TEXT DEFAULT '0', custId TEXT, purchaseId TEXT, soldTime TEXT, isUsed TEXT DEFAULT '0', usedSalesId TEXT, usedTime TEXT);
 CREATE TABLE IF NOT EXISTS cloud_coupon_purchase (id TEXT PRIMARY KEY, storeId TEXT, payCode TEXT, payAmt NUMERIC, body TEXT, createdTime TEXT);
-INSERT INTO pos_couponh (id, StoreId, couponName, couponType, faceValue, salesPrice, beginDate, endDate, isExpired) VALUES ('CP1', '1', '10元礼券', '1', 10, 8, date('now'), date('now', '+1 year'), '0');
+CREATE TABLE IF NOT EXISTS cloud_coupon_item (couponId TEXT, itemCode TEXT, itemName TEXT, itemQty TEXT);
+INSERT INTO pos_couponh (id, StoreId, couponName, couponType, faceValue, salesPrice, beginDate, endDate, isExpired) VALUES ('CP1', '1', '10元礼券', '2', 10, 8, date('now'), date('now', '+1 year'), '0');
+INSERT INTO cloud_coupon_item (couponId, itemCode, itemName, itemQty) VALUES ('CP1', '690000000003', '云礼盒', '1');
+-- The coupon payment (YHJ) that a redeemed coupon pays with; the store's campaigns for platform vouchers (抖音, 美团, 快手): none.
+INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime, SysUpdateTime)
+VALUES ('P4', '1', 'YHJ', '优惠券', 1, '0', 0, 0, 4, 0, 1, '1', 0, 0, '0', '0', '0', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
+CREATE TABLE IF NOT EXISTS pos_netcouponh (id TEXT PRIMARY KEY, storeId TEXT, couponType TEXT, activeName TEXT, couponName TEXT, couponValue TEXT, startDate TEXT, endDate TEXT, useConditionsJson TEXT, couponItemType TEXT, deductType TEXT, usedType TEXT, isExcludePromItems TEXT);
 INSERT INTO cloud_coupondetail (id, storeId, couponId, couponNo) VALUES ('CD1', '1', 'CP1', 'Q0001'), ('CD2', '1', 'CP1', 'Q0002'), ('CD3', '1', 'CP1', 'Q0003'), ('CD4', '1', 'CP1', 'Q0004'), ('CD5', '1', 'CP1', 'Q0005');
 -- Days the store has settled (day end).
 CREATE TABLE IF NOT EXISTS cloud_dayend (storeId TEXT, fromDate TEXT, toDate TEXT, totalAmt NUMERIC, createdTime TEXT);

@@ -112,6 +112,54 @@ namespace DrasaRia.Tests
             });
         }
 
+        // 快速核销 → 优惠券 (FrmCouponPay) on a cloud store: Q0003, sold by 礼券销售, pays a sale of its item 云礼盒 with its face value
+        // 10 and is used on the cloud; the same number a second time is refused with the cloud's message.
+        [Fact]
+        public void CloudStoreRedeemsASoldCouponOnce()
+        {
+            OnCloudStore(data =>
+            {
+                var db = SQLHelper.GetInstance().GetSQLHelper();
+                string used = "SELECT isUsed FROM cloud_coupondetail WHERE couponNo='Q0003'";
+                CloudRun(data, "UPDATE cloud_coupondetail SET isSold='1' WHERE couponNo='Q0003'"); // as 礼券销售 sells it
+                // The coupon's item and the coupon payment, as the login's download brings them.
+                db.ExecuteNonQuery("INSERT INTO POS_Item(id,StoreId,ItemCode,ItemName,BarCode,RetailPrice,VipPrice1,Status,ItemType,MeasureFlag,IsDelete) VALUES('I3','1','690000000003','云礼盒','690000000003',10,10,'0','N','P',0);"
+                    + "INSERT INTO POS_Payment(id,StoreId,PayCode,PayName,Disabled,IsDelete,AllowChange,AllowPoint) VALUES('P4','1','YHJ','优惠券','0',0,0,0)", null);
+                string shown = null;
+                try
+                {
+                    using (AnswerDialogs(text => shown = text))
+                    using (var form = new FrmCouponPay())
+                    {
+                        form.Show();
+                        Application.DoEvents(); // Shown
+                        Action<string> click = name => typeof(FrmCouponPay).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                        form.ShownCoupon("YHQ");
+                        form.txtCouponCode.Text = "Q0003";
+                        click("btnSearch_BtnClick");
+                        click("btnOk_BtnClick");
+                        var sale = (SalesCommonMaster)typeof(FrmCouponPay).GetProperty("CurrentSalesCommmon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        var pay = SalesCommonBLL.GetInstance().GetModelById(sale.objSalesH.Id).lstSalesPay.Single();
+                        Assert.Equal(new object[] { "YHJ", 10m, "Q0003" }, new object[] { pay.PayCode, pay.PayAmt, pay.PayTransId });
+                        Assert.Equal("1", CloudRun(data, used));
+                        form.txtCouponCode.Text = "Q0003";
+                        click("btnSearch_BtnClick");
+                    }
+                    Assert.Equal("券号Q0003已使用", shown);
+                }
+                finally { db.ExecuteNonQuery("DELETE FROM POS_Item WHERE id='I3'; DELETE FROM POS_Payment WHERE id='P4'", null); }
+            });
+        }
+
+        private static string CloudRun(string data, string sql)
+        {
+            using (var db = new System.Data.SQLite.SQLiteConnection("Data Source=" + data))
+            {
+                db.Open();
+                return new System.Data.SQLite.SQLiteCommand(sql, db).ExecuteScalar() + "";
+            }
+        }
+
         /// <summary>Runs a job on the till made cloud store S0001 of a fresh stand-in, logged in as the login leaves it.</summary>
         private static void OnCloudStore(Action<string> job)
         {
