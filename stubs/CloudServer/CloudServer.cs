@@ -49,7 +49,10 @@ namespace DrasaRia.CloudServer
             if (!File.Exists(dataFile))
             {
                 string dir = AppDomain.CurrentDomain.BaseDirectory;
-                Execute(File.ReadAllText(Path.Combine(dir, "POS_Schema.sql")));
+                // Every till makes the same row ids (1CL00, ...), so a table keyed by id is keyed by id and store,
+                // as an upload matches its rows.
+                Execute(System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(Path.Combine(dir, "POS_Schema.sql")),
+                    @"(CREATE TABLE[^;]*\bStoreId\b[^;]*PRIMARY KEY \(\w+)\)", "$1, StoreId)", System.Text.RegularExpressions.RegexOptions.IgnoreCase));
                 // The cloud keeps a change time on every table (downloads filter on it).
                 foreach (DataRow row in Query("SELECT name FROM sqlite_master WHERE type='table'").Rows)
                 {
