@@ -250,9 +250,8 @@ namespace DrasaRia
             {
                 this.labTimer.Text = string.Empty;
             }
-            // A null _AsyncResult counts as finished. If this tick fires before Shown has started
-            // the task, the box closes at once.
-            if (this._AsyncResult != null && !this._AsyncResult.IsCompleted)
+            // A null _AsyncResult is a task that Shown has not started yet: the box waits for it.
+            if (this._AsyncResult == null || !this._AsyncResult.IsCompleted)
             {
                 // The check uses "greater than", so with a 30000 ms limit and 250 ms ticks the box
                 // closes at 30250 ms. The task itself keeps running in the background.
