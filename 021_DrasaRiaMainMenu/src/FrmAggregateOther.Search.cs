@@ -188,7 +188,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void LoadIsShowBtn()
         {
-            var data = SysConfig.GetInstance().G_BuyProductList.Find(p => p.productId == "INVOICING");
+            var data = SysConfig.GetInstance().G_BuyProductList?.Find(p => p.productId == "INVOICING");
             if (data != null && data.IsEffective && SysConfig.GetInstance().InvoiceConfig != null)//发票功能是否开启
             {
                 this.btnPrintInvoice.Visible = true;
