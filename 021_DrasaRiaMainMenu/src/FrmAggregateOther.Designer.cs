@@ -509,7 +509,7 @@ namespace DrasaRia.MainMenu
             // 
             // btnReturn
             // 
-            this.btnReturn.BtnText = "退货F3";
+            this.btnReturn.BtnText = "退货F7";
             this.btnReturn.BtnForeColor = System.Drawing.Color.White;
             this.btnReturn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(153)))), ((int)(((byte)(203)))));
             this.btnReturn.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -521,7 +521,7 @@ namespace DrasaRia.MainMenu
             // 
             // btnReturnAll
             // 
-            this.btnReturnAll.BtnText = "全部退货F4";
+            this.btnReturnAll.BtnText = "全部退货F6";
             this.btnReturnAll.BtnForeColor = System.Drawing.Color.White;
             this.btnReturnAll.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(153)))), ((int)(((byte)(203)))));
             this.btnReturnAll.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -533,7 +533,7 @@ namespace DrasaRia.MainMenu
             // 
             // btnChangeItem
             // 
-            this.btnChangeItem.BtnText = "换货";
+            this.btnChangeItem.BtnText = "换货F5";
             this.btnChangeItem.BtnForeColor = System.Drawing.Color.White;
             this.btnChangeItem.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(153)))), ((int)(((byte)(203)))));
             this.btnChangeItem.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -975,7 +975,7 @@ namespace DrasaRia.MainMenu
             // 
             // tableName
             // 
-            this.tableName.DataPropertyName = "tableName";
+            this.tableName.DataPropertyName = "tableCode";
             this.tableName.HeaderText = "桌台";
             this.tableName.Name = "tableName";
             this.tableName.ReadOnly = true;
