@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
@@ -178,6 +179,25 @@ namespace DrasaRia.Tests
             Assert.False(again.IsSuccess);
             Assert.Contains("已经取消", again.ErrorMessage);
             Assert.Equal("单据未找到.", Void(Utils.GuidToStringID()).ErrorMessage);
+        }
+
+        // 订单管理 (FrmAggregateOther) of the standalone store, which has no bought-product list (only a cloud login loads
+        // one): after a voided receipt's row, a sale's row enables 全部退货 again.
+        [Fact]
+        public void OrderListEnablesReturnAllOnASaleAfterAVoidedRow()
+        {
+            SysConfig.GetInstance().G_BuyProductList = null;
+            var voided = Void(PayCash(new List<SalesDetailMaster> { Scan(4m, 1) }).objSalesH.Id);
+            Assert.True(voided.IsSuccess, voided.ErrorMessage);
+            SalesCommonMaster sale = PayCash(new List<SalesDetailMaster> { Scan(7m, 2) });
+            using (var form = new FrmAggregateOther("1"))
+            {
+                MethodInfo bind = typeof(FrmAggregateOther).GetMethod("BindDetail", BindingFlags.NonPublic | BindingFlags.Instance);
+                bind.Invoke(form, new object[] { SalesHBLL.GetInstance().GetModel(voided.Data) });
+                bind.Invoke(form, new object[] { SalesHBLL.GetInstance().GetModel(sale.objSalesH.Id) });
+                var returnAll = (System.Windows.Forms.Control)typeof(FrmAggregateOther).GetField("btnReturnAll", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.True(returnAll.Enabled);
+            }
         }
 
         [Fact]
