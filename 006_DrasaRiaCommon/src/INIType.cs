@@ -32,6 +32,7 @@ namespace DrasaRia.Common
         /// </summary>
         Posid = 8, // posid
         TIME_CARD_CS_SMS_TIP = TimeCardCSmTip,
+        PickUpPartReamk = IsPickUpPartRemark,
         SalePrinter = 9,// 销售小票机
         OrderPrinter = 10,// 酒水单机
         Str_CateSortType = SortDB,
@@ -103,6 +104,7 @@ namespace DrasaRia.Common
         IsPrintExItem = 46,//是否打开换货小票 IsPrintExItem 
 
         IsPrintBlanking = 47,//小票是否打印空白行 IsPrintBlanking
+        Skin = SkinBD,
 
         IsShowSearchKeyboard = 48,//是否开启显示键盘
 
@@ -161,6 +163,7 @@ namespace DrasaRia.Common
         /// Keys 76 to 80 have no notes. Check where they are read before changing them.
         /// </summary>
         MergeItem = 76,
+        POSType = PosType,
         MergeItemType = 77,
         PrintMergeItem = 78, //打印合并后的数据
         DisplayDisCount = 79,
@@ -170,12 +173,15 @@ namespace DrasaRia.Common
         ShowItemSelfNum = 82,//是否显示自编码
 
         ShowVipPrice = 83,//会员价-是否显示 
+        PrintSalesDetail = IsPrintSalesDetail,
         StylusOrA4Printer = 84,//交接针打/4寸
         SkinBD = 85,//皮肤
+        DisplayDiscount = DisplayDisCount,
 
         GridColorStr = 86,//表格颜色 
 
         YunLabelColorStr = 87, //云标签设置颜色 
+        BaseIsNeedOrderPrint = IsNeedOrderPrint,
         HWSettingKeyStr = 88, //重新设置快捷键 
         SuspendKeyStr = 89,//挂单快捷
         OpenCustomTableHand = 90,
@@ -201,6 +207,7 @@ namespace DrasaRia.Common
         POS_SalStatus = SalesStatusEnum,
         SalesStatusEnum = 102,//商城订单销售类型 
         MPayCode = 103,//门店付款码开关
+        IsShowKeyboard = IsShowSearchKeyboard,
         IsOpenFace = 104,//免密支付-刷脸支付开关
         ManualInputCust = 105,
         intFaceDIVSelect = 106,
@@ -221,7 +228,6 @@ namespace DrasaRia.Common
         IsTagDriveInstructions4 = 116,
         IsLableDriveInstructions = 117,
         IsLableDriveInstructionsCustom = 118,
-        PrintItemMoreShow = IsPrintItemMoreShow,
         IsLableDriveInstructionsCustom1 = 119,
         IsLableDriveInstructionsCustom2 = 120,
         IsLableDriveInstructionsCustom3 = 121,
@@ -319,6 +325,7 @@ namespace DrasaRia.Common
         PrintOffsetCustom1 = 187,//单数据标签打印机偏移
         PrintOffsetCustom2 = 188,//单数据标签打印机偏移
         PrintOffsetCustom3 = 189,//单数据标签打印机偏移
+        IsPrint = IsNeedPrint,
         PrintOffsetCustom4 = 190,//单数据标签打印机偏移
         IsPrintWD = 191,//IsPrintWD是否打印外卖商城外卖订单小票
         SalesPrintFour = 192,//小票A4纸是否多数据打印
@@ -352,6 +359,7 @@ namespace DrasaRia.Common
         IsPrintAdvance = 212,//登记预付开关
         SortDB = 213,//DB数据文件夹排序IsPrintAdvance
         IsPrintBlind = 214,//交接小票是否打印盲点明细
+        PosCurrentMaxMealNo = SalesMaxMealNo,
         /// <summary>
         /// 0 means item price, 1 means amount, 2 means contribution.
         /// </summary>
@@ -370,7 +378,6 @@ namespace DrasaRia.Common
         HandoverDetailCatePrint = 227,//交接打印孙大类销售占比
         TableNumber = 228,//餐饮桌号
         TableSuspend = 229,//挂单香/培育店暂停
-        IsShowKeyboard = IsShowSearchKeyboard,
         CountItemFrame = 230,//框定商品总计数量
         CloseScodeBVoice = 231,//关闭5码30000-40000之间自编码下载
         SalesDetailCateTatol = 232,//条码查询显示按类别小计
@@ -409,6 +416,7 @@ namespace DrasaRia.Common
         SupKitPrint = 263,//开启复合品打印
         SuspendQuery = 264,//开启挂起查询
         PrintAmtQRCode = 265,//打印小票时候是否打印小二维码
+        SvrUpScreen = IsOpenUpScreenMain,
         HandOpenAdvancePayInfo = 266,//交接重打打开交班预收款零售预付款详情 
         CheckAfterClearTable = 267,//结账后保留单号
         CUSTPAYENABLE = ShowCustPay,
@@ -459,6 +467,7 @@ namespace DrasaRia.Common
         RegzJoinShop = 309,
         VoiceType = 310,//ai提示方式
         ItemType = 311,//Ai配合商城
+        PrintLabelConfig = PrintPrice,
         AiRequestTime = 312,//Ai请求时间间隔
         ItemCategoryDiscountList = ItemCateDisCountList,
         AiPiFuValue = 313,//Ai识别图清晰度
@@ -492,6 +501,7 @@ namespace DrasaRia.Common
         DataMigrationTime = 340,//自动迁移折扣商品
         AuthorizationMode = 341,//密码找回手持密码找回相应功能
         PrintPrice = 342,
+        BUY_SHOP_CARD_SMS_TIP = BuyShopCardSmTip,
         PrintDefaultTemplateLable = 343,
         PrintDefaultOrder = 344,
         PrintDefaultTemplateTag = 345,
@@ -545,7 +555,6 @@ namespace DrasaRia.Common
         PickUpTimeContent = 382,//自动接单时间
         PURCHASE_ORDER = SameBarCodeMerge,
         AutomaticPeiSongType = 383,//自动接单配送类别
-        SvrUpScreen = IsOpenUpScreenMain,
 
         CurrentClassItem = 384,//心
         ArbitrarilySearch = 385,//模糊查询 
@@ -588,7 +597,6 @@ namespace DrasaRia.Common
 
 
         AclasLabel = 418,
-        CUST_RECHARGE_TICKET_ANONYM = CustRechargeTicketAnonym,
 
 
         /// <summary>
@@ -599,7 +607,6 @@ namespace DrasaRia.Common
         TagPrintRows2=420,//标签打印行数2
         TagPrintRows3=421,//标签打印行数3
         TagPrintRows4=422,//标签打印行数4
-        WMPrintQRType = WeightPrintType,
         CUST_VOICE_BROADCAST = custVoiceBroadcast,
         TagPrintCols=423,//标签打印行列数1
         TagPrintCols2 = 424,//
@@ -627,6 +634,7 @@ namespace DrasaRia.Common
         CUST_FACE_RECOGNITION = CustFaceRecognition,
         IsIcPass = 442,//是否自动校验客户开卡密码
         ICPort = 443,
+        PrintItemMoreShow = IsPrintItemMoreShow,
         ICBaud = 444,
         ICWriteDate = 445,
 
@@ -654,10 +662,8 @@ namespace DrasaRia.Common
         KGsessionKey=463,
 
         isShowItems =464,//小票项目是否上下显示
-        PrintLabelConfig = PrintPrice,
         IsItemNameorselfNum=465,//商品名称or自编码
         RestartElecAccum=466,//是否重启称架累加
-        PickUpPartReamk = IsPickUpPartRemark,
         DisPlayUnit=467,//1kg转换
         custVoiceBroadcast=468,
         VoiceChannel=469,
@@ -681,6 +687,7 @@ namespace DrasaRia.Common
         /// summary.
         /// </summary>
         UseofExistinventoryQty=480,//云仓库返回实时库存exist_inv_qty
+        WMPrintQRType = WeightPrintType,
         /// <summary>
         /// 充值小票是否展示明细年卡终身卡 0 展示明细 1 展示总结 
         /// </summary>
@@ -697,7 +704,6 @@ namespace DrasaRia.Common
 
         IsOpenNoCodeItem = 491,//开启无编码商品扫码自添加
         StartPos = 492,//车牌号
-        PosCurrentMaxMealNo = SalesMaxMealNo,
         HandOverRestart = 493,
         CUST_ADD_WRIT = CustAddWrit,
 
@@ -721,7 +727,6 @@ namespace DrasaRia.Common
         RetailFresh = 507,//零售生鲜
         AIModeType = 508,//Ai模式
         CUST_ADD_PHONE_WRIT = CustAddPhoneWrit,
-        BUY_SHOP_CARD_SMS_TIP = BuyShopCardSmTip,
         IsHideBtnList = 509,//是否隐藏显示列表
         DisorderSalesNo = 510,//开启乱序单号
         SalesPrintPicking = 511,//是否销售小票显示拣货区
@@ -776,7 +781,6 @@ namespace DrasaRia.Common
         IsOpenColor = OpenColor,
         InventoryType = 554,//盘点类型
         IsNoRechargeLargeGiveaway = 555,//充值赠送搜索
-        Skin = SkinBD,
         OpenSearchDataPerformance = 556,//充值赠送搜索
         isHideOrder=557,
         IsOpenAutoHandover = 558,//开启删除复品
@@ -792,6 +796,7 @@ namespace DrasaRia.Common
         CurSelectPreLabel2 = 565,//云标签当前选择打印齐所系数
         PreLabelWidth2 = 566,//当前选择打印齐所宽度
         PreLabelHeight2 = 567,//当前选择打印齐所高度
+        CUST_RECHARGE_TICKET_ANONYM = CustRechargeTicketAnonym,
         PrintCurSelectPreLabel = 568,//销售小票预包装备注
         PrintCurSelectPreLabelTypeName = 569,//销售小票预包装类型
         PrintCurSelectPreLabelRL = 570,//销售小票预包装是否带量
@@ -809,7 +814,6 @@ namespace DrasaRia.Common
         ClosePayCustADTip=580,//关闭会员收银首次广告弹窗
         PrintCancelOrder=581,//打印撤销订单小票
         DiscountList=582,//单项折扣名单展示
-        IsPrint = IsNeedPrint,
         SelectItemIsAdd=583,//开启商品类别查询加入购物车
         SelectItemIsAddNew=584,//开启商品类别查询加入购物车数量1
         HideGridDisCount=585,//隐藏折扣两个字
@@ -830,7 +834,6 @@ namespace DrasaRia.Common
         SetShowFunction=599,//设置显示功能
         RoundToAmt=600,//四舍五入到元
         GrossWeightTypeList=601,//毛重选择方案切换
-        FOLLOW_SALES_MAI_LING = FollowSalesMaiLing,
         CustRechargeNoPay=602,//客户充值放弃支付后可充值情况
         PrintSalesReport=603,//交接是否打印运动会报告
         PrtCardBuyPrintHideCode=604,//充值卡打印n客户编号
@@ -839,6 +842,7 @@ namespace DrasaRia.Common
         IsCloseLoadPayAmt=607,//是否关闭加载默认支付金额
 
         OutofDB=608,//初始化数据库路径  改为用户指定路径
+        ziDongUserTicket = ZiDongUserTicket,
         LocalPay=609,//启用本地记账功能
         LabelCompatibleMode=610,//标签方向兼容模式
         YKMYJRotate180=611,//云快买也机只旋转180方向半兼容
@@ -847,7 +851,6 @@ namespace DrasaRia.Common
         AmtLabelCompatibleMode=614,//金额标签方向兼容模式
 
         MainLogoFilePath=615,//底部图片POS主页图片
-        BaseIsNeedOrderPrint = IsNeedOrderPrint,
         IsOpenUpItemDownBarCode=616,//开启通知商品上下码
         UpItemDownBarCodeList=617,//开启上下码过滤名单
         SetCustomKeys=618,//自定义
@@ -857,6 +860,7 @@ namespace DrasaRia.Common
         ItemCateDisCountList=622,//商品类别单品折扣白名单
         GiftTicketType=623,//赠送数量不赠券开关
         NoCateDisCountCoverage=624,//覆盖商品类别单品折扣比率
+        Keyboard = KeyBoard,
         CallMeal=625,//广播取餐语音
         ShowYdPay=626,//返回预支付码
         DisOrderPay=627,//扫码订单付款
@@ -865,7 +869,6 @@ namespace DrasaRia.Common
         ShowPayCode=629,//支付寸子退币到付码
         CustPayAmt=630,//支付退币金额
         ContinueCustPay=631,//支付之后继续扫码订单
-        HandOpenAdvancePay = HandOpenAdvancePayInfo,
         CustFixedAmt=632,//为妥在狠支付结账允许预约金额支付时单选谁的懂款方式
         IcSoundBees=633,//IGkis为单0 顺蜂为单1
         CustreChargeactItemIsShowCode=634,//充值活动中赠送金额描述顾客自动款是否显示
@@ -936,6 +939,7 @@ namespace DrasaRia.Common
         AutoManualAiVedio = 679,
         AutoSupKitPrint = SupKitPrint,
         BarStatus = 683,
+        FOLLOW_SALES_MAI_LING = FollowSalesMaiLing,
         BaseTakeCode = 685,
         BaseTakeTime = 686,
         Baudrate = 687,
@@ -972,7 +976,6 @@ namespace DrasaRia.Common
         DecimalDigit = 728,
         DefaultBuyCouponNumber = 729,
         NoCategoryDiscountCoverage = NoCateDisCountCoverage,
-        DisplayDiscount = DisplayDisCount,
         DownTime = 731,
         DownloadTimeFile = 732,
         ElecPLUSaveType = 733,
@@ -1016,7 +1019,6 @@ namespace DrasaRia.Common
         IsColumnDisplay = 780,
         IsDoubletop = 782,
         IsHideOrder = isHideOrder,
-        IsICPass = IsIcPass,
         IsNewWholesalePrint = 786,
         IsOldVersionXX = 787,
         IsOpenAggregatePay = 788,
@@ -1037,9 +1039,9 @@ namespace DrasaRia.Common
         KGsession_key = 809,
         KeyA = 810,
         KeyList = 811,
-        Keyboard = KeyBoard,
         KeyboardSearchMain = 812,
         LabelDefaultTemplate = 814,
+        HandOpenAdvancePay = HandOpenAdvancePayInfo,
         LastAddTimingMode = 815,
         LastDownDateTime = 816,
         LeftMargin = 817,
@@ -1061,9 +1063,9 @@ namespace DrasaRia.Common
         OrderPrintType = 840,
         POS = 841,
         _532_AiBrandType = AiBrandType,
+        IsICPass = IsIcPass,
         POSARGB = 842,
         POSPrintPriceFormat = 843,
-        POSType = PosType,
         POS_ICNum = 845,
         POS_ICSector = 847,
         POS主题皮肤 = 849,
@@ -1088,7 +1090,6 @@ namespace DrasaRia.Common
         PrintRechargeBill = 880,
         PrintRechargeBillNum = 881,
         PrintReturnDetail = 882,
-        PrintSalesDetail = 883,
         PrintSalesNoPop = 884,
         PrintStoreName = 885,
         PrintTagCodeBaseDot = 886,
@@ -1158,7 +1159,6 @@ namespace DrasaRia.Common
         sellingchannel = 968,
         txtNum = 969,
         yunyyscreenlastyunupdatetime = 971,
-        ziDongUserTicket = ZiDongUserTicket,
         交班明细分类 = 972,
         小票标签种类 = 973,
         开启扫描加载单据按钮 = 975,
