@@ -57,6 +57,23 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 交班设置 ticks 打印销售明细 (FrmSetup writes INIType.PrintSalesDetail); the next start reads it for the handover slip (FrmHandOver).
+        [Fact]
+        public void HandoverSalesDetailTickedInTheSetupIsOnAtTheNextStart()
+        {
+            INIFile ini = INIFile.GetInstance();
+            string before = ini.IniReadValue("POS", INIType.IsPrintSalesDetail.ToString());
+            try
+            {
+                ini.IniWriteValue(INIPath.POS, INIType.PrintSalesDetail, "true");
+                Assert.True(ini.GetSysINIData().IsPrintSalesDetail);
+            }
+            finally
+            {
+                ini.IniWriteValue("POS", INIType.IsPrintSalesDetail.ToString(), string.IsNullOrEmpty(before) ? null : before);
+            }
+        }
+
         // Two cash sales of 23.00, a cash in of 50 and a cash out of 20 in the shift: F9 交班 (FrmHandOver) shows 53.00 of cash in the drawer.
         [Fact]
         public void HandoverCountsTheShiftsCashInAndOut()
