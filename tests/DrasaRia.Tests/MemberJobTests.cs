@@ -151,12 +151,12 @@ namespace DrasaRia.Tests
             });
         }
 
-        private static string CloudRun(string data, string sql)
+        private static object CloudRun(string data, string sql)
         {
             using (var db = new System.Data.SQLite.SQLiteConnection("Data Source=" + data))
             {
                 db.Open();
-                return new System.Data.SQLite.SQLiteCommand(sql, db).ExecuteScalar() + "";
+                return new System.Data.SQLite.SQLiteCommand(sql, db).ExecuteScalar();
             }
         }
 
@@ -232,11 +232,7 @@ namespace DrasaRia.Tests
 
         private static decimal CloudBalance(string data)
         {
-            using (var db = new System.Data.SQLite.SQLiteConnection("Data Source=" + data))
-            {
-                db.Open();
-                return Convert.ToDecimal(new System.Data.SQLite.SQLiteCommand("SELECT ttlRecharge FROM cloud_customer WHERE custCode='8001'", db).ExecuteScalar());
-            }
+            return Convert.ToDecimal(CloudRun(data, "SELECT ttlRecharge FROM cloud_customer WHERE custCode='8001'"));
         }
     }
 }
