@@ -206,7 +206,7 @@ namespace DrasaRia.SysManageUI
             this.Name = "FrmElecSetting";
             this.ShowInTaskbar = false;
             this.Text = "电子秤设置";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmElecSetting_FormClosing);
+            this.HandleDestroyed += new System.EventHandler(this.FrmElecSetting_HandleDestroyed);
             this.Load += new System.EventHandler(this.FrmElecSetting_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

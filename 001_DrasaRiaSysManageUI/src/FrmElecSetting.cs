@@ -212,7 +212,7 @@ namespace DrasaRia.SysManageUI
             this.BeginInvoke(new Action(() => txtWeight.Text = weight.ToString()));
         }
 
-        private void FrmElecSetting_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmElecSetting_HandleDestroyed(object sender, EventArgs e)
         {
             if (isTesting)
             {
