@@ -8,6 +8,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DrasaRia.SysManageUI
@@ -84,13 +85,18 @@ namespace DrasaRia.SysManageUI
             List<SQLiteParameter> parms = new List<SQLiteParameter>();
             if (staffModel == null)
             {
-                sql = "INSERT INTO POS_Staff(Id,StoreId,StoreCode,StaffCode,StaffName,Password,StaffTypeNo,TelNo,MinDiscount,Disabled,IsSys,CreatedBy,IsDelete,IsUpload) "
-                    + "VALUES(@Id,@StoreId,@StoreCode,@StaffCode,@StaffName,@Password,@StaffTypeNo,@TelNo,@MinDiscount,@Disabled,0,@CreatedBy,0,0);";
+                sql = "INSERT INTO POS_Staff(Id,StoreId,StoreCode,StaffCode,StaffName,Password,StaffTypeNo,CashierCommission,TelNo,MinDiscount,Disabled,IsSys,CreatedBy,IsDelete,IsUpload) "
+                    + "VALUES(@Id,@StoreId,@StoreCode,@StaffCode,@StaffName,@Password,@StaffTypeNo,@CashierCommission,@TelNo,@MinDiscount,@Disabled,0,@CreatedBy,0,0);";
                 parms.Add(new SQLiteParameter("@Id", Guid.NewGuid().ToString("N")));
                 parms.Add(new SQLiteParameter("@StoreId", this.StoreId));
                 parms.Add(new SQLiteParameter("@StoreCode", SysConfig.GetInstance().G_LoginStaff.StoreCode));
                 parms.Add(new SQLiteParameter("@Password", CommonAPI.MD5ToString(txtPassword.Text)));
                 parms.Add(new SQLiteParameter("@CreatedBy", SysConfig.GetInstance().G_LoginStaff.Id));
+                // The rights codes of the type: an administrator those of the seeded one (POS_Init_Rows.sql: 01-61 but
+                // the prohibition 36), a cashier the same without the back office's 51-58; the other types none.
+                string staffType = Convert.ToString(cmbStaffType.SelectedValue);
+                parms.Add(new SQLiteParameter("@CashierCommission", staffType == "A" || staffType == "C"
+                    ? string.Join(",", Enumerable.Range(1, 61).Where(i => i != 36 && (staffType == "A" || i < 51 || i > 58)).Select(i => i.ToString("00"))) : null));
             }
             else
             {
