@@ -269,6 +269,35 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 员工管理 → 新增 (FrmStaffEdit, 保存) of a 收银员: the login gives him the right to sell (收款 asks CreateSales) and no back office.
+        [Fact]
+        public void ACashierAddedInStaffManagementMaySellButNotOpenTheBackOffice()
+        {
+            var cfg = DrasaRia.SysConfig.GetInstance();
+            if (cfg.G_StoreInfo == null) cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+            try
+            {
+                using (var edit = new DrasaRia.SysManageUI.FrmStaffEdit())
+                {
+                    Func<string, Control> box = name => (Control)typeof(DrasaRia.SysManageUI.FrmStaffEdit).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+                    box("txtStaffCode").Text = "2002";
+                    box("txtStaffName").Text = "收银二";
+                    box("txtPassword").Text = "123456";
+                    Assert.Equal("C", ((ComboBox)box("cmbStaffType")).SelectedValue);
+                    typeof(DrasaRia.SysManageUI.FrmStaffEdit).GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(DialogResult.OK, edit.DialogResult);
+                }
+                var staff = StaffBLL.GetInstance().GetModelByStaffCode("2002");
+                Assert.True(staff.CreateSales);
+                Assert.False(staff.MangePerm);
+            }
+            finally
+            {
+                Exec("DELETE FROM POS_Staff WHERE StaffCode='2002'");
+            }
+        }
+
         [Fact]
         public void SalesReportsListTheSavedSalesOfTheChosenPeriod()
         {
