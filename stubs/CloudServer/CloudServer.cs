@@ -336,7 +336,7 @@ namespace DrasaRia.CloudServer
             }
             List<JObject> lines = JArray.FromObject(Query("SELECT d.Id id, h.Id salesId, h.PurchaseCode orderNo, h.StoreId custId, s.StoreCode custCode, s.StoreName custName, s.MobileNo custPhone, h.StoreId storeId, s.StoreName storeName, "
                 + "h.PurchaseDate salesDate, h.CreatedTime salesTime, h.Define1 deliverDate, IFNULL(rc.paramValue,'') routeCode, IFNULL(rn.paramValue,'') routeName, d.ItemId itemId, d.ItemCode itemCode, d.ItemName itemName, d.UnitName unitName, "
-                + "i.MeasureFlag measureFlag, d.Qty orderQty, d.Qty salesQty, IFNULL(o.outQty,0) outQty, IFNULL(o.dhQty,0) dhQty, IFNULL(o.outStatus,'4') outStatus, '1' orderStatus, CAST(d.SortNo AS INTEGER) sortNo, d.Remark remark, "
+                + "i.MeasureFlag measureFlag, d.Qty orderQty, d.Qty salesQty, CAST(IFNULL(o.outQty,0) AS REAL) outQty, CAST(IFNULL(o.dhQty,0) AS REAL) dhQty, IFNULL(o.outStatus,'4') outStatus, '1' orderStatus, CAST(d.SortNo AS INTEGER) sortNo, d.Remark remark, "
                 + "IFNULL(i.Specification,'') unitQtyStr, CAST(CASE WHEN i.PackFactor>0 AND d.UnitName<>u.UnitName THEN i.PackFactor ELSE 1 END AS REAL) purUnitRate, d.Qty orgOrderQty, CAST(d.Qty AS TEXT) orgOrderQtyStr, u.UnitName itemUnitName "
                 + "FROM POS_PurchaseH h JOIN POS_PurchaseDetail d ON d.PurchaseId=h.Id JOIN POS_Store s ON s.Id=h.StoreId LEFT JOIN POS_Item i ON i.id=d.ItemId LEFT JOIN POS_Unit u ON u.Id=i.UnitId AND u.StoreId=i.StoreId LEFT JOIN cloud_sorting o ON o.detailId=d.Id "
                 + "LEFT JOIN cloud_store_param rc ON rc.storeId=h.StoreId AND rc.paramKey='routeCode' LEFT JOIN cloud_store_param rn ON rn.storeId=h.StoreId AND rn.paramKey='routeName' "
