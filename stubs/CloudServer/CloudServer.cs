@@ -193,6 +193,10 @@ namespace DrasaRia.CloudServer
             // 充值 (FrmRecharge): the store's recharge activities of the member's grade (the path's last part) that run today.
             if (path.StartsWith("/api/posCustreactstore/get")) return Ok(Query("SELECT * FROM pos_custreactstore WHERE storeId=@p0 AND IFNULL(custGradeId,'') IN ('',@p1) AND date('now','localtime') BETWEEN actStartDate AND actEndDate",
                 storeId, path.Substring(Math.Min(path.Length, "/api/posCustreactstore/get/".Length))));
+            // 颜色/尺码 选择 of a cloud store (FrmChooseColorSize): the store's groups of the type and their specs (POS_SpecsGroupRef), each spec under its group's id.
+            if (path == "/api/posSpecs/getSpecsInfo") return Ok(new JObject { ["posSpecsgroupList"] = JArray.FromObject(Query("SELECT Id value, GroupName label FROM POS_SpecsGroup WHERE StoreId=@p0 AND SpecsType=@p1 AND IFNULL(IsDelete,0)=0 ORDER BY Id", storeId, q("specsType"))),
+                ["specList"] = JArray.FromObject(Query("SELECT R.SpecsGroupId value, S.SpecsCode specsCode, S.SpecsName label, S.Id specsId FROM POS_SpecsGroupRef R JOIN POS_Specs S ON S.Id=R.SpecsId AND S.StoreId=R.StoreId "
+                + "WHERE R.StoreId=@p0 AND S.SpecsType=@p1 AND IFNULL(R.IsDelete,0)=0 AND IFNULL(S.IsDelete,0)=0 ORDER BY S.SpecsCode", storeId, q("specsType"))) });
             // Life-service tables (FrmXxMain): areas, tables.
             if (path == "/api/posStoreArea/findList") return AreaList(storeId);
             if (path == "/api/posStoreTable/findPage") return TablePage(storeId, q("areaId"), q("tableName"), q("isDisable"), q("status"), q("page"), q("limit"));
