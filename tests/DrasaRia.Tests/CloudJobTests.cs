@@ -149,6 +149,25 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void AStoreRegisteredOnTheTillKeepsOneDefaultColourAndSizeGroupAtItsNextStarts()
+        {
+            try
+            {
+                // 注册 re-keys the till's rows to the store the cloud named (FrmRegYunTwo), then two starts run the upgrade.
+                SysINITBLL.GetInstance().InitSysStoreId("R65");
+                Assert.True(SysUpDataBLL.GetInstance().SysUpData("R65", SysConfig.POSId, "", true).IsSuccess);
+                Assert.True(SysUpDataBLL.GetInstance().SysUpData("R65", SysConfig.POSId, "", true).IsSuccess);
+                Assert.Equal(1L, Convert.ToInt64(Db.ExecuteScalar("SELECT count(1) FROM POS_SpecsGroup WHERE GroupName='默认颜色组'", null)));
+                Assert.Equal(1L, Convert.ToInt64(Db.ExecuteScalar("SELECT count(1) FROM POS_SpecsGroup WHERE GroupName='默认尺码组'", null)));
+            }
+            finally
+            {
+                SysINITBLL.GetInstance().InitSysStoreId("1");
+                Db.ExecuteNonQuery("DELETE FROM POS_SpecsGroup WHERE Id LIKE 'R65%'; DELETE FROM POS_Specs WHERE Id LIKE 'R65%'; DELETE FROM POS_SpecsGroupRef WHERE Id LIKE 'R65%'");
+            }
+        }
+
+        [Fact]
         public void AScannedCodePaysThroughTheCloudsPayGatewayAndItsReturnIsRefundedThere()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);

@@ -116,7 +116,7 @@ namespace DrasaRia.SysManage.BLL
             ISQLHelper helper = SQLHelper.GetInstance().GetSQLHelper();
             Func<string, string> sysId = table => Convert.ToString(helper.ExecuteScalar("SELECT Id FROM " + table + " WHERE IsSys=1 AND IsDelete=0 LIMIT 1;", null));
             List<DBSQLCommand> lst = new List<DBSQLCommand>();
-            if (helper.ExecuteScalar("SELECT 1 FROM POS_SpecsGroup WHERE Id=@Id;", new SQLiteParameter[] { new SQLiteParameter("@Id", StoreId + "CLGroup00") }) == null)
+            if (helper.ExecuteScalar("SELECT 1 FROM POS_SpecsGroup WHERE StoreId=@StoreId AND SpecsType='CL';", new SQLiteParameter[] { new SQLiteParameter("@StoreId", StoreId) }) == null)
                 lst.Add(InitSPUspecs(StoreId));
             if (helper.ExecuteScalar("SELECT 1 FROM POS_Item WHERE ItemCode='999999999';", null) == null)
                 lst.Add(InitItem(StoreId, sysId("POS_Unit"), sysId("POS_Category"), sysId("POS_Brand"), sysId("POS_Vendor")));
