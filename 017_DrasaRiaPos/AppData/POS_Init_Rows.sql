@@ -204,8 +204,8 @@ SELECT 'M100_' || column2, '1', 'M100', column1, 0, 0, column2, column3, '', 4, 
     (20, 'QRCODE', '二维码', 9, 0),
     (30, 'PRODUCTTIME', '日期', 8, 1),
     (40, 'TOTAL', '总金额', 12, 1));
--- L0 (40 x 30 mm item label) and T0 (tag, page size 0: the label design page shows and keeps its size in POS.INI
--- TagLabelWidth1/TagLabelHeight1), the label templates the label print screen (标签打印)
+-- L0 (40 x 30 mm item label) and T0 (shelf tag, page size 0: it prints at the LabelSetting size TagLabelWidth/TagLabelHeight,
+-- 75 x 40 mm from the upgrade, which 标签设计 saves there and in POS.INI TagLabelWidth1/TagLabelHeight1), the label templates the label print screen (标签打印)
 -- reads by name (CommonPrintItem.innerComboTagData looks up every ContentName below); shop name, item name,
 -- price and barcode print, at Y 0, 16, 32 and 48 (X 0, hundredths of an inch: the X/Y the label print places each
 -- field by), the other items are there for the label design page to switch on.

@@ -986,6 +986,17 @@ namespace DrasaRia.SysManage.BLL
             {
                 lst.Add(new ParamMaster { ParamType = new HardwareSettingMaster().ParamType, ParamKey = hwDefaults[i], ParamValue = hwDefaults[i + 1] });
             }
+            //标签设置：LabelSettingBLL.SaveLabelSetting 只做更新，按读取时的默认值补齐；货架标签（T0 无纸张尺寸）按标签设计所称 75*40
+            string[] labelDefaults = { "TagLabelWidth", "75", "TagLabelHeight", "40", "TagLabelMarginLeft", "0", "TagLabelMarginTop", "0",
+                "ItemLabelWidth", "0", "ItemLabelHeight", "0", "ItemLabelMarginLeft", "0", "ItemLabelMarginTop", "0", "PreLabelWidth", "0",
+                "PreLabelHeight", "0", "AmtLabelWidth", "0", "AmtLabelHeight", "0", "CurSelectTagTemplate", "T0", "CurSelectLabelTemplate", "L0",
+                "CurSelectPreLabel", "", "TagLabelFontType", "", "TagLabelCurrencyFlag", "", "TagBarcodeType", "0", "LabelBarcodeType", "0",
+                "PreBarcodeType", "0", "AmtBarcodeType", "0", "ShowTagBarcodeLabel", "N", "ShowLabelBarcodeLabel", "N", "ShowPreBarcodeLabel", "N",
+                "ShowAmtBarcodeLabel", "N", "TagLabelCompatibleMode", "N", "LabelCompatibleMode", "N", "PrepackLabelCompatibleMode", "N", "AmtLabelCompatibleMode", "N" };
+            for (int i = 0; i < labelDefaults.Length; i += 2)
+            {
+                lst.Add(new ParamMaster { ParamType = new LabelSettingMaster().ParamType, ParamKey = labelDefaults[i], ParamValue = labelDefaults[i + 1] });
+            }
             return StoreParamCommand(strStoreId, lst);
         }
 
