@@ -170,6 +170,36 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void ShelfLabelSizeSavedOnTheDesignPageIsPrintedAfterARestart()
+        {
+            // 标签打印's 价签 prints T0 at the size CommonPrintItem.GetTagSetting gives from the label settings the login reads.
+            MethodInfo tagSize = typeof(DrasaRia.SysManageUI.CommonPrintItem).GetMethod("GetTagSetting", BindingFlags.NonPublic | BindingFlags.Static);
+            Func<decimal[]> printed = () =>
+            {
+                SysConfig.GetInstance().G_LabelConfig = CommonParamBLL.GetInstance().GetModel(SysConfig.GetInstance().SysINIData).labelConfig;
+                PTemplateManager.GetInstance().SetTemplate("T0");
+                var tag = (DrasaRia.SysManageUI.TagSetting)tagSize.Invoke(null, new object[] { false, PTemplateManager.GetInstance().dictTagTemplate });
+                return new[] { tag.Width, tag.Height };
+            };
+            LabelSettingMaster before = SysConfig.GetInstance().G_LabelConfig;
+            LabelSettingMaster saved = LabelSettingBLL.GetInstance().GetLabelSetingModel();
+            try
+            {
+                Assert.Equal(new[] { 75m, 40m }, printed());
+                // FrmTagLabelSetting.btnSavePageSetting_Click with 货架标签 60 x 40.
+                LabelSettingMaster label = LabelSettingBLL.GetInstance().GetLabelSetingModel();
+                label.TagLabelWidth = 60;
+                Assert.True(LabelSettingBLL.GetInstance().SaveLabelSetting(label, "Tag").IsSuccess);
+                Assert.Equal(new[] { 60m, 40m }, printed());
+            }
+            finally
+            {
+                LabelSettingBLL.GetInstance().SaveLabelSetting(saved, "Tag");
+                SysConfig.GetInstance().G_LabelConfig = before;
+            }
+        }
+
+        [Fact]
         public void TheUpgradeGivesAFreshStoreItsNoCodeItemAndDefaultColourSizeGroups()
         {
             // FrmMain.btnNoCode_Click sells through this item; it stands on the store's system unit, category,
