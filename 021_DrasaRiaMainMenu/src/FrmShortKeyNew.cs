@@ -481,9 +481,9 @@ namespace DrasaRia.MainMenu
             OriCustomKey37.KeyFunction = "Superimposer";
             OriCustomKey37.KeyFunctionName = "叠加器";
             OriCustomKey37.CustomKey = "F6";
-            OriCustomKey37.CustomKeyValue = "116";
+            OriCustomKey37.CustomKeyValue = "117";
             OriCustomKey37.OrigCustKey = "F6";
-            OriCustomKey37.OrigCustomKeyValue = "116";
+            OriCustomKey37.OrigCustomKeyValue = "117";
             lstOrgCustomKeys.Add(OriCustomKey37);
 
             CustomKeys OriCustomKey38 = new CustomKeys();
