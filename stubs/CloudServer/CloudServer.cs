@@ -152,6 +152,8 @@ namespace DrasaRia.CloudServer
             // Handovers (交班): the takeaway orders of a shift; whether the terminal has a shift open in the cloud (life-service login).
             if (path == "/order/posHandoverh/countWaimaiHandoverh") return WaimaiOfShift(storeId, q("handoverId"));
             if (path == "/order/posHandoverh/checkPosHandoverh") return OpenShift(storeId, q("posId"));
+            if (path == "/order/posHandoverh/addPosHandoverh") return AddShift(storeId, JObject.Parse(body));
+            if (path == "/order/posHandoverh/queryhandoverdetail") return ShiftPage(storeId, q("posId"), FromMillis(q("starttime")), FromMillis(q("endtime")), q("param"), q("page"), q("limit"));
             if (path == "/api/posPayactivity/getItemList") return JArray.FromObject(Query("SELECT * FROM pos_payactivity_item WHERE StoreId=@p0", storeId));
             if (path == "/api/common/updatePosclientVersion") return PosClientVersion(storeId, JObject.Parse(body));
             if (path == "/api/posStoreDayh/selectDaySettle") return DaySettle(storeId, q("fromDate"), q("toDate"), false);
@@ -388,6 +390,35 @@ namespace DrasaRia.CloudServer
             if (open.Rows.Count == 0) return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = "True" };
             bool stale = string.Compare(open.Rows[0]["startTime"].ToString(), DateTime.Today.ToString("yyyy-MM-dd"), StringComparison.Ordinal) < 0;
             return new JObject { ["code"] = "0", ["errorCode"] = stale ? "29090" : "0", ["msg"] = stale ? "上一班次未交班" : "成功", ["data"] = JObject.FromObject(Row(open.Rows[0])).ToString(Formatting.None) };
+        }
+
+        // A life-service terminal's new shift (its login): kept open (Status 0) from now, under a code of the cloud's; the reply is the shift.
+        private object AddShift(string storeId, JObject shift)
+        {
+            shift["startTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            shift["status"] = "0";
+            shift["handoverCode"] = "JB" + DateTime.Now.ToString("yyMMddHHmmss");
+            Upload(storeId, new JObject { ["allDataList"] = new JArray { Part("POS_HandoverH", new[] { shift }) } });
+            return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = shift.ToString(Formatting.None) };
+        }
+
+        // The terminal's shifts begun on the days asked (订单管理's 交班数据 of a life-service store), the keyword a shift or
+        // staff code, each with its sales detail by item (itemDetailDtoList) and its payments by pay way (salesPayDtoList)
+        // summed over the sales of the shift.
+        private object ShiftPage(string storeId, string posId, DateTime? from, DateTime? to, string param, string page, string limit)
+        {
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) ? y : 20;
+            DataTable rows = Query("SELECT id, StoreId storeId, HandoverCode handoverCode, POSId posid, StaffId staffId, StaffCode staffCode, StaffName staffName, StartTime startTime, EndTime endTime, "
+                + "TTLSalesAmt ttlsalesAmt, TTLAmt ttlamt, TTLSalesTicket ttlsalesTicket, PettyCash pettyCash FROM POS_HandoverH WHERE StoreId=@p0 AND POSId=@p1 AND date(StartTime) BETWEEN @p2 AND @p3 "
+                + "AND (IFNULL(@p4,'')='' OR HandoverCode=@p4 OR StaffCode=@p4) ORDER BY StartTime", storeId, posId ?? "", (from ?? DateTime.Today).ToString("yyyy-MM-dd"), (to ?? DateTime.Today).ToString("yyyy-MM-dd"), param);
+            string ofShift = " JOIN POS_SalesH h ON h.Id=d.SalesId AND h.StoreId=d.StoreId WHERE h.StoreId=@p0 AND h.HandoverId=@p1 GROUP BY ";
+            JArray records = new JArray(rows.Rows.Cast<DataRow>().Skip((p - 1) * l).Take(l).Select(r => new JObject(JObject.FromObject(Row(r)).Properties())
+            {
+                ["itemDetailDtoList"] = JArray.FromObject(Query("SELECT d.ItemId itemId, d.ItemName itemName, d.UnitName unitName, d.SalesPrice salesPrice, SUM(d.SalesQty) salesQty, SUM(d.SalesAmt) salesAmt "
+                    + "FROM POS_SalesDetail d" + ofShift + "d.ItemId, d.ItemName, d.UnitName, d.SalesPrice", storeId, r["id"])),
+                ["salesPayDtoList"] = JArray.FromObject(Query("SELECT d.PayId payId, d.PayCode payCode, d.PayName payName, SUM(d.PayAmt) payAmt FROM POS_SalesPay d" + ofShift + "d.PayId, d.PayCode, d.PayName", storeId, r["id"]))
+            }));
+            return new JObject { ["code"] = "0", ["msg"] = "成功", ["records"] = records, ["total"] = rows.Rows.Count, ["size"] = l, ["current"] = p, ["pages"] = (rows.Rows.Count + l - 1) / l };
         }
         #endregion
 
