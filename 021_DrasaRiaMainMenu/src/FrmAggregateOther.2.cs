@@ -173,7 +173,7 @@ namespace DrasaRia.MainMenu
                     if (string.Compare(SysConfig.GetInstance().G_StoreInfo.TradeType, "sv", true) == 0)
                     {
                         int priDetail = 0;
-                        if (SysConfig.GetInstance().SysINIData.IsPrintSalesDetail.ToString() == "true")
+                        if (SysConfig.GetInstance().SysINIData.IsPrintSalesDetail)
                         {
                             priDetail = 1;
                         }
