@@ -447,7 +447,7 @@ namespace DrasaRia.MainMenu
             objHandoverH.TtlIncAmt = amt(new[] { "IC", "OC" }); objHandoverH.TtlIncTicket = ticket(new[] { "IC", "OC" });
             objHandoverH.TtlHkAmt = amt(new[] { "SZHK" }); objHandoverH.TtlHkTicket = ticket(new[] { "SZHK" });
             objHandoverH.ttlYdjAmt = amt(new[] { "YDS", "YDR" }); objHandoverH.ttlYdjTicket = ticket(new[] { "YDS", "YDR" });
-            objHandoverH.TTLTurnoverAmt = lstDetail.Where(p => p.TAType == "T").Sum(p => p.PayAmt);
+            objHandoverH.TTLTurnoverAmt = lstDetail.Where(p => p.TAType == "T" && p.DocType != "IC" && p.DocType != "OC").Sum(p => p.PayAmt);
             objHandoverH.TTLAdvanceAmt = lstDetail.Where(p => p.TAType == "A").Sum(p => p.PayAmt);
             objHandoverH.TTLAmt = lstDetail.Sum(p => p.PayAmt);
             objHandoverH.TTLCash = objHandoverH.PettyCash + lstDetail.Where(p => string.Compare(p.PayCode, ChangePayCode, true) == 0).Sum(p => p.PayAmt);

@@ -106,5 +106,32 @@ namespace DrasaRia.Tests
                 SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(string.Format("DELETE FROM POS_SalesPay WHERE HandoverId='{0}'; DELETE FROM POS_HandoverDetail WHERE HandoverId='{0}'; DELETE FROM POS_HandoverH WHERE Id='{0}';", shift.Id), null);
             }
         }
+
+        // A sale of 13.00, a return of -9.50 and a 现金收支 收入 of 50 in the shift: F9 交班 shows 营业额 3.50, the cash in on its own line.
+        [Fact]
+        public void HandoverTurnoverLeavesOutTheShiftsCashIn()
+        {
+            var shift = new HandoverHMaster { Id = Utils.GuidToStringID(), HandoverCode = DateTime.Now.ToString("yyMMddHHmmssfff"), StartTime = SysConfig.CurrentDateTimeString,
+                Status = 0, POSId = SysConfig.POSId, StoreId = "1", StaffId = "1", StaffCode = "1001", StaffName = "admin", PettyCash = 0, CreatedTime = SysConfig.CurrentDateTimeString };
+            Assert.True(HandoverHBLL.GetInstance().Add(shift).IsSuccess);
+            var lines = new List<DBSQLCommand> { new SalesPayDAL().Add(CashInOut(shift, "I69", "I", 50)) };
+            foreach (var doc in new[] { new { No = "S69", Type = "S", Amt = 13m }, new { No = "R69", Type = "R", Amt = -9.5m } })
+                lines.Add(HandoverDetailBLL.GetInstance().Add(new HandoverDetailMater { Id = Utils.GuidToStringID(), DocId = doc.No, DocNo = doc.No, DocType = doc.Type, TAType = "T", PayCode = "RB", PayName = "现金",
+                    PayAmt = doc.Amt, DocAmt = doc.Amt, HandoverId = shift.Id, HandoverCode = shift.HandoverCode, POSId = shift.POSId, StoreId = "1", PayDate = DateTime.Today.ToString("yyyy-MM-dd"), PayTime = SysConfig.CurrentDateTimeString }));
+            try
+            {
+                Assert.True(SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lines));
+                using (var form = new FrmHandOver())
+                {
+                    var shown = (HandoverHMaster)typeof(FrmHandOver).GetField("objHandoverH", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Assert.Equal(50m, shown.TtlIncAmt);
+                    Assert.Equal(3.5m, shown.TTLTurnoverAmt);
+                }
+            }
+            finally
+            {
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(string.Format("DELETE FROM POS_SalesPay WHERE HandoverId='{0}'; DELETE FROM POS_HandoverDetail WHERE HandoverId='{0}'; DELETE FROM POS_HandoverH WHERE Id='{0}';", shift.Id), null);
+            }
+        }
     }
 }
