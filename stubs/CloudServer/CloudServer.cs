@@ -172,7 +172,7 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posStock/queryMyStockInfo") return MyStock(JObject.Parse(body));
             if (path == "/api/stockController/page") return StockPage(q("storeIds"), q("param"), q("stock"), q("page"), q("limit"));
             if (path == "/api/posCategory/cateNodesDataNew") return Ok(CateNodes(q("storeId"), "0"));
-            if (path == "/api/posItem/getPosItems") return OrderItems(q("storeId"), q("param"), q("categoryIds"), q("page"), q("limit"));
+            if (path == "/api/posItem/getPosItems") return OrderItems(q("storeId") ?? q("storeIds"), q("param"), q("categoryIds"), q("page"), q("limit"));
             if (path == "/api/posPurchaseh/orderGoodsV2") return OrderGoods(JObject.Parse(body));
             if (path == "/api/ebizopenapi/getCateTree") return Ok(Query("SELECT Id id, CateName cateName, PId pid, CateCode cateCode FROM POS_Category WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 ORDER BY SortNo", q("storeId")));
             if (path == "/api/ebizopenapi/getPosItemskuPage") return TradeItems(q("storeId"), q("param"), q("cateCode"), q("page"), q("limit"));
@@ -180,6 +180,10 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posStockadjtype/get") return Ok(Query("SELECT Id, AdjTypeCode, AdjTypeName FROM POS_StockAdjType WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND IFNULL(Disabled,0)=0", q("storeId")));
             if (path == "/api/posStockadjh/addReimb") return AddLoss(JObject.Parse(body));
             if (path == "/api/posStockadjh/approve") return ApproveLoss(JObject.Parse(body));
+            // 调价 (FrmCloudAdjustEdit): a price sheet is saved, then put into effect on its stores' items; 生产 (FrmProduction) combines or splits items by their recipe.
+            if (path == "/api/posAdjustpriceh/addOrEdit") return AddAdjust(JObject.Parse(body));
+            if (path.StartsWith("/api/posAdjustpriceh/executeAdjustPrice/")) return ExecuteAdjust(storeId, path.Substring(path.LastIndexOf('/') + 1));
+            if (path == "/api/posFormulabatch/combOrSplitFormula") return Produce(storeId, JObject.Parse(body));
             if (path == "/order/refound/save") return SaveRefund(JObject.Parse(body));
             if (path == "/order/refound/applyRefound") return ApplyRefund(storeId, q("salesNo"));
             if (path == "/order/posStockledger/getBySales") return Ok(JArray.FromObject(Query("SELECT * FROM POS_StockLedger WHERE StoreId=@p0 AND TransNo=@p1 AND IFNULL(IsDelete,0)=0", storeId, q("salesNo"))));
@@ -985,6 +989,60 @@ namespace DrasaRia.CloudServer
             Execute("UPDATE POS_StockAdjH SET Status=1, AprrovedTime=datetime('now','localtime'), SysUpdateTime=datetime('now','localtime') WHERE id=@p0", h["id"]);
             Console.WriteLine("loss {0} approved", h["DocNo"]);
             return Ok(h["id"].ToString());
+        }
+
+        // A price sheet (POS_AdjustPriceH/Detail/Store) is kept unapplied (status 0) until it is put into effect (1): its new prices
+        // (price 1 the type's, or all four for ALL) are written to the items of each store it applies to, which the next download takes.
+        private object AddAdjust(JObject req)
+        {
+            string id = Guid.NewGuid().ToString("N"), storeId = req.Value<string>("storeId");
+            Execute("INSERT INTO POS_AdjustPriceH(Id,StoreId,AdjPDate,AdjPNo,AdjPType,AdjRemark,AdjPStatuts,HandleBy,HandleByName,CreatedTime,IsDelete,SysUpdateTime) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,'0',@p6,@p7,datetime('now','localtime'),0,datetime('now','localtime'))",
+                id, storeId, req.Value<string>("adjPDate"), req.Value<string>("adjPNo"), req.Value<string>("adjPType"), req.Value<string>("adjRemark"), req.Value<string>("handleBy"), req.Value<string>("handleByName"));
+            foreach (JObject s in req["adjustPriceStoreList"] ?? new JArray())
+                Execute("INSERT INTO POS_AdjustPriceStore(Id,AdjPId,StoreId,ApplyStoreId,CreatedTime,IsDelete,SysUpdateTime) VALUES(@p0,@p1,@p2,@p3,datetime('now','localtime'),0,datetime('now','localtime'))", Guid.NewGuid().ToString("N"), id, storeId, s.Value<string>("applyStoreId"));
+            int line = 1;
+            foreach (JObject d in req["adjustPriceDetailList"] ?? new JArray())
+                Execute("INSERT INTO POS_AdjustPriceDetail(Id,AdjPId,AdjPNo,StoreId,ItemId,ItemCode,ItemName,UnitName,CateName,PurchasePrice,OrgPrice1,NewPrice1,OrgPrice2,NewPrice2,OrgPrice3,NewPrice3,OrgPrice4,NewPrice4,Remark,LineNo,CreatedTime,IsDelete,SysUpdateTime) "
+                    + "VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15,@p16,@p17,@p18,@p19,datetime('now','localtime'),0,datetime('now','localtime'))",
+                    Guid.NewGuid().ToString("N"), id, req.Value<string>("adjPNo"), storeId, d.Value<string>("itemId"), d.Value<string>("itemCode"), d.Value<string>("itemName"), d.Value<string>("unitName"), d.Value<string>("cateName"), Dec(d, "purchasePrice"),
+                    Dec(d, "orgPrice1"), Dec(d, "newPrice1"), Dec(d, "orgPrice2"), Dec(d, "newPrice2"), Dec(d, "orgPrice3"), Dec(d, "newPrice3"), Dec(d, "orgPrice4"), Dec(d, "newPrice4"), d.Value<string>("remark"), line++);
+            return Ok(id);
+        }
+
+        private object ExecuteAdjust(string storeId, string id)
+        {
+            DataTable head = Query("SELECT * FROM POS_AdjustPriceH WHERE Id=@p0 AND StoreId=@p1", id, storeId);
+            if (head.Rows.Count == 0) return Fail("1", "调价单不存在");
+            if (head.Rows[0]["AdjPStatuts"].ToString() != "0") return Fail("1", "调价单已生效");
+            string type = head.Rows[0]["AdjPType"].ToString();
+            string[] columns = type == "ALL" ? new[] { "RetailPrice", "PurchasePrice", "VipPrice1", "WholePrice1" } : new[] { type == "PP" ? "PurchasePrice" : type == "VIPP" ? "VipPrice1" : type == "WSP" ? "WholePrice1" : "RetailPrice" };
+            string set = string.Join(", ", columns.Select((c, i) => string.Format("{0}=(SELECT NewPrice{1} FROM POS_AdjustPriceDetail WHERE Id=@p1)", c, i + 1)));
+            foreach (DataRow s in Query("SELECT ApplyStoreId FROM POS_AdjustPriceStore WHERE AdjPId=@p0", id).Rows)
+                foreach (DataRow d in Query("SELECT Id, ItemId FROM POS_AdjustPriceDetail WHERE AdjPId=@p0", id).Rows)
+                    Execute("UPDATE POS_Item SET " + set + ", SysUpdateTime=datetime('now','localtime') WHERE id=@p0 AND StoreId=@p2", d["ItemId"], d["Id"], s["ApplyStoreId"]);
+            Execute("UPDATE POS_AdjustPriceH SET AdjPStatuts='1', ApproedDate=datetime('now','localtime'), SysUpdateTime=datetime('now','localtime') WHERE Id=@p0", id);
+            Console.WriteLine("price sheet {0} ({1}) in effect", head.Rows[0]["AdjPNo"], type);
+            return Ok(id);
+        }
+
+        // 生产: each line's item is made (formulaType 0, combined) from its recipe (POS_Itemformula) or taken apart into it (1, split):
+        // the item's stock and its components' (itemQty each) move against each other, a POS_StockLedger row a move.
+        private object Produce(string storeId, JObject req)
+        {
+            decimal sign = req.Value<string>("formulaType") == "1" ? -1 : 1;
+            string id = Guid.NewGuid().ToString("N"), no = "SC" + DateTime.Now.ToString("yyMMddHHmmssfff");
+            List<JObject> lines = (req["posFormulahList"] ?? new JArray()).Cast<JObject>().ToList();
+            foreach (JObject f in lines)
+                if (Query("SELECT 1 FROM POS_Itemformula WHERE storeId=@p0 AND pitemId=@p1 AND IFNULL(isDelete,0)=0", storeId, f.Value<string>("itemId")).Rows.Count == 0) return Fail("1", string.Format("商品[{0}]没有配方", f.Value<string>("itemCode")));
+            foreach (JObject f in lines)
+            {
+                decimal qty = Dec(f, "itemQty");
+                MoveStock(storeId, f.Value<string>("itemId"), f.Value<string>("itemCode"), sign * qty, "FM", id, no, f.Value<string>("retailPrice"));
+                foreach (DataRow c in Query("SELECT F.itemId, F.itemCode, F.itemQty, I.PurchasePrice FROM POS_Itemformula F LEFT JOIN POS_Item I ON I.id=F.itemId AND I.StoreId=F.storeId WHERE F.storeId=@p0 AND F.pitemId=@p1 AND IFNULL(F.isDelete,0)=0", storeId, f.Value<string>("itemId")).Rows)
+                    MoveStock(storeId, c["itemId"].ToString(), c["itemCode"].ToString(), -sign * qty * Convert.ToDecimal(c["itemQty"]), "FM", id, no, c["PurchasePrice"].ToString());
+            }
+            Console.WriteLine("production {0} of store {1}: {2} lines", no, storeId, lines.Count);
+            return Ok(no);
         }
 
         private void MoveStock(string storeId, string itemId, string itemCode, decimal qty, string transType, string transId, string transNo, string price)
