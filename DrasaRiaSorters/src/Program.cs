@@ -13,6 +13,8 @@ namespace DrasaRia.Sorters
         [STAThread]
         static void Main()
         {
+            // The local databases, connection strings and upgrade, as the POS's start prepares them.
+            Pos.Program.Prepare();
             new Application().Run(new WinLogin());
         }
     }
