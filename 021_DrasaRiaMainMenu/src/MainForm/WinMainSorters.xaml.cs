@@ -790,12 +790,12 @@ namespace DrasaRia.MainMenu.MainForm
         }
 
         /// <summary>
-        /// This builds every line with mode "1". It selects the first line only when that line is
+        /// This builds every line of the chosen status with mode "1". It selects the first line only when that line is
         /// pending (4). Because of the ordering, that line exists whenever any pending line exists.
         /// </summary>
         public void GetForDetailInfoList()
         {
-            string outStatusStr = "";
+            string outStatusStr = this.cmdDetailStateList.SelectedValue.ToString();
             List<SortingDetailInfoMaster> CurrentSortingDetailInfoListObj = new List<SortingDetailInfoMaster>();
             if (!string.IsNullOrEmpty(outStatusStr))
             {
@@ -966,7 +966,7 @@ namespace DrasaRia.MainMenu.MainForm
                 StackPalDetailSortersinfo.Children.Clear();
                 return;
             }
-            string outStatusStr = "";
+            string outStatusStr = this.cmdDetailStateList.SelectedValue.ToString();
             List<SortingDetailInfoMaster> CurrentSortingDetailInfoListObj = new List<SortingDetailInfoMaster>();
             if (!string.IsNullOrEmpty(outStatusStr))
             {
