@@ -73,8 +73,10 @@ namespace DrasaRia.SysManage.Entity
         // 以下由上面的设置值得出
         public ElecBrandType BrandType
         { get { ElecBrandType t; return Enum.TryParse(LinkElecBrand, true, out t) ? t : ElecBrandType.None; } }
+        // LinkChannel is a LinkChannelType value ("2", COM, as WinPageElecSetting saves it); the scale pages that save
+        // none (FrmElecSetting, FrmGuideElec) take a serial port, so none is COM.
         public LinkChannelType ChannelType
-        { get { return LinkChannel == "2" ? LinkChannelType.Channel2 : LinkChannelType.Channel1; } }
+        { get { LinkChannelType t; return Enum.TryParse(LinkChannel, true, out t) ? t : LinkChannelType.COM; } }
         public TransType TransType
         { get { return string.Compare(LinkElecScaleTransType, "ASK", true) == 0 ? TransType.Ask : TransType.Auto; } }
         public ElecOpenWin OpenWin
