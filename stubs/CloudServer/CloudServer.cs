@@ -154,6 +154,9 @@ namespace DrasaRia.CloudServer
             if (path == "/order/posHandoverh/checkPosHandoverh") return OpenShift(storeId, q("posId"));
             if (path == "/order/posHandoverh/addPosHandoverh") return AddShift(storeId, JObject.Parse(body));
             if (path == "/order/posHandoverh/queryhandoverdetail") return ShiftPage(storeId, q("posId"), FromMillis(q("starttime")), FromMillis(q("endtime")), q("param"), q("page"), q("limit"));
+            if (path == "/order/posHandoverh/countPosHandoverh") return ShiftFigures(storeId, q("handoverId"));
+            if (path == "/order/posHandoverh/finishHandover") return FinishShift(storeId, JObject.Parse(body));
+            if (path == "/order/posPreSalesh/editTableIsNewStatus") return HandleScanned(storeId, JObject.Parse(body));
             if (path == "/api/posPayactivity/getItemList") return JArray.FromObject(Query("SELECT * FROM pos_payactivity_item WHERE StoreId=@p0", storeId));
             if (path == "/api/common/updatePosclientVersion") return PosClientVersion(storeId, JObject.Parse(body));
             if (path == "/api/posStoreDayh/selectDaySettle") return DaySettle(storeId, q("fromDate"), q("toDate"), false);
@@ -398,8 +401,11 @@ namespace DrasaRia.CloudServer
         }
 
         // A life-service terminal's new shift (its login): kept open (Status 0) from now, under a code of the cloud's; the reply is the shift.
+        // A terminal has one open shift: a login while it is open goes on in it.
         private object AddShift(string storeId, JObject shift)
         {
+            JObject open = (JObject)OpenShift(storeId, shift.Value<string>("posid"));
+            if (open.Value<string>("data") != "True") return open;
             shift["startTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             shift["status"] = "0";
             shift["handoverCode"] = "JB" + DateTime.Now.ToString("yyMMddHHmmss");
@@ -413,17 +419,69 @@ namespace DrasaRia.CloudServer
         private object ShiftPage(string storeId, string posId, DateTime? from, DateTime? to, string param, string page, string limit)
         {
             int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) ? y : 20;
-            DataTable rows = Query("SELECT id, StoreId storeId, HandoverCode handoverCode, POSId posid, StaffId staffId, StaffCode staffCode, StaffName staffName, StartTime startTime, EndTime endTime, "
-                + "TTLSalesAmt ttlsalesAmt, TTLAmt ttlamt, TTLSalesTicket ttlsalesTicket, PettyCash pettyCash FROM POS_HandoverH WHERE StoreId=@p0 AND POSId=@p1 AND date(StartTime) BETWEEN @p2 AND @p3 "
+            DataTable rows = Query(ShiftColumns + "WHERE StoreId=@p0 AND POSId=@p1 AND date(StartTime) BETWEEN @p2 AND @p3 "
                 + "AND (IFNULL(@p4,'')='' OR HandoverCode=@p4 OR StaffCode=@p4) ORDER BY StartTime", storeId, posId ?? "", (from ?? DateTime.Today).ToString("yyyy-MM-dd"), (to ?? DateTime.Today).ToString("yyyy-MM-dd"), param);
+            JArray records = new JArray(rows.Rows.Cast<DataRow>().Skip((p - 1) * l).Take(l).Select(r => ShiftSales(storeId, r)));
+            return new JObject { ["code"] = "0", ["msg"] = "成功", ["records"] = records, ["total"] = rows.Rows.Count, ["size"] = l, ["current"] = p, ["pages"] = (rows.Rows.Count + l - 1) / l };
+        }
+
+        private const string ShiftColumns = "SELECT id, StoreId storeId, HandoverCode handoverCode, POSId posid, StaffId staffId, StaffCode staffCode, StaffName staffName, StartTime startTime, EndTime endTime, "
+            + "TTLSalesAmt ttlsalesAmt, TTLAmt ttlamt, TTLSalesTicket ttlsalesTicket, PettyCash pettyCash FROM POS_HandoverH ";
+
+        // A shift with its sales detail by item (itemDetailDtoList) and its payments by pay way (salesPayDtoList), summed over the shift's sales.
+        private JObject ShiftSales(string storeId, DataRow r)
+        {
             string ofShift = " JOIN POS_SalesH h ON h.Id=d.SalesId AND h.StoreId=d.StoreId WHERE h.StoreId=@p0 AND h.HandoverId=@p1 GROUP BY ";
-            JArray records = new JArray(rows.Rows.Cast<DataRow>().Skip((p - 1) * l).Take(l).Select(r => new JObject(JObject.FromObject(Row(r)).Properties())
+            return new JObject(JObject.FromObject(Row(r)).Properties())
             {
                 ["itemDetailDtoList"] = JArray.FromObject(Query("SELECT d.ItemId itemId, d.ItemName itemName, d.UnitName unitName, d.SalesPrice salesPrice, SUM(d.SalesQty) salesQty, SUM(d.SalesAmt) salesAmt "
                     + "FROM POS_SalesDetail d" + ofShift + "d.ItemId, d.ItemName, d.UnitName, d.SalesPrice", storeId, r["id"])),
                 ["salesPayDtoList"] = JArray.FromObject(Query("SELECT d.PayId payId, d.PayCode payCode, d.PayName payName, SUM(d.PayAmt) payAmt FROM POS_SalesPay d" + ofShift + "d.PayId, d.PayCode, d.PayName", storeId, r["id"]))
-            }));
-            return new JObject { ["code"] = "0", ["msg"] = "成功", ["records"] = records, ["total"] = rows.Rows.Count, ["size"] = l, ["current"] = p, ["pages"] = (rows.Rows.Count + l - 1) / l };
+            };
+        }
+
+        // 交班 of a life-service terminal: the shift with its figures summed over its sales (sales, returns, payments, and the cash
+        // it should hold: its petty cash and cash payments); errorCode is given, as the screen reads the shift only then.
+        private object ShiftFigures(string storeId, string handoverId)
+        {
+            DataTable shift = Query(ShiftColumns + "WHERE StoreId=@p0 AND id=@p1", storeId, handoverId ?? "");
+            if (shift.Rows.Count == 0) return Fail("1", "交班记录不存在");
+            JObject s = ShiftSales(storeId, shift.Rows[0]);
+            DataRow t = Query("SELECT IFNULL(SUM(CASE WHEN SalesAmt>=0 THEN SalesAmt END),0) amt, COUNT(CASE WHEN SalesAmt>=0 THEN 1 END) num, IFNULL(SUM(CASE WHEN SalesAmt<0 THEN -SalesAmt END),0) ret, "
+                + "COUNT(CASE WHEN SalesAmt<0 THEN 1 END) retNum FROM POS_SalesH WHERE StoreId=@p0 AND HandoverId=@p1 AND IFNULL(IsDelete,0)=0", storeId, handoverId).Rows[0];
+            s["ttlsalesAmt"] = Convert.ToDecimal(t["amt"]);
+            s["ttlsalesTicket"] = Convert.ToInt32(t["num"]);
+            s["ttlreturntAmt"] = Convert.ToDecimal(t["ret"]);
+            s["ttlreturntTicket"] = Convert.ToInt32(t["retNum"]);
+            s["ttlturnoverAmt"] = Convert.ToDecimal(t["amt"]) - Convert.ToDecimal(t["ret"]);
+            s["ttlamt"] = s["salesPayDtoList"].Sum(x => x.Value<decimal?>("payAmt") ?? 0);
+            s["ttlcash"] = (s.Value<decimal?>("pettyCash") ?? 0) + s["salesPayDtoList"].Where(x => x.Value<string>("payCode") == "RB").Sum(x => x.Value<decimal?>("payAmt") ?? 0);
+            return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = s.ToString(Formatting.None) };
+        }
+
+        // The terminal hands its open shift over: it is kept with the figures the till sends and the cash counted, ends now (the
+        // cloud's time) and is no longer open.
+        private object FinishShift(string storeId, JObject shift)
+        {
+            if (Query("SELECT 1 FROM POS_HandoverH WHERE StoreId=@p0 AND id=@p1 AND Status='0'", storeId, shift.Value<string>("id") ?? "").Rows.Count == 0) return Fail("1", "班次不存在或已交班");
+            shift["status"] = "1";
+            shift["endTime"] = shift["postingTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            Upload(storeId, new JObject { ["allDataList"] = new JArray { Part("POS_HandoverH", new[] { shift }) } });
+            return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = shift.ToString(Formatting.None) };
+        }
+
+        // 扫码订单 handled (FrmHandleOrder): the lines a customer scanned onto the table's open order (isDetailNew 1) that the till
+        // names are no longer new, so the table (isNew in the table page) no longer waits.
+        private object HandleScanned(string storeId, JObject req)
+        {
+            DataTable order = Query("SELECT o.id, o.body FROM pos_store_table t JOIN cloud_table_order o ON o.id=t.preSalesId AND o.status='open' WHERE t.StoreId=@p0 AND t.id=@p1", storeId, req.Value<string>("tableId") ?? "");
+            if (order.Rows.Count == 0) return Fail("1", "桌台订单不存在");
+            JObject body = JObject.Parse(order.Rows[0]["body"].ToString());
+            List<string> ids = (req["preSalesDetailId"] ?? new JArray()).Values<string>().ToList();
+            foreach (JObject line in (body["posPreSalesdetailList"] ?? new JArray()).Where(x => ids.Contains(x.Value<string>("id"))))
+                line["isDetailNew"] = "0";
+            Execute("UPDATE cloud_table_order SET body=@p1 WHERE id=@p0", order.Rows[0]["id"], body.ToString(Formatting.None));
+            return Ok(ids.Count);
         }
         #endregion
 
@@ -1096,7 +1154,9 @@ namespace DrasaRia.CloudServer
             string where = "t.StoreId=@p0 AND IFNULL(t.isDelete,0)=0 AND (@p1 IS NULL OR @p1='' OR t.areaId=@p1) AND (@p2 IS NULL OR @p2='' OR t.tableName LIKE '%'||@p2||'%')"
                 + " AND (@p3 IS NULL OR @p3='' OR t.isDisable=@p3) AND (@p4 IS NULL OR @p4='' OR t.status=@p4)";
             int total = Convert.ToInt32(Query("SELECT COUNT(*) FROM pos_store_table t WHERE " + where, storeId, areaId, tableName, isDisable, status).Rows[0][0]);
-            DataTable rows = Query(string.Format("SELECT t.*, o.salesAmt AS realSalesAmt FROM pos_store_table t LEFT JOIN cloud_table_order o ON o.id=t.preSalesId WHERE {0} ORDER BY t.lineNo LIMIT {1} OFFSET {2}", where, l, (p - 1) * l),
+            // isNew: the table's open order (kept as compact JSON) has lines a customer scanned that the till has not handled.
+            DataTable rows = Query(string.Format("SELECT t.*, o.salesAmt AS realSalesAmt, CASE WHEN o.status='open' AND o.body LIKE '%\"isDetailNew\":\"1\"%' THEN '1' ELSE '0' END isNew "
+                + "FROM pos_store_table t LEFT JOIN cloud_table_order o ON o.id=t.preSalesId WHERE {0} ORDER BY t.lineNo LIMIT {1} OFFSET {2}", where, l, (p - 1) * l),
                 storeId, areaId, tableName, isDisable, status);
             // A page reply carries its paging at the top (the caller reads total, current, pages, size, records there).
             return new JObject { ["code"] = "0", ["msg"] = "成功", ["current"] = p, ["pages"] = (total + l - 1) / l, ["size"] = l, ["total"] = total, ["records"] = JArray.FromObject(rows) };
