@@ -31,8 +31,12 @@ namespace DrasaRia.MainMenu
 
         private void BindTables()
         {
-            List<StoreTable> lstTable = SysConfig.GetInstance().lstStoreTableSys;
-            dgvTable.DataSource = lstTable == null ? new List<StoreTable>() : lstTable.ToList();
+            List<StoreTable> lstTable = (SysConfig.GetInstance().lstStoreTableSys ?? new List<StoreTable>()).ToList();
+            // 云端桌台中有未处理扫码商品的(isNew),没有推送时也列出
+            ResultModel<TableResultComData> rm = APITableBLL.GetTableList(string.Format("storeId={0}&page=1&limit=1000&isDisable=0", StoreId));
+            if (rm != null && rm.IsSuccess && rm.Data != null && !string.IsNullOrEmpty(rm.Data.records))
+                lstTable.AddRange((new JsonFile<List<StoreTable>>().GetInstanceByStr(rm.Data.records) ?? new List<StoreTable>()).Where(t => t.isNew == "1" && !lstTable.Any(p => p.id == t.id)));
+            dgvTable.DataSource = lstTable;
             BindItems();
         }
 
