@@ -199,6 +199,43 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posSpecs/getSpecsInfo") return Ok(new JObject { ["posSpecsgroupList"] = JArray.FromObject(Query("SELECT Id value, GroupName label FROM POS_SpecsGroup WHERE StoreId=@p0 AND SpecsType=@p1 AND IFNULL(IsDelete,0)=0 ORDER BY Id", storeId, q("specsType"))),
                 ["specList"] = JArray.FromObject(Query("SELECT R.SpecsGroupId value, S.SpecsCode specsCode, S.SpecsName label, S.Id specsId FROM POS_SpecsGroupRef R JOIN POS_Specs S ON S.Id=R.SpecsId AND S.StoreId=R.StoreId "
                 + "WHERE R.StoreId=@p0 AND S.SpecsType=@p1 AND IFNULL(R.IsDelete,0)=0 AND IFNULL(S.IsDelete,0)=0 ORDER BY S.SpecsCode", storeId, q("specsType"))) });
+            // 新增 of a colour or size (FrmColorSizeAdd, FrmDictionariesEdit): the spec (POS_Specs, under the id the till made or a new one), put in the group it names;
+            // the store's groups of a type (the page itself); a group takes the specs it is sent that it lacks (POS_SpecsGroupRef).
+            void link(string group, string spec) => Execute("INSERT INTO POS_SpecsGroupRef(Id,SpecsCode,SpecsGroupId,IsDelete,SpecsId,StoreId,CreatedTime,SysUpdateTime) SELECT @p0,SpecsCode,@p1,0,Id,StoreId,datetime('now','localtime'),datetime('now','localtime') "
+                + "FROM POS_Specs WHERE StoreId=@p2 AND Id=@p3 AND EXISTS(SELECT 1 FROM POS_SpecsGroup WHERE StoreId=@p2 AND Id=@p1) AND NOT EXISTS(SELECT 1 FROM POS_SpecsGroupRef WHERE StoreId=@p2 AND SpecsGroupId=@p1 AND SpecsId=@p3 AND IFNULL(IsDelete,0)=0)",
+                Guid.NewGuid().ToString("N"), group, storeId, spec);
+            if (path == "/api/posSpecs/addSpec")
+            {
+                JObject spec = JObject.Parse(body);
+                spec["id"] = string.IsNullOrEmpty(spec.Value<string>("id")) ? Guid.NewGuid().ToString("N") : spec.Value<string>("id");
+                Upload(storeId, new JObject { ["allDataList"] = new JArray { Part("POS_Specs", new[] { With(spec, new Dictionary<string, object> { ["IsDelete"] = 0 }) }) } });
+                link(spec.Value<string>("groupId"), spec.Value<string>("id"));
+                return Ok(spec.Value<string>("id"));
+            }
+            if (path == "/api/posSpecsgroup/page")
+            {
+                int p = Math.Max(1, int.TryParse(q("page"), out int x) ? x : 1), l = int.TryParse(q("limit"), out int y) && y > 0 ? y : 20;
+                DataTable groups = Query("SELECT Id id, GroupName groupName, SpecsType specsType FROM POS_SpecsGroup WHERE StoreId=@p0 AND SpecsType=@p1 AND IFNULL(IsDelete,0)=0 AND GroupName LIKE '%'||IFNULL(@p2,'')||'%' ORDER BY Id", storeId, q("specsType"), q("param"));
+                return new JObject { ["code"] = "0", ["msg"] = "成功", ["total"] = groups.Rows.Count, ["size"] = l, ["current"] = p, ["pages"] = (groups.Rows.Count + l - 1) / l, ["records"] = new JArray(JArray.FromObject(groups).Skip((p - 1) * l).Take(l)) };
+            }
+            if (path == "/api/posSpecsgroupref/operation")
+            {
+                JObject group = JObject.Parse(body);
+                foreach (JToken spec in group["specsIds"] ?? new JArray()) link(group.Value<string>("specsGroupId"), (string)spec);
+                return Ok(group.Value<string>("specsGroupId"));
+            }
+            // A clothing store's item editor (FrmAddClorthesNew saves to the cloud first): the style (POS_ItemSpu) and its items (POS_Item, a colour and size each)
+            // under the ids the till made; an opening stock (isInitStock) is booked into the cloud's stock (TransType I, as the till books it).
+            if (path == "/api/posItemspu/addItemSpu")
+            {
+                JObject save = JObject.Parse(body);
+                JObject spu = (JObject)save["itemSpu"];
+                List<JObject> items = (save["itemList"] ?? new JArray()).Select(i => With((JObject)i, new Dictionary<string, object> { ["IsDelete"] = 0 })).ToList();
+                Upload(storeId, new JObject { ["allDataList"] = new JArray { Part("POS_ItemSpu", new[] { spu }), Part("POS_Item", items) } });
+                foreach (JObject i in items.Where(i => save.Value<bool>("isInitStock") && Dec(i, "initStock") > 0))
+                    MoveStock(storeId, i.Value<string>("id"), i.Value<string>("itemCode"), Dec(i, "initStock"), "I", spu.Value<string>("id"), spu.Value<string>("spuCode"), i.Value<string>("purchasePrice"));
+                return Ok(spu.Value<string>("id"));
+            }
             // Life-service tables (FrmXxMain): areas, tables.
             if (path == "/api/posStoreArea/findList") return AreaList(storeId);
             if (path == "/api/posStoreTable/findPage") return TablePage(storeId, q("areaId"), q("tableName"), q("isDisable"), q("status"), q("page"), q("limit"));
