@@ -194,16 +194,17 @@ SELECT column1 || '_' || column3, '1', column1, column2, 0, 0, column3, column4,
     ('B0', 100, 'BUYAMT', '次数', '次数:{0}', 9, 0, 1),
     ('B0', 110, 'TOTALTIMES', '备注', '备注:{0}', 9, 0, 1),
     ('B0', 120, 'CSPLIT', '分隔线', '', 9, 0, 1));
--- M100, the amount label that a return by receipt prints (CommonLablePrint.doPrintAmt reads these four rows by name;
--- the page size 40 x 30 mm is the label size it falls back to).
+-- M100, the amount label that a return by receipt and the pay screen's 打印应付款二维码 print (CommonLablePrint.doPrintAmt
+-- reads these four rows by name; the page size 40 x 30 mm is the label size it falls back to). Each field prints at its
+-- own X/Y, one under the other as the L0/T0 rows: shop name, the amount's QR code (content type 4), time and amount.
 INSERT INTO POS_PrintTemplate (Id, StoreId, DocType, ItemNo, LineNo, ContentType, ContentName, ContentRemark, SrcContent, FixedMode, IsLineHead, IsEditContent, Content,
-    IsEditFontSize, FontSize, IsEditTextAlign, TextAlign, IsEditWidth, WidthPercent, HeightPercent, IsEditWrap, IsWrap, IsEditPrint, IsPrint, IsEditXY, IsDelete, IsUpload, IsBold, PageWidth, PageHeight, LastUpdateTime)
-SELECT 'M100_' || column2, '1', 'M100', column1, 0, 0, column2, column3, '', 4, 0, 1, '',
-    1, column4, 1, 1, 0, 100, 0, 0, 0, 1, column5, 1, 0, 0, 0, 40, 30, datetime('now', 'localtime') FROM (VALUES
-    (10, 'SHOPNAME', '店铺名称', 9, 1),
-    (20, 'QRCODE', '二维码', 9, 0),
-    (30, 'PRODUCTTIME', '日期', 8, 1),
-    (40, 'TOTAL', '总金额', 12, 1));
+    IsEditFontSize, FontSize, IsEditTextAlign, TextAlign, IsEditWidth, WidthPercent, HeightPercent, IsEditWrap, IsWrap, IsEditPrint, IsPrint, IsEditXY, X, Y, IsDelete, IsUpload, IsBold, PageWidth, PageHeight, LastUpdateTime)
+SELECT 'M100_' || column2, '1', 'M100', column1, 0, column6, column2, column3, '', 4, 0, 1, '',
+    1, column4, 1, 1, 0, column7, column8, 0, 0, 1, column5, 1, column9, column10, 0, 0, 0, 40, 30, datetime('now', 'localtime') FROM (VALUES
+    (10, 'SHOPNAME', '店铺名称', 9, 1, 0, 151, 16, 0, 0),
+    (20, 'QRCODE', '二维码', 9, 1, 4, 44, 44, 56, 20),
+    (30, 'PRODUCTTIME', '日期', 8, 1, 0, 151, 16, 0, 68),
+    (40, 'TOTAL', '总金额', 12, 1, 0, 151, 20, 0, 84));
 -- L0 (40 x 30 mm item label) and T0 (shelf tag, page size 0: it prints at the LabelSetting size TagLabelWidth/TagLabelHeight,
 -- 75 x 40 mm from the upgrade, which 标签设计 saves there and in POS.INI TagLabelWidth1/TagLabelHeight1), the label templates the label print screen (标签打印)
 -- reads by name (CommonPrintItem.innerComboTagData looks up every ContentName below); shop name, item name,
