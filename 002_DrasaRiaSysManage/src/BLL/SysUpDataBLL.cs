@@ -990,8 +990,8 @@ namespace DrasaRia.SysManage.BLL
             string[] labelDefaults = { "TagLabelWidth", "75", "TagLabelHeight", "40", "TagLabelMarginLeft", "0", "TagLabelMarginTop", "0",
                 "ItemLabelWidth", "0", "ItemLabelHeight", "0", "ItemLabelMarginLeft", "0", "ItemLabelMarginTop", "0", "PreLabelWidth", "0",
                 "PreLabelHeight", "0", "AmtLabelWidth", "0", "AmtLabelHeight", "0", "CurSelectTagTemplate", "T0", "CurSelectLabelTemplate", "L0",
-                "CurSelectPreLabel", "", "TagLabelFontType", "", "TagLabelCurrencyFlag", "", "TagBarcodeType", "0", "LabelBarcodeType", "0",
-                "PreBarcodeType", "0", "AmtBarcodeType", "0", "ShowTagBarcodeLabel", "N", "ShowLabelBarcodeLabel", "N", "ShowPreBarcodeLabel", "N",
+                "CurSelectPreLabel", "", "TagLabelFontType", "", "TagLabelCurrencyFlag", "", "TagBarcodeType", "16", "LabelBarcodeType", "16",
+                "PreBarcodeType", "16", "AmtBarcodeType", "16", "ShowTagBarcodeLabel", "N", "ShowLabelBarcodeLabel", "N", "ShowPreBarcodeLabel", "N",
                 "ShowAmtBarcodeLabel", "N", "TagLabelCompatibleMode", "N", "LabelCompatibleMode", "N", "PrepackLabelCompatibleMode", "N", "AmtLabelCompatibleMode", "N" };
             for (int i = 0; i < labelDefaults.Length; i += 2)
             {
