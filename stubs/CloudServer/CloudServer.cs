@@ -162,6 +162,13 @@ namespace DrasaRia.CloudServer
                 JObject req = JObject.Parse(body);
                 return DaySettle(storeId, req.Value<string>("fromDate"), req.Value<string>("toDate"), true);
             }
+            if (path == "/api/posStoreDayh/pageByPos") return DayEndPage(storeId, q("fromDate"), q("toDate"), q("page"), q("limit"));
+            // 盘点 (FrmCloudTakeNew, FrmCloudTakeAdd): the store's open plan, a new plan; a sheet of the plan saved with its lines, the sheets, a sheet's lines.
+            if (path.StartsWith("/api/posStktakeplan/" + storeId + "/")) return Ok(Query("SELECT body FROM cloud_stkplan WHERE storeId=@p0 AND stkStatus='0'", storeId).Rows.Cast<DataRow>().Select(r => JObject.Parse(r[0].ToString())).FirstOrDefault());
+            if (path == "/api/posStktakeplan/addPlan") return AddStkPlan(storeId, JObject.Parse(body));
+            if (path == "/api/posStktakeplan/addStk" || path == "/api/posStksheeth/edit") return SaveStkSheet(storeId, JObject.Parse(body));
+            if (path == "/api/posStksheeth/page") return StkSheetPage(storeId, request.QueryString);
+            if (path.StartsWith("/api/posStksheetdetail/") && StkSheetLines(storeId, path.Substring(23)) is object lines) return lines;
             // Stock flows: purchase receipt (进货), transfer (调拨) and its receipt (货流通知), loss (报损), the cloud's stock.
             if (path == "/api/posStockflowrh/doStockFlowMgr") return StockFlow(JObject.Parse(body));
             if (path == "/api/posStockflowrh/getInStoreByTransferTag") return ChainStores(q("outStoreId"));
@@ -718,6 +725,20 @@ namespace DrasaRia.CloudServer
             return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = day };
         }
 
+        // The store's day ends that overlap the range, the last first; each lists the payments of the store's sales, in
+        // one order (the list's columns), summed over its own range.
+        private object DayEndPage(string storeId, string from, string to, string page, string limit)
+        {
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            const string where = " FROM cloud_dayend WHERE storeId=@p0 AND fromDate<=@p2 AND toDate>=@p1";
+            int total = Convert.ToInt32(Query("SELECT COUNT(*)" + where, storeId, from, to).Rows[0][0]);
+            JArray records = JArray.FromObject(Query(string.Format("SELECT rowid id, storeId, fromDate startDate, toDate endDate, createdTime{0} ORDER BY toDate DESC LIMIT {1} OFFSET {2}", where, l, (p - 1) * l), storeId, from, to));
+            foreach (JObject r in records)
+                r["posStoreDaydetailList"] = JArray.FromObject(Query("SELECT PayCode payCode, MAX(PayName) payName, SUM(CASE WHEN CreatedTime BETWEEN @p1 AND @p2 THEN PayAmt ELSE 0 END) payAmt "
+                    + "FROM POS_SalesPay WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 GROUP BY PayCode ORDER BY PayCode", storeId, r.Value<string>("startDate"), r.Value<string>("endDate")));
+            return Ok(new JObject { ["total"] = total, ["size"] = l, ["current"] = p, ["pages"] = (total + l - 1) / l, ["records"] = records });
+        }
+
         private object StoreInfo(string storeId)
         {
             DataTable store = Query("SELECT * FROM POS_Store WHERE Id=@p0", storeId);
@@ -823,6 +844,53 @@ namespace DrasaRia.CloudServer
             foreach (JObject r in records)
                 r["posStockflowdetailList"] = JArray.FromObject(Query("SELECT * FROM cloud_stockflowdetail WHERE stockFlowId=@p0 ORDER BY sortNo", r.Value<string>("id")));
             return new JObject { ["code"] = "0", ["total"] = total, ["size"] = l, ["current"] = p, ["pages"] = (total + l - 1) / l, ["records"] = records };
+        }
+
+        // 盘点: a plan (盘点计划) and its sheets (盘点单) are rows of cloud_stkplan and cloud_stksheet, each as the till sent it
+        // (body; a sheet with its lines) beside the columns the lists filter on. A store counts by one open plan (status 0).
+        private object AddStkPlan(string storeId, JObject plan)
+        {
+            if (Query("SELECT 1 FROM cloud_stkplan WHERE storeId=@p0 AND stkStatus='0'", storeId).Rows.Count > 0) return Fail("1", "存在未审核的盘点计划单,不允许新增");
+            Execute("INSERT INTO cloud_stkplan(id,storeId,stkNo,stkStatus,body) VALUES(@p0,@p1,@p2,'0',@p3)", plan.Value<string>("id"), storeId, plan.Value<string>("stkNo"), plan.ToString(Formatting.None));
+            return Ok(plan.Value<string>("id"));
+        }
+
+        // A new sheet, or a sheet edited with all its lines, of the store's open plan.
+        private object SaveStkSheet(string storeId, JObject sheet)
+        {
+            if (Query("SELECT 1 FROM cloud_stkplan WHERE storeId=@p0 AND id=@p1 AND stkStatus='0'", storeId, sheet.Value<string>("stkId")).Rows.Count == 0) return Fail("1", "盘点计划单不存在或已审核");
+            Execute("INSERT OR REPLACE INTO cloud_stksheet(id,storeId,stkId,stkSheetNo,createdTime,body) VALUES(@p0,@p1,@p2,@p3,IFNULL((SELECT createdTime FROM cloud_stksheet WHERE id=@p0),datetime('now','localtime')),@p4)",
+                sheet.Value<string>("id"), storeId, sheet.Value<string>("stkId"), sheet.Value<string>("stkSheetNo"), sheet.ToString(Formatting.None));
+            return Ok(sheet.Value<string>("id"));
+        }
+
+        // The store's sheets made in the range, the newest first, with their plan's number and status; by sheet number, plan number or an item counted.
+        private object StkSheetPage(string storeId, System.Collections.Specialized.NameValueCollection q)
+        {
+            int p = Math.Max(1, int.TryParse(q["page"], out int x) ? x : 1), l = int.TryParse(q["limit"], out int y) && y > 0 ? y : 20;
+            List<JObject> rows = Query("SELECT S.body, S.createdTime, P.stkNo, P.stkStatus FROM cloud_stksheet S JOIN cloud_stkplan P ON P.id=S.stkId AND P.storeId=S.storeId WHERE S.storeId=@p0 AND S.createdTime BETWEEN @p1 AND @p2"
+                + " AND S.stkSheetNo LIKE '%'||IFNULL(@p3,'')||'%' AND (IFNULL(@p4,'')='' OR P.stkNo=@p4) ORDER BY S.createdTime DESC", storeId, q["starttime"], q["endtime"], q["stkSheetNo"], q["stkNo"]).Rows.Cast<DataRow>()
+                .Select(r => { JObject s = JObject.Parse(r["body"].ToString()); s["stkno"] = r["stkNo"].ToString(); s["stkstatus"] = r["stkStatus"].ToString(); s["sysUpdateTime"] = r["createdTime"].ToString(); return s; })
+                .Where(s => string.IsNullOrEmpty(q["itemCode"]) || s["stkSheetdetails"].Any(d => d.Value<string>("itemCode") == q["itemCode"])).ToList();
+            rows.ForEach(s => s.Remove("stkSheetdetails"));
+            return new JObject { ["code"] = "0", ["total"] = rows.Count, ["size"] = l, ["current"] = p, ["records"] = new JArray(rows.Skip((p - 1) * l).Take(l)) };
+        }
+
+        // A sheet's lines, each with the store's stock of the item on the cloud as its book quantity (itemqty, read as itemQty); null where the store has no such sheet.
+        private object StkSheetLines(string storeId, string id)
+        {
+            DataTable sheet = Query("SELECT body FROM cloud_stksheet WHERE storeId=@p0 AND id=@p1", storeId, id);
+            if (sheet.Rows.Count == 0) return null;
+            JObject s = JObject.Parse(sheet.Rows[0][0].ToString());
+            JArray lines = s["stkSheetdetails"] as JArray ?? new JArray();
+            foreach (JObject d in lines)
+            {
+                d["stkSheetId"] = id;
+                d["stkId"] = s["stkId"];
+                d["stkSheetNo"] = s["stkSheetNo"];
+                d["itemqty"] = Query("SELECT IFNULL(SUM(Qty),0) FROM POS_Stock WHERE StoreId=@p0 AND ItemId=@p1 AND IFNULL(IsDelete,0)=0", storeId, d.Value<string>("itemId")).Rows[0][0].ToString();
+            }
+            return Ok(lines);
         }
 
         private object ChainStores(string outStoreId)

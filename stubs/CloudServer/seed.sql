@@ -49,6 +49,9 @@ CREATE TABLE IF NOT EXISTS cloud_pay_order (sn TEXT PRIMARY KEY, storeId TEXT, t
 -- Stock flows (purchase receipts, transfers) and their lines; the stock they move is POS_Stock with POS_StockLedger.
 CREATE TABLE IF NOT EXISTS cloud_stockflowh (id TEXT PRIMARY KEY, orderNo TEXT, orderType TEXT, optType TEXT, transStatus TEXT, inStoreId TEXT, outStoreId TEXT, inStoreName TEXT, outStoreName TEXT, ttlQty TEXT, ttlAmt TEXT, prepayAmt TEXT, remark TEXT, createByCode TEXT, createdByTime TEXT, outByTime TEXT, inByTime TEXT, vendorName TEXT);
 CREATE TABLE IF NOT EXISTS cloud_stockflowdetail (id TEXT PRIMARY KEY, stockFlowId TEXT, itemId TEXT, itemCode TEXT, itemName TEXT, unitName TEXT, salesPrice TEXT, transPrice TEXT, transQty NUMERIC, freeQty NUMERIC, realTransQty NUMERIC, totalAmt TEXT, remark TEXT, sortNo INTEGER);
+-- Stock takes (盘点): plans and their sheets, each as the till sent it (body; a sheet with its lines).
+CREATE TABLE IF NOT EXISTS cloud_stkplan (id TEXT PRIMARY KEY, storeId TEXT, stkNo TEXT, stkStatus TEXT, body TEXT);
+CREATE TABLE IF NOT EXISTS cloud_stksheet (id TEXT PRIMARY KEY, storeId TEXT, stkId TEXT, stkSheetNo TEXT, createdTime TEXT, body TEXT);
 -- The chain the store may join: head store H1 and a second branch (store 1 becomes a branch with
 -- UPDATE POS_Store SET ParentId='H1' WHERE Id='1'), and the store's loss reasons (报损原因).
 INSERT INTO POS_Store (Id, StoreCode, StoreName, TradeType, StoreType, StoreVersionType, StoreSysCode, ExpiretionTime, isCheckPos, ParentId, Disabled, IsDelete, IsUpload, IsSys, createdTime, SysUpdateTime)
