@@ -498,6 +498,7 @@ namespace DrasaRia.StockManageUI
             this.dgvStkSheetH.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvStkSheetH.Name = "dgvStkSheetH";
             this.dgvStkSheetH.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStkSheetH_CellContentClick);
+            this.dgvStkSheetH.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvStkSheetH_DataBindingComplete);
             // 
             // panel3
             // 

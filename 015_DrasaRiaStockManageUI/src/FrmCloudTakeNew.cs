@@ -108,6 +108,17 @@ namespace DrasaRia.StockManageUI
         }
 
         /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue), so each row carries it, after every
+        /// binding (the grid binds again when its tab is shown).
+        /// </summary>
+        private void dgvStkSheetH_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewRow row in dgvStkSheetH.Rows)
+                foreach (DataGridViewLinkColumn link in dgvStkSheetH.Columns.OfType<DataGridViewLinkColumn>())
+                    row.Cells[link.Index].Value = link.Text;
+        }
+
+        /// <summary>
         /// //删除盘点单信息
         /// </summary>
         /// <param name="stkId"></param>
