@@ -157,10 +157,10 @@ namespace DrasaRia.StockManageUI
             // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.tabPage4);
-            this.tabControl1.Controls.Add(this.tabPage3);
-            this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Controls.Add(this.tabPage4);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabControl1_Selected);
@@ -1064,7 +1064,7 @@ namespace DrasaRia.StockManageUI
             // 
             // liq
             // 
-            this.liq.DataPropertyName = "liq";
+            this.liq.DataPropertyName = "ProfitQty";
             this.liq.HeaderText = "盈亏数量";
             this.liq.Name = "liq";
             this.liq.ReadOnly = true;
