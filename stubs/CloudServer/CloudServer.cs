@@ -172,6 +172,10 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posStktakeplan/addStk" || path == "/api/posStksheeth/edit") return SaveStkSheet(storeId, JObject.Parse(body));
             if (path == "/api/posStksheeth/page") return StkSheetPage(storeId, request.QueryString);
             if (path.StartsWith("/api/posStksheetdetail/") && StkSheetLines(storeId, path.Substring(23)) is object lines) return lines;
+            // 盘点结果 (its tab, 审核): the plan's counted items against the cloud's stock, the plan's state, its audit.
+            if (path == "/api/posStktakeplan/approveV2") return StkResults(storeId, request.QueryString);
+            if (path.StartsWith("/api/posStktakeplan/getPlanById/")) return Ok(Query("SELECT stkNo, stkStatus, '0' isDelete FROM cloud_stkplan WHERE storeId=@p0 AND id=@p1", storeId, path.Substring(path.LastIndexOf('/') + 1)).Rows.Cast<DataRow>().Select(Row).FirstOrDefault());
+            if (path == "/api/posStktakeplan/audit") return AuditStkPlan(storeId, JObject.Parse(body));
             // Stock flows: purchase receipt (进货), transfer (调拨) and its receipt (货流通知), loss (报损), the cloud's stock.
             if (path == "/api/posStockflowrh/doStockFlowMgr") return StockFlow(JObject.Parse(body));
             if (path == "/api/posStockflowrh/getInStoreByTransferTag") return ChainStores(q("outStoreId"));
@@ -990,6 +994,51 @@ namespace DrasaRia.CloudServer
                 d["itemqty"] = Query("SELECT IFNULL(SUM(Qty),0) FROM POS_Stock WHERE StoreId=@p0 AND ItemId=@p1 AND IFNULL(IsDelete,0)=0", storeId, d.Value<string>("itemId")).Rows[0][0].ToString();
             }
             return Ok(lines);
+        }
+
+        // The items counted by the plan's sheets, each with its counts summed and the store's stock on the cloud as book quantity.
+        private List<JObject> StkCounts(string storeId, string planId, string stkNo) =>
+            Query("SELECT body FROM cloud_stksheet WHERE storeId=@p0 AND stkId=@p1", storeId, planId).Rows.Cast<DataRow>()
+                .SelectMany(r => (JObject.Parse(r[0].ToString())["stkSheetdetails"] as JArray ?? new JArray()).Cast<JObject>()).Where(d => d.Value<string>("isDelete") != "1").GroupBy(d => d.Value<string>("itemId")).Select(g =>
+                {
+                    JObject d = g.First();
+                    decimal book = Convert.ToDecimal(Query("SELECT IFNULL(SUM(Qty),0) FROM POS_Stock WHERE StoreId=@p0 AND ItemId=@p1 AND IFNULL(IsDelete,0)=0", storeId, g.Key).Rows[0][0]), count = g.Sum(x => Dec(x, "countQty")), price = Dec(d, "PurchasePrice");
+                    return new JObject { ["id"] = g.Key, ["stkItemId"] = g.Key, ["stkItemCode"] = d["itemCode"], ["stkItemName"] = d["itemName"], ["cateCode"] = d["CateCode"], ["cateName"] = d["CateName"],
+                        ["stkImageQty"] = book, ["stkCountQty"] = count, ["purchasePrice"] = price, ["retailPrice"] = Dec(d, "RetailPrice"), ["untaxStkCountAmount"] = count * price, ["untaxStockAmt"] = book * price,
+                        ["stkId"] = planId, ["stkno"] = stkNo, ["storeId"] = storeId };
+                }).ToList();
+
+        // 盘点结果 of the store's open plan: a page of its counted items (by code or name), with the totals of all.
+        private object StkResults(string storeId, System.Collections.Specialized.NameValueCollection q)
+        {
+            DataTable plan = Query("SELECT stkNo FROM cloud_stkplan WHERE storeId=@p0 AND id=@p1 AND stkStatus='0'", storeId, q["id"]);
+            if (plan.Rows.Count == 0) return Fail("1", "盘点计划单不存在或已审核");
+            int p = Math.Max(1, int.TryParse(q["page"], out int x) ? x : 1), l = int.TryParse(q["limit"], out int y) && y > 0 ? y : 20;
+            string f = q["nameOrCode"] ?? "";
+            List<JObject> rows = StkCounts(storeId, q["id"], plan.Rows[0][0].ToString()).Where(r => r.Value<string>("stkItemCode") == f || (r.Value<string>("stkItemName") ?? "").Contains(f)).ToList();
+            decimal Sum(string n) => rows.Sum(r => r.Value<decimal>(n));
+            JObject summary = new JObject { ["sumStockQty"] = Sum("stkImageQty"), ["sumCountQty"] = Sum("stkCountQty"), ["subStockQty"] = Sum("stkCountQty") - Sum("stkImageQty"), ["sumSubStockAmt"] = Sum("untaxStkCountAmount") - Sum("untaxStockAmt"),
+                ["sumCountAmount"] = Sum("untaxStkCountAmount"), ["sumImageAmount"] = Sum("untaxStockAmt"), ["sumUntaxStockAmt"] = Sum("untaxStockAmt") };
+            return Ok(new JObject { ["total"] = rows.Count, ["size"] = l, ["pages"] = (rows.Count + l - 1) / l, ["records"] = new JArray(rows.Skip((p - 1) * l).Take(l)), ["summary"] = summary });
+        }
+
+        // 审核: each counted item's stock becomes its count (a PD move, with its ledger row); with isLossZero the store's items not counted
+        // go to zero (isGreater: only those above zero); the plan is closed.
+        private object AuditStkPlan(string storeId, JObject req)
+        {
+            string id = req.Value<string>("id");
+            DataTable plan = Query("SELECT stkNo FROM cloud_stkplan WHERE storeId=@p0 AND id=@p1 AND stkStatus='0'", storeId, id);
+            if (plan.Rows.Count == 0) return Fail("1", "盘点计划单不存在或已审核");
+            string no = plan.Rows[0][0].ToString();
+            List<JObject> counts = StkCounts(storeId, id, no);
+            foreach (JObject c in counts.Where(c => c.Value<decimal>("stkCountQty") != c.Value<decimal>("stkImageQty")))
+                MoveStock(storeId, c.Value<string>("stkItemId"), c.Value<string>("stkItemCode"), c.Value<decimal>("stkCountQty") - c.Value<decimal>("stkImageQty"), "PD", id, no, c.Value<string>("purchasePrice"));
+            if (req.Value<string>("isLossZero") == "1")
+                foreach (DataRow s in Query("SELECT ItemId, ItemCode, Qty FROM POS_Stock WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND (Qty>0 OR (@p1<>'1' AND Qty<0))", storeId, req.Value<string>("isGreater") ?? "0").Rows)
+                    if (!counts.Any(c => c.Value<string>("stkItemId") == s["ItemId"].ToString())) MoveStock(storeId, s["ItemId"].ToString(), s["ItemCode"].ToString(), -Convert.ToDecimal(s["Qty"]), "PD", id, no, "0");
+            Execute("UPDATE cloud_stkplan SET stkStatus='1' WHERE id=@p0", id);
+            Console.WriteLine("stock take {0} of store {1} audited: {2} items", no, storeId, counts.Count);
+            return Ok(id);
         }
 
         private object ChainStores(string outStoreId)
