@@ -991,10 +991,14 @@ namespace DrasaRia.CloudServer
                 d["stkSheetId"] = id;
                 d["stkId"] = s["stkId"];
                 d["stkSheetNo"] = s["stkSheetNo"];
-                d["itemqty"] = Query("SELECT IFNULL(SUM(Qty),0) FROM POS_Stock WHERE StoreId=@p0 AND ItemId=@p1 AND IFNULL(IsDelete,0)=0", storeId, d.Value<string>("itemId")).Rows[0][0].ToString();
+                d["itemqty"] = StockOf(storeId, d.Value<string>("itemId")).ToString();
             }
             return Ok(lines);
         }
+
+        // The store's stock of an item on the cloud (a 盘点 line's book quantity).
+        private decimal StockOf(string storeId, string itemId) =>
+            Convert.ToDecimal(Query("SELECT IFNULL(SUM(Qty),0) FROM POS_Stock WHERE StoreId=@p0 AND ItemId=@p1 AND IFNULL(IsDelete,0)=0", storeId, itemId).Rows[0][0]);
 
         // The items counted by the plan's sheets, each with its counts summed and the store's stock on the cloud as book quantity.
         private List<JObject> StkCounts(string storeId, string planId, string stkNo) =>
@@ -1002,7 +1006,7 @@ namespace DrasaRia.CloudServer
                 .SelectMany(r => (JObject.Parse(r[0].ToString())["stkSheetdetails"] as JArray ?? new JArray()).Cast<JObject>()).Where(d => d.Value<string>("isDelete") != "1").GroupBy(d => d.Value<string>("itemId")).Select(g =>
                 {
                     JObject d = g.First();
-                    decimal book = Convert.ToDecimal(Query("SELECT IFNULL(SUM(Qty),0) FROM POS_Stock WHERE StoreId=@p0 AND ItemId=@p1 AND IFNULL(IsDelete,0)=0", storeId, g.Key).Rows[0][0]), count = g.Sum(x => Dec(x, "countQty")), price = Dec(d, "PurchasePrice");
+                    decimal book = StockOf(storeId, g.Key), count = g.Sum(x => Dec(x, "countQty")), price = Dec(d, "PurchasePrice");
                     return new JObject { ["id"] = g.Key, ["stkItemId"] = g.Key, ["stkItemCode"] = d["itemCode"], ["stkItemName"] = d["itemName"], ["cateCode"] = d["CateCode"], ["cateName"] = d["CateName"],
                         ["stkImageQty"] = book, ["stkCountQty"] = count, ["purchasePrice"] = price, ["retailPrice"] = Dec(d, "RetailPrice"), ["untaxStkCountAmount"] = count * price, ["untaxStockAmt"] = book * price,
                         ["stkId"] = planId, ["stkno"] = stkNo, ["storeId"] = storeId };
