@@ -191,6 +191,7 @@ namespace DrasaRia.StockManageUI
             this.dgvSheetItem.AutoGenerateColumns = false;
             this.dgvSheetItem.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSheetItem_CellContentClick);
             this.dgvSheetItem.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSheetItem_CellEndEdit);
+            this.dgvSheetItem.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvSheetItem_DataBindingComplete);
             // 
             // Seq
             // 

@@ -103,7 +103,8 @@ namespace DrasaRia.StockManageUI
             int seq = 1;
             lstDetail.ForEach(p => p.Seq = seq++);
             dgvSheetItem.DataSource = null;
-            dgvSheetItem.DataSource = lstDetail;
+            // A new list each time: rebinding the same list kept the grid's old position, past the end after a delete.
+            dgvSheetItem.DataSource = lstDetail.ToList();
             lblCount.Text = lstDetail.Sum(p => p.countQty).ToString();
         }
 
@@ -180,6 +181,15 @@ namespace DrasaRia.StockManageUI
                 lstDetail.RemoveAt(e.RowIndex);
                 Bind();
             }
+        }
+
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue), so each row carries it, after every binding.
+        /// </summary>
+        private void dgvSheetItem_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewRow row in dgvSheetItem.Rows)
+                row.Cells[Operation.Index].Value = Operation.Text;
         }
 
         private void dgvSheetItem_CellEndEdit(object sender, DataGridViewCellEventArgs e)
