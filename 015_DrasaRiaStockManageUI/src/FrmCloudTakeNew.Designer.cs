@@ -513,7 +513,6 @@ namespace DrasaRia.StockManageUI
             this.panel3.Controls.Add(this.btndifference);
             this.panel3.Controls.Add(this.btnExcel1);
             this.panel3.Controls.Add(this.btnChink);
-            this.panel3.Controls.Add(this.btnCall);
             this.panel3.Controls.Add(this.btnUpdate);
             this.panel3.Controls.Add(this.btnRenovate);
             this.panel3.Controls.Add(this.btnQury);
@@ -570,10 +569,11 @@ namespace DrasaRia.StockManageUI
             // 
             // btnCall
             // 
-            this.btnCall.Location = new System.Drawing.Point(485, 6);
-            this.btnCall.Size = new System.Drawing.Size(60, 30);
+            this.btnCall.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCall.Location = new System.Drawing.Point(964, 0);
+            this.btnCall.Size = new System.Drawing.Size(60, 20);
             this.btnCall.Name = "btnCall";
-            this.btnCall.Text = "调用";
+            this.btnCall.Text = "关闭";
             this.btnCall.Click += new System.EventHandler(this.btnCall_Click);
             // 
             // btnChink
@@ -1244,6 +1244,7 @@ namespace DrasaRia.StockManageUI
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.Controls.Add(this.btnCall);
             this.Controls.Add(this.tabControl1);
             this.KeyPreview = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
