@@ -188,7 +188,8 @@ namespace DrasaRia.SysManageUI
                 LinkElecAccum = "N",
                 LinkElecOpenWin = "N",
                 LinkElecAutoConfirm = "N",
-                LinkElecScaleTransType = cmbScaleTransType.SelectedValue + "",
+                // WeightHelper reads a scale's own upload (自动上传) as Zi; its Auto polls the scale.
+                LinkElecScaleTransType = "AUTO".Equals(cmbScaleTransType.SelectedValue) ? TransType.Zi.ToString() : cmbScaleTransType.SelectedValue + "",
                 LinkElecTimeInterval = 100,
                 LinkStableWeight = "Y",
                 LinkChannel = "2"

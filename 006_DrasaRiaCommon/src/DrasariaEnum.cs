@@ -771,8 +771,6 @@ namespace DrasaRia.Common
     /// </summary>
     public enum TransType
     {
-        // The scale's own upload (WeightHelper's name for 自动传输); placed first so ToString() still gives Auto.
-        Zi = Auto,
         /// <summary>
         /// 自动传输
         /// </summary>
@@ -781,7 +779,11 @@ namespace DrasaRia.Common
         /// <summary>
         /// 提示传输
         /// </summary>
-        Ask = 1
+        Ask = 1,
+        /// <summary>
+        /// 自主传送 (WeightHelper reads what the scale sends by itself; its Auto polls the scale)
+        /// </summary>
+        Zi = 2,
     };
 
     /// <summary>

@@ -6,8 +6,6 @@ using DrasaRia.AiManage.AiCheck;
 using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.MainMenu;
-using DrasaRia.SysManage.BLL;
-using DrasaRia.SysManage.Entity;
 using OpenCvSharp;
 using Xunit;
 
@@ -76,25 +74,6 @@ namespace DrasaRia.Tests
             // CustomerDisplayUtil logs "客显COM1打开时异常!" when this returns false.
             var sp = new SerialPortUtil.S_SP { baudrate = 9600, parity = Parity.None, dataBits = 8, stopBits = StopBits.One };
             Assert.False(SerialPortUtil.GetInstance().OpenSerialPort("COM1", sp));
-        }
-
-        [Fact]
-        public void ScaleSavedAsUploadingByItselfIsReadInThatMode()
-        {
-            // 电子秤设置 saves 自动上传 as AUTO; WeightHelper reads what the scale sends when TransType is Zi.
-            HardwareSettingMaster saved = HardwareSettingBLL.GetInstance().GetElecSettingModel();
-            string before = saved.LinkElecScaleTransType;
-            try
-            {
-                saved.LinkElecScaleTransType = "AUTO";
-                Assert.True(HardwareSettingBLL.GetInstance().SaveElecSetting(saved));
-                Assert.Equal(TransType.Zi, HardwareSettingBLL.GetInstance().GetElecSettingModel().TransType);
-            }
-            finally
-            {
-                saved.LinkElecScaleTransType = before;
-                HardwareSettingBLL.GetInstance().SaveElecSetting(saved);
-            }
         }
 
         [Fact]

@@ -78,7 +78,7 @@ namespace DrasaRia.SysManage.Entity
         public LinkChannelType ChannelType
         { get { LinkChannelType t; return Enum.TryParse(LinkChannel, true, out t) ? t : LinkChannelType.COM; } }
         public TransType TransType
-        { get { return string.Compare(LinkElecScaleTransType, "ASK", true) == 0 ? TransType.Ask : TransType.Auto; } }
+        { get { TransType t; return Enum.TryParse(LinkElecScaleTransType, true, out t) ? t : TransType.Auto; } }
         public ElecOpenWin OpenWin
         { get { return LinkElecOpenWin == "Y" ? ElecOpenWin.Open : ElecOpenWin.Close; } }
         public StableWeight StableType
