@@ -72,6 +72,13 @@ namespace DrasaRia.MainMenu
                     DrasaRiaMessageBox.ShowMsg("硬件设置保存失败");
                     return false;
                 }
+                // 登录时以本机POS.INI的钱箱、客显为准(CommonParamBLL.GetModel)
+                INIFile.GetInstance().IniWriteValue("POS", INIType.IsLinkCashBox, objHWMaster.LinkCashBox.ToString());
+                INIFile.GetInstance().IniWriteValue("POS", INIType.LinkCashBoxType, objHWMaster.LinkCashBoxType);
+                INIFile.GetInstance().IniWriteValue("POS", INIType.LinkCashBoxInst, objHWMaster.LinkCashBoxInst);
+                INIFile.GetInstance().IniWriteValue("POS", INIType.IsLinkCustScreen, objHWMaster.LinkCustScreen.ToString());
+                INIFile.GetInstance().IniWriteValue("POS", INIType.LinkCustScreenPort, objHWMaster.LinkCustScreenPort);
+                INIFile.GetInstance().IniWriteValue("POS", INIType.LinkCustScreenBaudRate, objHWMaster.LinkCustScreenBaudRate.ToString());
                 if (SysConfig.GetInstance().G_hardwareConfig == null)
                     SysConfig.GetInstance().G_hardwareConfig = objHWMaster;
                 SysConfig.GetInstance().G_hardwareConfig.LinkCashBox = objHWMaster.LinkCashBox;

@@ -79,6 +79,40 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void CustomerDisplaySetOnTheGuideIsKeptByTheLogin()
+        {
+            // 引导页-硬件设置 saves the display (FrmGuideHard.SaveHard); the login takes it from CommonParamBLL.GetModel(POS.INI).
+            INIFile ini = INIFile.GetInstance();
+            string[] keys = { "IsLinkCashBox", "LinkCashBoxType", "LinkCashBoxInst", "IsLinkCustScreen", "LinkCustScreenPort", "LinkCustScreenBaudRate" };
+            string[] before = System.Array.ConvertAll(keys, k => ini.IniReadValue("POS", k));
+            HardwareSettingMaster saved = HardwareSettingBLL.GetInstance().GetElecSettingModel();
+            try
+            {
+                using (var form = new FrmGuideHard())
+                {
+                    BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                    typeof(FrmGuideHard).GetMethod("FrmGuideHard_Load", flags).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                    // The port list is the machine's serial ports; this one stands for the display plugged in.
+                    var port = (ComboBox)form.Controls.Find("cmbCustScreenPort", true)[0];
+                    port.DataSource = new System.Collections.Generic.List<System.Collections.DictionaryEntry> { new System.Collections.DictionaryEntry("/dev/ttyUSB9", "/dev/ttyUSB9") };
+                    ((ComboBox)form.Controls.Find("cmbCustScreenBaudRate", true)[0]).SelectedValue = "9600";
+                    typeof(FrmGuideHard).GetField("isCustScreenThis", flags).SetValue(form, true);
+                    Assert.True((bool)typeof(FrmGuideHard).GetMethod("SaveHard", flags).Invoke(form, null));
+                }
+                var hw = CommonParamBLL.GetInstance().GetModel(ini.GetSysINIData()).hardwareConfig;
+                Assert.True(hw.LinkCustScreen);
+                Assert.Equal("/dev/ttyUSB9", hw.LinkCustScreenPort);
+                Assert.Equal(9600, hw.LinkCustScreenBaudRate);
+            }
+            finally
+            {
+                for (int i = 0; i < keys.Length; i++)
+                    ini.IniWriteValue("POS", keys[i], string.IsNullOrEmpty(before[i]) ? null : before[i]);
+                HardwareSettingBLL.GetInstance().SaveHWSettingMaster(saved);
+            }
+        }
+
+        [Fact]
         public void ScaleSavedAsUploadingByItselfIsReadInThatMode()
         {
             // 电子秤设置 saves 自动上传 as AUTO; WeightHelper reads what the scale sends when TransType is Zi.
