@@ -647,6 +647,33 @@ namespace DrasaRia.SysManageUI
 		}
 
 		/// <summary>
+		/// 开启钱箱(本机POS.INI,登录时以此为准)
+		/// </summary>
+		private void chkCashBox_Click(object sender, EventArgs e)
+		{
+			INIFile.GetInstance().IniWriteValue("POS", INIType.IsLinkCashBox, chkCashBox.Checked.ToString());
+			SysConfig.GetInstance().SysINIData.IsLinkCashBox = SysConfig.GetInstance().G_hardwareConfig.LinkCashBox = chkCashBox.Checked;
+		}
+
+		/// <summary>
+		/// 钱箱测试:向前台小票打印机发送钱箱指令
+		/// </summary>
+		private void btnTestOpenBox_Click(object sender, EventArgs e)
+		{
+			string printerName = SysConfig.GetInstance().SysINIData.SalePrinter;
+			Device.Printer.PrinterCmd.SetOpenCashdraw(SysConfig.GetInstance().G_hardwareConfig.LinkCashBoxInst);
+			Device.Printer.PrinterCmd.SendCmd(string.IsNullOrEmpty(printerName) ? new System.Drawing.Printing.PrinterSettings().PrinterName : printerName, Device.Printer.CMDTYPE.Normal);
+		}
+
+		/// <summary>
+		/// 客显测试
+		/// </summary>
+		private void btnTestCustScreen_Click(object sender, EventArgs e)
+		{
+			CustomerDisplayUtil.Show(SysConfig.GetInstance().G_hardwareConfig.LinkCustScreenPort, SysConfig.GetInstance().G_hardwareConfig.LinkCustScreenBaudRate, ShowType.TOTAL, "8888.88");
+		}
+
+		/// <summary>
 		/// 切换BtnTabPag1
 		/// </summary>
 		/// <param name="sender"></param>

@@ -363,6 +363,7 @@ namespace DrasaRia.SysManageUI
             // chkCashBox
             // 
             this.chkCashBox.AutoSize = true;
+            this.chkCashBox.Click += new System.EventHandler(this.chkCashBox_Click);
             this.chkCashBox.Location = new System.Drawing.Point(8, 12);
             this.chkCashBox.Name = "chkCashBox";
             this.chkCashBox.TabIndex = 16;
@@ -380,6 +381,7 @@ namespace DrasaRia.SysManageUI
             // btnTestOpenBox
             // 
             this.btnTestOpenBox.UseVisualStyleBackColor = true;
+            this.btnTestOpenBox.Click += new System.EventHandler(this.btnTestOpenBox_Click);
             this.btnTestOpenBox.Location = new System.Drawing.Point(492, 8);
             this.btnTestOpenBox.Name = "btnTestOpenBox";
             this.btnTestOpenBox.Size = new System.Drawing.Size(110, 30);
@@ -389,6 +391,7 @@ namespace DrasaRia.SysManageUI
             // btnTestCustScreen
             // 
             this.btnTestCustScreen.UseVisualStyleBackColor = true;
+            this.btnTestCustScreen.Click += new System.EventHandler(this.btnTestCustScreen_Click);
             this.btnTestCustScreen.Location = new System.Drawing.Point(492, 46);
             this.btnTestCustScreen.Name = "btnTestCustScreen";
             this.btnTestCustScreen.Size = new System.Drawing.Size(110, 30);

@@ -121,6 +121,7 @@ namespace DrasaRia.SysManageUI
             }
             // Only "1" counts as on, here and for the deactivator flags below.
             chkYdOpenCash.Checked = (SysConfig.GetInstance().SysINIData.YdPayOpenCash=="1"?true:false);            
+            chkCashBox.Checked = SysConfig.GetInstance().SysINIData.IsLinkCashBox;
             SetKeyList();
             InitForm();
             // This runs after InitForm on purpose. InitForm gives the deactivator combos their
