@@ -379,7 +379,7 @@ namespace DrasaRia.MainMenu
                     var ttlAmt1 = detailList.Sum(p => p.SalesAmt + p.AdditionAmt + p.DicItemAmt);
                     objSalesHMaster.SalesType = tableSalesH.salesType;
                     objSalesHMaster.SalesAmt = ttlAmt1;
-                    objSalesHMaster.PayAmt = ttlAmt1;
+                    objSalesHMaster.PayAmt = GetPayAmt();
                     //二次检验,针对非常大的单,超过2位以后可能存储double的时候大于90的情况
                     if (objSalesHMaster.SalesAmt != ttlAmt1)
                     {

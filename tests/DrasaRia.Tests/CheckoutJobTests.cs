@@ -8,6 +8,7 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
+using DrasaRia.TControl;
 using Xunit;
 
 namespace DrasaRia.Tests
@@ -154,6 +155,43 @@ namespace DrasaRia.Tests
             Assert.Equal(sale.objSalesH.SalesNo, exchange.ReturnSalesNo);
             Assert.Equal(1m, SalesCommonBLL.GetInstance().GetModelById(sale.objSalesH.Id).lstSalesDetail.Single(p => p.id == org.id).allReturnQty);
             Assert.Equal(serial + 1, SalesHBLL.nDayMaxNo);
+        }
+
+        // 收款 of a table on the local life-service screen (FrmXxMainLocal, FrmPay.21's XxMainLocalSalesPay): 3.50 + 10.00
+        // paid with 20 in cash keeps 实付 at the sales total, the change taken off the tender once.
+        [Fact]
+        public void ATablesOrderPaidInCashWithChangeSavesItsTotalAsPaidLocally()
+        {
+            BaseForm.SalesMode = true;
+            var order = new DrasaRia.API.TableSalesHMaster { id = Utils.GuidToStringID(), storeId = SysConfig.GetInstance().G_StoreInfo.Id, tableId = "T9", tableName = "测试桌", salesType = "S", status = "0", salesAmt = 13.5m, payAmt = 13.5m, salesQty = 2 };
+            order.posPreSalesdetailList = new[] { 3.5m, 10m }.Select((price, i) =>
+            {
+                SalesDetailMaster s = Scan(price);
+                return new DrasaRia.API.TableSalesDetailMaster { id = Utils.GuidToStringID(), salesId = order.id, lineNo = i + 1, itemId = s.ItemId, itemCode = s.ItemCode, itemName = s.ItemName, itemType = "N", isEnjoyVIPPrice = "1", salesPrice = price, retailPrice = price, salesQty = 1, salesAmt = price };
+            }).ToList();
+            var param = new TableTransferParam { jsMode = "BtnBill", TableId = "T9", TableName = "测试桌", TableStatus = 2, apiStoreTable = new DrasaRia.API.APIStoreTable { preSaleshDto = order } };
+            CommonParam.GetInstance().TradeSVIsLocal = true;
+            try
+            {
+                using (var screen = new Form())
+                using (var pay = new FrmPay(param, screen))
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    // 收银成功 is a message box, closed as the cashier does.
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<FrmMsgBox>().FirstOrDefault()?.Close();
+                    timer.Start();
+                    pay.Show();
+                    pay.Controls.Find("txtPayValue", true).Single().Text = "20";
+                    ((Button)pay.Controls.Find("btnOK", true).Single()).PerformClick();
+                }
+            }
+            finally { CommonParam.GetInstance().TradeSVIsLocal = false; }
+
+            SalesCommonMaster saved = SalesCommonBLL.GetInstance().GetModelById(order.id);
+            Assert.Equal(13.5m, saved.objSalesH.SalesAmt);
+            Assert.Equal(6.5m, saved.objSalesH.ChangeAmt);
+            Assert.Equal(13.5m, saved.objSalesH.PayAmt);
+            Assert.Equal(13.5m, Assert.Single(saved.lstSalesPay).PayAmt);
         }
 
         [Fact]
