@@ -62,6 +62,7 @@ namespace DrasaRia.MainMenu
             VerLocation();
             InitKeyBorard();
             SetPicPrint(true);
+            GetYunTime();
             LoadAreaTableInfo();
             CommonSales.SetMsBtnStyle(tableLeft, BtnBill);
             timeTable.Start();

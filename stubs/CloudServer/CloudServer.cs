@@ -116,7 +116,7 @@ namespace DrasaRia.CloudServer
             if (path == "/ucenter/getToken") return GetToken(JObject.Parse(body));
             if (path == "/ucenter/getCode") return GetCode(q("mobile"));
             if (path == "/ucenter/register") return Register(JObject.Parse(body));
-            if (path == "/api/common/getServerTime") return Ok((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds);
+            if (path == "/api/common/getServerTime") return Ok((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds);
             // The export service is called without a token: the store id and system code name the store.
             if (path == "/image/exportDbData") return Export(JObject.Parse(body), ref status);
             // The pay gateway (upay) signs with its terminal, not with the cloud token.
