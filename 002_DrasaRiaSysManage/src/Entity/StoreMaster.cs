@@ -56,10 +56,10 @@ namespace DrasaRia.SysManage.Entity
         /// 连锁门店（有总店）
         /// </summary>
         /// <summary>
-        /// 门店版本（由 StoreVersionType 得出）
+        /// 门店版本（由 StoreVersionType 得出；本地运行的生活服务门店 sv standard/professional/enterprise 为 Live）
         /// </summary>
         public StoreVersionInfo StoreVersion
-        { get { StoreVersionInfo v; return Enum.TryParse(StoreVersionType, true, out v) ? v : StoreVersionInfo.standard; } }
+        { get { StoreVersionInfo v; if (!Enum.TryParse(StoreVersionType, true, out v)) return StoreVersionInfo.standard; return v <= StoreVersionInfo.enterprise && "sv".Equals(TradeType, StringComparison.OrdinalIgnoreCase) ? StoreVersionInfo.Live : v; } }
         public bool includeMainStore { get { return !string.IsNullOrEmpty(ParentId); } }
     }
 }
