@@ -501,7 +501,7 @@ namespace DrasaRia.MainMenu
             thrd.Start();
 
             this.formTimer.Start();
-            string logo = @"Img\LogoImage\fshpxx_mainlogo.png";
+            string logo = @"Img/LogoImage/fshpxx_mainlogo.png";
             string path = Path.Combine(Application.StartupPath, logo);
             // Image.FromFile keeps the file open for as long as the image exists, and it throws if
             // the default logo file is missing.
