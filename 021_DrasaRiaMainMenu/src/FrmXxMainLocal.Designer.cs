@@ -364,6 +364,7 @@ namespace DrasaRia.MainMenu
             this.BtnBill.FunctionName = null;
             this.BtnBill.Margin = new Padding(0, 1, 0, 6);
             this.BtnBill.Size = new Size(66, 59);
+            this.BtnBill.Text = "开单";
             this.BtnBill.TabIndex = 10;
             this.BtnBill.UseVisualStyleBackColor = false;
             this.BtnBill.Click += new EventHandler(this.BtnBillClick);
@@ -380,6 +381,7 @@ namespace DrasaRia.MainMenu
             this.BtnPos.FunctionName = null;
             this.BtnPos.Margin = new Padding(0, 1, 0, 6);
             this.BtnPos.Size = new Size(66, 59);
+            this.BtnPos.Text = "点单";
             this.BtnPos.TabIndex = 11;
             this.BtnPos.UseVisualStyleBackColor = false;
             this.BtnPos.Click += new EventHandler(this.BtnPosClick);
@@ -396,6 +398,7 @@ namespace DrasaRia.MainMenu
             this.BtnProgrammeRule.FunctionName = null;
             this.BtnProgrammeRule.Margin = new Padding(0, 1, 0, 6);
             this.BtnProgrammeRule.Size = new Size(66, 59);
+            this.BtnProgrammeRule.Text = "计时方案";
             this.BtnProgrammeRule.TabIndex = 12;
             this.BtnProgrammeRule.UseVisualStyleBackColor = false;
             this.BtnProgrammeRule.Click += new EventHandler(this.BtnProgrammeRuleClick);
@@ -412,6 +415,7 @@ namespace DrasaRia.MainMenu
             this.BtnItem.FunctionName = null;
             this.BtnItem.Margin = new Padding(0, 1, 0, 6);
             this.BtnItem.Size = new Size(66, 59);
+            this.BtnItem.Text = "商品";
             this.BtnItem.TabIndex = 13;
             this.BtnItem.UseVisualStyleBackColor = false;
             this.BtnItem.Click += new EventHandler(this.BtnItemClick);
@@ -428,6 +432,7 @@ namespace DrasaRia.MainMenu
             this.BtnYuyue.FunctionName = null;
             this.BtnYuyue.Margin = new Padding(0, 1, 0, 6);
             this.BtnYuyue.Size = new Size(66, 59);
+            this.BtnYuyue.Text = "预约";
             this.BtnYuyue.TabIndex = 14;
             this.BtnYuyue.UseVisualStyleBackColor = false;
             this.BtnYuyue.Click += new EventHandler(this.BtnYuyueClick);
@@ -444,6 +449,7 @@ namespace DrasaRia.MainMenu
             this.BtnHandover.FunctionName = null;
             this.BtnHandover.Margin = new Padding(0, 1, 0, 6);
             this.BtnHandover.Size = new Size(66, 59);
+            this.BtnHandover.Text = "交班";
             this.BtnHandover.TabIndex = 15;
             this.BtnHandover.UseVisualStyleBackColor = false;
             this.BtnHandover.Click += new EventHandler(this.BtnHandoverClick);
@@ -460,6 +466,7 @@ namespace DrasaRia.MainMenu
             this.BtnBack.FunctionName = null;
             this.BtnBack.Margin = new Padding(0, 1, 0, 6);
             this.BtnBack.Size = new Size(66, 59);
+            this.BtnBack.Text = "后台";
             this.BtnBack.TabIndex = 16;
             this.BtnBack.UseVisualStyleBackColor = false;
             this.BtnBack.Click += new EventHandler(this.BtnBackClick);
@@ -476,6 +483,7 @@ namespace DrasaRia.MainMenu
             this.BtnOther.FunctionName = null;
             this.BtnOther.Margin = new Padding(0, 1, 0, 6);
             this.BtnOther.Size = new Size(66, 59);
+            this.BtnOther.Text = "更多";
             this.BtnOther.TabIndex = 17;
             this.BtnOther.UseVisualStyleBackColor = false;
             this.BtnOther.Click += new EventHandler(this.BtnOtherClick);
@@ -625,7 +633,7 @@ namespace DrasaRia.MainMenu
             this.label1.Margin = new Padding(0);
             this.label1.Text = "桌台名称:";
             this.label1.Location = new Point(8, 2);
-            this.label1.Size = new Size(100, 19);
+            this.label1.Size = new Size(100, 20);
             this.label1.TabIndex = 0;
             this.label1.TextAlign = ContentAlignment.MiddleRight;
             this.label1.Name = "label1";
@@ -638,7 +646,7 @@ namespace DrasaRia.MainMenu
             this.lblTableName.Text = "";
             this.lblTableName.TextAlign = ContentAlignment.MiddleLeft;
             this.lblTableName.Location = new Point(0, 2);
-            this.lblTableName.Size = new Size(300, 19);
+            this.lblTableName.Size = new Size(300, 20);
             this.lblTableName.TabIndex = 0;
             this.lblTableName.Name = "lblTableName";
             // 
@@ -649,7 +657,7 @@ namespace DrasaRia.MainMenu
             this.label2.Margin = new Padding(0);
             this.label2.Text = "桌台编号:";
             this.label2.Location = new Point(8, 21);
-            this.label2.Size = new Size(100, 19);
+            this.label2.Size = new Size(100, 20);
             this.label2.TabIndex = 1;
             this.label2.TextAlign = ContentAlignment.MiddleRight;
             this.label2.Name = "label2";
@@ -662,7 +670,7 @@ namespace DrasaRia.MainMenu
             this.lblTableCode.Text = "";
             this.lblTableCode.TextAlign = ContentAlignment.MiddleLeft;
             this.lblTableCode.Location = new Point(0, 21);
-            this.lblTableCode.Size = new Size(300, 19);
+            this.lblTableCode.Size = new Size(300, 20);
             this.lblTableCode.TabIndex = 1;
             this.lblTableCode.Name = "lblTableCode";
             // 
@@ -673,7 +681,7 @@ namespace DrasaRia.MainMenu
             this.label9.Margin = new Padding(0);
             this.label9.Text = "就餐人数:";
             this.label9.Location = new Point(8, 40);
-            this.label9.Size = new Size(100, 19);
+            this.label9.Size = new Size(100, 20);
             this.label9.TabIndex = 2;
             this.label9.TextAlign = ContentAlignment.MiddleRight;
             this.label9.Name = "label9";
@@ -686,7 +694,7 @@ namespace DrasaRia.MainMenu
             this.lblPersonNum.Text = "";
             this.lblPersonNum.TextAlign = ContentAlignment.MiddleLeft;
             this.lblPersonNum.Location = new Point(0, 40);
-            this.lblPersonNum.Size = new Size(300, 19);
+            this.lblPersonNum.Size = new Size(300, 20);
             this.lblPersonNum.TabIndex = 2;
             this.lblPersonNum.Name = "lblPersonNum";
             // 
@@ -697,7 +705,7 @@ namespace DrasaRia.MainMenu
             this.label3.Margin = new Padding(0);
             this.label3.Text = "开台人员:";
             this.label3.Location = new Point(8, 59);
-            this.label3.Size = new Size(100, 19);
+            this.label3.Size = new Size(100, 20);
             this.label3.TabIndex = 3;
             this.label3.TextAlign = ContentAlignment.MiddleRight;
             this.label3.Name = "label3";
@@ -710,7 +718,7 @@ namespace DrasaRia.MainMenu
             this.lblTableSalesman.Text = "";
             this.lblTableSalesman.TextAlign = ContentAlignment.MiddleLeft;
             this.lblTableSalesman.Location = new Point(0, 59);
-            this.lblTableSalesman.Size = new Size(300, 19);
+            this.lblTableSalesman.Size = new Size(300, 20);
             this.lblTableSalesman.TabIndex = 3;
             this.lblTableSalesman.Name = "lblTableSalesman";
             // 
@@ -721,7 +729,7 @@ namespace DrasaRia.MainMenu
             this.label4.Margin = new Padding(0);
             this.label4.Text = "开台时间:";
             this.label4.Location = new Point(8, 78);
-            this.label4.Size = new Size(100, 19);
+            this.label4.Size = new Size(100, 20);
             this.label4.TabIndex = 4;
             this.label4.TextAlign = ContentAlignment.MiddleRight;
             this.label4.Name = "label4";
@@ -734,7 +742,7 @@ namespace DrasaRia.MainMenu
             this.lblTableCreatedTime.Text = "";
             this.lblTableCreatedTime.TextAlign = ContentAlignment.MiddleLeft;
             this.lblTableCreatedTime.Location = new Point(0, 78);
-            this.lblTableCreatedTime.Size = new Size(300, 19);
+            this.lblTableCreatedTime.Size = new Size(300, 20);
             this.lblTableCreatedTime.TabIndex = 4;
             this.lblTableCreatedTime.Name = "lblTableCreatedTime";
             // 
@@ -745,7 +753,7 @@ namespace DrasaRia.MainMenu
             this.label5.Margin = new Padding(0);
             this.label5.Text = "已用时长:";
             this.label5.Location = new Point(8, 97);
-            this.label5.Size = new Size(100, 19);
+            this.label5.Size = new Size(100, 20);
             this.label5.TabIndex = 5;
             this.label5.TextAlign = ContentAlignment.MiddleRight;
             this.label5.Name = "label5";
@@ -758,7 +766,7 @@ namespace DrasaRia.MainMenu
             this.lblTableTimespent.Text = "";
             this.lblTableTimespent.TextAlign = ContentAlignment.MiddleLeft;
             this.lblTableTimespent.Location = new Point(0, 97);
-            this.lblTableTimespent.Size = new Size(300, 19);
+            this.lblTableTimespent.Size = new Size(300, 20);
             this.lblTableTimespent.TabIndex = 5;
             this.lblTableTimespent.Name = "lblTableTimespent";
             // 
@@ -769,7 +777,7 @@ namespace DrasaRia.MainMenu
             this.label6.Margin = new Padding(0);
             this.label6.Text = "商品数量:";
             this.label6.Location = new Point(8, 116);
-            this.label6.Size = new Size(100, 19);
+            this.label6.Size = new Size(100, 20);
             this.label6.TabIndex = 6;
             this.label6.TextAlign = ContentAlignment.MiddleRight;
             this.label6.Name = "label6";
@@ -782,7 +790,7 @@ namespace DrasaRia.MainMenu
             this.lblTableQty.Text = "";
             this.lblTableQty.TextAlign = ContentAlignment.MiddleLeft;
             this.lblTableQty.Location = new Point(0, 116);
-            this.lblTableQty.Size = new Size(300, 19);
+            this.lblTableQty.Size = new Size(300, 20);
             this.lblTableQty.TabIndex = 6;
             this.lblTableQty.Name = "lblTableQty";
             // 
@@ -793,7 +801,7 @@ namespace DrasaRia.MainMenu
             this.label7.Margin = new Padding(0);
             this.label7.Text = "消费金额:";
             this.label7.Location = new Point(8, 135);
-            this.label7.Size = new Size(100, 19);
+            this.label7.Size = new Size(100, 20);
             this.label7.TabIndex = 7;
             this.label7.TextAlign = ContentAlignment.MiddleRight;
             this.label7.Name = "label7";
@@ -806,7 +814,7 @@ namespace DrasaRia.MainMenu
             this.lblTableAmt.Text = "";
             this.lblTableAmt.TextAlign = ContentAlignment.MiddleLeft;
             this.lblTableAmt.Location = new Point(0, 135);
-            this.lblTableAmt.Size = new Size(300, 19);
+            this.lblTableAmt.Size = new Size(300, 20);
             this.lblTableAmt.TabIndex = 7;
             this.lblTableAmt.Name = "lblTableAmt";
             // 
@@ -817,7 +825,7 @@ namespace DrasaRia.MainMenu
             this.label12.Margin = new Padding(0);
             this.label12.Text = "备注:";
             this.label12.Location = new Point(8, 154);
-            this.label12.Size = new Size(100, 19);
+            this.label12.Size = new Size(100, 20);
             this.label12.TabIndex = 8;
             this.label12.TextAlign = ContentAlignment.MiddleRight;
             this.label12.Name = "label12";
@@ -830,7 +838,7 @@ namespace DrasaRia.MainMenu
             this.lblRemark.Text = "";
             this.lblRemark.TextAlign = ContentAlignment.MiddleLeft;
             this.lblRemark.Location = new Point(0, 154);
-            this.lblRemark.Size = new Size(300, 19);
+            this.lblRemark.Size = new Size(300, 20);
             this.lblRemark.TabIndex = 8;
             this.lblRemark.Name = "lblRemark";
             // 
@@ -1586,6 +1594,7 @@ namespace DrasaRia.MainMenu
             this.BtnOrder.FunctionName = null;
             this.BtnOrder.Margin = new Padding(0);
             this.BtnOrder.Size = new Size(66, 56);
+            this.BtnOrder.Text = "开台";
             this.BtnOrder.TabIndex = 0;
             this.BtnOrder.UseVisualStyleBackColor = false;
             this.BtnOrder.Click += new EventHandler(this.BtnOrderClick);
@@ -1602,6 +1611,7 @@ namespace DrasaRia.MainMenu
             this.BtnBillingP.FunctionName = null;
             this.BtnBillingP.Margin = new Padding(0);
             this.BtnBillingP.Size = new Size(66, 56);
+            this.BtnBillingP.Text = "批量开台";
             this.BtnBillingP.TabIndex = 1;
             this.BtnBillingP.UseVisualStyleBackColor = false;
             this.BtnBillingP.Click += new EventHandler(this.BtnBillingPClick);
@@ -1618,6 +1628,7 @@ namespace DrasaRia.MainMenu
             this.BtnMerger.FunctionName = null;
             this.BtnMerger.Margin = new Padding(0);
             this.BtnMerger.Size = new Size(66, 56);
+            this.BtnMerger.Text = "并台";
             this.BtnMerger.TabIndex = 2;
             this.BtnMerger.UseVisualStyleBackColor = false;
             this.BtnMerger.Click += new EventHandler(this.BtnMergerClick);
@@ -1634,6 +1645,7 @@ namespace DrasaRia.MainMenu
             this.BtnHzTable.FunctionName = null;
             this.BtnHzTable.Margin = new Padding(0);
             this.BtnHzTable.Size = new Size(66, 56);
+            this.BtnHzTable.Text = "换桌";
             this.BtnHzTable.TabIndex = 3;
             this.BtnHzTable.UseVisualStyleBackColor = false;
             this.BtnHzTable.Click += new EventHandler(this.BtnHzTableClick);
@@ -1650,6 +1662,7 @@ namespace DrasaRia.MainMenu
             this.BtnClearTable.FunctionName = null;
             this.BtnClearTable.Margin = new Padding(0);
             this.BtnClearTable.Size = new Size(66, 56);
+            this.BtnClearTable.Text = "清台";
             this.BtnClearTable.TabIndex = 4;
             this.BtnClearTable.UseVisualStyleBackColor = false;
             this.BtnClearTable.Click += new EventHandler(this.BtnClearTableClick);
@@ -1776,9 +1789,9 @@ namespace DrasaRia.MainMenu
             // FrmXxMainLocal
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.White;
-            this.ClientSize = new Size(1366, 768);
+            this.ClientSize = new Size(1280, 1024);
             this.Controls.Add(this.tableBackground);
             this.FormBorderStyle = FormBorderStyle.None;
             this.KeyPreview = true;
