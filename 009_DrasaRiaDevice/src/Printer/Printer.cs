@@ -934,8 +934,10 @@ namespace DrasaRia.Device.Printer
             {
                 // Mono leaves PrintableArea empty, and its libgdiplus places rectangle text in points
                 // but clips it in the page unit: draw in points, scaled to the hundredths of an inch
-                // the label positions are in.
+                // the label positions are in. Mono's page Graphics keeps the last page's transform:
+                // reset it, so each page is drawn at the same size.
                 e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ResetTransform();
                 e.Graphics.ScaleTransform(0.72f, 0.72f);
             }
 
