@@ -204,7 +204,7 @@ SELECT 'M100_' || column2, '1', 'M100', column1, 0, column6, column2, column3, '
     (10, 'SHOPNAME', '店铺名称', 9, 1, 0, 151, 16, 0, 0),
     (20, 'QRCODE', '二维码', 9, 1, 4, 44, 44, 56, 20),
     (30, 'PRODUCTTIME', '日期', 8, 1, 0, 151, 16, 0, 68),
-    (40, 'TOTAL', '总金额', 12, 1, 0, 151, 20, 0, 84));
+    (40, 'TOTAL', '总金额', 12, 1, 0, 151, 24, 0, 84));
 -- L0 (40 x 30 mm item label) and T0 (shelf tag, page size 0: it prints at the LabelSetting size TagLabelWidth/TagLabelHeight,
 -- 75 x 40 mm from the upgrade, which 标签设计 saves there and in POS.INI TagLabelWidth1/TagLabelHeight1), the label templates the label print screen (标签打印)
 -- reads by name (CommonPrintItem.innerComboTagData looks up every ContentName below); shop name, item name,
