@@ -28,6 +28,8 @@ namespace DrasaRia.CloudServer
         private readonly HttpListener listener = new HttpListener();
         private readonly string connection;
         private readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
+        // The staff a token was given to (id, name), whom a day end names as its creator.
+        private readonly Dictionary<string, string[]> staffs = new Dictionary<string, string[]>();
         private Thread loop;
         public string BaseUrl { get; private set; }
 
@@ -163,7 +165,9 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posStoreDayh/addDaySettle")
             {
                 JObject req = JObject.Parse(body);
-                return DaySettle(storeId, req.Value<string>("fromDate"), req.Value<string>("toDate"), true);
+                string[] by;
+                lock (tokens) by = staffs.TryGetValue(Token(request), out by) ? by : new string[2];
+                return DaySettle(storeId, req.Value<string>("fromDate"), req.Value<string>("toDate"), true, by);
             }
             if (path == "/api/posStoreDayh/pageByPos") return DayEndPage(storeId, q("fromDate"), q("toDate"), q("page"), q("limit"));
             // 盘点 (FrmCloudTakeNew, FrmCloudTakeAdd): the store's open plan, a new plan; a sheet of the plan saved with its lines, the sheets, a sheet's lines.
@@ -187,6 +191,7 @@ namespace DrasaRia.CloudServer
             if (path == "/api/stockController/page") return StockPage(q("storeIds"), q("param"), q("stock"), q("page"), q("limit"));
             if (path == "/api/posCategory/cateNodesDataNew") return Ok(CateNodes(q("storeId"), "0"));
             if (path == "/api/posItem/getPosItems") return OrderItems(q("storeId") ?? q("storeIds"), q("param"), q("categoryIds"), q("page"), q("limit"));
+            if (path == "/api/posItem/getSvPosItems") return SvItems(storeId, q("param"), q("categoryId"), q("page"), q("limit"));
             if (path == "/api/posPurchaseh/orderGoodsV2") return OrderGoods(JObject.Parse(body));
             if (path == "/api/ebizopenapi/getCateTree") return Ok(Query("SELECT Id id, CateName cateName, PId pid, CateCode cateCode FROM POS_Category WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 ORDER BY SortNo", q("storeId")));
             if (path == "/api/ebizopenapi/getPosItemskuPage") return TradeItems(q("storeId"), q("param"), q("cateCode"), q("page"), q("limit"));
@@ -637,6 +642,7 @@ namespace DrasaRia.CloudServer
             DataRow store = Query("SELECT * FROM POS_Store WHERE Id=@p0", acc["storeId"]).Rows[0];
             string token = Guid.NewGuid().ToString("N");
             lock (tokens) tokens[token] = acc["storeId"].ToString();
+            if (staff.Rows.Count > 0) lock (tokens) staffs[token] = new[] { staff.Rows[0]["Id"].ToString(), staff.Rows[0]["StaffName"].ToString() };
             JObject posStore = new JObject
             {
                 ["id"] = store["Id"].ToString(),
@@ -795,7 +801,7 @@ namespace DrasaRia.CloudServer
             return zip.ToArray();
         }
 
-        private object DaySettle(string storeId, string from, string to, bool settle)
+        private object DaySettle(string storeId, string from, string to, bool settle, string[] by = null)
         {
             // With no range, the day runs from the end of the last settled day (or today's start) to now.
             if (string.IsNullOrEmpty(from))
@@ -823,7 +829,7 @@ namespace DrasaRia.CloudServer
             if (settle)
             {
                 if (Query("SELECT 1 FROM cloud_dayend WHERE storeId=@p0 AND toDate>=@p1", storeId, from).Rows.Count > 0) return Fail("1", "该时间段已日结");
-                Execute("INSERT INTO cloud_dayend(storeId,fromDate,toDate,totalAmt,createdTime) VALUES(@p0,@p1,@p2,@p3,datetime('now','localtime'))", storeId, from, to, Convert.ToDecimal(total["amt"]));
+                Execute("INSERT INTO cloud_dayend(storeId,fromDate,toDate,totalAmt,createdTime,createdById,createdByName) VALUES(@p0,@p1,@p2,@p3,datetime('now','localtime'),@p4,@p5)", storeId, from, to, Convert.ToDecimal(total["amt"]), by[0], by[1]);
             }
             return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = day };
         }
@@ -835,7 +841,7 @@ namespace DrasaRia.CloudServer
             int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
             const string where = " FROM cloud_dayend WHERE storeId=@p0 AND fromDate<=@p2 AND toDate>=@p1";
             int total = Convert.ToInt32(Query("SELECT COUNT(*)" + where, storeId, from, to).Rows[0][0]);
-            JArray records = JArray.FromObject(Query(string.Format("SELECT rowid id, storeId, fromDate startDate, toDate endDate, createdTime{0} ORDER BY toDate DESC LIMIT {1} OFFSET {2}", where, l, (p - 1) * l), storeId, from, to));
+            JArray records = JArray.FromObject(Query(string.Format("SELECT rowid id, storeId, fromDate startDate, toDate endDate, createdTime, createdById, createdByName{0} ORDER BY toDate DESC LIMIT {1} OFFSET {2}", where, l, (p - 1) * l), storeId, from, to));
             foreach (JObject r in records)
                 r["posStoreDaydetailList"] = JArray.FromObject(Query("SELECT PayCode payCode, MAX(PayName) payName, SUM(CASE WHEN CreatedTime BETWEEN @p1 AND @p2 THEN PayAmt ELSE 0 END) payAmt "
                     + "FROM POS_SalesPay WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 GROUP BY PayCode ORDER BY PayCode", storeId, r.Value<string>("startDate"), r.Value<string>("endDate")));
@@ -1139,6 +1145,18 @@ namespace DrasaRia.CloudServer
             return new JObject { ["code"] = "0", ["current"] = p, ["size"] = l, ["total"] = total, ["pages"] = (total + l - 1) / l, ["records"] = JArray.FromObject(rows) };
         }
 
+        // The life-service screens' items (刷新, 商品 FrmYunSelectItem): the store's POS_Item rows with their unit and category,
+        // by code, name or pinyin and by category (or its parent), a page with its paging at the top.
+        private object SvItems(string storeId, string param, string categoryId, string page, string limit)
+        {
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : 20;
+            string from = " FROM POS_Item I LEFT JOIN POS_Unit U ON U.Id=I.UnitId AND U.StoreId=I.StoreId LEFT JOIN POS_Category C ON C.Id=I.CategoryId AND C.StoreId=I.StoreId WHERE I.StoreId=@p0 AND IFNULL(I.IsDelete,0)=0"
+                + " AND (IFNULL(@p1,'')='' OR I.ItemCode LIKE '%'||@p1||'%' OR I.ItemName LIKE '%'||@p1||'%' OR I.PYCode LIKE '%'||@p1||'%') AND (IFNULL(@p2,'')='' OR I.CategoryId=@p2 OR C.PId=@p2)";
+            int total = Convert.ToInt32(Query("SELECT COUNT(*)" + from, storeId, param, categoryId).Rows[0][0]);
+            DataTable rows = Query(string.Format("SELECT I.*, U.UnitName unitName, C.CateName cateName, C.CateCode cateCode{0} ORDER BY I.ItemCode LIMIT {1} OFFSET {2}", from, l, (p - 1) * l), storeId, param, categoryId);
+            return new JObject { ["code"] = "0", ["current"] = p, ["size"] = l, ["total"] = total, ["pages"] = (total + l - 1) / l, ["records"] = JArray.FromObject(rows) };
+        }
+
         private object OrderGoods(JObject req)
         {
             string code = SaveOrder(req.Value<string>("storeId"), "O", req.Value<string>("remark"), req.Value<string>("createdBy"), req.Value<string>("expertSendGoodsDate"),
@@ -1436,7 +1454,8 @@ namespace DrasaRia.CloudServer
         }
 
         // Paying a table's order makes it a sale of the store (POS_SalesH, POS_SalesDetail, POS_SalesPay,
-        // each column the order names), and leaves the table paid and not yet cleared.
+        // each column the order names, a line with its item's IsStock, a payment a tender, ChangeFlag 0, made now, as the
+        // till uploads its own sales), and leaves the table paid and not yet cleared.
         private object SettleTableOrder(string storeId, JObject pay)
         {
             DataTable order = Query("SELECT * FROM cloud_table_order WHERE storeId=@p0 AND id=@p1", storeId, pay.Value<string>("preSalesId"));
@@ -1450,15 +1469,16 @@ namespace DrasaRia.CloudServer
             sale["changeAmt"] = pay.Value<decimal?>("changeAmt") ?? 0;
             sale["handoverId"] = pay.Value<string>("handoverId");
             sale["status"] = "1";
-            string salesId = sale.Value<string>("id"), salesNo = sale.Value<string>("salesNo");
+            string salesId = sale.Value<string>("id"), salesNo = sale.Value<string>("salesNo"), now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             int n = 0;
             Upload(storeId, new JObject { ["allDataList"] = new JArray {
                 Part("POS_SalesH", new[] { sale }),
                 Part("POS_SalesDetail", (sale["posPreSalesdetailList"] as JArray ?? new JArray()).Select(line =>
-                    With((JObject)line, new Dictionary<string, object> { ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId }))),
+                    With((JObject)line, new Dictionary<string, object> { ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId,
+                        ["IsStock"] = Query("SELECT IFNULL(MAX(IsStock),0) FROM POS_Item WHERE StoreId=@p0 AND id=@p1", storeId, line.Value<string>("itemId")).Rows[0][0] }))),
                 Part("POS_SalesPay", (pay["proSalesPayList"] as JArray ?? new JArray()).Select(line =>
                     With((JObject)line, new Dictionary<string, object> { ["Id"] = Guid.NewGuid().ToString("N"), ["SalesId"] = salesId, ["SalesNo"] = salesNo, ["StoreId"] = storeId,
-                        ["LineNo"] = (++n).ToString(), ["POSId"] = pay.Value<string>("posId"), ["PayDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["HandoverId"] = pay.Value<string>("handoverId") }))) } });
+                        ["LineNo"] = (++n).ToString(), ["ChangeFlag"] = 0, ["POSId"] = pay.Value<string>("posId"), ["PayDate"] = now, ["CreatedTime"] = now, ["HandoverId"] = pay.Value<string>("handoverId") }))) } });
             Execute("UPDATE cloud_table_order SET status='paid', body=@p1 WHERE id=@p0", salesId, sale.ToString(Formatting.None));
             Execute("UPDATE pos_store_table SET status=5 WHERE StoreId=@p0 AND preSalesId=@p1", storeId, salesId);
             return TableDetail(storeId, sale.Value<string>("tableId"));
@@ -1642,11 +1662,15 @@ namespace DrasaRia.CloudServer
         #endregion
 
         #region helpers
-        private string StoreOf(HttpListenerRequest request)
+        private static string Token(HttpListenerRequest request)
         {
             string auth = request.Headers["Authorization"] ?? "";
-            string token = auth.StartsWith("Bearer ") ? auth.Substring(7).Trim() : auth;
-            lock (tokens) return tokens.TryGetValue(token, out string storeId) ? storeId : null;
+            return auth.StartsWith("Bearer ") ? auth.Substring(7).Trim() : auth;
+        }
+
+        private string StoreOf(HttpListenerRequest request)
+        {
+            lock (tokens) return tokens.TryGetValue(Token(request), out string storeId) ? storeId : null;
         }
 
         private static string Md5(string text)

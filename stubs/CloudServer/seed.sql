@@ -35,7 +35,7 @@ VALUES ('P4', '1', 'YHJ', '优惠券', 1, '0', 0, 0, 4, 0, 1, '1', 0, 0, '0', '0
 CREATE TABLE IF NOT EXISTS pos_netcouponh (id TEXT PRIMARY KEY, storeId TEXT, couponType TEXT, activeName TEXT, couponName TEXT, couponValue TEXT, startDate TEXT, endDate TEXT, useConditionsJson TEXT, couponItemType TEXT, deductType TEXT, usedType TEXT, isExcludePromItems TEXT);
 INSERT INTO cloud_coupondetail (id, storeId, couponId, couponNo) VALUES ('CD1', '1', 'CP1', 'Q0001'), ('CD2', '1', 'CP1', 'Q0002'), ('CD3', '1', 'CP1', 'Q0003'), ('CD4', '1', 'CP1', 'Q0004'), ('CD5', '1', 'CP1', 'Q0005');
 -- Days the store has settled (day end).
-CREATE TABLE IF NOT EXISTS cloud_dayend (storeId TEXT, fromDate TEXT, toDate TEXT, totalAmt NUMERIC, createdTime TEXT);
+CREATE TABLE IF NOT EXISTS cloud_dayend (storeId TEXT, fromDate TEXT, toDate TEXT, totalAmt NUMERIC, createdTime TEXT, createdById TEXT, createdByName TEXT);
 -- Items a pay channel's promotion applies to (/api/posPayactivity/getItemList).
 CREATE TABLE IF NOT EXISTS pos_payactivity_item (id TEXT PRIMARY KEY, StoreId TEXT, ItemCode TEXT, payChannel TEXT, PayCode TEXT, SysUpdateTime TEXT);
 -- The store's scan-pay payment and its gateway configuration. The terminal and key are the placeholder
