@@ -264,6 +264,21 @@ namespace DrasaRia.CloudServer
             if (path == "/order/posPreSalesh/detail") return TableDetail(storeId, q("tableId"));
             if (path == "/order/posPreSalesh/settleTableOrder") return SettleTableOrder(storeId, JObject.Parse(body));
             if (path == "/order/posPreSalesh/clearTableOrder") return ClearTable(storeId, q("tableId"));
+            // 批量开台 (FrmTableBillingP), a timed line's clock (FrmXxMain), 计时方案 (FrmTableProgrammeRuleList and its editors).
+            if (path == "/order/posPreSalesh/batchAddTableOrder") return BatchOpen(storeId, JArray.Parse(body));
+            if (path == "/order/posPreSalesh/startOrStopClock") return Clock(storeId, JObject.Parse(body));
+            if (path == "/api/posTimerule/page") return TopPage(Query("SELECT * FROM pos_timerule WHERE storeId=@p0 AND IFNULL(isDelete,0)=0 AND (IFNULL(@p1,'')='' OR ruleType=@p1) "
+                + "AND (IFNULL(@p2,'')='' OR ruleCode LIKE '%'||@p2||'%' OR ruleName LIKE '%'||@p2||'%') ORDER BY ruleCode", storeId, q("ruleType"), q("ruleParams")).Rows.Cast<DataRow>().Select(r => Rule(r, false)), q("page"), q("limit"));
+            if (path == "/api/posTimerule/get") return Query("SELECT * FROM pos_timerule WHERE storeId=@p0 AND id=@p1 AND IFNULL(isDelete,0)=0", storeId, q("id")).Rows.Cast<DataRow>().Select(r => Ok(Rule(r, true))).FirstOrDefault() ?? Fail("1", "计时规则不存在");
+            if (path == "/api/posTimerule/add" || path == "/api/posTimerule/edit") return SaveRule(storeId, JObject.Parse(body), path.EndsWith("edit"));
+            if (path == "/api/posTimeprogramme/page") return TopPage(JArray.FromObject(Query("SELECT p.*, i.ItemName itemName, r.ruleName FROM pos_timeprogramme p LEFT JOIN POS_Item i ON i.Id=p.itemId AND i.StoreId=p.storeId "
+                + "LEFT JOIN pos_timerule r ON r.id=p.ruleId AND r.storeId=p.storeId WHERE p.storeId=@p0 AND IFNULL(p.isDelete,0)=0 ORDER BY p.programmeCode", storeId)).Cast<JObject>(), q("page"), q("limit"));
+            if (path == "/api/posTimeprogramme/add" || path == "/api/posTimeprogramme/edit") return SaveProgramme(storeId, JObject.Parse(body), path.EndsWith("edit"));
+            if (path.StartsWith("/api/posTimerule/del/")) return DeleteTiming(storeId, "pos_timerule", path.Substring(path.LastIndexOf('/') + 1));
+            if (path.StartsWith("/api/posTimeprogramme/del/")) return DeleteTiming(storeId, "pos_timeprogramme", path.Substring(path.LastIndexOf('/') + 1));
+            // The member grades a rule's grade prices choose from (FrmTableTimingRules).
+            if (path == "/api/posCustgrade/page") return TopPage(JArray.FromObject(Query("SELECT * FROM POS_CustGrade WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND (IFNULL(@p1,'')='' OR GradeName LIKE '%'||@p1||'%') ORDER BY SortNo, GradeCode",
+                storeId, q("gradeName"))).Cast<JObject>(), q("page"), q("limit"));
             // Reservations and advance orders (预约 FrmAppointment, 预订 FrmAdVanceOrder, FrmAppointmentAdd).
             if (path == "/api/posSalesadvanceorderh/add") return SaveAdvance(storeId, JObject.Parse(body), false);
             if (path == "/api/posSalesadvanceorderh/edit") return SaveAdvance(storeId, JObject.Parse(body), true);
@@ -1487,6 +1502,201 @@ namespace DrasaRia.CloudServer
                 copy[kv.Key] = kv.Value == null || kv.Value == DBNull.Value ? JValue.CreateNull() : JToken.FromObject(kv.Value);
             }
             return copy;
+        }
+        #endregion
+
+        #region timing (计时方案) and a timed line's clock
+        // A timing rule (pos_timerule) with its time slots (pos_timeruletime), its ladder (pos_timerulestage) and its member-grade
+        // prices (pos_timerulegrade: a slot's by timeId, a ladder row's by stageId, the rule's own by neither); a programme
+        // (pos_timeprogramme) times an item by a rule. They are the till's own tables, which an sv store's download reads;
+        // an edit or deletion marks the rows it drops deleted (isDelete 1), as the download takes them.
+        private static readonly string[] RuleParts = { "pos_timeruletime", "pos_timerulestage", "pos_timerulegrade" };
+
+        // A page as the till reads it: current, pages, size, total and records at the top (no limit: all in one page).
+        private static JObject TopPage(IEnumerable<JObject> rows, string page, string limit)
+        {
+            List<JObject> all = rows.ToList();
+            int p = Math.Max(1, int.TryParse(page, out int x) ? x : 1), l = int.TryParse(limit, out int y) && y > 0 ? y : Math.Max(1, all.Count);
+            return new JObject { ["code"] = "0", ["msg"] = "成功", ["current"] = p, ["pages"] = (all.Count + l - 1) / l, ["size"] = l, ["total"] = all.Count, ["records"] = new JArray(all.Skip((p - 1) * l).Take(l)) };
+        }
+
+        // A rule as the editor reads it: the rule's own grade prices in the list of its type; with its lines, its slots and
+        // ladder rows, each with its grade prices.
+        private JObject Rule(DataRow r, bool lines)
+        {
+            JObject rule = JObject.FromObject(Row(r));
+            string storeId = r["storeId"].ToString(), id = r["id"].ToString();
+            Func<string, List<JObject>> rows = table => JArray.FromObject(Query(string.Format("SELECT * FROM {0} WHERE storeId=@p0 AND ruleId=@p1 AND IFNULL(isDelete,0)=0 ORDER BY lineNo", table), storeId, id)).Cast<JObject>().ToList();
+            List<JObject> grades = rows("pos_timerulegrade");
+            Func<string, string, JArray> of = (timeId, stageId) => new JArray(grades.Where(g => (string)g["timeId"] == timeId && (string)g["stageId"] == stageId));
+            rule[r["ruleType"].ToString() == "0" ? "fixedRuleGradeList" : "timeShortageGradeList"] = of(null, null);
+            if (lines)
+            {
+                rule["timeruleTimeDtoList"] = new JArray(rows("pos_timeruletime").Select(t => With(t, new Dictionary<string, object> { ["timeRuleGradeList"] = of((string)t["id"], null) })));
+                rule["timerulestageDtoList"] = new JArray(rows("pos_timerulestage").Select(s => With(s, new Dictionary<string, object> { ["timeRuleGradeList"] = of((string)s["id"], (string)s["id"]) })));
+            }
+            return rule;
+        }
+
+        // A row as the till sent it with the cloud's columns over it, less what it leaves empty (so an edit keeps those).
+        private static JObject Kept(JObject row, Dictionary<string, object> set)
+        {
+            JObject copy = With(row, set);
+            foreach (JProperty p in copy.Properties().Where(p => p.Value.Type == JTokenType.Null).ToList()) p.Remove();
+            return copy;
+        }
+
+        // An add takes a new id and code, an edit a kept row; the code is the store's one of that name.
+        private string Clash(string storeId, string table, string codeColumn, JObject row, bool edit)
+        {
+            if ((Query(string.Format("SELECT 1 FROM {0} WHERE storeId=@p0 AND id=@p1 AND IFNULL(isDelete,0)=0", table), storeId, row.Value<string>("id")).Rows.Count > 0) != edit)
+                return edit ? "记录不存在或已删除" : "记录已存在";
+            return Query(string.Format("SELECT 1 FROM {0} WHERE storeId=@p0 AND {1}=@p1 AND id<>@p2 AND IFNULL(isDelete,0)=0", table, codeColumn), storeId, row.Value<string>(codeColumn), row.Value<string>("id")).Rows.Count > 0
+                ? "编号已存在" : null;
+        }
+
+        private object SaveRule(string storeId, JObject rule, bool edit)
+        {
+            string id = rule.Value<string>("id"), now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), clash = Clash(storeId, "pos_timerule", "ruleCode", rule, edit);
+            if (clash != null) return Fail("1", "计时规则" + clash);
+            Func<JToken, string, IEnumerable<JObject>> list = (o, name) => (o[name] as JArray ?? new JArray()).Cast<JObject>();
+            Dictionary<string, object> own = new Dictionary<string, object> { ["ruleId"] = id, ["isDelete"] = 0 };
+            // The rule's lines are what it is sent with: the lines it had are dropped first.
+            foreach (string table in RuleParts)
+                Execute(string.Format("UPDATE {0} SET isDelete=1, SysUpdateTime=datetime('now','localtime') WHERE storeId=@p0 AND ruleId=@p1", table), storeId, id);
+            IEnumerable<JObject> grades = list(rule, "timeShortageGradeList").Concat(list(rule, "fixedRuleGradeList"))
+                .Concat(list(rule, "timeruleTimeDtoList").SelectMany(t => list(t, "timeRuleGradeList").Select(g => With(g, new Dictionary<string, object> { ["timeId"] = t.Value<string>("id") }))))
+                .Concat(list(rule, "timerulestageDtoList").SelectMany(s => list(s, "timeRuleGradeList").Select(g => With(g, new Dictionary<string, object> { ["stageId"] = s.Value<string>("id") }))));
+            Upload(storeId, new JObject { ["allDataList"] = new JArray {
+                Part("pos_timerule", new[] { Kept(rule, new Dictionary<string, object> { ["isDelete"] = 0, [edit ? "lastUpdateTime" : "createdTime"] = now }) }),
+                Part("pos_timeruletime", list(rule, "timeruleTimeDtoList").Select(t => Kept(t, own))),
+                Part("pos_timerulestage", list(rule, "timerulestageDtoList").Select(s => Kept(s, own))),
+                Part("pos_timerulegrade", grades.Select(g => Kept(g, new Dictionary<string, object>(own) { ["id"] = g.Value<string>("id") ?? Guid.NewGuid().ToString("N") }))) } });
+            return Ok(id);
+        }
+
+        // A programme times one item by a rule the store has.
+        private object SaveProgramme(string storeId, JObject programme, bool edit)
+        {
+            string clash = Clash(storeId, "pos_timeprogramme", "programmeCode", programme, edit);
+            if (clash != null) return Fail("1", "计时方案" + clash);
+            if (Query("SELECT 1 FROM pos_timerule WHERE storeId=@p0 AND id=@p1 AND IFNULL(isDelete,0)=0", storeId, programme.Value<string>("ruleId")).Rows.Count == 0) return Fail("1", "计时规则不存在");
+            if (Query("SELECT 1 FROM pos_timeprogramme WHERE storeId=@p0 AND itemId=@p1 AND id<>@p2 AND IFNULL(isDelete,0)=0", storeId, programme.Value<string>("itemId"), programme.Value<string>("id")).Rows.Count > 0)
+                return Fail("1", "该商品已有计时方案");
+            Upload(storeId, new JObject { ["allDataList"] = new JArray { Part("pos_timeprogramme", new[] { Kept(programme, new Dictionary<string, object> { ["isDelete"] = 0,
+                [edit ? "lastUpdateTime" : "createdTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") }) }) } });
+            return Ok(programme.Value<string>("id"));
+        }
+
+        // A rule goes with its lines; one that a programme times by stays.
+        private object DeleteTiming(string storeId, string table, string id)
+        {
+            if (Query(string.Format("SELECT 1 FROM {0} WHERE storeId=@p0 AND id=@p1 AND IFNULL(isDelete,0)=0", table), storeId, id).Rows.Count == 0) return Fail("1", "记录不存在或已删除");
+            if (table == "pos_timerule" && Query("SELECT 1 FROM pos_timeprogramme WHERE storeId=@p0 AND ruleId=@p1 AND IFNULL(isDelete,0)=0", storeId, id).Rows.Count > 0) return Fail("1", "计时规则已被计时方案使用,不允许删除");
+            foreach (string t in table == "pos_timerule" ? RuleParts : new string[0])
+                Execute(string.Format("UPDATE {0} SET isDelete=1, SysUpdateTime=datetime('now','localtime') WHERE storeId=@p0 AND ruleId=@p1", t), storeId, id);
+            Execute(string.Format("UPDATE {0} SET isDelete=1, SysUpdateTime=datetime('now','localtime') WHERE storeId=@p0 AND id=@p1", table), storeId, id);
+            return Ok(id);
+        }
+
+        // 批量开台: each order as addTableOrder takes it; the first table refused stops the batch (those before it stay open).
+        private object BatchOpen(string storeId, JArray orders)
+        {
+            foreach (JObject order in orders)
+                if (SaveTableOrder(storeId, order, 1) is JObject reply && reply.Value<string>("code") != "0") return reply;
+            return Ok(orders.Select(o => o.Value<string>("id")));
+        }
+
+        // 重置起钟 (optType 1), 起钟 (2), 下钟 (3) of a line of a table's open order, at the cloud's time (define2 the start,
+        // define3 the end, define4 the time taken). 下钟 prices the line (retailPrice, salesPrice and salesAmt; the quantity
+        // stays) by its item's programme and rule, and the order's amount is its lines'. The reply is the table with the line.
+        private object Clock(string storeId, JObject req)
+        {
+            string lineId = req.Value<string>("preSalesDetailId"), opt = req.Value<string>("optType");
+            var open = Query("SELECT id, tableId, body FROM cloud_table_order WHERE storeId=@p0 AND status='open'", storeId).Rows.Cast<DataRow>()
+                .Select(r => new { id = r["id"].ToString(), tableId = r["tableId"].ToString(), body = JObject.Parse(r["body"].ToString()) })
+                .Select(o => new { o.id, o.tableId, o.body, line = (o.body["posPreSalesdetailList"] as JArray ?? new JArray()).Cast<JObject>().FirstOrDefault(l => l.Value<string>("id") == lineId) })
+                .FirstOrDefault(o => o.line != null);
+            if (open == null) return Fail("1", "未查询到此销售记录");
+            JObject line = open.line;
+            if (line.Value<string>("itemType") != "S") return Fail("1", "该商品不是计时商品！");
+            DataRow rule = Query("SELECT r.* FROM pos_timeprogramme p JOIN pos_timerule r ON r.id=p.ruleId AND r.storeId=p.storeId AND IFNULL(r.isDelete,0)=0 WHERE p.storeId=@p0 AND p.itemId=@p1 AND IFNULL(p.isDelete,0)=0",
+                storeId, line.Value<string>("itemId")).Rows.Cast<DataRow>().FirstOrDefault();
+            if (rule == null) return Fail("1", "未找到相应的计时方案！");
+            if (rule["ruleType"].ToString() == "0" && rule["isOpenLadder"].ToString() != "1") return Fail("1", "商品计时规则未开启阶梯计费,不允许起钟！");
+            string start = line.Value<string>("define2"), now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            if (opt == "2" ? !string.IsNullOrEmpty(start) : string.IsNullOrEmpty(start)) return Fail("1", opt == "2" ? "此商品已起钟，不允许重复起钟！" : "此商品未起钟！");
+            if (!string.IsNullOrEmpty(line.Value<string>("define3"))) return Fail("1", "此商品已下钟！");
+            if (opt == "1" || opt == "2") line["define2"] = now;
+            else if (opt == "3")
+            {
+                TimeSpan span = DateTime.Parse(now) - DateTime.Parse(start);
+                line["define3"] = now;
+                line["define4"] = span.Hours + "小时" + span.Minutes + "分钟" + span.Seconds + "秒";
+                decimal? amt = Charge(rule, (int)span.TotalMinutes);
+                foreach (string f in amt == null ? new string[0] : new[] { "retailPrice", "salesPrice", "salesAmt" }) line[f] = amt;
+                decimal total = open.body["posPreSalesdetailList"].Sum(l => l.Value<decimal?>("salesAmt") ?? 0);
+                open.body["salesAmt"] = total;
+                open.body["payAmt"] = total;
+            }
+            else return Fail("1", "操作类型错误");
+            Execute("UPDATE cloud_table_order SET body=@p1, salesAmt=@p2 WHERE id=@p0", open.id, open.body.ToString(Formatting.None), open.body.Value<decimal?>("salesAmt") ?? 0);
+            JObject reply = (JObject)TableDetail(storeId, open.tableId);
+            reply["data"]["preSaleshDto"]["posPreSalesdetailList"] = new JArray(line.DeepClone());
+            return reply;
+        }
+
+        // What a timed line costs for its whole minutes, as the till's own clock works it out (FrmXxMainLocal.16.cs). A fixed
+        // rule (ruleType 0): its fixed price up to its base time (zsTime), past it by its ladder (includeAll 1: the highest
+        // stage passed prices every minute; 0: the minutes between the stages, each at its stage's price, on top of the fixed
+        // price). A timed rule (1): each started unit of zsTime minutes at the price (that of the time slot now in, where the
+        // rule has slots); below the unit, within notEnoughTime the short-time charge. Member-grade prices are not taken (the
+        // stand-in's members have no grade), nor the overtime settings no screen sets (includeAll 2, overStatus). null: the
+        // rule prices nothing and the line keeps its price.
+        private decimal? Charge(DataRow rule, int span)
+        {
+            Func<object, decimal> d = v => v == DBNull.Value ? 0 : Convert.ToDecimal(v);
+            Func<string, List<DataRow>> lines = table => Query(string.Format("SELECT * FROM {0} WHERE storeId=@p0 AND ruleId=@p1 AND IFNULL(isDelete,0)=0 ORDER BY lineNo", table), rule["storeId"], rule["id"]).Rows.Cast<DataRow>().ToList();
+            decimal fix = d(rule["fixPrice"]), per = rule["stageUnit"].ToString() == "H" ? 60 : 1;
+            if (rule["ruleType"].ToString() != "0")
+            {
+                int unit = Convert.ToInt32(d(rule["zsTime"]));
+                TimeSpan now = new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0);
+                foreach (DataRow slot in lines("pos_timeruletime"))
+                    if (now > DateTime.Parse(slot["startTime"].ToString()).TimeOfDay && now < DateTime.Parse(slot["endTime"].ToString()).TimeOfDay) fix = d(slot["noVipPrice"]);
+                decimal rate = d(rule["notEnoughRate"]);
+                return Math.Round(span == 0 ? 0 : span > unit ? span / unit * fix + (span % unit > 0 ? fix : 0)
+                    : span > d(rule["notEnoughTime"]) ? fix : d(rule["notEnoughType"]) == 0 ? rate * 0.01m * fix : rate, 2);
+            }
+            decimal baseTime = d(rule["zsTime"]) * per, amt = 0;
+            if (span == 0) return 0;
+            if (span <= baseTime) return fix;
+            List<DataRow> stages = lines("pos_timerulestage");
+            if (rule["includeAll"].ToString() == "1")
+            {
+                foreach (DataRow s in Enumerable.Reverse(stages))
+                {
+                    if (span > d(s["stageTtlTime"]) * per) return Math.Round(d(s["stageValue"]) / per * span, 2);
+                    if (s == stages[0]) return Math.Round(fix / baseTime * span, 2);
+                }
+                return null;
+            }
+            if (rule["includeAll"].ToString() != "0") return null;
+            for (int i = 0; i < stages.Count; i++)
+            {
+                decimal t = d(stages[i]["stageTtlTime"]) * per;
+                if (i == 0 && t != baseTime)
+                {
+                    // Between the base time and the first stage: the fixed price by the minute.
+                    amt += Convert.ToInt32(Math.Min(span, t) - baseTime) * (fix / baseTime);
+                    if (span <= t) break;
+                }
+                else if (i > 0 && span <= t) break;
+                decimal? next = i + 1 < stages.Count ? d(stages[i + 1]["stageTtlTime"]) * per : (decimal?)null;
+                amt += Convert.ToInt32((next == null ? span : Math.Min(span, next.Value)) - t) * (d(stages[i]["stageValue"]) / per);
+                if (next == null || span <= next) break;
+            }
+            return fix + Math.Round(amt, 2);
         }
         #endregion
 
