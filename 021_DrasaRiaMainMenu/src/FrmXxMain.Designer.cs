@@ -1629,6 +1629,7 @@ namespace DrasaRia.MainMenu
             this.BtnOrder.FunctionName = null;
             this.BtnOrder.Margin = new Padding(0);
             this.BtnOrder.Size = new Size(66, 56);
+            this.BtnOrder.Text = "开台";
             this.BtnOrder.TabIndex = 0;
             this.BtnOrder.UseVisualStyleBackColor = false;
             this.BtnOrder.Click += new EventHandler(this.BtnOrderClick);
@@ -1645,6 +1646,7 @@ namespace DrasaRia.MainMenu
             this.BtnBillingP.FunctionName = null;
             this.BtnBillingP.Margin = new Padding(0);
             this.BtnBillingP.Size = new Size(66, 56);
+            this.BtnBillingP.Text = "批量开台";
             this.BtnBillingP.TabIndex = 1;
             this.BtnBillingP.UseVisualStyleBackColor = false;
             this.BtnBillingP.Click += new EventHandler(this.BtnBillingPClick);
@@ -1661,6 +1663,7 @@ namespace DrasaRia.MainMenu
             this.BtnMerger.FunctionName = null;
             this.BtnMerger.Margin = new Padding(0);
             this.BtnMerger.Size = new Size(66, 56);
+            this.BtnMerger.Text = "并台";
             this.BtnMerger.TabIndex = 2;
             this.BtnMerger.UseVisualStyleBackColor = false;
             this.BtnMerger.Click += new EventHandler(this.BtnMergerClick);
@@ -1677,6 +1680,7 @@ namespace DrasaRia.MainMenu
             this.BtnHzTable.FunctionName = null;
             this.BtnHzTable.Margin = new Padding(0);
             this.BtnHzTable.Size = new Size(66, 56);
+            this.BtnHzTable.Text = "换桌";
             this.BtnHzTable.TabIndex = 3;
             this.BtnHzTable.UseVisualStyleBackColor = false;
             this.BtnHzTable.Click += new EventHandler(this.BtnHzTableClick);
@@ -1693,6 +1697,7 @@ namespace DrasaRia.MainMenu
             this.BtnClearTable.FunctionName = null;
             this.BtnClearTable.Margin = new Padding(0);
             this.BtnClearTable.Size = new Size(66, 56);
+            this.BtnClearTable.Text = "清台";
             this.BtnClearTable.TabIndex = 4;
             this.BtnClearTable.UseVisualStyleBackColor = false;
             this.BtnClearTable.Click += new EventHandler(this.BtnClearTableClick);
