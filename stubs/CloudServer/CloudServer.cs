@@ -175,6 +175,7 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posStktakeplan/addPlan") return AddStkPlan(storeId, JObject.Parse(body));
             if (path == "/api/posStktakeplan/addStk" || path == "/api/posStksheeth/edit") return SaveStkSheet(storeId, JObject.Parse(body));
             if (path == "/api/posStksheeth/page") return StkSheetPage(storeId, request.QueryString);
+            if (path == "/api/posStksheeth/doUpdateStatus") return StkSheetStatus(storeId, JObject.Parse(body));
             if (path.StartsWith("/api/posStksheetdetail/") && StkSheetLines(storeId, path.Substring(23)) is object lines) return lines;
             // 盘点结果 (its tab, 审核): the plan's counted items against the cloud's stock, the plan's state, its audit.
             if (path == "/api/posStktakeplan/approveV2") return StkResults(storeId, request.QueryString);
@@ -986,6 +987,17 @@ namespace DrasaRia.CloudServer
             Execute("INSERT OR REPLACE INTO cloud_stksheet(id,storeId,stkId,stkSheetNo,createdTime,body) VALUES(@p0,@p1,@p2,@p3,IFNULL((SELECT createdTime FROM cloud_stksheet WHERE id=@p0),datetime('now','localtime')),@p4)",
                 sheet.Value<string>("id"), storeId, sheet.Value<string>("stkId"), sheet.Value<string>("stkSheetNo"), sheet.ToString(Formatting.None));
             return Ok(sheet.Value<string>("id"));
+        }
+
+        // 提交 (or back to 盘点中): the sheet's header status (stkSheethStatus, 1 submitted, 0 counting) as the till sends it.
+        private object StkSheetStatus(string storeId, JObject req)
+        {
+            DataTable sheet = Query("SELECT body FROM cloud_stksheet WHERE storeId=@p0 AND id=@p1 AND stkId=@p2", storeId, req.Value<string>("stkSheethId"), req.Value<string>("stkId"));
+            if (sheet.Rows.Count == 0) return Fail("1", "盘点单不存在");
+            JObject s = JObject.Parse(sheet.Rows[0][0].ToString());
+            s["stkSheethStatus"] = req.Value<string>("stkSheethStatus");
+            Execute("UPDATE cloud_stksheet SET body=@p0 WHERE storeId=@p1 AND id=@p2", s.ToString(Formatting.None), storeId, req.Value<string>("stkSheethId"));
+            return Ok(req.Value<string>("stkSheethId"));
         }
 
         // The store's sheets made in the range, the newest first, with their plan's number and status; by sheet number, plan number or an item counted.
