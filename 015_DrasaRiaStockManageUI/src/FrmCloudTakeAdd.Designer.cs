@@ -74,6 +74,8 @@ namespace DrasaRia.StockManageUI
             this.btnClose.Location = new System.Drawing.Point(980, 12);
             this.btnClose.Size = new System.Drawing.Size(26, 26);
             this.btnClose.Name = "btnClose";
+            this.btnClose.BackgroundImage = global::DrasaRia.StockManageUI.Properties.Resources.all_closeMin;
+            this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // panel1
