@@ -210,7 +210,7 @@ namespace DrasaRia
             // colZsTime
             // 
             this.colZsTime.DataPropertyName = "zsTime";
-            this.colZsTime.HeaderText = "赠送时长(分钟)";
+            this.colZsTime.HeaderText = "计时单位/固定时长";
             this.colZsTime.Name = "colZsTime";
             this.colZsTime.ReadOnly = true;
             this.colZsTime.Width = 120;

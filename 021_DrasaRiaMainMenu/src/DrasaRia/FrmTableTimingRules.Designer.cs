@@ -26,7 +26,6 @@ namespace DrasaRia
             this.lblRuleType = new System.Windows.Forms.Label();
             this.cmbRuleType = new System.Windows.Forms.ComboBox();
             this.lklRuleExplain = new System.Windows.Forms.LinkLabel();
-            this.lblZsTime = new System.Windows.Forms.Label();
             this.txtZsTime = new System.Windows.Forms.TextBox();
             this.lblRemindTime = new System.Windows.Forms.Label();
             this.txtRemindTime = new System.Windows.Forms.TextBox();
@@ -180,14 +179,6 @@ namespace DrasaRia
             this.lklRuleExplain.TabIndex = 6;
             this.lklRuleExplain.Text = "规则说明";
             this.lklRuleExplain.Click += new System.EventHandler(this.lklRuleExplain_Click);
-            // 
-            // lblZsTime
-            // 
-            this.lblZsTime.AutoSize = true;
-            this.lblZsTime.Margin = new System.Windows.Forms.Padding(6);
-            this.lblZsTime.Name = "lblZsTime";
-            this.lblZsTime.TabIndex = 7;
-            this.lblZsTime.Text = "赠送时长(分钟)";
             // 
             // txtZsTime
             // 
@@ -455,7 +446,7 @@ namespace DrasaRia
             this.tButton10.Name = "tButton10";
             this.tButton10.Size = new System.Drawing.Size(90, 28);
             this.tButton10.TabIndex = 38;
-            this.tButton10.Text = "时段";
+            this.tButton10.Text = "计时单位";
             // 
             // dgvTime
             // 
@@ -711,7 +702,7 @@ namespace DrasaRia
             this.flpTop.Controls.Add(this.lblRuleType);
             this.flpTop.Controls.Add(this.cmbRuleType);
             this.flpTop.Controls.Add(this.lklRuleExplain);
-            this.flpTop.Controls.Add(this.lblZsTime);
+            this.flpTop.Controls.Add(this.tButton10);
             this.flpTop.Controls.Add(this.txtZsTime);
             this.flpTop.Controls.Add(this.lblRemindTime);
             this.flpTop.Controls.Add(this.txtRemindTime);
@@ -741,7 +732,6 @@ namespace DrasaRia
             this.flpTop.Controls.Add(this.btnTime);
             this.flpTop.Controls.Add(this.btnTimeEdit);
             this.flpTop.Controls.Add(this.btnCustGrade);
-            this.flpTop.Controls.Add(this.tButton10);
             this.flpTop.Controls.Add(this.lblStageTtlTime);
             this.flpTop.Controls.Add(this.txtStageTtlTime);
             this.flpTop.Controls.Add(this.lblStageValue);
@@ -982,7 +972,6 @@ namespace DrasaRia
         private System.Windows.Forms.Label lblRuleType;
         private System.Windows.Forms.ComboBox cmbRuleType;
         private System.Windows.Forms.LinkLabel lklRuleExplain;
-        private System.Windows.Forms.Label lblZsTime;
         private System.Windows.Forms.TextBox txtZsTime;
         private System.Windows.Forms.Label lblRemindTime;
         private System.Windows.Forms.TextBox txtRemindTime;
