@@ -444,7 +444,7 @@ namespace DrasaRia
             this.tButton10.UseVisualStyleBackColor = true;
             this.tButton10.Margin = new System.Windows.Forms.Padding(6);
             this.tButton10.Name = "tButton10";
-            this.tButton10.Size = new System.Drawing.Size(90, 28);
+            this.tButton10.Size = new System.Drawing.Size(66, 28);
             this.tButton10.TabIndex = 38;
             this.tButton10.Text = "计时单位";
             // 
