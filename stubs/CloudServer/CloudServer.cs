@@ -1544,6 +1544,13 @@ namespace DrasaRia.CloudServer
         // an edit or deletion marks the rows it drops deleted (isDelete 1), as the download takes them.
         private static readonly string[] RuleParts = { "pos_timeruletime", "pos_timerulestage", "pos_timerulegrade" };
 
+        // A rule's slots, ladder rows and grade prices are marked deleted (a save sends them anew).
+        private void DropRuleParts(string storeId, string ruleId)
+        {
+            foreach (string table in RuleParts)
+                Execute(string.Format("UPDATE {0} SET isDelete=1, SysUpdateTime=datetime('now','localtime') WHERE storeId=@p0 AND ruleId=@p1", table), storeId, ruleId);
+        }
+
         // A page as the till reads it: current, pages, size, total and records at the top (no limit: all in one page).
         private static JObject TopPage(IEnumerable<JObject> rows, string page, string limit)
         {
@@ -1594,8 +1601,7 @@ namespace DrasaRia.CloudServer
             Func<JToken, string, IEnumerable<JObject>> list = (o, name) => (o[name] as JArray ?? new JArray()).Cast<JObject>();
             Dictionary<string, object> own = new Dictionary<string, object> { ["ruleId"] = id, ["isDelete"] = 0 };
             // The rule's lines are what it is sent with: the lines it had are dropped first.
-            foreach (string table in RuleParts)
-                Execute(string.Format("UPDATE {0} SET isDelete=1, SysUpdateTime=datetime('now','localtime') WHERE storeId=@p0 AND ruleId=@p1", table), storeId, id);
+            DropRuleParts(storeId, id);
             IEnumerable<JObject> grades = list(rule, "timeShortageGradeList").Concat(list(rule, "fixedRuleGradeList"))
                 .Concat(list(rule, "timeruleTimeDtoList").SelectMany(t => list(t, "timeRuleGradeList").Select(g => With(g, new Dictionary<string, object> { ["timeId"] = t.Value<string>("id") }))))
                 .Concat(list(rule, "timerulestageDtoList").SelectMany(s => list(s, "timeRuleGradeList").Select(g => With(g, new Dictionary<string, object> { ["stageId"] = s.Value<string>("id") }))));
@@ -1625,8 +1631,7 @@ namespace DrasaRia.CloudServer
         {
             if (Query(string.Format("SELECT 1 FROM {0} WHERE storeId=@p0 AND id=@p1 AND IFNULL(isDelete,0)=0", table), storeId, id).Rows.Count == 0) return Fail("1", "记录不存在或已删除");
             if (table == "pos_timerule" && Query("SELECT 1 FROM pos_timeprogramme WHERE storeId=@p0 AND ruleId=@p1 AND IFNULL(isDelete,0)=0", storeId, id).Rows.Count > 0) return Fail("1", "计时规则已被计时方案使用,不允许删除");
-            foreach (string t in table == "pos_timerule" ? RuleParts : new string[0])
-                Execute(string.Format("UPDATE {0} SET isDelete=1, SysUpdateTime=datetime('now','localtime') WHERE storeId=@p0 AND ruleId=@p1", t), storeId, id);
+            if (table == "pos_timerule") DropRuleParts(storeId, id);
             Execute(string.Format("UPDATE {0} SET isDelete=1, SysUpdateTime=datetime('now','localtime') WHERE storeId=@p0 AND id=@p1", table), storeId, id);
             return Ok(id);
         }
