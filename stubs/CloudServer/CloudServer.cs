@@ -1477,6 +1477,8 @@ namespace DrasaRia.CloudServer
             JObject reply = JObject.FromObject(head);
             string body = table.Rows[0]["body"].ToString();
             reply["preSaleshDto"] = string.IsNullOrEmpty(body) ? null : JObject.Parse(body);
+            // The screen takes an order's lines only from a list, so an order opened without lines answers an empty one.
+            if (reply["preSaleshDto"] is JObject order && !(order["posPreSalesdetailList"] is JArray)) order["posPreSalesdetailList"] = new JArray();
             return Ok(reply);
         }
 
