@@ -87,7 +87,7 @@ namespace DrasaRia.SysManageUI
         }
 
         /// <summary>
-        /// 用示例商品打印一张标签/价签
+        /// 用示例商品按当前页打印一张标签/价签/预包装标签/金额标签
         /// </summary>
         private void btnTestPrint_Click(object sender, EventArgs e)
         {
@@ -99,7 +99,21 @@ namespace DrasaRia.SysManageUI
                 RetailPrice = 1M,
                 PrintCount = 1
             };
-            CommonPrintItem.doTagImportPrint(new List<ItemMaster> { demo }, rbLabel.Checked, false, 1);
+            if (rbAmtLabel.Checked)
+            {
+                CommonLablePrint.doPrintAmt(new List<SalesDetailMaster> { new SalesDetailMaster { ItemCode = demo.ItemCode, ItemName = demo.ItemName, SalesPrice = 1M, SalesQty = 1M, SalesAmt = 1M } });
+            }
+            else if (rbPrePackage.Checked)
+            {
+                demo.ItemCode = "00001";
+                demo.OrgPrice1 = 1M;
+                demo.Price = 1M;
+                CommonPrintItem.doWeightPrint(new List<ItemMaster> { demo }, CommonPrintItem.OperationType.Print);
+            }
+            else
+            {
+                CommonPrintItem.doTagImportPrint(new List<ItemMaster> { demo }, rbLabel.Checked, false, 1);
+            }
         }
 
         /// <summary>
