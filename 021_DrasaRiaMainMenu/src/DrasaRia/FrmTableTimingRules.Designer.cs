@@ -455,6 +455,8 @@ namespace DrasaRia
             this.dgvTime.BackgroundColor = System.Drawing.Color.White;
             this.dgvTime.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvTime.RowHeadersVisible = false;
+            this.dgvTime.MultiSelect = false;
+            this.dgvTime.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvTime.RowTemplate.Height = 32;
             this.dgvTime.AutoGenerateColumns = false;
             this.dgvTime.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.timeLineNo, this.startTimeColumn, this.endTimeColumn, this.noVipPriceColumn, this.btnDelete, this.timeIdColumn});
@@ -578,6 +580,8 @@ namespace DrasaRia
             this.dgvLadder.BackgroundColor = System.Drawing.Color.White;
             this.dgvLadder.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvLadder.RowHeadersVisible = false;
+            this.dgvLadder.MultiSelect = false;
+            this.dgvLadder.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvLadder.RowTemplate.Height = 32;
             this.dgvLadder.AutoGenerateColumns = false;
             this.dgvLadder.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.ladderLineNo, this.stageTtlTimeColumn, this.stageValueColumn, this.btnLadderDelete, this.ladderIdColumn});
