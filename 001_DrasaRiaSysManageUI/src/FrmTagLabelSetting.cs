@@ -1151,6 +1151,7 @@ namespace DrasaRia.SysManageUI
             SetPageSize(PTemplateManager.GetInstance().dictPrePackageTemplate, (int)SysConfig.GetInstance().G_LabelConfig.PreLabelWidth,
                 (int)SysConfig.GetInstance().G_LabelConfig.PreLabelHeight);
             cbBoxDefaultTemplate.DataSource = null;
+            cbBoxDefaultTemplate.DisplayMember = "key";
             cbBoxBarcodeType.DataSource = listDictLabelBarcodeType;
             cbBoxBarcodeType.SelectedValue = (BARCODETYPE)SysConfig.GetInstance().G_LabelConfig.PreBarcodeType;
             chkBoxShowBarcodeLabel.Checked = SysConfig.GetInstance().G_LabelConfig.ShowPreBarcodeLabel;
@@ -1177,6 +1178,7 @@ namespace DrasaRia.SysManageUI
             SetPageSize(PTemplateManager.GetInstance().dictAmtTemplate, (int)SysConfig.GetInstance().G_LabelConfig.AmtLabelWidth,
                 (int)SysConfig.GetInstance().G_LabelConfig.AmtLabelHeight);
             cbBoxDefaultTemplate.DataSource = null;
+            cbBoxDefaultTemplate.DisplayMember = "key";
             cbBoxBarcodeType.DataSource = listDictLabelBarcodeType;
             cbBoxBarcodeType.SelectedValue = (BARCODETYPE)SysConfig.GetInstance().G_LabelConfig.AmtBarcodeType;
             chkBoxShowBarcodeLabel.Checked = SysConfig.GetInstance().G_LabelConfig.ShowAmtBarcodeLabel;
