@@ -1908,7 +1908,7 @@ namespace DrasaRia.CloudServer
 
         private static JObject Ok(object data) => new JObject { ["code"] = "0", ["msg"] = "成功", ["success"] = true, ["data"] = data == null ? null : JToken.FromObject(data) };
 
-        private static JObject Fail(string code, string msg, string errorCode = null) => new JObject { ["code"] = code, ["msg"] = msg, ["errorCode"] = errorCode ?? code, ["success"] = false };
+        private static JObject Fail(string code, string msg, string errorCode = null) => new JObject { ["code"] = code, ["msg"] = msg, ["errorCode"] = errorCode ?? code, ["success"] = false, ["data"] = null };
 
         private SQLiteConnection Open()
         {
