@@ -917,6 +917,7 @@ namespace DrasaRia.SysManageUI
             LabelSettingMaster labelConfig = SysConfig.GetInstance().G_LabelConfig;
             curTagTemplate = string.IsNullOrEmpty(labelConfig.CurSelectTagTemplate) ? "T0" : labelConfig.CurSelectTagTemplate;
             curLabelTemplate = string.IsNullOrEmpty(labelConfig.CurSelectLabelTemplate) ? "L0" : labelConfig.CurSelectLabelTemplate;
+            labelConfig.CurSelectPreLabel = string.IsNullOrEmpty(labelConfig.CurSelectPreLabel) ? SysConfig.GetInstance().SysINIData.PrintCurSelectPreLabel : labelConfig.CurSelectPreLabel;
 
             listDictTagTemplate.Clear();
             listDictTagTemplate.Add(new DictionaryEntry("75*40", "T0"));
