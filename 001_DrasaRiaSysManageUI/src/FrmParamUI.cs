@@ -454,6 +454,10 @@ namespace DrasaRia.SysManageUI
 
         private void FrmParamUI_Load(object sender, EventArgs e)
         {
+            if (base.WindowState == FormWindowState.Maximized)
+            {
+                base.Bounds = Screen.GetWorkingArea(this);
+            }
             this.LoadFrmUI();
         }
 
