@@ -986,10 +986,11 @@ namespace DrasaRia.SysManage.BLL
             {
                 lst.Add(new ParamMaster { ParamType = new HardwareSettingMaster().ParamType, ParamKey = hwDefaults[i], ParamValue = hwDefaults[i + 1] });
             }
-            //标签设置：LabelSettingBLL.SaveLabelSetting 只做更新，按读取时的默认值补齐；货架标签（T0 无纸张尺寸）按标签设计所称 75*40
+            //标签设置：LabelSettingBLL.SaveLabelSetting 只做更新，按读取时的默认值补齐；货架标签（T0 无纸张尺寸）按标签设计所称 75*40，
+            //商品、预包装、金额标签按其模板 L0、L100、M100 的 40*30（模板保存后纸张尺寸为 0，标签设计与打印取这里的尺寸）
             string[] labelDefaults = { "TagLabelWidth", "75", "TagLabelHeight", "40", "TagLabelMarginLeft", "0", "TagLabelMarginTop", "0",
-                "ItemLabelWidth", "0", "ItemLabelHeight", "0", "ItemLabelMarginLeft", "0", "ItemLabelMarginTop", "0", "PreLabelWidth", "0",
-                "PreLabelHeight", "0", "AmtLabelWidth", "0", "AmtLabelHeight", "0", "CurSelectTagTemplate", "T0", "CurSelectLabelTemplate", "L0",
+                "ItemLabelWidth", "40", "ItemLabelHeight", "30", "ItemLabelMarginLeft", "0", "ItemLabelMarginTop", "0", "PreLabelWidth", "40",
+                "PreLabelHeight", "30", "AmtLabelWidth", "40", "AmtLabelHeight", "30", "CurSelectTagTemplate", "T0", "CurSelectLabelTemplate", "L0",
                 "CurSelectPreLabel", "", "TagLabelFontType", "", "TagLabelCurrencyFlag", "", "TagBarcodeType", "16", "LabelBarcodeType", "16",
                 "PreBarcodeType", "16", "AmtBarcodeType", "16", "ShowTagBarcodeLabel", "N", "ShowLabelBarcodeLabel", "N", "ShowPreBarcodeLabel", "N",
                 "ShowAmtBarcodeLabel", "N", "TagLabelCompatibleMode", "N", "LabelCompatibleMode", "N", "PrepackLabelCompatibleMode", "N", "AmtLabelCompatibleMode", "N" };
