@@ -51,6 +51,9 @@ namespace DrasaRia.MainMenu
                 Thread thread = new Thread(SetSystemTime);
                 thread.IsBackground = true;
                 thread.Start();
+                // The theme colour that the merchant-password dialog below and the handover window
+                // (IsHandover) paint with, loaded once as the main screens load it.
+                CommonSales.ChangeThemeStyle(null);
                 //POS机连接云 开启服务 begin
                 int proessBarMax = 10;
                 string message = "正在登录验证云端帐户，请耐心等待...";

@@ -29,8 +29,6 @@ namespace DrasaRia.MainMenu
             // an unfinished shift must be handed over and the staff member declines. Every other
             // path falls through to true, including the paths that close this form and exit the
             // application.
-            // The theme colour the handover window paints with, loaded as the main screens load it.
-            CommonSales.ChangeThemeStyle(null);
             if (SysConfig.GetInstance().NeedHandover)
             {
                 if (string.Compare(SysConfig.GetInstance().G_StoreInfo.TradeType, "sv", true) == 0)
