@@ -1371,8 +1371,9 @@ namespace DrasaRia.MainMenu
             int column = SysConfig.GetInstance().G_uiConfig.UIItemColumnCount;//参数控制，列
             int row = SysConfig.GetInstance().G_uiConfig.UIItemRowCount;//参数控制，行
             // The grid goes into row 3 of tRightMenu, between the category rows and the keyboard
-            // row.
+            // row, in place of the hidden panelNoCode (Mono's table layout places hidden controls too).
             tabPanelRightContent = new System.Windows.Forms.TableLayoutPanel();
+            tRightMenu.Controls.Remove(this.panelNoCode);
             ((TableLayoutPanel)tRightMenu).Controls.Add(this.tabPanelRightContent, 0, 3);
             ((TableLayoutPanel)this.tabPanelRightContent).ColumnCount = column;
             for (int i = 1; i <= column; i++)
