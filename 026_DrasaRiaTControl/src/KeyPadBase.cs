@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DrasaRia.TControl
@@ -89,8 +91,20 @@ namespace DrasaRia.TControl
             // Mono's SendKeys takes in braces only key names and its own special characters ({1}, {.} throw).
             if (keys != null && keys.Length == 3 && keys[0] == '{' && "+^%~(){}[]".IndexOf(keys[1]) < 0)
                 keys = keys.Substring(1, 1);
-            if (!string.IsNullOrEmpty(keys))
+            if (string.IsNullOrEmpty(keys))
+                return;
+            if (Type.GetType("Mono.Runtime") == null)
+            {
                 SendKeys.Send(keys);
+                return;
+            }
+            // Mono's SendKeys sends to the window X11 names active, which is none without a window manager (Xvfb): the keys were
+            // lost. They go into this window's queue instead, where Mono hands each key to the focused control, as Windows does.
+            const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Static;
+            typeof(SendKeys).GetMethod("Parse", hidden).Invoke(null, new object[] { keys });
+            Queue parsed = (Queue)typeof(SendKeys).GetField("keys", hidden).GetValue(null);
+            typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SendInput", hidden).Invoke(null, new object[] { Handle, parsed });
+            parsed.Clear();
         }
 
         /// <summary>按键后调用；value 为该键的按键序列（只触发事件的键为其文字）。</summary>

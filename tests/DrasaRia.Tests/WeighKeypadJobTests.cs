@@ -20,24 +20,33 @@ namespace DrasaRia.Tests
             if (cfg.G_StoreInfo == null) cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
         }
 
-        // The weighing dialog FrmMain opens for a weighed item: its on-screen keys 1, ., 0 and 确定 are pressed
-        // (Mono's SendKeys refused the braced digits and the exception took the program down).
+        // The weighing dialog FrmMain opens for a weighed item: its on-screen keys 1, ., 5 and 确定 are pressed
+        // (Mono's SendKeys refused the braced digits and the exception took the program down; without a window
+        // manager it dropped every key, so 确定 left the dialog open): the weight is typed and the dialog confirms.
         [Fact]
-        public void WeighingDialogKeypadKeysDoNotThrow()
+        public void WeighingDialogKeypadTypesWeightAndConfirms()
         {
             var cfg = SysConfig.GetInstance();
             var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
             cfg.G_BaseParamConfig = pm.baseParamConfig;
             cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.ColorStr = "86,152,87"; // the skin colour FrmMain sets
             var item = new ItemMaster { Id = "W2", ItemCode = "90451", ItemName = "称重香蕉", RetailPrice = 8, UnPrice = "0", UnQuantity = "0", MeasureFlag = "Z" };
             var row = new SalesDetailMaster { ItemName = "称重香蕉", UnitName = "千克", RetailPrice = 8, SalesPrice = 8 };
             using (var form = new FrmTakeWeight(row.SalesPrice, row, new List<SalesDetailMaster>(), false, 0, item))
             {
+                form.Show();
+                Application.DoEvents();
                 var keypad = (UcNumKey)typeof(FrmTransWeight).GetField("NumKey", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 var keys = keypad.Controls[0].Controls.OfType<Button>().ToList();
                 var click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                foreach (string text in new[] { "1", ".", "0", "确定" })
+                foreach (string text in new[] { "1", ".", "5", "确定" })
+                {
                     click.Invoke(keys.Single(b => b.Text == text), new object[] { EventArgs.Empty });
+                    Application.DoEvents();
+                }
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(1.5M, form.SalesQty);
             }
         }
     }
