@@ -25,8 +25,8 @@ namespace DrasaRia.TControl
     /// </summary>
     public abstract class KeyPadBase : UserControl
     {
-        /// <summary>清空当前输入框的按键序列。</summary>
-        public const string ClearKeys = "{HOME}+{END}{DEL}";
+        /// <summary>清空当前输入框的按键序列：选中全部后退格（Mono 把 {DEL} 送成小数点键）。</summary>
+        public const string ClearKeys = "{HOME}+{END}{BACKSPACE}";
 
         protected readonly TableLayoutPanel Grid;
 
