@@ -27,6 +27,7 @@ namespace DrasaRia.MainMenu
             int rowCount = SysConfig.GetInstance().G_uiConfig.UIItemRowCount;
 
             tabPanelRightContent = new TableLayoutPanel();
+            tRightMenu.Controls.Remove(panelNoCode);
             tRightMenu.Controls.Add(tabPanelRightContent, 0, 3);
 
             tabPanelRightContent.ColumnCount = colCount;
