@@ -325,7 +325,7 @@ namespace DrasaRia.MainMenu
                     CategoryMaster item = newCatItemList[i];
 
                     Button btn = new Button();
-                    btn.Name = item.Id;
+                    btn.Name = item.Id ?? string.Empty;
                     // The Tag carries CateCode and LoadCateItem reads it back as the filter
                     // prefix. The Name carries the Id.
                     btn.Tag = item.CateCode;
