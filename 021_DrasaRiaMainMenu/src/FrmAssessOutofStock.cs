@@ -752,6 +752,7 @@ namespace DrasaRia.MainMenu
             int rowCount = SysConfig.GetInstance().G_uiConfig.UIItemRowCount;
 
             tabPanelRightContent = new TableLayoutPanel();
+            tRightMenu.Controls.Remove(panelNoCode);
             tRightMenu.Controls.Add(tabPanelRightContent, 0, 3);
             tabPanelRightContent.ColumnCount = columnCount;
             // Percent styles are added per column, so each column and row takes an equal share.
