@@ -78,7 +78,7 @@ namespace DrasaRia.MainMenu.UCControl
             // The divider sits on y = 63, the last pixel row of the 64 px high row.
             e.Graphics.DrawLine(p, new Point(0, 63), new Point(this.Width, 63));
             //释放对象所占资源
-            e.Graphics.Dispose();
+            p.Dispose();
         }
 
         private void pnlDelete_Click(object sender, EventArgs e)
