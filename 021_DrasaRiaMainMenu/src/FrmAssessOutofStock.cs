@@ -325,7 +325,7 @@ namespace DrasaRia.MainMenu
                     CategoryMaster item = newCatItemList[i];
 
                     Button btn = new Button();
-                    btn.Name = item.Id;
+                    btn.Name = item.Id ?? string.Empty;
                     // The Tag carries CateCode and LoadCateItem reads it back as the filter
                     // prefix. The Name carries the Id.
                     btn.Tag = item.CateCode;
@@ -752,6 +752,7 @@ namespace DrasaRia.MainMenu
             int rowCount = SysConfig.GetInstance().G_uiConfig.UIItemRowCount;
 
             tabPanelRightContent = new TableLayoutPanel();
+            tRightMenu.Controls.Remove(panelNoCode);
             tRightMenu.Controls.Add(tabPanelRightContent, 0, 3);
             tabPanelRightContent.ColumnCount = columnCount;
             // Percent styles are added per column, so each column and row takes an equal share.
