@@ -56,7 +56,7 @@ namespace DrasaRia.TControl
             AddKey("清空", ClearKeys, 3, 1);
             AddChars("123", 0, 2);
             AddKey("确定", "{ENTER}", 3, 2, 1, 2);
-            AddKey("00", "{0}{0}", 0, 3);
+            AddKey("00", "00", 0, 3);
             AddKey("0", "{0}", 1, 3);
             AddKey(".", "{.}", 2, 3);
             Size = new Size(329, 221);
@@ -79,7 +79,7 @@ namespace DrasaRia.TControl
             AddKey("确定", "{ENTER}", 3, 2, 2, 2);
             AddKey(".", "{.}", 0, 3);
             AddKey("0", "{0}", 1, 3);
-            AddKey("00", "{0}{0}", 2, 3);
+            AddKey("00", "00", 2, 3);
             Size = new Size(662, 218);
         }
 
