@@ -207,8 +207,8 @@ namespace DrasaRia.MainMenu
 
         private void dgvItem_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // A lowercase 'r' typed in the grid confirms like the OK button.
-            if (e.KeyChar == 'r')
+            // Enter in the grid, once the quantity is committed, confirms like the OK button.
+            if (e.KeyChar == '\r')
             {
                 this.btnOK.PerformClick();
             }
