@@ -159,7 +159,7 @@ namespace DrasaRia.MainMenu
             System.Drawing.Pen p = new Pen(ColorTranslator.FromHtml("#d7d7d7"), 2.0F);
             // The row is 130 pixels high, so the separator is drawn along its bottom edge.
             e.Graphics.DrawLine(p, new Point(0, 130), new Point(this.Width, 130));
-            e.Graphics.Dispose();
+            p.Dispose();
         }
         /// <summary>
         /// 减少数量按钮点击事件
