@@ -428,7 +428,7 @@ namespace DrasaRia.MainMenu
                 this.btnPageDown.Location = new Point(207, 825);
             }
           
-            printLogoPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "Img\\LogoImage\\fshpxx_mainlogo.png");
+            printLogoPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "Img/LogoImage/fshpxx_mainlogo.png");
             // The default logo is loaded first. UpdateLogoImg then replaces it only when a store
             // logo path is returned.
             this.picLogo.BackgroundImage = System.Drawing.Image.FromFile(printLogoPath);
