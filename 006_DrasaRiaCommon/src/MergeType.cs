@@ -15,7 +15,9 @@ namespace DrasaRia.Common
         /// None is 0, so an unset value means no merging.
         /// </summary>
         None = 0, //不合并
+        连续商品合并1 = Interlace,
         Interlace = 1, //间隔合并
+        按商品合并2 = All,
         All = 2, //全部合并
         MergeAll = All,
         BySku = 3,
@@ -38,7 +40,5 @@ namespace DrasaRia.Common
         TransFate = 20,
         促销汇总 = 21,
         商品及促销 = 22,
-        按商品合并2 = 23,
-        连续商品合并1 = 24,
     }
 }
