@@ -38,6 +38,7 @@ namespace DrasaRia.MainMenu
             txtPayValue.SelectedText = key;
             ActiveControl = txtPayValue;
             txtPayValue.Focus();
+            txtPayValue.Select(txtPayValue.Text.Length, 0);
         }
 
         /// <summary>
@@ -76,10 +77,10 @@ namespace DrasaRia.MainMenu
             else if (txtPayValue.Text.Length > 0)
             {
                 txtPayValue.Text = txtPayValue.Text.Substring(0, txtPayValue.Text.Length - 1);
-                txtPayValue.Select(txtPayValue.Text.Length, 0);
             }
             ActiveControl = txtPayValue;
             txtPayValue.Focus();
+            txtPayValue.Select(txtPayValue.Text.Length, 0);
         }
 
         #endregion
