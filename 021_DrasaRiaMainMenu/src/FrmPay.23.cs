@@ -31,7 +31,7 @@ namespace DrasaRia.MainMenu
                 return;
             }
             string key = btn.Text.Trim();
-            if (key == "." && txtPayValue.Text.Replace(txtPayValue.SelectedText, "").Contains("."))
+            if (key == "." && txtPayValue.Text.Remove(txtPayValue.SelectionStart, txtPayValue.SelectionLength).Contains("."))
             {
                 return;
             }
@@ -122,7 +122,7 @@ namespace DrasaRia.MainMenu
             }
             if (e.KeyChar == '.')
             {
-                e.Handled = txtPayValue.Text.Replace(txtPayValue.SelectedText, "").Contains(".");
+                e.Handled = txtPayValue.Text.Remove(txtPayValue.SelectionStart, txtPayValue.SelectionLength).Contains(".");
                 return;
             }
             if (e.KeyChar < '0' || e.KeyChar > '9')

@@ -67,6 +67,25 @@ namespace DrasaRia.Tests
             }
         }
 
+        // The pay screen's keypad 1 2 . 5: each key takes the focus as a click does (the box's Enter then selected all,
+        // so each key replaced the last, and the point with nothing selected threw).
+        [Fact]
+        public void PayKeypadTypesTheAmountKeyByKey()
+        {
+            BaseForm.SalesMode = true;
+            using (var pay = new FrmPay(null, new SalesHGridMaster { SalesItemList = new List<SalesDetailMaster> { Scan(13.6m) } }, null, null))
+            {
+                pay.Show();
+                foreach (string name in new[] { "btnNum1", "btnNum2", "btnNumDot", "btnNum5" })
+                {
+                    var key = (Button)pay.Controls.Find(name, true).Single();
+                    key.Focus();
+                    key.PerformClick();
+                }
+                Assert.Equal("12.5", pay.Controls.Find("txtPayValue", true).Single().Text);
+            }
+        }
+
         [Fact]
         public void CashPaidOverTheTotalSavesTheSaleWithItsChange()
         {
