@@ -31,13 +31,14 @@ namespace DrasaRia.MainMenu
                 return;
             }
             string key = btn.Text.Trim();
-            if (key == "." && txtPayValue.Text.Replace(txtPayValue.SelectedText, "").Contains("."))
+            if (key == "." && txtPayValue.Text.Remove(txtPayValue.SelectionStart, txtPayValue.SelectionLength).Contains("."))
             {
                 return;
             }
             txtPayValue.SelectedText = key;
             ActiveControl = txtPayValue;
             txtPayValue.Focus();
+            txtPayValue.Select(txtPayValue.Text.Length, 0);
         }
 
         /// <summary>
@@ -76,10 +77,10 @@ namespace DrasaRia.MainMenu
             else if (txtPayValue.Text.Length > 0)
             {
                 txtPayValue.Text = txtPayValue.Text.Substring(0, txtPayValue.Text.Length - 1);
-                txtPayValue.Select(txtPayValue.Text.Length, 0);
             }
             ActiveControl = txtPayValue;
             txtPayValue.Focus();
+            txtPayValue.Select(txtPayValue.Text.Length, 0);
         }
 
         #endregion
@@ -121,7 +122,7 @@ namespace DrasaRia.MainMenu
             }
             if (e.KeyChar == '.')
             {
-                e.Handled = txtPayValue.Text.Replace(txtPayValue.SelectedText, "").Contains(".");
+                e.Handled = txtPayValue.Text.Remove(txtPayValue.SelectionStart, txtPayValue.SelectionLength).Contains(".");
                 return;
             }
             if (e.KeyChar < '0' || e.KeyChar > '9')
