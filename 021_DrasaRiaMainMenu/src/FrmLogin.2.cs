@@ -200,23 +200,26 @@ namespace DrasaRia.MainMenu
                             // program closes.
                             if (!string.IsNullOrEmpty(strPassResult) && strPassResult == "1")//系统管理密码错误
                             {
-                                using (FrmVerifyLogin CFrm = new FrmVerifyLogin("商家密码错误请重新登录,否则影响数据传输.", APICommonData.GetInstance().userId))
+                                this.Invoke((MethodInvoker)delegate
                                 {
-                                    CFrm.ShowInTaskbar = false;
-                                    Screen[] allScreens = Screen.AllScreens;
-                                    if (allScreens.Length > 1)
+                                    using (FrmVerifyLogin CFrm = new FrmVerifyLogin("商家密码错误请重新登录,否则影响数据传输.", APICommonData.GetInstance().userId))
                                     {
-                                        // 副屏
-                                        var point = new Point(allScreens[0].Bounds.Location.X + 300, allScreens[0].Bounds.Location.Y + 300);
-                                        CFrm.Location = point;
+                                        CFrm.ShowInTaskbar = false;
+                                        Screen[] allScreens = Screen.AllScreens;
+                                        if (allScreens.Length > 1)
+                                        {
+                                            // 副屏
+                                            var point = new Point(allScreens[0].Bounds.Location.X + 300, allScreens[0].Bounds.Location.Y + 300);
+                                            CFrm.Location = point;
+                                        }
+                                        else
+                                        {
+                                            CFrm.StartPosition = FormStartPosition.CenterParent;//设置父窗体的中心
+                                        }
+                                        CFrm.TopMost = true;
+                                        CFrm.ShowDialog();
                                     }
-                                    else
-                                    {
-                                        CFrm.StartPosition = FormStartPosition.CenterParent;//设置父窗体的中心
-                                    }
-                                    CFrm.TopMost = true;
-                                    CFrm.ShowDialog();
-                                }
+                                });
                             }
                             else if (!string.IsNullOrEmpty(strPassResult) && strPassResult == "3")//用户账号不存在
                             {
