@@ -454,10 +454,6 @@ namespace DrasaRia.SysManageUI
 
         private void FrmParamUI_Load(object sender, EventArgs e)
         {
-            if (base.WindowState == FormWindowState.Maximized)
-            {
-                base.Bounds = Screen.GetWorkingArea(this);
-            }
             this.LoadFrmUI();
         }
 

@@ -478,6 +478,10 @@ namespace DrasaRia
 
         protected override void OnLoad(System.EventArgs e)
         {
+            if (TopLevel && WindowState == FormWindowState.Maximized)
+            {
+                Bounds = Screen.GetWorkingArea(this);
+            }
             base.OnLoad(e);
 
             // Fonts are replaced after the base load, when all designer-created controls already
