@@ -32,7 +32,7 @@ namespace DrasaRia.StockManage
                         itemName = item.ItemName,
                         UnitName = item.UnitName,
                         ItemType = item.ItemType,
-                        PurchasePrice = item.PurchasePrice.ToString(),
+                        PurchasePrice = item.SalesPrice.ToString(),
                         RetailPrice = item.RetailPrice.ToString(),
                         isDelete = "0",
                         Seq = lstDetail.Count + 1

@@ -170,12 +170,16 @@ namespace DrasaRia.CloudServer
                 return DaySettle(storeId, req.Value<string>("fromDate"), req.Value<string>("toDate"), true, by);
             }
             if (path == "/api/posStoreDayh/pageByPos") return DayEndPage(storeId, q("fromDate"), q("toDate"), q("page"), q("limit"));
-            // 盘点 (FrmCloudTakeNew, FrmCloudTakeAdd): the store's open plan, a new plan; a sheet of the plan saved with its lines, the sheets, a sheet's lines.
+            // 盘点 (FrmCloudTakeNew, FrmCloudTakeAdd): the store's open plan, a new plan; a sheet of the plan saved with its lines, the sheets, the plan's counts
+            // so far (盘点差异对照: each item's sum over the sheets, its surplus over the cloud's stock), a sheet's lines.
             if (path.StartsWith("/api/posStktakeplan/" + storeId + "/")) return Ok(Query("SELECT body FROM cloud_stkplan WHERE storeId=@p0 AND stkStatus='0'", storeId).Rows.Cast<DataRow>().Select(r => JObject.Parse(r[0].ToString())).FirstOrDefault());
             if (path == "/api/posStktakeplan/addPlan") return AddStkPlan(storeId, JObject.Parse(body));
             if (path == "/api/posStktakeplan/addStk" || path == "/api/posStksheeth/edit") return SaveStkSheet(storeId, JObject.Parse(body));
             if (path == "/api/posStksheeth/page") return StkSheetPage(storeId, request.QueryString);
             if (path == "/api/posStksheeth/doUpdateStatus") return StkSheetStatus(storeId, JObject.Parse(body));
+            if (path == "/api/posStksheetdetail/selectStkdetails") return Ok(StkCounts(storeId, q("stkId"), null).Select(c => new JObject { ["stkId"] = c["stkId"], ["itemId"] = c["stkItemId"], ["itemCode"] = c["stkItemCode"], ["itemName"] = c["stkItemName"],
+                ["sumCountQty"] = c["stkCountQty"].ToString(), ["purchasePrice"] = c["purchasePrice"].ToString(), ["retailPrice"] = c["retailPrice"].ToString(), ["stkProftQty"] = (decimal)c["stkCountQty"] - (decimal)c["stkImageQty"],
+                ["stkProftAmt"] = (decimal)c["untaxStkCountAmount"] - (decimal)c["untaxStockAmt"] }));
             if (path.StartsWith("/api/posStksheetdetail/") && StkSheetLines(storeId, path.Substring(23)) is object lines) return lines;
             // 盘点结果 (its tab, 审核): the plan's counted items against the cloud's stock, the plan's state, its audit.
             if (path == "/api/posStktakeplan/approveV2") return StkResults(storeId, request.QueryString);

@@ -161,7 +161,7 @@ namespace DrasaRia.Tests
         }
 
         /// <summary>Runs a job on the till made cloud store S0001 of a fresh stand-in, logged in as the login leaves it.</summary>
-        private static void OnCloudStore(Action<string> job)
+        internal static void OnCloudStore(Action<string> job)
         {
             var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             probe.Start();

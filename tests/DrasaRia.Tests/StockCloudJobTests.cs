@@ -76,5 +76,23 @@ namespace DrasaRia.Tests
                 File.Delete(data);
             }
         }
+
+        /// <summary>盘点差异对照 reads a plan's earlier sheets from the cloud: each item's counts summed, its surplus over the cloud's stock.</summary>
+        [Fact]
+        public void APlansEarlierSheetsOfTenAndThreeShowThirteenCountedAndNineOverAStockOfFour()
+        {
+            MemberJobTests.OnCloudStore(data =>
+            {
+                string store = SysConfig.GetInstance().G_StoreInfo.Id;
+                Assert.Equal("0", GoodsTrafficBLL.APIdoStockFlowMgr(new DoStockFlowMgrMaster { stockFlowId = "F1", optType = "C", orderType = "CIn", transStatus = "4", inStoreId = store,
+                    stockFlowDetails = new List<stockFlowDetails> { new stockFlowDetails { itemId = "I1", itemCode = "690000000001", transQty = "4", freeQty = "0", transPrice = "2" } } }).Data.code);
+                Assert.Equal("0", CloudTakeBLL.addStktakeplanExend(new posStktakeplan { id = "PL1", storeId = store, stkNo = "PL1", stkStatus = "0" }).Data.code);
+                foreach (decimal qty in new[] { 10m, 3m })
+                    Assert.Equal("0", CloudTakeBLL.addposStksheeth(new CloudStkSheetMaster { id = "PD" + qty, stkId = "PL1", stkSheetNo = "PD" + qty, stkSheetdetails = new List<stkSheetdetails>
+                        { new stkSheetdetails { itemId = "I1", itemCode = "690000000001", countQty = qty, PurchasePrice = "2", isDelete = "0" } } }).Data.code);
+                ReturnNoSTKTa counted = Assert.Single(CloudTakeBLL.GetposNoStkresultDetail(store, "PL1").Data.data);
+                Assert.Equal(new object[] { "690000000001", "13", 9m, 18m }, new object[] { counted.itemCode, counted.sumCountQty, counted.stkProftQty, counted.stkProftAmt });
+            });
+        }
     }
 }
