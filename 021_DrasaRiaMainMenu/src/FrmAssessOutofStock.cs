@@ -2185,13 +2185,13 @@ namespace DrasaRia.MainMenu
                                     // directly.
                                     dgv.Rows[e.RowIndex].Cells["reSalesQty"].ReadOnly = true;
                                     dgv.RefreshEdit();
-                                    // A zero entry is stored as an empty string, so the cell shows
-                                    // blank rather than 0.
+                                    // A zero entry is stored as null, so the cell shows blank
+                                    // rather than 0.
                                     if (qty == "0")
                                     {
                                         qty = "";
                                     }
-                                    dgv.Rows[e.RowIndex].Cells["reSalesQty"].Value = qty;
+                                    dgv.Rows[e.RowIndex].Cells["reSalesQty"].Value = qty == "" ? (decimal?)null : frm.ReturnQty;
                                     dgv.Refresh();
                                 }
                             }
@@ -2221,7 +2221,7 @@ namespace DrasaRia.MainMenu
                                     {
                                         qty = "";
                                     }
-                                    dgv.Rows[e.RowIndex].Cells["dayQty"].Value = qty;
+                                    dgv.Rows[e.RowIndex].Cells["dayQty"].Value = qty == "" ? (decimal?)null : frm.ReturnQty;
                                     dgv.Refresh();
                                 }
                             }
