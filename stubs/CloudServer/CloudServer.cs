@@ -285,6 +285,10 @@ namespace DrasaRia.CloudServer
             // The member grades a rule's grade prices choose from (FrmTableTimingRules).
             if (path == "/api/posCustgrade/page") return TopPage(JArray.FromObject(Query("SELECT * FROM POS_CustGrade WHERE StoreId=@p0 AND IFNULL(IsDelete,0)=0 AND (IFNULL(@p1,'')='' OR GradeName LIKE '%'||@p1||'%') ORDER BY SortNo, GradeCode",
                 storeId, q("gradeName"))).Cast<JObject>(), q("page"), q("limit"));
+            // 估清 (FrmAssessOutofStock): the store's sold-out list, kept in pos_item_guqing (which the till's download takes), its save and deletion.
+            if (path == "/api/posItemGuqing/getList") return GuqingPage(storeId, q("name"), q("page"), q("limit"));
+            if (path == "/api/posItemGuqing/save") return SaveGuqing(storeId, JObject.Parse(body));
+            if (path == "/api/posItemGuqing/deleteGuqing") return DeleteGuqing(storeId, JObject.Parse(body));
             // Reservations and advance orders (预约 FrmAppointment, 预订 FrmAdVanceOrder, FrmAppointmentAdd).
             if (path == "/api/posSalesadvanceorderh/add") return SaveAdvance(storeId, JObject.Parse(body), false);
             if (path == "/api/posSalesadvanceorderh/edit") return SaveAdvance(storeId, JObject.Parse(body), true);
@@ -400,6 +404,28 @@ namespace DrasaRia.CloudServer
                 ["id"] = r["id"].ToString(), ["custId"] = r["custId"].ToString(), ["salesId"] = r["salesId"].ToString(), ["rechargeNo"] = r["rechargeNo"].ToString(),
                 ["rechargeAmt"] = Convert.ToDecimal(r["rechargeAmt"]), ["rechargeState"] = 1, ["paymentBalance"] = Convert.ToDecimal(r["balance"])
             });
+        }
+        #endregion
+
+        #region sold-out list (估清)
+        // A line is an item style (its SPU id, as the till's items carry it in SpuId) with its remaining quantity (reSalesQty)
+        // and daily limit (dayQty) as the till sends them (a blank one, as its grid shows 0, is 0); a save updates the lines
+        // it sends, in their order, and adds those the store lacks.
+        private object SaveGuqing(string storeId, JObject req) => Upload(storeId, new JObject { ["allDataList"] = new JArray { Part("pos_item_guqing",
+            (req["saveDtos"] ?? new JArray()).Select((d, i) => new JObject { ["id"] = d["id"], ["reSalesQty"] = Dec((JObject)d, "reSalesQty"), ["dayQty"] = Dec((JObject)d, "dayQty"),
+                ["remark"] = req["remark"], ["dayRecover"] = req["dayRecover"], ["sortNo"] = i + 1, ["isDelete"] = 0, ["guqingTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") })) } });
+
+        // The store's lines with their style's name, a page in data; name narrows them by it.
+        private object GuqingPage(string storeId, string name, string page, string limit) => Ok(TopPage(JArray.FromObject(Query("SELECT g.*, s.SpuName spuName FROM pos_item_guqing g "
+            + "LEFT JOIN POS_ItemSpu s ON s.Id=g.id AND s.StoreId=g.storeId WHERE g.storeId=@p0 AND IFNULL(g.isDelete,0)=0 AND (IFNULL(@p1,'')='' OR s.SpuName LIKE '%'||@p1||'%') ORDER BY g.sortNo",
+            storeId, name)).Cast<JObject>(), page, limit));
+
+        // A deleted line is marked (isDelete 1), so the till's next download drops it too.
+        private object DeleteGuqing(string storeId, JObject req)
+        {
+            foreach (JToken id in req["ids"] ?? new JArray())
+                Execute("UPDATE pos_item_guqing SET isDelete=1, sysUpdateTime=datetime('now','localtime') WHERE storeId=@p0 AND id=@p1", storeId, (string)id);
+            return Ok("");
         }
         #endregion
 
