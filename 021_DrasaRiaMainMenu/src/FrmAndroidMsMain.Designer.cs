@@ -112,13 +112,19 @@ namespace DrasaRia.MainMenu
             // 
             // tRightMenu1
             // 
+            this.tRightMenu1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.tRightMenu1.BackColor = Color.FromArgb(241, 241, 241);
-            this.tRightMenu1.ColumnCount = 1;
+            this.tRightMenu1.ColumnCount = 2;
+            this.tRightMenu1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 170F));
             this.tRightMenu1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tRightMenu1.Controls.Add(this.palCust, 0, 0);
+            this.tRightMenu1.SetColumnSpan(this.palCust, 2);
             this.tRightMenu1.Controls.Add(this.tRightTopMeun, 0, 1);
-            this.tRightMenu1.Controls.Add(this.tableLayoutPanel1, 0, 2);
+            this.tRightMenu1.SetRowSpan(this.tRightTopMeun, 2);
+            this.tRightMenu1.Controls.Add(this.tableLayoutPanel1, 1, 1);
+            this.tRightMenu1.SetRowSpan(this.tableLayoutPanel1, 2);
             this.tRightMenu1.Controls.Add(this.panel1, 0, 3);
+            this.tRightMenu1.SetColumnSpan(this.panel1, 2);
             this.tRightMenu1.Location = new Point(11, 90);
             this.tRightMenu1.Margin = new Padding(0);
             this.tRightMenu1.RowCount = 4;
@@ -175,16 +181,17 @@ namespace DrasaRia.MainMenu
             // 
             // tRightTopMeun
             // 
-            this.tRightTopMeun.ColumnCount = 3;
-            this.tRightTopMeun.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 60F));
+            this.tRightTopMeun.ColumnCount = 2;
+            this.tRightTopMeun.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 0F));
             this.tRightTopMeun.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.tRightTopMeun.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 60F));
-            this.tRightTopMeun.Controls.Add(this.btnLeftCat, 0, 0);
-            this.tRightTopMeun.Controls.Add(this.btnRightCat, 2, 0);
+            this.tRightTopMeun.Controls.Add(this.btnLeftCat, 1, 1);
+            this.tRightTopMeun.Controls.Add(this.btnRightCat, 1, 2);
             this.tRightTopMeun.Dock = DockStyle.Fill;
             this.tRightTopMeun.Margin = new Padding(0);
-            this.tRightTopMeun.RowCount = 1;
+            this.tRightTopMeun.RowCount = 3;
             this.tRightTopMeun.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tRightTopMeun.RowStyles.Add(new RowStyle(SizeType.Absolute, 50F));
+            this.tRightTopMeun.RowStyles.Add(new RowStyle(SizeType.Absolute, 50F));
             this.tRightTopMeun.TabIndex = 1;
             this.tRightTopMeun.Name = "tRightTopMeun";
             // 
@@ -361,6 +368,7 @@ namespace DrasaRia.MainMenu
             // 
             // palBanner
             // 
+            this.palBanner.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.palBanner.BackgroundImageLayout = ImageLayout.Stretch;
             this.palBanner.Location = new Point(11, 1010);
             this.palBanner.Size = new Size(746, 346);
