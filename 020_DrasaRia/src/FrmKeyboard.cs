@@ -268,13 +268,17 @@ namespace DrasaRia
                 if (IsNumber(strValue))
                 {
                     //输入数字。补全按键值
-                    keybd_event(Byte.Parse(strValue), 0, 0, 0);
-                    keybd_event(Byte.Parse(strValue), 0, 2, 0);
+                    if (!DrasaRia.TControl.KeyPadBase.SendOnMono(this, (Keys)Byte.Parse(strValue)))
+                    {
+                        keybd_event(Byte.Parse(strValue), 0, 0, 0);
+                        keybd_event(Byte.Parse(strValue), 0, 2, 0);
+                    }
                 }
                 else
                 {
                     // Other values go through SendKeys in braces, e.g. "/" is sent as "{/}".
-                    SendKeys.Send("{" + strValue + "}");
+                    if (!DrasaRia.TControl.KeyPadBase.SendOnMono(this, "{" + strValue + "}"))
+                        SendKeys.Send("{" + strValue + "}");
                 }
                 //激发事件
                 KeyboardEventHandlearsales arsales = new KeyboardEventHandlearsales(strValue);

@@ -61,7 +61,8 @@ namespace DrasaRia.MainMenu
                 // Enters from toggling it back.
                 if (InitScan == 0)
                 {
-                    SendKeys.Send("{CAPSLOCK}");
+                    if (!KeyPadBase.SendOnMono(this, "{CAPSLOCK}"))
+                        SendKeys.Send("{CAPSLOCK}");
                     InitScan = 1;
                 }
                 txtKeyword.Focus();
@@ -185,7 +186,8 @@ namespace DrasaRia.MainMenu
                 this.dgvDetail.Columns["Define5"].HeaderText = "加料";
             }
             // The same key press and release is sent once when the form is shown.
-            SendKeys.Send("{CAPSLOCK}");
+            if (!KeyPadBase.SendOnMono(this, "{CAPSLOCK}"))
+                SendKeys.Send("{CAPSLOCK}");
             // The database selector lists 全部 (the current database) and the historical sales
             // databases by id, so SelectedValue is the id each search and print reads.
             List<DBMaster> lstDB = Utils.GetFileDB();

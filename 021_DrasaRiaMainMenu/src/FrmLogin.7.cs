@@ -259,7 +259,7 @@ namespace DrasaRia.MainMenu
 			}
 			// With a custom login image the company label stays hidden regardless of keyboard
 			// state.
-			if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_User.loginImgUrl))
+			if (SysConfig.GetInstance().G_User != null && !string.IsNullOrEmpty(SysConfig.GetInstance().G_User.loginImgUrl))
 			{
 				lblCompanyInfo.Visible = false;
 			}

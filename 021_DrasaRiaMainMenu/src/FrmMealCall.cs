@@ -810,6 +810,8 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void CapsLock()
         {
+            if (KeyPadBase.SendOnMono(this, Keys.CapsLock))
+                return;
             //按下键
             keybd_event(VK_CAPITAL, 0, 0, UIntPtr.Zero);
             keybd_event(VK_CAPITAL, 0, KEYEVENTF_KEYUP, UIntPtr.Zero);//keyup事件

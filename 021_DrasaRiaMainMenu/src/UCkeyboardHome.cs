@@ -169,9 +169,12 @@ namespace DrasaRia.MainMenu
                     // A numeric AccessibleName is used as the virtual-key code and must lie within
                     // 0–255, since IsNumber accepts any Int32 and byte.Parse throws outside that
                     // range.
-                    keybd_event(byte.Parse(code), 0, 0, 0);
-                    keybd_event(byte.Parse(code), 0, 2, 0); //再模拟松开  
-                    if (code == "96")
+                    if (!DrasaRia.TControl.KeyPadBase.SendOnMono(this, (Keys)byte.Parse(code)))
+                    {
+                        keybd_event(byte.Parse(code), 0, 0, 0);
+                        keybd_event(byte.Parse(code), 0, 2, 0); //再模拟松开  
+                    }
+                    if (code == "96" && !DrasaRia.TControl.KeyPadBase.SendOnMono(this, "{0}"))
                     {
                         SendKeys.Send("{0}");
                     }
@@ -180,7 +183,8 @@ namespace DrasaRia.MainMenu
                 {
                     // Non-numeric names are wrapped in braces so SendKeys types them literally,
                     // e.g. "," becomes "{,}".
-                    SendKeys.Send("{" + code + "}");
+                    if (!DrasaRia.TControl.KeyPadBase.SendOnMono(this, "{" + code + "}"))
+                        SendKeys.Send("{" + code + "}");
                 }
                 KeyboardhomeEventHandlears keyboard = new KeyboardhomeEventHandlears(code);
                 // A handler must be attached to keyboardhome before the first tap, because the

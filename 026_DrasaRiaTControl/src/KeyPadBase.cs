@@ -88,23 +88,49 @@ namespace DrasaRia.TControl
         /// <summary>把按键序列送到当前输入框。</summary>
         protected virtual void SendText(string keys)
         {
-            // Mono's SendKeys takes in braces only key names and its own special characters ({1}, {.} throw).
-            if (keys != null && keys.Length == 3 && keys[0] == '{' && "+^%~(){}[]".IndexOf(keys[1]) < 0)
-                keys = keys.Substring(1, 1);
             if (string.IsNullOrEmpty(keys))
                 return;
-            if (Type.GetType("Mono.Runtime") == null)
-            {
+            if (!SendOnMono(this, keys))
                 SendKeys.Send(keys);
-                return;
-            }
-            // Mono's SendKeys sends to the window X11 names active, which is none without a window manager (Xvfb): the keys were
-            // lost. They go into this window's queue instead, where Mono hands each key to the focused control, as Windows does.
-            const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Static;
-            typeof(SendKeys).GetMethod("Parse", hidden).Invoke(null, new object[] { keys });
-            Queue parsed = (Queue)typeof(SendKeys).GetField("keys", hidden).GetValue(null);
-            typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SendInput", hidden).Invoke(null, new object[] { Handle, parsed });
+        }
+
+        /// <summary>
+        /// Mono 下把 SendKeys 序列送到 target 所在窗体取得焦点的控件，返回 true；Windows 上什么也不做，返回 false，
+        /// 由调用方照旧 SendKeys.Send / keybd_event。花括号里的一个键名按它所指的 Keys 键送（{clear}，Mono 的 SendKeys 不认）。
+        /// </summary>
+        public static bool SendOnMono(Control target, string keys)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                return false;
+            // Mono's SendKeys takes in braces only key names and its own special characters ({1}, {.} throw).
+            if (keys.Length == 3 && keys[0] == '{' && "+^%~(){}[]".IndexOf(keys[1]) < 0)
+                keys = keys.Substring(1, 1);
+            Keys named;
+            if (keys.Length > 3 && keys[0] == '{' && keys.IndexOf('}') == keys.Length - 1 && char.IsLetter(keys[1]) && Enum.TryParse(keys.Substring(1, keys.Length - 2), true, out named))
+                return SendOnMono(target, named);
+            typeof(SendKeys).GetMethod("Parse", Hidden).Invoke(null, new object[] { keys });
+            return Deliver(target);
+        }
+
+        /// <summary>Mono 下把 keybd_event 的虚拟键码按它所指的键（按下再松开）送到 target 所在窗体取得焦点的控件；Windows 上返回 false。</summary>
+        public static bool SendOnMono(Control target, Keys key)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                return false;
+            typeof(SendKeys).GetMethod("AddVKey", Hidden, null, new[] { typeof(int), typeof(int) }, null).Invoke(null, new object[] { (int)key, 1 });
+            return Deliver(target);
+        }
+
+        private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
+
+        // Mono's SendKeys sends to the window X11 names active, which is none without a window manager (Xvfb): the keys were
+        // lost. They go into target's window queue instead, where Mono hands each key to the focused control, as Windows does.
+        private static bool Deliver(Control target)
+        {
+            Queue parsed = (Queue)typeof(SendKeys).GetField("keys", Hidden).GetValue(null);
+            typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SendInput", Hidden).Invoke(null, new object[] { target.Handle, parsed });
             parsed.Clear();
+            return true;
         }
 
         /// <summary>按键后调用；value 为该键的按键序列（只触发事件的键为其文字）。</summary>

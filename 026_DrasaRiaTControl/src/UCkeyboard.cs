@@ -207,22 +207,27 @@ namespace DrasaRia.TControl
                 {
                     // A numeric AccessibleName is a virtual-key code. Flag 0 presses the key and
                     // flag 2 releases it, so each click is one full keystroke.
-                    keybd_event(byte.Parse(value), 0, 0, 0);
-                    keybd_event(byte.Parse(value), 0, 2, 0);
+                    if (!KeyPadBase.SendOnMono(this, (Keys)byte.Parse(value)))
+                    {
+                        keybd_event(byte.Parse(value), 0, 0, 0);
+                        keybd_event(byte.Parse(value), 0, 2, 0);
+                    }
 
                     // The 00 key carries 96, the numeric-keypad 0 code, so it types one 0 by key
                     // press and a second 0 here. btndot and btnNumDot both carry 110 and get no
                     // extra character.
                     if (value == "96")    //小键盘0
                     {
-                        System.Windows.Forms.SendKeys.Send("{0}"); //再补一个0，输出00
+                        if (!KeyPadBase.SendOnMono(this, "{0}"))
+                            System.Windows.Forms.SendKeys.Send("{0}"); //再补一个0，输出00
                     }
                 }
                 else
                 {
                     // The braces make SendKeys type characters it would otherwise treat as
                     // modifiers or grouping, such as +, %, ( and ), literally.
-                    System.Windows.Forms.SendKeys.Send("{" + value + "}");
+                    if (!KeyPadBase.SendOnMono(this, "{" + value + "}"))
+                        System.Windows.Forms.SendKeys.Send("{" + value + "}");
                 }
                 // Subscribers get the AccessibleName, for example "65" for the a key, not the Tag
                 // or the caption.

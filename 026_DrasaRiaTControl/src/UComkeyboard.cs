@@ -99,10 +99,13 @@ namespace DrasaRia.TControl
                     // AccessibleName holds the virtual-key code as a decimal string, e.g. "65" on
                     // btnLetterA. Flag 0 presses the key and flag 2 releases it. Convert.ToByte
                     // throws for a number outside 0–255.
-                    keybd_event(Convert.ToByte(reset), 0, 0, 0);
-                    keybd_event(Convert.ToByte(reset), 0, 2, 0);
+                    if (!KeyPadBase.SendOnMono(this, (Keys)Convert.ToByte(reset)))
+                    {
+                        keybd_event(Convert.ToByte(reset), 0, 0, 0);
+                        keybd_event(Convert.ToByte(reset), 0, 2, 0);
+                    }
                     //處理小鍵盤數字出問題(不處理會導致數字鍵盤的0使用時種種問題)
-                    if (reset == "96")
+                    if (reset == "96" && !KeyPadBase.SendOnMono(this, "{0}"))
                     {
                         SendKeys.Send("{0}");
                     }
@@ -120,7 +123,8 @@ namespace DrasaRia.TControl
                     {
                         // Other names go to SendKeys in braces, as "{Clear}"; SendKeys.Send throws
                         // on a name it does not know.
-                        SendKeys.Send("{" + reset + "}");
+                        if (!KeyPadBase.SendOnMono(this, "{" + reset + "}"))
+                            SendKeys.Send("{" + reset + "}");
                     }
                 }
                 //通知創建此鍵盤元件的Form

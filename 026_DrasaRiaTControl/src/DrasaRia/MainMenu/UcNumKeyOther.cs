@@ -50,15 +50,19 @@ namespace DrasaRia.MainMenu
                 {
                     // Numeric names are virtual-key codes for keybd_event. The key is pressed and
                     // then released (flag 2), so the focused field gets one whole keystroke.
-                    keybd_event(byte.Parse(key), 0, 0, 0);
-                    keybd_event(byte.Parse(key), 0, 2, 0);
-                    if (key == "96")
+                    if (!DrasaRia.TControl.KeyPadBase.SendOnMono(this, (Keys)byte.Parse(key)))
+                    {
+                        keybd_event(byte.Parse(key), 0, 0, 0);
+                        keybd_event(byte.Parse(key), 0, 2, 0);
+                    }
+                    if (key == "96" && !DrasaRia.TControl.KeyPadBase.SendOnMono(this, "{0}"))
                         SendKeys.Send("{0}");
                 }
                 else
                 {
                     // Any non-numeric name, such as "clear", goes to SendKeys wrapped in braces.
-                    SendKeys.Send("{" + key + "}");
+                    if (!DrasaRia.TControl.KeyPadBase.SendOnMono(this, "{" + key + "}"))
+                        SendKeys.Send("{" + key + "}");
                 }
                 var args = new KeyBoardEventEventArgs(key);
                 // KeyBoard fires for every key, before the clear or OK events, and its argument
