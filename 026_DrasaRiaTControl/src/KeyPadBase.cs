@@ -96,7 +96,7 @@ namespace DrasaRia.TControl
 
         /// <summary>
         /// Mono 下把 SendKeys 序列送到 target 所在窗体取得焦点的控件，返回 true；Windows 上什么也不做，返回 false，
-        /// 由调用方照旧 SendKeys.Send / keybd_event。花括号里的一个键名按它所指的 Keys 键送（{clear}，Mono 的 SendKeys 不认）。
+        /// 由调用方照旧 SendKeys.Send / keybd_event。
         /// </summary>
         public static bool SendOnMono(Control target, string keys)
         {
@@ -105,9 +105,10 @@ namespace DrasaRia.TControl
             // Mono's SendKeys takes in braces only key names and its own special characters ({1}, {.} throw).
             if (keys.Length == 3 && keys[0] == '{' && "+^%~(){}[]".IndexOf(keys[1]) < 0)
                 keys = keys.Substring(1, 1);
-            Keys named;
-            if (keys.Length > 3 && keys[0] == '{' && keys.IndexOf('}') == keys.Length - 1 && char.IsLetter(keys[1]) && Enum.TryParse(keys.Substring(1, keys.Length - 2), true, out named))
-                return SendOnMono(target, named);
+            // A name in braces that Mono's SendKeys lacks ({clear}, {(}) it throws on, and its own characters in braces ({%}) it takes
+            // for Alt, Shift, Ctrl or Enter: such a key types nothing here (the Clear key types nothing on Windows either).
+            if (keys[0] == '{' && keys.IndexOf('}') == keys.Length - 1 && (keys.Length == 3 || !((Hashtable)typeof(SendKeys).GetField("keywords", Hidden).GetValue(null)).Contains(keys.Substring(1, keys.Length - 2).ToUpper())))
+                return true;
             typeof(SendKeys).GetMethod("Parse", Hidden).Invoke(null, new object[] { keys });
             return Deliver(target);
         }
@@ -117,6 +118,10 @@ namespace DrasaRia.TControl
         {
             if (Type.GetType("Mono.Runtime") == null)
                 return false;
+            // Mono takes a key code that no key of its own table has for the X key symbol of that number: the number pad's
+            // keys would type other characters (Decimal, 110, an n). They go as the digit or point they name.
+            if (key >= Keys.NumPad0 && key <= Keys.NumPad9 || key == Keys.Decimal)
+                return SendOnMono(target, key == Keys.Decimal ? "." : ((int)(key - Keys.NumPad0)).ToString());
             typeof(SendKeys).GetMethod("AddVKey", Hidden, null, new[] { typeof(int), typeof(int) }, null).Invoke(null, new object[] { (int)key, 1 });
             return Deliver(target);
         }

@@ -837,7 +837,7 @@ namespace DrasaRia.TControl
             // UCkeyboard
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.BackColor = System.Drawing.Color.FromArgb(171, 217, 246);
             this.Controls.Add(this.btnUp);
             this.Controls.Add(this.btnRight);

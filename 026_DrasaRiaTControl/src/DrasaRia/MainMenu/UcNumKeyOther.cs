@@ -3,6 +3,7 @@ namespace DrasaRia.MainMenu
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Reflection;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
@@ -11,9 +12,9 @@ namespace DrasaRia.MainMenu
         [DllImport("user32.dll", EntryPoint = "keybd_event")]
         public static extern void keybd_event(byte bVk, byte bScan, int dwFlags, int dwExtraInfo);
 
-        public event KeyBoardEventHandler KeyBoard;
-        public event KeyBoardEventHandler KeyBoardClear;
-        public event KeyBoardEventHandler KeyBoardOk;
+        public event KeyBoardEventHandler KeyBoard = delegate { };
+        public event KeyBoardEventHandler KeyBoardClear = delegate { };
+        public event KeyBoardEventHandler KeyBoardOk = delegate { };
 
         private IContainer components;
         private DrasaRia.TControl.TButton btnDel;
@@ -34,6 +35,24 @@ namespace DrasaRia.MainMenu
         public UcNumKeyOther()
         {
             InitializeComponent();
+            laidOut = Size;
+            Resize += UcNumKeyOther_Resize;
+        }
+
+        /// <summary>The size the keys are laid out for.</summary>
+        private Size laidOut;
+
+        /// <summary>
+        /// The keys follow the pad's size: they are laid out for 550x396, and the screens give the pad less room (新增会员
+        /// 414x256, 券/礼包购买 its column), where the last keys (0, ., 删除, 清除, 确认) lay outside it.
+        /// </summary>
+        private void UcNumKeyOther_Resize(object sender, EventArgs e)
+        {
+            if (Width == 0 || Height == 0)
+                return;
+            foreach (Control c in Controls)
+                c.Scale(new SizeF((float)Width / laidOut.Width, (float)Height / laidOut.Height));
+            laidOut = Size;
         }
 
         private void ClickDigit_Click(object sender, EventArgs e)
@@ -107,7 +126,11 @@ namespace DrasaRia.MainMenu
                 // Only Button controls that are direct children when Load runs get this handler.
                 // Buttons added later are not wired.
                 if (c is Button)
+                {
+                    // The keys take no focus, so what they send reaches the box the user was typing in.
+                    typeof(Control).GetMethod("SetStyle", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { ControlStyles.Selectable, false });
                     ((Button)c).Click += new EventHandler(ClickDigit_Click);
+                }
             }
 
             ToolTip tooltip = new ToolTip();
