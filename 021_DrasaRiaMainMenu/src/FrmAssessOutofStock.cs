@@ -2828,9 +2828,9 @@ namespace DrasaRia.MainMenu
             this.dgv.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.LineNo,
             this.spuName,
-            this.id,
             this.reSalesQty,
-            this.dayQty});
+            this.dayQty,
+            this.id});
             this.dgv.CustomFormats = "NNNNNNNNNNNNNNNNNNNNNNNNNNNNNNNNNNNNNNN2";
             this.dgv.CustomGridColumns = null;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
@@ -2966,7 +2966,7 @@ namespace DrasaRia.MainMenu
             // FrmAssessOutofStock
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(1292, 780);
             this.Controls.Add(this.palSales);
