@@ -91,6 +91,9 @@ namespace DrasaRia.MainMenu
                 {
                     // KeyBoardClear and KeyBoardOk receive a null sender and null args, so
                     // handlers must not read them.
+                    // The Clear key sent above types nothing: 清除 empties the focused box here.
+                    if (!DrasaRia.TControl.KeyPadBase.SendOnMono(this, DrasaRia.TControl.KeyPadBase.ClearKeys))
+                        SendKeys.Send(DrasaRia.TControl.KeyPadBase.ClearKeys);
                     KeyBoardClear(null, null);
                 }
 
