@@ -586,44 +586,47 @@ namespace DrasaRia.Common
         DrinkStore = Multis,
         kc = Multis,
         KC = Multis,
+        // FrmMsMain's trade: the login loads the sold-out list (估清) under DiningRoomMember, a data download (CommonCache) the style caches and that list under hh.
+        DiningRoomMember = Multis,
+        hh = Multis,
         sv = LiveServer,
+        Sv = LiveServer,
+        ServiceTrade = LiveServer,
+        // FrmXxMain and FrmXxMainLocal, opened only for this trade, give a sale line its item name under these names.
+        跨境电商 = LiveServer,
+        五金建材 = LiveServer,
 
         /// <summary>
         /// 生活服务
         /// </summary>
         [Description("生活服务行业")]
         LiveServer = 6,
-        Sv = LiveServer,
-        ServiceTrade = LiveServer,
-        // FrmXxMain and FrmXxMainLocal, opened only for this trade, give a sale line its item name under these names.
-        跨境电商 = LiveServer,
-        五金建材 = LiveServer,
         VEG = Fresh,
+        VegetableMeat = Fresh,
 
         /// <summary>
         /// 生鲜
         /// </summary>
         [Description("生鲜行业")]
         Fresh = 7,
-        VegetableMeat = Fresh,
         HairdressingBeauty = Beauty,
         BeautySalon = Beauty,
-        Cosmetology = Beauty,
-        Hairdressing = Beauty,
 
         /// <summary>
         /// 美业
         /// </summary>
         [Description("美业行业")]
         Beauty = 8,
-        旅游 = Travelagency,
-        旅行社类 = Travelagency,
+        Cosmetology = Beauty,
+        Hairdressing = Beauty,
 
         /// <summary>
         /// 导游
         /// </summary>
         [Description("导游行业")]
         Travelagency = 9,
+        旅游 = Travelagency,
+        旅行社类 = Travelagency,
         AdjStock = 10,
         AdjStockIn = 11,
         AdjStockOut = 12,
@@ -644,7 +647,6 @@ namespace DrasaRia.Common
         DRASARIA_S_WMGG_DTKD = 27,
         DSH = 28,
         DXB = 29,
-        DiningRoomMember = 30,
         DishSales = 31,
         DuoHui = 32,
         EC = 33,
@@ -671,8 +673,8 @@ namespace DrasaRia.Common
         Normal = 54,
         DrugStore = Pharmacy,
         PHARMACY = Pharmacy,
-        PharmacyTrade = Pharmacy,
         Pharmacy = 55,
+        PharmacyTrade = Pharmacy,
         Photo = 56,
         PrintBill = 57,
         PurchGoodsCheckDetail = 58,
@@ -682,8 +684,8 @@ namespace DrasaRia.Common
         m_Restaurant = Restaurant,
         Foodservice = Restaurant,
         Restuarant = Restaurant,
-        cy = Restaurant,
         Restaurant = 61,
+        cy = Restaurant,
         餐饮 = Restaurant,
         Ret = 62,
         Retail800 = 63,
@@ -709,9 +711,9 @@ namespace DrasaRia.Common
         Summer = 83,
         SuperMarkey = SuperMarket,
         Supermarket = SuperMarket,
-        SuperMarket = 84,
         m_SuperMarket = SuperMarket,
         超市 = SuperMarket,
+        SuperMarket = 84,
         TD = 85,
         TaGuan = 86,
         TianLai_Jue_10α = 87,
@@ -727,8 +729,8 @@ namespace DrasaRia.Common
         VipHemaning = 97,
         WMarket = 98,
         WaiterBorrowBill = 99,
-        Wholesale = 100,
         批发销售 = Wholesale,
+        Wholesale = 100,
         Wine = 101,
         XianTao = 102,
         Xingshi = 103,
@@ -739,7 +741,6 @@ namespace DrasaRia.Common
         crossXXShop = 108,
         cs = 109,
         fund = 110,
-        hh = 111,
         larkSV = 112,
         parking = 113,
         vs = 114,

@@ -148,5 +148,31 @@ namespace DrasaRia.Tests
                 System.IO.File.Delete(data);
             }
         }
+
+        // A 'kc' store (FrmMsMain) after a data download (CommonCache.RefreshParamCache, as Ctrl+D runs it): the sold-out
+        // list (估清) the till holds is loaded, so a sale over its remaining 5 is refused (CommonSales.CompareGuQingQty).
+        [Fact]
+        public void KcStoreDownloadLoadsTheSoldOutListASaleIsCheckedAgainst()
+        {
+            var cfg = SysConfig.GetInstance();
+            Insert("INSERT INTO pos_item_guqing (id, storeId, reSalesQty, dayQty, isDelete) VALUES ('msSpu1', @p0, 5, 3, 0)", cfg.G_StoreInfo.Id);
+            try
+            {
+                cfg.G_LstItemGuQing = null;
+                if (cfg.G_LabelConfig == null) cfg.G_LabelConfig = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData).labelConfig;
+                cfg.G_StoreInfo.TradeType = "kc";
+                CommonCache.RefreshParamCache("1001");
+                var line = new SalesDetailMaster { ItemCode = "90461", ItemName = "汉堡MS", SpuId = "msSpu1", SalesQty = 6 };
+                string msg = "";
+                Assert.False(CommonSales.CompareGuQingQty(new List<SalesDetailMaster> { line }, line, ref msg));
+                Assert.Contains("剩余数量小于销售数量不允许销售", msg);
+            }
+            finally
+            {
+                Insert("DELETE FROM pos_item_guqing WHERE id='msSpu1'");
+                cfg.G_LstItemGuQing = null;
+                cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            }
+        }
     }
 }
