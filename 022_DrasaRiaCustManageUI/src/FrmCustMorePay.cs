@@ -253,6 +253,8 @@ namespace DrasaRia.CustManageUI
 
             this.tabPage1.Parent = this.tabCust;
             this.tabPage2.Parent = null;
+            // Mono's TabControl leaves the page that takes the selected index hidden; .NET shows it.
+            this.tabPage1.Show();
             txtSearchCustCode.Focus();
             this.SelectFunct = bntshiftCust.Tag.ToString();
             this.lblhandleAmt.Visible = false;
@@ -292,6 +294,8 @@ namespace DrasaRia.CustManageUI
             ClearPayCust();
             this.tabPage2.Parent = this.tabCust;
             this.tabPage1.Parent = null;
+            // Mono's TabControl leaves the page that takes the selected index hidden; .NET shows it.
+            this.tabPage2.Show();
             txtSearchCustCode.Focus();
             this.SelectFunct = btnOtherCustPay.Tag.ToString();
             this.lblhandleAmt.Visible = true;
