@@ -1357,7 +1357,7 @@ namespace DrasaRia.MainMenu
             this.TablePay.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.TablePay.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 132F));
             this.TablePay.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 107F));
-            this.TablePay.Controls.Add(this.BtnCustPay, 0, 0);
+            this.TablePay.Controls.Add(this.BtnCustPay, 1, 0);
             this.TablePay.Controls.Add(this.BtnYdPay, 2, 0);
             this.TablePay.Controls.Add(this.BtnPay, 0, 0);
             this.TablePay.Dock = DockStyle.Fill;
@@ -1897,7 +1897,7 @@ namespace DrasaRia.MainMenu
             // FrmMsMain
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.White;
             this.ClientSize = new Size(1292, 768);
             this.Controls.Add(this.tableBackground);
