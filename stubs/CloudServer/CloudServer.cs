@@ -223,6 +223,9 @@ namespace DrasaRia.CloudServer
             // 充值 (FrmRecharge): the store's recharge activities of the member's grade (the path's last part) that run today.
             if (path.StartsWith("/api/posCustreactstore/get")) return Ok(Query("SELECT * FROM pos_custreactstore WHERE storeId=@p0 AND IFNULL(custGradeId,'') IN ('',@p1) AND date('now','localtime') BETWEEN actStartDate AND actEndDate",
                 storeId, path.Substring(Math.Min(path.Length, "/api/posCustreactstore/get/".Length))));
+            // 新增会员 (FrmCustAdd): the store's member labels with their members' count; a new member.
+            if (path == "/api/posSpecsgroup/selectCountSpec") return CustLabels(storeId, q("param"), q("page"), q("limit"));
+            if (path == "/api/posCustomer" && request.HttpMethod == "POST") return AddCust(storeId, JObject.Parse(body));
             // 颜色/尺码 选择 of a cloud store (FrmChooseColorSize): the store's groups of the type and their specs (POS_SpecsGroupRef), each spec under its group's id.
             if (path == "/api/posSpecs/getSpecsInfo") return Ok(new JObject { ["posSpecsgroupList"] = JArray.FromObject(Query("SELECT Id value, GroupName label FROM POS_SpecsGroup WHERE StoreId=@p0 AND SpecsType=@p1 AND IFNULL(IsDelete,0)=0 ORDER BY Id", storeId, q("specsType"))),
                 ["specList"] = JArray.FromObject(Query("SELECT R.SpecsGroupId value, S.SpecsCode specsCode, S.SpecsName label, S.Id specsId FROM POS_SpecsGroupRef R JOIN POS_Specs S ON S.Id=R.SpecsId AND S.StoreId=R.StoreId "
@@ -408,6 +411,29 @@ namespace DrasaRia.CloudServer
                 ["id"] = r["id"].ToString(), ["custId"] = r["custId"].ToString(), ["salesId"] = r["salesId"].ToString(), ["rechargeNo"] = r["rechargeNo"].ToString(),
                 ["rechargeAmt"] = Convert.ToDecimal(r["rechargeAmt"]), ["rechargeState"] = 1, ["paymentBalance"] = Convert.ToDecimal(r["balance"])
             });
+        }
+        #endregion
+
+        #region member labels and new members (新增会员)
+        // A label is a spec of type custLable (POS_Specs, as the till's addCustSpecs names it), counted over the members whose
+        // label ids (custLableId, comma-separated) hold it; the page's records stand at its top, where the till reads them.
+        private object CustLabels(string storeId, string param, string page, string limit) => TopPage(JArray.FromObject(Query("SELECT S.Id id, S.StoreId storeId, T.StoreName storeName, "
+            + "S.SpecsType specsType, S.SpecsName specsName, S.SpecsCode specsCode, (SELECT COUNT(*) FROM cloud_customer C WHERE C.storeId=S.StoreId AND ','||IFNULL(C.custLableId,'')||',' LIKE '%,'||S.Id||',%') count "
+            + "FROM POS_Specs S LEFT JOIN POS_Store T ON T.Id=S.StoreId WHERE S.StoreId=@p0 AND S.SpecsType=@p1 AND IFNULL(S.IsDelete,0)=0 "
+            + "AND (IFNULL(@p2,'')='' OR S.SpecsName LIKE '%'||@p2||'%' OR S.SpecsCode LIKE '%'||@p2||'%') ORDER BY S.SpecsCode", storeId, "custLable", param)).Cast<JObject>(), page, limit);
+
+        // A new member as the till sends CustMaster: its card number is the store's own; the password is kept as its MD5 (as the
+        // till compares it), the price that of its grade (POS_CustGrade; none: retail price), the balance 0. The reply is the member.
+        private object AddCust(string storeId, JObject cust)
+        {
+            if (Query("SELECT 1 FROM cloud_customer WHERE storeId=@p0 AND custCode=@p1", storeId, cust.Value<string>("custCode")).Rows.Count > 0) return Fail("1", "会员卡号已存在");
+            string id = string.IsNullOrEmpty(cust.Value<string>("id")) ? Guid.NewGuid().ToString("N") : cust.Value<string>("id");
+            string password = cust.Value<string>("password");
+            Execute("INSERT INTO cloud_customer(id,storeId,custCode,custName,custMobile,password,status,ttlRecharge,discountType,discountRate,custLableId) "
+                + "SELECT @p0,@p1,@p2,@p3,@p4,@p5,@p6,0,IFNULL(G.DiscountType,'0'),IFNULL(G.DiscountRate,100),@p8 FROM (SELECT 1) LEFT JOIN POS_CustGrade G ON G.StoreId=@p1 AND G.Id=@p7 AND IFNULL(G.IsDelete,0)=0",
+                id, storeId, cust.Value<string>("custCode"), cust.Value<string>("custName"), cust.Value<string>("custMobile"), string.IsNullOrEmpty(password) ? "" : Md5(password),
+                cust.Value<string>("status") ?? "Y", cust.Value<string>("gradeId") ?? "", cust.Value<string>("custLableId") ?? "");
+            return Ok(Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", id).Rows[0]));
         }
         #endregion
 

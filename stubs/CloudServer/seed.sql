@@ -67,7 +67,7 @@ VALUES ('V1', '001', '云端供应商', '1', 0, 0, 'YDGYS', 0, 1, datetime('now'
 CREATE TABLE IF NOT EXISTS cloud_store_param (storeId TEXT, paramKey TEXT, paramValue TEXT);
 -- Members with stored value (/api/posCustfee/getlist, /api/posCustfee/recharge) and their ledger; member 8001, password 123456 (MD5), balance 100;
 -- member 8002 (same password, balance 0), which 余额转入 fills.
-CREATE TABLE IF NOT EXISTS cloud_customer (id TEXT PRIMARY KEY, storeId TEXT, custCode TEXT, custName TEXT, custMobile TEXT, password TEXT, status TEXT, ttlRecharge NUMERIC, discountType TEXT, discountRate NUMERIC);
+CREATE TABLE IF NOT EXISTS cloud_customer (id TEXT PRIMARY KEY, storeId TEXT, custCode TEXT, custName TEXT, custMobile TEXT, password TEXT, status TEXT, ttlRecharge NUMERIC, discountType TEXT, discountRate NUMERIC, custLableId TEXT);
 CREATE TABLE IF NOT EXISTS cloud_recharge_ledger (id TEXT PRIMARY KEY, storeId TEXT, custId TEXT, salesId TEXT, rechargeType TEXT, rechargeAmt NUMERIC, balance NUMERIC, rechargeNo TEXT, createdTime TEXT);
 INSERT INTO cloud_customer (id, storeId, custCode, custName, custMobile, password, status, ttlRecharge, discountType, discountRate)
 VALUES ('CU1', '1', '8001', '储值会员', '13900000001', 'e10adc3949ba59abbe56e057f20f883e', 'Y', 100, '0', 100),
