@@ -1371,7 +1371,7 @@ namespace DrasaRia.MainMenu
             this.TablePay.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TablePay.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 132F));
             this.TablePay.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 107F));
-            this.TablePay.Controls.Add(this.BtnCustPay, 0, 0);
+            this.TablePay.Controls.Add(this.BtnCustPay, 1, 0);
             this.TablePay.Controls.Add(this.BtnYdPay, 2, 0);
             this.TablePay.Controls.Add(this.BtnPay, 0, 0);
             this.TablePay.Dock = System.Windows.Forms.DockStyle.Fill;
