@@ -16,8 +16,9 @@ INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, BarCode, CategoryId, Unit
 VALUES ('I1', '1', '690000000001', '云可乐', '690000000001', 'C1', 'U1', 3.50, 2.00, 3.50, 0, '0', 'N', 'P', '1', 1, '1', 0, 1, 0, 1, 'YKL', datetime('now', 'localtime'), datetime('now', 'localtime')),
        ('I2', '1', '690000000002', '云矿泉水', '690000000002', 'C1', 'U1', 2.00, 1.00, 2.00, 0, '0', 'N', 'P', '1', 1, '1', 0, 1, 0, 2, 'YKQS', datetime('now', 'localtime'), datetime('now', 'localtime')),
        ('I3', '1', '690000000003', '云礼盒', '690000000003', 'C1', 'U1', 10.00, 6.00, 10.00, 0, '0', 'N', 'P', '1', 1, '1', 0, 1, 0, 3, 'YLH', datetime('now', 'localtime'), datetime('now', 'localtime'));
+-- Cash under the id of a fresh till's own cash (POS_Init_Rows.sql), so a till made this store holds one cash payment.
 INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime, SysUpdateTime)
-VALUES ('P1', '1', 'RB', '现金', 1, '0', 1, 1, 1, 0, 1, '1', 0, 1, '1', '1', '0', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
+VALUES ('1', '1', 'RB', '现金', 1, '0', 1, 1, 1, 0, 1, '1', 0, 1, '1', '1', '0', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
 INSERT INTO POS_POSClient (id, StoreId, POSId, POSName, isActive, IsDelete, IsUpload, CreatedTime, SysUpdateTime)
 VALUES ('1', '1', '001', '收银机001', 1, 0, 1, datetime('now', 'localtime'), datetime('now', 'localtime'));
 -- Coupons the cloud hands out (the till keeps none of its own; /api/posCouponh/page reads them).

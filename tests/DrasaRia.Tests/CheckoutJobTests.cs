@@ -86,6 +86,27 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 收款 on a store with a cloud store's payments after cash opens on the store's default payment, cash, not on
+        // the last payment button (储值卡 or 优惠券 there).
+        [Fact]
+        public void PayScreenOpensOnCashBeforeTheOtherPayments()
+        {
+            BaseForm.SalesMode = true;
+            var cfg = SysConfig.GetInstance();
+            var payments = cfg.G_LstPayment;
+            cfg.G_LstPayment = payments.Concat(new[] { "SQB:扫码支付", "AD:储值卡", "YHJ:优惠券" }.Select(p => new PaymentMaster
+                { Id = "P" + p.Split(':')[0], PayCode = p.Split(':')[0], PayName = p.Split(':')[1], Disabled = "0", AllowReturn = "1" })).ToList();
+            try
+            {
+                using (var pay = new FrmPay(null, new SalesHGridMaster { SalesItemList = new List<SalesDetailMaster> { Scan(3.5m) } }, null, null))
+                {
+                    pay.Show();
+                    Assert.Equal("现金", pay.Controls.Find("lblShowPayName", true).Single().Text);
+                }
+            }
+            finally { cfg.G_LstPayment = payments; }
+        }
+
         [Fact]
         public void CashPaidOverTheTotalSavesTheSaleWithItsChange()
         {

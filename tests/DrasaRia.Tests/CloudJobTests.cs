@@ -61,7 +61,7 @@ namespace DrasaRia.Tests
                 cloud.Stop();
                 APICommonData.GetInstance().userId = null;
                 APICommonData.GetInstance().loginToken = new TokenMaster();
-                Db.ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User; DELETE FROM POS_Item WHERE id IN ('I1','I2','I3'); DELETE FROM POS_Category WHERE Id='C1'; DELETE FROM POS_Unit WHERE Id='U1'; DELETE FROM POS_Staff WHERE Id='2'; DELETE FROM POS_Payment WHERE id IN ('P1','P4'); DELETE FROM POS_POSClient WHERE id='1'");
+                Db.ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User; DELETE FROM POS_Item WHERE id IN ('I1','I2','I3'); DELETE FROM POS_Category WHERE Id='C1'; DELETE FROM POS_Unit WHERE Id='U1'; DELETE FROM POS_Staff WHERE Id='2'; DELETE FROM POS_Payment WHERE id IN ('P4'); DELETE FROM POS_POSClient WHERE id='1'");
                 SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
                 File.Delete(data);
             }

@@ -963,7 +963,7 @@ namespace DrasaRia.SysManage.BLL
         /// </summary>
         private DBSQLCommand ParamCommand(string strStoreId)
         {
-            List<ParamMaster> lst = BaseParamBLL.GetParamList(new BaseParamMaster(), null, strStoreId);
+            List<ParamMaster> lst = BaseParamBLL.GetParamList(new BaseParamMaster { DefaultPayCode = "RB" }, null, strStoreId);
             lst.AddRange(BaseParamBLL.GetParamList(new ItemCodeMaster(), null, strStoreId));
             lst.AddRange(BaseParamBLL.GetParamList(new SelfNumMaster(), null, strStoreId));
             lst.AddRange(BaseParamBLL.GetParamList(new ScreenAdsTunOffMaster(), null, strStoreId));
