@@ -277,8 +277,7 @@ namespace DrasaRia
                 else
                 {
                     // Other values go through SendKeys in braces, e.g. "/" is sent as "{/}".
-                    if (!DrasaRia.TControl.KeyPadBase.SendOnMono(this, "{" + strValue + "}"))
-                        SendKeys.Send("{" + strValue + "}");
+                    DrasaRia.TControl.KeyPadBase.Send(this, "{" + strValue + "}");
                 }
                 //激发事件
                 KeyboardEventHandlearsales arsales = new KeyboardEventHandlearsales(strValue);

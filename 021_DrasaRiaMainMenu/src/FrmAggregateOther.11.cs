@@ -61,8 +61,7 @@ namespace DrasaRia.MainMenu
                 // Enters from toggling it back.
                 if (InitScan == 0)
                 {
-                    if (!KeyPadBase.SendOnMono(this, "{CAPSLOCK}"))
-                        SendKeys.Send("{CAPSLOCK}");
+                    KeyPadBase.Send(this, "{CAPSLOCK}");
                     InitScan = 1;
                 }
                 txtKeyword.Focus();
@@ -186,8 +185,7 @@ namespace DrasaRia.MainMenu
                 this.dgvDetail.Columns["Define5"].HeaderText = "加料";
             }
             // The same key press and release is sent once when the form is shown.
-            if (!KeyPadBase.SendOnMono(this, "{CAPSLOCK}"))
-                SendKeys.Send("{CAPSLOCK}");
+            KeyPadBase.Send(this, "{CAPSLOCK}");
             // The database selector lists 全部 (the current database) and the historical sales
             // databases by id, so SelectedValue is the id each search and print reads.
             List<DBMaster> lstDB = Utils.GetFileDB();

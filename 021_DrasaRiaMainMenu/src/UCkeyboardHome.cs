@@ -174,17 +174,16 @@ namespace DrasaRia.MainMenu
                         keybd_event(byte.Parse(code), 0, 0, 0);
                         keybd_event(byte.Parse(code), 0, 2, 0); //再模拟松开  
                     }
-                    if (code == "96" && !DrasaRia.TControl.KeyPadBase.SendOnMono(this, "{0}"))
+                    if (code == "96")
                     {
-                        SendKeys.Send("{0}");
+                        DrasaRia.TControl.KeyPadBase.Send(this, "{0}");
                     }
                 }
                 else
                 {
                     // Non-numeric names are wrapped in braces so SendKeys types them literally,
                     // e.g. "," becomes "{,}".
-                    if (!DrasaRia.TControl.KeyPadBase.SendOnMono(this, "{" + code + "}"))
-                        SendKeys.Send("{" + code + "}");
+                    DrasaRia.TControl.KeyPadBase.Send(this, "{" + code + "}");
                 }
                 KeyboardhomeEventHandlears keyboard = new KeyboardhomeEventHandlears(code);
                 // A handler must be attached to keyboardhome before the first tap, because the

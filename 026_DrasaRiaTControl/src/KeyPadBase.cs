@@ -90,7 +90,13 @@ namespace DrasaRia.TControl
         {
             if (string.IsNullOrEmpty(keys))
                 return;
-            if (!SendOnMono(this, keys))
+            Send(this, keys);
+        }
+
+        /// <summary>把按键序列送到 target 所在窗体取得焦点的控件：Mono 下经 SendOnMono，Windows 上 SendKeys.Send。</summary>
+        public static void Send(Control target, string keys)
+        {
+            if (!SendOnMono(target, keys))
                 SendKeys.Send(keys);
         }
 

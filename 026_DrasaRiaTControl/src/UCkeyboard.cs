@@ -218,16 +218,14 @@ namespace DrasaRia.TControl
                     // extra character.
                     if (value == "96")    //小键盘0
                     {
-                        if (!KeyPadBase.SendOnMono(this, "{0}"))
-                            System.Windows.Forms.SendKeys.Send("{0}"); //再补一个0，输出00
+                        KeyPadBase.Send(this, "{0}"); //再补一个0，输出00
                     }
                 }
                 else
                 {
                     // The braces make SendKeys type characters it would otherwise treat as
                     // modifiers or grouping, such as +, %, ( and ), literally.
-                    if (!KeyPadBase.SendOnMono(this, "{" + value + "}"))
-                        System.Windows.Forms.SendKeys.Send("{" + value + "}");
+                    KeyPadBase.Send(this, "{" + value + "}");
                 }
                 // Subscribers get the AccessibleName, for example "65" for the a key, not the Tag
                 // or the caption.

@@ -105,9 +105,9 @@ namespace DrasaRia.TControl
                         keybd_event(Convert.ToByte(reset), 0, 2, 0);
                     }
                     //處理小鍵盤數字出問題(不處理會導致數字鍵盤的0使用時種種問題)
-                    if (reset == "96" && !KeyPadBase.SendOnMono(this, "{0}"))
+                    if (reset == "96")
                     {
-                        SendKeys.Send("{0}");
+                        KeyPadBase.Send(this, "{0}");
                     }
                 }
                 else
@@ -123,8 +123,7 @@ namespace DrasaRia.TControl
                     {
                         // Other names go to SendKeys in braces, as "{Clear}"; SendKeys.Send throws
                         // on a name it does not know.
-                        if (!KeyPadBase.SendOnMono(this, "{" + reset + "}"))
-                            SendKeys.Send("{" + reset + "}");
+                        KeyPadBase.Send(this, "{" + reset + "}");
                     }
                 }
                 //通知創建此鍵盤元件的Form

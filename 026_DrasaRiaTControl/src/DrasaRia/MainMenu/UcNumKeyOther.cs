@@ -74,14 +74,13 @@ namespace DrasaRia.MainMenu
                         keybd_event(byte.Parse(key), 0, 0, 0);
                         keybd_event(byte.Parse(key), 0, 2, 0);
                     }
-                    if (key == "96" && !DrasaRia.TControl.KeyPadBase.SendOnMono(this, "{0}"))
-                        SendKeys.Send("{0}");
+                    if (key == "96")
+                        DrasaRia.TControl.KeyPadBase.Send(this, "{0}");
                 }
                 else
                 {
                     // Any non-numeric name, such as "clear", goes to SendKeys wrapped in braces.
-                    if (!DrasaRia.TControl.KeyPadBase.SendOnMono(this, "{" + key + "}"))
-                        SendKeys.Send("{" + key + "}");
+                    DrasaRia.TControl.KeyPadBase.Send(this, "{" + key + "}");
                 }
                 var args = new KeyBoardEventEventArgs(key);
                 // KeyBoard fires for every key, before the clear or OK events, and its argument
@@ -92,8 +91,7 @@ namespace DrasaRia.MainMenu
                     // KeyBoardClear and KeyBoardOk receive a null sender and null args, so
                     // handlers must not read them.
                     // The Clear key sent above types nothing: 清除 empties the focused box here.
-                    if (!DrasaRia.TControl.KeyPadBase.SendOnMono(this, DrasaRia.TControl.KeyPadBase.ClearKeys))
-                        SendKeys.Send(DrasaRia.TControl.KeyPadBase.ClearKeys);
+                    DrasaRia.TControl.KeyPadBase.Send(this, DrasaRia.TControl.KeyPadBase.ClearKeys);
                     KeyBoardClear(null, null);
                 }
 
