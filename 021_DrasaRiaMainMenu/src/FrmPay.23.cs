@@ -557,7 +557,8 @@ namespace DrasaRia.MainMenu
         /// <summary>
         /// Builds the sale (SetSalesData) and saves and prints it through CommonSales. A sale's
         /// stored-value (AD) line is first charged to the member's balance on the cloud, as the
-        /// other pay screens' saves do; the sale then saves the balance left.
+        /// other pay screens' saves do; the sale then saves the balance left. A saved sale writes its
+        /// 估清 ledger (AddGuQingLedger), which lowers the remaining quantities.
         /// </summary>
         private bool SaveSalesData()
         {
@@ -578,7 +579,10 @@ namespace DrasaRia.MainMenu
                 lstSalesPay.RemoveAll(p => p.PayCode.Equals(SysConfig.ADPayCode));
                 return false;
             }
-            return CommonSales.GetInstance().SaveSalesData(CurrentSalesCommmon, AllowPrint, SelectedCustomer);
+            if (!CommonSales.GetInstance().SaveSalesData(CurrentSalesCommmon, AllowPrint, SelectedCustomer))
+                return false;
+            AddGuQingLedger(CurrentSalesCommmon);
+            return true;
         }
 
         private static void DisposeMemory()

@@ -450,6 +450,16 @@ namespace DrasaRia.CloudServer
             + "LEFT JOIN POS_ItemSpu s ON s.Id=g.id AND s.StoreId=g.storeId WHERE g.storeId=@p0 AND IFNULL(g.isDelete,0)=0 AND (IFNULL(@p1,'')='' OR s.SpuName LIKE '%'||@p1||'%') ORDER BY g.sortNo",
             storeId, name)).Cast<JObject>(), page, limit));
 
+        // A sale's new ledger row (pos_item_guqing_ledger, uploaded after the sale) lowers its line's remaining quantity by the
+        // quantity sold, not below 0, as the till lowers it in memory; the next download carries it.
+        private static void GuqingSold(SQLiteCommand cmd, JObject row)
+        {
+            cmd.CommandText = "UPDATE pos_item_guqing SET reSalesQty=MAX(0,IFNULL(reSalesQty,0)-@q), sysUpdateTime=datetime('now','localtime') WHERE storeId=@s AND id=@g";
+            cmd.Parameters.AddWithValue("@q", row.Value<double?>("salesQty") ?? 0);
+            cmd.Parameters.AddWithValue("@g", row.Value<string>("guqingId"));
+            cmd.ExecuteNonQuery();
+        }
+
         // A deleted line is marked (isDelete 1), so the till's next download drops it too.
         private object DeleteGuqing(string storeId, JObject req)
         {
@@ -835,6 +845,7 @@ namespace DrasaRia.CloudServer
                                 cmd.CommandText = string.Format("INSERT INTO [{0}]({1}SysUpdateTime) VALUES({2}datetime('now','localtime'))", table,
                                     string.Concat(props.Select(p => "[" + p.Name + "],")), string.Concat(props.Select((p, i) => "@v" + i + ",")));
                                 cmd.ExecuteNonQuery();
+                                if (table.Equals("pos_item_guqing_ledger", StringComparison.OrdinalIgnoreCase)) GuqingSold(cmd, row);
                             }
                         }
                     }

@@ -9,6 +9,7 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.TControl;
+using DrasaRia.TData;
 using Xunit;
 
 namespace DrasaRia.Tests
@@ -144,6 +145,26 @@ namespace DrasaRia.Tests
             Assert.Equal(8m, saved.objSalesH.SalesAmt);
             Assert.Equal(2, saved.lstSalesDetail.Count);
             Assert.Equal(0m, saved.lstSalesDetail.Single(p => p.ItemCode == lines[1].ItemCode).SalesAmt);
+        }
+
+        // A paid sale of an item on the sold-out list (估清, remaining 5) writes its ledger row (FrmPay's save → AddGuQingLedger)
+        // and lowers the remaining quantity the next basket is checked against to 4.
+        [Fact]
+        public void PaidSaleOfASoldOutListItemWritesItsLedgerAndLowersTheRemaining()
+        {
+            BaseForm.SalesMode = true;
+            var cfg = SysConfig.GetInstance();
+            SalesDetailMaster line = Scan(5m);
+            line.SpuId = "coSpu1";
+            cfg.G_LstItemGuQing = new List<ItemGuQing> { new ItemGuQing { id = "coSpu1", reSalesQty = 5 } };
+            try
+            {
+                SalesCommonMaster saved = PayOnScreen("5", new List<SalesDetailMaster> { line });
+                Assert.Equal(1m, System.Convert.ToDecimal(SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("SELECT salesQty FROM pos_item_guqing_ledger WHERE guqingId='coSpu1' AND transId=@p0",
+                    new[] { new System.Data.SQLite.SQLiteParameter("@p0", saved.objSalesH.Id) })));
+                Assert.Equal(4m, cfg.G_LstItemGuQing[0].reSalesQty);
+            }
+            finally { cfg.G_LstItemGuQing = null; }
         }
 
         [Fact]
