@@ -479,7 +479,9 @@ namespace DrasaRia.MainMenu
                 //币种符号
                 LoaPaySymbol();
                 //搜索缓存
-                if (SysConfig.GetInstance().SysINIData.OpenSearchDataPerformance == "1")
+                // A cloud store's item cache is built after its background download (AutoOpenDownData),
+                // which turns the cache search on itself once the cache is there.
+                if (SysConfig.GetInstance().SysINIData.OpenSearchDataPerformance == "1" && SysConfig.GetInstance().G_LstItemCache != null)
                 {
                     SysConfig.GetInstance().CacheSearchItem = true;
                 }

@@ -77,10 +77,6 @@ namespace DrasaRia.MainMenu
             // "sv" trade type, needs them. Otherwise the existing cache values stay as they are.
             if (DrasaRia.SysConfig.GetInstance().SysINIData.OpenSearchDataPerformance == "1" || DrasaRia.SysConfig.GetInstance().SysINIData.IsOpenIntel == "1" || string.Compare(DrasaRia.SysConfig.GetInstance().G_StoreInfo.TradeType, "sv", true) == 0 || DrasaRia.SysConfig.GetInstance().SysINIData.OpenKeyboardSearch == "1")
             {
-                if (DrasaRia.SysConfig.GetInstance().SysINIData.OpenSearchDataPerformance == "1")
-                {
-                    DrasaRia.SysConfig.GetInstance().CacheSearchItem = true;
-                }
                 DrasaRia.TLog.Log.SaveLogByBusiness("start cache ");
                 DrasaRia.Common.CommonParam.GetInstance().LstCommeal = ItemBLL.getInstance().GetLstCommeal("");
                 // PosType "B" caches only the weight item list rather than every item.
@@ -94,6 +90,10 @@ namespace DrasaRia.MainMenu
                 }
                 DrasaRia.SysConfig.GetInstance().G_LstCateCache = ItemBLL.getInstance().GetAiStatusCategory();
                 DrasaRia.SysConfig.GetInstance().G_LstMultiItemCache = ItemMultiCodeBLL.GetInstance().GetAllItemMultiCode();
+                if (DrasaRia.SysConfig.GetInstance().SysINIData.OpenSearchDataPerformance == "1")
+                {
+                    DrasaRia.SysConfig.GetInstance().CacheSearchItem = true;
+                }
                 DrasaRia.TLog.Log.SaveLogByBusiness("end cache ");
             }
         }
