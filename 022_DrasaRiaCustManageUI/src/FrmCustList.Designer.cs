@@ -255,6 +255,7 @@ namespace DrasaRia.CustManageUI
             this.dgvCustList.Size = new System.Drawing.Size(1255, 472);
             this.dgvCustList.TabIndex = 0;
             this.dgvCustList.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCustList_CellClick);
+            this.dgvCustList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvCustList_CellFormatting);
             // 
             // GradeId
             // 

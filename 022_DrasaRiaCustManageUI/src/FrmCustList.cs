@@ -24,6 +24,8 @@ namespace DrasaRia.CustManageUI
         public FrmCustList()
         {
             InitializeComponent();
+            // Mono draws the designer's Color.Empty link colours transparent, so 编辑 takes the grid's text colour.
+            dgvBtnUpdate.LinkColor = dgvBtnUpdate.ActiveLinkColor = dgvBtnUpdate.VisitedLinkColor = System.Drawing.SystemColors.ControlText;
             // Import is offered only when the store code is empty, which is the local database
             // mode.
             if (SysConfig.GetInstance().StoreSysCodeIsNull)
@@ -42,6 +44,8 @@ namespace DrasaRia.CustManageUI
         private void LoadData()
         {
             string nameOrCode = txtCheck.Text.Trim();
+            // Mono keeps the old position when the list is replaced and throws where it lies past a shorter list's end.
+            custMasterBindingSource.Position = 0;
             // A store code on the loaded store info means the till is linked to the store server,
             // so the list comes from there; otherwise it comes from the local database.
             if (SysConfig.GetInstance().G_StoreInfo != null && !string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode))
@@ -361,6 +365,16 @@ namespace DrasaRia.CustManageUI
                     LoadData();
                 }
             }
+        }
+
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue), so each cell of it is given 编辑 as it is shown
+        /// (Mono raises no DataBindingComplete when the list is replaced).
+        /// </summary>
+        private void dgvCustList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == dgvBtnUpdate.Index)
+                e.Value = dgvBtnUpdate.Text;
         }
 
         /// <summary>

@@ -217,6 +217,10 @@ namespace DrasaRia.CloudServer
             // Members' stored value, as the self-service screen uses it (member login, balance pay, its ledger).
             if (path == "/api/posCustfee/getlist") return CustList(storeId, q("condition"));
             if (path == "/api/posCustomer/getById") return CustById(storeId, q("id"));
+            // 会员列表 (FrmCustList): the store's members by card number, name or mobile (the till sends any as custName); 编辑.
+            if (path == "/api/posCustomer" && request.HttpMethod == "PUT") return EditCust(storeId, JObject.Parse(body));
+            if (path == "/api/posCustomer/page") return TopPage(Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND (IFNULL(@p1,'')='' OR custCode LIKE '%'||@p1||'%' "
+                + "OR custName LIKE '%'||@p1||'%' OR custMobile LIKE '%'||@p1||'%') ORDER BY custCode", storeId, q("custName")).Rows.Cast<DataRow>().Select(Cust), q("page"), q("limit"));
             if (path == "/api/posCustfee/recharge") return CustRecharge(storeId, JObject.Parse(body));
             if (path == "/api/posCustrechargeledger/getBySalesId") return LedgerBySales(storeId, q("salesId"));
             if (path == "/api/posCustomer/transPointbalance") return TransferBalance(storeId, JObject.Parse(body));
@@ -434,6 +438,25 @@ namespace DrasaRia.CloudServer
                 id, storeId, cust.Value<string>("custCode"), cust.Value<string>("custName"), cust.Value<string>("custMobile"), string.IsNullOrEmpty(password) ? "" : Md5(password),
                 cust.Value<string>("status") ?? "Y", cust.Value<string>("gradeId") ?? "", cust.Value<string>("custLableId") ?? "");
             return Ok(Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", id).Rows[0]));
+        }
+        #endregion
+
+        #region member list (会员列表)
+        // 修改会员资料 sends the whole member (CustMaster) by its id: card number (the store's own), name, mobile, status and labels as sent;
+        // the password as AddCust keeps it where a new one is typed (else the till sends back the kept MD5); a grade sent sets the price.
+        private object EditCust(string storeId, JObject cust)
+        {
+            DataTable c = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, cust.Value<string>("id"));
+            if (c.Rows.Count == 0) return Fail("1", "会员不存在");
+            if (Query("SELECT 1 FROM cloud_customer WHERE storeId=@p0 AND custCode=@p1 AND id<>@p2", storeId, cust.Value<string>("custCode"), c.Rows[0]["id"]).Rows.Count > 0) return Fail("1", "会员卡号已存在");
+            string password = cust.Value<string>("password");
+            Execute("UPDATE cloud_customer SET custCode=@p1, custName=@p2, custMobile=@p3, password=@p4, status=@p5, custLableId=@p6, "
+                + "discountType=IFNULL((SELECT DiscountType FROM POS_CustGrade WHERE StoreId=@p8 AND Id=@p7 AND IFNULL(IsDelete,0)=0),discountType), "
+                + "discountRate=IFNULL((SELECT DiscountRate FROM POS_CustGrade WHERE StoreId=@p8 AND Id=@p7 AND IFNULL(IsDelete,0)=0),discountRate) WHERE id=@p0",
+                c.Rows[0]["id"], cust.Value<string>("custCode"), cust.Value<string>("custName"), cust.Value<string>("custMobile"),
+                string.IsNullOrEmpty(password) || password == c.Rows[0]["password"].ToString() ? c.Rows[0]["password"] : Md5(password),
+                cust.Value<string>("status") ?? c.Rows[0]["status"], cust.Value<string>("custLableId") ?? "", cust.Value<string>("gradeId") ?? "", storeId);
+            return Ok(Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", c.Rows[0]["id"]).Rows[0]));
         }
         #endregion
 
