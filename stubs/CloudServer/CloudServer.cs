@@ -226,6 +226,9 @@ namespace DrasaRia.CloudServer
             // 新增会员 (FrmCustAdd): the store's member labels with their members' count; a new member.
             if (path == "/api/posSpecsgroup/selectCountSpec") return CustLabels(storeId, q("param"), q("page"), q("limit"));
             if (path == "/api/posCustomer" && request.HttpMethod == "POST") return AddCust(storeId, JObject.Parse(body));
+            // 新建标签 and its 删除 (FrmCustLabelEdit): a label of the store (a name it has is refused); a deleted one is marked (IsDelete 1).
+            if (path == "/api/posSpecs/addCustSpecs") return AddCustLabel(storeId, q("specsName"), q("specsCode"));
+            if (path == "/api/posSpecs/deleteCustLabel") { Execute("UPDATE POS_Specs SET IsDelete=1, SysUpdateTime=datetime('now','localtime') WHERE StoreId=@p0 AND Id=@p1 AND SpecsType=@p2", storeId, q("specId"), "custLable"); return Ok(q("specId")); }
             // 颜色/尺码 选择 of a cloud store (FrmChooseColorSize): the store's groups of the type and their specs (POS_SpecsGroupRef), each spec under its group's id.
             if (path == "/api/posSpecs/getSpecsInfo") return Ok(new JObject { ["posSpecsgroupList"] = JArray.FromObject(Query("SELECT Id value, GroupName label FROM POS_SpecsGroup WHERE StoreId=@p0 AND SpecsType=@p1 AND IFNULL(IsDelete,0)=0 ORDER BY Id", storeId, q("specsType"))),
                 ["specList"] = JArray.FromObject(Query("SELECT R.SpecsGroupId value, S.SpecsCode specsCode, S.SpecsName label, S.Id specsId FROM POS_SpecsGroupRef R JOIN POS_Specs S ON S.Id=R.SpecsId AND S.StoreId=R.StoreId "
@@ -421,6 +424,16 @@ namespace DrasaRia.CloudServer
             + "S.SpecsType specsType, S.SpecsName specsName, S.SpecsCode specsCode, (SELECT COUNT(*) FROM cloud_customer C WHERE C.storeId=S.StoreId AND ','||IFNULL(C.custLableId,'')||',' LIKE '%,'||S.Id||',%') count "
             + "FROM POS_Specs S LEFT JOIN POS_Store T ON T.Id=S.StoreId WHERE S.StoreId=@p0 AND S.SpecsType=@p1 AND IFNULL(S.IsDelete,0)=0 "
             + "AND (IFNULL(@p2,'')='' OR S.SpecsName LIKE '%'||@p2||'%' OR S.SpecsCode LIKE '%'||@p2||'%') ORDER BY S.SpecsCode", storeId, "custLable", param)).Cast<JObject>(), page, limit);
+
+        // A new label: a spec of type custLable under a new id, with the name and code the till sends.
+        private object AddCustLabel(string storeId, string name, string code)
+        {
+            if (Query("SELECT 1 FROM POS_Specs WHERE StoreId=@p0 AND SpecsType=@p1 AND SpecsName=@p2 AND IFNULL(IsDelete,0)=0", storeId, "custLable", name).Rows.Count > 0) return Fail("1", "会员标签已存在");
+            string id = Guid.NewGuid().ToString("N");
+            Execute("INSERT INTO POS_Specs(Id,StoreId,SpecsType,SpecsCode,SpecsName,IsDelete,CreatedTime,SysUpdateTime) VALUES(@p0,@p1,@p2,@p3,@p4,0,datetime('now','localtime'),datetime('now','localtime'))",
+                id, storeId, "custLable", code ?? "", name);
+            return Ok(id);
+        }
 
         // A new member as the till sends CustMaster: its card number is the store's own; the password is kept as its MD5 (as the
         // till compares it), the price that of its grade (POS_CustGrade; none: retail price), the balance 0. The reply is the member.
