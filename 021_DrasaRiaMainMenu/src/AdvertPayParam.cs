@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using DrasaRia.Common;
 using DrasaRia.CustManage.BLL;
@@ -22,6 +23,8 @@ namespace DrasaRia.MainMenu
         public decimal currentRecharge;
         public ResultModel<CustResultJosnToData> rm;
         public string strMsg;
+        // 多会员卡支付: the other members' cards (id, amount) that pay part of the sale; the cloud charges the main card the rest.
+        public List<OtherRcuCustfeeDto> otherCustPays;
         // Cleared by the caller when the waiting dialog closes; stops the ledger query below.
         public bool queryResult;
 
@@ -32,7 +35,7 @@ namespace DrasaRia.MainMenu
                 // The card is debited with a negative amount, gift part included.
                 decimal payAmt = nFreePayAmt > decimal.Zero ? -(Math.Abs(nAdPayAmt) + nFreePayAmt) : -nAdPayAmt;
                 decimal balance;
-                rm = CustomerBLL.GetInstance().PosCustSalesRecharge(objCust, payAmt, decimal.Zero, out balance, salesPay.SalesId, salesPay.POSId, salesPay.PayId, salesPay.SalesId, model, salesPay.StoreId, salesPay.PayName, null);
+                rm = CustomerBLL.GetInstance().PosCustSalesRecharge(objCust, payAmt, decimal.Zero, out balance, salesPay.SalesId, salesPay.POSId, salesPay.PayId, salesPay.SalesId, model, salesPay.StoreId, salesPay.PayName, otherCustPays);
                 if (rm.IsSuccess && rm.Data != null && rm.Data.code == "0" && rm.Data.data != null)
                 {
                     objCust = rm.Data.data;

@@ -45,7 +45,7 @@ namespace DrasaRia.MainMenu
         /// <param name="pointValue">积分</param>
         public bool OnLineAdPay(SalesPayMaster salesPay, ref CustMaster selectedCustomer, ref ReturnType rt,
             decimal nAdPayAmt, decimal nGwkPayAmt, List<CustCardPay> gwkPay,
-            decimal nFreePayAmt, decimal pointValue = 0
+            decimal nFreePayAmt, decimal pointValue = 0, List<OtherRcuCustfeeDto> otherCustPays = null
         )
         {
             //支付参数
@@ -55,6 +55,7 @@ namespace DrasaRia.MainMenu
                 nAdPayAmt = nAdPayAmt,
                 salesPay = salesPay,
                 nGwkPayAmt = nGwkPayAmt,
+                otherCustPays = otherCustPays,
                 resultType = ReturnType.Fail,
 
                 queryCrl = new CustRechargeLedgerMaster(),

@@ -406,7 +406,9 @@ namespace DrasaRia.MainMenu
         private bool ExecuteReChargePay(SalesPayMaster salesPay, ref ReturnType rt, decimal nAdPayAmt, decimal nGwkPayAmt, List<CustCardPay> gwkPay, decimal nFreePayAmt)
         {
             CustMaster cust = SelectedCustomer;
-            bool ok = CommonSales.GetInstance().OnLineAdPay(salesPay, ref cust, ref rt, nAdPayAmt, nGwkPayAmt, gwkPay, nFreePayAmt);
+            // 多会员卡支付: the other cards chosen (lstPayCust) go with it, each with its amount.
+            bool ok = CommonSales.GetInstance().OnLineAdPay(salesPay, ref cust, ref rt, nAdPayAmt, nGwkPayAmt, gwkPay, nFreePayAmt, 0,
+                lstPayCust?.Select(p => new OtherRcuCustfeeDto { custId = p.id, payAmt = p.custPayAmt }).ToList());
             SelectedCustomer = cust;
             return ok;
         }

@@ -346,14 +346,26 @@ namespace DrasaRia.CloudServer
             JObject sign = JObject.Parse(RsaDecrypt(req.Value<string>("sign") ?? ""));
             if (sign.Value<string>("rechargeledgerId") != ledger.Value<string>("id") || sign.Value<decimal>("rechargeAmt") != ledger.Value<decimal>("rechargeAmt"))
                 return Fail("1", "签名校验失败");
-            decimal amt = sign.Value<decimal>("rechargeAmt") + sign.Value<decimal>("freeAmt");
+            // 多会员卡支付: each other member's card listed pays its payAmt of the sale (none may go below 0), the main card the rest.
+            List<JObject> others = (req["otherRcuCustfeeDtoList"] as JArray ?? new JArray()).Cast<JObject>().ToList();
+            List<DataRow> otherCusts = others.Select(o => Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, o.Value<string>("custId")).Rows.Cast<DataRow>().FirstOrDefault()).ToList();
+            if (otherCusts.Contains(null)) return Fail("1", "会员不存在");
+            DataRow shortCust = otherCusts.Where((o, i) => Convert.ToDecimal(o["ttlRecharge"]) < Dec(others[i], "payAmt")).FirstOrDefault();
+            if (shortCust != null) return Fail("1", string.Format("会员[{0}]余额不足", shortCust["custCode"]));
+            decimal amt = sign.Value<decimal>("rechargeAmt") + sign.Value<decimal>("freeAmt") + others.Sum(o => Dec(o, "payAmt"));
             decimal balance = Convert.ToDecimal(c.Rows[0]["ttlRecharge"]) + amt;
             if (balance < 0) return Fail("1", "会员余额不足");
             // The number in three '-' parts (kind, store, serial); the recharge receipt prints the third.
             string rechargeNo = string.Format("RCU-{0}-{1}", Query("SELECT StoreSysCode FROM POS_Store WHERE Id=@p0", storeId).Rows[0][0], DateTime.Now.ToString("yyMMddHHmmssfff"));
-            Execute("UPDATE cloud_customer SET ttlRecharge=@p0 WHERE id=@p1", balance, c.Rows[0]["id"]);
-            Execute("INSERT INTO cloud_recharge_ledger(id,storeId,custId,salesId,rechargeType,rechargeAmt,balance,rechargeNo,createdTime) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,datetime('now','localtime'))",
-                ledger.Value<string>("id"), storeId, c.Rows[0]["id"], ledger.Value<string>("salesId"), ledger.Value<string>("rechargeType"), amt, balance, rechargeNo);
+            void book(DataRow cu, string id, decimal change, decimal after)
+            {
+                Execute("UPDATE cloud_customer SET ttlRecharge=@p0 WHERE id=@p1", after, cu["id"]);
+                Execute("INSERT INTO cloud_recharge_ledger(id,storeId,custId,salesId,rechargeType,rechargeAmt,balance,rechargeNo,createdTime) VALUES(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,datetime('now','localtime'))",
+                    id, storeId, cu["id"], ledger.Value<string>("salesId"), ledger.Value<string>("rechargeType"), change, after, rechargeNo);
+            }
+            book(c.Rows[0], ledger.Value<string>("id"), amt, balance);
+            for (int i = 0; i < others.Count; i++)
+                book(otherCusts[i], ledger.Value<string>("id") + "-" + (i + 1), -Dec(others[i], "payAmt"), Convert.ToDecimal(otherCusts[i]["ttlRecharge"]) - Dec(others[i], "payAmt"));
             JObject cust = Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", c.Rows[0]["id"]).Rows[0]);
             // The booked ledger row as the till sent it, with the cloud's number, store and the amounts it took
             // (orgCzAmt the principal, freeAmt the bonus) and the balance after it.

@@ -88,28 +88,53 @@ namespace DrasaRia.Tests
         {
             OnCloudStore(data =>
             {
-                var cfg = SysConfig.GetInstance();
-                var payments = cfg.G_LstPayment;
-                // The stored-value payment, as the login downloads it from the cloud (an earlier cloud download may hold it).
-                cfg.G_LstPayment = PaymentBLL.GetInstance().GetModelListEnable(new[] { "IsHidden=0" });
-                cfg.G_LstPayment.RemoveAll(p => p.PayCode == "AD");
-                cfg.G_LstPayment.Add(new PaymentMaster { Id = "P3", PayCode = "AD", PayName = "储值卡", Disabled = "0", AllowReturn = "1", AllowPoint = 1 });
-                var cust = new CustMaster { id = "CU1", custCode = "8001", custName = "储值会员", storeId = "1", status = "Y", ttlRecharge = 100m, password = Utils.ToMD5String("123456") };
-                BaseForm.SalesMode = true;
-                try
-                {
-                    using (AnswerDialogs(text => { }))
-                    using (var pay = new FrmPay(cust, new SalesHGridMaster { SalesItemList = new List<SalesDetailMaster> { CheckoutJobTests.Scan(3.5m) } }, null, null))
-                    {
-                        pay.Show();
-                        ((Button)pay.Controls.Find("P3", true).Single()).PerformClick();
-                        ((Button)pay.Controls.Find("btnOK", true).Single()).PerformClick();
-                        Assert.Equal(96.5m, SalesCommonBLL.GetInstance().GetModelById(pay.ReturnSalesId).objSalesH.CustBalance);
-                    }
-                    Assert.Equal(96.5m, CloudBalance(data));
-                }
-                finally { cfg.G_LstPayment = payments; }
+                Assert.Equal(96.5m, SalesCommonBLL.GetInstance().GetModelById(PayByBalance(100m, 3.5m)).objSalesH.CustBalance);
+                Assert.Equal(96.5m, CloudBalance(data));
             });
+        }
+
+        // 多会员卡支付 (收款 → 多会员卡 → 其它会员卡支付): member 8001's 94.50 and 9.00 of member 8002's 20 pay a 103.50 sale; the
+        // cloud charges each card its part, each with its ledger row.
+        [Fact]
+        public void CloudStorePaysASaleFromTwoMembersCards()
+        {
+            OnCloudStore(data =>
+            {
+                CloudRun(data, "UPDATE cloud_customer SET ttlRecharge=94.5 WHERE custCode='8001'; UPDATE cloud_customer SET ttlRecharge=20 WHERE custCode='8002'");
+                PayByBalance(94.5m, 103.5m, new CustMaster { id = "CU2", custCode = "8002", ttlRecharge = 20m, custPayAmt = 9m });
+                Assert.Equal(0m, CloudBalance(data));
+                Assert.Equal(11m, Convert.ToDecimal(CloudRun(data, "SELECT ttlRecharge FROM cloud_customer WHERE custCode='8002'")));
+                Assert.Equal(2L, CloudRun(data, "SELECT COUNT(*) FROM cloud_recharge_ledger"));
+            });
+        }
+
+        /// <summary>
+        /// 收款 → 储值卡 → 确认 (FrmPay) of a sale at the price, member 8001 with the balance the till shows paying, the other
+        /// members' cards (多会员卡支付) their part; the sale's id.
+        /// </summary>
+        private static string PayByBalance(decimal balance, decimal price, params CustMaster[] others)
+        {
+            var cfg = SysConfig.GetInstance();
+            var payments = cfg.G_LstPayment;
+            // The stored-value payment, as the login downloads it from the cloud (an earlier cloud download may hold it).
+            cfg.G_LstPayment = PaymentBLL.GetInstance().GetModelListEnable(new[] { "IsHidden=0" });
+            cfg.G_LstPayment.RemoveAll(p => p.PayCode == "AD");
+            cfg.G_LstPayment.Add(new PaymentMaster { Id = "P3", PayCode = "AD", PayName = "储值卡", Disabled = "0", AllowReturn = "1", AllowPoint = 1 });
+            var cust = new CustMaster { id = "CU1", custCode = "8001", custName = "储值会员", storeId = "1", status = "Y", ttlRecharge = balance, password = Utils.ToMD5String("123456") };
+            BaseForm.SalesMode = true;
+            try
+            {
+                using (AnswerDialogs(text => { }))
+                using (var pay = new FrmPay(cust, new SalesHGridMaster { SalesItemList = new List<SalesDetailMaster> { CheckoutJobTests.Scan(price) } }, null, null))
+                {
+                    pay.Show();
+                    pay.lstPayCust = others.ToList();
+                    ((Button)pay.Controls.Find("P3", true).Single()).PerformClick();
+                    ((Button)pay.Controls.Find("btnOK", true).Single()).PerformClick();
+                    return pay.ReturnSalesId;
+                }
+            }
+            finally { cfg.G_LstPayment = payments; }
         }
 
         // 快速核销 → 优惠券 (FrmCouponPay) on a cloud store: Q0003, sold by 礼券销售, pays a sale of its item 云礼盒 with its face value
