@@ -707,7 +707,7 @@ namespace DrasaRia.MainMenu
             KeyBoard.BackColor = Color.Transparent;
             KeyBoard.Dock = DockStyle.Fill;
             KeyBoard.Margin = new Padding(3, 2, 3, 0);
-            IsShowSearchKeyboard = SysConfig.GetInstance().SysINIData.IsShowSearchKeyboard;
+            IsShowSearchKeyboard = DrasaRia.Common.INIFile.GetInstance().IniReadValue("POS", DrasaRia.Common.INIType.ShowSearchKeyboard.ToString()) == "true";
             SetKeyBoardStyles();
         }
 
