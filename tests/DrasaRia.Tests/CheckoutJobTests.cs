@@ -234,6 +234,27 @@ namespace DrasaRia.Tests
             Assert.Equal(13.5m, Assert.Single(saved.lstSalesPay).PayAmt);
         }
 
+        // 改数/改价 on a plain item's line (FrmMsMain): the dialog lists no style, so 确认 returns the line's own item,
+        // which the caller edits in place (it returned none and FrmMsMain ended on it).
+        [Fact]
+        public void LineDialogOfAPlainItemReturnsTheLinesOwnItem()
+        {
+            BaseForm.SalesMode = true;
+            SalesDetailMaster line = Scan(5m);
+            line.MeasureFlag = "P";
+            TransferParam param = CommonSales.GetItemParam(line, null, null);
+            param.UpdateType = true;
+            param.DicAuthority = CommonSales.GetAuthority("1001", "Qty");
+            using (var dlg = new FrmDiscountDetailMore(param, true) { SalesItem = line })
+            {
+                dlg.Show();
+                dlg.Controls.Find("txtQty", true).Single().Text = "3";
+                ((Button)dlg.Controls.Find("btnOK", true).Single()).PerformClick();
+                Assert.Equal(line.ItemId, dlg.ReturnItemSelect?.Id);
+                Assert.Equal(3m, dlg.ReturnQty);
+            }
+        }
+
         [Fact]
         public void PrinterStatusAndRawPrinterFailAsAnAbsentDeviceWithoutWmiOrSpooler()
         {

@@ -1964,6 +1964,10 @@ namespace DrasaRia
                         ReturnItemSelect.ReturnDynamicAttrList = Params.DynamicAttrList;
                     }
                 }
+                else
+                {
+                    ReturnItemSelect = new ItemMaster() { Id = Params.ItemId, ReturnDynamicAttrList = Params.DynamicAttrList };//无规格商品返回本行商品
+                }
                 //确定数据不为空时候才执行
                 if (ChoiceAdditionData(true))
                 {
