@@ -220,6 +220,7 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posCustfee/recharge") return CustRecharge(storeId, JObject.Parse(body));
             if (path == "/api/posCustrechargeledger/getBySalesId") return LedgerBySales(storeId, q("salesId"));
             if (path == "/api/posCustomer/transPointbalance") return TransferBalance(storeId, JObject.Parse(body));
+            if (path == "/api/posCustfee/adjustCustPoint") return AdjustPoints(storeId, JObject.Parse(body));
             // 充值 (FrmRecharge): the store's recharge activities of the member's grade (the path's last part) that run today.
             if (path.StartsWith("/api/posCustreactstore/get")) return Ok(Query("SELECT * FROM pos_custreactstore WHERE storeId=@p0 AND IFNULL(custGradeId,'') IN ('',@p1) AND date('now','localtime') BETWEEN actStartDate AND actEndDate",
                 storeId, path.Substring(Math.Min(path.Length, "/api/posCustreactstore/get/".Length))));
@@ -319,7 +320,7 @@ namespace DrasaRia.CloudServer
         {
             ["id"] = c["id"].ToString(), ["custCode"] = c["custCode"].ToString(), ["custName"] = c["custName"].ToString(),
             ["custMobile"] = c["custMobile"].ToString(), ["password"] = c["password"].ToString(), ["status"] = c["status"].ToString(),
-            ["storeId"] = c["storeId"].ToString(), ["isPoint"] = 0, ["ttlRecharge"] = Convert.ToDecimal(c["ttlRecharge"]),
+            ["storeId"] = c["storeId"].ToString(), ["isPoint"] = Convert.ToInt32(c["isPoint"]), ["ttlPoints"] = Convert.ToDecimal(c["ttlPoints"]), ["ttlRecharge"] = Convert.ToDecimal(c["ttlRecharge"]),
             ["discountType"] = c["discountType"].ToString(), ["discountRate"] = Convert.ToDecimal(c["discountRate"])
         };
 
@@ -363,7 +364,7 @@ namespace DrasaRia.CloudServer
         }
 
         // 余额转入 (FrmCustBalanceTransfer): the till sends the two members and the amounts encrypted with the cloud's public key
-        // (in sourceCustId); the balance moves from the first to the second. The stand-in keeps no member points.
+        // (in sourceCustId); the balance and the points move from the first to the second.
         private object TransferBalance(string storeId, JObject req)
         {
             JObject move = JObject.Parse(RsaDecrypt(req.Value<string>("sourceCustId") ?? ""));
@@ -371,12 +372,23 @@ namespace DrasaRia.CloudServer
             DataTable from = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, move.Value<string>("sourceCustId"));
             DataTable to = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, move.Value<string>("destCustId"));
             if (from.Rows.Count == 0 || to.Rows.Count == 0) return Fail("1", "会员不存在");
-            if (Dec(move, "point") > 0) return Fail("1", "会员积分不足");
+            if (Dec(move, "point") > Convert.ToDecimal(from.Rows[0]["ttlPoints"])) return Fail("1", "会员积分不足");
             if (balance <= 0 || Convert.ToDecimal(from.Rows[0]["ttlRecharge"]) < balance) return Fail("1", "会员余额不足");
-            Execute("UPDATE cloud_customer SET ttlRecharge=ttlRecharge-@p1 WHERE id=@p0", from.Rows[0]["id"], balance);
-            Execute("UPDATE cloud_customer SET ttlRecharge=ttlRecharge+@p1 WHERE id=@p0", to.Rows[0]["id"], balance);
+            Execute("UPDATE cloud_customer SET ttlRecharge=ttlRecharge-@p1, ttlPoints=ttlPoints-@p2 WHERE id=@p0", from.Rows[0]["id"], balance, Dec(move, "point"));
+            Execute("UPDATE cloud_customer SET ttlRecharge=ttlRecharge+@p1, ttlPoints=ttlPoints+@p2 WHERE id=@p0", to.Rows[0]["id"], balance, Dec(move, "point"));
             Console.WriteLine("balance {0} moved from {1} to {2} by {3}", balance, from.Rows[0]["custCode"], to.Rows[0]["custCode"], req.Value<string>("StaffCode"));
             return Ok("");
+        }
+
+        // 积分冲减 (FrmCustBlanking): the member's points change by the signed number the till sends; they may not go below 0.
+        private object AdjustPoints(string storeId, JObject req)
+        {
+            DataTable c = Query("SELECT * FROM cloud_customer WHERE storeId=@p0 AND id=@p1", storeId, req.Value<string>("custId"));
+            if (c.Rows.Count == 0) return Fail("1", "会员不存在");
+            decimal points = Convert.ToDecimal(c.Rows[0]["ttlPoints"]) + Dec(req, "adjustPointNum");
+            if (points < 0) return Fail("1", "会员积分不足");
+            Execute("UPDATE cloud_customer SET ttlPoints=@p1 WHERE id=@p0", c.Rows[0]["id"], points);
+            return Ok(Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", c.Rows[0]["id"]).Rows[0]));
         }
 
         // PKCS#1 v1.5 with the stand-in's private key (cloud_rsa_private.pem, whose public key is the till's YunRSAPublicKey),
@@ -423,14 +435,14 @@ namespace DrasaRia.CloudServer
             + "AND (IFNULL(@p2,'')='' OR S.SpecsName LIKE '%'||@p2||'%' OR S.SpecsCode LIKE '%'||@p2||'%') ORDER BY S.SpecsCode", storeId, "custLable", param)).Cast<JObject>(), page, limit);
 
         // A new member as the till sends CustMaster: its card number is the store's own; the password is kept as its MD5 (as the
-        // till compares it), the price that of its grade (POS_CustGrade; none: retail price), the balance 0. The reply is the member.
+        // till compares it), the price and isPoint those of its grade (POS_CustGrade; none: retail price, points), the balance 0. The reply is the member.
         private object AddCust(string storeId, JObject cust)
         {
             if (Query("SELECT 1 FROM cloud_customer WHERE storeId=@p0 AND custCode=@p1", storeId, cust.Value<string>("custCode")).Rows.Count > 0) return Fail("1", "会员卡号已存在");
             string id = string.IsNullOrEmpty(cust.Value<string>("id")) ? Guid.NewGuid().ToString("N") : cust.Value<string>("id");
             string password = cust.Value<string>("password");
-            Execute("INSERT INTO cloud_customer(id,storeId,custCode,custName,custMobile,password,status,ttlRecharge,discountType,discountRate,custLableId) "
-                + "SELECT @p0,@p1,@p2,@p3,@p4,@p5,@p6,0,IFNULL(G.DiscountType,'0'),IFNULL(G.DiscountRate,100),@p8 FROM (SELECT 1) LEFT JOIN POS_CustGrade G ON G.StoreId=@p1 AND G.Id=@p7 AND IFNULL(G.IsDelete,0)=0",
+            Execute("INSERT INTO cloud_customer(id,storeId,custCode,custName,custMobile,password,status,ttlRecharge,discountType,discountRate,custLableId,isPoint) "
+                + "SELECT @p0,@p1,@p2,@p3,@p4,@p5,@p6,0,IFNULL(G.DiscountType,'0'),IFNULL(G.DiscountRate,100),@p8,IFNULL(G.IsPoint,1) FROM (SELECT 1) LEFT JOIN POS_CustGrade G ON G.StoreId=@p1 AND G.Id=@p7 AND IFNULL(G.IsDelete,0)=0",
                 id, storeId, cust.Value<string>("custCode"), cust.Value<string>("custName"), cust.Value<string>("custMobile"), string.IsNullOrEmpty(password) ? "" : Md5(password),
                 cust.Value<string>("status") ?? "Y", cust.Value<string>("gradeId") ?? "", cust.Value<string>("custLableId") ?? "");
             return Ok(Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", id).Rows[0]));
@@ -835,6 +847,16 @@ namespace DrasaRia.CloudServer
                                 cmd.CommandText = string.Format("INSERT INTO [{0}]({1}SysUpdateTime) VALUES({2}datetime('now','localtime'))", table,
                                     string.Concat(props.Select(p => "[" + p.Name + "],")), string.Concat(props.Select((p, i) => "@v" + i + ",")));
                                 cmd.ExecuteNonQuery();
+                                // A sale's point ledger row new to the cloud adds its points to its member's (积分).
+                                if (table.Equals("POS_CustPointLedger", StringComparison.OrdinalIgnoreCase))
+                                {
+                                    cmd.CommandText = "UPDATE cloud_customer SET ttlPoints=ttlPoints+IFNULL(@v,0) WHERE storeId=@s AND id=@k";
+                                    cmd.Parameters.Clear();
+                                    cmd.Parameters.AddWithValue("@v", ((JValue)row.GetValue("PointValue", StringComparison.OrdinalIgnoreCase))?.Value);
+                                    cmd.Parameters.AddWithValue("@s", storeId);
+                                    cmd.Parameters.AddWithValue("@k", (string)row.GetValue("CustId", StringComparison.OrdinalIgnoreCase));
+                                    cmd.ExecuteNonQuery();
+                                }
                             }
                         }
                     }

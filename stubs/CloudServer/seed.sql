@@ -76,6 +76,9 @@ VALUES ('CU1', '1', '8001', '储值会员', '13900000001', 'e10adc3949ba59abbe56
 -- The stored-value payment (AD) that a balance pay records.
 INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime, SysUpdateTime)
 VALUES ('P3', '1', 'AD', '储值卡', 1, '0', 0, 0, 3, 0, 1, '1', 0, 1, '0', '1', '0', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
+-- Members' points (积分): isPoint 1 earns points, ttlPoints the balance that uploaded point ledger rows and 积分冲减 change.
+ALTER TABLE cloud_customer ADD COLUMN isPoint INTEGER DEFAULT 1;
+ALTER TABLE cloud_customer ADD COLUMN ttlPoints NUMERIC DEFAULT 0;
 -- Orders standing on the life-service tables (FrmXxMain): the order as the till sent it, open or paid.
 CREATE TABLE IF NOT EXISTS cloud_table_order (id TEXT PRIMARY KEY, storeId TEXT, tableId TEXT, salesNo TEXT, salesAmt NUMERIC, status TEXT, body TEXT, createdTime TEXT);
 -- Reservations and advance orders (FrmAppointment, FrmAdVanceOrder): the order as the till sent it, with its lines.

@@ -11,6 +11,7 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
+using DrasaRia.SysManage.Entity;
 using DrasaRia.TControl;
 using DrasaRia.TData;
 using Xunit;
@@ -112,6 +113,36 @@ namespace DrasaRia.Tests
             });
         }
 
+        // 收款 in cash for member 8001 as the cloud answers it, with 启用积分 and 每消费 1: the 3.50 sale earns 3.5 points, and its
+        // uploaded point ledger adds them to the member's points on the cloud.
+        [Fact]
+        public void CloudStoreMemberEarnsTheSalesPointsOnTheCloud()
+        {
+            OnCloudStore(data =>
+            {
+                var cfg = SysConfig.GetInstance();
+                CustPointMaster before = cfg.G_CustPointConfig;
+                var payments = cfg.G_LstPayment;
+                cfg.G_LstPayment = PaymentBLL.GetInstance().GetModelListEnable(new[] { "IsHidden=0" });
+                cfg.G_CustPointConfig = new CustPointMaster { OpenCustPoint = true, ByPointType = 0, ByPointScope = 0, ConsumeAmt = 1, CustPointFinishing = "0" };
+                cfg.G_SalesStatusEnum = SalesStatusEnum.NormalSales;
+                BaseForm.SalesMode = true;
+                try
+                {
+                    using (AnswerDialogs(text => { }))
+                    using (var pay = new FrmPay(new CommonCust().GetLstCustById("CU1"), new SalesHGridMaster { SalesItemList = new List<SalesDetailMaster> { CheckoutJobTests.Scan(3.5m) } }, null, null))
+                    {
+                        pay.Show();
+                        ((Button)pay.Controls.Find("btnOK", true).Single()).PerformClick();
+                        Assert.Equal(3.5m, SalesCommonBLL.GetInstance().GetModelById(pay.ReturnSalesId).objSalesH.TTLPointValue);
+                    }
+                    DrasaRia.API.DataSwap.GetInstance().BatchuploadData(new List<string> { "POS_CustPointLedger" });
+                    Assert.Equal(3.5m, Convert.ToDecimal(CloudRun(data, "SELECT ttlPoints FROM cloud_customer WHERE custCode='8001'")));
+                }
+                finally { cfg.G_CustPointConfig = before; cfg.G_LstPayment = payments; }
+            });
+        }
+
         // 快速核销 → 优惠券 (FrmCouponPay) on a cloud store: Q0003, sold by 礼券销售, pays a sale of its item 云礼盒 with its face value
         // 10 and is used on the cloud; the same number a second time is refused with the cloud's message.
         [Fact]
@@ -171,11 +202,12 @@ namespace DrasaRia.Tests
             var cloud = new DrasaRia.CloudServer.CloudServer(port, data);
             cloud.Start();
             var cfg = SysConfig.GetInstance();
-            string custDomain = DrasaRia.API.APICommonData.GetInstance()._httpCustDomainURL;
+            string custDomain = DrasaRia.API.APICommonData.GetInstance()._httpCustDomainURL, upData = DrasaRia.API.APICommonData.GetInstance().YunUpDataURL;
             try
             {
                 DrasaRia.API.APICommonData.HttpRegURL = cloud.BaseUrl;
                 DrasaRia.API.APICommonData.GetInstance()._httpCustDomainURL = cloud.BaseUrl; // App.config's AposCustsDomainURL (a token sets it)
+                DrasaRia.API.APICommonData.GetInstance().YunUpDataURL = cloud.BaseUrl; // App.config's YunUpDataURL, where uploads go
                 Assert.True(StoreBLL.GetInstance().RegYunStoreInfo("1", "S0001", "", "13800000001", "123456", "门店"));
                 cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
                 cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
@@ -196,6 +228,7 @@ namespace DrasaRia.Tests
             {
                 cloud.Stop();
                 DrasaRia.API.APICommonData.GetInstance()._httpCustDomainURL = custDomain;
+                DrasaRia.API.APICommonData.GetInstance().YunUpDataURL = upData;
                 DrasaRia.API.APICommonData.GetInstance().userId = null;
                 DrasaRia.API.APICommonData.GetInstance().loginToken = new DrasaRia.API.TokenMaster();
                 SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User", null);
