@@ -328,7 +328,7 @@ namespace DrasaRia.CloudServer
             ["id"] = c["id"].ToString(), ["custCode"] = c["custCode"].ToString(), ["custName"] = c["custName"].ToString(),
             ["custMobile"] = c["custMobile"].ToString(), ["password"] = c["password"].ToString(), ["status"] = c["status"].ToString(),
             ["storeId"] = c["storeId"].ToString(), ["isPoint"] = Convert.ToInt32(c["isPoint"]), ["ttlPoints"] = Convert.ToDecimal(c["ttlPoints"]), ["ttlRecharge"] = Convert.ToDecimal(c["ttlRecharge"]),
-            ["discountType"] = c["discountType"].ToString(), ["discountRate"] = Convert.ToDecimal(c["discountRate"])
+            ["discountType"] = c["discountType"].ToString(), ["discountRate"] = Convert.ToDecimal(c["discountRate"]), ["custLableId"] = c["custLableId"].ToString()
         };
 
         private object CustList(string storeId, string condition)
