@@ -94,6 +94,18 @@ namespace DrasaRia.Tests
             });
         }
 
+        // A member recharged in this session (充值's reply carries the booked ledger with its card payments) pays a sale
+        // from the balance: the pay copies the member, ledger and all.
+        [Fact]
+        public void CloudStorePaysASaleFromABalanceJustRecharged()
+        {
+            OnCloudStore(data =>
+            {
+                PayByBalance(100m, 3.5m, new CustRechargeLedgerMaster { custCardPays = new List<CustCardPay>() });
+                Assert.Equal(96.5m, CloudBalance(data));
+            });
+        }
+
         // 多会员卡支付 (收款 → 多会员卡 → 其它会员卡支付): member 8001's 94.50 and 9.00 of member 8002's 20 pay a 103.50 sale; the
         // cloud charges each card its part, each with its ledger row.
         [Fact]
@@ -102,7 +114,7 @@ namespace DrasaRia.Tests
             OnCloudStore(data =>
             {
                 CloudRun(data, "UPDATE cloud_customer SET ttlRecharge=94.5 WHERE custCode='8001'; UPDATE cloud_customer SET ttlRecharge=20 WHERE custCode='8002'");
-                PayByBalance(94.5m, 103.5m, new CustMaster { id = "CU2", custCode = "8002", ttlRecharge = 20m, custPayAmt = 9m });
+                PayByBalance(94.5m, 103.5m, null, new CustMaster { id = "CU2", custCode = "8002", ttlRecharge = 20m, custPayAmt = 9m });
                 Assert.Equal(0m, CloudBalance(data));
                 Assert.Equal(11m, Convert.ToDecimal(CloudRun(data, "SELECT ttlRecharge FROM cloud_customer WHERE custCode='8002'")));
                 Assert.Equal(2L, CloudRun(data, "SELECT COUNT(*) FROM cloud_recharge_ledger"));
@@ -113,7 +125,7 @@ namespace DrasaRia.Tests
         /// 收款 → 储值卡 → 确认 (FrmPay) of a sale at the price, member 8001 with the balance the till shows paying, the other
         /// members' cards (多会员卡支付) their part; the sale's id.
         /// </summary>
-        private static string PayByBalance(decimal balance, decimal price, params CustMaster[] others)
+        private static string PayByBalance(decimal balance, decimal price, CustRechargeLedgerMaster ledger = null, params CustMaster[] others)
         {
             var cfg = SysConfig.GetInstance();
             var payments = cfg.G_LstPayment;
@@ -121,7 +133,7 @@ namespace DrasaRia.Tests
             cfg.G_LstPayment = PaymentBLL.GetInstance().GetModelListEnable(new[] { "IsHidden=0" });
             cfg.G_LstPayment.RemoveAll(p => p.PayCode == "AD");
             cfg.G_LstPayment.Add(new PaymentMaster { Id = "P3", PayCode = "AD", PayName = "储值卡", Disabled = "0", AllowReturn = "1", AllowPoint = 1 });
-            var cust = new CustMaster { id = "CU1", custCode = "8001", custName = "储值会员", storeId = "1", status = "Y", ttlRecharge = balance, password = Utils.ToMD5String("123456") };
+            var cust = new CustMaster { id = "CU1", custCode = "8001", custName = "储值会员", storeId = "1", status = "Y", ttlRecharge = balance, password = Utils.ToMD5String("123456"), posCustrechargeledger = ledger };
             BaseForm.SalesMode = true;
             try
             {

@@ -811,6 +811,7 @@ namespace DrasaRia.CustManage.Entity
     /// <summary>
     /// 会员卡类付款方式类
     /// </summary>
+    [Serializable]
     public class CustCardPay
     {
 
