@@ -482,6 +482,17 @@ namespace DrasaRia
             {
                 Bounds = Screen.GetWorkingArea(this);
             }
+            // ShowDialog() without an owner: Windows centres on the active window; Mono's X11 finds none without a window manager
+            // and leaves CenterParent at its stacked default place, so it is centred on the form holding the focus, else the last opened one.
+            if (TopLevel && Modal && Owner == null && StartPosition == FormStartPosition.CenterParent && Type.GetType("Mono.Runtime") != null)
+            {
+                Form active = null;
+                foreach (Form form in Application.OpenForms)
+                    if (form != this && form.TopLevel && form.Visible && (active == null || !active.ContainsFocus))
+                        active = form;
+                if (active != null)
+                    Location = new Point(active.Left + (active.Width - Width) / 2, active.Top + (active.Height - Height) / 2);
+            }
             base.OnLoad(e);
 
             // Fonts are replaced after the base load, when all designer-created controls already
