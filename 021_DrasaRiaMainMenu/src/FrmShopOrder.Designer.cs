@@ -43,6 +43,7 @@ namespace DrasaRia.MainMenu
             this.btnPeisong = new DrasaRia.TControl.TButton();
             this.btnSy = new DrasaRia.TControl.TButton();
             this.btnZF = new DrasaRia.TControl.TButton();
+            this.btnClose = new DrasaRia.TControl.TButton();
             this.lklblShopDetailSet = new System.Windows.Forms.LinkLabel();
             this.goodsName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.barCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -392,6 +393,21 @@ namespace DrasaRia.MainMenu
             this.btnZF.UseVisualStyleBackColor = false;
             this.btnZF.Click += new System.EventHandler(this.btnZF_Click);
             // 
+            // btnClose
+            // 
+            this.btnClose.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnClose.Font = new System.Drawing.Font("微软雅黑", 10.5F);
+            this.btnClose.ForeColor = System.Drawing.Color.DimGray;
+            this.btnClose.KeyCode = System.Windows.Forms.Keys.Escape;
+            this.btnClose.Margin = new System.Windows.Forms.Padding(4, 4, 0, 4);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(110, 40);
+            this.btnClose.TabIndex = 25;
+            this.btnClose.Text = "返回(Esc)";
+            this.btnClose.UseVisualStyleBackColor = false;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
             // lklblShopDetailSet
             // 
             this.lklblShopDetailSet.AutoSize = true;
@@ -444,6 +460,7 @@ namespace DrasaRia.MainMenu
             this.flpAction.Controls.Add(this.btnPeisong);
             this.flpAction.Controls.Add(this.btnSy);
             this.flpAction.Controls.Add(this.btnZF);
+            this.flpAction.Controls.Add(this.btnClose);
             this.flpAction.Controls.Add(this.lklblShopDetailSet);
             this.flpAction.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.flpAction.Name = "flpAction";
@@ -626,6 +643,7 @@ namespace DrasaRia.MainMenu
         private DrasaRia.TControl.TButton btnPeisong;
         private DrasaRia.TControl.TButton btnSy;
         private DrasaRia.TControl.TButton btnZF;
+        private DrasaRia.TControl.TButton btnClose;
         private System.Windows.Forms.LinkLabel lklblShopDetailSet;
         private System.Windows.Forms.DataGridViewTextBoxColumn goodsName;
         private System.Windows.Forms.DataGridViewTextBoxColumn barCode;

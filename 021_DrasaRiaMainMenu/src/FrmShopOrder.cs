@@ -67,6 +67,16 @@ namespace DrasaRia.MainMenu
         /// </summary>
         public FrmShopOrder(bool isEmbedded) : this()
         {
+            // 嵌在面板里时由主界面切换，不显示返回
+            btnClose.Visible = !isEmbedded;
+        }
+
+        /// <summary>
+        /// 返回(Esc): 关闭全屏的订单窗体，回到收银界面
+        /// </summary>
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         /// <summary>
