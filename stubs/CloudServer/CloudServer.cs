@@ -158,6 +158,9 @@ namespace DrasaRia.CloudServer
             if (path == "/order/posHandoverh/queryhandoverdetail") return ShiftPage(storeId, q("posId"), FromMillis(q("starttime")), FromMillis(q("endtime")), q("param"), q("page"), q("limit"));
             if (path == "/order/posHandoverh/countPosHandoverh") return ShiftFigures(storeId, q("handoverId"));
             if (path == "/order/posHandoverh/finishHandover") return FinishShift(storeId, JObject.Parse(body));
+            // 网店接单 (FrmShopOrder): the store's takeaway orders of a time range, counted by state, and a page of one state's.
+            if (path == "/waimai/posWaimaiOrder/countOrderByTime") return WaimaiCounts(storeId, JObject.Parse(body));
+            if (path == "/waimai/posWaimaiOrder/getWaimaiOrderPage") return WaimaiPage(storeId, q("waimaiType"), q("countType"), q("refundStatus"), q("startDate"), q("endDate"), q("page"), q("limit"));
             if (path == "/order/posPreSalesh/editTableIsNewStatus") return HandleScanned(storeId, JObject.Parse(body));
             if (path == "/api/posPayactivity/getItemList") return JArray.FromObject(Query("SELECT * FROM pos_payactivity_item WHERE StoreId=@p0", storeId));
             if (path == "/api/common/updatePosclientVersion") return PosClientVersion(storeId, JObject.Parse(body));
@@ -581,11 +584,37 @@ namespace DrasaRia.CloudServer
         // and their voided part; the caller reads the figures where errorCode is given.
         private object WaimaiOfShift(string storeId, string handoverId)
         {
-            DataRow sum = Query("SELECT IFNULL(SUM(CASE WHEN status<>'void' THEN salesAmt END),0) amt, COUNT(CASE WHEN status<>'void' THEN 1 END) qty, "
-                + "IFNULL(SUM(CASE WHEN status='void' THEN salesAmt END),0) voidAmt, COUNT(CASE WHEN status='void' THEN 1 END) voidQty FROM cloud_waimai_order WHERE storeId=@p0 AND handoverId=@p1", storeId, handoverId ?? "").Rows[0];
+            DataRow sum = Query("SELECT IFNULL(SUM(CASE WHEN status<>'9' THEN salesAmt END),0) amt, COUNT(CASE WHEN status<>'9' THEN 1 END) qty, "
+                + "IFNULL(SUM(CASE WHEN status='9' THEN salesAmt END),0) voidAmt, COUNT(CASE WHEN status='9' THEN 1 END) voidQty FROM cloud_waimai_order WHERE storeId=@p0 AND handoverId=@p1", storeId, handoverId ?? "").Rows[0];
             JObject data = new JObject { ["waimaiSalesAmt"] = Convert.ToDecimal(sum["amt"]), ["waimaiSalesQty"] = Convert.ToDecimal(sum["qty"]), ["waimaiVoidAmt"] = Convert.ToDecimal(sum["voidAmt"]),
                 ["waimaiVoidQty"] = Convert.ToDecimal(sum["voidQty"]), ["cpSalesAmt"] = 0m, ["cpHandoverdetailList"] = new JArray(), ["posHandoverdetailList"] = new JArray() };
             return new JObject { ["code"] = "0", ["errorCode"] = "0", ["msg"] = "成功", ["data"] = data.ToString(Formatting.None) };
+        }
+
+        // 网店接单's tabs: the count of each is the orders of its state (待接单 1, 待配送 2, 待收银 3, 已完成 8, 已作废 9); 用户申请取消
+        // counts the cancel requests (refundStatus 'applied').
+        private static readonly Dictionary<string, string> WaimaiStates = new Dictionary<string, string> { ["countWaitReceive"] = "1", ["countWaitDelivery"] = "2",
+            ["countDsyIsPaid"] = "3", ["countFinish"] = "8", ["countCancel"] = "9" };
+
+        private IEnumerable<DataRow> WaimaiOrders(string storeId, string waimaiType, long start, long end) => Query("SELECT * FROM cloud_waimai_order WHERE storeId=@p0 "
+            + "AND (IFNULL(@p1,'')='' OR waimaiType=@p1) AND createTime BETWEEN @p2 AND @p3 ORDER BY createTime DESC", storeId, waimaiType, start, end).Rows.Cast<DataRow>();
+
+        private object WaimaiCounts(string storeId, JObject query)
+        {
+            List<DataRow> rows = WaimaiOrders(storeId, (string)query["waimaiType"], (long)query["begintime"], (long)query["endtime"]).ToList();
+            JObject data = new JObject(WaimaiStates.Select(s => new JProperty(s.Key, rows.Count(r => r["status"].ToString() == s.Value))));
+            data["countUserApplyCancel"] = rows.Count(r => r["refundStatus"].ToString() == "applied");
+            return Ok(data);
+        }
+
+        // A page of the orders of the tab asked (or of the cancel requests, refundStatus given), each its orderJson with its own id, state and amount.
+        private object WaimaiPage(string storeId, string waimaiType, string countType, string refundStatus, string start, string end, string page, string limit)
+        {
+            string state = WaimaiStates.TryGetValue(countType ?? "", out string s) ? s : null;
+            return TopPage(WaimaiOrders(storeId, waimaiType, long.Parse(start), long.Parse(end))
+                .Where(r => string.IsNullOrEmpty(refundStatus) ? state == null || r["status"].ToString() == state : r["refundStatus"].ToString() == refundStatus)
+                .Select(r => { JObject o = JObject.Parse(r["orderJson"] as string ?? "{}"); o["id"] = r["id"].ToString(); o["storeId"] = storeId; o["waimaiType"] = r["waimaiType"].ToString();
+                    o["status"] = r["status"].ToString(); o["refundStatus"] = r["refundStatus"].ToString(); o["totalPrice"] = Convert.ToDecimal(r["salesAmt"]); return o; }), page, limit);
         }
 
         // The terminal's latest shift still open (Status 0) among the handovers uploaded: "True" where there is none; the

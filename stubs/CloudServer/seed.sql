@@ -85,7 +85,9 @@ CREATE TABLE IF NOT EXISTS cloud_table_order (id TEXT PRIMARY KEY, storeId TEXT,
 CREATE TABLE IF NOT EXISTS cloud_advance_order (id TEXT PRIMARY KEY, storeId TEXT, advanceNo TEXT, custName TEXT, custPhone TEXT, transDate TEXT, startTime TEXT, useStatus INTEGER, orderStatus INTEGER, isDelete TEXT, body TEXT);
 -- The store's recharge activities (充值活动, /api/posCustreactstore/get/{gradeId}): none seeded; a row gives 充值 an activity to pick.
 CREATE TABLE IF NOT EXISTS pos_custreactstore (id TEXT PRIMARY KEY, storeId TEXT, rechangeName TEXT, custGradeId TEXT, rechageItem TEXT, rechageValue NUMERIC, freeItem TEXT, freeValue NUMERIC, freeItem2 TEXT, freeValue2 NUMERIC, rechargeNum INTEGER, actStartDate TEXT, actEndDate TEXT);
--- Takeaway (外卖) orders a shift took, as the takeaway platforms would bring them (countWaimaiHandoverh): none here.
-CREATE TABLE IF NOT EXISTS cloud_waimai_order (id TEXT PRIMARY KEY, storeId TEXT, handoverId TEXT, salesAmt NUMERIC, status TEXT);
+-- Takeaway (外卖) orders, as the takeaway platforms would bring them (countWaimaiHandoverh, 网店接单): none here. status is the
+-- till's order state (1 待接单, 2 待配送, 3 待收银, 8 已完成, 9 已作废), refundStatus 'applied' a customer's cancel request,
+-- createTime in milliseconds, orderJson the order with its lines (waimaiDetailList) as the till reads it.
+CREATE TABLE IF NOT EXISTS cloud_waimai_order (id TEXT PRIMARY KEY, storeId TEXT, handoverId TEXT, salesAmt NUMERIC, status TEXT, waimaiType TEXT, refundStatus TEXT, createTime INTEGER, orderJson TEXT);
 -- The sorting windows' picking of the orders (POS_PurchaseH lines): what was picked of a line, and its status.
 CREATE TABLE IF NOT EXISTS cloud_sorting (detailId TEXT PRIMARY KEY, salesId TEXT, outQty NUMERIC, dhQty NUMERIC, outStatus TEXT, updateTime TEXT);
