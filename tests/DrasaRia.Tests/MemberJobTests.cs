@@ -89,19 +89,8 @@ namespace DrasaRia.Tests
         {
             OnCloudStore(data =>
             {
-                Assert.Equal(96.5m, SalesCommonBLL.GetInstance().GetModelById(PayByBalance(100m, 3.5m)).objSalesH.CustBalance);
-                Assert.Equal(96.5m, CloudBalance(data));
-            });
-        }
-
-        // A member recharged in this session (充值's reply carries the booked ledger with its card payments) pays a sale
-        // from the balance: the pay copies the member, ledger and all.
-        [Fact]
-        public void CloudStorePaysASaleFromABalanceJustRecharged()
-        {
-            OnCloudStore(data =>
-            {
-                PayByBalance(100m, 3.5m, new CustRechargeLedgerMaster { custCardPays = new List<CustCardPay>() });
+                // The member as a 充值 in this session leaves it: its booked ledger with its card payments, which the pay copies.
+                Assert.Equal(96.5m, SalesCommonBLL.GetInstance().GetModelById(PayByBalance(100m, 3.5m, new CustRechargeLedgerMaster { custCardPays = new List<CustCardPay>() })).objSalesH.CustBalance);
                 Assert.Equal(96.5m, CloudBalance(data));
             });
         }
