@@ -133,7 +133,7 @@ namespace DrasaRia.CustManageUI
 
         /// <summary>
         /// The form handles these keys directly: Enter confirms, Esc cancels, F6 toggles slip
-        /// printing, and F7/F8 move focus to the direction buttons.
+        /// printing, and F7/F8 move focus to the direction buttons and select them, as a click does.
         /// </summary>
         private void FrmCustbtnBlanking_KeyDown(object sender, KeyEventArgs e)
         {
@@ -148,10 +148,12 @@ namespace DrasaRia.CustManageUI
             else if (e.KeyCode == Keys.F7)
             {
                 rdbAddPoint.Focus();
+                rdbAddPoint.PerformClick();
             }
             else if (e.KeyCode == Keys.F8)
             {
                 rdbReducePoint.Focus();
+                rdbReducePoint.PerformClick();
             }
             else if (e.KeyCode == Keys.Escape)
             {

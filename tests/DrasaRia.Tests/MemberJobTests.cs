@@ -82,6 +82,38 @@ namespace DrasaRia.Tests
             });
         }
 
+        // 积分冲减 (会员 F10 → 8001 → 积分冲减, FrmCustBlanking) on a cloud store, by its keys from 加积分: F8 减积分, 5, Enter takes
+        // 5 of member 8001's 23 points off on the cloud stand-in and on the till.
+        [Fact]
+        public void CloudStoreTakesPointsOffByTheF8Key()
+        {
+            OnCloudStore(data =>
+            {
+                CloudRun(data, "UPDATE cloud_customer SET ttlPoints=23 WHERE custCode='8001'");
+                var cust = new CustMaster { id = "CU1", custCode = "8001", custName = "储值会员", storeId = "1", status = "Y", ttlPoints = 23m };
+                string direction = INIFile.GetInstance().IniReadValue("POS", INIType.AddReducePoint.ToString());
+                SysConfig.GetInstance().SysINIData.AddReducePoint = "0";
+                try
+                {
+                    using (var form = new FrmCustBlanking(cust))
+                    using (AnswerDialogs(text => { }))
+                    {
+                        form.Show();
+                        Application.DoEvents(); // Shown
+                        // A key as the window gets it: to the focused control, which hands it to the form (KeyPreview).
+                        Action<Keys> press = key => typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(form.ActiveControl, new object[] { Message.Create(form.ActiveControl.Handle, 0x100, (IntPtr)key, IntPtr.Zero) });
+                        press(Keys.F8);
+                        form.Controls.Find("numPointValue", true)[0].Text = "5";
+                        press(Keys.Enter);
+                    }
+                }
+                finally { INIFile.GetInstance().IniWriteValue("POS", INIType.AddReducePoint.ToString(), direction); }
+                Assert.Equal(18m, cust.ttlPoints);
+                Assert.Equal(18m, Convert.ToDecimal(CloudRun(data, "SELECT ttlPoints FROM cloud_customer WHERE custCode='8001'")));
+            });
+        }
+
         // 收款 → 储值卡 (FrmPay) on a cloud store: member 8001 pays a 3.50 sale from its balance of 100; the cloud's balance is
         // 96.50, and the sale keeps it as the balance left.
         [Fact]
