@@ -325,14 +325,21 @@ namespace DrasaRia.CloudServer
 
         #region member stored value
         // A member as the till reads CustMaster: ttlRecharge is the balance, the usable part follows from it;
-        // discountType/discountRate are the grade's member price (0: retail price, 2: a rate in percent).
-        private static JObject Cust(DataRow c) => new JObject
+        // discountType/discountRate are the grade's member price (0: retail price, 2: a rate in percent); CustFields as kept (one never sent is left out).
+        private static JObject Cust(DataRow c) => new JObject(CustFields.Where(f => c[f] != DBNull.Value).Select(f => new JProperty(f, c[f])))
         {
             ["id"] = c["id"].ToString(), ["custCode"] = c["custCode"].ToString(), ["custName"] = c["custName"].ToString(),
             ["custMobile"] = c["custMobile"].ToString(), ["password"] = c["password"].ToString(), ["status"] = c["status"].ToString(),
             ["storeId"] = c["storeId"].ToString(), ["isPoint"] = Convert.ToInt32(c["isPoint"]), ["ttlPoints"] = Convert.ToDecimal(c["ttlPoints"]), ["ttlRecharge"] = Convert.ToDecimal(c["ttlRecharge"]),
             ["discountType"] = c["discountType"].ToString(), ["discountRate"] = Convert.ToDecimal(c["discountRate"]), ["custLableId"] = c["custLableId"].ToString()
         };
+
+        // The member's details that 新增会员 and 编辑 (FrmCustAdd) send and show: kept and answered as sent.
+        private static readonly string[] CustFields = { "custTel", "email", "addr", "remark", "custDefine1", "custDefine2", "sex", "allowRecharge",
+            "isWhole", "gradeId", "birthDay", "memberStartDate", "memberEndDate", "custImagePath" };
+
+        private void KeepCustFields(object id, JObject cust) => Execute("UPDATE cloud_customer SET " + string.Join(", ", CustFields.Select((f, i) => f + "=@p" + (i + 1))) + " WHERE id=@p0",
+            new[] { id }.Concat(CustFields.Select(f => (object)cust.Value<string>(f))).ToArray());
 
         private object CustList(string storeId, string condition)
         {
@@ -467,7 +474,7 @@ namespace DrasaRia.CloudServer
         }
 
         // A new member as the till sends CustMaster: its card number is the store's own; the password is kept as its MD5 (as the
-        // till compares it), the price and isPoint those of its grade (POS_CustGrade; none: retail price, points), the balance 0. The reply is the member.
+        // till compares it), the price and isPoint those of its grade (POS_CustGrade; none: retail price, points), the balance 0, its details (CustFields) as sent. The reply is the member.
         private object AddCust(string storeId, JObject cust)
         {
             if (Query("SELECT 1 FROM cloud_customer WHERE storeId=@p0 AND custCode=@p1", storeId, cust.Value<string>("custCode")).Rows.Count > 0) return Fail("1", "会员卡号已存在");
@@ -477,12 +484,13 @@ namespace DrasaRia.CloudServer
                 + "SELECT @p0,@p1,@p2,@p3,@p4,@p5,@p6,0,IFNULL(G.DiscountType,'0'),IFNULL(G.DiscountRate,100),@p8,IFNULL(G.IsPoint,1) FROM (SELECT 1) LEFT JOIN POS_CustGrade G ON G.StoreId=@p1 AND G.Id=@p7 AND IFNULL(G.IsDelete,0)=0",
                 id, storeId, cust.Value<string>("custCode"), cust.Value<string>("custName"), cust.Value<string>("custMobile"), string.IsNullOrEmpty(password) ? "" : Md5(password),
                 cust.Value<string>("status") ?? "Y", cust.Value<string>("gradeId") ?? "", cust.Value<string>("custLableId") ?? "");
+            KeepCustFields(id, cust);
             return Ok(Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", id).Rows[0]));
         }
         #endregion
 
         #region member list (会员列表)
-        // 修改会员资料 sends the whole member (CustMaster) by its id: card number (the store's own), name, mobile, status and labels as sent;
+        // 修改会员资料 sends the whole member (CustMaster) by its id: card number (the store's own), name, mobile, status, labels and details (CustFields) as sent;
         // the password as AddCust keeps it where a new one is typed (else the till sends back the kept MD5); a grade sent sets the price.
         private object EditCust(string storeId, JObject cust)
         {
@@ -496,6 +504,7 @@ namespace DrasaRia.CloudServer
                 c.Rows[0]["id"], cust.Value<string>("custCode"), cust.Value<string>("custName"), cust.Value<string>("custMobile"),
                 string.IsNullOrEmpty(password) || password == c.Rows[0]["password"].ToString() ? c.Rows[0]["password"] : Md5(password),
                 cust.Value<string>("status") ?? c.Rows[0]["status"], cust.Value<string>("custLableId") ?? "", cust.Value<string>("gradeId") ?? "", storeId);
+            KeepCustFields(c.Rows[0]["id"], cust);
             return Ok(Cust(Query("SELECT * FROM cloud_customer WHERE id=@p0", c.Rows[0]["id"]).Rows[0]));
         }
         #endregion

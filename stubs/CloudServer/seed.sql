@@ -67,8 +67,9 @@ VALUES ('V1', '001', '云端供应商', '1', 0, 0, 'YDGYS', 0, 1, datetime('now'
 -- A store's cloud parameters handed out at login: openEbizPurOrder=1 makes 订货 order through the trade platform (云进销存).
 CREATE TABLE IF NOT EXISTS cloud_store_param (storeId TEXT, paramKey TEXT, paramValue TEXT);
 -- Members with stored value (/api/posCustfee/getlist, /api/posCustfee/recharge) and their ledger; member 8001, password 123456 (MD5), balance 100;
--- member 8002 (same password, balance 0), which 余额转入 fills.
-CREATE TABLE IF NOT EXISTS cloud_customer (id TEXT PRIMARY KEY, storeId TEXT, custCode TEXT, custName TEXT, custMobile TEXT, password TEXT, status TEXT, ttlRecharge NUMERIC, discountType TEXT, discountRate NUMERIC, custLableId TEXT);
+-- member 8002 (same password, balance 0), which 余额转入 fills. custTel to custImagePath: the details 新增会员 and 编辑 send, kept as sent.
+CREATE TABLE IF NOT EXISTS cloud_customer (id TEXT PRIMARY KEY, storeId TEXT, custCode TEXT, custName TEXT, custMobile TEXT, password TEXT, status TEXT, ttlRecharge NUMERIC, discountType TEXT, discountRate NUMERIC, custLableId TEXT,
+  custTel TEXT, email TEXT, addr TEXT, remark TEXT, custDefine1 TEXT, custDefine2 TEXT, sex TEXT, allowRecharge TEXT, isWhole TEXT, gradeId TEXT, birthDay TEXT, memberStartDate TEXT, memberEndDate TEXT, custImagePath TEXT);
 CREATE TABLE IF NOT EXISTS cloud_recharge_ledger (id TEXT PRIMARY KEY, storeId TEXT, custId TEXT, salesId TEXT, rechargeType TEXT, rechargeAmt NUMERIC, balance NUMERIC, rechargeNo TEXT, createdTime TEXT);
 INSERT INTO cloud_customer (id, storeId, custCode, custName, custMobile, password, status, ttlRecharge, discountType, discountRate)
 VALUES ('CU1', '1', '8001', '储值会员', '13900000001', 'e10adc3949ba59abbe56e057f20f883e', 'Y', 100, '0', 100),
