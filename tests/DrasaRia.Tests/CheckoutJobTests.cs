@@ -55,10 +55,10 @@ namespace DrasaRia.Tests
             return PayOnScreen(cash, prices.Select(Scan).ToList());
         }
 
-        private static SalesCommonMaster PayOnScreen(string cash, List<SalesDetailMaster> lines)
+        private static SalesCommonMaster PayOnScreen(string cash, List<SalesDetailMaster> lines, DrasaRia.CustManage.Entity.CustMaster member = null)
         {
             var order = new SalesHGridMaster { SalesItemList = lines };
-            using (var pay = new FrmPay(null, order, null, null))
+            using (var pay = new FrmPay(member, order, null, null))
             {
                 pay.Show();
                 pay.Controls.Find("txtPayValue", true).Single().Text = cash;
@@ -131,6 +131,24 @@ namespace DrasaRia.Tests
 
             Assert.Equal(29.95m, saved.objSalesH.SalesAmt);
             Assert.Equal(0.05m, saved.objSalesH.ChangeAmt);
+        }
+
+        // A member's cash sale on a store whose 基本设置 was never saved: its receipt prints the member's code and name
+        // as 正常显示, the setting's default; the store's 0 copies keep it off the printer.
+        [Fact]
+        public void MembersReceiptPrintsTheCodeAndNameOnAFreshStore()
+        {
+            BaseForm.SalesMode = true;
+            SalesCommonMaster saved = PayOnScreen("5", new List<SalesDetailMaster> { Scan(3.5m) }, new DrasaRia.CustManage.Entity.CustMaster { id = "90001", custCode = "90001", custName = "测试会员" });
+            var cfg = SysConfig.GetInstance();
+            cfg.G_PrintSettingConfig = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData).printerConfig; // as the login loads them
+            cfg.SysINITwoData = INIFileTwo.GetInstance().GetSysINITwoData();
+            PTemplateManager.GetInstance().InitTemplate(new[] { "S0" });
+            using (var print = new FrmCommonPrint())
+            {
+                print.doSalesPrint(saved);
+                Assert.Contains("会员号:90001\r\n会员名:测试会员\r\n", print.OSDstr);
+            }
         }
 
         [Fact]

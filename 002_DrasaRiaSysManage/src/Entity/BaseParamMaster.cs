@@ -53,9 +53,10 @@ namespace DrasaRia.SysManage.Entity
         public string BaseXdKitPrint { get; set; }
         public string BaseYfcpwd { get; set; }
         public string BaseZJWeItem { get; set; }
-        public string CustCodePrint { get; set; }
-        public string CustNamePrint { get; set; }
-        public string CustVaguePrint { get; set; }
+        // Member code, name and phone on the receipt: 0 (正常显示), as FrmBasicSettingUI shows and saves for a missing row.
+        public string CustCodePrint { get; set; } = "0";
+        public string CustNamePrint { get; set; } = "0";
+        public string CustVaguePrint { get; set; } = "0";
         public string CustDueDate { get; set; }
         public string CustDueDateDay { get; set; }
         public string CustOpenCard { get; set; }
