@@ -1095,6 +1095,7 @@ namespace DrasaRia.SysManageUI
                             else
                                 KwValueKeyName = curDictMapSelfDefine[curDictKeyName];
 
+                            curConfigContentDefineContent = string.Empty;
                             foreach (PropertyInfo propTemp in propertyInfos)
                             {
                                 if (propTemp.Name == KwValueKeyName)
@@ -1102,10 +1103,9 @@ namespace DrasaRia.SysManageUI
                                     if (IsPrintLable)
                                     {
                                         // On price tags, an empty property value leaves the loop
-                                        // before a new text is built. The content assigned at line
-                                        // 1046 then comes from curConfigContentDefineContent as it
-                                        // stood before, because that variable is declared outside
-                                        // both loops.
+                                        // before a new text is built. The field then prints empty,
+                                        // because curConfigContentDefineContent is cleared before
+                                        // the property search.
                                         if (string.IsNullOrEmpty(Convert.ToString(propTemp.GetValue(objs[iR]))))
                                         {
                                             break;
