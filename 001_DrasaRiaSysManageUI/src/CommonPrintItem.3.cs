@@ -520,6 +520,7 @@ namespace DrasaRia.SysManageUI
                         {
                             GetLengthString(Math.Round(1.000m, 0).ToString(), 5);
                         }
+                        note += "\n";
                         YkPosControl.PrintStr(note);
 
                         ticketContent = PrintTpl.GetInstance().ConvertDB2Ticket(dictMapContent["PRICE"]);
