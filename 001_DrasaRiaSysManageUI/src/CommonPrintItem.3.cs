@@ -524,10 +524,9 @@ namespace DrasaRia.SysManageUI
                         YkPosControl.PrintStr(note);
 
                         ticketContent = PrintTpl.GetInstance().ConvertDB2Ticket(dictMapContent["PRICE"]);
-                        // The jin setting controls the price line separately from the weight line.
-                        // It halves the price even for counted goods, while their quantity is not
-                        // doubled.
-                        if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1")
+                        // As on the weight line, the jin setting halves the price of weighed goods
+                        // only; counted goods keep their full unit price.
+                        if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1" && objs[j].FlagType == MeasureFlagType.按重量)
                         {
                             decimal price = objs[j].RetailPrice / 2;
                             if (ticketContent.IsPrintTitleName == 1)

@@ -207,9 +207,9 @@ namespace DrasaRia.SysManageUI
                             content = PrintTpl.GetInstance().ConvertDB2Ticket(myDictMaster["PRICE"]);
 
                             // In jin mode the unit price is halved to match the doubled weight, so
-                            // 20.00 per kg becomes 10.00. This branch is not limited to weighed
-                            // items, so fixed-count items are halved as well.
-                            if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1")
+                            // 20.00 per kg becomes 10.00. This branch is limited to weighed
+                            // items, so fixed-count items keep their full unit price.
+                            if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1" && objs[m].FlagType == MeasureFlagType.PrePacketMea)
                             {
                                 decimal num = objs[m].RetailPrice / 2;
                                 if (content.IsPrintTitleName == 1)

@@ -290,11 +290,11 @@ namespace DrasaRia.SysManageUI
                             }
                             printMsg.Content.Add(content);
                             content = PrintTpl.GetInstance().ConvertDB2Ticket(dictPrePackageTemplate["PRICE"]);
-                            if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1")
+                            if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1" && objs[n].FlagType == MeasureFlagType.PP00007)
                             {
                                 // With the jin option, the unit price is halved to a per-jin
-                                // price. For example, 30.00 becomes 15.00. This applies to every
-                                // item type, not only weighed ones.
+                                // price. For example, 30.00 becomes 15.00. This applies to
+                                // weighed items (PP00007) only, whose weight is doubled above.
                                 decimal curRetailPrice = objs[n].RetailPrice / 2;
                                 if (content.IsPrintTitleName == 1)
                                 {
@@ -325,7 +325,7 @@ namespace DrasaRia.SysManageUI
                             // the heading shows the item's unit name here, not "元/斤".
                             if (selectDrugInstructionsFlag == 1)//如果是有料药品预包装选择了说明书
                             {
-                                if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1")
+                                if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1" && objs[n].FlagType == MeasureFlagType.PP00007)
                                 {
                                     decimal curRetailPrice = objs[n].RetailPrice / 2;
                                     if (content.IsPrintTitleName == 1)

@@ -268,9 +268,9 @@ namespace DrasaRia.SysManageUI
 
                         // 单价
                         ticketContent = PrintTpl.GetInstance().ConvertDB2Ticket(DictPrePackageTemplate["PRICE"]);
-                        // With the jin setting, the unit price is halved to match the jin weight
-                        // printed above: a retail price of 12.00 prints as 6.00.
-                        if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1")
+                        // With the jin setting, a weighed item's unit price is halved to match the
+                        // jin weight printed above: a retail price of 12.00 prints as 6.00.
+                        if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1" && objs[k].FlagType == MeasureFlagType.重量标记)
                         {
                             // The price is rounded to 2 places first and then formatted with
                             // formatPrice. A format with more places therefore pads with zeros

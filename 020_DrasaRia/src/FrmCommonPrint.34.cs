@@ -786,7 +786,7 @@ namespace DrasaRia
                 {
                     retailAmt = GetLengthString(Math.Round(d.OrgPrice1, 0).ToString(), 5);
                 }
-                if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1")
+                if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1" && d.FlagType == MeasureFlagType.Amount)
                 {
 
                     decimal nprie = d.RetailPrice / 2;
@@ -852,7 +852,7 @@ namespace DrasaRia
                 dr["NowData"] = Utils.CurrentDateTiemToString;
                 dr["PlaceOrigin"] = d.PlaceOrigin;
 
-                if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1")
+                if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1" && d.FlagType == MeasureFlagType.Amount)
                 {
                     decimal njianprie = d.VipPrice1 / 2;
                     dr["VipPrice1"] = string.Format("{0}", strCurrencyFlag + Math.Round(njianprie, 2).ToString(strAmtFormat));
@@ -866,7 +866,7 @@ namespace DrasaRia
                     Log.SaveLogByAi("商品条码" + d.ItemCode + ",会员价" + string.Format("{0}", strCurrencyFlag + Math.Round(d.VipPrice1, 2).ToString(strAmtFormat)));
                 }
 
-                if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1")
+                if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1" && d.FlagType == MeasureFlagType.Amount)
                 {
 
                     decimal njianprie = d.VipPrice1 / 2;
