@@ -531,9 +531,8 @@ namespace DrasaRia.SysManageUI
                             decimal price = objs[j].RetailPrice / 2;
                             if (ticketContent.IsPrintTitleName == 1)
                             {
-                                // The title still shows the item's UnitName even when the price
-                                // has been halved to a per-jin figure.
-                                note = "单价(元/" + objs[j].UnitName + ")\n" + string.Format("{0}", Currency + Math.Round(price, 2).ToString(priceFormat));
+                                // The halved price is a per-jin figure, so the title shows 元/斤.
+                                note = "单价(元/斤)\n" + string.Format("{0}", Currency + Math.Round(price, 2).ToString(priceFormat));
                                 Log.SaveLogByAi("商品条码" + objs[j].ItemCode + ",单价" + string.Format("{0}", Currency + Math.Round(price, 2).ToString(priceFormat)));
                             }
                             else

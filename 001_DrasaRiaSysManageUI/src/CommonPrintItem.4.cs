@@ -214,7 +214,7 @@ namespace DrasaRia.SysManageUI
                                 decimal num = objs[m].RetailPrice / 2;
                                 if (content.IsPrintTitleName == 1)
                                 {
-                                    content.Content = "单价(元/" + objs[m].UnitName + ")&" + string.Format("{0}", sflag + Math.Round(num, 2).ToString(StrPrice));
+                                    content.Content = "单价(元/斤)&" + string.Format("{0}", sflag + Math.Round(num, 2).ToString(StrPrice));
                                     Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",单价" + string.Format("{0}", sflag + Math.Round(num, 2).ToString(StrPrice)));
                                 }
                                 else

@@ -322,7 +322,7 @@ namespace DrasaRia.SysManageUI
                                 }
                             }
                             // Raw-command mode rewrites the price text on one line. In jin mode
-                            // the heading shows the item's unit name here, not "元/斤".
+                            // the heading shows "元/斤".
                             if (selectDrugInstructionsFlag == 1)//如果是有料药品预包装选择了说明书
                             {
                                 if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1" && objs[n].FlagType == MeasureFlagType.PP00007)
@@ -330,7 +330,7 @@ namespace DrasaRia.SysManageUI
                                     decimal curRetailPrice = objs[n].RetailPrice / 2;
                                     if (content.IsPrintTitleName == 1)
                                     {
-                                        content.Content = content.Remark + "(元/" + objs[n].UnitName + ")" + string.Format("{0}", tagLabelCurrencyFlag + Math.Round(curRetailPrice, 2).ToString(printPriceFormat));
+                                        content.Content = content.Remark + "(元/斤)" + string.Format("{0}", tagLabelCurrencyFlag + Math.Round(curRetailPrice, 2).ToString(printPriceFormat));
 
                                     }
                                     else

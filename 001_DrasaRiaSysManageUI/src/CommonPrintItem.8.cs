@@ -278,7 +278,7 @@ namespace DrasaRia.SysManageUI
                             decimal Jinprice = objs[k].RetailPrice / 2;
                             if (ticketContent.IsPrintTitleName == 1)
                             {
-                                ticketContent.Content = "单价 (元/" + objs[k].UnitName + "):" + string.Format("{0}", currencyFlag + Math.Round(Jinprice, 2).ToString(formatPrice));
+                                ticketContent.Content = "单价 (元/斤):" + string.Format("{0}", currencyFlag + Math.Round(Jinprice, 2).ToString(formatPrice));
                                 Log.SaveLogByAi("商品条码" + objs[k].ItemCode + ",单价" + string.Format("{0}", currencyFlag + Math.Round(Jinprice, 2).ToString(formatPrice)));
                             }
                             else
