@@ -277,18 +277,16 @@ namespace DrasaRia.SysManageUI
                                 ticket.PrinterModel = item.PrinterModel;
                                 ticket.PrinterName = item.PrinterName;
                                 ticket.PrinterType = item.PrinterType;
-                                // Only the first column gets the configured horizontal offset plus
-                                // 2. The later columns are placed from their width and gap alone,
-                                // so the offset does not carry over to them.
+                                // The first column gets the configured horizontal offset plus 2.
+                                // The later columns add the same offset to their width and gap.
                                 item.Content.ForEach(p => p.X = p.X + widthOffset + 2);//解决偏移量问题
                             }
                             else
                             {
-                                // Column k is shifted by k times the label width plus k times the
-                                // gap. For example, with widthTx 157, widthGap 3 and k = 2, X
-                                // grows by 320. widthTx is in display units, but widthGap is the
-                                // raw ColumnClearance value and is not converted.
-                                int tempWidth = widthTx * k + widthGap * k;//标签长度
+                                // Column k is shifted by the offset plus k times the label width
+                                // plus k times the gap. widthTx is in display units, and widthGap
+                                // is converted from millimetres to display units as well.
+                                int tempWidth = widthOffset + 2 + widthTx * k + PrinterUnitConvert.Convert(widthGap * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display) * k;//标签长度
                                 item.Content.ForEach(p => p.X = p.X + tempWidth);
                             }
 
