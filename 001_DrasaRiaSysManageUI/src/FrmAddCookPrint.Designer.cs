@@ -39,6 +39,7 @@ namespace DrasaRia.SysManageUI
             this.rdbBeepEnableNo = new System.Windows.Forms.RadioButton();
             this.rdbAutoCutNo = new System.Windows.Forms.RadioButton();
             this.rdbAutoCutYes = new System.Windows.Forms.RadioButton();
+            this.palAutoCut = new System.Windows.Forms.Panel();
             this.cmbPrintMode = new DrasaRia.TControl.ComboBoxEx();
             this.panel2 = new System.Windows.Forms.Panel();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -184,7 +185,7 @@ namespace DrasaRia.SysManageUI
             this.rdbAutoCutNo.AutoSize = true;
             this.rdbAutoCutNo.BackColor = System.Drawing.Color.White;
             this.rdbAutoCutNo.Font = new System.Drawing.Font("宋体", 12F);
-            this.rdbAutoCutNo.Location = new System.Drawing.Point(497, 236);
+            this.rdbAutoCutNo.Location = new System.Drawing.Point(67, 6);
             this.rdbAutoCutNo.Name = "rdbAutoCutNo";
             this.rdbAutoCutNo.Size = new System.Drawing.Size(58, 20);
             this.rdbAutoCutNo.TabIndex = 26;
@@ -197,13 +198,23 @@ namespace DrasaRia.SysManageUI
             this.rdbAutoCutYes.BackColor = System.Drawing.Color.White;
             this.rdbAutoCutYes.Checked = true;
             this.rdbAutoCutYes.Font = new System.Drawing.Font("宋体", 12F);
-            this.rdbAutoCutYes.Location = new System.Drawing.Point(436, 236);
+            this.rdbAutoCutYes.Location = new System.Drawing.Point(6, 6);
             this.rdbAutoCutYes.Name = "rdbAutoCutYes";
             this.rdbAutoCutYes.Size = new System.Drawing.Size(42, 20);
             this.rdbAutoCutYes.TabIndex = 25;
             this.rdbAutoCutYes.TabStop = true;
             this.rdbAutoCutYes.Text = "切";
             this.rdbAutoCutYes.UseVisualStyleBackColor = false;
+            // 
+            // palAutoCut
+            // 
+            this.palAutoCut.BackColor = System.Drawing.Color.White;
+            this.palAutoCut.Controls.Add(this.rdbAutoCutNo);
+            this.palAutoCut.Controls.Add(this.rdbAutoCutYes);
+            this.palAutoCut.Location = new System.Drawing.Point(430, 230);
+            this.palAutoCut.Name = "palAutoCut";
+            this.palAutoCut.Size = new System.Drawing.Size(150, 32);
+            this.palAutoCut.TabIndex = 24;
             // 
             // cmbPrintMode
             // 
@@ -725,8 +736,7 @@ namespace DrasaRia.SysManageUI
             this.Controls.Add(this.tButton18);
             this.Controls.Add(this.label17);
             this.Controls.Add(this.tButton17);
-            this.Controls.Add(this.rdbAutoCutNo);
-            this.Controls.Add(this.rdbAutoCutYes);
+            this.Controls.Add(this.palAutoCut);
             this.Controls.Add(this.tButton16);
             this.Controls.Add(this.label14);
             this.Controls.Add(this.tButton15);
@@ -788,6 +798,7 @@ namespace DrasaRia.SysManageUI
         private System.Windows.Forms.RadioButton rdbBeepEnableNo;
         private System.Windows.Forms.RadioButton rdbAutoCutNo;
         private System.Windows.Forms.RadioButton rdbAutoCutYes;
+        private System.Windows.Forms.Panel palAutoCut;
         private DrasaRia.TControl.ComboBoxEx cmbPrintMode;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Button btnCancel;

@@ -825,6 +825,7 @@ namespace DrasaRia.SysManageUI
                 this.tButton16.Visible = false;
                 this.rdbAutoCutYes.Visible = false;
                 this.rdbAutoCutNo.Visible = false;
+                this.palAutoCut.Visible = false;
                 this.tButton17.Visible = false;
                 this.tButton18.Visible = false;
                 this.tButton19.Visible = false;
@@ -863,6 +864,7 @@ namespace DrasaRia.SysManageUI
                 this.tButton16.Visible = true;
                 this.rdbAutoCutYes.Visible = true;
                 this.rdbAutoCutNo.Visible = true;
+                this.palAutoCut.Visible = true;
                 this.tButton17.Visible = true;
                 this.tButton18.Visible = true;
                 this.tButton19.Visible = true;

@@ -93,6 +93,22 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void KitchenPrinterTakesItsBeepAndAutoCutChoicesApart()
+        {
+            using (var form = new FrmAddCookPrint("K"))
+            {
+                form.Show();
+                // 蜂鸣器 不响, then 自动切纸 不切: the second choice leaves the first as it was.
+                RadioButton beepNo = Field<RadioButton>(form, "rdbBeepEnableNo"), cutNo = Field<RadioButton>(form, "rdbAutoCutNo");
+                beepNo.Checked = true;
+                cutNo.Checked = true;
+                Assert.True(beepNo.Checked);
+                Assert.True(cutNo.Checked);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void KeyScreenRecordsACtrlKeyUnderTheValueTheTillLooksUp()
         {
             using (var keys = new FrmShortKeyNew())
