@@ -175,7 +175,7 @@ namespace DrasaRia.SysManageUI
                 }
             }
 
-            string tradeType = SysConfig.GetInstance().G_StoreInfo.TradeType;
+            string tradeType = SysConfig.GetInstance().G_StoreInfo == null ? null : SysConfig.GetInstance().G_StoreInfo.TradeType;
             // Tab 4 is shown only for trade type "1" or "FS", in any letter case, and only when a
             // store system code is set.
             if ((string.Compare(tradeType, "1", true) == 0) || (string.Compare(tradeType, "FS", true) == 0))
@@ -297,7 +297,7 @@ namespace DrasaRia.SysManageUI
             // A missing or empty value counts as on.
             ckbMtakeWeight.Checked = string.IsNullOrEmpty(val_mtk) || val_mtk.GetBoolValue();
 
-            var warningmodel = list.Find(delegate (ParamMaster p) { return p.ParamKey.Equals("BaseIsChangeWeight"); });
+            var warningmodel = list == null ? null : list.Find(delegate (ParamMaster p) { return p.ParamKey.Equals("BaseIsChangeWeight"); });
             // The box is checked only when the parameter exists and its value is exactly "1".
             BaseIsChangeWeight.Checked = (warningmodel == null ? 0 : ((warningmodel.ParamValue ?? "").Equals("1") ? 1 : 0)) == 1;
             var val_price = INIFile.GetInstance().IniReadValue("POS", INIType.SyncPriceMTake.ToString());
