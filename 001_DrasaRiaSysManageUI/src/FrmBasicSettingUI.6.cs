@@ -392,7 +392,7 @@ namespace DrasaRia.SysManageUI
                     //开启顾客价
                     ParamMaster BaseIsPriceCustom = list.Find(p => p.ParamKey.Equals("BaseIsPriceCustom"));
                     // Any stored value other than "1" selects index 0.
-                    cmbBaseIsPriceCustom.SelectedIndex = (BaseIsPriceCustom == null ? 0 : BaseIsPriceCustom.ParamValue.Equals("1") ? 1 : 0);
+                    cmbBaseIsPriceCustom.SelectedIndex = (BaseIsPriceCustom == null ? 0 : (BaseIsPriceCustom.ParamValue ?? "").Equals("1") ? 1 : 0);
 
                     //0301 默认值设置为0
                     ParamMaster BaseBillQty = list.Find(p => p.ParamKey.Equals("BaseBillQty"));
