@@ -405,9 +405,9 @@ namespace DrasaRia.SysManageUI
 			// Backspace is always let through so the user can delete.
 			if (e.KeyChar != '\b')
 			{
-				// '0' is rejected at any position, so only digits 1 to 9 can be typed. A value
-				// such as 10 cannot be entered by keyboard.
-				if (e.KeyChar == '0')
+				// '0' is refused only while the box is empty, which blocks leading zeros. Values
+				// such as 10 can still be typed.
+				if (this.txtBillDay.Text.Length < 1 && e.KeyChar == '0')
 				{
 					e.Handled = true;
 				}
@@ -422,8 +422,8 @@ namespace DrasaRia.SysManageUI
 		{
 			if (e.KeyChar != '\b')
 			{
-				// Same rule as txtBillDay: '0' is refused everywhere and only 1 to 9 pass.
-				if (e.KeyChar == '0')
+				// Same rule as txtBillDay: '0' is refused only while the box is empty.
+				if (this.txtBillQty.Text.Length < 1 && e.KeyChar == '0')
 				{
 					e.Handled = true;
 				}

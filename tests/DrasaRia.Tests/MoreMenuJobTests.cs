@@ -109,6 +109,22 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void BasicSettingsTakeABillDayAndQuantityOfTen()
+        {
+            using (var basic = new FrmBasicSettingUI())
+            {
+                // After a typed 1, the 0 of 10 goes into 单据天数 and 单据数量.
+                foreach (string box in new[] { "txtBillDay", "txtBillQty" })
+                {
+                    Field<TextBox>(basic, box).Text = "1";
+                    var key = new KeyPressEventArgs('0');
+                    typeof(FrmBasicSettingUI).GetMethod(box + "_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(basic, new object[] { null, key });
+                    Assert.False(key.Handled, box);
+                }
+            }
+        }
+
+        [Fact]
         public void KeyScreenRecordsACtrlKeyUnderTheValueTheTillLooksUp()
         {
             using (var keys = new FrmShortKeyNew())
