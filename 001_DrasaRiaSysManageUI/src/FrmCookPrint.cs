@@ -105,7 +105,7 @@ namespace DrasaRia.SysManageUI
             // so the rows are numbered 33 to 48.
             sPageNo = (pagerControl1.PageIndex - 1) * pagerControl1.PageSize;
             nSeq = 1;
-            rs.Data.ForEach(p => { p.LineNo = sPageNo + nSeq++; });
+            if (rs != null && rs.Data != null) { rs.Data.ForEach(p => { p.LineNo = sPageNo + nSeq++; }); }
             bsStorePrinter.DataSource = rs.Data;
 
             if (rs != null && rs.Data != null)
@@ -273,6 +273,7 @@ namespace DrasaRia.SysManageUI
                     // Local rows are removed only after the server reports success, so the local
                     // table follows the cloud one.
                     Delete(ids);
+                    SysConfig.GetInstance().StorePrinterList = DrasaRia.SysManage.BLL.StorePrinterBLL.getInstance().GetModelListByAll();
                     Log.SaveLogByError(string.Format("操作员:{0},删除厨打设置成功.", StaffCode, strId.ToString()));
                     LoadData();
                     return;
