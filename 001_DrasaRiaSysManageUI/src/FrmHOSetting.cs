@@ -353,6 +353,7 @@ namespace DrasaRia.SysManageUI
             // When null, printer controls keep their defaults and save refuses to run.
             this.g_PrinterSettingMaster = PrinterSettingBLL.GetInstance().GetPrinterSetingModel();
             var isPrint = INIFile.GetInstance().GetSysINIData().IsNeedPrint;   
+            this.chkNeedPrint.Checked = isPrint == 1;
             if (this.g_PrinterSettingMaster != null)
             {
                 // Any PaperType other than "58" shows as 80 mm; rb88 holds the 80 mm choice.
