@@ -842,7 +842,13 @@ namespace DrasaRia.SysManageUI
             byteTx[2] = 0x03;
             // The channel is sent big-endian in the last two bytes, so 300 gives 0x01, 0x2C.
             // Values above 65535 lose their high bits.
-            int nChannel = Convert.ToInt32(this.txtChannelCode.Text);//頻道號
+            int nChannel;
+            if (!int.TryParse(this.txtChannelCode.Text, out nChannel))//頻道號
+            {
+                this.serialPort1.Close();
+                DrasaRiaMessageBox.ShowMsg("请先输入频道号！", "错误提示");
+                return;
+            }
             byteTx[3] = (byte)(nChannel / 256);
             byteTx[4] = (byte)(nChannel % 256);
             m_nFlag = 1;
