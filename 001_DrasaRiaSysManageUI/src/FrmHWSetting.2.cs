@@ -804,7 +804,7 @@ namespace DrasaRia.SysManageUI
         /// </summary>
         private void btnsettingChannelCode_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(cmbInventoryComPort.SelectedValue.ToString()))
+            if (string.IsNullOrEmpty(cmbInventoryComPort.SelectedValue + ""))
             {
                 DrasaRiaMessageBox.ShowMsg("请先选择端口号！", "错误提示");
                 return;

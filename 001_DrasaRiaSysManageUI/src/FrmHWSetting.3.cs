@@ -27,12 +27,18 @@ namespace DrasaRia.SysManageUI
 		/// <param name="e"></param>
 		private void btnsettingSystemCode_Click(object sender, EventArgs e)
 		{
-			if (string.IsNullOrEmpty(this.cmbInventoryComPort.SelectedValue.ToString()))
+			if (string.IsNullOrEmpty(this.cmbInventoryComPort.SelectedValue + ""))
 			{
 				DrasaRiaMessageBox.ShowMsg("请先选择端口号！", "错误提示");
 				return;
 			}
 			if (this.txtSystemCode.Text.Length == 0)
+			{
+				DrasaRiaMessageBox.ShowMsg("请先输入系统号！", "错误提示");
+				return;
+			}
+			int parsedSystemCode;
+			if (!int.TryParse(this.txtSystemCode.Text, out parsedSystemCode))
 			{
 				DrasaRiaMessageBox.ShowMsg("请先输入系统号！", "错误提示");
 				return;
@@ -151,6 +157,7 @@ namespace DrasaRia.SysManageUI
 					return;
 				}
 				num = this.serialPort1.Read(array, 0, num);
+				this.receivedata(array, num);
 			}
 			catch (Exception ex3)
 			{
@@ -447,7 +454,7 @@ namespace DrasaRia.SysManageUI
 		/// <param name="e"></param>
 		private void btnTestConnection_Click(object sender, EventArgs e)
 		{
-			if (string.IsNullOrEmpty(this.cmbInventoryComPort.SelectedValue.ToString()))
+			if (string.IsNullOrEmpty(this.cmbInventoryComPort.SelectedValue + ""))
 			{
 				DrasaRiaMessageBox.ShowMsg("请先选择端口号！", "错误提示");
 				return;
@@ -522,7 +529,7 @@ namespace DrasaRia.SysManageUI
 
 			// All three buttons check for a selected port first, so a missing port never reaches
 			// the serial calls.
-			if (string.IsNullOrEmpty(this.cmbInventoryComPort.SelectedValue.ToString()))
+			if (string.IsNullOrEmpty(this.cmbInventoryComPort.SelectedValue + ""))
 			{
 				DrasaRiaMessageBox.ShowMsg("请先选择端口号！", "错误提示");
 				return;
