@@ -498,7 +498,7 @@ namespace DrasaRia.SysManageUI
             }
 
             // Case-insensitive match, so "FS" also shows the pinyin priority option and its note.
-            if (String.Compare(SysConfig.GetInstance().G_StoreInfo.TradeType, "fs", true) == 0)
+            if (SysConfig.GetInstance().G_StoreInfo != null && String.Compare(SysConfig.GetInstance().G_StoreInfo.TradeType, "fs", true) == 0)
             {
                 chkPYCodePriority.Visible = true;
                 label7.Visible = true;
