@@ -144,6 +144,12 @@ namespace DrasaRia.SysManageUI
             base.Close();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            CommonUitls.ParamSet -= CommonUitlsParamSet;
+            base.OnFormClosed(e);
+        }
+
         /// <summary>
         /// Called from the Load handler to open the start page chosen by acType.
         /// </summary>
