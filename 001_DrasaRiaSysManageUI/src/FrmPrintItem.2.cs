@@ -29,7 +29,7 @@ namespace DrasaRia.SysManageUI
 		{
 			string printDefaultOrder =
 				SysConfig.GetInstance().SysINIData.PrintDefaultOrder;
-			if (string.IsNullOrEmpty(nameOrCode) || nameOrCode == null)
+			if (!string.IsNullOrEmpty(nameOrCode))
 			{
 				nameOrCode = Utils.ReplaceSQLiteCharacters(nameOrCode);
 			}

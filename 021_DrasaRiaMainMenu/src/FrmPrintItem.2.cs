@@ -370,9 +370,8 @@ namespace DrasaRia.MainMenu
         {
             string PrintDefaultOrder = DrasaRia.SysConfig.GetInstance().SysINIData.PrintDefaultOrder;
 
-            // This branch runs only when the search text is empty or null, so the cleanup is
-            // applied to empty input and never to typed text, which reaches the query as entered.
-            if (nameOrCode == "" || nameOrCode == null)
+            // Typed search text has its LIKE wildcards escaped before the item queries.
+            if (!string.IsNullOrEmpty(nameOrCode))
             {
                 nameOrCode = Utils.ReplaceSQLiteCharacters(nameOrCode);
             }
