@@ -311,9 +311,9 @@ namespace DrasaRia.SysManageUI
                 if (e.RowIndex > -1 && e.ColumnIndex > -1)
                 {
                     // The row object is taken from dataGridView1 by the same row index as this
-                    // grid. The name edit below relies on both grids lining up row for row.
+                    // grid when that row exists. The name edit below matches rows by item code.
                     BindingCollection<ItemMaster> list = (BindingCollection<ItemMaster>)this.dataGridView1.DataSource;
-                    ItemMaster tags = list[e.RowIndex];
+                    ItemMaster tags = list != null && e.RowIndex < list.Count ? list[e.RowIndex] : null;
                     DataGridView dgv = (DataGridView)sender;
 
                     dgv.Rows[e.RowIndex].ErrorText = "";
@@ -351,11 +351,19 @@ namespace DrasaRia.SysManageUI
 
                     }
 
-                    // A name edited here is copied into the same row of the source grid.
+                    // A name edited here is copied into the source grid row with the same item code.
                     if (string.Compare(dgv.Columns[e.ColumnIndex].Name, "itemNameDataGridViewTextBoxColumn", true) == 0) //商品名称
                     {
                         string itemName = e.FormattedValue.ToString();
-                        this.dataGridView1.Rows[e.RowIndex].Cells["itemNameDataGridViewTextBoxColumn"].Value = itemName;
+                        List<ItemMaster> selectList = dgv.DataSource as List<ItemMaster>;
+                        ItemMaster selected = selectList != null && e.RowIndex < selectList.Count ? selectList[e.RowIndex] : null;
+                        for (int i = 0; selected != null && list != null && i < list.Count && i < this.dataGridView1.Rows.Count; i++)
+                        {
+                            if (string.Compare(list[i].ItemCode, selected.ItemCode, true) == 0)
+                            {
+                                this.dataGridView1.Rows[i].Cells["itemNameDataGridViewTextBoxColumn"].Value = itemName;
+                            }
+                        }
 
 
                     }
@@ -740,9 +748,9 @@ namespace DrasaRia.SysManageUI
         #region  快捷
         private void SetPrintShortcut()
         {
-            // Flips the saved choice instead of setting it. Each radio click therefore toggles the
-            // stored value, whichever button was clicked.
-            isTagLablePrint = !isTagLablePrint;
+            // Takes the saved choice from the label radio button, which is already checked when
+            // its Click event runs, so the stored value follows the clicked button.
+            isTagLablePrint = rdoLabel.Checked;
             string printState = this.isTagLablePrint ? "true" : "false";
             // Saved under the "POS" section so the choice outlasts the session.
             DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", INIType.IsTagLablePrint, printState);

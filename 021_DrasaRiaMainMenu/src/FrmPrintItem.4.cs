@@ -130,9 +130,6 @@ namespace DrasaRia.MainMenu
                 if (e.RowIndex > -1 && e.ColumnIndex > -1)
                 {
 
-                    // The row is read from the catalogue grid's data source by the row index of
-                    // the edited selection grid.
-                    ItemMaster tmpList = ((BindingCollection<ItemMaster>)dataGridView1.DataSource)[e.RowIndex];
                     DataGridView dataGridView = (DataGridView)sender;
                     dataGridView.Rows[e.RowIndex].ErrorText = "";
 
@@ -642,9 +639,9 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void SetPrintShortcut()
         {
-            // The saved label-or-tag flag is toggled and then read back, so the radio buttons
-            // always follow the settings file rather than the button that was clicked.
-            isTagLablePrint = !isTagLablePrint;
+            // The saved label-or-tag flag follows the clicked radio button, which is already
+            // checked when its Click event runs, and is then read back.
+            isTagLablePrint = rdoLabel.Checked;
             string isTrueFalse = isTagLablePrint ? "true" : "false";
             INIFile.GetInstance().IniWriteValue("POS", INIType.Print_LabelOrTag, isTrueFalse);
             SetIsTagLablePrintState();

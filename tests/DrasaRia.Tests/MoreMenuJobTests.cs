@@ -125,6 +125,43 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void LabelPrintingKeepsTheClickedPrintTypeAndChecksTheCopyCountOfEveryChosenRow()
+        {
+            SysConfig.GetInstance().SysINIData = INIFile.GetInstance().GetSysINIData();   // as the login reads them
+            SysConfig.GetInstance().SysINITwoData = INIFileTwo.GetInstance().GetSysINITwoData();
+            string saved = INIFile.GetInstance().IniReadValue("POS", INIType.Print_LabelOrTag.ToString());
+            try
+            {
+                using (var labels = new FrmPrintItem())
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<DrasaRia.TControl.FrmMsgBox>().FirstOrDefault()?.Close();
+                    timer.Start();
+                    labels.Show();
+                    // 标签 clicked while it is the chosen type stays chosen, and so saved.
+                    var label = Field<RadioButton>(labels, "rdoLabel");
+                    label.PerformClick();
+                    Assert.True(label.Checked);
+                    Assert.Equal("true", INIFile.GetInstance().IniReadValue("POS", INIType.Print_LabelOrTag.ToString()));
+
+                    // More rows chosen than the item list shows: the last one's copy count 0 is refused too.
+                    int listed = Field<DataGridView>(labels, "dataGridView1").Rows.Count;
+                    labels.SelectBind(Enumerable.Range(0, listed + 1).Select(i => new ItemMaster { Id = "9000" + i, ItemCode = "9000" + i, ItemName = "测试" + i, PrintCount = 1 }).ToList());
+                    var chosen = Field<DataGridView>(labels, "dgvSelectItem");
+                    var edit = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs), BindingFlags.Instance | BindingFlags.NonPublic,
+                        null, new object[] { chosen.Columns["PrintCount"].Index, listed, "0" }, null);
+                    typeof(FrmPrintItem).GetMethod("dgvSelectItem_CellValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(labels, new object[] { chosen, edit });
+                    Assert.True(edit.Cancel);
+                    labels.Close();
+                }
+            }
+            finally
+            {
+                INIFile.GetInstance().IniWriteValue("POS", INIType.Print_LabelOrTag, saved);
+            }
+        }
+
+        [Fact]
         public void KeyScreenRecordsACtrlKeyUnderTheValueTheTillLooksUp()
         {
             using (var keys = new FrmShortKeyNew())
