@@ -688,7 +688,7 @@ namespace DrasaRia.SysManageUI
                         List<PrintBQStateUpdate> lstPrintBQState = new List<PrintBQStateUpdate>();
                         List<ItemMaster> lstItemMaster = new List<ItemMaster>();
                         List<ItemMaster> BQLstItemMaster = new List<ItemMaster>();
-                        var YunBQPrintInput = INIFile.GetInstance().IniReadValue("POS", INIType.PrintByKG.ToString());
+                        var YunBQPrintInput = INIFile.GetInstance().IniReadValue("POS", INIType.YunBQPrintInput.ToString());
                         for (int i = 0; i < SelectBDListItem.Count; i++)
                         {
                             // Items with printType "0" go to the label batch and are printed with
