@@ -203,7 +203,7 @@ namespace DrasaRia.SysManageUI
                                             wordWidth += LastTicketLableWidth;
                                             curHeight += LastTicketLableHeight;
                                         }
-                                        else if (LastTicketLableIsPrint == 1 && LastTicketLableWidth == 100)
+                                        else if (LastTicketLableIsPrint == 1 && LastTicketLableWidth >= panelWidth)
                                         {
                                             curWidth = leftMargin;
                                             curHeight += LastTicketLableHeight;
@@ -610,7 +610,7 @@ namespace DrasaRia.SysManageUI
                         if (curSelectTicketType == PRINTDOCTYPE.SALE && ctrlName == "TITLESRCPRINT")
                         {
                             individualLineIndex = tCtrlIndex;
-                            while ((individualLineIndex = individualLineIndex + 1) < tCtrlIndex)
+                            while ((individualLineIndex = individualLineIndex + 1) < ticketListCount)
                             {
                                 if (curSelectTicket.Content[individualLineIndex].Name == "ITEMSRCPRICE")
                                 {
@@ -631,7 +631,6 @@ namespace DrasaRia.SysManageUI
                                 //当出现换行开始标记的时候停止查找
                                 if (curSelectTicket.Content[individualLineIndex].Type == TICKETCONTENTTYPE.LINE)
                                 {
-                                    individualLineIndex++;
                                     continue;
                                 }
                                 else
