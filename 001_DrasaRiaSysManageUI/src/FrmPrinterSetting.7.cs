@@ -140,8 +140,11 @@ namespace DrasaRia.SysManageUI
                     this.Close();
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                DrasaRiaMessageBox.ShowMsg("保存失败!");
+                Log.SaveLogByError("厨打设置：" + ex);
+            }
         }
 
         /// <summary>
@@ -378,6 +381,10 @@ namespace DrasaRia.SysManageUI
                             else if (addVal == "加料")
                             {
                                 addStr = start1 + "#{加料}" + end1;
+                            }
+                            else
+                            {
+                                addStr = start1 + "#{" + addVal + "}" + end1;
                             }
                             // Replacing Text resets the selection, so the caret no longer sits
                             // after the inserted field.
