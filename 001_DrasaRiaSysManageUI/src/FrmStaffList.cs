@@ -185,6 +185,11 @@ namespace DrasaRia.SysManageUI
             if (e.RowIndex != -1 && string.Compare(tDgvStaff.Columns[e.ColumnIndex].Name, "icPass", true) == 0)
             {
                 var temp = ((List<StaffMaster>)bsStaff.DataSource)[e.RowIndex];
+                if (temp.IsSys.Equals(1) && !string.IsNullOrEmpty(this.StaffCode) && !this.StaffCode.Equals("1001"))
+                {
+                    DrasaRiaMessageBox.ShowMsg("对不起，您没有修改内置账户权限！");
+                    return;
+                }
                 var staffId = tDgvStaff.Rows[e.RowIndex].Cells["dgvId"].Value.ToString();
 
                 Form f = new FrmStaffEditIcPass(temp);
@@ -199,6 +204,12 @@ namespace DrasaRia.SysManageUI
             // 修改钱箱密码
             if (e.RowIndex != -1 && string.Compare(tDgvStaff.Columns[e.ColumnIndex].Name, "qxPass", true) == 0)
             {
+                var temp = ((List<StaffMaster>)bsStaff.DataSource)[e.RowIndex];
+                if (temp.IsSys.Equals(1) && !string.IsNullOrEmpty(this.StaffCode) && !this.StaffCode.Equals("1001"))
+                {
+                    DrasaRiaMessageBox.ShowMsg("对不起，您没有修改内置账户权限！");
+                    return;
+                }
                 var staffId = tDgvStaff.Rows[e.RowIndex].Cells["dgvId"].Value.ToString();
                 Form f = new FrmStaffQXPass("0", staffId, "");
                 f.StartPosition = FormStartPosition.CenterParent;

@@ -162,6 +162,37 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void AnotherStaffCannotChangeTheBuiltInAccountsCardOrDrawerPassword()
+        {
+            var admin = SysConfig.GetInstance().G_LoginStaff;
+            var opened = new List<string>();
+            try
+            {
+                SysConfig.GetInstance().G_LoginStaff = new DrasaRia.SysManage.Entity.StaffMaster { Id = "9001", StaffCode = "9001", StaffName = "测试员" };
+                using (var staff = new FrmStaffList())
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    // Each window that opens is noted and closed, as the cashier closes it.
+                    timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f is DrasaRia.TControl.FrmMsgBox || f is FrmStaffEditIcPass || f is FrmStaffQXPass).ToList()
+                        .ForEach(f => { opened.Add(f.GetType().Name); f.Close(); });
+                    timer.Start();
+                    staff.Show();
+                    var grid = Field<DataGridView>(staff, "tDgvStaff");
+                    int row = ((List<DrasaRia.SysManage.Entity.StaffMaster>)Field<BindingSource>(staff, "bsStaff").DataSource).FindIndex(p => p.StaffCode == "1001");
+                    foreach (string cell in new[] { "icPass", "qxPass" })
+                        typeof(FrmStaffList).GetMethod("tDgvStaff_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(staff, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[cell].Index, row) });
+                    staff.Close();
+                }
+            }
+            finally
+            {
+                SysConfig.GetInstance().G_LoginStaff = admin;
+            }
+            // Both are refused with the message; neither password window opens.
+            Assert.Equal(new[] { "FrmMsgBox", "FrmMsgBox" }, opened);
+        }
+
+        [Fact]
         public void KeyScreenRecordsACtrlKeyUnderTheValueTheTillLooksUp()
         {
             using (var keys = new FrmShortKeyNew())
