@@ -109,9 +109,9 @@ namespace DrasaRia.SysManageUI
             }
             else
             {
-                // data itself may be null on this path, so reading data.msg can throw when the
+                // data itself may be null on this path, so the reason falls back to empty when the
                 // call returns nothing.
-                DrasaRia.Common.DrasaRiaMessageBox.ShowMsg("获取最新提交申请信息失败,失败原因：" + data.msg, "手机号码");
+                DrasaRia.Common.DrasaRiaMessageBox.ShowMsg("获取最新提交申请信息失败,失败原因：" + (data != null ? data.msg : string.Empty), "手机号码");
                 txtCode.Enabled = false;
                 btnGetCode.Enabled = false;
                 btnPut.Visible = false;
