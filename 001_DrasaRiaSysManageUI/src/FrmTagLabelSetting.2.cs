@@ -94,6 +94,7 @@ namespace DrasaRia.SysManageUI
                 this.txtContentValue.Visible = true;
                 this.lblContentValue.Visible = true;
                 this.txtContentValue.Text = MyTicketContent.Remark;
+                this.txtContentValue.Leave -= txtContentValue_Leave;
                 this.txtContentValue.Leave += txtContentValue_Leave;
 
                 this.chkIsPrintTitleName.Visible = true;
@@ -113,6 +114,7 @@ namespace DrasaRia.SysManageUI
                     this.txtContentValue.Visible = true;
                     this.lblContentValue.Visible = true;
                     this.txtContentValue.Text = MyTicketContent.Remark;
+                    this.txtContentValue.Leave -= txtContentValue_Leave;
                     this.txtContentValue.Leave += txtContentValue_Leave;
 
                     this.chkIsPrintTitleName.Visible = true;
