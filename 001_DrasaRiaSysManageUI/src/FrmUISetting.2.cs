@@ -314,8 +314,9 @@ namespace DrasaRia.SysManageUI
             // The default is the first entry, "12", which the INI value may replace further down.
             this.comShoppingCartFontSize1.SelectedIndex = 0;
 
-            // This reads from the INI data outside the null check further down.
-            this.txtShoppingHeight1.Text = SysConfig.GetInstance().SysINIData.ShoppingHeight.ToString();
+            // This reads from the INI data only when it has been loaded.
+            if ((object)SysConfig.GetInstance().SysINIData != null)
+                this.txtShoppingHeight1.Text = SysConfig.GetInstance().SysINIData.ShoppingHeight.ToString();
 
             //同商品合并规则
             var comboxList = new List<DictionaryEntry>();
