@@ -339,7 +339,8 @@ namespace DrasaRia.SysManageUI
 
             // This is set again with the same value once the terminal settings are confirmed
             // present below.
-            txtShoppingHeight.Text = (SysConfig.GetInstance().SysINIData.ShoppingHeight).ToString();
+            if (SysConfig.GetInstance().SysINIData != null)
+                txtShoppingHeight.Text = (SysConfig.GetInstance().SysINIData.ShoppingHeight).ToString();
 
 
             List<DictionaryEntry> ListMergeItem = new List<DictionaryEntry>();
