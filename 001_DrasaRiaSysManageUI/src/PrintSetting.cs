@@ -105,9 +105,9 @@ namespace DrasaRia.SysManageUI
                             }
                         }
                         curItemNo = i;
-                        // Then walk back to the head, changing it as well; the loop stops before
-                        // index 0, so a head at index 0 keeps its old size.
-                        while ((curItemNo = curItemNo - 1) > 0)
+                        // Then walk back to the head, changing it as well; the loop includes
+                        // index 0, so a head at index 0 is changed too.
+                        while ((curItemNo = curItemNo - 1) >= 0)
                         {
                             if (curSelectTicket.Content[curItemNo].IsLineHead == 0)
                             {
