@@ -10,6 +10,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.ComponentModel;
 using System.IO.Ports;
+using System.Runtime.InteropServices;
 using DrasaRia.Common;
 using DrasaRia.TControl;
 using DrasaRia.AllLibrary;
@@ -156,6 +157,9 @@ namespace DrasaRia.SysManageUI
         }
 
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         /// <summary>
         /// 更新开启按钮的状态
         /// </summary>
@@ -165,25 +169,41 @@ namespace DrasaRia.SysManageUI
         {
             if (IsOpen)
             {
-                BitmapSource Img = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                    DrasaRia.AllLibrary.MainSortersResource.Open.GetHbitmap(),
-                    IntPtr.Zero,
-                    System.Windows.Int32Rect.Empty,
-                    BitmapSizeOptions.FromWidthAndHeight(
-                        DrasaRia.AllLibrary.MainSortersResource.Open.Width,
-                        DrasaRia.AllLibrary.MainSortersResource.Open.Height));
-                Btn.Source = (ImageSource)Img;
+                IntPtr hBmp = DrasaRia.AllLibrary.MainSortersResource.Open.GetHbitmap();
+                try
+                {
+                    BitmapSource Img = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                        hBmp,
+                        IntPtr.Zero,
+                        System.Windows.Int32Rect.Empty,
+                        BitmapSizeOptions.FromWidthAndHeight(
+                            DrasaRia.AllLibrary.MainSortersResource.Open.Width,
+                            DrasaRia.AllLibrary.MainSortersResource.Open.Height));
+                    Btn.Source = (ImageSource)Img;
+                }
+                finally
+                {
+                    DeleteObject(hBmp);
+                }
             }
             else
             {
-                BitmapSource Img = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                    DrasaRia.AllLibrary.MainSortersResource.Close.GetHbitmap(),
-                    IntPtr.Zero,
-                    System.Windows.Int32Rect.Empty,
-                    BitmapSizeOptions.FromWidthAndHeight(
-                        DrasaRia.AllLibrary.MainSortersResource.Close.Width,
-                        DrasaRia.AllLibrary.MainSortersResource.Close.Height));
-                Btn.Source = (ImageSource)Img;
+                IntPtr hBmp = DrasaRia.AllLibrary.MainSortersResource.Close.GetHbitmap();
+                try
+                {
+                    BitmapSource Img = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                        hBmp,
+                        IntPtr.Zero,
+                        System.Windows.Int32Rect.Empty,
+                        BitmapSizeOptions.FromWidthAndHeight(
+                            DrasaRia.AllLibrary.MainSortersResource.Close.Width,
+                            DrasaRia.AllLibrary.MainSortersResource.Close.Height));
+                    Btn.Source = (ImageSource)Img;
+                }
+                finally
+                {
+                    DeleteObject(hBmp);
+                }
             }
         }
 
