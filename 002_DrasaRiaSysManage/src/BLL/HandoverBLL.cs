@@ -75,7 +75,7 @@ namespace DrasaRia.SysManage.BLL
             {
                 // The appended condition picks out rows whose HandoverDate is null or 0, meaning
                 // handovers not yet completed.
-                strWhere += " OR ifnull(HandoverDate,0)=0 ";
+                strWhere += " and ifnull(HandoverDate,0)=0 ";
             }
 
             ResultModel<DataSet> result = new ResultModel<DataSet>();
