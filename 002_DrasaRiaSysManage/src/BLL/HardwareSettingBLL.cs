@@ -77,8 +77,7 @@ namespace DrasaRia.SysManage.BLL
 
             // The list only decides whether the model gets filled. The values themselves are read
             // again from local settings and the table in GetElecSettingModel. Only the fields
-            // copied below reach the result. LED, cash drawer and customer display fields stay at
-            // the new model's defaults.
+            // copied below reach the result.
             HardwareSettingMaster electricScalModel = GetElecSettingModel();
 
             model.LinkElecScale = electricScalModel.LinkElecScale;
@@ -123,6 +122,22 @@ namespace DrasaRia.SysManage.BLL
 
 
             model.LinkUseItemPrice = electricScalModel.LinkUseItemPrice;
+
+            model.LinkCashBox = electricScalModel.LinkCashBox;
+            model.LinkCashBoxInst = electricScalModel.LinkCashBoxInst;
+            model.LinkCashBoxType = electricScalModel.LinkCashBoxType;
+            model.LinkCustScreen = electricScalModel.LinkCustScreen;
+            model.LinkCustScreenPort = electricScalModel.LinkCustScreenPort;
+            model.LinkCustScreenBaudRate = electricScalModel.LinkCustScreenBaudRate;
+
+            model.IsOpenLed = electricScalModel.IsOpenLed;
+            model.LedBrand = electricScalModel.LedBrand;
+            model.LedScalePort = electricScalModel.LedScalePort;
+            model.LedBaudRate = electricScalModel.LedBaudRate;
+            model.LedStunt = electricScalModel.LedStunt;
+            model.LedWidth = electricScalModel.LedWidth;
+            model.Ledheight = electricScalModel.Ledheight;
+            model.LedVelocity = electricScalModel.LedVelocity;
 
             return model;
         }
