@@ -105,22 +105,24 @@ namespace DrasaRia.SysManage.BLL
                    entity.LabelCompatibleMode = objParam.ParamValue == "N" ? false : true;
                else if (string.Compare(objParam.ParamKey, "AmtLabelCompatibleMode", true) == 0)
                    entity.AmtLabelCompatibleMode = objParam.ParamValue == "N" ? false : true;
+               else if (string.Compare(objParam.ParamKey, "PrepackLabelCompatibleMode", true) == 0)
+                   entity.PrepackLabelCompatibleMode = objParam.ParamValue == "N" ? false : true;
                else if (string.Compare(objParam.ParamKey, "PreBarcodeType", true) == 0)
                    entity.PreBarcodeType = objParam.ParamValue.GetInt();
                else if (string.Compare(objParam.ParamKey, "ShowPreBarcodeLabel", true) == 0)
                    entity.ShowPreBarcodeLabel = objParam.ParamValue == "N" ? false : true;
                else if (string.Compare(objParam.ParamKey, "PreLabelHeight", true) == 0)
-                   entity.PreLabelHeight = (decimal)objParam.ParamValue.GetInt() ;
+                   entity.PreLabelHeight = objParam.ParamValue.GetDecimal() ;
                else if (string.Compare(objParam.ParamKey, "PreLabelWidth", true) == 0)
-                   entity.PreLabelWidth = (decimal)objParam.ParamValue.GetInt();
+                   entity.PreLabelWidth = objParam.ParamValue.GetDecimal();
                else if (string.Compare(objParam.ParamKey, "AmtBarcodeType", true) == 0)
                    entity.AmtBarcodeType = objParam.ParamValue.GetInt();
                else if (string.Compare(objParam.ParamKey, "ShowAmtBarcodeLabel", true) == 0)
                    entity.ShowAmtBarcodeLabel = objParam.ParamValue == "N" ? false : true;
                else if (string.Compare(objParam.ParamKey, "AmtLabelHeight", true) == 0)
-                   entity.AmtLabelHeight = (decimal)objParam.ParamValue.GetInt();
+                   entity.AmtLabelHeight = objParam.ParamValue.GetDecimal();
                else if (string.Compare(objParam.ParamKey, "AmtLabelWidth", true) == 0)
-                   entity.AmtLabelWidth = (decimal)objParam.ParamValue.GetInt();
+                   entity.AmtLabelWidth = objParam.ParamValue.GetDecimal();
                
            }
            return entity;
@@ -329,8 +331,8 @@ namespace DrasaRia.SysManage.BLL
             }
             else if (acType == "Prepack")
             {
-                // PrepackLabelCompatibleMode is saved here but GetLabelSettingModelByParam has no
-                // branch for it, so after a reload the entity keeps its default for that flag.
+                // PrepackLabelCompatibleMode is saved here and GetLabelSettingModelByParam reads it
+                // back when the settings are reloaded.
                 ParamMaster ParamScale = new ParamMaster();
                 ParamScale.ParamKey = "PrepackLabelCompatibleMode";
                 ParamScale.ParamValue = objLabel.PrepackLabelCompatibleMode ? "Y" : "N";
