@@ -424,7 +424,7 @@ namespace DrasaRia.SysManage.BLL
         public System.Data.DataTable GetLoginImageByUpdate(string storeId)
         {
             StringBuilder sbSql = new StringBuilder();
-            string strSql = @" SELECT loginImgUrl ,logoImgUrl  FROM Pos_Store  WHERE 1=1   ";
+            string strSql = @" SELECT loginImgUrl ,logoImgUrl  FROM Pos_Store  WHERE 1=1  AND id = @storeId ";
             sbSql.Append(strSql);
             List<SQLiteParameter> listPara = new List<SQLiteParameter>();
             listPara.Add(new SQLiteParameter("@storeId", storeId));
@@ -439,7 +439,7 @@ namespace DrasaRia.SysManage.BLL
         {
            
             StringBuilder sbSql = new StringBuilder();
-            string strSql = @" Update Pos_Store set IsUpload = 2 WHERE 1=1   ";
+            string strSql = @" Update Pos_Store set IsUpload = 2 WHERE 1=1  AND id = @storeId ";
             sbSql.Append(strSql);
             List<SQLiteParameter> listPara = new List<SQLiteParameter>();
             listPara.Add(new SQLiteParameter("@storeId", storeId));
