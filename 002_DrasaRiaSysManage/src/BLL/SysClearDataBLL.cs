@@ -29,14 +29,14 @@ namespace DrasaRia.SysManage.BLL
             Log.SaveLogByBusiness(string.Format("delete data dir:{0},date:{1}", strPath, endDate.ToString("yyyy-MM-dd")));
             // Each backup query uses the same predicate as its DELETE in RemoveSalesData. Keep the
             // two in step, or the files will not hold exactly the removed rows.
-            string strSql = @"SELECT * FROM POS_HandoverDetail WHERE HandoverId IN (SELECT Id FROM  POS_HandoverH WHERE Status=1 AND  HandoverDate<=@EndDate); ";
+            string strSql = @"SELECT * FROM POS_HandoverDetail WHERE HandoverId IN (SELECT Id FROM  POS_HandoverH WHERE Status=1 AND  substr(HandoverDate,1,10)<=@EndDate); ";
             SQLiteParameter[] parameter = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@EndDate",System.Data.DbType.String,10)
 			};
             // Dates are compared as text against yyyy-MM-dd, so the end day is inclusive only
             // where the stored value sorts at or before it. A value on the end day with a time
-            // part sorts after the bare date. Only the POS_HandoverH header query trims to 10
+            // part sorts after the bare date. The handover queries (headers and details) trim to 10
             // characters with substr.
             parameter[0].Value = endDate.ToString("yyyy-MM-dd");
             DataTable dt = SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSql, parameter).Tables[0];
@@ -95,7 +95,7 @@ namespace DrasaRia.SysManage.BLL
 
             // Handover details are deleted before their headers because the detail filter looks up
             // header ids that must still exist.
-            strSql.Append(@"DELETE FROM POS_HandoverDetail WHERE HandoverId IN (SELECT Id FROM  POS_HandoverH WHERE Status=1 AND  HandoverDate<=@EndDate);
+            strSql.Append(@"DELETE FROM POS_HandoverDetail WHERE HandoverId IN (SELECT Id FROM  POS_HandoverH WHERE Status=1 AND  substr(HandoverDate,1,10)<=@EndDate);
                             DELETE FROM POS_HandoverH WHERE Status=1 AND  substr(HandoverDate,1,10)<=@EndDate;
                             DELETE FROM POS_SalesH WHERE  SalesDate<=@EndDate;
                             DELETE FROM POS_SalesDetail WHERE  SalesDate<=@EndDate;

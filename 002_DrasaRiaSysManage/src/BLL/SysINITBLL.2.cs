@@ -69,7 +69,7 @@ namespace DrasaRia.SysManage.BLL
             // Handover details go before their headers because the subquery finds them through
             // POS_HandoverH rows that must still exist. Only headers with Status=1 are purged,
             // along with their details.
-            strSQL.Append(@"DELETE FROM POS_HandoverDetail WHERE HandoverId IN (SELECT Id FROM  POS_HandoverH WHERE Status=1 AND HandoverDate>=@StartDate AND HandoverDate<=@EndDate);
+            strSQL.Append(@"DELETE FROM POS_HandoverDetail WHERE HandoverId IN (SELECT Id FROM  POS_HandoverH WHERE Status=1 AND substr(HandoverDate,1,10)>=@StartDate AND substr(HandoverDate,1,10)<=@EndDate);
                             DELETE FROM POS_HandoverH WHERE Status=1 AND substr(HandoverDate,1,10)>=@StartDate AND substr(HandoverDate,1,10)<=@EndDate;
                             DELETE FROM POS_SalesH WHERE SalesDate>=@StartDate AND SalesDate<=@EndDate;
                             DELETE FROM POS_SalesDetail WHERE SalesDate>=@StartDate AND SalesDate<=@EndDate;
