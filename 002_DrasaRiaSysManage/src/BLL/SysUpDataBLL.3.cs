@@ -118,11 +118,9 @@ namespace DrasaRia.SysManage.BLL
                 }
                 else
                 {
-                    // Order matters: nulls are first set to '9001', and the next statement then
-                    // rewrites every non-empty value, including those just set, to '9000,9001';
-                    // only rows holding an empty string keep their value.
+                    // Nulls are set to '9001'; values already configured per staff member, an
+                    // empty one (no right) included, keep their value.
                     stringBuilder.AppendFormat("UPDATE POS_Staff SET CommonCommission='9001' WHERE  CommonCommission is null; ");
-                    stringBuilder.AppendFormat("UPDATE POS_Staff SET CommonCommission='9000,9001' WHERE CommonCommission!=''; ");
                 }
                 // The log entry is written when the batch is built, not after it runs, so it
                 // records an attempted upgrade even if execution later fails.
