@@ -196,6 +196,41 @@ namespace DrasaRia.Tests
             }
         }
 
+        [Fact]
+        public void UpgradeKeepsTheStaffsRightsAndGivesStockAdjustmentsTheirLossAmount()
+        {
+            string live = SQLHelper.ConnectionString;
+            string path = Path.Combine(Application.StartupPath, "AppData", "old_pos2.db");
+            File.Copy(Path.Combine(Application.StartupPath, "AppData", "pos.db"), path, true);
+            string old = Utils.GetConnectString(path);
+            FieldInfo cached = typeof(SQLHelper).GetField("_iSQLHeloper", BindingFlags.NonPublic | BindingFlags.Instance);
+            using (var conn = new SQLiteConnection(old))
+            {
+                conn.Open();
+                // An older release whose categories have IsShowFront but whose adjustment sheets lack TTLLossAmt, and whose
+                // staff hold their own rights: 9001 (stock) and none.
+                string cols = new SQLiteCommand("SELECT group_concat(name) FROM pragma_table_info('POS_StockAdjH') WHERE name<>'TTLLossAmt'", conn).ExecuteScalar().ToString();
+                new SQLiteCommand("ALTER TABLE POS_StockAdjH RENAME TO old_adj; CREATE TABLE POS_StockAdjH AS SELECT " + cols + " FROM old_adj; DROP TABLE old_adj; "
+                    + "INSERT INTO POS_Staff (Id, StoreId, StaffCode, StaffName, IsDelete, CommonCommission) VALUES ('UPS1', '1', '9901', '测试收银1', 0, '9001'), ('UPS2', '1', '9902', '测试收银2', 0, ''); "
+                    + "UPDATE POS_CurrentVersion SET VersionId=2018082801;", conn).ExecuteNonQuery();
+            }
+            try
+            {
+                SQLHelper.ConnectionString = old;
+                cached.SetValue(SQLHelper.GetInstance(), null);
+                Assert.True(SysUpDataBLL.GetInstance().SysUpData("1", SysConfig.POSId, "", true).IsSuccess);
+                Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT count(1) FROM pragma_table_info('POS_StockAdjH') WHERE name='TTLLossAmt'")));
+                Assert.Equal("9001|", Scalar("SELECT group_concat(CommonCommission, '|') FROM (SELECT CommonCommission FROM POS_Staff WHERE Id IN ('UPS1','UPS2') ORDER BY Id)").ToString());
+            }
+            finally
+            {
+                SQLHelper.ConnectionString = live;
+                cached.SetValue(SQLHelper.GetInstance(), null);
+                SQLiteConnection.ClearAllPools();
+                File.Delete(path);
+            }
+        }
+
         private static HandoverDetailMater Detail(HandoverHMaster shift, string docNo, string docType, string payCode, decimal amt)
         {
             return new HandoverDetailMater

@@ -656,9 +656,8 @@ namespace DrasaRia.SysManage.BLL
                     sbSql.AppendFormat("ALTER TABLE POS_CustItemTimesLedger add column timesConsumeGainAmt decimal(15,4) default 0; ");
                 }
 
-                // TTLLossAmt is added only when POS_Category also lacks IsShowFront. Where
-                // IsShowFront already exists, this step adds nothing to POS_StockAdjH.
-                if (!CheckColumnsExists("IsShowFront", "sqlite", "POS_Category") && !CheckColumnsExists("TTLLossAmt", "sqlite", "POS_StockAdjH"))
+                // TTLLossAmt is added whenever POS_StockAdjH lacks it.
+                if (!CheckColumnsExists("TTLLossAmt", "sqlite", "POS_StockAdjH"))
                 {
                     sbSql.AppendFormat("alter table POS_StockAdjH add column TTLLossAmt  decimal(15,2) DEFAULT 0; ");
                 }
