@@ -320,7 +320,7 @@ namespace DrasaRia.SysManage.DAL
             }
             // pageIndex is 1-based. For example, pageSize 20 and pageIndex 3 give limit 20 offset
             // 40. A pageIndex of 0 would give a negative offset.
-            strSql.AppendFormat(" order by id createdTime limit {0} offset {1} ",pageSize,(pageIndex - 1) * pageSize);
+            strSql.AppendFormat(" order by id,createdTime limit {0} offset {1} ",pageSize,(pageIndex - 1) * pageSize);
             return SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSql.ToString(), parameter);
         }
 
