@@ -489,6 +489,10 @@ namespace DrasaRia.SysManage.DAL
                     {
                         model.LabelGap = DataParse.GetInt(dr["LabelGap"].ToString());
                     }
+                    if (dr["CodeBaseWidth"] != DBNull.Value)
+                    {
+                        model.CodeBaseWidth = DataParse.GetInt(dr["CodeBaseWidth"].ToString());
+                    }
                     if (dr["YkHSize"] != DBNull.Value)
                     {
                         model.YkHSize = DataParse.GetInt(dr["YkHSize"].ToString());
