@@ -26,9 +26,9 @@ namespace DrasaRia.SysManage.DAL
 
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert into pos_store_table(");
-            strSql.Append("id,StoreId,areaId,tableCode,tableName,teaAmt,personNum,preAmt,lineNo,status,isDisable,remark,isDelete,createdBy,createdTime,isUpload,preAmtPayName,address,longitude,latitude,minConsumeAmt,minConsumeType,serverFeeType,serverFeeAmt,timeId,realPersonNum,preSalesId");
+            strSql.Append("id,StoreId,areaId,tableCode,tableName,teaAmt,personNum,preAmt,lineNo,status,isDisable,remark,isDelete,storeSysCode,createdBy,createdTime,isUpload,preAmtPayName,address,longitude,latitude,minConsumeAmt,minConsumeType,serverFeeType,serverFeeAmt,timeId,realPersonNum,preSalesId");
             strSql.Append(") values (");
-            strSql.Append("@id,@StoreId,@areaId,@tableCode,@tableName,@teaAmt,@personNum,@preAmt,@lineNo,@status,@isDisable,@remark,@isDelete,@createdBy,@createdTime,@isUpload,@preAmtPayName,@address,@longitude,@latitude,@minConsumeAmt,@minConsumeType,@serverFeeType,@serverFeeAmt,@timeId,@realPersonNum,@preSalesId");
+            strSql.Append("@id,@StoreId,@areaId,@tableCode,@tableName,@teaAmt,@personNum,@preAmt,@lineNo,@status,@isDisable,@remark,@isDelete,@storeSysCode,@createdBy,@createdTime,@isUpload,@preAmtPayName,@address,@longitude,@latitude,@minConsumeAmt,@minConsumeType,@serverFeeType,@serverFeeAmt,@timeId,@realPersonNum,@preSalesId");
             strSql.Append(") ");
 
             // Each name here is bound to the matching @placeholder in the values list. DbType and
