@@ -98,7 +98,8 @@ namespace DrasaRia.SysManage.DAL
             strSql.Append("update POS_SysRole set ");
             strSql.Append(" StoreCode = @StoreCode , ");
             strSql.Append(" RoleName = @RoleName , ");
-            strSql.Append(" RoleType = @RoleType  ");
+            strSql.Append(" RoleType = @RoleType , ");
+            strSql.Append(" IsUpload = 0  ");
             strSql.Append(" where Id=@Id  ");
 
             SQLiteParameter[] parameters = {
