@@ -925,9 +925,9 @@ namespace DrasaRia.SysManage.DAL
         public int GetTableRecordCount(string strWhere, SQLiteParameter[] parameter)
         {
             StringBuilder strSql = new StringBuilder();
-            // Counts only live, enabled tables (isDisable=0), joined to areas so strWhere can
+            // Counts the same live tables as GetTableListByPage, joined to areas so strWhere can
             // filter on b columns.
-            strSql.Append("select count(1) FROM pos_store_table a left join pos_store_area b on a.areaId=b.id WHERE a.IsDelete=0 and a.isDisable=0 ");
+            strSql.Append("select count(1) FROM pos_store_table a left join pos_store_area b on a.areaId=b.id WHERE a.IsDelete=0 ");
             if (!string.IsNullOrEmpty(strWhere))
             {
                 strSql.Append(strWhere);
