@@ -105,7 +105,7 @@ namespace DrasaRia.SysManage.DAL
             strSql.Append(" status = @status , ");
             strSql.Append(" createdTime = @createdTime , ");
             strSql.Append(" createdBy = @createdBy , ");
-            strSql.Append(" sysUpdateTime = @sysUpdateTime , ");
+            strSql.Append(" sysUpdateTime = datetime('now','localtime') , ");
             strSql.Append(" drasariaServiceNo = @drasariaServiceNo , ");
             strSql.Append(" payType = @payType , ");
             strSql.Append(" appid = @appid , ");
@@ -114,7 +114,7 @@ namespace DrasaRia.SysManage.DAL
             strSql.Append(" payStoreNo = @payStoreNo , ");
             strSql.Append(" payStoreAuthToken = @payStoreAuthToken , ");
             strSql.Append(" signType = @signType  ");
-            strSql.Append(" where id=@id and storeId=@storeId and drasariaServiceNo=@drasariaServiceNo and payType=@payType and appid=@appid and mchId=@mchId and sysServiceProviderId=@sysServiceProviderId and payStoreNo=@payStoreNo and payStoreAuthToken=@payStoreAuthToken and signType=@signType and signKey=@signKey and remark1=@remark1 and remark2=@remark2 and remark3=@remark3 and remark4=@remark4 and status=@status and createdTime=@createdTime and createdBy=@createdBy ");
+            strSql.Append(" where id=@id ");
 
             // This array has the same layout as the one in Add. Every placeholder used in the
             // statement needs a matching entry here.
