@@ -431,7 +431,7 @@ namespace DrasaRia.API
                         // 先后杀死旧进程
                         KillAiProcess();
 
-                        int port = 18001;
+                        int port = 8787;
 
                         // 设置端口
                         this.AiProcessPort = port;
@@ -467,7 +467,7 @@ namespace DrasaRia.API
         {
             try
             {
-                string tmpProcessName = aiProcessName;
+                string tmpProcessName = aiTCProcessName;
 
                 int theIndex = tmpProcessName.LastIndexOf(".exe");
 
