@@ -42,9 +42,9 @@ namespace DrasaRia.API
             string strSocketPath = "";
             string strFilesPath = "";
             bool bReslt = false;
-            // Only null takes today's date; an empty string goes to Convert.ToDateTime, which
-            // throws instead of falling back to today.
-            if (Date == null)
+            // Null or an empty string takes today's date; any other value goes to
+            // Convert.ToDateTime.
+            if (string.IsNullOrEmpty(Date))
             {
                 // The zip name is userId_Log_yyyyMMdd_posId.zip, e.g. 12_Log_20230613_P01.zip, and
                 // is also the object key in the bucket, so the same day and machine overwrite the
