@@ -63,12 +63,17 @@ namespace DrasaRia.API
                 // Unlike the other calls this posts through HttpPost with the full base URL and
                 // the authorization value itself.
                 resultReqPost =InvokingAPI.HttpPost($"{HttpURLYunExchange}/api/posAdjustpriceh/addOrEdit", ReqestAuthorization,postdata, false);
-                // On failure the returned model is new and empty, not the failed post result, so
-                // the service message is lost and IsSuccess keeps its default.
+                // On failure the returned model carries the failed post's message, with IsSuccess
+                // left false.
                 if (resultReqPost.IsSuccess)
                 {
                     ReturnGoodsTraffic returnGoods = new JsonFile<ReturnGoodsTraffic>().GetInstanceByStr(resultReqPost.Data.ToString());
                     resultres.Data = returnGoods;
+                    resultres.IsSuccess = true;
+                }
+                else
+                {
+                    resultres.ErrorMessage = resultReqPost.ErrorMessage;
                 }
                 return resultres;
             }
