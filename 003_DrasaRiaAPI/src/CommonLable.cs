@@ -121,6 +121,10 @@ namespace DrasaRia.API
                     string labelZipFile = path + "\\" + rarName + ".zip";
                     if (File.Exists(labelZipFile))
                     {
+                        File.Delete(labelZipFile);
+                    }
+                    if (File.Exists(labelZipFile))
+                    {
                         upMsg = UploadLableYun(labelUpload, rarName, storeCode, fileType);
                     }
                     else
