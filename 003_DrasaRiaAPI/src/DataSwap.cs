@@ -1889,7 +1889,7 @@ namespace DrasaRia.API
                     strBuilderInit.AppendFormat(" union SELECT '{0}'  tabName, count(*) num FROM {0} where (isupload=0 or isupload is null)  ", lstTab[i]);
                 }
             }
-            strBuilderInit.AppendFormat(" ) K WHERE num>0  And tabName NOT IN (0)  ;", strCheckStateBuilder.ToString());
+            strBuilderInit.AppendFormat(" ) K WHERE num>0  And tabName NOT IN ({0})  ;", strCheckStateBuilder.ToString());
             int intTopNum = 50;
             DataSet dsInit = null;
             if (lstTab.Any(s => s.Contains("pos_biz_operate_log")))
@@ -1964,8 +1964,8 @@ namespace DrasaRia.API
                                 // More rows are pending than one batch holds, so only intTopNum of
                                 // them are claimed. Example: 730 pending POS_Item rows with a
                                 // limit of 200 claim 200 now and leave 530 at 0 for later calls.
-                                // Rows already at 2 from a failed post are sent as well, so one
-                                // payload can hold more than intTopNum rows.
+                                // A table that still has rows at 2 from a failed post claims no
+                                // new rows until those are sent.
                                 strBuilder.AppendFormat(" UPDATE  {0} SET  isupload=2 WHERE (isupload=0 or isupload is null)   and  Id in (SELECT Id FROM {0} where (isupload=0 OR isupload is null) LIMIT {1}); ", strTabName, intTopNum);
                             }
                             //如果销售
@@ -4479,7 +4479,7 @@ FROM POS_STORE where id='{0}'", StoreId);
                     APIDataResult dModel = rModel.Data;
                     if (dModel != null && dModel.code == "0")
                     {
-                        GetInstance().GetBatchUploadTableLog(lstTab);
+                        GetInstance().SetBatchUploadDataCompleteLog(lstTab.Contains("pos_biz_operate_log") ? new List<string> { string.Format("pos_biz_operate_log{0}", System.DateTime.Now.Month.ToString("00")) } : lstTab);
                         strUpMessage = string.Format("批号:{0}数据上传成功", strBatchNo);
                     }
                     else if (dModel != null && !string.IsNullOrEmpty(dModel.msg))
@@ -4574,8 +4574,8 @@ FROM POS_STORE where id='{0}'", StoreId);
                 {
                     return strBuilder.ToString();
                 }
-                // Completion for the first log batch goes through SetLogStatus and its time
-                // window.
+                // BatchuploadDataByLog has marked the accepted batch sent; SetLogStatus also moves
+                // the rows at 2 inside its time window.
                 SetLogStatus(realTime);
             }
 

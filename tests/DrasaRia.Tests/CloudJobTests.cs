@@ -220,6 +220,31 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void OperationLogsTheCloudAcceptsAreMarkedSent()
+        {
+            var ini = SysConfig.GetInstance().SysINIData;
+            MemberJobTests.OnCloudStore(data =>
+            {
+                ISQLHelper log = LogHelper.GetInstance().GetSQLHelper();
+                string table = "pos_biz_operate_log" + DateTime.Now.Month.ToString("00");
+                // An operation of three hours ago that waited while the till was offline (BLog makes the month's table so).
+                log.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS " + table + " AS SELECT * FROM pos_biz_operate_log WHERE 0", null);
+                log.ExecuteNonQuery("INSERT INTO " + table + "(id, storeId, posId, operateBy, operateName, operateContent, operateTime, isupload) VALUES ('OPL1', '1', '001', '1001', '测试操作', '测试', @t, 0)",
+                    new[] { new System.Data.SQLite.SQLiteParameter("@t", DateTime.Now.AddHours(-3).ToString("yyyy-MM-dd HH:mm:ss")) });
+                try
+                {
+                    Assert.Contains("成功", DataSwap.GetInstance().UploadBLogData(false));
+                    Assert.Equal(1L, Convert.ToInt64(log.ExecuteScalar("SELECT isupload FROM " + table + " WHERE id='OPL1'", null)));
+                }
+                finally
+                {
+                    log.ExecuteNonQuery("DELETE FROM " + table + " WHERE id='OPL1'", null);
+                    SysConfig.GetInstance().SysINIData = ini; // OnCloudStore reads the INI as a login does
+                }
+            });
+        }
+
+        [Fact]
         public void PayConfigurationOfAStoreIdShorterThan24CharactersIsRead()
         {
             try
