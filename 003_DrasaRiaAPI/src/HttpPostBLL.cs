@@ -2278,7 +2278,7 @@ namespace DrasaRia.API
                 string dataResult = objResult.Data.records;
                 JsonFile<List<CustreChargeAct>> jso = new JsonFile<List<CustreChargeAct>>();
                 List<CustreChargeAct> returnGoods = new List<CustreChargeAct>();
-                returnGoods = jso.GetInstanceByStr(dataResult).ToList();
+                returnGoods = jso.GetInstanceByStr(dataResult)?.ToList() ?? new List<CustreChargeAct>();
                 resultModel.Data = returnGoods;
             }
             return resultModel;
