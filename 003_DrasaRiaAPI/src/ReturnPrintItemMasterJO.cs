@@ -445,13 +445,13 @@ namespace DrasaRia.API
 
         /// <summary>
         /// Unlike FlagType, this sends every code other than P and Z to 计数, including J.
-        /// MeasureFlag must not be null when this is read.
+        /// A null MeasureFlag reads as 普通, matching FlagType.
         /// </summary>
         public string MeasureFlagName
         {
             get
             {
-                if (MeasureFlag.ToUpper() == "P")
+                if (MeasureFlag == null || MeasureFlag.ToUpper() == "P")
                 {
                     return "普通";
                 }
