@@ -58,7 +58,7 @@ namespace DrasaRia.API.SFAi
                         jobject["withPic"] = false;
                         jobject["appAuth"] = m_appAuth;
                         jobject["enableBaseLib"] = false;
-                        flag = base.request(jobject);
+                        flag = request(jobject);
                     }
                     catch (Exception)
                     {
