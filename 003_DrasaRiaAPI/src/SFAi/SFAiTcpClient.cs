@@ -276,7 +276,8 @@ namespace DrasaRia.API.SFAi
             JObject jobject = new JObject();
             jobject["cmd"] = 101;
             jobject["weight"] = weight;
-            request(jobject);
+            byte[] buffer = Encoding.UTF8.GetBytes(globalConst.PREFIX + jobject.ToString(Formatting.None) + globalConst.SUFFIX);
+            m_AutoTriggrtSocket.Send(buffer);
         }
         public void stop()
         {
@@ -398,7 +399,7 @@ namespace DrasaRia.API.SFAi
                 }
                 catch (Exception ex)
                 {
-                    throw ex;
+                    Console.WriteLine(ex.Message);
                 }
             }
         }
@@ -435,7 +436,7 @@ namespace DrasaRia.API.SFAi
             {
                 if (i + 4 < lstArr.Count && lstArr[i] == 'F' && lstArr[i + 1] == 'E' && lstArr[i + 2] == 'E' && lstArr[i + 3] == 'E' && lstArr[i + 4] == '_')
                 {
-                    msg = Encoding.UTF8.GetString(lstArr.GetRange(i + 5, (pos - (i + 5) - 5)).ToArray());
+                    msg = Encoding.UTF8.GetString(lstArr.GetRange(i + 5, (pos - (i + 5) - 4)).ToArray());
                     break;
                 }
             }
