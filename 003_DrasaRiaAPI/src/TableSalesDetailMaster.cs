@@ -847,7 +847,12 @@ namespace DrasaRia.API
                         && string.IsNullOrEmpty(this.groupId) && !this.isPromGroup)
                     {
                         //平价换购的折扣金额（（1、促销赠品 2、买赠 3、电子优惠券 4、换购价）分摊到子表的主促销金额）
-                        return ReturnSalesAmt(orgSalesAmt.GetDecimal());
+                        decimal promAmt = orgSalesAmt.GetDecimal();
+                        if (promAmt < decimal.Zero)
+                        {
+                            return -ReturnSalesAmt(-promAmt);
+                        }
+                        return ReturnSalesAmt(promAmt);
                     }
                     else
                     {
