@@ -92,12 +92,12 @@ namespace DrasaRia.API
         public string createdBy { get => _createdby; set => _createdby = value; } 
 
         /// <summary>
-        /// Rounds the two-place value again to zero places, so the result is a whole amount: retail
-        /// 100.456 less discount 10 gives 90.46, which then rounds to 90. Because the nullable
+        /// Rounds the difference to two places, so the result keeps its cents: retail
+        /// 100.456 less discount 10 gives 90.46. Because the nullable
         /// subtraction yields null when either operand is null, a missing discount is treated as
         /// null, not as zero.
         /// </summary>
-        public decimal? sellingAmt => decimal.Round(DataParse.GetDecimal(retailAmt - discountAmt, 2));
+        public decimal? sellingAmt => DataParse.GetDecimal(retailAmt - discountAmt, 2);
 
         public string returnSalesId { get; set; }
         public string returnSalesNo { get; set; }
