@@ -32,6 +32,7 @@ namespace DrasaRia.API
                 {
                     ReturnGoods retgoods = new JsonFile<ReturnGoods>().GetInstanceByStr(result.Data.ToString());
                     rt.Data = retgoods;
+                    rt.IsSuccess = true;
                     Log.SaveLogByAPI($"云打印推送商品信息,接口返回信息：{result.Data.ToString()}");
                 }
                 else
