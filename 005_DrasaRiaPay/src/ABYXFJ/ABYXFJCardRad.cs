@@ -51,19 +51,19 @@ namespace DrasaRia.Pay.ABYXFJ
         /// <returns></returns>
         public static byte[] getPassWord(string strPassWord)
         {
-            // The key text must have six '-'-separated decimal parts, each from 0 to 255. Fewer
-            // parts throws IndexOutOfRange, and this runs from a static initializer. Hex such as
-            // "FF" fails in Convert.ToByte.
+            // The key text must have six '-'-separated hex parts, each from 00 to FF. Fewer
+            // parts throws IndexOutOfRange, and this runs from a static initializer. Each part
+            // is parsed as hex in Convert.ToByte.
             if (strPassWord != null && !string.IsNullOrEmpty(strPassWord))
             {
                 string[] strResult = strPassWord.Split('-');
                 return new byte[]{
-                        Convert.ToByte(strResult[0]),
-                        Convert.ToByte(strResult[1]),
-                        Convert.ToByte(strResult[2]),
-                        Convert.ToByte(strResult[3]),
-                        Convert.ToByte(strResult[4]),
-                        Convert.ToByte(strResult[5])
+                        Convert.ToByte(strResult[0], 16),
+                        Convert.ToByte(strResult[1], 16),
+                        Convert.ToByte(strResult[2], 16),
+                        Convert.ToByte(strResult[3], 16),
+                        Convert.ToByte(strResult[4], 16),
+                        Convert.ToByte(strResult[5], 16)
                     };
             }
             // A null key makes AddRange in readSector throw, which ReadCard's catch reports with
