@@ -169,7 +169,10 @@ namespace DrasaRia.Pay.ABYXFJ
             // Frame is icDev, icDev, len, cmd, data, xor; on this side the header is two copies of
             // the device number, not SOH/STX.
             listBytes.AddRange(new byte[] { icDev, icDev, (byte)len, cmd });
-            listBytes.AddRange(data);
+            if (data != null)
+            {
+                listBytes.AddRange(data);
+            }
             // Checksum covers len, cmd and data but not the two leading bytes, e.g. len 0x02, cmd
             // 0x20, no data gives 0x22.
             byte xorDat = ToXOR(listBytes.GetRange(2, listBytes.Count - 2).ToArray());
@@ -247,13 +250,17 @@ namespace DrasaRia.Pay.ABYXFJ
                     case 4:
                         for (j = 0; j < len; j++)
                         {
+                            if (i >= vs.Length)
+                            {
+                                return (int)RETCODE.PACKDATAERROR;
+                            }
                             tmpBytes.Add(vs[i]);
                             resBytes.Add(vs[i]);
                             // An 0xAA inside the payload arrives as 0xAA 0x00; the 0x00 is skipped
                             // and not counted or checksummed.
                             if (vs[i] == SOH_DAT)
                             {
-                                if (vs[i + 1] == 0x00)
+                                if (i + 1 < vs.Length && vs[i + 1] == 0x00)
                                 {
                                     i++;
                                 }
