@@ -316,7 +316,8 @@ namespace DrasaRia.Pay.CommBLL
                                 foreach (DYVerifyData dyverify in dy.data)
                                 {
                                     CouponMaster couponMaster = new CouponMaster();
-                                    returnCoupon.code = dyverify.result;
+                                    if (returnCoupon.code == dy.code || returnCoupon.code == "0")
+                                        returnCoupon.code = dyverify.result;
                                     couponMaster.couponCode = dyverify.origin_code;
                                     couponMaster.verify_id = dyverify.verify_id;
                                     couponMaster.certificate_id = dyverify.certificate_id;
@@ -378,7 +379,8 @@ namespace DrasaRia.Pay.CommBLL
                                 foreach (KSVerifyList ksverify in ks.data.verify_results)
                                 {
                                     CouponMaster couponMaster = new CouponMaster();
-                                    returnCoupon.code = ksverify.result;
+                                    if (returnCoupon.code == ks.code || returnCoupon.code == "0")
+                                        returnCoupon.code = ksverify.result;
                                     couponMaster.couponCode = ksverify.origin_code;
                                     couponMaster.verify_id = ksverify.verify_id;
                                     couponMaster.certificate_id = ksverify.certificate_id;
