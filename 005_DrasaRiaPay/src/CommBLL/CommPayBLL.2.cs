@@ -866,9 +866,9 @@ namespace DrasaRia.Pay.CommBLL
                             retQuery.return_msg = LFRet.msg;
                             retQuery.ThreeOrderID = queryPayMaster.PayOrder;
                             retQuery.messageCode = LFRet.status;
-                            // This line reads data.trade_status directly, while the line above it
-                            // checks data for null first.
-                            retQuery.errCode = LFRet.data.trade_status;
+                            // Like the line above it, this line checks data for null before
+                            // reading data.trade_status.
+                            retQuery.errCode = LFRet.data != null ? LFRet.data.trade_status : string.Empty;
                         }
                         else
                         {
@@ -914,9 +914,9 @@ namespace DrasaRia.Pay.CommBLL
                                 retMsg = null != sqbRetQuery && string.IsNullOrEmpty(retMsg) ? sqbRetQuery.error_message : retMsg;
                                 retQuery.return_msg = retMsg;
                                 retQuery.messageCode = sqbRetQuery.result_code;
-                                // errCode is read from biz_response without the null check used
+                                // errCode is read from biz_response with the same null check used
                                 // for retMsg two lines above.
-                                retQuery.errCode = sqbRetQuery.biz_response.result_code;
+                                retQuery.errCode = sqbRetQuery.biz_response != null ? sqbRetQuery.biz_response.result_code : string.Empty;
                             }
                         }
                         else
@@ -1500,9 +1500,9 @@ namespace DrasaRia.Pay.CommBLL
                                 string.Compare(XXFRet.data.pay_status, XXFCode.XXFState2, true) == 0)) ? PayCode.PayUSERPAYING : PayCode.PayPAYERROR;
                             retQuery.errCode = XXFRet.respcd;
                             retQuery.trade_state = PayCode.PaySUCCESS;
-                            // result_msg reads data.pay_status_desc without the data null check
+                            // result_msg reads data.pay_status_desc with the same data null check
                             // used on the lines around it.
-                            retQuery.result_msg = XXFRet.respmsg + "," + XXFRet.data.pay_status_desc;
+                            retQuery.result_msg = XXFRet.respmsg + "," + (null != XXFRet.data ? XXFRet.data.pay_status_desc : string.Empty);
                             retQuery.ThreeOrderID = null != XXFRet.data ? XXFRet.data.trade_id : string.Empty;
                         }
                         else
@@ -1745,10 +1745,10 @@ namespace DrasaRia.Pay.CommBLL
                             retQuery.return_code = PayCode.PayPAYERROR;
                             retQuery.result_code = PayCode.PayPAYERROR;
                             retQuery.trade_state = PayCode.PayPAYERROR;
-                            // The failure branch reads fields from the reply without a null check,
-                            // although a null reply also leads to this branch.
-                            retQuery.errCode = string.Format("{0},{1}", YZZFRet.result_code, YZZFRet.trade_state);
-                            retQuery.return_msg = string.Format("{0},{1}", YZZFRet.message, YZZFRet.err_msg);
+                            // The failure branch checks the reply for null before reading its
+                            // fields, because a null reply also leads to this branch.
+                            retQuery.errCode = null != YZZFRet ? string.Format("{0},{1}", YZZFRet.result_code, YZZFRet.trade_state) : string.Empty;
+                            retQuery.return_msg = null != YZZFRet ? string.Format("{0},{1}", YZZFRet.message, YZZFRet.err_msg) : "查询接口无返回信息";
                         }
                         return retQuery;
                     // The data field is a JSON string. It is read twice: typed into
@@ -3246,12 +3246,12 @@ namespace DrasaRia.Pay.CommBLL
                         }
                         else
                         {
-                            // The failure branch reads fields from the reply without a null check,
-                            // although a null reply also leads here.
+                            // The failure branch checks the reply for null before reading its
+                            // fields, because a null reply also leads here.
                             retQuery.return_code = PayCode.PaySUCCESS;
-                            retQuery.errCode = LJNCSYYHRet.errcode;
+                            retQuery.errCode = null != LJNCSYYHRet ? LJNCSYYHRet.errcode : string.Empty;
                             retQuery.result_code = PayCode.PayPAYERROR;
-                            retQuery.return_msg = LJNCSYYHRet.msg;
+                            retQuery.return_msg = null != LJNCSYYHRet ? LJNCSYYHRet.msg : string.Empty;
                         }
                         return retQuery;
                     // state HSBState2 means paid and HSBState1 means still paying.
@@ -3274,9 +3274,9 @@ namespace DrasaRia.Pay.CommBLL
                         else
                         {
                             retQuery.return_code = PayCode.PaySUCCESS;
-                            retQuery.errCode = HSBRet.code;
+                            retQuery.errCode = null != HSBRet ? HSBRet.code : string.Empty;
                             retQuery.result_code = PayCode.PayPAYERROR;
-                            retQuery.return_msg = HSBRet.msg;
+                            retQuery.return_msg = null != HSBRet ? HSBRet.msg : string.Empty;
                         }
                         return retQuery;
                     // This provider keeps the names WXPAY, ALIPAY and UNIONPAY as they are. Unlike
@@ -3315,9 +3315,9 @@ namespace DrasaRia.Pay.CommBLL
                         else
                         {
                             retQuery.return_code = PayCode.PaySUCCESS;
-                            retQuery.errCode = hlbQueryExend.responseCode;
+                            retQuery.errCode = null != hlbQueryExend ? hlbQueryExend.responseCode : string.Empty;
                             retQuery.result_code = PayCode.PayPAYERROR;
-                            retQuery.return_msg = hlbQueryExend.responseMessage;
+                            retQuery.return_msg = null != hlbQueryExend ? hlbQueryExend.responseMessage : string.Empty;
                         }
                         return retQuery;
                     // finRetcode YSZFRetcode00 means paid. YSZFRetcode99 and YSZFRetcode98 both
@@ -3346,9 +3346,9 @@ namespace DrasaRia.Pay.CommBLL
                         else
                         {
                             retQuery.return_code = PayCode.PaySUCCESS;
-                            retQuery.errCode = null != YSZFRet && null != YSZFRet.data ? YSZFRet.data.finRetcode : YSZFRet.sysRetcode;
+                            retQuery.errCode = null != YSZFRet && null != YSZFRet.data ? YSZFRet.data.finRetcode : (null != YSZFRet ? YSZFRet.sysRetcode : string.Empty);
                             retQuery.result_code = PayCode.PayPAYERROR;
-                            retQuery.return_msg = null != YSZFRet && null != YSZFRet.data ? YSZFRet.data.appendRetmsg : YSZFRet.sysRetmsg;
+                            retQuery.return_msg = null != YSZFRet && null != YSZFRet.data ? YSZFRet.data.appendRetmsg : (null != YSZFRet ? YSZFRet.sysRetmsg : string.Empty);
                         }
                         return retQuery;
                     // status YBstaSUCCESS means paid and YBstaPROCESSING means still paying. Both
