@@ -1103,10 +1103,10 @@ namespace DrasaRia.Pay.CommBLL
                                 string nyyerrorCodeStr = string.Empty;
                                 //退款中
                                 int _len = 0; bool issuccess = false;
-                                // Only 3 queries with no sleep between them, so the loop ends
-                                // quickly even when the refund is still processing.
+                                // Only 3 queries 5 seconds apart, about 15 seconds.
                                 for (int _i = 0; _i < 3; _i++)
                                 {
+                                    System.Threading.Thread.Sleep(5000);
                                     Newtonsoft.Json.Linq.JToken jsonfirstToken = YHFBLL.YHFPayHelper.ReadJSON(NYYHBLL.NYYHPayBLL.NYYRefundQuery(refundApply));
                                     Newtonsoft.Json.Linq.JToken jsonSecondToken = YHFBLL.YHFPayHelper.ReadJSON(YHFBLL.YHFPayHelper.JSON_SeleteNode(jsonfirstToken, "Data"));
                                     string nyyStauts = YHFBLL.YHFPayHelper.JSON_SeleteNode(jsonSecondToken, "Status");
