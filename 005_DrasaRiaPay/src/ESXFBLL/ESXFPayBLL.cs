@@ -16,6 +16,7 @@ namespace DrasaRia.Pay.ESXFBLL
         public static string password = APICommonData.ESXFConfig.payStoreAuthToken;//密钥文件口令
         public static string AppId = APICommonData.ESXFConfig.appid;//接入AppId
         public static string PostUrl = (APICommonData.ESXFConfig.drasariaServiceNo != null && !string.IsNullOrEmpty(APICommonData.ESXFConfig.drasariaServiceNo)) ? APICommonData.ESXFConfig.drasariaServiceNo.Trim() : "https://apibank.csrcbank.com";
+        [ThreadStatic]
         public static string RequestId = "";
 
 
@@ -156,7 +157,7 @@ namespace DrasaRia.Pay.ESXFBLL
                 Dictionary<string, string> paramsMap = SameParmer("1008", "100801");
                 paramsMap.Add("mchtId", APICommonData.ESXFConfig.mchId);
                 paramsMap.Add("txnOrderId", refundApply.RefundOrderID);
-                paramsMap.Add("txnOrderTime", DateTime.Now.ToString("yyyyMMddhhmmss"));
+                paramsMap.Add("txnOrderTime", DateTime.Now.ToString("yyyyMMddHHmmss"));
                 paramsMap.Add("backEndUrl", "");
                 paramsMap.Add("termId", refundApply.DeviceNo);
                 paramsMap.Add("termInfo", "037");
