@@ -199,7 +199,7 @@ namespace DrasaRia.Pay.ESXFBLL
         public static bool Verify(string srcString, string signString, X509Certificate2 x509Certificate2)
         {
             return (x509Certificate2.PublicKey.Key as RSACryptoServiceProvider)
-                .VerifyData(Encoding.UTF8.GetBytes(srcString), "SM4", Convert.FromBase64String(signString));
+                .VerifyData(Encoding.UTF8.GetBytes(srcString), "MD5", Convert.FromBase64String(signString));
         }
 
         // 根据验签证书获取验签钥秘
@@ -249,14 +249,14 @@ namespace DrasaRia.Pay.ESXFBLL
             string[] keyValues = srcContent.Split(CONNECTOR.ToCharArray());
             foreach (string keyValue in keyValues)
             {
-                string[] kvalue = keyValue.Split(ASSIGNMENT.ToCharArray());
+                string[] kvalue = keyValue.Split(ASSIGNMENT.ToCharArray(), 2);
                 if (kvalue.Length == 2)
                 {
-                    dicm.Add(kvalue[0], kvalue[1]);
+                    dicm[kvalue[0]] = kvalue[1];
                 }
                 else
                 {
-                    dicm.Add(kvalue[0], new Object());
+                    dicm[kvalue[0]] = new Object();
                 }
             }
             return dicm;
