@@ -596,7 +596,7 @@ namespace DrasaRia.Pay.FYBLL
                 // actual_amount is sent in yuan, as PayAmt's default string form, not in fen.
                 dics.Add("actual_amount", payMaster.PayAmt.ToString());
                 dics.Add("type", payMaster.PayChannel);
-                dics.Add("status", "01"); //00--成功/01--失败
+                dics.Add("status", "00"); //00--成功/01--失败
 
                 // The push is sent as a UTF-8 JSON body, not in the XML "req" form used by the
                 // other calls.
