@@ -22,6 +22,7 @@ using System.Web;
 using System.IO;
 using System.Xml.Serialization;
 using System.Net.Cache;
+using System.Security;
 namespace DrasaRia.Pay.FYBLL
 {
     /// <summary>
@@ -63,8 +64,7 @@ namespace DrasaRia.Pay.FYBLL
         }
 
         /// <summary>
-        /// Builds the XML by plain string concatenation: keys and values are not escaped, so a
-        /// value containing "&lt;" or "&amp;" produces malformed XML.
+        /// Builds the XML by plain string concatenation: values are XML-escaped, keys are not.
         /// </summary>
         public static string ToXml(Dictionary<string, string> m_values)
         {
@@ -75,7 +75,7 @@ namespace DrasaRia.Pay.FYBLL
                 //字段值不能为null，会影响后续流程
                 if (pair.Value != null)
                 {
-                    xmlstr += "<" + pair.Key + ">" + pair.Value + "</" + pair.Key + ">";
+                    xmlstr += "<" + pair.Key + ">" + SecurityElement.Escape(pair.Value) + "</" + pair.Key + ">";
                 }
             }
             xmlstr += "</xml>";
@@ -396,10 +396,13 @@ namespace DrasaRia.Pay.FYBLL
                 client.Timeout = 50000;
                 var request = new RestRequest(Method.POST);
                 request.AddHeader("Content-Type", "application/x-www-form-urlencoded; charset=GBK");
+                StringBuilder body = new StringBuilder();
                 foreach (var item in requestDict)
                 {
-                    request.AddParameter(item.Key, item.Value);
+                    if (body.Length > 0) body.Append("&");
+                    body.Append(item.Key + "=" + UrlEncode(item.Value, Encoding.GetEncoding(charset)));
                 }
+                request.AddParameter("application/x-www-form-urlencoded; charset=GBK", body.ToString(), ParameterType.RequestBody);
                 return HttpUtility.UrlDecode(client.Execute(request).Content, Encoding.GetEncoding(charset));
             }
             catch (Exception e)
