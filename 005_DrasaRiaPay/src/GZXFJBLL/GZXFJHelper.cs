@@ -126,17 +126,17 @@ namespace DrasaRia.Pay.GZXFJBLL
                 if (!string.IsNullOrEmpty(ReadStrTemp))
                 {
                     // 54 hex characters is 27 bytes, the minimum packet length. The start marker
-                    // is searched in the hex text and can match at an odd offset across byte
-                    // boundaries.
-                    if (ReadStrTemp.Contains("5A3C") && ReadStrTemp.Length >= 54)//证明这次包含了完整的数据包，不用等到第二次数据，用这次接收到的是最新的数据,放弃上次接收到的完整或者分包的数据
+                    // is searched in the hex text only at even offsets, so it stays aligned to
+                    // byte boundaries.
+                    if (IndexOfAligned(ReadStrTemp, "5A3C") >= 0 && ReadStrTemp.Length >= 54)//证明这次包含了完整的数据包，不用等到第二次数据，用这次接收到的是最新的数据,放弃上次接收到的完整或者分包的数据
                     {
-                        int startIndex = ReadStrTemp.IndexOf("5A3C");
+                        int startIndex = IndexOfAligned(ReadStrTemp, "5A3C");
                         ReadStrTemp = ReadStrTemp.Substring(startIndex);
-                        if (ReadStrTemp.Contains("DB"))
+                        if (LastIndexOfAligned(ReadStrTemp, "DB") >= 0)
                         {
-                            // Cut at the last "DB" in the hex text, keeping the two marker
+                            // Cut at the last byte-aligned "DB" in the hex text, keeping the two marker
                             // characters.
-                            ReadStrTemp = ReadStrTemp.Substring(0, ReadStrTemp.LastIndexOf("DB") + 2);
+                            ReadStrTemp = ReadStrTemp.Substring(0, LastIndexOfAligned(ReadStrTemp, "DB") + 2);
                             readData = ReadStrTemp;
                             Log.SaveLogByBusiness("完整数据包串口返回:" + ReadStrTemp);
                             SerialPort.DiscardInBuffer();
@@ -150,9 +150,9 @@ namespace DrasaRia.Pay.GZXFJBLL
                         // elsewhere.
                         SpData += ReadStrTemp;
                         string spPackData = "";
-                        if (SpData.Contains("5A3C"))
+                        if (IndexOfAligned(SpData, "5A3C") >= 0)
                         {
-                            int startIndex = SpData.IndexOf("5A3C");
+                            int startIndex = IndexOfAligned(SpData, "5A3C");
                             spPackData = SpData.Substring(startIndex);
                             Log.SaveLogByBusiness("分包串口返回:" + ReadStrTemp);
                             if (spPackData.Length >= 54)
@@ -188,13 +188,13 @@ namespace DrasaRia.Pay.GZXFJBLL
                 }
                 if (!string.IsNullOrEmpty(ReadStrTemp))
                 {
-                    if (ReadStrTemp.Contains("5A3C") && ReadStrTemp.Length >= 54)//证明这次包含了完整的数据包，不用等到第二次数据，用这次接收到的是最新的数据,放弃上次接收到的完整或者分包的数据
+                    if (IndexOfAligned(ReadStrTemp, "5A3C") >= 0 && ReadStrTemp.Length >= 54)//证明这次包含了完整的数据包，不用等到第二次数据，用这次接收到的是最新的数据,放弃上次接收到的完整或者分包的数据
                     {
-                        int startIndex = ReadStrTemp.IndexOf("5A3C");
+                        int startIndex = IndexOfAligned(ReadStrTemp, "5A3C");
                         ReadStrTemp = ReadStrTemp.Substring(startIndex);
-                        if (ReadStrTemp.Contains("DB"))
+                        if (LastIndexOfAligned(ReadStrTemp, "DB") >= 0)
                         {
-                            ReadStrTemp = ReadStrTemp.Substring(0, ReadStrTemp.LastIndexOf("DB") + 2);
+                            ReadStrTemp = ReadStrTemp.Substring(0, LastIndexOfAligned(ReadStrTemp, "DB") + 2);
                             readData = ReadStrTemp;
                             Log.SaveLogByBusiness("数据超时后获取串口完整数据包串口返回:" + ReadStrTemp);
                             SerialPort.DiscardInBuffer();
@@ -247,6 +247,35 @@ namespace DrasaRia.Pay.GZXFJBLL
             {
                 SerialPort.DiscardInBuffer();
             }
+        }
+
+        internal static int IndexOfAligned(string s, string value)
+        {
+            for (int i = 0; i + value.Length <= s.Length; i += 2)
+            {
+                if (string.CompareOrdinal(s, i, value, 0, value.Length) == 0)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        private static int LastIndexOfAligned(string s, string value)
+        {
+            int i = s.Length - value.Length;
+            if (i % 2 != 0)
+            {
+                i--;
+            }
+            for (; i >= 0; i -= 2)
+            {
+                if (string.CompareOrdinal(s, i, value, 0, value.Length) == 0)
+                {
+                    return i;
+                }
+            }
+            return -1;
         }
 
 

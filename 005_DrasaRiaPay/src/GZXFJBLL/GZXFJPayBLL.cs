@@ -621,9 +621,9 @@ namespace DrasaRia.Pay.GZXFJBLL
                     isovertime = false;
                     return false;
                 }
-                if(Str.Contains("5A3C") && Str.Length >= 54)
+                if(GZXFJHelper.IndexOfAligned(Str, "5A3C") >= 0 && Str.Length >= 54)
                 {
-                    int Count = Str.IndexOf("5A3C");
+                    int Count = GZXFJHelper.IndexOfAligned(Str, "5A3C");
                     Str = Str.Substring(Count);
                     isovertime = false;
                 }
