@@ -78,14 +78,14 @@ namespace DrasaRia.Pay.GZXFJBLL
         public bool isWriteConfirmCmd = false;
 
         /// <summary>
-        /// Keeps the packet number in 0 to 256; from 256 it drops to 0 instead of going up, so the
-        /// sequence runs 255, 256, 0, 1.
+        /// Keeps the packet number in 0 to 255; from 255 it drops to 0 instead of going up, so the
+        /// sequence runs 254, 255, 0, 1.
         /// </summary>
         private void ForPackgeCount()
         {
-            // Convert.ToByte on the counter throws at 256, so a command built while the counter
-            // holds 256 fails with an OverflowException.
-            if (PackageCount >= 256)
+            // Convert.ToByte on the counter throws at 256, so the counter wraps before it can
+            // reach that value.
+            if (PackageCount >= 255)
             {
                 PackageCount = 0;
                 return;
@@ -244,7 +244,11 @@ namespace DrasaRia.Pay.GZXFJBLL
 
                     }
 
-                    if (RetrunCode == "01")
+                    if (RetrunCode == "00")
+                    {
+                        status = true;
+                    }
+                    else if (RetrunCode == "01")
                     {
                         status = false;
                         Meg = "消费机消费失败";
