@@ -154,17 +154,27 @@ namespace DrasaRia.Pay.HFTXBLL
 
             // ToByteArrayUnsigned drops BigInteger's leading sign byte, because the XML format
             // needs unsigned big-endian values.
+            var modulusBytes = eggPrivateKeyParam.Modulus.ToByteArrayUnsigned();
+            var halfLength = (modulusBytes.Length + 1) / 2;
             var result = string.Format("<RSAKeyValue><Modulus>{0}</Modulus><Exponent>{1}</Exponent><P>{2}</P><Q>{3}</Q><DP>{4}</DP><DQ>{5}</DQ><InverseQ>{6}</InverseQ><D>{7}</D></RSAKeyValue>",
-               Convert.ToBase64String(eggPrivateKeyParam.Modulus.ToByteArrayUnsigned()),
+               Convert.ToBase64String(modulusBytes),
                Convert.ToBase64String(eggPrivateKeyParam.PublicExponent.ToByteArrayUnsigned()),
-               Convert.ToBase64String(eggPrivateKeyParam.P.ToByteArrayUnsigned()),
-               Convert.ToBase64String(eggPrivateKeyParam.Q.ToByteArrayUnsigned()),
-               Convert.ToBase64String(eggPrivateKeyParam.DP.ToByteArrayUnsigned()),
-               Convert.ToBase64String(eggPrivateKeyParam.DQ.ToByteArrayUnsigned()),
-               Convert.ToBase64String(eggPrivateKeyParam.QInv.ToByteArrayUnsigned()),
-               Convert.ToBase64String(eggPrivateKeyParam.Exponent.ToByteArrayUnsigned()));
+               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.P.ToByteArrayUnsigned(), halfLength)),
+               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.Q.ToByteArrayUnsigned(), halfLength)),
+               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.DP.ToByteArrayUnsigned(), halfLength)),
+               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.DQ.ToByteArrayUnsigned(), halfLength)),
+               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.QInv.ToByteArrayUnsigned(), halfLength)),
+               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.Exponent.ToByteArrayUnsigned(), modulusBytes.Length)));
 
             return result;
+        }
+
+        private static byte[] PadLeft(byte[] value, int length)
+        {
+            if (value.Length >= length) return value;
+            var padded = new byte[length];
+            Buffer.BlockCopy(value, 0, padded, length - value.Length, value.Length);
+            return padded;
         }
         /// <summary>
         /// 排序json

@@ -188,12 +188,12 @@ namespace DrasaRia.Pay.KDBBLL
             return string.Format("<RSAKeyValue><Modulus>{0}</Modulus><Exponent>{1}</Exponent><P>{2}</P><Q>{3}</Q><DP>{4}</DP><DQ>{5}</DQ><InverseQ>{6}</InverseQ><D>{7}</D></RSAKeyValue>",
                 Convert.ToBase64String((privateKeyParam.Modulus.ToByteArrayUnsigned())),
                 Convert.ToBase64String((privateKeyParam.PublicExponent.ToByteArrayUnsigned())),
-                Convert.ToBase64String((privateKeyParam.P.ToByteArrayUnsigned())),
-                Convert.ToBase64String((privateKeyParam.Q.ToByteArrayUnsigned())),
-                Convert.ToBase64String((privateKeyParam.DP.ToByteArrayUnsigned())),
-                Convert.ToBase64String((privateKeyParam.DQ.ToByteArrayUnsigned())),
-                Convert.ToBase64String((privateKeyParam.QInv.ToByteArrayUnsigned())),
-                Convert.ToBase64String((privateKeyParam.Exponent.ToByteArrayUnsigned())));
+                Convert.ToBase64String((Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyParam.Modulus.BitLength + 15) / 16, privateKeyParam.P))),
+                Convert.ToBase64String((Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyParam.Modulus.BitLength + 15) / 16, privateKeyParam.Q))),
+                Convert.ToBase64String((Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyParam.Modulus.BitLength + 15) / 16, privateKeyParam.DP))),
+                Convert.ToBase64String((Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyParam.Modulus.BitLength + 15) / 16, privateKeyParam.DQ))),
+                Convert.ToBase64String((Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyParam.Modulus.BitLength + 15) / 16, privateKeyParam.QInv))),
+                Convert.ToBase64String((Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyParam.Modulus.BitLength + 7) / 8, privateKeyParam.Exponent))));
         }
 
 

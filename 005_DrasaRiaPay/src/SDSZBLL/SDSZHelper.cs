@@ -248,12 +248,12 @@ namespace DrasaRia.Pay.SDSZBLL
             return string.Format("<RSAKeyValue><Modulus>{0}</Modulus><Exponent>{1}</Exponent><P>{2}</P><Q>{3}</Q><DP>{4}</DP><DQ>{5}</DQ><InverseQ>{6}</InverseQ><D>{7}</D></RSAKeyValue>",
                 Convert.ToBase64String(privateKeyBlocInfo.Modulus.ToByteArrayUnsigned()),
                 Convert.ToBase64String(privateKeyBlocInfo.PublicExponent.ToByteArrayUnsigned()),
-                Convert.ToBase64String(privateKeyBlocInfo.P.ToByteArrayUnsigned()),
-                Convert.ToBase64String(privateKeyBlocInfo.Q.ToByteArrayUnsigned()),
-                Convert.ToBase64String(privateKeyBlocInfo.DP.ToByteArrayUnsigned()),
-                Convert.ToBase64String(privateKeyBlocInfo.DQ.ToByteArrayUnsigned()),
-                Convert.ToBase64String(privateKeyBlocInfo.QInv.ToByteArrayUnsigned()),
-                Convert.ToBase64String(privateKeyBlocInfo.Exponent.ToByteArrayUnsigned()));
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyBlocInfo.Modulus.BitLength + 15) / 16, privateKeyBlocInfo.P)),
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyBlocInfo.Modulus.BitLength + 15) / 16, privateKeyBlocInfo.Q)),
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyBlocInfo.Modulus.BitLength + 15) / 16, privateKeyBlocInfo.DP)),
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyBlocInfo.Modulus.BitLength + 15) / 16, privateKeyBlocInfo.DQ)),
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyBlocInfo.Modulus.BitLength + 15) / 16, privateKeyBlocInfo.QInv)),
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKeyBlocInfo.Modulus.BitLength + 7) / 8, privateKeyBlocInfo.Exponent)));
         }
 
         /// <summary>

@@ -267,12 +267,12 @@ namespace DrasaRia.Pay.WFTBLL
             return string.Format("<RSAKeyValue><Modulus>{0}</Modulus><Exponent>{1}</Exponent><P>{2}</P><Q>{3}</Q><DP>{4}</DP><DQ>{5}</DQ><InverseQ>{6}</InverseQ><D>{7}</D></RSAKeyValue>",
                 Convert.ToBase64String(keyPair.Modulus.ToByteArrayUnsigned()),
                 Convert.ToBase64String(keyPair.PublicExponent.ToByteArrayUnsigned()),
-                Convert.ToBase64String(keyPair.P.ToByteArrayUnsigned()),
-                Convert.ToBase64String(keyPair.Q.ToByteArrayUnsigned()),
-                Convert.ToBase64String(keyPair.DP.ToByteArrayUnsigned()),
-                Convert.ToBase64String(keyPair.DQ.ToByteArrayUnsigned()),
-                Convert.ToBase64String(keyPair.QInv.ToByteArrayUnsigned()),
-                Convert.ToBase64String(keyPair.Exponent.ToByteArrayUnsigned()));
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((keyPair.Modulus.BitLength + 15) / 16, keyPair.P)),
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((keyPair.Modulus.BitLength + 15) / 16, keyPair.Q)),
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((keyPair.Modulus.BitLength + 15) / 16, keyPair.DP)),
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((keyPair.Modulus.BitLength + 15) / 16, keyPair.DQ)),
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((keyPair.Modulus.BitLength + 15) / 16, keyPair.QInv)),
+                Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((keyPair.Modulus.BitLength + 7) / 8, keyPair.Exponent)));
         }
         #endregion
     }

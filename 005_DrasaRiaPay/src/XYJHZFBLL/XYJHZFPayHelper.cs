@@ -451,12 +451,12 @@ namespace DrasaRia.Pay.XYJHZFBLL
             return string.Format("<RSAKeyValue><Modulus>{0}</Modulus><Exponent>{1}</Exponent><P>{2}</P><Q>{3}</Q><DP>{4}</DP><DQ>{5}</DQ><InverseQ>{6}</InverseQ><D>{7}</D></RSAKeyValue>",
                    Convert.ToBase64String(privateKey.Modulus.ToByteArrayUnsigned()),
                    Convert.ToBase64String(privateKey.PublicExponent.ToByteArrayUnsigned()),
-                   Convert.ToBase64String(privateKey.P.ToByteArrayUnsigned()),
-                   Convert.ToBase64String(privateKey.Q.ToByteArrayUnsigned()),
-                   Convert.ToBase64String(privateKey.DP.ToByteArrayUnsigned()),
-                   Convert.ToBase64String(privateKey.DQ.ToByteArrayUnsigned()),
-                   Convert.ToBase64String(privateKey.QInv.ToByteArrayUnsigned()),
-                   Convert.ToBase64String(privateKey.Exponent.ToByteArrayUnsigned()));
+                   Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKey.Modulus.BitLength + 15) / 16, privateKey.P)),
+                   Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKey.Modulus.BitLength + 15) / 16, privateKey.Q)),
+                   Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKey.Modulus.BitLength + 15) / 16, privateKey.DP)),
+                   Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKey.Modulus.BitLength + 15) / 16, privateKey.DQ)),
+                   Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKey.Modulus.BitLength + 15) / 16, privateKey.QInv)),
+                   Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray((privateKey.Modulus.BitLength + 7) / 8, privateKey.Exponent)));
         }
         #endregion
     }
