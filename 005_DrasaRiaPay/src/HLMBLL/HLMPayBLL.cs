@@ -329,7 +329,7 @@ namespace DrasaRia.Pay.HLMBLL
                 string strdata = JsonConvert.SerializeObject(new
                 {
                     req_seq_id = refundApply.RefundOrderID,
-                    req_date = DateTime.Now.ToString("yyyyMMdd"),
+                    req_date = string.IsNullOrEmpty(refundApply.RefundTime) ? DateTime.Now.ToString("yyyyMMdd") : refundApply.RefundTime.Substring(0, 8),
                     sys_id = strappID,
                     huifu_id = strmchId
                 });
