@@ -79,17 +79,17 @@ namespace DrasaRia.Pay.HNNXBLL
 
                     StringBuilder sb = new StringBuilder();
                     var index = 0;
-                    // Keys and values are written as-is, without URL encoding, so a value
-                    // containing '&' or '=' changes the parsed form.
+                    // Keys and values are URL-encoded, so a value containing '&' or '=' keeps
+                    // the parsed form intact.
                     foreach (var item in map)
                     {
                         if (index > 0)
                         {
-                            sb.AppendFormat("&{0}={1}", item.Key, item.Value);
+                            sb.AppendFormat("&{0}={1}", WebUtility.UrlEncode(item.Key), WebUtility.UrlEncode(item.Value));
                         }
                         else
                         {
-                            sb.AppendFormat("{0}={1}", item.Key, item.Value);
+                            sb.AppendFormat("{0}={1}", WebUtility.UrlEncode(item.Key), WebUtility.UrlEncode(item.Value));
                         }
                         index++;
                     }
