@@ -126,7 +126,7 @@ namespace DrasaRia.Pay.JFYKTBLL
                 string PostURLParam = string.Format("{0}/{1}", URL, "api/external/jf/GetTradeRecordPageList");
 
                 JObject jObject = new JObject();
-                jObject.Add(new JProperty("ThirdUserId", string.Empty));
+                jObject.Add(new JProperty("ThirdUserId", (ThirdUserId ?? string.Empty).Trim()));
 
                 jObject.Add(new JProperty("BeginTime", BeginTime.Trim()));
 
