@@ -97,7 +97,7 @@ namespace DrasaRia.Pay.JLJHBLL
                     param.Add("terminal_time", DateTime.Now.ToString("yyyyMMddHHmmss"));
                     param.Add("pay_trace", out_trade_no.Trim());
                     param.Add("pay_time", pay_time.Trim());
-                    param.Add("out_trade_no", querypayMaster.QueryOrderId);
+                    param.Add("out_trade_no", querypayMaster.QueryOrderId ?? String.Empty);
                     //参加排序的字段
                     string paramSrc = JLJHHelper.getParamSrc(param).Trim();
                     //终端秘钥 登录密码
