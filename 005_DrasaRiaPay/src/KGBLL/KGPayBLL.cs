@@ -64,7 +64,7 @@ namespace DrasaRia.Pay.KGBLL
                 byte[] payData = Encoding.UTF8.GetBytes(postStr);
                 string resqlToYun = KGHelper.httpPost(postUrl, payData);
 
-                Log.SaveLogOnlinePay(string.Format("卡购解密交易key返回参数:{0}", resqlToYun));
+                Log.SaveLogOnlinePay(string.Format("卡购解密交易key返回参数:{0}", DESHelper.AesEncrypt(resqlToYun)));
                 return resqlToYun;
 
 
