@@ -91,8 +91,9 @@ namespace DrasaRia.Pay.KLZFBLL
         }
 
         /// <summary>
-        /// Returns null on any exception, including missing config or a failed HTTP call. The
-        /// failure is only logged.
+        /// Returns null on any exception, such as missing config; the failure is only logged.
+        /// Once posted, an empty or unreadable reply (the HTTP call timed out or dropped, which
+        /// httpPostTask turns into "") yields the uncertain code so the order gets queried.
         /// </summary>
         public static ReturnKLZFPayMaster KLZFmicro_pay(PayMaster payMaster)
         {
@@ -154,8 +155,11 @@ namespace DrasaRia.Pay.KLZFBLL
 
                 Log.SaveLogOnlinePay(string.Format("调卡联支付被扫支付接口参数:{0}", ret));
                 JsonFile<ReturnKLZFPayMaster> jf = new JsonFile<ReturnKLZFPayMaster>();
-                // Returns whatever GetInstanceByStr produces for the reply text.
-                return jf.GetInstanceByStr(ret);
+                return jf.GetInstanceByStr(ret) ?? new ReturnKLZFPayMaster
+                {
+                    return_code = KLZFCode.KLZFCode999999,
+                    return_msg = "未获取到支付返回信息"
+                };
             }
             catch (Exception ex)
             {
