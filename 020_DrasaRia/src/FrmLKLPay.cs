@@ -215,7 +215,7 @@ namespace DrasaRia
                 {
                     //预下单金额 （1元=100）
                     int payMoney = Convert.ToInt32(payValue * 100);
-                    uint executeValue = DllAdapter.TransCodeConsume(payMoney.ToString(), this.strPayTypeCode, txtPayCode.Text.Trim(), G_TransId, PayRemark, ref sb);
+                    uint executeValue = DllAdapter.TransCodeConsume(payMoney.ToString(), this.strPayTypeCode, txtPayCode.Text.Trim(), G_TransId, PayRemark, sb);
 
                     // The reply is parsed before the result code is checked, so transNo, batchNo
                     // and refNo from this first call are available to every branch, including the
@@ -265,7 +265,7 @@ namespace DrasaRia
 
                             StringBuilder sb2 = new StringBuilder(bufSize);
 
-                            uint executeValue2 = DllAdapter.TransCodeQuery(this.TransNo, this.batchNo, string.Empty, ref sb2);
+                            uint executeValue2 = DllAdapter.TransCodeQuery(this.TransNo, this.batchNo, string.Empty, sb2);
                             if (executeValue2 == 0)
                             {
                                 second = 1; PaySuccess = true;
@@ -349,7 +349,7 @@ namespace DrasaRia
 
                             StringBuilder sb4 = new StringBuilder(bufSize);
 
-                            uint executeValue2 = DllAdapter.TransCodeQuery(this.TransNo, this.batchNo, string.Empty, ref sb4);
+                            uint executeValue2 = DllAdapter.TransCodeQuery(this.TransNo, this.batchNo, string.Empty, sb4);
                             if (executeValue2 == 0)
                             {
                                 second = 1; PaySuccess = true;
@@ -481,7 +481,7 @@ namespace DrasaRia
             {
                 // The query uses TransNo and batchNo left by the last pay attempt. They are empty
                 // if no reply gave them, e.g. when pay was never pressed.
-                uint executeValue = DllAdapter.TransCodeQuery(this.TransNo, this.batchNo, string.Empty, ref sb);
+                uint executeValue = DllAdapter.TransCodeQuery(this.TransNo, this.batchNo, string.Empty, sb);
                 if (executeValue == 0)
                 {
                     Log.SaveLogOnlinePay(string.Format("拉卡拉通过订单查询完成订单支付,支付金额:{0},支付渠道:{1},订单号:{2},付款二维码:{3}", txtPayValue.Text.Trim(),

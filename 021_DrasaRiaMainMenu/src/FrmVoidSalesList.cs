@@ -623,7 +623,7 @@ namespace DrasaRia.MainMenu
                                 // The card payment is reversed only after the cloud check has
                                 // passed. A non-zero return leaves the sale in place, because
                                 // ExecuteLocalMethod is then skipped.
-                                UInt32 iRet = DllAdapter.TransCodeRevoke(hsTransCode, lklPosRefNo, ref pTranscationRes);
+                                UInt32 iRet = DllAdapter.TransCodeRevoke(hsTransCode, lklPosRefNo, pTranscationRes);
                                 if (iRet == 0)
                                 {
                                     //销售退货
@@ -652,7 +652,7 @@ namespace DrasaRia.MainMenu
                             #region 撤销支付
                             // Same order as the credit branch: reverse the payment first, and void
                             // the sale locally only when the reversal returns 0.
-                            UInt32 iRet = DllAdapter.TransCodeRevoke(hsTransCode, lklPosRefNo, ref pTranscationRes);
+                            UInt32 iRet = DllAdapter.TransCodeRevoke(hsTransCode, lklPosRefNo, pTranscationRes);
                             if (iRet == 0)
                             {
                                 //销售退货
