@@ -512,9 +512,9 @@ namespace DrasaRia.Pay.LTFBLL
 
                 Log.SaveLogOnlinePay($"调联富通支付接口请求参数:{DESHelper.AesEncrypt(reqStr)},支付通道:{SginType},请求地址:{URL}");
                 string res = string.Empty;
-                // Here "1" selects HttpPost and any other value selects RestSharp, which is the
-                // reverse mapping of the other methods.
-                if (string.Compare(SginType, "1", true) == 0)
+                // Here "0" selects HttpPost and any other value selects RestSharp, the same
+                // mapping as the other methods.
+                if (string.Compare(SginType, "0", true) == 0)
                 {
                     res = LTFPayHelper.HttpPost(url, System.Text.Encoding.UTF8.GetBytes(reqStr));
                 }
