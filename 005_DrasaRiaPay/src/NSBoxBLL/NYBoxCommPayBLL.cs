@@ -60,7 +60,7 @@ namespace DrasaRia.Pay.NSBoxBLL
                     #region 贵州农行
                     System.Text.StringBuilder sbOrderNum = new System.Text.StringBuilder(30);
                     System.Text.StringBuilder sbBankOrder = new System.Text.StringBuilder(128);
-                    System.Text.StringBuilder sbCardNum = new System.Text.StringBuilder(18);
+                    System.Text.StringBuilder sbCardNum = new System.Text.StringBuilder(30);
                     System.Text.StringBuilder sbMerchantID = new System.Text.StringBuilder(32);
                     System.Text.StringBuilder sbPayTime = new System.Text.StringBuilder(32);
                     System.Text.StringBuilder sbPayWay = new System.Text.StringBuilder(32);
