@@ -154,7 +154,7 @@ namespace DrasaRia.Pay.RSABLL
         /// <summary>
         /// Builds "key=value&amp;..." in ordinal key order from trimmed values and skips empty
         /// ones. For example, {version:"1.0", orgId:"A", sign:""} gives "orgId=A&amp;version=1.0".
-        /// A null value throws on Trim, which is caught, and the method returns null.
+        /// A null value is skipped like an empty one.
         /// </summary>
         public static string getParamSrc(Dictionary<string, string> paramsMap)
         {
@@ -168,7 +168,7 @@ namespace DrasaRia.Pay.RSABLL
                 StringBuilder stringBuilder = new StringBuilder();
                 foreach (string key in array)
                 {
-                    string value = paramsMap[key].Trim();
+                    string value = paramsMap[key]?.Trim();
                     if (value != null && !string.IsNullOrEmpty(value))
                         stringBuilder.Append(key + "=" + value + "&");
                 }
