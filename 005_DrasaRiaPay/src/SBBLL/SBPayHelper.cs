@@ -107,12 +107,13 @@ namespace DrasaRia.Pay.SBBLL
             // fails every time waits 4 × 5 = 20 s and then returns an empty string.
             for (int i = 1; i <= retries; i++)
             {
+                HttpWebRequest request = null;
                 try
                 {
                     // SecurityProtocol is process-wide and is set on every attempt, so it also
                     // governs later httpPost calls whenever ValidSSL is not "0".
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; // 强制使用 TLS 1.2
-                    var request = WebRequest.Create(url) as HttpWebRequest;
+                    request = WebRequest.Create(url) as HttpWebRequest;
                     request.KeepAlive = false;
                     request.Method = "POST";
                     request.ContentType = "application/json; charset=UTF-8";
@@ -143,6 +144,15 @@ namespace DrasaRia.Pay.SBBLL
                 }
                 catch (Exception ex)
                 {
+                    var webEx = ex as WebException;
+                    if (webEx != null && webEx.Response != null)
+                    {
+                        webEx.Response.Close();
+                    }
+                    if (request != null)
+                    {
+                        request.Abort();
+                    }
                     // The delay comes before logging, so each failure is written to the log about
                     // 5 s after it happened.
                     await Task.Delay(5000); // 等待5秒后重试
