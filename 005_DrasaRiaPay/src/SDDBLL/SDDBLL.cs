@@ -89,8 +89,7 @@ namespace DrasaRia.Pay.SDDBLL
         /// <returns>{"signData":"j9IBy8ICgr6oRRQlBeLRQZYqPTFk92EJGIv4h4gygSLdr9Z1hMiKdLtXEIg1WyLAK8PvlRNKX5LfSwaLn7gfN4MSCsIj/Fk0/86tBxFNRSuD9fYIsxEz6I3BMMQgkIuFKjhs2E4hHCpXx3FlNO4Y8IW3dOT1r/tV3kwL54rxuvzWdDvDRTyp6+KwmO7iV5SwGpVOnym0MA42QRxf3LCqXGYb0oKtnaYSmCcNXCzjAuOr5uVtA2mY1jmICUo/tjZU3SXmCFmYNl/GDGJuD+Xj+nUV6vLSIoJsQDO4QVmyuVw6Tl6wPY2AI/RtahRXIzKjsU70hPSyZI1ssO08k2Gv5uEvawgTO89O6iqaOkQ96waLfrZ2amVVVqgJe5E/AeZz8orjpTgVTr6b8bUvDtyBY2iI5/v9aphf1rSeSa0eNL8dDOmL7ZdBf3Q0p3Cp/pY3TnyiuMxzrGzZ7Q\"}</returns>
         public static string httpPost(string url, Dictionary<String, String> map)
         {
-            // Form-encoded POST. Keys and values are written as they are, without URL encoding, so
-            // a value containing & or = changes how the provider splits the fields.
+            // Form-encoded POST. Keys and values are URL encoded before they are written.
             HttpWebRequest request = null;
             try
             {
@@ -106,11 +105,11 @@ namespace DrasaRia.Pay.SDDBLL
                     //判断是否为第一次
                     if (pos > 0)
                     {
-                        paraUrlCoded.AppendFormat("&{0}={1}", pair.Key, pair.Value);
+                        paraUrlCoded.AppendFormat("&{0}={1}", WebUtility.UrlEncode(pair.Key), WebUtility.UrlEncode(pair.Value));
                     }
                     else
                     {
-                        paraUrlCoded.AppendFormat("{0}={1}", pair.Key, pair.Value);
+                        paraUrlCoded.AppendFormat("{0}={1}", WebUtility.UrlEncode(pair.Key), WebUtility.UrlEncode(pair.Value));
                     }
                     pos++;
                 }
@@ -206,8 +205,7 @@ namespace DrasaRia.Pay.SDDBLL
         {
             // Builds the text to sign. Keys are sorted ordinally, and only the values are
             // concatenated, with no separators; empty values are skipped. For example, {b:"2", a:"
-            // 1 ", c:""} gives "12". A null value throws on Trim, and the method then returns
-            // null.
+            // 1 ", c:""} gives "12". Null values are skipped as well.
             try
             {
                 string[] keyArray = paramsMap.Keys.ToArray();
@@ -217,7 +215,7 @@ namespace DrasaRia.Pay.SDDBLL
                 StringBuilder sb = new StringBuilder();
                 foreach (string k in keyArray)
                 {
-                    string v = paramsMap[k].Trim();
+                    string v = paramsMap[k]?.Trim();
 
                     if (v != null && !string.IsNullOrEmpty(v))
                         sb.Append(v);
