@@ -1,6 +1,8 @@
 using DrasaRia.API;
 using DrasaRia.Pay.CommBLL;
+using DrasaRia.Pay.SDSZBLL;
 using DrasaRia.SysManage.Entity;
+using Newtonsoft.Json.Linq;
 using System;
 using System.IO;
 using System.Net;
@@ -76,6 +78,31 @@ namespace DrasaRia.Tests
                 sdk.AiClient = engine;
             }
             Assert.Equal(activated, result);
+        }
+
+        [Fact]
+        public void APalmPaymentAndItsRefundAskForTheOrdersAmountNotOneFen()
+        {
+            string gateway = SDSZAPI.Post;
+            try
+            {
+                string paid = Serve("{}", url =>
+                {
+                    SDSZAPI.Post = url.TrimEnd('/');
+                    SDSZAPI.SDSZPay(new PayMaster { PayOrdNo = "90001", PayAmt = 12.34m, Define2 = "", Define8 = "14BF90001" });
+                });
+                Assert.Equal("1234", (string)JObject.Parse(paid)["totalAmount"]);
+                string refunded = Serve("{}", url =>
+                {
+                    SDSZAPI.Post = url.TrimEnd('/');
+                    new CommPayBLL().CommRefund(new RefundApplyMaster { PayWay = "SDSZ", ThirdOrderID = "90001", RefundOrderID = "R90001", RefundAmt = "3.5", Define3 = "14BF90001" });
+                });
+                Assert.Equal("350", (string)JObject.Parse(refunded)["refundAmount"]);
+            }
+            finally
+            {
+                SDSZAPI.Post = gateway;
+            }
         }
     }
 }

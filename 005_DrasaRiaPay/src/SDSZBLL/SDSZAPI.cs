@@ -67,8 +67,8 @@ namespace DrasaRia.Pay.SDSZBLL
             {
                 string strUrl = string.Format("{0}/iot-pay/palm/pay", Post);
                 // Converts yuan to fen. For example, 12.34 becomes 1234. Convert.ToInt32 rounds
-                // half to even, and amounts above int.MaxValue fen throw. This value is not placed
-                // in the request body.
+                // half to even, and amounts above int.MaxValue fen throw. This value is sent as
+                // totalAmount and satAmt.
                 string amt = Convert.ToInt32(payMaster.PayAmt * 100).ToString();
 
                 List<JObject> satInfo = new List<JObject>();
@@ -80,7 +80,7 @@ namespace DrasaRia.Pay.SDSZBLL
                     ["merId"] = "YOUR_SUB_MERCHANT_ID",
                     ["merName"] = "测试商户号6",
 					//分账金额
-                    ["satAmt"] = "1"
+                    ["satAmt"] = amt
                 
                 };
                 // The satInfo list is never read. vaFld builds its own JArray from jSatInfo.
@@ -105,7 +105,7 @@ namespace DrasaRia.Pay.SDSZBLL
                     ["tid"] = SDSZAPI.tid,
                     ["palmImgs"] = payMaster.Define2,
                     ["merOrderId"] = payMaster.PayOrdNo,
-                    ["totalAmount"] = "1",
+                    ["totalAmount"] = amt,
                     ["vaFld"] = vaFld
                 };
 
@@ -253,7 +253,7 @@ namespace DrasaRia.Pay.SDSZBLL
             {
                 string strUrl = string.Format("{0}/iot-pay/palm/refund", Post);
                 // Converts the refund amount from yuan to fen with the same rounding as the
-                // payment. This value is not sent; refundAmount below is used instead.
+                // payment. This value is sent as refundAmount and refundAmt.
                 string refundAmount = Convert.ToInt32(DataParse.GetDecimal(refundApply.RefundAmt) * 100).ToString();
                 List<JObject> satInfo = new List<JObject>();
                 // This entry refers to the original order through Define3.
@@ -264,7 +264,7 @@ namespace DrasaRia.Pay.SDSZBLL
                     ["merId"] = "YOUR_SUB_MERCHANT_ID",
                     ["merName"] = "测试商户号6",
                    // 退款金额
-                    ["refundAmt"] = "1"
+                    ["refundAmt"] = refundAmount
                 };
 
              
@@ -287,7 +287,7 @@ namespace DrasaRia.Pay.SDSZBLL
                     ["mid"] = SDSZAPI.mid,
                     ["tid"] = SDSZAPI.tid,
                     ["merOrderId"] = refundApply.ThirdOrderID,
-                    ["refundAmount"] = "1"
+                    ["refundAmount"] = refundAmount
                 };
                 // Appends the current milliseconds (000 to 999) so that a resubmitted refund gets
                 // a new id. The id sent therefore differs from RefundOrderID, which
