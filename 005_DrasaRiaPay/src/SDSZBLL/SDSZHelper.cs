@@ -119,10 +119,11 @@ namespace DrasaRia.Pay.SDSZBLL
         public static Image BytesToBitmapExtend(Byte[] Bytes)
         {
             using (MemoryStream ms = new MemoryStream(Bytes))
+            using (Image img = Image.FromStream(ms))
             {
                 // Image.FromStream needs its stream kept open. This stream is disposed when the
-                // method returns.
-                return Image.FromStream(ms);
+                // method returns, so a copy that does not depend on it is returned.
+                return new Bitmap(img);
             }
         }
         /// <summary>
