@@ -176,7 +176,7 @@ namespace DrasaRia.Pay.SQBBLL
         /// <summary>
         /// 撤销失败，查询支付失败，需要进行撤销操作
         /// </summary>
-        public static readonly string SQBCANCEL_ABORT_SUCCESS = "CANCEL_IN_PROGRESS";
+        public static readonly string SQBCANCEL_ABORT_SUCCESS = "CANCEL_ABORT_SUCCESS";
         /// <summary>
         /// 撤销失败，查询支付失败，需要进行查询
         /// </summary>
