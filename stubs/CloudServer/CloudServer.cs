@@ -2018,7 +2018,7 @@ namespace DrasaRia.CloudServer
             DataTable order = string.IsNullOrEmpty(req.Value<string>("sn")) ? Query("SELECT * FROM cloud_pay_order WHERE storeId=@p0 AND clientSn=@p1", storeId, client)
                 : Query("SELECT * FROM cloud_pay_order WHERE storeId=@p0 AND sn=@p1", storeId, req.Value<string>("sn"));
             if (order.Rows.Count > 0) client = order.Rows[0]["clientSn"].ToString();
-            if (action == "payX")
+            if (action == "pay")
             {
                 if (order.Rows.Count > 0) return UpayFail("400", "CLIENT_SN_CONFLICT", "订单号重复");
                 long amount = long.Parse(req.Value<string>("total_amount"));

@@ -121,7 +121,7 @@ namespace DrasaRia.Pay.SQBBLL
                 // catch.
                 int payAmt = Convert.ToInt32(payMaster.PayAmt * 100);
 
-                String PayUrl = string.Format("{0}/{1}", URL, "upay/v2/payX");
+                String PayUrl = string.Format("{0}/{1}", URL, "upay/v2/pay");
                 JObject requestParams = new JObject()
                 {
                     { "terminal_sn", appendix },//收钱吧参数
