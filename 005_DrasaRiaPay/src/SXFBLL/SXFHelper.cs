@@ -79,7 +79,7 @@ namespace DrasaRia.Pay.SXFBLL
                 StringBuilder buf = new StringBuilder();
                 foreach (String key in keysperate)
                 {
-                    String value = paramsMap[key].Trim();
+                    String value = paramsMap[key] == null ? null : paramsMap[key].Trim();
                     if (value != null && !String.IsNullOrEmpty(value))
                     {
                         buf.Append(key + "=" + value + "&");
