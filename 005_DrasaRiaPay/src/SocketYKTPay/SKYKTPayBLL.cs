@@ -104,7 +104,15 @@ namespace DrasaRia.Pay.SocketYKTPay
                     Thread.Sleep(1);
                     int availableByte = serverSocket.Available;
                     if (availableByte == 0)
+                    {
+                        if (serverSocket.Poll(0, SelectMode.SelectRead) && serverSocket.Available == 0)
+                        {
+                            Log.SaveLogOnlinePay(string.Format("客户端[{0}]已经中断连接", serverSocket.RemoteEndPoint));
+                            serverSocket.Close();//关闭系统连接
+                            break;
+                        }
                         continue;
+                    }
                     byte[] earlyByte = new byte[availableByte];
                     serverSocket.Receive(earlyByte);//接受客户端返回信息
                     if (dictReturen != null && dictReturen.Count > 0)
