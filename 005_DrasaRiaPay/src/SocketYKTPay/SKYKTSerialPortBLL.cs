@@ -132,6 +132,7 @@ namespace DrasaRia.Pay.SocketYKTPay
                         listDict.Add("code", "99999");
                         listDict.Add("msg", string.Format("无法定位协议内容"));
                         Log.SaveLogOnlinePay(string.Format("接收客户端数据信息,信息内容:无法定位协议内容"));
+                        return listDict;
                     }
 
                     int dataLength = SKYKTHelper.Bytes2Int(buffer[4], buffer[5]);
@@ -144,6 +145,7 @@ namespace DrasaRia.Pay.SocketYKTPay
                         listDict.Add("code", "99998");
                         listDict.Add("msg", string.Format("数据长度有误"));
                         Log.SaveLogOnlinePay(string.Format("接收客户端数据信息,信息内容:数据长度有误"));
+                        return listDict;
                     }
                     // 命令
                     byte[] recCmdArray = buffer.Skip(6).Take(2).ToArray();
