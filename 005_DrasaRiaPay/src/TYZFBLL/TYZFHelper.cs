@@ -78,9 +78,9 @@ namespace DrasaRia.Pay.TYZFBLL
                 StringBuilder reqSB = new StringBuilder();
                 foreach (string key in keys)
                 {
-                    // Values are neither trimmed of null nor URL-encoded; a null value throws and
-                    // ends with a null return, and Base64 '+', '/' and '=' are sent as they are.
-                    string value = paramsMap[key].Trim();
+                    // Values are not checked for null but are URL-encoded; a null value throws and
+                    // ends with a null return, and Base64 '+', '/' and '=' are percent-encoded.
+                    string value = WebUtility.UrlEncode(paramsMap[key].Trim());
                     reqSB.Append(key + "=" + value + "&");
                 }
                 // Removes only the trailing separator; with an empty map the result is an empty
