@@ -1,6 +1,7 @@
 using DrasaRia.API;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.Pay.SDSZBLL;
+using DrasaRia.Pay.WFTZFBLL;
 using DrasaRia.SysManage.Entity;
 using Newtonsoft.Json.Linq;
 using System;
@@ -102,6 +103,28 @@ namespace DrasaRia.Tests
             finally
             {
                 SDSZAPI.Post = gateway;
+            }
+        }
+
+        [Fact]
+        public void ARefundsStatusIsAskedForByTheRefundsOwnNumber()
+        {
+            var config = APICommonData.WFTZFConfig;
+            string gateway = WFTZFPayBLL.PostUrl;
+            try
+            {
+                APICommonData.WFTZFConfig = new wp_store_payconfigMaster { mchId = "9001", sysServiceProviderId = "9002", appid = "9003", payStoreNo = "1" };
+                string sent = Serve("{}", url =>
+                {
+                    WFTZFPayBLL.PostUrl = url.TrimEnd('/');
+                    WFTZFPayBLL.WFTZFrefund_query(new RefundApplyMaster { PayWay = "WFTZF", ThirdOrderID = "T90001", RefundOrderID = "R90001", RefundAmt = "3.5" });
+                });
+                Assert.Equal("R90001", (string)JObject.Parse(sent)["refund_no"]);
+            }
+            finally
+            {
+                APICommonData.WFTZFConfig = config;
+                WFTZFPayBLL.PostUrl = gateway;
             }
         }
     }

@@ -247,9 +247,9 @@ namespace DrasaRia.Pay.WFTZFBLL
                 Dictionary<string, string> comPostData = new Dictionary<string, string>();
                 //获取公共数据
                 comPostData = Common();
-                // The refund query sends ThirdOrderID under refund_no, while the refund request
-                // sends RefundOrderID under that name.
-                comPostData.Add("refund_no", refundApply.ThirdOrderID);
+                // The refund query sends RefundOrderID under refund_no, as the refund request
+                // does.
+                comPostData.Add("refund_no", refundApply.RefundOrderID);
                 //签名
                 string sign = WFTZFHelper.MD5Encrypt(string.Format("{0}&key={1}", WFTZFHelper.getParamSrc(comPostData), key));
                 comPostData.Add("sign", sign);
