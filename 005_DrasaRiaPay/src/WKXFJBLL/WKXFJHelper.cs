@@ -184,11 +184,11 @@ namespace DrasaRia.Pay.WKXFJBLL
                     if (statusCode == "00")//成功
                     {
                         // The length is big-endian across indexes 5 and 6, so "00","1E" gives 30
-                        // data bytes and a full packet of 7 + 30 + 1 = 38 elements.
+                        // data bytes and a full packet of 8 + 30 + 1 = 39 elements.
                         string strDataLen = strArr[5] + strArr[6];//数据包的长度
                         int dataLen = Convert.ToInt32(strDataLen, 16);//数据包的长度
-                        //数据包的长度   = 0、1、2、3（0x5A + DataLen长度(2) + Command + Status 总共7） 、【数据包长度】、SUM字段个数（1）
-                        int packageDataLen = 7 + dataLen + 1;
+                        //数据包的长度   = 0、1、2、3（0x5A + DataLen长度(2) + Command + Status 总共8） 、【数据包长度】、SUM字段个数（1）
+                        int packageDataLen = 8 + dataLen + 1;
                         if (strArr.Length == packageDataLen)
                         {
                             return true;
