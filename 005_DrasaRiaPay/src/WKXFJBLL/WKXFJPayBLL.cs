@@ -198,19 +198,22 @@ namespace DrasaRia.Pay.WKXFJBLL
                     {
                         recsum = recsum + " " + base16;
                     }
-                    // Splitting on "5A" also splits a data byte that happens to be 5A. The last
-                    // fragment replaces the buffer only when it is longer than 52 characters
-                    // (about 18 spaced bytes), so short fragments keep the whole buffer.
+                    // A data byte can also be 5A, so each 5A position is tried from the last one
+                    // back; the buffer is cut there only when the rest is longer than 52
+                    // characters after the 5A and passes the Sum check, otherwise it is kept whole.
                     if (recsum.Contains("5A"))
                     {
-                        string[] sumArr = recsum.Split(new string[] { "5A" }, StringSplitOptions.RemoveEmptyEntries);
-                        if (sumArr.Length > 0)
+                        int start = recsum.LastIndexOf("5A", StringComparison.Ordinal);
+                        while (start >= 0)
                         {
                             //第5A最后一次的有效数据包长>52才是有效的数据包
-                            if (sumArr[sumArr.Length - 1].Length > 52)
+                            string candidate = recsum.Substring(start);
+                            if (candidate.Length > 54 && WKXFJHelper.SumVerification(candidate.Split(' ')))
                             {
-                                recsum = "5A" + sumArr[sumArr.Length - 1];
+                                recsum = candidate;
+                                break;
                             }
+                            start = start > 0 ? recsum.LastIndexOf("5A", start - 1, StringComparison.Ordinal) : -1;
                         }
                     }
                     string[] strNewArr = recsum.Split(' ');
