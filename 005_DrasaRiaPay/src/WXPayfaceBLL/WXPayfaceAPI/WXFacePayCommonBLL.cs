@@ -91,8 +91,9 @@ namespace DrasaRia.Pay.WXPayfaceBLL.WXPayfaceAPI
                             //微信刷脸支付
                             PayReturnMaster payReturnMaster = WXFacePay(wXpayFaceMaster);
                             //上报
-                            if (payReturnMaster != null && string.Compare(payReturnMaster.return_code, PayCode.PaySUCCESS, true) == 0 && WxpayFaceSDKBLL.UpdateWxpayfacePayResultExtend(PayCode.PaySUCCESS, returnFaceMaster.authinfo, wXpayFaceMaster.store_id, returnFaceMaster.appid.Trim(), returnFaceMaster.mch_id.Trim()))
+                            if (payReturnMaster != null && string.Compare(payReturnMaster.return_code, PayCode.PaySUCCESS, true) == 0)
                             {
+                                WxpayFaceSDKBLL.UpdateWxpayfacePayResultExtend(PayCode.PaySUCCESS, returnFaceMaster.authinfo, wXpayFaceMaster.store_id, returnFaceMaster.appid.Trim(), returnFaceMaster.mch_id.Trim());
                                 // transaction_id is the provider-side order id. For LFT it can be
                                 // the literal "代金券支付" label when no outTransactionId came back.
                                 returnPayMaster.transaction_id = payReturnMaster.ThreeOrderID;
@@ -533,8 +534,9 @@ namespace DrasaRia.Pay.WXPayfaceBLL.WXPayfaceAPI
             // "WECHAT" is the default channel. The YS paths overwrite it with their own channel
             // code before sending.
             payMaster.PayChannel = "WECHAT";
-            // DeviceNo takes store_id with no "8888" fallback, unlike the authinfo step.
-            payMaster.DeviceNo = wXpayFaceMaster.store_id.Trim();
+            // DeviceNo takes store_id, or an empty value when it is missing, with no "8888"
+            // fallback, unlike the authinfo step.
+            payMaster.DeviceNo = wXpayFaceMaster.store_id != null ? wXpayFaceMaster.store_id.Trim() : string.Empty;
             payMaster.StoreCode = wXpayFaceMaster.storeCode.Trim();
             // Paytime is local time in yyyyMMddHHmmss form, 14 digits.
             payMaster.Paytime = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -743,7 +745,7 @@ namespace DrasaRia.Pay.WXPayfaceBLL.WXPayfaceAPI
                     }
                     return returnPayMaster;
                 // As in GetFacePayParameter, "YS" is compared case-insensitively to ABFPayChannel.
-                // Every other value, including "FY", goes to LSFacepay here.
+                // "FY" goes to FYFaceMicropay and every other value goes to LSFacepay here.
                 case ePayWay.ABF:
                     string payChannel = DrasaRia.API.APICommonData.GetInstance().ABFPayChannel;
                     eRpayWay = ePayWay.YS;
@@ -763,6 +765,20 @@ namespace DrasaRia.Pay.WXPayfaceBLL.WXPayfaceAPI
                             returnPayMaster.return_code = returnYSMaster != null && returnYSMaster.ysepay_online_barcodepay_response != null && !string.IsNullOrEmpty(returnYSMaster.ysepay_online_barcodepay_response.code) ? returnYSMaster.ysepay_online_barcodepay_response.code : string.Empty;
                             var resultMessage = returnYSMaster != null && returnYSMaster.ysepay_online_barcodepay_response != null && !string.IsNullOrEmpty(returnYSMaster.ysepay_online_barcodepay_response.msg) ? returnYSMaster.ysepay_online_barcodepay_response.msg : string.Empty;
                             returnPayMaster.result_msg = resultMessage;
+                        }
+                    }
+                    else if (string.Compare(payChannel, ePayWay.FY.ToString(), true) == 0)
+                    {
+                        FYBLL.ReturnMaster abfFYMaster = FYPayBLL.FYFaceMicropay(payMaster);
+                        if (abfFYMaster != null && abfFYMaster.xml != null && abfFYMaster.xml.result_code != null && string.Compare(abfFYMaster.xml.result_code, FYERRORCode.FY000000.ToString(), true) == 0)
+                        {
+                            returnPayMaster.return_code = PayCode.PaySUCCESS;
+                            returnPayMaster.ThreeOrderID = abfFYMaster.xml.reserved_mchnt_order_no.ToString();
+                        }
+                        else
+                        {
+                            returnPayMaster.return_code = abfFYMaster != null && abfFYMaster.xml != null ? abfFYMaster.xml.result_code : string.Empty;
+                            returnPayMaster.return_msg = abfFYMaster != null && abfFYMaster.xml != null ? abfFYMaster.xml.result_msg : string.Empty;
                         }
                     }
                     else
