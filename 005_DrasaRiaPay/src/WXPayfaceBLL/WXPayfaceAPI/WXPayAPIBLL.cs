@@ -414,7 +414,10 @@ namespace DrasaRia.Pay.WXPayfaceBLL.WXPayfaceAPI
                 // Values are trimmed here, but the unsigned values placed in the XML are not, so a
                 // value with outer spaces is signed differently from how it is sent.
                 string pvalue = paramsMap[pkey].Trim();
-
+                if (pvalue.Length == 0)
+                {
+                    continue;
+                }
                 str.Append(pkey + "=" + pvalue + "&");
             }
             // Trimming '&' drops the trailing separator; for keys a=1 and b=2 the result is
