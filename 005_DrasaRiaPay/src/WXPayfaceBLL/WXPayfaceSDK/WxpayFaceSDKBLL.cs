@@ -195,8 +195,13 @@ namespace DrasaRia.Pay.WXPayfaceBLL.WXPayfaceSDK
             {
                 ReturnWxpayfaceauthinfoMaster model = new ReturnWxpayfaceauthinfoMaster();
 
-                // Left empty, so no extra fields are appended after authinfo.
+                // Carries the order number and amount, appended after authinfo when they are
+                // given; a call without them sends neither.
                 var extendparams = new StringBuilder();
+                if (!string.IsNullOrEmpty(out_trade_no) || !string.IsNullOrEmpty(total_fee))
+                {
+                    extendparams.Append(string.Format(",\"out_trade_no\":\"{0}\",\"total_fee\":\"{1}\"", out_trade_no, total_fee));
+                }
 
                 string _appid = appid.Trim();
                 string _mch_id = mch_id.Trim();
