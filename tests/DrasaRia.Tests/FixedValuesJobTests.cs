@@ -2,6 +2,7 @@ using DrasaRia.API;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.Pay.SDSZBLL;
 using DrasaRia.Pay.WFTZFBLL;
+using DrasaRia.Pay.WYFBLL;
 using DrasaRia.SysManage.Entity;
 using Newtonsoft.Json.Linq;
 using System;
@@ -125,6 +126,28 @@ namespace DrasaRia.Tests
             {
                 APICommonData.WFTZFConfig = config;
                 WFTZFPayBLL.PostUrl = gateway;
+            }
+        }
+
+        [Fact]
+        public void APaymentOfAThousandOrMoreSendsItsAmountAsAPlainDecimal()
+        {
+            var config = APICommonData.WYFConfig;
+            string gateway = WYFPayBLL.PostUrl;
+            try
+            {
+                APICommonData.WYFConfig = new wp_store_payconfigMaster { mchId = "9001", appid = "9002", signKey = "k", payStoreAuthToken = "001" };
+                string sent = Serve("{}", url =>
+                {
+                    WYFPayBLL.PostUrl = url.TrimEnd('/');
+                    WYFPayBLL.WYFmicroPay(new PayMaster { PayOrdNo = "90001", PayAmt = 1234.5m, PayAuthNo = "134567890123456789", StoreCode = "S0001", DeviceNo = "001" });
+                });
+                Assert.Equal("1234.50", (string)JObject.Parse(sent)["money"]);
+            }
+            finally
+            {
+                APICommonData.WYFConfig = config;
+                WYFPayBLL.PostUrl = gateway;
             }
         }
     }

@@ -5,6 +5,7 @@ using DrasaRia.TLog;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Net.Sockets;
 using System.Text;
 
@@ -45,9 +46,9 @@ namespace DrasaRia.Pay.WYFBLL
             {
                 string reqUrl = string.Format("{0}/microPay.do", PostUrl);//API地址组合URL
                 Dictionary<string, string> _PayMent = new Dictionary<string, string>(CommQest());
-                // "N2" uses the current culture and inserts group separators, so 1234.5 becomes
-                // "1,234.50" on a typical culture, not a plain decimal.
-                _PayMent["money"] = payMaster.PayAmt.ToString("N2");//支付的金额，一般从0.01元起。
+                // "0.00" with the invariant culture inserts no group separators, so 1234.5 becomes
+                // "1234.50", a plain decimal.
+                _PayMent["money"] = payMaster.PayAmt.ToString("0.00", CultureInfo.InvariantCulture);//支付的金额，一般从0.01元起。
                 _PayMent["order_id"] = payMaster.PayOrdNo;//商户生成的订单号。
                 _PayMent["auth_code"] = payMaster.PayAuthNo;//二维码扫描后所包含的信息。
                 _PayMent["goods_msg"] = payMaster.StoreCode + "-" + payMaster.DeviceNo;//商品描述。
