@@ -211,9 +211,9 @@ namespace DrasaRia.Pay.XFJBLL
         public static byte[] EncodeReq(double consumeAmt, string orderID)
         {
             double Amt = Math.Round(consumeAmt, 2);
-            // Amount is sent as a decimal string of hundredths: 12.34 gives "1234". Double
-            // arithmetic can yield values like "1233.9999999999998".
-            string strOrder = Convert.ToString((Amt * 100));
+            // Amount is sent as a decimal string of hundredths: 12.34 gives "1234". The product is
+            // rounded to a whole number before formatting.
+            string strOrder = Convert.ToString(Convert.ToInt64(Math.Round(Amt * 100)));
             TLog.Log.SaveLogOnlinePay(String.Format("发送给消费机本次消费金额:{0}", Amt));
 
             List<byte> byteList = new List<byte>();
