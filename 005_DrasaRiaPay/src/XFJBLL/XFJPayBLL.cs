@@ -103,6 +103,8 @@ namespace DrasaRia.Pay.XFJBLL
                 double targetAmt;
                 bool state;
                 XFJHelper.DecodeResp(resp.ToArray(), out targetCardNo, out targetAmt, out state);
+                cardNo = targetCardNo;
+                amt = targetAmt;
                 status = state;
                 if (ret == 0)
                 {
