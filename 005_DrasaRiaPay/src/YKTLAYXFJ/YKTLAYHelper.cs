@@ -184,6 +184,23 @@ namespace DrasaRia.Pay.YKTLAYXFJ
                                 }
                             }
                         }
+                        else if (!string.IsNullOrEmpty(SpData) && SpData.Contains("021E"))
+                        {
+                            // The rest of a frame whose header arrived in an earlier read is
+                            // joined to the fragment kept in SpData.
+                            SpData += receivedData;
+                            Log.SaveLogOnlinePay(string.Format("优卡特脸爱云消费机获取数据：{0}", receivedData));
+                            string resstr = SpData.Substring(SpData.IndexOf("021E"));
+                            if (resstr.Length > 68)
+                            {
+                                resstr = resstr.Substring(0, 68);
+                            }
+                            if (resstr.Length >= 6)
+                            {
+                                receiveStr = resstr;
+                                SerialPort.DiscardInBuffer();
+                            }
+                        }
 
                     }
                 }
