@@ -263,7 +263,14 @@ namespace DrasaRia.Pay.YSBLL
                 Log.SaveLogOnlinePay(string.Format("银盛支付证书无效"));
                 return string.Empty;
             }
-            return Sign(unSignContent, certificate);
+            try
+            {
+                return Sign(unSignContent, certificate);
+            }
+            finally
+            {
+                certificate.Reset();
+            }
         }
 
         /// <summary>  
@@ -333,9 +340,9 @@ namespace DrasaRia.Pay.YSBLL
         {
             try
             {
-                // MachineKeySet and PersistKeySet store the imported key in the machine key store,
-                // so the process needs write access to that store.
-                return new X509Certificate2(pfxFilePath, privatekeyPwd, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
+                // MachineKeySet stores the imported key in the machine key store while the
+                // certificate is held, so the process needs write access to that store.
+                return new X509Certificate2(pfxFilePath, privatekeyPwd, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.Exportable);
             }
             catch (Exception ex)
             {
