@@ -201,6 +201,7 @@ namespace DrasaRia.Common
                     uint Datatype = (uint)dataType;
                     TASSDKOnProgressEvent CallFunc = OnProgressEvent;
                     AclasSDK_WaitForTask(AclasSDK_ExecTaskA(deviceInfo.Addr, deviceInfo.Port, deviceInfo.ProtocolType, procType, Datatype, fileName, CallFunc, null));
+                    GC.KeepAlive(CallFunc);
                 }
                 catch (Exception ex)
                 {
@@ -220,6 +221,7 @@ namespace DrasaRia.Common
                 uint Datatype = (uint)dataType;
                 TASSDKOnProgressEvent CallFunc = OnProgressEvent;
                 AclasSDK_WaitForTask(AclasSDK_ExecTaskA(deviceInfo.Addr, deviceInfo.Port, deviceInfo.ProtocolType, procType, Datatype, fileName, CallFunc, null));
+                GC.KeepAlive(CallFunc);
             }
             catch (Exception ex)
             {
