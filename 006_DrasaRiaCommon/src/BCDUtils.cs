@@ -88,7 +88,7 @@ namespace DrasaRia.Common
         /// <returns></returns>
         public static uint U32Double2BCD(double value, int digital)
         {
-            string SValue = System.Convert.ToString(value * System.Math.Pow(10, digital));
+            string SValue = System.Math.Round(value * System.Math.Pow(10, digital)).ToString("0", System.Globalization.CultureInfo.InvariantCulture);
 
             if (SValue.Length < 8)
             {
@@ -172,7 +172,7 @@ namespace DrasaRia.Common
         /// <returns></returns>
         public static ushort U16Double2BCD(double value, int digital)
         {
-            string SValue = System.Convert.ToString(value * System.Math.Pow(10, digital));
+            string SValue = System.Math.Round(value * System.Math.Pow(10, digital)).ToString("0", System.Globalization.CultureInfo.InvariantCulture);
 
             if (SValue.Length < 4)
             {
