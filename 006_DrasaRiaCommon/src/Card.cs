@@ -139,9 +139,9 @@ namespace DrasaRia.Common
                 return resultMaster;
             }
             resultMaster.IsSusses = true;
-            // Takes exactly 32 characters, so the version text is padded or trimmed to the buffer
-            // capacity.
-            resultMaster.Result = "设备版本信息: " + buffer.ToString(0, 32);
+            // Takes the returned version text, which is at most the buffer capacity of 32
+            // characters.
+            resultMaster.Result = "设备版本信息: " + buffer.ToString();
             return resultMaster;
         }
         #endregion
@@ -472,6 +472,12 @@ namespace DrasaRia.Common
             else
             {
                 var pass_key1 = key1;
+                if (string.IsNullOrEmpty(pass_key1) || pass_key1.Length < 6)
+                {
+                    resultMaster.IsSusses = false;
+                    resultMaster.Result = "身份验证失败(密文错误)!";
+                    return resultMaster;
+                }
                 var passArr = Encoding.ASCII.GetBytes(pass_key1);
                 resultMaster = ChangeCardPass("key1", passArr);
             }
@@ -534,6 +540,12 @@ namespace DrasaRia.Common
             else
             {
                 var pass_key2 = key2;
+                if (string.IsNullOrEmpty(pass_key2) || pass_key2.Length < 6)
+                {
+                    resultMaster.IsSusses = false;
+                    resultMaster.Result = "身份验证失败(密文错误)!";
+                    return resultMaster;
+                }
                 var passArr = Encoding.ASCII.GetBytes(pass_key2);
                 resultMaster = ChangeCardPass("key2", passArr);
             }
@@ -596,6 +608,12 @@ namespace DrasaRia.Common
             else
             {
                 var pass_key3 = key3;
+                if (string.IsNullOrEmpty(pass_key3) || pass_key3.Length < 6)
+                {
+                    resultMaster.IsSusses = false;
+                    resultMaster.Result = "身份验证失败(密文错误)!";
+                    return resultMaster;
+                }
                 var passArr = Encoding.ASCII.GetBytes(pass_key3);
                 resultMaster = ChangeCardPass("key3", passArr);
             }
@@ -1217,7 +1235,7 @@ namespace DrasaRia.Common
                 {
                     string n = "";
                     // The serial is written as hex without leading zeros, so the string can have
-                    // odd length, and then the reversal leaves it unchanged.
+                    // odd length; the reversal then pads it with a leading zero.
                     n = _snr.ToString("X");
                     TLog.Log.SaveLogByElec("ID卡原始字符从左边读取序列:" + n);
                     if (idReverse.Equals("1"))

@@ -2989,7 +2989,9 @@ namespace DrasaRia.Common
             #region 读取章卡
             string asciiCode = string.Empty;
             // Reverses the order of two-character groups while keeping each pair intact. For
-            // example, "A1B2C3" gives "C3B2A1". Input of odd length is returned unchanged.
+            // example, "A1B2C3" gives "C3B2A1". Input of odd length (a serial whose high nibble is
+            // zero) is first padded with a leading zero, so "ABCDEF1" gives "F1DEBC0A".
+            if (strData.Length % 2 == 1) strData = "0" + strData;
             if (strData.Length % 2 == 0)
             {
                 int position = strData.Length / 2;
