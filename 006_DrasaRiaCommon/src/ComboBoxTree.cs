@@ -24,8 +24,7 @@ namespace DrasaRia.Common
             {
                 trvDBBinding.Items.Add(drvRow["CateName"].ToString());
                 string tnID = drvRow["ID"].ToString();
-                // The starting fill is passed but never added to the text, so all levels appear
-                // with no indent.
+                // The starting fill is passed down and prepended to each child level's text.
                 CreateComboboxTreeNode(trvDBBinding, ref tnID, dv, " ");
             }
         }
@@ -42,7 +41,7 @@ namespace DrasaRia.Common
             //依次取得drvRow 这一层的子节点
             foreach (DataRowView drvRow in dv.FindRows(tnParent))
             {
-                trvDBBinding.Items.Add(drvRow["CateName"].ToString());
+                trvDBBinding.Items.Add(strfill + drvRow["CateName"].ToString());
                 string tnID = drvRow["ID"].ToString();
                 // Recursion has no depth limit, so a cycle in the parent IDs never ends and
                 // overflows the stack.
