@@ -184,7 +184,7 @@ namespace DrasaRia.Common
                     {
                         bytes.Add(PackDef.STX_DAT);
                     }
-                    else if (byteBuffer[i] == PackDef.EOT_DAT && i > 6 && BytesConvertUtils.Bytes2U16(byteBuffer[5], byteBuffer[6]) == (i - 10) && byteBuffer[i - 1] == PackDef.ETX_DAT) //数据域正常长度是 长度域+10 并且满足 正确的数据域和数据域尾皆收尾
+                    else if (byteBuffer[i] == PackDef.EOT_DAT && bytes.Count > 6 && BytesConvertUtils.Bytes2U16(bytes[5], bytes[6]) == (bytes.Count - 10) && bytes[bytes.Count - 1] == PackDef.ETX_DAT) //数据域正常长度是 长度域+10 并且满足 正确的数据域和数据域尾皆收尾
                     {
                         bytes.Add(byteBuffer[i]);
                         break; //包接受完毕跳出循环
