@@ -236,7 +236,7 @@ namespace DrasaRia.Common
         /// This value is a file name, not a message, so translating it would break the lookup of
         /// that file.
         /// </summary>
-        [System.ComponentModel.Description("SKSystem.chm帮助")]
+        [System.ComponentModel.Description("SKSystem.chm")]
         TEXT_HELPDOC_FILENAME,
         [System.ComponentModel.Description("键号")]
         TEXT_HOT_KEY,
