@@ -1171,10 +1171,12 @@ namespace DrasaRia.Common
                 if (ret == 0 && resultCode != 0)
                 {
                     // A nonzero result code returns 12 at once, without another attempt.
+                    dataPackage.EndHandler();
                     return 12;
                 }
                 retry++;
             } while (ret != 0 && retry != faultRetryCount);
+            dataPackage.EndHandler();
             return ret;
         }
 
@@ -1269,10 +1271,12 @@ namespace DrasaRia.Common
                 ret = dataPackage.SendData2Dev(targetBuf, out recvBuf, out resultCode);
                 if (ret == 0 && resultCode != 0)
                 {
+                    dataPackage.EndHandler();
                     return 12;
                 }
                 retry++;
             } while (ret != 0 && retry != faultRetryCount);
+            dataPackage.EndHandler();
             return ret;
         }
 
