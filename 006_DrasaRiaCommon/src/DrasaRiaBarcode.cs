@@ -99,10 +99,9 @@ namespace DrasaRia.Common
         public static ZXing.Common.BitMatrix deleteWhiteByQRCode(ZXing.Common.BitMatrix matrix)
         {
             var arr = matrix.getEnclosingRectangle();
-            // One is added to the reported width and height, so the result can be one column and
-            // one row larger than the enclosing rectangle.
-            int resWidth = arr[2] + 1;
-            int resHeight = arr[3] + 1;
+            // The result has the same width and height as the enclosing rectangle.
+            int resWidth = arr[2];
+            int resHeight = arr[3];
             var resMatrix = new ZXing.Common.BitMatrix(resWidth, resHeight);
             resMatrix.clear();
             for (int i = 0; i < resWidth; i++)

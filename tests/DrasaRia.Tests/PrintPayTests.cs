@@ -72,6 +72,16 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void AReceiptQrCodeThatFillsItsSquareIsDrawn()
+        {
+            // The printer draws a ticket's QR code at the template's size, here 100 x 100, which this code fills to the edge.
+            using (var image = DrasaRiaBarcode.GetInstance().GetQRCodeByZXingNew("测试小票90001", 100, 100))
+            {
+                Assert.Equal(100, image.Width);
+            }
+        }
+
+        [Fact]
         public void PrePackLabelCarriesScaleBarcodeWithAmountAndCheckDigit()
         {
             var row = PrintPrePackLabel("Z", 1.235m, 20m, 24.70m);
