@@ -56,9 +56,9 @@ namespace DrasaRia.Common
                     bool hasValue = false;
                     foreach (int j in columns)
                     {
-                        // The row is assumed to exist; a gap in the sheet makes GetRow return null
-                        // and throws.
-                        dr[j] = GetValueTypeForXLSX(sheet.GetRow(i).GetCell(j) as XSSFCell);
+                        // A gap in the sheet makes GetRow return null; its cells are then read as
+                        // empty.
+                        dr[j] = GetValueTypeForXLSX(sheet.GetRow(i) == null ? null : sheet.GetRow(i).GetCell(j) as XSSFCell);
                         if (dr[j] != null && dr[j].ToString() != string.Empty)
                         {
                             hasValue = true;
@@ -485,7 +485,7 @@ namespace DrasaRia.Common
                     strColList.Add(dataGridView.Columns[i].DataPropertyName);
                     strColNameList.Add(dataGridView.Columns[i].Name);
                 }
-                else if (dataGridView.Columns[i].Name == "retailPriceDataGridViewTextBoxColumn" || dataGridView.Columns[i].Name == "vipPrice1DataGridViewTextBoxColumn" || dataGridView.Columns[i].Name == "WholePrice1" || dataGridView.Columns[i].Name == "brandIdDataGridViewTextBoxColumn"
+                else if ((dataGridView.Columns[i].Name == "retailPriceDataGridViewTextBoxColumn" || dataGridView.Columns[i].Name == "vipPrice1DataGridViewTextBoxColumn" || dataGridView.Columns[i].Name == "WholePrice1" || dataGridView.Columns[i].Name == "brandIdDataGridViewTextBoxColumn")
                     && IsExport)
                 {
                     strColList.Add(dataGridView.Columns[i].DataPropertyName);
