@@ -211,6 +211,8 @@ namespace DrasaRia.Common
             }
             catch (Exception exp)
             {
+                Log.SaveLogByError(exp.Message);
+                throw;
               
             }
 
@@ -224,14 +226,9 @@ namespace DrasaRia.Common
         {
             var data = new DataTable();
 
-            if (str[0] == '[')
-            {
-                str = str.Remove(str.Length - 1, 1).Remove(0, 1).Replace("\r\n  ", "").Replace(";", "").Replace("},{", "};{");
-            }
+            var ser = new JavaScriptSerializer { MaxJsonLength = Int32.MaxValue };
 
-            var ser = new JavaScriptSerializer();
-
-            string[] aa = str.Split(new[] { ';' });
+            List<T> items = str[0] == '[' ? ser.Deserialize<List<T>>(str) : new List<T> { ser.Deserialize<T>(str) };
             foreach (PropertyInfo info in typeof(T).GetProperties())
             {
                 Type type2 = info.PropertyType;
@@ -243,14 +240,14 @@ namespace DrasaRia.Common
                 data.Columns.Add(column);
             }
 
-            for (int i = 0; i < aa.Length; i++)
+            for (int i = 0; i < items.Count; i++)
             {
                 DataRow dr = data.NewRow();
 
-                var temp = ser.Deserialize<T>(aa[i]);
+                var temp = items[i];
                 foreach (PropertyInfo info in typeof(T).GetProperties())
                 {
-                    dr[info.Name] = info.GetValue(temp, null);
+                    dr[info.Name] = info.GetValue(temp, null) ?? DBNull.Value;
                 }
 
                 data.Rows.Add(dr);
@@ -310,7 +307,7 @@ namespace DrasaRia.Common
 
                         try
                         {
-                            object dbValue = Convert.ChangeType(row[p.Name], p.PropertyType);
+                            object dbValue = Convert.ChangeType(row[p.Name], GetCoreType(p.PropertyType));
                             p.SetValue(t, dbValue, null);//属性赋值
                         }
                         catch

@@ -121,6 +121,18 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void TakeawayDiscountsKeepTheirTextAndTakeAnEmptyRemark()
+        {
+            // A takeaway order's userExtraInfo, as its ticket (FrmCommonPrint) reads it into a table.
+            string json = "[{\"reduceFee\":5,\"remark\":\"测试满30减5;首单\",\"type\":\"1\"},{\"reduceFee\":2,\"remark\":null,\"type\":\"2\"}]";
+            DataTable table = JsonFile<WaimaiDetailReturnData>.JsonToDataTable(json);
+            Assert.Equal(2, table.Rows.Count);
+            Assert.Equal("测试满30减5;首单", table.Rows[0]["remark"]);
+            Assert.Equal(DBNull.Value, table.Rows[1]["remark"]);
+            Assert.Equal(2m, table.Rows[1]["reduceFee"]);
+        }
+
+        [Fact]
         public void MainPosAnswersASubPosQueryWithItsRows()
         {
             // SocketServe hands a "dataDML" request to GetComInfo and sends back its JSON.
