@@ -143,10 +143,10 @@ namespace DrasaRia.Common
             byte[] tNote2 = new byte[32];
             byte[] tName = new byte[32];
             // Encoding.Default is the system ANSI code page, so the byte count depends on the
-            // machine's locale. A null string throws ArgumentNullException.
-            byte[] rN1 = System.Text.Encoding.Default.GetBytes(Remark1);
-            byte[] rN2 = System.Text.Encoding.Default.GetBytes(Remark2);
-            byte[] na = System.Text.Encoding.Default.GetBytes(Name);
+            // machine's locale. A null string is treated as empty.
+            byte[] rN1 = System.Text.Encoding.Default.GetBytes(Remark1 ?? "");
+            byte[] rN2 = System.Text.Encoding.Default.GetBytes(Remark2 ?? "");
+            byte[] na = System.Text.Encoding.Default.GetBytes(Name ?? "");
 
             // Array.Copy throws ArgumentException if the encoded text is longer than 32 bytes.
             // Shorter text is zero-padded.
