@@ -69,7 +69,7 @@ namespace DrasaRia.Common
                 return "";
             }
             if (scale > 0)
-                return Math.Round(dBool, scale).ToString();
+                return Math.Round(dBool, scale, MidpointRounding.AwayFromZero).ToString();
 
             // When scale is 0 or less, the input is returned unchanged, e.g. "007" stays "007".
             return str;
