@@ -91,19 +91,23 @@ namespace DrasaRia.Common
                 {
                     if (process.Start())
                     {
-                        // Zero waits without limit; WaitForExit takes milliseconds, so seconds=5
-                        // waits only 5 ms.
+                        // Output is read while waiting so the child cannot block on a full pipe.
+                        var readTask = process.StandardOutput.ReadToEndAsync();
+                        // Zero waits without limit; WaitForExit takes milliseconds, so seconds are converted.
                         if (seconds == 0)
                         {
                             process.WaitForExit();
+                            readTask.Wait();
                         }
-                        else
+                        else if (process.WaitForExit(seconds * 1000))
                         {
-                            process.WaitForExit(seconds);
+                            readTask.Wait();
                         }
-                        // Reading after the wait means output is only read once the wait returns;
-                        // ReadToEnd then blocks until the stream closes.
-                        output = process.StandardOutput.ReadToEnd();
+                        // Output is taken only when the read has finished.
+                        if (readTask.IsCompleted)
+                        {
+                            output = readTask.Result;
+                        }
                     }
                 }
                 catch
@@ -132,7 +136,7 @@ namespace DrasaRia.Common
             // One column per public property of T, typed by the property type.
             var props = typeof(T).GetProperties();
             var dt = new DataTable();
-            dt.Columns.AddRange(props.Select(p => new DataColumn(p.Name, p.PropertyType)).ToArray());
+            dt.Columns.AddRange(props.Select(p => new DataColumn(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType)).ToArray());
             if (collection.Count() > 0)
             {
                 // Count() and ElementAt(i) may walk the sequence again on each call when it is not
