@@ -56,6 +56,8 @@ namespace DrasaRia.Common
                     }
                     catch (Exception)
                     {
+                        SerialPort?.Dispose();
+                        SerialPort = null;
                         return false;
                     }
                 }
@@ -82,7 +84,7 @@ namespace DrasaRia.Common
         /// </summary>
         public static void CloseSerialPort()
         {
-            if (SerialPort.IsOpen)
+            if (SerialPort != null && SerialPort.IsOpen)
             {
                 SerialPort.Close();
             }
