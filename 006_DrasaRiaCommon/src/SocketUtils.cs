@@ -88,6 +88,15 @@ namespace DrasaRia.Common
             {
                 return -1;
             }
+            catch (System.Net.Sockets.SocketException ex)
+            {
+                // A receive timeout is TimedOut on Windows and WouldBlock under Mono.
+                if (ex.SocketErrorCode != System.Net.Sockets.SocketError.TimedOut && ex.SocketErrorCode != System.Net.Sockets.SocketError.WouldBlock)
+                {
+                    throw;
+                }
+                return -1;
+            }
         }
     }
 }
