@@ -1438,7 +1438,8 @@ namespace DrasaRia.Common
                 {
                     // Cells are copied by column index, so the table's column order matches the
                     // grid's column collection order, not its display order.
-                    dr[countsub] = Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
+                    string cellValue = Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
+                    dr[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? (object)DBNull.Value : cellValue;
                 }
                 dt.Rows.Add(dr);
             }
@@ -1678,11 +1679,11 @@ namespace DrasaRia.Common
         public static void DeleteFile(string strPath)
         {
             string path = strPath;
-            if (Directory.Exists(path))
+            if (Directory.Exists(path) || File.Exists(path))
             {
-                // The GetAttributes comparison is exact, so a directory carrying any other
-                // attribute as well goes to the else branch.
-                if (File.GetAttributes(path) == FileAttributes.Directory)
+                // The GetAttributes check tests only the Directory flag, so a directory carrying
+                // other attributes as well is still deleted as a directory.
+                if ((File.GetAttributes(path) & FileAttributes.Directory) == FileAttributes.Directory)
                 {
                     Directory.Delete(path, true);
                 }
@@ -1861,7 +1862,7 @@ namespace DrasaRia.Common
                             // asterisks, then characters 8 and 9. For 11 or more characters, the
                             // tail stays at characters 8 and 9, so the output is shorter than the
                             // input.
-                            newCode = strCustCode.Substring(0, strCustCode.Length - 8) + "******" + strCustCode.Substring(8, 2);
+                            newCode = strCustCode.Substring(0, strCustCode.Length - 8) + "******" + strCustCode.Substring(countNum == 9 ? 7 : 8, 2);
                         }
                     }
                     //4位以上，隐藏六位
@@ -2213,7 +2214,7 @@ namespace DrasaRia.Common
             return str.Replace("/", "").Replace("(", "").Replace(")", "").Replace("（", "").Replace("）", "")
                          .Replace(" ", "").Replace("【", "").Replace("】", "").Replace("[", "").Replace("]", "")
                          .Replace("，", "").Replace(",", "").Replace("丶", "")
-                        .Replace(".", "点").Replace("g", "克").Replace("kg", "千克").Replace("*", "");
+                        .Replace(".", "点").Replace("kg", "千克").Replace("g", "克").Replace("*", "");
         }
 
         /// <summary>

@@ -218,7 +218,8 @@ namespace DrasaRia.StockManageUI
                     // Null cells are skipped and stay DBNull in the row.
                     if (dgv.Rows[countRow].Cells[countCell].Value != null)
                     {
-                        dr[countCell] = Convert.ToString(dgv.Rows[countRow].Cells[countCell].Value);
+                        string cellValue = Convert.ToString(dgv.Rows[countRow].Cells[countCell].Value);
+                        dr[countCell] = string.IsNullOrEmpty(cellValue) && dt.Columns[countCell].DataType == typeof(decimal) ? (object)DBNull.Value : cellValue;
                     }
                 }
                 dt.Rows.Add(dr);

@@ -267,7 +267,8 @@ namespace DrasaRia.StockManageUI
                     {
                         // The value is stored as text, and decimal columns convert it on
                         // assignment. Null cells stay DBNull.
-                        dr[colCount] = Convert.ToString(dgv.Rows[rowCount].Cells[colCount].Value);
+                        string cellValue = Convert.ToString(dgv.Rows[rowCount].Cells[colCount].Value);
+                        dr[colCount] = string.IsNullOrEmpty(cellValue) && dt.Columns[colCount].DataType == typeof(decimal) ? (object)DBNull.Value : cellValue;
                     }
                 }
                 dt.Rows.Add(dr);

@@ -165,7 +165,8 @@ namespace DrasaRia.StockManageUI
                 {
                     // Cells are copied by position, so the table column at each index must be the
                     // grid column at the same index.
-                    tempRow[countsub] = Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
+                    string cellValue = Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
+                    tempRow[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? (object)DBNull.Value : cellValue;
                 }
                 dt.Rows.Add(tempRow);
             }

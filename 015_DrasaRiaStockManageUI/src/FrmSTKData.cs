@@ -165,7 +165,8 @@ namespace DrasaRia.StockManageUI
                 {
                     // Values are copied as strings, and the DataTable converts them for the
                     // decimal columns.
-                    dr[countsub] = Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
+                    string cellValue = Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
+                    dr[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? (object)DBNull.Value : cellValue;
                 }
                 dt.Rows.Add(dr);
             }

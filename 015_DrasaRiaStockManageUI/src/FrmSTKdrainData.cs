@@ -146,7 +146,8 @@ namespace DrasaRia.StockManageUI
                 System.Data.DataRow dr = dt.NewRow();
                 for (int countsub = 0; countsub < dgv.Columns.Count; countsub++)
                 {
-                    dr[countsub] = System.Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
+                    string cellValue = System.Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
+                    dr[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? (object)System.DBNull.Value : cellValue;
                 }
                 dt.Rows.Add(dr);
             }

@@ -62,5 +62,21 @@ namespace DrasaRia.Tests
                 Assert.Equal(5m, line.TTLAmt);
             }
         }
+
+        [Fact]
+        public void ThePurchaseExportTakesALineWhoseFreeQuantityIsLeftEmpty()
+        {
+            // 采购申请's 导出 turns its grid into a table with Qty and FreeQty as decimals; a line without a
+            // free quantity, and the grid's new-row placeholder, have empty cells there.
+            using (var grid = new DataGridView())
+            {
+                foreach (var name in new[] { "ItemCode", "Qty", "FreeQty" })
+                    grid.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name });
+                grid.Rows.Add("90001", "2", "");
+                var table = Utils.GetDgvToTable(grid, new[] { "Qty", "FreeQty" });
+                Assert.Equal(2m, table.Rows[0]["Qty"]);
+                Assert.Equal(DBNull.Value, table.Rows[0]["FreeQty"]);
+            }
+        }
     }
 }
