@@ -132,9 +132,9 @@ namespace DrasaRia.Common
                 string payCode = payItemArr[0];
                 GetInstance().payCode = payCode;
                 var payMode = CommonParam.GetInstance().CommonPayList.Find(p => p.PayCode == GetInstance().payCode);
-                if (payMode == null) return;
+                if (payMode == null) { if (i > 0) break; return; }
                 GetInstance().payAmt = DataParse.GetDecimal(payItemArr[1]);
-                if (Math.Abs(GetInstance().payAmt) > 99999999 || GetInstance().payAmt == decimal.Zero) return;
+                if (Math.Abs(GetInstance().payAmt) > 99999999 || GetInstance().payAmt == decimal.Zero) { if (i > 0) break; return; }
                 string paymentType = SalesMode ? "支付" : "退款";
                 // "0.####" drops trailing zeros and keeps up to four decimals, so 12.50 is spoken
                 // as "12.5".
