@@ -151,7 +151,7 @@ namespace DrasaRia.ReportUI
             string custCode = txtCustCode.Text.Trim();
             string strSalesmanId = string.Empty;
 
-            string dbStr = "";
+            string dbStr = this.cmbDB.SelectedValue.ToString();
 
             // One page of int.MaxValue rows fetches every record in a single call.
             int pageSize = int.MaxValue;
