@@ -216,7 +216,7 @@ namespace DrasaRia.ReportUI
             {
                 itemNoAsc = comCate.SelectedValue.ToString();
             }
-            string dbStr = "";
+            string dbStr = cmbDB.SelectedValue.ToString();
             DataTable resultTable = new DataTable();
             FrmWaiting form = new FrmWaiting((obj, args) =>
             {
