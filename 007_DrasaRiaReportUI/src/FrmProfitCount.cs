@@ -147,11 +147,12 @@ namespace DrasaRia.ReportUI
             string nameOrCode = this.txtNameOrCode.Text;
             string startTime = this.dtpStartTime.Value.ToString("yyyy-MM-dd");
             string endTime = this.dtpEndTime.Value.ToString("yyyy-MM-dd");
+            string dbId = this.cmbDB.SelectedValue.ToString();
             FrmWaiting frmWaiting = new FrmWaiting(delegate
             {
-                // Page size int.MaxValue with page 1 fetches every row in one call. dbId is passed
-                // as null here, not the cmbDB selection.
-                resultDT = StockLedgerBLL.GetInstance().GetProfitList(nameOrCode, startTime, endTime, 2147483647, 1, null).Data.Tables[0];
+                // Page size int.MaxValue with page 1 fetches every row in one call. dbId is the
+                // cmbDB selection, read before the waiting form starts.
+                resultDT = StockLedgerBLL.GetInstance().GetProfitList(nameOrCode, startTime, endTime, 2147483647, 1, dbId).Data.Tables[0];
             }, 60, "加载数据中，请稍等...", true, true)
             {
                 StartPosition = FormStartPosition.CenterScreen
