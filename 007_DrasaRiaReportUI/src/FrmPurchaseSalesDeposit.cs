@@ -469,7 +469,7 @@ namespace DrasaRia.ReportUI
             string path = dir + "\\" + excelPath + ".xls";
             Dictionary<int, string> dicCell = null;        //设置单元格内容
             // Each row reopens, edits and rewrites the whole workbook through addExcelData.
-            for (int i = 0; i < pSDDataTable.Rows.Count; i++)
+            for (int i = 0; pSDDataTable != null && i < pSDDataTable.Rows.Count; i++)
             {
                 dicCell = new Dictionary<int, string>();     //设置单元格内容
                 for (int j = 0; j < pSDDataTable.Columns.Count; j++)
@@ -589,8 +589,8 @@ namespace DrasaRia.ReportUI
             // With index fixed at 1 and pageSize at 5000, export-all covers at most the first 5000
             // rows.
             int index = 1;
-            // The data-source selection in cmbDB is not used here.
-            string dbStr = "";
+            // This uses the same data-source selection in cmbDB as LoadData.
+            string dbStr = cmbDB.SelectedValue.ToString();
             //调取数据
             ResultModel<DataSet> result = new ResultModel<DataSet>();
             // This runs on the UI thread without the waiting form.
@@ -677,8 +677,8 @@ namespace DrasaRia.ReportUI
 
                 string temp = fileName + ".xls";
                 string target = Path.Combine(targetDir, temp);
-                // File.Copy without overwrite throws IOException if the target already exists.
-                File.Copy(item, target);
+                // File.Copy replaces the target if it already exists.
+                File.Copy(item, target, true);
                 saveDirs.Add(item, target);
             });
 
