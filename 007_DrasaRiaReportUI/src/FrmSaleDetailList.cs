@@ -243,7 +243,7 @@ namespace DrasaRia.ReportUI {
 			string endTime = this.dtpEndTime.Value.ToString("yyyy-MM-dd HH:mm:ss");
 			string saleType = this.comboSalesType.SelectedValue.ToString();
 			string strSalesmanId = string.Empty;
-			string dbStr = "";
+			string dbStr = this.cmbDB.SelectedValue.ToString();
 			if (this.comSalesMan.SelectedValue != null) {
 				strSalesmanId = this.comSalesMan.SelectedValue.ToString();
 			}
