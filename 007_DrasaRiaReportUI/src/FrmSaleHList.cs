@@ -204,6 +204,7 @@ namespace DrasaRia.ReportUI
             string endTime = dtpEndTime.Value.ToString("yyyy-MM-dd HH:mm:ss");
             string custCode = txtCustCode.Text.Trim();
             string posId = txtPosId.Text.Trim();
+            string dbStr = cmbDB.SelectedValue.ToString();
             string strSalesmanId = string.Empty;
             if (comSalesMan.SelectedValue != null)
             {
@@ -213,7 +214,7 @@ namespace DrasaRia.ReportUI
             FrmWaiting frmWaiting = new FrmWaiting((object obj, EventArgs args) =>
             {
                 // The page size Int32.MaxValue with page 1 fetches every match as a single page.
-                resultTable = SalesHBLL.GetInstance().GetListForSaleHList(salesNo, staffId, saleType, startTime, endTime, custCode, posId, Int32.MaxValue, 1, strSalesmanId, "").Data.Tables[0];
+                resultTable = SalesHBLL.GetInstance().GetListForSaleHList(salesNo, staffId, saleType, startTime, endTime, custCode, posId, Int32.MaxValue, 1, strSalesmanId, dbStr).Data.Tables[0];
             }, 60, "加载数据中，请稍等...", true, true);
             frmWaiting.StartPosition = FormStartPosition.CenterScreen;
             frmWaiting.ShowDialog(this);
