@@ -77,6 +77,7 @@ namespace DrasaRia.StockManage.BLL
                         item.CreatedTime = sTKTakeCommMaster.STKTakeMaster.CreatedTime;
                         item.STKId = sTKTakeCommMaster.STKTakeMaster.Id;
                         item.STKCode = sTKTakeCommMaster.STKTakeMaster.STKNo;
+                        item.Define1 = item.ItemName;
                         SqlCommandCauseList.Add(sTKDetailBLL.Add(item));
                     }
                     else if (item.ObjectState == DataState.Normal)
@@ -145,8 +146,7 @@ namespace DrasaRia.StockManage.BLL
                 StockLedgerMaster.TransTime = SysConfig.CurrentDateTimeString;
                 StockLedgerMaster.TransItemId = item.Id;
                 StockLedgerMaster.StoreName = SysConfig.GetInstance().G_StoreInfo.StoreName;
-                // ItemName comes from Define1, which SaveSTKTake fills only for lines saved with a
-                // new header.
+                // ItemName comes from Define1, which SaveSTKTake fills for every line it adds.
                 StockLedgerMaster.ItemName = item.Define1;
                 StockLedgerMaster.UnitName = item.UnitName;
                 StockLedgerMaster.CateName = item.CateName;
