@@ -458,8 +458,11 @@ namespace DrasaRia.StockManage.BLL
             {
                 if (!isErrorNoCheck)
                 {
-                    // On failure the list is still empty, so this loop changes nothing and the
-                    // caller gets an empty list either way.
+                    // On failure one entry per requested item is created and set to the maximum.
+                    if (lstItemId != null)
+                    {
+                        lstItemId.ForEach(id => lstStock.Add(new Entity.StockOnlineMaster { itemId = id }));
+                    }
                     lstStock.ForEach(p =>
                     {
                         int IN_MAX = int.MaxValue;
