@@ -239,7 +239,7 @@ namespace DrasaRia.StockManage.DAL
             List<SQLiteParameter> paramsList = new List<SQLiteParameter>();
             if (!string.IsNullOrEmpty(nameOrCode))
             {
-                builder.Append(" AND (A.ItemCode like @Item OR B.ItemName like @Item OR B.PYCode like @Item)");
+                builder.Append(" AND (B.ItemCode like @Item OR B.ItemName like @Item OR B.PYCode like @Item)");
                 paramsList.Add(new SQLiteParameter("@Item", string.Format("%{0}%", nameOrCode)));
             }
             if (!string.IsNullOrEmpty(brandId))
@@ -378,9 +378,9 @@ namespace DrasaRia.StockManage.DAL
         {
             StringBuilder builder = new StringBuilder();
             // The filters here must stay in step with the first GetStockListByPage overload, so
-            // the page count matches the rows returned. This count does not apply ItemType, and
-            // its name filter does not include SelfNum.
-            builder.Append(" select count(B.Id) FROM POS_ITEM B LEFT JOIN POS_Stock A ON A.ItemId = B.ID \r\n                                        LEFT JOIN POS_Brand C ON C.Id = B.BrandId \r\n                                        LEFT JOIN POS_Category D ON D.Id = B.CategoryId\r\n                                        LEFT JOIN POS_Vendor V ON B.VendorId = V.Id\r\n                                        WHERE B.IsDelete = 0 AND B.IsStock = 1 ");
+            // the page count matches the rows returned. This count applies the same ItemType
+            // filter, and its name filter also includes SelfNum.
+            builder.Append(" select count(B.Id) FROM POS_ITEM B LEFT JOIN POS_Stock A ON A.ItemId = B.ID \r\n                                        LEFT JOIN POS_Brand C ON C.Id = B.BrandId \r\n                                        LEFT JOIN POS_Category D ON D.Id = B.CategoryId\r\n                                        LEFT JOIN POS_Vendor V ON B.VendorId = V.Id\r\n                                        WHERE B.IsDelete = 0 AND B.IsStock = 1 AND B.ItemType='N' ");
             if (warningSTK)
             {
                 builder.Append(" AND (B.MinStock is  not null or B.MaxStock is  not null )  ");
@@ -388,7 +388,7 @@ namespace DrasaRia.StockManage.DAL
             List<SQLiteParameter> paramsList = new List<SQLiteParameter>();
             if (!string.IsNullOrEmpty(nameOrCode))
             {
-                builder.Append(" AND (B.ItemCode like @Item OR B.ItemName like @Item OR B.PYCode like @Item or  B.Id IN (SELECT ItemId FROM POS_ItemMultiCode WHERE OtherCode=@OtherCode AND IsDelete=0 ))");
+                builder.Append(" AND (B.ItemCode like @Item OR B.ItemName like @Item OR B.PYCode like @Item OR B.SelfNum like @Item or  B.Id IN (SELECT ItemId FROM POS_ItemMultiCode WHERE OtherCode=@OtherCode AND IsDelete=0 ))");
                 paramsList.Add(new SQLiteParameter("@Item", string.Format("%{0}%", nameOrCode)));
                 paramsList.Add(new SQLiteParameter("@OtherCode", nameOrCode));
             }
@@ -487,7 +487,7 @@ namespace DrasaRia.StockManage.DAL
             List<SQLiteParameter> paramsList = new List<SQLiteParameter>();
             if (!string.IsNullOrEmpty(nameOrCode))
             {
-                builder.Append(" AND (A.ItemCode like @Item OR B.ItemName like @Item OR B.PYCode like @Item)");
+                builder.Append(" AND (B.ItemCode like @Item OR B.ItemName like @Item OR B.PYCode like @Item)");
                 paramsList.Add(new SQLiteParameter("@Item", string.Format("%{0}%", nameOrCode)));
             }
             if (!string.IsNullOrEmpty(brandId))
