@@ -441,8 +441,21 @@ namespace DrasaRia.StockManage.DAL
                             model.ApprovedByName =rows["ApprovedByName"].ToString();
                         }
                     }
-                    // ApprovedDate is read a second time with the same result. LastUpdateByName
-                    // and ApprovedBy are never mapped, so they keep their defaults.
+                    if (dt.Columns.Contains("LastUpdateByName"))
+                    {
+                        if (rows["LastUpdateByName"] != DBNull.Value)
+                        {
+                            model.LastUpdateByName =rows["LastUpdateByName"].ToString();
+                        }
+                    }
+                    if (dt.Columns.Contains("ApprovedBy"))
+                    {
+                        if (rows["ApprovedBy"] != DBNull.Value)
+                        {
+                            model.ApprovedBy =rows["ApprovedBy"].ToString();
+                        }
+                    }
+                    // ApprovedDate is read a second time with the same result.
                     if (dt.Columns.Contains("ApprovedDate"))
                     {
                         if (rows["ApprovedDate"] != DBNull.Value)
