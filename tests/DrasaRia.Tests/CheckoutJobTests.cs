@@ -302,5 +302,29 @@ namespace DrasaRia.Tests
             // No winspool.Drv: the raw ESC/POS and cash-drawer path can't open the printer.
             Assert.False(PrinterCmd.SendCmd("NoSuchPrinter", CMDTYPE.OpenCashBox));
         }
+
+        // FrmCommonPrint: each copy of a receipt goes through DoPrint with the same document;
+        // a second copy of a two-page receipt comes out on two pages again.
+        [Fact]
+        public void EachCopyOfAReceiptPrintsAllItsPages()
+        {
+            var ticket = new Ticket();
+            for (int i = 0; i < 120; i++)
+            {
+                ticket.Content.Add(new TicketContent { Type = TICKETCONTENTTYPE.Text, Content = "测试行 " + i, FontSize = 9, WidthPercent = 100, IsLineHead = 1, IsPrint = 1 });
+            }
+            using (var doc = new System.Drawing.Printing.PrintDocument())
+            {
+                int pages = 0;
+                doc.BeginPrint += (s, e) => doc.PrintController = new System.Drawing.Printing.PreviewPrintController();
+                doc.PrintPage += (s, e) => pages++;
+                Assert.Null(Printer.GetInstance().DoPrint(doc, ticket, "宋体", 2, 0));
+                int first = pages;
+                pages = 0;
+                Assert.Null(Printer.GetInstance().DoPrint(doc, ticket, "宋体", 2, 0));
+                Assert.True(first > 1);
+                Assert.Equal(first, pages);
+            }
+        }
     }
 }

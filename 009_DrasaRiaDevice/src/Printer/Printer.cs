@@ -186,6 +186,7 @@ namespace DrasaRia.Device.Printer
                 // StandardPrintController prints without the progress dialog that the default
                 // controller shows.
                 this._printDocument.PrintController = new StandardPrintController();
+                this._printDocument.PrintPage -= new PrintPageEventHandler(_printDocument_PrintPage);
                 this._printDocument.PrintPage += new PrintPageEventHandler(_printDocument_PrintPage);
                 // Print raises PrintPage once per page until a handler leaves HasMorePages false,
                 // and returns only after the job is spooled.
@@ -1064,7 +1065,7 @@ namespace DrasaRia.Device.Printer
                                     {
                                         if (isPrint == 1)
                                         {
-                                            tempX = (int)(content.X);
+                                            tempX = (int)(content.X) + tempX1;
                                             tempY = (int)(content.Y);
                                             if (tempX == 0)
                                             {
@@ -1355,7 +1356,7 @@ namespace DrasaRia.Device.Printer
                                         {
                                             if (isPrint == 1)
                                             {
-                                                tempX = (int)(content.X);
+                                                tempX = (int)(content.X) + columnOffset;
                                                 tempY = (int)(content.Y);
                                                 if (tempX == 0)
                                                 {
@@ -1496,8 +1497,8 @@ namespace DrasaRia.Device.Printer
                         isPrint = content.IsPrint;
                         pWidth = content.WidthPercent;
                         pHeight = content.HeightPercent;
-                        pX = offsetY + (int)content.X + horizonGap;//pX X坐标（文本，图片，二维码，条码）
-                        pY = offsetX + (int)content.Y + isTornCodeHeight;//pY Y坐标
+                        pX = offsetX + (int)content.X + horizonGap;//pX X坐标（文本，图片，二维码，条码）
+                        pY = offsetY + (int)content.Y + isTornCodeHeight;//pY Y坐标
                         pY = pY + nNum;
                         // Every non-zero vertical position is moved up 5 display units. The
                         // existing note ties this to blank output on laser printers.
@@ -1591,8 +1592,8 @@ namespace DrasaRia.Device.Printer
                             {
                                 if ((String.IsNullOrEmpty(tempSort[i].Content) || tempSort[i].Content != "请上传图片") && isPrint == 1)
                                 {
-                                    tempX = (int)(tempSort[i].X);
-                                    tempY = (int)(tempSort[i].Y);
+                                    tempX = (int)(tempSort[i].X) + offsetX + horizonGap;
+                                    tempY = (int)(tempSort[i].Y) + offsetY + isTornCodeHeight;
                                     if (tempX == 0)
                                     {
                                         tempX = 2;
@@ -2100,8 +2101,9 @@ namespace DrasaRia.Device.Printer
                     rLeft = CodeX + img.Height;
                     float rTop = CodeY - 10;
 
-                    // The transforms set here stay on the Graphics for everything drawn afterwards
-                    // on the same page.
+                    // The transforms set here apply only to the caption; the previous state is
+                    // restored after it is drawn.
+                    var captionState = graphics.Save();
                     graphics.TranslateTransform(rLeft, rTop);
                     graphics.RotateTransform(-90.0F);
                     float rLeft1 = -(rLeft + 10);
@@ -2110,6 +2112,7 @@ namespace DrasaRia.Device.Printer
 
                     graphics.FillRectangle(Brushes.White, rLeft, rTop, sizef.Width, sizef.Height / 2);
                     graphics.DrawString(content, font, Brushes.Black, new PointF(rLeft, rTop));
+                    graphics.Restore(captionState);
                 }
                 else if (_showLabel)
                 {
