@@ -92,7 +92,7 @@ namespace DrasaRia.Device.Printer
         /// Default cash drawer pulse; SetOpenCashdraw overwrites it in place and cannot make it
         /// longer, so at most five bytes ever go out.
         /// </summary>
-        static byte[] cmdOpenCashdraw = { 0x1b, 0x76, 0x00, 0x80, 0x80 };
+        static byte[] cmdOpenCashdraw = { 0x1b, 0x70, 0x00, 0x80, 0x80 };
         /// <summary>
         /// 设置开钱箱指令
         /// </summary>
@@ -179,7 +179,7 @@ namespace DrasaRia.Device.Printer
                 int printedIndex = 0;
                 IntPtr hPrinter = new IntPtr(0);
                 Win32API.DOCINFOA documentInfo = new Win32API.DOCINFOA();
-                bool returnValue = true;
+                bool returnValue = false;
 
                 documentInfo.pDocName = "TASK";
                 documentInfo.pDataType = "RAW";
@@ -190,6 +190,7 @@ namespace DrasaRia.Device.Printer
                     {
                         if (Win32API.StartPagePrinter(hPrinter))
                         {
+                            returnValue = true;
                             // 分块发送数据
                             int chunkSize = 8192; // 块大小
                             try
@@ -221,8 +222,7 @@ namespace DrasaRia.Device.Printer
                     Win32API.ClosePrinter(hPrinter);
                 }
 
-                // Returns true when the printer cannot be opened, because returnValue starts as
-                // true and only a failed write sets it to false.
+                // Returns true only when the page was started and every write succeeded.
                 return returnValue;
             }
             catch
