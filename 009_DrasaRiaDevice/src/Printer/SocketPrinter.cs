@@ -159,8 +159,8 @@ namespace DrasaRia.Device.Printer
 
                 List<byte[]> data = new List<byte[]>();
                 data.Add(lstData.ToArray());
-                // IPcmdPrint reports send failures only in its message, so IpPrint still returns
-                // true when the send fails.
+                // IPcmdPrint reports send failures only in its message, so IpPrint checks that
+                // message for its result.
                 strMsg = IPcmdPrint(data);
                 cPrinter.TcpScoketData.Disconnect(false);
                 cPrinter.TcpScoketData.Close();
@@ -172,11 +172,15 @@ namespace DrasaRia.Device.Printer
             {
                 strMsg = "IP指令打印打开出错："+ex.Message;
                 Log.SaveLogByError(strMsg);
-                // On failure the socket stays in cPrinter and is not closed, so the next call
-                // tries to reuse it.
+                // On failure the socket is closed and cleared, so the next call opens a new one.
+                if (cPrinter.TcpScoketData != null)
+                {
+                    cPrinter.TcpScoketData.Close();
+                    cPrinter.TcpScoketData = null;
+                }
                 return false;
             }
-            return true;
+            return strMsg == "发送数据成功";
         }
 
         /// <summary>
