@@ -189,7 +189,7 @@ namespace DrasaRia.Device.Printer
         /// <param name="szBmpFile"></param>
         /// <returns></returns>
         [DllImport("YkPosdll.dll")]
-        public static extern int YkPrintBitmapMatrix(char szBmpFile);
+        public static extern int YkPrintBitmapMatrix(string szBmpFile);
 
         /// <summary>
         /// 光栅格式
@@ -251,7 +251,7 @@ namespace DrasaRia.Device.Printer
         public static extern int SetQRLevel(int Level = 48);
 
         [DllImport("YkPosdll.dll")]
-        public static extern int PrintQRCode(char pCode, int iLen);
+        public static extern int PrintQRCode(string pCode, int iLen);
         #endregion
 
         #region 钱箱操作函数
