@@ -618,6 +618,7 @@ namespace DrasaRia.Device
                     Log.SaveLogByElec("返回的数据：" + Encoding.Default.GetString(buf) + " 缓冲长度不够！");
                     TakeWeight?.Invoke("");
                     PostLedShowText("");
+                    System.Threading.Thread.Sleep(TimeInterval);
                     return;
                 }
                 else
@@ -811,6 +812,8 @@ namespace DrasaRia.Device
                 }
                 else
                 {
+                    if (HardConfig.BrandType == ElecBrandType.PS1_DJ)
+                        closeport();
                     SerialPorts.GetInstance().ClosePort();
                     if (OpenDebug)
                     {
@@ -906,7 +909,7 @@ namespace DrasaRia.Device
                         // The lookbehind skips the S/U status and the spaces, so only the number
                         // before "kg" is captured. The last match wins, so older frames earlier in
                         // the buffer are ignored.
-                        string elecPortDataPattern = @"((?<=[S|U][\s]*?)(-?\d+\.?\d+)(?=(kg)))";
+                        string elecPortDataPattern = @"((?<=[S|U][\s]*?)(-?\d+\.?\d+)(?=(kg|KG)))";
                         System.Text.RegularExpressions.MatchCollection allMatches = Regex.Matches(data, elecPortDataPattern);
                         if (allMatches != null && allMatches.Count > 0)
                         {
@@ -1784,9 +1787,9 @@ namespace DrasaRia.Device
                             else if (TLDValueType == 4)
                             {
                                 decimal val = System.Convert.ToDecimal(valInt);
-                                // Type 4 also divides by 1000, but the format always shows five
-                                // decimals, so 1234 gives "1.23400".
-                                valInt = System.Convert.ToDecimal(val / 1000).ToString("0.####0");
+                                // Type 4 divides by 10000, and the format always shows five
+                                // decimals, so 1234 gives "0.12340".
+                                valInt = System.Convert.ToDecimal(val / 10000).ToString("0.####0");
                             }
                             else
                             {   //默认除以1000 ;

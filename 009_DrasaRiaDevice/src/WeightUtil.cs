@@ -1136,6 +1136,8 @@ namespace DrasaRia.Device
                 }
                 else
                 {
+                    if (HardConfig.BrandType == ElecBrandType.DJPS1)
+                        DJPS1Dll.closeport();
                     if (HardConfig.ChannelType == LinkChannelType.COM)
                     {
                         SerialPortUtil.GetInstance().CloseSerialPort(HardConfig.LinkElecScalePort);
