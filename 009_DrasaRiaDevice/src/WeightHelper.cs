@@ -809,6 +809,7 @@ namespace DrasaRia.Device
                 if (HardConfig.BrandType == ElecBrandType.ZKYT)
                 {
                     CloseADCom();
+                    readThread = null;
                 }
                 else
                 {
@@ -819,8 +820,6 @@ namespace DrasaRia.Device
                     {
                         if (isClose) Log.SaveLogByElec($"电子秤端口：{HardConfig.LinkElecScalePort}关闭成功 {System.DateTime.Now}");
                     }
-                    // readThread is cleared only here. For ZKYT, GetWeightData depends on the
-                    // thread's Stopped state instead.
                     readThread = null;
                 }
                 // Clearing this makes the next TLD3211 session send its request again.

@@ -606,7 +606,7 @@ namespace DrasaRia.Device
                                     WArray = weight.Split('-');
                                     WArray[1] = "-" + WArray[1];
                                 }
-                                weight = WArray[1];
+                                weight = WArray[WArray.Length - 1];
                                 dValue = WArray[0];
 
                             }
@@ -1133,6 +1133,7 @@ namespace DrasaRia.Device
                 if (HardConfig.BrandType == ElecBrandType.ZKYT)
                 {
                     CloseADCom();
+                    _readThread = null;
                 }
                 else
                 {
@@ -1397,12 +1398,12 @@ namespace DrasaRia.Device
                         }
                         else
                         {
-                            // DHQ brands cannot send commands through the driver. The driver is
+                            // The DHQ brand cannot send commands through the driver. The driver is
                             // closed and its callback dropped, the command is written over a raw
                             // port, and the driver is reopened with the callback. The 2000 ms wait
                             // comes before reopening, and the method returns without the later
                             // logging.
-                            if (HardConfig.BrandType == ElecBrandType.DHQIND231 || HardConfig.BrandType == ElecBrandType.DHQ)
+                            if (HardConfig.BrandType == ElecBrandType.DHQ)
                             {
                                 DJElecDll.__Close();
 
@@ -1983,7 +1984,7 @@ namespace DrasaRia.Device
 
                             case 3: weightStr = Convert.ToDecimal(Convert.ToDecimal(weightStr) / 1000).ToString("##0.##0"); break;
 
-                            case 4: weightStr = Convert.ToDecimal(Convert.ToDecimal(weightStr) / 1000).ToString("0.####0"); break;
+                            case 4: weightStr = Convert.ToDecimal(Convert.ToDecimal(weightStr) / 10000).ToString("0.####0"); break;
 
                             default: weightStr = Convert.ToDecimal(Convert.ToDecimal(weightStr) / 1000).ToString("##0.##0"); break;
                         }

@@ -99,6 +99,7 @@ namespace DrasaRia.Tests
 
         [Theory]
         [InlineData("0D", "1.234")]
+        [InlineData("0E", "0.12340")]
         [InlineData("0A", "1234")]
         [InlineData("08", "123400")]
         public void Ind231ScaleFrameGivesWeightWithItsDecimalPlaces(string status, string weight)
