@@ -108,6 +108,17 @@ namespace DrasaRia.Tests
             Assert.Equal(cust.id, common.SelectCustMaster?.id);
         }
 
+        // 新增会员 on a standalone store: a phone that another member has is refused, as an edit refuses it.
+        [Fact]
+        public void LocalAddRefusesAPhoneAnotherMemberHas()
+        {
+            CustMaster cust = Import(PointGrade(), 0);
+            var twin = new CustMaster { id = Utils.GuidToStringID(), custCode = cust.custCode + "B", custName = "会员y", custMobile = cust.custMobile, status = "Y", storeId = "1", createdBy = "1001", createdTime = Utils.CurrentDateTimeToString };
+            var added = CustBLL.GetInstance().Add(twin, false);
+            Assert.False(added.IsSuccess);
+            Assert.Equal("CustMobile", added.ErrorCode);
+        }
+
         private static List<SalesDetailMaster> Lines() => new List<SalesDetailMaster>
         {
             new SalesDetailMaster { ItemCode = "A", IsPoint = "Y", PointValue = 2, SalesQty = 3, SalesPrice = 25, RetailPrice = 25, SellingPrice = 25, SellingAmt = 75, SalesAmt = 75, CategoryId = "CA" },

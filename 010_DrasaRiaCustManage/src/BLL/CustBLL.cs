@@ -138,7 +138,7 @@ namespace DrasaRia.CustManage.BLL
                     resultM.ErrorCode = "CustCode";
                     return resultM;
                 }
-                if (!string.IsNullOrEmpty(model.custMobile) && CustBLL.GetInstance().GetModelByCustCode(model.custMobile) != null)
+                if (!string.IsNullOrEmpty(model.custMobile) && CustBLL.GetInstance().GetModelByMobile(model.custMobile) != null)
                 {
                     resultM.ErrorMessage = string.Format("手机号[{0}]已经存在.", model.custMobile);
                     resultM.ErrorCode = "CustMobile";
