@@ -55,7 +55,7 @@ namespace DrasaRia.CustManage.BLL
         public string GetMaxTransCode(string strPOSId)
         {
             string day = DateTime.Now.ToString("yyMMddHHmmss");
-            string transCode = strPOSId + "0001" + day;
+            string transCode = day + strPOSId + "0001";
             int count = dal.GetMaxExchangeNo(strPOSId);
             if (count > 0)
             {
