@@ -140,7 +140,7 @@ namespace DrasaRia.CustManage.BLL
             var strWhere = new StringBuilder();
             if (!string.IsNullOrEmpty(strNo))
             {
-                strWhere = strWhere.AppendFormat("AND timesCode like '%{0}%'", EscapeQuote(strNo));
+                strWhere = strWhere.AppendFormat("AND orderNo like '%{0}%'", EscapeQuote(strNo));
             }
             if (!string.IsNullOrEmpty(begin) && !string.IsNullOrEmpty(end))
             {
