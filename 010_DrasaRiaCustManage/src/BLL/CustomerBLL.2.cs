@@ -845,7 +845,7 @@ namespace DrasaRia.CustManage.BLL
             ResultComData rcdt = null;
             // rcdt stays null on any failure or an empty reply, so callers get Data as null rather
             // than an empty result.
-            if (null != rtStrModel && rtStrModel.IsSuccess && null != rtStrModel.Data)
+            if (null != rtStrModel && rtStrModel.IsSuccess && !string.IsNullOrEmpty(rtStrModel.Data))
             {
                 JObject jsonResult = JObject.Parse(rtStrModel.Data);
                 if (null != jsonResult)
