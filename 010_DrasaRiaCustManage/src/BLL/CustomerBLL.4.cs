@@ -523,7 +523,7 @@ namespace DrasaRia.CustManage.BLL
                 return rprmodel;
             }
             string ReqestAuthorization = APICommonData.GetInstance().ReqestAuthorization;
-            rcmodel = InvokingAPI.HttpGet(string.Format("{0}/api/posCustrechargeledger/page?page={1}&limit={2}&storeId={3}&startDate={4}&endDate={5}&rechargeType={6}&custCode={7}", yunUrl, pageSize, pageIndex, storeId, startDate, endDate, "RCA",custCode), ReqestAuthorization);
+            rcmodel = InvokingAPI.HttpGet(string.Format("{0}/api/posCustrechargeledger/page?page={1}&limit={2}&storeId={3}&startDate={4}&endDate={5}&rechargeType={6}&custCode={7}", yunUrl, pageIndex, pageSize, storeId, startDate, endDate, "RCA",custCode), ReqestAuthorization);
 
             rprmodel.IsSuccess = rcmodel.IsSuccess;
             ResultComData rsdata = null;
@@ -569,6 +569,8 @@ namespace DrasaRia.CustManage.BLL
                 return rprmodel;
             }
             string ReqestAuthorization = APICommonData.GetInstance().ReqestAuthorization;
+            // Its caller (FrmCustRefund) passes the page size first and the page index second, so
+            // page= takes pageSize and limit= takes pageIndex here.
             rcmodel = InvokingAPI.HttpGet(string.Format("{0}/api/posCustrechargeledger/page?page={1}&limit={2}&storeId={3}&startDate={4}&endDate={5}&rechargeType={6}&custCode={7}&refundStatusList={8}&isSelectRefund={9}",
                 yunUrl, pageSize, pageIndex, storeId, startDate, endDate, "RCA", custCode, refundStatusList, isSelectRefund),
                 ReqestAuthorization);
@@ -611,7 +613,7 @@ namespace DrasaRia.CustManage.BLL
                 return rprmodel;
             }
             string ReqestAuthorization = APICommonData.GetInstance().ReqestAuthorization;
-            rcmodel = InvokingAPI.HttpGet(string.Format("{0}/api/posCustitemtimesledger/page?page={1}&limit={2}&storeId={3}&startDate={4}&endDate={5}&timesType={6}", yunUrl, pageSize, pageIndex, storeId, startDate, endDate, "TP"), ReqestAuthorization);
+            rcmodel = InvokingAPI.HttpGet(string.Format("{0}/api/posCustitemtimesledger/page?page={1}&limit={2}&storeId={3}&startDate={4}&endDate={5}&timesType={6}", yunUrl, pageIndex, pageSize, storeId, startDate, endDate, "TP"), ReqestAuthorization);
 
             rprmodel.IsSuccess = rcmodel.IsSuccess;
             ResultComData rsdata = null;
@@ -750,7 +752,7 @@ namespace DrasaRia.CustManage.BLL
                     {
                         crd.code = jo["code"].ToString();
                         crd.msg = jo["msg"] + "";
-                        crd.data = jo["data"].ToString();
+                        crd.data = jo["data"] + "";
                         if (crd.code == "1")
                         {
                             cptModel.ErrorMessage = crd.msg;
