@@ -439,7 +439,7 @@ namespace DrasaRia.CustManage.BLL
                 return rm;
             }
 
-            string reqParam = string.Format("storeId={0}&custId={1}&vendorId={2}&categoryId={3}&categoryId={4}", storeId, custId, vendorId, categoryId, fuzzySearch);
+            string reqParam = string.Format("storeId={0}&custId={1}&vendorId={2}&categoryId={3}&fuzzySearch={4}", storeId, custId, vendorId, categoryId, fuzzySearch);
             rstr = InvokingAPI.HttpGet(string.Format("{0}/api/posCustdeposit/countDepositPage?{1}", httpURLYunExchange, reqParam), APICommonData.GetInstance().ReqestAuthorization);
             // The response of this count call is read through PosGetCustGrade, so only its
             // top-level "records" field reaches the caller.
