@@ -1472,11 +1472,11 @@ namespace DrasaRia.CustManage.DAL
                 }
                 catch (Exception ex)
                 {
-                    // After the rollback none of this batch is in POS_Customer. The caller cannot
-                    // tell this from the returned count alone; only the business log records it.
+                    // After the rollback none of this batch is in POS_Customer, so 0 is returned
+                    // and the business log records the reason.
                     tran.Rollback();
                     Log.SaveLogByBusiness("导入会员失败:" + ex.Message);
-                    return rows;
+                    return 0;
                 }
             }
 
@@ -1539,7 +1539,7 @@ namespace DrasaRia.CustManage.DAL
                 {
                     tran.Rollback();
                     Log.SaveLogByBusiness("导入积分失败:" + ex.Message);
-                    return rows;
+                    return 0;
                 }
             }
 
