@@ -255,8 +255,10 @@ namespace DrasaRia.CustManage.DAL
                     {
                         t.Define2 = row["Define2"].ToString();
                     }
-                    // StoreCode is written by Add and Update but is not read back here, so
-                    // entities built from this list always have a default StoreCode.
+                    if (row["StoreCode"] != DBNull.Value)
+                    {
+                        t.StoreCode = row["StoreCode"].ToString();
+                    }
                     if (row["ExRuleId"] != DBNull.Value)
                     {
                         t.ExRuleId = row["ExRuleId"].ToString();
