@@ -237,6 +237,9 @@ namespace DrasaRia.Tests
                 rechargeAmt = 200, payAmt = 200, freeAmt = 20, preBalanceAmt = 100, isDelete = 0, isUpload = 0, createdBy = "1001", remark = "充值成功"
             };
             Assert.True(CustRechargeLedgerBLL.GetInstance().CustNewRecharge(CustRechargeLedgerBLL.GetInstance().AddCommand(ledger)));
+            // A deleted ledger row is neither listed nor counted.
+            ledger.id = Utils.GuidToStringID(); ledger.rechargeNo = no + "D"; ledger.isDelete = 1;
+            Assert.True(CustRechargeLedgerBLL.GetInstance().CustNewRecharge(CustRechargeLedgerBLL.GetInstance().AddCommand(ledger)));
             var list = CustRechargeLedgerBLL.GetInstance().GetRechargeListByPage(no, Today, Today + " 23:59:59", 20, 1);
             Assert.Equal(320M, Assert.Single(list).ttlRecharge);
             Assert.Equal("储值测试", list[0].PayName);

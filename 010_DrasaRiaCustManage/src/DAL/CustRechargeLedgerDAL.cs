@@ -453,7 +453,7 @@ namespace DrasaRia.CustManage.DAL
        public DataSet GetRechargeListByPage(string strWhere,int pageSize, int pageIndex)
        {
            StringBuilder strSql = new StringBuilder();
-           strSql.Append(" SELECT  t.CustId,t.CustCode,t.CustName,t.StoreId,t.StoreId as StoreIdName,t2.StoreName,t.POSId,t.POSId as POSIdName,t.RechargeNo,t.PayId,t3.PayName,t.RechargeAmt,t.FreeAmt,t.FreePoint,t.PreBalanceAmt,ifnull(T.RechargeAmt, 0) + ifnull(T.FreeAmt, 0) + ifnull(T.PreBalanceAmt, 0) TTLRecharge,t.RechargeDate,t.Remark ,t4.StaffCode,t4.StaffName \r\n                                        FROM  POS_CustRechargeLedger t INNER JOIN POS_Store t2 ON t.StoreId = t2.id INNER JOIN POS_Payment t3 ON t.PayId = t3.id  Left JOIN POS_Staff t4 ON t.SalesmanId = t4.Id Where 1=1  ");
+           strSql.Append(" SELECT  t.CustId,t.CustCode,t.CustName,t.StoreId,t.StoreId as StoreIdName,t2.StoreName,t.POSId,t.POSId as POSIdName,t.RechargeNo,t.PayId,t3.PayName,t.RechargeAmt,t.FreeAmt,t.FreePoint,t.PreBalanceAmt,ifnull(T.RechargeAmt, 0) + ifnull(T.FreeAmt, 0) + ifnull(T.PreBalanceAmt, 0) TTLRecharge,t.RechargeDate,t.Remark ,t4.StaffCode,t4.StaffName \r\n                                        FROM  POS_CustRechargeLedger t INNER JOIN POS_Store t2 ON t.StoreId = t2.id INNER JOIN POS_Payment t3 ON t.PayId = t3.id  Left JOIN POS_Staff t4 ON t.SalesmanId = t4.Id Where t.IsDelete=0 and t.RechargeType='RCA'  ");
            if (!string.IsNullOrEmpty(strWhere))
            {
                strSql.Append(strWhere);
