@@ -281,8 +281,12 @@ namespace DrasaRia.CustManage.Entity
                 WholeTypeEnum p = WholeTypeEnum.One;
                 if (!string.IsNullOrEmpty(wholePriceType))
                 {
-                    // "2" to "4" map to Two to Four. Other non-empty values go to the else branch.
-                    if (wholePriceType.Equals("2"))
+                    // "1" to "4" map to One to Four. Other non-empty values go to the else branch.
+                    if (wholePriceType.Equals("1"))
+                    {
+                        p = WholeTypeEnum.One;
+                    }
+                    else if (wholePriceType.Equals("2"))
                     {
                         p = WholeTypeEnum.Two;
                     }
