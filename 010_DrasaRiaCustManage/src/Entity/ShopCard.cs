@@ -191,6 +191,7 @@ namespace DrasaRia.CustManage.Entity
     /// <summary>
     /// 客户生日多倍
     /// </summary>
+    [Serializable]
     public class CustBirthMultiP
     {
         /// <summary>
@@ -202,6 +203,7 @@ namespace DrasaRia.CustManage.Entity
     /// <summary>
     /// 客户等级多倍
     /// </summary>
+    [Serializable]
     public class CustGradeMultiP
     {
         /// <summary>
@@ -213,6 +215,7 @@ namespace DrasaRia.CustManage.Entity
     /// <summary>
     /// 特殊时段多倍
     /// </summary>
+    [Serializable]
     public class CustSpecialMultiP
     {
         /// <summary>
@@ -224,6 +227,7 @@ namespace DrasaRia.CustManage.Entity
     /// <summary>
     /// 全场多倍
     /// </summary>
+    [Serializable]
     public class CustFixMultiP
     {
         /// <summary>
@@ -243,6 +247,7 @@ namespace DrasaRia.CustManage.Entity
     /// One multiplier group valid between StartDate and EndDate, which are strings. GradeList
     /// restricts it to grades and may be null.
     /// </summary>
+    [Serializable]
     public class GroupList {
         public string MultiValue { get; set; }
         public string StartDate { get; set; }
@@ -253,6 +258,7 @@ namespace DrasaRia.CustManage.Entity
     /// <summary>
     /// Grade reference used to match a member grade to a group.
     /// </summary>
+    [Serializable]
     public class GradeList
     {
         public string GradeId { get; set; }
@@ -261,6 +267,7 @@ namespace DrasaRia.CustManage.Entity
     /// <summary>
     /// 客户倍率
     /// </summary>
+    [Serializable]
     public class CustMultiPle
     {
         /// <summary>
