@@ -159,23 +159,16 @@ namespace DrasaRia.Pay.HFTXBLL
             var result = string.Format("<RSAKeyValue><Modulus>{0}</Modulus><Exponent>{1}</Exponent><P>{2}</P><Q>{3}</Q><DP>{4}</DP><DQ>{5}</DQ><InverseQ>{6}</InverseQ><D>{7}</D></RSAKeyValue>",
                Convert.ToBase64String(modulusBytes),
                Convert.ToBase64String(eggPrivateKeyParam.PublicExponent.ToByteArrayUnsigned()),
-               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.P.ToByteArrayUnsigned(), halfLength)),
-               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.Q.ToByteArrayUnsigned(), halfLength)),
-               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.DP.ToByteArrayUnsigned(), halfLength)),
-               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.DQ.ToByteArrayUnsigned(), halfLength)),
-               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.QInv.ToByteArrayUnsigned(), halfLength)),
-               Convert.ToBase64String(PadLeft(eggPrivateKeyParam.Exponent.ToByteArrayUnsigned(), modulusBytes.Length)));
+               Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(halfLength, eggPrivateKeyParam.P)),
+               Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(halfLength, eggPrivateKeyParam.Q)),
+               Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(halfLength, eggPrivateKeyParam.DP)),
+               Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(halfLength, eggPrivateKeyParam.DQ)),
+               Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(halfLength, eggPrivateKeyParam.QInv)),
+               Convert.ToBase64String(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(modulusBytes.Length, eggPrivateKeyParam.Exponent)));
 
             return result;
         }
 
-        private static byte[] PadLeft(byte[] value, int length)
-        {
-            if (value.Length >= length) return value;
-            var padded = new byte[length];
-            Buffer.BlockCopy(value, 0, padded, length - value.Length, value.Length);
-            return padded;
-        }
         /// <summary>
         /// 排序json
         /// </summary>
