@@ -683,7 +683,7 @@ namespace DrasaRia.CustManage.Entity
                 {
                     // timesQty is a string here, so its text is returned unchanged, and null
                     // becomes an empty string.
-                    return timesQty.ToString();
+                    return timesQty ?? string.Empty;
                 }
             }
         }
