@@ -159,11 +159,12 @@ namespace DrasaRia.ItemManageUI
                     else
                     {
                         // Without colour/size the product is a single item whose barcode equals
-                        // the SPU code, and it is appended to the existing list, not a fresh one.
+                        // the SPU code, and it is sent as the only row of a fresh list.
                         itemlsMaster.id = Common.Utils.GuidToStringID();
                         itemlsMaster.itemCode = spuCode;
                         itemlsMaster.selfNum = itemSepcode;
                         YunItemSpuMaster.selfNum = itemSepcode;
+                        list = new List<ItemlsMaster>();
                         list.Add(itemlsMaster);
                     }
                 }
