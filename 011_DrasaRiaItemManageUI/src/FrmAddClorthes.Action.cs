@@ -537,8 +537,8 @@ namespace DrasaRia.ItemManageUI
             }
             if (itemCodePrefix == "cate")//分类前缀
             {
-                // Throws when no category is selected, because SelectedValue is null then.
-                string categoryId = cmbCategoryId.SelectedValue.ToString();
+                // With no category selected the id is empty and no category code is looked up.
+                string categoryId = Convert.ToString(cmbCategoryId.SelectedValue);
                 string cateCode = "";
                 if (!string.IsNullOrEmpty(categoryId))
                 {

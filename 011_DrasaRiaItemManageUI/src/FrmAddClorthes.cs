@@ -296,7 +296,7 @@ namespace DrasaRia.ItemManageUI
             //按分类编号规则生成
             else if (SelfNumPrefix == "cate")
             {
-                string cateID = this.cmbCategoryId.SelectedValue.ToString();
+                string cateID = Convert.ToString(this.cmbCategoryId.SelectedValue);
                 string cateCode = "";//分类编码
                 if (!string.IsNullOrEmpty(cateID))
                 {
@@ -331,7 +331,7 @@ namespace DrasaRia.ItemManageUI
                 else
                 {
                         long currentItemSelfNum = 0;
-                        if(DataParse.GetInt64(maxSelfNum.Substring(SelfNumPrefixVal.Length)) >= DataParse.GetInt64(SelfNumStartNum))
+                        if(DataParse.GetInt64(maxSelfNum.Substring(cateCode.Length)) >= DataParse.GetInt64(SelfNumStartNum))
                     {
                         //最大货号
                         currentItemSelfNum = DataParse.GetInt64(maxSelfNum.Substring(cateCode.Length));

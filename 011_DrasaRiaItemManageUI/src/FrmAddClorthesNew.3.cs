@@ -84,9 +84,9 @@ namespace DrasaRia.ItemManageUI
             }
             else if (itemCodePrefix == "cate")//分类前缀
             {
-                // SelectedValue is read without a null check, so a category must be selected
-                // before the "cate" rule is used.
-                string strSelectedValue = cmbCategoryId.SelectedValue.ToString();
+                // With no category selected the id is empty and no category code is looked up
+                // for the "cate" rule.
+                string strSelectedValue = Convert.ToString(cmbCategoryId.SelectedValue);
                 string strCateCode = "";
                 if (!string.IsNullOrEmpty(strSelectedValue))
                 {
@@ -538,7 +538,7 @@ namespace DrasaRia.ItemManageUI
             {
 
                 // Records the full category code before it is cut to two characters.
-                string strSelectedValue = cmbCategoryId.SelectedValue.ToString();
+                string strSelectedValue = Convert.ToString(cmbCategoryId.SelectedValue);
                 string strCateCode = "";
                 if (!string.IsNullOrEmpty(strSelectedValue))
                 {

@@ -906,7 +906,7 @@ namespace DrasaRia.ItemManageUI
             {
                 // Only the first two characters of the category code are used as the prefix. A
                 // category with no local code stops generation with a message and an empty result.
-                string cmbStr = cmbCategoryId.SelectedValue.ToString();
+                string cmbStr = Convert.ToString(cmbCategoryId.SelectedValue);
                 string preStr = "";
                 if (!string.IsNullOrEmpty(cmbStr))
                 {

@@ -92,9 +92,9 @@ namespace DrasaRia.ItemManageUI
             }
             else if (prefixType == "cate") //分类前缀
             {
-                // SelectedValue must be non-null here. A category has to be selected before a
-                // "cate" prefix can be generated.
-                string cateCode = cmbCategoryId.SelectedValue.ToString();
+                // With no category selected the id is empty and no category code is looked up
+                // for the "cate" prefix.
+                string cateCode = Convert.ToString(cmbCategoryId.SelectedValue);
                 string cateTCode = "";
                 if (!string.IsNullOrEmpty(cateCode))
                 {

@@ -595,9 +595,9 @@ namespace DrasaRia.ItemManageUI
             //分类编码
             else if (itemCodePrefix == "cate")
             {
-                // The category code is the prefix, so a category must be selected. SelectedValue
-                // is read before any check.
-                string cateid = cmbCategory.SelectedValue.ToString();
+                // The category code is the prefix; with no category selected the id is empty and
+                // no code is generated.
+                string cateid = Convert.ToString(cmbCategory.SelectedValue);
                 string catecode = "";
                 if (!string.IsNullOrEmpty(cateid))
                 {
@@ -721,7 +721,7 @@ namespace DrasaRia.ItemManageUI
             //分类编码
             else if (itemCodePrefix == "cate")
             {
-                string cateid = cmbCategory.SelectedValue.ToString();
+                string cateid = Convert.ToString(cmbCategory.SelectedValue);
                 string catecode = "";
                 if (!string.IsNullOrEmpty(cateid))
                 {

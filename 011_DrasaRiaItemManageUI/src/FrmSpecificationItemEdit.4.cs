@@ -290,7 +290,7 @@ namespace DrasaRia.ItemManageUI
             //分类编码
             else if (strPrefix == "cate")
             {
-                string strCategoryId = cmbCategoryId.SelectedValue.ToString();
+                string strCategoryId = Convert.ToString(cmbCategoryId.SelectedValue);
                 string cateCode = "";
                 if (!string.IsNullOrEmpty(strCategoryId))
                 {

@@ -755,7 +755,7 @@ namespace DrasaRia.ItemManageUI
             // part is 6 digits.
             if (strPre == "cate")//品类
             {
-                string catId = cmbCategoryId.SelectedValue.ToString();
+                string catId = Convert.ToString(cmbCategoryId.SelectedValue);
                 string ProNumber = "";
                 if (!string.IsNullOrEmpty(catId))
                 {
