@@ -212,8 +212,8 @@ namespace DrasaRia.ItemManageUI
                         itemlsMaster.itemCode = spuCode;
                         itemlsMaster.selfNum = selfNum;
                         YunItemSpuMaster.selfNum = selfNum;
-                        // This appends to the form-level list rather than a fresh one. It relies
-                        // on ClearText having emptied the list after the previous save.
+                        // The list is rebuilt on each save, so a retry does not add the SKU twice.
+                        list = new List<ItemlsMaster>();
                         list.Add(itemlsMaster);
                     }
                 }
@@ -422,6 +422,9 @@ namespace DrasaRia.ItemManageUI
                     this.ItemMaster.CreatedBy = this.StaffId;
                     this.ItemMaster.CreatedTime = SysConfig.CurrentDateTimeString;
                     this.ItemMaster.SpuId = this.SpuMaster.Id;
+                    this.listSKUitem.Clear();
+                    this.listStock.Clear();
+                    this.listitemExtMaster.Clear();
                     //从云端获取商品库存原始信息中获取的商品
                     if (SysConfig.GetInstance().G_StoreInfo.yunVersionData)
                     {
@@ -519,8 +522,7 @@ namespace DrasaRia.ItemManageUI
                 //##################################################################
                 ///商品保存
                 this.SpuCommealMaster.SpuMaster = this.SpuMaster;
-                // These lists are form-level and keep growing across saves until ClearText empties
-                // them.
+                // These lists are form-level. For a new SPU they are rebuilt on each save.
                 this.SpuCommealMaster.ItemMaster = this.listSKUitem;
                 this.SpuCommealMaster.StockLedgerMaster = this.listStock;
                 this.SpuCommealMaster.itemExtMaster = this.listitemExtMaster;
