@@ -126,7 +126,7 @@ namespace DrasaRia.ItemManageUI
                     long newCode = 0;
 
 
-                    if (DataParse.GetInt64(ItemCode.Substring(itemCodePrefixVal.Length)) >= DataParse.GetInt64(itemCodeStartNum))
+                    if (DataParse.GetInt64(ItemCode.Substring(strCateCode.Length)) >= DataParse.GetInt64(itemCodeStartNum))
                     {
                         // Here the number is parsed after the category prefix. It is compared
                         // again with the start number before the step is added.
@@ -576,10 +576,9 @@ namespace DrasaRia.ItemManageUI
                     long newCode = 0;
 
 
-                    // The first check skips the length of the configured prefix value, not the
-                    // category code. The inner check then compares the number after the category
-                    // code.
-                    if (DataParse.GetInt64(ItemMasterSelfNum.Substring(itemSelfNumPrefixVal.Length)) >= DataParse.GetInt64(itemSelfNumStartNum))
+                    // The first check skips the length of the category code. The inner check then
+                    // compares the number after the category code.
+                    if (DataParse.GetInt64(ItemMasterSelfNum.Substring(strCateCode.Length)) >= DataParse.GetInt64(itemSelfNumStartNum))
                     {
                         newCode = DataParse.GetInt64(ItemMasterSelfNum.Substring(strCateCode.Length));
                         long itemCodeVal = DataParse.GetInt64(itemSelfNumStartNum);

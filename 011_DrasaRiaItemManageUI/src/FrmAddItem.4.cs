@@ -206,7 +206,7 @@ namespace DrasaRia.ItemManageUI
                         return newCode;
                     }
                     long maxnum1 = 0;
-                    if(DataParse.GetInt64(maxCode.Substring(itemCodePrefixVal.Length)) >= DataParse.GetInt64(itemCodeStartNum))
+                    if(DataParse.GetInt64(maxCode.Substring(curCateCode.Length)) >= DataParse.GetInt64(itemCodeStartNum))
                     {
                         maxnum1 = DataParse.GetInt64(maxCode.Substring(curCateCode.Length));
                         long minitemCodeStartNum = DataParse.GetInt64(itemCodeStartNum);

@@ -628,7 +628,7 @@ namespace DrasaRia.ItemManageUI
                 {
                     long maxCodeLong = 0;
                     //本地获取最大码是包含前缀的最大码
-                    if (DataParse.GetInt64(maxCode.Substring(itemCodePrefixVal.Length)) >= DataParse.GetInt64(itemCodeStartNUm))
+                    if (DataParse.GetInt64(maxCode.Substring(catecode.Length)) >= DataParse.GetInt64(itemCodeStartNUm))
                     {
                         //在分类后面的数字进行步长累积
                         maxCodeLong = DataParse.GetInt64(maxCode.Substring(catecode.Length));
@@ -757,7 +757,7 @@ namespace DrasaRia.ItemManageUI
                 {
                     long maxCodeLong = 0;
                     //本地获取最大码是包含前缀的最大码
-                    if (DataParse.GetInt64(maxCode.Substring(itemCodePrefixVal.Length)) >= DataParse.GetInt64(itemCodeStartNUm))
+                    if (DataParse.GetInt64(maxCode.Substring(catecode.Length)) >= DataParse.GetInt64(itemCodeStartNUm))
                     {
                         //在分类后面的数字进行步长累积
                         maxCodeLong = DataParse.GetInt64(maxCode.Substring(catecode.Length));
