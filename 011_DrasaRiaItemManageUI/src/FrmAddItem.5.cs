@@ -163,8 +163,8 @@ namespace DrasaRia.ItemManageUI
                                 e.Cancel = true;
                                 return;
                             }
-                            // Only zero is rejected here; negative values parse and pass.
-                            if (outqty == 0)
+                            // Zero and negative values are rejected here.
+                            if (outqty <= 0)
                             {
                                 DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]数量必须大于0.", ecode), "数量");
                                 e.Cancel = true;
