@@ -831,7 +831,7 @@ namespace DrasaRia.ItemManageUI
                 }
 
                 long max = 0;
-                if (DataParse.GetInt64(maxCode.Substring(ItemCodePrefixVal.Length)) >= DataParse.GetInt64(ItemCodeStartNum))
+                if (DataParse.GetInt64(maxCode.Substring(prefCateCode.Length)) >= DataParse.GetInt64(ItemCodeStartNum))
                 {
                     // The numeric part after the two-character category prefix is stepped on only
                     // if it is at or above the start number. Otherwise the start number is used.
@@ -986,7 +986,7 @@ namespace DrasaRia.ItemManageUI
                 }
 
                 long max = 0;
-                if (DataParse.GetInt64(maxSelfNum.Substring(SelfNumPrefixVal.Length)) >= DataParse.GetInt64(SelfNumStartNum))
+                if (DataParse.GetInt64(maxSelfNum.Substring(prefCateCode.Length)) >= DataParse.GetInt64(SelfNumStartNum))
                 {
                     max = DataParse.GetInt64(maxSelfNum.Substring(prefCateCode.Length));
                     Int64 con = DataParse.GetInt64(SelfNumStartNum);

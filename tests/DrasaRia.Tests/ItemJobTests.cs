@@ -171,5 +171,37 @@ namespace DrasaRia.Tests
                 cfg.CacheSearchItem = false;
             }
         }
+
+        // 大包装's code by the 商品类别编号 rule with no prefix value: a category code of letters goes on from the
+        // category's highest code, and gives no code a saved item already has.
+        [Fact]
+        public void PackItemCodeByALetterCategoryFollowsItsHighestCode()
+        {
+            var cfg = SysConfig.GetInstance();
+            var rule = cfg.G_ItemCodeConfig;
+            var cate = new CategoryMaster { Id = Utils.GuidToStringID(), StoreId = "1", CateCode = "QX", CateName = "类QX", PId = "0" };
+            Assert.True(CategoryBLL.getInstance().Add(cate).IsSuccess);
+            var next = typeof(FrmAddPackingItem).GetMethod("GetLocalCodeNoWeight", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                cfg.G_ItemCodeConfig = new DrasaRia.SysManage.Entity.ItemCodeMaster { IsUsedSetting = "1", ItemCodePrefix = "cate", ItemCodePrefixVal = "", ItemCodeLength = "8", ItemCodeStartNum = "1", ItemCodeStep = "1" };
+                using (var pack = new FrmAddPackingItem("IJQX", string.Empty))
+                {
+                    pack.categoryMaster = cate;
+                    Field<TextBox>(pack, "txtItemCode").Text = (string)next.Invoke(pack, null);
+                    Field<TextBox>(pack, "txtItemName").Text = "IJQXBox";
+                    Field<TextBox>(pack, "txtQty").Text = "6";
+                    Field<TextBox>(pack, "txtRetailPrice").Text = "12";
+                    Assert.True(pack.Verify());
+                    Assert.True(pack.LocalSave());
+                    pack.categoryMaster = cate;
+                    Assert.Equal("QX000002", next.Invoke(pack, null));
+                }
+            }
+            finally
+            {
+                cfg.G_ItemCodeConfig = rule;
+            }
+        }
     }
 }
