@@ -247,10 +247,10 @@ namespace DrasaRia.ItemManageUI
             }
             string vendorId = string.IsNullOrEmpty(cbxVendor.SelectedValue + "") ? "" : cbxVendor.SelectedValue + "";
             List<VendorMaster> dataSourceList = cbxVendor.DataSource as List<VendorMaster>;
-            if (dataSourceList != null && dataSourceList.Count > 0)
+            if (string.IsNullOrEmpty(vendorId) && !string.IsNullOrEmpty(cbxVendor.Text) && dataSourceList != null && dataSourceList.Count > 0)
             {
-                // A vendor whose name contains the typed text overrides the selected value; the
-                // first match wins, and an empty text matches the first vendor.
+                // With no vendor selected, a vendor whose name contains the typed text is used;
+                // the first match wins.
                 VendorMaster entity = dataSourceList.Find(p => p.VendorName.Contains((cbxVendor.Text ?? "")));
                 if (entity != null)
                 {
@@ -264,12 +264,15 @@ namespace DrasaRia.ItemManageUI
             int sPageNo = (pagerControl1.PageIndex - 1) * pagerControl1.PageSize;
             int nSeq = 1;
             var datas = result.Data;
-            // Cloud ids only narrow the current page; TTLCount then becomes that page's count, so
-            // the pager shrinks to the filtered rows.
+            // Cloud ids only narrow the current page; when the query fits on one page, TTLCount
+            // becomes that page's count, so the pager shrinks to the filtered rows.
             if (ids != null && ids.Count > 0 && datas != null && datas.Count > 0)
             {
                 datas = datas.FindAll(p => ids.Contains(p.Id));
-                result.TTLCount = datas.Count;
+                if (result.TTLCount <= pagerControl1.PageSize)
+                {
+                    result.TTLCount = datas.Count;
+                }
             }
             BindingCollection<ItemMaster> datalist = new BindingCollection<ItemMaster>(datas);
             datalist.DefaultSortItem = "ItemCode";
