@@ -646,6 +646,10 @@ namespace DrasaRia.ItemManageUI
                         {
                             DrasaRiaMessageBox.ShowMsg("下载成功！");
                         }
+                        else
+                        {
+                            DrasaRiaMessageBox.ShowMsg(strMsg);
+                        }
                     }
                     break;
             }
