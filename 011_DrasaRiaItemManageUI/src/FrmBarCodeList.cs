@@ -313,9 +313,8 @@ namespace DrasaRia.ItemManageUI
 
             //接受条码秤商品价格系数且仅条码输入时开启
             cmbElecJeMult.Visible = false;
-            // objHWMaster is used here without the null check above, so Load depends on
-            // GetElecSettingModel returning a model.
-            if (objHWMaster.LinkElecJEPlace == 1)
+            // Without a saved model the defaults chosen above are kept.
+            if (objHWMaster != null && objHWMaster.LinkElecJEPlace == 1)
             {
                 cmbElecJeMult.Visible = true;
             }
@@ -327,8 +326,8 @@ namespace DrasaRia.ItemManageUI
             // The 13-digit rules carry only one of amount or quantity, so the amount factor is
             // hidden and reset, the computer-price calculation is used and the discount link is
             // set to "0", both on the model and in the shared config.
-            if (objHWMaster.LinkElecBarRule.Equals("FFWWWWWNNNNNC") ||
-                objHWMaster.LinkElecBarRule.Equals("FFWWWWWEEEEEC"))
+            if (objHWMaster != null && (objHWMaster.LinkElecBarRule.Equals("FFWWWWWNNNNNC") ||
+                objHWMaster.LinkElecBarRule.Equals("FFWWWWWEEEEEC")))
             {
                 this.cmbElecJeMult.Visible = false;
                 this.cmbElecJeMult.SelectedIndex = 0;
@@ -337,7 +336,7 @@ namespace DrasaRia.ItemManageUI
                 SysConfig.LinkElecDiscount = objHWMaster.LinkElecDiscount;
                 PicBar.BackgroundImage = Properties.Resources._13位;
             }
-            else
+            else if (objHWMaster != null)
             {
                 cmbElecJeMult.SelectedValue = objHWMaster.LinkElecJeMult.ToString();
                 PicBar.BackgroundImage = Properties.Resources._18位;
