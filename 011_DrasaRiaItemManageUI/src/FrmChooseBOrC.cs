@@ -62,6 +62,7 @@ namespace DrasaRia.ItemManageUI
         {
             if (e.KeyCode == Keys.Enter)
             {
+                pagerControl1.PageIndex = 1;
                 LoadData();
             }
         }
