@@ -280,8 +280,8 @@ namespace DrasaRia.ItemManageUI
             SpecsGroupMaster specsG = (SpecsGroupMaster)sender;
             if (specsG != null && !string.IsNullOrEmpty(specsG.Id))
             {
-                // Group members come from SpecsBLL in both online and local mode.
-                List<SpecsMaster> speServices = SelecedSpecs(specsG.Id);
+                // Group members come from the online specs in online mode and from SpecsBLL in local mode.
+                List<SpecsMaster> speServices = SysConfig.GetInstance().G_StoreInfo.yunVersionData ? lstCloubSelectSpecs.FindAll(p => p.Remark == specsG.Id) : SelecedSpecs(specsG.Id);
                 if (speServices != null && speServices.Count > 0)
                 {
                     foreach (var specs in speServices)
