@@ -38,7 +38,7 @@ namespace DrasaRia.ItemManageUI
                 if (Str.Length > 1)
                 {
                     this.ItemName = Str[1].ToString();
-                    this.itemCode = Str[2] != null ? Str[2].ToString() : string.Empty;
+                    this.itemCode = Str.Length > 2 && Str[2] != null ? Str[2].ToString() : string.Empty;
                 }
                 Type = Str[0].ToString();
 
