@@ -46,6 +46,12 @@ namespace DrasaRia.ItemManageUI
             isCheck = this.chbIsColorSize.Checked ? true : false;
             string strName = txtName.Text.Trim();
             string strCode = txtcode.Text.Trim();
+            if (cmbSpecsGroup.SelectedValue == null)
+            {
+                DrasaRiaMessageBox.ShowMsg("请选择属性组别");
+                return;
+            }
+
             string strGroupValue = cmbSpecsGroup.SelectedValue.ToString();
             // The text was trimmed, so whitespace-only input is rejected here too.
             if (strName == null || string.IsNullOrEmpty(strName))
@@ -79,7 +85,7 @@ namespace DrasaRia.ItemManageUI
 
                     CloudSpecsMaster __CloudSpecs = new CloudSpecsMaster();
                     __CloudSpecs.createdBy = this.StaffName;
-                    __CloudSpecs.createdTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mmss");
+                    __CloudSpecs.createdTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     __CloudSpecs.tradeType = "3";
                     __CloudSpecs.storeId = this.StoreId;
                     __CloudSpecs.groupId = strGroupValue;
@@ -246,8 +252,7 @@ namespace DrasaRia.ItemManageUI
                     specsMaster1.CreatedBy = StaffId;
                     specsMaster1.CreatedTime = SysConfig.CurrentDateTimeString;
 
-                    // A failed save is only logged. The group link is still written, and its
-                    // result alone decides the return value.
+                    // A failed save is logged and returns false, so no group link is written.
                     if (SpecsBLL.GetInstance().Save(specsMaster1).IsSuccess)
                     {
                         // The public property receives the entry only after a successful local
@@ -260,6 +265,7 @@ namespace DrasaRia.ItemManageUI
                     {
                         Log.SaveLogByBusiness(string.Format("商品{0} ,商品{1}编辑信息失败,操作员:{2}",
                   strFalse, strCode, StaffName));
+                        return false;
                     }
                 }
                 else
