@@ -282,7 +282,7 @@ namespace DrasaRia.ItemManageUI
             }
         }
         /// <summary>
-        /// Local save: returns false on a duplicate, on a failed link save, or on any exception.
+        /// Local save: returns false on a duplicate, on a failed entry or link save, or on any exception.
         /// The exception is swallowed with no message, so only Verify's messages reach the user.
         /// </summary>
         public bool localSave()
@@ -322,8 +322,8 @@ namespace DrasaRia.ItemManageUI
                     model.Id = Utils.GuidToStringID();
                     model.CreatedBy = StaffId;
                     model.CreatedTime = SysConfig.CurrentDateTimeString;
-                    // The Save result is only logged. The category link below is still built and
-                    // saved whether this save succeeds or fails.
+                    // The Save result is logged. If this save fails, no category link is built
+                    // or saved.
                     if (SpecsBLL.GetInstance().Save(model).IsSuccess)
                     {
                         Log.SaveLogByBusiness(string.Format("商品{0} ,商品{1}编辑信息成功,操作员:{2}", strClrOrSiz, strCode, StaffName));
@@ -331,6 +331,7 @@ namespace DrasaRia.ItemManageUI
                     else
                     {
                         Log.SaveLogByBusiness(string.Format("商品{0} ,商品{1}编辑信息失败,操作员:{2}", strClrOrSiz, strCode, StaffName));
+                        return false;
                     }
                 }
                 else
