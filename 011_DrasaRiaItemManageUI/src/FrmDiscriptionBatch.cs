@@ -379,6 +379,7 @@ namespace DrasaRia.ItemManageUI
                         this.label8.Text = "设置选中商品厨房票打";
                         this.label8.Tag = "K";
                         this.txtkitchen.Text = String.Empty;
+                        this.strPrint = String.Empty;
                         this.pnl6.Visible = true;
                         this.pnl6.Width = 347;
                         this.pnl6.Height = 172;
@@ -392,6 +393,7 @@ namespace DrasaRia.ItemManageUI
                         this.label8.Tag = "L";
                         this.label8.Text = "设置选中商品标签打印";
                         this.txtkitchen.Text = String.Empty;
+                        this.strPrint = String.Empty;
                         this.pnl6.Visible = true;
                         this.pnl6.Width = 347;
                         this.pnl6.Height = 172;
@@ -802,12 +804,12 @@ namespace DrasaRia.ItemManageUI
                             Common.DrasaRiaMessageBox.ShowMsg("请输入大于或等于0的积分值");
                             return;
                         }
-                        if (Convert.ToDecimal(txtPointValue.Text.Trim()) < 0)
+                        if (!decimal.TryParse(txtPointValue.Text.Trim(), out pointValue) || pointValue < 0)
                         {
                             Common.DrasaRiaMessageBox.ShowMsg("请输入大于或等于0的积分值");
                             return;
                         }
-                        pointValue = Convert.ToDecimal(txtPointValue.Text) * 100;
+                        pointValue = pointValue * 100;
                         fieldvalue = "S";
                         fileOne = "PointValue=" + pointValue + ",";
                     }
@@ -882,7 +884,7 @@ namespace DrasaRia.ItemManageUI
                     return;
                 }
                 // Compared only after both values have parsed.
-                if (DataParse.GetDecimal(MinStock) > DataParse.GetDecimal(MaxStock))
+                if (!string.IsNullOrEmpty(MinStock) && !string.IsNullOrEmpty(MaxStock) && MinStock1 > MaxStock1)
                 {
                     Common.DrasaRiaMessageBox.ShowMsg("最小库存不能大于最大库存");
                     return;
@@ -979,6 +981,7 @@ namespace DrasaRia.ItemManageUI
             // when Ids is empty, because Split then returns a single element.
             string[] listid = Ids.ToString().Split(',');
             ResultModel<string> rm = null;
+            bool allSuccess = true;
             FrmWaiting objYun = new FrmWaiting(new EventHandler<EventArgs>((waitSender, args) =>
                 {
                     for (int i = 0; i < listid.Count(); i++)
@@ -1039,6 +1042,10 @@ namespace DrasaRia.ItemManageUI
                                 }
                             }
                         }
+                        else
+                        {
+                            allSuccess = false;
+                        }
 
                     }
                 }
@@ -1049,9 +1056,9 @@ namespace DrasaRia.ItemManageUI
             {
                 Common.DrasaRiaMessageBox.ShowMsg(objYun.Message);
             }
-            // rm holds the result of the last id processed, and decides the message shown and
-            // whether data is pushed.
-            if (rm.IsSuccess)
+            // Success is shown, and data pushed, only when the update succeeded for every id
+            // processed.
+            if (rm.IsSuccess && allSuccess)
             {
                 MianPushItem();
                 Common.DrasaRiaMessageBox.ShowMsg("批量编辑成功");
