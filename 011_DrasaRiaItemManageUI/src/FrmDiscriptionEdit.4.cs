@@ -293,10 +293,10 @@ namespace DrasaRia.ItemManageUI
                 ImageFormat tFormat = iSource.RawFormat;
                 int drawWidth = 0;
                 int drawHeight = 0;
-                Size targetSize = new Size(dWidth, dHeight);
-                if (targetSize.Width > dHeight || targetSize.Width > dWidth)
+                Size targetSize = new Size(iSource.Width, iSource.Height);
+                if (targetSize.Height > dHeight || targetSize.Width > dWidth)
                 {
-                    if (targetSize.Width * dHeight > targetSize.Width * dWidth)
+                    if (targetSize.Width * dHeight > targetSize.Height * dWidth)
                     {
                         drawWidth = dWidth;
                         drawHeight = dWidth * targetSize.Height / targetSize.Width;
@@ -937,7 +937,7 @@ namespace DrasaRia.ItemManageUI
                     Int64 lngItemCode = 0;
                     #region 以商品编码为准
 
-                    if (DataParse.GetInt64(maxItemCode.Substring(ItemCodePrefixVal.Length)) >= DataParse.GetInt64(ItemCodeStartNum))
+                    if (DataParse.GetInt64(maxItemCode.Substring(preStr.Length)) >= DataParse.GetInt64(ItemCodeStartNum))
                     {
                         lngItemCode = DataParse.GetInt64(maxItemCode.Substring(preStr.Length));
                         Int64 Codeint = DataParse.GetInt64(ItemCodeStartNum);
