@@ -425,7 +425,14 @@ namespace DrasaRia.ItemManageUI
                     txtkitchen.Text = str.Trim(',');
                 }
                 else
+                {
+                    if (this.printList != null)
+                    {
+                        this.printList.Clear();
+                    }
+                    this.strPrint = string.Empty;
                     this.txtkitchen.Text = string.Empty;
+                }
             }
         }
 
@@ -516,6 +523,7 @@ namespace DrasaRia.ItemManageUI
                 }
                 else
                 {
+                    this.itemDynamicAttrsList = new List<ItemDynamicAttr>();
                     this.flpDynaGroup.Controls.Clear();
                     this.flpDyNew.Controls.Clear();
                 }
