@@ -504,8 +504,8 @@ namespace DrasaRia.ItemManageUI
             {
                 return;
             }
-            // DialogResult is set to OK after a failure too, so the caller closes the form
-            // whatever the result. The caller cannot use OK to tell success from failure.
+            // DialogResult is set to OK only after a successful save. A failure leaves the form
+            // open so the edits are kept.
             if (this.Save())
             {
                 DrasaRiaMessageBox.ShowMsg("保存成功");
@@ -526,7 +526,7 @@ namespace DrasaRia.ItemManageUI
             else
             {
                 DrasaRiaMessageBox.ShowMsg("保存失败");
-                this.DialogResult = DialogResult.OK;
+                this.DialogResult = DialogResult.None;
             }
         }
 
