@@ -206,7 +206,7 @@ namespace DrasaRia.ItemManageUI
             bool result = false;
             FrmWaiting frmWaiting = new FrmWaiting(delegate (object obj, EventArgs args)
             {
-                result = ItemImportBLL.getInstance().ExecuteData(base.StoreId, SysConfig.CurrentDateTime.ToString("yyyy-MM-dd hh:mm:ss"), "sqlite");
+                result = ItemImportBLL.getInstance().ExecuteData(base.StoreId, SysConfig.CurrentDateTime.ToString("yyyy-MM-dd HH:mm:ss"), "sqlite");
             }, 180, "正在导入数据，请稍后...", false, true);
             frmWaiting.StartPosition = FormStartPosition.CenterScreen;
             frmWaiting.ShowDialog(this);
