@@ -481,9 +481,9 @@ namespace DrasaRia.ItemManageUI
                             // Names are prepended, so the display order is reversed. Choosing S
                             // then M gives "M,S,".
                             NameList = item.SpecsName + "," + NameList;
-                            // Contains is a substring test, so a code that is part of an already
-                            // listed code is not added to SizeCodeList.
-                            if (this.SizeCodeList == null || string.IsNullOrEmpty(this.SizeCodeList) || !this.SizeCodeList.Contains(item.SpecsCode))
+                            // Codes are compared whole, with their comma delimiters, so a code is
+                            // added to SizeCodeList unless that exact code is already listed.
+                            if (this.SizeCodeList == null || string.IsNullOrEmpty(this.SizeCodeList) || !("," + this.SizeCodeList).Contains("," + item.SpecsCode + ","))
                             {
                                 this.SizeCodeList = item.SpecsCode + "," + this.SizeCodeList;
                             }
@@ -537,7 +537,7 @@ namespace DrasaRia.ItemManageUI
                         {
                             this.ListColor.Add(item);
                             NameList = item.SpecsName + "," + NameList;
-                            if (this.ColorCodeList == null || string.IsNullOrEmpty(this.ColorCodeList) || !this.ColorCodeList.Contains(item.SpecsCode))
+                            if (this.ColorCodeList == null || string.IsNullOrEmpty(this.ColorCodeList) || !("," + this.ColorCodeList).Contains("," + item.SpecsCode + ","))
                             {
                                 this.ColorCodeList = item.SpecsCode + "," + this.ColorCodeList;
                             }
