@@ -75,7 +75,7 @@ namespace DrasaRia.ItemManageUI
 			}
 			if (sType == "cate")
 			{
-				string text3 = cmbCategory.SelectedValue.ToString();
+				string text3 = Convert.ToString(cmbCategory.SelectedValue);
 				string text4 = "";
 				if (!string.IsNullOrEmpty(text3))
 				{
