@@ -533,6 +533,12 @@ namespace DrasaRia.ItemManageUI
                 this.txtItemName.Focus();
                 return false;
             }
+            if (DataParse.GetDecimal(this.txtNum.Text.Trim()) <= 0)
+            {
+                DrasaRiaMessageBox.ShowMsg("包含数量必须大于0");
+                this.txtNum.Focus();
+                return false;
+            }
             if (DataParse.GetDecimal(this.txtPurchasePrice.Text.Trim()) > DataParse.GetDecimal(this.txtRetailPrice.Text.Trim()))
             {
                 if (DrasaRiaMessageBox.ShowConfirmMsg("参考进价大于销售价是否确认", "确认") != DialogResult.Yes)
