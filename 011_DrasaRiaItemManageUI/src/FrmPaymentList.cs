@@ -126,6 +126,7 @@ namespace DrasaRia.ItemManageUI
                 //如果删除成功则记录日志
                 Log.SaveLogByBusiness(String.Format("支付方式：操作员:{0},删除数据成功，已删除Id：[{1}].", base.StoreId + "-" + base.StaffCode, sb.ToString()));
                 LoadData();
+                LoadDataEnd();
             }
             else
             {
