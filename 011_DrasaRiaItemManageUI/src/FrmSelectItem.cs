@@ -988,6 +988,7 @@ namespace DrasaRia.ItemManageUI
             {
                 this.IsPOSType3 = false;
                 this.OperateType = BtnOperateType.Init;
+                pagerControl1.PageIndex = 1;
                 this.ActiveControl = txtKeyword;
                 dgv.ClearSelection();//取消默认选中第1行
                 SearchData();
