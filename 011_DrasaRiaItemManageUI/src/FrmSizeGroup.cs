@@ -110,6 +110,8 @@ namespace DrasaRia.ItemManageUI
                 this.strSelectedGroupName = model.GroupName;
                 this.oldstrSelectedGroupName = model.GroupName;
                 this.gbYesColor.Text = "尺码组:" + model.GroupName + "-已选尺码";
+                this.Add();
+                BindColorValue();
                 this.txtGroupName.Text = string.Empty;
                 this.BindGroupValue();
                 DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("商品尺码组,商品尺码组:{0}编辑信息成功,操作员:{1}", strGroupName, base.StaffName));
@@ -226,6 +228,9 @@ namespace DrasaRia.ItemManageUI
                     // until a group tile is clicked again.
                     strSelectedGroupId = string.Empty;
                     strSelectedGroupName = string.Empty;
+                    this.gbYesColor.Text = "已选尺码";
+                    this.Add();
+                    BindColorValue();
                 }
                 else
                 {
