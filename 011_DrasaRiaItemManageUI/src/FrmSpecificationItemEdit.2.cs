@@ -169,7 +169,7 @@ namespace DrasaRia.ItemManageUI
             if (itemSpuMaster.ItemType != null && !string.IsNullOrEmpty(itemSpuMaster.ItemType))
             {
                 // Every item type except "N" selects rbnItemType2, including unknown codes. Verify
-                // treats that radio button as type "S".
+                // treats that radio button as type "S", or "G" when the item was loaded as "G".
                 switch (itemSpuMaster.ItemType)
                 {
                     case "N":
@@ -411,7 +411,7 @@ namespace DrasaRia.ItemManageUI
                 }
                 else
                 {
-                    itemtype = "S";
+                    itemtype = string.Compare(OldItemType, "G", true) == 0 ? OldItemType : "S";
                 }
                 // A change of product type is refused while any variant of the SPU has non-zero
                 // stock.
@@ -447,13 +447,13 @@ namespace DrasaRia.ItemManageUI
 
             for (int i = 0; i < this.dgvItemSku.Rows.Count; i++)
             {
-                String ItemName = this.dgvItemSku.Rows[i].Cells["ItemName"].Value.ToString();
+                String ItemName = Convert.ToString(this.dgvItemSku.Rows[i].Cells["ItemName"].Value);
                 if (ItemName == null || ItemName == "" || string.IsNullOrEmpty(ItemName))
                 {
                     DrasaRiaMessageBox.ShowMsg("商品名称不允许为空");
                     return false;
                 }
-                string strItemCode = this.dgvItemSku.Rows[i].Cells["ItemCode"].Value.ToString();
+                string strItemCode = Convert.ToString(this.dgvItemSku.Rows[i].Cells["ItemCode"].Value);
                 if (strItemCode == null || strItemCode == "" || string.IsNullOrEmpty(strItemCode))
                 {
                     DrasaRiaMessageBox.ShowMsg("商品条码不允许为空");

@@ -50,7 +50,7 @@ namespace DrasaRia.ItemManageUI
                 // Status "0" goes with the first status option and "1" with the other.
                 string status = this.rbnStatus1.Checked ? "0" : "1";
                 string vendorId = this.cmbVender.SelectedValue != null ? this.cmbVender.SelectedValue.ToString() : null;
-                string itemType = this.rbnItemType1.Checked ? "N" : "S";
+                string itemType = this.rbnItemType1.Checked ? "N" : string.Compare(OldItemType, "G", true) == 0 ? OldItemType : "S";
                 // Only normal items ("N") can track stock. Service items are always saved with
                 // IsStock 0.
                 int isStock = this.rbnItemType1.Checked && this.chkIsStock.Checked ? 1 : 0;

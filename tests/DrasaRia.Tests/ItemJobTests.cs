@@ -7,6 +7,7 @@ using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.ItemManageUI;
 using DrasaRia.SysManage.BLL;
+using DrasaRia.TData;
 using Xunit;
 
 namespace DrasaRia.Tests
@@ -58,6 +59,27 @@ namespace DrasaRia.Tests
             {
                 Assert.Equal("ItemJob", Field<TextBox>(edit, "txtSpuName").Text);
             }
+        }
+
+        // 编辑 of a combo item (type G, as a download stores it), saved without touching its type, keeps type G.
+        [Fact]
+        public void ComboItemSavedFromTheEditorKeepsItsType()
+        {
+            using (var form = new FrmSpecificationItemEdit((FrmSpecificationItemList)null))
+            {
+                Field<TextBox>(form, "txtSpuCode").Text = "IJ0002";
+                Field<TextBox>(form, "txtSpuName").Text = "ItemJobG";
+                form.AddItemSku(true);
+                Assert.True(form.Save());
+            }
+            SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("UPDATE POS_ItemSpu SET ItemType='G' WHERE SpuCode='IJ0002'; UPDATE POS_Item SET ItemType='G' WHERE SpuCode='IJ0002'");
+            var spu = ItemSpuBLL.GetInstance().GetResultMoudle("IJ0002", string.Empty, string.Empty, 10, 1).Data.Find(p => p.SpuCode == "IJ0002");
+            using (var edit = new FrmSpecificationItemEdit(spu, 1, false))
+            {
+                Assert.True(edit.Verify());
+                Assert.True(edit.Save());
+            }
+            Assert.Equal("G", ItemBLL.getInstance().GetModelByMultiCode("IJ0002", string.Empty).ItemType);
         }
 
         // 商品库信息列表 (FrmImportItem): the library its grid lists (Loads), the system brand its constructor reads and
