@@ -497,8 +497,12 @@ namespace DrasaRia.ItemManageUI
                 }
                 else
                 {
-                    // Picking no printer clears the shown names, but the stored list and ids keep
-                    // the previous choice.
+                    // Picking no printer clears the shown names, the stored list and the ids.
+                    if (printList != null)
+                    {
+                        printList.Clear();
+                    }
+                    strPrint = string.Empty;
                     this.txtkitchen.Text = string.Empty;
                 }
             }
@@ -643,6 +647,11 @@ namespace DrasaRia.ItemManageUI
                 }
                 else
                 {
+                    if (printLaList != null)
+                    {
+                        printLaList.Clear();
+                    }
+                    strLaPrint = string.Empty;
                     this.txtLab.Text = string.Empty;
                 }
             }
