@@ -416,9 +416,9 @@ namespace DrasaRia.ItemManageUI
             else
             {
                 DrasaRiaMessageBox.ShowMsg("保存失败");
-                // The dialog returns OK even when the save fails, so the caller cannot tell a
-                // failed save from a successful one by the result alone.
-                this.DialogResult = DialogResult.OK;
+                // The dialog stays open when the save fails, so the input is kept and the caller
+                // does not receive OK.
+                this.DialogResult = DialogResult.None;
             }
 
         }
@@ -591,13 +591,16 @@ namespace DrasaRia.ItemManageUI
                 {
                     var stock = ItemBLL.getInstance().GetItemStock(item.ItemCode);
                     // If any variant being removed still has stock other than zero, the method
-                    // returns at once. Variants already marked before it keep their Delete state,
-                    // and the grid is not rebound.
+                    // returns at once. No variant is marked for deletion, and the grid is not
+                    // rebound.
                     if (stock != null && DataParse.GetDecimal(stock) != 0)
                     {
                         DrasaRiaMessageBox.ShowMsg(string.Format("商品[{0}]库存不为0，不允许修改", item.ItemCode));
                         return;
                     }
+                }
+                foreach (var item in deleteList)
+                {
                     item.ObjectState = DataState.Delete;
                     item.IsDelete = 1;
                 }
