@@ -216,6 +216,7 @@ namespace DrasaRia.ItemManageUI
                 if (specscss != null && specscss.Count > 0)
                 {
                     ResultModel<string> rm = new ResultModel<string>();
+                    bool allSuccess = true;
                     //多线程冻结UI界面
                     FrmWaiting frmWaiting = new FrmWaiting((objYun, args) =>
                     {
@@ -240,9 +241,10 @@ namespace DrasaRia.ItemManageUI
                                 };
                                 // rm keeps only the result of the last Add.
                                 rm = UnitsBLL.getInstance().Add(gKind);
+                                allSuccess = allSuccess && rm.IsSuccess;
                             }
 
-                            rm.IsSuccess = true;
+                            rm.IsSuccess = allSuccess;
                         }
                     }, 240, "正在导入常用单位信息，请稍等...", false, true);
                     frmWaiting.StartPosition = FormStartPosition.CenterScreen;
