@@ -670,10 +670,12 @@ namespace DrasaRia.AiManage
                 byte[] managedArr = new byte[size];
                 Marshal.Copy(intPtr, managedArr, 0, size);
                 //图片是8bit三通道的，所以type设为CV_8UC3
-                OpenCvSharp.Mat mat1 = new OpenCvSharp.Mat(height, width, OpenCvSharp.MatType.CV_8UC3);
-                System.Runtime.InteropServices.Marshal.Copy(managedArr, 0, mat1.Data, size);
-                var bit = mat1.ToBitmap();
-                return bit;
+                using (OpenCvSharp.Mat mat1 = new OpenCvSharp.Mat(height, width, OpenCvSharp.MatType.CV_8UC3))
+                {
+                    System.Runtime.InteropServices.Marshal.Copy(managedArr, 0, mat1.Data, size);
+                    var bit = mat1.ToBitmap();
+                    return bit;
+                }
             }
             catch
             {
