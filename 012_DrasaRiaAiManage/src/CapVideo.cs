@@ -64,10 +64,12 @@ namespace DrasaRia.AiManage
             { }
             finally
             {
-                // Both are disposed on exit, so the public fields hold disposed objects once the
+                // Both are disposed on exit and the public fields are cleared once the
                 // loop stops.
                 frame?.Dispose();
+                frame = null;
                 capture?.Dispose();
+                capture = null;
             }
         }
     }

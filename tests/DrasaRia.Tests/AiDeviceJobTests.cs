@@ -71,6 +71,21 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void CheckScreenCanStartACameraWhoseLoopHasStopped()
+        {
+            // Opening the check screen starts the camera; without a camera here its loop stops at once.
+            // OpenCamera starts it again only while the capture is cleared.
+            var saved = SysConfig.GetInstance().capVideo;
+            using (var form = new FrmAiCheck(OtherType.YunCloud))
+            {
+                var camera = SysConfig.GetInstance().capVideo = new CapVideo();
+                Call(form, "OpenCamera");
+                SysConfig.GetInstance().capVideo = saved;
+                Assert.Null(camera.capture);
+            }
+        }
+
+        [Fact]
         public void CustomerDisplayPortThatIsAbsentDoesNotOpen()
         {
             // CustomerDisplayUtil logs "客显COM1打开时异常!" when this returns false.
