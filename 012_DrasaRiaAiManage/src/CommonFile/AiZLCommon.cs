@@ -745,7 +745,11 @@ namespace DrasaRia.AiManage.CommonFile
 
                 using (MemoryStream ms = new MemoryStream(imageData))
                 {
-                    Bitmap image = new Bitmap(ms);
+                    Bitmap image;
+                    using (Bitmap source = new Bitmap(ms))
+                    {
+                        image = new Bitmap(source);
+                    }
                     Log.SaveLogByAi("获取相机图片成功.");
                     RefreshAiCameraImgByProm(image);
                 }
@@ -895,29 +899,37 @@ namespace DrasaRia.AiManage.CommonFile
         /// </summary>
         public async void ZLResetMapping()
         {
-            // This method has no try/catch, so a refused connection or a non-2xx status is not
-            // handled inside it.
-            HttpClient client = new HttpClient();
-            var request = new HttpRequestMessage
+            // A refused connection or a non-2xx status is caught below, logged and shown to the
+            // user.
+            try
             {
-                Method = HttpMethod.Post,
-                RequestUri = new Uri("http://127.0.0.1:17339/reset-dynamic-mapping"),
-            };
-            using (var response = await client.SendAsync(request))
+                HttpClient client = new HttpClient();
+                var request = new HttpRequestMessage
+                {
+                    Method = HttpMethod.Post,
+                    RequestUri = new Uri("http://127.0.0.1:17339/reset-dynamic-mapping"),
+                };
+                using (var response = await client.SendAsync(request))
+                {
+                    response.EnsureSuccessStatusCode();
+                    var body = await response.Content.ReadAsStringAsync();
+                    // The reset is followed by /save so the emptied state is persisted, and
+                    // ZLSave(true) then shows the "cleared" message.
+                    if (Convert.ToInt32(response.StatusCode) == 204)
+                    {
+                        //同步数据
+                        ZLSave(true);
+                    }
+                    else
+                    {
+                        DrasaRiaMessageBox.ShowMsg("清空学习数据失败!");
+                    }
+                }
+            }
+            catch (Exception ex)
             {
-                response.EnsureSuccessStatusCode();
-                var body = await response.Content.ReadAsStringAsync();
-                // The reset is followed by /save so the emptied state is persisted, and
-                // ZLSave(true) then shows the "cleared" message.
-                if (Convert.ToInt32(response.StatusCode) == 204)
-                {
-                    //同步数据
-                    ZLSave(true);
-                }
-                else
-                {
-                    DrasaRiaMessageBox.ShowMsg("清空学习数据失败!");
-                }
+                Log.SaveLogByAi("清空学习数据失败:" + ex.Message);
+                DrasaRiaMessageBox.ShowMsg("清空学习数据失败:" + ex.Message);
             }
         }
 
