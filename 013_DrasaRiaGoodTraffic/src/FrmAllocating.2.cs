@@ -545,9 +545,9 @@ namespace DrasaRia.GoodTraffic
                             itemMaster.wholePrice3 = objItem.WholePrice3.GetDecimal();
                             itemMaster.wholePrice4 = objItem.WholePrice4.GetDecimal();
                             itemMaster.transPrice = getTransPriceExtend(strTransHPriceType, itemMaster);
-                            // The total is rounded with QtyNumber, not PriceNumber, so its
-                            // decimals follow the quantity setting.
-                            itemMaster.TotalAmt = (itemMaster.transPrice * itemMaster.ItemQty).GetDecimal(SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                            // The total is rounded with PriceNumber, so its decimals follow the
+                            // price setting.
+                            itemMaster.TotalAmt = (itemMaster.transPrice * itemMaster.ItemQty).GetDecimal(SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                             // Batch-controlled items get the placeholder only when batch mode is
                             // on, so the batch picker and the quantity lock can recognise them.
                             itemMaster.batchNo = isBach && string.Compare(itemMaster.isBatchCtl, "1", true) == 0 ? "出货批次" : string.Empty;

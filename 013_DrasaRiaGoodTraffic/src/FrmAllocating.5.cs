@@ -100,9 +100,9 @@ namespace DrasaRia.GoodTraffic
                             strBatchNO = strBatchNO.Trim(',');
                         }
                         objItemMaster.transPrice = DataParse.GetDecimal(detail.transPrice);
-                        // The line total is transPrice times ItemQty, passed with the QtyNumber
-                        // setting; for example, 2.5 × 4 gives 10.
-                        objItemMaster.TotalAmt = DataParse.GetDecimal(objItemMaster.transPrice * objItemMaster.ItemQty, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                        // The line total is transPrice times ItemQty, rounded to PriceNumber decimals;
+                        // for example, 2.5 × 4 gives 10.
+                        objItemMaster.TotalAmt = DataParse.GetDecimal(objItemMaster.transPrice * objItemMaster.ItemQty, SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                         lstItemIds.Add(objRmsItemMaster.Id);
                         objItemMaster.batchNo = strBatchNO;
                         // Rows are appended to whatever ItemCommealList already holds. GetOrder

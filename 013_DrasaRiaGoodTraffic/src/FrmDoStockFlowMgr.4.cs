@@ -152,9 +152,8 @@ namespace DrasaRia.GoodTraffic
                             item.ItemCode = objItem.ItemCode;
                             item.ItemName = objItem.ItemName;
                             item.itemSource = objItem.itemStatus;
-                            // The sales price becomes the purchase price, rounded with QtyNumber
-                            // (the quantity precision) rather than a price precision.
-                            item.PurchasePrice = DataParse.GetDecimal(objItem.SalesPrice, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                            // The sales price becomes the purchase price, rounded with PriceNumber.
+                            item.PurchasePrice = DataParse.GetDecimal(objItem.SalesPrice, SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
 
                             // When markup mode is on and the rate is positive, retail = purchase ×
                             // (1 + rate/100). For example, purchase 10 with rate 25 gives retail
