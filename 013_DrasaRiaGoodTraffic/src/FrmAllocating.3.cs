@@ -1119,13 +1119,14 @@ namespace DrasaRia.GoodTraffic
                     base.Invoke(new Action(() =>
                     {
                         ChioseBind(itemList);
+                        txtCode.Text = "";
                     }));
                 }
                 else
                 {
                     ChioseBind(itemList);
+                    txtCode.Text = "";
                 }
-                txtCode.Text = "";
             }
             // Callers always get null; the matched items are only used through ChioseBind and Add.
             return null;
