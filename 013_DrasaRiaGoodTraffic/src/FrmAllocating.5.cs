@@ -24,8 +24,8 @@ namespace DrasaRia.GoodTraffic
         /// <param name="doStockFlow"></param>
         public void GetOrder(DrasaRia.API.DoStockFlowMgrMaster doStockFlow)
         {
-            // Any exception ends the load silently. Lines added before it stay in ItemCommealList,
-            // but Bind and compute are skipped.
+            // Any exception ends the load with a message, and the lines added before it are
+            // cleared, so Bind and compute are skipped.
             try
             {
                 if (doStockFlow != null && doStockFlow.stockFlowDetails != null)
@@ -39,6 +39,10 @@ namespace DrasaRia.GoodTraffic
                         var detail = item;
                         var rms = DrasaRia.ItemManage.BLL.ItemBLL.getInstance().GetAPIItem(item.itemCode, "S", "No", 10, 1, string.Empty);
                         DrasaRia.ItemManage.Entity.ItemMaster objRmsItemMaster = rms != null && rms.Data.Count > 0 ? rms.Data[0] : null;
+                        if (objRmsItemMaster == null)
+                        {
+                            continue;
+                        }
 
                         DrasaRia.ItemManage.Entity.ItemCommealMaster objItemMaster = new DrasaRia.ItemManage.Entity.ItemCommealMaster();
                         objItemMaster.ObjectState = DataState.Add;
@@ -121,8 +125,10 @@ namespace DrasaRia.GoodTraffic
                     this.compute(ItemCommealList);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                this.empty();
+                DrasaRiaMessageBox.ShowMsg(ex.Message);
             }
         }
 

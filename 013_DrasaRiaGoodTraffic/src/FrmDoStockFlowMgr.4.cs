@@ -49,6 +49,10 @@ namespace DrasaRia.GoodTraffic
                         // flag.
                         ResultModel<List<ItemMaster>> _itemList = ItemBLL.getInstance().GetAPIItem(objItem.itemCode, "S", "No", 10, 1, string.Empty);
                         ItemMaster itemInfo = _itemList != null && _itemList.Data.Count > 0 ? _itemList.Data[0] : null;
+                        if (itemInfo == null)
+                        {
+                            continue;
+                        }
                         item.ItemCode = objItem.itemCode;
                         item.ItemName = (itemInfo != null && itemInfo.ItemName != null ? itemInfo.ItemName : null);
                         item.PurchasePrice = DataParse.GetDecimal(objItem.transPrice, 4);
@@ -57,9 +61,8 @@ namespace DrasaRia.GoodTraffic
                         // and retail prices are fixed at 4 places.
                         item.Qty = DataParse.GetDecimal(objItem.transQty, SysConfig.GetInstance().G_BaseParamConfig.PriceNumber);
                         item.StkQty = DataParse.GetDecimal(objItem.freeQty);
-                        // itemInfo is used without a null check from here on. A code that no
-                        // longer resolves throws, and the outer empty catch drops the whole parked
-                        // order silently.
+                        // A code that no longer resolves was skipped above, so itemInfo is set
+                        // from here on.
                         item.UnitName = itemInfo.UnitName != null ? itemInfo.UnitName : string.Empty;
                         item.ItemId = itemInfo.Id;
                         item.Id = itemInfo.Id;
@@ -122,7 +125,10 @@ namespace DrasaRia.GoodTraffic
                 comboBox1.Text = vendorName;
                 textBox1.Text = remark;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                DrasaRiaMessageBox.ShowMsg(ex.Message);
+            }
         }
         /// <summary>
         /// 获取销售单数据
