@@ -618,10 +618,10 @@ namespace DrasaRia.GoodTraffic
                 else
                 {
 
-                    if (dgvItem.Rows.Count > 0)
+                    if (dgvItem.Rows.Count > 0 && index >= 0)
                     {
-                        // This relies on index set by Bind. If Bind failed silently, index may be
-                        // -1 and this line throws.
+                        // This relies on index set by Bind. If Bind did not set it, index is
+                        // -1 and the edit is skipped.
                         dgvItem.CurrentCell = dgvItem.Rows[index].Cells["ItemQty"];
                         dgvItem.BeginEdit(true);
                     }
