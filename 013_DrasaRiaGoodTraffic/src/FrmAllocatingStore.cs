@@ -211,11 +211,15 @@ namespace DrasaRia.GoodTraffic
 			}, 4, "", false, true);
 			waiting.StartPosition = FormStartPosition.CenterScreen;
 			waiting.ShowDialog();
-			// Keeps the first entry selected when the server returns nothing; a key that is not in
-			// the list leaves the box with no valid selection.
+			// Keeps the first entry selected when the server returns nothing or a key that is not
+			// in the list.
 			if (returnGoods != null && !string.IsNullOrEmpty(returnGoods.data))
 			{
 				cmbPrice.SelectedValue = returnGoods.data;
+				if (cmbPrice.SelectedIndex < 0)
+				{
+					cmbPrice.SelectedIndex = 0;
+				}
 			}
 		}
 		private void btnAdd_Click(object sender, EventArgs e)
