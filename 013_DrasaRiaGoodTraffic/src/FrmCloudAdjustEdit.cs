@@ -227,7 +227,9 @@ namespace DrasaRia.GoodTraffic
                 foreach (AdjustPriceDetailMaster i in stockad.listAdjustPriceDetail)
                 {
                     ItemMaster itemMaster = new ItemMaster();
-                    itemMaster.Id = i.Id;
+                    itemMaster.Id = i.ItemId;
+                    itemMaster.SelfNum = i.SelfNum;
+                    itemMaster.Remark = i.Remark;
                     itemMaster.ItemCode = i.ItemCode;
                     itemMaster.ItemName = i.ItemName;
                     itemMaster.UnitName = i.UnitName;

@@ -6,6 +6,8 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using DrasaRia.API;
+using DrasaRia.GoodTraffic;
+using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.SysManage.BLL;
@@ -94,5 +96,20 @@ namespace DrasaRia.Tests
                 Assert.Equal(new object[] { "690000000001", "13", 9m, 18m }, new object[] { counted.itemCode, counted.sumCountQty, counted.stkProftQty, counted.stkProftAmt });
             });
         }
+
+        /// <summary>调价 reopens its stored draft: each row keeps the item it adjusts, its 货号 and remark.</summary>
+        [Fact]
+        public void AStoredPriceAdjustmentDraftKeepsItsItemsOnReopening()
+        {
+            SysConfig.GetInstance().G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+            var draft = new AdjustPriceCommealMaster { AdjustPriceHMaster = new AdjustPriceHMaster { AdjPType = "RP" }, listAdjustPriceDetail = new List<AdjustPriceDetailMaster>
+                { new AdjustPriceDetailMaster { ItemId = "I1", ItemCode = "690000000001", ItemName = "云可乐", SelfNum = "H01", Remark = "夏季", RetailPrice = 3m } } };
+            using (var form = new FrmCloudAdjustEdit(draft))
+            {
+                AdjustPriceDetailMaster row = Assert.Single(form.listAdjustPriceDetail);
+                Assert.Equal(new[] { "I1", "H01", "夏季" }, new[] { row.ItemId, row.SelfNum, row.Remark });
+            }
+        }
+
     }
 }
