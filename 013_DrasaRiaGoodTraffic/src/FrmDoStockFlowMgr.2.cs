@@ -75,7 +75,7 @@ namespace DrasaRia.GoodTraffic
                     it.remark = item.Remark;
                     // The purchase unit falls back to the sales unit name when none is set.
                     it.purStsUnitName  =  (item.purStsUnitName != null && !string.IsNullOrEmpty(item.purStsUnitName)) ? item.purStsUnitName : item.UnitName;
-                    it.purStsQty = (it.purStsQty != null && !string.IsNullOrEmpty(it.purStsQty)) ? it.purStsQty : "1";
+                    it.purStsQty = (item.purStsQty != null && !string.IsNullOrEmpty(item.purStsQty)) ? item.purStsQty : "1";
                     ItemCommealList.Add(it);
                 }
             }
@@ -539,8 +539,9 @@ namespace DrasaRia.GoodTraffic
                 decimal ttlAmt = 0.00m;
                 decimal totalX = 0.00m;
                 // The three totals are quantity, line-total cost, and quantity × sale price. Free
-                // quantity is not counted in any of them. An empty list shows zeros.
-                foreach (ItemCommealMaster item in list)
+                // quantity and rows marked Deleted are not counted in any of them. An empty list
+                // shows zeros.
+                foreach (ItemCommealMaster item in list.FindAll(p => p.ObjectState != DataState.Deleted))
                 {
                     ItemQty = ItemQty + item.ItemQty;
                     ttlAmt = ttlAmt + item.TotalAmt;
