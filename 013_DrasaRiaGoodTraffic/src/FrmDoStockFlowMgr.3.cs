@@ -396,9 +396,9 @@ namespace DrasaRia.GoodTraffic
             {
                 this.btnOK.Enabled = true;
                 Log.SaveLogByError($"进货单失败,错误：{eee}");
-                // The message shows only if the exception came after a successful save, i.e.
-                // during printing; failures before that are only logged.
-                if (isSuccess) { DrasaRiaMessageBox.ShowMsg("进货单据保存失败"); }
+                // The message shows only if the exception came before a successful save; failures
+                // during printing, after the receipt was saved, are only logged.
+                if (!isSuccess) { DrasaRiaMessageBox.ShowMsg("进货单据保存失败"); }
             }
         }
         /// <summary>
