@@ -451,6 +451,7 @@ namespace DrasaRia.GoodTraffic
 
             //等待监听上传数据
             Counts = 0;
+            Countss = 0;
             QCount = 0;
             Threadloop = true;
             // The waiting window runs on its own thread so HID reports and timer ticks can still
@@ -461,6 +462,7 @@ namespace DrasaRia.GoodTraffic
             //定时5秒中
             timer = new System.Timers.Timer();                          //实例化Timer类，设置间隔时间为5000毫秒(即5秒)；   
             timer.Interval = 5000;
+            timer.SynchronizingObject = this;
             timer.Elapsed += new System.Timers.ElapsedEventHandler(timerElapsed);   //到达时间的时候执行事件； 
             timer.Enabled = true;
             timer.Start();
@@ -482,7 +484,7 @@ namespace DrasaRia.GoodTraffic
                 {
                     if (frmWaitings != null && !frmWaitings.IsDisposed)
                     {
-                        frmWaitings.Close();
+                        frmWaitings.BeginInvoke(new Action(frmWaitings.Close));
                         childThread.Abort();
                     }
                     else
@@ -508,7 +510,7 @@ namespace DrasaRia.GoodTraffic
             {
                 if (frmWaitings != null && !frmWaitings.IsDisposed)
                 {
-                    frmWaitings.Close();
+                    frmWaitings.BeginInvoke(new Action(frmWaitings.Close));
                     childThread.Abort();
                 }
                 else

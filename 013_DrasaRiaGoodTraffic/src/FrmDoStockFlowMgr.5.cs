@@ -533,6 +533,7 @@ namespace DrasaRia.GoodTraffic
             hid.Write(outreport);//给盘点机发送命令，表示上传数据
             //进度条方法
             Counts = 0;
+            Countss = 0;
             QCount = 0;
             Threadloop = true;
             ThreadStart childref = new ThreadStart(CallToChildThread);
@@ -541,6 +542,7 @@ namespace DrasaRia.GoodTraffic
 
             timer = new System.Timers.Timer();
             timer.Interval = 5000;//5秒后没上传数据将断开连接
+            timer.SynchronizingObject = this;
             timer.Elapsed += timerElapsed;
             timer.Enabled = true;
             timer.Start();
@@ -566,7 +568,7 @@ namespace DrasaRia.GoodTraffic
                     }
                     else
                     {
-                        frmWaitings.Close();
+                        frmWaitings.BeginInvoke(new Action(frmWaitings.Close));
                         childThread.Abort();
                     }
                     QCount = 0;
@@ -597,7 +599,7 @@ namespace DrasaRia.GoodTraffic
                     }
                     else
                     {
-                        frmWaitings.Close();
+                        frmWaitings.BeginInvoke(new Action(frmWaitings.Close));
                         childThread.Abort();
                     }
                     QCount = 0;
