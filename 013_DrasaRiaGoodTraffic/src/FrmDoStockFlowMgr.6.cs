@@ -415,6 +415,10 @@ namespace DrasaRia.GoodTraffic
         /// <param name="stkQty"></param>
         public List<ItemMaster> SelectBindItem(string itemCode, string stkQty)
         {
+            if (this.InvokeRequired)
+            {
+                return (List<ItemMaster>)this.Invoke(new Func<List<ItemMaster>>(() => SelectBindItem(itemCode, stkQty)));
+            }
             //根据id查询商品
             ItemMaster item = ItemBLL.getInstance().GetModelByMultiCode(itemCode, currVendorId);
             List<ItemMaster> lstItem = new List<ItemMaster>();
