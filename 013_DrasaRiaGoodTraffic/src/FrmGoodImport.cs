@@ -150,8 +150,8 @@ namespace DrasaRia.GoodTraffic
             }
             //验证表格中列名是否符合要求
             string[] notFindColumn = VertifyColmns(dataTable, listColumn);
-            // A null table from the reader ends the import without a message.
-            if (notFindColumn == null)
+            // A file without a 商品条码 or 数量 header ends the import with the format message.
+            if (notFindColumn == null || notFindColumn.Contains("商品条码") || notFindColumn.Contains("数量"))
             {
                 DrasaRiaMessageBox.ShowMsg(string.Format("文件格式有误，只能含有【商品条码】,【进货价】,【进货数量】和【赠送数量】{0}列", listColumn.Count), "提示");
                 return false;
@@ -215,6 +215,8 @@ namespace DrasaRia.GoodTraffic
                     DrasaRia.API.ReturnGoodsItemsMaster item = GoodsTrafficBLL.goodpostItem(1, 1, ImportDT.Rows[i]["商品条码"].ToString(), string.Empty, "1", StoreId).Data;
                     if (item != null && item.records != null && item.records.Count > 0)
                     {
+                        if (Remark == string.Empty)
+                        {
                         Remark = "验证成功，待保存导入";
                         DrasaRia.API.goodsItem goodItem = item.records[0];
                         DrasaRia.ItemManage.Entity.ItemMaster itemMaster = new DrasaRia.ItemManage.Entity.ItemMaster();
@@ -252,6 +254,7 @@ namespace DrasaRia.GoodTraffic
                         sCIRM.Data = itemMaster;
                         sCIRM.number = ConvertData.GetDecimalValue(ImportDT.Rows[i]["数量"]);
                         validRmList.Add(sCIRM);
+                        }
                     }
                     else
                     {
@@ -361,7 +364,7 @@ namespace DrasaRia.GoodTraffic
                     }
                     excelImportDT.Rows.RemoveAt(0);
                     //删除没用的列
-                    if (list.Count > 0)
+                    if (falg && list.Count > 0)
                     {
                         // Columns whose cell in this row matches no expected name are removed from
                         // the table.
@@ -427,6 +430,7 @@ namespace DrasaRia.GoodTraffic
                             // This changes the first object in place. The same object is still
                             // referenced by stockList after validRmList is cleared.
                             stockList[saveCode.IndexOf(validRmList[q].Data.ItemCode)].number += validRmList[q].number;
+                            stockList[saveCode.IndexOf(validRmList[q].Data.ItemCode)].giveNumber += validRmList[q].giveNumber;
                         }
                         else
                         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -111,5 +112,21 @@ namespace DrasaRia.Tests
             }
         }
 
+        /// <summary>进货's 导入 of a sheet with a title row above its header row finds the header and keeps its columns.</summary>
+        [Fact]
+        public void AnImportSheetWithATitleRowAboveItsHeaderIsRead()
+        {
+            var sheet = new DataTable();
+            foreach (var name in new[] { "A", "B", "C", "D" })
+                sheet.Columns.Add(name);
+            sheet.Rows.Add("进货单", "", "", "");
+            sheet.Rows.Add("商品条码", "数量", "进货价", "赠送数量");
+            sheet.Rows.Add("690000000001", "10", "2", "1");
+            using (var form = new FrmGoodImport("JH", ""))
+            {
+                Assert.Empty(form.VertifyColmns(sheet, form.listColumn));
+                Assert.Equal("690000000001", sheet.Rows[0]["商品条码"]);
+            }
+        }
     }
 }
