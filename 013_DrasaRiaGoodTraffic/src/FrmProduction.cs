@@ -70,7 +70,7 @@ namespace DrasaRia.GoodTraffic
                 this.CloubProductionRequestMaster.storeSysCode = SysConfig.GetInstance().G_StoreInfo.StoreSysCode;
                 //交易日期 yyyy - MM - dd
                 this.CloubProductionRequestMaster.transDate = SysConfig.CurrentDateTime.ToString("yyyy-MM-dd");
-                this.formulahList.ForEach(p =>
+                foreach (FormulahMaster p in this.formulahList)
                 {
                     if (p.itemQty > 1000000)
                     {
@@ -80,7 +80,7 @@ namespace DrasaRia.GoodTraffic
                     // Each line carries the same store id and code as the header.
                     p.storeId = StoreId;
                     p.storeSysCode = SysConfig.GetInstance().G_StoreInfo.StoreSysCode;
-                });
+                }
                 // The header holds the same list object the grid shows, not a copy.
                 this.CloubProductionRequestMaster.posFormulahList = this.formulahList;
 
