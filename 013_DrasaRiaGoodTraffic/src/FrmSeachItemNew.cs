@@ -38,7 +38,7 @@ namespace DrasaRia.GoodTraffic
 		public string currType { get; set; }
 
 		/// <summary>
-		/// Record count from the last non-empty fetch, passed to the pager.
+		/// Record count from the last fetch, passed to the pager.
 		/// </summary>
 		public int total = 0;
 		#endregion
@@ -89,10 +89,11 @@ namespace DrasaRia.GoodTraffic
 
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
+			pagerControl1.PageIndex = 1;
 			//选中商品
 			if (string.Compare(currType, "Trade", true) == 0)
 			{
-				// Queries at the pager's current page index.
+				// Queries from the first page.
 				DataBind(getTradeItem());
 			}
 			else
@@ -359,9 +360,10 @@ namespace DrasaRia.GoodTraffic
 			{
 				DrasaRia.Common.DrasaRiaMessageBox.ShowMsg(waiting.Message);
 			}
+			total = 0;
 			if (returnGoods != null && returnGoods.records != null && returnGoods.records.Count > 0)
 			{
-				// total is only set when records come back.
+				// total is taken from the server when records come back.
 				total = returnGoods.total;//总记录数
 				foreach (DrasaRia.API.goodsItem item in returnGoods.records)
 				{
@@ -434,6 +436,7 @@ namespace DrasaRia.GoodTraffic
 			{
 				DrasaRia.Common.DrasaRiaMessageBox.ShowMsg(waiting.Message);
 			}
+			total = 0;
 			if (returnGoods != null && returnGoods.records != null && returnGoods.records.Count > 0)
 			{
 				total = returnGoods.total;//总记录数
@@ -529,6 +532,7 @@ namespace DrasaRia.GoodTraffic
 			if (tvCate.SelectedNode != null)
 			{
 				theLastNode = tvCate.SelectedNode;
+				pagerControl1.PageIndex = 1;
 				// In goods mode the root has no Tag, so selecting it clears the filter.
 				SelectcateId = e.Node.Tag != null ? e.Node.Tag.ToString() : string.Empty;
 				//选中的类别为流通分类
