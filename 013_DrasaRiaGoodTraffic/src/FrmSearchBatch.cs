@@ -179,6 +179,7 @@ namespace DrasaRia.GoodTraffic
                     // through.
                     if (salesNum > remainQty)
                     {
+                        lstCurrentBatchItem.Clear();
                         DrasaRiaMessageBox.ShowMsg(string.Format("批次号[{0}]的出货数量大于库存数量", batchno));
                         return;
                     }
