@@ -74,6 +74,7 @@ namespace DrasaRia.GoodTraffic
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
+           this.pagerControl1.PageIndex = 1;
            this.DataBind();
         }
 
@@ -324,6 +325,7 @@ namespace DrasaRia.GoodTraffic
             res.Data.ForEach(p => p.LineNo = sPageNo + nSeq++);
             List<VendorMaster> list = res.Data;
             List<StoreInfoData> Liststore = new List<StoreInfoData>();
+            this.dgvStore.DataSource = null;
             if (list != null && list.Count > 0)
             {
                 foreach (VendorMaster mod in list)
@@ -337,8 +339,8 @@ namespace DrasaRia.GoodTraffic
                     store.id = mod.Id;
                     Liststore.Add(store);
                 }
-                // Vendor and category binding does not clear the grid, so an empty result leaves
-                // the previous rows and pager in place.
+                // Vendor binding clears the grid first, though an empty result leaves the pager in
+                // place.
                 this.dgvStore.DataSource = Liststore;
                 this.pagerControl1.DrawControl(res.TTLCount - 1);
             }
@@ -355,6 +357,7 @@ namespace DrasaRia.GoodTraffic
             res.Data.ForEach(p => p.LineNo = sPageNo + nSeq++);
             List<CategoryMaster> list = res.Data;
             List<StoreInfoData> Liststore = new List<StoreInfoData>();
+            this.dgvStore.DataSource = null;
             if (list != null && list.Count > 0)
             {
                 foreach (CategoryMaster mod in list)
