@@ -80,8 +80,8 @@ DateTime.Today.ToString("yyyy-MM").Replace("-", ""));
                 objData.StrFilePath = fpath;
                 System.Threading.Thread thd = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(WriteLog));
                 // The lock covers only building the path and starting the thread. The append
-                // itself runs later in WriteLog with no lock held, so writes to the same file are
-                // not serialised by lockBusiness.
+                // itself runs later in WriteLog under lockWrite, so writes to the same file are
+                // serialised there rather than by lockBusiness.
                 thd.Start(objData);
             }
         }
@@ -716,6 +716,7 @@ DateTime.Today.ToString("yyyy-MM").Replace("-", ""));
         private static readonly object lockPrint = new object();
         private static readonly object lockYunMsg = new object();
         private static readonly object lockElecTag = new object();
+        private static readonly object lockWrite = new object();
 
         /// <summary>
         /// 写日志文件
@@ -730,6 +731,7 @@ DateTime.Today.ToString("yyyy-MM").Replace("-", ""));
                 // catch.
                 if (objData != null)
                 {
+                    lock (lockWrite)
                     using (FileStream fs = new FileStream(objData.StrFilePath,
                         FileMode.Append))
                     {
