@@ -269,6 +269,7 @@ namespace DrasaRia.StockManageUI
             }, 180, "正在获取漏盘商品数据信息，请稍后...", false, true);
             frmWa.StartPosition = FormStartPosition.CenterScreen;
             frmWa.ShowDialog(this);
+            lstChekStksheet.Clear();
             if (!string.IsNullOrEmpty(frmWa.Message))
             {
                 Common.DrasaRiaMessageBox.ShowMsg(frmWa.Message);
@@ -297,6 +298,7 @@ namespace DrasaRia.StockManageUI
                 {
                     dgvRainItem.DataSource = null;
                     dgvRainItem.Refresh();
+                    SelectDrainItemList = new List<stkSheetdetails>();
                     Common.DrasaRiaMessageBox.ShowMsg("无漏盘商品信息" + returnDrainItem.ErrorMessage);
                 }
                 else
@@ -734,16 +736,16 @@ namespace DrasaRia.StockManageUI
 
         private void chkZeroStock_Click(object sender, EventArgs e)
         {
-            // When ticked, this sends isGreate "0" and excludeZeroStock "1"; when not ticked, both
-            // are empty. The isGreate value depends only on this box.
+            // When ticked, this sends excludeZeroStock "0"; when not ticked, it is empty. The
+            // isGreate value follows chkinstk, as in chkinstk_Click.
             string strZeroStock = chkZeroStock.Checked ? "0" : ""; //0 排除零库存商品  "" 不排除零库存商品
             if (chkZeroStock.Checked)
             {
-                BindRainItem(strZeroStock, "1");
+                BindRainItem(chkinstk.Checked ? "0" : "1", strZeroStock);
             }
             else
             {
-                BindRainItem(strZeroStock, string.Empty);
+                BindRainItem(chkinstk.Checked ? "0" : "1", strZeroStock);
             }
         }
         /// <summary>

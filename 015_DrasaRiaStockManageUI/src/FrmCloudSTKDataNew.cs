@@ -379,6 +379,10 @@ namespace DrasaRia.StockManageUI
                     string StkType = cmbStatus.SelectedValue.ToString();//差异类型
                     string Sn = txtContext.Text.Trim();
                     string code = SelectcateCode;
+                    // Empty or null cateCode becomes "00" and a null name "", in listSelectStk
+                    // itself, before any filter runs, so the default stays for later filters.
+                    listSelectStk.FindAll(p => p.cateCode == null || p.cateCode == "").ForEach(p => { p.cateCode = "00";; });
+                    listSelectStk.FindAll(p => p.stkItemName == null).ForEach(p => { p.stkItemName = ""; });
                     // The combo values map "1" to ProfitQty > 0, "2" to < 0, "3" to == 0, and ""
                     // to no difference filter.
                     if (StkType != null && string.Compare(StkType, "1", true) == 0)
@@ -418,10 +422,6 @@ namespace DrasaRia.StockManageUI
                     }
                     else
                     {
-                        // This branch alone fills empty or null cateCode with "00", and it writes
-                        // to listSelectStk itself, so the default stays for later filters.
-                        listSelectStk.FindAll(p => p.cateCode == null || p.cateCode == "").ForEach(p => { p.cateCode = "00";; });
-
                         listSelect = listSelectStk.Where(p => p.selfNum != null ? (p.stkItemCode.Contains(Sn) ||
                          p.stkItemName.Contains(Sn) ||
                          p.selfNum.Contains(Sn))
