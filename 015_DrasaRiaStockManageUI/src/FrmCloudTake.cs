@@ -729,10 +729,11 @@ namespace DrasaRia.StockManageUI
             }
             if (DrasaRiaMessageBox.ShowConfirmMsg("是否确认审核盘点计划单[" + this.txtAppStkNo.Text.Trim() + "]", "确认") == DialogResult.Yes)
             {
-                // The plan is looked up again right before approval; a failed lookup blocks the
-                // approval with a message.
+                // The plan is looked up again right before approval; a failed lookup, or a plan
+                // that is already approved or deleted, blocks the approval with a message.
                 CloubTakeStatusMaster resultsMaster = CloudTakeBLL.getPlanById(this.StoreId, this.stkId).Data;
-                if (resultsMaster == null || resultsMaster.Data == null || string.Compare(resultsMaster.code, "0", true) != 0)
+                if (resultsMaster == null || resultsMaster.Data == null || string.Compare(resultsMaster.code, "0", true) != 0
+                    || string.Compare(resultsMaster.Data.isDelete, "0", true) != 0 || string.Compare(resultsMaster.Data.stkStatus, "0", true) != 0)
                 {
                     //盘点已删除
                     DrasaRiaMessageBox.ShowMsg("盘点计划单[" + this.txtAppStkNo.Text.Trim() + "]已审核或已删除不允许再次审核盘点单");

@@ -191,12 +191,13 @@ namespace DrasaRia.StockManageUI
 
             if (DrasaRiaMessageBox.ShowConfirmMsg(string.Format("是否确认审核盘点计划单[" + txtAppStkNo.Text.Trim() + "]")) == DialogResult.Yes)
             {
-                // The plan is fetched again just before approving. Missing data or a code other
-                // than "0" is treated as already approved or deleted, so a stale screen cannot
-                // submit the same plan twice.
+                // The plan is fetched again just before approving. Missing data, a code other
+                // than "0", or a plan already approved or deleted blocks the approval, so a stale
+                // screen cannot submit the same plan twice.
                 var resultP = API.CloudTakeBLL.getPlanById(this.StoreId, stkId);
                 var data = resultP.Data;
-                if (data == null || data.Data ==null ||  string.Compare(data.code, "0", true) != 0)
+                if (data == null || data.Data ==null ||  string.Compare(data.code, "0", true) != 0
+                    || string.Compare(data.Data.isDelete, "0", true) != 0 || string.Compare(data.Data.stkStatus, "0", true) != 0)
                 {
                     DrasaRiaMessageBox.ShowMsg("盘点计划单[" + txtAppStkNo.Text.Trim() + "]已审核或已删除不允许再次审核盘点单");
                     return;
