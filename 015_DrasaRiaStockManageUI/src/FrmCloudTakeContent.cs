@@ -70,7 +70,7 @@ namespace DrasaRia.StockManageUI
             // A new search starts from page 1, so a stale page index cannot point past the end of
             // the new results.
             this.pagerControl1.PageIndex = 1;
-            this.LoadData();
+            this.pagerControl1_OnPageChanged(null, null);
         }
         /// <summary>
         /// 导入数据
