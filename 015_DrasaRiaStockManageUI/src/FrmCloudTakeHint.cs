@@ -26,9 +26,9 @@ namespace DrasaRia.StockManageUI
             lblCode.Text = string.Format("条码：{0}", objitem.ItemCode);
             lblitemName.Text = string.Format("名称：{0}", objitem.ItemName);
             currTakeNumber = takeNumber;
-            // Pre-fills the box with the current count. Pressing Enter straight away therefore
-            // adds the count to itself, so 12 becomes 24. Pressing F5 straight away keeps 12.
-            txtTakeNumber.Text = takeNumber.ToString();
+            // The box starts empty, so Enter adds only what is typed. The current count is
+            // shown in lblText1 instead.
+            txtTakeNumber.Text = string.Empty;
             lblText1.Text = string.Format("已输盘点数：{0}", takeNumber);
         }
         /// <summary>
