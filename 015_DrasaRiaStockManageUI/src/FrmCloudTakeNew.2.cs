@@ -423,8 +423,9 @@ namespace DrasaRia.StockManageUI
                btnOpenItem.Visible = true;
                btnDelete.Visible = true;
             }
-            // SelectedValue is used here without the null check above, so a null selection throws.
-            EnabledStkType(cmbStkType.SelectedValue.ToString());
+            // A null selection leaves the type-dependent controls as they were.
+            if (cmbStkType.SelectedValue != null)
+                EnabledStkType(cmbStkType.SelectedValue.ToString());
         }
        
         /// <summary>
