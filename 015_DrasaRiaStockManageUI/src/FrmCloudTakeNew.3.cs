@@ -462,7 +462,7 @@ namespace DrasaRia.StockManageUI
         private void FrmCloudTakeNew_KeyDown(object sender, KeyEventArgs e)
         {
             //F1
-            if (e.KeyCode == Keys.F1)
+            if (e.KeyCode == Keys.F1 && !e.Alt)
             {
                 this.btnPlanInsert.PerformClick();
             }
@@ -471,11 +471,11 @@ namespace DrasaRia.StockManageUI
             {
                 this.btnStkPanDel.PerformClick();
             }
-            if (e.KeyCode == Keys.F2)
+            if (e.KeyCode == Keys.F2 && !e.Alt)
             {
                 this.btnSave.PerformClick();
             }
-            if (e.KeyCode == Keys.F3)
+            if (e.KeyCode == Keys.F3 && !e.Alt)
             {
                 btnOpenItem.PerformClick();
             }
@@ -483,7 +483,7 @@ namespace DrasaRia.StockManageUI
             {
                 this.btnSelect.PerformClick();
             }
-            if (e.KeyCode == Keys.F5)
+            if (e.KeyCode == Keys.F5 && !e.Alt)
             {
                 this.btnInsert.PerformClick();
             }
