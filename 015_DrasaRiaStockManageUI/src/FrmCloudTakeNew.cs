@@ -578,8 +578,8 @@ namespace DrasaRia.StockManageUI
                 return;
             }
             // This line is reached only when the reply or its records are null. A null reply
-            // throws here.
-            DrasaRiaMessageBox.ShowMsg(returnGoodsTraffic.ErrorMessage ?? "");
+            // shows an empty message.
+            DrasaRiaMessageBox.ShowMsg(returnGoodsTraffic != null ? returnGoodsTraffic.ErrorMessage ?? "" : "");
         }
         //获取盘点计划单明细数据
         public void GetTakePladeilExcend()
