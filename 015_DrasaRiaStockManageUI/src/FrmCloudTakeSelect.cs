@@ -77,6 +77,8 @@ namespace DrasaRia.StockManageUI
 
             // Reset so that CountQty totals only this submit.
             CountQty = 0;
+            bool hasFail = false;
+            ReturnGoodsTraffic failReturn = null;
             if (ListIsPackItem)
             {
                 if (DrasaRiaMessageBox.ShowConfirmMsg("当前盘点明细内存在包装商品，是否继续!", "提示") != DialogResult.Yes)
@@ -128,11 +130,16 @@ namespace DrasaRia.StockManageUI
                     CountQty += lstitem != null && lstitem.Count > 0 ? DataParse.GetDecimal(DataParse.GetDecimal(item.stkRefQty, 4) * DataParse.GetDecimal(item.countQty, 4), 4) : DataParse.GetDecimal(DataParse.GetDecimal(_stkdetails.stkRefQty, 4) * DataParse.GetDecimal(item.countQty, 4), 4);
                     ListstkSheetdetails.Add(_stkdetails);
                     objCloudStkSheetMaster.stkSheetdetails = ListstkSheetdetails;
-                    // Each row is posted as its own request. objreturn keeps only the last
-                    // response, so the success check after the wait dialog reflects the final row
-                    // alone.
+                    // Each row is posted as its own request. The first failed response is kept,
+                    // so the success check after the wait dialog reflects every row.
                     objreturn = CloudTakeBLL.editposStksheeth(objCloudStkSheetMaster).Data;
+                    if (!hasFail && (objreturn == null || string.Compare(objreturn.code, "0", true) != 0))
+                    {
+                        hasFail = true;
+                        failReturn = objreturn;
+                    }
                 }
+                if (hasFail) objreturn = failReturn;
             }, 120, "正在提交盘点数据信息，请稍后...", false, true);
 
             frm.StartPosition = FormStartPosition.CenterScreen;
@@ -555,6 +562,8 @@ namespace DrasaRia.StockManageUI
         private void btnSave_Click(object sender, EventArgs e)
         {
             CountQty = 0;
+            bool hasFail = false;
+            ReturnGoodsTraffic failReturn = null;
             if (ListIsPackItem)
             {
                 if (DrasaRiaMessageBox.ShowConfirmMsg("当前盘点明细内存在包装商品，是否继续!", "提示") != DialogResult.Yes)
@@ -595,7 +604,13 @@ namespace DrasaRia.StockManageUI
                     ListstkSheetdetails.Add(_stkdetails);
                     objCloudStkSheetMaster.stkSheetdetails = ListstkSheetdetails;
                     objreturn = CloudTakeBLL.editposStksheeth(objCloudStkSheetMaster).Data;
+                    if (!hasFail && (objreturn == null || string.Compare(objreturn.code, "0", true) != 0))
+                    {
+                        hasFail = true;
+                        failReturn = objreturn;
+                    }
                 }
+                if (hasFail) objreturn = failReturn;
             }, 120, "正在提交盘点数据信息，请稍后...", false, true);
 
             frm.StartPosition = FormStartPosition.CenterScreen;
