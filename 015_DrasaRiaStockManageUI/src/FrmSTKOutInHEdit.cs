@@ -125,9 +125,12 @@ namespace DrasaRia.StockManageUI
             }
 
             // The code is "I" or "O" followed by a 15-digit stamp in the pattern yyMMddHHssmmfff
-            // (seconds come before minutes). This runs on every Load, so it also replaces the code
-            // that Initia put in the box.
-            txtOutInCode.Text = this.TypeName + DateTime.Now.ToString("yyMMddHHssmmfff");
+            // (seconds come before minutes). It is only made for a new slip, so the code that
+            // Initia put in the box is kept.
+            if (this.STKOutInHMaster == null || this.STKOutInHMaster.ObjectState == DataState.Add)
+            {
+                txtOutInCode.Text = this.TypeName + DateTime.Now.ToString("yyMMddHHssmmfff");
+            }
             TextBoxTool.SetWatermark(txtcode, "请输入条码或扫条码");
             this.SetDisplayCloumn();
         }
@@ -716,9 +719,12 @@ namespace DrasaRia.StockManageUI
                 this.TypeName = "O";
                 this.Type = "OUT";
             }
-            // The code is rebuilt whenever the type changes, so its prefix always matches the
-            // selected type.
-            txtOutInCode.Text = this.TypeName + DateTime.Now.ToString("yyMMddHHssmmfff");
+            // For a new slip the code is rebuilt whenever the type changes, so its prefix always
+            // matches the selected type.
+            if (this.STKOutInHMaster == null || this.STKOutInHMaster.ObjectState == DataState.Add)
+            {
+                txtOutInCode.Text = this.TypeName + DateTime.Now.ToString("yyMMddHHssmmfff");
+            }
           
         }
         #region 判断是否修改过

@@ -64,6 +64,18 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void AStoredSlipOpenedForEditingKeepsItsCode()
+        {
+            // 编辑 in the list opens the stored slip; its code box is the code that 审核 checks and books.
+            var slip = new STKOutInHMaster { Id = Utils.GuidToStringID(), OutInCode = "I260101120000001", OutInType = "IN", CreatedTime = SysConfig.CurrentDateTimeString };
+            using (var form = new FrmSTKOutInHEdit(slip))
+            {
+                form.Show();
+                Assert.Equal("I260101120000001", ((TextBox)typeof(FrmSTKOutInHEdit).GetField("txtOutInCode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text);
+            }
+        }
+
+        [Fact]
         public void ThePurchaseExportTakesALineWhoseFreeQuantityIsLeftEmpty()
         {
             // 采购申请's 导出 turns its grid into a table with Qty and FreeQty as decimals; a line without a
