@@ -224,6 +224,10 @@ namespace DrasaRia.StockManageUI
                             }
                             //删除出入实体 区分单据类型
                             ResultMoudle = STKOutInCommBLL.GetInstance().DeleteSTKOutIn(dataResult[i]);
+                            if (!ResultMoudle.IsSuccess)
+                            {
+                                break;
+                            }
                         }
 
                     }
