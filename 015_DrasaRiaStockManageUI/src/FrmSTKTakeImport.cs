@@ -130,6 +130,7 @@ namespace DrasaRia.StockManageUI
                 else if (ConvertData.GetDecimalValue(ImportDT.Rows[i]["盘点数量"]) > 100000m)
                 {
                     msg += "【盘点数量】不能超过十万";
+                    AllVertify = false;
                 }
                 // DataTable cells hold DBNull rather than null, so an empty barcode cell reaches
                 // the item lookup as an empty string.
@@ -213,13 +214,12 @@ namespace DrasaRia.StockManageUI
                         else
                         {
                             // Any column whose cell in this row is not one of the two header names
-                            // is queued for removal. On a pre-header row that can drop a real data
-                            // column, which then shows up as missing.
+                            // is queued for removal. Removal happens only on the header row itself.
                             RemoveColName.Add(excelImportDT.Columns[index].ColumnName);
                         }
                     }
                     excelImportDT.Rows.RemoveAt(0);
-                    if (RemoveColName.Count > 0)
+                    if (hasRetCol && RemoveColName.Count > 0)
                     {
                         foreach (string strCol in RemoveColName)
                         {
@@ -326,10 +326,9 @@ namespace DrasaRia.StockManageUI
                     List<DataRow> list = new List<DataRow>();
                     foreach (DataRow r in excelTable.Rows)
                     {
-                        // Grid rows are matched on the raw barcode text against ItemCode. Rows
-                        // whose text differs from ItemCode, such as rows looked up by another
-                        // keyword, stay in the grid. Failed rows also stay.
-                        if (items.Contains(Convert.ToString(r["商品条码"])))
+                        // Grid rows that passed validation are replaced by the merged rows,
+                        // whatever keyword they were looked up by. Failed rows stay.
+                        if (Convert.ToString(r["备注"]).StartsWith("验证成功"))
                         {
                             list.Add(r);
                         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using System.Reflection;
@@ -156,6 +157,31 @@ namespace DrasaRia.Tests
             Assert.Equal(7m, line.STKQty);
             Assert.Equal(10m, line.ImageQty);
             Assert.Equal(0, STKTakeBLL.GetInstance().CurrentStatus(line.STKCode));
+        }
+
+        [Fact]
+        public void ATakeFileWithATitleRowIsReadAndAMergedCountIsImportedOnce()
+        {
+            // 盘点单 → 导入 reads the file's rows as plain cells and looks for the header in its first rows; 合并 sums
+            // an item's checked rows into one, here a row found by the item's self number (按货号), and 重导 checks the grid again.
+            AddItem("ST0003", 0);
+            SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("UPDATE POS_Item SET SelfNum='H0003' WHERE ItemCode='ST0003'", new SQLiteParameter[0]);
+            var table = new DataTable();
+            table.Columns.Add("F1");
+            table.Columns.Add("F2");
+            table.Rows.Add("盘点表", "");
+            table.Rows.Add("商品条码", "盘点数量");
+            table.Rows.Add("H0003", "3");
+            using (var import = new FrmSTKTakeImport())
+            {
+                Assert.Empty(import.VertifyColmns(table));
+                Field<CheckBox>(import, "chkSelfNum").Checked = true;
+                typeof(FrmSTKTakeImport).GetProperty("excelTable").SetValue(import, table);
+                Answering(() => Call(import, "tBtnReimport_Click", null, EventArgs.Empty));
+                Call(import, "tBtnCount_Click", null, EventArgs.Empty);
+                Answering(() => Call(import, "tBtnReimport_Click", null, EventArgs.Empty));
+                Assert.Equal(3m, import.validRmList.Sum(r => r.number));
+            }
         }
     }
 }
