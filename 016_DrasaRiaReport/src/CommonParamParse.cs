@@ -29,8 +29,8 @@ namespace DrasaRia.Report
         /// <returns>初始化宽高参数</returns>
         public static byte[] GetTextInitWH(PrinterMode printerMode)
         {
-            // This is the shared static array rather than a copy, so every caller of this method,
-            // GetTextWHByParam and the public TextWHBCmd field sees the bytes written here.
+            // The mode's command prefix is written to the shared static array, which GetTextWHByParam
+            // and the public TextWHBCmd field read. Callers receive a copy of it.
             byte[] bteWH = TextWHBCmd;
             switch (printerMode)
             {
@@ -43,7 +43,7 @@ namespace DrasaRia.Report
                     bteWH[0] = 0x1b; bteWH[1] = 0x21; bteWH[2] = 0x00;
                     break;
             }
-            return bteWH;
+            return (byte[])bteWH.Clone();
         }
 
         /// <summary>
@@ -91,8 +91,8 @@ namespace DrasaRia.Report
         public static byte[] GetTextWHByParam(byte param)
         {
             // Only the third byte is written. The first two keep whatever GetTextInitWH last set,
-            // and the result is the shared static array.
-            byte[] bteWH = TextWHBCmd;
+            // and the result is a copy of the shared static array.
+            byte[] bteWH = (byte[])TextWHBCmd.Clone();
             bteWH[2] = param;
             return bteWH;
         }
@@ -103,9 +103,8 @@ namespace DrasaRia.Report
         /// <returns>左对齐</returns>
         public static byte[] GetTextAlignByLeft()
         {
-            // The three alignment getters share and mutate one static array, so keep the bytes or
-            // send them before calling another alignment getter.
-            byte[] bteAlign = TextAlignCmd;
+            // The three alignment getters each return their own copy of one static array.
+            byte[] bteAlign = (byte[])TextAlignCmd.Clone();
             bteAlign[2] = 0x00;
             return bteAlign;
         }
@@ -115,7 +114,7 @@ namespace DrasaRia.Report
         /// <returns>居中对齐</returns>
         public static byte[] GetTextAlignByCenter()
         {
-            byte[] bteAlign = TextAlignCmd;
+            byte[] bteAlign = (byte[])TextAlignCmd.Clone();
             bteAlign[2] = 0x01;
             return bteAlign;
         }
@@ -125,7 +124,7 @@ namespace DrasaRia.Report
         /// <returns>右对齐</returns>
         public static byte[] GetTextAlignByRight()
         {
-            byte[] bteAlign = TextAlignCmd;
+            byte[] bteAlign = (byte[])TextAlignCmd.Clone();
             bteAlign[2] = 0x02;
             return bteAlign;
         }
