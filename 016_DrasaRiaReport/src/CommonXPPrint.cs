@@ -473,13 +473,14 @@ namespace DrasaRia.Report
                 }
 
             }
-            // Declared outside both loops. Once any line reaches a doubling size, every later line
-            // and item is measured with 2.
+            // Declared outside both loops and reset for each line, so only a line at a doubling
+            // size is measured with 2.
             int nFontSizeEnlarge = 1;
             foreach (var objDetail in lstGroup)
             {
                 foreach (var objParam in lstParamKey)
                 {
+                    nFontSizeEnlarge = 1;
                     // For mode 0 or RD, sizes 10, 13 and 14 count as double width. GB also counts
                     // 9.
                     if (enumPrinter == 0 || enumPrinter == PrinterMode.RD)
