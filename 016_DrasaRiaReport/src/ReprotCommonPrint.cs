@@ -865,6 +865,9 @@ namespace DrasaRia.Report
                                         {
                                             string ItemId = objsales.lstSalesDetail[ik].ItemId;
                                             decimal SalesQty = 0;
+                                            decimal ReturnQty = Math.Abs(objsales.lstSalesDetail[ik].SalesQty);
+                                            decimal ReturnAmt = Math.Abs(objsales.lstSalesDetail[ik].SalesAmt);
+                                            decimal ReturnShopAmt = Math.Abs(objsales.lstSalesDetail[ik].ShopAmt);
                                             for (int ikk = 0; ikk < objCommon.lstSalesDetail.Count; ikk++)
                                             {
                                                 List<SalesDetailMaster> listm = objCommon.lstSalesDetail.Where(p => p.ItemId == ItemId).ToList();
@@ -876,19 +879,20 @@ namespace DrasaRia.Report
                                                         // line is reduced. For example, a sale of 5 with 2
                                                         // returned leaves 3, and SalesAmt and ShopAmt drop
                                                         // by the return's amounts.
-                                                        if (objCommon.lstSalesDetail[ikk].SalesQty > Math.Abs(objsales.lstSalesDetail[ik].SalesQty))
+                                                        if (objCommon.lstSalesDetail[ikk].SalesQty > ReturnQty)
                                                         {
-                                                            objCommon.lstSalesDetail[ikk].SalesQty = objCommon.lstSalesDetail[ikk].SalesQty - Math.Abs(objsales.lstSalesDetail[ik].SalesQty);
-                                                            objCommon.lstSalesDetail[ikk].SalesAmt = objCommon.lstSalesDetail[ikk].SalesAmt - Math.Abs(objsales.lstSalesDetail[ik].SalesAmt);//原价
-                                                            objCommon.lstSalesDetail[ikk].ShopAmt = objCommon.lstSalesDetail[ikk].ShopAmt - Math.Abs(objsales.lstSalesDetail[ik].ShopAmt);//折后价
+                                                            objCommon.lstSalesDetail[ikk].SalesQty = objCommon.lstSalesDetail[ikk].SalesQty - ReturnQty;
+                                                            objCommon.lstSalesDetail[ikk].SalesAmt = objCommon.lstSalesDetail[ikk].SalesAmt - ReturnAmt;//原价
+                                                            objCommon.lstSalesDetail[ikk].ShopAmt = objCommon.lstSalesDetail[ikk].ShopAmt - ReturnShopAmt;//折后价
+                                                            break;
                                                         }
-                                                        else if (objCommon.lstSalesDetail[ikk].SalesQty == Math.Abs(objsales.lstSalesDetail[ik].SalesQty))
+                                                        else if (objCommon.lstSalesDetail[ikk].SalesQty == ReturnQty)
                                                         {
-                                                            // An exact match removes the line. The index steps
-                                                            // back one so the element that moved into this slot
-                                                            // is not skipped.
+                                                            // An exact match removes the line and ends the
+                                                            // scan for this returned item.
                                                             objCommon.lstSalesDetail.RemoveAt(ikk);
                                                             ikk = ikk - 1;
+                                                            break;
                                                         }
                                                         else
                                                         {
@@ -896,7 +900,10 @@ namespace DrasaRia.Report
                                                             // kept in SalesQty and the line is removed. The
                                                             // index reset to -1 restarts the scan from the start
                                                             // of the list.
-                                                            SalesQty = Math.Abs(objsales.lstSalesDetail[ik].SalesQty) - objCommon.lstSalesDetail[ikk].SalesQty;
+                                                            SalesQty = ReturnQty - objCommon.lstSalesDetail[ikk].SalesQty;
+                                                            ReturnQty = SalesQty;
+                                                            ReturnAmt = ReturnAmt - Math.Abs(objCommon.lstSalesDetail[ikk].SalesAmt);
+                                                            ReturnShopAmt = ReturnShopAmt - Math.Abs(objCommon.lstSalesDetail[ikk].ShopAmt);
                                                             objCommon.lstSalesDetail.RemoveAt(ikk);
                                                             ikk = -1;
                                                         }
@@ -950,6 +957,7 @@ namespace DrasaRia.Report
                                                         if (objCommon.lstSalesPay[ikk].PayAmt > Math.Abs(PayAmt2))
                                                         {
                                                             objCommon.lstSalesPay[ikk].PayAmt = objCommon.lstSalesPay[ikk].PayAmt - Math.Abs(PayAmt2);
+                                                            break;
                                                         }
                                                         else if (objCommon.lstSalesPay[ikk].PayAmt == Math.Abs(PayAmt2))
                                                         {
@@ -958,12 +966,14 @@ namespace DrasaRia.Report
                                                             objCommon.lstSalesPay[ikk].PayAmt = objCommon.lstSalesPay[ikk].PayAmt - Math.Abs(PayAmt2);
                                                             objCommon.lstSalesPay.RemoveAt(ikk);
                                                             ikk = ikk - 1;
+                                                            break;
                                                         }
                                                         else
                                                         {
                                                             // The excess of the return payment over this line is
                                                             // carried in PayAmt to the lines that follow.
                                                             PayAmt = Math.Abs(PayAmt2) - Math.Abs(objCommon.lstSalesPay[ikk].PayAmt);
+                                                            PayAmt2 = PayAmt;
                                                             objCommon.lstSalesPay.RemoveAt(ikk);
                                                             ikk = -1;
                                                         }

@@ -431,6 +431,7 @@ namespace DrasaRia
                                                     if (objCommon.lstSalesPay[j].PayAmt > Math.Abs(tempAmt))
                                                     {
                                                         objCommon.lstSalesPay[j].PayAmt = objCommon.lstSalesPay[j].PayAmt - Math.Abs(tempAmt);
+                                                        break;
                                                     }
                                                     else if (objCommon.lstSalesPay[j].PayAmt == Math.Abs(tempAmt))
                                                     {
@@ -440,10 +441,12 @@ namespace DrasaRia
                                                         objCommon.lstSalesPay[j].PayAmt = objCommon.lstSalesPay[j].PayAmt - Math.Abs(tempAmt);
                                                         objCommon.lstSalesPay.RemoveAt(j);
                                                         j--;
+                                                        break;
                                                     }
                                                     else//第一次退超出一部分
                                                     {
                                                         tempQyt = Math.Abs(tempAmt) - Math.Abs(objCommon.lstSalesPay[j].PayAmt);
+                                                        tempAmt = tempQyt;
 
                                                         objCommon.lstSalesPay.RemoveAt(j);
                                                         j = -1;
