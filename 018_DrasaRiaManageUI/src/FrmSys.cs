@@ -206,10 +206,12 @@ namespace DrasaRia.ManageUI
         }
         private void picExit_Click(object sender, EventArgs e)
         {
-            // A manual-login window is closed. The window of the logged-in staff is only hidden,
-            // so AlreadyShow stays true.
+            // A manual-login window is closed and AlreadyShow is cleared so the next window builds
+            // its tab and menus. The window of the logged-in staff is only hidden, so AlreadyShow
+            // stays true.
             if (!string.IsNullOrEmpty(sqStaffCode))
             {
+                FrmSys.AlreadyShow = false;
                 this.Close();
             }
             else
@@ -252,7 +254,10 @@ namespace DrasaRia.ManageUI
 
             ImageList icon = new ImageList();
             // The "closeICO" key is what each new tab page uses as its ImageKey.
-            icon.Images.Add("closeICO", st);
+            if (st != null)
+            {
+                icon.Images.Add("closeICO", st);
+            }
             tab.ImageList = icon;
             tab.SizeMode = TabSizeMode.Fixed;
             tab.Dock = DockStyle.Fill;
