@@ -16,6 +16,7 @@ namespace DrasaRia.Sockets
         static byte[] buffer = new byte[1024 * 15360];
         public static Socket socketSend;
         public static Thread c_thread;
+        static volatile bool closing;
 
         /// <summary>
         ///接收数据客户端
@@ -30,6 +31,7 @@ namespace DrasaRia.Sockets
             try
             {
                 IPEndPoint ipe = new IPEndPoint(IPAddress.Parse(Ip), Convert.ToInt32(Port));//把ip和端口转化为IPEndPoint实例
+                closing = false;
                 //创建一个Socket
                 socketSend = new Socket(AddressFamily.InterNetwork, SocketType.Stream,ProtocolType.Tcp);
                 socketSend.Connect(ipe);//连接到服务器
@@ -49,7 +51,7 @@ namespace DrasaRia.Sockets
         /// </summary>
         public static void Received()
         {
-            while (true)
+            while (!closing)
             {
                 try
                 {
@@ -163,6 +165,7 @@ namespace DrasaRia.Sockets
         /// </summary>
         public static void Close()
         {
+            closing = true;
             try
             {
                 if (socketSend != null)
