@@ -283,7 +283,7 @@ namespace DrasaRia.Sockets
                         string tableName = item.tableName;
                         if (DataColum(tableName) == null || string.Compare(tableName, "POS_POSClient", true) == 0)
                         {
-                            break;
+                            continue;
                         }
                         for (int i = 0; i < item.dt.Rows.Count; i++)
                         {
@@ -460,7 +460,7 @@ namespace DrasaRia.Sockets
                     new DataColumn
                     {
                         ColumnName="Qty",
-                        DataType=typeof(int)
+                        DataType=typeof(string)
                             }
                   
                  });
@@ -509,7 +509,7 @@ namespace DrasaRia.Sockets
             {
                 DataTable dt = data;
                 DataTable dtItem = dt.Clone();
-                DataTable dtMain = dt.DefaultView.ToTable(true, "CustId", "StoreId", "PointValue");
+                DataTable dtMain = dt.DefaultView.ToTable(true, "CustId", "StoreId");
                 DataTable dataTable = new DataTable();
                 dataTable.Columns.AddRange(new DataColumn[]
                  {
