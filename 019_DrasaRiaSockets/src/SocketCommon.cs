@@ -755,7 +755,7 @@ namespace DrasaRia.Sockets
                         foreach (var _Item in listItem)
                         {
                             byte[] streamByte = Decompress(_Item.ItemImage);
-                            string imagePath = Utils.GetItemImagePath() + "\\" + _Item.ItemImageName;
+                            string imagePath = Utils.GetItemImagePath() + "\\" + System.IO.Path.GetFileName(_Item.ItemImageName);
                             CopyImage(streamByte, imagePath);
                         }                       
                     }

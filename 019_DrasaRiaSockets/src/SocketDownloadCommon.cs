@@ -340,7 +340,7 @@ namespace DrasaRia.Sockets
                          {
 
                              byte[] cont =   SocketCommon.Decompress (im.ItemImage);
-                             string filepath =Utils.GetItemImagePath()+"\\" + im.ItemImageName;
+                             string filepath =Utils.GetItemImagePath()+"\\" + System.IO.Path.GetFileName(im.ItemImageName);
                              SocketCommon.CopyImage(cont, filepath);
                          }
  
