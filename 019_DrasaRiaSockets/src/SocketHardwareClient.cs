@@ -122,6 +122,8 @@ namespace DrasaRia.Sockets
         {
             try
             {
+                if (!ReferenceEquals(sender, wsSocket))
+                    return;
                 Log.HardwareSaveLogBySocket(e.Message);
                 if (againConnectNum < 3)
                 {
@@ -158,6 +160,8 @@ namespace DrasaRia.Sockets
         private static void WsSocket_OnClose(object sender, CloseEventArgs e)
         {
 
+            if (!ReferenceEquals(sender, wsSocket))
+                return;
             Log.HardwareSaveLogBySocket(HarDwareNmae + "WebSocket连接关闭：" + e.Code + "__" + e.Reason);
             if (Timer_WebSocket != null && Timer_WebSocket.Enabled == true)
             {
