@@ -19,7 +19,6 @@ namespace DrasaRia.Sockets
     {
         public static string Servereceive;    
         private static Dictionary<string, Socket> clientConnectionItems = new System.Collections.Generic.Dictionary<string, Socket>();    
-        private static byte[] buffer = new byte[15728640];
         public static Socket G_socketWatch = null;
         public static string ConnectPoint;
         public static Thread thread;
@@ -68,7 +67,7 @@ namespace DrasaRia.Sockets
 
                     ConnectPoint = G_socketWatch.RemoteEndPoint.ToString();
                     Log.SaveLogBySocket(string.Format("客户端:[{0}]连接主机成功", ConnectPoint));
-                    clientConnectionItems.Add(ConnectPoint, G_socketWatch);
+                    lock (clientConnectionItems) clientConnectionItems.Add(ConnectPoint, G_socketWatch);
                     Thread r_thread = new Thread(Received); //创建接收数据线程
                     r_thread.IsBackground = true;
                     r_thread.Start(G_socketWatch);
@@ -89,19 +88,23 @@ namespace DrasaRia.Sockets
         {
             string defStrReceured = string.Empty;
             Socket socket = o as Socket; //as的作用是将object转为Socket
+            string completePoint = null;
+            string Servereceive = null;
+            byte[] buffer = new byte[15728640];
             try
             {
                 while (true)//持续接受服务器端信息
                 {
-                        var completePoint = socket.RemoteEndPoint.ToString(); //获取当前连接的完整的客户端网络节点信息 ip port //EndPoint抽象类，是网络节点；后两者是实例化后的
+                        completePoint = socket.RemoteEndPoint.ToString(); //获取当前连接的完整的客户端网络节点信息 ip port //EndPoint抽象类，是网络节点；后两者是实例化后的
                         int i = socket.Receive(buffer);
                         if (i == 0)
                         {
-                            clientConnectionItems.Remove(completePoint);
+                            lock (clientConnectionItems) clientConnectionItems.Remove(completePoint);
                             socket.Close();
                             break;
                         }
                         Servereceive = Encoding.UTF8.GetString(buffer, 0, i);
+                        SocketServe.Servereceive = Servereceive;
                         if (!string.IsNullOrEmpty(Servereceive))
                         {
                             if (Servereceive.Contains("$OK"))
@@ -158,11 +161,14 @@ namespace DrasaRia.Sockets
             }
             catch (Exception e)
             {
-                clientConnectionItems.Remove(socket.RemoteEndPoint.ToString());
+                if (completePoint != null)
+                {
+                    lock (clientConnectionItems) clientConnectionItems.Remove(completePoint);
+                }
                 Log.SaveLogBySocket("服务端接收错误:" + e.Message);
                 Log.SaveLogBySocket("服务端接收错误:" + Servereceive);
                 Log.SaveLogBySocket("Client Count:" + clientConnectionItems.Count);
-                Log.SaveLogBySocket("客户端[" + socket.RemoteEndPoint + "]已经中断连接" + "\r\n" + e.Message + "\r\n" + e.StackTrace + "\r\n");
+                Log.SaveLogBySocket("客户端[" + completePoint + "]已经中断连接" + "\r\n" + e.Message + "\r\n" + e.StackTrace + "\r\n");
                 socket.Close();
             }
         }
@@ -177,9 +183,12 @@ namespace DrasaRia.Sockets
             {
                 byte[] buffer = System.Text.Encoding.UTF8.GetBytes(strText); //发送时，要把字符串转换为二进制流
                 strText = string.Empty;
-                foreach (Socket socket in SocketServe.clientConnectionItems.Values) //foreach对象必须是一个集合
-                {      
-                    socket.Send(buffer); //通过与客户端通讯的套接字（socket）进行对客户端的发送
+                lock (clientConnectionItems)
+                {
+                    foreach (Socket socket in SocketServe.clientConnectionItems.Values) //foreach对象必须是一个集合
+                    {      
+                        socket.Send(buffer); //通过与客户端通讯的套接字（socket）进行对客户端的发送
+                    }
                 }
             }
             catch (Exception ex)
