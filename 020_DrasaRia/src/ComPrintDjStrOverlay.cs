@@ -25,10 +25,12 @@ namespace DrasaRia
         public SalesHMaster sales = new SalesHMaster();
         public CustMaster cust = new CustMaster();
         /// <summary>
-        /// These fields are read later by the background thread, so a second call made before that
-        /// thread runs overwrites them.
+        /// These fields are set just before each queued background send reads them.
         /// </summary>
         public string Type;
+
+        private readonly object overlayLock = new object();
+        private System.Threading.Tasks.Task overlayQueue = System.Threading.Tasks.Task.Factory.StartNew(() => { });
 
         /// <summary>
         /// 打印单据
@@ -40,13 +42,19 @@ namespace DrasaRia
         {
             if (SysConfig.GetInstance().SysINIData.OpenStrOverlay == "1")
             {
-                objDetail = objDetails;
-                this.Type = Types;
-                sales = salesMaster;
-                cust = Currentcust;
                 // The device send runs on a background thread so the checkout is not blocked, and
-                // the thread does not keep the application alive on exit.
-                new System.Threading.Thread(OutDjStrOverlay) { IsBackground = true }.Start();
+                // the thread does not keep the application alive on exit. Sends run one at a time, in call order.
+                lock (overlayLock)
+                {
+                    overlayQueue = overlayQueue.ContinueWith(t =>
+                    {
+                        objDetail = objDetails;
+                        this.Type = Types;
+                        sales = salesMaster;
+                        cust = Currentcust;
+                        OutDjStrOverlay();
+                    }, System.Threading.Tasks.TaskScheduler.Default);
+                }
             }
         }
 
