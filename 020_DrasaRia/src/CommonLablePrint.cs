@@ -166,7 +166,7 @@ namespace DrasaRia
                                     // the next mark's printer.
                                     Thread.Sleep(1000);
                                     // This log entry reads SerialNum from salesH.
-                                    Log.SaveLogByPrintData(string.Format("标签打印单号:{2},标题:{0}打印驱动:{1}", printer.printerName, printer.printerDI, salesH.SerialNum));
+                                    Log.SaveLogByPrintData(string.Format("标签打印单号:{2},标题:{0}打印驱动:{1}", printer.printerName, printer.printerDI, salesH?.SerialNum));
                                 }
                             }
                         }
@@ -1119,7 +1119,7 @@ namespace DrasaRia
                                 }
 
                                 //#小票号二维码
-                                if (dict["SALESQRCODE"].IsPrint == 1)
+                                if (dict["SALESQRCODE"].IsPrint == 1 && salesH != null)
                                 {
                                     content = PrintTpl.GetInstance().ConvertDB2Ticket(dict["SALESQRCODE"]);
                                     // The receipt QR encodes salesH.SalesNo, which is read from
@@ -1830,7 +1830,7 @@ namespace DrasaRia
                             }
 
                             //#小票号二维码
-                            if (dict["SALESQRCODE"].IsPrint == 1)
+                            if (dict["SALESQRCODE"].IsPrint == 1 && salesH != null)
                             {
                                 content = PrintTpl.GetInstance().ConvertDB2Ticket(dict["SALESQRCODE"]);
                                 content.Content = salesH.SalesNo;
