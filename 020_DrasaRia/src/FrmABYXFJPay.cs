@@ -1063,7 +1063,7 @@ namespace DrasaRia
                 {
                     // Characters that are not hex digits count as 0 instead of failing. The result
                     // is the decimal string, for example "FF" gives 255.
-                    result += HexChar2Value(hex.Substring(i, 1)) * (int)Math.Pow(16, tmpLen - j);
+                    result += HexChar2Value(hex.Substring(i, 1)) * (long)Math.Pow(16, tmpLen - j);
                     j++;
                 }
                 return result.ToString();

@@ -172,6 +172,15 @@ namespace DrasaRia.Tests
             Assert.Null(PayConfiguration.getPayConfig(list, "SQB"));
         }
 
+        // A seven-byte card chip id (14 hex digits), as the card reader hands it to 消费机 pay and 卡查询, gives its
+        // decimal card number.
+        [Fact]
+        public void SevenByteCardChipIdGivesItsDecimalCardNumber()
+        {
+            Assert.Equal("1303689068602870", FrmABYXFJPay.Hex2Ten("04A1B2C3D4E5F6"));
+            Assert.Equal("1303689068602870", FrmQueryCard.Hex2Ten("04A1B2C3D4E5F6"));
+        }
+
         [Theory]
         [InlineData("02", "M=01:111,02:222", "222")]   // one merchant number per till
         [InlineData("03", "M=01:111,02:222", "")]      // a till without its own number gets none
