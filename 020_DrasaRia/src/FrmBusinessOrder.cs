@@ -1548,16 +1548,15 @@ namespace DrasaRia
                     p.SalesType = "S";
                     p.SalesAmt = p.SellingAmt;
                     //折扣总金额
-                    p.DiscountAmt = p.IsFree == "1" ? Math.Round(p.RetailPrice * p.SalesQty) : Math.Round(p.DiscountByOne * p.SalesQty, 2);
+                    p.DiscountAmt = p.IsFree == "1" ? Math.Round(p.RetailPrice * p.SalesQty, 2) : Math.Round(p.DiscountByOne * p.SalesQty, 2);
                     //VIP折扣金额
                     p.VIPDiscAmt = p.IsFree == "1" ? 0.00M : Math.Round(p.VIPDiscAmt * p.SalesQty, 2);
                     //商品级其它款折金额
                     p.TTLDiscAmt = p.IsFree == "1" ? 0.00M : p.TTLDiscAmt + p.DiscountAmount + Math.Round(p.SingleDiscPrice * p.SalesQty, 2);
                     //单品后台折扣金额
                     p.SingleDiscAmt = p.IsFree == "1" ? 0.00M : Math.Round(p.SingleDiscPrice * p.SalesQty, 2);
-                    // For a free line, DiscountAmt is the whole retail value rounded to whole
-                    // units, and the other discounts are zero. Math.Round with no digits rounds
-                    // halves to even, so 2.50 becomes 2. Other lines multiply each per-unit figure
+                    // For a free line, DiscountAmt is the whole retail value rounded to two
+                    // decimals, and the other discounts are zero. Other lines multiply each per-unit figure
                     // by quantity and round to two decimals. TTLDiscAmt adds the allocated share,
                     // DiscountAmount and the single discount. Example: 1.20 + 0.50 + 0.30 gives
                     // 2.00.

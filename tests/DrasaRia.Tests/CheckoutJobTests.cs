@@ -294,6 +294,21 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 在线支付补单 of an abnormal online order (CommonAbnormalAdd, as FrmBusinessOrder does by hand): a gifted line
+        // worth 2.50 is saved with a discount of 2.50 (it was rounded to whole units, 2).
+        [Fact]
+        public void RepairedOrderKeepsTheCentsOfAGiftedLinesDiscount()
+        {
+            BaseForm.SalesMode = true;
+            CommonParam.GetInstance().CommonPayList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<CommonParamPaymentMaster>>(Newtonsoft.Json.JsonConvert.SerializeObject(SysConfig.GetInstance().G_LstPayment));
+            SalesDetailMaster line = Scan(3m), gift = Scan(2.5m);
+            gift.IsFree = "1";
+            var sale = new SalesCommonMaster { objSalesH = new SalesHMaster { Id = Utils.GuidToStringID() }, lstSalesDetail = new List<SalesDetailMaster> { line, gift } };
+            var order = new DrasaRia.TBLog.BusinessOrder { OrderNo = "N" + sale.objSalesH.Id, OrderAmt = 3m, PayCode = "RB", CreatedTime = Utils.CurrentDateTimeToString, BusinessContent = new JsonFile<SalesCommonMaster>().GetJsonString(sale) };
+            Assert.True(DrasaRia.MainMenu.CommonFile.CommonAbnormalAdd.GetInstance().ReplacementOrder("T" + sale.objSalesH.Id, order));
+            Assert.Equal(2.5m, SalesCommonBLL.GetInstance().GetModelById(sale.objSalesH.Id).lstSalesDetail.Single(p => p.IsFree == "1").DiscountAmt);
+        }
+
         [Fact]
         public void PrinterStatusAndRawPrinterFailAsAnAbsentDeviceWithoutWmiOrSpooler()
         {

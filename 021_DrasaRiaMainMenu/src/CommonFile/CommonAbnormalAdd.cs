@@ -313,9 +313,9 @@ namespace DrasaRia.MainMenu.CommonFile
                     p.IsUpload = 0;
                     p.SalesType = "S";
                     p.SalesAmt = p.SellingAmt;//实收金额
-                    // Free lines count their full retail value as discount, rounded to a whole
-                    // unit because no digit count is passed.
-                    p.DiscountAmt = p.IsFree == "1" ? Math.Round(p.RetailPrice * p.SalesQty) : Math.Round(p.DiscountByOne * p.SalesQty, 2);
+                    // Free lines count their full retail value as discount, rounded to two
+                    // decimals.
+                    p.DiscountAmt = p.IsFree == "1" ? Math.Round(p.RetailPrice * p.SalesQty, 2) : Math.Round(p.DiscountByOne * p.SalesQty, 2);
                     p.VIPDiscAmt = p.IsFree == "1" ? 0.00M : Math.Round(p.VIPDiscAmt * p.SalesQty, 2);
                     p.TTLDiscAmt = p.IsFree == "1" ? 0.00M : p.TTLDiscAmt + p.DiscountAmount + Math.Round(p.SingleDiscPrice * p.SalesQty, 2);
                     p.SingleDiscAmt = p.IsFree == "1" ? 0.00M : Math.Round(p.SingleDiscPrice * p.SalesQty, 2);

@@ -672,7 +672,7 @@ namespace DrasaRia.MainMenu.MoreForm
 					p.SalesAmt = p.SellingAmt;
 					// Free lines count their full retail value as discount and carry no VIP, total
 					// or single discount.
-					p.DiscountAmt = ((p.IsFree == "1") ? decimal.Round(p.RetailPrice * p.SalesQty) : decimal.Round(p.DiscountByOne * p.SalesQty, 2));
+					p.DiscountAmt = ((p.IsFree == "1") ? decimal.Round(p.RetailPrice * p.SalesQty, 2) : decimal.Round(p.DiscountByOne * p.SalesQty, 2));
 					p.VIPDiscAmt = ((p.IsFree == "1") ? 0.00m : decimal.Round(p.VIPDiscAmt * p.SalesQty, 2));
 					p.TTLDiscAmt = ((p.IsFree == "1") ? 0.00m : (p.TTLDiscAmt + p.DiscountAmount + decimal.Round(p.SingleDiscPrice * p.SalesQty, 2)));
 					p.SingleDiscAmt = ((p.IsFree == "1") ? 0.00m : decimal.Round(p.SingleDiscPrice * p.SalesQty, 2));
