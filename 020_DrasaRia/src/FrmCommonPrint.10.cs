@@ -1780,9 +1780,9 @@ namespace DrasaRia
                     tc = PrintTpl.GetInstance().ConvertDB2Ticket(ticketMapContent["ZDDISCOUNTRATE"]);
                     if (tc.IsPrint == 1 && objCommon.objSalesH.SalesAmt != objCommon.objSalesH.RetailAmt)
                     {
-                        // This division needs a non-zero RetailAmt. The rate prints only strictly
+                        // A zero RetailAmt gives 0, which is skipped. The rate prints only strictly
                         // between 0 and 100, for example 90 against 100 gives "90%".
-                        decimal rate = objCommon.objSalesH.SalesAmt / objCommon.objSalesH.RetailAmt * 100;
+                        decimal rate = objCommon.objSalesH.RetailAmt == 0 ? 0 : (objCommon.objSalesH.SalesAmt / objCommon.objSalesH.RetailAmt * 100);
                         if (rate > 0 && rate < 100)
                         {
                             string strDisc = string.Format("整单折扣率:{0}%", DataParse.GetDecimal(rate, 0));
