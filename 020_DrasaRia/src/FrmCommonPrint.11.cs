@@ -107,7 +107,7 @@ namespace DrasaRia
           if (numList[0] > num)
             strBlank = strBlank + str1 + this.getBlankStr(numList[0] - num);
           else
-            strBlank += str1.Substring(0, numList[0]);
+            strBlank += str1.Substring(0, Math.Min(numList[0], str1.Length));
           string str2 = string.Format("{0}", (object) salesDetailMaster.SalesAmt);
           int int32 = Convert.ToInt32(Utils.StrLength(str2));
           // The amount is right-aligned by padding on the left, or cut to the field width.
@@ -198,7 +198,7 @@ namespace DrasaRia
           // Each printer gets its own deep copy, so replacing lstSalesDetail below leaves the
           // caller's order untouched.
           SalesCommonMaster objPrint = CommonClone.ObjClone<SalesCommonMaster>.DeepClone(objCommon);
-          List<SalesDetailMaster> lstPrintDetail = lstKitDetail.FindAll(p => p.PrintKitSeting.Contains(strPrintK)).ToList();
+          List<SalesDetailMaster> lstPrintDetail = lstKitDetail.FindAll(p => p.PrintKitSeting.Trim().Trim(',').Split(',').Contains(strPrintK)).ToList();
           if (SysConfig.GetInstance().TradeType == TradeTypeEnum.Catering && lstPrintDetail != null && lstPrintDetail.Count > 0)
           {
             foreach (SalesDetailMaster salesDetailMaster in lstPrintDetail)
