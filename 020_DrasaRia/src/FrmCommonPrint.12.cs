@@ -1194,7 +1194,7 @@ namespace DrasaRia
                         {
                             // The whole-order rate is SalesAmt over RetailAmt times 100. For
                             // example, 90 / 100 * 100 prints "整单折扣率:90%".
-                            decimal temprate = salesMaster.SalesAmt / salesMaster.RetailAmt * 100;
+                            decimal temprate = (salesMaster.RetailAmt == 0) ? 0 : (salesMaster.SalesAmt / salesMaster.RetailAmt * 100);
                             if (temprate > 0 && temprate < 100)
                             {
                                 string aStrDiscount = string.Format("{0}:{1}{2}", "整单折扣率", DataParse.GetDecimal(temprate, 0), "%");
