@@ -252,7 +252,7 @@ namespace DrasaRia
                     // The first payment that has a transaction id supplies the payment serial
                     // number. Payments without one are ignored, and if none has one the line is
                     // skipped.
-                    if (salesPayMaster.Where(p => { return (p.PayTransId != "" && p.PayTransId != null); }) != null && salesPayMaster.Where(p => { return (p.PayTransId != "" && p.PayTransId != null); }).ToList().Count != 0)
+                    if (salesPayMaster != null && salesPayMaster.Where(p => { return (p.PayTransId != "" && p.PayTransId != null); }).ToList().Count != 0)
                     {
                         strPayFlowNo = salesPayMaster.Where(p => { return (p.PayTransId != "" && p.PayTransId != null); }).ToList()[0].PayTransId;
                     }
@@ -1287,7 +1287,7 @@ namespace DrasaRia
                                 // The balance lines print only when there is no recharge text and
                                 // at least one payment matches ADPayCode, compared without regard
                                 // to case. All matching payments are summed as the amount used.
-                                if (string.IsNullOrEmpty(salesMaster.RechargeInfo) && salesPayMaster.FirstOrDefault(p => String.Compare(p.PayCode, SysConfig.ADPayCode, true) == 0) != null)
+                                if (string.IsNullOrEmpty(salesMaster.RechargeInfo) && salesPayMaster != null && salesPayMaster.FirstOrDefault(p => String.Compare(p.PayCode, SysConfig.ADPayCode, true) == 0) != null)
                                 {
                                     decimal decUsedMoney = salesPayMaster.FindAll(p => String.Compare(p.PayCode, SysConfig.ADPayCode, true) == 0).Sum(p => p.PayAmt);//使用的金额
                                     //会员卡余额

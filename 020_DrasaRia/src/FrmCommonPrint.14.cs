@@ -41,8 +41,8 @@ namespace DrasaRia
 
             // The whole receipt is built only when both the header and the detail list are
             // present. If either is null, the method returns silently with no message, unlike the
-            // template and printer checks. salesPayMaster is not part of this guard, yet the
-            // transaction-id lookup below enumerates it without a null check.
+            // template and printer checks. salesPayMaster is not part of this guard; each later
+            // use checks it for null itself.
             if (salesMaster != null && salesDetailMaster != null)
             {
                 #region 开始打印
@@ -225,7 +225,7 @@ namespace DrasaRia
                     curTicket.Content.Add(objContent);
 
                     //交易单号
-                    string payTransId = salesPayMaster.Where(p => p.PayTransId != "" && p.PayTransId != null) != null &&
+                    string payTransId = salesPayMaster != null &&
                                         salesPayMaster.Where(p => p.PayTransId != "" && p.PayTransId != null).ToList().Count != 0 ? salesPayMaster.Where(p => p.PayTransId != "" && p.PayTransId != null).ToList()[0].PayTransId : "";
                     if (!string.IsNullOrEmpty(payTransId))
                     {
