@@ -51,6 +51,7 @@ namespace DrasaRia
                     short printNum = (short)SysConfig.GetInstance().G_PrintSettingConfig.PrintTickerReturnNum;
                     // A reprint always prints exactly one copy, whatever is configured. A fresh
                     // print with a copy count of zero or less is logged and nothing is printed.
+                    Reprint = isRePrint;
                     if (Reprint)
                     {
                         printNum = 1;
