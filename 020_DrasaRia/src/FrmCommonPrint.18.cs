@@ -425,7 +425,7 @@ namespace DrasaRia
                     tmpTicketContent.FixedMode = 4;
                     handOverTickett.Content.Add(tmpTicketContent);
                     //购买产品
-                    if (handOverH.custReturnAmt != 0)
+                    if (DataParse.GetDecimal(handOverH.custProAmt) != 0)
                     {
                         tmpTicketContent = PrintTpl.GetInstance().ConvertDB2Ticket(dctHandoverTemplate["TOTALAMTTITLE"]);
                         tmpTicketContent.Content = $"购买产品:";
@@ -537,9 +537,9 @@ namespace DrasaRia
                     handOverTickett.Content.Add(tmpTicketContent);
 
                     List<payDtoInfo> salesPayDtoList = handOverH.salesPayDtoList;
-                    // Everything from here to the print loop depends on this list having at least
-                    // one entry. When it is null or empty, the counts, the item detail and the
-                    // printing itself are all skipped.
+                    // Everything from here up to the print loop depends on this list having at least
+                    // one entry. When it is null or empty, the counts and the item detail are
+                    // skipped.
                     if (null != salesPayDtoList && salesPayDtoList.Count > 0)
                     {
                         string strPayName, strPayCode;
@@ -951,6 +951,7 @@ namespace DrasaRia
                         // Content is not overwritten here.
                         tmpTicketContent = PrintTpl.GetInstance().ConvertDB2Ticket(dctHandoverTemplate["HSPLIT4REMARK"]);
                         handOverTickett.Content.Add(tmpTicketContent);
+                    }
 
                         // The copy count is cast to short, so values outside the short range wrap.
                         short nPrint = (short)SysConfig.GetInstance().G_PrintSettingConfig.PrintHOTickerNum;
@@ -984,7 +985,6 @@ namespace DrasaRia
                                 }
                             }
                         }
-                    }
                 }
             }
         }
