@@ -184,11 +184,15 @@ namespace DrasaRia
 
 
                     nCharNum = lstCharNum[3];
-                    // The quantity is appended only when it fits its column. A longer quantity
-                    // leaves the column out entirely, and the amount moves left.
+                    // The quantity is right-aligned in its column. A longer quantity is cut from
+                    // the right so the amount stays in place.
                     if (nCharNum >= nLeftLen)
                     {
                         strLine = strLine + getBlankStr(nCharNum - nLeftLen) + strQty;
+                    }
+                    else
+                    {
+                        strLine += strQty.Substring(0, Math.Min(nCharNum, strQty.Length));
                     }
 
                     // 金额
