@@ -652,7 +652,6 @@ namespace DrasaRia
                         TContent.FontSize = 9;
                         Ticket.Content.Add(TContent);
                     }
-                    Ticket.Content.Add(TContent);
                    
                 }
 
