@@ -243,8 +243,6 @@ namespace DrasaRia
 
                         i++;
                     }
-
-                    ticket.Content.Add(ctx);
                 }
 
                 // Only transfers get the subtotal and the total amount. A goods receipt ends after
@@ -532,8 +530,6 @@ namespace DrasaRia
 
                         i++;
                     }
-
-                    ticket.Content.Add(ctx);
                 }
 
                 // The subtotal and total amount appear only for an exact CTrans match. A
@@ -738,8 +734,6 @@ namespace DrasaRia
                         ctx.FontSize = 9;
                         ticket.Content.Add(ctx);
                     }
-
-                    ticket.Content.Add(ctx);
                 }
                 ctx = PrintTpl.GetInstance().ConvertDB2Ticket(dic["CSPLIT"]);
                 ticket.Content.Add(ctx);
