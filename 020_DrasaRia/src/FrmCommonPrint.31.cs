@@ -226,7 +226,6 @@ namespace DrasaRia
                         tc.TextAlign = 2;
                         ticket.Content.Add(tc);
                     }
-                    ticket.Content.Add(tc);
                 }
                 // The copy count comes from configuration. Zero or a negative value prints
                 // nothing, shows no message and writes no log.
@@ -431,7 +430,6 @@ namespace DrasaRia
                         tc.TextAlign = 2;
                         ticket.Content.Add(tc);
                     }
-                    ticket.Content.Add(tc);
                 }
                 int printCount = SysConfig.GetInstance().G_PrintSettingConfig.PrintTickerNum;
                 string printError = null;
