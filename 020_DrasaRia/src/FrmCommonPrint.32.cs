@@ -182,10 +182,6 @@ namespace DrasaRia
                         ticket.Content.Add(ticketContent);
 
                     }
-                    // After the loop this re-adds the last cell object built (the last quantity
-                    // cell), so the same instance appears twice in the ticket; if the formula list
-                    // is empty it re-adds the last header cell instead.
-                    ticket.Content.Add(ticketContent);
                 }
 
                 //打印份数
@@ -509,10 +505,6 @@ namespace DrasaRia
                             }
                         }
                     }
-                    // Re-adds whichever cell was built last: the last side-dish quantity cell, the
-                    // last item's amount cell, or the last header cell when the list is empty. The
-                    // same instance then appears twice in the ticket.
-                    ticket.Content.Add(ticketContent);
                     //分割线
                     ticketContent = PrintTpl.GetInstance().ConvertDB2Ticket(dictTemplates["CSPLIT"]);
                     ticket.Content.Add(ticketContent);
