@@ -870,10 +870,10 @@ namespace DrasaRia
                 {
 
                     decimal njianprie = d.VipPrice1 / 2;
-                    // With the jin setting, the member total uses the unhalved weight times the
+                    // With the jin setting, the member total uses the doubled weight times the
                     // halved member price. The non-jin branch multiplies the full weight by the
                     // full member price.
-                    decimal nCustTotalAmt = DataParse.GetDecimal(d.OrgPrice1 * njianprie, 2);
+                    decimal nCustTotalAmt = DataParse.GetDecimal(d.OrgPrice1 * 2 * njianprie, 2);
                     dr["CustTotalAmt"] = string.Format("{0}", strCurrencyFlag + Math.Round(nCustTotalAmt, 2).ToString(strAmtFormat));
                     Log.SaveLogByAi("商品条码" + d.ItemCode + ",会员价总金额" + strCurrencyFlag + Math.Round(nCustTotalAmt, 2).ToString(strAmtFormat));
                 }
