@@ -448,8 +448,8 @@ namespace DrasaRia
                     mTicket.Content.Add(mPosId0);
 
                     TicketContent mPosId1 = PrintTpl.GetInstance().ConvertDB2Ticket(dutComm["MEALNO"]);
-                    // Both date lines are filled from startTime.
-                    mPosId1.Content = "结束日期:" + printSalesInfo.startTime;
+                    // The end date line is filled from endTime.
+                    mPosId1.Content = "结束日期:" + printSalesInfo.endTime;
                     mPosId1.FixedMode = 3;
                     mPosId1.IsPrint = 1;
                     mTicket.Content.Add(mPosId1);
