@@ -144,7 +144,7 @@ namespace DrasaRia
                 Ticket.Content.Add(TC);
 
                 // The subtotal rows sit outside the null check on salesDetails, so a null list
-                // throws at the Sum below.
+                // is summed as an empty one below.
                 TC = PrintTpl.GetInstance().ConvertDB2Ticket(objPrintTemplateMasterr["TICKETNAME"]);
                 TC.Content = "小计：";
                 TC.FixedMode = 1;
@@ -159,7 +159,7 @@ namespace DrasaRia
                 // The sum is not rounded first, unlike each item row, so the total is rounded only
                 // by the N format. The printed total can differ from the sum of the printed item
                 // quantities.
-                TC.Content = salesDetails.Sum(p => p.SalesQty).ToString("N" + SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                TC.Content = (salesDetails ?? new List<SalesDetailMaster>()).Sum(p => p.SalesQty).ToString("N" + SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                 TC.WidthPercent = 30;
                 TC.IsLineHead = 0;
                 TC.IsWrap = 0;
