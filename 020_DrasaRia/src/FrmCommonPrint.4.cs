@@ -537,7 +537,7 @@ namespace DrasaRia
                     lstBytes.AddRange(Common.Utils.StrToByte(strLable + strAmount + newLine));
 
                     //代金券实收
-                    handoverHmaster.payCouponActAmt = 10;
+                    //handoverHmaster.payCouponActAmt = 10;
                     // The coupon receipts line needs both HandCouponActAmt set to "1" and a
                     // non-zero payCouponActAmt.
                     if (SysConfig.GetInstance().SysINIData.HandCouponActAmt == "1" && handoverHmaster.payCouponActAmt != 0)
@@ -718,7 +718,7 @@ namespace DrasaRia
                                     PrintTpl.GetInstance().ConvertDB2Ticket(dictHandoverTemplate["CASHIER"]);
                                     // Each breakdown line is "name:amount" on a single line,
                                     // without the two-column padding used elsewhere.
-                                    strAmount = payInfoList[i].payName + ":" + payInfoList[i].payAmt;
+                                    strAmount = payInfoList[i].payName + ":" + (SysConfig.GetInstance().G_BaseParamConfig.BaseHiddenAmount == "1" ? "***" : ConvertData.GetDecimalValue(payInfoList[i].payAmt).ToString(formatAmt));
                                     lstBytes.AddRange(Common.Utils.StrToByte(strAmount + newLine));
                                 }
                                 //分界线--------
@@ -1256,10 +1256,10 @@ namespace DrasaRia
                                     }
                                     String firTotalTitle = "分类合计";
                                     // The grand totals add up every item row, including any whose
-                                    // category is not in the grouped list. The amount here is also
-                                    // shown under hidden amounts, and ReturnAmt is not applied.
+                                    // category is not in the grouped list. The amount here is
+                                    // masked under hidden amounts, and ReturnAmt is not applied.
                                     String secTotalTitle = lstSales.Sum(p => p.SalesQty).ToString("N" + SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
-                                    String thyTotalTitle = lstSales.Sum(p => p.SalesAmt).ToString(formatAmt);
+                                    String thyTotalTitle = SysConfig.GetInstance().G_BaseParamConfig.BaseHiddenAmount == "1" ? "***" : lstSales.Sum(p => p.SalesAmt).ToString(formatAmt);
                                     String thirdTotalTitle = firTotalTitle + getBlankStr(lstTitleSecLength[0] - Common.Utils.StrLength(firTotalTitle));
                                     String fourthTotalTitle = getBlankStr(lstTitleSecLength[1] - Common.Utils.StrLength(secTotalTitle)) + secTotalTitle;
                                     String fifthTotalTitle = getBlankStr(lstTitleSecLength[2] - Common.Utils.StrLength(thyTotalTitle)) + thyTotalTitle;

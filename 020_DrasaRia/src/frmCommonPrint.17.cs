@@ -1017,9 +1017,7 @@ namespace DrasaRia
                             {
 
                                 printContent = PrintTpl.GetInstance().ConvertDB2Ticket(dictHandoverTemplate["CASHIER"]);
-                                // payAmt is added as a raw string and does not use moneyFormat or
-                                // the hidden-amount setting.
-                                printContent.Content = lstTblSalesPayDetail[i].payName + ":" + lstTblSalesPayDetail[i].payAmt;
+                                printContent.Content = lstTblSalesPayDetail[i].payName + ":" + (SysConfig.GetInstance().G_BaseParamConfig.BaseHiddenAmount == "1" ? "***" : DataParse.GetDecimal(lstTblSalesPayDetail[i].payAmt).ToString(moneyFormat));
                                 printContent.FixedMode = 4;
                                 printTicket.Content.Add(printContent);
                             }
@@ -1793,8 +1791,7 @@ namespace DrasaRia
 
                                 //金额
                                 printContent = PrintTpl.GetInstance().ConvertDB2Ticket(dictHandoverTemplate["TICKETNAME"]);
-                                // This grand total also ignores BaseHiddenAmount.
-                                printContent.Content = listSalesDetail.Sum(p => p.SalesAmt).ToString(moneyFormat);
+                                printContent.Content = SysConfig.GetInstance().G_BaseParamConfig.BaseHiddenAmount == "1" ? "***" : listSalesDetail.Sum(p => p.SalesAmt).ToString(moneyFormat);
                                 printContent.IsWrap = 0;
                                 printContent.FixedMode = 1;
                                 printContent.WidthPercent = 30;
