@@ -225,14 +225,14 @@ namespace DrasaRia
                         tkContent = PrintTpl.GetInstance().ConvertDB2Ticket(tkList["CURBALANCE"]);
                         tkContent.Content = "保底金额:" + cpd.minCustValue;
                         tkContent.FixedMode = 4;
-                        tk.Content.Add(tkContent);
+                        cmdList.AddRange(Utils.StrToByte(tkContent.Content + lineStr));
                     }
                     else
                     {
                         tkContent = PrintTpl.GetInstance().ConvertDB2Ticket(tkList["CURBALANCE"]);
                         tkContent.Content = "保底金额:" + cpd.ttlRecharge;
                         tkContent.FixedMode = 4;
-                        tk.Content.Add(tkContent);
+                        cmdList.AddRange(Utils.StrToByte(tkContent.Content + lineStr));
                     }
                 }
 
