@@ -1235,7 +1235,7 @@ namespace DrasaRia
 					{
 						// The whole-order rate is sales amount over retail amount. For example, 90
 						// / 100 × 100 prints 90%. Only rates strictly between 0 and 100 print.
-						decimal ZDdiscountRate = objCommon.objSalesH.SalesAmt / objCommon.objSalesH.RetailAmt * 100;
+						decimal ZDdiscountRate = objCommon.objSalesH.RetailAmt == 0 ? 0 : objCommon.objSalesH.SalesAmt / objCommon.objSalesH.RetailAmt * 100;
 						if ( ZDdiscountRate > 0 && ZDdiscountRate < 100 )
 						{
 							string str_dis = string.Format ( "整单折扣率:{0}%" , DataParse.GetDecimal ( ZDdiscountRate , 0 ) );
