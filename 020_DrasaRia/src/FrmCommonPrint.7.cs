@@ -1239,7 +1239,7 @@ namespace DrasaRia
                                 OSDstr = OSDstr + tc.Content;
                                 tc.FixedMode = 0;
                                 curTicket.Content.Add(tc);
-                                tc.Content = tc.Content;
+                                tc.Content = tc.Content + "\n";
                                 YKCommonPrintCmd.YKPrintLabelComData(1, tc, "1");
                             }
                         }
