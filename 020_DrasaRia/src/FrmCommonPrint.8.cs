@@ -168,6 +168,7 @@ namespace DrasaRia
                                 }
                                 else if (p.FullOrderTTLDiscAmt != 0)
                                 {
+                                    bool hasDefine3 = !string.IsNullOrEmpty(p.Define3);
                                     if (!string.IsNullOrEmpty(p.Define3))
                                     {
                                         if (!p.Define3.Contains(".."))
@@ -179,7 +180,7 @@ namespace DrasaRia
                                     {
                                         p.Define3 = p.Define3.Replace("..", "");
                                     }
-                                    if (string.IsNullOrEmpty(p.Define3) || (!string.IsNullOrEmpty(p.Define3) && !p.Define3.Contains("..")))
+                                    if (!hasDefine3)
                                     {
                                         p.ItemName = "【惠】" + p.ItemName;
                                     }
@@ -325,7 +326,20 @@ namespace DrasaRia
                                 {
                                     if (DrasaRiaMessageBox.ShowConfirmMsg("该订单已整单退货,需要重印整单信息吗?", "重印提示") == System.Windows.Forms.DialogResult.Yes)
                                     {//重印整单
-                                        objCommon.objSalesH.SalesQty = objCommon.objSalesH.SalesQty;
+                                        SalesCommonMaster objWhole = SalesCommonBLL.GetInstance().GetModelById(objCommon.objSalesH.Id + "", boolPrintKit, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                                        if (objWhole != null && objWhole.objSalesH != null && objWhole.lstSalesDetail != null && objWhole.lstSalesPay != null)
+                                        {
+                                            objCommon.objSalesH.SalesQty = objWhole.objSalesH.SalesQty;
+                                            objCommon.objSalesH.RetailAmt = objWhole.objSalesH.RetailAmt;
+                                            objCommon.objSalesH.SalesAmt = objWhole.objSalesH.SalesAmt;
+                                            objCommon.objSalesH.PayAmt = objWhole.objSalesH.PayAmt;
+                                            objCommon.objSalesH.CostAmt = objWhole.objSalesH.CostAmt;
+                                            objCommon.lstSalesDetail.Clear();
+                                            objCommon.lstSalesDetail.AddRange(objWhole.lstSalesDetail);
+                                            objCommon.lstSalesPay.Clear();
+                                            objCommon.lstSalesPay.AddRange(objWhole.lstSalesPay);
+                                        }
+                                        break;
                                     }
                                     else
                                     {
@@ -344,34 +358,37 @@ namespace DrasaRia
                                     {
                                         string strItemId = objCommon1.lstSalesDetail[i].ItemId;
                                         decimal tempQyt = 0;
+                                        decimal remainQty = Math.Abs(objCommon1.lstSalesDetail[i].SalesQty);
                                         for (int j = 0; j < objCommon.lstSalesDetail.Count; j++)
                                         {
                                             // This checks whether any line of the returned item
                                             // still exists. If none does, a quantity carried over
-                                            // in tempQyt is taken from whatever line j points at.
+                                            // in tempQyt is taken only from lines of the same item.
                                             List<SalesDetailMaster> lstSpInfo = objCommon.lstSalesDetail.Where(p => p.ItemId == strItemId).ToList();
                                             if (lstSpInfo != null && lstSpInfo.Count > 0)
                                             {
                                                 if (objCommon.lstSalesDetail[j].ItemId == strItemId)
                                                 {
                                                     //已经退了零星的数量,这里直接减
-                                                    if (objCommon.lstSalesDetail[j].SalesQty > Math.Abs(objCommon1.lstSalesDetail[i].SalesQty))
+                                                    if (objCommon.lstSalesDetail[j].SalesQty > remainQty)
                                                     {
                                                         // The line holds more than was returned, so it
                                                         // shrinks in place. For example, a line of 3 with 1
                                                         // returned keeps 2, and its amounts drop by the
                                                         // returned amounts.
-                                                        objCommon.lstSalesDetail[j].SalesQty = objCommon.lstSalesDetail[j].SalesQty - Math.Abs(objCommon1.lstSalesDetail[i].SalesQty);
+                                                        objCommon.lstSalesDetail[j].SalesQty = objCommon.lstSalesDetail[j].SalesQty - remainQty;
                                                         objCommon.lstSalesDetail[j].SalesAmt = objCommon.lstSalesDetail[j].SalesAmt - Math.Abs(objCommon1.lstSalesDetail[i].SalesAmt);
                                                         objCommon.lstSalesDetail[j].ShopAmt = objCommon.lstSalesDetail[j].ShopAmt - Math.Abs(objCommon1.lstSalesDetail[i].ShopAmt);
+                                                        break;
                                                     }
-                                                    else if (objCommon.lstSalesDetail[j].SalesQty == Math.Abs(objCommon1.lstSalesDetail[i].SalesQty))
+                                                    else if (objCommon.lstSalesDetail[j].SalesQty == remainQty)
                                                     {
                                                         // The line is used up exactly. Stepping j back stops
                                                         // the loop skipping the element that has shifted
                                                         // into slot j.
                                                         objCommon.lstSalesDetail.RemoveAt(j);
                                                         j--;
+                                                        break;
                                                     }
                                                     else//第一次退超出一部分
                                                     {
@@ -380,13 +397,14 @@ namespace DrasaRia
                                                         // example, a line of 2 against a return of 5 carries
                                                         // 3. j = -1 makes the scan restart at index 0 after
                                                         // the loop increments.
-                                                        tempQyt = Math.Abs(objCommon1.lstSalesDetail[i].SalesQty) - objCommon.lstSalesDetail[j].SalesQty;
+                                                        tempQyt = remainQty - objCommon.lstSalesDetail[j].SalesQty;
+                                                        remainQty = tempQyt;
                                                         objCommon.lstSalesDetail.RemoveAt(j);
                                                         j = -1;
                                                     }
                                                 }
                                             }
-                                            else if (tempQyt > 0)//表示改商品总退货会超过一次
+                                            else if (tempQyt > 0 && objCommon.lstSalesDetail[j].ItemId == strItemId)//表示改商品总退货会超过一次
                                             {
                                                 // The carried excess is taken from this line. Only
                                                 // the quantity uses tempQyt; the amount subtracted

@@ -236,6 +236,34 @@ namespace DrasaRia.Tests
             Assert.Equal(serial + 1, SalesHBLL.nDayMaxNo);
         }
 
+        // 重打 of a sale of two lines of one item, one of them returned by 换货: the reprint (FrmCommonPrint's
+        // RePrintRemainItemInfo, 退货重打印剩余商品) takes that line off and keeps the other.
+        [Fact]
+        public void ReprintAfterAReturnKeepsTheOtherLineOfTheSameItem()
+        {
+            BaseForm.SalesMode = true;
+            SalesDetailMaster first = Scan(5m), second = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(first);
+            second.id = Utils.GuidToStringID();
+            SalesCommonMaster sale = PayOnScreen("10", new List<SalesDetailMaster> { first, second });
+            SalesDetailMaster back = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(sale.lstSalesDetail[0]);
+            back.Orgid = back.id;
+            back.id = Utils.GuidToStringID();
+            back.SalesQty = -1;
+            back.ReturnQty = 1;
+            back.SalesAmt = -5m;
+            using (var pay = new FrmExchangePay(new List<SalesDetailMaster> { back, Scan(2m) }, new List<SalesDetailMaster> { back }, -3m, null, sale.objSalesH))
+            {
+                pay.Show();
+                typeof(FrmExchangePay).GetMethod("btnOk_BtnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pay, new object[] { null, System.EventArgs.Empty });
+            }
+            SalesCommonMaster reprint = SalesCommonBLL.GetInstance().GetModelById(sale.objSalesH.Id);
+            using (var print = new FrmCommonPrint())
+            {
+                Assert.True((bool)typeof(FrmCommonPrint).GetMethod("RePrintRemainItemInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(print, new object[] { reprint, false }));
+            }
+            Assert.Equal(sale.lstSalesDetail[1].id, Assert.Single(reprint.lstSalesDetail).id);
+        }
+
         // 收款 of a table on the local life-service screen (FrmXxMainLocal, FrmPay.21's XxMainLocalSalesPay): 3.50 + 10.00
         // paid with 20 in cash keeps 实付 at the sales total, the change taken off the tender once.
         [Fact]
