@@ -25,6 +25,7 @@ namespace DrasaRia
     {
         private gregn6Lib.GridppReport Report;
         private bool _rePrint;
+        private int _ditherHeight;
         private System.ComponentModel.IContainer components;
         private byte[] GetTextWH(int FontSize, int IsBold)
         {
@@ -647,6 +648,7 @@ namespace DrasaRia
                 // Each raster row is rounded up to whole bytes of 8 pixels. For example, 300 px
                 // gives (300+7)/8 = 38 bytes, and the last byte has 4 unused low bits.
                 int byteWidth = (image.Width + 7) / 8;
+                _ditherHeight = image.Height;
                 byte[] rasterData = new byte[byteWidth * image.Height];
 
 
@@ -725,7 +727,7 @@ namespace DrasaRia
                 if (x + 1 < stride / 4)
                     DistributeError(ptr + y * stride + (x + 1) * 4, error * 7 / 16);
 
-                if (y + 1 < stride / 4)
+                if (y + 1 < _ditherHeight)
                 {
                     if (x > 0)
                         DistributeError(ptr + (y + 1) * stride + (x - 1) * 4, error * 3 / 16);
