@@ -344,10 +344,10 @@ namespace DrasaRia
                             string cate = currActivity.lstActivityCategory[i].CateCode;
                             // The match compares the first two characters of each sale line's
                             // cateCode with the activity category code. The next line also accepts
-                            // the code anywhere inside cateCode, so either test is enough.
+                            // a cateCode that starts with the code, so either test is enough.
                             List<SalesDetailMaster> salesList = lstJsales.FindAll(p => p.cateCode.Substring(0, 2) == cate);
 
-                            bool contains = lstJsales.OfType<SalesDetailMaster>().Any(s => s.cateCode.Contains(cate));
+                            bool contains = lstJsales.OfType<SalesDetailMaster>().Any(s => s.cateCode.StartsWith(cate, StringComparison.Ordinal));
 
                             if (salesList != null && salesList.Count > 0)
                             {

@@ -766,19 +766,19 @@ namespace DrasaRia
                                         }
                                     }
                                 }
-                                // Type-1 coupons are looked up by couponCode alone, which gives
-                                // the first entry with that code. MaxDeduction and
+                                // Type-1 coupons are looked up by couponCode and ChildSeq
+                                // together. MaxDeduction and
                                 // AlreadyDeduction record the cap and the units taken for that
                                 // entry.
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).check = packageCoupons3;
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).MaxDeduction = MaxDeductionNumber3;
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).AlreadyDeduction = alreadyDeductionNumber;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = packageCoupons3;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).MaxDeduction = MaxDeductionNumber3;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).AlreadyDeduction = alreadyDeductionNumber;
                             }
                             else
                             {
                                 // No matching activity: the coupon takes one unit of its ItemSKU,
-                                // as in the type-3 pass, and is unselected by couponCode alone
-                                // when nothing is left.
+                                // as in the type-3 pass, and is unselected by couponCode and
+                                // ChildSeq when nothing is left.
                                 List<DrasaRia.ItemManage.Entity.SalesDetailMaster> lsSalesDetail3 = this.lstSalesDetail.FindAll((DrasaRia.ItemManage.Entity.SalesDetailMaster p) => (p.MeasureFlag == "P" || p.MeasureFlag == "S" || p.MeasureFlag == "J" || p.MeasureFlag == "Z" && p.stkmapCode == "2") && p.ItemCode == item.ItemSKU);
                                 DYvoucherMaster catVoucher3 = this.lstDYvoucher.Find((DYvoucherMaster p) => p.ItemCode == item.ItemSKU);
                                 if (lsSalesDetail3 != null && lsSalesDetail3.Count > 0)
@@ -802,10 +802,10 @@ namespace DrasaRia
                                         this.lstDYvoucher.Add(catNew);
                                     }
                                     else
-                                        lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                                        lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                                 }
                                 else
-                                    lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                                    lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                             }
                         }
                     }
@@ -1032,11 +1032,11 @@ namespace DrasaRia
                                     for (int x = 0; lstCategorys != null && x < lstCategorys.Count; x++)
                                     {
                                         string cateCode = lstCategorys[x];
-                                        // Contains finds the code anywhere in the item's cateCode,
-                                        // not only at the start. "01" matches "0102", and it also
-                                        // matches "1012".
+                                        // StartsWith finds the code only at the start of the
+                                        // item's cateCode. "01" matches "0102", but not
+                                        // "1012".
                                         var tempList = (from s in lstCates.OfType<DrasaRia.ItemManage.Entity.SalesDetailMaster>()
-                                                        where s.cateCode.Contains(cateCode)
+                                                        where s.cateCode.StartsWith(cateCode, StringComparison.Ordinal)
                                                         select s).ToList();
                                         foreach (var item in tempList)
                                         {
@@ -1177,14 +1177,14 @@ namespace DrasaRia
                                                 }
                                             }
                                         }
-                                        // Contested candidate lines, matched by substring as
-                                        // above, one line per ItemCode.
+                                        // Contested candidate lines, matched at the start of
+                                        // cateCode as above, one line per ItemCode.
                                         var lstApply = new List<DrasaRia.ItemManage.Entity.SalesDetailMaster>();
                                         for (int x = 0; lstApplyCategorys != null && x < lstApplyCategorys.Count; x++)
                                         {
                                             string cateCode = lstApplyCategorys[x];
                                             var tempList = (from s in dPromCates.OfType<DrasaRia.ItemManage.Entity.SalesDetailMaster>()
-                                                            where s.cateCode.Contains(cateCode)
+                                                            where s.cateCode.StartsWith(cateCode, StringComparison.Ordinal)
                                                             select s).ToList();
                                             foreach (var item in tempList)
                                             {
@@ -1305,12 +1305,12 @@ namespace DrasaRia
                                 }
                             }
                         }
-                        // Unselected by couponCode alone, which is the first entry with that code.
+                        // Unselected by couponCode and ChildSeq together.
                         if (dPromList3 != null && dPromList3.Count > 0)
                         {
                             foreach (DrasaRia.Pay.CommBLL.CouponMaster bugouXuanCoupon in dPromList3)
                             {
-                                lstThisTicket.Find(p => p.couponCode == bugouXuanCoupon.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == bugouXuanCoupon.couponCode && p.ChildSeq == bugouXuanCoupon.ChildSeq).check = false;
                             }
                         }
                         // Paid is the sum of all entries. Unpaid is dueAmt3 minus that sum and is
@@ -1337,7 +1337,7 @@ namespace DrasaRia
                             for (int j = 0; j < tLsSameCoupons3.Count; j++)
                             {
                                 var currVoucher = tLsSameCoupons3[j];
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                             for (int j = 0; j < tLsSameCoupons3.Count; j++)
                             {
@@ -1349,20 +1349,20 @@ namespace DrasaRia
                                 // total rises by exactly 80.
                                 if (tempDuctAmt > diffAmt && diffAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     totalAmt3 += diffAmt;
                                     break;
                                 }
                                 if (tempDuctAmt < diffAmt && diffAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     totalAmt3 += tempDuctAmt;
                                     diffAmt -= tempDuctAmt;
                                 }
                                 else if (tempDuctAmt == diffAmt && diffAmt > 0)
                                 {
                                     totalAmt3 += tempDuctAmt;
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     break;
                                 }
                             }
@@ -1373,7 +1373,7 @@ namespace DrasaRia
                             for (int j = 0; j < tLsSameCoupons3.Count; j++)
                             {
                                 var currVoucher = tLsSameCoupons3[j];
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                         }
                     }
@@ -1461,10 +1461,10 @@ namespace DrasaRia
                                 this.lstDYvoucher.Add(catNew);
                             }
                             else
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                         }
                         else
-                            lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                            lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                     }
                 }
                 totalAmt3 = this.lstDYvoucher.Sum((DYvoucherMaster p) => p.DeductedAmt);
@@ -1480,7 +1480,7 @@ namespace DrasaRia
                         for (int j = 0; j < tLsSameCoupons4.Count; j++)
                         {
                             var currVoucher = tLsSameCoupons4[j];
-                            lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                            lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                         }
                         // Reselection in order until the gap is closed, as in the activity path.
                         for (int j = 0; j < tLsSameCoupons4.Count; j++)
@@ -1489,20 +1489,20 @@ namespace DrasaRia
                             decimal tempDuctAmt = DataParse.GetDecimal(currVoucher.discount, 2);
                             if (tempDuctAmt > diffAmt && diffAmt > 0)
                             {
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                 totalAmt3 += diffAmt;
                                 break;
                             }
                             if (tempDuctAmt < diffAmt && diffAmt > 0)
                             {
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                 totalAmt3 += tempDuctAmt;
                                 diffAmt -= tempDuctAmt;
                             }
                             else if (tempDuctAmt == diffAmt && diffAmt > 0)
                             {
                                 totalAmt3 += tempDuctAmt;
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                 break;
                             }
                         }
@@ -1512,7 +1512,7 @@ namespace DrasaRia
                         for (int j = 0; j < tLsSameCoupons4.Count; j++)
                         {
                             var currVoucher = tLsSameCoupons4[j];
-                            lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                            lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                         }
                     }
                 }
@@ -1838,11 +1838,10 @@ namespace DrasaRia
                                         }
                                     }
                                 }
-                                // Looked up by couponCode alone, which gives the first entry with
-                                // that code.
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).check = packageCoupons3;
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).MaxDeduction = MaxDeductionNumber3;
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).AlreadyDeduction = alreadyDeductionNumber;
+                                // Looked up by couponCode and ChildSeq together.
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = packageCoupons3;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).MaxDeduction = MaxDeductionNumber3;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).AlreadyDeduction = alreadyDeductionNumber;
                             }
                             else
                             {
@@ -1871,10 +1870,10 @@ namespace DrasaRia
                                         this.lstDYvoucher.Add(catNew);
                                     }
                                     else
-                                        lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                                        lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                                 }
                                 else
-                                    lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                                    lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                             }
                         }
                     }
@@ -2066,9 +2065,9 @@ namespace DrasaRia
                                     for (int x = 0; lstCategorys != null && x < lstCategorys.Count; x++)
                                     {
                                         string cateCode = lstCategorys[x];
-                                        // Substring match anywhere in cateCode.
+                                        // Match at the start of cateCode.
                                         var tempList = (from s in lstCates.OfType<DrasaRia.ItemManage.Entity.SalesDetailMaster>()
-                                                        where s.cateCode.Contains(cateCode)
+                                                        where s.cateCode.StartsWith(cateCode, StringComparison.Ordinal)
                                                         select s).ToList();
                                         foreach (var item in tempList)
                                         {
@@ -2186,7 +2185,7 @@ namespace DrasaRia
                                         {
                                             string cateCode = lstApplyCategorys[x];
                                             var tempList = (from s in dPromCates.OfType<DrasaRia.ItemManage.Entity.SalesDetailMaster>()
-                                                            where s.cateCode.Contains(cateCode)
+                                                            where s.cateCode.StartsWith(cateCode, StringComparison.Ordinal)
                                                             select s).ToList();
                                             foreach (var item in tempList)
                                             {
@@ -2306,7 +2305,7 @@ namespace DrasaRia
                         {
                             foreach (DrasaRia.Pay.CommBLL.CouponMaster bugouXuanCoupon in dPromList3)
                             {
-                                lstThisTicket.Find(p => p.couponCode == bugouXuanCoupon.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == bugouXuanCoupon.couponCode && p.ChildSeq == bugouXuanCoupon.ChildSeq).check = false;
                             }
                         }
                         // Unpaid is negative when the entries exceed the amount due.
@@ -2328,7 +2327,7 @@ namespace DrasaRia
                             for (int j = 0; j < tLsSameCoupons3.Count; j++)
                             {
                                 var currVoucher = tLsSameCoupons3[j];
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                             for (int j = 0; j < tLsSameCoupons3.Count; j++)
                             {
@@ -2336,20 +2335,20 @@ namespace DrasaRia
                                 decimal tempDuctAmt = DataParse.GetDecimal(currVoucher.discount, 2);
                                 if (tempDuctAmt > diffAmt && diffAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     totalAmt3 += diffAmt;
                                     break;
                                 }
                                 if (tempDuctAmt < diffAmt && diffAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     totalAmt3 += tempDuctAmt;
                                     diffAmt -= tempDuctAmt;
                                 }
                                 else if (tempDuctAmt == diffAmt && diffAmt > 0)
                                 {
                                     totalAmt3 += tempDuctAmt;
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     break;
                                 }
                             }
@@ -2359,7 +2358,7 @@ namespace DrasaRia
                             for (int j = 0; j < tLsSameCoupons3.Count; j++)
                             {
                                 var currVoucher = tLsSameCoupons3[j];
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                         }
                     }
@@ -2442,10 +2441,10 @@ namespace DrasaRia
                                 this.lstDYvoucher.Add(catNew);
                             }
                             else
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                         }
                         else
-                            lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                            lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                     }
                 }
                 totalAmt3 = this.lstDYvoucher.Sum((DYvoucherMaster p) => p.DeductedAmt);
@@ -2461,7 +2460,7 @@ namespace DrasaRia
                         for (int j = 0; j < tLsSameCoupons4.Count; j++)
                         {
                             var currVoucher = tLsSameCoupons4[j];
-                            lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                            lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                         }
                         // Checked again in order until the gap is closed; the rest stay
                         // unselected.
@@ -2471,20 +2470,20 @@ namespace DrasaRia
                             decimal tempDuctAmt = DataParse.GetDecimal(currVoucher.discount, 2);
                             if (tempDuctAmt > diffAmt && diffAmt > 0)
                             {
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                 totalAmt3 += diffAmt;
                                 break;
                             }
                             if (tempDuctAmt < diffAmt && diffAmt > 0)
                             {
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                 totalAmt3 += tempDuctAmt;
                                 diffAmt -= tempDuctAmt;
                             }
                             else if (tempDuctAmt == diffAmt && diffAmt > 0)
                             {
                                 totalAmt3 += tempDuctAmt;
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                 break;
                             }
                         }
@@ -2494,7 +2493,7 @@ namespace DrasaRia
                         for (int j = 0; j < tLsSameCoupons4.Count; j++)
                         {
                             var currVoucher = tLsSameCoupons4[j];
-                            lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                            lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                         }
                     }
                 }
@@ -2552,9 +2551,8 @@ namespace DrasaRia
             }
             else
             {
-                // All other pay types. Compared with D, there is no type-3 pass, type-1 coupons
-                // are matched by couponCode and ChildSeq, and type-2 coupons are ordered by
-                // ChildCoupon. There is also no promotion-item exclusion, and category matching is
+                // All other pay types. Compared with D, there is no type-3 pass, and type-2
+                // coupons are ordered by ChildCoupon. There is also no promotion-item exclusion, and category matching is
                 // limited to the exact code and the two-character prefix.
                 List<DrasaRia.Pay.CommBLL.CouponMaster> dPromList3 = new List<DrasaRia.Pay.CommBLL.CouponMaster>();
                 decimal dueAmt3 = DataParse.GetDecimal(this.lbldueAmt.Text, new int[0]);
@@ -3287,7 +3285,7 @@ namespace DrasaRia
                             for (int j = 0; j < tLsSameCoupons3.Count; j++)
                             {
                                 var currVoucher = tLsSameCoupons3[j];
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                             // Checked again in order until the gap is closed; a coupon larger than
                             // the gap adds only the gap.
@@ -3297,13 +3295,13 @@ namespace DrasaRia
                                 decimal tempDuctAmt = DataParse.GetDecimal(currVoucher.discount, 2);
                                 if (tempDuctAmt > diffAmt && diffAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     totalAmt3 += diffAmt;
                                     break;
                                 }
                                 if (tempDuctAmt < diffAmt && diffAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     totalAmt3 += tempDuctAmt;
                                     diffAmt -= tempDuctAmt;
                                 }
@@ -3394,13 +3392,13 @@ namespace DrasaRia
                             decimal tempDuctAmt = DataParse.GetDecimal(currVoucher.discount, 2);
                             if (tempDuctAmt > diffAmt && diffAmt > 0)
                             {
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                 totalAmt3 += diffAmt;
                                 break;
                             }
                             if (tempDuctAmt < diffAmt && diffAmt > 0)
                             {
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                 totalAmt3 += tempDuctAmt;
                                 diffAmt -= tempDuctAmt;
                             }

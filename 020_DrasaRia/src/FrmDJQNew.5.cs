@@ -56,11 +56,11 @@ namespace DrasaRia
                         else
                         {
                             // A category code may match a sale line's full cateCode, its first two
-                            // characters, or any substring of it. Any one hit is enough for the
+                            // characters, or its start. Any one hit is enough for the
                             // coupon to be valid. Substring(0, 2) needs every sale line's cateCode
                             // to be at least two characters long.
                             var lst = (lstCurrentSales != null && lstCurrentSales.Count > 0) ? lstCurrentSales.FindAll(p => p.cateCode.Substring(0, 2) == CateCode) : null;
-                            var islst = (lstCurrentSales != null && lstCurrentSales.Count > 0) ? lstCurrentSales.OfType<SalesDetailMaster>().Any(s => s.cateCode.Contains(CateCode)) : false;
+                            var islst = (lstCurrentSales != null && lstCurrentSales.Count > 0) ? lstCurrentSales.OfType<SalesDetailMaster>().Any(s => s.cateCode.StartsWith(CateCode, StringComparison.Ordinal)) : false;
                             if (lst != null && lst.Count > 0)
                             {
                                 isvalidSales = true;

@@ -350,10 +350,10 @@ namespace DrasaRia
                             //过滤活动内的全部类别
                             string cate = jActivisyMaster.lstActivityCategory[i].CateCode;
                             // Two ways for an item to match a category: the first two characters
-                            // of its category code equal the code, or the code appears anywhere in
-                            // it. A hit on either one is enough.
+                            // of its category code equal the code, or its category code starts with
+                            // the code. A hit on either one is enough.
                             List<SalesDetailMaster> jSalesDetailMaster = (lstJSales != null && lstJSales.Count > 0) ? lstJSales.FindAll(p => p.cateCode.Substring(0, 2) == cate) : null;
-                            bool IsContains = (lstJSales != null && lstJSales.Count > 0) ? lstJSales.OfType<SalesDetailMaster>().Any(s => s.cateCode.Contains(cate)) : false;
+                            bool IsContains = (lstJSales != null && lstJSales.Count > 0) ? lstJSales.OfType<SalesDetailMaster>().Any(s => s.cateCode.StartsWith(cate, StringComparison.Ordinal)) : false;
                             //验证当前选择的商品里面是否存在优惠活动内
                             if (jSalesDetailMaster != null && jSalesDetailMaster.Count > 0)
                             {
