@@ -83,14 +83,13 @@ namespace DrasaRia
                             Isvalid = false;
                         }
 
-                        else if (CurActivity.OpenMinConsumer == true)
+                        else if (CurActivity.OpenMinConsumer == true && CurActivity.BaseAmount != 0)
                         {
 
                             decimal baseamount = CurActivity.BaseAmount;
                             // Number of coupons of this activity the order total allows, e.g.
-                            // total 250 with BaseAmount 100 gives c = 2. A BaseAmount of 0 reaches
-                            // this division only when OpenMinConsumer is on and the total is not
-                            // negative.
+                            // total 250 with BaseAmount 100 gives c = 2. A BaseAmount of 0 never
+                            // reaches this division.
                             int c = (DataParse.GetInt(Math.Floor(sunAmount / baseamount)));  //当前剩余金额，可以 使用次优惠券次数
                             // Rejects the coupon once the checked coupons already in the same
                             // activity reach c, so this coupon would go over the limit.
@@ -175,7 +174,7 @@ namespace DrasaRia
                             this.txtCouponCode.Focus();
                             Isvalid = false;
                         }
-                        else if (lstAct.OpenMinConsumer == true)
+                        else if (lstAct.OpenMinConsumer == true && lstAct.BaseAmount != 0)
                         {
                             decimal baseamount = lstAct.BaseAmount;
                             int c = (DataParse.GetInt(Math.Floor(sunAmount / baseamount)));  //当前剩余金额，可以 使用次优惠券次数
@@ -284,7 +283,7 @@ namespace DrasaRia
                             Isvalid = false;
                         }
 
-                        else if (lstAct.OpenMinConsumer == true)
+                        else if (lstAct.OpenMinConsumer == true && lstAct.BaseAmount != 0)
                         {
                             decimal baseamount = lstAct.BaseAmount;
                             int c = (DataParse.GetInt(Math.Floor(sunAmount / baseamount)));  //当前剩余金额，可以 使用次优惠券次数

@@ -380,7 +380,7 @@ namespace DrasaRia
                                 DrasaRiaMessageBox.ShowMsg("该代金券不满足优惠活动最低消费金额:" + jActivisyMaster.BaseAmount, this.TickTypeName);
                                 isCalculateVoucher = false;
                             }
-                            else if (jActivisyMaster.OpenMinConsumer)
+                            else if (jActivisyMaster.OpenMinConsumer && jActivisyMaster.BaseAmount != 0)
                             {
                                 decimal BaseAmount = jActivisyMaster.BaseAmount;
                                 // Works out how many vouchers of this activity the order can
@@ -487,7 +487,7 @@ namespace DrasaRia
                             DrasaRiaMessageBox.ShowMsg("该团购券不满足优惠活动最低消费金额:" + tjActivisyMaster.BaseAmount + "元", this.TickTypeName);
                             IsCalculateVoucher = false;
                         }
-                        else if (tjActivisyMaster.OpenMinConsumer)
+                        else if (tjActivisyMaster.OpenMinConsumer && tjActivisyMaster.BaseAmount != 0)
                         {
                             decimal BaseAmount = tjActivisyMaster.BaseAmount;
                             int len = DataParse.GetInt(System.Math.Floor(orderAmt / BaseAmount));
