@@ -75,6 +75,8 @@ namespace DrasaRia
                     {
                         if (!CalculateVoucher(currenCoupon))
                         {
+                            CalculateOrderAmt();
+                            couponBindExtend(this.couponBind(lstThisTicket));
                             return;
                         }
                         currenCoupon.check = true;
@@ -89,6 +91,8 @@ namespace DrasaRia
                         {
                             if (!DYCiKadeductionAmt(currenCoupon))
                             {
+                                CalculateOrderAmt();
+                                couponBindExtend(this.couponBind(lstThisTicket));
                                 return;
                             }
                             currenCoupon.check = true;
@@ -130,6 +134,8 @@ namespace DrasaRia
                             {
                                 // Cancelling the count dialog leaves the list unchanged. Any
                                 // duplicates removed above stay removed.
+                                CalculateOrderAmt();
+                                couponBindExtend(this.couponBind(lstThisTicket));
                                 return;
                             }
                         }
@@ -140,6 +146,8 @@ namespace DrasaRia
                     {
                         if (!deductionAmt(currenCoupon))
                         {
+                            CalculateOrderAmt();
+                            couponBindExtend(this.couponBind(lstThisTicket));
                             return;
                         }
                         currenCoupon.check = true;
@@ -219,6 +227,8 @@ namespace DrasaRia
                         }
                         else
                         {
+                            CalculateOrderAmt();
+                            couponBindExtend(this.couponBind(lstThisTicket));
                             return;
                         }
                     }
