@@ -1275,13 +1275,12 @@ namespace DrasaRia
                                                 break;
                                             }
                                         }
-                                        // The break leaves the coupon loop, so coupons after this
-                                        // one in tLsSameCoupons are not allocated in this call and
-                                        // keep their current check flag.
+                                        // A coupon that deducted nothing is queued, and the loop
+                                        // moves on to the next coupon in tLsSameCoupons.
                                         if (disAmt == tempDuctAmt)//卡券里面折扣没有使用过
                                         {
                                             dPromList3.Add(voucher);
-                                            break;
+                                            continue;
                                         }
                                         if (lstApply == null || lstApply.Count <= 0)
                                         {
@@ -2274,12 +2273,12 @@ namespace DrasaRia
                                                 break;
                                             }
                                         }
-                                        // The break leaves the coupon loop, so later coupons are
-                                        // not allocated in this call.
+                                        // A coupon that deducted nothing is queued, and the loop
+                                        // moves on to the next coupon.
                                         if (disAmt == tempDuctAmt)//卡券里面折扣没有使用过
                                         {
                                             dPromList3.Add(voucher);
-                                            break;
+                                            continue;
                                         }
                                         if (lstApply == null || lstApply.Count <= 0)
                                         {
@@ -3229,12 +3228,12 @@ namespace DrasaRia
                                                 break;
                                             }
                                         }
-                                        // The break leaves the coupon loop, so later coupons are
-                                        // not allocated in this call.
+                                        // A coupon that deducted nothing is queued, and the loop
+                                        // moves on to the next coupon.
                                         if (disAmt == tempDuctAmt)//卡券里面折扣没有使用过
                                         {
                                             dPromList3.Add(voucher);
-                                            break;
+                                            continue;
                                         }
                                         if (lstApply == null || lstApply.Count <= 0)
                                         {

@@ -682,12 +682,12 @@ namespace DrasaRia
 
                                     }
                                 }
-                                // This stage finds the ticket row by couponCode alone, so the
-                                // first row with that code is updated. MaxDeduction and
+                                // This stage finds the ticket row by couponCode plus ChildSeq, so
+                                // each child voucher is updated on its own. MaxDeduction and
                                 // AlreadyDeduction record the activity's limit and the units used.
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).check = flag3;
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).MaxDeduction = ActCount;
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).AlreadyDeduction = count;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = flag3;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).MaxDeduction = ActCount;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).AlreadyDeduction = count;
                             }
                             else
                             {
@@ -717,13 +717,13 @@ namespace DrasaRia
                                     }
                                     else
                                     {
-                                        // The match here is by couponCode only.
-                                        lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                                        // The match here is by couponCode plus ChildSeq.
+                                        lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                                     }
                                 }
                                 else
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                                    lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                                 }
 
                             }
@@ -1128,12 +1128,12 @@ namespace DrasaRia
                                         }
                                         // If the voucher's remaining amount still equals its face
                                         // value, it deducted nothing. It is queued for unticking,
-                                        // and the break skips every later cash voucher in the
+                                        // and the loop moves on to the next cash voucher in the
                                         // list.
                                         if (bugouXuan == discrount)
                                         {
                                             bugouXuanVoucher.Add(currVoucher);
-                                            break;
+                                            continue;
                                         }
 
                                         else if (lstMatch2 == null || lstMatch2.Count <= 0)
@@ -1169,8 +1169,8 @@ namespace DrasaRia
                         {
                             foreach (CouponMaster bugouXuanCoupon in bugouXuanVoucher)
                             {
-                                // Cash vouchers are unticked by couponCode only in this branch.
-                                lstThisTicket.Find(p => p.couponCode == bugouXuanCoupon.couponCode).check = false;
+                                // Cash vouchers are unticked by couponCode plus ChildSeq.
+                                lstThisTicket.Find(p => p.couponCode == bugouXuanCoupon.couponCode && p.ChildSeq == bugouXuanCoupon.ChildSeq).check = false;
                             }
 
                         }
@@ -1200,7 +1200,7 @@ namespace DrasaRia
                                 CouponMaster currVoucher = currVoucherList2[r];
                                 // All cash vouchers are unticked first, so only those reached by
                                 // the filling loop end up ticked.
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                             for (int r = 0; r < currVoucherList2.Count; r++)
                             {
@@ -1212,20 +1212,20 @@ namespace DrasaRia
                                 // Both stay ticked, and the paid amount rises by 50.
                                 if (discrount > diffrentAmt && diffrentAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     alreadyVoucherAmt = alreadyVoucherAmt + diffrentAmt;
                                     break;
                                 }
                                 else if (discrount < diffrentAmt && diffrentAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     alreadyVoucherAmt = alreadyVoucherAmt + discrount;
                                     diffrentAmt = diffrentAmt - discrount;
                                 }
                                 else if (discrount == diffrentAmt && diffrentAmt > 0)
                                 {
                                     alreadyVoucherAmt = alreadyVoucherAmt + discrount;
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     break;
                                 }
                             }
@@ -1236,7 +1236,7 @@ namespace DrasaRia
                             for (int r = 0; r < currVoucherList2.Count; r++)
                             {
                                 CouponMaster currVoucher = currVoucherList2[r];
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                         }
                     }
@@ -1330,12 +1330,12 @@ namespace DrasaRia
                                 }
                                 else
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                                    lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                                 }
                             }
                             else
                             {
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = false;
                             }
                         }
                     }
@@ -1352,7 +1352,7 @@ namespace DrasaRia
                             for (int r = 0; r < currVoucherList.Count; r++)
                             {
                                 CouponMaster currVoucher = currVoucherList[r];
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                             for (int r = 0; r < currVoucherList.Count; r++)
                             {
@@ -1360,20 +1360,20 @@ namespace DrasaRia
                                 decimal discrount = DataParse.GetDecimal(currVoucher.discount, 2);
                                 if (discrount > diffrentAmt && diffrentAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     alreadyVoucherAmt = alreadyVoucherAmt + diffrentAmt;
                                     break;
                                 }
                                 else if (discrount < diffrentAmt && diffrentAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     alreadyVoucherAmt = alreadyVoucherAmt + discrount;
                                     diffrentAmt = diffrentAmt - discrount;
                                 }
                                 else if (discrount == diffrentAmt && diffrentAmt > 0)
                                 {
                                     alreadyVoucherAmt = alreadyVoucherAmt + discrount;
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     break;
                                 }
                             }
@@ -1383,7 +1383,7 @@ namespace DrasaRia
                             for (int r = 0; r < currVoucherList.Count; r++)
                             {
                                 CouponMaster currVoucher = currVoucherList[r];
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                         }
                     }
@@ -1997,11 +1997,11 @@ namespace DrasaRia
                                             }
                                         }
                                         // A cash voucher that deducted nothing is unticked, and
-                                        // the remaining cash vouchers are skipped.
+                                        // the remaining cash vouchers are still tried.
                                         if (bugouXuan == discrount)
                                         {
                                             bugouXuanVoucher.Add(currVoucher);
-                                            break;
+                                            continue;
                                         }
                                         else if (lstMatch2 == null || lstMatch2.Count <= 0)
                                         {
@@ -2027,7 +2027,7 @@ namespace DrasaRia
                         {
                             foreach (CouponMaster bugouXuanCoupon in bugouXuanVoucher)
                             {
-                                // Unlike the "D" branch, unticking here matches ChildSeq as well
+                                // As in the "D" branch, unticking here matches ChildSeq as well
                                 // as couponCode.
                                 lstThisTicket.Find(p => p.couponCode == bugouXuanCoupon.couponCode && p.ChildSeq == bugouXuanCoupon.ChildSeq).check = false;
                             }
@@ -2049,7 +2049,7 @@ namespace DrasaRia
                             for (int r = 0; r < currVoucherList2.Count; r++)
                             {
                                 CouponMaster currVoucher = currVoucherList2[r];
-                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = false;
+                                lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                             for (int r = 0; r < currVoucherList2.Count; r++)
                             {
@@ -2057,21 +2057,21 @@ namespace DrasaRia
                                 decimal discrount = DataParse.GetDecimal(currVoucher.discount, 2);
                                 if (discrount > diffrentAmt && diffrentAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     alreadyVoucherAmt = alreadyVoucherAmt + diffrentAmt;
                                     break;
                                 }
                                 else if (discrount < diffrentAmt && diffrentAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     alreadyVoucherAmt = alreadyVoucherAmt + discrount;
                                     diffrentAmt = diffrentAmt - discrount;
                                 }
                                 else if (discrount == diffrentAmt && diffrentAmt > 0)
                                 {
                                     alreadyVoucherAmt = alreadyVoucherAmt + discrount;
-                                    // Only this case matches by ChildSeq as well. The other two
-                                    // cases tick the first row with the voucher's couponCode.
+                                    // This case matches by ChildSeq as well, like the other two
+                                    // cases.
                                     lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     break;
                                 }
@@ -2160,13 +2160,13 @@ namespace DrasaRia
                                 decimal discrount = DataParse.GetDecimal(currVoucher.discount, 2);
                                 if (discrount > diffrentAmt && diffrentAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     alreadyVoucherAmt = alreadyVoucherAmt + diffrentAmt;
                                     break;
                                 }
                                 else if (discrount < diffrentAmt && diffrentAmt > 0)
                                 {
-                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode).check = true;
+                                    lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = true;
                                     alreadyVoucherAmt = alreadyVoucherAmt + discrount;
                                     diffrentAmt = diffrentAmt - discrount;
                                 }
