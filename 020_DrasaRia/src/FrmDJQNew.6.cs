@@ -611,15 +611,13 @@ namespace DrasaRia
 
                     if (useConditionsStr != null && !string.IsNullOrEmpty(useConditionsStr))
                     {
-                        // Square brackets are replaced with spaces so that a one-element JSON
-                        // array parses as its single object. An array with more than one element
-                        // will not parse as one object, and a missing "checked" or "value" key
-                        // throws.
-                        useConditionsStr = useConditionsStr.Replace('[', ' ').Replace(']', ' ');
-                        JObject jsonData = JObject.Parse(useConditionsStr);
-                        string strIsChecked = jsonData["checked"].ToString();
+                        // A JSON array is read through its first object; an empty array or a missing
+                        // key leaves the defaults in place.
+                        JToken token = JToken.Parse(useConditionsStr);
+                        JObject jsonData = (token is JArray ? token.First : token) as JObject;
+                        string strIsChecked = jsonData != null && jsonData["checked"] != null ? jsonData["checked"].ToString() : null;
                         newActivity.OpenMinConsumer = (strIsChecked != null && !string.IsNullOrEmpty(strIsChecked) && strIsChecked.ToLower() == "true") ? true : false;
-                        newActivity.BaseAmount = jsonData["value"].ToString().GetDecimal();
+                        if (jsonData != null && jsonData["value"] != null) newActivity.BaseAmount = jsonData["value"].ToString().GetDecimal();
                     }
 
                     #endregion
@@ -694,11 +692,13 @@ namespace DrasaRia
 
                         if (useConditionsStr != null && !string.IsNullOrEmpty(useConditionsStr))
                         {
-                            useConditionsStr = useConditionsStr.Replace('[', ' ').Replace(']', ' ');
-                            JObject jsonData = JObject.Parse(useConditionsStr);
-                            string strIsChecked = jsonData["checked"].ToString();
+                            // A JSON array is read through its first object; an empty array or a missing
+                            // key leaves the defaults in place.
+                            JToken token = JToken.Parse(useConditionsStr);
+                            JObject jsonData = (token is JArray ? token.First : token) as JObject;
+                            string strIsChecked = jsonData != null && jsonData["checked"] != null ? jsonData["checked"].ToString() : null;
                             newActivity.OpenMinConsumer = (strIsChecked != null && !string.IsNullOrEmpty(strIsChecked) && strIsChecked.ToLower() == "true") ? true : false;
-                            newActivity.BaseAmount = jsonData["value"].ToString().GetDecimal();
+                            if (jsonData != null && jsonData["value"] != null) newActivity.BaseAmount = jsonData["value"].ToString().GetDecimal();
                         }
 
                         #endregion

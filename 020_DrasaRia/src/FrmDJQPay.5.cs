@@ -328,17 +328,22 @@ namespace DrasaRia
                     string useConditionsJson = allc.useConditionsJson;
                     if (useConditionsJson != null && !string.IsNullOrEmpty(useConditionsJson))
                     {
-                        // Square brackets are blanked out so a one-element JSON array parses as a
-                        // single object. For example, [{"checked":true,"value":"50"}] becomes a
-                        // plain object. The parse throws if the array holds more than one object,
-                        // since they would then sit side by side.
-                        useConditionsJson = useConditionsJson.Replace('[', ' ').Replace(']', ' ');
-                        JObject o1 = JObject.Parse(useConditionsJson);
-                        string checkd = o1["checked"].ToString();
-                        // The minimum-spend switch is on only when "checked" reads as "true" in
-                        // any letter case.
-                        am.OpenMinConsumer = checkd != null && !string.IsNullOrEmpty(checkd) && checkd.ToLower() == "true" ? true : false;
-                        am.BaseAmount = DataParse.GetDecimal(o1["value"].ToString());
+                        // A JSON array is read through its first object. For example,
+                        // [{"checked":true,"value":"50"}] is read as that plain object. An empty
+                        // array or missing keys leave the defaults in place.
+                        JToken t1 = JToken.Parse(useConditionsJson);
+                        JObject o1 = (t1 is JArray ? t1.First : t1) as JObject;
+                        if (o1 != null)
+                        {
+                            string checkd = o1["checked"] != null ? o1["checked"].ToString() : null;
+                            // The minimum-spend switch is on only when "checked" reads as "true" in
+                            // any letter case.
+                            am.OpenMinConsumer = checkd != null && !string.IsNullOrEmpty(checkd) && checkd.ToLower() == "true" ? true : false;
+                            if (o1["value"] != null)
+                            {
+                                am.BaseAmount = DataParse.GetDecimal(o1["value"].ToString());
+                            }
+                        }
                     }
                     // Each activity built here is limited to one use.
                     am.useCount = 1;

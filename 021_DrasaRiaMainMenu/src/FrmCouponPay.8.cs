@@ -250,16 +250,14 @@ namespace DrasaRia.MainMenu
                     string useConditionsJson = tmpAct.useConditionsJson;
                     if (useConditionsJson != null && !string.IsNullOrEmpty(useConditionsJson))
                     {
-                        // The conditions arrive wrapped in an array. Blanking the brackets turns a
-                        // single-element array such as [{"checked":true,"value":"50"}] into an
-                        // object JObject can parse. More than one element would not parse.
-                        useConditionsJson = useConditionsJson.Replace('[', ' ').Replace(']', ' ');
-                        JObject jo = (JObject)JObject.Parse(useConditionsJson);
-                        // Both "checked" and "value" must exist, or the indexer returns null and
-                        // ToString throws.
-                        string tmpString = jo["checked"].ToString();
+                        // The conditions arrive wrapped in an array, such as
+                        // [{"checked":true,"value":"50"}], and are read through its first object. An
+                        // empty array or a missing key leaves the defaults in place.
+                        JToken token = JToken.Parse(useConditionsJson);
+                        JObject jo = (token is JArray ? token.First : token) as JObject;
+                        string tmpString = jo != null && jo["checked"] != null ? jo["checked"].ToString() : null;
                         _activeMaster.OpenMinConsumer = (tmpString != null && !string.IsNullOrEmpty(tmpString) && tmpString.ToLower() == "true") ? true : false;
-                        _activeMaster.BaseAmount = DataParse.GetDecimal(jo["value"].ToString());
+                        if (jo != null && jo["value"] != null) _activeMaster.BaseAmount = DataParse.GetDecimal(jo["value"].ToString());
                     }
                     // Each activity is allowed one use per ticket.
                     _activeMaster.useCount = 1;

@@ -337,6 +337,28 @@ namespace DrasaRia.Tests
             Assert.Equal(2.5m, SalesCommonBLL.GetInstance().GetModelById(sale.objSalesH.Id).lstSalesDetail.Single(p => p.IsFree == "1").DiscountAmt);
         }
 
+        // 代金券 (FrmDJQPay, and FrmDJQNew from the pay screen) reads the activities the login cached: one with no use
+        // condition ([]) and one with a minimum spend of 50 both load (the first threw and the screen never opened).
+        [Fact]
+        public void VoucherScreensLoadActivitiesWithAndWithoutAMinimumSpend()
+        {
+            var api = DrasaRia.API.APICommonData.GetInstance();
+            var cached = api.activeMaster;
+            System.Func<string, DrasaRia.API.CouponhActiveData> act = cond => new DrasaRia.API.CouponhActiveData { activeName = "A", couponName = "A", couponType = "1", couponValue = "10", useConditionsJson = cond };
+            api.activeMaster = new DrasaRia.API.ReturnCouponhActiveMaster { records = new List<DrasaRia.API.CouponhActiveData> { act("[]"), act("[{\"checked\":true,\"value\":\"50\"}]") } };
+            try
+            {
+                using (new FrmDJQPay(80m, Utils.GuidToStringID(), null, 0))
+                using (var dlg = new FrmDJQNew(80m, Utils.GuidToStringID(), null, 0))
+                {
+                    var loaded = dlg.getDYActivityExend();
+                    Assert.Equal(new[] { false, true }, loaded.Select(a => a.OpenMinConsumer));
+                    Assert.Equal(50m, loaded[1].BaseAmount);
+                }
+            }
+            finally { api.activeMaster = cached; }
+        }
+
         [Fact]
         public void PrinterStatusAndRawPrinterFailAsAnAbsentDeviceWithoutWmiOrSpooler()
         {
