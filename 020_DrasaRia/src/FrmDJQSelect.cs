@@ -56,8 +56,8 @@ namespace DrasaRia
 
         #region 窗体事件相关 + 按钮重写事件
         /// <summary>
-        /// Shows the unpaid amount in the footer label only. The unpaidAmt field and the activity
-        /// lists are not set by this constructor.
+        /// Shows the unpaid amount in the footer label and keeps it in the unpaidAmt field. The
+        /// activity lists are not set by this constructor.
         /// </summary>
         public FrmDJQSelect(List<CouponMaster> lstcoupon, List<SalesDetailMaster> lstSales, decimal unpaidAmt)
         {
@@ -69,6 +69,7 @@ namespace DrasaRia
             this.lstJcoupons = lstcoupon;
             this.lstJsales = lstSales;
             this.lbldueAmt.Text = unpaidAmt.ToString("N2");
+            this.unpaidAmt = unpaidAmt;
         }
 
         /// <summary>
