@@ -50,7 +50,7 @@ namespace DrasaRia
             #endregion
 
             // Cross-thread checks are switched off because SecondAddItem may be raised from a
-            // thread other than the UI thread and writes to controls directly.
+            // thread other than the UI thread; AddControl moves that work onto the UI thread.
             Control.CheckForIllegalCrossThreadCalls = false;
             // The form listens to the static event for its lifetime; the subscription is never
             // removed here.
@@ -75,6 +75,12 @@ namespace DrasaRia
 
         private void AddControl(ControlParam param)
         {
+            if (this.InvokeRequired)
+            {
+                try { this.Invoke(new Action<ControlParam>(AddControl), new object[] { param }); }
+                catch (ObjectDisposedException) { }
+                return;
+            }
             AddItem(param.LstSales, param.SalesDetail, param.PageSize, param.nIndex, param.ShopTTLSalesAmt, param.cashType);
         }
 
@@ -135,8 +141,8 @@ namespace DrasaRia
             // created.
             this.CreateSalesControl(nRow);
             ScreenTransferData transferData = new DrasaRia.ScreenTransferData();
-            transferData.SalesAmt = 0.00m;
-            transferData.DiscountAmt = 0.00m;
+            transferData.SalesAmt = nTTLAmt;
+            transferData.DiscountAmt = lst != null ? GetALLDiscountValue(lst) : 0.00m;
             transferData.nShopOrPay = ShopOrPay.商家展示;
             
             this.BindDataSource(lst, nIndex, nTTLAmt, cashType, transferData);
@@ -246,8 +252,7 @@ namespace DrasaRia
                 if (transferData != null)
                 {                    
                     // Totals sent by the main screen win over the locally computed ones; AddItem
-                    // always sends zeros here, so the amount due and discount read 0.00 on that
-                    // path.
+                    // sends the passed total and the computed discount here.
                     lblTTLAmt.Text = $"{paySymbol}{transferData.SalesAmt.ToString("N2")}";
                     lblDiscount.Text = $"{paySymbol}{transferData.DiscountAmt.ToString("N2")}";
                     // The subtotal is replaced only when no discount was sent and the two sums

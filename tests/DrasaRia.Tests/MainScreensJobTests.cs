@@ -174,5 +174,33 @@ namespace DrasaRia.Tests
                 cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
             }
         }
+
+        // The upright customer display (FrmDeputyScreenV, 副屏 Vertical10) as the main screen's AddSecondScreenSalesItem
+        // feeds it: 2 x 10.00 with 1.00 off each shows the amount due 18.00 it is handed and the 2.00 discount.
+        [Fact]
+        public void CustomerDisplayShowsTheAmountDueAndDiscountOfTheSale()
+        {
+            var cfg = SysConfig.GetInstance();
+            if (cfg.G_BaseParamConfig == null) cfg.G_BaseParamConfig = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData).baseParamConfig;
+            if (cfg.G_uiConfig == null) cfg.G_uiConfig = new UISettingMaster();
+            if (cfg.paySymbol == null) cfg.paySymbol = "¥";
+            var handlers = typeof(SysConfig).GetField("SecondAddItem", BindingFlags.NonPublic | BindingFlags.Static);
+            object before = handlers.GetValue(null);
+            try
+            {
+                using (var screen = new FrmDeputyScreenV())
+                {
+                    var line = new SalesDetailMaster { LineNo = 1, ItemName = "可乐DS", RetailPrice = 10, SalesPrice = 10, SalesQty = 2, DiscountByOne = 1 };
+                    screen.AddItem(new List<SalesDetailMaster> { line }, line, 5, 0, 18m, CashType.NewItem);
+                    System.Func<string, string> text = name => ((System.Windows.Forms.Label)typeof(FrmDeputyScreenV).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).Text;
+                    Assert.EndsWith("18.00", text("lblTTLAmt"));
+                    Assert.EndsWith("2.00", text("lblDiscount"));
+                }
+            }
+            finally
+            {
+                handlers.SetValue(null, before);
+            }
+        }
     }
 }
