@@ -195,8 +195,10 @@ namespace DrasaRia.SysManageUI
             {
                 using (WebClient client = new WebClient())
                 {
-                    client.DownloadFile("https://report-templates.example/reporttempate/" + FileNames, path);
+                    client.DownloadFile("https://report-templates.example/reporttempate/" + FileNames, path + ".tmp");
                 }
+                File.Copy(path + ".tmp", path, true);
+                File.Delete(path + ".tmp");
             }
             catch (Exception ex)
             {

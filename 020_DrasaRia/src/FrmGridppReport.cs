@@ -134,10 +134,9 @@ namespace DrasaRia
                 }
             }
 
-            // Both branches download the same file; an existing copy is deleted first.
+            // Both branches download the same file; an existing copy is replaced once the download succeeds.
             if (File.Exists(Utility.GetReportTemplatePath() + FileNames + ".grf"))
             {
-                File.Delete(Utility.GetReportTemplatePath() + FileNames + ".grf");
                 string reportName = FileNames + ".grf";
                 DownYunLabelTemplate(reportName);
             }
@@ -168,7 +167,7 @@ namespace DrasaRia
                     {
                         // The download runs asynchronously; this catch only sees errors raised
                         // when it starts, and network errors arrive in e.Error.
-                        Client.DownloadFileAsync(download, fileName);
+                        Client.DownloadFileAsync(download, fileName + ".tmp", fileName);
                     }
                     catch (Exception er)
                     {
@@ -181,13 +180,21 @@ namespace DrasaRia
 
         private void Client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            string targetName = e.UserState as string;
+            string tempName = targetName + ".tmp";
             if (e.Error != null)
             {
+                if (File.Exists(tempName))
+                {
+                    File.Delete(tempName);
+                }
                 DrasaRiaMessageBox.ShowMsg("模板还原失败:" + e.Error.Message);
                 return;
             }
             else
             {
+                File.Copy(tempName, targetName, true);
+                File.Delete(tempName);
                 Report.LoadFromFile(Utility.GetReportTemplatePath() + FileNames + ".grf");
                 axGRDesigner1.Report = Report;
                 axGRDesigner1.UpdateUI();

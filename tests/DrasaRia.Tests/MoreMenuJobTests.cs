@@ -162,6 +162,31 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void LabelTemplateRestoreThatReachesNoTemplateServerKeepsTheTemplate()
+        {
+            // 标签设计2's 还原, confirmed; no template server answers here.
+            string path = Utility.GetReportTemplatePath() + "还原测试.grf";
+            System.IO.Directory.CreateDirectory(Utility.GetReportTemplatePath());
+            System.IO.File.WriteAllText(path, "edited");
+            var shown = new List<string>();
+            using (var design = new FrmTagLabelSetting())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<DrasaRia.TControl.FrmMsgBox>().ToList().ForEach(box =>
+                {
+                    shown.Add(box.Controls.Find("lblContent", true)[0].Text);
+                    if (box is DrasaRia.TControl.FrmConfirmMsgBox) box.DialogResult = DialogResult.Yes; else box.Close();
+                });
+                timer.Start();
+                typeof(FrmTagLabelSetting).GetField("FileNames", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(design, "还原测试.grf");
+                typeof(FrmTagLabelSetting).GetMethod("btnReduction_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(design, new object[] { null, EventArgs.Empty });
+            }
+            Assert.StartsWith("模板还原失败", shown.Last());
+            Assert.Equal("edited", System.IO.File.ReadAllText(path));
+            System.IO.File.Delete(path);
+        }
+
+        [Fact]
         public void AnotherStaffCannotChangeTheBuiltInAccountsCardOrDrawerPassword()
         {
             var admin = SysConfig.GetInstance().G_LoginStaff;
