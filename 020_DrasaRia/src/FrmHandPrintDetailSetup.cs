@@ -137,13 +137,26 @@ namespace DrasaRia
             }
 
             string strOk = "";
-            // Only checkboxes present in the panel when Save is pressed are written. Categories
-            // not yet added by a running batch load are not included in the saved value.
+            // Checkboxes present in the panel when Save is pressed are written from their state.
+            // Categories not yet added by a running batch load keep their previously saved state.
             foreach (Control ctl in flpHandoverDetailCatePrint.Controls)
             {
                 if (ctl is CheckBox && ((CheckBox)ctl).Checked)
                 {
                     strOk += ((CheckBox)ctl).Tag + ",";
+                }
+            }
+
+            if (lstItemAll != null && flpHandoverDetailCatePrint.Controls.Count < lstItemAll.Count)
+            {
+                string strSaved = INIFile.GetInstance().IniReadValue("POS", INIType.交班明细分类.ToString());
+                String[] savedArr = strSaved?.Split(',') ?? new String[] { };
+                for (int icount = flpHandoverDetailCatePrint.Controls.Count; icount < lstItemAll.Count; icount++)
+                {
+                    if (Array.IndexOf(savedArr, lstItemAll[icount].Id.ToString()) >= 0)
+                    {
+                        strOk += lstItemAll[icount].Id + ",";
+                    }
                 }
             }
 
