@@ -31,9 +31,8 @@ namespace DrasaRia
 
             G_imgList = new List<Image>();
 
-            // Turns off the cross-thread check, so handlers such as AddControl can change controls
-            // from whatever thread raises SysConfig.SecondAddItem without an exception under the
-            // debugger.
+            // Turns off the cross-thread check. AddControl still moves its work onto the UI thread
+            // before it changes controls.
             CheckForIllegalCrossThreadCalls = false;
 
             //绑定委托方法
@@ -51,6 +50,11 @@ namespace DrasaRia
         /// <param name="param"></param>
         private void AddControl(ControlParam param)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<ControlParam>(AddControl), param);
+                return;
+            }
             AddItem(param.LstSales, param.SalesDetail, param.PageSize, param.nIndex, param.ShopTTLSalesAmt, param.cashType);
         }
 

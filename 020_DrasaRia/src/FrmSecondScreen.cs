@@ -122,6 +122,11 @@ namespace DrasaRia
         /// <param name="param"></param>
         private void AddControl(ControlParam param)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<ControlParam>(AddControl), param);
+                return;
+            }
             this.AddItem(param.LstSales, param.SalesDetail, param.PageSize, param.nIndex, param.ShopTTLSalesAmt, param.cashType);
 
         }

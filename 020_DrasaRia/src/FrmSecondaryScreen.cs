@@ -43,6 +43,11 @@ namespace DrasaRia
         /// <param name="param"></param>
         void AddControl(ControlParam param)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<ControlParam>(AddControl), param);
+                return;
+            }
             AddItem(param.LstSales, param.SalesDetail, param.PageSize, param.nIndex, param.ShopTTLSalesAmt, param.cashType);
         }
 
