@@ -136,6 +136,12 @@ namespace DrasaRia
             {
                 //判断，支付状态是否是第一次支付，第一次支付生成新订单号,第二次支付就不应该在生成订单号
                 G_TransId = (DateTime.Now.ToString("yyMMddHHmmssfff") + POSId).Trim();
+                if (SalesHMaster != null)
+                {
+                    SalesHMaster.tableName = G_TransId;//把支付流水号给订单 方便后面拔出查询订单使用
+                    ReplaceOrder.ReplaceDeletePutOrder(orderFileName);
+                    ReplaceOrder.ReplaceSavePutOrder(SalesHMaster, "KLXFJ", payValue, orderFileName, "");
+                }
             }
             this.CardICNo = strCode;
             PayMaster master = new PayMaster();
@@ -272,7 +278,7 @@ namespace DrasaRia
                     lblText.Visible = true;
                 }
                 DrasaRiaMessageBox.ShowMsg(msg);
-                Paystatus = "False";
+                Paystatus = null;
                 if (SysConfig.GetInstance().SysINIData.PayOpenVoice.ToString() == "1" || SysConfig.GetInstance().SysINIData.PlayTipVoice == "1")
                 {
                     // The failure voice is played only when the message contains one of these
