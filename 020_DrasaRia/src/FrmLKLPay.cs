@@ -270,8 +270,8 @@ namespace DrasaRia
                             {
                                 second = 1; PaySuccess = true;
 
-                                // The query reply in sb2 is never parsed, so the reference number
-                                // reported is still the one from the first reply.
+                                // The reference number reported comes from the query reply in sb2.
+                                oMaster = new JsonFile<OrderMaster>().GetInstanceByStr(sb2.ToString()) ?? oMaster;
                                 this.strPayTransId = oMaster.refNo.ToString();
                                 Log.SaveLogOnlinePay(string.Format("拉卡拉支付成功,支付金额:{0},支付渠道:{1},订单号:{2},支付流水号:{3}", payValue.ToString(),
                                     this.strPayTypeCode, this.G_TransId, this.strPayTransId));
@@ -486,6 +486,7 @@ namespace DrasaRia
                 {
                     Log.SaveLogOnlinePay(string.Format("拉卡拉通过订单查询完成订单支付,支付金额:{0},支付渠道:{1},订单号:{2},付款二维码:{3}", txtPayValue.Text.Trim(),
                             this.strPayTypeCode, this.G_TransId, this.txtPayCode.Text.Trim()));
+                    this.strPayTransId = new JsonFile<OrderMaster>().GetInstanceByStr(sb.ToString())?.refNo ?? string.Empty;
                     query = true;
                 }
                 else
@@ -511,7 +512,7 @@ namespace DrasaRia
                 if (query)
                 {
                     // The amount is taken again from the text box, which the user cannot edit.
-                    // ReturnTransId is whatever the last successful pay left, and it may be empty.
+                    // ReturnTransId is the reference number from the query reply.
                     ReturnPayValue = DataParse.GetDecimal(txtPayValue.Text.Trim());
                     this.LklRemark = TransNo + "," + batchNo;
                     ReturnTransId = this.strPayTransId;
