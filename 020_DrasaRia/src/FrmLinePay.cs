@@ -1039,7 +1039,7 @@ namespace DrasaRia
                             queryMaster.pattern = 0;
                             queryMaster.PayUserCode = returnpay.merchantId;
 
-                            QueryReturnMaster returnquery = commPayBLL.CommPostPayOrder(queryMaster);
+                            QueryReturnMaster returnquery = commPayBLL.CommPostPayOrder(queryMaster) ?? new QueryReturnMaster();
                             if (string.Compare(returnquery.return_code, PayCode.PaySUCCESS, true) == 0 &&
                                 string.Compare(returnquery.result_code, PayCode.PaySUCCESS, true) == 0)
                             {
@@ -1142,7 +1142,7 @@ namespace DrasaRia
                                 Log.SaveLogOnlinePay(string.Format("[{0}]支付成功,支付金额:{1},支付渠道:{2},订单号:{3},支付流水号:{4}", PayName, payValue.ToString(), strPayTypeCode, G_TransId, strPayTransId));
                                 if (queryMaster.PayWay == "YGZXFJ")
                                 {
-                                    QueryReturnMaster returnquery2 = commPayBLL.CommPostPayOrder(queryMaster);
+                                    QueryReturnMaster returnquery2 = commPayBLL.CommPostPayOrder(queryMaster) ?? new QueryReturnMaster();
                                     if (string.Compare(returnquery2.return_code, PayCode.PaySUCCESS, true) == 0 &&
                                         string.Compare(returnquery2.result_code, PayCode.PaySUCCESS, true) == 0)
                                     {
@@ -1167,9 +1167,9 @@ namespace DrasaRia
                                 Paystatus = "False";
                                 return;
                             }
-                            else if (string.Compare(returnquery.return_code, PayCode.PayPAYERROR, true) == 0 ||
+                            else if (returnquery != null && (string.Compare(returnquery.return_code, PayCode.PayPAYERROR, true) == 0 ||
                                 string.Compare(returnquery.result_code, PayCode.PayPAYERROR, true) == 0 ||
-                                string.Compare(returnquery.trade_state, PayCode.PayPAYERROR, true) == 0)//支付失败
+                                string.Compare(returnquery.trade_state, PayCode.PayPAYERROR, true) == 0))//支付失败
                             {
                                 // Any field equal to PAYERROR is also final. Any other reply keeps
                                 // the loop polling.
@@ -1509,7 +1509,7 @@ namespace DrasaRia
 
             FrmWaiting frmWaiting = new FrmWaiting((obj, args) =>
             {
-                returnquery = commPayBLL.CommQueryPay(queryMaster);
+                returnquery = commPayBLL.CommQueryPay(queryMaster) ?? new QueryReturnMaster();
                 // Here return_code and result_code are enough; trade_state is not checked.
                 if (string.Compare(returnquery.return_code, PayCode.PaySUCCESS, true) == 0 &&
                     string.Compare(returnquery.result_code, PayCode.PaySUCCESS, true) == 0)//通讯成功
@@ -1520,7 +1520,7 @@ namespace DrasaRia
                         queryMaster.pattern = 0;
                         queryMaster.PayUserCode = returnquery.merchantId;
 
-                        QueryReturnMaster returnquery2 = commPayBLL.CommPostPayOrder(queryMaster);
+                        QueryReturnMaster returnquery2 = commPayBLL.CommPostPayOrder(queryMaster) ?? new QueryReturnMaster();
                         if (string.Compare(returnquery2.return_code, PayCode.PaySUCCESS, true) == 0 &&
                             string.Compare(returnquery2.result_code, PayCode.PaySUCCESS, true) == 0)
                         {
@@ -1892,7 +1892,7 @@ namespace DrasaRia
                 FrmWaiting frmWaiting = new FrmWaiting((obj, args) =>
                 {
                     PayReturnMaster payReturnMaster = commPayBLL.CommSCANPay(payMaster);
-                    if (string.Compare(payReturnMaster.return_code, PayCode.PaySUCCESS, true) == 0 &&
+                    if (payReturnMaster != null && string.Compare(payReturnMaster.return_code, PayCode.PaySUCCESS, true) == 0 &&
                         string.Compare(payReturnMaster.result_code, PayCode.PaySUCCESS, true) == 0)
                     {
                         IsPaypolling = true;
@@ -1938,7 +1938,7 @@ namespace DrasaRia
                                     continue;
                                 }
                             }
-                            QueryReturnMaster returnquery = commPayBLL.CommQueryPay(queryMaster);
+                            QueryReturnMaster returnquery = commPayBLL.CommQueryPay(queryMaster) ?? new QueryReturnMaster();
 
                             if (string.Compare(returnquery.return_code, PayCode.PaySUCCESS, true) == 0 &&
                                 string.Compare(returnquery.result_code, PayCode.PaySUCCESS, true) == 0) //交易成功
@@ -2019,7 +2019,7 @@ namespace DrasaRia
                 if (!string.IsNullOrEmpty(frmWaiting.Message))
                 {
                     IsPaypolling = false;
-                    Isdeal = false;
+                    Isdeal = true;
                     Paystatus = "False";
                     Log.SaveLogOnlinePay(string.Format("{0},[{1}](主扫)支付,支付金额:{2}", frmWaiting.Message, lblTitle.Text, payValue.ToString()));
                     SysConfig.GetInstance().G_frmSecondScreen.OpenAdver();
@@ -2291,7 +2291,7 @@ namespace DrasaRia
                 //20230120增加用于支持支付宝当面付接口
                 payMaster.Define4 = YuOrderType;
                 PayReturnMaster payReturnMaster = commPayBLL.CommPay(payMaster);
-                if (string.Compare(payReturnMaster.return_code, PayCode.PaySUCCESS, true) == 0 &&
+                if (payReturnMaster != null && string.Compare(payReturnMaster.return_code, PayCode.PaySUCCESS, true) == 0 &&
                     string.Compare(payReturnMaster.result_code, PayCode.PaySUCCESS, true) == 0 &&
                     string.Compare(payReturnMaster.trade_state, PayCode.PaySUCCESS, true) == 0)
                 {
@@ -2314,7 +2314,7 @@ namespace DrasaRia
                     strPayMsg = string.Format("下单成功." + Environment.NewLine + "支付流水号:{0}.", strPayTransId);
                     Log.SaveLogOnlinePay(string.Format("[{0}]下单成功,支付金额:{1},支付渠道:{2},订单号:{3},支付流水号:{4}", lblTitle.Text, payValue.ToString(), strPayTypeCode, G_TransId, strPayTransId));
                 }
-                else if (string.Compare(payReturnMaster.return_code, PayCode.PaySUCCESS, true) == 0 &&
+                else if (payReturnMaster != null && string.Compare(payReturnMaster.return_code, PayCode.PaySUCCESS, true) == 0 &&
                     string.Compare(payReturnMaster.result_code, PayCode.PaySUCCESS, true) == 0 &&
                     string.Compare(payReturnMaster.trade_state, PayCode.PayUSERPAYING, true) == 0)
                 {
@@ -2375,7 +2375,7 @@ namespace DrasaRia
                                 continue;
                             }
                         }
-                        QueryReturnMaster returnquery = commPayBLL.CommQueryPay(queryMaster);
+                        QueryReturnMaster returnquery = commPayBLL.CommQueryPay(queryMaster) ?? new QueryReturnMaster();
 
                         if (string.Compare(returnquery.return_code, PayCode.PaySUCCESS, true) == 0 &&
                             string.Compare(returnquery.result_code, PayCode.PaySUCCESS, true) == 0) //交易成功
@@ -2436,11 +2436,11 @@ namespace DrasaRia
                     Isdeal = true;
                     PaySuccess = false;
                     IsPaypolling = false;
-                    queryOrderId = payReturnMaster.ThreeOrderID;
-                    string error1 = payReturnMaster.return_code;
-                    string error2 = payReturnMaster.return_msg;
-                    string error3 = payReturnMaster.result_code;
-                    string error4 = payReturnMaster.result_msg;
+                    queryOrderId = payReturnMaster?.ThreeOrderID;
+                    string error1 = payReturnMaster?.return_code;
+                    string error2 = payReturnMaster?.return_msg;
+                    string error3 = payReturnMaster?.result_code;
+                    string error4 = payReturnMaster?.result_msg;
                     Log.SaveLogOnlinePay(string.Format("[{0}]支付失败,支付金额:{1},支付渠道:{2},订单号:{3},错误码:[{4},{5}],错误描述:[{6},{7}]", lblTitle.Text, payValue.ToString(), strPayTypeCode, G_TransId, error1, error3, error2, error4));
                     strPayMsg = string.Format("支付失败,错误码:[{0},{1}],错误描述:[{2},{3}]", error1, error3, error2, error4);
                     Paystatus = "False";
