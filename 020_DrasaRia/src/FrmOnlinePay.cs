@@ -232,6 +232,7 @@ namespace DrasaRia
                 // and be exactly 18 characters long. An Alipay code must start with 25 to 30 and
                 // be 16 to 24 characters long. Any other code leaves strPayTypeCode unset and is
                 // rejected below.
+                this.strPayTypeCode = string.Empty;
                 string strprefix = strPayCode.Substring(0, 2);
                 if (strprefix == "10" || strprefix == "11" || strprefix == "12" || strprefix == "13" || strprefix == "14" || strprefix == "15")
                 {
@@ -1102,7 +1103,7 @@ namespace DrasaRia
                         query = false;
                         strPayMsg = "无订单支付信息,请确认该订单是否已支付";
 
-                        Log.SaveLogOnlinePay(string.Format("微信官方支付通过订单查询失败,支付金额:{0},订单号:{1},错误码:{2}", txtPayValue.Text.Trim(), G_TransId, queryResult.trade_state));
+                        Log.SaveLogOnlinePay(string.Format("微信官方支付通过订单查询失败,支付金额:{0},订单号:{1},错误码:{2}", txtPayValue.Text.Trim(), G_TransId, queryResult != null ? queryResult.trade_state : string.Empty));
                     }
                 }
                 else if (String.Compare(this.payChannel, EnumPayChannel.OffZFB.ToString(), true) == 0)
@@ -1126,7 +1127,7 @@ namespace DrasaRia
                         query = false;
                         strPayMsg = "无订单支付信息,请确认该订单是否已支付";
 
-                        Log.SaveLogOnlinePay(string.Format("支付宝官方支付通过订单查询失败,支付金额:{0},订单号:{1},错误码:{2}", txtPayValue.Text.Trim(), G_TransId, queryResult.alipay_trade_query_response.sub_code));
+                        Log.SaveLogOnlinePay(string.Format("支付宝官方支付通过订单查询失败,支付金额:{0},订单号:{1},错误码:{2}", txtPayValue.Text.Trim(), G_TransId, (queryResult != null && queryResult.alipay_trade_query_response != null) ? queryResult.alipay_trade_query_response.sub_code : string.Empty));
                     }
                 }
                 else
