@@ -267,10 +267,8 @@ namespace DrasaRia
                                            continue;
                                        }
                                    }
-                                   // The poll uses G_TransId, while the charge was sent with
-                                   // OrdId. The two differ once a failed attempt has replaced
-                                   // OrdId.
-                                   var succeed = RSAPayBLL.RSAqueryOrder(G_TransId, string.Empty);//查询支付结果
+                                   // The poll uses OrdId, the same id the charge was sent with.
+                                   var succeed = RSAPayBLL.RSAqueryOrder(OrdId, string.Empty);//查询支付结果
                                    if (succeed)
                                    {
                                        second = 1;
