@@ -39,6 +39,11 @@ namespace DrasaRia
         private SDSZSDK.ExtractFeatureCallbackMsg efCallBack;
 
         /// <summary>
+        /// 当前支付线程
+        /// </summary>
+        private Thread payThread;
+
+        /// <summary>
         /// 支付金额
         /// </summary>
         public decimal payAmt { get; set; }
@@ -122,6 +127,7 @@ namespace DrasaRia
             // Runs on a separate thread because device open, feature capture and the payment calls
             // block. Running them here would freeze the dialog.
             Thread thr = new Thread(new ThreadStart(this.palmPay)); //new出一个线程，线程执行palmPay函数
+            payThread = thr;
             thr.Start();//开启线程
             tmlblText.Start();
             tmlblText.Interval = 600;
@@ -186,12 +192,11 @@ namespace DrasaRia
                         this.strText = "         支付成功";
                         ReturnTransId = this.strTransId;
                         ReturnPayValue = this.payAmt;
-                        // Only this direct-success path copies Define8 into lklremark. The
-                        // query-success path below leaves it unchanged.
+                        // Both success paths copy Define8 into lklremark.
                         this.lklremark = this.payMaster.Define8;
                         tmlblText.Stop();
                         this.closeDevice();
-                        this.DialogResult = DialogResult.OK;
+                        try { this.Invoke(new Action(() => this.DialogResult = DialogResult.OK)); } catch (InvalidOperationException) { }
                     }
                     else if (resultMast != null && string.Compare(resultMast.errCode, SDSZCode.SDSZCode0000, true) == 0
                         && string.Compare(resultMast.status, SDSZCode.SDSZStaPAYING, true) == 0)//支付中
@@ -208,9 +213,10 @@ namespace DrasaRia
                                 this.strText = "         支付成功";
                                 ReturnTransId = this.strTransId;
                                 ReturnPayValue = this.payAmt;
+                                this.lklremark = this.payMaster.Define8;
                                 tmlblText.Stop();
                                 this.closeDevice();
-                                DialogResult = DialogResult.OK;
+                                try { this.Invoke(new Action(() => this.DialogResult = DialogResult.OK)); } catch (InvalidOperationException) { }
                                 return;
                             }
                             else if (resulQuery != null && string.Compare(resulQuery.errCode, SDSZCode.SDSZCode0000, true) == 0
@@ -223,6 +229,9 @@ namespace DrasaRia
                                 continue;
                             }
                         }
+                        this.strText = "                支付失败";
+                        IsErr = true;
+                        this.closeDevice();
                     }
                     else//支付失败
                     {
@@ -236,9 +245,16 @@ namespace DrasaRia
                         {
                             // Tag "2" makes the next btnOk click open palm registration instead of
                             // retrying.
-                            btnOk.BtnText = "手掌绑定";
-                            btnOk.Tag = "2";
-                            this.flpFunct.Refresh();
+                            try
+                            {
+                                this.Invoke(new Action(() =>
+                                {
+                                    btnOk.BtnText = "手掌绑定";
+                                    btnOk.Tag = "2";
+                                    this.flpFunct.Refresh();
+                                }));
+                            }
+                            catch (InvalidOperationException) { }
                         }
                         this.strText = string.Format("                支付失败,{0}", strErrorMsg);
                         this.closeDevice();
@@ -278,7 +294,8 @@ namespace DrasaRia
             // The preview is only replaced when the callback delivers image bytes.
             if (image != null && imageSize != 0)
             {
-               ptbImage.Image = SDSZHelper.BytesToBitmapExtend(image);
+               var bmp = SDSZHelper.BytesToBitmapExtend(image);
+               try { this.BeginInvoke(new Action(() => ptbImage.Image = bmp)); } catch (InvalidOperationException) { }
             }
         }
         /// <summary>
@@ -329,6 +346,10 @@ namespace DrasaRia
             // button at "1".
             if (this.btnOk.Tag.ToString() == "1")//重试
             {
+                if (payThread != null && payThread.IsAlive)
+                {
+                    return;
+                }
                 // A retry gets a new order number built from a new GUID, so the payment service
                 // sees a separate order from the failed one.
                 this.strTransId = string.Format("14BF{0}{1}{2}",
@@ -337,6 +358,7 @@ namespace DrasaRia
                     Utils.GuidToStringID()).Substring(0, 32);
                 IsErr = false;
                 Thread thr = new Thread(new ThreadStart(this.palmPay)); //new出一个线程，线程执行palmPay函数
+                payThread = thr;
                 thr.Start();//开启线程
                 tmlblText.Start();
                 tmlblText.Interval = 600;
