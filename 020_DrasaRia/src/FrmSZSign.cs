@@ -135,8 +135,10 @@ namespace DrasaRia
             }
             if (null != image && 0 != imageSize)
             {
-                // Runs on the worker thread started by btnOk_BtnClick, not on the UI thread.
-                ptbImage.Image = SDSZHelper.BytesToBitmapExtend(image);
+                // Runs on the worker thread started by btnOk_BtnClick, not on the UI thread,
+                // so the image is handed to the UI thread for display.
+                var bmp = SDSZHelper.BytesToBitmapExtend(image);
+                try { this.BeginInvoke(new Action(() => ptbImage.Image = bmp)); } catch (InvalidOperationException) { }
             }
         }
         /// <summary>
