@@ -92,9 +92,10 @@ namespace DrasaRia
             G_pictureBox = new System.Windows.Forms.PictureBox();
             G_imgList = new List<Image>();
             payCodeBox = new System.Windows.Forms.PictureBox();
-            // The cross-thread check is turned off so that handlers not on the UI thread, such as
-            // the System.Timers callback, can set controls directly.
+            // The cross-thread check is turned off so that handlers not on the UI thread can set
+            // controls directly.
             Control.CheckForIllegalCrossThreadCalls = false;
+            Timer_ItemImgClose.SynchronizingObject = this;
            // Sales updates from the main screen arrive through this static event and are forwarded
            // to AddItem.
            SysConfig.SecondAddItem += new SecondAddItemHandler(this.AddControl);
@@ -570,8 +571,9 @@ namespace DrasaRia
                         try
                         {
                             using (MemoryStream ms = new MemoryStream(itemImg.Imgbyte))
+                            using (Image streamImg = Image.FromStream(ms))
                             {
-                                img = Image.FromStream(ms);
+                                img = new Bitmap(streamImg);
                             }
                         }
                         //æ¥éä¸ºç©ºçä¿¡æ¯å¤çï¼æ¯å¦å¾çæé®é¢ç­çï¼æ¾ç¤ºå¹¿å
@@ -667,17 +669,18 @@ namespace DrasaRia
             // Row controls are created before binding, because BindDataSource sizes its page from
             // the control count.
             CreateSalesControl(nRow);
-            // Totals start at zero here. The pay and discount labels show the passed data, not the
-            // line sums.
+            // Totals are taken from the line list, so the pay and discount labels match the line
+            // sums.
             var transferData = new ScreenTransferData();
-            transferData.SalesAmt = 0.00M;
-            transferData.DiscountAmt = 0.00M;
+            decimal lineDiscAmt = lst != null ? GetALLDiscountValue(lst) : 0.00M;
+            transferData.SalesAmt = (lst != null ? lst.Sum(p => p.RetailPrice * p.SalesQty) : 0.00M) - lineDiscAmt;
+            transferData.DiscountAmt = lineDiscAmt;
             transferData.nShopOrPay = 0;
             BindDataSource(lst, nIndex, nTTLAmt, cashType, transferData);
         }
         /// <summary>
-        /// System.Timers.Timer raises this on a pool thread. Changing controls here depends on the
-        /// cross-thread check being turned off in the constructor.
+        /// With SynchronizingObject set to the form in the constructor, System.Timers.Timer raises
+        /// this on the UI thread.
         /// </summary>
         private void Timer_ItemImgClose_Elapsed(object sender, ElapsedEventArgs e)
         {
