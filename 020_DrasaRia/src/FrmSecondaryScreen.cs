@@ -193,7 +193,7 @@ namespace DrasaRia
             transferData.DiscountAmt = 0.00M;
             transferData.nShopOrPay = ShopOrPay.Shop;
 
-            BindDataSource(lst, nIndex, nTTLAmt, cashType, transferData);
+            BindDataSource(lst, nIndex, nTTLAmt, cashType, null);
         }
         /// <summary>
         /// 绑定数据
