@@ -223,12 +223,13 @@ namespace DrasaRia
                             }
                         }
                     }
+                    strBaseDeductType = strBaseDeductType.TrimEnd(',');
                 }
                 if (SysConfig.GetInstance().TradeType == TradeTypeEnum.SHORTSALE)
                 {
                     // In tourist-shop mode, guide records of type 'TS' are always included
                     // alongside the configured types.
-                    strBaseDeductType += ",'TS'";
+                    strBaseDeductType += strBaseDeductType == "" ? "'TS'" : ",'TS'";
                 }
             }
 
@@ -319,7 +320,7 @@ namespace DrasaRia
                 ReturnName(5);
                 return;
             }
-            if (e.KeyCode == Keys.Up)
+            if (e.KeyCode == Keys.Up && this.dgv.Rows.Count > 0)
             {
                 this.dgv.ClearSelection();
                 this.dgv.Rows[0].Selected = true;
@@ -327,7 +328,7 @@ namespace DrasaRia
                 this.dgv.Focus();
                 return;
             }
-            if (e.KeyCode == Keys.Down)
+            if (e.KeyCode == Keys.Down && this.dgv.Rows.Count > 0)
             {
                 this.dgv.ClearSelection();
                 this.dgv.Rows[0].Selected = true;
