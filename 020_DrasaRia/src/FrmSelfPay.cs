@@ -434,7 +434,7 @@ namespace DrasaRia
                             G_TransId = (POSId + DateTime.Now.ToString("yyyyMMddHHmmssfff")).Trim();
                             break;
                         case ePayWay.SFTPAY: //盛付通
-                            G_TransId = G_TransId.ToUpper();
+                            G_TransId = DrasaRia.Common.Utils.GuidToStringID().ToUpper();
                             break;
                         case ePayWay.LKLPAY:
                             G_TransId = DateTime.Now.ToString("yyyyMMddHHmmssfff") + strStoreCode + POSId;
