@@ -668,7 +668,6 @@ namespace DrasaRia
                 SpcMaster.remark2 = custFace.qryDbCode;
                 lstCommand.Add(spcDAL.Addwp(SpcMaster));
 
-                SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstCommand);
                 return SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstCommand);
             }
             catch
