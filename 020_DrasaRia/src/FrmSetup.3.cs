@@ -250,7 +250,7 @@ namespace DrasaRia
             }
 
             // The in-memory config and the derived Show flags are updated only when the parameter
-            // save succeeds. On failure, the success message below is still shown.
+            // save succeeds. On failure, a failure message is shown and the form stays open.
             if (ParamBLL.GetInstance().SaveBaseHiddenAmountBasicSetting(SysConfig.GetInstance().StaffId, handHidden, handHAShowType))
             {
                 SysConfig.GetInstance().G_BaseParamConfig.BaseHiddenAmount = handHidden;
@@ -272,9 +272,13 @@ namespace DrasaRia
                     threadTemp.IsBackground = true;
                     threadTemp.Start();
                 }
+                DrasaRiaMessageBox.ShowMsg("保存成功.", "交班设置");
+                this.Close();
             }
-            DrasaRiaMessageBox.ShowMsg("保存成功.", "交班设置");
-            this.Close();
+            else
+            {
+                DrasaRiaMessageBox.ShowMsg("保存失败.", "交班设置");
+            }
         }
         #endregion
         /// <summary>
@@ -907,9 +911,9 @@ namespace DrasaRia
             this.comLabelRoundtype.DataSource = list;
             this.comLabelRoundtype.DisplayMember = "value";
             this.comLabelRoundtype.ValueMember = "key";
-            // The entry at index 2 stays selected unless a stored LabelRoundtype value overrides
+            // The entry at index 0 stays selected unless a stored LabelRoundtype value overrides
             // it below.
-            this.comLabelRoundtype.SelectedIndex = 2;
+            this.comLabelRoundtype.SelectedIndex = 0;
             //各种折扣按钮
             txtDiscountList.Text = SysConfig.GetInstance().SysINIData.DiscountList;
             chkCateItemDisCount.Checked = SysConfig.GetInstance().SysINIData.OpenItemCateDisCount == "1";

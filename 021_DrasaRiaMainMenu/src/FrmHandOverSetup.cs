@@ -303,10 +303,13 @@ namespace DrasaRia.MainMenu
                     // This overload sends only "pos_storeparam".
                     new Thread(this.UploadStoreParam) { IsBackground = true }.Start();
                 }
+                DrasaRiaMessageBox.ShowMsg("保存成功.", "交班设置");
+                this.Close();
             }
-
-            DrasaRiaMessageBox.ShowMsg("保存成功.", "交班设置");
-            this.Close();
+            else
+            {
+                DrasaRiaMessageBox.ShowMsg("保存失败.", "交班设置");
+            }
         }
 
         #region 上传收银及交班配置
