@@ -88,7 +88,7 @@ namespace DrasaRia
                 dateTime = System.DateTime.Now;
                 //加载时锁住右上角关闭键
                 SysConfig.GetInstance().IsRAYKT = true;
-                G_TransId = DateTime.Now.ToString("yymmssfff");
+                G_TransId = DateTime.Now.ToString("yyMMddHHmmssfff");
                 // Falls back to -1 when the SYKT config or its appid is missing; the value is
                 // passed as is to SendConsume.
                 intTerNo = APICommonData.SYKTConfig != null && APICommonData.SYKTConfig.appid != null ? DataParse.GetInt(APICommonData.SYKTConfig.appid) : -1;
