@@ -294,6 +294,7 @@ namespace DrasaRia
                         }
 
                     }
+                    strBaseDeductType = strBaseDeductType.TrimEnd(',');
                 }
                 //旅游行业。导购员页面，原查询条件不变，新增按|'TS'|查
                 //旅游行业获取不到导游信息，把导游重新加入到导购员里面去
@@ -509,7 +510,7 @@ namespace DrasaRia
                     lstStaff[i].Checkd = false;
                 }
             }
-            if (LstSalesman != null && LstSalesman.Count > 0)
+            if (lstStaff != null && LstSalesman != null && LstSalesman.Count > 0)
             {
                 //选择存在,则将选择过的绑定对应图片
                 LstSalesman.ForEach(p =>
@@ -542,7 +543,7 @@ namespace DrasaRia
                 {
                     // planNo can be null for staff without a plate, so it is compared as an empty
                     // string.
-                    if ((lstStaff[0].planNo ?? "").Equals(salesManName) || lstStaff[0].StaffCode.Equals(salesManName))
+                    if (!string.IsNullOrEmpty(salesManName) && ((lstStaff[0].planNo ?? "").Equals(salesManName) || lstStaff[0].StaffCode.Equals(salesManName)))
                     {
                         dgv.CurrentCell = dgv.Rows[0].Cells[0];
                         List<StaffMaster> lstStaff1 = dgv.DataSource as List<StaffMaster>;
