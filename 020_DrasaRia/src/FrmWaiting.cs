@@ -277,12 +277,15 @@ namespace DrasaRia
                     this.timer1.Enabled = false;
                     if (this._Method != null && this._AsyncResult != null)
                     {
-                        // Exceptions thrown by the task surface here and are swallowed, so Message
-                        // stays empty and the caller sees success.
+                        // Exceptions thrown by the task surface here and their text is kept in
+                        // Message, so the caller sees the failure.
                         this._Method.EndInvoke(this._AsyncResult);
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    this.Message = ex.Message;
+                }
                 this.Close();
             }
         }
