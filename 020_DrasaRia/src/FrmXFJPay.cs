@@ -1145,7 +1145,7 @@ namespace DrasaRia
             // the time of the query.
             PaySuccess = false;    //支付是否成功
             strPayMsg = string.Empty;   //支付结果信息
-            string strPayTransId = string.Empty;   //支付后台流水
+            strPayTransId = string.Empty;   //支付后台流水
 
             second = 3;
             queryPayValue = txtPayValue.Text.Trim();
@@ -1274,6 +1274,7 @@ namespace DrasaRia
                         {
                             second = 1;
                             PaySuccess = true;
+                            strPayTransId = G_TransId;
                             this.strPayMsg = string.Format("订单查询成功.{0}支付卡号:{1},支付流水号:{2}", Environment.NewLine, cardNo, G_TransId);
                             TLog.Log.SaveLogOnlinePay(string.Format("陕西信合刷卡订单查询成功,支付金额:{0},支付卡号:{1},支付流水号:{2},支付返回信息:{3}", queryPayValue.ToString(), cardNo, G_TransId, JsonData.ToString()));
                         }
@@ -1306,6 +1307,7 @@ namespace DrasaRia
                     {
                         second = 1;
                         PaySuccess = true;
+                        strPayTransId = G_TransId;
                         this.strPayMsg = string.Format("订单查询成功.{0}支付流水号:{1}", Environment.NewLine, G_TransId);
                         TLog.Log.SaveLogOnlinePay(string.Format("戈子消费机(云)订单查询成功,支付金额:{0},支付流水号:{1},支付返回信息:{2}", queryPayValue.ToString(), G_TransId, msg));
 
@@ -1353,6 +1355,7 @@ namespace DrasaRia
                     second = 1;
                     PaySuccess = true;
                     this.PayRemark = string.Format("{0}:{1}", retXKXFjMaster.data[0].StuName, queryPayValue.ToString());
+                    strPayTransId = G_TransId;
                     this.strPayMsg = string.Format("订单查询成功.{0}支付流水号:{1}", Environment.NewLine, G_TransId);
                     TLog.Log.SaveLogOnlinePay(string.Format("鑫考消费机订单查询成功,支付金额:{0},支付流水号:{1}", queryPayValue.ToString(), G_TransId));
                 }
