@@ -583,7 +583,8 @@ namespace DrasaRia
                                     if (strTerminal != "" && !string.IsNullOrEmpty(strTerminal))
                                     {
                                         string[] arrTerminal = strTerminal.Split(',');
-                                        APICommonData.NXYJHTerm_ID = arrTerminal[1];
+                                        if (arrTerminal.Length > 1)
+                                            APICommonData.NXYJHTerm_ID = arrTerminal[1];
                                         APICommonData.NXYJHDevice_Id = arrTerminal[0];
                                     }
                                     string strToken = APICommonData.NXYJHConfig.payStoreAuthToken;
@@ -591,7 +592,8 @@ namespace DrasaRia
                                     {
                                         string[] arrToken = strToken.Split(',');
                                         APICommonData.NXYJHConfig.remark3 = arrToken[0];
-                                        APICommonData.NXYJHConfig.remark4 = arrToken[1];
+                                        if (arrToken.Length > 1)
+                                            APICommonData.NXYJHConfig.remark4 = arrToken[1];
                                     }
                                     string strId = APICommonData.NXYJHConfig.id;
                                     Log.SaveLogOnlinePay(string.Format("获取农信银聚合支付配置信息,信息ID:[{0}]", strId));
@@ -2653,7 +2655,7 @@ namespace DrasaRia
         {
             try
             {
-                List<wp_store_payconfigMaster> lstWp_store_payconfigMaster = listpayconfig != null && listpayconfig.Count > 0 ? listpayconfig.FindAll(p => p.payType == SysConfig.RSAPayCode) : null;
+                List<wp_store_payconfigMaster> lstWp_store_payconfigMaster = lstPay != null && lstPay.Count > 0 ? lstPay.FindAll(p => p.payType == SysConfig.RSAPayCode) : null;
                 if (lstWp_store_payconfigMaster != null && lstWp_store_payconfigMaster.Count > 0)
                 {
                     APICommonData.SXFNewPConfig = lstWp_store_payconfigMaster[0];
@@ -3274,7 +3276,7 @@ namespace DrasaRia
                 DBSQLCommand dbs = new DBSQLCommand();
                 dbs.Sql = "DELETE FROM wp_store_payconfigExtend WHERE PayType!='CustFace';";
                 lstSQLCommand.Insert(0, dbs);
-                SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstSQLCommand);
+                booResult = SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstSQLCommand);
             }
             return booResult;
         }
