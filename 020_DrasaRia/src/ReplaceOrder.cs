@@ -156,9 +156,8 @@ namespace DrasaRia
         public static void ReplaceSavePutOrderExend(SalesCommonMaster salesCommonMaster, string payCode,
             decimal currentPayAmt, string fileName, string payOrderId, string payAuthCode)
         {
-            // Any failure while serializing or saving is swallowed, so the caller cannot tell
-            // whether the pending sale was recorded; it must not rely on a thrown error to learn
-            // that nothing was stored.
+            // Any failure while serializing or saving is passed on to the caller, so a pending
+            // sale that was not recorded is reported by a thrown error.
             try
             {
                 JsonFile<SalesCommonMaster> jsonSales = new JsonFile<SalesCommonMaster>();
@@ -185,7 +184,7 @@ namespace DrasaRia
                 // OrderNo, so those two values must match what callers pass back later.
                 TBLog.BLog.GetInstance().SaveBusinessOrder(businessOrderNew);
             }
-            catch { }
+            catch { throw; }
         }
 
         /// <summary>
@@ -227,8 +226,8 @@ namespace DrasaRia
         public static void ReplaceSaveRefundOrder(SalesRefundCommonMaster salesCommonMaster, string payCode,
             decimal currentPayAmt, string fileName, string payOrderId, string PayChannel, string strRefundID)
         {
-            // Like the sale path, any error is swallowed here, so a refund that failed to store
-            // leaves no trace for the caller.
+            // Like the sale path, any error is passed on to the caller here, so a refund that
+            // failed to store is reported by a thrown error.
             try
             {
                 JsonFile<SalesRefundCommonMaster> jsonSales = new JsonFile<SalesRefundCommonMaster>();
@@ -253,7 +252,7 @@ namespace DrasaRia
                 };
                 TBLog.BLog.GetInstance().SaveBusinessOrder(businessOrderNew);
             }
-            catch { }
+            catch { throw; }
         }
 
         /// <summary>
