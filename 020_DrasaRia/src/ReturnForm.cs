@@ -382,9 +382,8 @@ namespace DrasaRia
         {
             InitializeComponent();
             isRBAndYHJRefund = false;
-            // This runs before SelectedCustomer is assigned from cust below, so the value stored
-            // is whatever SelectedCustomer held at this point.
-            salesRefundCommon.cust = SelectedCustomer;
+            // The shared refund record takes the customer passed in.
+            salesRefundCommon.cust = cust;
             ReturnSalesRefundCommon = salesRefundCommon;
 
             isReturnRefundAll = false;
@@ -770,9 +769,9 @@ namespace DrasaRia
                             this.ReturnAmtCost = decimal.Round(returnDigit, 2);
                             this.ReturnPayType = strPayment;
                             this.IsPrint = this.IsPrint;
-                            // This assumes the refund pay list holds this pay code. An empty list
-                            // throws here, after the money has already been refunded.
-                            this.ReturnPayment = lstPayment[0];
+                            // An empty refund pay list leaves ReturnPayment null, since the money
+                            // has already been refunded at this point.
+                            this.ReturnPayment = lstPayment != null && lstPayment.Count > 0 ? lstPayment[0] : null;
                             this.ReturnPointValue = returnPoint;
                             this.ReturnDeductValue = returnDeduct;
                             this.IsJZ = isjz;
@@ -1173,9 +1172,9 @@ namespace DrasaRia
                 retStr = "1";
             }
             string ms = "";
-            if (!rm.IsSuccess)
+            if (rm == null || !rm.IsSuccess)
             {
-                if (!string.IsNullOrEmpty(rm.ErrorMessage))
+                if (rm != null && !string.IsNullOrEmpty(rm.ErrorMessage))
                 {
                     ms = rm.ErrorMessage;
                 }
@@ -1552,9 +1551,9 @@ namespace DrasaRia
                 frmWait.Dispose();
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                // msgModel stays null if the wait ended before the query returned. Reading
-                // IsSuccess then throws.
-                if (msgModel.IsSuccess == true && msgModel.Data != null)
+                // msgModel stays null if the wait ended before the query returned, and the credit
+                // figures are then left at 0.
+                if (msgModel != null && msgModel.IsSuccess == true && msgModel.Data != null)
                 {
                     if (msgModel.Data.code.Equals("0"))
                     {
