@@ -89,6 +89,9 @@ namespace DrasaRia.MainMenu
             txtSalesQty.Text = OrderDetail.itemQty.ToString();
             txtitemRetailPrice.Text = OrderDetail.itemRetailPrice.ToString();
             txtSpec.Text = OrderDetail.itemSpec;
+            txtrequirements.Text = OrderDetail.requirements;
+            txtblessingWord.Text = OrderDetail.blessingWord;
+            txtPicInfo.Text = OrderDetail.picInfo;
 
             // 出品点设定
             cmbClient.SelectedValueChanged -= CmbPrintSelectedValueChanged;
