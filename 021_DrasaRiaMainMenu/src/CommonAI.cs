@@ -740,7 +740,7 @@ namespace DrasaRia.MainMenu
             catch (Exception ex)
             {
                 Log.SaveLogByError("python上传AI数据库:" + ex.Message);
-                return "AI数据库上传成功!";
+                return "AI数据库上传失败:" + ex.Message;
             }
         }
         /// <summary>
@@ -1097,8 +1097,10 @@ namespace DrasaRia.MainMenu
                     string aiModelpath = $@"D:\YtSDK\aidb_back";
                     if (System.IO.Directory.Exists(aiModelpath))
                     {
-                        CompressDirectoryZip(zipPaths, zipPath);
-                        DecompressZip(zipPath, aiModelpath);
+                        System.IO.Directory.Delete(aiModelpath, true);
+                        System.IO.Directory.CreateDirectory(aiModelpath);
+                        ZipFile.CreateFromDirectory(zipPaths, zipPath, CompressionLevel.Optimal, false);
+                        ZipFile.ExtractToDirectory(zipPath, aiModelpath);
                         // The temporary zip has to be deleted here because the download below
                         // writes to the same zipPath.
                         File.Delete(zipPath);
@@ -1108,8 +1110,8 @@ namespace DrasaRia.MainMenu
                     {
                         System.IO.Directory.CreateDirectory(aiModelpath);
 
-                        CompressDirectoryZip(zipPaths, zipPath);
-                        DecompressZip(zipPath, aiModelpath);
+                        ZipFile.CreateFromDirectory(zipPaths, zipPath, CompressionLevel.Optimal, false);
+                        ZipFile.ExtractToDirectory(zipPath, aiModelpath);
                         File.Delete(zipPath);
                         System.IO.Directory.Delete(zipPaths, true);
                     }
