@@ -167,43 +167,20 @@ namespace DrasaRia.SysManageUI
         /// <param name="IsOpen"></param>
         public void UpdateOpenImgState(Image Btn, bool IsOpen)
         {
-            if (IsOpen)
+            System.Drawing.Bitmap bmp = IsOpen ? DrasaRia.AllLibrary.MainSortersResource.Open : DrasaRia.AllLibrary.MainSortersResource.Close;
+            IntPtr hBmp = bmp.GetHbitmap();
+            try
             {
-                IntPtr hBmp = DrasaRia.AllLibrary.MainSortersResource.Open.GetHbitmap();
-                try
-                {
-                    BitmapSource Img = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                        hBmp,
-                        IntPtr.Zero,
-                        System.Windows.Int32Rect.Empty,
-                        BitmapSizeOptions.FromWidthAndHeight(
-                            DrasaRia.AllLibrary.MainSortersResource.Open.Width,
-                            DrasaRia.AllLibrary.MainSortersResource.Open.Height));
-                    Btn.Source = (ImageSource)Img;
-                }
-                finally
-                {
-                    DeleteObject(hBmp);
-                }
+                BitmapSource Img = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                    hBmp,
+                    IntPtr.Zero,
+                    System.Windows.Int32Rect.Empty,
+                    BitmapSizeOptions.FromWidthAndHeight(bmp.Width, bmp.Height));
+                Btn.Source = (ImageSource)Img;
             }
-            else
+            finally
             {
-                IntPtr hBmp = DrasaRia.AllLibrary.MainSortersResource.Close.GetHbitmap();
-                try
-                {
-                    BitmapSource Img = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                        hBmp,
-                        IntPtr.Zero,
-                        System.Windows.Int32Rect.Empty,
-                        BitmapSizeOptions.FromWidthAndHeight(
-                            DrasaRia.AllLibrary.MainSortersResource.Close.Width,
-                            DrasaRia.AllLibrary.MainSortersResource.Close.Height));
-                    Btn.Source = (ImageSource)Img;
-                }
-                finally
-                {
-                    DeleteObject(hBmp);
-                }
+                DeleteObject(hBmp);
             }
         }
 
