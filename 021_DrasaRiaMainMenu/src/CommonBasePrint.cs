@@ -433,13 +433,15 @@ namespace DrasaRia.MainMenu
                     {
                         DrasaRia.TLog.Log.SaveLogByBusiness("收款执行会员消费满额返现.");
                         // The customer and the sale are handed over through static fields. The
-                        // task reads them when it runs, so it sees whatever the most recent
-                        // qualifying sale stored there.
-                        custCashSelectedCustomer = SelectedCustomer;
-                        custCashSalesMaster = objSalesMaster;
+                        // task sets and reads them under a lock, so each run sees its own sale.
                         Task.Run(() =>
                         {
-                            PrintCustSalesCash();
+                            lock (lockCoupon)
+                            {
+                                custCashSelectedCustomer = SelectedCustomer;
+                                custCashSalesMaster = objSalesMaster;
+                                PrintCustSalesCash();
+                            }
                         }).ConfigureAwait(false);
                     }
                 }
