@@ -214,7 +214,7 @@ namespace DrasaRia.MainMenu
                 }
             }
             result1.Data = resultComdata;
-            result1.IsSuccess = result.IsSuccess;
+            result1.IsSuccess = result.IsSuccess && resultComdata != null && resultComdata.status == "true";
 
             return result1;
         }
@@ -319,7 +319,7 @@ namespace DrasaRia.MainMenu
                     return false;
                 }
                 var result = GetMachinelogo(StoreCode, StorePassWord);
-                ReturnMachinelogo resultlogos = new ReturnMachinelogo();
+                ReturnMachinelogo resultlogos = null;
                 if (result != null)
                 {
                     if (result.IsSuccess && result.Data != null && result.Data.code.Equals("0"))
@@ -421,7 +421,7 @@ namespace DrasaRia.MainMenu
 
                 Machinelogo mlogo = new Machinelogo();
                 mlogo.storelogo = Machinelogo.storelogo;
-                DateTime pl1970 = new DateTime(1970, 1, 1, 8, 0, 0);
+                DateTime pl1970 = new DateTime(1970, 1, 1, 0, 0, 0);
                 int etime = Convert.ToInt32((DateTime.UtcNow - pl1970).TotalSeconds);
                 mlogo.stime = etime.ToString();
                 mlogo.encryption = Newtonsoft.Json.JsonConvert.SerializeObject(emodel);
@@ -483,7 +483,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
               
-                DateTime pl1970 = new DateTime(1970, 1, 1, 8, 0, 0);
+                DateTime pl1970 = new DateTime(1970, 1, 1, 0, 0, 0);
                 int etime = Convert.ToInt32((DateTime.UtcNow - pl1970).TotalSeconds);
                 Machineopendoor modoor = new Machineopendoor();
                 modoor.type = "away";
