@@ -481,6 +481,14 @@ namespace DrasaRia.MainMenu.CommonFile
                 {
                     againConnectNum += 1;
                     DrasaRia.TLog.Log.SaveLogBySocket(string.Format("尝试第{0}次自动连接。", againConnectNum));
+                    if (wsSocket != null)
+                    {
+                        wsSocket.OnOpen -= WsSocket_OnOpen;
+                        wsSocket.OnMessage -= WsSocket_OnWebMessage;
+                        wsSocket.OnError -= WsSocket_OnError;
+                        wsSocket.OnClose -= WsSocket_OnClose;
+                        wsSocket.Close();
+                    }
                     wsSocket = null;
                     string YunToken = API.APICommonData.GetInstance().ReqestAuthorization;
                     string strWSURL = API.APICommonData.GetInstance().HttpLoginYunWSURL;
