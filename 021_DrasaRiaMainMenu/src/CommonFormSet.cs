@@ -916,6 +916,10 @@ namespace DrasaRia.MainMenu
                         if (ctrl.Controls.Count > 0)
                         {
                             control = DownRecursiveFindControl(ctrl, findCtrlName);
+                            if (control != null)
+                            {
+                                break;
+                            }
                         }
                     }
                 }
@@ -2827,7 +2831,7 @@ namespace DrasaRia.MainMenu
                         }
                         var ttlSkuAmt = lstSkuCoupons.Sum(p => p.CouponAmt);
 
-                        decimal chkAmt = TotalTtl - ttlSkuAmt;
+                        decimal chkAmt = TotalTtlAmt - ttlSkuAmt;
                         if (chkAmt <= 0)
                         {
                             // Earlier coupons already cover the item's whole spend. This returns
@@ -2935,10 +2939,7 @@ namespace DrasaRia.MainMenu
             }
             if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == SysManage.Entity.StoreVersionInfo.SingleStore)
             {
-                lstCoupCat.ForEach(p =>
-                {
-                    LstSalesDetail.Select(obj => new DictionaryEntry { Key = obj.CategoryId, Value = obj.CategoryCode }).Distinct().ToList();
-                });
+                lstCoupCat.AddRange(LstSalesDetail.Select(obj => new DictionaryEntry { Key = obj.CategoryId, Value = obj.CategoryCode }).Distinct().ToList());
             }
             lstCoupCat.ForEach(p =>
             {
