@@ -408,8 +408,8 @@ namespace DrasaRia.MainMenu
 
                 // Weighed items check a quantity of zero. Other items check the quantity already
                 // on the bill for this SPU code plus the new quantity. With an empty bill the
-                // value stays 1 and param.SalesQty is ignored.
-                decimal stockQty = 1;
+                // new quantity alone is checked.
+                decimal stockQty = param.SalesQty;
                 if (obj.FlagType == MeasureFlagType.Weight)
                 {
                     stockQty = 0;
