@@ -445,13 +445,12 @@ namespace DrasaRia.MainMenu
             {
                 if (objCust != null && objDetail.IsVIPDiscount)
                 {
-                    // For returns, retail is compared with the line's sales amount, not its unit
-                    // selling price.
-                    if ((objDetail.RetailPrice - objDetail.SalesAmt) != 0)
+                    // For returns, retail is compared with the line's unit selling price.
+                    if ((objDetail.RetailPrice - objDetail.SellingPrice) != 0)
                     {
                         objDetail.IsJoinPoint = false;
                         Log.SaveLogByBusiness(string.Format("商品名{0}条码{1} ,因为开启享受会员优惠不积分,商品档案零售价{2}不等于会员价{3} 不予积分",
-                            objDetail.ItemName, objDetail.ItemCode, objDetail.RetailPrice, objDetail.SalesAmt));
+                            objDetail.ItemName, objDetail.ItemCode, objDetail.RetailPrice, objDetail.SellingPrice));
                     }
                 }
             }
@@ -716,7 +715,11 @@ namespace DrasaRia.MainMenu
                     return null;
                 }
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                Log.SaveLogByBusiness(ex.ToString());
+                DrasaRiaMessageBox.ShowMsg(ex.Message);
+            }
             return null;
         }
     }

@@ -141,8 +141,8 @@ namespace DrasaRia.MainMenu
                     Utils.GetDefaultSalesConnect(out errMsg);
                     bool bl = SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(Cmds);
 
-                    // A false transaction result and any exception both end in a null return with
-                    // no message to the user. Callers must treat null as "not saved".
+                    // A false transaction result ends in a null return with no message to the
+                    // user; an exception is logged and shown. Callers must treat null as "not saved".
                     if (bl)
                     {
                         TableParam.apiStoreTable.preSaleshDto = preTableMaster;
@@ -156,9 +156,10 @@ namespace DrasaRia.MainMenu
                 }
 
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                Log.SaveLogByBusiness(ex.ToString());
+                DrasaRiaMessageBox.ShowMsg(ex.Message);
             }
             return null;
         }
