@@ -251,9 +251,13 @@ namespace DrasaRia.MainMenu
                      }
                  }
              }
-             // GetLstSaleDetail overwrites successFlag, so a failure reported by GetSalesH alone
-             // is not caught by the check below.
+             // GetLstSaleDetail overwrites successFlag, so a failure reported by GetSalesH is
+             // checked before the detail lines are built.
              SalesHMaster objSalesHMaster = GetSalesH(lstSales, objCust, ttlFactPayAmt, ttlDiscAmt, remark, out successFlag);
+             if (!successFlag)
+             {
+                 return false;
+             }
              List<SalesDetailMaster> lstSalesDetailMaster = GetLstSaleDetail(objSalesHMaster, lstSales, objCust, ttlFactPayAmt, ttlDiscAmt, out successFlag); ;
              if (!successFlag)
              {
