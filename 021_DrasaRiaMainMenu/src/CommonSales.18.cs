@@ -302,7 +302,7 @@ namespace DrasaRia.MainMenu
                 if (SysConfig.GetInstance().TradeType == TradeTypeEnum.RuiYe)
                 {
                     objSaleDetail.DisKeyValues.Add("SingleDiscAmt", objSaleDetail.FreeGoods ? 0 : decimal.Round(objSaleDetail.DiscountByOne * objSaleDetail.SalesQty,2)
-                        + objSaleDetail.DiscountAmount + decimal.Round(objSaleDetail.SingleDiscAmt, 2));
+                        + objSaleDetail.DiscountAmount + decimal.Round(objSaleDetail.SingleDiscAmt, 2) + decimal.Round(objSaleDetail.VIPDiscAmt * objSaleDetail.SalesQty, 2));
                     objSaleDetail.DisKeyValues.Add("FullDiscAmt", objSaleDetail.FreeGoods ? decimal.Round(objSaleDetail.RetailPrice * objSaleDetail.SalesQty, 2) 
                         : objSaleDetail.DzDiscountAmt + objSaleDetail.GroupDiscountAmt + objSaleDetail.TdDiscountAmt + objSaleDetail.HgDiscountAmt + objSaleDetail.FullMarkdownAmt + objSaleDetail.TTLDiscAmt);
                 }

@@ -253,7 +253,7 @@ namespace DrasaRia.MainMenu
                 {
                     // DisKeyValues.Add throws on a duplicate key. A second pass over the same line
                     // with this trade type would fail here.
-                    item.DisKeyValues.Add("SingleDiscAmt", item.FreeGoods ? 0 : Math.Round(item.DiscountByOne * item.SalesQty, 2) + item.DiscountAmount + Math.Round(item.SingleDiscAmt, 2));
+                    item.DisKeyValues.Add("SingleDiscAmt", item.FreeGoods ? 0 : Math.Round(item.DiscountByOne * item.SalesQty, 2) + item.DiscountAmount + Math.Round(item.SingleDiscAmt, 2) + Math.Round(item.VIPDiscAmt * item.SalesQty, 2));
                     item.DisKeyValues.Add("FullDiscAmt", item.FreeGoods ? Math.Round(item.RetailPrice * item.SalesQty, 2) : (item.DzDiscountAmt + item.GroupDiscountAmt + item.TdDiscountAmt + item.HgDiscountAmt + item.FullMarkdownAmt + item.TTLDiscAmt));
                     // 售货员成分设置
                     if (item.LstDetailBonus != null && item.LstDetailBonus.Count > 0)
