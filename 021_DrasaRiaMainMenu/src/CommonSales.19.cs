@@ -139,15 +139,18 @@ namespace DrasaRia.MainMenu
 
                     LstTempSales.ForEach(p => CalcCustIsJoinPoint(p, objCust));
                     decimal nAmt = LstTempSales.FindAll(p => p.IsJoinPoint).Sum(p => p.SellingAmt);
-                    // In this scope the division is done even when the amount is zero or negative,
-                    // so a negative pointValue can reach the check below.
+                    // The division is done only when the amount left after the no-point tenders is
+                    // above zero.
                     if (nAmt > 0.00M)
                     {
                         nAmt -= pcPayAmt;
                     }
 
-                    objPointLedgerMaster.pointValue = Common.ConvertData.GetDecimalValue(
+                    if (nAmt > 0.00M)
+                    {
+                        objPointLedgerMaster.pointValue = Common.ConvertData.GetDecimalValue(
                                                            nAmt / SysConfig.GetInstance().G_CustPointConfig.ConsumeAmt);
+                    }
                 }
 
 
