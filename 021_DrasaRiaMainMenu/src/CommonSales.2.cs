@@ -127,7 +127,7 @@ namespace DrasaRia.MainMenu
                                                         // The birthday rate is used only when it is lower
                                                         // than the member rate, so the customer always gets
                                                         // the smaller of the two percentages.
-                                                        if (monthDay == Utils.CurrentDayToString && nBirth < objCust.discountRate)
+                                                        if (monthDay == Utils.CurrentDayToString && nBirth > 0 && nBirth < objCust.discountRate)
                                                         {
                                                             //生日打折
                                                             nVipPrice = ConvertData.GetDecimalValue(p.RetailPrice * nBirth / 100);
@@ -302,6 +302,7 @@ namespace DrasaRia.MainMenu
                 if (bIsRateResult == false)
                 {
                     //不存在会员折扣
+                    curOrgRetailPrice = spacialPrice;
                     objDetail.SalesPrice = spacialPrice; //商品特价 
                     objDetail.SellingPrice = objDetail.SalesPrice;
                     objDetail.ShopSalesPrice = objDetail.SellingPrice;
@@ -329,6 +330,7 @@ namespace DrasaRia.MainMenu
                     if (curOrgRetailPrice > spacialPrice)
                     {
                         //不存在会员折扣
+                        curOrgRetailPrice = spacialPrice;
                         objDetail.SalesPrice = spacialPrice; //商品特价 
                         objDetail.SellingPrice = objDetail.SalesPrice;
                         objDetail.ShopSalesPrice = objDetail.SellingPrice;
@@ -343,6 +345,7 @@ namespace DrasaRia.MainMenu
                         // quantity it was split over stay consistent.
                         objDetail.CustDiscRate = objCust.discountRate.GetValueOrDefault();
                         objDetail.OrgSalesAmt = newElecBarOrgSalesAmt;
+                        ElecBarOrgSalesAmt = newElecBarOrgSalesAmt;
                         objDetail.SellingAmt = objDetail.OrgSalesAmt;
                         objDetail.ElecBarQty = objDetail.SalesQty;
                         objDetail.SalesPrice = curOrgRetailPrice; //商品价格                    
@@ -449,7 +452,7 @@ namespace DrasaRia.MainMenu
             if (cust.discountType == "1")
             {
                 // Types 1, 3 and 4 fall back to retail when the suggested price is zero or less.
-                // Types 5 and 6 do not fall back, so an unset price gives 0.
+                // Types 5 and 6 fall back the same way, so an unset price gives retail.
                 nVipPrice = p.VIPPrice <= 0 ? p.RetailPrice : p.VIPPrice;
             }
 
@@ -474,12 +477,12 @@ namespace DrasaRia.MainMenu
             //享受会员4
             if (cust.discountType == "5")
             {
-                nVipPrice = p.VIPPrice4.GetValueOrDefault();
+                nVipPrice = p.VIPPrice4.GetValueOrDefault() <= 0 ? p.RetailPrice : p.VIPPrice4.GetValueOrDefault();
             }
             //享受会员5
             if (cust.discountType == "6")
             {
-                nVipPrice = p.VIPPrice5.GetValueOrDefault();
+                nVipPrice = p.VIPPrice5.GetValueOrDefault() <= 0 ? p.RetailPrice : p.VIPPrice5.GetValueOrDefault();
             }
 
             // Retail overrides every type in UserRetailPrice mode unless IsADPay is set.

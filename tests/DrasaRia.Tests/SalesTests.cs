@@ -2,10 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using DrasaRia.Common;
+using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
+using DrasaRia.SysManage.Entity;
 using Xunit;
 
 namespace DrasaRia.Tests
@@ -75,6 +77,24 @@ namespace DrasaRia.Tests
             Assert.Equal(9.5m, line.SalesPrice);
             Assert.Equal(5m, line.SingleDiscAmt);
             Assert.Equal(19m, line.ShopSalesAmt);
+        }
+
+        // CommonSales.GetPriceByCondition: a rate member buying on the birthday while the birthday
+        // rate is 0 (off) pays the member rate.
+        [Fact]
+        public void RateMemberOnTheBirthdayPaysTheMemberRateWhileTheBirthdayRateIsOff()
+        {
+            var cfg = SysConfig.GetInstance();
+            CustPointMaster before = cfg.G_CustPointConfig;
+            cfg.G_CustPointConfig = new CustPointMaster { CustBirthDisc = 0 };
+            try
+            {
+                SalesDetailMaster line = Scan(10m, 1);
+                var cust = new CustMaster { id = Utils.GuidToStringID(), discountType = "2", discountRate = 90, birthDay = System.DateTime.Now.AddYears(-28).ToString("yyyy-MM-dd") };
+                CommonSales.GetPriceByCondition(cust, new List<SalesDetailMaster> { line });
+                Assert.Equal(9m, line.SalesPrice);
+            }
+            finally { cfg.G_CustPointConfig = before; }
         }
 
         [Theory]
