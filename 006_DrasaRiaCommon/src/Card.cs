@@ -1046,7 +1046,7 @@ namespace DrasaRia.Common
         }
 
         /// <summary>
-        /// Checks that the first keylen characters are hex, converts 16 ASCII hex characters into
+        /// Checks that the first keylen characters are hex, converts 12 ASCII hex characters into
         /// the 6-byte key, loads it into sector sec and authenticates. On every failure it also
         /// exits the device.
         /// </summary>
@@ -1079,7 +1079,7 @@ namespace DrasaRia.Common
                     }
                     return false;
                 }
-                ICInfo.a_hex(Encoding.ASCII.GetBytes(skey), key, 16); //把用户决定的key密钥由字符垂类型转换成十六进制类型
+                ICInfo.a_hex(Encoding.ASCII.GetBytes(skey), key, 12); //把用户决定的key密钥由字符垂类型转换成十六进制类型
                 //load key 装载密码
                 st = ICInfo.rf_load_key(icdev, 0, sec, key); //强调   
                 if (st != 0)
@@ -1125,10 +1125,10 @@ namespace DrasaRia.Common
                 int i = 0;
                 var date = DataParse.GetInt(icWriteDate);
                 byte[] databuffer = new byte[16];
-                byte[] ptrchar = new byte[16];
+                byte[] ptrchar = new byte[32];
                 //read data assginment
                 for (i = 0; i < 16; i++) { databuffer[i] = 0; }
-                for (i = 0; i < 16; i++) { ptrchar[i] = 0; }
+                for (i = 0; i < 32; i++) { ptrchar[i] = 0; }
                 //read data
                 st = ICInfo.rf_read(icdev, sec * 4 + 1, databuffer);  //强调决定读取哪的块
                 if (st == 0)

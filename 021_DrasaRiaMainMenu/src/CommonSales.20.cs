@@ -649,7 +649,7 @@ namespace DrasaRia.MainMenu
                     // sector 3, and blank gives 1.
                     sec = string.IsNullOrEmpty(strICSec) ? 1 : DataParse.GetInt(strICSec) + 1;
                     string strICPort = SysConfig.GetInstance().SysINIData.ICPort;
-                    short port = 0;
+                    short port = string.IsNullOrEmpty(strICPort) ? (short)0 : (short)DataParse.GetInt(strICPort);
                     string strICBaud = SysConfig.GetInstance().SysINIData.ICBaud;
                     // Baud codes "0" to "3" map to 115200, 57600, 38400 and 19200; any other code
                     // keeps 115200.
@@ -807,13 +807,13 @@ namespace DrasaRia.MainMenu
                 // pass is read from the settings but the read below does not depend on it.
                 int pass = DataParse.GetInt(SysConfig.GetInstance().SysINIData.ICWriteDate);
                 byte[] Databuf = new byte[16];
-                byte[] Databuf1 = new byte[16];
+                byte[] Databuf1 = new byte[32];
                 for (i = 0; i < 16; i++)
                 {
                     Databuf[i] = 0;
 
                 }
-                for (i = 0; i < 16; i++)
+                for (i = 0; i < 32; i++)
                 {
                     Databuf1[i] = 0;
                 }
@@ -931,7 +931,7 @@ namespace DrasaRia.MainMenu
                 }
                 // The hex password text is packed into the key bytes the driver loads for this
                 // sector.
-                DrasaRia.Common.ICInfo.a_hex(System.Text.Encoding.ASCII.GetBytes(skey), Key, 16);
+                DrasaRia.Common.ICInfo.a_hex(System.Text.Encoding.ASCII.GetBytes(skey), Key, 12);
                 // The key is loaded into slot 0 and that same slot authenticates the sector next,
                 // so the two calls must share the slot number.
                 st = DrasaRia.Common.ICInfo.rf_load_key(icdev, 0, sec, Key);

@@ -648,7 +648,7 @@ namespace DrasaRia.CustManageUI
                     string Port = INIFile.GetInstance().IniReadValue("POS", INIType.ICPort.ToString());
 
                     //参数
-                    short dispPort = 0;
+                    short dispPort = string.IsNullOrEmpty(Port) ? (short)0 : (short)DataParse.GetInt(Port);
 
                     string Baud = INIFile.GetInstance().IniReadValue("POS", INIType.ICBaud.ToString());
                     // Baud index 0-3 selects 115200, 57600, 38400 or 19200. An empty or unknown
@@ -780,12 +780,12 @@ namespace DrasaRia.CustManageUI
                 string strLen = INIFile.GetInstance().IniReadValue("POS", INIType.POS_ICNum.ToString());
                 i = DataParse.GetInt(strLen);
                 byte[] temp = new byte[16];
-                byte[] buf = new byte[16];
+                byte[] buf = new byte[32];
                 for (i = 0; i < 16; i++)
                 {
                     temp[i] = (byte)(0);
                 }
-                for (i = 0; i < 16; i++)
+                for (i = 0; i < 32; i++)
                 {
                     buf[i] = (byte)(0);
                 }
@@ -907,12 +907,12 @@ namespace DrasaRia.CustManageUI
                 string strLen = INIFile.GetInstance().IniReadValue("POS", INIType.POS_ICNum.ToString());
                 i = DataParse.GetInt(strLen);
                 byte[] temp = new byte[16];
-                byte[] buf = new byte[16];
+                byte[] buf = new byte[32];
                 for (i = 0; i < 16; i++)
                 {
                     temp[i] = (byte)(0);
                 }
-                for (i = 0; i < 16; i++)
+                for (i = 0; i < 32; i++)
                 {
                     buf[i] = (byte)(0);
                 }
@@ -1217,7 +1217,7 @@ namespace DrasaRia.CustManageUI
                     }
                     return false;
                 }
-                ICInfo.a_hex(Encoding.ASCII.GetBytes(skey), keybyte, 16);
+                ICInfo.a_hex(Encoding.ASCII.GetBytes(skey), keybyte, 12);
                 // The key is loaded for the same sector that is then authenticated. The
                 // authentication must succeed before rf_read or rf_write on that sector's blocks.
                 st = ICInfo.rf_load_key(icdev, 0, sec, keybyte);

@@ -728,12 +728,12 @@ namespace DrasaRia.CustManageUI
                 int ICBit = TData.DataParse.GetInt(DrasaRia.Common.INIFile.GetInstance().IniReadValue("POS", INIType.IC_ReadBit.ToString()));
 
                 byte[] readdata = new byte[16];
-                byte[] readDataASC = new byte[16];
+                byte[] readDataASC = new byte[32];
                 for (j = 0; j < 16; j++)
                 {
                     readdata[j] = 0;
                 }
-                for (j = 0; j < 16; j++)
+                for (j = 0; j < 32; j++)
                 {
                     readDataASC[j] = 0;
                 }
@@ -840,7 +840,7 @@ namespace DrasaRia.CustManageUI
                     }
                     return false;
                 }
-                DrasaRia.Common.ICInfo.a_hex(System.Text.Encoding.ASCII.GetBytes(skey), key, 16);
+                DrasaRia.Common.ICInfo.a_hex(System.Text.Encoding.ASCII.GetBytes(skey), key, 12);
 
                 // 装载密钥 第1扇区
                 st = DrasaRia.Common.ICInfo.rf_load_key(icdev, 0, sec, key);

@@ -1106,7 +1106,7 @@ namespace DrasaRia.CustManageUI
                     }
                     return false;
                 }
-                ICInfo.a_hex(System.Text.Encoding.ASCII.GetBytes(skey), key, 16);
+                ICInfo.a_hex(System.Text.Encoding.ASCII.GetBytes(skey), key, 12);
 
                 st = ICInfo.rf_load_key(icdev, 0, sec, key);
 
@@ -1169,12 +1169,12 @@ namespace DrasaRia.CustManageUI
                 string setnum = INIFile.GetInstance().IniReadValue("POS", INIType.IC_ReadWirteCardNoLen.ToString());
                 var cardnum = DataParse.GetInt(setnum);
                 byte[] buffer = new byte[16];
-                byte[] sWriteData = new byte[16];
+                byte[] sWriteData = new byte[32];
                 for (i = 0; i < 16; i++)
                 {
                     buffer[i] = 0x00;
                 }
-                for (i = 0; i < 16; i++)
+                for (i = 0; i < 32; i++)
                 {
                     sWriteData[i] = 0x00;
                 }

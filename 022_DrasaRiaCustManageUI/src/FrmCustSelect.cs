@@ -706,7 +706,7 @@ namespace DrasaRia.CustManageUI
                     // stored "2" becomes sector 3. An empty value gives sector 1.
                     sec = string.IsNullOrEmpty(strSec) ? 1 : DataParse.GetInt(strSec) + 1;
                     string strIcPort = SysConfig.GetInstance().SysINIData.ICPort;
-                    short port = 0;
+                    short port = string.IsNullOrEmpty(strIcPort) ? (short)0 : (short)DataParse.GetInt(strIcPort);
                     string strIcBaud = SysConfig.GetInstance().SysINIData.ICBaud;
                     // Baud codes 0 to 3 map to 115200, 57600, 38400 and 19200. An empty or unknown
                     // code keeps 115200.
