@@ -402,11 +402,12 @@ namespace DrasaRia.MainMenu
             }
 
 
-            // A missing item is rejected here only when the not-exist voice prompt is enabled.
-            // Otherwise a null item goes through CheckItemMaster and is cloned as null.
-            if (itemMaster == null && SysConfig.GetInstance().SysINITwoData.OpenItemNoExist == "1")
+            // A missing item is always rejected here. The not-exist voice prompt plays only when
+            // it is enabled.
+            if (itemMaster == null)
             {
-                DrasaRia.Common.Voice.ProductNotExist();
+                if (SysConfig.GetInstance().SysINITwoData.OpenItemNoExist == "1")
+                    DrasaRia.Common.Voice.ProductNotExist();
 
                 control.Text = ""; control.Focus();
                 return item;
