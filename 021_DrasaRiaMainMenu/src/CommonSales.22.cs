@@ -58,7 +58,7 @@ namespace DrasaRia.MainMenu
             {
                 flag = true;
             }
-            else if (objCust != null && objProm.PromGradeId != "NONE" && objProm.PromGradeId != "NOVIP" && objProm.PromGradeId != "VIP" && objProm.PromGradeId.Contains(objCust.gradeId))
+            else if (objCust != null && !string.IsNullOrEmpty(objCust.gradeId) && objProm.PromGradeId != "NONE" && objProm.PromGradeId != "NOVIP" && objProm.PromGradeId != "VIP" && objProm.PromGradeId.Split(',').Contains(objCust.gradeId))
             {
                 //根据会员等级进行处理
                 flag = true;

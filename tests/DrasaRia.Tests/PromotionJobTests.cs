@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DrasaRia.Common;
+using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu;
@@ -112,6 +113,26 @@ namespace DrasaRia.Tests
             CommonSales.RefreshByFullMarkdownProm(null, lines, CommonSales.GetLstPromByCondition(verified, PromTypeEnum.PromType1004));
             Assert.Equal(2m, CommonSales.GetInstance().FullMarkdownAmt);
             Assert.Equal(code, lines[0].PromCode);
+        }
+
+        // FrmPromEdit: a promotion for one member grade is offered to that grade only, not to a
+        // member of a grade whose id it merely contains, nor to a member with no grade.
+        [Fact]
+        public void GradePromotionIsOfferedToThatGradeOnly()
+        {
+            var cfg = SysConfig.GetInstance();
+            List<PromHMaster> before = cfg.PromHList;
+            try
+            {
+                cfg.PromHList = new List<PromHMaster> { new PromHMaster { PromCode = "PG1", PromType = "S", PromGradeId = "12",
+                    PromStartDate = DateTime.Today, PromEndDate = DateTime.Today, PromStartTime = "00:00", PromEndTime = "23:59",
+                    EFMon = 1, EFTue = 1, EFWed = 1, EFThu = 1, EFFri = 1, EFSat = 1, EFSun = 1, promDateType = "W", lstPromItem = new List<PromItemMaster>() } };
+                Func<string, int> offered = grade => CommonSales.GetVerifyLstProm(new CustMaster { id = "pg", gradeId = grade }, PromTypeEnum.PromType1010)?.Count ?? 0;
+                Assert.Equal(1, offered("12"));
+                Assert.Equal(0, offered("1"));
+                Assert.Equal(0, offered(""));
+            }
+            finally { cfg.PromHList = before; }
         }
     }
 }
