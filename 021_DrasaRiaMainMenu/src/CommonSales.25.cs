@@ -251,7 +251,7 @@ namespace DrasaRia.MainMenu
                                 {
                                     ClearSalesByProm(objDetailL);
                                 }
-                                if (objDetailR.ElecBar && objDetailR.ElecBarOrgSalesAmt > 0 && IsElecCustPrice && objCust != null && isDisPrice)
+                                if (objDetailR.ElecBar && objDetailR.ElecBarOrgSalesAmt > 0 && IsElecCustPrice && objCust != null)
                                 {
                                     AgainCalcBarPrice(objCust, objDetailL);
                                 }
