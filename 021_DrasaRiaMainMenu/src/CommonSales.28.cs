@@ -351,7 +351,7 @@ namespace DrasaRia.MainMenu
                         }
                         // A single line whose quantity equals ReduceAmount exactly is taken whole,
                         // without splitting, and ends the pick for this round.
-                        SalesDetailMaster objSales = lstFreeDetail.FirstOrDefault(p => p.SalesQty == nQty);
+                        SalesDetailMaster objSales = lstFreeDetail.FirstOrDefault(p => p.SalesQty == nQty - dCount);
                         if (objSales != null)
                         {
                             objSales.PromCode = objProm.PromCode;
@@ -421,6 +421,7 @@ namespace DrasaRia.MainMenu
                                 }
                                 objDetail.id = Utils.GuidToStringID();
                                 objDetail.IsJoinPoint = objProm.IsJoinPoint;
+                                dCount += nQtyCan;
                                 lstNew.Add(objDetail);
                                 break;
                             }
@@ -575,7 +576,7 @@ namespace DrasaRia.MainMenu
                             // An exact-quantity match is taken whole. The free case goes through
                             // GetFreeItem and then takes this offer's promotion fields. The
                             // discount case is handed to ShareDzSales.
-                            SalesDetailMaster objSales = lstFreeDetail.FirstOrDefault(p => p.SalesQty == nQty);
+                            SalesDetailMaster objSales = lstFreeDetail.FirstOrDefault(p => p.SalesQty == nQty - dCount);
                             if (objSales != null)
                             {
                                 if (objProm.discRateValue == 0)
@@ -644,6 +645,7 @@ namespace DrasaRia.MainMenu
                                     // discounted.
                                     SalesDetailMaster objDetail = ObjClone<SalesDetailMaster>.DeepClone(detailItem);
                                     detailItem.SalesQty = nQtyCan;
+                                    dCount += nQtyCan;
                                     objDetail.id = Utils.GuidToStringID();
                                     objDetail.IsJoinPoint = objProm.IsJoinPoint;
                                     lstDetail.Add(objDetail);
