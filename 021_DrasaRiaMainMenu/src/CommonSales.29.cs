@@ -259,8 +259,8 @@ namespace DrasaRia.MainMenu
                             }
                         }
                         // The bundle lines only leave the free pool once ShareGroupAmt gives them
-                        // a PromCode and GroupId; if a result of zero leaves them untouched, the
-                        // next pass can pick the same lines again.
+                        // a PromCode and GroupId; every line of the bundle is tagged, even one
+                        // whose share is zero.
                         if (bCheckQty)
                         {
                             List<SalesDetailMaster> lstGroupSales = new List<SalesDetailMaster>();
@@ -333,6 +333,11 @@ namespace DrasaRia.MainMenu
                 {
                     result = GetRoundValue(tmpAmt2 * itemAmt / totalAmt);
                 }
+                item.PromCode = objProm.PromCode;
+                item.GroupId = groupId;
+                item.PromType = PromTypeEnum.PromMJAH;
+                item.IsPromGroup = true;
+                item.IsJoinPoint = objProm.IsJoinPoint;
                 // Lines with zero quantity or a zero share are skipped, because the unit price is
                 // found by dividing by the quantity.
                 if (item.SalesQty != 0 && result != 0)
