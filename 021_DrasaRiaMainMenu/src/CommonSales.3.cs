@@ -641,9 +641,9 @@ namespace DrasaRia.MainMenu
                 decimal birthDisc = (decimal)DrasaRia.SysConfig.GetInstance().G_CustPointConfig.CustBirthDisc;
                 DateTime birthday;
                 // The birthday rate only replaces the member price when it is lower than the
-                // member's own rate. Unlike CustDiscountType, it is not checked against 0 or 100.
+                // member's own rate and above 0. Unlike CustDiscountType, it is not checked against 100.
                 if (string.IsNullOrEmpty(objCust.birthDay) == false && DateTime.TryParse(objCust.birthDay, out birthday) && birthday.ToString("MM-dd") == DrasaRia.Common.Utils.CurrentDayToString
-					&& birthDisc < objCust.discountRate)
+					&& birthDisc > 0 && birthDisc < objCust.discountRate)
                 {
                     dValue = DrasaRia.Common.ConvertData.GetDecimalValue(p.RetailPrice * birthDisc / 100);
                 }
