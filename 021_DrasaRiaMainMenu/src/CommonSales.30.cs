@@ -170,7 +170,7 @@ namespace DrasaRia.MainMenu
             List<SalesDetailMaster> tmpList = new List<SalesDetailMaster>();
             tdSales.ForEach(tdSale =>
             {
-                tmpList.AddRange(lstSales.FindAll(p => p.ItemId.Equals(tdSale.ItemId)));
+                tmpList.AddRange(lstSales.FindAll(p => p.ItemId.Equals(tdSale.ItemId) && !tmpList.Contains(p)));
             });
 
             foreach (var td in tds)
@@ -325,7 +325,7 @@ namespace DrasaRia.MainMenu
             List<SalesDetailMaster> lstDetail = new List<SalesDetailMaster>();
             tdSales.ForEach(tdSale =>
             {
-                lstDetail.AddRange(lstSales.FindAll(p => p.ItemId.Equals(tdSale.ItemId)));
+                lstDetail.AddRange(lstSales.FindAll(p => p.ItemId.Equals(tdSale.ItemId) && !lstDetail.Contains(p)));
             });
 
             foreach (var td in tds)
