@@ -296,18 +296,18 @@ namespace DrasaRia.MainMenu
                                     foreach (var item in lstExcludeItems)
                                     {
                                         var salesgroup = newSales.FindAll(p => p.ItemCode.Equals(item.Key.ItemCode) &&
-                                                (string.IsNullOrEmpty(p.PromCode) || !string.IsNullOrEmpty(p.PromCode) && p.IsDiscountAmount && p.StoreId.Equals("a861f7b963a013efe91c9daf4bca07b8") && !p.StoreId.Equals("7ae152b12e0fc6ebc432fc8823d96551") && !p.StoreId.Equals("340e1bffd08c6e93cd8d908ed833ec6f")) && p.HgFlag).OrderBy(p => p.LineNo).ThenByDescending(p => p.SalesQty);
+                                                (string.IsNullOrEmpty(p.PromCode) || !string.IsNullOrEmpty(p.PromCode) && p.IsDiscountAmount && (p.StoreId.Equals("a861f7b963a013efe91c9daf4bca07b8") || p.StoreId.Equals("7ae152b12e0fc6ebc432fc8823d96551") || p.StoreId.Equals("340e1bffd08c6e93cd8d908ed833ec6f"))) && p.HgFlag).OrderBy(p => p.LineNo).ThenByDescending(p => p.SalesQty);
                                         if (salesgroup == null || salesgroup.Count() == 0)
                                         {
                                             continue;
                                         }
 
-                                        nTtlHgNum -= retriveNum;
+                                        nTtlHgNum = ttlHgNum - retriveNum;
                                         // Before splitting anything, a line whose quantity exactly
                                         // equals the remaining allowance is marked whole and ends
-                                        // the search. nTtlHgNum is reduced by retriveNum on every
-                                        // group, so after an earlier group the remaining allowance
-                                        // is counted down again.
+                                        // the search. nTtlHgNum is recomputed from ttlHgNum and
+                                        // retriveNum on every group, so it holds the allowance
+                                        // still remaining.
                                         SalesDetailMaster singleStock = salesgroup.FirstOrDefault(p => p.SalesQty == nTtlHgNum);
                                         if (singleStock != null)
                                         {
@@ -396,9 +396,9 @@ namespace DrasaRia.MainMenu
                                                 foreach (var item in lstExcludeItems)
                                                 {
                                                     var salesgroup = newList.FindAll(p => p.ItemCode.Equals(item.Key.ItemCode) &&
-                                                (string.IsNullOrEmpty(p.PromCode) || !string.IsNullOrEmpty(p.PromCode) && p.IsDiscountAmount && p.StoreId.Equals("a861f7b963a013efe91c9daf4bca07b8") && !p.StoreId.Equals("7ae152b12e0fc6ebc432fc8823d96551") && !p.StoreId.Equals("340e1bffd08c6e93cd8d908ed833ec6f")) && p.HgFlag).OrderBy(p => p.LineNo).ThenByDescending(p => p.SalesQty);
+                                                (string.IsNullOrEmpty(p.PromCode) || !string.IsNullOrEmpty(p.PromCode) && p.IsDiscountAmount && (p.StoreId.Equals("a861f7b963a013efe91c9daf4bca07b8") || p.StoreId.Equals("7ae152b12e0fc6ebc432fc8823d96551") || p.StoreId.Equals("340e1bffd08c6e93cd8d908ed833ec6f"))) && p.HgFlag).OrderBy(p => p.LineNo).ThenByDescending(p => p.SalesQty);
 
-                                                    nTtlHgNum -= retriveNum;
+                                                    nTtlHgNum = ttlHgNum - retriveNum;
                                                     SalesDetailMaster singleStock = salesgroup.FirstOrDefault(p => p.SalesQty == nTtlHgNum);
                                                     if (singleStock != null)
                                                     {
