@@ -35,7 +35,7 @@ namespace DrasaRia.MainMenu
                     promAmt = decimal.Zero;
                 }
 
-                decimal sharedHgItemAmt = 0.00M, tmpBalanceAmt = 0.00M;
+                decimal sharedHgItemAmt = 0.00M;
                 // Total retail value of the add-on lines, rounded to two decimals, used as the
                 // base for the proportional split.
                 decimal sumAmt = DataParse.GetDecimalByDigit(lstSalesHg.Sum(p => p.RetailPrice * p.SalesQty), 2);
@@ -53,9 +53,9 @@ namespace DrasaRia.MainMenu
                     if (i == lstSalesHg.Count - 1)
                     {
                         // The last line takes whatever is left after the earlier shares, so the
-                        // shares add up exactly to promAmt. tmpBalanceAmt is never increased in
-                        // this loop, so the last line receives the whole promAmt.
-                        discountItemAmt = promAmt - tmpBalanceAmt;
+                        // shares add up exactly to promAmt. sharedHgItemAmt holds the sum of the
+                        // earlier shares.
+                        discountItemAmt = promAmt - sharedHgItemAmt;
                     }
                     else
                     {
@@ -71,9 +71,9 @@ namespace DrasaRia.MainMenu
                     // of OrgSalesAmt by up to a cent per unit.
                     p.ShopSalesPrice = Math.Floor(p.OrgSalesAmt / p.SalesQty * 100) / 100;
                     p.SalesPrice = p.ShopSalesPrice;
-                    // This subtracts the whole promotion amount, not this line's share
-                    // discountItemAmt, from the line's own amount.
-                    p.HgDiscountAmt = itemAmount - promAmt;
+                    // This subtracts this line's share discountItemAmt from the line's own
+                    // amount.
+                    p.HgDiscountAmt = itemAmount - discountItemAmt;
                     p.IsFree = "0";
 
                     sharedHgItemAmt += discountItemAmt;
@@ -81,9 +81,9 @@ namespace DrasaRia.MainMenu
                     // built from GetSalesProm stays on the line.
                     p.SalesPromList.Clear();
                     SalesPromMaster salesProm = GetSalesProm(p, objProm, objCust, FreeGoodsType.NotFreeGoods);
-                    // The recorded discount is the line's share per unit, rounded to cents. For a
-                    // 10.00 share on 3 units this is 3.33.
-                    salesProm.discountAmt = Math.Round(discountItemAmt / p.SalesQty, 2);
+                    // The recorded discount is the line's price reduction per unit, rounded to
+                    // cents.
+                    salesProm.discountAmt = Math.Round((itemAmount - discountItemAmt) / p.SalesQty, 2);
                     p.SalesPromList.Add(salesProm);
                 }
             }
