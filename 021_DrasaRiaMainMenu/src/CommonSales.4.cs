@@ -482,10 +482,10 @@ namespace DrasaRia.MainMenu
                         Par.objDetail.ElecBarQty = Par.objDetail.SalesQty;
                         retailPrice = objItem.RetailPrice;
                         // 同步商品设置重量计算规则减法
-                        if (SysConfig.GetInstance().G_hardwareConfig.IsUseItemPrice)
+                        if (SysConfig.GetInstance().G_hardwareConfig.IsUseItemPrice && ttlQty > 0)
                         {
                             // The unit price is recomputed from the rounded amount and the weight.
-                            // This divides by ttlQty with no guard, so a zero weight throws.
+                            // A zero weight keeps the shelf price.
                             retailPrice = decimal.Round(decimalTtlAmt / ttlQty, linkElecPrcRound);
                             if (linkElecPrcRound.Equals(2))
                             {
@@ -629,6 +629,7 @@ namespace DrasaRia.MainMenu
                             ReSetVipPrice(Par.objDetail, objCust, retailPrice);
                         }
                         Par.objDetail.RetailPrice = retailPrice;
+                        var shelfPrice = objItem.RetailPrice;
                         // The item record is changed to the derived price, so later lookups on
                         // this item use it.
                         objItem.RetailPrice = retailPrice;
@@ -664,9 +665,9 @@ namespace DrasaRia.MainMenu
                                 ttlAmt = vipPriceByBarCode;
                             }
                         }
-                        else if (retailPrice > objItem.RetailPrice)
+                        else if (retailPrice > shelfPrice)
                         {
-                            retailPrice = objItem.RetailPrice;
+                            retailPrice = shelfPrice;
                             Par.objDetail.RetailPrice = retailPrice;
                             ttlAmt = decimal.Round(retailPrice * ttlQty, linkElecPrcRound);
                             if (linkElecPrcRound.Equals(2))
