@@ -284,12 +284,13 @@ namespace DrasaRia.MainMenu
                     }
                     else if (itemInfo != null)
                     {
-                        // The cached branch compares every component against one cached quantity,
-                        // that of the first entry whose PItemId matches. It does not apply the
-                        // IsDiscount flag.
-                        var currentStock = itemInfo.Qty;
+                        // The cached branch compares each component against its own cached
+                        // quantity, falling back to the first entry whose PItemId matches. It does
+                        // not apply the IsDiscount flag.
                         foreach (ItemMaster item in itemCommealLst)
                         {
+                            var componentStock = GetInstance().LstItemStock.Find(p => p.ItemId.Equals(item.Id));
+                            var currentStock = componentStock != null ? componentStock.Qty : itemInfo.Qty;
                             if (currentStock < newQty * item.Qty)
                             {
                                 RefreshShowStock?.Invoke(string.Format("参考库存:{0},{1}", currentStock.ToString("0.###"), "多包装中子商品数量不足"));
