@@ -23,7 +23,7 @@ namespace DrasaRia.MainMenu
 		{
 			// A package item adds each component instead of itself; any other type adds itself or
 			// its mapped stock item.
-			if (sale.ItemTypeE == ItemsType.Item)
+			if (sale.ItemTypeE == ItemsType.Group)
 			{
 				if (sale.lstCommeal != null && sale.lstCommeal.Count > 0)
 				{

@@ -199,6 +199,25 @@ namespace DrasaRia.Tests
             Assert.Equal(17m, Stock("IS0005B"));
         }
 
+        // CommonSales.CompareAllQty, the pay key's check where negative stock is not allowed: a plain
+        // item sold beyond its stock is refused.
+        [Fact]
+        public void PlainItemSoldBeyondItsStockIsRefusedWhereNegativeStockIsNotAllowed()
+        {
+            var item = AddItem("IS0012", 5m, 2);
+            item.IsDiscount = "Y";
+            var line = CommonSales.GetDataBaseByDetail(item, new TransferParam { SalesQty = 3 });
+            var cfg = SysConfig.GetInstance().G_BaseParamConfig;
+            bool allow = cfg.NeStockAllowSales;
+            cfg.NeStockAllowSales = false;
+            try
+            {
+                Assert.False(CommonSales.CompareAllQty(new List<SalesDetailMaster> { line }, true, out string msg));
+                Assert.Contains("IS0012", msg);
+            }
+            finally { cfg.NeStockAllowSales = allow; }
+        }
+
         // FrmSTKTakeList.btnApprove_Click: approval posts each line's counted-minus-book quantity.
         [Fact]
         public void ApprovedStocktakePostsTheDifferences()
