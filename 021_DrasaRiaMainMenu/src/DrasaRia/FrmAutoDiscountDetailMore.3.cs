@@ -31,8 +31,7 @@ namespace DrasaRia
             {
                 decimal qtyDeci;
                 qtyDeci = 0;
-                // An unparsable quantity skips both range checks and leaves qtyDeci at 0, which is
-                // then returned as the quantity.
+                // An unparsable quantity is rejected like a quantity of zero or less.
                 if (decimal.TryParse( txtQty.Text.Trim() , out qtyDeci))
                 {
                     if (qtyDeci<=0)
@@ -48,13 +47,18 @@ namespace DrasaRia
                         return;
                     }
                 }
+                else
+                {
+                    DrasaRiaMessageBox.ShowMsg("请输入正确的数量,不允许少于等于0.", "数量");
+                    this.txtQty.Focus();
+                    return;
+                }
 
                 decimal xianjiaDeci;
 
                 xianjiaDeci = 0;
 
-                // An unparsable price skips all authority checks and leaves xianjiaDeci at 0 for
-                // the cost check and the returned price.
+                // An unparsable price is rejected before any authority check.
                 if (decimal.TryParse(this.txtXianjia.Text.Trim(), out xianjiaDeci))
                 {
                     var tmpXianJia = DataParse.GetDecimal(this.txtXianjia.Text.Trim());
@@ -81,11 +85,11 @@ namespace DrasaRia
                             }
                             else
                             {
-                                // The entry is added to the existing list; a null list fails at
-                                // this line rather than being created.
+                                // A missing or empty list is replaced by one holding the login
+                                // staff entry.
                                 if (DicAuthority == null || DicAuthority.Count == 0)
                                 {
-                                    DicAuthority.Add(new DictionaryEntry { Key = "Price", Value = SysConfig.GetInstance().G_LoginStaff });
+                                    DicAuthority = new List<DictionaryEntry> { new DictionaryEntry { Key = "Price", Value = SysConfig.GetInstance().G_LoginStaff } };
                                 }
                             }
                         }
@@ -93,7 +97,7 @@ namespace DrasaRia
                         {
                             if (DicAuthority == null || DicAuthority.Count == 0)
                             {
-                                DicAuthority.Add(new DictionaryEntry { Key = "Price", Value = SysConfig.GetInstance().G_LoginStaff });
+                                DicAuthority = new List<DictionaryEntry> { new DictionaryEntry { Key = "Price", Value = SysConfig.GetInstance().G_LoginStaff } };
                             }
                         }
                     }
@@ -182,6 +186,12 @@ namespace DrasaRia
                     }
                     
                 }
+                else
+                {
+                    DrasaRiaMessageBox.ShowMsg("请输入正确的金额,金额不允许小于0.", "金额");
+                    this.txtXianjia.Focus();
+                    return;
+                }
                 //开启零售价不允许小于成本价验证;
                 if (SysConfig.GetInstance().G_BaseParamConfig != null &&
                     SysConfig.GetInstance().G_BaseParamConfig.SalesPriceIsLowCostPrice)
@@ -263,17 +273,13 @@ namespace DrasaRia
                         //更新 商品价格(商品代码，售价)
                         if (ItemBLL.getInstance().ChangeItemPrice(curItemCode, xianjiaDeci)>=0)
                         {
-                            // The local write counts as successful only for style "1", where the
-                            // style-level price is updated too; for other styles itemStatus stays
-                            // "失败" even though the item price was already changed.
-                            if (styleId == "1")
+                            // The local write counts as successful once the item price is changed;
+                            // for style "1" the style-level price must be updated too.
+                            if (styleId != "1" || ItemBLL.getInstance().ChangeSpuItemPrice(Params.SpuId, xianjiaDeci) >= 0)
                             {
-                                if (ItemBLL.getInstance().ChangeSpuItemPrice(Params.SpuId, xianjiaDeci) >= 0)
-                                {
-                                    itemStatus = "成功";
-                                    DrasaRia.TLog.Log.SaveLogByBusiness("改数量/改价:" + chgStr +"单机版更新本地商品价格!");
-                                    isUpdatePrice = true;
-                                }
+                                itemStatus = "成功";
+                                DrasaRia.TLog.Log.SaveLogByBusiness("改数量/改价:" + chgStr +"单机版更新本地商品价格!");
+                                isUpdatePrice = true;
                             }
                         }
                     }
@@ -327,7 +333,7 @@ namespace DrasaRia
         {
             // Sends a one-row table keyed by itemId; the price column is wholePrice1 in wholesale
             // mode and retailPrice otherwise. strMes becomes "成功" only when the server returns
-            // code "0" and both local writes succeed for style "1".
+            // code "0" and the local item write succeeds, for style "1" the style write too.
             if (!SysConfig.GetInstance().StoreSysCodeIsNull)
             {
                 // Offline, the price change is only reported and logged; the caller leaves
@@ -408,15 +414,12 @@ namespace DrasaRia
                                 //====单机版更新服务端和本地零售价===============
                                 if (ItemBLL.getInstance().ChangeItemPrice(curItemCode, retailPrice) >= 0)
                                 {
-                                    if (styleId == "1")
+                                    if (styleId != "1" || ItemBLL.getInstance().ChangeSpuItemPrice(Params.SpuId, retailPrice) >= 0)
                                     {
-                                        if (ItemBLL.getInstance().ChangeSpuItemPrice(Params.SpuId, retailPrice) >= 0)
-                                        {
-                                            strMes = "成功";
-                                            DrasaRiaMessageBox.ShowMsg("更新商品价格成功");
-                                            DrasaRia.TLog.Log.SaveLogByBusiness("改数量/改价:" + logStr + " 成功 ");
-                                            return;
-                                        }
+                                        strMes = "成功";
+                                        DrasaRiaMessageBox.ShowMsg("更新商品价格成功");
+                                        DrasaRia.TLog.Log.SaveLogByBusiness("改数量/改价:" + logStr + " 成功 ");
+                                        return;
                                     }
                                 }
                                 
