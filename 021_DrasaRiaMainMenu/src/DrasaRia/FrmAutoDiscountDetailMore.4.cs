@@ -411,10 +411,9 @@ namespace DrasaRia
                 decimal decQty;
                 if (decimal.TryParse(txtQty.Text.Trim(), out decQty))
                 {
-                    // Decrement stops at zero. A parsed quantity of 0 or less becomes 0, and 0.5
-                    // becomes -0.5 only because the decrement is checked against 0 before
-                    // subtracting 1.
-                    ret = decQty > 0 ? DataParse.GetDecimal(decQty - 1, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber) : 0;
+                    // Decrement stops at zero. A parsed quantity of 1 or less becomes 0, because
+                    // the result of subtracting 1 is checked against 0.
+                    ret = decQty - 1 > 0 ? DataParse.GetDecimal(decQty - 1, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber) : 0;
                 }
                 else
                 {
