@@ -459,8 +459,7 @@ namespace DrasaRia
             }
 
             // Unlike the first constructor, DicAuthority is left null when the parameter is null.
-            // The permission checks test for null before counting, except in the IsUpdate
-            // branches, which call First() directly.
+            // The permission checks test for null before counting.
             DicAuthority = param.DicAuthority;
             if (DicAuthority != null && DicAuthority.Count > 0)
             {
@@ -592,8 +591,8 @@ namespace DrasaRia
                 {
 
                     //需要判断是否是原来折扣单引导购
-                    StaffMaster result4 = DicAuthority.First().Value as StaffMaster;
-                    if (StaffCode != result4.StaffCode)
+                    StaffMaster result4 = (DicAuthority != null && DicAuthority.Count > 0) ? DicAuthority.First().Value as StaffMaster : null;
+                    if (result4 == null || StaffCode != result4.StaffCode)
                     {
                         if (priceJurisdiction == true)
                         {
@@ -749,8 +748,8 @@ namespace DrasaRia
                 else
                 {
                     //需要判断是否是原来折扣单引导购
-                    StaffMaster result = DicAuthority.First().Value as StaffMaster;
-                    if (StaffCode != result.StaffCode)
+                    StaffMaster result = (DicAuthority != null && DicAuthority.Count > 0) ? DicAuthority.First().Value as StaffMaster : null;
+                    if (result == null || StaffCode != result.StaffCode)
                     {
                         if (qtyJurisdiction)
                         {

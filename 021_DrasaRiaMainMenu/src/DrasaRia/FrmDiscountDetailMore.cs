@@ -664,8 +664,8 @@ namespace DrasaRia
                         }
                         else
                         {
-                            DicAuthority = CommonSales.GetAuthority(base.StaffCode, "Qty", false);
-                            if (DicAuthority == null || DicAuthority.Count <= 0)
+                            List<DictionaryEntry> result = CommonSales.GetAuthority(base.StaffCode, "Qty", false);
+                            if (result == null || result.Count <= 0)
                             {
                                 if (priceJurisdiction)
                                 {
@@ -684,6 +684,7 @@ namespace DrasaRia
                             }
                             else
                             {
+                                DicAuthority = result;
                                 qtyJurisdiction = true;
                                 label12.Visible = false;
                                 return true;
