@@ -322,6 +322,22 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 选择口味 of a cloud item (FrmYunSelectItem opens FrmDiscountDetail in flavour mode, with no authority list):
+        // 确认 closes it with OK (reading the missing list threw, and the dialog could not be confirmed).
+        [Fact]
+        public void FlavourDialogWithoutAnAuthorityListConfirms()
+        {
+            BaseForm.SalesMode = true;
+            SysConfig.GetInstance().RefreshStoreDicItem(); // as the main screen loads them
+            SalesDetailMaster line = Scan(5m);
+            using (var dlg = new FrmDiscountDetail("选择口味", line.RetailPrice, line.SalesPrice, line.SalesAmt, line.SalesQty, false, line, null, false, "flavor"))
+            {
+                dlg.Show();
+                ((Button)dlg.Controls.Find("btnOK", true).Single()).PerformClick();
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            }
+        }
+
         // 在线支付补单 of an abnormal online order (CommonAbnormalAdd, as FrmBusinessOrder does by hand): a gifted line
         // worth 2.50 is saved with a discount of 2.50 (it was rounded to whole units, 2).
         [Fact]

@@ -929,6 +929,12 @@ namespace DrasaRia
                     this.txtQty.Focus();
                     return;
                 }
+                if (!decimal.TryParse(txtQtyValue, out Num))
+                {
+                    DrasaRiaMessageBox.ShowMsg("请输入正确的数量,不允许少于等于0.", "数量");
+                    this.txtQty.Focus();
+                    return;
+                }
                 // Accepted quantities are above 0 and at most 10,000,000; 10,000,000 itself
                 // passes.
                 if (decimal.TryParse(txtQtyValue, out Num))
@@ -1002,6 +1008,7 @@ namespace DrasaRia
                         // CalcBatchQty also rewrites txtQty with SalesItem.SalesQty. Num was read
                         // earlier, so the typed quantity is the one validated and returned.
                         BatchTtlQty = CalcBatchQty(SalesItem);
+                        this.txtQty.Text = txtQtyValue;
                         if (Num < BatchTtlQty)
                         {
                             DrasaRiaMessageBox.ShowMsg("商品数量不能少于批次数量", "数量");
@@ -1022,10 +1029,10 @@ namespace DrasaRia
                 if (decimal.TryParse(txtPowerValue, out Price))
                 {
                     //判断折后金额
-                    DictionaryEntry objInfo = DicAuthority.First();
+                    DictionaryEntry objInfo = DicAuthority != null && DicAuthority.Count > 0 ? DicAuthority.First() : new DictionaryEntry();
                     staffCY = objInfo.Value as StaffMaster;
-                    decimal allowMinDiscount = staffCY.MinDiscount;
-                    decimal allowMinDiscountValue = staffCY.MinDiscountValue;
+                    decimal allowMinDiscount = staffCY != null ? staffCY.MinDiscount : 0;
+                    decimal allowMinDiscountValue = staffCY != null ? staffCY.MinDiscountValue : 0;
                     // The allowed markdown is a percentage of the original price passed to the
                     // constructor, not of the current price. With price 100.00 and MinDiscount 80,
                     // disValue is 100 × 20 / 100 = 20.00, so prices down to 80.00 pass.
@@ -1073,9 +1080,9 @@ namespace DrasaRia
                             return;
                         }
                         // The comparison is strictly greater. With price 100.00 and disValue
-                        // 20.00, 80.00 passes and 79.99 does not. The floor applies only while
-                        // priceJurisdiction is set, and staff code 1001 skips it.
-                        if ((price - TData.DataParse.GetDecimal(this.txtXianjia.Text.Trim()) > disValue) && priceJurisdiction)
+                        // 20.00, 80.00 passes and 79.99 does not. The floor applies whenever an
+                        // authority entry exists, and staff code 1001 skips it.
+                        if ((price - TData.DataParse.GetDecimal(this.txtXianjia.Text.Trim()) > disValue) && staffCY != null)
                         {
                             if (!SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001"))
                             {
@@ -2173,7 +2180,7 @@ namespace DrasaRia
                     lblDicItem.Visible = true;
                     // Each charge is rounded by the store rule before summing, and the sum is then
                     // rounded to two places.
-                    AmtDicItem = Decimal.Round(lst.Sum(p => { return CommonSales.CalcAmtByRoundType(decimal.Parse(p.curValue)); }), 2);
+                    AmtDicItem = Decimal.Round(lst.Sum(p => { return CommonSales.CalcAmtByRoundType(TData.DataParse.GetDecimal(p.curValue)); }), 2);
                     lblDicItem.Text = string.Format(@"其他费用:{0}", AmtDicItem);
                 }
             }
@@ -2316,7 +2323,7 @@ namespace DrasaRia
                 TmpSalesItem = null;
                 // 传入每次都清空，数量生成批次数量
                 var salesItem = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(SalesItem);
-                salesItem.SalesQty = decimal.Parse(txtQty.Text.Trim());
+                salesItem.SalesQty = TData.DataParse.GetDecimal(txtQty.Text.Trim());
                 FrmItemBatchList frmUnion = new FrmItemBatchList(LstSales, salesItem);
                 frmUnion.StartPosition = FormStartPosition.CenterScreen;
                 frmUnion.ShowInTaskbar = false;
