@@ -1223,13 +1223,17 @@ namespace DrasaRia
                             }
                         }
                     }
-                    // When the first item has a sort number, it replaces the line numbers that
-                    // paging selects by.
+                    // When the first item has a sort number, it decides the order. Line numbers
+                    // are then renumbered from 1 for paging.
                     if (LstItem[0].SortNo != 0)
                     {
                         LstItem.ForEach(p => { p.LineNo = p.SortNo; });//转换为SortNo排序
                     }
                     LstItem = LstItem.OrderBy(p => p.LineNo).ThenBy(p => p.ItemCode).ToList();//根据排序号排序
+                    for (int i = 0; i < LstItem.Count; i++)
+                    {
+                        LstItem[i].LineNo = i + 1;
+                    }
 
                     if (LstItem.Count > 0)
                     {
@@ -1285,7 +1289,7 @@ namespace DrasaRia
         {
             if (LstItem == null) return;
             // A page holds the items whose LineNo falls in its range. For example, page 2 holds
-            // LineNo 6 to 10, so gaps in SortNo leave pages short.
+            // LineNo 6 to 10. Line numbers run from 1 without gaps.
             List<ItemMaster> LstItemPage = LstItem.FindAll(p => p.LineNo >= (nPageIndex - 1) * nPageSize + 1 && p.LineNo <= nPageIndex * nPageSize);
             //清空
             ucSpecificationsRowList1.Controls.Clear();
@@ -1661,8 +1665,8 @@ namespace DrasaRia
                 #region === 1.验证 ===
                 decimal quantity = 0;
                 string strQty = txtQty.Text.Trim();
-                // The range check runs only when the text parses, and the accepted range is above
-                // 0 up to 100000. Text that does not parse leaves quantity at 0 here.
+                // The accepted range is above 0 up to 100000. Text that does not parse, such as
+                // an empty box, is refused like a quantity of 0.
                 if (Decimal.TryParse(strQty, out quantity))
                 {
                     if (quantity <= 0)
@@ -1677,6 +1681,16 @@ namespace DrasaRia
                         txtQty.Focus();
                         return;
                     }
+                }
+                else
+                {
+                    DrasaRiaMessageBox.ShowMsg("请输入正确的数量,不允许少于等于0.", "数量");
+                    txtQty.Focus();
+                    return;
+                }
+                if (quantity != Math.Abs(Params.SalesQty) && !GetQtyJurisdiction())
+                {
+                    return;
                 }
 
                 // A fractional quantity is rejected unless the item is variable-weight or the INI
@@ -1706,9 +1720,9 @@ namespace DrasaRia
                 if (Decimal.TryParse(txtXianjia.Text.Trim(), out Price))
                 {
                     decimal newsalePrice = DataParse.GetDecimal(txtXianjia.Text.Trim());
-                    // Approval is asked for here only on new lines. Edited lines rely on the
-                    // authority list that came with the parameters.
-                    if (!this.IsUpdate)
+                    // Approval is asked for when the price changes without price permission.
+                    // Otherwise edited lines rely on the authority list that came with the parameters.
+                    if (!this.IsUpdate || (this.oldSalesPrice != newsalePrice && !priceJurisdiction))
                     {
                         if (this.oldSalesPrice != newsalePrice)
                         {
@@ -1722,6 +1736,7 @@ namespace DrasaRia
                                     List<DictionaryEntry> AuthList = new List<DictionaryEntry>();
                                     AuthList.Add(new DictionaryEntry() { Key = "Price", Value = staff });
                                     DicAuthority = AuthList;
+                                    priceJurisdiction = true;
                                 }
                                 else
                                 {
@@ -1746,8 +1761,8 @@ namespace DrasaRia
                         }
                     }
                     // The first entry's StaffMaster supplies the discount limits. On an edited
-                    // line nothing above adds an entry, so the list passed in by the caller must
-                    // already hold one.
+                    // line with price permission nothing above adds an entry, so the list passed
+                    // in by the caller must already hold one.
                     var obj = DicAuthority.First();
                     StaffMaster staffMaster = obj.Value as StaffMaster;
                     decimal Discount = staffMaster.MinDiscount;
@@ -1844,14 +1859,20 @@ namespace DrasaRia
                         }
                     }
                 }
+                else
+                {
+                    DrasaRiaMessageBox.ShowMsg("请输入正确的金额.", "金额");
+                    txtXianjia.Focus();
+                    return;
+                }
                 #endregion
 
                 #region 不允许最卖低于原价
                 //需要输入数量，如果不输入则不处理
                 if (SysConfig.GetInstance().G_BaseParamConfig != null && SysConfig.GetInstance().G_BaseParamConfig.SalesPriceIsLowCostPrice)
                 {
-                    // Price is 0 when the price text did not parse, so with this setting on, an
-                    // unparsable price is compared as 0 against the cost price.
+                    // Price holds the parsed price text, and with this setting on it is compared
+                    // against the cost price.
                     if (Price < this.Params.CostPrice)
                     {
                         DrasaRiaMessageBox.ShowMsg("当前销售金额不允许低于成本价！\r\n" + "请到：其他-参数设置-设置！");
@@ -1924,13 +1945,13 @@ namespace DrasaRia
                     string Log = string.Format("改数量/改价:用户{0}修改商品{1}价格，原零售价：{2}->修改为：{3}", base.StaffCode, Params.ItemName, Params.SalesPrice, txtXianjia.Text.Trim());
                     TLog.Log.SaveLogByBusiness(Log);
                     string result = "失败";
-                    // In stand-alone mode only local tables change. Here res becomes true only
-                    // when styleId is "1" and both updates return a non-negative count.
+                    // In stand-alone mode only local tables change. Here res becomes true when the
+                    // item update returns a non-negative count and, for styleId "1", the SPU update too.
                     if (SysConfig.GetInstance().StoreSysCodeIsNull)
                     {
                         if (ItemBLL.getInstance().ChangeItemPrice(curItemCode, Price) >= 0)
                         {
-                            if (styleId == "1" && ItemBLL.getInstance().ChangeSpuItemPrice(Params.SpuId, Price) >= 0)
+                            if (styleId != "1" || ItemBLL.getInstance().ChangeSpuItemPrice(Params.SpuId, Price) >= 0)
                             {
                                 result = "成功";
                                 TLog.Log.SaveLogByBusiness("改数量/改价:" + Log + "单机版更新本地商品价格!");
@@ -2075,7 +2096,7 @@ namespace DrasaRia
                                 {
                                     if (ItemBLL.getInstance().ChangeItemPrice(curItemCode, retailPrice) >= 0)
                                     {
-                                        if (styleId == "1" && ItemBLL.getInstance().ChangeSpuItemPrice(Params.SpuId, retailPrice) >= 0)
+                                        if (styleId != "1" || ItemBLL.getInstance().ChangeSpuItemPrice(Params.SpuId, retailPrice) >= 0)
                                         {
                                             strMes = "成功";
                                             DrasaRiaMessageBox.ShowMsg("更新商品价格成功");
