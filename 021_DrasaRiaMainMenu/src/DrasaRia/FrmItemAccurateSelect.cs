@@ -167,10 +167,9 @@ namespace DrasaRia
                 {
                     if (!string.IsNullOrEmpty(strItemCode))
                     {
-                        // Contains is ordinal and case-sensitive. A row with a null ItemCode or
-                        // ItemName would throw here, since this path does not drop such rows
-                        // first.
-                        salesDetailList = salesDetailList.Where(p => (p.ItemCode.Contains(strItemCode) || p.ItemName.Contains(strItemCode))).ToList();
+                        // Contains is ordinal and case-sensitive. A null ItemCode or ItemName
+                        // simply does not match.
+                        salesDetailList = salesDetailList.Where(p => ((p.ItemCode != null && p.ItemCode.Contains(strItemCode)) || (p.ItemName != null && p.ItemName.Contains(strItemCode)))).ToList();
                     }
                     if (!string.IsNullOrEmpty(strCustCode))
                     {
@@ -221,7 +220,11 @@ namespace DrasaRia
                         if (salesDetailList != null && salesDetailList.Count > 0)
                         {
                             ReturnsSalesDetail = salesDetailList[0];
-                        };
+                        }
+                        else
+                        {
+                            ReturnsSalesDetail = null;
+                        }
                         dgvDetail.DataSource = salesDetailList;
                         dgvDetail.Refresh();
                         return;
@@ -352,6 +355,10 @@ namespace DrasaRia
                             {
                                 ReturnsSalesDetail = lstSalesDetailMaster[0];
                             }
+                            else
+                            {
+                                ReturnsSalesDetail = null;
+                            }
                             dgvDetail.DataSource = lstSalesDetailMaster;
                             dgvDetail.Refresh();
                             return;
@@ -359,6 +366,7 @@ namespace DrasaRia
                     }
                     else
                     {
+                        ReturnsSalesDetail = null;
                         dgvDetail.DataSource = null;
                         dgvDetail.Refresh();
                         return;
