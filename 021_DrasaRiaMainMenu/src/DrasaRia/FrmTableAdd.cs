@@ -204,6 +204,11 @@ namespace DrasaRia
                 // isUpload is 1 because the table is created on the cloud first. The returned
                 // record is marked the same way before it is stored.
                 table.isUpload = 1;
+                if (!string.IsNullOrEmpty(tableId))
+                {
+                    LocalSave(table);
+                    return;
+                }
                 ResultModel<TableReturnData> rm = new ResultModel<TableReturnData>();
                 // The cloud call runs in FrmWaiting's delegate. rm starts as an empty result so
                 // the checks below always read an object, and it is read only after ShowDialog
