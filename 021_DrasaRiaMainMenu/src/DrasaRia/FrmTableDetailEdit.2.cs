@@ -369,6 +369,7 @@ namespace DrasaRia
                     decimal? new_val = Common.ConvertData.GetDecimal(cell.EditedFormattedValue);
                     if (new_val < 0.0m || !new_val.HasValue)
                     {
+                        e.Cancel = true;
                         dg.BeginEdit(true);
                     }
                 }
@@ -383,7 +384,7 @@ namespace DrasaRia
         private void dgvItem_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             // Runs after any cell edit and rebuilds every line amount, rounded to 2 places per
-            // line. Here every "S" item is set to 0 whatever its serviceItemType.
+            // line. Here an "S" item counts only when its serviceItemType is "0"; any other is set to 0.
             decimal TtlSalesQty = 0;//总数量
             decimal TtlSalesAmt = 0;//总金额
             List<SalesDetailMaster> itemDetailList = this.dgvItemDetail.DataSource as List<SalesDetailMaster>;
@@ -391,7 +392,7 @@ namespace DrasaRia
             {
                 foreach (SalesDetailMaster md in itemDetailList)
                 {
-                    if (md.ItemType != "S")
+                    if (md.ItemType != "S" || md.serviceItemType == "0")
                         md.SalesAmt = Math.Round((md.SalesQty * md.SalesPrice), 2);
                     else
                         md.SalesAmt = 0;
@@ -461,13 +462,14 @@ namespace DrasaRia
                 decimal TtlSalesQty = new decimal(0.00);
                 decimal TtlSalesAmt = new decimal(0.00);
 
-                // After a delete, amounts are rebuilt with every "S" item at 0 and each line
+                // After a delete, amounts are rebuilt with each "S" item at 0 unless its
+                // serviceItemType is "0", and each line
                 // rounded when added to the total. Quantities are summed without rounding.
                 if (itemArry != null && itemArry.Count > 0)
                 {
                     for (int i = 0; i < itemArry.Count; i++)
                     {
-                        if (itemArry[i].ItemType != "S")
+                        if (itemArry[i].ItemType != "S" || itemArry[i].serviceItemType == "0")
                         {
                             itemArry[i].SalesAmt = itemArry[i].SalesPrice * itemArry[i].SalesQty;
                         }
