@@ -257,15 +257,14 @@ namespace DrasaRia.MainMenu
                                             fullOrderTTLDiscAmt += decimal.Round(DataParse.GetDecimal(detailList[i].SalesQty * detailList[i].RetailPrice), 2);
                                             costAmt += decimal.Round(DataParse.GetDecimal(detailList[i].SalesQty * detailList[i].CostPrice), 2);
 
-                                            // fullOrderTTLDiscAmt and SalesAmt are running totals
-                                            // over the lines so far, so each line gets the
-                                            // cumulative gap, not its own. For example, a first
-                                            // line of 2 × 10 retail sold at 8 gives 20 − 16 = 4; a
-                                            // second line of 1 × 5 at 5 gives 25 − 21 = 4 again. A
-                                            // line gets a value only when the gap is positive;
-                                            // otherwise it keeps the 0 set above.
-                                            if (fullOrderTTLDiscAmt - SalesAmt > 0)
-                                                tableSalesDetail.fullOrderTTLDiscAmt = fullOrderTTLDiscAmt - SalesAmt;
+                                            // Each line gets its own gap between qty × retail and
+                                            // its sales amount. For example, a first line of 2 × 10
+                                            // retail sold at 8 gives 20 − 16 = 4; a second line of
+                                            // 1 × 5 at 5 gives 0. A line gets a value only when the
+                                            // gap is positive; otherwise it keeps the 0 set above.
+                                            decimal lineDiscAmt = decimal.Round(DataParse.GetDecimal(detailList[i].SalesQty * detailList[i].RetailPrice), 2) - DataParse.GetDecimal(tableSalesDetail.salesAmt);
+                                            if (lineDiscAmt > 0)
+                                                tableSalesDetail.fullOrderTTLDiscAmt = lineDiscAmt;
                                             if (detailList[i].DynamicAttrList != null && detailList[i].DynamicAttrList.Count > 0)
                                             {
                                                 var define5 = CommonSales.GetSalesDynamicAttr(detailList[i]);
@@ -538,14 +537,15 @@ namespace DrasaRia.MainMenu
                             tableSalesDetail.tTLDiscAmt = 0.00M;////*********单项折总折扣额*************
 
 
-                            // Totals for existing lines add the stored amount, retail price and
-                            // cost price as they are, without multiplying by quantity.
+                            // Totals for existing lines add the stored amount and qty × retail
+                            // and cost price, rounded per line as for the grid lines below.
                             sumItemCount += DataParse.GetDecimal(detailList1[i].salesQty);
                             sumItemAmount += DataParse.GetDecimal(detailList1[i].salesAmt);
-                            retailAmt += DataParse.GetDecimal(detailList1[i].retailPrice);
-                            costAmt += DataParse.GetDecimal(detailList1[i].costPrice);
-                            if (retailAmt - sumItemAmount > 0)
-                                tableSalesDetail.fullOrderTTLDiscAmt = retailAmt - sumItemAmount;
+                            retailAmt += decimal.Round(DataParse.GetDecimal(detailList1[i].salesQty * detailList1[i].retailPrice), 2);
+                            costAmt += decimal.Round(DataParse.GetDecimal(detailList1[i].salesQty * detailList1[i].costPrice), 2);
+                            decimal lineDiscAmt = decimal.Round(DataParse.GetDecimal(detailList1[i].salesQty * detailList1[i].retailPrice), 2) - DataParse.GetDecimal(tableSalesDetail.salesAmt);
+                            if (lineDiscAmt > 0)
+                                tableSalesDetail.fullOrderTTLDiscAmt = lineDiscAmt;
 
                             tableSalesDetails.Add(tableSalesDetail);
                         }
@@ -712,14 +712,14 @@ namespace DrasaRia.MainMenu
                             }
                             sumItemCount += DataParse.GetDecimal(tableSalesDetail.salesQty);
                             sumItemAmount += DataParse.GetDecimal(tableSalesDetail.salesAmt);
-                            // retailAmt now mixes the raw retail prices of existing lines with qty
-                            // × retail of grid lines. The discount gap below compares it with the
-                            // running sales total.
+                            // retailAmt adds qty × retail, as for the existing lines above. The
+                            // discount gap below is this line's own.
                             retailAmt += decimal.Round(DataParse.GetDecimal(detailList[i].SalesQty * detailList[i].RetailPrice), 2);
                             costAmt += decimal.Round(DataParse.GetDecimal(detailList[i].SalesQty * detailList[i].CostPrice), 2);
 
-                            if (retailAmt - sumItemAmount > 0)
-                                tableSalesDetail.fullOrderTTLDiscAmt = retailAmt - sumItemAmount;
+                            decimal lineDiscAmt = decimal.Round(DataParse.GetDecimal(detailList[i].SalesQty * detailList[i].RetailPrice), 2) - DataParse.GetDecimal(tableSalesDetail.salesAmt);
+                            if (lineDiscAmt > 0)
+                                tableSalesDetail.fullOrderTTLDiscAmt = lineDiscAmt;
 
                             if (detailList[i].DynamicAttrList != null && detailList[i].DynamicAttrList.Count > 0)
                             {

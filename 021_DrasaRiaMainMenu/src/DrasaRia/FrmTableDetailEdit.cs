@@ -426,15 +426,15 @@ namespace DrasaRia
                         // loop are added after them, so both feed the same totals.
                         salesQty += DataParse.GetDecimal(dataSourcet[i].salesQty);
                         salesAmount += DataParse.GetDecimal(dataSourcet[i].salesAmt);
-                        retailAmt += DataParse.GetDecimal(dataSourcet[i].retailPrice);
-                        costAmt += DataParse.GetDecimal(dataSourcet[i].costPrice);
-                        // retailAmt and salesAmount are running order totals, so the value stored
-                        // on this line is the order-level difference accumulated up to and
-                        // including this line, not this line's own discount. It is written only
-                        // while that difference is positive, and otherwise stays at 0.
-                        if ((retailAmt - salesAmount) > 0)//包含了会员折扣
+                        retailAmt += Math.Round(DataParse.GetDecimal(dataSourcet[i].salesQty * dataSourcet[i].retailPrice), 2);
+                        costAmt += Math.Round(DataParse.GetDecimal(dataSourcet[i].salesQty * dataSourcet[i].costPrice), 2);
+                        // The value stored on this line is this line's own retail amount minus
+                        // its sales amount. It is written only while that difference is positive,
+                        // and otherwise stays at 0.
+                        decimal lineDiscAmt = Math.Round(DataParse.GetDecimal(dataSourcet[i].salesQty * dataSourcet[i].retailPrice), 2) - DataParse.GetDecimal(dataSourcet[i].salesAmt);
+                        if (lineDiscAmt > 0)//包含了会员折扣
                         {
-                            tableSalesDetailMaster.fullOrderTTLDiscAmt = retailAmt - salesAmount;
+                            tableSalesDetailMaster.fullOrderTTLDiscAmt = lineDiscAmt;
                         }
                         tableSalesDetailList.Add(tableSalesDetailMaster);
                     }
@@ -528,17 +528,16 @@ namespace DrasaRia
                         salesAmount += DataParse.GetDecimal(tableSalesDetailMaster.salesAmt);
                         // The cart loop adds extended retail and cost, rounded to 2 places (for
                         // example, 3 × 4.125 = 12.375, which rounds to 12.38). The grid loop above
-                        // adds the unit retailPrice and costPrice instead, so the header totals
-                        // mix both forms when both lists have rows.
+                        // adds them the same way.
                         retailAmt += (Math.Round(DataParse.GetDecimal(tableShopSalesDetailList[i].SalesQty * tableShopSalesDetailList[i].RetailPrice), 2));
                         costAmt += Math.Round(DataParse.GetDecimal(tableShopSalesDetailList[i].SalesQty * tableShopSalesDetailList[i].CostPrice), 2);
-                        // As in the first loop, this is the running difference over every line so
-                        // far (grid lines first, then cart lines). For example, retail totals of
-                        // 50 and 30 against sales totals of 45 and 30 give 5 on the first line and
-                        // 5 on the second.
-                        if ((retailAmt - salesAmount) > 0)//包含了会员折扣
+                        // As in the first loop, this is this line's own difference. For example,
+                        // retail amounts of 50 and 30 against sales amounts of 45 and 30 give 5 on
+                        // the first line and 0 on the second.
+                        decimal lineDiscAmt = Math.Round(DataParse.GetDecimal(tableShopSalesDetailList[i].SalesQty * tableShopSalesDetailList[i].RetailPrice), 2) - DataParse.GetDecimal(tableSalesDetailMaster.salesAmt);
+                        if (lineDiscAmt > 0)//包含了会员折扣
                         {
-                            tableSalesDetailMaster.fullOrderTTLDiscAmt = retailAmt - salesAmount;
+                            tableSalesDetailMaster.fullOrderTTLDiscAmt = lineDiscAmt;
                         }
                         // The dynamic attribute text is written to define5 after the amount
                         // branch, so it does not affect which amount rule was chosen above.
