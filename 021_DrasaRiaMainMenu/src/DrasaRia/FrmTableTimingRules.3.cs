@@ -221,8 +221,8 @@ namespace DrasaRia
             (lstLadder != null && lstLadder.Count > 0) ? lstLadder.Count + 1 : 1;
             ladder.stageTtlTime = DataParse.GetDecimal(txtStageTtlTime.Text);
             // Rejects a step whose threshold is below the fixed time in txtZsTime. When adding,
-            // this check applies whatever duration type is selected.
-            if (ladder.stageTtlTime < DataParse.GetDecimal(txtZsTime.Text))
+            // this check applies only when the duration type is not "超出时长".
+            if (ladder.stageTtlTime < DataParse.GetDecimal(txtZsTime.Text) && cmbIncludeAll.Text != "超出时长")
             {
                 DrasaRiaMessageBox.ShowMsg("时长类型为所有时长时,总时长超过多少这个变量必须大于等于固定时长!");
                 return;
@@ -366,14 +366,14 @@ namespace DrasaRia
                 {
                     if (p.id == ladderId)
                     {
-                        p.stageTtlTime = DataParse.GetDecimal(stageTtlTime);
                         // When updating, the threshold only has to reach the fixed time when the
                         // duration type is not "超出时长".
-                        if (p.stageTtlTime < DataParse.GetDecimal(txtZsTime.Text) && cmbIncludeAll.Text != "超出时长")
+                        if (DataParse.GetDecimal(stageTtlTime) < DataParse.GetDecimal(txtZsTime.Text) && cmbIncludeAll.Text != "超出时长")
                         {
                             DrasaRiaMessageBox.ShowMsg("时长类型为所有时长时,总时长超过多少这个变量必须大于等于固定时长!");
                             return;
                         }
+                        p.stageTtlTime = DataParse.GetDecimal(stageTtlTime);
                         p.stageValue = DataParse.GetDecimal(stageValue);
                     }
                 }
