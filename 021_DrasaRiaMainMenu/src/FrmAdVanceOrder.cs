@@ -433,6 +433,10 @@ namespace DrasaRia.MainMenu
                 recordAdvanceOrderH salesAdvanceOrderHMaster = this.returnSalesAdvanceOrderHMasterDetail.records.Where(p => p.id == ids).ToList()[0];
                 if (salesAdvanceOrderHMaster != null)
                 {
+                    if (salesAdvanceOrderHMaster.details == null)
+                    {
+                        salesAdvanceOrderHMaster.details = ItemBLL.getInstance().GetSalesadVanceOrderDetailPage(salesAdvanceOrderHMaster.storeId, salesAdvanceOrderHMaster.id, "", 1, 10000).Data;
+                    }
                     foreach (API.recordAdvanceOrderDetail item in salesAdvanceOrderHMaster.details)
                     {
                         SalesAdvanceOrderDetail model = new SalesAdvanceOrderDetail();
