@@ -42,11 +42,10 @@ namespace DrasaRia.MainMenu
             bool blnRet = false;
             if (lstSalesPay != null && lstSalesPay.Count == 2)
             {
-                // Searches the lstSalesPays property, not the lstSalesPay parameter; the parameter
-                // only decides the count of 2, while the SZ and RB codes are looked up in the
-                // form's property.
-                SalesPayMaster modelSz = lstSalesPays.Find(p => p.PayCode.Equals("SZ"));
-                SalesPayMaster modelRb = lstSalesPays.Find(p => p.PayCode.Equals("RB"));
+                // Searches the lstSalesPay parameter; it decides the count of 2, and the SZ and
+                // RB codes are looked up in it as well.
+                SalesPayMaster modelSz = lstSalesPay.Find(p => p.PayCode.Equals("SZ"));
+                SalesPayMaster modelRb = lstSalesPay.Find(p => p.PayCode.Equals("RB"));
                 if (modelSz != null && modelRb != null)
                 { blnRet = true; }
             }
@@ -345,10 +344,9 @@ namespace DrasaRia.MainMenu
             PaymentMaster currentPayment = null;
             foreach (SalesPayMaster salesPay in lstSalesPay)
             {
-                // The lookup is by the coupon pay code, not by salesPay.PayCode, so emPayment is
-                // the same record on every pass and the non-coupon branch depends only on that
-                // record's IsSys.
-                PaymentMaster emPayment = SysConfig.GetInstance().G_LstPayment.Find(p => p.PayCode == SysConfig.DJQPayCode);
+                // The lookup is by salesPay.PayCode, so the non-coupon branch depends on the
+                // IsSys of each line's own payment record.
+                PaymentMaster emPayment = SysConfig.GetInstance().G_LstPayment.Find(p => p.PayCode == salesPay.PayCode);
                 if (salesPay.PayCode == SysConfig.DJQPayCode && salesPay.Define1 == "美团餐饮")
                 {
                     DMTPayCode = salesPay.PayAmt;

@@ -249,12 +249,10 @@ namespace DrasaRia.MainMenu
         {
             bool res = false;
             // True only for exactly two payments, and only when one has code SZ and the other RB.
-            // Note that the lookup reads the lstSalesPays field, not the argument. The argument
-            // only supplies the count.
             if (lstSalesPay != null && lstSalesPay.Count == 2)
             {
-                SalesPayMaster objSaleOld = lstSalesPays.Find(p => p.PayCode.Equals("SZ"));
-                SalesPayMaster objSaleOld1 = lstSalesPays.Find(p => p.PayCode.Equals("RB"));
+                SalesPayMaster objSaleOld = lstSalesPay.Find(p => p.PayCode.Equals("SZ"));
+                SalesPayMaster objSaleOld1 = lstSalesPay.Find(p => p.PayCode.Equals("RB"));
                 if (objSaleOld != null && objSaleOld1 != null)
                 {
                     res = true;
