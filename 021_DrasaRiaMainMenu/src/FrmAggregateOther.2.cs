@@ -94,10 +94,10 @@ namespace DrasaRia.MainMenu
                         // the id of the shift in which the failure happened.
                         p.handoverId = SysConfig.GetInstance().HandoverHId;
                     });
-                    bool success = false;
+                    bool success = ledgers.Count > 0;
                     foreach (CustItemTimesLedger ledger in ledgers)
                     {
-                        success = CustBLL.GetInstance().AddCustItemTimesLedger(ledger);
+                        success = CustBLL.GetInstance().AddCustItemTimesLedger(ledger) && success;
                     }
                     if (success)
                     {
@@ -280,11 +280,11 @@ namespace DrasaRia.MainMenu
                     printDocType = PRINTDOCTYPE.Times;
                     // Only "购买" and "消费" rows get a dialog caption. For other types the prompt
                     // text stays empty.
-                    if (dgvCustTimes.CurrentRow.Cells["timesTypeName"].Value.ToString() == "购买")
+                    if (dgvCustTimes.CurrentRow != null && dgvCustTimes.CurrentRow.Cells["timesTypeName"].Value.ToString() == "购买")
                     {
                         info = "打印次卡购买单据";
                     }
-                    else if (dgvCustTimes.CurrentRow.Cells["timesTypeName"].Value.ToString() == "消费")
+                    else if (dgvCustTimes.CurrentRow != null && dgvCustTimes.CurrentRow.Cells["timesTypeName"].Value.ToString() == "消费")
                     {
                         info = "打印次卡消费单据";
                     }
@@ -486,7 +486,7 @@ namespace DrasaRia.MainMenu
 
                     // && binds tighter than ||, so pay code "KLXFJ" enters this branch whatever
                     // the OnlinePay flag or the XFJ/ABHY exclusions say.
-                    if (oPayMaster != null && !string.IsNullOrEmpty(oPayMaster.PayCode) && oPayMaster.OnlinePay == "1" && oPayMaster.PayCode != "XFJ" && oPayMaster.PayCode != DrasaRia.SysConfig.ABHYPayCode || oPayMaster.PayCode == "KLXFJ")//汇来米二维码支付
+                    if (oPayMaster != null && !string.IsNullOrEmpty(oPayMaster.PayCode) && oPayMaster.OnlinePay == "1" && oPayMaster.PayCode != "XFJ" && oPayMaster.PayCode != DrasaRia.SysConfig.ABHYPayCode || oPayMaster != null && oPayMaster.PayCode == "KLXFJ")//汇来米二维码支付
                     {
                         #region 一、汇来米支付
                         FrmWaiting waitingSaveInfo = new FrmWaiting(delegate (object objYun, EventArgs args)
@@ -553,7 +553,7 @@ namespace DrasaRia.MainMenu
                         }
                         #endregion
                     }
-                    else if (oPayMaster.PayCode == "XFJ" && lstSelect.GZXFJLogMaster != null && lstSelect.GZXFJLogMaster.pattern == "1")
+                    else if (oPayMaster != null && oPayMaster.PayCode == "XFJ" && lstSelect.GZXFJLogMaster != null && lstSelect.GZXFJLogMaster.pattern == "1")
                     {
                         #region 三、小付宝支付单
                         // Pattern "1" records are charged now through the agreement payment,
@@ -602,7 +602,7 @@ namespace DrasaRia.MainMenu
                         }
                         #endregion
                     }
-                    else if (oPayMaster.PayCode == "XFJ" && (lstSelect.GZXFJLogMaster != null && lstSelect.GZXFJLogMaster.pattern == "0"))
+                    else if (oPayMaster != null && oPayMaster.PayCode == "XFJ" && (lstSelect.GZXFJLogMaster != null && lstSelect.GZXFJLogMaster.pattern == "0"))
                     {
                         #region 四、小付宝支付
                         // For pattern "0" the payment already happened, so the provider is only
@@ -638,7 +638,7 @@ namespace DrasaRia.MainMenu
                         }
                         #endregion
                     }
-                    else if (oPayMaster.PayCode == DrasaRia.SysConfig.YFKPayCode)//预付卡
+                    else if (oPayMaster != null && oPayMaster.PayCode == DrasaRia.SysConfig.YFKPayCode)//预付卡
                     {
                         #region 五、添加：预付卡
                         FrmWaiting waitingSaveInfo = new FrmWaiting(delegate (object objYun, EventArgs args)
@@ -661,7 +661,7 @@ namespace DrasaRia.MainMenu
                         }
                         #endregion
                     }
-                    else if (oPayMaster.PayCode == DrasaRia.SysConfig.ABHYPayCode)
+                    else if (oPayMaster != null && oPayMaster.PayCode == DrasaRia.SysConfig.ABHYPayCode)
                     {
                         FrmWaiting waitingSaveInfo = new FrmWaiting(delegate (object objYun, EventArgs args)
                         {
@@ -682,7 +682,7 @@ namespace DrasaRia.MainMenu
                             return;
                         }
                     }
-                    else if (oPayMaster.PayCode == DrasaRia.SysConfig.XKXFJPayCode)//新快小付
+                    else if (oPayMaster != null && oPayMaster.PayCode == DrasaRia.SysConfig.XKXFJPayCode)//新快小付
                     {
                         #region 七、新快小付
                         FrmWaiting waitingSaveInfo = new FrmWaiting(delegate (object objYun, EventArgs args)

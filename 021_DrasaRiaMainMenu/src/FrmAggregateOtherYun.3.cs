@@ -118,12 +118,12 @@ namespace DrasaRia.MainMenu
                     var file1 = new JsonFile<List<CustItemTimesLedger>>();
                     var data = file1.GetInstanceByStr(rm.Data.data);
                     data.ForEach(p => { p.handoverId = SysConfig.GetInstance().HandoverHId; });
-                    // addFlag keeps only the result of the last insert. An earlier failed row does
-                    // not stop the success message, and an empty list leaves it false, so nothing
-                    // is shown or printed.
+                    // addFlag is true only when every insert succeeds. An empty list leaves it
+                    // false, so nothing is shown or printed.
+                    addFlag = data.Count > 0;
                     foreach (var item in data)
                     {
-                        addFlag = CustBLL.GetInstance().AddCustItemTimesLedger(item);//插入本地会员次卡流水
+                        addFlag = CustBLL.GetInstance().AddCustItemTimesLedger(item) && addFlag;//插入本地会员次卡流水
                     }
 
                     if (addFlag)
