@@ -122,7 +122,7 @@ namespace DrasaRia.MainMenu
             if (!rm.IsSuccess)
             {
                 // 推总台会员消费资料失败 
-                Log.SaveLogByBusiness(rm.Data.msg);
+                Log.SaveLogByBusiness(rm.Data?.msg ?? "");
                 isSuccess = false;
             }
             else if (rm.IsSuccess)
@@ -197,13 +197,14 @@ namespace DrasaRia.MainMenu
                 }
                 if (!result.IsSuccess)
                 {
-                    var msg = $"{result.ErrorMessage ?? ""}\r\n{result.Data.msg ?? ""}";
+                    var msg = $"{result.ErrorMessage ?? ""}\r\n{result.Data?.msg ?? ""}";
                     if (!string.IsNullOrEmpty(msg))
                     {
                         DrasaRiaMessageBox.ShowMsg(msg);
                     }
 
                     Close();
+                    return;
                 }
 
 
