@@ -226,7 +226,7 @@ namespace DrasaRia.MainMenu
                                     }
 
                                     //取消单据 线上线下【优惠券使用记录】
-                                    if (dgvH.CurrentRow.Cells["RemarkH"].Value.ToString().Trim().Contains("coupon"))
+                                    if ((dgvH.CurrentRow.Cells["RemarkH"].Value?.ToString() ?? "").Trim().Contains("coupon"))
                                     {
                                         //是否已登录
                                         if (!SysConfig.GetInstance().StoreSysCodeIsNull)
@@ -416,9 +416,8 @@ namespace DrasaRia.MainMenu
                     if (DrasaRiaMessageBox.ShowConfirmMsg($"是否确认删除单据:[{lstRefundSelect.CreatedTime}]", "确认") != DialogResult.Yes)
                     { return; }
                     ReplaceOrder.ReplaceDeletePutOrderNew(lstRefundSelect.TableSalesNo);
-                    // Both branches pass the payment-error selection to the save step, and only
-                    // the first call uses the tab-specific ticket number.
-                    ReplaceOrder.ReplaceSaveDeletePutOrder(lstSelect);
+                    // Each branch passes its own tab's selection to the save step.
+                    ReplaceOrder.ReplaceSaveDeletePutOrder(lstRefundSelect);
                     Log.SaveLogByBusiness(string.Format("手动删除第三方支付退款异常单:{0},操作人:{1}", lstRefundSelect.TableSalesNo, StaffName));
                     AbnormalRefundData(null);
 
@@ -580,8 +579,8 @@ namespace DrasaRia.MainMenu
                         e.Cancel = true;
                         return;
                     }
-                    // Zero is rejected. Negative values that parse are not rejected by this check.
-                    if (result == 0)
+                    // Zero and negative values are rejected.
+                    if (result <= 0)
                     {
                         DrasaRiaMessageBox.ShowMsg($"[{str}]退货数量必须大于0.", "退货数量");
                         e.Cancel = true;

@@ -238,7 +238,7 @@ namespace DrasaRia.MainMenu
 							// The dialog's remark column must contain "coupon" for the cloud
 							// coupon records to be reversed first; any wait-form message or
 							// non-"0" code stops the void before any refund or cloud write.
-							if (dgvH.CurrentRow.Cells["remarkN"].Value.ToString().Trim().Contains("coupon"))
+							if ((dgvH.CurrentRow.Cells["remarkN"].Value?.ToString() ?? "").Trim().Contains("coupon"))
 							{
 								ResultModel<DrasaRia.CustManage.Entity.CustReturnData> ret = new ResultModel<DrasaRia.CustManage.Entity.CustReturnData>();
 								FrmWaiting frmWaiting = new FrmWaiting(delegate
@@ -610,7 +610,7 @@ namespace DrasaRia.MainMenu
 				DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]退货数量是无效数量,确认是否在英文输入法下输入数字.", strValidate), "退货数量");
 				e.Cancel = true;
 			}
-			else if (decValidate == 0m)
+			else if (decValidate <= 0m)
 			{
 				DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]退货数量必须大于0.", strValidate), "退货数量");
 				e.Cancel = true;
