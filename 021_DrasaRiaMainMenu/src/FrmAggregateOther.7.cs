@@ -475,6 +475,8 @@ namespace DrasaRia.MainMenu
             if (isPC)//前提:原销售单记录过积分抵现
             {
                 this.isPoint = true;
+                if (objPoint == null)
+                    objPoint = new PointLedgerMaster();
                 //如果是整单退货									
                 if (pointValue == 0)
                     this.isSalesAllNoPointPC = true;
