@@ -384,13 +384,18 @@ namespace DrasaRia.MainMenu
                                         // With shift handover, voiding needs the order to belong
                                         // to the current shift and to be created by the current
                                         // cashier; if the shift matches but the cashier does not,
-                                        // the void button keeps whatever state it already had.
+                                        // the void button is disabled.
                                         if (objSalesH.HandoverId == SysConfig.GetInstance().HandoverHId)
                                         {
                                             if (objSalesH.CreatedBy == StaffId)
                                             {
                                                 btnVoidSales.Enabled = true;
                                                 isVoidSales = true;
+                                            }
+                                            else
+                                            {
+                                                btnVoidSales.Enabled = false;
+                                                isVoidSales = false;
                                             }
                                         }
                                         else
@@ -499,6 +504,11 @@ namespace DrasaRia.MainMenu
                                                 isVoidSales = true;
                                             }
                                         }
+                                        else
+                                        {
+                                            btnVoidSales.Enabled = false;
+                                            isVoidSales = false;
+                                        }
                                     }
                                     else
                                     {
@@ -538,7 +548,11 @@ namespace DrasaRia.MainMenu
             }
             catch (Exception ex)
             {
-
+                btnReturnAll.Enabled = false;
+                btnReturn.Enabled = false;
+                btnVoidSales.Enabled = false;
+                isVoidSales = false;
+                DrasaRiaMessageBox.ShowMsg(ex.Message);
             }
         }
 
@@ -580,20 +594,17 @@ namespace DrasaRia.MainMenu
                     // the previously selected order.
                     objSalesHMaster = objSalesH;
                     BindSalesHData(objSalesH);
-                    // Each payment overwrites btnReturn, so the last payment in the list decides.
+                    // Any one matching payment in the list disables btnReturn.
                     // Partial return is blocked for the YGZXFJ pay code, or for XFJ when the
-                    // device is "GZKJ-TJ-DJ8" with post method "1". An earlier result from
-                    // BindDetail can also be overridden here.
+                    // device is "GZKJ-TJ-DJ8" with post method "1". A disabled state set by
+                    // BindDetail is kept here.
                     foreach (SalesPayMaster objSalesPay in lstSalesPays)
                     {
                         if (string.Compare(objSalesPay.PayCode, SysConfig.YGZXFJPayCode, true) == 0 ||
                             (string.Compare(objSalesPay.PayCode, SysConfig.XFJPayCode, true) == 0 && parmMaster.XFJName == "GZKJ-TJ-DJ8" && parmMaster.XFJPostMethod == "1"))
                         {
                             btnReturn.Enabled = false;
-                        }
-                        else
-                        {
-                            btnReturn.Enabled = true;
+                            break;
                         }
                     }
                 }

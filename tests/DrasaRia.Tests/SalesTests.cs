@@ -220,6 +220,25 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 订单管理: choosing the cancel document of a cash sale leaves 退货 off, as detail binding set it.
+        [Fact]
+        public void OrderListKeepsPartReturnOffOnACancelDocument()
+        {
+            var voided = Void(PayCash(new List<SalesDetailMaster> { Scan(3m, 1) }).objSalesH.Id);
+            Assert.True(voided.IsSuccess, voided.ErrorMessage);
+            using (var form = new FrmAggregateOther("1"))
+            {
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                var db = (System.Windows.Forms.ComboBox)typeof(FrmAggregateOther).GetField("CbbSelectDB", flags).GetValue(form);
+                db.Items.Add("全部");
+                db.SelectedIndex = 0;
+                var grid = (System.Windows.Forms.DataGridView)typeof(FrmAggregateOther).GetField("dgvH", flags).GetValue(form);
+                grid.DataSource = new List<SalesHMaster> { SalesHBLL.GetInstance().GetModel(voided.Data) };
+                typeof(FrmAggregateOther).GetMethod("BindChildData", flags).Invoke(form, new object[] { 0 });
+                Assert.False(((System.Windows.Forms.Control)typeof(FrmAggregateOther).GetField("btnReturn", flags).GetValue(form)).Enabled);
+            }
+        }
+
         [Fact]
         public void PartReturnOfASavedSaleRefundsTheReturnedQuantity()
         {
