@@ -160,19 +160,19 @@ namespace DrasaRia.MainMenu
             {
                 SearchRechargeData();
             }
-            else if (this.tabControl.SelectedIndex == 5)
+            else if (this.tabControl.SelectedTab == tabPage6)
             {
                 BindOrderSheet();
             }
-            else if (this.tabControl.SelectedIndex == 6)
+            else if (this.tabControl.SelectedTab == tabPage7)
             {
                 GetPromoterRecord();
             }
-            else if (this.tabControl.SelectedIndex == 6)
+            else if (this.tabControl.SelectedTab == tabPage8)
             {
                 GetHandOverDayEnd();
             }
-            else if (this.tabControl.SelectedIndex == 8)
+            else if (this.tabControl.SelectedTab == tabPage9)
             {
                 GetConsumeCustTimes();
             }
