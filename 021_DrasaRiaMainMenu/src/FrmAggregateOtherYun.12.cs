@@ -46,7 +46,7 @@ namespace DrasaRia.MainMenu
                 {
                     // The two messages are joined on separate lines; a null part becomes an empty
                     // string instead of the word "null".
-                    string str = $"{(retResultModel.ErrorMessage ?? "")}\r\n{(retResultModel.Data.msg ?? "")}";
+                    string str = $"{(retResultModel.ErrorMessage ?? "")}\r\n{(retResultModel.Data?.msg ?? "")}";
                     if (!string.IsNullOrEmpty(str))
                         DrasaRiaMessageBox.ShowMsg(str);
                     this.Close();
