@@ -562,9 +562,9 @@ namespace DrasaRia.MainMenu
             }
 
             var sumArr = dgvH.DataSource as List<sales>;
-            int index = dgvH.CurrentRow.Index;
+            int index = dgvH.CurrentRow == null ? -1 : dgvH.CurrentRow.Index;
             SalesHMaster objsale = null;
-            if (sumArr != null && index <= sumArr.Count - 1)
+            if (sumArr != null && index >= 0 && index <= sumArr.Count - 1)
             {
                 var current = sumArr[index];
                 objsale = GetSalesHMaster(current);
@@ -574,6 +574,8 @@ namespace DrasaRia.MainMenu
             // Sale.
             DocType type1 = lstDetail != null && lstDetail.Count > 0 ? DocType.Sale : DocType.Return;
             bool hasPayCode = false;
+            if (objsale == null)
+                return;
             // objsale stays null when no header row matches the current index, so a header must be
             // selected first. Any "PC" payment row on the sale is passed on as hasPayCode.
             DataSet dsPayCode = SalesPayBLL.GetInstance().GetPayCodeAmt(objsale.Id, "PC");
