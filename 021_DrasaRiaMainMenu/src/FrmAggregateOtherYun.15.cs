@@ -47,7 +47,7 @@ namespace DrasaRia.MainMenu
             if (!rm.IsSuccess)
             {
                 //消费失败
-                Log.SaveLogByBusiness(rm.Data.msg);
+                Log.SaveLogByBusiness(rm.Data != null ? rm.Data.msg : rm.ErrorMessage);
                 result = false;
             }
             else if (rm.IsSuccess)
