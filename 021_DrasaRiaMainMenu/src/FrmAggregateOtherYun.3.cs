@@ -184,8 +184,8 @@ namespace DrasaRia.MainMenu
                 #region 支付查询
 
                 // Because && binds tighter than ||, this reads as (online payment, not XFJ) or
-                // (code is KLXFJ). The KLXFJ part is tested even when paymenObj is null.
-                if (paymenObj != null && !string.IsNullOrEmpty(paymenObj.PayCode) && paymenObj.OnlinePay == "1" && paymenObj.PayCode != "XFJ" || paymenObj.PayCode == "KLXFJ")
+                // (code is KLXFJ). Neither part is tested when paymenObj is null.
+                if (paymenObj != null && ((!string.IsNullOrEmpty(paymenObj.PayCode) && paymenObj.OnlinePay == "1" && paymenObj.PayCode != "XFJ") || paymenObj.PayCode == "KLXFJ"))
                 {
                     FrmWaiting waiting = new FrmWaiting((objYun, args) =>
                     {
@@ -233,7 +233,7 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                 }
-                else if (paymenObj.PayCode == "XFJ" && lstSelect.GZXFJLogMaster != null && lstSelect.GZXFJLogMaster.pattern == "1")
+                else if (paymenObj?.PayCode == "XFJ" && lstSelect.GZXFJLogMaster != null && lstSelect.GZXFJLogMaster.pattern == "1")
                 {
                     ThirdOrderId = lstSelect.GZXFJLogMaster.order_no;
                     var paymasrt = new PayMaster();
@@ -272,7 +272,7 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                 }
-                else if (paymenObj.PayCode == "XFJ" && lstSelect.GZXFJLogMaster != null && lstSelect.GZXFJLogMaster.pattern == "0")
+                else if (paymenObj?.PayCode == "XFJ" && lstSelect.GZXFJLogMaster != null && lstSelect.GZXFJLogMaster.pattern == "0")
                 {
                     #region 挂账消费金交易查询
 
@@ -311,7 +311,7 @@ namespace DrasaRia.MainMenu
                     }
                     #endregion
                 }
-                else if (paymenObj.PayCode == SysConfig.YFKPayCode)
+                else if (paymenObj?.PayCode == SysConfig.YFKPayCode)
                 {
                     #region 储值卡查询
 
