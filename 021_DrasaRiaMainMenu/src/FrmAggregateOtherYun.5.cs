@@ -23,6 +23,7 @@ namespace DrasaRia.MainMenu
 	{
 		private void btnVoidSales_Click(object sender, EventArgs e)
 		{
+			bool isVoided = false;
 			void PostYunWrite(DrasaRia.ItemManage.Entity.YunReturnMaster yunReturnMaster, string strSalesNo)
 			{
 				JsonSerializerSettings jsonSetting = new JsonSerializerSettings
@@ -37,6 +38,7 @@ namespace DrasaRia.MainMenu
 					// read back with status "0" to print it and, outside "sv" stores, store it.
 					if (rmWrite.Data.code != null && rmWrite.Data.code.Equals("0"))
 					{
+						isVoided = true;
 						string t3dStatus = "0";
 						ResultModel<DrasaRia.ItemManage.Entity.WaimaiReturnData> rmWriteRead = ItemBLL.getInstance().GetYunReturn(strSalesNo, t3dStatus);
 						if (!rmWriteRead.IsSuccess)
@@ -382,9 +384,9 @@ namespace DrasaRia.MainMenu
 								}
 								PostYunWrite(yunReturnMaster, strSalesNo);
 							}
-							// Reload runs after the void attempt even if the cloud call reported
-							// an error, since only the dialog result is checked.
-							if (frmViod.DialogResult == DialogResult.Yes)
+							// Reload runs only when the cloud accepted the void and the dialog
+							// result is Yes.
+							if (frmViod.DialogResult == DialogResult.Yes && isVoided)
 							{
 								VoidSalesMultiplexing(strSalesNo, strSalesId);
 							}
@@ -534,7 +536,7 @@ namespace DrasaRia.MainMenu
 						{
 							frmMain.ScanSKU(model, p.SalesQty);
 						}
-						else
+						else if (frmGridMain != null)
 						{
 							frmGridMain.ScanSKU(model, p.SalesQty);
 						}
@@ -549,7 +551,7 @@ namespace DrasaRia.MainMenu
 						{
 							frmMain.ScanSKU(model, decSalesQty);
 						}
-						else
+						else if (frmGridMain != null)
 						{
 							frmGridMain.ScanSKU(model, decSalesQty);
 						}
