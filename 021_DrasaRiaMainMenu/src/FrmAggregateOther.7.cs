@@ -729,6 +729,7 @@ namespace DrasaRia.MainMenu
                                 // absolute deduction last. That last record takes the rounding
                                 // remainder.
                                 salesManBonusList = salesManBonusList.OrderByDescending(p => p.DeductAmt).ToList();//降序排列
+                                decimal deductBaseAmt = salesManBonusList.Sum(p => p.DeductAmt);
                                 for (int i = 0; i < salesManBonusList.Count; i++)
                                 {
                                     if (salesManBonusList[i].DeductType == "N")//不参与提成配比的商品
@@ -747,9 +748,9 @@ namespace DrasaRia.MainMenu
                                     }
                                     else
                                     {
-                                        if (salesManBonusList.Sum(p => Math.Abs(p.DeductAmt)) != 0)
+                                        if (deductBaseAmt != 0)
                                         {
-                                            salesManBonusList[i].DeductAmt = -(DataParse.GetDecimal(salesManBonusList[i].DeductAmt / salesManBonusList.Sum(p => p.DeductAmt) * 100 * returnDeductValue / 100, 2));
+                                            salesManBonusList[i].DeductAmt = -(DataParse.GetDecimal(salesManBonusList[i].DeductAmt / deductBaseAmt * 100 * returnDeductValue / 100, 2));
                                         }
                                         else
                                         {

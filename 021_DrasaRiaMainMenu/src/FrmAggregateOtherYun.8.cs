@@ -268,7 +268,10 @@ namespace DrasaRia.MainMenu
                                     // two. For example, 20 spent and 50 reversed gives 30.
                                     pointValue = Math.Abs(pointCash - Math.Abs(pointValue));
                                 }
-                                objPoint.pointValue = pointValue;
+                                if (objPoint != null)
+                                {
+                                    objPoint.pointValue = pointValue;
+                                }
                             }
                         }
                     }
@@ -301,7 +304,10 @@ namespace DrasaRia.MainMenu
                             {
                                 pointValue = Math.Abs(pointCash - Math.Abs(pointValue));
                             }
-                            objPoint.pointValue = pointValue;
+                            if (objPoint != null)
+                            {
+                                objPoint.pointValue = pointValue;
+                            }
                         }
                     }
                 }
@@ -549,6 +555,7 @@ namespace DrasaRia.MainMenu
                             {
                                 decimal deductSumAmt = 0;
                                 salesManBonusList = salesManBonusList.OrderByDescending(p => p.DeductAmt).ToList();
+                                decimal deductBaseAmt = salesManBonusList.Sum(p => p.DeductAmt);
                                 for (int i = 0; i < salesManBonusList.Count; i++)
                                 {
                                     if (salesManBonusList[i].DeductType != "N")
@@ -570,16 +577,15 @@ namespace DrasaRia.MainMenu
                                             }
                                             else
                                             {
-                                                if (salesManBonusList.Sum(p => Math.Abs(p.DeductAmt)) != decimal.Zero)
+                                                if (deductBaseAmt != decimal.Zero)
                                                 {
                                                     // Each earlier line gets its share of
                                                     // returnDeductValue in proportion to its current
                                                     // DeductAmt, rounded to 2 places. The sum is
-                                                    // recomputed on every pass, after earlier lines have
-                                                    // already been rewritten, so the shares are taken
-                                                    // against a changing base.
+                                                    // taken once before any line is rewritten, so
+                                                    // every share is taken against the same base.
                                                     salesManBonusList[i].DeductAmt = -DataParse.GetDecimal(salesManBonusList[i].DeductAmt /
-                                                    salesManBonusList.Sum(p => p.DeductAmt) * 100 * returnDeductValue / 100, 2);
+                                                    deductBaseAmt * 100 * returnDeductValue / 100, 2);
                                                 }
                                                 else
                                                 {
