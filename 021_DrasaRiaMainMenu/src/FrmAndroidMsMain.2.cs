@@ -93,6 +93,7 @@ namespace DrasaRia.MainMenu
 
                                     param.LstAdditionGroup = confirm1.ReturnLstAdditionGroup;
                                     param.LstAddition = confirm1.ReturnLstAddition;
+                                    param.DynamicAttrList = confirm1.ReturnItemSelect.ReturnDynamicAttrList;
                                     // AlreadyOpen marks that options were already picked in the
                                     // dialog.
                                     param.AlreadyOpen = true;
@@ -539,11 +540,11 @@ namespace DrasaRia.MainMenu
         /// </summary>
         public void ReturnBindTTLSales(UCAndroidSalesRowList ucAndroidSalesRowList)
         {
+            this.ucAndroidSalesRowList1 = ucAndroidSalesRowList;
             if (DrasaRia.BaseForm.SalesMode)
             {
                 if (this.SalesStatus == SalesStatusEnum.SalesNormal)
                 {
-                    this.ucAndroidSalesRowList1 = ucAndroidSalesRowList;
                     //销售模式
                     if (ucAndroidSalesRowList1.TTLSalesQty > 0)
                     {
