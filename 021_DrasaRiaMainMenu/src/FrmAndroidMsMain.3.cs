@@ -490,11 +490,14 @@ namespace DrasaRia.MainMenu
                                 discountAmt = objDetail.DiscountByOne,
                                 limitDateRange = promh.limitDateRange,
                                 limitCustQty = objpromitem.limitCustQty,
-                                custId = objCust.id,
-                                custCode = objCust.custCode,
-                                custName = objCust.custName,
                                 lineNo = objDetail.SalesPromList.Count + 1
                             };
+                            if (objCust != null)
+                            {
+                                model.custId = objCust.id;
+                                model.custCode = objCust.custCode;
+                                model.custName = objCust.custName;
+                            }
                             objDetail.SalesPromList.Add(model);
                         }
                         if (string.Compare(promh.PromType, "C", true) == 0)
@@ -541,11 +544,14 @@ namespace DrasaRia.MainMenu
                                             discountAmt = objDetail.DiscountByOne,
                                             limitDateRange = promh.limitDateRange,
                                             limitCustQty = objpromitem.limitCustQty,
-                                            custId = objCust.id,
-                                            custCode = objCust.custCode,
-                                            custName = objCust.custName,
                                             lineNo = objDetail.SalesPromList.Count + 1
                                         };
+                                        if (objCust != null)
+                                        {
+                                            model.custId = objCust.id;
+                                            model.custCode = objCust.custCode;
+                                            model.custName = objCust.custName;
+                                        }
                                         objDetail.SalesPromList.Add(model);
 
                                     }
