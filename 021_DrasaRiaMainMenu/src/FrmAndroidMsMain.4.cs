@@ -596,13 +596,13 @@ namespace DrasaRia.MainMenu
                             {
                                 if (BaseForm.SalesMode)
                                 {
-                                    // A merge always adds one unit, or takes one away in return
-                                    // mode, whatever quantity is on the incoming line.
-                                    obj.SalesQty += 1;
+                                    // A merge adds the quantity on the incoming line, or takes it
+                                    // away in return mode.
+                                    obj.SalesQty += Math.Abs(objDetail.SalesQty);
                                 }
                                 else
                                 {
-                                    obj.SalesQty += -1;
+                                    obj.SalesQty += -Math.Abs(objDetail.SalesQty);
                                 }
                                 ucAndroidSalesRowList1.RefreashAllData();
                                 // The return here skips BindTTLSales. The refresh call just above
