@@ -398,10 +398,9 @@ namespace DrasaRia.MainMenu
                                 {
                                     continue;
                                 }
-                                // This uses Contains on the strings, not equality. A code that is
-                                // a substring of a code already charged is also treated as already
-                                // charged.
-                                var exit = reitems.Where(p => p.Contains(detail.ItemCode)).ToList();
+                                // This compares whole codes, so only a code already charged is
+                                // treated as already charged.
+                                var exit = reitems.Where(p => p == detail.ItemCode).ToList();
                                 if (exit == null || exit.Count <= 0)
                                 {
                                     //获取数量

@@ -2018,7 +2018,7 @@ namespace DrasaRia.MainMenu
                                 continue;
                             }
                             //循环相同购物车中商品编码只执行一次
-                            var reuslt = items.Where(p => p.Contains(detail.ItemCode)).ToList();
+                            var reuslt = items.Where(p => p == detail.ItemCode).ToList();
                             if (reuslt != null && reuslt.Count > 0)
                                 continue;
 

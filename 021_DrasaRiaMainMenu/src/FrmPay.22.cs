@@ -334,7 +334,7 @@ namespace DrasaRia.MainMenu
 								// Item codes already charged are kept in list7, so the fee lands
 								// on only the first line of each code and the other lines of that
 								// code keep their DBAmt.
-								List<string> list8 = list7.Where((string p) => p.Contains(detail.ItemCode)).ToList<string>();
+								List<string> list8 = list7.Where((string p) => p == detail.ItemCode).ToList<string>();
 								if (list8 == null || list8.Count <= 0)
 								{
 									// The quantity is summed over every line with this item code,

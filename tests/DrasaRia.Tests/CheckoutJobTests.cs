@@ -165,6 +165,29 @@ namespace DrasaRia.Tests
             Assert.Equal(0m, saved.lstSalesDetail.Single(p => p.ItemCode == lines[1].ItemCode).SalesAmt);
         }
 
+        // 外带 on the pay screen with a packing fee per item (BaseDBOnOff 2, ShopDBItem): item 12 is charged its fee although
+        // item 123, whose code holds its code, was charged first.
+        [Fact]
+        public void PackingFeeIsChargedForAnItemWhoseCodeIsPartOfAnotherOne()
+        {
+            BaseForm.SalesMode = true;
+            var cfg = SysConfig.GetInstance();
+            var lines = new List<SalesDetailMaster> { Scan(5m), Scan(3m) };
+            lines[0].ItemCode = "123";
+            lines[1].ItemCode = "12";
+            string onOff = cfg.BaseDBOnOff;
+            var spuItems = cfg.G_SpulstItems;
+            cfg.BaseDBOnOff = "2";
+            cfg.G_SpulstItems = lines.Select(p => new ItemMaster { ItemCode = p.ItemCode, packingFree = "{qty:1,type:fix,amt:2}" }).ToList();
+            try
+            {
+                using (var pay = new FrmPay(null, new SalesHGridMaster { SalesItemList = lines }, null, null))
+                    typeof(FrmPay).GetMethod("ShopDBItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pay, null);
+                Assert.Equal(2m, lines[1].DBAmt);
+            }
+            finally { cfg.BaseDBOnOff = onOff; cfg.G_SpulstItems = spuItems; }
+        }
+
         // A paid sale of an item on the sold-out list (估清, remaining 5) writes its ledger row (FrmPay's save → AddGuQingLedger)
         // and lowers the remaining quantity the next basket is checked against to 4.
         [Fact]
