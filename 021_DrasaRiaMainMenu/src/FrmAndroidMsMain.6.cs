@@ -147,7 +147,7 @@ namespace DrasaRia.MainMenu
                     
                 }
             }
-            else if (this.ucAndroidSalesRowList1.SalesItemList.Count == 0 && this.ucAndroidSalesRowList1.Controls.Count == 0)
+            else if ((this.ucAndroidSalesRowList1.SalesItemList == null || this.ucAndroidSalesRowList1.SalesItemList.Count == 0) && this.ucAndroidSalesRowList1.Controls.Count == 0)
 	            {
                 SysConfig.GetInstance().CurCustMaster = null;
                     this.palSalesList.Visible = false;
