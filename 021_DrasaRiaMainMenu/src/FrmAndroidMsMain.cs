@@ -396,7 +396,7 @@ namespace DrasaRia.MainMenu
                             }
                             else
                             {
-                                if (UCCatMsItem.BackgroundImage == null)
+                                if (UCCatMsItem.BackgroundImage == null || UCCatMsItem.ForeColor == Color.Transparent)
                                 {
                                     Image ModelImage = ResourceMain.main_product1;
                                     UCCatMsItem.BackgroundImageLayout = ImageLayout.Stretch;
