@@ -540,13 +540,13 @@ namespace DrasaRia.MainMenu
 		private void pnlSweepCodePay_Click(object sender, EventArgs e)
 		{
 			string orderFile = string.Empty;
+			strPayTypeCode = string.Empty;
 			// When nothing is left to pay, the click does nothing.
 			if (payValue <= 0)
 			{
 				return;
 			}
-			// With MPayCode null or "ZW", no dialog is shown. Pay then runs only if strPayTypeCode
-			// already holds a code.
+			// With MPayCode null or "ZW", no dialog is shown and Pay does not run.
 			if (SysConfig.GetInstance().SysINIData.MPayCode != null && !"ZW".Equals(SysConfig.GetInstance().SysINIData.MPayCode))
 			{
 				if ("1" != DrasaRia.SysConfig.GetInstance().SysINIData.IsOpenUpScreenMain)
@@ -952,7 +952,8 @@ namespace DrasaRia.MainMenu
 				&& SelectedCustomer.couponList != null
 				&& SelectedCustomer.couponList.Count > 0
 				&& CommonFormSet.GetInstance().lstCoupons != null
-				&& CommonFormSet.GetInstance().lstCoupons.Count > 0)
+				&& CommonFormSet.GetInstance().lstCoupons.Count > 0
+				&& !this.lstSalesPay.Exists((SalesPayMaster p) => p.PayCode == "YHJ"))
 			{
 				decimal couponAmt = CommonFormSet.GetInstance().lstCoupons.Sum((ListCoupons p) => p.CouponAmt);
 				if (couponAmt > 0)
@@ -1560,15 +1561,15 @@ namespace DrasaRia.MainMenu
 							DrasaRia.Common.DrasaRiaMessageBox.ShowMsg("网络不在线，请尽快检查网络环境！");
 							return false;
 						}
-						if (!ExecuteChargeAccount(salesPayMaster3))
-						{
-							this.lstSalesPay.RemoveAll((SalesPayMaster p) => p.PayCode.Equals(SysConfig.SZPayCode));
-							return false;
-						}
-						// The member's charge total after this sale, passed on to SaveSalesNo. It
-						// stays 0 when there is no charge-account line.
-						AllowChargeAccountAmt = SelectedCustomer.ttlChargeAccount + salesPayMaster3.PayAmt;
 					}
+					if (!ExecuteChargeAccount(salesPayMaster3))
+					{
+						this.lstSalesPay.RemoveAll((SalesPayMaster p) => p.PayCode.Equals(SysConfig.SZPayCode));
+						return false;
+					}
+					// The member's charge total after this sale, passed on to SaveSalesNo. It
+					// stays 0 when there is no charge-account line.
+					AllowChargeAccountAmt = SelectedCustomer.ttlChargeAccount + salesPayMaster3.PayAmt;
 				}
 				if (salesPayMaster2 != null)
 				{
@@ -2700,6 +2701,7 @@ namespace DrasaRia.MainMenu
 		{
 
 			string _orderFileName = string.Empty;
+			strPayTypeCode = string.Empty;
 			if (payValue <= 0)
 			{
 				DrasaRiaMessageBox.ShowMsg("订单总金额为0不允许支付", "付款");
