@@ -172,7 +172,7 @@ namespace DrasaRia.MainMenu
                 }
                 // A single FrmDataSwap instance is kept and shown modeless, so repeated
                 // double-clicks reuse the same window.
-                if (frmDataSwap == null)
+                if (frmDataSwap == null || frmDataSwap.IsDisposed)
                 {
                     frmDataSwap = new FrmDataSwap();
                 }
