@@ -315,7 +315,7 @@ namespace DrasaRia.MainMenu
                 count = rt.total;
             }
             #endregion
-            SetGridData(dt, count);
+            SetGridData(dt, dt == null ? 0 : count);
         }
 
         private delegate void DataBindGrid(DataTable dt, int count);
@@ -446,6 +446,10 @@ namespace DrasaRia.MainMenu
                 if (this.CashTypes == CashType.DigitalPayStore || this.CashTypes == CashType.交通码)
                 {
                     frm = new FrmAppointmentAdd("update");
+                }
+                if (frm == null)
+                {
+                    return;
                 }
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.FormBorderStyle = FormBorderStyle.None;
@@ -605,7 +609,7 @@ namespace DrasaRia.MainMenu
                                                 }
                                                 else
                                                 {
-                                                    frmMain.ScanSKUByBaseAdvance(models[0], false, 0M, num, rao.payAmt,rao.id, SelectCustomer);
+                                                    frmMain.ScanSKUByBaseAdvance(models[0], false, 0M, detail.itemQty < 1 ? detail.itemQty : num, rao.payAmt,rao.id, SelectCustomer);
                                                 }
                                             }
                                         }
@@ -642,7 +646,7 @@ namespace DrasaRia.MainMenu
                                                 }
                                                 else
                                                 {
-                                                    frmGridMain.ScanSKUByBaseAdvance(models[0], false, 0M, num, rao.payAmt, rao.id, SelectCustomer);
+                                                    frmGridMain.ScanSKUByBaseAdvance(models[0], false, 0M, detail.itemQty < 1 ? detail.itemQty : num, rao.payAmt, rao.id, SelectCustomer);
                                                 }
                                             }
                                         }
