@@ -487,16 +487,16 @@ namespace DrasaRia.MainMenu
             
             if (SysConfig.GetInstance().SysINIData.IsShowSearchKeyboard)
             {
-                // Keyboard mode shows a fixed 15 per page. The navigator is looked up at index 14,
-                // which is where ShowItemListKeyboard puts it when the grid has 5 columns (5 * 3 -
-                // 1 = 14 tiles, navigator after them).
-                nRightPageSize = 15;
+                // Keyboard mode shows the configured columns times 3 rows, minus the navigator
+                // cell. The navigator is looked up right after the tiles, which is where
+                // ShowItemListKeyboard puts it.
+                nRightPageSize = SysConfig.GetInstance().G_uiConfig.UIItemColumnCount * 3 - 1;
                 if (tabPanelRightContentKeyboard.Controls != null && tabPanelRightContentKeyboard.Controls.Count > 0)
                 {
                     int ccount = tabPanelRightContentKeyboard.Controls.Count;
-                    if (tabPanelRightContentKeyboard.Controls[nRightPageSize - 1] is UCNav)
+                    if (tabPanelRightContentKeyboard.Controls[nRightPageSize] is UCNav)
                     {
-                        UCNav uc = (UCNav)tabPanelRightContentKeyboard.Controls[nRightPageSize - 1];
+                        UCNav uc = (UCNav)tabPanelRightContentKeyboard.Controls[nRightPageSize];
                         if (uc != null)
                         {
                             // A single page or an empty result hides the navigator, so no paging
@@ -1038,9 +1038,9 @@ namespace DrasaRia.MainMenu
                     }
                     else
                     {
-                        // A tile that already has its background image is assumed to be wired
-                        // already, so the handler is only attached the first time.
-                        if (ucItem.BackgroundImage == null)
+                        // A tile that already has its background image and visible text is
+                        // assumed to be wired already; new or blanked tiles are set up again.
+                        if (ucItem.BackgroundImage == null || ucItem.ForeColor == Color.Transparent)
                         {
                             Image image = ResourceMain.main_product1;
                             ucItem.BackgroundImageLayout = ImageLayout.Stretch;
@@ -1144,9 +1144,9 @@ namespace DrasaRia.MainMenu
                     else
                     {
                         // In text mode the background colour is set to transparent on every bind.
-                        // The image and handler are only set for tiles that have no image yet.
+                        // The image and handler are only set for tiles that have no image yet or were blanked.
                         ucItem.BackColor = Color.Transparent;
-                        if (ucItem.BackgroundImage == null)
+                        if (ucItem.BackgroundImage == null || ucItem.ForeColor == Color.Transparent)
                         {
                             Image image = ResourceMain.main_product1;
                             ucItem.BackgroundImageLayout = ImageLayout.Stretch;
@@ -1264,9 +1264,9 @@ namespace DrasaRia.MainMenu
             int rowCount = SysConfig.GetInstance().G_uiConfig.UIItemRowCount;
             UcItemStyle newUCItemStyle = CommonFormSet.GetUcItemStyle();
             CommonFormSet.GetScreenSize(ref columnCount, ref rowCount, newUCItemStyle);
-            // The page size here is the full cell count with no cell kept back, unlike
-            // searchItemByCateOrCache, which subtracts one.
-            nRightPageSize = columnCount * rowCount;
+            // The page size keeps one cell back for the navigator, as
+            // searchItemByCateOrCache does.
+            nRightPageSize = columnCount * rowCount - 1;
 
             //重置为第一页
             nRightPageIndex = 1;
@@ -1383,7 +1383,7 @@ namespace DrasaRia.MainMenu
         /// <param name="e"></param>
         private void btnKeyBoard_Click(object sender, EventArgs e)
         {
-            // This toggles between keyboard mode (15 tiles, rows 4 and 5 shown) and the normal
+            // This toggles between keyboard mode (3 rows of tiles, rows 4 and 5 shown) and the normal
             // grid (row 3). The choice is written to the INI file, so the next open uses it.
             if (SysConfig.GetInstance().SysINIData.IsShowSearchKeyboard)
             {
@@ -1399,7 +1399,7 @@ namespace DrasaRia.MainMenu
                 int rowCount = SysConfig.GetInstance().G_uiConfig.UIItemRowCount;
                 UcItemStyle newUCItemStyle = CommonFormSet.GetUcItemStyle();
                 CommonFormSet.GetScreenSize(ref columnCount, ref rowCount, newUCItemStyle);
-                nRightPageSize = columnCount * rowCount;
+                nRightPageSize = columnCount * rowCount - 1;
 
                 //重置为第一页
                 nRightPageIndex = 1;
@@ -1426,9 +1426,9 @@ namespace DrasaRia.MainMenu
 
                 SysConfig.GetInstance().SysINIData.IsShowSearchKeyboard = strValue == "true" ? true : false;
                 UcItemStyle newUCItemStyle = CommonFormSet.GetUcItemStyle();
-                // The fixed 15 must match the keyboard grid's tile count for the navigator lookup
-                // at index 14.
-                nRightPageSize = 15;
+                // The page size must match the keyboard grid's tile count, the cell after them
+                // holding the navigator.
+                nRightPageSize = SysConfig.GetInstance().G_uiConfig.UIItemColumnCount * 3 - 1;
 
                 //重置为第一页
                 nRightPageIndex = 1;
@@ -1897,9 +1897,9 @@ namespace DrasaRia.MainMenu
                                 lstGuQing = lstCurrentGuQing;
                                 if(lstGuQing != null && lstGuQing.Count > 0)
                                 {
-                                    // The shared sold-out list used elsewhere is only updated when
-                                    // the server returns at least one entry. An empty result
-                                    // clears the grid but leaves the shared list as it was.
+                                    // The shared sold-out list used elsewhere is updated with the
+                                    // server result. An empty result clears the grid and the
+                                    // shared list alike.
                                     SysConfig.GetInstance().IsSalesGuQing = false;
                                     SysConfig.GetInstance().G_LstItemGuQing = lstGuQing;
 
@@ -1913,6 +1913,7 @@ namespace DrasaRia.MainMenu
                                 }
                                 else
                                 {
+                                    SysConfig.GetInstance().G_LstItemGuQing = lstGuQing;
                                     dgv.DataSource = null;
                                     dgv.Refresh();
                                 }

@@ -175,6 +175,46 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 估清's 全删 leaves the cloud with no sold-out lines: the empty list 估清 loads back (LoadGuQingList) replaces the
+        // one a sale is checked against, so a style sold out before (0 left) sells again.
+        [Fact]
+        public void AnEmptySoldOutListFromTheCloudLetsTheItemSellAgain()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cloud-" + System.Guid.NewGuid().ToString("N") + ".db");
+            var cloud = new DrasaRia.CloudServer.CloudServer(port, data);
+            cloud.Start();
+            var cfg = SysConfig.GetInstance();
+            try
+            {
+                DrasaRia.API.APICommonData.HttpRegURL = cloud.BaseUrl;
+                Assert.True(StoreBLL.GetInstance().RegYunStoreInfo("1", "S0001", "", "13800000001", "123456", "门店"));
+                DrasaRia.API.APICommonData.GetInstance().StoreSysCode = "S0001";
+                DrasaRia.API.APICommonData.GetInstance().userId = "13800000001";
+                DrasaRia.API.APICommonData.GetInstance().userPassword = "123456";
+                Assert.Equal("0", DrasaRia.API.HttpPostBLL.GetTokenByAutoLogin());
+                cfg.G_LstItemGuQing = new List<ItemGuQing> { new ItemGuQing { id = "msSpu1", reSalesQty = 0 } };
+                using (var form = new FrmAssessOutofStock())
+                    typeof(FrmAssessOutofStock).GetMethod("LoadGuQingList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                var line = new SalesDetailMaster { ItemCode = "90461", ItemName = "汉堡MS", SpuId = "msSpu1", SalesQty = 1 };
+                string msg = "";
+                Assert.True(CommonSales.CompareGuQingQty(new List<SalesDetailMaster> { line }, line, ref msg), msg);
+            }
+            finally
+            {
+                cloud.Stop();
+                cfg.G_LstItemGuQing = null;
+                DrasaRia.API.APICommonData.GetInstance().userId = null;
+                DrasaRia.API.APICommonData.GetInstance().loginToken = new DrasaRia.API.TokenMaster();
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User", null);
+                cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+                System.IO.File.Delete(data);
+            }
+        }
+
         // The upright customer display (FrmDeputyScreenV, 副屏 Vertical10) as the main screen's AddSecondScreenSalesItem
         // feeds it: 2 x 10.00 with 1.00 off each shows the amount due 18.00 it is handed and the 2.00 discount.
         [Fact]
