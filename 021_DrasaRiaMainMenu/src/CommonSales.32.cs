@@ -231,7 +231,7 @@ namespace DrasaRia.MainMenu
                         decimal sumAmt = lstSalesValid.Sum(p => p.ShopSalesAmt);
                         // The qualifying amount must reach the threshold. A threshold of zero or
                         // less never applies, which also prevents dividing by zero below.
-                        if (sumAmt >= objProm.FullAmount.GetValueOrDefault() && !(objProm.FullAmount <= 0))
+                        if (sumAmt >= objProm.FullAmount.GetValueOrDefault() && !(objProm.FullAmount.GetValueOrDefault() <= 0))
                         {
                             if (objProm.ReduceMultiple.GetValueOrDefault() == 1)
                             {

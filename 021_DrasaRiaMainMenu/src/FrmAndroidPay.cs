@@ -2284,7 +2284,7 @@ namespace DrasaRia.MainMenu
 					decimal ttlAmt = lstOrderSales.Sum((SalesDetailMaster p) => p.ShopSalesAmt);
 					// A promotion applies only when its scope total reaches FullAmount, and a
 					// FullAmount of zero or less is never applied.
-					if (ttlAmt >= objFull.FullAmount.GetValueOrDefault() && !(objFull.FullAmount <= decimal.Zero))
+					if (ttlAmt >= objFull.FullAmount.GetValueOrDefault() && !(objFull.FullAmount.GetValueOrDefault() <= decimal.Zero))
 					{
 
 						// With ReduceMultiple 1 the reduction is granted once. With 0 it repeats

@@ -145,7 +145,7 @@ namespace DrasaRia.MainMenu
 											decimal matchedTotal = decimal.Round(lstMatched.Sum((SalesDetailMaster p) => p.SalesQty * p.SalesPrice), 2);
 											// A threshold of zero or less never qualifies here,
 											// and neither does a total below the threshold.
-											if (matchedTotal >= objProm.FullAmount.GetValueOrDefault() && !(objProm.FullAmount <= 0.00m))
+											if (matchedTotal >= objProm.FullAmount.GetValueOrDefault() && !(objProm.FullAmount.GetValueOrDefault() <= 0.00m))
 											{
 												if (objProm.ReduceMultiple.GetValueOrDefault() == 1)
 												{
