@@ -3549,9 +3549,9 @@ namespace DrasaRia.MainMenu
                 {
                     frmVerify.StartPosition = FormStartPosition.CenterScreen;
                     frmVerify.ShowDialog();
-                    // Only an explicit No blocks the sale. Closing the dialog any other way
-                    // continues.
-                    if (frmVerify.DialogResult == DialogResult.No)
+                    // Only an OK result lets the sale go on. Closing the dialog any other way
+                    // blocks it.
+                    if (frmVerify.DialogResult != DialogResult.OK)
                     {
                         return false;
                     }

@@ -1728,14 +1728,14 @@ namespace DrasaRia.MainMenu
 
 		private bool VerifyIdentity()
 		{
-			// The password prompt appears only when the member has a password. Only a No result
-			// rejects the member; any other result is accepted.
+			// The password prompt appears only when the member has a password. Only an OK result
+			// accepts the member; any other result rejects it.
 			if (!string.IsNullOrEmpty(SelectedCustomer.password))
 			{
 				Form frmVerifyCust = new FrmVerifyCustomer(SelectedCustomer.password, SelectedCustomer.custName);
 				frmVerifyCust.StartPosition = FormStartPosition.CenterScreen;
 				frmVerifyCust.ShowDialog();
-				if (frmVerifyCust.DialogResult == System.Windows.Forms.DialogResult.No)
+				if (frmVerifyCust.DialogResult != System.Windows.Forms.DialogResult.OK)
 				{
 					return false;
 				}
@@ -2852,12 +2852,12 @@ namespace DrasaRia.MainMenu
 			}
 			else
 			{
-				// Only a No result from the dialog rejects the member.
+				// Any result but OK from the dialog rejects the member.
 				using (Form frmVerifyCust = new FrmVerifyCustomer(SelectedCustomer.password, SelectedCustomer.custName, SelectedCustomer))
 				{
 					frmVerifyCust.StartPosition = FormStartPosition.CenterScreen;
 					frmVerifyCust.ShowDialog();
-					if (frmVerifyCust.DialogResult == System.Windows.Forms.DialogResult.No)
+					if (frmVerifyCust.DialogResult != System.Windows.Forms.DialogResult.OK)
 					{
 						return false;
 					}

@@ -237,9 +237,9 @@ namespace DrasaRia.MainMenu
                 {
                     custForm.StartPosition = FormStartPosition.CenterScreen;
                     custForm.ShowDialog();
-                    // Only an explicit No from the dialog fails verification. Any other result is
-                    // treated as passed.
-                    if (custForm.DialogResult == DialogResult.No)
+                    // Only an OK or Yes from the dialog passes verification. Any other result,
+                    // including closing or cancelling the dialog, fails it.
+                    if (custForm.DialogResult != DialogResult.OK && custForm.DialogResult != DialogResult.Yes)
                     {
                         return false;
                     }

@@ -298,13 +298,13 @@ namespace DrasaRia.MainMenu
             }
             else
             {
-                // Only an explicit No result blocks the sale. Closing the dialog any other way
-                // still returns true.
+                // Only an OK result lets the sale go on. Closing the dialog any other way
+                // returns false.
                 using (FrmVerifyCustomer fvc = new FrmVerifyCustomer(SelectedCustomer.password, SelectedCustomer.custName, SelectedCustomer))
                 {
                     fvc.StartPosition = FormStartPosition.CenterScreen;
                     fvc.ShowDialog();
-                    if (fvc.DialogResult == DialogResult.No)
+                    if (fvc.DialogResult != DialogResult.OK)
                         return false;
                 }
             }

@@ -432,7 +432,7 @@ namespace DrasaRia.CustManageUI
                 custVerify.StartPosition = FormStartPosition.CenterScreen;
                 custVerify.ShowDialog();
 
-                if (custVerify.DialogResult == DialogResult.No)
+                if (custVerify.DialogResult != DialogResult.OK)
                 {
                     return;
                 }

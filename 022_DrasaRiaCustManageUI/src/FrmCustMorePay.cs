@@ -640,7 +640,7 @@ namespace DrasaRia.CustManageUI
                 FrmVerifyCustomer frm = new FrmVerifyCustomer(TranCust.password, TranCust.custName, TranCust);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
-                if (frm.DialogResult == DialogResult.No)
+                if (frm.DialogResult != DialogResult.OK)
                 {
                     return;
                 }
@@ -791,7 +791,7 @@ namespace DrasaRia.CustManageUI
                 FrmVerifyCustomer frm = new FrmVerifyCustomer(PayCust.password, PayCust.custName, PayCust);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
-                if (frm.DialogResult == DialogResult.No)
+                if (frm.DialogResult != DialogResult.OK)
                 {
                     return;
                 }

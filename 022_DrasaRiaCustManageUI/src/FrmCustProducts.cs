@@ -1079,7 +1079,7 @@ namespace DrasaRia.CustManageUI
                 Form f = new FrmVerifyCustomer(CustMaster.password, CustMaster.custName, CustMaster);
                 f.StartPosition = FormStartPosition.CenterScreen;
                 f.ShowDialog();
-                if (f.DialogResult == System.Windows.Forms.DialogResult.No)
+                if (f.DialogResult != System.Windows.Forms.DialogResult.OK)
                 {
                     return false;
                 }

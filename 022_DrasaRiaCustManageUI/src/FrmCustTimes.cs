@@ -507,9 +507,8 @@ namespace DrasaRia.CustManageUI
                     FrmVerifyCustomer tFVCustomer = new FrmVerifyCustomer(curCustMaster.password, curCustMaster.custName, curCustMaster);
                     tFVCustomer.StartPosition = FormStartPosition.CenterScreen;
                     tFVCustomer.ShowDialog();
-                    // Only an explicit No from the verification dialog cancels; any other result
-                    // continues.
-                    if (tFVCustomer.DialogResult == DialogResult.No)
+                    // Only OK from the verification dialog continues; any other result cancels.
+                    if (tFVCustomer.DialogResult != DialogResult.OK)
                     {
                         return;
                     }
@@ -933,7 +932,7 @@ namespace DrasaRia.CustManageUI
                 FrmVerifyCustomer tFVCustomer = new FrmVerifyCustomer(curCustMaster.password, curCustMaster.custName, curCustMaster);
                 tFVCustomer.StartPosition = FormStartPosition.CenterScreen;
                 tFVCustomer.ShowDialog();
-                if (tFVCustomer.DialogResult == DialogResult.No)
+                if (tFVCustomer.DialogResult != DialogResult.OK)
                 {
                     return;
                 }
@@ -1291,7 +1290,7 @@ namespace DrasaRia.CustManageUI
                 FrmVerifyCustomer tFVCustomer = new FrmVerifyCustomer(curCustMaster.password, curCustMaster.custName, curCustMaster);
                 tFVCustomer.StartPosition = FormStartPosition.CenterScreen;
                 tFVCustomer.ShowDialog();
-                if (tFVCustomer.DialogResult == DialogResult.No)
+                if (tFVCustomer.DialogResult != DialogResult.OK)
                 {
                     return;
                 }

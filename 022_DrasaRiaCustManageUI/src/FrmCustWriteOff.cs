@@ -84,7 +84,7 @@ namespace DrasaRia.CustManageUI
                 FrmVerifyCustomer verify = new FrmVerifyCustomer(SelectCustomer.password, SelectCustomer.custName, SelectCustomer);
                 verify.StartPosition = FormStartPosition.CenterScreen;
                 verify.ShowDialog();
-                if (verify.DialogResult == DialogResult.No)
+                if (verify.DialogResult != DialogResult.OK)
                 {
                     return;
                 }

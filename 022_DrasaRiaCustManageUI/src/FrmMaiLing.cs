@@ -324,7 +324,7 @@ namespace DrasaRia.CustManageUI
                     Form menu = new FrmVerifyCustomer(SelectCustomer.password, SelectCustomer.custName, null);
                     menu.StartPosition = FormStartPosition.CenterScreen;
                     menu.ShowDialog();
-                    if (menu.DialogResult == DialogResult.No)
+                    if (menu.DialogResult != DialogResult.OK)
                     {
                         return;
                     }

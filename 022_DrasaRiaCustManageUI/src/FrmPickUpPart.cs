@@ -433,14 +433,14 @@ namespace DrasaRia.CustManageUI
                 }
 
                 // The member password is asked for only when the deposit-free setting is off and
-                // the member has a password set. Only a No result aborts, so closing the dialog
-                // any other way continues.
+                // the member has a password set. Only an OK result continues, so closing the dialog
+                // any other way aborts.
                 if (!SysConfig.GetInstance().G_BaseParamConfig.BaseCustDepositBfree && !string.IsNullOrEmpty(SelectCustomer.password))
                 {
                     Form frmvList = new FrmVerifyCustomer(password: SelectCustomer.password, custname: SelectCustomer.custName);
                     frmvList.StartPosition = FormStartPosition.CenterScreen;
                     frmvList.ShowDialog();
-                    if (frmvList.DialogResult == DialogResult.No)
+                    if (frmvList.DialogResult != DialogResult.OK)
                     {
                         return;
                     }
@@ -577,7 +577,7 @@ namespace DrasaRia.CustManageUI
                         Form frmvList = new FrmVerifyCustomer(password: SelectCustomer.password, custname: SelectCustomer.custName);
                         frmvList.StartPosition = FormStartPosition.CenterScreen;
                         frmvList.ShowDialog();
-                        if (frmvList.DialogResult == DialogResult.No)
+                        if (frmvList.DialogResult != DialogResult.OK)
                         {
                             return;
                         }

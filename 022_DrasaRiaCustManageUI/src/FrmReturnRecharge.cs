@@ -292,7 +292,7 @@ namespace DrasaRia.CustManageUI
                     FrmVerifyCustomer frmVerify = new FrmVerifyCustomer(this.curCustMaster.password, this.curCustMaster.custName, this.curCustMaster);
                     frmVerify.StartPosition = FormStartPosition.CenterScreen;
                     frmVerify.ShowDialog();
-                    if (frmVerify.DialogResult == DialogResult.No)
+                    if (frmVerify.DialogResult != DialogResult.OK)
                         return;
                 }
                 else

@@ -666,7 +666,7 @@ namespace DrasaRia.CustManageUI
 						FrmVerifyCustomer frmVerifyCustomer = new FrmVerifyCustomer(CurrCust.password, CurrCust.custName, null);
 						frmVerifyCustomer.StartPosition = FormStartPosition.CenterScreen;
 						frmVerifyCustomer.ShowDialog();
-						if (frmVerifyCustomer.DialogResult == DialogResult.No)
+						if (frmVerifyCustomer.DialogResult != DialogResult.OK)
 						{
 							return;
 						}
