@@ -512,6 +512,7 @@ namespace DrasaRia.MainMenu
                                             // GoCheck_Click sets it back to 0.
                                             PayCount = 1;   //防止扫码在支付过程中支付二次
                                             GoCheck_Click(null, null);
+                                            PayCount = 0;
                                         }                                                                          
                                     }
                                 }
@@ -1078,6 +1079,9 @@ namespace DrasaRia.MainMenu
                                     }
                                 }
                             }
+                            this.ucAutoNewItemList1.AddSalesItem(objDetail, AddValue);
+                            CurrentUCAndroidSalesRow = this.ucAutoNewItemList1.CurrentUCSales;
+                            return;
                         }
                         else
                         {
@@ -1138,7 +1142,7 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                 }
-                else if (SysConfig.GetInstance().SysINIData.MergeSales == MergeType.ContinuousMerge)
+                else if (SysConfig.GetInstance().SysINIData.MergeSales == MergeType.连续商品合并1)
                 {
                     if (objDetail.ElecBar)  //称重码不合并商品
                     {
@@ -1167,6 +1171,8 @@ namespace DrasaRia.MainMenu
                             }
                         }
                     }
+                    this.ucAutoNewItemList1.AddSalesItem(objDetail, AddValue);
+                    CurrentUCAndroidSalesRow = this.ucAutoNewItemList1.CurrentUCSales;
                 }
             }
             else
@@ -1430,6 +1436,18 @@ namespace DrasaRia.MainMenu
 
             //先清空
 
+            foreach (Image oldImg in imgLists)
+            {
+                if (oldImg == this.pnlFill.BackgroundImage)
+                {
+                    this.pnlFill.BackgroundImage = null;
+                }
+                if (oldImg == this.ptnImage.BackgroundImage)
+                {
+                    this.ptnImage.BackgroundImage = null;
+                }
+                oldImg.Dispose();
+            }
             imgLists.Clear();
             // The list is cleared first, so repeated calls replace it. Only .jpg, .jpeg, .png and
             // .bmp files are loaded, case-insensitive. Image.FromFile keeps each file open until
@@ -1856,7 +1874,7 @@ namespace DrasaRia.MainMenu
             }
             catch (Exception ex)
             {
-               TLog.Log.SaveLogByAPI($"云打印推送商品信息失败：{ex.ToString()},订单号：{commonMaster.objSalesH.SalesNo}");
+               TLog.Log.SaveLogByAPI($"云打印推送商品信息失败：{ex.ToString()},订单号：{commonMaster?.objSalesH?.SalesNo}");
             }
         }
         #endregion
@@ -2415,6 +2433,7 @@ namespace DrasaRia.MainMenu
                             PayCode = ItemCode;  //支付码
                             PayCount = 1;   //防止扫码在支付过程中支付二次
                             GoCheck_Click(null, null);
+                            PayCount = 0;
                         }
                     }
                 }

@@ -3,6 +3,7 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Reflection;
 using DrasaRia.Common;
+using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
@@ -102,6 +103,39 @@ namespace DrasaRia.Tests
             {
                 SysConfig.ElecBarRule = rule;
                 SysConfig.ElecPrefixItem = prefix;
+            }
+        }
+
+        // FrmAutoMainOne (the one-screen self-service) with 连续合并 (MergeItem "1"): a second item, unlike the row
+        // shown last, is added as a line of its own.
+        [Fact]
+        public void OneScreenSelfServiceAddsADifferentItemInContinuousMerge()
+        {
+            var cfg = SysConfig.GetInstance();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.G_SalesStatusEnum = SalesStatusEnum.NormalSales;
+            if (cfg.G_StoreConfig == null) cfg.G_StoreConfig = StoreConfigBLL.GetInstance().GetModelById(cfg.G_StoreInfo.Id) ?? new StoreConfigMaster();
+            Insert("INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, RetailPrice, PurchasePrice, Status, MeasureFlag, ItemType, IsStock, IsDelete, IsSys) VALUES ('msOne1', @p0, 'MSONE1', '矿泉水', 2, 1, '0', 'P', '0', 0, 0, 0), ('msOne2', @p0, 'MSONE2', '面包', 5, 3, '0', 'P', '0', 0, 0, 0)", cfg.G_StoreInfo.Id);
+            string merge = cfg.SysINIData.MergeItem;
+            cfg.SysINIData.MergeItem = "1";
+            try
+            {
+                using (var form = new FrmAutoMainOne())
+                {
+                    typeof(FrmAutoMainOne).GetMethod("FrmAutoMainOne_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
+                    var scan = typeof(FrmAutoMainOne).GetMethod("ScanSKU", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(ItemMaster) }, null);
+                    scan.Invoke(form, new object[] { ItemBLL.getInstance().GetModelByItem("MSONE1") });
+                    scan.Invoke(form, new object[] { ItemBLL.getInstance().GetModelByItem("MSONE2") });
+
+                    var list = (UCAutoNewItemList)typeof(FrmAutoMainOne).GetField("ucAutoNewItemList1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Assert.Equal(new[] { "MSONE1", "MSONE2" }, list.SalesItemList.Select(p => p.ItemCode));
+                }
+            }
+            finally
+            {
+                cfg.SysINIData.MergeItem = merge;
             }
         }
 
