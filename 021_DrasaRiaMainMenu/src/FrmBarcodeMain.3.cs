@@ -31,7 +31,7 @@ namespace DrasaRia.MainMenu
                 if (SysConfig.GetInstance().G_uiConfig.UIShowCateInTwoRows)
                 {
                     // In two-row mode a page spans nCatPageSize * 2 line numbers, e.g.
-                    // nCatPageSize 8 and page 2 select LineNo 17 to 32, but at most nCatPageSize
+                    // nCatPageSize 8 and page 2 select LineNo 17 to 32, and up to nCatPageSize * 2
                     // labels are added below. LineNo must run from 1 without gaps for the pages to
                     // line up.
                     listCate = LstCategory.FindAll(p => p.LineNo >= (nPageIndex - 1) * (nCatPageSize * 2) + 1 && p.LineNo <= nPageIndex * (nCatPageSize * 2));
@@ -42,13 +42,13 @@ namespace DrasaRia.MainMenu
                         nCatPageIndex--;
                         return;
                     }
-                    if (listCate.Count < nCatPageSize)
+                    if (listCate.Count < nCatPageSize * 2)
                     {
                         m = listCate.Count;
                     }
                     else
                     {
-                        m = nCatPageSize;
+                        m = nCatPageSize * 2;
                     }
                 }
                 else
@@ -246,18 +246,17 @@ namespace DrasaRia.MainMenu
                     else if (ucBarcodekeyboard1 != null)//筛选条件中
                     {
                         // A category is selected and the search box has text: the text narrows the
-                        // current RightItemList rather than the category, so the result depends on
-                        // what the previous search left in it.
+                        // items of the selected category.
                         string keyword = ucBarcodekeyboard1.txtSearch.Text;
                         if (!string.IsNullOrEmpty(keyword))
                         {
                             if (IsPluSearch)
                             {
-                                RightItemList = RightItemList.Where(p => p.ElecPLUName == keyword).ToList();
+                                RightItemList = SysConfig.GetInstance().lstBarcodeItem.Where(p => p.CateCode.StartsWith(strKeyword)).Where(p => p.ElecPLUName == keyword).ToList();
                             }
                             else
                             {
-                                RightItemList = RightItemList.Where(p => p.PYCode.Contains(keyword.ToUpper()) || p.ItemCode.Contains(keyword)).ToList();
+                                RightItemList = SysConfig.GetInstance().lstBarcodeItem.Where(p => p.CateCode.StartsWith(strKeyword)).Where(p => p.PYCode.Contains(keyword.ToUpper()) || p.ItemCode.Contains(keyword)).ToList();
                             }
                             Log.SaveLogByBusiness("获取数据条数2:" + RightItemList.Count);
                         }
