@@ -137,6 +137,7 @@ namespace DrasaRia.MainMenu
                         {
                             if (IsLsUpdatePrice)
                             {
+                                fz_masterObj = null;
                                 selectedItemControl.BackColor = ColorTranslator.FromHtml("#FFC402");
                                 selectedItemControl.ForeColor = Color.Black;
                                 FrmNumber frmNumber = new FrmNumber("请输入临时价", selectedItem.RetailPrice.ToString(), 2);
@@ -193,11 +194,14 @@ namespace DrasaRia.MainMenu
                             }
                             // Clears the copy count on the fresh clone, so the label prints once
                             // unless the count dialog in doPrintWeight sets a number.
-                            fz_masterObj.printNum = string.Empty;
+                            if (fz_masterObj != null)
+                            {
+                                fz_masterObj.printNum = string.Empty;
+                            }
 
                             // When AiWeightSelectedNoPrint is "1", selecting a tile only
                             // highlights it and never prints.
-                            if (SysConfig.GetInstance().SysINIData.AiWeightSelectedNoPrint != "1")//不需要开启选中不打印的模式，直接打印
+                            if (fz_masterObj != null && SysConfig.GetInstance().SysINIData.AiWeightSelectedNoPrint != "1")//不需要开启选中不打印的模式，直接打印
                             {
                                 selectedItemControl.BackColor = ColorTranslator.FromHtml("#FFC402");
                                 selectedItemControl.ForeColor = Color.Black;
@@ -517,6 +521,8 @@ namespace DrasaRia.MainMenu
         {
             try
             {
+                // Taken once so that a later selection does not change the item being printed.
+                ItemMaster fz_masterObj = this.fz_masterObj;
                 CommonAI.GetInstance().FirstAiPrintDataLog("AI加入购物车打印预包装开始！");
                 if (fz_masterObj == null)
                 {
@@ -551,7 +557,7 @@ namespace DrasaRia.MainMenu
                 string qty = lblWeight.Text;
                 decimal weight = 0.00M;
                 // Keeps the retail price from before the count dialog, which may replace it. It is
-                // written back to _masterObj once printing is done.
+                // written back to the printed item once printing is done.
                 decimal rateAmt = fz_masterObj.RetailPrice;//保存下原来的零售价
                 if (fz_masterObj.FlagType == MeasureFlagType.counting)
                 {//计点商品
@@ -705,9 +711,9 @@ namespace DrasaRia.MainMenu
                     }
                     // Puts back the price saved before the count dialog. Only the counting path
                     // and the OpenWeightSetCountItem path can change it.
-                    if (_masterObj.FlagType == MeasureFlagType.counting || SysConfig.GetInstance().SysINIData.OpenWeightSetCountItem == "1")
+                    if (fz_masterObj.FlagType == MeasureFlagType.counting || SysConfig.GetInstance().SysINIData.OpenWeightSetCountItem == "1")
                     {
-                        _masterObj.RetailPrice = rateAmt;
+                        fz_masterObj.RetailPrice = rateAmt;
                     }
 
                     // A temporary price covers one label only. The flag and button colour are
