@@ -82,11 +82,11 @@ namespace DrasaRia.MainMenu
 					if (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1")
 					{
 						string text11;
-						// A "/" in the item name would act as a path separator, so it is removed
-						// from the file name.
-						if (!string.IsNullOrEmpty(itemName) && itemName.Contains("/"))
+						// Characters not allowed in file names, including "/", are removed from
+						// the file name.
+						if (!string.IsNullOrEmpty(itemName) && itemName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
 						{
-							text11 = itemName.Replace("/", "");
+							text11 = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
 						}
 						else
 						{
@@ -125,9 +125,9 @@ namespace DrasaRia.MainMenu
 				if (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1")
 				{
 					string text;
-					if (!string.IsNullOrEmpty(itemName) && itemName.Contains("/"))
+					if (!string.IsNullOrEmpty(itemName) && itemName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
 					{
-						text = itemName.Replace("/", "");
+						text = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
 					}
 					else
 					{

@@ -225,7 +225,7 @@ namespace DrasaRia.MainMenu
                 TLog.Log.SaveLogByAi(log);
                 if (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1")
                 {
-                    string fileName = (itemName ?? string.Empty).Replace("/", "") + "-" + itemCode + "-" + aiFileName;
+                    string fileName = string.Concat((itemName ?? string.Empty).Split(Path.GetInvalidFileNameChars())) + "-" + itemCode + "-" + aiFileName;
                     File.WriteAllBytes(aiImgUploadPath + fileName, imgBytes);
                 }
                 ClearBitMap();

@@ -303,11 +303,11 @@ namespace DrasaRia.MainMenu
                         if (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1")
                         {
                             string txtItemName = string.Empty;
-                            // A slash in the item name would be taken as a directory separator in
-                            // the file path, so it is removed before building the file name.
-                            if(!string.IsNullOrEmpty(itemName) && itemName.Contains("/"))
+                            // Characters not allowed in file names, including a slash, are removed
+                            // from the item name before building the file name.
+                            if(!string.IsNullOrEmpty(itemName) && itemName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                             {
-                                txtItemName = itemName.Replace("/", "");
+                                txtItemName = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
                             }
                             else
                             {
@@ -348,9 +348,9 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1")
                     {
                         string txtItemName = string.Empty;
-                        if (!string.IsNullOrEmpty(itemName) && itemName.Contains("/"))
+                        if (!string.IsNullOrEmpty(itemName) && itemName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                         {
-                            txtItemName = itemName.Replace("/", "");
+                            txtItemName = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
                         }
                         else
                         {
@@ -536,9 +536,9 @@ namespace DrasaRia.MainMenu
                         if (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1")
                         {
                             string txtItemName = string.Empty;
-                            if (!string.IsNullOrEmpty(itemName) && itemName.Contains("/"))
+                            if (!string.IsNullOrEmpty(itemName) && itemName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                             {
-                                txtItemName = itemName.Replace("/", "");
+                                txtItemName = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
                             }
                             else
                             {
@@ -561,9 +561,9 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1")
                     {
                         string txtItemName = string.Empty;
-                        if(!string.IsNullOrEmpty(itemName) && itemName.Contains("/"))
+                        if(!string.IsNullOrEmpty(itemName) && itemName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                         {
-                            txtItemName = itemName.Replace("/", "");
+                            txtItemName = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
                         }
                         else
                         {
@@ -602,9 +602,9 @@ namespace DrasaRia.MainMenu
                         if (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1")
                         {
                             string txtItemName = string.Empty;
-                            if(!string.IsNullOrEmpty(itemName) && itemName.Contains("/"))
+                            if(!string.IsNullOrEmpty(itemName) && itemName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                             {
-                                txtItemName = itemName.Replace("/", "");
+                                txtItemName = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
                             }
                             else
                             {
@@ -627,9 +627,9 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1")
                     {
                         string txtItemName = string.Empty;
-                        if(!string.IsNullOrEmpty(itemName) && itemName.Contains("/"))
+                        if(!string.IsNullOrEmpty(itemName) && itemName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                         {
-                            txtItemName = itemName.Replace("/", "");
+                            txtItemName = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
                         }
                         else
                         {
