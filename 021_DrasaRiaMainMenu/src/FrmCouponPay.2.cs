@@ -128,9 +128,9 @@ namespace DrasaRia.MainMenu
                 ItemMaster modelCache = cacheItems.FirstOrDefault(p => p.ItemCode == strItemCode);
                 if (modelCache != null && !string.IsNullOrWhiteSpace(modelCache.ItemCode))
                 {
-                    // This is the cached instance itself, so the IsShow and SalesQty set by the
-                    // caller change the entry held in the cache.
-                    item = modelCache;
+                    // A JSON round trip gives a separate copy, so the IsShow and SalesQty set by the
+                    // caller do not change the entry held in the cache.
+                    item = Newtonsoft.Json.JsonConvert.DeserializeObject<ItemMaster>(Newtonsoft.Json.JsonConvert.SerializeObject(modelCache));
                 }
                 else
                 {
