@@ -291,9 +291,9 @@ namespace DrasaRia.MainMenu
                                         else
                                         {
                                             DrasaRiaMessageBox.ShowMsg(string.Format("未获取到兑换商品信息[{0}]", ci.itemCode), "优惠券");
-                                            // The loop stops at the first item that cannot be
-                                            // found, and the items gathered so far are kept.
-                                            break;
+                                            // The coupon is refused at the first item that cannot
+                                            // be found.
+                                            return;
                                         }
                                     }
                                     // The selection dialog opens only when the last lookup left
@@ -419,7 +419,7 @@ namespace DrasaRia.MainMenu
                                             else
                                             {
                                                 DrasaRiaMessageBox.ShowMsg(string.Format("未获取到兑换商品信息[{0}]", ci.itemCode), "优惠券");
-                                                break;
+                                                return;
                                             }
                                         }
                                         if (string.IsNullOrWhiteSpace(strMessage))
@@ -565,15 +565,13 @@ namespace DrasaRia.MainMenu
             cud.createdBy = this.StaffCode;
             decimal totalDkAmount = 0;
             string strCoupons = string.Empty;
-            // Every coupon is added to lstSuccedTicket before the server call, so the coupons stay
-            // there even when the call fails.
+            // Coupons are added to lstSuccedTicket only after the server confirms the call.
             foreach (CouponMaster obj in lstInpTicket)
             {
                 totalDkAmount += DataParse.GetDecimal(obj.discount);
                 // Each code is put in front of the previous ones. For example, A then B gives
                 // "B,A,", and the Trim below makes it "B,A".
                 strCoupons = obj.couponCode + "," + strCoupons;
-                lstSuccedTicket.Add(obj);//核销成功的券 保存起来，方便以后优惠券退货
             }
             // The amount sent is the sum of the coupon discounts. For example, "10" and "5.5" give
             // 15.5. A discount that DataParse cannot read adds whatever GetDecimal returns.
@@ -609,6 +607,10 @@ namespace DrasaRia.MainMenu
             {
                 if (data.Data.code.Equals("0"))
                 {
+                    foreach (CouponMaster ticket in lstInpTicket)
+                    {
+                        lstSuccedTicket.Add(ticket);//核销成功的券 保存起来，方便以后优惠券退货
+                    }
                     strMsg = string.Empty;
                     return true;
                 }

@@ -240,6 +240,37 @@ namespace DrasaRia.Tests
             });
         }
 
+        // The same coupon refused by the cloud at 核券 (used elsewhere after the search) is not kept as redeemed: the
+        // button stays 核券, not 撤销, which a coupon has not.
+        [Fact]
+        public void CloudStoreRefusedCouponIsNotKeptAsRedeemed()
+        {
+            OnCloudStore(data =>
+            {
+                var db = SQLHelper.GetInstance().GetSQLHelper();
+                CloudRun(data, "UPDATE cloud_coupondetail SET isSold='1' WHERE couponNo='Q0003'");
+                db.ExecuteNonQuery("INSERT INTO POS_Item(id,StoreId,ItemCode,ItemName,BarCode,RetailPrice,VipPrice1,Status,ItemType,MeasureFlag,IsDelete) VALUES('I3','1','690000000003','云礼盒','690000000003',10,10,'0','N','P',0);"
+                    + "INSERT INTO POS_Payment(id,StoreId,PayCode,PayName,Disabled,IsDelete,AllowChange,AllowPoint) VALUES('P4','1','YHJ','优惠券','0',0,0,0)", null);
+                try
+                {
+                    using (AnswerDialogs(text => { }))
+                    using (var form = new FrmCouponPay())
+                    {
+                        form.Show();
+                        Application.DoEvents(); // Shown
+                        Action<string> click = name => typeof(FrmCouponPay).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                        form.ShownCoupon("YHQ");
+                        form.txtCouponCode.Text = "Q0003";
+                        click("btnSearch_BtnClick");
+                        CloudRun(data, "UPDATE cloud_coupondetail SET isUsed='1' WHERE couponNo='Q0003'");
+                        click("btnOk_BtnClick");
+                        Assert.Equal("H", form.Controls.Find("btnOk", true)[0].Tag);
+                    }
+                }
+                finally { db.ExecuteNonQuery("DELETE FROM POS_Item WHERE id='I3'; DELETE FROM POS_Payment WHERE id='P4'", null); }
+            });
+        }
+
         private static object CloudRun(string data, string sql)
         {
             using (var db = new System.Data.SQLite.SQLiteConnection("Data Source=" + data))
