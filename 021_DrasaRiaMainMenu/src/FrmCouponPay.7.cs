@@ -190,11 +190,7 @@ namespace DrasaRia.MainMenu
                 // kept.
                 if (DataParse.GetDecimal(currenCoupon.maxConsume_second) > 1)
                 {
-                    var sameTickets = lstThisTicket.FindAll(p => p.sku_id == currenCoupon.sku_id && p.maxConsume_second == currenCoupon.maxConsume_second);
-                    if (sameTickets != null && sameTickets.Count > 0)
-                    {
-                        lstThisTicket.RemoveAll(p => p.sku_id == currenCoupon.sku_id && p.maxConsume_second == currenCoupon.maxConsume_second);
-                    }
+                    // The earlier entry is removed only once the count dialog is confirmed.
                 }
                 else
                 {
@@ -225,6 +221,11 @@ namespace DrasaRia.MainMenu
                         coupon.ChildSeq = 0;
                         coupon.check = true;
                         coupon.ChildCoupon = false;
+                        var sameTickets = lstThisTicket.FindAll(p => p.sku_id == currenCoupon.sku_id && p.maxConsume_second == currenCoupon.maxConsume_second);
+                        if (sameTickets != null && sameTickets.Count > 0)
+                        {
+                            lstThisTicket.RemoveAll(p => p.sku_id == currenCoupon.sku_id && p.maxConsume_second == currenCoupon.maxConsume_second);
+                        }
                         if (bindCouponItem(coupon.ItemSKU, coupon))
                         {
                             lstThisTicket.Add(coupon);
@@ -580,7 +581,7 @@ namespace DrasaRia.MainMenu
                         else
                         {
                             isShow = false;
-                            if (otherBtn != null && otherBtn.Tag.ToString() == couExpon.coupon.couponCode)
+                            if (otherBtn != null && otherBtn.Tag.ToString() == (this.PayType == "KS" ? couExpon.coupon.order_id : couExpon.coupon.couponCode))
                             {
                                 if (couExpon.coupon.check == true)
                                 {
