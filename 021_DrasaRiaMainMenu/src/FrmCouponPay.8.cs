@@ -343,6 +343,7 @@ namespace DrasaRia.MainMenu
                         }
                         _activeMaster.useCount = 1;
                         _activeMaster.lstActivityCategory = lstCategory;
+                        _activeMaster.isExcludePromItems = tmpAct.isExcludePromItems;//是否同享促销
                         lstActiveExtend.Add(_activeMaster);
                     }
                 }
