@@ -268,6 +268,7 @@ namespace DrasaRia.MainMenu
                 {
                     return;
                 }
+                SelectCustomer = tmpCust;
                 ShowCust();
                 // Taken after the read so GetSalesData records how the card was entered.
                 IsKbdInput = CommonSales.GetInstance().IsKbdInput;
@@ -441,19 +442,17 @@ namespace DrasaRia.MainMenu
                     // holds the times of the last two keystrokes.
                     if (strCustCode.Length % 2 != 0)
                     {
-                        ts[0] = DateTime.Now.Millisecond;
+                        ts[0] = Environment.TickCount;
                         lblOpenNoCardSelect.Text = "开启无卡查询权限";
                     }
                     else
                     {
-                        ts[1] = DateTime.Now.Millisecond; lblOpenNoCardSelect.Text = "开启无卡查询权限";
+                        ts[1] = Environment.TickCount; lblOpenNoCardSelect.Text = "开启无卡查询权限";
                     }
                     if (strCustCode.Length > 1)
                     {
                         // If two keys arrive more than 40 ms apart, the text is cleared. Only very
-                        // fast input, such as from a card reader, survives. Millisecond is just
-                        // the 0–999 part of the second, so keys at .995 and .010 give a gap of
-                        // 985.
+                        // fast input, such as from a card reader, survives.
                         if (Math.Abs(ts[1] - ts[0]) > 40)
                         {
                             lblOpenNoCardSelect.Text = "开启无卡查询权限";
