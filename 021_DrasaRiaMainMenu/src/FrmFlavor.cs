@@ -79,8 +79,9 @@ namespace DrasaRia.MainMenu
                         btn.Tag = LstFlavor[i].Single;
                         btn.Width = 160;
                         btn.Height = 50;
-                        btn.BackColor = BtnUnBackColor;
-                        btn.ForeColor = BtnUnForeColor;
+                        bool isChecked = !string.IsNullOrEmpty(LstFlavor[i].allAttr[j].isCheck);
+                        btn.BackColor = isChecked ? BtnBackColor : BtnUnBackColor;
+                        btn.ForeColor = isChecked ? BtnForeColor : BtnUnForeColor;
                         btn.FlatStyle = FlatStyle.Flat;
                         btn.FlatAppearance.BorderSize = 1;
                         // The handler is removed before it is added so it is attached exactly
@@ -91,7 +92,7 @@ namespace DrasaRia.MainMenu
                         TanPlItem.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
                         TanPlItem.Margin = new Padding(3, 0, 0, 0);
                         TanPlItem.Controls.Add(btn);
-                        if (LstFlavor[i].Single && !string.IsNullOrEmpty(LstFlavor[i].defaultVal) && LstFlavor[i].allAttr[j].value.Equals(LstFlavor[i].defaultVal) && indx == 0)
+                        if (LstFlavor[i].Single && !string.IsNullOrEmpty(LstFlavor[i].defaultVal) && LstFlavor[i].allAttr[j].value.Equals(LstFlavor[i].defaultVal) && indx == 0 && !LstFlavor[i].allAttr.Exists(p => !string.IsNullOrEmpty(p.isCheck)))
                         {
                             // This writes isCheck on the shared list from the sale line, so the
                             // preselection persists even if the dialog is cancelled.
@@ -119,11 +120,10 @@ namespace DrasaRia.MainMenu
                 {
                     for (int i = 0; i < LstFlavor.Count; i++)
                     {
-                        // Matching is by substring of the button name (group id + option value),
-                        // so one group's id contained in another's button name also matches; each
-                        // matched group is then scanned for an option whose value equals the
-                        // button text.
-                        if (strName.Contains(LstFlavor[i].id))
+                        // Matching requires the button name to equal the group id followed by the
+                        // button text; the matched group is then scanned for an option whose value
+                        // equals the button text.
+                        if (strName == LstFlavor[i].id + strText)
                         {
                             for (int j = 0; j < LstFlavor[i].allAttr.Count; j++)
                             {

@@ -271,6 +271,20 @@ namespace DrasaRia.Tests
             });
         }
 
+        // 口味选择 (FrmFlavor, as 优惠券 opens it) again for a line whose single-choice group holds 多糖: its default 少糖 is not checked beside it.
+        [Fact]
+        public void FlavorReopenedKeepsTheOneChoice()
+        {
+            var group = new ItemDynamicAttrHMaster { id = "G1", attrGroupName = "甜度", isSingleSel = 1, defaultVal = "少糖", allAttr = new List<ItemDynamicAttrDetailMaster>
+                { new ItemDynamicAttrDetailMaster { value = "少糖" }, new ItemDynamicAttrDetailMaster { value = "多糖", isCheck = "1" } } };
+            using (var form = new FrmFlavor(new SalesDetailMaster { ItemName = "奶茶", DynamicAttrList = new List<ItemDynamicAttrHMaster> { group } }, System.Drawing.Color.White))
+            {
+                form.Show();
+                Application.DoEvents(); // Load
+            }
+            Assert.Equal(new[] { "多糖" }, group.allAttr.Where(a => !string.IsNullOrEmpty(a.isCheck)).Select(a => a.value));
+        }
+
         private static object CloudRun(string data, string sql)
         {
             using (var db = new System.Data.SQLite.SQLiteConnection("Data Source=" + data))
