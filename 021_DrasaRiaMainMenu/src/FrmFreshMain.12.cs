@@ -287,6 +287,7 @@ namespace DrasaRia.MainMenu
             }
             finally
             {
+                DrasaRia.SysConfig.GetInstance().homeReprint = false;
                 txtKeyWord.Focus();
             }
         }
@@ -604,6 +605,7 @@ namespace DrasaRia.MainMenu
                         // recognition branches set aiImgItemCode back to empty.
                         if (type != "1" || (type == "1" && itemCode != aiImgItemCode && string.IsNullOrEmpty(aiImgItemCode)))
                         {
+                            this.imgBytes = null;
                             if (SysConfig.GetInstance().capVideo != null
                                 && SysConfig.GetInstance().capVideo.capture != null
                                 && SysConfig.GetInstance().capVideo.frame != null)
@@ -642,8 +644,8 @@ namespace DrasaRia.MainMenu
                                 }
                             }
                             // The check covers both a missing camera frame and a failed encode. If
-                            // the capture block was skipped, imgBytes still holds the last image,
-                            // so it is not empty here.
+                            // the capture block was skipped, imgBytes was cleared beforehand,
+                            // so it is empty here.
                             if (this.imgBytes == null || this.imgBytes.Length == 0)
                             {
                                 Log.SaveLogByAi("获取照片失败!");
