@@ -58,7 +58,7 @@ namespace DrasaRia.MainMenu
                     // Clamp the candidate count to the recognition list. A configured 8 with 3
                     // codes gives 3, and a configured 4 with 10 codes gives 4. A configured 0
                     // falls back to 5.
-                    aiItemCount = aiItemCount > lstAiItem.Count ? lstAiItem.Count : (aiItemCount == 0 ? 5 : aiItemCount);
+                    aiItemCount = Math.Min(aiItemCount == 0 ? 5 : aiItemCount, lstAiItem.Count);
                     for (int i = 0; i < aiItemCount; i++)
                     {
                         // Codes that are not in the item cache are skipped, so the list shown can
