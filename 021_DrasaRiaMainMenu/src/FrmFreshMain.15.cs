@@ -104,7 +104,7 @@ namespace DrasaRia.MainMenu
             if (isQuOrder)
             {
                 //因为预打印的订单号要和支付时候一致 所以要新生成订单号
-                orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmfff");
+                orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                 type = 1;
             }
             else if (list != null && list.Count > 0)
@@ -116,13 +116,13 @@ namespace DrasaRia.MainMenu
                 if (list.Count == 1 && ((flagType == "P" && salesQty == 1) || (flagType == "S" && salesQty == 1) || (flagType == "J" && salesQty == 1)))
                 {
                     //因为预打印的订单号要和支付时候一致 所以要新生成订单号
-                    orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmfff");
+                    orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                     type = 1;
                 }
                 else if (list.Count == 1 && flagType == "Z")
                 {
                     //因为预打印的订单号要和支付时候一致 所以要新生成订单号
-                    orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmfff");
+                    orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                     type = 1;
                 }
                 else

@@ -289,10 +289,9 @@ namespace DrasaRia.MainMenu
             string orderNo = string.Empty;
             if (isQuOrder)
             {
-                // The order number is "S" followed by the time to the minute and then
-                // milliseconds, with no seconds. For example, 14:05 and 123 ms on 2 March 2024
-                // gives S202403021405123.
-                orderNo = "S" + DateTime.Now.ToString("yyyyMMddHHmmfff");
+                // The order number is "S" followed by the time to the millisecond. For example,
+                // 14:05:09 and 123 ms on 2 March 2024 gives S20240302140509123.
+                orderNo = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                 itemType = 1;
             }
             else if (G_SaleHGridInfo.SalesItemList != null && G_SaleHGridInfo.SalesItemList.Count > 0)
@@ -306,7 +305,7 @@ namespace DrasaRia.MainMenu
                     && salesQty == 1;
                 if (singlePiece || (G_SaleHGridInfo.SalesItemList.Count == 1 && measureFlag == "Z"))
                 {
-                    orderNo = "S" + DateTime.Now.ToString("yyyyMMddHHmmfff");
+                    orderNo = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                     itemType = 1;
                 }
                 else

@@ -253,10 +253,9 @@ namespace DrasaRia.MainMenu
 				int num = 1;
 				if (isQuOrder)
 				{
-					// The id is "S" plus the minute timestamp and milliseconds, e.g.
-					// "S202401011230123" for 12:30 and 123 ms; two calls within the same minute
-					// and millisecond give the same id.
-					this.orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmfff");
+					// The id is "S" plus the timestamp to the millisecond, e.g.
+					// "S20240101123005123" for 12:30:05 and 123 ms.
+					this.orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
 					num = 1;
 				}
 				else if (this.ucSalesRowList1.SalesItemList != null && this.ucSalesRowList1.SalesItemList.Count > 0)
@@ -267,12 +266,12 @@ namespace DrasaRia.MainMenu
 					// item with quantity exactly 1, or a single Z item.
 					if (this.ucSalesRowList1.SalesItemList.Count == 1 && (measureFlag == "P" || measureFlag == "S" || measureFlag == "J") && salesQty == decimal.One)
 					{
-						this.orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmfff");
+						this.orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
 						num = 1;
 					}
 					else if (this.ucSalesRowList1.SalesItemList.Count == 1 && measureFlag == "Z")
 					{
-						this.orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmfff");
+						this.orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
 						num = 1;
 					}
 					else

@@ -670,9 +670,8 @@ namespace DrasaRia.MainMenu
             int id = 1;
             if (isQuOrder)
             {
-                // The order id is "S" plus the date, hour, minute and milliseconds. There is no
-                // seconds field.
-                orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmfff");
+                // The order id is "S" plus the date, hour, minute, second and milliseconds.
+                orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                 id = 1;
             }
             else if (salesList != null && salesList.Count > 0)
@@ -683,12 +682,12 @@ namespace DrasaRia.MainMenu
                 // and quantity 1, or for a single line with flag Z.
                 if (salesList.Count == 1 && (MeasureFlag == "P" || MeasureFlag == "S" || MeasureFlag == "J") && qty == 1)
                 {
-                    orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmfff");
+                    orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                     id = 1;
                 }
                 else if (salesList.Count == 1 && MeasureFlag == "Z")
                 {
-                    orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmfff");
+                    orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                     id = 1;
                 }
 
