@@ -560,8 +560,8 @@ namespace DrasaRia.MainMenu
 		}
 		/// <summary>
 		/// With no store code, registers a cloud account after a fee warning, then uploads
-		/// customers in a loop until GetCustByIsUpload reports none left. Nothing caps the retries,
-		/// so a persistent upload failure keeps looping. With a store code, opens the cloud login
+		/// customers in a loop until GetCustByIsUpload reports none left. While customers remain,
+		/// the user is asked each round whether to keep uploading. With a store code, opens the cloud login
 		/// URL in the default browser, or through the shell if none is found.
 		/// </summary>
 		private void BtnCloudClick(object sender, EventArgs e)
@@ -591,7 +591,7 @@ namespace DrasaRia.MainMenu
 						while (flag)
 						{
 							DataSwap.GetInstance().UploadCustData(list);
-							flag = DataSwap.GetInstance().GetCustByIsUpload();
+							flag = DataSwap.GetInstance().GetCustByIsUpload() && DrasaRiaMessageBox.ShowConfirmMsg("仍有会员未上传，是否继续上传？", "提示", null) == DialogResult.Yes;
 						}
 						commonRegYun.IsLocalUpCloud = false;
 					}

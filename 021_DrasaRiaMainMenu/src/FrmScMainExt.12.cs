@@ -104,13 +104,12 @@ namespace DrasaRia.MainMenu
                         DataSwap.GetInstance().UpCustomerAndGrade();
                         // Uploading repeats until GetCustByIsUpload returns false, so each
                         // UploadCustData pass only needs to send part of the pending member rows.
-                        // If that check never turns false, this loop never ends and the UI thread
-                        // stays blocked.
+                        // While members remain, the user is asked each round whether to go on.
                         do
                         {
                             DataSwap.GetInstance().UploadCustData(lsTab);
                         }
-                        while (DataSwap.GetInstance().GetCustByIsUpload());
+                        while (DataSwap.GetInstance().GetCustByIsUpload() && DrasaRiaMessageBox.ShowConfirmMsg("仍有会员未上传，是否继续上传？", "提示", null) == DialogResult.Yes);
                         commReg.IsLocalUpCloud = false;
                     }
                 }
