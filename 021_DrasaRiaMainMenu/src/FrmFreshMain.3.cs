@@ -558,7 +558,7 @@ namespace DrasaRia.MainMenu
                         // Fuzzy fallback runs only in non-exact mode, and only when the exact pass
                         // found nothing. It calls Contains on ItemCode and SelfNum directly, so a
                         // cached item with a null value in either throws, and the outer catch ends
-                        // the search silently.
+                        // the search with a log entry and a message.
                         if (accurate == "0" && (lstItem == null || lstItem.Count == 0))
                         {
                             if (!string.IsNullOrEmpty(itemId))
@@ -883,10 +883,12 @@ namespace DrasaRia.MainMenu
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 // Any exception in the lookup, including a zero divisor or a null field in the
-                // cache, ends the search without a message or a log entry.
+                // cache, ends the search with a log entry and a message to the cashier.
+                Log.SaveLogByBusiness($"生鲜版本:查询商品[{strItem}]出错:{ex}");
+                DrasaRiaMessageBox.ShowMsg($"查询商品[{strItem}]出错:{ex.Message}", "商品");
                 return;
             }
             finally
