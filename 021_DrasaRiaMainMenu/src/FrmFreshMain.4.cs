@@ -423,7 +423,7 @@ namespace DrasaRia.MainMenu {
                 // be put back after printing if the sale price differs.
                 if (objItem.FlagType == Common.MeasureFlagType.价格称)
                 {
-                    backPrice = DataParse.GetDecimal(objSalesPrint.orgPrice);
+                    backPrice = Convert.ToDecimal(objItem.RetailPrice);
                 }
                 using (var pdPrintDocument = new PrintDocument())
                 {
