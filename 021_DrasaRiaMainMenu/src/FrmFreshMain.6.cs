@@ -228,8 +228,8 @@ namespace DrasaRia.MainMenu
                 ShowCategory = CatItemList.FindAll(p => p.LineNo >= (nPageIndex - 1) * nCatPageSize + 1 && p.LineNo <= nPageIndex * nCatPageSize).ToList();
                 nPageSize = ShowCategory.Count;
             }
-            TableFirstTopMenu.Controls.Clear();
-            TableFirstTopMenuTwo.Controls.Clear();
+            ClearAndDisposeMenuItems(TableFirstTopMenu.Controls);
+            ClearAndDisposeMenuItems(TableFirstTopMenuTwo.Controls);
             for (int index = 0; (ShowCategory != null && index < nPageSize); index++)
             {
                 CategoryMaster fc = ShowCategory[index];
@@ -274,6 +274,23 @@ namespace DrasaRia.MainMenu
                     TableFirstTopMenuTwo.Controls.Add(uc);
                 }
 
+            }
+        }
+        /// <summary>
+        /// 清空分类按钮并释放按钮及其字体
+        /// </summary>
+        private void ClearAndDisposeMenuItems(Control.ControlCollection controls)
+        {
+            List<Control> items = controls.Cast<Control>().ToList();
+            List<Font> fonts = items.Select(c => c.Font).ToList();
+            controls.Clear();
+            for (int i = 0; i < items.Count; i++)
+            {
+                items[i].Dispose();
+                if (fonts[i] != null && !ReferenceEquals(fonts[i], Control.DefaultFont))
+                {
+                    fonts[i].Dispose();
+                }
             }
         }
         /// <summary>
