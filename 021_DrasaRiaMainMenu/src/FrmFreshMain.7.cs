@@ -82,9 +82,9 @@ namespace DrasaRia.MainMenu
                 }
                 if (RightItemList != null && RightItemList.Count > 0)
                 {
-                    // nRightPageSize here is still the value from the last layout, because the
-                    // page size is recalculated further down; for example, 23 items at 25 per page
-                    // gives 1 page, and at 10 per page gives 3.
+                    // nRightPageSize here may still be the value from the last layout, so the
+                    // count is computed again once the page size is recalculated further down;
+                    // for example, 23 items at 25 per page gives 1 page, and at 10 per page gives 3.
                     nRightTTLPage = (int)Math.Ceiling(RightItemList.Count * 1.0 / nRightPageSize);
                 }
             }
@@ -114,6 +114,8 @@ namespace DrasaRia.MainMenu
                 // In keyboard-search mode the page size comes from the "fs" setting and not from
                 // the screen grid, and the method returns before the normal grid is bound.
                 nRightPageSize = CommonFormSet.GetPageSize("fs");
+                nRightTTLPage = (RightItemList != null && RightItemList.Count > 0) ? (int)Math.Ceiling(RightItemList.Count * 1.0 / nRightPageSize) : 0;
+                UCNav.Visible = nRightTTLPage > 1 ? true : false;
                 BindRightItemKeyboard(1);
                 return;
             }
@@ -127,6 +129,8 @@ namespace DrasaRia.MainMenu
                 UcItemStyle uiStyle = CommonFormSet.GetUcItemStyle();
                 CommonFormSet.GetScreenSize(ref nCol, ref nRow, uiStyle);
                 nRightPageSize = nCol * nRow;
+                nRightTTLPage = (RightItemList != null && RightItemList.Count > 0) ? (int)Math.Ceiling(RightItemList.Count * 1.0 / nRightPageSize) : 0;
+                UCNav.Visible = nRightTTLPage > 1 ? true : false;
                 #endregion
             }
 
