@@ -78,9 +78,9 @@ namespace DrasaRia.MainMenu
             BtnSecondCateLeft.Visible = BtnSecondCateRight.Visible = CatSecondList != null && CatSecondList.Count > nCatSecondPageSize ? true : false;
             if (CatSecondList != null && CatSecondList.Count > 0)
             {
-                // The page count divides by nCatPageSize, while the buttons and BindSecondMenu use
-                // nCatSecondPageSize. If the two differ, the counts disagree.
-                nCatSecondTTLPage = (int)Math.Ceiling(CatSecondList.Count * 1.0 / nCatPageSize);
+                // The page count divides by nCatSecondPageSize, the same size the buttons and
+                // BindSecondMenu use.
+                nCatSecondTTLPage = (int)Math.Ceiling(CatSecondList.Count * 1.0 / nCatSecondPageSize);
             }
             else
             {
