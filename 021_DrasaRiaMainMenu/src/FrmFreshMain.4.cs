@@ -335,7 +335,7 @@ namespace DrasaRia.MainMenu {
 					}
 					//默认促销
 					var listSales = this.UcFreshSalesRowList.SalesItemList.FindAll(
-						p => SalesMode && !p.IsDiscount && objDetail.AllowChangeQtyAmt && p.PromType != Common.PromTypeEnum.会员促销
+						p => SalesMode && !p.IsDiscount && p.AllowChangeQtyAmt && p.PromType != Common.PromTypeEnum.会员促销
 						);
 					//是否参与折扣
 					if (SalesMode && objDetail.RetailPrice > 0 && objDetail.EnjoyVIPPrice //如果零售价为0，则允许参与折扣

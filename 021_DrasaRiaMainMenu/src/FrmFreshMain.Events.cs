@@ -326,7 +326,7 @@ namespace DrasaRia.MainMenu
                             var promskus = ResultSales.Select(p => new { ItemCode = p.ItemCode, price = p.SalesPrice }).ToList().Distinct().ToList();
                             promskus.ForEach(item =>
                             {
-                                var skus = ResultSales.FindAll(p => p.ItemCode == item.ItemCode);
+                                var skus = ResultSales.FindAll(p => p.ItemCode == item.ItemCode && p.SalesPrice == item.price);
                                 decimal qty = skus.Sum(sale => sale.SalesQty);
                                 // A cart line matches only when it was added by a single-price
                                 // promotion with the same cut-price settings. Otherwise lines with
@@ -388,10 +388,10 @@ namespace DrasaRia.MainMenu
                 #endregion
 
                 #region 根据客户进行判断,在非促销情况下进行客户是否是特价客户判断
-                // The filter tests objDetail.AllowChangeQtyAmt rather than the field of each row,
-                // so when that flag is false the list is empty. RefreshCustPrice runs only without
+                // The filter keeps only rows that themselves allow quantity and amount changes.
+                // RefreshCustPrice runs only without
                 // a promotion result.
-                var saledetailsTemp = UcFreshSalesRowList.SalesItemList.FindAll(p => BaseForm.SalesMode && !p.IsDiscount && objDetail.AllowChangeQtyAmt && p.PromType != PromTypeEnum.ReturnWeight);
+                var saledetailsTemp = UcFreshSalesRowList.SalesItemList.FindAll(p => BaseForm.SalesMode && !p.IsDiscount && p.AllowChangeQtyAmt && p.PromType != PromTypeEnum.ReturnWeight);
                 if (BaseForm.SalesMode && objDetail.RetailPrice > 0 && objDetail.EnjoyVIPPrice && !objDetail.FreeGoods && !objDetail.IsDiscount && objDetail.AllowChangeQtyAmt
                     && objDetail.PromType != PromTypeEnum.ReturnWeight && !byPromFlag)
                 {
@@ -811,8 +811,8 @@ namespace DrasaRia.MainMenu
         private void MergeSales(SalesDetailMaster objDetail, SalesDetailMaster salesDetail, params object[] sku)
         {
             // In sale mode a merge adds the full scanned quantity for special-reform items and for
-            // price or quantity entry items, and adds one unit for all others. In return mode a
-            // merge always subtracts exactly one unit, whatever quantity was scanned.
+            // price or quantity entry items, and adds the scanned quantity for all others. In
+            // return mode a merge subtracts the size of the scanned quantity.
             if (BaseForm.SalesMode)
             {
                 if (objDetail.SpecialReforms)
@@ -827,13 +827,13 @@ namespace DrasaRia.MainMenu
                     }
                     else
                     {
-                        salesDetail.SalesQty += 1;
+                        salesDetail.SalesQty += objDetail.SalesQty;
                     }
                 }
             }
             else
             {
-                salesDetail.SalesQty -= 1;
+                salesDetail.SalesQty -= Math.Abs(objDetail.SalesQty);
             }
             // The display is refreshed and the merged row selected only when no sku arguments are
             // passed. Callers that pass sku must refresh the display themselves.

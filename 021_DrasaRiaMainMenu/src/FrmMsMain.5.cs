@@ -210,10 +210,9 @@ namespace DrasaRia.MainMenu
                         }
                     }
 
-                    // SalesMode and objDetail.AllowChangeQtyAmt are the same for every row. So in
-                    // return mode, or when the new item does not allow quantity or amount changes,
-                    // this list is empty.
-                    List<SalesDetailMaster> lstMemberPrice = this.UcMsSalesRowList.SalesItemList.FindAll(p => SalesMode && !p.IsDiscount && objDetail.AllowChangeQtyAmt && p.PromType != PromTypeEnum.PromMedicineMemeber);
+                    // SalesMode is the same for every row, so in return mode this list is empty.
+                    // Rows that do not allow quantity or amount changes are left out.
+                    List<SalesDetailMaster> lstMemberPrice = this.UcMsSalesRowList.SalesItemList.FindAll(p => SalesMode && !p.IsDiscount && p.AllowChangeQtyAmt && p.PromType != PromTypeEnum.PromMedicineMemeber);
 
                     if (SalesMode)
                     {

@@ -280,7 +280,7 @@ namespace DrasaRia.MainMenu
 				{
 					CommonSales.RefreshShopByDisAmtProm(this.SelectedCustomer, this.UcMsSalesRowList.SalesItemList, CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.DiscountAmount), dataBaseByDetail);
 				}
-				List<SalesDetailMaster> lastSalesItemList = this.UcMsSalesRowList.SalesItemList.FindAll((SalesDetailMaster p) => BaseForm.SalesMode && !p.IsDiscount && dataBaseByDetail.AllowChangeQtyAmt && p.PromType != PromTypeEnum.HandFree);
+				List<SalesDetailMaster> lastSalesItemList = this.UcMsSalesRowList.SalesItemList.FindAll((SalesDetailMaster p) => BaseForm.SalesMode && !p.IsDiscount && p.AllowChangeQtyAmt && p.PromType != PromTypeEnum.HandFree);
 				// Member price applies only to sales-mode, non-discount, non-gift lines with a
 				// positive retail price that allow quantity/amount changes, are not HandFree, and
 				// received no SKU promotion.
