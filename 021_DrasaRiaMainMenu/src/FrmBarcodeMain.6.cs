@@ -40,6 +40,7 @@ namespace DrasaRia.MainMenu
                     Weight = this.globalWeight,
                     Stable = WeightStatusType.Stable
                 };
+                identifyID = 0;
                 AiMatchingReply replay = YoTooAi.GetInstance().YtSDK.AiClient.AiMatching(request);
                 if (replay == null || replay.Status == null)
                 {
@@ -103,7 +104,7 @@ namespace DrasaRia.MainMenu
                 #endregion
 
                 // Stored only when the reply is Completed, including an empty match. The early
-                // returns keep the previous value, so a later YYAiAdd marks against that earlier
+                // returns leave it cleared, so a later YYAiAdd does not mark against an earlier
                 // recognition.
                 identifyID = replay.IdentifyID;
             }

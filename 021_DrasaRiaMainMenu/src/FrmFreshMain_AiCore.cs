@@ -98,10 +98,11 @@ namespace DrasaRia.MainMenu
                 // Sent as stable regardless of aiStableflag, since this method runs only after the
                 // weight logic has decided to identify.
                 matchRequest.Stable = DrasaRia.API.WeightStatusType.Stable;
+                identifyID = 0;
                 var aiMatchingReply = YoTooAi.GetInstance().YtSDK.AiClient.AiMatching(matchRequest);
                 // A missing reply, a missing status and a non-success code all return before
-                // identifyID is set. In those cases the previous identifyID stays in place, and a
-                // later YYAiAdd marks against that earlier recognition.
+                // identifyID is set. In those cases identifyID stays cleared, so a later YYAiAdd
+                // does not mark against an earlier recognition.
                 if (aiMatchingReply == null)
                 {
                     YoTooAi.GetInstance().YtLog.Error("AiMatching返回空结果");
