@@ -622,7 +622,17 @@ namespace DrasaRia.MainMenu
             // Subcategories are paged by their LineNo as returned by GetModelByChild, without
             // renumbering, so that numbering has to start at 1 with no gaps.
             List<ItemManage.Entity.CategoryMaster> ListTop = this.CatSecondList.FindAll(p => p.LineNo >= (nPageIndex - 1) * this.nCatSecondPageSize + 1 && p.LineNo <= (nPageIndex) * this.nCatSecondPageSize);
+            List<Button> oldSecondBtns = this.tabPanelSecondMenu.Controls.OfType<Button>().ToList();
             this.tabPanelSecondMenu.Controls.Clear();
+            foreach (Button oldBtn in oldSecondBtns)
+            {
+                Font oldFont = oldBtn.Font;
+                oldBtn.Dispose();
+                if (oldFont != Control.DefaultFont)
+                {
+                    oldFont.Dispose();
+                }
+            }
             for (int i = 0; ListTop != null && i < ListTop.Count; i++)
             {
                 ItemManage.Entity.CategoryMaster catModel = ListTop[i];
