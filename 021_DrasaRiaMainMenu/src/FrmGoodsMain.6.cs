@@ -635,9 +635,9 @@ namespace DrasaRia.MainMenu
                         this.nRightTTLPage = 0;
                         if (!SysConfig.GetInstance().SysINIData.IsShowSearchKeyboard)
                         {
-                            this.tRightMenu.RowStyles[5] = new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 276F);
-                            this.tRightMenu.RowStyles[4] = new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F);
-                            this.tRightMenu.RowStyles[3] = new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 0F);
+                            this.tRightMenu.RowStyles[5] = new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 0F);
+                            this.tRightMenu.RowStyles[4] = new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 0F);
+                            this.tRightMenu.RowStyles[3] = new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F);
 
                             UcItemStyle ucItemStyle = CommonFormSet.GetUcItemStyle();
                             int col = 4;
