@@ -139,6 +139,11 @@ namespace DrasaRia.MainMenu
         // 智能识别回调(商拍|商脸)
         private void CRefreshAiRecognizeByProm(List<string> ItemList, string strTop, bool aiIsManualRegz, List<List<string>> lstTop)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => CRefreshAiRecognizeByProm(ItemList, strTop, aiIsManualRegz, lstTop)));
+                return;
+            }
             try
             {
                 if (AiRecognizeBegin(strTop, aiIsManualRegz, "C"))

@@ -171,9 +171,6 @@ namespace DrasaRia.MainMenu
                     }
                 }
 
-                GetCoordinate(SysConfig.GetInstance().SysINIData.AiOneCoordinate, SysConfig.GetInstance().SysINIData.AiTwoCoordinate,
-                SysConfig.GetInstance().SysINIData.AiThreeCoordinate, SysConfig.GetInstance().SysINIData.AiFourCoordinate);
-
                 // AiSimilarity is a percentage in the INI, for example "85", and becomes 0.85 with
                 // two decimals.
                 aiSimilarity = TData.DataParse.GetDecimal(TData.DataParse.GetDecimal(SysConfig.GetInstance().SysINIData.AiSimilarity) / 100, 2);
@@ -185,6 +182,9 @@ namespace DrasaRia.MainMenu
                 {
                     aiVideoSelect = aiVideoSelect == 1 ? 0 : 1;
                 }
+
+                GetCoordinate(SysConfig.GetInstance().SysINIData.AiOneCoordinate, SysConfig.GetInstance().SysINIData.AiTwoCoordinate,
+                SysConfig.GetInstance().SysINIData.AiThreeCoordinate, SysConfig.GetInstance().SysINIData.AiFourCoordinate);
             }
             catch (Exception ex)
             {
@@ -193,7 +193,7 @@ namespace DrasaRia.MainMenu
         }
         /// <summary>
         /// Each argument must be an "x,y" string. A string without a comma makes the index [1]
-        /// throw, and GetAiStartParam catches and logs that.
+        /// throw, and GetAiStartParam catches and logs that; it reads the other settings first.
         /// </summary>
         private void GetCoordinate(string oneCoordinate, string twoCoordinate, string threeCoordinate, string fourCoordinate)
         {
@@ -631,6 +631,11 @@ namespace DrasaRia.MainMenu
         /// <param name="aiIsManualRegz"></param>
         private void CRefreshAiRecognizeByProm(List<string> ItemList, string strTop, bool aiIsManualRegz, List<List<string>> lstTop)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => CRefreshAiRecognizeByProm(ItemList, strTop, aiIsManualRegz, lstTop)));
+                return;
+            }
             try
             {
                 // The bitmap is cleared before the price-edit check, so it is cleared even when

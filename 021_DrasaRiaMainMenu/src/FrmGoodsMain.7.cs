@@ -236,6 +236,11 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void CRefreshAiRecognizeByProm(List<string> ItemList, string strTop, bool aiIsManualRegz, List<List<string>> lstTop)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => CRefreshAiRecognizeByProm(ItemList, strTop, aiIsManualRegz, lstTop)));
+                return;
+            }
             try
             {
                 // A setting of "1" keeps the typed keyword when a recognition result arrives.
@@ -559,8 +564,16 @@ namespace DrasaRia.MainMenu
                         aiConfirmUrl = "http://" + SysConfig.GetInstance().SysINIData.IntelIP + ":11200/cfm";
                     }
                 }
-                this.GetCoordinate(SysConfig.GetInstance().SysINIData.AiOneCoordinate, SysConfig.GetInstance().SysINIData.AiTwoCoordinate,
-                    SysConfig.GetInstance().SysINIData.AiThreeCoordinate, SysConfig.GetInstance().SysINIData.AiFourCoordinate);
+                try
+                {
+                    this.GetCoordinate(SysConfig.GetInstance().SysINIData.AiOneCoordinate, SysConfig.GetInstance().SysINIData.AiTwoCoordinate,
+                        SysConfig.GetInstance().SysINIData.AiThreeCoordinate, SysConfig.GetInstance().SysINIData.AiFourCoordinate);
+                }
+                catch (Exception ex)
+                {
+                    aiOneX = aiOneY = aiTwoX = aiTwoY = aiThreeX = aiThreeY = aiFourX = aiFourY = 0;
+                    DrasaRia.TLog.Log.SaveLogByError(ex.Message);
+                }
 
                 // The setting is a percentage, so a value of 85 becomes 0.85, which is the form
                 // passed to the engines and to the item filters.
@@ -585,8 +598,8 @@ namespace DrasaRia.MainMenu
 
         /// <summary>
         /// Each setting is expected as "x,y", for example "120,80". A value without a comma throws
-        /// on index 1; GetAiStartParam catches this, so the similarity, timeout and camera settings
-        /// after the call are then left unset.
+        /// on index 1; GetAiStartParam catches this and treats the tray as uncalibrated, so the
+        /// similarity, timeout and camera settings after the call are still read.
         /// </summary>
         private void GetCoordinate(string oneCoordinate, string twoCoordinate, string threeCoordinate, string fourCoordinate)
         {

@@ -813,11 +813,11 @@ namespace DrasaRia.MainMenu
                     }
                 }
 
-                GetCoordinate(SysConfig.GetInstance().SysINIData.AiOneCoordinate, SysConfig.GetInstance().SysINIData.AiTwoCoordinate, SysConfig.GetInstance().SysINIData.AiThreeCoordinate, SysConfig.GetInstance().SysINIData.AiFourCoordinate);
-
                 // AiSimilarity is a percentage: "75" becomes 0.75.
                 this.aiSimilarity = (DataParse.GetDecimal(DataParse.GetDecimal(SysConfig.GetInstance().SysINIData.AiSimilarity) / 100, 2));
                 this.aiRequestTime = DataParse.GetInt(CommonAI.AiRequestTime(SysConfig.GetInstance().SysINIData.AiRequestTime));
+
+                GetCoordinate(SysConfig.GetInstance().SysINIData.AiOneCoordinate, SysConfig.GetInstance().SysINIData.AiTwoCoordinate, SysConfig.GetInstance().SysINIData.AiThreeCoordinate, SysConfig.GetInstance().SysINIData.AiFourCoordinate);
             }
             catch
             {
@@ -826,8 +826,8 @@ namespace DrasaRia.MainMenu
 
         /// <summary>
         /// Each value must be "x,y". A value without a comma throws IndexOutOfRangeException, and a
-        /// null one throws NullReferenceException. The caller's catch then skips the later points
-        /// and the thresholds, while points already parsed keep their new values.
+        /// null one throws NullReferenceException. The caller reads the thresholds first, and its
+        /// catch then skips the later points, while points already parsed keep their new values.
         /// </summary>
         private void GetCoordinate(string oneCoordinate, string twoCoordinate, string threeCoordinate, string fourCoordinate)
         {
