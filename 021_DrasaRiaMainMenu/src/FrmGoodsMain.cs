@@ -538,9 +538,12 @@ namespace DrasaRia.MainMenu
                             else
                             {
                                 ui.BackColor = bChecked ? Checkedselected : Color.Transparent;
-                                // The product background and the click handler are only set the
-                                // first time a tile gets an image. Later pages reuse the tile and
-                                // only update its colour.
+                                ui.ForeColor = Color.Black;
+                                ui.Selected -= ucItem_Selected;
+                                ui.Selected += ucItem_Selected;
+                                // The product background is only set the first time a tile gets an
+                                // image. Later pages reuse the tile and update its colours and
+                                // click handler.
                                 if (null == ui.BackgroundImage)
                                 {
                                     Image sImage = ResourceMain.main_product1;
@@ -635,6 +638,9 @@ namespace DrasaRia.MainMenu
                             }
                             else
                             {
+                                ui.ForeColor = Color.Black;
+                                ui.Selected -= ucItem_Selected;
+                                ui.Selected += ucItem_Selected;
                                 if (null == ui.BackgroundImage)
                                 {
                                     Image sImage = ResourceMain.main_product1;
