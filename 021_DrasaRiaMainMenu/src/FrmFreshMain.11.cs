@@ -63,17 +63,18 @@ namespace DrasaRia.MainMenu
 
             //判断是否拆分批次
             decimal batchTtlQty = 0.000M;
-            // Any row that carries batches is refused here, whatever its quantity. The batch total
-            // is added up but the method always shows the message and returns without changing the
-            // row.
+            // A row that carries batches cannot be reduced below the summed batch quantity.
             if (currentSales.LstBatchs != null && currentSales.LstBatchs.Count > 0)
             {
                 //获取商品批次数量
                 currentSales.LstBatchs.ForEach(p => { batchTtlQty += (p.Value as BatchDetailMaster).BatchQty; });
 
-                DrasaRiaMessageBox.ShowMsg("商品数量不能少于批次数量", "数量");
-                txtKeyWord.Focus();
-                return;
+                if (Math.Abs(currentSales.SalesQty) - 1 < Math.Abs(batchTtlQty))
+                {
+                    DrasaRiaMessageBox.ShowMsg("商品数量不能少于批次数量", "数量");
+                    txtKeyWord.Focus();
+                    return;
+                }
             }
 
             // Time-limited promotion rows cannot have their quantity lowered with this button.

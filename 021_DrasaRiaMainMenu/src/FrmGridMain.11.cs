@@ -702,8 +702,7 @@ namespace DrasaRia.MainMenu
                 // 获取当前选中行商品对象
                 SalesDetailMaster sdm = lstSales[nRowIndex];
                 decimal batchTtlQty = 0.000M;
-                // Lines with batches cannot be reduced by one unit at all. The batch total is
-                // summed, but the method then returns without using it.
+                // Lines with batches cannot be reduced below the summed batch quantity.
                 if (null != sdm.LstBatchs && sdm.LstBatchs.Count > 0)
                 {
                     sdm.LstBatchs.ForEach(p =>
@@ -711,8 +710,11 @@ namespace DrasaRia.MainMenu
                             batchTtlQty += (p.Value as BatchDetailMaster).BatchQty;
                         });
 
-                    DrasaRiaMessageBox.ShowMsg("商品数量不能少于批次数量", "数量");
-                    return;
+                    if (Math.Abs(sdm.SalesQty) - 1 < Math.Abs(batchTtlQty))
+                    {
+                        DrasaRiaMessageBox.ShowMsg("商品数量不能少于批次数量", "数量");
+                        return;
+                    }
                 }
 
                 #region 20160324 添加商品验证

@@ -296,16 +296,18 @@ namespace DrasaRia.MainMenu
                 var item = this.CurrentUCSalesRow.salesItem;
                 if (item == null) return;
                 decimal batchTtlQty = 0.000m;
-                // Any batch detail on the line blocks the decrease outright; the summed batch
-                // quantity is not compared to anything.
+                // A line with batch details cannot be decreased below the summed batch quantity.
                 if (item.LstBatchs != null && item.LstBatchs.Count > 0)
                 {
                     item.LstBatchs.ForEach(p => 
                     {
                         batchTtlQty += (p.Value as BatchDetailMaster).BatchQty;
                     });
-                    DrasaRiaMessageBox.ShowMsg("商品数量不能少于批次数量", "数量");
-                    return;
+                    if (Math.Abs(item.SalesQty) - 1 < Math.Abs(batchTtlQty))
+                    {
+                        DrasaRiaMessageBox.ShowMsg("商品数量不能少于批次数量", "数量");
+                        return;
+                    }
                 }
 
                 string error;

@@ -40,16 +40,18 @@ namespace DrasaRia.MainMenu
             }
 
             decimal batchTtlQty = 0.000m;
-            // A line that holds batches is never reduced here. The loop total is not used, and the
-            // message is shown whenever any batch exists.
+            // A line that holds batches cannot be reduced below the summed batch quantity.
             if (salesDetail.LstBatchs != null && salesDetail.LstBatchs.Count > 0)
             {
                 salesDetail.LstBatchs.ForEach(p =>
                 {
                     batchTtlQty += (p.Value as BatchDetailMaster).BatchQty;
                 });
-                DrasaRiaMessageBox.ShowMsg("商品数量不能少于批次数量", "数量");
-                return;
+                if (Math.Abs(salesDetail.SalesQty) - 1 < Math.Abs(batchTtlQty))
+                {
+                    DrasaRiaMessageBox.ShowMsg("商品数量不能少于批次数量", "数量");
+                    return;
+                }
             }
 
             string strMsg;
