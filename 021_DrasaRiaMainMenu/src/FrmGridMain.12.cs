@@ -431,7 +431,7 @@ namespace DrasaRia.MainMenu
                 {
                     DrasaRiaMessageBox.ShowMsg(result.ErrorMessage);
                 }
-                if (!string.IsNullOrEmpty(result.Data.msg))
+                if (result.Data != null && !string.IsNullOrEmpty(result.Data.msg))
                 {
                     DrasaRiaMessageBox.ShowMsg(result.Data.msg);
                 }
