@@ -106,14 +106,13 @@ namespace DrasaRia.MainMenu
                         }
                     }
                 }
-                // The shortcut-key lookup here is not null-checked, unlike the loop above: if the
-                // loaded keys have no entry for "YdPay", Find returns null and reading CustomKey
-                // throws.
-                BtnYdPay.Text = "速结" + "\r\n" + SysConfig.GetInstance().lstCustomKeys.Find(p => p.KeyFunction == BtnYdPay.Tag.ToString()).CustomKey;
+                // If the loaded keys have no entry for "YdPay", Find returns null and the caption
+                // shows no key.
+                BtnYdPay.Text = "速结" + "\r\n" + SysConfig.GetInstance().lstCustomKeys.Find(p => p.KeyFunction == BtnYdPay.Tag.ToString())?.CustomKey;
               
-                // Same unchecked lookup for "CancelSales". No line break is inserted here, so the
+                // Same lookup for "CancelSales". No line break is inserted here, so the
                 // key is appended directly after the caption, unlike the other buttons.
-                btnCancelSales.Text = "整单取消" + SysConfig.GetInstance().lstCustomKeys.Find(p => p.KeyFunction == btnCancelSales.Tag.ToString()).CustomKey;
+                btnCancelSales.Text = "整单取消" + SysConfig.GetInstance().lstCustomKeys.Find(p => p.KeyFunction == btnCancelSales.Tag.ToString())?.CustomKey;
 
             }
         }

@@ -629,11 +629,11 @@ namespace DrasaRia.MainMenu
                         }
                     }
                 }
-                // These three lookups dereference Find directly. A custom key list that lacks
-                // YdPay, NoCode or ReprintTicket throws here.
-                BtnYdPay.Text = "速结\r\n" + SysConfig.GetInstance().lstCustomKeys.Find(p => p.KeyFunction == BtnYdPay.Tag.ToString()).CustomKey;
-                btnNoCode.Text = "无码" + SysConfig.GetInstance().lstCustomKeys.Find(p => p.KeyFunction == btnNoCode.Tag.ToString()).CustomKey;
-                btnOpenReprintSalesdoc.Text = "重印\r\n" + SysConfig.GetInstance().lstCustomKeys.Find(p => p.KeyFunction == btnOpenReprintSalesdoc.Tag.ToString()).CustomKey;
+                // A custom key list that lacks YdPay, NoCode or ReprintTicket leaves that caption
+                // without a key.
+                BtnYdPay.Text = "速结\r\n" + SysConfig.GetInstance().lstCustomKeys.Find(p => p.KeyFunction == BtnYdPay.Tag.ToString())?.CustomKey;
+                btnNoCode.Text = "无码" + SysConfig.GetInstance().lstCustomKeys.Find(p => p.KeyFunction == btnNoCode.Tag.ToString())?.CustomKey;
+                btnOpenReprintSalesdoc.Text = "重印\r\n" + SysConfig.GetInstance().lstCustomKeys.Find(p => p.KeyFunction == btnOpenReprintSalesdoc.Tag.ToString())?.CustomKey;
             }
         }
         /// <summary>
