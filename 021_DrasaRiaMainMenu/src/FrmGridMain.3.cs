@@ -656,7 +656,7 @@ namespace DrasaRia.MainMenu
                 }
 
                 //会员价根据VIP促销价刷新内存列表 - 批发模式且会员是批发用户(等级或者强制批发),专柜商品不处理
-                var listSalesDetails = G_SaleHGridInfo.SalesItemList.FindAll(p => BaseForm.SalesMode && !p.IsDiscount && objDetail.AllowChangeQtyAmt && p.PromType != PromTypeEnum.SpecialPrice);
+                var listSalesDetails = G_SaleHGridInfo.SalesItemList.FindAll(p => BaseForm.SalesMode && !p.IsDiscount && p.AllowChangeQtyAmt && p.PromType != PromTypeEnum.SpecialPrice);
 
                 //商品级积分自动合并出来的传包价格金额同折扣设置一致 - 合并叠加
                 if (BaseForm.SalesMode && !objDetail.IsDiscount && objDetail.AllowChangeQtyAmt && objDetail.PromType != PromTypeEnum.SpecialPrice && !isOptProm)

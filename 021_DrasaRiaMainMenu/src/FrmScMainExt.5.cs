@@ -492,9 +492,9 @@ namespace DrasaRia.MainMenu
                 {
                     CommonSales.RefreshShopByDisAmtProm(this.SelectedCustomer, this.UcSalesRowList.SalesItemList, CommonSales.GetVerifyLstProm(this.SelectedCustomer, PromTypeEnum.SingleSKUPromotion), objDetail);
                 }
-                // The filter tests objDetail.AllowChangeQtyAmt for every row, so it either keeps
-                // all non-discounted, non-top-SKU rows or none.
-                List<SalesDetailMaster> prow = this.UcSalesRowList.SalesItemList.FindAll(p => (SalesMode && p.IsDiscount == false) && objDetail.AllowChangeQtyAmt == true && p.PromType != PromTypeEnum.TopSKUPromotion);
+                // The filter keeps the non-discounted, non-top-SKU rows that allow quantity or
+                // amount changes.
+                List<SalesDetailMaster> prow = this.UcSalesRowList.SalesItemList.FindAll(p => (SalesMode && p.IsDiscount == false) && p.AllowChangeQtyAmt == true && p.PromType != PromTypeEnum.TopSKUPromotion);
 
                 if (SalesMode && objDetail.RetailPrice > 0 && objDetail.EnjoyVIPPrice && objDetail.FreeGoods == false && objDetail.IsDiscount == false && objDetail.AllowChangeQtyAmt == true && objDetail.PromType != PromTypeEnum.TopSKUPromotion && erjd == false)
                 {
