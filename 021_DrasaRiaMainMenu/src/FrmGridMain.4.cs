@@ -872,12 +872,13 @@ namespace DrasaRia.MainMenu
                         DataSwap.GetInstance().UpCustomerAndGrade();
 
                         // Customer data is uploaded repeatedly until GetCustByIsUpload reports
-                        // that nothing is left. The loop has no limit of its own.
+                        // that nothing is left; while customers remain, the user is asked each
+                        // round whether to keep uploading.
                         while (true) {
 
                             DataSwap.GetInstance().UploadCustData(wait);
 
-                            if (!DataSwap.GetInstance().GetCustByIsUpload()) {
+                            if (!DataSwap.GetInstance().GetCustByIsUpload() || DrasaRiaMessageBox.ShowConfirmMsg("仍有会员未上传，是否继续上传？", "提示") != DialogResult.Yes) {
                                 break;
                             }
                         }
