@@ -453,8 +453,12 @@ namespace DrasaRia.MainMenu
                                 }
                             }
                         }
-                        // On a successful init, the method returns here without calling rf_exit,
-                        // so icdev keeps the open handle.
+                        // On a successful init, the port is closed before the method returns.
+                        st = ICInfo.rf_exit(icdev);
+                        if (st == 0)//成功关闭串口
+                        {
+                            icdev = 0;
+                        }
                         return;
                     }
                     else
@@ -578,10 +582,14 @@ namespace DrasaRia.MainMenu
             // Both controls are hidden on every refresh.
             BtnBusinessOrder.Visible = lblabnormal.Visible= false;
 
-            // The add-weight button is always removed, and its height taken off the panel, before
-            // it is re-added. This keeps repeated calls from adding it twice or growing the panel.
+            // The add-weight button is always removed, and its height taken off the panel when it
+            // was present, before it is re-added. This keeps repeated calls from adding it twice or growing the panel.
+            bool hasAddWeight = flowLayoutPanel2.Controls.Contains(BtnAddWeight);
             flowLayoutPanel2.Controls.Remove(BtnAddWeight);
-            flowLayoutPanel2.Height -= BtnAddWeight.Height;
+            if (hasAddWeight)
+            {
+                flowLayoutPanel2.Height -= BtnAddWeight.Height;
+            }
             if (SysConfig.GetInstance().SysINIData.IsAddWeight)
             {
                 BtnAddWeight.Visible = true;
