@@ -354,7 +354,8 @@ namespace DrasaRia.MainMenu
                 // Keystrokes that alternate between odd and even text lengths store the
                 // millisecond of each key in ts[0] and ts[1]. A gap over 40 ms between two
                 // consecutive keys wipes the box. Only input typed faster than that survives.
-                // Millisecond wraps at 1000, so keys 990 and 010 give a gap of 980 and also clear.
+                // Millisecond wraps at 1000, so the gap is measured the short way round: keys 990
+                // and 010 give 20.
                 if (strCustCode.Length % 2 != 0)
                     ts[0] = DateTime.Now.Millisecond;
                 else
@@ -362,7 +363,7 @@ namespace DrasaRia.MainMenu
                 lblOpenNoCardSelect.Text = "开启无卡查询权限";
                 // The clear applies only from the second character on, so a single slow key is
                 // kept until the next one.
-                if (strCustCode.Length > 1 && Math.Abs(ts[1] - ts[0]) > 40)
+                if (strCustCode.Length > 1 && Math.Min(Math.Abs(ts[1] - ts[0]), 1000 - Math.Abs(ts[1] - ts[0])) > 40)
                 {
                     lblOpenNoCardSelect.Text = "开启无卡查询权限";
                     TxtCust.Text = "";

@@ -667,9 +667,9 @@ namespace DrasaRia.MainMenu
                     ts[1] = DateTime.Now.Millisecond;   //记录每次录入的时间
                     lblNoCardQuery.Visible = true;
                 }
-                // DateTime.Millisecond wraps every second, so a stamp of 995 followed by 5 looks
-                // like a 990 ms gap and also clears the box.
-                if (strCustCode.Length > 1 && Math.Abs(ts[1] - ts[0]) > 40)
+                // DateTime.Millisecond wraps every second, so the gap is measured the short way
+                // round: a stamp of 995 followed by 5 counts as a 10 ms gap.
+                if (strCustCode.Length > 1 && Math.Min(Math.Abs(ts[1] - ts[0]), 1000 - Math.Abs(ts[1] - ts[0])) > 40)
                 {
                     lblNoCardQuery.Visible = true;
                     txtVip.Text = "";

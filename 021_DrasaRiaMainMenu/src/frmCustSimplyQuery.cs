@@ -303,9 +303,9 @@ namespace DrasaRia.MainMenu
                     // A key-up that comes more than 40 ms after the previous one (odd lengths
                     // stamp ts[0], even lengths ts[1]) is taken as hand typing, so the box is
                     // cleared; only fast input such as a card swipe or scanner survives.
-                    // Millisecond only runs 0 to 999, so stamps taken either side of a second
-                    // boundary can differ by almost 1000 and clear input that came in quickly.
-                    if (strCustCode.Length > 1 && Math.Abs(ts[1] - ts[0]) > 40)
+                    // Millisecond only runs 0 to 999, so the gap is measured the short way round
+                    // and stamps taken either side of a second boundary still count as close.
+                    if (strCustCode.Length > 1 && Math.Min(Math.Abs(ts[1] - ts[0]), 1000 - Math.Abs(ts[1] - ts[0])) > 40)
                     {
                         lblOpenNoCardSelect.Text = "开启无卡查询权限";
                         this.TxtCust.Text = "";

@@ -1013,7 +1013,7 @@ namespace DrasaRia.CustManageUI
                         // odd-length and even-length keystroke is kept in milliseconds, and a gap
                         // over 40 ms between the two clears the box, so hand typing is wiped and
                         // only scanner-speed input remains. DateTime.Millisecond restarts every
-                        // second, so 990 then 10 reads as a 980 ms gap and is also cleared.
+                        // second, so the gap is measured the short way round: 990 then 10 is 20 ms.
                         ts[0] = DateTime.Now.Millisecond;
                     }
                     else
@@ -1022,7 +1022,7 @@ namespace DrasaRia.CustManageUI
                     }
                     if (strbyCustCode.Length > 1)
                     {
-                        if (Math.Abs(ts[1] - ts[0]) > 40)
+                        if (Math.Min(Math.Abs(ts[1] - ts[0]), 1000 - Math.Abs(ts[1] - ts[0])) > 40)
                         {
                             this.txtSearchCustCode.Text = "";
                             ts[0] = ts[1] = 0;

@@ -1107,8 +1107,7 @@ namespace DrasaRia.CustManageUI
             {
                 // Odd and even text lengths stamp alternate slots, so each pair of successive
                 // keystrokes is timed against each other. Only the millisecond field of the clock
-                // is used, so the gap is wrong when a second boundary falls between two keys, e.g.
-                // 990 then 10 gives 980 rather than 20.
+                // is used, so the gap is measured the short way round: 990 then 10 gives 20.
                 if ((strCustCode.Length) % 2 != 0)
                 {
                     ts[0] = System.DateTime.Now.Millisecond;
@@ -1120,7 +1119,7 @@ namespace DrasaRia.CustManageUI
                 // With manual lookup restricted, any two keystrokes more than 40 ms apart clear
                 // the box, so only input as fast as a card reader survives. Typing by hand is
                 // meant to fail here, and the 40 ms bound sets that split.
-                if (strCustCode.Length > 1 && Math.Abs(ts[1] - ts[0]) > 40)
+                if (strCustCode.Length > 1 && Math.Min(Math.Abs(ts[1] - ts[0]), 1000 - Math.Abs(ts[1] - ts[0])) > 40)
                 {
                     this.txtSearchCustCode.Text = "";
                     ts[0] = ts[1] = 0;

@@ -1005,8 +1005,8 @@ namespace DrasaRia.CustManageUI
                     // Swipe detection: odd-length and even-length key-ups stamp ts[0] and ts[1] in
                     // turn. If two strokes are more than 40 ms apart, the text is treated as typed
                     // by hand and cleared, so only a card reader's fast burst gets through.
-                    // DateTime.Millisecond wraps every second, so the gap is only the difference
-                    // within that second. For example, 950 then 10 gives 940.
+                    // DateTime.Millisecond wraps every second, so the gap is measured the short
+                    // way round: 950 then 10 gives 60.
                     if (strCustCode.Length % 2 != 0)
                     {
                         ts[0] = DateTime.Now.Millisecond;
@@ -1019,7 +1019,7 @@ namespace DrasaRia.CustManageUI
                     }
                     if (strCustCode.Length > 1)
                     {
-                        if (Math.Abs(ts[1] - ts[0]) > 40)
+                        if (Math.Min(Math.Abs(ts[1] - ts[0]), 1000 - Math.Abs(ts[1] - ts[0])) > 40)
                         {
                             lblOpenNoCardSelect.Visible = true;
                             txtSearchCustCode.Text = "";

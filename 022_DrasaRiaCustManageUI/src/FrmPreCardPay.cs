@@ -972,9 +972,9 @@ namespace DrasaRia.CustManageUI
                 // Scanner filter. It stamps the millisecond when the text length is odd and again
                 // when it is even. If consecutive keys are more than 40 ms apart, the text is
                 // cleared. Keys 15 ms apart survive, while typing by hand at about 150 ms is
-                // wiped. Only the Millisecond part of the time is used, so a pair that crosses a
-                // second boundary (990 and 10) gives 980 and is cleared.
-                if (preCard.Length > 1 && Math.Abs(ts[1] - ts[0]) > 40)
+                // wiped. Only the Millisecond part of the time is used, so the gap is measured
+                // the short way round: 990 and 10 give 20.
+                if (preCard.Length > 1 && Math.Min(Math.Abs(ts[1] - ts[0]), 1000 - Math.Abs(ts[1] - ts[0])) > 40)
                 {
                     this.txtSearch.Text = "";
                     ts[0] = ts[1] = 0;
