@@ -457,9 +457,9 @@ namespace DrasaRia.MainMenu
 				{
 					CommonSales.RefreshShopByDisAmtProm(SelectedCustomer, G_SaleHGridInfo.SalesItemList, CommonSales.GetVerifyLstProm(SelectedCustomer, PromTypeEnum.ShopByDisAmt), salesDetailMaster);
 				}
-				// The filter reads AllowChangeQtyAmt from the new line, not from each grid line p,
-				// so that condition is the same for every grid line.
-				List<SalesDetailMaster> list2 = G_SaleHGridInfo.SalesItemList.FindAll((SalesDetailMaster p) => BaseForm.SalesMode && !p.IsDiscount && salesDetailMaster.AllowChangeQtyAmt && p.PromType != PromTypeEnum.Manual);
+				// The filter reads AllowChangeQtyAmt from each grid line p, so lines that forbid
+				// quantity/amount changes are left out.
+				List<SalesDetailMaster> list2 = G_SaleHGridInfo.SalesItemList.FindAll((SalesDetailMaster p) => BaseForm.SalesMode && !p.IsDiscount && p.AllowChangeQtyAmt && p.PromType != PromTypeEnum.Manual);
 				if (BaseForm.SalesMode && salesDetailMaster.RetailPrice > decimal.Zero && salesDetailMaster.EnjoyVIPPrice && !salesDetailMaster.FreeGoods && !salesDetailMaster.IsDiscount && salesDetailMaster.AllowChangeQtyAmt && salesDetailMaster.PromType != PromTypeEnum.Manual && !flag2)
 				{
 					CommonSales.RefreshCustPrice(list2, SelectedCustomer, salesDetailMaster);
