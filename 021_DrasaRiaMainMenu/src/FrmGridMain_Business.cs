@@ -747,6 +747,11 @@ namespace DrasaRia.MainMenu
                 }
                 else if (e.KeyCode == Keys.Home)//修改单价
                 {
+                    if (SysConfig.GetInstance().G_LinkagesConfig != null && SysConfig.GetInstance().G_LinkagesConfig.StoreDisc)
+                    {
+                        DrasaRiaMessageBox.ShowMsg("当前不允许对商品进行改价！", "总店控制");
+                        return;
+                    }
                     ChangeByPrice();
                 }
                 else if (e.KeyCode == Keys.End)//开钱箱
@@ -859,7 +864,7 @@ namespace DrasaRia.MainMenu
                 {
                     BtnCustPay.PerformClick();
                 }
-                else if (e.Control && e.KeyCode == Keys.S)//商务交易
+                else if (e.Modifiers == Keys.Control && e.KeyCode == Keys.S)//商务交易
                 {
                     // The business order key works only while the customer pay button is visible.
                     if (!BtnCustPay.Visible)
