@@ -39,8 +39,8 @@ namespace DrasaRia.MainMenu
         }
 
         /// <summary>
-        /// Exceptions are swallowed, so on failure this form stays visible and no next form is
-        /// shown.
+        /// Exceptions are reported to the user; on failure this form stays visible and no next
+        /// form is shown.
         /// </summary>
         private void NextStepClick()
         {
@@ -112,7 +112,9 @@ namespace DrasaRia.MainMenu
 
             }
             catch (Exception ex)
-            { }
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         #endregion
