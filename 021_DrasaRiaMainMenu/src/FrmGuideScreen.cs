@@ -130,8 +130,8 @@ namespace DrasaRia.MainMenu
 
         /// <summary>
         /// Checks and saves the settings. Returns false, without saving, when the path is empty or
-        /// missing for the chosen mode, or when anything throws. Callers move to the next step only
-        /// on true.
+        /// missing for the chosen mode, and false when the save fails or anything throws. Callers
+        /// move to the next step only on true.
         /// </summary>
         private bool SaveScreen()
         {
@@ -200,6 +200,11 @@ namespace DrasaRia.MainMenu
                     // the program sees the new value without rereading the file.
                     INIFile.GetInstance().IniWriteValue("POS", INIType.SecondScreenType, val);
                     SysConfig.GetInstance().SysINIData.SecondScreenType = val;
+                }
+                else
+                {
+                    DrasaRiaMessageBox.ShowMsg("保存副屏设置失败");
+                    return false;
                 }
                 return true;
             }
