@@ -252,6 +252,30 @@ namespace DrasaRia.MainMenu {
                                                                     this.lblTTLTimesConsumeTicket.Visible = true;
                                                                     this.lblTTLTimesConsumeAmt.Visible = true;
 
+                                                                } else if (ttlIncTicket > 0 && tTLTimesTicket > 0 && tTLTimesConsumeTicket > 0 && tTLRechargeTicket <= 0) {
+                                                                    lblAllAmtStr.Location = new Point(18, 185);
+                                                                    this.pictureBox2.Visible = true;
+                                                                    this.pictureBox9.Visible = true;
+                                                                    this.pictureBox7.Visible = true;
+                                                                    this.lblRechargeTickets.Visible = true;
+                                                                    this.lblAPAmt.Visible = true;
+                                                                    this.label4.Visible = true;
+                                                                    this.label4.Text = "现金收支";
+                                                                    this.lblRechargeTickets.Text = ttlIncTicket.ToString("N0") + "笔";
+                                                                    this.lblAPAmt.Text = handover.TtlIncAmt.ToString("N2");
+                                                                    this.label12.Visible = true;
+                                                                    this.label12.Text = "次卡";
+                                                                    this.lblInOutBillNum.Visible = true;
+                                                                    this.lblTTLInOutAmt.Visible = true;
+                                                                    this.lblInOutBillNum.Text = tTLTimesTicket.ToString("N0") + "笔";
+                                                                    this.lblTTLInOutAmt.Text = handover.TTLTimesAmt.ToString("N2");
+                                                                    this.label8.Visible = true;
+                                                                    this.label8.Text = "次卡消费";
+                                                                    this.lblTimesTickets.Visible = true;
+                                                                    this.lblItemTimes.Visible = true;
+                                                                    this.lblTimesTickets.Text = tTLTimesConsumeTicket.ToString("N0") + "笔";
+                                                                    this.lblItemTimes.Text = handover.TTLTimesConsumeAmt.ToString("N2");
+
                                                                 } } } } } } } } } } } }
                 }
 

@@ -133,5 +133,29 @@ namespace DrasaRia.Tests
                 SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(string.Format("DELETE FROM POS_SalesPay WHERE HandoverId='{0}'; DELETE FROM POS_HandoverDetail WHERE HandoverId='{0}'; DELETE FROM POS_HandoverH WHERE Id='{0}';", shift.Id), null);
             }
         }
+
+        // A shift with 2 cash in/outs, 1 times-card sale and 3 times-card uses but no top-up: F9 交班 lists the three rows, card use last.
+        [Fact]
+        public void HandoverListsCashInTimesCardSaleAndUseWithoutTopUp()
+        {
+            var shift = new HandoverHMaster { Id = Utils.GuidToStringID(), HandoverCode = DateTime.Now.ToString("yyMMddHHmmssfff"), StartTime = SysConfig.CurrentDateTimeString,
+                Status = 0, POSId = SysConfig.POSId, StoreId = "1", StaffId = "1", StaffCode = "1001", StaffName = "admin", PettyCash = 0, CreatedTime = SysConfig.CurrentDateTimeString };
+            Assert.True(HandoverHBLL.GetInstance().Add(shift).IsSuccess);
+            try
+            {
+                using (var form = new FrmHandOver())
+                {
+                    form.ShownHandOver(new HandoverHMaster { TtlIncTicket = 2, TtlIncAmt = 30m, TTLTimesTicket = 1, TTLTimesAmt = 100m, TTLTimesConsumeTicket = 3, TTLTimesConsumeAmt = 45m });
+                    Func<string, string> text = name => ((System.Windows.Forms.Label)typeof(FrmHandOver).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text;
+                    Assert.Equal("现金收支", text("label4"));
+                    Assert.Equal("次卡消费", text("label8"));
+                    Assert.Equal("3笔", text("lblTimesTickets"));
+                }
+            }
+            finally
+            {
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(string.Format("DELETE FROM POS_HandoverH WHERE Id='{0}';", shift.Id), null);
+            }
+        }
     }
 }
