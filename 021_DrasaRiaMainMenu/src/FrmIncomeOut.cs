@@ -901,6 +901,13 @@ namespace DrasaRia.MainMenu
                 DrasaRiaMessageBox.ShowMsg("请选择支付方式！", "提示");
                 return;
             }
+            // The cash side of the exchange is booked to code "RB", so it must exist before any
+            // payment is taken.
+            if (!lstPayment.Any(p => p.PayCode == "RB"))
+            {
+                DrasaRiaMessageBox.ShowMsg("记账方式为空或者系统没有找到该记账方式!", "提示");
+                return;
+            }
             //生成流水
             string strUUID = Utils.GuidToStringID();
             // The business order is saved before any payment is taken, under BusinessType "COIN".
@@ -1212,6 +1219,7 @@ namespace DrasaRia.MainMenu
             catch (Exception ed)
             {
                 Log.SaveLogByError(string.Format("操作人员：{0},兑换零钱失败，错误：{1}", StaffName, ed.ToString()));
+                DrasaRiaMessageBox.ShowMsg("保存失败," + ed.Message);
             }
         }
 
