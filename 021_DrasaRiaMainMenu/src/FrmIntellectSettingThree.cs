@@ -411,7 +411,14 @@ namespace DrasaRia.MainMenu
                     return;
                 }
                 // Must run before the request is built, because the request carries identifyID.
+                identifyID = 0;
                 BtnMatching();
+                if (identifyID == 0)
+                {
+                    IsStudyStatus = false;
+                    txtReturnInfo.Text = DateTime.Now + "-" + "StudyModeMatching识别失败,请重试!";
+                    return;
+                }
                 AiHttp ai = YoTooAi.GetInstance().YtSDK;
 
                 try
@@ -547,7 +554,7 @@ namespace DrasaRia.MainMenu
                     StringBuilder jsonResult = new StringBuilder(10000);
                     StringBuilder errorMsg = new StringBuilder(512);
                     int result = BLSAiSdk.result_feedback(JsonConvert.SerializeObject(new BLSAiAdd { id=itemCode,name= itemName }), jsonResult, errorMsg);//学习
-                    // 0 means success; any other value is only logged.
+                    // 0 means success; any other value is logged and shown.
                     if (result == 0)
                     {
                         IsStudyStatus = false;
@@ -555,6 +562,8 @@ namespace DrasaRia.MainMenu
                     }
                     else
                     {
+                        IsStudyStatus = false;
+                        txtReturnInfo.Text = $"{System.DateTime.Now}-商品:'" + itemName + "'学习失败,错误码:" + result;
                         TLog.Log.SaveLogByAi("学习状态:"+ result + ",错误码:"+ errorMsg.ToString());
                     }
                 }
@@ -562,6 +571,7 @@ namespace DrasaRia.MainMenu
                 {
                     // Needs an open capture with a current frame. LoadAiPromEvent opens capVideo
                     // only for brand types 0 and 1.
+                    imgBytes = null;
                     if (SysConfig.GetInstance().capVideo != null && SysConfig.GetInstance().capVideo.capture != null && SysConfig.GetInstance().capVideo.frame != null)
                     {
                         // Releases the previous capture and clears imgBytes, so a capture that
