@@ -205,10 +205,13 @@ namespace DrasaRia.MainMenu
                             //订单构成批次集合
                             batchItem.image = batchItem.check ? ChkImage : UnChkImage;
                             BatchDetailMaster objBatchDetail = (BatchDetailMaster)lstDetailBatch[0].Value;
-                            // salesNum grows by the merged quantity this item's lines already take
-                            // from the batch. Example: one line holds 2 of batch B and another
-                            // holds 3, so B gets 5 added to whatever the server sent.
-                            batchItem.salesNum += objBatchDetail.BatchQty;
+                            // salesNum grows by the quantity the current line already takes
+                            // from the batch. Example: this line holds 2 of batch B and another
+                            // holds 3, so B gets 2 added to whatever the server sent.
+                            if (CurrentSales != null && CurrentSales.LstBatchs != null)
+                            {
+                                batchItem.salesNum += CalcBatchsQty(batchItem, CurrentSales);
+                            }
                         }
                         else
                         {
@@ -524,13 +527,13 @@ namespace DrasaRia.MainMenu
                                 decimal tmpbatchQty = qty;
                                 tmpbatchQty += batchItem.salesNum;
                                 string strBatchCode = CurrentSales.StrBatchCode;
-                                // Only when StrBatchCode equals exactly this one batch number is
-                                // the line's earlier quantity taken out of the total. Example:
+                                // When StrBatchCode lists this batch number, the line's earlier
+                                // quantity is taken out of the total. Example:
                                 // curQty 10, another line holds 4, this line held 3 and now asks
                                 // for 5: qty 7, tmpbatchQty 12, minus 3 gives 9, which passes.
-                                // When the line held several batches, for example "B,C", the
-                                // earlier 3 stays in and 12 is rejected.
-                                if (!string.IsNullOrEmpty(strBatchCode) && strBatchCode.Equals(batchItem.batchNo))
+                                // The same holds when the line held several batches, for
+                                // example "B,C".
+                                if (!string.IsNullOrEmpty(strBatchCode) && strBatchCode.Split(',').Contains(batchItem.batchNo))
                                 {
                                     decimal batchQty = CalcBatchsQty(batchItem, CurrentSales);
                                     tmpbatchQty -= batchQty;
