@@ -494,8 +494,11 @@ namespace DrasaRia.MainMenu
                 INIFile.GetInstance().IniWriteValue("POS", INIType.POSARGB, "");
                 CommonParam.GetInstance().TradeType = SysConfig.GetInstance().TradeType;
                 CommonParam.GetInstance().StoreSysCode = SysConfig.GetInstance().G_StoreInfo.StoreSysCode;
-                CommonParam.GetInstance().AreaCode = APICommonData.GetInstance().loginToken.areaCode;
-                CommonParam.GetInstance().Apos_env = APICommonData.GetInstance().loginToken.apos_env;
+                if (APICommonData.GetInstance().loginToken != null)
+                {
+                    CommonParam.GetInstance().AreaCode = APICommonData.GetInstance().loginToken.areaCode;
+                    CommonParam.GetInstance().Apos_env = APICommonData.GetInstance().loginToken.apos_env;
+                }
                 if (!string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.LocalPay))
                 {
                     string localPay = SysConfig.GetInstance().SysINIData.LocalPay;
