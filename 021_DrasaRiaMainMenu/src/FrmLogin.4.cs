@@ -41,6 +41,8 @@ namespace DrasaRia.MainMenu
                 //高级设置--钱箱
                 SysConfig.GetInstance().OpenPettyCash = com.OpenPettyCash;
 
+                if (com.hardwareConfig == null)
+                    com.hardwareConfig = new HardwareSettingMaster();
                 //电子秤前缀
                 SysConfig.ElecPrefixItem = com.hardwareConfig.LinkElecPrefixItem;
                 //条码规则
@@ -61,6 +63,8 @@ namespace DrasaRia.MainMenu
                 // is given that same object further down, so it carries the INI value.
                 com.hardwareConfig.DisplayUnit = SysConfig.GetInstance().SysINIData.DisPlayUnit;
 
+                if (com.uiConfig == null)
+                    com.uiConfig = new UISettingMaster();
                 //获取是否批卡和批量模式升降状态
                 SysConfig.GetInstance().IsNormalOrWhole = com.uiConfig.IsNormalOrWhole;
                 //获得当前会员挂帐首次积分记录
