@@ -91,10 +91,12 @@ namespace DrasaRia.MainMenu
             // pauses briefly each time this path is taken.
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            // A non-empty message from the waiting form ends the method silently, with no message
-            // box and nothing stored.
+            // A non-empty message from the waiting form is shown and logged, and the method ends
+            // with nothing stored.
             if (!string.IsNullOrEmpty(error))
             {
+                Log.SaveLogByBusiness(error);
+                DrasaRia.Common.DrasaRiaMessageBox.ShowMsg(error);
                 return ;
             }
             if (!rm.IsSuccess)
@@ -228,9 +230,12 @@ namespace DrasaRia.MainMenu
                                 form.Hide();
                                 form.Close();
                                 
-                                // The isClose result is not checked here, so cancelling the float
-                                // after a blind handover still lets login continue.
+                                // Cancelling the float after a blind handover stops the login.
                                 AutoSaveHandoverData();
+                                if (isClose)
+                                {
+                                    return false;
+                                }
                             }
                             else if (f.DialogResult == DialogResult.OK)
                             {
