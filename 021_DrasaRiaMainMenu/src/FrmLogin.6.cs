@@ -464,7 +464,7 @@ namespace DrasaRia.MainMenu
                                 int selectIndex = Convert.ToInt32(SysConfig.GetInstance().SysINIData.AutoShowScreen) == 0 ? 1 : 2;
                                 selectIndex--;
                                 frmfresh.StartPosition = FormStartPosition.Manual;
-                                Screen screen = Screen.AllScreens[selectIndex];
+                                Screen screen = Screen.AllScreens[Math.Min(selectIndex, Screen.AllScreens.Length - 1)];
 
                                 frmfresh.Location = new Point(screen.Bounds.X, screen.Bounds.Y);
                                 frmfresh.Size = new Size(screen.WorkingArea.Width, screen.WorkingArea.Height);
@@ -486,8 +486,11 @@ namespace DrasaRia.MainMenu
                     CreateSecod();//创建线程，从U盘找到日志
 
                     Log.SaveLogByBusiness("生鲜行业开始运行");
-                    frmfresh.ShowDialog();
-                    CommonFormSet.CloseSoft();
+                    if (frmfresh != null)
+                    {
+                        frmfresh.ShowDialog();
+                        CommonFormSet.CloseSoft();
+                    }
                 }
             }
             else if (TradeType.Equals("sv", StringComparison.CurrentCultureIgnoreCase))
@@ -586,7 +589,7 @@ namespace DrasaRia.MainMenu
                             int selectIndex = Convert.ToInt32(SysConfig.GetInstance().SysINIData.AutoShowScreen) == 0 ? 1 : 2;
                             selectIndex--;
                             frmauto.StartPosition = FormStartPosition.Manual;
-                            Screen screen = Screen.AllScreens[selectIndex];
+                            Screen screen = Screen.AllScreens[Math.Min(selectIndex, Screen.AllScreens.Length - 1)];
                             frmauto.Location = new Point(screen.Bounds.X, screen.Bounds.Y);
                             frmauto.Size = new Size(screen.WorkingArea.Width, screen.WorkingArea.Height);
                             frmauto.ShowDialog();
