@@ -556,7 +556,7 @@ namespace DrasaRia.MainMenu
                 // Only the last dot-separated segment is compared, as an integer. For example
                 // "1.2.35" gives "35", so 35 is compared with the local value.
                 string newVersion = verNumType.Substring(verNumType.LastIndexOf('.') + 1);
-                string oldVersion = Utils.GetPOSVersion().Substring(verNumType.LastIndexOf('.') + 1);
+                string oldVersion = Utils.GetPOSVersion().Substring(Utils.GetPOSVersion().LastIndexOf('.') + 1);
                 int newVersionNo = ConvertData.GetIntValue(newVersion);
                 if (ConvertData.GetIntValue(oldVersion) < newVersionNo)
                 {
@@ -639,7 +639,7 @@ namespace DrasaRia.MainMenu
                 {
                     string verNumType = G_YunVersion;
                     string newVersion = verNumType.Substring(verNumType.LastIndexOf('.') + 1);
-                    string oldVersion = currentVer.Substring(verNumType.LastIndexOf('.') + 1);
+                    string oldVersion = currentVer.Substring(currentVer.LastIndexOf('.') + 1);
                     int newVersionNo = ConvertData.GetIntValue(newVersion);
                     if (ConvertData.GetIntValue(oldVersion) < newVersionNo)
                     {
@@ -659,7 +659,7 @@ namespace DrasaRia.MainMenu
                 {
                     string verNumType = G_YunVersion;
                     string newVersion = verNumType.Substring(verNumType.LastIndexOf('.') + 1);
-                    string oldVersion = currentVer.Substring(verNumType.LastIndexOf('.') + 1);
+                    string oldVersion = currentVer.Substring(currentVer.LastIndexOf('.') + 1);
                     int newVersionNo = ConvertData.GetIntValue(newVersion);
                     if (ConvertData.GetIntValue(oldVersion) < newVersionNo)
                     {
