@@ -644,8 +644,8 @@ namespace DrasaRia.MainMenu
                 }
             }
 
-            DataBind(1);
-            // Shows the stored page index, not the page 1 just bound.
+            DataBind(nPageIndex);
+            // Shows the stored page index against the page count of the visible panel.
             lblPage.Text = string.Format("{0}/{1}", nPageIndex, nPageTtlSize);
         }
 
@@ -733,6 +733,8 @@ namespace DrasaRia.MainMenu
                     this.BtnLeftClick(null, null);
                     return true;
                 case Keys.Escape:
+                    CommonFormSet.CouponCallBack -= CouponCallBack;
+                    CommonFormSet.CouponClear -= CouponClear;
                     this.Close();
                     return true;
                 case Keys.Home:
@@ -998,7 +1000,7 @@ namespace DrasaRia.MainMenu
             {
                 nPageTtlSize = (int)Math.Ceiling((decimal)LstCoupondetail.Count / (decimal)nPageSize);
             }
-            lblPage.Text = string.Format("{0}/{1}", nPageIndex, nPageTtlSize);
+            DataBind(nPageIndex);
             // Steps back one page and rebinds when not already on page 1.
             this.BtnLeftClick(null, null);
 
@@ -1107,6 +1109,7 @@ namespace DrasaRia.MainMenu
                 }
             }
 
+            nPageIndex = 1;
             BindComData(1);
         }
 
@@ -1182,7 +1185,7 @@ namespace DrasaRia.MainMenu
                 {
                     // The tile is marked only when a checked list entry with the same commonCode
                     // exists.
-                    PosCoupondetail p = LstCoupondetail.Find(p2 => p2.Check && p2.commonCode.Equals(obj.ComCoupons.commonCode));
+                    PosCoupondetail p = LstCoupondetail.Find(p2 => p2.Check && string.Equals(p2.commonCode, obj.ComCoupons.commonCode));
 
                     if (p != null)
                     {
