@@ -438,7 +438,7 @@ namespace DrasaRia
                 if ((!string.IsNullOrEmpty(mainobj.Video.ToString()) && Vopath != null) && !string.IsNullOrEmpty(Vopath))
                 {
                     mciSendString("close all", null, 0, 0);
-                    mciSendString("open " + Vopath + " alias song", null, 0, 0);
+                    mciSendString("open \"" + Vopath + "\" alias song", null, 0, 0);
 
                     mciSendString("play song", null, 0, 0);
                 }

@@ -971,7 +971,7 @@ namespace DrasaRia
                             // Any earlier clip is closed first so the "song" alias can be opened
                             // again.
                             mciSendString("close all", null, 0, 0);
-                            mciSendString("open " + Vopath + " alias song", null, 0, 0);
+                            mciSendString("open \"" + Vopath + "\" alias song", null, 0, 0);
                             mciSendString("play song", null, 0, 0);
                         }
                     }

@@ -388,7 +388,7 @@ namespace DrasaRia
                             // Closing all MCI devices first frees the alias "song", so opening it
                             // again does not fail while an earlier sound is still open.
                             mciSendString("close all", null, 0, 0);
-                            mciSendString("open " + Vopath + " alias song", null, 0, 0);
+                            mciSendString("open \"" + Vopath + "\" alias song", null, 0, 0);
                             mciSendString("play song", null, 0, 0);
                         }
                     }

@@ -1798,7 +1798,7 @@ namespace DrasaRia.MainMenu
 							// "close all" stops earlier playback so the alias "song" can be opened
 							// again.
 							mciSendString("close all", null, 0, 0);
-							mciSendString("open " + Vopath + " alias song", null, 0, 0);
+							mciSendString("open \"" + Vopath + "\" alias song", null, 0, 0);
 							mciSendString("play song", null, 0, 0);
 							// Blocks the caller for 2 s so playback is not cut short by what
 							// follows.

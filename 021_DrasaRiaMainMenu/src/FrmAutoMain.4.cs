@@ -464,9 +464,7 @@ namespace DrasaRia.MainMenu
                 // all" frees any earlier alias before "song" is reused.
                 axWindowsMediaPlayer1.settings.mute = true;
                 mciSendString("close all", null, 0, 0); 
-                // The path goes into the MCI command unquoted, so a path with spaces splits the
-                // command.
-                mciSendString("open " + Vopath + " alias song", null,0,0); 
+                mciSendString("open \"" + Vopath + "\" alias song", null,0,0); 
                 mciSendString("play song", null, 0, 0); 
             }
         }

@@ -118,7 +118,7 @@ namespace DrasaRia.MainMenu
                     if ((path != null) && !string.IsNullOrEmpty(path.ToString()))
                     {
                         mciSendString("close all", null, 0, 0);
-                        mciSendString("open " + path + " alias song", null, 0, 0);
+                        mciSendString("open \"" + path + "\" alias song", null, 0, 0);
                         mciSendString("play song", null, 0, 0);
                     }
                 }
@@ -133,7 +133,7 @@ namespace DrasaRia.MainMenu
                             if ((path != null) && !string.IsNullOrEmpty(path.ToString()))
                             {
                                 mciSendString("close all", null, 0, 0);
-                                mciSendString("open " + path + " alias song", null, 0, 0);
+                                mciSendString("open \"" + path + "\" alias song", null, 0, 0);
                                 mciSendString("play song", null, 0, 0);
                                 this.voiceStatus = false;
                                 // Waits 4000 ms between plays on the UI thread, so the form stays

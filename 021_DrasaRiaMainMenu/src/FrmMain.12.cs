@@ -374,7 +374,7 @@ namespace DrasaRia.MainMenu
                         // Closing every open MCI device first lets the "song" alias be opened
                         // again without clashing with the previous play.
                         mciSendString("close all", null, 0, 0);
-                        mciSendString("open " + path + " alias song", null, 0, 0);
+                        mciSendString("open \"" + path + "\" alias song", null, 0, 0);
                         mciSendString("play song", null, 0, 0);
                     }
                 }
@@ -388,7 +388,7 @@ namespace DrasaRia.MainMenu
                             if (path != null && !String.IsNullOrEmpty(path.ToString()))
                             {
                                 mciSendString("close all", null, 0, 0);
-                                mciSendString("open " + path + " alias song", null, 0, 0);
+                                mciSendString("open \"" + path + "\" alias song", null, 0, 0);
                                 mciSendString("play song", null, 0, 0);
                                 voiceStatus = false;
                                 // The wait gives each play up to four seconds before the next

@@ -276,15 +276,13 @@ namespace DrasaRia.MainMenu
                 {
                     sWavePath = SysConfig.GetInstance().wmVopath;
                 }
-                // The path is put into the MCI command string without quotes, so the command is
-                // built from it as given.
                 if (sWavePath != null && !string.IsNullOrEmpty(sWavePath.ToString()))
                 {
                     // All MCI devices are closed first because every call reuses the alias "song",
                     // so the next open can take that alias. This also stops any sound still
                     // playing.
                     mciSendString("close all", null, 0, 0);
-                    mciSendString("open " + sWavePath + " alias song", null, 0, 0);
+                    mciSendString("open \"" + sWavePath + "\" alias song", null, 0, 0);
                     mciSendString("play song", null, 0, 0);
                 }
             }

@@ -344,9 +344,7 @@ namespace DrasaRia.MainMenu
                     // All open MCI devices are closed first so the "song" alias can be opened
                     // again on each call without clashing with an earlier one.
                     mciSendString("close all", null, 0, 0);
-                    // The path is put into the command string without quotes, so it must not
-                    // contain spaces.
-                    mciSendString("open " + filePath + " alias song", null, 0, 0);
+                    mciSendString("open \"" + filePath + "\" alias song", null, 0, 0);
                     mciSendString("play song", null, 0, 0);
                 }
             }
