@@ -700,6 +700,8 @@ namespace DrasaRia.MainMenu
                             {
                                 lblStudyMode.Text = string.Format(@SysConfig.CurrentDateTime + "商品'" + item.ItemName + "'学习失败," + res.Msg);
                                 TLog.Log.SaveLogByAi("商品'" + item.ItemName + "'学习失败,识别id:" + longAiMatchID + "," + longTargetID + "," + res.Msg);
+                                //启动识别
+                                YYAiTCStart();
                             }
                             // The stored target is used once. Success or failure, the next label
                             // needs a new recognition result.
