@@ -205,7 +205,7 @@ namespace DrasaRia.MainMenu
                                     ucItem.Selected += ucItem_Selected;
                                 }
                             }
-                            else if (ucItem.BackgroundImage == null || ucItem.ImgBgNum == 2)
+                            else if (ucItem.BackgroundImage == null || ucItem.ImgBgNum == 2 || ucItem.ForeColor == Color.Transparent)
                             {
                                 Image img = ResourceMain.main_product1;
                                 ucItem.BackgroundImageLayout = ImageLayout.Stretch; ucItem.BackgroundImage = img; ucItem.ImgBgNum = 1;
@@ -308,7 +308,7 @@ namespace DrasaRia.MainMenu
                                     ucItem.Selected += ucItem_Selected;
                                 }
                             }
-                            else if (ucItem.BackgroundImage == null)
+                            else if (ucItem.BackgroundImage == null || ucItem.ForeColor == Color.Transparent)
                             {
                                 Image img = ResourceMain.main_product1;
                                 ucItem.BackgroundImageLayout = ImageLayout.Stretch; ucItem.BackgroundImage = img; ucItem.ImgBgNum = 1;

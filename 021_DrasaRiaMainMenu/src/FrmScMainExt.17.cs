@@ -120,7 +120,7 @@ namespace DrasaRia.MainMenu
                                     item.Selected += new SelectItemEventHandler(this.ucItem_Selected);
                                 }
                             }
-                            else if ((item.BackgroundImage == null) || (item.ImgBgNum == 2))
+                            else if ((item.BackgroundImage == null) || (item.ImgBgNum == 2) || (item.ForeColor == Color.Transparent))
                             {
                                 Image image = ResourceMain.main_product1;
                                 item.BackgroundImageLayout = ImageLayout.Stretch;
@@ -225,7 +225,7 @@ namespace DrasaRia.MainMenu
                                     item.Selected += new SelectItemEventHandler(this.ucItem_Selected);
                                 }
                             }
-                            else if (item.BackgroundImage == null)
+                            else if ((item.BackgroundImage == null) || (item.ForeColor == Color.Transparent))
                             {
                                 Image image = ResourceMain.main_product1;
                                 item.BackgroundImageLayout = ImageLayout.Stretch;

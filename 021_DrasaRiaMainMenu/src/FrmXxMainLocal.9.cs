@@ -640,7 +640,7 @@ namespace DrasaRia.MainMenu
                             }
                             else
                             {
-                                if (uc.BackgroundImage == null)
+                                if (uc.BackgroundImage == null || uc.ForeColor == Color.Transparent)
                                 {
                                     Image img = ResourceMain.main_product1;
                                     uc.BackgroundImageLayout = ImageLayout.Stretch;

@@ -386,7 +386,7 @@ namespace DrasaRia.MainMenu
 								uCItem.lblPrice.ForeColor = Color.Black;
 							}
 						}
-						else if (uCItem.BackgroundImage == null)
+						else if (uCItem.BackgroundImage == null || uCItem.ForeColor == Color.Transparent)
 						{
 							Image backgroundImage = ResourceMain.main_product1;
 							uCItem.BackgroundImageLayout = ImageLayout.Stretch;
