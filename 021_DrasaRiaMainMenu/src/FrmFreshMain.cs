@@ -751,7 +751,7 @@ namespace DrasaRia.MainMenu
                 //扣除皮重
                 if (SysConfig.GetInstance().G_hardwareConfig.LinkElecIsRGW.Equals("1"))
                 {
-                    decimal? netWeight = weight - printItem.grossWeight;
+                    decimal? netWeight = weight - (printItem.grossWeight ?? 0m);
                     if (netWeight <= 0)
                     {
                         DrasaRiaMessageBox.ShowMsg("重量不能小于等于0!");

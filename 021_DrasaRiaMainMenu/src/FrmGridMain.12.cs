@@ -741,7 +741,7 @@ namespace DrasaRia.MainMenu
                         // When LinkElecIsRGW is "1", the item's gross weight is taken off as tare.
                         // For example, 1.250 minus 0.050 gives 1.200, and a result at or below
                         // zero stops printing.
-                        var subWeight = (weight) - (model.grossWeight);
+                        var subWeight = (weight) - (model.grossWeight ?? 0m);
                         if (subWeight <= 0)
                         {
                             DrasaRiaMessageBox.ShowMsg("重量不能小于等于0!");

@@ -702,11 +702,10 @@ namespace DrasaRia.MainMenu
                     }
                     // When this hardware flag is "1", the item's gross weight is subtracted before
                     // pricing. For example, a reading of 1.250 less a gross weight of 0.050 gives
-                    // 1.200. A null gross weight makes the difference null, the check below is
-                    // then false, and the later parse works on an empty string.
+                    // 1.200. A null gross weight is taken as zero, so nothing is subtracted.
                     if (SysConfig.GetInstance().G_hardwareConfig.LinkElecIsRGW.Equals("1"))
                     {
-                        decimal? dRWQty = item.grossWeight;
+                        decimal? dRWQty = item.grossWeight ?? 0m;
                         decimal? dLinkQty = oAmount - dRWQty;
                         // The second zero check is needed because the subtraction can take a
                         // positive reading to zero or below.

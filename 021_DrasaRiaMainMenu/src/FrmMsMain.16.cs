@@ -647,10 +647,9 @@ namespace DrasaRia.MainMenu
                     if (DrasaRia.SysConfig.GetInstance().G_hardwareConfig.LinkElecIsRGW.Equals("1"))
                     {
                         decimal nWeight = scaleSelfPrice;
-                        decimal? buttWeight = itemmaster.grossWeight;
-                        // Net weight is gross weight minus the item's tare. If the tare is null
-                        // the result is null, the comparison below is false, and the value is then
-                        // parsed from an empty string.
+                        decimal? buttWeight = itemmaster.grossWeight ?? 0m;
+                        // Net weight is gross weight minus the item's tare. A null tare is taken
+                        // as zero.
                         decimal? netWeight = nWeight - buttWeight;
                         if (netWeight <= 0)
                         {

@@ -381,7 +381,7 @@ namespace DrasaRia.MainMenu
                         // When LinkElecIsRGW is "1", the item's grossWeight is subtracted as tare
                         // before pricing. A net result of zero or below stops printing, just as a
                         // zero gross reading does.
-                        confirmLabelQty = dealLabelQty - item.grossWeight;
+                        confirmLabelQty = dealLabelQty - (item.grossWeight ?? 0m);
                         if (confirmLabelQty <= 0)
                         {
                             DrasaRiaMessageBox.ShowMsg("重量不能小于等于0!");

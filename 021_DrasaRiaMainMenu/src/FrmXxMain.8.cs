@@ -580,7 +580,7 @@ namespace DrasaRia.MainMenu
                     {
                         // With a gross-weight scale, the item's grossWeight (tare) is subtracted.
                         // A net weight of 0 or less shows a message and prints nothing.
-                        var currentSumWeight = weight - (obj.grossWeight);
+                        var currentSumWeight = weight - (obj.grossWeight ?? 0m);
                         if (currentSumWeight <= 0)
                         {
                             DrasaRiaMessageBox.ShowMsg("重量不能小于等于0!");

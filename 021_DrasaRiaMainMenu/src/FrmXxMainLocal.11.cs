@@ -474,10 +474,9 @@ namespace DrasaRia.MainMenu
                     }
                     if (SysConfig.GetInstance().G_hardwareConfig.LinkElecIsRGW.Equals("1"))
                     {
-                        // Net weight is the quantity minus the item's gross weight. It is null
-                        // when no gross weight is set, and a null comparison with 0 is false, so
-                        // no message is shown in that case.
-                        decimal? netWeight = item.grossWeight == null ? (decimal?)null : (qty - item.grossWeight); //扣重之后的重量
+                        // Net weight is the quantity minus the item's gross weight; no gross
+                        // weight is taken as zero.
+                        decimal? netWeight = qty - (item.grossWeight ?? 0m); //扣重之后的重量
                         if (netWeight <= 0)
                         {
                             DrasaRia.Common.DrasaRiaMessageBox.ShowMsg("重量不能小于等于0!");
