@@ -217,10 +217,10 @@ namespace DrasaRia.MainMenu
 					}
 				}
 				// Find returns null when no custom key is configured for YdPay, so this line, and
-				// the two after it, throw unless the list has an entry for that tag.
-				this.BtnYdPay.Text = "速结\r\n" + SysConfig.GetInstance().lstCustomKeys.Find((CustomKeys p) => p.KeyFunction == this.BtnYdPay.Tag.ToString()).CustomKey;
-				this.btnNoCode.Text = "无码" + SysConfig.GetInstance().lstCustomKeys.Find((CustomKeys p) => p.KeyFunction == this.btnNoCode.Tag.ToString()).CustomKey;
-				this.btnOpenReprintSalesdoc.Text = "重印\r\n" + SysConfig.GetInstance().lstCustomKeys.Find((CustomKeys p) => p.KeyFunction == this.btnOpenReprintSalesdoc.Tag.ToString()).CustomKey;
+				// the two after it, show only the caption unless the list has an entry for that tag.
+				this.BtnYdPay.Text = "速结\r\n" + SysConfig.GetInstance().lstCustomKeys.Find((CustomKeys p) => p.KeyFunction == this.BtnYdPay.Tag.ToString())?.CustomKey;
+				this.btnNoCode.Text = "无码" + SysConfig.GetInstance().lstCustomKeys.Find((CustomKeys p) => p.KeyFunction == this.btnNoCode.Tag.ToString())?.CustomKey;
+				this.btnOpenReprintSalesdoc.Text = "重印\r\n" + SysConfig.GetInstance().lstCustomKeys.Find((CustomKeys p) => p.KeyFunction == this.btnOpenReprintSalesdoc.Tag.ToString())?.CustomKey;
 			}
 		}
 
