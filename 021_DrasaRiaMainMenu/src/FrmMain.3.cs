@@ -333,7 +333,7 @@ namespace DrasaRia.MainMenu
                     }
                     btnHandover.PerformClick();
                 }
-                else if (e.Control && e.KeyCode == Keys.S)
+                else if (e.Control && !e.Shift && e.KeyCode == Keys.S)
                 {
                     if (!BtnCustPay.Visible)
                     {
@@ -342,8 +342,8 @@ namespace DrasaRia.MainMenu
                     BtnBusinessOrder.PerformClick();
                 }
                 #region 库存实时查询
-                // This check sits outside the else-if chain, so the stock query opens even after
-                // the Ctrl+S business-order branch has run.
+                // This check sits outside the else-if chain, so the stock query opens whichever
+                // branch above has run.
                 if (e.Control && e.Shift && e.KeyCode == Keys.S)//库存实时查询
                 {
                     CommonFormSet.OpenStockQuery(StaffCode);

@@ -680,7 +680,7 @@ namespace DrasaRia.MainMenu
                     btnHandover.PerformClick();
                 }
                 else if (e.KeyCode != Keys.Prior && !this.txtKeyword.Focused
-                         && e.Control && e.KeyCode == Keys.S)
+                         && e.Control && !e.Shift && e.KeyCode == Keys.S)
                 {
                     if (!this.BtnCustPay.Visible)
                         return;
