@@ -527,7 +527,7 @@ namespace DrasaRia.MainMenu
                 #region 会员正常折扣
                 // Candidate rows for the member price refresh. In return mode the predicate
                 // selects nothing.
-                List<SalesDetailMaster> lst = ucSalesRowList1.SalesItemList.FindAll(p => SalesMode && !p.IsDiscount && objDetail.AllowChangeQtyAmt && p.PromType != PromTypeEnum.norProm);
+                List<SalesDetailMaster> lst = ucSalesRowList1.SalesItemList.FindAll(p => SalesMode && !p.IsDiscount && p.AllowChangeQtyAmt && p.PromType != PromTypeEnum.norProm);
 
                 if (SalesMode && objDetail.RetailPrice > 0 && objDetail.EnjoyVIPPrice && !objDetail.FreeGoods && !objDetail.IsDiscount && objDetail.AllowChangeQtyAmt && objDetail.PromType != PromTypeEnum.norProm && !flag)
                 {
