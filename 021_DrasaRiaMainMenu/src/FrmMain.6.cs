@@ -286,7 +286,7 @@ namespace DrasaRia.MainMenu
                 }
 
                 //获取所有销售小票明细非新加价商品(会员价都取批发价)
-                List<SalesDetailMaster> reslut = ucSalesRowList1.SalesItemList.FindAll(p=>SalesMode&&!p.IsDiscount&&objDetail.AllowChangeQtyAmt&&p.PromType != PromTypeEnum.BuyAmtPayReturn);
+                List<SalesDetailMaster> reslut = ucSalesRowList1.SalesItemList.FindAll(p=>SalesMode&&!p.IsDiscount&&p.AllowChangeQtyAmt&&p.PromType != PromTypeEnum.BuyAmtPayReturn);
                 //零售状态下,则将商品的价格换成批发价格
                 if (SalesMode && !objDetail.IsDiscount && objDetail.AllowChangeQtyAmt && objDetail.PromType != PromTypeEnum.BuyAmtPayReturn && !isFindProm)
                 {
