@@ -53,11 +53,11 @@ namespace DrasaRia.MainMenu
             {
                 // 1、不合并条码商品；2、称重商品不合并;
                 //和上一笔的商品名称是否一样,如果一样则合并,否则新增
-                if (DelFlag || SysConfig.GetInstance().SysINIData.IsRestartElecAccum || string.Compare(objDetail.MeasureFlag, "J", true) == 0 || objDetail.IsLimitItem)
+                if (DelFlag || IgnoreMerge || SysConfig.GetInstance().SysINIData.IsRestartElecAccum || string.Compare(objDetail.MeasureFlag, "J", true) == 0 || objDetail.IsLimitItem)
                     AddNewUCSalesRow(objDetail, AddValue);
                 else if (SysConfig.GetInstance().SysINIData.MergeItemType == "1" && string.Compare(objDetail.MeasureFlag, "Z", true) == 0)
                 {
-                    // This branch can only be reached through IgnoreMerge or the Z/J flag, so
+                    // This branch can also be reached through the Z flag alone, so
                     // MergeSales set to N still has to be honoured here.
                     if (SysConfig.GetInstance().SysINIData.MergeSales == MergeType.N)
                     {

@@ -139,7 +139,7 @@ namespace DrasaRia.MainMenu
             {
                 // While a delete is in progress, or when scale accumulation restarts, S and J
                 // lines are always added as new rows and no merge is tried.
-                if (DelFlag || SysConfig.GetInstance().SysINIData.IsRestartElecAccum || string.Compare(objDetail.MeasureFlag, "S", true) == 0 || string.Compare(objDetail.MeasureFlag, "J", true) == 0)
+                if (DelFlag || IgnoreMerge || SysConfig.GetInstance().SysINIData.IsRestartElecAccum || string.Compare(objDetail.MeasureFlag, "S", true) == 0 || string.Compare(objDetail.MeasureFlag, "J", true) == 0)
                 {
                     AddNewUCSalesRow(objDetail, AddValue); //加入销售明细已重启则不需要合并功能
                 }
