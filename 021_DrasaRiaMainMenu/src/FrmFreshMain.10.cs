@@ -147,13 +147,12 @@ namespace DrasaRia.MainMenu
                                 // saving. Example: 2.5 kg at 12.00 gives 30.00.
                                 salesCommonMaster.lstSalesDetail.ForEach(p => p.SalesAmt = p.SalesPrice * p.SalesQty);
 
-                                //删掉单子
-                                Utils.DeleteSuspendByFileName(oldSalesMaster.FilePath, oldSalesMaster.FileName);
-
                                 JsonFile<SalesCommonMaster> Jsonfile = new JsonFile<SalesCommonMaster>();
                                 Jsonfile.fileName = Utils.GetSuspendFilePath();
 
                                 Jsonfile.Save(salesCommonMaster);
+                                //删掉单子
+                                Utils.DeleteSuspendByFileName(oldSalesMaster.FilePath, oldSalesMaster.FileName);
                                 DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("操作人员:{0},删除单号成功,单号:{1}.", StaffCode, oldSalesMaster.TableNumberNo));
                                 suspendSales = salesCommonMaster;
                                 //厨打

@@ -218,6 +218,7 @@ namespace DrasaRia.MainMenu
                                 salesCommonMaster.GDocNo = oldGDocNo;
                                 salesCommonMaster.CreatedTime = cur_salesCommonMaster.CreatedTime;
                                 salesCommonMaster.GDTimes = cur_salesCommonMaster.GDTimes;
+                                salesCommonMaster.SalesStatus = cur_salesCommonMaster.SalesStatus;
                                 // The header and detail list are taken over from the parked order,
                                 // so the current sale's customer and mode are not written to it;
                                 // the checks above are what keep the two consistent.
@@ -256,16 +257,12 @@ namespace DrasaRia.MainMenu
                                 }
 
                                 DrasaRia.ItemManage.Entity.SalesCommonMaster curSc = cur_salesCommonMaster;
-                                // The old parked file is deleted before the merged order is saved,
-                                // so one table never has two files for it. If saving fails after
-                                // this point, the exception goes to the catch below and the old
-                                // file is already gone.
-                                DrasaRia.Common.Utils.DeleteSuspendByFileName(curSc.FilePath, curSc.FileName);
-
+                                // The old parked file is deleted once the merged order is saved,
+                                // so one table never has two files for it. If printing or saving
+                                // fails first, the exception goes to the catch below and the old
+                                // file is still in place.
                                 Common.JsonFile<SalesCommonMaster> jsonFile = new Common.JsonFile<SalesCommonMaster>();
                                 jsonFile.fileName = DrasaRia.Common.Utils.GetSuspendFilePath();
-
-                                Log.SaveLogByBusiness(string.Format("操作人员:{0},删除单号成功,单号:{1}.", StaffCode, curSc.TableNumberNo));
 
                                 salesCommon = salesCommonMaster;
 
@@ -292,6 +289,9 @@ namespace DrasaRia.MainMenu
                                 // The order is saved only after the kitchen flags are set, so the
                                 // file on disk records what the kitchen has already received.
                                 jsonFile.Save(salesCommonMaster);
+
+                                DrasaRia.Common.Utils.DeleteSuspendByFileName(curSc.FilePath, curSc.FileName);
+                                Log.SaveLogByBusiness(string.Format("操作人员:{0},删除单号成功,单号:{1}.", StaffCode, curSc.TableNumberNo));
                                 
                                 // The operation log gets the current sale's items, not the whole
                                 // merged list, and this has to happen before SalesCompleteByClear
@@ -716,8 +716,14 @@ namespace DrasaRia.MainMenu
                 }.Start();
                 txtKeyword.Focus();
             }
-            catch
+            catch (Exception ex)
             {
+                btnSuspend.Enabled = true;
+                btnCancelSales.Enabled = true;
+                btnPageDown.Enabled = true;
+                btnPageUp.Enabled = true;
+                DrasaRiaMessageBox.ShowMsg("操作失败.");
+                Log.SaveLogByError($"挂单/取回失败:{ex.Message}");
             }
         }
     }

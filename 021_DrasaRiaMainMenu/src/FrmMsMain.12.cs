@@ -147,6 +147,7 @@ namespace DrasaRia.MainMenu
                             SelectedSalesCommonMaster.GDocNo = ReturnGDocNo;
                             SelectedSalesCommonMaster.CreatedTime = selectSalesCommonMaster.CreatedTime;
                             SelectedSalesCommonMaster.GDTimes = selectSalesCommonMaster.GDTimes;
+                            SelectedSalesCommonMaster.SalesStatus = selectSalesCommonMaster.SalesStatus;
                             SelectedSalesCommonMaster.objSalesH = selectSalesCommonMaster.objSalesH;
                             SelectedSalesCommonMaster.lstSalesDetail = selectSalesCommonMaster.lstSalesDetail;
 
@@ -168,14 +169,13 @@ namespace DrasaRia.MainMenu
                             // × 4 = 10.00, overwriting whatever amount was stored.
                             SelectedSalesCommonMaster.lstSalesDetail.ForEach(p => { p.SalesAmt = p.SalesPrice * p.SalesQty; });
 
-                            // The old held file is removed before the merged order is saved, so
-                            // the same order is not listed twice.
-                            Utils.DeleteSuspendByFileName(selectSalesCommonMaster.FilePath, selectSalesCommonMaster.FileName);
-
+                            // The old held file is removed once the merged order is saved, so
+                            // the same order is not listed twice and a failed save keeps it.
                             JsonFile<SalesCommonMaster> JsonSuspend = new JsonFile<SalesCommonMaster>();
                             JsonSuspend.fileName = Utils.GetSuspendFilePath();
-                            TLog.Log.SaveLogByBusiness(string.Format("操作人员:{0},删除单号成功,单号:{1}.", base.StaffCode, selectSalesCommonMaster.TableNumberNo));
                             JsonSuspend.Save(SelectedSalesCommonMaster);
+                            Utils.DeleteSuspendByFileName(selectSalesCommonMaster.FilePath, selectSalesCommonMaster.FileName);
+                            TLog.Log.SaveLogByBusiness(string.Format("操作人员:{0},删除单号成功,单号:{1}.", base.StaffCode, selectSalesCommonMaster.TableNumberNo));
                             // The basket is cleared only after the save returned; an exception
                             // before this point leaves the sale on screen.
                             SalesCompleteByClear(true);

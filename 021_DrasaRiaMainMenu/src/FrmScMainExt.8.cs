@@ -158,6 +158,7 @@ namespace DrasaRia.MainMenu
                             objT.GDocNo = ReorderCustomerID;
                             objT.CreatedTime = salesCommonMaster.CreatedTime;
                             objT.GDTimes = salesCommonMaster.GDTimes;
+                            objT.SalesStatus = salesCommonMaster.SalesStatus;
                             objT.objSalesH = salesCommonMaster.objSalesH;
                             objT.lstSalesDetail = salesCommonMaster.lstSalesDetail;
 
@@ -187,16 +188,11 @@ namespace DrasaRia.MainMenu
                                 objT.GDocNo = string.Format("G{0}{1}_{2}", POSId, DateTime.Now.ToString("yyMMddHH"), DateTime.Now.ToString("mmss"));
                             }
                             var curSuspendMaster = salesCommonMaster;
-                            // The old held file is removed before the merged sale is saved. If
+                            // The old held file is removed once the merged sale is saved. If
                             // anything between here and Save throws, the catch only reports the
-                            // failure, and the original held sale is already gone.
-                            Utils.DeleteSuspendByFileName(curSuspendMaster.FilePath, curSuspendMaster.FileName);
+                            // failure, and the original held sale is still in place.
                             JsonFile<SalesCommonMaster> fileSuspend = new JsonFile<SalesCommonMaster>();
                             fileSuspend.fileName = Utils.GetSuspendFilePath();
-
-                            Log.SaveLogByBusiness(
-                                     string.Format("操作人员:{0},删除单号成功,单号:{1}.", StaffCode, curSuspendMaster.TableNumberNo)
-                                    );
 
                             resuleSalesCommon = objT;
                             #region 出厨打印
@@ -218,6 +214,10 @@ namespace DrasaRia.MainMenu
                             }
                             #endregion
                             fileSuspend.Save(objT);
+                            Utils.DeleteSuspendByFileName(curSuspendMaster.FilePath, curSuspendMaster.FileName);
+                            Log.SaveLogByBusiness(
+                                     string.Format("操作人员:{0},删除单号成功,单号:{1}.", StaffCode, curSuspendMaster.TableNumberNo)
+                                    );
                             DailyOperateLog.SaveOpeLog("8", string.Empty, UcSalesRowList.SalesItemList, BaseForm.strauthorizer);
                             BaseForm.strauthorizer = string.Empty;
                             // The cart is cleared only after the file is written. The remembered
