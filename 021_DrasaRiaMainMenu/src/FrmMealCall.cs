@@ -1016,9 +1016,9 @@ namespace DrasaRia.MainMenu
 
                                     //如果两个列表相等，那么忽略
                                     if (mlNoComing != null && lstMakeMealnoComing != null
-                                        && mlNoComing.Count == lstMakeMealnoComing.Count
+                                        && SameMealNos(mlNoComing, lstMakeMealnoComing)
                                         && mlNoServed != null && lstMakeMealnoServed != null
-                                        && mlNoServed.Count == lstMakeMealnoServed.Count)
+                                        && SameMealNos(mlNoServed, lstMakeMealnoServed))
                                     {
                                         return;
                                     }
@@ -1029,13 +1029,13 @@ namespace DrasaRia.MainMenu
                                     }
                                     else if (mlNoComing == null && lstMakeMealnoComing == null
                                         && mlNoServed != null && lstMakeMealnoServed != null
-                                        && mlNoServed.Count == lstMakeMealnoServed.Count)
+                                        && SameMealNos(mlNoServed, lstMakeMealnoServed))
                                     {
                                         return;
                                     }
                                     else if (mlNoServed == null && lstMakeMealnoServed == null
                                         && mlNoComing != null && lstMakeMealnoComing != null
-                                        && mlNoComing.Count == lstMakeMealnoComing.Count)
+                                        && SameMealNos(mlNoComing, lstMakeMealnoComing))
                                     {
                                         return;
                                     }
@@ -1172,6 +1172,11 @@ namespace DrasaRia.MainMenu
                 Log.SaveLogByError(ex.Message);
                 return;
             }
+        }
+
+        private static bool SameMealNos(List<MealItem> a, List<MealItem> b)
+        {
+            return a.Select(p => p.mealNo).SequenceEqual(b.Select(p => p.mealNo));
         }
 
         private void btnUp_Click(object sender, EventArgs e)
