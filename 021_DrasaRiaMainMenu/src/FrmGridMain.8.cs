@@ -57,6 +57,9 @@ namespace DrasaRia.MainMenu
                     {
                         this.txtKeyword.Focus(); return;
                     }
+                    DailyOperateLog.SaveOpeLog("7", string.Empty, lstSalesDetail, strauthorizer);
+                    strauthorizer = string.Empty;
+                    Log.SaveLogByBusiness(string.Format("整单取消 操作人员:{0}", StaffCode)); //记录日志
                 }
                 // The cancel slip is printed from the detail list before SalesCompleteByClear
                 // empties it.

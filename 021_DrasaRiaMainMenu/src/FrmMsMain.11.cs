@@ -38,8 +38,7 @@ namespace DrasaRia.MainMenu
                 if (SysConfig.GetInstance().G_LoginStaff.BulkCancel)
                 {
                     // Staff with bulk-cancel rights still confirm before clearing. Staff without
-                    // it need an authorisation instead, and that path skips the cancel log
-                    // entries.
+                    // it need an authorisation instead.
                     if (DrasaRiaMessageBox.ShowConfirmMsg("是否删除全部商品.", "清空购物车") == DialogResult.No)
                     {
                         txtKeyWord.Focus();
@@ -59,6 +58,11 @@ namespace DrasaRia.MainMenu
                         txtKeyWord.Focus();
                         return;
                     }
+                    //保存日志(取消整张单据)
+                    SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(null, "2", null, null);
+                    TLog.Log.SaveLogByBusiness(string.Format("清空购物车 操作人员:{0}", StaffCode));
+                    DailyOperateLog.SaveOpeLog("7", string.Empty, UcMsSalesRowList.SalesItemList, strauthorizer);
+                    strauthorizer = string.Empty;
                 }
 
                 //清空而不是结算以及点餐的清空条件下
@@ -407,10 +411,9 @@ namespace DrasaRia.MainMenu
                                     TLog.Log.SaveLogByBusiness(string.Format("用户{0}修改商品{1}条码{2}原金额{3}->新金额{4}.", StaffCode, item.ItemName, item.ItemCode, itemTtlSalesAmt.ToString(), DiscValue.ToString()));
                                     DailyOperateLog.SaveOpeLog("9", string.Format("商品:{0}[{1}],原价格:{2},优惠后价格:{3},优惠方式:{4}(0:金额,1:比率,2:优惠金额),行号:{5}", item.ItemName, item.ItemCode, itemTtlSalesAmt, DiscValue, isDiscAmt, item.LineNo), null, strauthorizer);
                                     strauthorizer = string.Empty;
-                                    // The receipt line is written for CurSalesRow, not for the
-                                    // item in this loop, so it is written once for each discounted
-                                    // item.
-                                    SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(CurSalesRow, "6", null, null);
+                                    // The receipt line is written for the item in this loop,
+                                    // once for each discounted item.
+                                    SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(item, "6", null, null);
                                 }
                             }
                         }
