@@ -477,7 +477,8 @@ namespace DrasaRia.MainMenu
                             
                             AddUCSalesRow(newmaster, true, true);
                         }
-                        Log.SaveLogByBusiness(string.Format(freeRemark + "商品{0},数量{1}",
+                        Log.SaveLogByBusiness(string.Format("{0}商品{1},数量{2}",
+                            freeRemark,
                             checkedSalesDetail.ItemName,
                             FreeNumber));
                         DrasaRia.DailyOperateLog.SaveOpeLog("6", string.Format("商品:{0}[{1}],零售价格:{2},原数量:{3},赠送数量:{4},行号:{5}",
