@@ -471,9 +471,10 @@ namespace DrasaRia.MainMenu
                                                 oldCommon.objSalesH.tableName = oldCommon.storeTable.tableName;
                                             }
                                             // The number of diners is always copied from
-                                            // EatNumber, unlike the fields around it. This line
-                                            // does not check objSalesH for null.
-                                            oldCommon.objSalesH.personNum = oldCommon.EatNumber;
+                                            // EatNumber, unlike the fields around it, whenever
+                                            // objSalesH is present.
+                                            if (oldCommon.objSalesH != null)
+                                                oldCommon.objSalesH.personNum = oldCommon.EatNumber;
                                             // Cashier id, code and name are set together, and only
                                             // when the cashier id is empty, so a cashier already
                                             // recorded stays.
