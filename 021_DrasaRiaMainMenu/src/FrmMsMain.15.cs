@@ -97,12 +97,15 @@ namespace DrasaRia.MainMenu
                     JsonFile<SalesCommonMaster> jsonFile = new JsonFile<SalesCommonMaster>();
                     jsonFile.fileName = Utils.GetSuspendFilePath();
 
-                    // The old held file is deleted before AddTableExt saves the merged bill; if
-                    // saving then throws, the catch below only reports the failure and the old
-                    // file is already gone.
+                    // The old held file is deleted once AddTableExt has saved the merged bill; if
+                    // saving fails or throws, the failure is reported and the old file stays.
+                    if (!AddTableExt(suspendObj))
+                    {
+                        DrasaRiaMessageBox.ShowMsg("追加挂单失败.");
+                        return;
+                    }
                     Utils.DeleteSuspendByFileName(suspend.FilePath, suspend.FileName);
                     TLog.Log.SaveLogByBusiness(string.Format("操作人员:{0},追加删除单号成功,单号:{1}.", SysConfig.GetInstance().G_LoginStaff.StaffCode, suspend.TableNumberNo));
-                    AddTableExt(suspendObj);
 
                     if (SysConfig.GetInstance().G_BaseParamConfig.BaseXdKitPrint == "1" && suspendObj != null && suspendObj.lstSalesDetail != null && suspendObj.lstSalesDetail.Count > 0)
                     {
