@@ -94,7 +94,7 @@ namespace DrasaRia.MainMenu
                             }
                             else if (frmInput.DialogResult == DialogResult.OK)
                             {
-                                IsClose = true;
+                                IsClose = !SysConfig.GetInstance().SysINIData.HandOverIsRestart;
                                 this.Close();
                                 if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
                                 {
