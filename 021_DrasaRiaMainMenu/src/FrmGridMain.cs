@@ -600,14 +600,15 @@ namespace DrasaRia.MainMenu
 				// lines sit at the top.
 				SelectCurrentRow(G_SaleHGridInfo.SalesItemList, SysConfig.GetInstance().G_uiConfig.IsGridItemSort ? (num38 - 1) : (num39 - num38));
 				// A prepackaging label prints only for weigh-by-item goods with a positive
-				// quantity. Turning off the tag print setting only logs an error and printing
-				// still goes ahead.
+				// quantity. Turning off the tag print setting logs an error and no label is
+				// printed.
 				if (SysConfig.GetInstance().SysINIData.FreshItemJoinPrintPrepackaging == "1" && salesDetailMaster.FlagType == MeasureFlagType.WeightTakingSKU && salesDetailMaster.SalesQty > decimal.Zero)
 				{
 					if (SysConfig.GetInstance().SysINIData.isNeedTagPrint == 0)
 					{
 						Log.SaveLogByError("请在参数设置中开放打印标签功能!");
 					}
+					else
 					using (PrintDocument printDocument = new PrintDocument())
 					{
 						// The printer is checked only when PrintZhiLing is "0". The choice is the

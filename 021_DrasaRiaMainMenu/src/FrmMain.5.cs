@@ -727,6 +727,7 @@ namespace DrasaRia.MainMenu
                         Log.SaveLogByError("请在参数设置中开放打印标签功能!");
                     }
 
+                    else
                     using (PrintDocument m_PrintDocument = new PrintDocument())
                     {
                         // Printer choice is the pre-pack label printer unless it is empty or "无",

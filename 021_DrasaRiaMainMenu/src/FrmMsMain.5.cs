@@ -251,12 +251,12 @@ namespace DrasaRia.MainMenu
                 // the quantity is positive. So a negative (return) weight is never printed.
                 if (SysConfig.GetInstance().SysINIData.FreshItemJoinPrintPrepackaging == "1" && objDetail.FlagType == MeasureFlagType.MeasureWeight && objDetail.SalesQty > 0)
                 {
-                    // A disabled label-print setting is only logged. Printing still goes ahead.
+                    // A disabled label-print setting is logged and no label is printed.
                     if (SysConfig.GetInstance().SysINIData.isNeedTagPrint == 0)
                     {
                         Log.SaveLogByError("请在参数设置中开放打印标签功能!");
                     }
-
+                    else
                     using (PrintDocument pd = new PrintDocument())
                     {
                         // When PrintZhiLing is "0", the printer is chosen in this order: the

@@ -650,6 +650,7 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().SysINIData.isNeedTagPrint == 0)
                         TLog.Log.SaveLogByError("请在参数设置中开放打印标签功能!");
 
+                    else
                     using (PrintDocument printDoc = new PrintDocument())
                     {                      
                         if (SysConfig.GetInstance().SysINIData.PrintZhiLing == "0")

@@ -490,12 +490,12 @@ namespace DrasaRia.MainMenu
                 // negative quantity, print nothing.
                 if (objDetail.SalesQty > 0)
                 {
-                    // This only logs a message when label printing is disabled. Printing is still
-                    // attempted.
+                    // A disabled label-print setting is logged and no label is printed.
                     if (SysConfig.GetInstance().SysINIData.isNeedTagPrint == 0)
                     {
                         TLog.Log.SaveLogByError("请在参数设置中开放打印标签功能!");
                     }
+                    else
                     using (PrintDocument pdIndependentWeight = new PrintDocument())
                     {
                         //优先采用标签打印通用设置的打印机

@@ -393,6 +393,7 @@ namespace DrasaRia.MainMenu
                     {
                         TLog.Log.SaveLogByError("请在参数设置中开放打印标签功能!");
                     }
+                    else
                     using (PrintDocument pd = new PrintDocument())
                     {
                         if (SysConfig.GetInstance().SysINIData.PrintZhiLing == "0")
