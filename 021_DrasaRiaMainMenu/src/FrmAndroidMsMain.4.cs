@@ -409,9 +409,9 @@ namespace DrasaRia.MainMenu
                         SalesDetailMaster temp = (SalesDetailMaster)CommonClone.ObjClone<SalesDetailMaster>.DeepClone(objDetail) as SalesDetailMaster;
                         temp.Define5 = arrValue[i];
                         temp.id = Utils.GuidToStringID();
-                        // Copies are numbered i + 1, counting from the position in the code array
-                        // and not from the current length of the list.
-                        temp.LineNo = i + 1;
+                        // Copies are numbered after the original line, so they do not repeat
+                        // line numbers already in the list.
+                        temp.LineNo = objDetail.LineNo + i;
                         AddUCSalesRow(temp, true, true);
                     }
                     else

@@ -369,7 +369,7 @@ namespace DrasaRia.MainMenu
 				};
 				dataBaseByDetail.SalesPromList.Add(item);
 				// One line per tracking code. The first code stays on the original detail; later
-				// codes go on deep clones with a fresh id and LineNo i+1.
+				// codes go on deep clones with a fresh id, numbered after the original line.
 				if (superviseCodes != null && superviseCodes.Length > 1)
 				{
 					for (int i = 0; i < superviseCodes.Length; i++)
@@ -379,7 +379,7 @@ namespace DrasaRia.MainMenu
 							SalesDetailMaster cloneDetail = Common.CommonClone.ObjClone<SalesDetailMaster>.DeepClone(dataBaseByDetail);
 							cloneDetail.Define5 = superviseCodes[i];
 							cloneDetail.id = Utils.GuidToStringID();
-							cloneDetail.LineNo = i + 1;
+							cloneDetail.LineNo = dataBaseByDetail.LineNo + i;
 							this.AddUCSalesRow(cloneDetail, true, true, new object[0]);
 						}
 						else
@@ -403,7 +403,7 @@ namespace DrasaRia.MainMenu
 						SalesDetailMaster cloneDetail = Common.CommonClone.ObjClone<SalesDetailMaster>.DeepClone(dataBaseByDetail);
 						cloneDetail.Define5 = superviseCodes[j];
 						cloneDetail.id = Utils.GuidToStringID();
-						cloneDetail.LineNo = j + 1;
+						cloneDetail.LineNo = dataBaseByDetail.LineNo + j;
 						this.AddUCSalesRow(cloneDetail, true, true, new object[0]);
 					}
 					else
