@@ -272,7 +272,7 @@ namespace DrasaRia.MainMenu
 		private void FrmOtherFunNew_Shown(object sender, EventArgs e)
 		{
 			// The extra menu entry is shown only when an appid is configured.
-			if (APICommonData.ABYXFJLogConfig != null && APICommonData.ABYXFJConfig.appid != "" && !string.IsNullOrEmpty(APICommonData.ABYXFJConfig.appid))
+			if (APICommonData.ABYXFJLogConfig != null && APICommonData.ABYXFJConfig != null && APICommonData.ABYXFJConfig.appid != "" && !string.IsNullOrEmpty(APICommonData.ABYXFJConfig.appid))
 			{
 				this.pic_59.Visible = true;
 				this.lbl_59.Visible = true;
