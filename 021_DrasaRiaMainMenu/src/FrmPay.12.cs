@@ -225,6 +225,8 @@ namespace DrasaRia.MainMenu
                     {
                         //优惠券核销记录信息对象
                         LstCoupondetail = FrmLstCoupon1.LstCoupondetail;
+                        //优惠券使用统计信息
+                        LstComCoupon = FrmLstCoupon1.LstComCoupon;
                         lstCoupons = CommonFormSet.GetInstance().lstCoupons;
                         if (lstCoupons != null && lstCoupons.Count > 0)
                         {
@@ -576,6 +578,11 @@ namespace DrasaRia.MainMenu
             if (SysConfig.GetInstance().StoreSysCodeIsNull)
             {
                 DrasaRiaMessageBox.ShowMsg("单机版不支持此功能，请先升级至云版本！");
+                return;
+            }
+            if (SelectedCustomer == null)
+            {
+                DrasaRiaMessageBox.ShowMsg("请先选择会员！");
                 return;
             }
             // For any current payment method other than stored value ("AD"), the main member's
