@@ -294,7 +294,7 @@ namespace DrasaRia.MainMenu
 
                     if (rm.IsSuccess)
                     {
-                        if (rm.Data.code.Equals("0") && !IsTuneSheet)//正在为强制确认单，不执行这里
+                        if (!IsTuneSheet && rm.Data.code.Equals("0"))//正在为强制确认单，不执行这里
                         {
 
                             DrasaRiaMessageBox.ShowMsg("收银成功");
