@@ -404,7 +404,7 @@ namespace DrasaRia.MainMenu
                     DrasaRiaMessageBox.ShowMsg("会员次卡消费失败！", "提示");
                     return;
                 }
-                // If result.Data is null here, the exception is swallowed by the catch and the
+                // If result.Data is null here, the exception is reported by the catch and the
                 // form stays open.
                 if (result.Data.code.Equals("0"))
                 {
@@ -451,8 +451,10 @@ namespace DrasaRia.MainMenu
                     DrasaRiaMessageBox.ShowMsg("会员次卡消费失败", "提示");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Log.SaveLogByError(ex.Message);
+                DrasaRiaMessageBox.ShowMsg("会员次卡消费失败", "提示");
             }
             return;
         }
