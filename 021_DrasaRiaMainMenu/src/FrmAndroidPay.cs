@@ -1641,7 +1641,7 @@ namespace DrasaRia.MainMenu
 				// In custom-price mode, any positive gap left after sales amount, discounts and
 				// rounding is added to the header's single discount. Example: retail 100, sales
 				// 80, single 5, full 10, round 0 gives a gap of 5, so single becomes 10. Each line
-				// is then set back to PrimalRetailPrice, and its gap, of either sign, goes into
+				// is then set back to PrimalRetailPrice where one exists, and its gap, of either sign, goes into
 				// SingleTTLDiscAmt.
 				if (SysConfig.GetInstance().G_BaseParamConfig.IsPriceCustom)
 				{
@@ -1657,7 +1657,7 @@ namespace DrasaRia.MainMenu
 					}
 					lstSalesDetailMaster.ForEach(p =>
 					{
-						p.RetailPrice = p.PrimalRetailPrice;
+						p.RetailPrice = p.PrimalRetailPrice == 0 ? p.RetailPrice : p.PrimalRetailPrice;
 						p.SingleTTLDiscAmt += p.RetailPrice * p.SalesQty - p.SalesAmt - p.SingleTTLDiscAmt - p.FullOrderTTLDiscAmt - p.RoundAmt;
 					});
 				}

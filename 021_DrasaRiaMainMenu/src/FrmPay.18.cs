@@ -626,10 +626,10 @@ namespace DrasaRia.MainMenu
                 // 明细调整
                 lstTempSalesDetail.ForEach(p =>
                 {
-                    // Each line gets its original retail price back, and the difference is
-                    // absorbed into its single-item discount the same way, so the line balances
-                    // again.
-                    p.RetailPrice = p.PrimalRetailPrice;
+                    // Each line gets its original retail price back where one exists, and the
+                    // difference is absorbed into its single-item discount the same way, so the
+                    // line balances again.
+                    p.RetailPrice = p.PrimalRetailPrice == 0 ? p.RetailPrice : p.PrimalRetailPrice;
                     p.SingleTTLDiscAmt += p.RetailPrice * p.SalesQty - p.SalesAmt - p.SingleTTLDiscAmt - p.FullOrderTTLDiscAmt - p.RoundAmt;
                 });
                 #endregion

@@ -733,7 +733,7 @@ namespace DrasaRia.MainMenu
                         }
                         detailList.ForEach(p =>
                         {
-                            p.RetailPrice = p.PrimalRetailPrice;
+                            p.RetailPrice = p.PrimalRetailPrice == 0 ? p.RetailPrice : p.PrimalRetailPrice;
                             p.SingleTTLDiscAmt += p.RetailPrice * p.SalesQty - p.SalesAmt - p.SingleTTLDiscAmt - p.FullOrderTTLDiscAmt - p.RoundAmt;
                         });
                     }

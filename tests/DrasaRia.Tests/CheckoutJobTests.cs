@@ -324,6 +324,43 @@ namespace DrasaRia.Tests
             Assert.Equal(13.5m, Assert.Single(saved.lstSalesPay).PayAmt);
         }
 
+        // The same table's 收款 on a store with 价格自定义: its lines, which the order brings without an original price,
+        // keep their retail prices and no single discount (FrmPay.21 set them to 0 and the discounts to -3.50 and -10).
+        [Fact]
+        public void ATablesOrderOnAStoreWithCustomPricesKeepsItsRetailPrices()
+        {
+            BaseForm.SalesMode = true;
+            var order = new DrasaRia.API.TableSalesHMaster { id = Utils.GuidToStringID(), storeId = SysConfig.GetInstance().G_StoreInfo.Id, tableId = "T8", tableName = "测试桌", salesType = "S", status = "0", salesAmt = 13.5m, payAmt = 13.5m, salesQty = 2 };
+            order.posPreSalesdetailList = new[] { 3.5m, 10m }.Select((price, i) =>
+            {
+                SalesDetailMaster s = Scan(price);
+                return new DrasaRia.API.TableSalesDetailMaster { id = Utils.GuidToStringID(), salesId = order.id, lineNo = i + 1, itemId = s.ItemId, itemCode = s.ItemCode, itemName = s.ItemName, itemType = "N", isEnjoyVIPPrice = "1", salesPrice = price, retailPrice = price, salesQty = 1, salesAmt = price };
+            }).ToList();
+            var param = new TableTransferParam { jsMode = "BtnBill", TableId = "T8", TableName = "测试桌", TableStatus = 2, apiStoreTable = new DrasaRia.API.APIStoreTable { preSaleshDto = order } };
+            var cfg = SysConfig.GetInstance().G_BaseParamConfig;
+            string custom = cfg.BaseIsPriceCustom;
+            cfg.BaseIsPriceCustom = "1";
+            CommonParam.GetInstance().TradeSVIsLocal = true;
+            try
+            {
+                using (var screen = new Form())
+                using (var pay = new FrmPay(param, screen))
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<FrmMsgBox>().FirstOrDefault()?.Close();
+                    timer.Start();
+                    pay.Show();
+                    pay.Controls.Find("txtPayValue", true).Single().Text = "13.5";
+                    ((Button)pay.Controls.Find("btnOK", true).Single()).PerformClick();
+                }
+            }
+            finally { CommonParam.GetInstance().TradeSVIsLocal = false; cfg.BaseIsPriceCustom = custom; }
+
+            SalesCommonMaster saved = SalesCommonBLL.GetInstance().GetModelById(order.id);
+            Assert.Equal(new[] { 3.5m, 10m }, saved.lstSalesDetail.Select(p => p.RetailPrice).OrderBy(p => p));
+            Assert.All(saved.lstSalesDetail, p => Assert.Equal(0m, p.SingleTTLDiscAmt));
+        }
+
         // 改数/改价 on a plain item's line (FrmMsMain): the dialog lists no style, so 确认 returns the line's own item,
         // which the caller edits in place (it returned none and FrmMsMain ended on it).
         [Fact]
