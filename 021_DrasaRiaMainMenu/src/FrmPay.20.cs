@@ -67,26 +67,24 @@ namespace DrasaRia.MainMenu
                                 else
                                 {
                                     // A line with no time programme is not timed and skips the
-                                    // checks below. It also skips the salesperson fill-in, so such
-                                    // a line keeps an empty salesperson.
+                                    // checks below. It still gets the salesperson fill-in.
                                     var mTimeprogramme = lstTimeprogramme.Find(p => p.itemId == detail.itemId);
-                                    if (mTimeprogramme == null)
+                                    if (mTimeprogramme != null)
                                     {
-                                        continue;
-                                    }
-                                    var mTimerule = lstTimerule.Find(s => s.id == mTimeprogramme.ruleId);
-                                    // Ladder-priced lines (ruleType "0" with the ladder switched
-                                    // on) and timed-priced lines (ruleType "1") must be started
-                                    // before payment. Other rule types pass.
-                                    if (mTimerule.ruleType == "0" && mTimerule.isOpenLadder == "1")
-                                    {
-                                        DrasaRiaMessageBox.ShowMsg("存在未起钟的阶梯计费商品！不允许收款(" + detail.itemName + ")");
-                                        return false;
-                                    }
-                                    else if (mTimerule.ruleType == "1")
-                                    {
-                                        DrasaRiaMessageBox.ShowMsg("存在未起钟的计时计费商品！不允许收款(" + detail.itemName + ")");
-                                        return false;
+                                        var mTimerule = lstTimerule.Find(s => s.id == mTimeprogramme.ruleId);
+                                        // Ladder-priced lines (ruleType "0" with the ladder switched
+                                        // on) and timed-priced lines (ruleType "1") must be started
+                                        // before payment. Other rule types pass.
+                                        if (mTimerule.ruleType == "0" && mTimerule.isOpenLadder == "1")
+                                        {
+                                            DrasaRiaMessageBox.ShowMsg("存在未起钟的阶梯计费商品！不允许收款(" + detail.itemName + ")");
+                                            return false;
+                                        }
+                                        else if (mTimerule.ruleType == "1")
+                                        {
+                                            DrasaRiaMessageBox.ShowMsg("存在未起钟的计时计费商品！不允许收款(" + detail.itemName + ")");
+                                            return false;
+                                        }
                                     }
                                 }
                                 //如果此销售单有业绩义工，但明细带出的业绩义工为空，则将此业绩义工赋值给明细
