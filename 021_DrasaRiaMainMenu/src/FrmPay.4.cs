@@ -344,10 +344,10 @@ namespace DrasaRia.MainMenu {
                     if (CurrentPayment != null && CurrentPayment.PayCode.Equals(SysConfig.ADMDPayCode)) {
                         // When payments already exist, the selection is reverted to the paid
                         // method whose name contains the label text. Find returns null if none
-                        // matches, and reading PayCode on it then throws.
+                        // matches, and the selection is then cleared.
                         if (lstSalesPay != null && lstSalesPay.Count > 0) {
                             CurrentPayment = lstPayment.FirstOrDefault(p =>
-                                p.PayCode.Equals(lstSalesPay.Find(pay => pay.PayName.Contains(lblShowPayName.Text)).PayCode));
+                                p.PayCode.Equals(lstSalesPay.Find(pay => pay.PayName.Contains(lblShowPayName.Text))?.PayCode));
                             DrasaRiaMessageBox.ShowMsg("已经支付!");
                             this.ActiveControl = txtPayValue;
                             txtPayValue.Focus();
