@@ -68,15 +68,15 @@ namespace DrasaRia.MainMenu
                     CurrentPayment = frmMorePay.SelectPayment;
 
                     // Member-recharge payment cannot be picked once some payment has been taken.
-                    // The choice is reset to the method whose name is shown on the label, and the
-                    // user is told it is already paid.
+                    // The choice is reset to the paid method whose name is shown on the label, or
+                    // cleared if none matches, and the user is told it is already paid.
                     if (CurrentPayment != null && CurrentPayment.PayCode.Equals(SysConfig.ADMDPayCode)) //会员充值支付方式
                     {
                         if (lstSalesPay != null && lstSalesPay.Count > 0)
                         {
                             CurrentPayment = lstPayment.FirstOrDefault(p =>
                                 p.PayCode.Equals(lstSalesPay.Find(pay => pay.PayName.Contains(lblShowPayName.Text))
-                                    .PayCode));
+                                    ?.PayCode));
 
                             DrasaRiaMessageBox.ShowMsg("已经支付!");
                             ActiveControl = txtPayValue;
