@@ -521,14 +521,13 @@ namespace DrasaRia.MainMenu
                                 else
                                 {
                                     #region 当前只存在一种支付储值卡且该储值卡支付金额小于等于赠送金额不需要验证码
-                                    // FindAll never returns null, so the null test is always true.
-                                    // Verification here depends only on there being a single card
-                                    // line.
+                                    // Verification is skipped only when the single card line is a
+                                    // gift-certificate line.
                                     var customerGiftCertPay = custLstCustCardPay.FindAll(p => p.PayCode.Equals
                                        (SysConfig.GWKPayCode));
                                     if (!bVfmsg)
                                     {
-                                        if (custLstCustCardPay.Count == 1 && customerGiftCertPay != null)
+                                        if (!(custLstCustCardPay.Count == 1 && customerGiftCertPay.Count == 1))
                                         {
                                             if (!VerifyIdentity(true))
                                             {
@@ -803,9 +802,13 @@ namespace DrasaRia.MainMenu
                                     if (!string.IsNullOrEmpty(strPayTypeCode))
                                     {
                                         // The online screen may report the actual channel. The
-                                        // matching payment replaces CurrentPayment, and it becomes
-                                        // null if no code matches.
-                                        CurrentPayment = lstPayment.FirstOrDefault(p => string.Compare(p.PayCode, strPayTypeCode, true) == 0);
+                                        // matching payment replaces CurrentPayment, and it is
+                                        // kept if no code matches.
+                                        var matchedPayment = lstPayment.FirstOrDefault(p => string.Compare(p.PayCode, strPayTypeCode, true) == 0);
+                                        if (matchedPayment != null)
+                                        {
+                                            CurrentPayment = matchedPayment;
+                                        }
                                     }
                                     TLog.Log.SaveLogOnlinePay(string.Format("[{0}]已经支付成功", CurrentPayment.PayCode));
                                 }
@@ -1413,6 +1416,7 @@ namespace DrasaRia.MainMenu
                 // PayIsBegin set.
                 IsError = true;
                 TLog.Log.SaveLogByError("销售出错:" + ex.Message);
+                DrasaRiaMessageBox.ShowMsg("销售出错:" + ex.Message, "付款");
             }
             finally
             {

@@ -1330,10 +1330,14 @@ namespace DrasaRia.MainMenu
                     OrderNo = frm.orderFileName;
                     string PayTypeCode = frm.ReturnPayTypeCode;
                     // A returned pay type code replaces CurrentPayment, matched
-                    // case-insensitively.
+                    // case-insensitively; an unknown code keeps it.
                     if (!string.IsNullOrEmpty(PayTypeCode))
                     {
-                        CurrentPayment = SysConfig.GetInstance().G_LstPayment.FirstOrDefault(p => string.Compare(p.PayCode, PayTypeCode, true) == 0);
+                        var matchedPayment = SysConfig.GetInstance().G_LstPayment.FirstOrDefault(p => string.Compare(p.PayCode, PayTypeCode, true) == 0);
+                        if (matchedPayment != null)
+                        {
+                            CurrentPayment = matchedPayment;
+                        }
                     }
                     Log.SaveLogOnlinePay(string.Format("[{0}]已经支付成功", CurrentPayment.PayCode));
                     if (!CommonSales.GetInstance().GetSalesData(ScMainRowList.SalesItemList, CurrentPayment, SelectedCustomer, TTLFactPayAmt, 0,
