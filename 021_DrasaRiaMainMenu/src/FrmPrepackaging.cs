@@ -228,14 +228,15 @@ namespace DrasaRia.MainMenu
                 WeightTimer.Enabled = true;
                 WeightTimer.Elapsed += new ElapsedEventHandler(WeightTimerExecute);
                 WeightTimer.Interval = 105;
+                this.FormClosed += (s, args) => { if (WeightTimer != null) { WeightTimer.Stop(); WeightTimer.Dispose(); } };
             }
 
             // This file must exist. Image.FromFile throws when it is missing and nothing here
             // catches it, so the form cannot be built without it.
             System.Drawing.Image btnBasicImg = System.Drawing.Image.FromFile(Common.Utils.GetFilePath("icon/SalesPic/main_button.jpg"));
             SysConfig.GetInstance().BtnBasicImg = btnBasicImg;
-            // The weight timer sets linkQty.Text and runs btnPrint_Click from a pool thread; with
-            // this switch off, WinForms does not raise its cross-thread exception for those calls.
+            // With this switch off, WinForms does not raise its cross-thread exception for calls
+            // made off the UI thread; the weight timer hands its control work to the UI thread.
             // The property is static, so it applies to every control in the process.
             Control.CheckForIllegalCrossThreadCalls = false;
             this.formTimer = new System.Windows.Forms.Timer();
@@ -259,7 +260,7 @@ namespace DrasaRia.MainMenu
         {
             // System.Timers.Timer raises Elapsed on a pool thread and, with AutoReset on, starts
             // the next tick even while the last one is still busy. The lock stops two ticks from
-            // reading the scale and printing at the same time. The lock object is static, so every
+            // reading the scale and starting a print at the same time. The lock object is static, so every
             // instance of this form shares it.
             lock (LockWeightSearch)
             {
@@ -289,17 +290,24 @@ namespace DrasaRia.MainMenu
                             // reading is 0 and the flags reset; the next item prints again.
                             if (!IsWeightPrint && IsWeightClearing && WeightPrintNum < 1)
                             {
-                                linkQty.Text = objDetail.SalesQty.ToString();
-                                if (SysConfig.GetInstance().SysINIData.OpenSxPrintPrepackaging == "1" && objDetail.FlagType == MeasureFlagType.WEIGHT)
+                                // The scale is read on this pool thread; showing the weight and
+                                // printing (message boxes, Close) are handed to the UI thread.
+                                string weightText = objDetail.SalesQty.ToString();
+                                bool weightPrint = SysConfig.GetInstance().SysINIData.OpenSxPrintPrepackaging == "1" && objDetail.FlagType == MeasureFlagType.WEIGHT;
+                                if (weightPrint)
                                 {
-                                    // This runs off the UI thread, like the linkQty writes above.
-                                    // It relies on CheckForIllegalCrossThreadCalls having been set
-                                    // false in the constructor.
-                                    this.btnPrint_Click(null, null);
                                     IsWeightPrint = true;
                                     IsWeightClearing = false;
                                     WeightPrintNum++;
                                 }
+                                this.BeginInvoke(new Action(() =>
+                                {
+                                    linkQty.Text = weightText;
+                                    if (weightPrint)
+                                    {
+                                        this.btnPrint_Click(null, null);
+                                    }
+                                }));
                             }
                         }
                         else
@@ -308,7 +316,8 @@ namespace DrasaRia.MainMenu
                             // also lands in this else branch but changes nothing.
                             if (objDetail.SalesQty == 0 && IsWeightPrint)
                             {
-                                linkQty.Text = objDetail.SalesQty.ToString();
+                                string zeroText = objDetail.SalesQty.ToString();
+                                this.BeginInvoke(new Action(() => linkQty.Text = zeroText));
                                 IsWeightClearing = true;
                                 IsWeightPrint = false;
                                 WeightPrintNum = 0;
@@ -471,7 +480,7 @@ namespace DrasaRia.MainMenu
                 }
                 if ((!isKey && !string.IsNullOrEmpty(currentKeyword)) || (string.IsNullOrEmpty(currentKeyword) && !string.IsNullOrEmpty(preSearchKeyword)))
                 {
-                    searchItemByCateOrCache(currentKeyword.ToUpper(), hideCateId);
+                    searchItemByCateOrCache(string.Empty, currentKeyword.ToUpper());
                 }
                 else
                 {
@@ -660,7 +669,7 @@ namespace DrasaRia.MainMenu
                             }
                             else
                             {
-                                if (ci.BackgroundImage == null)
+                                if (ci.BackgroundImage == null || ci.ForeColor == Color.Transparent)
                                 {
                                     Image btnproduct = ResourceMain.main_product1;
                                     ci.BackgroundImageLayout = ImageLayout.Stretch;
