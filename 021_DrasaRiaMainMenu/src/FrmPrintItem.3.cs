@@ -81,7 +81,7 @@ namespace DrasaRia.MainMenu
             bool labelprint = this.rdoLabel.Checked;
             // Column names are compared case-insensitively. A click on the header row (index -1)
             // is ignored.
-            if (e.RowIndex != -1 && string.Compare(this.dataGridView1.Columns[e.ColumnIndex].DataPropertyName, "Print", true) == 0)
+            if (e.RowIndex != -1 && e.ColumnIndex >= 0 && string.Compare(this.dataGridView1.Columns[e.ColumnIndex].DataPropertyName, "Print", true) == 0)
             {
                 // Printing is blocked if tag printing is off, or if the printer for the chosen
                 // mode is empty. Price tags (rdoLabel unchecked) need LablePrinter and labels need
@@ -184,7 +184,7 @@ namespace DrasaRia.MainMenu
 
                 }
             }
-            if (e.RowIndex != -1 && string.Compare(this.dataGridView1.Columns[e.ColumnIndex].DataPropertyName, "UProductionDate", true) == 0)
+            if (e.RowIndex != -1 && e.ColumnIndex >= 0 && string.Compare(this.dataGridView1.Columns[e.ColumnIndex].DataPropertyName, "UProductionDate", true) == 0)
             {
 
                 // ItemList is indexed with the grid row index, so it must hold the rows in the
@@ -221,8 +221,10 @@ namespace DrasaRia.MainMenu
                 }
                 DrasaRiaMessageBox.ShowMsg(myresult.ErrorMessage);
             }
-            catch
+            catch (Exception ex)
             {
+                Log.SaveLogByError("保存生产日期错误：" + ex.Message);
+                DrasaRiaMessageBox.ShowMsg(ex.Message);
                
             }
         }
@@ -542,6 +544,10 @@ namespace DrasaRia.MainMenu
                         templatename = templatename.Split('-')[1];
                     }
                     this.cbBoxDefaultTemplate.SelectedValue = templatename;
+                    if (this.cbBoxDefaultTemplate.SelectedValue == null)
+                    {
+                        this.cbBoxDefaultTemplate.Text = "40*30";
+                    }
                 }
             }
             else
@@ -558,6 +564,10 @@ namespace DrasaRia.MainMenu
                         templatename = templatename.Split('-')[1];
                     }
                     this.cbBoxDefaultTemplate.SelectedValue = templatename;
+                    if (this.cbBoxDefaultTemplate.SelectedValue == null)
+                    {
+                        this.cbBoxDefaultTemplate.Text = "75*40";
+                    }
                 }
             }
             // This needs a template to be selected; a null SelectedValue throws here.
