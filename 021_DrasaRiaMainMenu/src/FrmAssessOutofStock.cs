@@ -572,6 +572,7 @@ namespace DrasaRia.MainMenu
             {
                 nCatSecondTTLPage = 0;
             }
+            nCatSecondPageIndex = 1;
             BindSecondMenu(1);
         }
 

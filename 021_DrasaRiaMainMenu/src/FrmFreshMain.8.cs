@@ -86,6 +86,7 @@ namespace DrasaRia.MainMenu
             {
                 nCatSecondTTLPage = 0;
             }
+            nCatSecondPageIndex = 1;
             BindSecondMenu(1);//绑定数据
         }
 

@@ -610,6 +610,7 @@ namespace DrasaRia.MainMenu
             {
                 this.nCatSecondTTLPage = 0;
             }
+            this.nCatSecondPageIndex = 1;
             this.BindSecondMenu(1);
         }
 

@@ -411,10 +411,10 @@ namespace DrasaRia.MainMenu
                             }
                             else
                             {
-                                // Without item images, the look and the handler are set only while
-                                // the cell still has no background image, which is on its first
-                                // bind.
-                                if (uc.BackgroundImage == null)
+                                // Without item images, the look and the handler are set while the
+                                // cell still has no background image, which is on its first bind,
+                                // or is blanked (Transparent ForeColor) from a shorter page.
+                                if (uc.BackgroundImage == null || uc.ForeColor == Color.Transparent)
                                 {
                                     Image setCaoyuanGreen = ResourceMain.main_product1;
 
@@ -890,6 +890,7 @@ namespace DrasaRia.MainMenu
             {
                 nCatSecondTTLPage = 0;
             }
+            nCatSecondPageIndex = 1;
             BindSecondMenu(1);
         }
 

@@ -623,6 +623,7 @@ namespace DrasaRia.MainMenu
                 nCatSecondTTLPage = 0;
             }
 
+            nCatSecondPageIndex = 1;
             BindSecondMenu(1);
         }
     }

@@ -1107,6 +1107,7 @@ namespace DrasaRia.MainMenu
             {
                 nCatSecondTTLPage = 0;
             }
+            nCatSecondPageIndex = 1;
             BindSecondMenu(1);
         }
 

@@ -98,7 +98,7 @@ namespace DrasaRia.MainMenu
                             {
 
 
-                                if (ucItem.BackgroundImage == null)
+                                if (ucItem.BackgroundImage == null || ucItem.ForeColor == Color.Transparent)
                                 {
                                     Image img = ResourceMain.main_product1;
                                     ucItem.BackgroundImageLayout = ImageLayout.Stretch;
@@ -672,6 +672,7 @@ namespace DrasaRia.MainMenu
                 nCatSecondTTLPage = 0;
             }
 
+            nCatSecondPageIndex = 1;
             BindSecondMenu(1);
         }
 
@@ -848,11 +849,12 @@ namespace DrasaRia.MainMenu
                 }
 
 
-                if (tabPanelRightContent.Controls != null && tabPanelRightContent.Controls.Count > 0)
+                Control rightPanel = SysConfig.GetInstance().SysINIData.IsShowSearchKeyboard ? (Control)tabPanelRightContentKeyboard : tabPanelRightContent;
+                if (rightPanel.Controls != null && rightPanel.Controls.Count > 0)
                 {
-                    if (tabPanelRightContent.Controls[nRightPageSize] is UCNav)
+                    if (rightPanel.Controls[nRightPageSize] is UCNav)
                     {
-                        UCNav ucNav = (UCNav)tabPanelRightContent.Controls[nRightPageSize];
+                        UCNav ucNav = (UCNav)rightPanel.Controls[nRightPageSize];
                         if (ucNav != null)
                         {
                             if (nRightTTLPage <= 1)

@@ -125,7 +125,7 @@ namespace DrasaRia.MainMenu
                         ci.lblItemName.ForeColor = whiteText ? Color.White : Color.Red;
                         ci.lblPrice.ForeColor = whiteText ? Color.White : Color.Black;
                     }
-                    else if (ci.BackgroundImage == null)
+                    else if (ci.BackgroundImage == null || ci.ForeColor == Color.Transparent)
                     {
                         ci.BackgroundImageLayout = ImageLayout.Stretch;
                         ci.BackgroundImage = ResourceMain.main_product1;

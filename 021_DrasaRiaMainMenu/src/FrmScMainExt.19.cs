@@ -322,6 +322,7 @@ namespace DrasaRia.MainMenu
       }
 
       // The first page is always shown after the child list changes.
+      nCatSecondPageIndex = 1;
       BindSecondMenu(1);
     }
 

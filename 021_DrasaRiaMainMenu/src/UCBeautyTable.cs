@@ -932,6 +932,7 @@ namespace DrasaRia.MainMenu
 			{
 				nCatSecondTTLPage = 0;
 			}
+			nCatSecondPageIndex = 1;
 			BindSecondMenu(1);
 		}
 		/// <summary>
