@@ -154,8 +154,8 @@ namespace DrasaRia.MainMenu
                 if (ListItemCP != null)
                 {
                     // A new entry starts at one copy. This is set before the duplicate check, on
-                    // the passed object only.
-                    obj.PrintCount = 1; //系统默认打印1份
+                    // the passed object only, unless the list already holds that very object.
+                    if (!ListItemCP.Any(o => ReferenceEquals(o, obj))) obj.PrintCount = 1; //系统默认打印1份
                     //新增
                     if (ListItemCP.Count <= 0)
                     {
