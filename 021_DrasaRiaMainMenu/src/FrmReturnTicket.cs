@@ -350,6 +350,7 @@ namespace DrasaRia.MainMenu
                 else
                 {
                     Log.SaveLogByBusiness(string.Format("商品退货 单号{0}商品退货失败", result.ErrorMessage));
+                    DrasaRiaMessageBox.ShowMsg(string.Format("商品退货失败:{0}", result.ErrorMessage), "商品退货");
                 }
             }
 
