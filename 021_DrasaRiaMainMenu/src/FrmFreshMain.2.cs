@@ -84,6 +84,7 @@ namespace DrasaRia.MainMenu
 					// Marks AI recognition busy while modal dialogs are up. The finally block
 					// restores it.
 					this.ChangeAiRegzStatu(AiOperationMode.Busy);
+					var isLeave = false;
 					// NeedHandover was already checked at entry, so the else branch below is
 					// reached only if the setting changes while the dialogs above are open.
 					if (SysConfig.GetInstance().NeedHandover)
@@ -96,6 +97,7 @@ namespace DrasaRia.MainMenu
 								frmHandOver.ShowDialog();
 								if (frmHandOver.DialogResult == DialogResult.Yes)
 								{
+									isLeave = true;
 									base.Close();
 									if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
 									{
@@ -140,11 +142,13 @@ namespace DrasaRia.MainMenu
 										}
 										// After a blind handover the program always shuts down,
 										// whatever HandOverIsRestart says.
+										isLeave = true;
 										base.Close();
 										CommonFormSet.CloseSoft();
 									}
 									else if (frmHandKeyBoard.DialogResult == DialogResult.OK)
 									{
+										isLeave = true;
 										base.Close();
 										// When HandOverIsRestart is set, only this form closes and
 										// the process keeps running.
@@ -163,6 +167,7 @@ namespace DrasaRia.MainMenu
 									frmHandOver3.ShowDialog();
 									if (frmHandOver3.DialogResult == DialogResult.Yes)
 									{
+										isLeave = true;
 										base.Close();
 										if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
 										{
@@ -176,6 +181,7 @@ namespace DrasaRia.MainMenu
 					else if (DrasaRiaMessageBox.ShowConfirmMsg("清除开业数据后不能进行交班，请重新登录系统！\r\n确认是否重新登录？", "提示", null) == DialogResult.Yes)
 					{
 						this.CloseAiScoket();
+						isLeave = true;
 						base.Close();
 						if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
 						{
@@ -183,8 +189,12 @@ namespace DrasaRia.MainMenu
 						}
 					}
 					this.txtKeyWord.Focus();
-					// Reached only when no branch above returned early.
-					CommonSales.CloseElecPort();
+					// Reached only when no branch above returned early; the scale port is closed
+					// only when the screen is left.
+					if (isLeave)
+					{
+						CommonSales.CloseElecPort();
+					}
 				}
 			}
 			catch

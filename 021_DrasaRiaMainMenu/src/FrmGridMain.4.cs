@@ -351,6 +351,7 @@ namespace DrasaRia.MainMenu
                 }
             }
 
+            var isLeave = false;
             if (SysConfig.GetInstance().NeedHandover)
             {
                 // Staff code 1001 skips the suspended-data check and the blind count, and always
@@ -365,6 +366,7 @@ namespace DrasaRia.MainMenu
                         frm.ShowDialog();
                         if (frm.DialogResult == DialogResult.Yes)
                         {
+                            isLeave = true;
                             CommonFormSet.CloseStartPos();
                         }
                     }
@@ -408,12 +410,14 @@ namespace DrasaRia.MainMenu
                                 frm.Close();
 
                                     //关闭
+                                    isLeave = true;
                                     this.Close();
                                 CommonFormSet.CloseSoft();
 
                             }
                             else if(frmHand.DialogResult==DialogResult.OK)
                             {
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -428,6 +432,7 @@ namespace DrasaRia.MainMenu
                             {
 
 
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -435,9 +440,12 @@ namespace DrasaRia.MainMenu
                     }
                 }
             }
-            // The scale port is closed on every path that reaches the end of this method. It is
-            // not closed on the early returns.
-            CommonSales.CloseElecPort();
+            // The scale port is closed only when the screen is left, not after a cancelled
+            // handover or on the early returns.
+            if (isLeave)
+            {
+                CommonSales.CloseElecPort();
+            }
         }
 
         /// <summary>

@@ -1160,6 +1160,7 @@ namespace DrasaRia.MainMenu
             {
                 DrasaRia.Common.Voice.HandoverVoice();
             }
+            var isLeave = false;
             if (SysConfig.GetInstance().NeedHandover == true)
             {
                 // Staff code 1001 goes straight to the handover form, without clearing suspended
@@ -1172,6 +1173,7 @@ namespace DrasaRia.MainMenu
                         frmhand.ShowDialog();
                         if (frmhand.DialogResult == System.Windows.Forms.DialogResult.Yes)
                         {
+                            isLeave = true;
                             CommonFormSet.CloseStartPos();
                         }
                     }
@@ -1204,10 +1206,12 @@ namespace DrasaRia.MainMenu
                                 frmhand.btnExisSys_Click(null, null);
                                 frmhand.Hide();
                                 // 交班成功确认无误后，重置设备
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                             else if (frmKey.DialogResult == DialogResult.OK)
                             {
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -1220,6 +1224,7 @@ namespace DrasaRia.MainMenu
                             frmhand.ShowDialog();
                             if (frmhand.DialogResult == System.Windows.Forms.DialogResult.Yes)
                             {
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -1232,12 +1237,16 @@ namespace DrasaRia.MainMenu
                 // again.
                 if (DrasaRiaMessageBox.ShowConfirmMsg("清除开业数据后不能进行交班，请重新登录系统！\r\n确认是否重新登录？", "提示") == DialogResult.Yes)
                 {
+                    isLeave = true;
                     this.Close();
                     CommonFormSet.CloseSoft();
                 }
             }
             txtKeyword.Focus();
-            CommonSales.CloseElecPort();
+            if (isLeave)
+            {
+                CommonSales.CloseElecPort();
+            }
         }
 
         /// <summary>

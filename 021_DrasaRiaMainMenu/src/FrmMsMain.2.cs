@@ -609,6 +609,7 @@ namespace DrasaRia.MainMenu
                     }
                 }
             }
+            var isLeave = false;
             if (SysConfig.GetInstance().NeedHandover)
             {
                 //判断是不是超级管理员
@@ -620,6 +621,7 @@ namespace DrasaRia.MainMenu
                         frmHandOver.ShowDialog();
                         if (frmHandOver.DialogResult == DialogResult.Yes)
                         {
+                            isLeave = true;
                             this.Close();
                             // The whole program is shut down only when HandOverIsRestart is off.
                             // Otherwise only this screen closes.
@@ -658,10 +660,12 @@ namespace DrasaRia.MainMenu
                                 fm.btnExisSys_Click(null, null);
                                 fm.Hide();
                                 fm.Close();
+                                isLeave = true;
                                 this.Close();
                             }
                             else if (frmHandKeyBoard.DialogResult == DialogResult.OK)
                             {
+                                isLeave = true;
                                 this.Close();
                                 if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
                                 {
@@ -678,6 +682,7 @@ namespace DrasaRia.MainMenu
                             frmHandOver.ShowDialog();
                             if (frmHandOver.DialogResult == DialogResult.Yes)
                             {
+                                isLeave = true;
                                 this.Close();
                                 if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
                                 {
@@ -692,6 +697,7 @@ namespace DrasaRia.MainMenu
             {
                 if (DrasaRiaMessageBox.ShowConfirmMsg("清除开业数据后不能进行交班，请重新登录系统！\r\n确认是否重新登录？", "提示") == DialogResult.Yes)
                 {
+                    isLeave = true;
                     this.Close();
                     if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
                     {
@@ -700,7 +706,10 @@ namespace DrasaRia.MainMenu
                 }
             }
             this.txtKeyWord.Focus();
-            CommonSales.CloseElecPort();
+            if (isLeave)
+            {
+                CommonSales.CloseElecPort();
+            }
         }
 
         /// <summary>

@@ -635,7 +635,7 @@ namespace DrasaRia.MainMenu
                             if (addParam != null)
                             {
                                 AddItemAmt = AdditionAmt + (addParam.addAmt ?? 0);
-                                orginAmt += AddItemAmt;
+                                orginAmt += (addParam.addAmt ?? 0);
                             }
                         }
                     }
@@ -1121,6 +1121,7 @@ namespace DrasaRia.MainMenu
             {
                 Voice.HandoverVoice();
             }
+            bool handedOver = false;
             if (SysConfig.GetInstance().NeedHandover)
             {
                 // Staff code "1001" goes straight to the handover form and skips both the
@@ -1133,6 +1134,7 @@ namespace DrasaRia.MainMenu
                         frm.ShowDialog();
                         if (frm.DialogResult == DialogResult.Yes)
                         {
+                            handedOver = true;
                             CommonFormSet.CloseStartPos();
                         }
                     }
@@ -1163,10 +1165,12 @@ namespace DrasaRia.MainMenu
                                 FrmHandOver fh = new FrmHandOver();
                                 fh.btnExisSys_Click(null, null);
                                 fh.Hide();
+                                handedOver = true;
                                 CommonFormSet.CloseStartPos();
                             }
                             else if (frm.DialogResult == DialogResult.OK)
                             {
+                                handedOver = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -1179,6 +1183,7 @@ namespace DrasaRia.MainMenu
                             frm.ShowDialog();
                             if (frm.DialogResult == DialogResult.Yes)
                             {
+                                handedOver = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -1190,9 +1195,11 @@ namespace DrasaRia.MainMenu
                 DrasaRiaMessageBox.ShowMsg("请前往设置开启交班，不允许交班.", "交班");
             }
             GetFocus();
-            // The scale port is closed after the handover attempt, including when handover is off
-            // or the dialog is cancelled.
-            CommonSales.CloseElecPort();
+            // The scale port is closed only after a handover has gone ahead.
+            if (handedOver)
+            {
+                CommonSales.CloseElecPort();
+            }
             GetFocus();
         }
 
@@ -1222,6 +1229,8 @@ namespace DrasaRia.MainMenu
             // PayIsBegin is set before validation so that TakeWeight stops changing the weights
             // and the tier surcharge. It is cleared on each early return and in ResetAddShop.
             PayIsBegin = true;
+            SalesDetailMaster lastAddition = AdditionItem;
+            decimal lastAddPrice = AdditionItem == null ? 0 : DataParse.GetDecimal(AdditionItem.ShopSalesPrice);
             if (!ScanVertify())
             {
                 PayIsBegin = false;
@@ -1230,6 +1239,11 @@ namespace DrasaRia.MainMenu
                 if (addItem != null && AdditionItem != null)
                 {
                     ScMainRowList.SalesItemList.Remove(addItem);
+                }
+                AdditionItem = lastAddition;
+                if (AdditionItem != null)
+                {
+                    AdditionItem.ShopSalesPrice = lastAddPrice;
                 }
                 GetFocus();
                 PayCode = "";//清除扫描支付码,避免下次扫描累计
@@ -1354,10 +1368,15 @@ namespace DrasaRia.MainMenu
                     salesCommon.lstSalesPay[0].POSId = base.POSId;
                     CommonSales.SaveBusinessOrder(CurrentPayment, salesCommon, salesCommon.lstSalesPay[0]);
                 }
-                // The screen is reset only if saving succeeds.
+                // The summary is shown only if saving succeeds; the sale is cleared either way.
                 if (CommonSales.GetInstance().SaveSalesData(salesCommon, base.AllowPrint, SelectedCustomer))
                 {
                     ResetAddShop(salesCommon, OrderNo);
+                }
+                else
+                {
+                    PayIsBegin = false;
+                    SalesClear();
                 }
             }
         }
@@ -1428,7 +1447,7 @@ namespace DrasaRia.MainMenu
                 GetFocus();
                 return;
             }
-            Continue = !Continue;
+            Continue = !IsAddWeight;
             IsAddWeight = !IsAddWeight;
             lblAddWeight.Text = string.Format("当前称重重量:{0}", 0d);
             lblDisplayWeight.Text = IsAddWeight ? "累计重量" : "重量";

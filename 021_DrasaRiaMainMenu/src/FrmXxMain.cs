@@ -637,6 +637,7 @@ namespace DrasaRia.MainMenu
             }
 
             HiddenFrmKeyword();
+            var isLeave = false;
             if (SysConfig.GetInstance().NeedHandover)
             {
                 // Staff code "1001" always gets the full handover dialog, even when blind handover
@@ -649,6 +650,7 @@ namespace DrasaRia.MainMenu
                         frm.ShowDialog();
                         if (frm.DialogResult == DialogResult.Yes)
                         {
+                            isLeave = true;
                             this.Close();
                         }
                     }
@@ -684,12 +686,14 @@ namespace DrasaRia.MainMenu
                                 fh.Close();
 
                                 // 退出程序
+                                isLeave = true;
                                 this.Close();
 
                             }
                             else if (frm.DialogResult == DialogResult.OK)
                             {
                                 //esc,退出程序
+                                isLeave = true;
                                 this.Close();
                                 if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
                                 {
@@ -706,6 +710,7 @@ namespace DrasaRia.MainMenu
                             frm.ShowDialog();
                             if (frm.DialogResult == DialogResult.Yes)
                             {
+                                isLeave = true;
                                 this.Close();
                             }
                         }
@@ -716,6 +721,7 @@ namespace DrasaRia.MainMenu
             {
                 if (DrasaRiaMessageBox.ShowConfirmMsg("清除开业数据后不能进行交班，请重新登录系统！\r\n确认是否重新登录？") == DialogResult.Yes)
                 {
+                    isLeave = true;
                     this.Close();
                 }
             }
@@ -734,8 +740,11 @@ namespace DrasaRia.MainMenu
             SetPanelBeginToEnd(false, true);
             this.txtKeyWord.Focus();
 
-            // The electronic scale port is closed at the end of every path that gets here.
-            CommonSales.CloseElecPort();
+            // The electronic scale port is closed only when the screen is left.
+            if (isLeave)
+            {
+                CommonSales.CloseElecPort();
+            }
         }
 
         private void BtnOtherClick(object sender, EventArgs e)
