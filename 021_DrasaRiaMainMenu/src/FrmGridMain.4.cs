@@ -550,7 +550,7 @@ namespace DrasaRia.MainMenu
             {
                 return;
             }
-            if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode) && SysConfig.IsNetworkOnline)
+            if (SysConfig.GetInstance().G_StoreInfo != null && !string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode) && SysConfig.IsNetworkOnline)
             {
                 // Counts records still waiting for upload. A wait dialog is shown only when there
                 // are any.

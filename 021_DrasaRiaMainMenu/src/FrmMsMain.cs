@@ -686,7 +686,7 @@ namespace DrasaRia.MainMenu
             // When offline, closing goes ahead without the upload and without closing the
             // data-download socket.
             if (!SysConfig.IsNetworkOnline) return;
-            if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode) && SysConfig.IsNetworkOnline)
+            if (SysConfig.GetInstance().G_StoreInfo != null && !string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode) && SysConfig.IsNetworkOnline)
             {
                 // This counts records still waiting to upload. The upload runs only when at least
                 // one exists.
