@@ -583,7 +583,16 @@ namespace DrasaRia.MainMenu
 
             //每页显示7个
             List<CategoryMaster> newCatItemList = CatSecondList.FindAll(p => p.LineNo >= ((nPageIndex - 1) * nCatSecondPageSize + 1) && p.LineNo <= nPageIndex * nCatSecondPageSize);
+            List<Control> oldBtns = tabPanelSecondMenu.Controls.Cast<Control>().ToList();
             tabPanelSecondMenu.Controls.Clear();
+            foreach (Control oldBtn in oldBtns)
+            {
+                if (oldBtn.Tag != null)
+                {
+                    oldBtn.Font.Dispose();
+                }
+                oldBtn.Dispose();
+            }
 
             if (newCatItemList != null)
             {

@@ -909,7 +909,16 @@ namespace DrasaRia.MainMenu
             List<CategoryMaster> lstM = CatSecondList.FindAll(p => p.LineNo >= (nPageIndex - 1) * nCatSecondPageSize + 1 && p.LineNo <= nPageIndex * nCatSecondPageSize);
             if (tabPanelSecondMenu != null)
             {
+                List<Control> oldBtns = tabPanelSecondMenu.Controls.Cast<Control>().ToList();
                 tabPanelSecondMenu.Controls.Clear();
+                foreach (Control oldBtn in oldBtns)
+                {
+                    if (oldBtn.Tag != null)
+                    {
+                        oldBtn.Font.Dispose();
+                    }
+                    oldBtn.Dispose();
+                }
             }
             for (int i = 0; lstM != null && i < lstM.Count; i++)
             {

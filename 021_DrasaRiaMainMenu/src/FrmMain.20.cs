@@ -48,7 +48,16 @@ namespace DrasaRia.MainMenu
                                   && p.LineNo <= nPageIndex * nCatSecondPageSize);
             if (this.tabPanelSecondMenu != null)
             {
+                List<Control> oldBtns = this.tabPanelSecondMenu.Controls.Cast<Control>().ToList();
                 this.tabPanelSecondMenu.Controls.Clear();
+                foreach (Control oldBtn in oldBtns)
+                {
+                    if (oldBtn.Tag != null)
+                    {
+                        oldBtn.Font.Dispose();
+                    }
+                    oldBtn.Dispose();
+                }
             }
             if (lstCateSecond != null && lstCateSecond.Count > 0)
             {

@@ -1121,7 +1121,16 @@ namespace DrasaRia.MainMenu
             List<CategoryMaster> bindList = CatSecondList.FindAll(p => p.LineNo >= (nPageIndex - 1) * nCatSecondPageSize + 1 && p.LineNo <= nPageIndex * nCatSecondPageSize);
             if (tabPanelSecondMenu != null)
             {
+                List<Control> oldBtns = tabPanelSecondMenu.Controls.Cast<Control>().ToList();
                 tabPanelSecondMenu.Controls.Clear();
+                foreach (Control oldBtn in oldBtns)
+                {
+                    if (oldBtn.Tag != null)
+                    {
+                        oldBtn.Font.Dispose();
+                    }
+                    oldBtn.Dispose();
+                }
             }
 
             if (bindList != null && bindList.Count > 0)

@@ -691,7 +691,16 @@ namespace DrasaRia.MainMenu
 
             if (tabPanelSecondMenu != null)
             {
+                List<Control> oldBtns = tabPanelSecondMenu.Controls.Cast<Control>().ToList();
                 tabPanelSecondMenu.Controls.Clear();
+                foreach (Control oldBtn in oldBtns)
+                {
+                    if (oldBtn.Tag != null)
+                    {
+                        oldBtn.Font.Dispose();
+                    }
+                    oldBtn.Dispose();
+                }
             }
 
             // With no children, the panel is filled with nCatSecondPageSize blank buttons, so the
