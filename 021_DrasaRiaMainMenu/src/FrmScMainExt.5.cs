@@ -439,9 +439,9 @@ namespace DrasaRia.MainMenu
                     if (ResultSales != null && ResultSales.Count > 0)
                     {
                         erjd = true;
-                        // With same-item merging, returned rows are summed per item code and added
-                        // to an existing plain, non-free, non-promotion row. Otherwise a single
-                        // merged clone is added. The first promotion entry's quantities follow the
+                        // With same-item merging, returned rows are summed per item code and price and added
+                        // to an existing plain, non-free, non-promotion row. Otherwise one
+                        // merged clone a price is added. The first promotion entry's quantities follow the
                         // row quantity.
                         if (SysConfig.GetInstance().SysINIData.MergeSales == MergeType.Same)
                         {
@@ -449,7 +449,7 @@ namespace DrasaRia.MainMenu
                             {
 
                                 //合并相同的
-                                var plist = ResultSales.FindAll(gds => gds.ItemCode == item.ic);
+                                var plist = ResultSales.FindAll(gds => gds.ItemCode == item.ic && gds.SalesPrice == item.pc);
                                 decimal sqty = plist.Sum(sale => sale.SalesQty);
                                 var vs = this.UcSalesRowList.SalesItemList.Find(gdt => gdt.ItemCode == item.ic && gdt.IsFree == "0" && (gdt.SalesPromList == null || gdt.SalesPromList.Count == 0) && gdt.FreeGoods == false);
                                 if (vs != null)
