@@ -575,6 +575,7 @@ namespace DrasaRia.MainMenu
             }
 
             bool isCloseSoft = false;
+            bool isLeave = false;
             //退出是否需要交接班
             if (SysConfig.GetInstance().NeedHandover)
             {
@@ -587,6 +588,7 @@ namespace DrasaRia.MainMenu
                         frmHandOver.ShowDialog();
                         if (frmHandOver.DialogResult == DialogResult.Yes)
                         {
+                            isLeave = true;
                             CommonFormSet.CloseStartPos();
                         }
                     }
@@ -615,11 +617,13 @@ namespace DrasaRia.MainMenu
                                 frmHandOver.btnExisSys_Click(null, null);
                                 frmHandOver.Hide();
                                 frmHandOver.Close();
+                                isLeave = true;
                                 base.Close();
                                 CommonFormSet.CloseSoft();
                             }
                             else if (frmHandKeyBoard.DialogResult == DialogResult.OK)
                             {
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -632,6 +636,7 @@ namespace DrasaRia.MainMenu
                             frmHandOver.ShowDialog();
                             if (frmHandOver.DialogResult == DialogResult.Yes)
                             {
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -663,9 +668,12 @@ namespace DrasaRia.MainMenu
             {
                 TLog.Log.SaveLogByError("迪杰字符叠加器关闭失败:" + ex);
             }
-            // The electronic port is closed on every path that gets past the handover steps,
-            // including a declined close confirmation.
-            CommonSales.CloseElecPort();
+            // The electronic port is closed only when the screen is left or the program closes,
+            // not after a declined close confirmation or a cancelled handover.
+            if (isLeave || isCloseSoft)
+            {
+                CommonSales.CloseElecPort();
+            }
             // The form and the application close here only when no handover is needed and the
             // close was confirmed.
             if (isCloseSoft)

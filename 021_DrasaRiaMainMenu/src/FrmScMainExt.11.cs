@@ -514,6 +514,7 @@ namespace DrasaRia.MainMenu
             {
                 DrasaRia.Common.Voice.HandoverVoice();
             }
+            var isLeave = false;
             if (SysConfig.GetInstance().NeedHandover == true)
             {
                 // Staff code 1001 goes straight to the handover form, without clearing suspended
@@ -526,6 +527,7 @@ namespace DrasaRia.MainMenu
                         frmhand.ShowDialog();
                         if (frmhand.DialogResult == System.Windows.Forms.DialogResult.Yes)
                         {
+                            isLeave = true;
                             CommonFormSet.CloseStartPos();
                         }
                     }
@@ -558,10 +560,12 @@ namespace DrasaRia.MainMenu
                                 frmhand.btnExisSys_Click(null, null);
                                 frmhand.Hide();
                                 // 交班成功确认无误后，重置设备
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                             else if (frmKey.DialogResult == DialogResult.OK)
                             {
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -574,6 +578,7 @@ namespace DrasaRia.MainMenu
                             frmhand.ShowDialog();
                             if (frmhand.DialogResult == System.Windows.Forms.DialogResult.Yes)
                             {
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -586,12 +591,17 @@ namespace DrasaRia.MainMenu
                 // again.
                 if (DrasaRiaMessageBox.ShowConfirmMsg("清除开业数据后不能进行交班，请重新登录系统！\r\n确认是否重新登录？", "提示") == DialogResult.Yes)
                 {
+                    isLeave = true;
                     this.Close();
                     CommonFormSet.CloseSoft();
                 }
             }
             txtKeyword.Focus();
-            CommonSales.CloseElecPort();
+            // The scale port is closed only when the screen is left.
+            if (isLeave)
+            {
+                CommonSales.CloseElecPort();
+            }
         }
         /// <summary>
         /// 鼠标按下拖动界面

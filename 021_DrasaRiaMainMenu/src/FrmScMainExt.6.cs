@@ -723,6 +723,7 @@ namespace DrasaRia.MainMenu
             }
 
             var isExit = false;
+            var isLeave = false;
             if (SysConfig.GetInstance().NeedHandover) //如果需要交班
             {
                 // Staff code "1001" goes straight to the handover form, without removing suspended
@@ -735,6 +736,7 @@ namespace DrasaRia.MainMenu
                         frmHandOver.ShowDialog();
                         if (frmHandOver.DialogResult == DialogResult.Yes)
                         {
+                            isLeave = true;
                             CommonFormSet.CloseStartPos();
                         }
                     }
@@ -759,6 +761,7 @@ namespace DrasaRia.MainMenu
                             {
                                 // The entered blind amount is stored in the shared config before
                                 // the handover exit runs, since it is used from there.
+                                isLeave = true;
                                 decimal inputAmt = fh.ReturnValue;
                                 SysConfig.GetInstance().inputAmt = inputAmt;
                                 FrmHandOver frmHandOver = new FrmHandOver();
@@ -770,6 +773,7 @@ namespace DrasaRia.MainMenu
                             }
                             else if (fh.DialogResult == DialogResult.OK)
                             {
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -782,6 +786,7 @@ namespace DrasaRia.MainMenu
                             frmHandOver.ShowDialog();
                             if (frmHandOver.DialogResult == DialogResult.Yes)
                             {
+                                isLeave = true;
                                 CommonFormSet.CloseStartPos();
                             }
                         }
@@ -816,7 +821,8 @@ namespace DrasaRia.MainMenu
                 Log.SaveLogByError("迪杰字符叠加器关闭失败:" + ex);
             }
             //程序退出前关闭电子秤
-            CommonSales.CloseElecPort();
+            if (isExit || isLeave)
+                CommonSales.CloseElecPort();
             if (isExit)
                 CommonFormSet.CloseSoft();
 

@@ -589,6 +589,7 @@ namespace DrasaRia.MainMenu
                 return;
             }
             HiddenFrmKeyword();
+            var isLeave = false;
             if (SysConfig.GetInstance().NeedHandover)
             {
                 //根据登录员工进行自由交班或强制交班 
@@ -598,6 +599,7 @@ namespace DrasaRia.MainMenu
                     {
                         fHandOver.StartPosition = FormStartPosition.CenterParent;
                         fHandOver.ShowDialog();
+                        isLeave = fHandOver.DialogResult == System.Windows.Forms.DialogResult.Yes;
                         if (fHandOver.DialogResult == System.Windows.Forms.DialogResult.Yes)
                             this.Close();
                     }
@@ -626,10 +628,12 @@ namespace DrasaRia.MainMenu
                                 fHandOver.Hide();
                                 fHandOver.Close();
 
+                                isLeave = true;
                                 this.Close();
                             }
                             else if (frmKey.DialogResult == System.Windows.Forms.DialogResult.OK)
                             {
+                                isLeave = true;
                                 this.Close();
                                 if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
                                 {
@@ -646,6 +650,7 @@ namespace DrasaRia.MainMenu
                         {
                             fHandOver.StartPosition = FormStartPosition.CenterParent;
                             fHandOver.ShowDialog();
+                            isLeave = fHandOver.DialogResult == System.Windows.Forms.DialogResult.Yes;
                             if (fHandOver.DialogResult == System.Windows.Forms.DialogResult.Yes)                            
                                 this.Close();
                         }
@@ -658,6 +663,7 @@ namespace DrasaRia.MainMenu
                 //清除营业数据后不能交班，退出重新登录
                 if (DrasaRiaMessageBox.ShowConfirmMsg("清除开业数据后不能进行交班，请重新登录系统！\r\n确认是否重新登录？", "提示") == DialogResult.Yes)
                 {
+                    isLeave = true;
                     this.Close();
                 }
             }
@@ -670,9 +676,11 @@ namespace DrasaRia.MainMenu
 
             SetPanelBeginToEnd(false, true);
             txtKeyWord.Focus(); 
-            // Reached on every path that does not return early, including after a completed
-            // handover.
-            CommonSales.CloseElecPort();
+            // The scale port is closed only when the screen is left.
+            if (isLeave)
+            {
+                CommonSales.CloseElecPort();
+            }
         }
         /// <summary>
         /// 报表
@@ -771,6 +779,7 @@ namespace DrasaRia.MainMenu
             // IsQuit collects the exit decision from the branches below, and the form is closed
             // once at the end.
             bool IsQuit = false;
+            var isLeave = false;
             if (SysConfig.GetInstance().NeedHandover)
             {
                 //根据登录员工进行自由交班或强制交班 
@@ -780,6 +789,7 @@ namespace DrasaRia.MainMenu
                     {
                         fHandOver.StartPosition = FormStartPosition.CenterParent;
                         fHandOver.ShowDialog();
+                        isLeave = fHandOver.DialogResult == System.Windows.Forms.DialogResult.Yes;
                         if (fHandOver.DialogResult == System.Windows.Forms.DialogResult.Yes) this.Close();
                     }
                 }
@@ -806,11 +816,13 @@ namespace DrasaRia.MainMenu
                                 fHandOver.Hide();
                                 fHandOver.Close();
 
+                                isLeave = true;
                                 this.Close();
                             }
                             else if (frmKey.DialogResult == System.Windows.Forms.DialogResult.OK)
                             {
                                 IsQuit = true;
+                                isLeave = true;
                                 this.Close();
                                 if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
                                 {
@@ -844,10 +856,14 @@ namespace DrasaRia.MainMenu
             }
             if (IsQuit)
             {
+                isLeave = true;
                 this.Close();
             }
-            // Called whether or not the program is exiting.
-            CommonSales.CloseElecPort();
+            // The scale port is closed only when the screen is left.
+            if (isLeave)
+            {
+                CommonSales.CloseElecPort();
+            }
         }
 
     }    
