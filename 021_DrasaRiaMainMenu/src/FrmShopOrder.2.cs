@@ -14,8 +14,8 @@ namespace DrasaRia.MainMenu
         //取消按钮事件
         private void btnZF_Click(object sender, EventArgs e)
         {
-            // Any exception thrown in this handler is swallowed by the empty catch, so a failed
-            // parse or print leaves the order list unchanged and shows nothing.
+            // Any exception thrown in this handler is caught below and its message is shown to
+            // the user, so a failed parse or print is reported.
             try
             {
                 // The cancel goes ahead if the logged-in staff has the WmTovoid flag, or else
@@ -26,7 +26,7 @@ namespace DrasaRia.MainMenu
 
                 }
                 // The current row is read without a null check; if no row is selected the
-                // dereference below throws and the empty catch hides it.
+                // dereference below throws and the catch reports it.
                 CurrentUCShopOrderRow = this.ucShopOrderRowList1.CurrentUCShopOrder;
                 WaimaiMaster shopOrderItem = CurrentUCShopOrderRow.shopOrderItem;
                 if (shopOrderItem != null)
@@ -137,7 +137,7 @@ namespace DrasaRia.MainMenu
                             if (jo != null)
                             {
                                 rdata.Data = new WaimaiReturnData();
-                                // A reply without a "code" field throws here and is swallowed; the
+                                // A reply without a "code" field throws here and is reported; the
                                 // other fields use string concatenation so a missing field becomes
                                 // an empty string.
                                 rdata.Data.code = jo["code"].ToString();
@@ -233,9 +233,9 @@ namespace DrasaRia.MainMenu
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                DrasaRia.Common.DrasaRiaMessageBox.ShowMsg(ex.Message);
             }
         }
     }
