@@ -682,7 +682,8 @@ namespace DrasaRia.MainMenu
                                     // Rounding the share to 4 places before dividing keeps the
                                     // unit price from stacking two rounding errors.
                                     splittotalAmt = decimal.Round(splittotalAmt, 4);
-                                    stockLedger.ItemSalesPrice = decimal.Round(splittotalAmt / itemCommeal.ItemQty, 2);
+                                    decimal soldQty = Math.Abs(DrasaRia.TData.DataParse.GetDecimal(allData.qty));
+                                    stockLedger.ItemSalesPrice = decimal.Round(splittotalAmt / ((soldQty != 0 ? soldQty : 1) * itemCommeal.ItemQty), 2);
                                 }
                                 // Stock moves by order quantity times the part's quantity in the
                                 // combo, negated as an outflow and rounded to 2 places. For
