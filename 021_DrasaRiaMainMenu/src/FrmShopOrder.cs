@@ -267,15 +267,25 @@ namespace DrasaRia.MainMenu
                 // message.
                 if (!string.IsNullOrEmpty(rm.Data))
                 {
-                    JObject jsonObj = JObject.Parse(rm.Data);
-                    if (jsonObj != null)
+                    try
                     {
+                        JObject jsonObj = JObject.Parse(rm.Data);
+                        if (jsonObj != null)
+                        {
+                            rm2.Data = new WaimaiReturnData();
+                            // Indexing "code" throws if the body has no such key; the catch below
+                            // turns that into code "1". Missing "data" or "msg" only yields empty strings.
+                            rm2.Data.code = jsonObj["code"].ToString();
+                            rm2.Data.data = jsonObj["data"] + "";
+                            rm2.Data.msg = jsonObj["msg"] + "";
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        DrasaRia.TLog.Log.SaveLogByError("退款:" + ex.Message + " " + rm.Data);
                         rm2.Data = new WaimaiReturnData();
-                        // Indexing "code" throws if the body has no such key. Missing "data" or
-                        // "msg" only yields empty strings.
-                        rm2.Data.code = jsonObj["code"].ToString();
-                        rm2.Data.data = jsonObj["data"] + "";
-                        rm2.Data.msg = jsonObj["msg"] + "";
+                        rm2.Data.code = "1";
+                        rm2.Data.msg = "操作失败";
                     }
 
                     // Only a code of exactly "0" counts as success. Any other code shows the
