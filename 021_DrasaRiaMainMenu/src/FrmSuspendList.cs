@@ -774,11 +774,11 @@ namespace DrasaRia.MainMenu
             {
                 int nNext = 0;
                 var nSeq = lstSelectd[0].SortNo;
-                if (nSeq == 1)
+                if (nSeq % 7 == 1)
                     return;
 
-                // Moves the selection within the 7 cards. SortNo 3 gives 2. Up from SortNo 1 is
-                // ignored.
+                // Moves the selection within the 7 cards. SortNo 3 gives 2. Up from the first card
+                // of a page is ignored.
                 nNext = (nSeq - 1) % 7;
 
 
@@ -788,11 +788,11 @@ namespace DrasaRia.MainMenu
             {
                 int nNext = 0;
                 var nSeq = lstSelectd[0].SortNo;
-                if (nSeq == 7)
+                if (nSeq % 7 == 0)
                     return;
 
-                // SortNo 6 gives 0, which SelectedTab treats as the seventh card. Down from SortNo
-                // 7 is ignored.
+                // SortNo 6 gives 0, which SelectedTab treats as the seventh card. Down from the
+                // last card of a page is ignored.
                 nNext = (nSeq + 1) % 7;
 
                 SelectedTab(nNext, "UpDown");
@@ -855,10 +855,9 @@ namespace DrasaRia.MainMenu
             }
 
             List<SalesCommonMaster> salesMasterList;
-            // The match is against SortNo across the whole filtered list, not just the current
-            // page, so the first order with that remainder is taken. For example, key 2 matches
-            // SortNo 2 before SortNo 9.
-            salesMasterList = tempLstSuspend.Where(p => p.SortNo % 7 == selecteNum).ToList();
+            // The match is against SortNo within the current page only. For example, key 2
+            // matches SortNo 9 on page 2.
+            salesMasterList = tempLstSuspend.Where(p => p.SortNo % 7 == selecteNum && p.SortNo > (nRightPageIndex - 1) * nRightPageSize && p.SortNo <= nRightPageIndex * nRightPageSize).ToList();
 
             if (salesMasterList != null && salesMasterList.Count > 0)
             {

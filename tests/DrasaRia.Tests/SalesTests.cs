@@ -176,6 +176,35 @@ namespace DrasaRia.Tests
             Assert.DoesNotContain(CommonSales.GetSuspendData(), s => s.FilePath == file.fileName);
         }
 
+        // FrmSuspendList (取单) with nine parked sales: the right arrow shows page 2 with its first
+        // sale selected, and Down then selects that page's second sale, not one from page 1.
+        [Fact]
+        public void SuspendListDownOnPageTwoStaysOnThatPage()
+        {
+            var files = Enumerable.Range(0, 9).Select(i => System.IO.Path.Combine(Utils.GetSuspendDir(), "t102_" + i + ".bat")).ToList();
+            files.ForEach(f => new JsonFile<SalesCommonMaster> { fileName = f }.Save(new SalesCommonMaster { objSalesH = new SalesHMaster { SalesType = "S", SaleStatus = "S" }, lstSalesDetail = new List<SalesDetailMaster> { Scan(8m, 1) } }));
+            SysConfig.GetInstance().G_uiConfig = CommonParamBLL.GetInstance().GetModel(SysConfig.GetInstance().SysINIData).uiConfig;
+            try
+            {
+                using (var form = new FrmSuspendList())
+                {
+                    const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                    typeof(FrmSuspendList).GetMethod("InitData", flags).Invoke(form, null);
+                    typeof(FrmSuspendList).GetMethod("BindRightItem", flags).Invoke(form, new object[] { 1 });
+                    typeof(FrmSuspendList).GetMethod("btnRightItem_Click", flags).Invoke(form, new object[] { null, null });
+                    typeof(FrmSuspendList).GetMethod("FrmSuspendList_KeyDown", flags).Invoke(form, new object[] { form, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Down) });
+
+                    var all = (List<SalesCommonMaster>)typeof(FrmSuspendList).GetProperty("lstSuspend", flags).GetValue(form);
+                    var selected = (List<SalesCommonMaster>)typeof(FrmSuspendList).GetProperty("lstSelectd", flags).GetValue(form);
+                    Assert.Equal(all[8].DocNo, Assert.Single(selected).DocNo);
+                }
+            }
+            finally
+            {
+                files.ForEach(System.IO.File.Delete);
+            }
+        }
+
         private static global::DrasaRia.ResultModel<string> Void(string salesId)
         {
             var cfg = SysConfig.GetInstance();
