@@ -224,6 +224,11 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                 }
+                else
+                {
+                    DrasaRiaMessageBox.ShowMsg("当前桌台没有挂单，不满足追加条件!");
+                    return;
+                }
                 //当有追加的订单数据(原挂单合并)
                 int currentMaxLineNo = 0;
                 if (objSalesCommon.lstSalesDetail != null && objSalesCommon.lstSalesDetail.Count > 0)
@@ -242,14 +247,19 @@ namespace DrasaRia.MainMenu
                 JsonFile<SalesCommonMaster> json = new JsonFile<SalesCommonMaster>();
                 //先创建文件再拷贝数据
                 json.fileName = Utils.GetSuspendFilePath();
+                //重新添加新的挂单记录
+                if (!AddTableExt(objSalesCommon))
+                {
+                    DrasaRiaMessageBox.ShowMsg("追加挂单失败.");
+                    Log.SaveLogByError("追加挂单失败:" + json.fileName);
+                    return;
+                }
                 //删除原挂单
                 Utils.DeleteSuspendByFileName(suspendOld.FilePath, suspendOld.FileName);
                 Log.SaveLogByBusiness(
                                        string.Format("操作人员:{0},追加删除单号成功,单号:{1}.",
                                        SysConfig.GetInstance().G_LoginStaff.StaffCode,
                                        suspendOld.TableNumberNo));
-                //重新添加新的挂单记录
-                AddTableExt(objSalesCommon);
                 Log.SaveLogByBusiness(
                                        string.Format("操作人员:{0},追加挂单成功,文件:{1}.",
                                        SysConfig.GetInstance().G_LoginStaff.StaffCode,
