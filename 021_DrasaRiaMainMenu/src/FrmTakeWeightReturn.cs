@@ -408,13 +408,13 @@ namespace DrasaRia.MainMenu
                                         {
                                             // The amount is first rounded half away from zero to
                                             // two decimals. When the round-down setting is on, it
-                                            // is replaced by num * salesAmtNum floored to the
-                                            // cent, so 1.237 * 10 = 12.37 becomes 12.37 and 12.379
+                                            // is replaced by the same amount floored to the
+                                            // cent, so 12.37 stays 12.37 and 12.379
                                             // becomes 12.37.
                                             this.txtAmt.Text = Convert.ToString(decimal.Round(realSalesAmt, 2, MidpointRounding.AwayFromZero));//一般的退款是保留两位小数
                                             if (SysConfig.GetInstance().G_BaseParamConfig.sRoundType== SRoundType.向下舍入到分)
                                             {
-                                                this.txtAmt.Text = Convert.ToString(Math.Floor((num * salesAmtNum) * 100) / 100);
+                                                this.txtAmt.Text = Convert.ToString(Math.Floor(realSalesAmt * 100) / 100);
                                             }
                                         }
                                     }

@@ -49,5 +49,29 @@ namespace DrasaRia.Tests
                 Assert.Equal(1.5M, form.SalesQty);
             }
         }
+
+        // 网店接单's weighed line (FrmShopOrderUpdateQty opens this dialog): 4 of the order's 2 packs of 10 weighed back
+        // at round-down to the fen refunds the packs' share, (2 * 10 - 4) * 50 / 10 = 80, not 4 times the sale amount.
+        [Fact]
+        public void WeighedReturnRoundedDownRefundsThePackShare()
+        {
+            var cfg = SysConfig.GetInstance();
+            var saved = cfg.G_BaseParamConfig;
+            cfg.G_BaseParamConfig = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData).baseParamConfig;
+            cfg.G_BaseParamConfig.SingleRoundType = ((int)SRoundType.向下舍入到分).ToString();
+            try
+            {
+                using (var form = new FrmTakeWeightReturn("称重苹果", 50, "{\"mapCodeQty\":10}", 20, 2, 100))
+                {
+                    ((TextBox)typeof(FrmTakeWeightReturn).GetField("txtWeight", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = "4";
+                    Assert.Equal(80M, form.DiffAmt);
+                }
+            }
+            finally
+            {
+                cfg.G_BaseParamConfig = saved;
+            }
+        }
+
     }
 }
