@@ -962,7 +962,7 @@ namespace DrasaRia.MainMenu
                         decimal sumDetailCouponAmt = lstCateSkuCoupons.Sum(p => p.CouponAmt);
                         // Only the part not already taken by earlier category coupons is left to
                         // discount. A result of zero or below drops the coupon.
-                        decimal diffDetailAmt = sumAmt - sumDetailCouponAmt;
+                        decimal diffDetailAmt = sumDetailAmt - sumDetailCouponAmt;
                         if (diffDetailAmt <= 0)
                         {
                             return;
@@ -1178,7 +1178,7 @@ namespace DrasaRia.MainMenu
                         }
 
                         decimal sumDetailCouponAmt = lstSkuCoupons.Sum(p => p.CouponAmt);
-                        decimal diffDetailAmt = sumAmt - sumDetailCouponAmt;
+                        decimal diffDetailAmt = sumDetailAmt - sumDetailCouponAmt;
                         if (diffDetailAmt <= 0)
                         {
                             return;
