@@ -242,7 +242,7 @@ namespace DrasaRia.MainMenu
                 return;
             }
             decimal price = 0.00M;
-            if (decimal.TryParse(str_price, out price))
+            if (!decimal.TryParse(str_price, out price) || price == 0)
             {
                 if (price == 0)
                 {
