@@ -299,6 +299,11 @@ namespace DrasaRia.MainMenu
                 string strAfterString = txtString.Substring(txtString.LastIndexOf('.') + 1);
                 if (strAfterString != null && strAfterString.Length > 2)
                 {
+                    if (string.IsNullOrEmpty(this.txtXianjia.SelectedText.Trim()))
+                    {
+                        e.Handled = true;
+                        return;
+                    }
                     this.txtXianjia.Text = txtString.Replace(this.txtXianjia.SelectedText.Trim(), "");
                     return;
                 }
@@ -336,6 +341,11 @@ namespace DrasaRia.MainMenu
                 string strAfterString = txtString.Substring(txtString.LastIndexOf('.') + 1);
                 if (strAfterString != null && strAfterString.Length > 2)
                 {
+                    if (string.IsNullOrEmpty(this.txtQty.SelectedText.Trim()))
+                    {
+                        e.Handled = true;
+                        return;
+                    }
                     this.txtQty.Text = txtString.Replace(this.txtQty.SelectedText.Trim(), "");
                     return;
                 }

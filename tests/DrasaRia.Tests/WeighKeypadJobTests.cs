@@ -73,5 +73,18 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 称重改价 (FrmWeightSetCount, which the tills open for a weighed line): a digit typed past the price's third
+        // decimal, with nothing selected, is refused, not thrown from the key handler.
+        [Fact]
+        public void WeighedPriceBoxRefusesADigitPastItsDecimals()
+        {
+            SysConfig.GetInstance().G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+            using (var form = new FrmWeightSetCount(new ItemMaster { ItemCode = "90451", ItemName = "称重香蕉", RetailPrice = 8.125M }, OtherType.YunCloud))
+            {
+                var key = new KeyPressEventArgs('5');
+                typeof(FrmWeightSetCount).GetMethod("txtXianjia_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, key });
+                Assert.True(key.Handled);
+            }
+        }
     }
 }

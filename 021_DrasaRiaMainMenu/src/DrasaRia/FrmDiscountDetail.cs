@@ -1578,6 +1578,11 @@ namespace DrasaRia
                 string AfterDot = text.Substring(text.LastIndexOf('.') + 1);
                 if (AfterDot != null && AfterDot.Length > 2)
                 {
+                    if (string.IsNullOrEmpty(txtXianjia.SelectedText.Trim()))
+                    {
+                        e.Handled = true;
+                        return;
+                    }
                     txtXianjia.Text = text.Replace(txtXianjia.SelectedText.Trim(), "");
                 }
             }
@@ -1611,6 +1616,11 @@ namespace DrasaRia
                 string AfterDot = text.Substring(text.LastIndexOf('.') + 1);
                 if (AfterDot != null && AfterDot.Length > 2)
                 {
+                    if (string.IsNullOrEmpty(txtQty.SelectedText.Trim()))
+                    {
+                        e.Handled = true;
+                        return;
+                    }
                     txtQty.Text = text.Replace(txtQty.SelectedText.Trim(), "");
                 }
             }
