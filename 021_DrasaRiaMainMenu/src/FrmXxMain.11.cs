@@ -333,7 +333,7 @@ namespace DrasaRia.MainMenu
 						TableSalesHMaster tableSalesH = new TableSalesHMaster();
 
 						tableSalesH.id = TableParam.apiStoreTable.preSaleshDto.id;
-						tableSalesH.storeCode = StoreId;
+						tableSalesH.storeCode = this.StoreCode;
 						tableSalesH.storeId = this.StoreId;
 						tableSalesH.storeName = SysConfig.GetInstance().G_StoreInfo.StoreName;
 						tableSalesH.storeSysCode = SysConfig.GetInstance().G_StoreInfo.StoreSysCode;
@@ -495,8 +495,8 @@ namespace DrasaRia.MainMenu
 							detail.tTLDiscAmt = decimal.Zero;
 							qty = qty + DataParse.GetDecimal(lstOldSalesDetail[i].salesQty);
 							amt = amt + DataParse.GetDecimal(lstOldSalesDetail[i].salesAmt);
-							retail = retail + DataParse.GetDecimal(lstOldSalesDetail[i].retailPrice);
-							costtotal = costtotal + DataParse.GetDecimal(lstOldSalesDetail[i].costPrice);
+							retail = retail + Math.Round(DataParse.GetDecimal(lstOldSalesDetail[i].salesQty * lstOldSalesDetail[i].retailPrice), 2);
+							costtotal = costtotal + Math.Round(DataParse.GetDecimal(lstOldSalesDetail[i].salesQty * lstOldSalesDetail[i].costPrice), 2);
 							// The gap is only recorded when it is positive. A line with no gap
 							// keeps the zero set just above it.
 							if (retail - amt > decimal.Zero)
@@ -789,8 +789,11 @@ namespace DrasaRia.MainMenu
 				}
 				#endregion
 			}
-			catch 
+			catch (Exception ex)
 			{
+				IsPlayOrderSuccess = false;
+				Log.SaveLogByBusiness(ex.Message);
+				DrasaRiaMessageBox.ShowMsg(ex.Message, "提示");
 			}
 		}
 		#endregion
