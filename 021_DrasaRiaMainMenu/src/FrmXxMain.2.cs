@@ -40,6 +40,7 @@ namespace DrasaRia.MainMenu
                         handOver.ShowDialog();
                         if (handOver.DialogResult == DialogResult.Yes)
                         {
+                            bIsExitSystem = true;
                             this.Close();
                         }
                     }
@@ -72,6 +73,7 @@ namespace DrasaRia.MainMenu
                                 newFrmHandOver.Hide();
                                 newFrmHandOver.Close();
 
+                                bIsExitSystem = true;
                                 this.Close();
                             }
                             else if (frmBlindHandOver.DialogResult == DialogResult.OK)
@@ -117,10 +119,9 @@ namespace DrasaRia.MainMenu
             if (bIsExitSystem)
             {
                 this.Close();
+                // The electronic port is closed only when the form is being closed.
+                CommonSales.CloseElecPort();
             }
-            // The electronic port is closed on every path that gets this far, even when the user
-            // cancels and the form stays open.
-            CommonSales.CloseElecPort();
         }
 
         /// <summary>
