@@ -468,9 +468,11 @@ namespace DrasaRia.MainMenu
         {
             SelectedCustomer = null;
             SysConfig.GetInstance().CurCustMaster = null;
-            // TableParam is used without a null check, so this must only run when a table is
-            // loaded.
-            TableParam.SelectedCustomer = null;
+            // The table's customer is cleared only when a table is loaded.
+            if (TableParam != null)
+            {
+                TableParam.SelectedCustomer = null;
+            }
             this.UcCustomer.SetCustData(this.SelectedCustomer);
         }
         private bool ClearTable()

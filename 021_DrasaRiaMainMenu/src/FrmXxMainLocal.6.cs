@@ -505,8 +505,11 @@ namespace DrasaRia.MainMenu
         {
             this.SelectedCustomer = null;
             SysConfig.GetInstance().CurCustMaster = null;
-            // TableParam must not be null here; this method sets its customer without checking.
-            this.TableParam.SelectedCustomer = null;
+            // The table's customer is cleared only when a table is loaded.
+            if (this.TableParam != null)
+            {
+                this.TableParam.SelectedCustomer = null;
+            }
             UcCustomer.SetCustData(this.SelectedCustomer);
         }
 
