@@ -22,8 +22,8 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void BtnChange_BtnClick(object sender, EventArgs e)
         {
-            // The empty catch below swallows any exception from this handler. An edit that fails
-            // partway leaves the line as far as it got, with no message shown.
+            // The catch below logs any exception from this handler and shows its message. An edit
+            // that fails partway leaves the line as far as it got.
             try
             {
                 HiddenFrmKeyword();
@@ -216,8 +216,10 @@ namespace DrasaRia.MainMenu
                     DrasaRiaMessageBox.ShowMsg("请选中需要改数量的商品!");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Log.SaveLogByBusiness(ex.ToString());
+                DrasaRiaMessageBox.ShowMsg(ex.Message);
             }
         }
         /// <summary>
@@ -581,8 +583,10 @@ namespace DrasaRia.MainMenu
                     DrasaRiaMessageBox.ShowMsg("请选中需要改价的商品!");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Log.SaveLogByBusiness(ex.ToString());
+                DrasaRiaMessageBox.ShowMsg(ex.Message);
             }
         }
 

@@ -613,7 +613,11 @@ namespace DrasaRia.MainMenu
                     DrasaRiaMessageBox.ShowMsg("请选中需要改数量的商品!");
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Log.SaveLogByBusiness(ex.ToString());
+                DrasaRiaMessageBox.ShowMsg(ex.Message);
+            }
         }
 
         /// <summary>
