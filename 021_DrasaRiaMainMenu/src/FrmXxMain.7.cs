@@ -132,9 +132,9 @@ namespace DrasaRia.MainMenu
             // LineNo 7 to 12.
             var list = RightCateList.FindAll(p => p.LineNo >= (nPageIndex - 1) *
                 nCatePageSize + 1 && p.LineNo <= nPageIndex * nCatePageSize);
-            // The paging arrows are shown only when there are more than 6 categories; otherwise
-            // their two columns are collapsed to zero width.
-            var isshow = RightCateList.Count <= 6 ? false : true;
+            // The paging arrows are shown only when there are more categories than fit on one
+            // page; otherwise their two columns are collapsed to zero width.
+            var isshow = RightCateList.Count <= nCatePageSize ? false : true;
             BtnFirstAreaLeft.Visible = isshow;
             BtnFirstAreaRight.Visible = isshow;
             if (!isshow)
@@ -301,9 +301,9 @@ namespace DrasaRia.MainMenu
                             }
                             else
                             {
-                                // Only a slot that has no background image yet gets the default
-                                // product image and a handler.
-                                if (ucItem.BackgroundImage == null)
+                                // Only a slot that has no background image yet, or was left blank,
+                                // gets the default product image and a handler.
+                                if (ucItem.BackgroundImage == null || ucItem.ForeColor == Color.Transparent)
                                 {
                                     Image image = ResourceMain.main_product1;
                                     ucItem.BackgroundImageLayout = ImageLayout.Stretch;

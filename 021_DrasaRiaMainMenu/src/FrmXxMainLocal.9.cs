@@ -493,9 +493,9 @@ namespace DrasaRia.MainMenu
             // A page holds line numbers (page-1)*size+1 through page*size; with size 6, page 2
             // covers 7 to 12.
             List<CategoryMaster> cateList = RightCateList.FindAll(p => p.LineNo >= (nPageIndex - 1) * nCatePageSize + 1 && p.LineNo <= nPageIndex * nCatePageSize);
-            // The scroll buttons and their columns appear only with more than 6 categories,
-            // whatever the page size.
-            bool hide = RightCateList.Count <= 6 ? false : true;
+            // The scroll buttons and their columns appear only with more categories than fit on
+            // one page.
+            bool hide = RightCateList.Count <= nCatePageSize ? false : true;
 
             this.BtnFirstAreaLeft.Visible = this.BtnFirstAreaRight.Visible = hide;
             if (!hide)

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using DrasaRia.API;
 using DrasaRia.Common;
@@ -39,6 +40,23 @@ namespace DrasaRia.Tests
             cfg.G_LstPayment = PaymentBLL.GetInstance().GetModelListEnable(new[] { "IsHidden=0" });
             // Cash is the store's default payment, so the pay screen opens on it.
             cfg.G_BaseParamConfig.DefaultPayCode = "RB";
+        }
+
+        // A category bar of 4 a page with 5 categories: the paging arrows' columns show, so the fifth can be reached.
+        [Fact]
+        public void CategoryArrowsShowWhenTheCategoriesFillMoreThanAPage()
+        {
+            if (SysConfig.GetInstance().G_uiConfig == null) SysConfig.GetInstance().G_uiConfig = new UISettingMaster();
+            SysConfig.GetInstance().G_uiConfig.UICateFontSize = 12;
+            BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var form = new FrmXxMain())
+            {
+                typeof(FrmXxMain).GetMethod("ShowAreaMenuList", f).Invoke(form, null);
+                typeof(FrmXxMain).GetField("nCatePageSize", f).SetValue(form, 4);
+                typeof(FrmXxMain).GetProperty("RightCateList", f).SetValue(form, Enumerable.Range(1, 5).Select(i => new DrasaRia.ItemManage.Entity.CategoryMaster { Id = "C" + i, CateCode = "0" + i, CateName = "类别" + i, LineNo = i }).ToList());
+                typeof(FrmXxMain).GetMethod("BindCateMenu", f).Invoke(form, new object[] { 1 });
+                Assert.Equal(50f, ((TableLayoutPanel)form.Controls.Find("tableFirstArea", true).Single()).ColumnStyles[3].Width);
+            }
         }
 
         [Fact]
