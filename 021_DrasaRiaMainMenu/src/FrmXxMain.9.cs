@@ -193,10 +193,15 @@ namespace DrasaRia.MainMenu
                 string hideCateStrTemp = SysConfig.GetInstance().HideCateIds;//分隔的字符内容，为需要扣掉的类型
                 string strKeyword = txtKeyWord.Text.Trim();//输入条码或者拼音
                 // The numeric or text decision is made only while count is not positive and the
-                // box is not empty. Otherwise the previous isKey value is kept.
+                // box is not empty. An empty box switches back to text search so the full list
+                // can reload. Otherwise the previous isKey value is kept.
                 if (count <= 0 && !string.IsNullOrEmpty(strKeyword))
                 {
                     isKey = isNumberic(strKeyword);
+                }
+                else if (string.IsNullOrEmpty(strKeyword))
+                {
+                    isKey = false;
                 }
 
                 //转移SelectCateItemList筛选逻辑到SearchSelectCateItemList

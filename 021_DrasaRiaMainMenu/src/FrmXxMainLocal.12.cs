@@ -252,10 +252,15 @@ namespace DrasaRia.MainMenu
                 string withOutCateId = SysConfig.GetInstance().HideCateIds;
                 string strKeyword = txtKeyWord.Text.Trim();
                 // Whether the keyword is numeric is decided only while count is not positive.
-                // After that, the earlier result stays in isKey.
+                // An empty box switches back to text search so the full list can reload.
+                // Otherwise the earlier result stays in isKey.
                 if (count <= 0 && !string.IsNullOrEmpty(strKeyword))
                 {
                     isKey = isNumberic(strKeyword);
+                }
+                else if (string.IsNullOrEmpty(strKeyword))
+                {
+                    isKey = false;
                 }
                 if (withOutCateId != null && withOutCateId.Length > 0)
                 {
