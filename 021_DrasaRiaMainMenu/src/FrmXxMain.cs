@@ -204,10 +204,10 @@ namespace DrasaRia.MainMenu
         private List<StoreArea> GetAreaList()
         {
             ResultModel<TableReturnData> rm = new ResultModel<TableReturnData>();
-            // The query asks for storeId, page and limit in that order, filled with StoreId, 1000
-            // and 1.
+            // The query asks for storeId, page and limit in that order, filled with StoreId, 1
+            // and 1000.
             string strWhere = string.Format("storeId={0}&page={1}&limit={2}",
-                StoreId, 1000, 1);
+                StoreId, 1, 1000);
 
             rm = APITableBLL.GetAreaList(strWhere);
             if (rm == null)

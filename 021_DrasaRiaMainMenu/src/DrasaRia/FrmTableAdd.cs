@@ -605,8 +605,8 @@ namespace DrasaRia
                                                 "&page={1}" +
                                                 "&limit={2}",
                                                 StoreId,
-                                                10,
-                                                1);
+                                                1,
+                                                1000);
                 var frmResult = new FrmWaiting(delegate
                 {
                     rm = APITableBLL.GetAreaList(strWhere);
