@@ -455,9 +455,8 @@ namespace DrasaRia.MainMenu
                         objDetailAdd.Define5 = arrSN[i];
                         objDetailAdd.id = Utils.GuidToStringID();
                         // Each extra supervision code gets a deep copy of the line with its own id
-                        // and LineNo i + 1. These LineNo values restart from 1 and are not offset
-                        // by the lines already in the cart.
-                        objDetailAdd.LineNo = i + 1;
+                        // and the LineNo after the one before, offset by the lines already in the cart.
+                        objDetailAdd.LineNo = objDetail.LineNo + i;
                         ShopSalesDetailList.Add(objDetailAdd);
                     }
                     else
@@ -498,6 +497,7 @@ namespace DrasaRia.MainMenu
                     else
                     using (PrintDocument pdIndependentWeight = new PrintDocument())
                     {
+                        bool printerReady = true;
                         //优先采用标签打印通用设置的打印机
                         if (SysConfig.GetInstance().SysINIData.PrintZhiLing == "0")
                         {
@@ -508,13 +508,13 @@ namespace DrasaRia.MainMenu
                             if (!DrasaRia.Device.Printer.Printer.GetInstance().GetPrintStatus(pdIndependentWeight.PrinterSettings.PrinterName))
                             {
                                 TLog.Log.SaveLogByError("请检查---其他--参数设置--硬件设置 中的标签打印是否开启或检查打印机是否有纸张..");
-                                // If the label printer is not ready, the method returns here.
-                                // Promotions are not refreshed and this add is not logged,
-                                // although the line is already in the cart.
-                                return;
+                                // If the label printer is not ready, the label is skipped.
+                                // Promotions are still refreshed and this add is logged.
+                                printerReady = false;
                             }
                         }
-                        DoPrintWeight(obj, objDetail);
+                        if (printerReady)
+                            DoPrintWeight(obj, objDetail);
                     }
                 }
             }

@@ -352,7 +352,7 @@ namespace DrasaRia.MainMenu
             objDetail.SalesQty = TData.DataParse.GetDecimal(objDetail.SalesQty.ToString("N" + SysConfig.GetInstance().G_BaseParamConfig.QtyNumber), SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
             objDetail.SalespersonName = "选择>";
             // When several codes are scanned, each one becomes its own line. The extra lines are
-            // deep clones with a new id and LineNo i + 1.
+            // deep clones with a new id and the LineNo after the one before.
             if (arrReturnValue != null && arrReturnValue.Length > 1)
             {
                 for (int i = 0; i < arrReturnValue.Length; i++)
@@ -362,7 +362,7 @@ namespace DrasaRia.MainMenu
                         var detail = DrasaRia.Common.CommonClone.ObjClone<DrasaRia.ItemManage.Entity.SalesDetailMaster>.DeepClone(objDetail);
                         detail.Define5 = arrReturnValue[i];
                         detail.id = DrasaRia.Common.Utils.GuidToStringID();
-                        detail.LineNo = i + 1;
+                        detail.LineNo = objDetail.LineNo + i;
                         ShopSalesDetailList.Add(detail);
                     }
                     else
@@ -396,6 +396,7 @@ namespace DrasaRia.MainMenu
                     else
                     using (PrintDocument pd = new PrintDocument())
                     {
+                        bool printerReady = true;
                         if (SysConfig.GetInstance().SysINIData.PrintZhiLing == "0")
                         {
                             string labelPrint = (string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.PreLabel) || SysConfig.GetInstance().SysINIData.PreLabel == "无") ? SysConfig.GetInstance().SysINIData.TagPrinter : SysConfig.GetInstance().SysINIData.PreLabel;
@@ -403,13 +404,14 @@ namespace DrasaRia.MainMenu
                             if (!DrasaRia.Device.Printer.Printer.GetInstance().GetPrintStatus(pd.PrinterSettings.PrinterName))
                             {
                                 DrasaRia.TLog.Log.SaveLogByError("请检查---其他--参数设置--硬件设置 中的标签打印是否开启或检查打印机是否有纸张..");
-                                // A printer that is not ready ends the method here. The line stays
-                                // in the cart, but the promotion refresh and the add log below are
-                                // skipped.
-                                return;
+                                // A printer that is not ready skips the label. The line stays
+                                // in the cart, and the promotion refresh and the add log below
+                                // still run.
+                                printerReady = false;
                             }
                         }
-                        this.DoPrintWeight(obj, objDetail);
+                        if (printerReady)
+                            this.DoPrintWeight(obj, objDetail);
                     }
                 }
             }
