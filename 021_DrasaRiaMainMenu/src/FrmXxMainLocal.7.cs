@@ -344,7 +344,7 @@ namespace DrasaRia.MainMenu
                     string strErr = "";
                     Utils.GetDefaultSalesConnect(out strErr);
                     // The table-state transaction only runs if the header move succeeded. A failed
-                    // header move also ends in true, with nothing else written.
+                    // header move shows a message and returns false, with nothing else written.
                     if (SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(tran))
                     {
                         strWhere = string.Format(" where a.id='{0}' ", changeTable.tableId);
@@ -365,19 +365,27 @@ namespace DrasaRia.MainMenu
                             tran.Add(TableExtBLL.GetInstance().BatchUpdateProTabelSalesIds(changeTable.newTableId, newTableStatus, changeTable.preSalesId, DataParse.GetInt(oldModel.realPersonNum)));
                             if (!SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(tran))
                             {
-                                // Only this second transaction's failure shows a message and
+                                // A failure of this second transaction shows a message and
                                 // returns false.
                                 DrasaRiaMessageBox.ShowMsg("换桌失败!");
                                 return false;
                             }
                         }
                     }
+                    else
+                    {
+                        DrasaRiaMessageBox.ShowMsg("换桌失败!");
+                        return false;
+                    }
                 }
 
             }
             catch
-            { }
-            // Every other path, including any swallowed exception, reports success.
+            {
+                DrasaRiaMessageBox.ShowMsg("换桌失败!");
+                return false;
+            }
+            // Every other path reports success.
             return true;
         }
         /// <summary>
@@ -667,9 +675,10 @@ namespace DrasaRia.MainMenu
             }
             catch (Exception)
             {
+                DrasaRiaMessageBox.ShowMsg("并单失败!");
+                return false;
             }
-            // Paths that stop early without a failed transaction, and swallowed exceptions, also
-            // return true.
+            // Paths that stop early without a failed transaction also return true.
             return true;
         }
         /// <summary>
