@@ -201,8 +201,11 @@ namespace DrasaRia.MainMenu
                     }
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                Log.SaveLogByError(ex.Message);
+                DrasaRiaMessageBox.ShowMsg("改价失败：" + ex.Message);
+            }
         }
         private void dgvTableDetailInfo_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -230,7 +233,7 @@ namespace DrasaRia.MainMenu
                 }
             }
             //业务员列点击后选中默认业务员 
-           if (dgvTableDetailInfo.CurrentCell.OwningColumn.Name.Equals("salespersonName"))
+           if (dgvTableDetailInfo.CurrentCell != null && dgvTableDetailInfo.CurrentCell.OwningColumn.Name.Equals("salespersonName"))
            {
 
                using (FrmSelectSalesman frmSelect = new FrmSelectSalesman())
