@@ -301,7 +301,7 @@ namespace DrasaRia.MainMenu.MainForm
                                     int TipsSalesSoringNum = 0;//已处理
                                     int TipsNoSalesSoredNum = 0;//未处理
 
-                                    model.itemDetaiList.ForEach(p =>
+                                    model.itemDetaiList?.ForEach(p =>
                                     {
                                         // In order mode an entry counts as processed only when it
                                         // has nothing left unsorted and nothing left pending;
@@ -347,7 +347,7 @@ namespace DrasaRia.MainMenu.MainForm
 
                                     // In product mode the legend shows totals of quantities summed
                                     // over all entries, not counts of entries.
-                                    model.itemDetaiList.ForEach(p =>
+                                    model.itemDetaiList?.ForEach(p =>
                                     {
                                         TipsNoSalesSoringNum = TipsNoSalesSoringNum + p.noSalesSoringNum.Value;
                                         TipsSalesSoringStockoutNum = TipsSalesSoringStockoutNum + p.salesSoringStockoutNum.Value;
