@@ -259,6 +259,9 @@ namespace DrasaRia.MainMenu.MainForm
 
         private void BtnRetrunMain_Click(object sender, RoutedEventArgs e)
         {
+            //取消读取电子秤
+            WeightHelper.GetInstance().TakeWeight -= TakeWeight;
+            WeightHelper.GetInstance().StopReadWeightDataThread();
             this.Close();
         }
 

@@ -215,6 +215,9 @@ namespace DrasaRia.MainMenu.MainForm
         //返回
         private void BtnRetrunMain_Click(object sender, RoutedEventArgs e)
         {
+            //取消读取电子秤
+            WeightHelper.GetInstance().TakeWeight -= TakeWeight;
+            WeightHelper.GetInstance().StopReadWeightDataThread();
             this.Close();
         }
         #endregion
