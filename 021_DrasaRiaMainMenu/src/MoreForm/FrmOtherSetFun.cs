@@ -43,8 +43,7 @@ namespace DrasaRia.MainMenu.MoreForm
         }
         private void FrmOtherSetFun_Shown(object sender, EventArgs e)
         {
-            Thread thread = new Thread(ShowFunInitialize);
-            thread.Start();
+            ShowFunInitialize();
             funcVie();
         }
         private void FrmOtherSetFun_Load(object sender, EventArgs e)
@@ -150,6 +149,7 @@ namespace DrasaRia.MainMenu.MoreForm
                 }
 
 
+                this.AllSelected();
             }
         }
         /// <summary>
