@@ -212,6 +212,7 @@ namespace DrasaRia.MainMenu {
                                     // give none.
                                     actualDiscount = Math.Floor(lineSum / pp.FullAmount.GetValueOrDefault()) * pp.ReduceAmount.GetValueOrDefault();
                                 }
+                                discount = objDetail.RetailPrice;
                                 //计算训行满减金额比例
                                 for (int i = 0; i < lstDetail.Count; i++) {
                                     decimal finalDisAmt = 0.00M;
@@ -232,7 +233,9 @@ namespace DrasaRia.MainMenu {
                                     if (item.SalesQty != 0) {
                                         item.SalesPrice = Math.Round(item.RetailPrice - ((finalDisAmt) / item.SalesQty), 2);
                                         item.SellingPrice = item.SalesPrice;
-                                        discount = item.SalesPrice;
+                                        if (ReferenceEquals(item, objDetail)) {
+                                            discount = item.SalesPrice;
+                                        }
                                     }
                                     item.FullMarkdownAmt = item.FullMarkdownAmt + finalDisAmt;
                                     item.IncludeFullPrice = item.SellingPrice;
@@ -241,9 +244,9 @@ namespace DrasaRia.MainMenu {
                                 }
                                 #endregion
 
-                                // discount holds the unit price set for the last line with
-                                // non-zero quantity, and DiscountByOne for objDetail is worked out
-                                // from that.
+                                // discount holds the unit price set for objDetail itself (its
+                                // retail price when it got none), and DiscountByOne for objDetail
+                                // is worked out from that.
                                 discount = ConvertData.GetDecimalValue(discount);
                                 rm.Data = discount;
                                 rm.IsSuccess = true;
