@@ -11,7 +11,7 @@ namespace DrasaRia.MainMenu
     {
         /// <summary>
         /// This holds every record, while Controls holds only the visible rows, capped at Height /
-        /// 170. The totals are computed from this list.
+        /// 170 but at least one. The totals are computed from this list.
         /// </summary>
         public List<SalesDetailMaster> SalesItemList;
         /// <summary>
@@ -107,7 +107,7 @@ namespace DrasaRia.MainMenu
                 SalesItemList.Add(objItem);
 
             //界面上可以显示的销售行数
-            int nRowCount = this.Height / 170;
+            int nRowCount = Math.Max(1, this.Height / 170);
             //不是选中行的UCSalesRow控件，背景颜色设为白色
             foreach (Control uc in this.Controls)
             {

@@ -195,7 +195,7 @@ namespace DrasaRia.MainMenu
             row.SelectedRowItem += new EventHandler<SelectSalesItemEventArgs>(UCSalesRowSelected);//添加时设置事件
             // Once full, the oldest child is removed from view. Its item stays in SalesItemList
             // and still counts toward the total. The count includes any non-row child controls.
-            if (this.Controls.Count >= itemMax)
+            if (this.Controls.Count > 0 && this.Controls.Count >= itemMax)
             {
                 object x = this.Controls[0];
                 UCFreshSalesRow rowdispose;

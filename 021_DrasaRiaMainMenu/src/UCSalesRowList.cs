@@ -289,7 +289,7 @@ namespace DrasaRia.MainMenu
 
             // This check runs before the new row is added. Controls.Count includes every child,
             // not only rows.
-            if (this.Controls.Count >= tmpMaxRecCnt)
+            if (this.Controls.Count > 0 && this.Controls.Count >= tmpMaxRecCnt)
             {
                 this.Controls.RemoveAt(0);
             }

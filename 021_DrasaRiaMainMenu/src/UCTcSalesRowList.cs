@@ -215,7 +215,7 @@ namespace DrasaRia.MainMenu
 			uCTcSalesRow.Selected += new SelectSalesItemEventHandler(this.OnSelected);
 			uCTcSalesRow.Width = base.Width;
 			uCTcSalesRow.Margin = new Padding(1);
-			if (base.Controls.Count >= num)
+			if (base.Controls.Count > 0 && base.Controls.Count >= num)
 			{
 				base.Controls.RemoveAt(0);
 			}

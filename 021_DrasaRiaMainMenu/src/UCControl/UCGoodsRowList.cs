@@ -66,7 +66,7 @@ namespace DrasaRia.MainMenu.UCControl
             uCGoodsRow.SetDataSource(objItem);
             uCGoodsRow.Selected += new SelectGoodsEventHandler(OnSelected);
             uCGoodsRow.DelGoodItem += new UCGoodsRow.DeleteGoodsItemEventHandler(OnDelGoodItem);
-            if (this.Controls.Count >= this.Height / RowHeight)
+            if (this.Controls.Count > 0 && this.Controls.Count >= this.Height / RowHeight)
             {
                 this.Controls.RemoveAt(0);
             }
