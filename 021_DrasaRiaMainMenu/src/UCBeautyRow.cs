@@ -17,7 +17,7 @@ namespace DrasaRia.MainMenu
         {
             InitializeComponent();
             // This runs before anyone can set ShowRetailPrice, so the label starts hidden. Setting
-            // the property later does not change that here.
+            // the property later updates the label through its setter.
             lblRetailPrice.Visible = ShowRetailPrice;
             Click += RowClick;
             lblSalesPrice.Click += RowClick;
@@ -37,7 +37,13 @@ namespace DrasaRia.MainMenu
 
         [Bindable(true)]
         [Browsable(true)]
-        public bool ShowRetailPrice { get; set; }
+        public bool ShowRetailPrice
+        {
+            get { return _showRetailPrice; }
+            set { _showRetailPrice = value; lblRetailPrice.Visible = value; }
+        }
+
+        private bool _showRetailPrice;
 
 
         public event EventHandler<SelectSalesItemEventArgs> SelectedRowItem;
