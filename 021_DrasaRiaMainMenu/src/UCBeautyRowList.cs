@@ -251,7 +251,7 @@ namespace DrasaRia.MainMenu
 
             if (Controls.Count > 0)
             {
-                var row = (UCBeautyRow)Controls[Controls.Count - 1];
+                var row = Controls[Controls.Count - 1] as UCBeautyRow;
                 if (row != null)
                 {
                     row.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ff6c00");
@@ -289,10 +289,7 @@ namespace DrasaRia.MainMenu
             SalesItemList = null;
 
 
-            if (CurrentRow != null && !CurrentRow.IsDisposed)
-                CurrentRow.Dispose();
-
-            Dispose();
+            Dispose(false);
         }
 
         #region 组件设计器生成的代码

@@ -49,7 +49,6 @@ namespace DrasaRia.MainMenu
 
         ~UCCouponItem()
         {
-            this.Dispose();
         }
 
         /// <summary>

@@ -97,7 +97,6 @@ namespace DrasaRia.MainMenu
 
 		~UCCouponList()
 		{
-			Dispose();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -339,7 +339,7 @@ namespace DrasaRia.MainMenu
             if (this.Controls.Count > 0)
             {
                 // The last row becomes current and is highlighted.
-                UCMsSalesRow ucRow = (UCMsSalesRow)this.Controls[this.Controls.Count - 1];
+                UCMsSalesRow ucRow = this.Controls[this.Controls.Count - 1] as UCMsSalesRow;
                 if (ucRow != null)
                 {
                     ucRow.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ff6c00");
@@ -383,8 +383,6 @@ namespace DrasaRia.MainMenu
         ~UCMsSalesRowList()
         {
             this.SalesItemList = null;
-            if (CurrentUcSalesRow != null && !CurrentUcSalesRow.IsDisposed)
-                CurrentUcSalesRow.Dispose();
         }
 
         public void GetCurrentSalesRow(SalesDetailMaster objDetail)

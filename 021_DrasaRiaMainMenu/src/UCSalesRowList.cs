@@ -351,9 +351,9 @@ namespace DrasaRia.MainMenu
             //将倒数第二个颜色设为黄色
             if (Controls.Count > 0)
             {
-                // The cast assumes the last control is a UCSalesRow. Any other control there
-                // throws here.
-                var getUCSalesRow = (UCSalesRow)Controls[Controls.Count - 1];
+                // Only a UCSalesRow as the last control is restyled; any other control there is
+                // skipped.
+                var getUCSalesRow = Controls[Controls.Count - 1] as UCSalesRow;
                 this.ucSalesRow = getUCSalesRow;
                 if (getUCSalesRow != null)
                 {
