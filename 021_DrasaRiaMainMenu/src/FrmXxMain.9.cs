@@ -265,9 +265,7 @@ namespace DrasaRia.MainMenu
 
                         if (strKeyword.Length < 3)
                         {
-                            // Millisecond is only the 0–999 part of the current second, not a
-                            // running clock.
-                            ts[0] = DateTime.Now.Millisecond;
+                            ts[0] = Environment.TickCount;
 
                         }
                     }
@@ -275,7 +273,7 @@ namespace DrasaRia.MainMenu
                     {
                         if (strKeyword.Length < 3)
                         {
-                            ts[1] = DateTime.Now.Millisecond;
+                            ts[1] = Environment.TickCount;
                         }
                     }
 

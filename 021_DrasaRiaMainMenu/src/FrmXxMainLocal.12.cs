@@ -315,20 +315,19 @@ namespace DrasaRia.MainMenu
                     {
                         if (strKeyword.Length < 3)
                         {
-                            ts[0] = System.DateTime.Now.Millisecond;
+                            ts[0] = System.Environment.TickCount;
                         }
                     }
                     else
                     {
                         if (strKeyword.Length < 3)
                         {
-                            ts[1] = System.DateTime.Now.Millisecond;
+                            ts[1] = System.Environment.TickCount;
                         }
                     }
                     // Filtering runs only when the first two characters were more than 40 ms
                     // apart. Characters that arrive faster are treated as scanner input and are
-                    // not filtered. The value is Millisecond, which wraps at 1000, so a gap across
-                    // a second boundary may be measured wrongly.
+                    // not filtered.
                     if (strKeyword.Length > 1 && Math.Abs(ts[1] - ts[0]) > 40)
                     {
                         SelectCateItemList = SearchSelectCateItemList;

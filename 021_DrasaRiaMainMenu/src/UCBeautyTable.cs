@@ -420,6 +420,20 @@ namespace DrasaRia.MainMenu
 				}
 			}
 		}
+		private static void DisposeMenuButtons(Control panel)
+		{
+			List<Control> controls = panel.Controls.Cast<Control>().ToList<Control>();
+			panel.Controls.Clear();
+			foreach (Control control in controls)
+			{
+				Font font = control.Tag != null ? control.Font : null;
+				control.Dispose();
+				if (font != null)
+				{
+					font.Dispose();
+				}
+			}
+		}
 		private void SelectedItem(object sender, SelectItemEventArgs e)
 		{
 			if (this.SelectItem != null)
@@ -588,17 +602,17 @@ namespace DrasaRia.MainMenu
 			CommonFormSet.SetRetailBtnSkin(TableTopMenu, TradeTypeEnum.Cash, false);
 			if (TableTopMenu != null)
 			{
-				TableTopMenu.Controls.Clear();
+				DisposeMenuButtons(TableTopMenu);
 			}
 			CommonFormSet.SetRetailBtnSkin(TableTopMenuTwo, TradeTypeEnum.Cash, false);
 			if (TableTopMenuTwo != null)
 			{
-				TableTopMenuTwo.Controls.Clear();
+				DisposeMenuButtons(TableTopMenuTwo);
 			}
 			CommonFormSet.SetRetailBtnSkin(TableSecondMenu, TradeTypeEnum.Cash, false);
 			if (TableSecondMenu != null)
 			{
-				TableSecondMenu.Controls.Clear();
+				DisposeMenuButtons(TableSecondMenu);
 			}
 			for (int i = 0; list != null && i < num; i++)
 			{
@@ -906,6 +920,7 @@ namespace DrasaRia.MainMenu
 					}
 				}
 			}
+			nRightPageIndex = 1;
 			BindRightItem(1);
 		}
 		/// <summary>
@@ -1547,12 +1562,12 @@ namespace DrasaRia.MainMenu
 					{
 						if (text2.Length < 3)
 						{
-							ts[0] = DateTime.Now.Millisecond;
+							ts[0] = Environment.TickCount;
 						}
 					}
 					else if (text2.Length < 3)
 					{
-						ts[1] = DateTime.Now.Millisecond;
+						ts[1] = Environment.TickCount;
 					}
 					if (text2.Length > 1 && Math.Abs(ts[1] - ts[0]) > 40)
 					{
