@@ -234,7 +234,7 @@ namespace DrasaRia.MainMenu
                     if (SalesItem.canDuplicate == 1)
                     {
 
-                        SalesItem.salesQty += dy;
+                        SalesItem.salesQty = (SalesItem.salesQty ?? 1) + dy;
                         ShowTips(SalesItem.salesQty.ToString());
                         // This is raised after the badge update so that listeners read the new
                         // quantity.

@@ -84,5 +84,16 @@ namespace DrasaRia.Tests
             SalesDetailMaster line = CommonSales.GetDataBaseByDetail(item, new TransferParam { SalesQty = 1 });
             Assert.True(CommonSales.CheckCurrentItem(out string error, line, "数量", BtnOperateType.Add), error);
         }
+
+        [Fact]
+        public void ComboRowPlusRaisesAPickedItemShownAsOne()
+        {
+            // FrmItemComboGroup: a picked item of a group of 3 that may repeat shows 1 until its + is pressed.
+            var cola = new ItemComBo { groupId = "G1", itemName = "可乐", retailPrice = 2m, mustNum = 3, canDuplicate = 1, sCombo = "1" };
+            var row = new UCComboRow(new List<ItemComBo> { cola });
+            row.SetDataSource(cola);
+            typeof(UCComboRow).GetMethod("BtnAddClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(row, new object[] { row, System.EventArgs.Empty });
+            Assert.Equal(2m, cola.salesQty);
+        }
     }
 }
