@@ -51,6 +51,7 @@ namespace DrasaRia.MainMenu.UCControl
                 // coupon from this text instead of keeping the object passed in.
                 txtCoupon.Text = JsonConvert.SerializeObject(couEpon);
                 pnlSelect.BackgroundImage = couEpon.coupon.check ? ChkImage : UnChkImage;
+                lstBx.Items.Clear();
                 int i = 1;
                 foreach (var item in couEpon.lstSales)
                 {
