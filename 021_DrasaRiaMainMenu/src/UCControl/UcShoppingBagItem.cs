@@ -65,7 +65,10 @@ namespace DrasaRia.MainMenu.UCControl
                             using (System.IO.MemoryStream m = new System.IO.MemoryStream(ItemImagetemp.Imgbyte))
                             {
                                 this.BackgroundImage = null;
-                                picItemImg.BackgroundImage = System.Drawing.Image.FromStream(m);
+                                using (System.Drawing.Image img = System.Drawing.Image.FromStream(m))
+                                {
+                                    picItemImg.BackgroundImage = new System.Drawing.Bitmap(img);
+                                }
                                 picItemImg.BackgroundImageLayout = ImageLayout.Stretch;
                             }
                         }
