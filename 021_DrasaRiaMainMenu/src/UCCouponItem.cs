@@ -21,7 +21,7 @@ namespace DrasaRia.MainMenu
         {
             Pen pen = new Pen(System.Drawing.ColorTranslator.FromHtml("#a6a5a5"), 2);
             e.Graphics.DrawLine(pen, new Point(12, 60), new Point((this.Width - 3), 60));
-            e.Graphics.Dispose();
+            pen.Dispose();
         }
 
         /// <summary>
