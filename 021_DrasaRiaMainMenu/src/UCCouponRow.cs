@@ -26,6 +26,7 @@ namespace DrasaRia.MainMenu
             lblCouponName.Click += RowClick;
             lblCouponTypeName.Click += RowClick;
             lblExpirationDate.Click += RowClick;
+            lblCouponValue.Click += RowClick;
             PanelBack.Click += RowClick;
             PicChecked.Click += RowClick;
         }
