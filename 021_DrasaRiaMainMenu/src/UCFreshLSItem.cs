@@ -122,8 +122,9 @@ namespace DrasaRia.MainMenu
 								try
 								{
 									using (MemoryStream stream = new MemoryStream(image.Imgbyte))
+									using (Image loaded = Image.FromStream(stream))
 									{
-										BackgroundImage = Image.FromStream(stream);
+										BackgroundImage = new Bitmap(loaded);
 										BackgroundImageLayout = ImageLayout.Stretch;
 									}
 								}
