@@ -92,6 +92,8 @@ namespace DrasaRia.MainMenu
 
 
             // Quantity and amount are shown in red for a zero or negative quantity.
+            lblSalesQty.ForeColor = SystemColors.ControlText;
+            lblSalesAmt.ForeColor = SystemColors.ControlText;
             if (objSalesDetail.SalesQty <= 0)
             {
                 lblSalesQty.ForeColor=Color.Red;

@@ -120,6 +120,8 @@ namespace DrasaRia.MainMenu
             }
 
             // Lines with zero or negative quantity show quantity and amount in red.
+            lblSalesQty.ForeColor = SystemColors.ControlText;
+            lblSalesAmt.ForeColor = SystemColors.ControlText;
             if (objSalesDetail.SalesQty <= 0)
             {
                 lblSalesQty.ForeColor = Color.Red;

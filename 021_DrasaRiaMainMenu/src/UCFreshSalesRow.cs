@@ -33,12 +33,17 @@ namespace DrasaRia.MainMenu
         /// </summary>
         public SalesDetailMaster SalesItem { get; set; }
 
+        private Color defaultSalesQtyColor;
+        private Color defaultSalesAmtColor;
+
         /// <summary>
         /// 默认构造函数
         /// </summary>
         public UCFreshSalesRow()
         {
             InitializeComponent();
+            defaultSalesQtyColor = lblSalesQty.ForeColor;
+            defaultSalesAmtColor = lblSalesAmt.ForeColor;
             this.Click += RowClick;
 
             this.lblSalesPrice.Click += RowClick;
@@ -144,6 +149,8 @@ namespace DrasaRia.MainMenu
             }
 
             // Zero or negative quantities show the quantity and the amount in red.
+            lblSalesQty.ForeColor = defaultSalesQtyColor;
+            lblSalesAmt.ForeColor = defaultSalesAmtColor;
             if (objSalesDetail.SalesQty <= decimal.Zero)
             {
                 lblSalesQty.ForeColor = Color.Red;

@@ -239,6 +239,7 @@ namespace DrasaRia.MainMenu
             }
             // The amount turns red for zero or negative quantities, and also when rounding
             // applies.
+            lblSalesAmt.ForeColor = SystemColors.ControlText;
             if (objSalesDetail.SalesQty <= 0)
             {
                 lblSalesAmt.ForeColor = Color.Red;
