@@ -204,7 +204,7 @@ namespace DrasaRia.MainMenu
                     rowdispose.SelectedRowItem -= new EventHandler<SelectSalesItemEventArgs>(UCSalesRowSelected);
                 }
                 this.Controls.RemoveAt(0);
-                rowdispose.Dispose();
+                ((Control)x).Dispose();
             }
             this.Controls.Add(row);
                 CurrentSalesRow = row;
@@ -263,8 +263,8 @@ namespace DrasaRia.MainMenu
             });
             if (this.Controls.Count > 0)
             {
-                // The last child is treated as the newest row. It must be a UCFreshSalesRow.
-                UCFreshSalesRow b = (UCFreshSalesRow)this.Controls[this.Controls.Count - 1];
+                // The last UCFreshSalesRow child is treated as the newest row.
+                UCFreshSalesRow b = this.Controls.OfType<UCFreshSalesRow>().LastOrDefault();
                 if (b != null)
                 {
                     b.ForeColor = System.Drawing.ColorTranslator.FromHtml("#ff6c00");
@@ -313,12 +313,6 @@ namespace DrasaRia.MainMenu
         ~UCFreshSalesRowList()
         {
             this.SalesItemList = null;
-            if (CurrentSalesRow!=null && !CurrentSalesRow.IsDisposed)
-            {
-                CurrentSalesRow.Dispose();
-            }
-
-            this.Dispose();
         }
 
         #region 切换的时候重置背影颜色
@@ -363,6 +357,10 @@ namespace DrasaRia.MainMenu
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing && CurrentSalesRow != null && !CurrentSalesRow.IsDisposed)
+            {
+                CurrentSalesRow.Dispose();
             }
             base.Dispose(disposing);
         }
