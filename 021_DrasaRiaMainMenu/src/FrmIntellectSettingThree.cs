@@ -623,8 +623,8 @@ namespace DrasaRia.MainMenu
                             {
                                 using (System.IO.MemoryStream stream = new System.IO.MemoryStream(imgBytes))
                                 {
-                                    Image img = Image.FromStream(stream);
-                                    this.picStudyImg.BackgroundImage = img;
+                                    using (Image img = Image.FromStream(stream))
+                                        this.picStudyImg.BackgroundImage = new Bitmap(img);
                                 }
                             }
                             CAiCommon.GetInstance().CAiAdd(itemCode, itemName);
@@ -643,8 +643,8 @@ namespace DrasaRia.MainMenu
                         {
                             using (System.IO.MemoryStream stream = new System.IO.MemoryStream(imgBytes))
                             {
-                                Image img = Image.FromStream(stream);
-                                this.picStudyImg.BackgroundImage = img;
+                                using (Image img = Image.FromStream(stream))
+                                    this.picStudyImg.BackgroundImage = new Bitmap(img);
                             }
                         }
                         // The reply arrives through the RefreshAi…ByProm handlers, which clear

@@ -176,7 +176,7 @@ namespace DrasaRia.MainMenu
 						{
 							string unit = GetJinUnit(objItem);
 							string halfRetailText = string.Format(config.paySymbol + "{0}{1}", (objItem.RetailPrice / 2m).ToString("0.##"), unit);
-							wholeText = string.Format(config.paySymbol + "{0}{1}", objItem.WholePrice1.ToString("0.##"), unit);
+							wholeText = string.Format(config.paySymbol + "{0}{1}", (objItem.WholePrice1 / 2m).ToString("0.##"), unit);
 							lblPrice.Text = config.G_SalesStatusEnum == SalesStatusEnum.Wholesale ? wholeText : halfRetailText;
 							lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / 2m).ToString("0.##")) + "   ";
 						}
@@ -199,8 +199,7 @@ namespace DrasaRia.MainMenu
 		}
 
 		/// <summary>
-		/// Same as LoadData, except that it always shows the retail price and leaves the pictures
-		/// alone.
+		/// Same as LoadData, except that it leaves the pictures alone.
 		/// </summary>
 		public void LoadDataRefresh(ItemMaster objItem)
 		{
@@ -225,7 +224,7 @@ namespace DrasaRia.MainMenu
 					{
 						objItem.UName = "";
 					}
-					lblPrice.Text = string.Format(config.paySymbol + "{0}{1}", objItem.RetailPrice.ToString("0.##"), objItem.UName);
+					lblPrice.Text = string.Format(config.paySymbol + "{0}{1}", (config.G_SalesStatusEnum == SalesStatusEnum.Wholesale ? objItem.WholePrice1 : objItem.RetailPrice).ToString("0.##"), objItem.UName);
 					lblVipPrice.Text = "VIP " + string.Format("{0}", objItem.VipPrice1.ToString("0.##")) + "   ";
 					if (objItem.MeasureFlag.Equals("Z"))
 					{
@@ -233,7 +232,7 @@ namespace DrasaRia.MainMenu
 						if (config.G_uiConfig.ShownJin)
 						{
 							string unit = GetJinUnit(objItem);
-							lblPrice.Text = string.Format(config.paySymbol + "{0}{1}", (objItem.RetailPrice / 2m).ToString("0.##"), unit);
+							lblPrice.Text = string.Format(config.paySymbol + "{0}{1}", ((config.G_SalesStatusEnum == SalesStatusEnum.Wholesale ? objItem.WholePrice1 : objItem.RetailPrice) / 2m).ToString("0.##"), unit);
 							lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / 2m).ToString("0.##")) + "   ";
 						}
 					}

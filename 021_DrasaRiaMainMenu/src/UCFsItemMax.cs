@@ -140,8 +140,9 @@ namespace DrasaRia.MainMenu
                                 try
                                 {
                                     using (System.IO.MemoryStream ms = new System.IO.MemoryStream(cont.Imgbyte))
+                                    using (Image img = Image.FromStream(ms))
                                     {
-                                        PanelImage.BackgroundImage = Image.FromStream(ms);
+                                        PanelImage.BackgroundImage = new Bitmap(img);
                                         PanelImage.BackgroundImageLayout=ImageLayout.Zoom;
                                     }
                                 }
@@ -216,7 +217,7 @@ namespace DrasaRia.MainMenu
                         }
 
                         string retailPriceStrz = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.RetailPrice / 2).ToString("0.##"), tunitName);
-                        wholeSalePriceStr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", objItem.WholePrice1.ToString("0.##"), tunitName);
+                        wholeSalePriceStr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.WholePrice1 / 2).ToString("0.##"), tunitName);
                         this.lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == Common.SalesStatusEnum.Wholesale ? wholeSalePriceStr : retailPriceStrz;
                         this.lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / 2).ToString("N2")) + " ";
                     }
@@ -270,7 +271,7 @@ namespace DrasaRia.MainMenu
                     objItem.UName = "";
                 }
                 // This uses N2 with a leading space, so 12 shows as "12.00".
-                this.lblPrice.Text =string.Format(" "+ SysConfig.GetInstance().paySymbol + "{0}{1}", objItem.RetailPrice.ToString("N2"), objItem.UName);
+                this.lblPrice.Text =string.Format(" "+ SysConfig.GetInstance().paySymbol + "{0}{1}", (SysConfig.GetInstance().G_SalesStatusEnum == Common.SalesStatusEnum.Wholesale ? objItem.WholePrice1 : objItem.RetailPrice).ToString("N2"), objItem.UName);
                 this.lblVipPrice.Text = "VIP " + string.Format("{0}", objItem.VipPrice1.ToString("N2")) + " ";
                 if (objItem.MeasureFlag.Equals("Z"))
                 {
@@ -295,7 +296,7 @@ namespace DrasaRia.MainMenu
                         {
                             tunitName = "";
                         }
-                        this.lblPrice.Text = string.Format(" " + SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.RetailPrice / 2).ToString("N2"), tunitName);
+                        this.lblPrice.Text = string.Format(" " + SysConfig.GetInstance().paySymbol + "{0}{1}", ((SysConfig.GetInstance().G_SalesStatusEnum == Common.SalesStatusEnum.Wholesale ? objItem.WholePrice1 : objItem.RetailPrice) / 2).ToString("N2"), tunitName);
                         this.lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / 2).ToString("N2")) + " ";
                     }
 

@@ -133,8 +133,9 @@ namespace DrasaRia.MainMenu
                                 try
                                 {
                                     using (MemoryStream stream = new MemoryStream(itemImage.Imgbyte))
+                                    using (Image img = Image.FromStream(stream))
                                     {
-                                        PanelImage.BackgroundImage = Image.FromStream(stream);
+                                        PanelImage.BackgroundImage = new Bitmap(img);
                                         PanelImage.BackgroundImageLayout = ImageLayout.Zoom;
                                     }
                                 }
