@@ -197,7 +197,7 @@ namespace DrasaRia.MainMenu
                         // kg gives "15/斤". The label changes to "/斤" only when the unit name
                         // contains 公斤, kg or KG.
                         priceStr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.RetailPrice / 2).ToString("0.##"), jin);
-                        vpriceStr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", objItem.WholePrice1.ToString("0.##"), jin);
+                        vpriceStr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.WholePrice1 / 2).ToString("0.##"), jin);
                         lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.安老餐售价 ? vpriceStr : priceStr;
                         lblVipPrice.Text = " VIP " + string.Format("{0}", (objItem.VipPrice1 / 2).ToString("N2")) + " ";
                     }
