@@ -167,7 +167,7 @@ namespace DrasaRia.MainMenu
 							}
 						}
 					}
-					// "Z" marks goods sold by weight. With ShownJin, the retail and VIP prices are
+					// "Z" marks goods sold by weight. With ShownJin, the prices of a kilogram unit are
 					// halved to a half-kilo price: a retail price of 12 shows as 6.
 					if (objItem.MeasureFlag.Equals("Z"))
 					{
@@ -175,10 +175,11 @@ namespace DrasaRia.MainMenu
 						if (config.G_uiConfig.ShownJin)
 						{
 							string unit = GetJinUnit(objItem);
-							string halfRetailText = string.Format(config.paySymbol + "{0}{1}", (objItem.RetailPrice / 2m).ToString("0.##"), unit);
-							wholeText = string.Format(config.paySymbol + "{0}{1}", (objItem.WholePrice1 / 2m).ToString("0.##"), unit);
+							decimal div = IsKgUnit(objItem) ? 2m : 1m;
+							string halfRetailText = string.Format(config.paySymbol + "{0}{1}", (objItem.RetailPrice / div).ToString("0.##"), unit);
+							wholeText = string.Format(config.paySymbol + "{0}{1}", (objItem.WholePrice1 / div).ToString("0.##"), unit);
 							lblPrice.Text = config.G_SalesStatusEnum == SalesStatusEnum.Wholesale ? wholeText : halfRetailText;
-							lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / 2m).ToString("0.##")) + "   ";
+							lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("0.##")) + "   ";
 						}
 					}
 					else
@@ -232,8 +233,9 @@ namespace DrasaRia.MainMenu
 						if (config.G_uiConfig.ShownJin)
 						{
 							string unit = GetJinUnit(objItem);
-							lblPrice.Text = string.Format(config.paySymbol + "{0}{1}", ((config.G_SalesStatusEnum == SalesStatusEnum.Wholesale ? objItem.WholePrice1 : objItem.RetailPrice) / 2m).ToString("0.##"), unit);
-							lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / 2m).ToString("0.##")) + "   ";
+							decimal div = IsKgUnit(objItem) ? 2m : 1m;
+							lblPrice.Text = string.Format(config.paySymbol + "{0}{1}", ((config.G_SalesStatusEnum == SalesStatusEnum.Wholesale ? objItem.WholePrice1 : objItem.RetailPrice) / div).ToString("0.##"), unit);
+							lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("0.##")) + "   ";
 						}
 					}
 					else
@@ -270,7 +272,7 @@ namespace DrasaRia.MainMenu
 		private static string GetJinUnit(ItemMaster objItem)
 		{
 			string unit;
-			if (objItem.UnitName != null && (objItem.UnitName.Contains("公斤") || objItem.UnitName.Contains("kg") || objItem.UnitName.Contains("KG")))
+			if (IsKgUnit(objItem))
 			{
 				unit = "/斤";
 			}
@@ -283,6 +285,11 @@ namespace DrasaRia.MainMenu
 				unit = "";
 			}
 			return unit;
+		}
+
+		private static bool IsKgUnit(ItemMaster objItem)
+		{
+			return objItem.UnitName != null && (objItem.UnitName.Contains("公斤") || objItem.UnitName.Contains("kg") || objItem.UnitName.Contains("KG"));
 		}
 
 		private void ClearItem()

@@ -195,14 +195,15 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().G_uiConfig.ShownJin)
                     {
                         string tunitName = string.Empty;
+                        int div = 1;
 
                         // Kilogram units are shown per 斤, with the price halved. For example, 20
                         // per 公斤 shows as "10/斤". The match is case-sensitive, so "Kg" is not
-                        // caught, and other units keep their own name while the price is still
-                        // halved.
+                        // caught, and other units keep their own name and price.
                         if (objItem.UnitName != null && (objItem.UnitName.Contains("公斤") || objItem.UnitName.Contains("kg") || objItem.UnitName.Contains("KG")))
                         {
                             tunitName = "/斤";
+                            div = 2;
                         }
                         else
                         {
@@ -216,10 +217,10 @@ namespace DrasaRia.MainMenu
                             tunitName = "";
                         }
 
-                        string retailPriceStrz = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.RetailPrice / 2).ToString("0.##"), tunitName);
-                        wholeSalePriceStr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.WholePrice1 / 2).ToString("0.##"), tunitName);
+                        string retailPriceStrz = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.RetailPrice / div).ToString("0.##"), tunitName);
+                        wholeSalePriceStr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.WholePrice1 / div).ToString("0.##"), tunitName);
                         this.lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == Common.SalesStatusEnum.Wholesale ? wholeSalePriceStr : retailPriceStrz;
-                        this.lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / 2).ToString("N2")) + " ";
+                        this.lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("N2")) + " ";
                     }
 
                 }
@@ -282,10 +283,12 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().G_uiConfig.ShownJin)
                     {
                         string tunitName;
+                        int div = 1;
 
                         if (objItem.UnitName != null && (objItem.UnitName.Contains("公斤") || objItem.UnitName.Contains("kg") || objItem.UnitName.Contains("KG")))
                         {
                             tunitName = "/斤";
+                            div = 2;
                         }
                         else
                         {
@@ -296,8 +299,8 @@ namespace DrasaRia.MainMenu
                         {
                             tunitName = "";
                         }
-                        this.lblPrice.Text = string.Format(" " + SysConfig.GetInstance().paySymbol + "{0}{1}", ((SysConfig.GetInstance().G_SalesStatusEnum == Common.SalesStatusEnum.Wholesale ? objItem.WholePrice1 : objItem.RetailPrice) / 2).ToString("N2"), tunitName);
-                        this.lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / 2).ToString("N2")) + " ";
+                        this.lblPrice.Text = string.Format(" " + SysConfig.GetInstance().paySymbol + "{0}{1}", ((SysConfig.GetInstance().G_SalesStatusEnum == Common.SalesStatusEnum.Wholesale ? objItem.WholePrice1 : objItem.RetailPrice) / div).ToString("N2"), tunitName);
+                        this.lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("N2")) + " ";
                     }
 
                 }

@@ -181,9 +181,11 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().G_uiConfig.ShownJin)
                     {
                         var jin = string.Empty;
+                        int div = 1;
                         if (objItem.UnitName != null && (objItem.UnitName.Contains("公斤") || objItem.UnitName.Contains("kg") || objItem.UnitName.Contains("KG")))
                         {
                             jin = "/斤";
+                            div = 2;
                         }
                         else
                         {
@@ -194,12 +196,12 @@ namespace DrasaRia.MainMenu
                             jin = "";
                         }
                         // Shows the price per 斤 as half the stored price, e.g. RetailPrice 30 per
-                        // kg gives "15/斤". The label changes to "/斤" only when the unit name
-                        // contains 公斤, kg or KG.
-                        priceStr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.RetailPrice / 2).ToString("0.##"), jin);
-                        vpriceStr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.WholePrice1 / 2).ToString("0.##"), jin);
+                        // kg gives "15/斤". Only when the unit name contains 公斤, kg or KG; other
+                        // units keep their own name and price.
+                        priceStr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.RetailPrice / div).ToString("0.##"), jin);
+                        vpriceStr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.WholePrice1 / div).ToString("0.##"), jin);
                         lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.安老餐售价 ? vpriceStr : priceStr;
-                        lblVipPrice.Text = " VIP " + string.Format("{0}", (objItem.VipPrice1 / 2).ToString("N2")) + " ";
+                        lblVipPrice.Text = " VIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("N2")) + " ";
                     }
                 }
                 else
@@ -249,9 +251,11 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().G_uiConfig.ShownJin)
                     {
                         var jin = string.Empty;
+                        int div = 1;
                         if (objItem.UnitName != null && (objItem.UnitName.Contains("公斤") || objItem.UnitName.Contains("kg") || objItem.UnitName.Contains("KG")))
                         {
                             jin = "/斤";
+                            div = 2;
                         }
                         else
                         {
@@ -261,8 +265,8 @@ namespace DrasaRia.MainMenu
                         {
                             jin = "";
                         }
-                        lblPrice.Text = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.RetailPrice / 2).ToString("N2"), jin);
-                        lblVipPrice.Text = " VIP " + string.Format("{0}", (objItem.VipPrice1 / 2).ToString("N2")) + " ";
+                        lblPrice.Text = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.RetailPrice / div).ToString("N2"), jin);
+                        lblVipPrice.Text = " VIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("N2")) + " ";
                     }
                 }
                 else

@@ -242,7 +242,10 @@ namespace DrasaRia.MainMenu
                                 {
                                     using (MemoryStream mStream = new MemoryStream(item.Imgbyte))
                                     {
-                                        this.BackgroundImage = Image.FromStream(mStream);
+                                        using (Image img = Image.FromStream(mStream))
+                                        {
+                                            this.BackgroundImage = new Bitmap(img);
+                                        }
                                         this.BackgroundImageLayout = ImageLayout.Stretch;
                                     }
                                 }
@@ -290,10 +293,12 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().G_uiConfig.ShownJin)
                     {
                         string dw = string.Empty;
+                        int div = 1;
                         if (objItem.UnitName != null
                             && (objItem.UnitName.Contains("公斤") || objItem.UnitName.Contains("kg") || objItem.UnitName.Contains("KG")))
                         {
                             dw = "/斤";
+                            div = 2;
                         }
                         else
                         {
@@ -304,13 +309,13 @@ namespace DrasaRia.MainMenu
                             dw = "";
                         }
 
-                        // One jin is half a kilogram, so prices are halved for display: 30 per kg
+                        // One jin is half a kilogram, so kilogram prices are halved for display: 30 per kg
                         // shows as "15/斤".
-                        string str = string.Format(SysConfig.GetInstance().paySymbol +"{0}{1}", (objItem.RetailPrice / 2).ToString("0.##"), dw);
-                        string wholstr = string.Format(SysConfig.GetInstance().paySymbol +"{0}{1}", (objItem.WholePrice1 / 2).ToString("0.##"), dw);
+                        string str = string.Format(SysConfig.GetInstance().paySymbol +"{0}{1}", (objItem.RetailPrice / div).ToString("0.##"), dw);
+                        string wholstr = string.Format(SysConfig.GetInstance().paySymbol +"{0}{1}", (objItem.WholePrice1 / div).ToString("0.##"), dw);
                         lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.Wholesale ? wholstr : str;
 
-                        string str2 = "VIP " + string.Format("{0}", (objItem.VipPrice1 / 2).ToString("0.##")) + " ";
+                        string str2 = "VIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("0.##")) + " ";
                         lblVipPrice.Text = str2;
                     }
 

@@ -214,6 +214,7 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().G_uiConfig.ShownJin)
                     {
                         var UnitName = string.Empty;
+                        int div = 1;
                         if (objItem.UnitName != null)
                         {
                             // The match is case-sensitive: "公斤", "kg" and "KG" become "/斤", but
@@ -221,6 +222,7 @@ namespace DrasaRia.MainMenu
                             if (objItem.UnitName.Contains("公斤") || objItem.UnitName.Contains("kg") || objItem.UnitName.Contains("KG"))
                             {
                                 UnitName = "/斤";
+                                div = 2;
                             }
                             else
                             {
@@ -235,12 +237,12 @@ namespace DrasaRia.MainMenu
                             UnitName = "";
                         }
                         string Price = SysConfig.GetInstance().paySymbol + string.Format("{0}{1}",
-                                                                    (objItem.RetailPrice / 2).ToString("0.##"), UnitName);
+                                                                    (objItem.RetailPrice / div).ToString("0.##"), UnitName);
                         string WPrice = SysConfig.GetInstance().paySymbol + string.Format("{0}{1}",
-                                   (objItem.WholePrice1 / 2).ToString("0.##"), UnitName);
+                                   (objItem.WholePrice1 / div).ToString("0.##"), UnitName);
 
                         lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.一键批发 ? WPrice : Price;
-                        string Prices = "VIP " + string.Format("{0}", (objItem.VipPrice1 / 2).ToString("0.##")) + " ";
+                        string Prices = "VIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("0.##")) + " ";
                         lblVipPrice.Text = Prices;
                     }
                 }
