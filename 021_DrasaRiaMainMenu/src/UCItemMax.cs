@@ -150,8 +150,9 @@ namespace DrasaRia.MainMenu
                                     this.BackgroundImage = null;
 
                                     using (Stream s = new MemoryStream(data.Imgbyte))
+                                    using (Image img = Image.FromStream(s))
                                     {
-                                        this.PanelImage.BackgroundImage = Image.FromStream(s);
+                                        this.PanelImage.BackgroundImage = new Bitmap(img);
                                         this.PanelImage.BackgroundImageLayout = ImageLayout.Zoom;
                                     }
                                     lblPrice.TextAlign = ContentAlignment.TopLeft;
