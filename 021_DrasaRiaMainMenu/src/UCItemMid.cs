@@ -147,7 +147,10 @@ namespace DrasaRia.MainMenu
                                 this.BackgroundImage = null;
                                 using (MemoryStream img = new MemoryStream(itemimg.Imgbyte))
                                 {
-                                    this.PanelImage.BackgroundImage = Image.FromStream(img);
+                                    using (Image src = Image.FromStream(img))
+                                    {
+                                        this.PanelImage.BackgroundImage = new Bitmap(src);
+                                    }
                                     this.PanelImage.BackgroundImageLayout = ImageLayout.Zoom;
                                 }
                                 lblPrice.TextAlign = ContentAlignment.TopLeft;
@@ -192,6 +195,7 @@ namespace DrasaRia.MainMenu
                     if (DrasaRia.SysConfig.GetInstance().G_uiConfig.ShownJin)
                     {
                         String aa = String.Empty;
+                        int div = 1;
                         if (objItem.UnitName != null)
                         {
                             // Kilogram units are shown per 斤, which is half a kilogram, so each
@@ -199,6 +203,7 @@ namespace DrasaRia.MainMenu
                             if (objItem.UnitName.Contains("公斤") || objItem.UnitName.Contains("kg") || objItem.UnitName.Contains("KG"))
                             {
                                 aa = "/斤";
+                                div = 2;
                             }
                             else
                                 aa = "/" + objItem.UnitName;
@@ -212,10 +217,10 @@ namespace DrasaRia.MainMenu
                         }
                         // "0.##" drops trailing zeros, so 20/2 shows "10" instead of the "10.00"
                         // that N2 gives above.
-                        string sretail = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.RetailPrice / 2).ToString("0.##"),aa );
-                        string swholesale = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.WholePrice1 / 2).ToString("0.##"), aa );
+                        string sretail = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.RetailPrice / div).ToString("0.##"),aa );
+                        string swholesale = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", (objItem.WholePrice1 / div).ToString("0.##"), aa );
                         this.lblPrice.Text = (SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.Wholesale) ? swholesale : sretail;
-                        string ss = " \r\nVIP " + string.Format("{0}", (objItem.VipPrice1 / 2).ToString("0.##")) + " ";
+                        string ss = " \r\nVIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("0.##")) + " ";
                        
                     
                         if (SysConfig.GetInstance().SysINIData.ShowVipPrice)
