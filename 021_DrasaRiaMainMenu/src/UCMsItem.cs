@@ -150,7 +150,8 @@ namespace DrasaRia.MainMenu
                                 {
                                     using (MemoryStream ms = new MemoryStream(itemimg.Imgbyte))
                                     {
-                                        this.BackgroundImage = Image.FromStream(ms);
+                                        using (Image img = Image.FromStream(ms))
+                                            this.BackgroundImage = new Bitmap(img);
                                         this.BackgroundImageLayout = ImageLayout.Stretch;
 
                                     }
