@@ -98,7 +98,8 @@ namespace DrasaRia.MainMenu
                             this.BackgroundImage = null;
                             using (System.IO.MemoryStream ms = new System.IO.MemoryStream(imgitem.Imgbyte))
                             {
-                                PanelImage.BackgroundImage = Image.FromStream(ms);
+                                using (Image img = Image.FromStream(ms))
+                                    PanelImage.BackgroundImage = new Bitmap(img);
                                 PanelImage.BackgroundImageLayout = ImageLayout.Stretch;
                                 PanelImage.Margin = new Padding(0, 0, 0, 0);
                             }
