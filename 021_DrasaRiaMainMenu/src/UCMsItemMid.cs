@@ -123,7 +123,10 @@ namespace DrasaRia.MainMenu
                                 {
                                     using (MemoryStream ms = new MemoryStream(data.Imgbyte))
                                     {
-                                        PanelImage.BackgroundImage = System.Drawing.Image.FromStream(ms);
+                                        using (Image img = System.Drawing.Image.FromStream(ms))
+                                        {
+                                            PanelImage.BackgroundImage = new Bitmap(img);
+                                        }
                                         PanelImage.BackgroundImageLayout = ImageLayout.Stretch;
                                     }
                                 }
