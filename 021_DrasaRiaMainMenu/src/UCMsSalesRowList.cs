@@ -222,7 +222,7 @@ namespace DrasaRia.MainMenu
 
             // When full, the oldest row control is dropped; its item stays in SalesItemList, so
             // totals still include it.
-            if (this.Controls.Count >= UCMsSalesRowCount)
+            if (this.Controls.Count > 0 && this.Controls.Count >= UCMsSalesRowCount)
             {
                 UCMsSalesRow removeRow = this.Controls[0] as UCMsSalesRow;
                 // Handlers are detached before disposal so the list keeps no references to the
