@@ -77,6 +77,7 @@ namespace DrasaRia.MainMenu
         {
             this.ShowKeyboard = false;
             this.TablePanel.RowStyles[1] = new RowStyle(SizeType.Absolute, 0);
+            ReloadGridStyle();
             QueryItems();
         }
 
@@ -414,6 +415,7 @@ namespace DrasaRia.MainMenu
 
             this.ShowKeyboard = true;
             this.TablePanel.RowStyles[1] = new RowStyle(SizeType.Absolute, 276);
+            ReloadGridStyle();
             QueryItems();
         }
 
