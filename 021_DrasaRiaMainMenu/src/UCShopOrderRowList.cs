@@ -79,8 +79,14 @@ namespace DrasaRia.MainMenu
             // list clears all rows.
             if (waimaiList != null)
             {
-                // Previous rows are removed before re-adding. They are not disposed here.
+                // Previous rows are removed before re-adding, then disposed.
+                Control[] oldRows = new Control[Controls.Count];
+                Controls.CopyTo(oldRows, 0);
                 Controls.Clear();
+                foreach (Control oldRow in oldRows)
+                {
+                    oldRow.Dispose();
+                }
                
                 for (int i = 0; i < waimaiList.Count; i++)
                 {
