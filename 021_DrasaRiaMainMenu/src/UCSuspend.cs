@@ -122,6 +122,10 @@ namespace DrasaRia.MainMenu
                             this.lblRemark.Text = objSales.Remark;
                         }
                     }
+                    else
+                    {
+                        this.lblRemark.Text = string.Empty;
+                    }
                     // DocNo must not be null here, since ToString is called on it.
                     this.lblDocNo.Text = objSales.DocNo.ToString();
                     // The function-key hint cycles every seven sales by SortNo: 1 gives F1, 6
