@@ -217,7 +217,9 @@ namespace DrasaRia.MainMenu
 			uCTcSalesRow.Margin = new Padding(1);
 			if (base.Controls.Count > 0 && base.Controls.Count >= num)
 			{
+				Control control = base.Controls[0];
 				base.Controls.RemoveAt(0);
+				control.Dispose();
 			}
 			base.Controls.Add(uCTcSalesRow);
 			this.CurrentUCSales = uCTcSalesRow;
@@ -277,6 +279,7 @@ namespace DrasaRia.MainMenu
 						this.ucTcSalesRow = uCTcSalesRow;
 						if (uCTcSalesRow != null)
 						{
+							uCTcSalesRow.Selected -= new SelectSalesItemEventHandler(this.OnSelected);
 							uCTcSalesRow.Selected += new SelectSalesItemEventHandler(this.OnSelected);
 							this.CurrentUCSales = uCTcSalesRow;
 							base.ScrollControlIntoView(uCTcSalesRow);
