@@ -9,25 +9,26 @@ namespace DrasaRia.MainMenu
 {
     public partial class UCViewItem : UControlBase
     {
+        private readonly ToolTip tipView = new ToolTip();
         private void SetTip()
         {
             // An order with no member code, or no order at all, is shown as a walk-in customer.
             bool isCheck = this.BeautyItem != null && !string.IsNullOrEmpty(this.BeautyItem.custCode);
-            // Each call creates new ToolTip objects, so calling SetDataSource again adds more of
-            // them instead of reusing the earlier ones.
-            ToolTip tip1 = new ToolTip();
+            // Every call reuses the one ToolTip of this tile, so calling SetDataSource again
+            // replaces the earlier tips.
+            ToolTip tip1 = tipView;
             tip1.IsBalloon = true;
             tip1.SetToolTip(this.lblCust, isCheck ? string.Format("会员:{0}", this.BeautyItem.custCode) : "散客");
 
-            ToolTip tip2 = new ToolTip();
+            ToolTip tip2 = tipView;
             tip2.IsBalloon = true;
             tip2.SetToolTip(this.lblSalesman, string.Format("导购员:{0}", this.lblSalesman.Text));
 
-            ToolTip tip3 = new ToolTip();
+            ToolTip tip3 = tipView;
             tip3.IsBalloon = true;
             tip3.SetToolTip(this.lblTotal, string.Format("小计:{0}", this.lblTotal.Text));
 
-            ToolTip tip0 = new ToolTip();
+            ToolTip tip0 = tipView;
             tip0.IsBalloon = true;
             tip0.SetToolTip(this.lblTableNo, string.Format("台号:{0}", this.lblTableNo.Text));
         }
@@ -108,6 +109,7 @@ namespace DrasaRia.MainMenu
         public UCViewItem()
         {
             InitializeComponent();
+            this.Disposed += (s, e) => tipView.Dispose();
             this.lblCust.MouseDown += MouseDownClick;
             this.lblSalesman.MouseDown += MouseDownClick;
             this.lblTotal.MouseDown += MouseDownClick;
