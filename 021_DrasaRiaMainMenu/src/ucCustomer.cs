@@ -71,7 +71,7 @@ namespace DrasaRia.MainMenu
         {
             get
             {
-                return btnAddCust.Visible = btnRecharge.Visible = btnDh.Visible;
+                return btnAddCust.Visible && btnRecharge.Visible && btnDh.Visible;
             }
             set
             {
