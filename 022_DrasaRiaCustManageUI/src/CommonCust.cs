@@ -193,6 +193,7 @@ namespace DrasaRia.CustManageUI
         public void GetCustDataForLocal(string strCustCode,string flag,ref  string Msg)
         {
             // 如果输入了或者扫描了卡号
+            ReturnCustList = null;
             Dictionary<int, List<CustMaster>> dictTmpData = CustBLL.GetInstance().GetCustByPage(strCustCode, flag, int.Parse(pageSize), int.Parse(pageIndex));
 
             if (dictTmpData != null && dictTmpData.Count > 0)
@@ -204,8 +205,8 @@ namespace DrasaRia.CustManageUI
                 ReturnCustList = kvp.Value;
             }
 
-            // ReturnCustList is not reset at the start of this method, so when the local lookup
-            // returns nothing, a list left by an earlier search can still be used.
+            // ReturnCustList is reset at the start of this method, so when the local lookup
+            // returns nothing, a list left by an earlier search is not used.
             if (ReturnCustList != null && ReturnCustList.Count > 0)
             {
                 CommonReturnCust(strCustCode, AccessType.Local);
@@ -746,6 +747,7 @@ namespace DrasaRia.CustManageUI
         public void GetCustDataCodeMobil(string Type, string strCustCode)
         {
             // 如果输入了或者扫描了卡号
+            ReturnCustList = null;
             Dictionary<int, List<CustMaster>> dictTmpData = CustBLL.GetInstance().GetCustByMaster(Type, strCustCode);
 
             if (dictTmpData != null && dictTmpData.Count > 0)
@@ -755,8 +757,8 @@ namespace DrasaRia.CustManageUI
                 ReturnCustList = kvp.Value;
             }
 
-            // ReturnCustList is not cleared here, so an empty lookup can fall back to a list left
-            // by an earlier search.
+            // ReturnCustList is cleared before the lookup, so an empty lookup cannot fall back to a
+            // list left by an earlier search.
             if (ReturnCustList != null && ReturnCustList.Count > 0)
             {
                 // Unlike CommonReturnCust, the first match is taken without showing the picker.
