@@ -165,7 +165,7 @@ namespace DrasaRia.SysManageUI
                                
                 if (!string.IsNullOrEmpty(imgPathURL) && !string.IsNullOrEmpty(imgName))
                 {
-                    ImageDownByImageUrl(imgPathURL, imgName);
+                    ImageDownByImageUrl(imgPathURL, SelectCustomer.id + ".jpg");
                 }
             }
             catch { throw; }
