@@ -176,7 +176,7 @@ namespace DrasaRia.CustManageUI
                                         if (!isContinue)
                                         {
                                             string failMsg = payRemark + "失败,原因:该会员已经达到参加此活动的最大次数";
-                                            string serverMsg = resultModel.Data.msg ?? "";
+                                            string serverMsg = resultModel.Data != null ? (resultModel.Data.msg ?? "") : "";
                                             // A server message replaces the default limit text
                                             // unless it contains the word for success. A success
                                             // message with isContinue false would mislead the
@@ -487,6 +487,7 @@ namespace DrasaRia.CustManageUI
                                                             couponHBuy.remark += ",写入本地支付流水失败";
                                                             DrasaRia.TLog.Log.SaveLogByBusiness(couponHBuy.remark);
                                                         }
+                                                    }
                                                         DrasaRia.Common.DrasaRiaMessageBox.ShowMsg("购买成功！", "提示", new int[0]);
                                                         // A voice prompt plays only for a non-zero amount
                                                         // with voice turned on. The spoken text is the pay
@@ -533,7 +534,6 @@ namespace DrasaRia.CustManageUI
                                                         // the cashier can retry.
                                                         base.DialogResult = System.Windows.Forms.DialogResult.OK;
                                                         return;
-                                                    }
                                                 }
                                                 else
                                                 {
@@ -555,6 +555,7 @@ namespace DrasaRia.CustManageUI
                                     // before the cloud call, so reconciliation can match the
                                     // payment.
                                     this.Border.PayReturnNo = salesPayStr;
+                                    custgiftpackageledgerMaster.define1 = salesPayStr;
                                     BLog.GetInstance().UpdateOrderByOrderId(this.Border);
                                     System.Threading.Thread.Sleep(10);
                                     // Captured before the worker runs, because the worker may
@@ -759,9 +760,12 @@ namespace DrasaRia.CustManageUI
             if (obj != null)
             {
                 this.Border.PayChannel = obj.PayChannel;
-                // The in-memory order id is replaced even when the new value is empty. The stored
-                // record, however, is updated only when an id is present.
-                this.Border.OrderId = obj.OrderId;
+                // The in-memory order id is replaced only when a new value is present. The stored
+                // record, likewise, is updated only when an id is present.
+                if (!string.IsNullOrEmpty(obj.OrderId))
+                {
+                    this.Border.OrderId = obj.OrderId;
+                }
 
                 DrasaRia.Common.TransferData transferData = new DrasaRia.Common.TransferData();
                 transferData.OrderId = obj.OrderId;
