@@ -108,6 +108,8 @@ namespace DrasaRia.CustManageUI
                     packageRow.BtnPackage.RectColor = hitCusGP.Check ? CurRowColor : UnRowColor;
 
                     CurUCGiftPgRow = packageRow;
+                    lblTotal.Text = (hitCusGP.Check ? 1 : 0).ToString();
+                    lblAmt.Text = (hitCusGP.Check ? hitCusGP.salesPrice : 0).ToString();
                     return;
                 }
                 else
