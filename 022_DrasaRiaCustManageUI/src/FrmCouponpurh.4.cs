@@ -114,6 +114,11 @@ namespace DrasaRia.CustManageUI
             FrmWaiting couponWaiting = new FrmWaiting(backWorker);
             couponWaiting.ShowDialog();
             this.Focus();
+            if (rm == null || !rm.IsSuccess || rm.Data == null || !"0".Equals(rm.Data.code))
+            {
+                MessageBoxEx.Show(rm != null && rm.Data != null && !string.IsNullOrEmpty(rm.Data.msg) ? rm.Data.msg : (rm != null ? rm.ErrorMessage : ""));
+                return;
+            }
 
             ResultModel<CustResultJosnToData> postResult = null;
             ReturnType resultType;
