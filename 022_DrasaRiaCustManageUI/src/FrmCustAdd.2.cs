@@ -730,6 +730,7 @@ namespace DrasaRia.CustManageUI
                             //人脸匹配失败，请确认人脸是对应用户
                             label2.Text = "人脸相似度不够,请确定与人员库中是否同一人";
                             label2.Refresh();
+                            faceImgBaset64 = string.Empty;
                         }
                         else
                         {
