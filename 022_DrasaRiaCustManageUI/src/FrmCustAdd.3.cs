@@ -410,6 +410,12 @@ namespace DrasaRia.CustManageUI
                                                 DrasaRiaMessageBox.ShowMsg("制卡成功！");
                                                 return;
                                             }
+                                            else
+                                            {
+                                                Log.SaveLogByBusiness("制卡失败：" + rm.Data.msg);
+                                                DrasaRiaMessageBox.ShowMsg("制卡失败：" + rm.Data.msg, "提示");
+                                                return;
+                                            }
                                         }
                                     }
                                     else
