@@ -326,6 +326,7 @@ namespace DrasaRia.CustManageUI
                 // not from the current ttlPoints.
                 decimal PointValue = DataParse.GetDecimal(this.numPointValue.Text.Trim());
                 decimal adjustPoint;
+                decimal prevTTLpoints = this_custMaster.ttlPoints;
                 if (rdbAddPoint.Checked)
                 {
                     this_custMaster.ttlPoints = orgTTLpoints + PointValue;
@@ -340,6 +341,7 @@ namespace DrasaRia.CustManageUI
                 // passes, 30 - 50 = -20 is refused.
                 if (this_custMaster.ttlPoints < 0)
                 {
+                    this_custMaster.ttlPoints = prevTTLpoints;
                     DrasaRiaMessageBox.ShowMsg("会员积分冲减失败！会员积分不足!", "提示");
                     return;
                 }
@@ -362,6 +364,7 @@ namespace DrasaRia.CustManageUI
                 // When no ledger command can be built, nothing is written and no message is shown.
                 if (command == null)
                 {
+                    this_custMaster.ttlPoints = prevTTLpoints;
                     return;
                 }
                 sqlList.Add(command);
@@ -390,6 +393,7 @@ namespace DrasaRia.CustManageUI
                 }
                 else
                 {
+                    this_custMaster.ttlPoints = prevTTLpoints;
                     DrasaRiaMessageBox.ShowMsg("会员积分冲减失败！", "提示");
                 }
             }
