@@ -246,7 +246,7 @@ namespace DrasaRia.CustManageUI
                                     string[] custids = verify.Response.Results[0].Candidates[0].PersonId.Split('_');
                                     custId = custids != null && custids.Count() > 0 ? (custids[1]) : string.Empty;
                                 }
-                                else if (result < 97 && result >= 0)
+                                else if (result < 98 && result >= 0)
                                 {
                                     custId = string.Empty;
                                     isPic = true;
@@ -354,7 +354,7 @@ namespace DrasaRia.CustManageUI
                     {
                         return;
                     }
-                    Mat frame = BitmapConverter.ToMat(image);
+                    using (Mat frame = BitmapConverter.ToMat(image))
              
                     // The model files are named without a folder, so they must be found relative
                     // to the working directory. The net is read again on every tick.

@@ -1464,7 +1464,7 @@ namespace DrasaRia.CustManageUI
                             if (res.Response.Results.Count > 0 && res.Response.Results[0].Candidates.Count > 0)
                             {
                                 decimal discernPrecision = res.Response.Results[0].Candidates[0].Score;
-                                //从Score分数判定,大于等于98为匹配,低于97重新识别
+                                //从Score分数判定,大于等于98为匹配,低于98重新识别
                                 if (discernPrecision >= 98)
                                 {
                                     vidPlay.Visible = false;
@@ -1478,7 +1478,7 @@ namespace DrasaRia.CustManageUI
                                 }
                                 else
                                 {
-                                    if (discernPrecision < 97 && discernPrecision >= 0)
+                                    if (discernPrecision < 98 && discernPrecision >= 0)
                                     {//匹配度低，重新识别
                                         strCustId = string.Empty;
                                         isMatch = true;
