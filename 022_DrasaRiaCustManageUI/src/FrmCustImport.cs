@@ -239,7 +239,7 @@ namespace DrasaRia.CustManageUI
                     // return value, so it must be read straight after each call.
                     comCust.GetCustDataCodeMobil("1", cardCode);
                     sameCode = comCust.SelectCustMaster;
-                    if (sameCode == null)
+                    if (sameCode == null && !custlist.Exists(c => c.custCode == cardCode))
                     {
                         //判断手机号是否存在
                         if (!string.IsNullOrEmpty(phonen))
@@ -323,6 +323,7 @@ namespace DrasaRia.CustManageUI
             catch (Exception ex)
             {
                 Log.SaveLogByError("会员导入失败" + ex);
+                falg = false;
             }
             return falg;
         }

@@ -97,6 +97,27 @@ namespace DrasaRia.Tests
             Assert.Equal(found ? "" : "无任何信息", msg);
         }
 
+        // 会员导入 (FrmCustImport): a sheet with one new card number on two rows is refused.
+        [Fact]
+        public void ImportRefusesACardNumberTwiceInOneSheet()
+        {
+            var table = new DataTable();
+            foreach (string col in new[] { "姓名", "会员卡号", "邮箱", "会员密码", "电话号码", "会员级别", "生日", "开始日期", "到期日期", "地址", "状态", "性别", "备注" })
+                table.Columns.Add(col);
+            string code = "MD" + DateTime.Now.ToString("HHmmssfff");
+            table.Rows.Add("甲", code, "", "", "", "默认级别", "", "", "", "", "启用", "男", "");
+            table.Rows.Add("乙", code, "", "", "", "默认级别", "", "", "", "", "启用", "女", "");
+            var cfg = SysConfig.GetInstance();
+            if (cfg.G_StoreInfo == null) cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            if (cfg.G_LoginStaff == null) cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+            using (var form = new FrmCustImport())
+            {
+                var args = new object[] { table, null };
+                Assert.False((bool)typeof(FrmCustImport).GetMethod("VertifyImportDT", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args));
+                Assert.Contains("此会员已存在", (string)args[1]);
+            }
+        }
+
         [Fact]
         public void ImportDuplicateCheckFindsMemberByCardAndByPhone()
         {
