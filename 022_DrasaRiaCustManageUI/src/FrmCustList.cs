@@ -181,9 +181,9 @@ namespace DrasaRia.CustManageUI
             List<CustMaster> lst = this.custMasterBindingSource.DataSource as List<CustMaster>;
             bool hasWarning = false;
 
-            // With store info present but no store code, the delete runs against the local
+            // With no store info or no store code, the delete runs against the local
             // database only, with no network check and no general confirmation.
-            if (SysConfig.GetInstance().G_StoreInfo != null && string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode))
+            if (SysConfig.GetInstance().G_StoreInfo == null || string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode))
             {
                 if (!GetDelId(strIds, ref ids, lst,ref hasWarning))
                     return;
