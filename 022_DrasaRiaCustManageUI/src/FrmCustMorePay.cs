@@ -666,7 +666,7 @@ namespace DrasaRia.CustManageUI
             //延时语句   
             System.Threading.Thread.Sleep(50);
             //充值成功
-            if (rm.IsSuccess)
+            if (rm != null && rm.IsSuccess)
             {
                 if (rm.Data.code.Equals("0"))
                 {
@@ -677,9 +677,9 @@ namespace DrasaRia.CustManageUI
                     decimal ttlPoints = Customer.ttlPoints + DataParse.GetDecimal(integral, 2);
                     Log.SaveLogByBusiness(string.Format("会员储值卡积分余额转移成功,原会员:{0}\r\n转移余额：{1},剩余余额：{2},转移积分：{3},剩余积分：{4}", TranCust.custName, TransferAmt, TranCust.ttlUseRecharge - DataParse.GetDecimal(TransferAmt, 2), integral, TranCust.ttlPoints - DataParse.GetDecimal(integral, 2)));
                     Log.SaveLogByBusiness(string.Format("会员储值卡积分余额转移成功,目标会员:{0}\r\n转移前余额：{1},剩余余额：{2},转移前积分：{3},剩余积分：{4}", Customer.custName, Customer.ttlUseRecharge, ttlRecharge, Customer.ttlPoints, ttlPoints));
-                    // The balance result goes to ttlRecharge, while the starting value was read
-                    // from ttlUseRecharge.
-                    Customer.ttlRecharge = ttlRecharge;
+                    // The balance result goes back to ttlUseRecharge, where the starting value was
+                    // read from.
+                    Customer.ttlUseRecharge = ttlRecharge;
                     Customer.ttlPoints = ttlPoints;
                     //IC卡准备好的事件 
                     Common.Card.RefreshICReadDataByPromEvent -= new RefreshICReadDataEventHandler(RefreshICReadDataByProm);
@@ -699,6 +699,10 @@ namespace DrasaRia.CustManageUI
                     }
                 }
 
+            }
+            else
+            {
+                DrasaRiaMessageBox.ShowMsg("转移失败！");
             }
         }
 
