@@ -573,14 +573,14 @@ namespace DrasaRia.CustManageUI
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 System.Threading.Thread.Sleep(50);
-                if (!result.IsSuccess)
+                if (result == null || !result.IsSuccess)
                 {
                     dgvAct.DataSource = null;
                 }
 
                 // Only code "0" fills the list; otherwise lst stays null and the grid is emptied
                 // below.
-                if (result.IsSuccess && result.Data != null && result.Data.code.Equals("0"))
+                if (result != null && result.IsSuccess && result.Data != null && result.Data.code.Equals("0"))
                 {
                     string data = result.Data.records;
                     JsonFile<List<CustProducts>> json = new JsonFile<List<CustProducts>>();
@@ -601,7 +601,7 @@ namespace DrasaRia.CustManageUI
                 }
                 dgvAct.ClearSelection();
                 dgvAct.DataSource = lst;
-                if (result.Data != null)
+                if (result != null && result.Data != null)
                 {
                     // The server's total drives the pager; without data the pager is drawn for one
                     // record.
@@ -863,6 +863,12 @@ namespace DrasaRia.CustManageUI
                                 DrasaRiaMessageBox.ShowMsg(rm.Data.msg, "提示");
                                 return;
                             }
+                        }
+                        else
+                        {
+                            string ledgerMsg = string.Format("会员卡：{0}，付款{1}元成功，但本地购买记录保存失败，流水号：{2}", CustMaster.custCode, currentItem.proAmt, lstSalesPay.PayTransId);
+                            Log.SaveLogByBusiness(ledgerMsg);
+                            DrasaRiaMessageBox.ShowMsg(ledgerMsg, "提示");
                         }
                     }
                 }
@@ -1388,6 +1394,7 @@ namespace DrasaRia.CustManageUI
             var res = new ResultModel<CustReturnData>();
             var strMsgisnull = true;
             string resultMsg = "";
+            DateTime queryStart = DateTime.Now;
             // Polls the recharge ledger by store and crlmGuid to learn whether a charge under this
             // key went through when the first reply was unclear. Code "0" ends the loop either
             // way: a returned ledger means success, none means failure.
@@ -1419,9 +1426,10 @@ namespace DrasaRia.CustManageUI
                     {
                         if (res.Data.code.Equals("1"))
                         {
-                            // errorCode "99999" sends the loop round for another query and marks
-                            // the result TimeOut until a later pass decides; any other code "1"
-                            // ends as Error.
+                            // errorCode "99999" sends the loop round for another query after 3
+                            // seconds and marks the result TimeOut until a later pass decides, for
+                            // up to 90 seconds (the wait window's limit); any other code "1" ends
+                            // as Error.
                             if (res.Data.errorCode.Equals("99999"))
                             {
                                 CustMaster.ttlRecharge = currentRecharge;
@@ -1430,7 +1438,12 @@ namespace DrasaRia.CustManageUI
                                 // appended to the failure text.
                                 resultMsg = string.Format("会员卡：{0}，付款{1}元失败 " + strMsg, CustMaster.custCode, salesPay.PayAmt);
                                 resultType = ReturnType.TimeOut;
-                                continue;
+                                if ((DateTime.Now - queryStart).TotalSeconds < 90)
+                                {
+                                    System.Threading.Thread.Sleep(3000);
+                                    continue;
+                                }
+                                break;
                             }
                             else
                             {
@@ -1440,6 +1453,13 @@ namespace DrasaRia.CustManageUI
                                 break;
                             }
                         }
+                        else
+                        {
+                            resultType = ReturnType.Error;
+                            CustMaster.ttlRecharge = currentRecharge;
+                            resultMsg = string.Format("会员卡：{0}，付款{1}元失败 ", CustMaster.custCode, salesPay.PayAmt);
+                            break;
+                        }
                     }
                 }
                 else
@@ -1447,6 +1467,7 @@ namespace DrasaRia.CustManageUI
                     resultType = ReturnType.Error;
                     CustMaster.ttlRecharge = currentRecharge;
                     resultMsg = string.Format("会员卡：{0}，付款{1}元失败 ", CustMaster.custCode, salesPay.PayAmt);
+                    break;
                 }
             }
             // The caller's message is replaced by the one built here. In the non-"0" path of
