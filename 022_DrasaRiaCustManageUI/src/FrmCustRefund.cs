@@ -26,6 +26,8 @@ namespace DrasaRia.CustManageUI
         public string custCode = null;
         private CommonCust comCust = new CommonCust();
         private string[] RefundPayCode { get; set; }
+        //最近一次退款查询是否得到平台应答
+        private bool lastRefundQueryAnswered = false;
         //会员卡充值是否上传总店
         public bool isOpenCustReisCustRecharge = false;
 
@@ -464,6 +466,7 @@ namespace DrasaRia.CustManageUI
             // This must match the flag sent with the refund so the query reaches the same merchant
             // setup.
             apply.isCustRechargeIsPBank = isOpenCustReisCustRecharge;
+            lastRefundQueryAnswered = false;
             CommPayBLL bll = new CommPayBLL();
             ReturnRefundMaster returnRefund = new ReturnRefundMaster();
 
@@ -485,6 +488,10 @@ namespace DrasaRia.CustManageUI
             }
             #endregion
             #endregion
+
+            // An empty return_code means the provider gave no reply. A pay way without a refund
+            // query leaves it null, and unfreezing stays open for it.
+            lastRefundQueryAnswered = returnRefund != null && returnRefund.return_code != string.Empty;
 
             if (returnRefund != null && string.Compare(returnRefund.return_code, "SUCCESS", true) == 0 && string.Compare(returnRefund.result_code, "SUCCESS", true) == 0)
             {
@@ -910,6 +917,12 @@ namespace DrasaRia.CustManageUI
                                 custRechargeLedger.transactionId, custRechargeLedger.payChannel, custRechargeLedger.refundTransNo, custRechargeLedger.payName))
                             {
                                 DrasaRiaMessageBox.ShowMsg(string.Format("该订单已退款,不允许解冻,请点击查询完成订单"));
+                                return;
+                            }
+
+                            if (!this.lastRefundQueryAnswered)
+                            {
+                                DrasaRiaMessageBox.ShowMsg(string.Format("查询退款状态失败,暂不允许解冻,请稍后重试"));
                                 return;
                             }
 
