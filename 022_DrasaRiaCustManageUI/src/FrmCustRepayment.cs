@@ -107,8 +107,9 @@ namespace DrasaRia.CustManageUI
 
             string str = "";
             // A missing INI value counts as true.
-            bool b = string.IsNullOrEmpty(INIFile.GetInstance().IniReadValue("POS", INIType.Is_Scan_Vouch.ToString())) || ConvertData.GetBoolValue(INIFile.GetInstance().IniReadValue("POS", INIType.Is_Scan_Vouch.ToString()));
+            bool b = string.IsNullOrEmpty(INIFile.GetInstance().IniReadValue("POS", INIType.Is_Refund_Vouch.ToString())) || ConvertData.GetBoolValue(INIFile.GetInstance().IniReadValue("POS", INIType.Is_Refund_Vouch.ToString()));
             isprintRecharge = b;
+            isprintHK = b;
             if (SysConfig.GetInstance().Skin == 2)
             {
                 str = "login_uncheck1_cizuan";
@@ -372,16 +373,16 @@ namespace DrasaRia.CustManageUI
                 DrasaRiaMessageBox.ShowMsg("请选择要还款的记录！", "提示");
                 return;
             }
-            // Rows with an empty or literal "0" amount are dropped. The sum check below catches a
+            // Rows with an empty, unreadable or zero amount are dropped. The sum check below catches a
             // batch that still totals zero.
-            List<CustChargeAccountJson> lstRepays = clones.FindAll(p => !string.IsNullOrEmpty(p.ThisTimeRepayAmt) && !p.ThisTimeRepayAmt.Equals("0"));
+            List<CustChargeAccountJson> lstRepays = clones.FindAll(p => !string.IsNullOrEmpty(p.ThisTimeRepayAmt) && DataParse.GetDecimal(p.ThisTimeRepayAmt) > 0);
             if (lstRepays == null || lstRepays.Count <= 0)
             {
                 DrasaRiaMessageBox.ShowMsg("当前还款金额需大于零！", "提示");
                 return;
             }
 
-            decimal tmpAmt = lstRepays.Sum(p => decimal.Parse(p.ThisTimeRepayAmt));
+            decimal tmpAmt = lstRepays.Sum(p => DataParse.GetDecimal(p.ThisTimeRepayAmt));
             if (tmpAmt <= 0)
             {
                 DrasaRiaMessageBox.ShowMsg("当前还款金额需大于零！", "提示");
@@ -451,7 +452,7 @@ namespace DrasaRia.CustManageUI
                 p.posId = base.POSId;
                 p.transType = "1";
                 p.transName = "还款";
-                p.transAmt = decimal.Parse(p.ThisTimeRepayAmt);
+                p.transAmt = DataParse.GetDecimal(p.ThisTimeRepayAmt);
                 p.transDate = DateTime.Today.ToString("yyyy-MM-dd");
                 p.custId = custMaster.id;
                 p.custCode = custMaster.custCode;
