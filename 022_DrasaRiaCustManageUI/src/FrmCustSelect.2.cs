@@ -101,8 +101,12 @@ namespace DrasaRia.CustManageUI
             if (e.KeyCode == Keys.Return)
             {
                 string num = this.txtPageIndex.Text;
-                // Convert.ToInt32 throws on empty text; the TextChanged handler resets only text
+                // Empty text is ignored here; the TextChanged handler resets only text
                 // that is non-empty and not a number to "1".
+                if (string.IsNullOrWhiteSpace(num))
+                {
+                    return;
+                }
                 nRightPageIndex = Convert.ToInt32(num);
                 SelectCustMastBinding(Convert.ToInt32(num));
             }
