@@ -383,7 +383,10 @@ namespace DrasaRia.CustManageUI
                                         if (confidence > 0.7)
                                         {
                                             lblTxt.Text = "正在人脸识别,请稍等......";
-                                            faceImgBaset64 = CustFaceHelper.ImgToBase64String(BitmapConverter.ToBitmap(frame));
+                                            using (Bitmap faceBmp = BitmapConverter.ToBitmap(frame))
+                                            {
+                                                faceImgBaset64 = CustFaceHelper.ImgToBase64String(faceBmp);
+                                            }
 
                                             string custId = string.Empty;
                                             if (OpenFace(faceImgBaset64, out custId) && custId != null && !string.IsNullOrEmpty(custId))

@@ -291,7 +291,8 @@ namespace DrasaRia.CustManageUI
                         img.Dispose();
                         return;
                     }
-                    var _img = OpenCvSharp.Extensions.BitmapConverter.ToMat(img);
+                    using (img)
+                    using (var _img = OpenCvSharp.Extensions.BitmapConverter.ToMat(img))
                     // The network is loaded from configFile and faceModel again on every tick,
                     // which at a 30 ms interval happens for each frame processed.
                     using (var net = OpenCvSharp.Dnn.CvDnn.ReadNetFromCaffe(configFile, faceModel))
@@ -308,7 +309,8 @@ namespace DrasaRia.CustManageUI
                                 // stops.
                                 if (confidence > 0.7)
                                 {
-                                    faceImgBaset64 = CustManage.CustFaceVerifyBLL.CustFaceHelper.ImgToBase64String(_img.ToBitmap());
+                                    using (var faceBmp = _img.ToBitmap())
+                                        faceImgBaset64 = CustManage.CustFaceVerifyBLL.CustFaceHelper.ImgToBase64String(faceBmp);
                                     string strCustCode = string.Empty;
                                     if (this.OpenFace(faceImgBaset64, out strCustCode))
                                     {
@@ -320,7 +322,6 @@ namespace DrasaRia.CustManageUI
                                         break;
                                     }
                                 }
-                                img.Dispose();
                             }
                     }
                 }
