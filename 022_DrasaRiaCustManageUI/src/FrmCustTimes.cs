@@ -419,7 +419,7 @@ namespace DrasaRia.CustManageUI
                 return;
             }
 
-            foreach (var item in custTimes)
+            foreach (var item in custTimes ?? new List<CustItemTimesMaster>())
             {
                 if (item.check)
                 {
@@ -626,7 +626,7 @@ namespace DrasaRia.CustManageUI
                             list.Add(itemSp);
 
                             List<DBSQLCommand> listSql = new List<DBSQLCommand>();//批量处理集合
-                            SalesCommonBLL.GetInstance().SaveHandoverDetail(null, null, null, listSql, list, itemSp.PayAmt);
+                            SalesCommonBLL.GetInstance().SaveHandoverDetail(null, null, null, listSql, new List<SalesPayMaster>() { itemSp }, itemSp.PayAmt);
                             if (listSql != null && listSql.Count > 0)
                             {
                                 var addSql = SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(listSql);
@@ -1151,8 +1151,9 @@ namespace DrasaRia.CustManageUI
             if (data != null)
             {
                 // Checks every row and sets its quantity to usedTimess, so 4 available visits
-                // means 4 consumed. For SDT cards, btnOK_Click then multiplies by perUseTimesQty.
-                data.ForEach(p => { p.outTimesQty = p.usedTimess; });
+                // means 4 consumed. For SDT cards the quantity is usedTimess divided by
+                // perUseTimesQty, rounded down, because btnOK_Click then multiplies by perUseTimesQty.
+                data.ForEach(p => { p.outTimesQty = p.timesGroupType == "SDT" && p.perUseTimesQty > 1 ? (decimal?)Math.Floor(Convert.ToDecimal(p.usedTimess) / Convert.ToDecimal(p.perUseTimesQty)) : p.usedTimess; });
                 data.ForEach(p => { p.check = true; p.actImage = this.ChkImage; });
                 this.dgvAct.DataSource = data;
                 for (int i = 0; i < data.Count; i++)
@@ -1634,7 +1635,7 @@ namespace DrasaRia.CustManageUI
         }
 
         /// <summary>
-        /// Validates typed quantities in outTimesQty: the value must parse, must not be zero and
+        /// Validates typed quantities in outTimesQty: the value must parse, must be above zero and
         /// must not exceed usedTimess. A valid value checks the row and an empty value unchecks it.
         /// </summary>
         private void dgvAct_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -1668,7 +1669,7 @@ namespace DrasaRia.CustManageUI
                             return;
                         }
                         // e.Cancel keeps the focus in the cell until a valid value is entered.
-                        if (temp == 0.00M)
+                        if (temp <= 0.00M)
                         {
                             DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]消费次数必须大于0.", str), "消费次数");
                             e.Cancel = true;

@@ -285,6 +285,21 @@ namespace DrasaRia.Tests
             Assert.Equal(new[] { "多糖" }, group.allAttr.Where(a => !string.IsNullOrEmpty(a.isCheck)).Select(a => a.value));
         }
 
+        // 次卡消费's 消费所有次数 (FrmCustTimes) on a special card (SDT) with 4 visits left and 2 a use: 2 uses, which deduct its 4.
+        [Fact]
+        public void TimesCardConsumeAllTakesNoMoreThanTheVisitsLeft()
+        {
+            var card = new CustItemTimesMaster { timesGroupType = "SDT", timesQty = 6, usedTimes = 2, perUseTimesQty = 2 };
+            using (var form = new FrmCustTimes(new CustMaster(), null, 0))
+            {
+                var grid = (DataGridView)form.Controls.Find("dgvAct", true)[0];
+                grid.BindingContext = new BindingContext();
+                grid.DataSource = new List<CustItemTimesMaster> { card };
+                typeof(FrmCustTimes).GetMethod("btnTimesAll_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(2m, card.outTimesQty);
+        }
+
         private static object CloudRun(string data, string sql)
         {
             using (var db = new System.Data.SQLite.SQLiteConnection("Data Source=" + data))
