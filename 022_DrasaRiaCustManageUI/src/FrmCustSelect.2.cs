@@ -274,9 +274,6 @@ namespace DrasaRia.CustManageUI
         {
             if (this.InvokeRequired)
             {
-                // isKbdInput is set before marshalling to the UI thread, so any scan sets it even
-                // when the barcode is not valid.
-                isKbdInput = true;
                 BeginInvoke(new ShowInfoDelegate(ShowInfo), new object[] { barCode });
             }
             else

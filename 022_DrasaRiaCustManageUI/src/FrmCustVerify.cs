@@ -126,7 +126,6 @@ namespace DrasaRia.CustManageUI
             // BeginInvoke so the flag is set on the form's thread.
             if (this.InvokeRequired)
             {
-                this.isKbdInput = true;
                 base.BeginInvoke(new ShowInfoDelegate(ShowInfo), barCode);
             }
             else
