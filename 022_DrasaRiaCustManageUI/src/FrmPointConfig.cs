@@ -204,8 +204,8 @@ namespace DrasaRia.CustManageUI
             CustPoint.CustPointFinishing = this.ckbCustPointFinishing.Checked ? "1" : "0";
             CustPoint.CustPointPayNotPoint = this.cbPayNotPoint.Checked ? "1" : "0";
             // Category rules are validated and saved only for stores that have a system code.
-            // These are the same stores for which the load step shows the category controls.
-            if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode))
+            // A missing store record is treated as having no system code.
+            if (SysConfig.GetInstance().G_StoreInfo != null && !string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode))
             {
                 string error = "";
                 if (!GetLenght(out error))
@@ -231,7 +231,7 @@ namespace DrasaRia.CustManageUI
                 //更新配置
                 SysConfig.GetInstance().G_CustPointConfig = CustPointBLL.GetInstance().GetCustPoint();
                 DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("会员设置 启用积分:{0},积分规则:{1}-{2},积分商品:{3}.启用积分抵现{4}:{5}分抵现{6}元,{7},{8}", CustPoint.OpenCustPoint, des, CustPoint.ConsumeAmt, CustPoint.ByPointScope == 0 ? "全部商品" : "允许积分商品", CustPoint.CustOpenPointCash, CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, CustPoint.bCustAllowWholesPoint ? "批发允许积分" : "批发不允许积分", CustPoint.bCustPointFinishing ? "积分取整" : "允许积分不取整"));
-                if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode))
+                if (SysConfig.GetInstance().G_StoreInfo != null && !string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode))
                 {
                     string mes = "";
                     UploadStoreParam(out mes);
