@@ -491,6 +491,8 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
             }
             else
             {
+                Bind(preCardList);
+                Statistics();
                 if (result != null && result.Data != null)
                 {
                     DrasaRiaMessageBox.ShowMsg("该预付卡不存在或已激活或不支持线下购买", "提示");
