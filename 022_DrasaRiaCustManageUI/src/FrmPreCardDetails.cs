@@ -120,7 +120,7 @@ namespace DrasaRia.CustManageUI
             }
             else
             {
-                DrasaRiaMessageBox.ShowMsg(result.ErrorMessage, "提示");
+                DrasaRiaMessageBox.ShowMsg(result != null ? result.ErrorMessage : "查询预付卡明细信息失败", "提示");
                 return;
             }
             this.Bind(CardList);
