@@ -112,7 +112,7 @@ namespace DrasaRia.CustManageUI
             // settings strictly between 0 and 100. For example, 200 at 30 % gives 60.00. Any other
             // setting pays the full 200.
             this.lbldueAmt.Text = (payValue * payCardRatio).ToString("F2");
-            orderAmt = DataParse.GetDecimal(orderAmt).ToString("F2");
+            this.orderAmt = Math.Round(DataParse.GetDecimal(orderAmt), 2, MidpointRounding.AwayFromZero);
             if (this.salesCommonMaster != null)
             {
                 // The timestamp names the pending order saved below. Cancel and a successful
@@ -288,7 +288,7 @@ namespace DrasaRia.CustManageUI
                             }
                             else if (cateSellAmt > 0 && (dueAmt - (paidAmt + cateSellAmt)) <= 0 && (dueAmt - paidAmt) > 0)
                             {
-                                if (cateSellAmt > cardBalanceAmt && (cateSellAmt - paidAmt > cardBalanceAmt))
+                                if (cateSellAmt > cardBalanceAmt && (dueAmt - paidAmt > cardBalanceAmt))
                                 {
                                     newPreCardData.check = true;
                                     newPreCardData.consumptionAmt = cardBalanceAmt.ToString();
@@ -453,7 +453,7 @@ namespace DrasaRia.CustManageUI
                 }
                 else if (cateSellAmt > 0 && (dueAmt - (paidAmt + cateSellAmt)) <= 0 && (dueAmt - paidAmt) > 0)
                 {
-                    if (cateSellAmt > cardBalanceAmt && (cateSellAmt - paidAmt > cardBalanceAmt))
+                    if (cateSellAmt > cardBalanceAmt && (dueAmt - paidAmt > cardBalanceAmt))
                     {
                         p.check = true;
                         p.consumptionAmt = cardBalanceAmt.ToString();

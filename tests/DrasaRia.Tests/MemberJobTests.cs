@@ -285,6 +285,25 @@ namespace DrasaRia.Tests
             Assert.Equal(new[] { "多糖" }, group.allAttr.Where(a => !string.IsNullOrEmpty(a.isCheck)).Select(a => a.value));
         }
 
+        // 收款 → 预付卡 (FrmPreCardPay): with 80 of the 100 due paid, ticking a 饮料 card of balance 10 for a 50 饮料 line charges its 10, not the 20 left.
+        [Fact]
+        public void PrepaidCategoryCardPaysNoMoreThanItsBalance()
+        {
+            SysConfig.GetInstance().ColorStr = "86,152,87"; // the skin colour FrmMain sets
+            var sale = new SalesCommonMaster { objSalesH = new SalesHMaster(), lstSalesDetail = new List<SalesDetailMaster> { new SalesDetailMaster { CategoryName = "饮料", SellingAmt = 50m } } };
+            var card = new PerCardData { prepaidNo = "PC1", balanceAmt = "10", posPrecardcateList = new List<posPrecardcateList> { new posPrecardcateList { cateName = "饮料" } } };
+            using (var form = new FrmPreCardPay(new PaymentMaster { PayCode = SysConfig.YFKPayCode }, 100m, "T1", sale, new CustMaster(), "100"))
+            {
+                try
+                {
+                    form.Controls.Find("lblpaidAmt", true)[0].Text = "80";
+                    form.SetCurrentRowChecked(card);
+                }
+                finally { ReplaceOrder.ReplaceDeletePutOrder(form.orderFileName); }
+            }
+            Assert.Equal(10m, DataParse.GetDecimal(card.consumptionAmt));
+        }
+
         // 次卡消费's 消费所有次数 (FrmCustTimes) on a special card (SDT) with 4 visits left and 2 a use: 2 uses, which deduct its 4.
         [Fact]
         public void TimesCardConsumeAllTakesNoMoreThanTheVisitsLeft()
