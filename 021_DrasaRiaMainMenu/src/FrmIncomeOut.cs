@@ -956,13 +956,18 @@ namespace DrasaRia.MainMenu
                     }
                     // The payment dialog can return an amount and a payment type that differ from
                     // what was typed and selected. Both replace the local values, so the entries
-                    // below use what was actually paid.
+                    // below use what was actually paid; a payment type not in lstPayment keeps
+                    // the selected one.
                     resultPayAmt = frm.ReturnPayValue;
                     tranId = frm.ReturnTransId;
                     string strPayTypeCode = frm.ReturnPayTypeCode;
                     if (!string.IsNullOrEmpty(strPayTypeCode))
                     {
-                        CurrentPayment = lstPayment.FirstOrDefault(p => string.Compare(p.PayCode, strPayTypeCode, true) == 0);
+                        PaymentMaster matchedPayment = lstPayment.FirstOrDefault(p => string.Compare(p.PayCode, strPayTypeCode, true) == 0);
+                        if (matchedPayment != null)
+                        {
+                            CurrentPayment = matchedPayment;
+                        }
                     }
                 }
             }

@@ -729,10 +729,15 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
 
                     string payTypeCode = frm.ReturnPayTypeCode;
                     // When the payment screen reports a specific pay type, the current payment is
-                    // switched to the enabled method with that code, compared ignoring case.
+                    // switched to the enabled method with that code, compared ignoring case. If no
+                    // enabled method has that code, the current payment is kept.
                     if (!string.IsNullOrEmpty(payTypeCode))
                     {
-                        this.CurrentPayment = this.lstPayment.FirstOrDefault(p => string.Compare(p.PayCode, payTypeCode, true) == 0);
+                        PaymentMaster matchedPayment = this.lstPayment.FirstOrDefault(p => string.Compare(p.PayCode, payTypeCode, true) == 0);
+                        if (matchedPayment != null)
+                        {
+                            this.CurrentPayment = matchedPayment;
+                        }
                     }
                 }
             }

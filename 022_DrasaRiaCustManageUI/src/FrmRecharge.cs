@@ -767,7 +767,7 @@ namespace DrasaRia.CustManageUI
                 if (!isContinue)
                 {
                     string retmessges = payRemark + "失败,原因:该会员已经达到参加此充值活动的最大次数";
-                    if (!string.IsNullOrEmpty(returnData.Data.msg ?? ""))
+                    if (returnData.Data != null && !string.IsNullOrEmpty(returnData.Data.msg ?? ""))
                     {
                         string msg = returnData.Data.msg;
                         if (!msg.Contains("成功"))
@@ -950,11 +950,15 @@ namespace DrasaRia.CustManageUI
                             // The payment dialog may report the code of the channel actually used,
                             // for example when the customer scans a different wallet.
                             // CurrentPayment is switched so the ledger, receipt and voice prompt
-                            // name that method. FirstOrDefault returns null if the code is not in
-                            // lstPayment.
+                            // name that method. If the code is not in lstPayment, CurrentPayment
+                            // is kept as it was.
                             if (!String.IsNullOrEmpty(strPayTypeCode))
                             {
-                                CurrentPayment = lstPayment.FirstOrDefault(p => string.Compare(p.PayCode, strPayTypeCode, true) == 0);
+                                PaymentMaster matchedPayment = lstPayment.FirstOrDefault(p => string.Compare(p.PayCode, strPayTypeCode, true) == 0);
+                                if (matchedPayment != null)
+                                {
+                                    CurrentPayment = matchedPayment;
+                                }
                             }
                             Thread.Sleep(10);
                         }
