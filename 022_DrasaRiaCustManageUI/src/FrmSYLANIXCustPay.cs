@@ -331,6 +331,7 @@ namespace DrasaRia.CustManageUI
             if (!bInitia)
             {
                 this.SYLANIXCust = null;
+                this.lblpaidAmt.Text = "0";
             }
         }
 
