@@ -439,7 +439,7 @@ namespace DrasaRia.CustManageUI
 			SalesDetailList = new List<SalesDetailMaster>();
 			// The sale is found by its sales number read from the grid cell, not by position. If
 			// numbers repeat, the first match wins.
-			currentSales = ((salesMasterYun != null && salesMasterYun.records.Count > 0) ? salesMasterYun.records.Where((sales p) => p.salesNo == strId).ToList()[0] : null);
+			currentSales = ((salesMasterYun != null && salesMasterYun.records.Count > 0) ? salesMasterYun.records.FirstOrDefault((sales p) => p.salesNo == strId) : null);
 			objSalesHMasterYun = currentSales;
 			if (currentSales != null)
 			{
@@ -624,6 +624,7 @@ namespace DrasaRia.CustManageUI
 				// sent.
 				List<SalesDetailMaster> detailList = (List<SalesDetailMaster>)dgvDetail.DataSource;
 				decimal totalQty = 0m;
+				bool hasNegative = false;
 				foreach (SalesDetailMaster item in detailList)
 				{
 					// Lines with no entered quantity are skipped and do not count toward the
@@ -632,6 +633,7 @@ namespace DrasaRia.CustManageUI
 					{
 						continue;
 					}
+					decimal lineStart = totalQty;
 					if (item.MaiLingQty.Contains("."))
 					{
 						string[] parts = item.MaiLingQty.Split('.');
@@ -650,10 +652,11 @@ namespace DrasaRia.CustManageUI
 					{
 						totalQty += DataParse.GetDecimal(item.MaiLingQty, 3);
 					}
+					hasNegative |= totalQty < lineStart;
 				}
 				// The total must be above zero. A total of exactly 0, with every quantity empty or
 				// zero, is rejected as well.
-				if (totalQty <= 0m)
+				if (totalQty <= 0m || hasNegative)
 				{
 					DrasaRiaMessageBox.ShowMsg("数量不允许小于0");
 				}
