@@ -134,7 +134,7 @@ namespace DrasaRia.CustManageUI
             {
 
                 DrasaRiaMessageBox.ShowMsg("会员变更卡号失败！", "会员变更卡号");
-                Log.SaveLogByError("会员变更卡号失败！" + resultModel.Data.msg);
+                Log.SaveLogByError("会员变更卡号失败！" + (resultModel.Data != null ? resultModel.Data.msg : ""));
                 return;
             }
             // IsSuccess alone does not mean the change happened; the server must also return code
