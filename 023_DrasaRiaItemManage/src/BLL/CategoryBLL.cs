@@ -193,7 +193,7 @@ namespace DrasaRia.ItemManage.BLL
             }
             if ((shoppeId != null) && !string.IsNullOrEmpty(shoppeId))
             {
-                strWhere = strWhere + " AND CateCode IN (SELECT DISTINCT substr(te.CateCode,1,2)AS cateCode  FROM POS_Item K LEFT JOIN POS_Itemext ext ON K.id=ext.id   LEFT JOIN POS_Category te ON K.CategoryId=te.Id WHERE te.IsDelete=0 AND ext.shoppeId IN (" + ToInParameters(shoppeId, "shoppeId", list) + "))";
+                strWhere = strWhere + " AND substr(b.CateCode, 1, 2) IN (SELECT DISTINCT substr(te.CateCode,1,2)AS cateCode  FROM POS_Item K LEFT JOIN POS_Itemext ext ON K.id=ext.id   LEFT JOIN POS_Category te ON K.CategoryId=te.Id WHERE te.IsDelete=0 AND ext.shoppeId IN (" + ToInParameters(shoppeId, "shoppeId", list) + "))";
             }
             // Closes the IN subquery opened above; each filter appended in between lies inside it.
             strWhere = strWhere + " GROUP BY b.CateCode HAVING catecode is not null )";
