@@ -717,7 +717,7 @@ namespace DrasaRia.ItemManage.BLL
             }
             if (!(cateCode == null || cateCode == "" || string.IsNullOrEmpty(cateCode)))
             {
-                strWhere = " AND catecode like @cateCode ESCAPE '^' ";
+                strWhere += " AND catecode like @cateCode ESCAPE '^' ";
                 parameter.Add(new SQLiteParameter("@cateCode", cateCode + "%"));
             }
             if (ItemParameterThree)
