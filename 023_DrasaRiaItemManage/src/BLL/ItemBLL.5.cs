@@ -248,7 +248,8 @@ namespace DrasaRia.ItemManage.BLL
                 else if (skuItemAccurate == "2")         // 2 完全匹配编码/助记码，（模糊搜索除码外的属性）
                 {
                     strWhere = "  AND (((ItemCode = @keyword OR SelfNum = @keyword) AND Status in('0','3','5') AND MeasureFlag IN ( 'P', 'J' ) ) "
-                               + " OR (( ItemCode LIKE @keyword OR ItemName LIKE @keyword OR PYCode LIKE @keyword OR SelfNum LIKE @keyword OR SpuCode LIKE @keyword ) AND Status in('0','3','5') AND MeasureFlag IN ( 'Z', 'S' ))) ";
+                               + " OR (( ItemCode LIKE @keywordLike OR ItemName LIKE @keywordLike OR PYCode LIKE @keywordLike OR SelfNum LIKE @keywordLike OR SpuCode LIKE @keywordLike ) AND Status in('0','3','5') AND MeasureFlag IN ( 'Z', 'S' ))) ";
+                    parameters = new SQLiteParameter[] { parameters[0], new SQLiteParameter("@keywordLike", "%" + Utils.ReplaceSQLiteCharacters(ItemStr) + "%") };
                 }
                 else  // 3  完全匹配编码/助记码/除码外，取消精确匹配开关
                 {
