@@ -570,7 +570,7 @@ namespace DrasaRia.ItemManage.BLL
                 // BarCode contains the marker "cl:1".
                 strSql.Append(@" SELECT * FROM (SELECT it.*,u.unitName FROM POS_Item it LEFT JOIN POS_Unit u ON it.unitid=u.id WHERE it.IsStock=1 AND it.IsDelete=0 AND ItemType='N'");
                 strSql.Append(@" AND BarCode like '%cl:1%'");
-                string s = @"WHERE Item=@itemCode";
+                string s = @") t WHERE ItemCode=@itemCode";
                 strSql.Append(s);
                 SQLiteParameter[] spitemCode = new SQLiteParameter[]{
 					new SQLiteParameter("@itemCode", itemCode)};
