@@ -26,9 +26,9 @@ namespace DrasaRia.ItemManage.BLL
         /// <returns></returns>
         public ResultModel<List<recordAdvanceOrderDetail>> GetSalesadVanceOrderDetailPage(string storeId, string advanceOrderId, string itemSearch, int page, int limit)
         {
-            // Returns a result whose IsSuccess is never set here and whose Data is null unless the
-            // server answers code "0" with non-empty records, so callers should test Data for null
-            // rather than IsSuccess.
+            // Returns a result whose IsSuccess reflects only the HTTP call and whose Data is null
+            // unless the server answers code "0" with non-empty records, so callers should also
+            // test Data for null.
             ResultModel<string> resultStr = new ResultModel<string>();
             //获取服务地址
             string urlHost = APICommonData.GetInstance().HttpURLYunExchange;
@@ -43,9 +43,8 @@ namespace DrasaRia.ItemManage.BLL
             ResultComData rcData = new ResultComData();
             ResultModel<List<recordAdvanceOrderDetail>> result = new ResultModel<List<recordAdvanceOrderDetail>>();
 
-            // This copies the HTTP outcome into resultmm only; the returned result does not
-            // receive it.
-            resultmm.IsSuccess = resultStr.IsSuccess;
+            // This copies the HTTP outcome into the returned result.
+            result.IsSuccess = resultStr.IsSuccess;
             if (resultStr.IsSuccess)
             {
                 JObject RJson = JObject.Parse(resultStr.Data);
