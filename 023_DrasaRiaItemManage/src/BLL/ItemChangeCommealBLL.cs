@@ -121,11 +121,10 @@ namespace DrasaRia.ItemManage.BLL
                 strWhere += "  AND (itemCode like @itemCode or changeType like @itemCode or lastUpdateByName like @itemCode)";
                 spc.Add(new SQLiteParameter("@itemCode", ItemCode));
             }
-            // The count takes only the date filters, so with a search text TTLCount can be larger
-            // than the rows the search really matches.
+            // The count takes the same date and search filters as the list.
             return new ResultModel<DataSet>
             {
-                TTLCount = SysChangeItemCount(StarDate, EndDate),
+                TTLCount = itemChangeCommealDAL.SysChangeItemCount(strWhere, spc.ToArray()),
                 Data = itemChangeCommealDAL.SysChangeItemList(strWhere, spc.ToArray(), pageSize, pageIndex)
             };
         }
