@@ -199,6 +199,27 @@ namespace DrasaRia.Tests
             Assert.Equal(17m, Stock("IS0005B"));
         }
 
+        // FrmAddItem's 保存 of a combo (组合商品) whose loaded item was flagged multi-package: each part is saved once, as a part.
+        [Fact]
+        public void ComboFlaggedAsMultiPackageSavesEachPartOnce()
+        {
+            var cup = AddItem("IS0005M", 2m);
+            var combo = new ItemMaster
+            {
+                Id = NewId(), ItemCode = "IS0005N", ItemName = "TIS0005N", FullName = "TIS0005N", PYCode = "T", StoreId = Store, CreatedBy = Staff,
+                CreatedTime = SysConfig.CurrentDateTimeString, RetailPrice = 3m, Status = "0", MeasureFlag = "P", ItemType = "G",
+                IsPoint = "N", DeductType = "0", IsMultiPackage = 1, ObjectState = DataState.Added
+            };
+            var part = new ItemCommealMaster { Id = NewId(), StoreId = Store, ItemQty = 2m, ItemCode = cup.ItemCode, ItemId = cup.Id, ObjectState = DataState.Added };
+            Assert.True(ItemCommealBLL.GetInstance().SaveItemCommel(new ItemCommealCommMaster
+            {
+                ItemManage = combo, ItemExtMaster = new ItemExtMaster { Id = combo.Id, StoreId = Store },
+                ItemCommealMaster = new List<ItemCommealMaster> { part }, ItemCopyMaster = new List<ItemCopyMaster>(),
+                ItemimageMaster = new ItemimageMaster(), StockLedgerMaster = new List<StockLedgerMaster>()
+            }).IsSuccess);
+            Assert.Equal(cup.Id, Assert.Single(ItemCommealBLL.GetInstance().ItemCommeal(combo.Id)).ItemId);
+        }
+
         // CommonSales.CompareAllQty, the pay key's check where negative stock is not allowed: a plain
         // item sold beyond its stock is refused.
         [Fact]

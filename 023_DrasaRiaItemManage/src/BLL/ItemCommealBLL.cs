@@ -259,7 +259,7 @@ namespace DrasaRia.ItemManage.BLL
                     {
                         // On insert only components marked Added are written; rows in other states
                         // in the same list are ignored.
-                        if (Detail.ObjectState == DataState.Added)
+                        if (Detail.ObjectState == DataState.Added && item_ItemCommealMaster.ItemManage.ItemType.ToUpper() != "G")
                         {
                             Detail.ItemId = item_ItemCommealMaster.ItemManage.Id;
                             Detail.ItemCode = item_ItemCommealMaster.ItemManage.ItemCode;
@@ -295,7 +295,7 @@ namespace DrasaRia.ItemManage.BLL
                     listCommans.Add(StockLedgerDAL.Add(StockLedger));
                 }
                 // Multi-codes are only stored for type "N" items and only when the list is
-                // present; the Modified branch below iterates the list without a null check.
+                // present; the Modified branch below applies the same null check.
                 if (item_ItemCommealMaster.ItemManage.ItemType.ToUpper() == "N" && item_ItemCommealMaster.ItemMultiCodeMaster != null)
                 {
                     foreach (ItemMultiCodeMaster exchange in item_ItemCommealMaster.ItemMultiCodeMaster)
@@ -407,7 +407,7 @@ namespace DrasaRia.ItemManage.BLL
                         }
                     }
                 }
-                if (item_ItemCommealMaster.ItemManage.ItemType.ToUpper() == "N")
+                if (item_ItemCommealMaster.ItemManage.ItemType.ToUpper() == "N" && item_ItemCommealMaster.ItemMultiCodeMaster != null)
                 {
                     foreach (ItemMultiCodeMaster multiDetail in item_ItemCommealMaster.ItemMultiCodeMaster)
                     {
