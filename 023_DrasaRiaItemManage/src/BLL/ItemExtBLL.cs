@@ -84,11 +84,17 @@ namespace DrasaRia.ItemManage.BLL
             string strWhere = string.Empty;
             SQLiteParameter[] parameters = null;
 
-            strWhere = " and Id in(@Itemid)";
-            parameters = new SQLiteParameter[]{
-				new SQLiteParameter("@Itemid", DbType.String,50)};
-            // The whole strId string is bound as a single parameter value.
-            parameters[0].Value = Utils.ReplaceSQLiteCharacters(strId);
+            string[] ids = strId.Split(',');
+            string[] names = new string[ids.Length];
+            parameters = new SQLiteParameter[ids.Length];
+            // Each comma-separated id in strId is bound as its own parameter value.
+            for (int i = 0; i < ids.Length; i++)
+            {
+                names[i] = "@Itemid" + i;
+                parameters[i] = new SQLiteParameter(names[i], DbType.String, 50);
+                parameters[i].Value = Utils.ReplaceSQLiteCharacters(ids[i].Trim());
+            }
+            strWhere = " and Id in(" + string.Join(",", names) + ")";
             DataSet ds = dal.GetItemExt(strWhere, parameters);
             if (ds != null && ds.Tables.Count > 0)
             {
