@@ -92,9 +92,8 @@ namespace DrasaRia.ItemManage.BLL
                 {
                     lstSQLEntity.Add(promItemDAL.DeleteProm(objPromH.PromCode));
                 }
-                // lstPromItem is not null-checked on this path, unlike the New path, so a null
-                // list throws here.
-                foreach (var item in objPromH.lstPromItem)
+                // A null lstPromItem is treated as an empty list on this path.
+                foreach (var item in objPromH.lstPromItem ?? new List<PromItemMaster>())
                 {
                     if (item.ObjectState == DataState.New)
                     {
