@@ -111,7 +111,7 @@ namespace DrasaRia.ItemManage.BLL
             if (objCommon.noAllowBonusAmt != tDec.Zero && objCommon.allowBonusAmt != tDec.Zero)
             {
                 objCommon.AllowBonus = false;
-                objCommon.bonusRatio = decimal.Round(objCommon.allowBonusAmt / objCommon.objSalesH.SalesAmt, 3);
+                objCommon.bonusRatio = decimal.Round(objCommon.allowBonusAmt / Math.Abs(objCommon.objSalesH.SalesAmt), 3);
             }
             else if (objCommon.allowBonusAmt == tDec.Zero)
             {
