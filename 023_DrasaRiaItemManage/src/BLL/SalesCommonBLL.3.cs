@@ -394,7 +394,11 @@ namespace DrasaRia.ItemManage.BLL
                     cStockLedgerMaster.Qty = detailQty;
                     if (pQty == 0)
                     {
-                        cStockLedgerMaster.pQty = salesQty;
+                        cStockLedgerMaster.pQty = stockLedgerMaster.Qty < decimal.Zero ? -salesQty : salesQty;
+                    }
+                    else
+                    {
+                        cStockLedgerMaster.pQty = null;
                     }
                     if (itemcommeal != null)
                     {
@@ -503,7 +507,11 @@ namespace DrasaRia.ItemManage.BLL
                     cStockLedgerMaster.Qty = detailQty;
                     if (pQty == 0)
                     {
-                        cStockLedgerMaster.pQty = salesQty;
+                        cStockLedgerMaster.pQty = stockLedgerMaster.Qty < decimal.Zero ? -salesQty : salesQty;
+                    }
+                    else
+                    {
+                        cStockLedgerMaster.pQty = null;
                     }
                     if (itemcommeal != null)
                     {
