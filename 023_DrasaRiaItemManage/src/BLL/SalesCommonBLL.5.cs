@@ -900,7 +900,7 @@ namespace DrasaRia.ItemManage.BLL
                 // A full refund mirrors each original payment with its amount negated, keeping the
                 // payment code, channel (Define1) and transaction id, and rebuilds PayInfo from
                 // those rows alone.
-                if (isRefundAll && lstSalesPay != null && lstSalesPay.Count >= 0)
+                if (isRefundAll && lstSalesPay != null && lstSalesPay.Count > 0)
                 {
                     string payInfo = string.Empty;
                     int nLinePay = 1;
