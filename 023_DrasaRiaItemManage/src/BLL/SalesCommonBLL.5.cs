@@ -869,7 +869,7 @@ namespace DrasaRia.ItemManage.BLL
                                     decimal formulaSalesAmt = decimal.Round(Math.Abs(objDetail.SalesAmt) * (proportion / ttlRetailPrice), 4);
                                     if (formula.itemQty != 0M)
                                     {
-                                        ledger2.ItemSalesPrice = decimal.Round(formulaSalesAmt / formula.itemQty, 2);
+                                        ledger2.ItemSalesPrice = Math.Abs(decimal.Round(formulaSalesAmt / (formula.itemQty * objDetail.SalesQty), 2));
                                     }
                                     ledger2.SalesAmt = -formulaSalesAmt;
                                     //配方子商品 成本按售价进行分摊

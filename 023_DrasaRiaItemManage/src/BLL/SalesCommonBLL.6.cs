@@ -945,7 +945,7 @@ namespace DrasaRia.ItemManage.BLL
                                         decimal salesamt = Math.Round(Math.Abs(objDetail.SalesAmt) * (salesp / sale_sum), 4);
                                         if (formulaModel.itemQty != 0)
                                         {
-                                            objStockLedger.ItemSalesPrice = Math.Round(salesamt / formulaModel.itemQty, 2);//取两位小数，是为了解决销售时生成的销售单金额与流水的不一致
+                                            objStockLedger.ItemSalesPrice = Math.Abs(Math.Round(salesamt / (formulaModel.itemQty * objDetail.SalesQty), 2));//取两位小数，是为了解决销售时生成的销售单金额与流水的不一致
                                         }
                                         objStockLedger.SalesAmt = -salesamt;
                                         decimal costamt = Math.Round(Math.Abs(objDetail.CostAmt) * (salesp / sale_sum), 4);

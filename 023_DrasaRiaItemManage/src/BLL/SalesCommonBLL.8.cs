@@ -597,7 +597,7 @@ namespace DrasaRia.ItemManage.BLL
                                     decimal itemSalesAmt = Decimal.Round(Math.Abs(objDetail.SalesAmt) * (itemRetail / itemfRetailSum), 4);
                                     if (itemf.itemQty != 0)
                                     {
-                                        stockledger.ItemSalesPrice = Decimal.Round(itemSalesAmt / itemf.itemQty, 2);
+                                        stockledger.ItemSalesPrice = Math.Abs(Decimal.Round(itemSalesAmt / (itemf.itemQty * objDetail.SalesQty), 2));
                                     }
                                     stockledger.SalesAmt = -itemSalesAmt;
                                     decimal itemCostAmt = Decimal.Round(Math.Abs(objDetail.CostAmt) * (itemRetail / itemfRetailSum), 4);
