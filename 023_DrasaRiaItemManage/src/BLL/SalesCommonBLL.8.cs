@@ -310,13 +310,14 @@ namespace DrasaRia.ItemManage.BLL
                                             else
                                             {
                                                 Log.SaveLogByBusiness("退货单:"+SalesCommonMaster.objSalesH.SalesNo +",在原单中没有找到该批次号:"+ stockNo);
-                                                // Returning null here, instead of the result model,
-                                                // gives the caller no error message. Nothing has
-                                                // been executed yet, so the original ticket stays
-                                                // unchanged. This path is reached only when a
-                                                // comma-separated batch number cannot be found among
-                                                // the original ticket's ledger rows.
-                                                return null;
+                                                // The result model is returned here with an error
+                                                // message. Nothing has been executed yet, so the
+                                                // original ticket stays unchanged. This path is
+                                                // reached only when a comma-separated batch number
+                                                // cannot be found among the original ticket's
+                                                // ledger rows.
+                                                model.ErrorMessage = string.Format("在原单中没有找到该批次号[{0}].", stockNo);
+                                                return model;
                                             }
                                             stockledger.Id = Utils.GuidToStringID();
                                             // The cost uses the absolute quantity because batch
@@ -449,9 +450,8 @@ namespace DrasaRia.ItemManage.BLL
                                                 string stockNo = arrStockno[j];
                                                 if (stockLedgerMasters != null && stockLedgerMasters.Count > 0)
                                                 {
-                                                    // On a miss, this branch still writes a row with the
-                                                    // previous values, unlike the plain-item branch
-                                                    // above, which returns.
+                                                    // On a miss, this branch returns with an error
+                                                    // message, like the plain-item branch above.
                                                     StockLedgerMaster stockm = stockLedgerMasters.Where(p => p.batchStockNo == stockNo) == null || stockLedgerMasters.Where(p => p.batchStockNo == stockNo).ToList().Count == 0 ? null : stockLedgerMasters.Where(p => p.batchStockNo == stockNo).ToList()[0];
                                                     if (stockm != null)
                                                     {
@@ -464,6 +464,8 @@ namespace DrasaRia.ItemManage.BLL
                                                     else
                                                     {
                                                         Log.SaveLogByBusiness("取消单据:"+SalesCommonMaster.objSalesH.SalesNo +",在原单中没有找到该批次号:"+ stockNo);
+                                                        model.ErrorMessage = string.Format("在原单中没有找到该批次号[{0}].", stockNo);
+                                                        return model;
                                                     }
                                                     stockledger.Id = Utils.GuidToStringID();
                                                     stockledger.ttlAmt = ConvertData.GetDecimalValue((Math.Abs(stockledger.Qty)) * stockledger.ItemCostPrice);
