@@ -317,15 +317,15 @@ namespace DrasaRia.ItemManage.BLL
                     //总退货数量
                     decimal ttlSalesQty = decimal.Round(objDetail.SalesQty * unReturnQty, 3);
 
-                    // Unlike the sale path, this share is weighted by the part's SalesAmt rather
-                    // than by its RetailPrice.
+                    // As in the sale path, this share is weighted by the part's RetailPrice times
+                    // its per-combo quantity.
                     decimal ttlSalesAmt = ttlCommealAmt == 0
                         ? 0
-                        : decimal.Round(objDetail.SalesAmt * addition.SalesAmt * unReturnQty / ttlCommealAmt, 2);
+                        : decimal.Round(objDetail.SalesAmt * addition.RetailPrice * addition.SalesQty / ttlCommealAmt, 2);
 
                     decimal ttlShopAmt = ttlCommealAmt == 0
                         ? 0
-                        : decimal.Round(objDetail.ShopAmt * addition.SalesAmt * unReturnQty / ttlCommealAmt, 2);
+                        : decimal.Round(objDetail.ShopAmt * addition.RetailPrice * addition.SalesQty / ttlCommealAmt, 2);
 
                     addition.SingleDiscPrice = addition.SingleDiscPrice;
                     addition.ShopPrice = addition.ShopPrice;
