@@ -219,7 +219,7 @@ namespace DrasaRia.ItemManage.BLL
                 if (!string.IsNullOrEmpty(SalesMaxMealNo))
                 {
                     int SalesMaxMealNoLength = SalesMaxMealNo.Length;
-                    int strMaxMealNoLength = strMaxMealNo.Length;
+                    int strMaxMealNoLength = string.IsNullOrEmpty(strMaxMealNo) ? 4 : strMaxMealNo.Length;
                     // A stored number longer than the maximum is taken to include the prefix,
                     // which is cut off before parsing. With prefix "A" and maximum "999", the
                     // value "A012" becomes "012", so the next number is 13.
