@@ -157,9 +157,8 @@ namespace DrasaRia.ItemManage.BLL
            List<SQLiteParameter> parameters = new List<SQLiteParameter>();
            if (!string.IsNullOrEmpty(strId))
            {
-               // The whole strId string is bound as one parameter inside in().
-               strWhere += " and TransDetailId in(@TransDetailId) ";
-               parameters.Add(new SQLiteParameter("@TransDetailId", strId));
+               // Each comma-separated id in strId is bound as its own parameter inside in().
+               strWhere += " and TransDetailId in(" + AddInParameters(strId, parameters) + ") ";
            }
 
            ResultModel<DataSet> res = new ResultModel<DataSet>();
@@ -193,8 +192,7 @@ namespace DrasaRia.ItemManage.BLL
            List<SQLiteParameter> parameters = new List<SQLiteParameter>();
            if (!string.IsNullOrEmpty(strId) && !string.IsNullOrEmpty(strId))
            {
-               strWhere.Append(" and TransDetailId in(@TransDetailId) ");
-               parameters.Add(new SQLiteParameter("@TransDetailId", strId));
+               strWhere.Append(" and TransDetailId in(" + AddInParameters(strId, parameters) + ") ");
            }
            ResultModel<List<SalesManBonusMaster>> res = new ResultModel<List<SalesManBonusMaster>>();
            res.Data = GetInstance().GetSalesDeductList(strWhere.ToString(), parameters.ToArray());
@@ -209,8 +207,7 @@ namespace DrasaRia.ItemManage.BLL
            List<SQLiteParameter> parameters = new List<SQLiteParameter>();
            if (!string.IsNullOrEmpty(strId) && !string.IsNullOrEmpty(strId))
            {
-               strWhere.Append(" and TransDetailId in(@TransDetailId) ");
-               parameters.Add(new SQLiteParameter("@TransDetailId", strId));
+               strWhere.Append(" and TransDetailId in(" + AddInParameters(strId, parameters) + ") ");
            }
            ResultModel<SalesManBonusMaster> res = new ResultModel<SalesManBonusMaster>();
            res.Data = GetInstance().GetSalesDeduct(strWhere.ToString(), parameters.ToArray());
@@ -271,6 +268,18 @@ namespace DrasaRia.ItemManage.BLL
                list = dal.DataTable(dt);
            }
            return list;
+       }
+
+       private static string AddInParameters(string ids, List<SQLiteParameter> parameters)
+       {
+           string[] values = ids.Split(',');
+           string[] names = new string[values.Length];
+           for (int i = 0; i < values.Length; i++)
+           {
+               names[i] = "@TransDetailId" + i;
+               parameters.Add(new SQLiteParameter(names[i], values[i].Trim()));
+           }
+           return string.Join(",", names);
        }
     }
 }
