@@ -69,7 +69,7 @@ namespace DrasaRia.ItemManage.BLL
                     if (item.ObjectState == DataState.Add)
                     {
                         list.Add(this.ItemDAL.Add(item));
-                    }else if (item.ObjectState == DataState.None)
+                    }else if (item.ObjectState == DataState.None || item.ObjectState == DataState.Update)
                     {
                         list.Add(this.ItemDAL.Update(item));
                     }
