@@ -44,8 +44,7 @@ namespace DrasaRia.ItemManage.BLL
             PromType = Utils.ReplaceSQLiteCharacters(PromType);
             string strWhere = string.Empty;
             List<SQLiteParameter> listPars = new List<SQLiteParameter>();
-            // Searches item code, item name and SelfNum. SysPromCount does not search SelfNum, so
-            // the count can differ from the rows returned.
+            // Searches item code, item name and SelfNum, as SysPromCount does.
             if (!string.IsNullOrEmpty(Serch)) //按照条码/编码 或名称
             {
                 strWhere = @"  AND (ItemCode like @Serch ESCAPE '^'  or ItemName like @Serch ESCAPE '^' or SelfNum like @Serch ESCAPE '^')";
@@ -101,7 +100,7 @@ namespace DrasaRia.ItemManage.BLL
             List<SQLiteParameter> listPars = new List<SQLiteParameter>();
             if (!string.IsNullOrEmpty(Serch)) //按照条码/编码 或名称
             {
-                strWhere = @"  AND (ItemCode like @Serch ESCAPE '^'  or ItemName like @Serch ESCAPE '^')";
+                strWhere = @"  AND (ItemCode like @Serch ESCAPE '^'  or ItemName like @Serch ESCAPE '^' or SelfNum like @Serch ESCAPE '^')";
                 listPars.Add(new SQLiteParameter("@Serch", "%" + Serch + "%"));
             }
             if (!string.IsNullOrEmpty(Pserch)) //按照条码/编码 或名称
@@ -111,14 +110,9 @@ namespace DrasaRia.ItemManage.BLL
             }
             if (!string.IsNullOrEmpty(Sdate)) //时间周期
             {
-                // The range rule here differs from SysProm. Only the start date must fall between
-                // Sdate and Edate, and each bound applies alone.
-                strWhere += @"  AND Date(PromStartDate)>=@Sdate";
+                // The range rule here matches SysProm: an overlap test against [Sdate, Edate].
+                strWhere += @"  AND ((Date(PromStartDate)<=@sdate AND Date(PromEndDate)>=@sdate) OR (Date(PromStartDate)<=@edate AND Date(PromEndDate)>=@edate) OR (Date(PromStartDate)>=@sdate AND Date(PromEndDate)<=@edate))";
                 listPars.Add(new SQLiteParameter("@Sdate", Sdate));
-            }
-            if (!string.IsNullOrEmpty(Edate)) //时间周期
-            {
-                strWhere += @"  AND Date(PromStartDate)<=@Edate";
                 listPars.Add(new SQLiteParameter("@Edate", Edate));
             }
             if (!string.IsNullOrEmpty(PromType)) //类型

@@ -99,7 +99,7 @@ namespace DrasaRia.ItemManage.DAL
             // SysProm are counted differently. The total therefore need not equal the number of
             // rows SysProm lists.
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("SELECT count(1) FROM (SELECT H.IsDelete,IT.ItemName,PI.ItemCode,H.PromCode,H.PromName,c.GradeName,CASE WHEN H.PromType='S' THEN '特价' WHEN H.PromType='D' THEN '全场折扣' WHEN H.PromType='F' THEN '满减'  WHEN H.PromType='C' THEN '第二件特价' ELSE '组合价' END PromType ,H.PromStartDate,H.PromEndDate");
+            strSql.Append("SELECT count(1) FROM (SELECT H.IsDelete,IT.SelfNum,IT.ItemName,PI.ItemCode,H.PromCode,H.PromName,c.GradeName,CASE WHEN H.PromType='S' THEN '特价' WHEN H.PromType='D' THEN '全场折扣' WHEN H.PromType='F' THEN '满减'  WHEN H.PromType='C' THEN '第二件特价' ELSE '组合价' END PromType ,H.PromStartDate,H.PromEndDate");
             strSql.Append(" FROM POS_PromH H LEFT JOIN POS_PromItem PI ON H.Id = PI.PromId");
             strSql.Append(" LEFT JOIN POS_Item IT ON IT.Id=PI.ItemId");
             // Here IsDelete is the header flag, and strWhere can only use the columns selected
