@@ -798,18 +798,28 @@ namespace DrasaRia.ItemManage.BLL
             rm = InvokingAPI.HttpPost(string.Format("{0}/waimai/posStoreMealno/add", httpYunWaiMai),
                 APICommonData.GetInstance().ReqestAuthorization, strJson, false);
             resultAPI.IsSuccess = rm.IsSuccess;
-            // There is no try here, so a body that is not JSON makes JObject.Parse throw out of
-            // this method to the caller.
+            // A body that is not JSON, or has no code, is reported as code "1" with the
+            // exception message as msg.
             if (!string.IsNullOrEmpty(rm.Data))
             {
-                JObject jsonObj = JObject.Parse(rm.Data);
-                if (jsonObj != null)
+                try
+                {
+                    JObject jsonObj = JObject.Parse(rm.Data);
+                    if (jsonObj != null)
+                    {
+                        ResultParamData checkResult = new ResultParamData();
+                        resultAPI.Data = checkResult;
+                        resultAPI.Data.code = jsonObj["code"].ToString();
+                        resultAPI.Data.data = jsonObj["data"] + "";
+                        resultAPI.Data.msg = jsonObj["msg"] + "";
+                    }
+                }
+                catch (Exception ex)
                 {
                     ResultParamData checkResult = new ResultParamData();
                     resultAPI.Data = checkResult;
-                    resultAPI.Data.code = jsonObj["code"].ToString();
-                    resultAPI.Data.data = jsonObj["data"] + "";
-                    resultAPI.Data.msg = jsonObj["msg"] + "";
+                    resultAPI.Data.code = "1";
+                    resultAPI.Data.msg = ex.Message;
                 }
             }
             else
