@@ -133,7 +133,7 @@ namespace DrasaRia.ItemManage.DAL
             strSql.Append(" LineNo = @LineNo , ");
             strSql.Append(" Remark = @Remark , ");
             strSql.Append(" UnitName = @UnitName  ");
-            strSql.Append(" where Id=@Id and StoreId=@StoreId and AdjPId=@AdjPId and AdjPNo=@AdjPNo and ItemId=@ItemId and ItemCode=@ItemCode and ItemName=@ItemName and LineNo=@LineNo and Remark=@Remark and UnitName=@UnitName and OrgPrice1=@OrgPrice1 and NewPrice1=@NewPrice1 and OrgPrice2=@OrgPrice2 and NewPrice2=@NewPrice2 and OrgPrice3=@OrgPrice3 and NewPrice3=@NewPrice3 and OrgPrice4=@OrgPrice4 and NewPrice4=@NewPrice4 and OrgPrice5=@OrgPrice5 and NewPrice5=@NewPrice5 and IsDelete=@IsDelete and IsUpload=@IsUpload and CreatedTime=@CreatedTime and CreatedBy=@CreatedBy and LastUpdateTime=@LastUpdateTime and LastUpdateBy=@LastUpdateBy and ShardingDB=@ShardingDB and SysUpdateTime=@SysUpdateTime  ");
+            strSql.Append(" where Id=@Id  ");
 
             // The positions here differ from Add, because ShardingDB and SysUpdateTime sit at 19
             // and 20, so the assignments below use their own indices.
@@ -189,7 +189,7 @@ namespace DrasaRia.ItemManage.DAL
             parameters[16].Value = model.CreatedBy;
             parameters[17].Value = model.LastUpdateTime;
             parameters[18].Value = model.LastUpdateBy;
-            // ShardingDB and SysUpdateTime are written and matched only by Update; Add does not
+            // ShardingDB and SysUpdateTime are written only by Update; Add does not
             // set them.
             parameters[19].Value = model.ShardingDB;
             parameters[20].Value = model.SysUpdateTime;
