@@ -261,8 +261,10 @@ namespace DrasaRia.ItemManage.DAL
                     {
                         model.LastUpdateBy = dr["LastUpdateBy"].ToString();
                     }
-                    // StoreCode is written by Add and Update but is not read back here, so models
-                    // built from a DataTable leave StoreCode unset.
+                    if (dt.Columns.Contains("StoreCode") && dr["StoreCode"] != DBNull.Value)
+                    {
+                        model.StoreCode = dr["StoreCode"].ToString();
+                    }
                     if (dr["POSId"] != DBNull.Value)
                     {
                         model.POSId = dr["POSId"].ToString();
