@@ -452,13 +452,13 @@ namespace DrasaRia.ItemManage.DAL
                 // Sortding of 0 sorts ascending, and any other value sorts descending.
                 if (Sortding == 0)
                 {
-                    // There is no leading space before "order by", so this relies on strWhere or
-                    // the base query ending with whitespace. The base query does end with spaces.
-                    strSql.AppendFormat("order by {0} asc  limit {1} offset {2} ", SortColumn, pageSize, (pageIndex - 1) * pageSize);
+                    // A leading space keeps "order by" apart from the end of strWhere or
+                    // the base query. The base query does end with spaces.
+                    strSql.AppendFormat(" order by {0} asc  limit {1} offset {2} ", SortColumn, pageSize, (pageIndex - 1) * pageSize);
                 }
                 else
                 {
-                    strSql.AppendFormat("order by {0} desc limit {1} offset {2} ", SortColumn, pageSize, (pageIndex - 1) * pageSize);
+                    strSql.AppendFormat(" order by {0} desc limit {1} offset {2} ", SortColumn, pageSize, (pageIndex - 1) * pageSize);
                 }
             }
             else
