@@ -160,10 +160,9 @@ namespace DrasaRia.ItemManage.DAL
             parameters[35].Value = model.CreatedBy;
             parameters[36].Value = model.LastUpdateTime;
             parameters[37].Value = model.LastUpdateBy;
-            // PYCode must not be null, because Replace is called on it directly, so a null PYCode
-            // fails here with an exception even though the FirstWord step above accepts it. Double
+            // A null PYCode is stored as null, matching the FirstWord step above. Double
             // quotes are stripped, the same way as for ItemName.
-            parameters[38].Value = model.PYCode.Replace("\"", string.Empty);
+            parameters[38].Value = model.PYCode == null ? null : model.PYCode.Replace("\"", string.Empty);
             parameters[39].Value = model.Specification;
             parameters[40].Value = model.UnitId;
             parameters[41].Value = model.PlaceOrigin;
