@@ -310,7 +310,7 @@ namespace DrasaRia.ItemManage.DAL
                     new SQLiteParameter("@userDefined3", DbType.String,50) , 
                     new SQLiteParameter("@userDefined4", DbType.String,50) , 
                     new SQLiteParameter("@userDefined5", DbType.String,50) , 
-                    new SQLiteParameter("@grossWeight", DbType.Int32,8) , 
+                    new SQLiteParameter("@grossWeight", DbType.Decimal,8) , 
                     new SQLiteParameter("@IsUpload", DbType.Int32,8)              };
             parameter[0].Value = model.Id;
             parameter[1].Value = model.StoreId;
