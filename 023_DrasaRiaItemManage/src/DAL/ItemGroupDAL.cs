@@ -23,11 +23,12 @@ namespace DrasaRia.ItemManage.DAL
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" SELECT *");
             strSql.Append(" FROM pos_itemgroup ");
-            strSql.Append(" WHERE IsDelete=0 order by sortNo,CreatedTime ");
+            strSql.Append(" WHERE IsDelete=0 ");
             if (!string.IsNullOrEmpty(strWhere))
             {
                 strSql.Append(strWhere);
             }
+            strSql.Append(" order by sortNo,CreatedTime ");
             return this.DataTableToList(SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSql.ToString(), parameter).Tables[0]);
             
         }
