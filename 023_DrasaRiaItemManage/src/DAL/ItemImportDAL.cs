@@ -51,9 +51,7 @@ namespace DrasaRia.ItemManage.DAL
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         // The counter is incremented before the insert runs. On failure the method
-                        // still returns this count, which includes the failing row even though the
-                        // rollback discards all rows. Callers cannot treat a nonzero result as
-                        // success.
+                        // returns 0, since the rollback discards all rows.
                         result++;
                         // Parameters are recreated for each row and cleared after execution, so
                         // the name lookups below always find exactly one match.
@@ -186,7 +184,7 @@ namespace DrasaRia.ItemManage.DAL
                 {
                     SqlTran.Rollback();
                     Log.SaveLogByBusiness("导入商品临时表失败:" + e.Message);
-                    return result;
+                    return 0;
                 }
             }
         }
@@ -253,11 +251,11 @@ namespace DrasaRia.ItemManage.DAL
                         SqlTran.Rollback();
                         conn.Close();
                         Log.SaveLogByBusiness("更新商品表拼音码失败:" + e.Message);
-                        return result;
+                        return 0;
                     }
                 }
             }
-            catch (Exception e) { Log.SaveLogByBusiness("更新商品表拼音码失败" + e.Message); }
+            catch (Exception e) { result = 0; Log.SaveLogByBusiness("更新商品表拼音码失败" + e.Message); }
 
             return result;
         }
