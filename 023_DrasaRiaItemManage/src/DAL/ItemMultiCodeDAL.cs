@@ -214,11 +214,23 @@ namespace DrasaRia.ItemManage.DAL
                     {
                         model.CreatedBy = dr["CreatedBy"].ToString();
                     }
-                    // OtherCode is read only when the column exists. Id, StoreId and the other
-                    // columns are read without that check and throw if absent.
+                    // OtherCode is read only when the column exists. Id, StoreId and the columns
+                    // above are read without that check and throw if absent.
                     if (dt.Columns.Contains("OtherCode") && dr["OtherCode"] !=DBNull.Value)
                     {
                         model.OtherCode = dr["OtherCode"].ToString();
+                    }
+                    if (dt.Columns.Contains("Define1") && dr["Define1"] != DBNull.Value)
+                    {
+                        model.Define1 = dr["Define1"].ToString();
+                    }
+                    if (dt.Columns.Contains("Define2") && dr["Define2"] != DBNull.Value)
+                    {
+                        model.Define2 = dr["Define2"].ToString();
+                    }
+                    if (dt.Columns.Contains("DeleteTime") && dr["DeleteTime"] != DBNull.Value)
+                    {
+                        model.Deletetime = dr["DeleteTime"].ToString();
                     }
                     modelList.Add(model);
                 }
