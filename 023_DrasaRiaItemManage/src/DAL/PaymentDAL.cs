@@ -424,7 +424,7 @@ namespace DrasaRia.ItemManage.DAL
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" SELECT * ");
             strSql.Append(" FROM POS_Payment ");
-            strSql.Append(" WHERE IsDelete=0");
+            strSql.Append(" WHERE IsDelete=0 ");
             if (!string.IsNullOrEmpty(strWhere))
             {
                 strSql.Append(strWhere);
