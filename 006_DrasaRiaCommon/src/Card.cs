@@ -1136,8 +1136,8 @@ namespace DrasaRia.Common
                     ICInfo.hex_a(databuffer, ptrchar, 16);   //把用户读到的卡中信息由发送机能区天钧术机读形式变为便于用户认识的形式
                     string _Key = System.Text.Encoding.ASCII.GetString(ptrchar);
                     string _ConnStr = baseICPass;
-                    // A missing password with checking on only shows a message and exits; the
-                    // check below still runs with an empty password.
+                    // A missing password with checking on shows a message, closes the reader
+                    // and stops; the card is not read with an empty password.
                     if (string.IsNullOrEmpty(_ConnStr) && isIcPass == "1")
                     {
                         DrasaRiaMessageBox.ShowMsg("未设置卡密码！");
@@ -1146,6 +1146,7 @@ namespace DrasaRia.Common
                         {
                             icdev = 0;
                         }
+                        return;
                     }
                     // With checking on, the data must contain both the password and an 'F'; with
                     // checking off, the 'F' alone accepts the card.

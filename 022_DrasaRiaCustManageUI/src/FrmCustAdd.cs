@@ -806,6 +806,7 @@ namespace DrasaRia.CustManageUI
                         {
                             icdev = 0;
                         }
+                        return;
                     }
                     // A block is accepted if it contains the "F" terminator. When IsIcPass is "1",
                     // it must also contain the configured card password anywhere in the text. The
@@ -932,6 +933,7 @@ namespace DrasaRia.CustManageUI
                         {
                             icdev = 0;
                         }
+                        return;
                     }
                     // If the block already holds a terminated number, the card was written before.
                     // The user is asked before it is overwritten.
