@@ -479,7 +479,7 @@ namespace DrasaRia.CustManageUI
                     msg = string.Format("会员储值卡积分余额转移成功,目标会员:{0}\r\n转移前余额：{1},剩余余额：{2},转移前积分：{3},剩余积分：{4}", Customer.custName,
                         Customer.ttlUseRecharge,cct,Customer.ttlPoints,jfbls);
                     Log.SaveLogByBusiness(msg);
-                    Customer.ttlRecharge = cct;
+                    Customer.ttlUseRecharge = cct;
                     Customer.ttlPoints = jfbls;
                     DrasaRiaMessageBox.ShowMsg("转移成功！");
                     // Setting DialogResult closes the window when it is shown modally.
