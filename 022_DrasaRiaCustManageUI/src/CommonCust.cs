@@ -341,7 +341,7 @@ namespace DrasaRia.CustManageUI
                 return false;
             }
             // 会员被禁用
-            if (SelectCustomer.status.Equals("N"))
+            if ("N".Equals(SelectCustomer.status))
             {
                 DrasaRiaMessageBox.ShowMsg("会员被禁用！");
                 return false;

@@ -450,8 +450,8 @@ namespace DrasaRia.CustManageUI
                     return;
                 }
 
-                // status is dereferenced directly, so a member with a null status throws here.
-                if (SelectCustomer.status.Equals("N"))
+                // A null status is treated as not disabled.
+                if ("N".Equals(SelectCustomer.status))
                 {
                     DrasaRiaMessageBox.ShowMsg("会员被禁用！");
                     txtSearchCustCode.Focus();
@@ -554,7 +554,7 @@ namespace DrasaRia.CustManageUI
                 return;
             }
 
-            if (SelectCustomer.status.Equals("N"))
+            if ("N".Equals(SelectCustomer.status))
             {
                 DrasaRiaMessageBox.ShowMsg("会员被禁用！");
                 txtSearchCustCode.Focus();
@@ -848,6 +848,15 @@ namespace DrasaRia.CustManageUI
                 catch (Exception ex)
                 {
                     Log.SaveLogByError(ex.Message);
+                }
+                finally
+                {
+                    // A handle still open after the read (no card, failed auth) is released too.
+                    if (icdev > 0)
+                    {
+                        st = ICInfo.rf_exit(icdev);
+                        if (st == 0) icdev = 0;
+                    }
                 }
                 #endregion
             }
@@ -1285,7 +1294,7 @@ namespace DrasaRia.CustManageUI
                     return;
                 }
 
-                if (SelectCustomer.status.Equals("N"))
+                if ("N".Equals(SelectCustomer.status))
                 {
                     DrasaRiaMessageBox.ShowMsg("会员被禁用！");
                     txtSearchCustCode.Focus();
