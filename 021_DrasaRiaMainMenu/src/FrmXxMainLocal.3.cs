@@ -779,7 +779,6 @@ namespace DrasaRia.MainMenu
             // IsQuit collects the exit decision from the branches below, and the form is closed
             // once at the end.
             bool IsQuit = false;
-            var isLeave = false;
             if (SysConfig.GetInstance().NeedHandover)
             {
                 //根据登录员工进行自由交班或强制交班 
@@ -789,8 +788,7 @@ namespace DrasaRia.MainMenu
                     {
                         fHandOver.StartPosition = FormStartPosition.CenterParent;
                         fHandOver.ShowDialog();
-                        isLeave = fHandOver.DialogResult == System.Windows.Forms.DialogResult.Yes;
-                        if (fHandOver.DialogResult == System.Windows.Forms.DialogResult.Yes) this.Close();
+                        if (fHandOver.DialogResult == System.Windows.Forms.DialogResult.Yes) { IsQuit = true; this.Close(); }
                     }
                 }
                 else
@@ -816,13 +814,12 @@ namespace DrasaRia.MainMenu
                                 fHandOver.Hide();
                                 fHandOver.Close();
 
-                                isLeave = true;
+                                IsQuit = true;
                                 this.Close();
                             }
                             else if (frmKey.DialogResult == System.Windows.Forms.DialogResult.OK)
                             {
                                 IsQuit = true;
-                                isLeave = true;
                                 this.Close();
                                 if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
                                 {
@@ -856,12 +853,8 @@ namespace DrasaRia.MainMenu
             }
             if (IsQuit)
             {
-                isLeave = true;
                 this.Close();
-            }
-            // The scale port is closed only when the screen is left.
-            if (isLeave)
-            {
+                // The scale port is closed only when the screen is left.
                 CommonSales.CloseElecPort();
             }
         }

@@ -963,16 +963,7 @@ namespace DrasaRia.MainMenu
 			List<CategoryMaster> list = CatSecondList.FindAll((CategoryMaster p) => p.LineNo >= (nPageIndex - 1) * nCatSecondPageSize + 1 && p.LineNo <= nPageIndex * nCatSecondPageSize);
 			if (TableSecondMenu != null)
 			{
-				List<Control> oldBtns = TableSecondMenu.Controls.Cast<Control>().ToList();
-				TableSecondMenu.Controls.Clear();
-				foreach (Control oldBtn in oldBtns)
-				{
-					if (oldBtn.Tag != null)
-					{
-						oldBtn.Font.Dispose();
-					}
-					oldBtn.Dispose();
-				}
+				DisposeMenuButtons(TableSecondMenu);
 			}
 			if (list != null && list.Count > 0)
 			{
