@@ -195,10 +195,10 @@ namespace DrasaRia.ItemManage.DAL {
             builder.Append(" LastUpdateBy = @LastUpdateBy ,");
             builder.Append(" CustGradeId = @CustGradeId , ");
             builder.Append(" CustGradeCode = @CustGradeCode  ");
-            // The row is matched on PromId, but the value is bound under the name @Id;
-            // parameterArray[4] carries model.PromId, so every grade row of that promotion gets
-            // the same grade id and code.
-            builder.Append(" where PromId=@Id  ");
+            // The row is matched on its own Id, bound under the name @Id;
+            // parameterArray[4] carries model.Id, so only that grade row gets
+            // the new grade id and code.
+            builder.Append(" where Id=@Id  ");
             // Parameter order must match the index assignments below. Sizes here are 30 for the
             // grade fields, while Add declares 50 for the same columns.
             SQLiteParameter[] parameterArray = new SQLiteParameter[] { new SQLiteParameter("@LastUpdateTime", DbType.String, 0x13), new SQLiteParameter("@LastUpdateBy", DbType.String, 50), new SQLiteParameter("@CustGradeId", DbType.String, 30), new SQLiteParameter("@CustGradeCode", DbType.String, 30), new SQLiteParameter("@Id", DbType.String, 50) };
@@ -206,7 +206,7 @@ namespace DrasaRia.ItemManage.DAL {
             parameterArray[1].Value = model.LastUpdateBy;
             parameterArray[2].Value = model.CustGradeId;
             parameterArray[3].Value = model.CustGradeCode;
-            parameterArray[4].Value = model.PromId;
+            parameterArray[4].Value = model.Id;
             command.Sql = builder.ToString();
             command.Parameters = parameterArray;
             return command;
