@@ -154,14 +154,14 @@ namespace DrasaRia.ItemManage.DAL
 
         /// <summary>
         /// This is a soft delete: the row stays in the table with IsDelete=1 and IsUpload=0. The
-        /// match is on the PromNo column, while Update and Check match on PromCode.
+        /// match is on the PromCode column, as in Update and Check.
         /// </summary>
         public DBSQLCommand Delete(string PromNo)
         {
             DBSQLCommand command = new DBSQLCommand();
             StringBuilder builder = new StringBuilder();
             builder.Append(" update  POS_PromH set IsDelete=1,IsUpload=0 ");
-            builder.Append(" where PromNo=@PromNo");
+            builder.Append(" where PromCode=@PromNo");
             SQLiteParameter[] parameterArray = new SQLiteParameter[] { new SQLiteParameter("@PromNo", DbType.String, 50) };
             parameterArray[0].Value = PromNo;
             command.Sql = builder.ToString();
