@@ -218,10 +218,10 @@ namespace DrasaRia.ItemManage.DAL
   " WHERE  PI.ItemType='BRAND' ) as A";
             sbSql += " INNER JOIN (SELECT H.Id,H.PromNo,H.PromName,H.PromStartDate,H.PromEndDate,H.PromStartTime,H.PromEndTime,H.PromGradeId,PI.ItemType,PI.ItemId,IT.ItemCode,IT.ItemName,H.IsDelete,H.Status FROM POS_PromH H" +
   " LEFT JOIN POS_PromItem PI ON H.Id=PI.PromId LEFT JOIN POS_CustGrade c ON c.Id=H.PromGradeId LEFT JOIN POS_Item IT  ON IT.CategoryId=PI.ItemId" +
-  " WHERE  PI.ItemType='CATEGORY' ) as B";
+  " WHERE  PI.ItemType='CATEGORY' AND H.Status=1 AND H.IsDelete=0 AND (( H.PromStartDate <=@Pedate AND H.PromEndDate >@Pedate) OR ( H.PromEndDate >=@Psdate AND H.PromStartDate<=@Psdate) OR ( H.PromEndDate <=@Pedate AND H.PromStartDate>=@Psdate)) ) as B";
             // The outer filter applies to the merged columns of A and B. SELECT * over the join
-            // repeats the column names, so which side's Status, dates and ItemCode are tested
-            // depends on how SQLite resolves the duplicates.
+            // repeats the column names, and SQLite tests A's Status and dates there, so B filters
+            // its own header's Status, IsDelete and dates inside.
             sbSql += " ON A.ItemCode=B.ItemCode ) WHERE Status=1 AND IsDelete=0 AND ItemCode=@ItemCode AND (( PromStartDate <=@Pedate AND PromEndDate >@Pedate) OR ( PromEndDate >=@Psdate AND PromStartDate<=@Psdate) OR ( PromEndDate <=@Pedate AND PromStartDate>=@Psdate))";
             SQLiteParameter[] parms =
             {
