@@ -62,10 +62,10 @@ namespace DrasaRia.ItemManage.DAL
                                     };
                 parameters[0].Value = strId;
                 var dsRet = Common.Utils.GetDataSet(strSql.ToString(), false, parameters);
-                if (searchPrinter)
+                if (searchPrinter && dsRet != null)
                 {
-                    // Tables[1] is read before dsRet is checked for null, so a null result fails
-                    // here rather than at the check that follows.
+                    // dsRet is checked for null before Tables[1] is read, so a null result is
+                    // returned as is.
                     var dtDetail = dsRet.Tables[1];
                     if (dsRet != null && dtDetail.Rows.Count > 0)
                     {
