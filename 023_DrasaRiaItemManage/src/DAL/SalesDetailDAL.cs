@@ -939,7 +939,7 @@ namespace DrasaRia.ItemManage.DAL
             // lrlAmt is the margin percentage: (salesAmt - salesCostAmt) / salesAmt * 100. For
             // example, sales of 100 and cost of 80 give 20. SQLite returns NULL when salesAmt is
             // 0.
-            strSql.Append("select count(1) recordCount,t.SalesTime,a.ItemName,a.ItemCode,a.Specification,b.CateName,e.BrandName,d.VendorName,c.qty,t.salesQty*1.0 as salesQty,t.salesAmt*1.0 as salesAmt,(t.salesAmt*1.0 - t.salesCostAmt*1.0) as lrAmt, (((t.salesAmt - t.salesCostAmt) * 1.0 / t.salesAmt) * 100) as lrlAmt from POS_Item a left join POS_Category b on a.CategoryId = b.Id left JOIN  pos_stock c on a.Id = c.ItemId left join(select b.ItemId,a.SalesTime, sum(a.SalesQty)*1.0 as salesQty, sum(a.CostAmt)*1.0 as salesCostAmt, sum(a.salesAmt)*1.0 as salesAmt from pos_salesh a left join pos_salesdetail b on a.Id = b.salesId where a.SalesTime >=@salesStartTime AND a.SalesTime <= @salesEndTime GROUP BY b.ItemId ) t on a.Id = t.ItemId left join POS_Vendor  d on a.VendorId = d.Id left join POS_Brand e on a.BrandId = e.Id where 1=1 ");
+            strSql.Append("select count(1) recordCount,t.SalesTime,a.ItemName,a.ItemCode,a.Specification,b.CateName,e.BrandName,d.VendorName,c.qty,t.salesQty*1.0 as salesQty,t.salesAmt*1.0 as salesAmt,(t.salesAmt*1.0 - t.salesCostAmt*1.0) as lrAmt, (((t.salesAmt - t.salesCostAmt) * 1.0 / t.salesAmt) * 100) as lrlAmt from POS_Item a left join POS_Category b on a.CategoryId = b.Id left JOIN  pos_stock c on a.Id = c.ItemId left join(select b.ItemId,a.SalesTime, sum(b.SalesQty)*1.0 as salesQty, sum(b.CostAmt)*1.0 as salesCostAmt, sum(b.salesAmt)*1.0 as salesAmt from pos_salesh a left join pos_salesdetail b on a.Id = b.salesId where a.SalesTime >=@salesStartTime AND a.SalesTime <= @salesEndTime GROUP BY b.ItemId ) t on a.Id = t.ItemId left join POS_Vendor  d on a.VendorId = d.Id left join POS_Brand e on a.BrandId = e.Id where 1=1 ");
             if (!string.IsNullOrEmpty(strWhere))
             {
                 strSql.Append(strWhere);
@@ -1192,7 +1192,7 @@ namespace DrasaRia.ItemManage.DAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(@"SELECT sum(A.SalesQty)*1.0 SalesQty,round(sum(A.SalesAmt),1) SalesAmt,CASE WHEN a.SingleTTLDiscAmt > 0 THEN sum(a.VIPDiscAmt * 1.0) ELSE sum((a.VIPDiscAmt * a.SalesQty)*1.0) END VIPDiscAmt,CASE WHEN a.SingleTTLDiscAmt > 0 THEN sum(a.VIPDiscAmt * 1.0) ELSE sum((a.VIPDiscAmt * a.SalesQty) * 1.0) END TTLVIPDiscAmt,sum(A.FullMarkdownAmt)*1.0 FullMarkdownAmt,");
+            strSql.Append(@"SELECT sum(A.SalesQty)*1.0 SalesQty,round(sum(A.SalesAmt),1) SalesAmt,sum(CASE WHEN a.SingleTTLDiscAmt > 0 THEN a.VIPDiscAmt * 1.0 ELSE (a.VIPDiscAmt * a.SalesQty)*1.0 END) VIPDiscAmt,sum(CASE WHEN a.SingleTTLDiscAmt > 0 THEN a.VIPDiscAmt * 1.0 ELSE (a.VIPDiscAmt * a.SalesQty) * 1.0 END) TTLVIPDiscAmt,sum(A.FullMarkdownAmt)*1.0 FullMarkdownAmt,");
             strSql.Append(@"sum(A.DiscountAmt)*1.0 DiscountAmt,sum(A.TTLDiscAmt)*1.0 TTLDiscAmt,sum(A.SingleDiscAmt)*1.0 SingleDiscAmt,sum(A.RoundAmt)*1.0 RoundAmt ");
             strSql.Append(" FROM POS_SalesDetail A LEFT JOIN POS_Item B ON A.ItemId = B.Id LEFT JOIN POS_SalesH C ON A.SalesId = C.Id WHERE A.IsDelete = 0 ");
             if (!string.IsNullOrEmpty(strWhere))
