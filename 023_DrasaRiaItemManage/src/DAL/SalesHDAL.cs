@@ -1112,13 +1112,13 @@ namespace DrasaRia.ItemManage.DAL
                 totalcount = billqty[0];
             }
             // When a nonzero total row count is given and it is not a multiple of pageSize, the
-            // limit becomes the rows left from this page's offset onward. For example, total 45,
+            // limit is the smaller of pageSize and the rows left from this page's offset onward. For example, total 45,
             // pageSize 20, pageIndex 3 gives limit 5, offset 40.
             if (totalcount != 0 )
             {
                 if (totalcount % pageSize != 0 && (totalcount % pageSize <pageSize))
                 {
-                    strSql.AppendFormat(" order by salesTime desc limit {0} offset {1} ", totalcount - (pageSize * (pageIndex-1)), (pageIndex - 1) * pageSize);
+                    strSql.AppendFormat(" order by salesTime desc limit {0} offset {1} ", Math.Min(pageSize, totalcount - (pageSize * (pageIndex-1))), (pageIndex - 1) * pageSize);
                 }
                 else
                     strSql.AppendFormat(" order by salesTime desc limit {0} offset {1} ", pageSize, (pageIndex - 1) * pageSize);
@@ -1222,7 +1222,7 @@ namespace DrasaRia.ItemManage.DAL
         public DataTable GetDayCountTTLCount(string strWhere, SQLiteParameter[] parameter, string dbStr)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("SELECT " + salesDateSql + " SalesDate,count(1) 'DataCount',   sum(CASE WHEN SalesType = 'S' THEN ifnull(SalesQty,0) ELSE 0 END) 'SalesQty',sum( CASE WHEN SalesType = 'R' THEN ifnull(SalesQty,0) ELSE 0 END ) 'ReturnQty',sum( CASE WHEN SalesType = 'V' THEN ifnull(SalesQty,0) ELSE 0 END ) 'VoidQty',");
+            strSql.Append("SELECT " + salesDateSql + " SalesDate,count(1) 'DataCount',   sum(CASE WHEN (SalesType = 'S' or SalesType = 'W') THEN ifnull(SalesQty,0) ELSE 0 END) 'SalesQty',sum( CASE WHEN SalesType = 'R' THEN ifnull(SalesQty,0) ELSE 0 END ) 'ReturnQty',sum( CASE WHEN SalesType = 'V' THEN ifnull(SalesQty,0) ELSE 0 END ) 'VoidQty',");
             strSql.Append("sum(CASE when (SalesType = 'S' or SalesType = 'W') THEN 1 ELSE 0 END) 'SalesNum',sum(CASE when SalesType = 'R' THEN 1 ELSE 0 END) 'ReturnNum',sum(CASE when SalesType = 'V' THEN 1 ELSE 0 END) 'VoidNum', ");
             strSql.Append("sum(CASE when (SalesType = 'S' or SalesType = 'W') THEN SalesAmt ELSE 0 END)*1.0 'SalesAmt',sum(CASE when SalesType = 'R' THEN SalesAmt ELSE 0 END)*1.0 'ReturnAmt',sum(CASE when SalesType = 'V' THEN SalesAmt ELSE 0 END)*1.0 'VoidAmt', ");
             strSql.Append("sum(SalesAmt)*1.0 'TotalAmt',sum(ifnull(SalesQty,0))*1.0 'TotalQty' FROM POS_SalesH WHERE IsDelete = 0  ");
