@@ -32,6 +32,11 @@ namespace DrasaRia.ItemManage.Entity
         public UInt16 OutputReportByteLength;
 
         /// <summary>
+        /// 特性报告的最大大小，以字节为单位。
+        /// </summary>
+        public UInt16 FeatureReportByteLength;
+
+        /// <summary>
         /// 系统保留。
         /// </summary>
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 17)]
