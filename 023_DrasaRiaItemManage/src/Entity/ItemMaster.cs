@@ -496,10 +496,9 @@ namespace DrasaRia.ItemManage.Entity
         {
             get
             {
-                // Throws NullReferenceException when ItemType is null, unlike ItemsType above,
-                // which checks for null. Here the test ignores case, and any unknown code falls
-                // through to the service label.
-                if (this._itemtype.ToUpper() == "N")
+                // A null ItemType shows as a normal item, like ItemsType above. Here the test
+                // ignores case, and any unknown code falls through to the service label.
+                if (this._itemtype == null || this._itemtype.ToUpper() == "N")
                 {
                     return "普通商品";
                 }
@@ -729,9 +728,9 @@ namespace DrasaRia.ItemManage.Entity
         {
             get
             {
-                // Throws on a null MeasureFlag. Only P and Z have their own names, so "J"
+                // A null MeasureFlag shows as normal. Only P and Z have their own names, so "J"
                 // (weight-charged) and unknown codes are both shown with the counting label.
-                if (this.MeasureFlag.ToUpper() == "P")
+                if (this.MeasureFlag == null || this.MeasureFlag.ToUpper() == "P")
                 {
                     return "普通";
                 }
@@ -796,13 +795,13 @@ namespace DrasaRia.ItemManage.Entity
             get
             {
                 string result = "不积分";
-                // Throws NullReferenceException when IsPoint is null. Matching is case-sensitive,
+                // A null IsPoint shows as no points. Matching is case-sensitive,
                 // so "y" shows as no points.
-                if (this.IsPoint.Equals("Y"))
+                if ("Y".Equals(this.IsPoint))
                 {
                     result = "固定积分";
                 }
-                if (this.IsPoint.Equals("S"))
+                if ("S".Equals(this.IsPoint))
                 {
                     result = "金额积分";
                 }
