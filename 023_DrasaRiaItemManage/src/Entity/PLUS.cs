@@ -107,10 +107,10 @@ namespace DrasaRia.ItemManage.Entity
 
                 plus.time_s = GetDateByte(this.Production);
                 plus.time_e = GetDateByte(this.Validity);
-                plus.price_in = (uint)(Convert.ToDouble(this.Cost) * 100);
-                plus.price_out = (uint)(Convert.ToDouble(this.Price) * 100);
-                plus.price_vip = (uint)(Convert.ToDouble(this.Discounts) * 100);
-                plus.stock = (uint)(Convert.ToDouble(this.Inventory) * 100);
+                plus.price_in = (uint)Math.Round(Convert.ToDouble(this.Cost) * 100);
+                plus.price_out = (uint)Math.Round(Convert.ToDouble(this.Price) * 100);
+                plus.price_vip = (uint)Math.Round(Convert.ToDouble(this.Discounts) * 100);
+                plus.stock = (uint)Math.Round(Convert.ToDouble(this.Inventory) * 100);
                 // Marker byte written into every record.
                 plus.flag = 0xA5;
                 plus.reserved = 0x00; //保留
