@@ -1003,7 +1003,7 @@ namespace DrasaRia.ItemManage.Entity
         public decimal IncludeFullPrice
         {
             get { return _includeFullPrice; }
-            set { _includeFullPrice = 0; }
+            set { _includeFullPrice = value; }
         }
 
         public decimal TTLVIPDiscAmt { get; set; }
