@@ -319,13 +319,12 @@ namespace DrasaRia.ItemManage.Entity
         /// </summary>
         decimal _includeFullPrice;
         /// <summary>
-        /// The setter always stores 0 and ignores the value given, so the backing field stays at 0
-        /// unless it is set directly.
+        /// The setter stores the value given in the backing field.
         /// </summary>
         public decimal IncludeFullPrice
         {
             get => _includeFullPrice;
-            set { _includeFullPrice = 0; }
+            set { _includeFullPrice = value; }
         }
         public decimal TTLVIPDiscAmt { get; set; }
 
