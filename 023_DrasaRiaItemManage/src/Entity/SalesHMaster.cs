@@ -478,7 +478,7 @@ namespace DrasaRia.ItemManage.Entity
         /// <summary>
         /// 实收金额
         /// </summary>
-        public decimal SellingAmt => decimal.Round(RetailAmt - DiscountAmt, 2);
+        public decimal SellingAmt => decimal.Round(RetailAmt - TTLDiscAmt, 2);
 
         /// <summary>
         /// 退货单id
