@@ -70,8 +70,8 @@ namespace DrasaRia.ItemManage.Entity
         }
         public string TransTypeName
         {
-            set { _transtype = value; }
-            get { return _transtype; }
+            get;
+            set;
         }
         public string ItemId
         {
