@@ -1173,9 +1173,9 @@ namespace DrasaRia.Common
                 {
                     colum = table.Columns[i];
                     if (i != 0) sb.Append(",");
-                    // Only string cells containing a comma are quoted, with embedded quotes
+                    // Only string cells containing a comma, quote or line break are quoted, with embedded quotes
                     // doubled. Other values are written with ToString as they are.
-                    if (colum.DataType == typeof(string) && row[colum].ToString().Contains(","))
+                    if (colum.DataType == typeof(string) && row[colum].ToString().IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
                     {
                         sb.Append("\"" + row[colum].ToString().Replace("\"", "\"\"") + "\"");
                     }

@@ -21,9 +21,9 @@ namespace DrasaRia.TData
 						result.Append(",");
 					}
 
-					// Only string columns containing a comma are quoted; inner quotes are doubled,
+					// Only string columns containing a comma, quote or line break are quoted; inner quotes are doubled,
 					// so a"b,c becomes "a""b,c".
-					if (col.DataType == typeof(string) && row[col].ToString().Contains(","))
+					if (col.DataType == typeof(string) && row[col].ToString().IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
 					{
 						result.Append("\"" + row[col].ToString().Replace("\"", "\"\"") + "\"");
 					}
