@@ -272,7 +272,7 @@ namespace DrasaRia.TData
             #endregion
         }
         /// <summary>
-        /// Mirror of SQLiteDeleteData using &gt;=, which keeps only rows strictly before the cutoff
+        /// Mirror of SQLiteDeleteData using &gt;, which keeps only rows on or before the cutoff
         /// day. Used on the backup side so that the two databases split at the date.
         /// </summary>
         public int SQLiteDeleteDataTwo(List<TransferBasicData> TabelList, DateTime dateTime)
@@ -287,7 +287,7 @@ namespace DrasaRia.TData
 
                 if (!string.IsNullOrEmpty(t.TabelColumn))
                 {
-                    strDelete += string.Format(" where {0} >= @SalesDate ;", t.TabelColumn);
+                    strDelete += string.Format(" where {0} > @SalesDate ;", t.TabelColumn);
                     SQLiteParameter[] parameter = new SQLiteParameter[] { new SQLiteParameter("@SalesDate", dateTime.ToString("yyyy-MM-dd")) };
                     dBSQLCommand.Parameters = parameter;
                 }
@@ -321,7 +321,7 @@ namespace DrasaRia.TData
         public bool SQLiteFirstTransferDeleteData(string DbFile1, string DbFile2, DateTime dtDate)
         {
             // Step one trims DbFile1 to rows after dtDate. Step two, below, trims DbFile2 to rows
-            // before it, so each row ends up in exactly one file. The second step runs only if the
+            // on or before it, so each row ends up in exactly one file. The second step runs only if the
             // first committed.
             SQLiteDALCommon.G_connectionString = string.Format("Data Source={0};Pooling=true;Integrated Security=True;Cache Size=6000;", DbFile1);
             List<TransferBasicData> ListDeleteTable = new List<TransferBasicData>();
