@@ -57,16 +57,24 @@ namespace DrasaRia.TData
             }
 
             DataSet ds = new DataSet();
-            if (conn.State == System.Data.ConnectionState.Closed)
-                conn.Open();
-            MySqlDataAdapter ap = new MySqlDataAdapter(cmd);
+            MySqlDataAdapter ap = null;
+            try
+            {
+                if (conn.State == System.Data.ConnectionState.Closed)
+                    conn.Open();
+                ap = new MySqlDataAdapter(cmd);
 
-            // Fill adds one table per result set; a query returning no rows still yields a DataSet
-            // holding an empty table, matching the summary above.
-            ap.Fill(ds);
-            ap.Dispose();
-            cmd.Dispose();
-            conn.Close();
+                // Fill adds one table per result set; a query returning no rows still yields a DataSet
+                // holding an empty table, matching the summary above.
+                ap.Fill(ds);
+            }
+            finally
+            {
+                if (ap != null)
+                    ap.Dispose();
+                cmd.Dispose();
+                conn.Close();
+            }
 
             return ds;
         }
@@ -121,14 +129,21 @@ namespace DrasaRia.TData
                     }
                 }
             }
-            if (conn.State == System.Data.ConnectionState.Closed)
-                conn.Open();
+            object tObj;
+            try
+            {
+                if (conn.State == System.Data.ConnectionState.Closed)
+                    conn.Open();
 
-            // ExecuteScalar returns the first column of the first row; no rows gives null, and a
-            // SQL NULL value gives DBNull.Value, so callers should check for both.
-            object tObj = cmd.ExecuteScalar();
-            cmd.Dispose();
-            conn.Close();
+                // ExecuteScalar returns the first column of the first row; no rows gives null, and a
+                // SQL NULL value gives DBNull.Value, so callers should check for both.
+                tObj = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                cmd.Dispose();
+                conn.Close();
+            }
 
             return tObj;
         }
@@ -189,14 +204,22 @@ namespace DrasaRia.TData
             }
 
             DataSet ds = new DataSet();
-            if (conn.State == System.Data.ConnectionState.Closed)
-                conn.Open();
+            MySqlDataAdapter a = null;
+            try
+            {
+                if (conn.State == System.Data.ConnectionState.Closed)
+                    conn.Open();
 
-            MySqlDataAdapter a = new MySqlDataAdapter(cmd);
-            a.Fill(ds);
-            a.Dispose();
-            cmd.Dispose();
-            conn.Close();
+                a = new MySqlDataAdapter(cmd);
+                a.Fill(ds);
+            }
+            finally
+            {
+                if (a != null)
+                    a.Dispose();
+                cmd.Dispose();
+                conn.Close();
+            }
             return ds;
         }
 
@@ -403,6 +426,7 @@ namespace DrasaRia.TData
             catch (System.Exception ex)
             {
                 DrasaRia.TLog.Log.SaveLogByError(" CreateMySQLDB " + ex.ToString());
+                return isOk;
             }
             finally
             {
@@ -414,9 +438,8 @@ namespace DrasaRia.TData
                 }
             }
 
-            // This point is reached after the catch block too, so the method returns true even
-            // when opening the connection or running the script threw; only a missing or empty
-            // file gives false.
+            // This point is reached only when the script ran without error; a missing or empty
+            // file, or a failure to connect or run the script, gives false.
             DrasaRia.TLog.Log.SaveLogByBusiness("Execute Successfully.");
 
             return isOk = true;

@@ -76,18 +76,25 @@ namespace DrasaRia.TData
                 command.Prepare();//预处理
             }
             DataSet ds = new DataSet();
-            if (con.State == ConnectionState.Closed)
+            SQLiteDataAdapter adapter = null;
+            try
             {
-                con.Open();
+                if (con.State == ConnectionState.Closed)
+                {
+                    con.Open();
+                }
+
+                adapter = new SQLiteDataAdapter(command);
+                adapter.Fill(ds);
             }
-
-            SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
-            adapter.Fill(ds);
-
-            //释放资源
-            adapter.Dispose();
-            command.Dispose();
-            con.Close();
+            finally
+            {
+                //释放资源
+                if (adapter != null)
+                    adapter.Dispose();
+                command.Dispose();
+                con.Close();
+            }
 
             return ds;
         }
@@ -106,11 +113,18 @@ namespace DrasaRia.TData
             {
                 command.Parameters.AddRange(paramList);
             }
-            if (con.State == ConnectionState.Closed) con.Open();
-            object result = command.ExecuteScalar();//执行计算
-            //释放资源
-            command.Dispose();
-            con.Close();
+            object result;
+            try
+            {
+                if (con.State == ConnectionState.Closed) con.Open();
+                result = command.ExecuteScalar();//执行计算
+            }
+            finally
+            {
+                //释放资源
+                command.Dispose();
+                con.Close();
+            }
             return result;
         }
 
@@ -129,16 +143,21 @@ namespace DrasaRia.TData
             {
                 command.Parameters.AddRange(paramList);
             }
-            if (con.State == ConnectionState.Closed)
-                con.Open();
-            using (IDataReader reader = command.ExecuteReader(CommandBehavior.SchemaOnly | CommandBehavior.KeyInfo))
+            try
             {
-                schemaTable = reader.GetSchemaTable();
+                if (con.State == ConnectionState.Closed)
+                    con.Open();
+                using (IDataReader reader = command.ExecuteReader(CommandBehavior.SchemaOnly | CommandBehavior.KeyInfo))
+                {
+                    schemaTable = reader.GetSchemaTable();
+                }
             }
-
-            //释放资源
-            command.Dispose();
-            con.Close();
+            finally
+            {
+                //释放资源
+                command.Dispose();
+                con.Close();
+            }
 
             return schemaTable;
         }
