@@ -22,7 +22,17 @@ namespace DrasaRia.TData
         /// <summary>
         /// 配置多个数据库链接
         /// </summary>
-        public static List<ConnectionConfig> ListConnectionCofig { get; set; }
+        public static List<ConnectionConfig> ListConnectionCofig
+        {
+            get { return listConnectionCofig; }
+            set
+            {
+                listConnectionCofig = value;
+                SqlSugarDb = new SqlSugarScope(value);
+            }
+        }
+
+        private static List<ConnectionConfig> listConnectionCofig;
 
         SqlSugarScope SqlSugarPOSDb;
         SqlSugarScope SqlSugarLogDb;
@@ -30,7 +40,7 @@ namespace DrasaRia.TData
         /// <summary>
         /// 按 ListConnectionCofig 配置的多库实例
         /// </summary>
-        public static SqlSugarScope SqlSugarDb = new SqlSugarScope(ListConnectionCofig);
+        public static SqlSugarScope SqlSugarDb;
 
         /// <summary>
         /// The constructor is private, so instances come only from GetInstance.
