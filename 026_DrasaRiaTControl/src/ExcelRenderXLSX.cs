@@ -59,12 +59,14 @@ namespace DrasaRia.TControl
                 }
                 for (int i = sheet.FirstRowNum + 1; i <= sheet.LastRowNum; i++)
                 {
+                    if (sheet.GetRow(i) == null)
+                        continue;
                     DataRow dr = dt.NewRow();
                     bool hasValue = false;
                     foreach (int j in columns)
                     {
-                        // Data rows must exist physically. A missing row returns null from GetRow
-                        // and throws here.
+                        // Rows that are not stored in the sheet are skipped above, so GetRow
+                        // returns a row here.
                         dr[j] = GetValueTypeForXLSX(sheet.GetRow(i).GetCell(j) as XSSFCell);
                         if (dr[j] != null && dr[j].ToString() != string.Empty)
                         {
@@ -647,12 +649,11 @@ namespace DrasaRia.TControl
                             if (rowCount > 0)
                             {
                                 int cellCount = sheet.GetRow(0).LastCellNum;//总列数 
-                                // Widens cellCount to the longest row. Every row from 1 to
-                                // rowCount must exist, or GetRow returns null and this throws into
-                                // the catch.
+                                // Widens cellCount to the longest row. Rows that are not
+                                // stored in the sheet are skipped.
                                 for (int j = 0; j < rowCount - 1; j++)
                                 {
-                                    if (cellCount < sheet.GetRow(j + 1).LastCellNum)
+                                    if (sheet.GetRow(j + 1) != null && cellCount < sheet.GetRow(j + 1).LastCellNum)
                                         cellCount = sheet.GetRow(j + 1).LastCellNum;
                                 }
 
