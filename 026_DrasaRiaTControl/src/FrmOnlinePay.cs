@@ -266,6 +266,7 @@ namespace DrasaRia.TControl
                     string strPayTransId = string.Empty;
                     //支付信息返回的秒数
                     int second = 3;      
+                    bool PayPending = false;
                     // The delegate runs under the waiting form. It writes PaySuccess, strPayMsg
                     // and second, and the code after ShowDialog reads them once the waiting form
                     // closes.
@@ -454,6 +455,9 @@ namespace DrasaRia.TControl
                                 intnub++;
                                 QueryTime = DateTime.Now;
                             }
+                            PayPending = true;
+                            strPayMsg = "支付结果未确认,请通过订单查询确认是否已支付,请勿重复扫码支付";
+                            Log.SaveLogOnlinePay(string.Format("[{0}]支付结果未确认,支付金额:{1},支付渠道:{2},订单号:{3}", lblTitle.Text, payValue.ToString(), strPayTypeCode, G_TransId));
                             #endregion
                         }
                         else
@@ -480,15 +484,16 @@ namespace DrasaRia.TControl
                     f.StartPosition = FormStartPosition.CenterParent;
                     f.ShowDialog();
                     // A non-empty Message from the waiting form overrides whatever the delegate
-                    // decided. The attempt is logged and treated as failed, and the next attempt
-                    // gets a new id.
+                    // decided. The waiting form closes at 48 seconds, before the one-minute poll
+                    // ends, so the charge is unconfirmed: the order keeps its id and can be queried.
                     string message = f.Message;
                     if (!string.IsNullOrEmpty(message))
                     {
                         Log.SaveLogOnlinePay(message + "," + "[" + lblTitle.Text + "]" + "支付" + ",支付金额:"  +payValue.ToString());
                         this.Isdeal = true;
                         DrasaRiaMessageBox.ShowMsg(message);
-                        this.Paystatus = "False";
+                        this.Paystatus = null;
+                        btnquery.Visible = true;
                         txtPayCode.SelectAll();
                         txtPayCode.Focus();
                         return;
@@ -510,7 +515,15 @@ namespace DrasaRia.TControl
                     else
                     {
                         DrasaRiaMessageBox.ShowMsg(strPayMsg, second);
-                        this.Paystatus = "False";
+                        if (PayPending)
+                        {
+                            this.Paystatus = null;
+                            btnquery.Visible = true;
+                        }
+                        else
+                        {
+                            this.Paystatus = "False";
+                        }
                         txtPayCode.SelectAll();
                         txtPayCode.Focus();
                     }
