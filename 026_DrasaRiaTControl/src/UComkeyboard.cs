@@ -128,9 +128,12 @@ namespace DrasaRia.TControl
                 }
                 //通知創建此鍵盤元件的Form
                 KeyboardnewEventHandlears args = new KeyboardnewEventHandlears(reset);
-                // KeyBoard is raised without a null check, so a handler must be attached before
-                // any key is pressed.
-                this.KeyBoard(this, args);
+                // KeyBoard is raised only when a handler is attached.
+                KeyboardnewEventHandler handler = this.KeyBoard;
+                if (handler != null)
+                {
+                    handler(this, args);
+                }
             }
         }
         private bool IsNumber(string Otext)
