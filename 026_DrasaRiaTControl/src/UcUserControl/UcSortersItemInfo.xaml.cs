@@ -228,14 +228,14 @@ namespace DrasaRia.TControl.UcUserControl
                         // A decimal point is only appended when the field already has text, so a
                         // value cannot begin with ".". The "0." branch is only reached when the
                         // concatenation is empty.
-                        if (!string.IsNullOrEmpty(txtOutqtyTest))
+                        if (!string.IsNullOrEmpty(txtOutqtyTest) && !txtOutqtyTest.Contains("."))
                         {
                             txtOutqty.Text = txtOutqtyTest + button.Tag == "" ? "0." : txtOutqtyTest + button.Tag;
                         }
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(txtdhqtyTest))
+                        if (!string.IsNullOrEmpty(txtdhqtyTest) && !txtdhqtyTest.Contains("."))
                         {
                             txtdhqty.Text = txtdhqtyTest + button.Tag == "" ? "0." : txtdhqtyTest + button.Tag;
                         }
