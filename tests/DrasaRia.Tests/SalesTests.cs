@@ -154,6 +154,15 @@ namespace DrasaRia.Tests
             Assert.Equal(new[] { 18m, 27m }, saved.lstSalesDetail.Select(d => d.SalesAmt).OrderBy(a => a));
         }
 
+        // 订单管理 with a receipt cap (BaseBillQty 5) at 2 a page: page 2 holds 2 receipts, not the 3 left of the cap.
+        [Fact]
+        public void CappedSalesListPageHoldsOnePage()
+        {
+            for (int i = 0; i < 5; i++) PayCash(new List<SalesDetailMaster> { Scan(1m, 1) });
+            string today = Utils.CurrentDateToString;
+            Assert.Equal(2, SalesHBLL.GetInstance().GetResultMoudle("", today, today + " 23:59:59", 2, 2, true, 5).Data.Count);
+        }
+
         [Fact]
         public void ParkedSaleIsTakenBackWithItsLines()
         {
