@@ -350,6 +350,15 @@ namespace DrasaRia.Tests
             Assert.Null(ItemBLL.getInstance().GetModelByKeywordOne("80731", SysConfig.GetInstance().HideCateIds, null));
         }
 
+        // FrmInventoryIssue.DrasariaXiafa: an item's prices go to the stock-take device in whole cents.
+        [Fact]
+        public void StockTakeDeviceRecordCarriesThePriceInCents()
+        {
+            var plu = new PLUS { No = "80732", Code = "80732", Name = "T80732", Cost = "0", Price = 19.99m.ToString(), Discounts = 0.29m.ToString(), Inventory = "0" }.ConvertStruct();
+            Assert.Equal(1999u, plu.price_out);
+            Assert.Equal(29u, plu.price_vip);
+        }
+
         // CommonSales.CalcScanSKUByElecBar: the figures read from a scale code make the sale line, by layout.
         [Theory]
         [InlineData("FFWWWWWEEEEEC", 5.0, 12.5, null, 2.5, 5.0)]      // amount only: quantity = amount / price
