@@ -57,21 +57,19 @@ namespace DrasaRia.TData
             }
 
             DataSet ds = new DataSet();
-            MySqlDataAdapter ap = null;
             try
             {
                 if (conn.State == System.Data.ConnectionState.Closed)
                     conn.Open();
-                ap = new MySqlDataAdapter(cmd);
-
-                // Fill adds one table per result set; a query returning no rows still yields a DataSet
-                // holding an empty table, matching the summary above.
-                ap.Fill(ds);
+                using (MySqlDataAdapter ap = new MySqlDataAdapter(cmd))
+                {
+                    // Fill adds one table per result set; a query returning no rows still yields a DataSet
+                    // holding an empty table, matching the summary above.
+                    ap.Fill(ds);
+                }
             }
             finally
             {
-                if (ap != null)
-                    ap.Dispose();
                 cmd.Dispose();
                 conn.Close();
             }
@@ -204,19 +202,16 @@ namespace DrasaRia.TData
             }
 
             DataSet ds = new DataSet();
-            MySqlDataAdapter a = null;
             try
             {
                 if (conn.State == System.Data.ConnectionState.Closed)
                     conn.Open();
 
-                a = new MySqlDataAdapter(cmd);
-                a.Fill(ds);
+                using (MySqlDataAdapter a = new MySqlDataAdapter(cmd))
+                    a.Fill(ds);
             }
             finally
             {
-                if (a != null)
-                    a.Dispose();
                 cmd.Dispose();
                 conn.Close();
             }

@@ -76,7 +76,6 @@ namespace DrasaRia.TData
                 command.Prepare();//预处理
             }
             DataSet ds = new DataSet();
-            SQLiteDataAdapter adapter = null;
             try
             {
                 if (con.State == ConnectionState.Closed)
@@ -84,14 +83,12 @@ namespace DrasaRia.TData
                     con.Open();
                 }
 
-                adapter = new SQLiteDataAdapter(command);
-                adapter.Fill(ds);
+                using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(command))
+                    adapter.Fill(ds);
             }
             finally
             {
                 //释放资源
-                if (adapter != null)
-                    adapter.Dispose();
                 command.Dispose();
                 con.Close();
             }
