@@ -84,7 +84,8 @@ namespace DrasaRia.SysManage.Entity
         public bool IsRefCustDg { get; set; }
         public bool IsTimeLimit { get; set; }
         public bool LimitItemCodeFlag { get; set; }
-        public bool NeStockAllowSales { get; set; }
+        // Selling without stock: allowed, as FrmBasicSettingUI shows a missing row; the upgrade seeds a new store from this default.
+        public bool NeStockAllowSales { get; set; } = true;
         public bool OpenSZPay { get; set; }
         public bool SalesPriceIsLowCostPrice { get; set; }
         public bool TransferOfChange { get; set; }
