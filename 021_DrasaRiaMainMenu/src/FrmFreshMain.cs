@@ -892,6 +892,7 @@ namespace DrasaRia.MainMenu
             //切换菜单
             FirstCateClick();
             SysConfig.GetInstance().RefreshPromotion();
+            SysConfig.GetInstance().RefreshStoreDicItem();
             //切换到支付按钮
             LoadBtnPay();
 

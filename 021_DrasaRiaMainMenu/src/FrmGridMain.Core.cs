@@ -51,6 +51,7 @@ namespace DrasaRia.MainMenu
             }
             SetPrintPictrure(picPrinter, true);
             RefreshAiParamByProm();
+            SysConfig.GetInstance().RefreshStoreDicItem();
             LoadCustomControl();
             SalesCompleteByClear();
             BindTTLSales();

@@ -420,6 +420,7 @@ namespace DrasaRia.MainMenu
             // Promotions are refreshed before the SPU cache is rebuilt, so both lists reflect the
             // same load.
             SysConfig.GetInstance().RefreshPromotion();
+            SysConfig.GetInstance().RefreshStoreDicItem();
             SysConfig.GetInstance().G_LstSpuItemCache = DrasaRia.ItemManage.BLL.ItemBLL.getInstance().GetAllSpuList();
             if (SysConfig.GetInstance().G_LstSpuItemCache != null && SysConfig.GetInstance().G_LstSpuItemCache.Count > 0)
             {

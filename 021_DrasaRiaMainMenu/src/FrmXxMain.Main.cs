@@ -64,6 +64,7 @@ namespace DrasaRia.MainMenu
             SetPicPrint(true);
             GetYunTime();
             LoadAreaTableInfo();
+            SysConfig.GetInstance().RefreshStoreDicItem();
             CommonSales.SetMsBtnStyle(tableLeft, BtnBill);
             timeTable.Start();
             autoSalesRemindTimer.Enabled = true;

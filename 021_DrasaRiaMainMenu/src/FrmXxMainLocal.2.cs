@@ -555,6 +555,7 @@ namespace DrasaRia.MainMenu
 
             //启动获得促销活动信息
             SysConfig.GetInstance().RefreshPromotion();
+            SysConfig.GetInstance().RefreshStoreDicItem();
 
             if (SysConfig.GetInstance().SysINIData.OpenKeyboardSearch == "1")
             {
