@@ -898,6 +898,7 @@ namespace DrasaRia.MainMenu
             this.define4.HeaderText = "套餐单号";
             this.define4.ReadOnly = true;
             this.define4.Width = 80;
+            this.define4.Name = "define4";
             // 
             // salespersonName
             // 
