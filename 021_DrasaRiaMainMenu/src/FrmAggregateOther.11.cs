@@ -39,19 +39,19 @@ namespace DrasaRia.MainMenu
             {
                 btnRePrint_Click(null, null);
             }
-            if (e.KeyCode == Keys.F5)
+            if (e.KeyCode == Keys.F5 && btnChangeItem.Enabled)
             {
                 btnChangeItem_Click(null, null);
             }
-            if (e.KeyCode == Keys.F6)
+            if (e.KeyCode == Keys.F6 && btnReturnAll.Enabled)
             {
                 btnReturnAll_Click(null, null);
             }
-            if (e.KeyCode == Keys.F7)
+            if (e.KeyCode == Keys.F7 && btnReturn.Enabled)
             {
                 btnReturn_Click(null, null);
             }
-            if (e.KeyCode == Keys.F8)
+            if (e.KeyCode == Keys.F8 && btnVoidSales.Enabled)
             {
                 btnVoidSales_Click(null, null);
             }

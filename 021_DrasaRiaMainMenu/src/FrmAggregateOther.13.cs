@@ -196,10 +196,9 @@ namespace DrasaRia.MainMenu
             List<SalesDetailMaster> lstSalesDetail = SalesDetailBLL.GetInstance().GetListByReturnData(sale.SalesId, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
             if (lstSalesDetail != null && lstSalesDetail.Count > 0)
             {
-                // Only sales types "S" and "W" are checked for a full return; any other type
-                // leaves the flag as passed in. saleh is dereferenced here without a null check,
-                // so callers need a header when return data exists.
-                if (saleh.SalesType.Equals("S") || saleh.SalesType.Equals("W"))
+                // Only sales types "S" and "W" are checked for a full return; any other type, or
+                // no header (GetModelBySalesNo finds none for a cancelled sale), leaves the flag as passed in.
+                if (saleh != null && (saleh.SalesType.Equals("S") || saleh.SalesType.Equals("W")))
                 {
                     decimal salesQtyTotal = 0;
                     decimal allReturnTotal = 0;
