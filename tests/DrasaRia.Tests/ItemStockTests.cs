@@ -239,6 +239,16 @@ namespace DrasaRia.Tests
             finally { cfg.NeStockAllowSales = allow; }
         }
 
+        // 收款 on a fresh store (the settings the login reads from the upgrade's rows): an item with no stock received sells.
+        [Fact]
+        public void FreshStoreSellsAnItemWithNoStock()
+        {
+            var item = AddItem("IS0015", 5m);
+            item.IsDiscount = "Y";
+            var line = CommonSales.GetDataBaseByDetail(item, new TransferParam { SalesQty = 1 });
+            Assert.True(CommonSales.CompareAllQty(new List<SalesDetailMaster> { line }, true, out string msg), msg);
+        }
+
         // FrmSTKTakeList.btnApprove_Click: approval posts each line's counted-minus-book quantity.
         [Fact]
         public void ApprovedStocktakePostsTheDifferences()
