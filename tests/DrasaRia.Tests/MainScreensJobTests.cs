@@ -106,6 +106,31 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 改数量 on the grid till (FrmGridMain) straight after login, before any data transfer: its load gives the quantity
+        // and price dialog (FrmDiscountDetail) the store's extra charges, so the dialog opens.
+        [Fact]
+        public void GridTillOpensTheQuantityDialogStraightAfterLogin()
+        {
+            var cfg = SysConfig.GetInstance();
+            cfg.SysINIData = INIFile.GetInstance().GetSysINIData();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.G_uiConfig = UISettingBLL.GetInstance().GetUIParamSetting();
+            cfg.G_SalesStatusEnum = SalesStatusEnum.NormalSales;
+            cfg.LstStoreDicItem = null; // as the login leaves it
+            BaseForm.SalesMode = true;
+            using (var form = new FrmGridMain())
+            {
+                typeof(FrmGridMain).GetMethod("FrmGridMain_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
+                var line = new SalesDetailMaster { ItemName = "改数量GM", MeasureFlag = "P", RetailPrice = 10, SalesPrice = 10, ShopSalesPrice = 10, SalesQty = 1, SalesAmt = 10 };
+                using (var dlg = new FrmDiscountDetail("修改商品数量，单价-改数量GM", 10m, 10m, 10m, 1m, true, line, CommonSales.GetAuthority("1001", "Qty", false)))
+                {
+                    Assert.Equal("修改商品数量，单价-改数量GM", dlg.Controls.Find("lblTitle", true).Single().Text);
+                }
+            }
+        }
+
         // FrmAutoMainOne (the one-screen self-service) with 连续合并 (MergeItem "1"): a second item, unlike the row
         // shown last, is added as a line of its own.
         [Fact]
