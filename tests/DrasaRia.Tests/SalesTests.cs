@@ -277,6 +277,32 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 订单管理: ticking a line of a cancelled sale (its header is no longer found by number) leaves the screen up,
+        // and 全部退货 stays off.
+        [Fact]
+        public void OrderListTicksTheLinesOfACancelledSaleWithoutFailing()
+        {
+            SalesCommonMaster sale = PayCash(new List<SalesDetailMaster> { Scan(4m, 1) });
+            var voided = Void(sale.objSalesH.Id);
+            Assert.True(voided.IsSuccess, voided.ErrorMessage);
+            using (var form = new FrmAggregateOther("1"))
+            {
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                form.Show();
+                var db = (System.Windows.Forms.ComboBox)typeof(FrmAggregateOther).GetField("CbbSelectDB", flags).GetValue(form);
+                db.Items.Add("全部");
+                db.SelectedIndex = 0;
+                var grid = (System.Windows.Forms.DataGridView)typeof(FrmAggregateOther).GetField("dgvH", flags).GetValue(form);
+                grid.DataSource = new List<SalesHMaster> { SalesHBLL.GetInstance().GetModel(sale.objSalesH.Id) };
+                typeof(FrmAggregateOther).GetMethod("BindChildData", flags).Invoke(form, new object[] { 0 });
+                var detail = (System.Windows.Forms.DataGridView)typeof(FrmAggregateOther).GetField("dgvDetail", flags).GetValue(form);
+                Assert.Equal(1, detail.RowCount);
+                detail.CurrentCell = detail[0, 0];
+                typeof(FrmAggregateOther).GetMethod("dgvDetail_CellClick", flags).Invoke(form, new object[] { detail, new System.Windows.Forms.DataGridViewCellEventArgs(0, 0) });
+                Assert.False(((System.Windows.Forms.Control)typeof(FrmAggregateOther).GetField("btnReturnAll", flags).GetValue(form)).Enabled);
+            }
+        }
+
         [Fact]
         public void PartReturnOfASavedSaleRefundsTheReturnedQuantity()
         {
