@@ -707,7 +707,7 @@ namespace DrasaRia.MainMenu
             // 
             this.colSalesQty.DataPropertyName = "SalesQty";
             this.colSalesQty.HeaderText = "数量";
-            this.colSalesQty.Name = "colSalesQty";
+            this.colSalesQty.Name = "salesQtyDataGridViewTextBoxColumn";
             this.colSalesQty.ReadOnly = true;
             this.colSalesQty.Width = 70;
             // 

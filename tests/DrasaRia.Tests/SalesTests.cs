@@ -278,7 +278,7 @@ namespace DrasaRia.Tests
         }
 
         // 订单管理: ticking a line of a cancelled sale (its header is no longer found by number) leaves the screen up,
-        // and 全部退货 stays off.
+        // and 全部退货 stays off; 全选 goes through its lines.
         [Fact]
         public void OrderListTicksTheLinesOfACancelledSaleWithoutFailing()
         {
@@ -300,6 +300,8 @@ namespace DrasaRia.Tests
                 detail.CurrentCell = detail[0, 0];
                 typeof(FrmAggregateOther).GetMethod("dgvDetail_CellClick", flags).Invoke(form, new object[] { detail, new System.Windows.Forms.DataGridViewCellEventArgs(0, 0) });
                 Assert.False(((System.Windows.Forms.Control)typeof(FrmAggregateOther).GetField("btnReturnAll", flags).GetValue(form)).Enabled);
+                // 全选 finds the lines' quantity column by the name the screen's code gives it.
+                ((System.Windows.Forms.CheckBox)typeof(FrmAggregateOther).GetField("chkChoice", flags).GetValue(form)).Checked = true;
             }
         }
 
