@@ -721,7 +721,7 @@ namespace DrasaRia.MainMenu
                                 && string.Compare(CurrentPayment.PayCode, SysConfig.SYKTPayCode, true) != 0 && string.Compare(CurrentPayment.PayCode, SysConfig.NSBoxPayCode, true) != 0
                                 && string.Compare(CurrentPayment.PayCode, SysConfig.GYNYBoxPayCode, true) != 0 && string.Compare(CurrentPayment.PayCode, SysConfig.ABYXFJPayCode, true) != 0
                                 && string.Compare(CurrentPayment.PayCode, SysConfig.ABHYPayCode, true) != 0 && string.Compare(CurrentPayment.PayCode, SysConfig.ADMDPayCode, true) != 0
-                                && string.Compare(CurrentPayment.PayCode, SysConfig.XKXFJPayCode, true) != 0)
+                                && string.Compare(CurrentPayment.PayCode, SysConfig.XKXFJPayCode, true) != 0 && string.Compare(CurrentPayment.PayCode, SysConfig.DJQPayCode, true) != 0)
                         {
                             TLog.Log.SaveLogOnlinePay(string.Format("[{0}]支付订单金额:{1}", CurrentPayment.PayName, payValue));
                             // Partial online payments give up the scan-to-become-member price and
