@@ -1412,9 +1412,7 @@ namespace DrasaRia.MainMenu
             }
             catch (Exception ex)
             {
-                // Any exception blocks further payments in this dialog, because IsError keeps
-                // PayIsBegin set.
-                IsError = true;
+                // The attempt ends here; the finally block re-arms the handler, so the keys work again.
                 TLog.Log.SaveLogByError("销售出错:" + ex.Message);
                 DrasaRiaMessageBox.ShowMsg("销售出错:" + ex.Message, "付款");
             }
