@@ -259,6 +259,7 @@ namespace DrasaRia
             this.btnOk.Font = new System.Drawing.Font("宋体", 16F);
             this.btnOk.ForeColor = System.Drawing.Color.White;
             this.btnOk.FunctionName = null;
+            this.btnOk.KeyCode = System.Windows.Forms.Keys.None;
             this.btnOk.Location = new System.Drawing.Point(650, 10);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(120, 48);
