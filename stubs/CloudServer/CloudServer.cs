@@ -1,5 +1,6 @@
 // Stand-in of the cloud server that the program calls (registration, cloud login, full and incremental
-// download, upload, store and terminal checks, pay configuration). It is not the real service: it answers
+// download, upload, store and terminal checks, pay configuration), and the outside services reached through it (the
+// scan-pay gateway, the voucher platforms of 代金券). It is not the real service: it answers
 // on 127.0.0.1 only, from its own SQLite data file, with the request and reply shapes the program's callers
 // (HttpPostBLL, DataSwap, PayConfiguration) read. Its tables have the program's own layout (POS_Schema.sql),
 // seed.sql fills a new data file, and batchSelect runs the SQL the program sends against that data. What the
@@ -123,6 +124,8 @@ namespace DrasaRia.CloudServer
             if (path == "/image/exportDbData") return Export(JObject.Parse(body), ref status);
             // The pay gateway (upay) signs with its terminal, not with the cloud token.
             if (path.StartsWith("/upay/v2/")) return Upay(path.Substring(9), request.Headers["Authorization"], body);
+            // The voucher platforms (抖音, 美团, 美团零售, 快手) are called through the exchange address without the cloud token.
+            if (path.StartsWith("/waimai/") && Voucher(path.Substring(8), JObject.Parse(body)) is object voucher) return voucher;
             string storeId = StoreOf(request);
             if (storeId == null)
             {
@@ -2063,6 +2066,87 @@ namespace DrasaRia.CloudServer
             new JObject { ["result_code"] = "200", ["biz_response"] = new JObject { ["result_code"] = result, ["error_code"] = error, ["error_message"] = message, ["data"] = data } };
 
         private static JObject UpayFail(string code, string error, string message) => new JObject { ["result_code"] = code, ["error_code"] = error, ["error_message"] = message };
+        #endregion
+
+        #region voucher platforms
+        // The platforms' vouchers of 代金券 (FrmDJQNew through CommCouponPayBLL): prepare (query), verify/consume, cancel, for
+        // douyin, meituan, meituanl (美团零售) and kuaishou, from cloud_voucher (code, platform, title, amount in yuan, state
+        // 0 live / 1 used, the order it was used for). Each platform answers in its own form; a refusal is code "1" with msg.
+        private object Voucher(string route, JObject req)
+        {
+            string[] parts = route.Split('/');
+            if (parts.Length != 2 || !new[] { "douyin", "meituan", "meituanl", "kuaishou" }.Contains(parts[0])) return null;
+            string platform = parts[0], action = parts[1];
+            bool dyks = platform == "douyin" || platform == "kuaishou";
+            if (action == "prepare")
+            {
+                string code = dyks ? (string.IsNullOrEmpty(req.Value<string>("code")) ? req.Value<string>("encryptedCode") : req.Value<string>("code")) : req.Value<string>("couponCode");
+                DataRow v = VoucherRow(platform, code);
+                if (v == null) return Fail("1", "券码不存在");
+                if (v["state"].ToString() != "0") return Fail("1", "券码已使用");
+                int fen = (int)Math.Round(Convert.ToDecimal(v["amount"]) * 100);
+                decimal yuan = Convert.ToDecimal(v["amount"]);
+                DateTime end = DateTime.Today.AddDays(30);
+                long endSeconds = (long)(end.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds;
+                string title = v["title"].ToString(), sku = platform + "-" + yuan.ToString("0.##");
+                if (platform == "meituan")
+                    return Ok(new JObject { ["couponCode"] = code, ["couponEndTime"] = end.ToString("yyyy-MM-dd"), ["count"] = "1", ["dealId"] = sku, ["dealTitle"] = title,
+                        ["dealValue"] = yuan, ["dealPrice"] = yuan, ["couponBuyPrice"] = yuan, ["isVoucher"] = true });
+                if (platform == "meituanl")
+                    return Ok(new JObject { ["receiptCode"] = code, ["dealTitle"] = title, ["receiptEndDate"] = endSeconds.ToString(), ["bizType"] = "1", ["count"] = "1",
+                        ["dealMarketPrice"] = yuan.ToString("0.00"), ["dealId"] = sku, ["dealValue"] = yuan, ["dealPrice"] = yuan });
+                return Ok(new JObject
+                {
+                    ["verify_token"] = "VT" + code,
+                    ["order_id"] = "PO" + code,
+                    ["certificates"] = new JArray(new JObject
+                    {
+                        ["expire_time"] = platform == "kuaishou" ? (JToken)(endSeconds * 1000).ToString() : endSeconds,
+                        ["encrypted_code"] = code,
+                        ["sku"] = new JObject { ["sku_id"] = sku, ["product_id"] = sku, ["third_sku_id"] = "", ["title"] = title, ["groupon_type"] = 2, ["market_price"] = fen },
+                        ["amount"] = new JObject { ["pay_amount"] = fen }
+                    })
+                });
+            }
+            if (action == "verify" || action == "consume")
+            {
+                List<string> codes = dyks ? req["encryptedCodes"].Select(c => c.ToString()).ToList() : new List<string> { req.Value<string>("couponCode") };
+                string order = platform == "meituan" ? req.Value<string>("eId") : req.Value<string>("orderId");
+                List<DataRow> rows = codes.Select(c => VoucherRow(platform, c)).ToList();
+                if (rows.Any(r => r == null)) return Fail("1", "券码不存在");
+                if (rows.Any(r => r["state"].ToString() != "0")) return Fail("1", "券码已使用");
+                JArray done = new JArray();
+                foreach (DataRow r in rows)
+                {
+                    string code = r["code"].ToString(), verifyId = Guid.NewGuid().ToString("N");
+                    Execute("UPDATE cloud_voucher SET state='1', orderId=@p2, verifyId=@p3, usedTime=datetime('now','localtime') WHERE platform=@p0 AND code=@p1", platform, code, order ?? "", verifyId);
+                    Console.WriteLine("voucher {0} {1} used for {2}", platform, code, order);
+                    done.Add(new JObject { ["result"] = "0", ["code"] = code, ["origin_code"] = code, ["verify_id"] = verifyId, ["certificate_id"] = code, ["order_id"] = order,
+                        ["receiptCode"] = code, ["dealTitle"] = r["title"].ToString(), ["dealId"] = platform + "-" + Convert.ToDecimal(r["amount"]).ToString("0.##"), ["dealPrice"] = Convert.ToDecimal(r["amount"]).ToString("0.00") });
+                }
+                if (platform == "douyin") return Ok(done);
+                if (platform == "kuaishou") return Ok(new JObject { ["verify_results"] = done });
+                if (platform == "meituanl") return Ok(new JObject { ["result"] = done });
+                return Ok(new JObject { ["couponCodes"] = new JArray(codes), ["dealTitle"] = rows[0]["title"].ToString() });
+            }
+            if (action == "cancel" || action == "cancelCoupon")
+            {
+                // 抖音/快手 name the use by its verify id; 美团 by the code.
+                DataRow v = dyks ? Query("SELECT * FROM cloud_voucher WHERE platform=@p0 AND verifyId=@p1", platform, req.Value<string>("verifyId") ?? "").Rows.Cast<DataRow>().FirstOrDefault()
+                    : VoucherRow(platform, req.Value<string>("couponCode"));
+                if (v == null || v["state"].ToString() != "1") return Fail("1", "没有可撤销的核销记录");
+                Execute("UPDATE cloud_voucher SET state='0', orderId=NULL, verifyId=NULL, usedTime=NULL WHERE platform=@p0 AND code=@p1", platform, v["code"].ToString());
+                Console.WriteLine("voucher {0} {1} returned", platform, v["code"]);
+                if (platform == "douyin") return Ok(new JObject { ["error_code"] = "0", ["description"] = "撤销成功" });
+                if (platform == "meituan") return Ok(new JObject { ["result"] = "0", ["message"] = "撤销成功" });
+                if (platform == "meituanl") return Ok(new JArray(new JObject { ["receipt_code"] = v["code"].ToString(), ["deal_title"] = v["title"].ToString(), ["deal_id"] = req.Value<string>("deal_id") }));
+                return Ok(null);
+            }
+            return null;
+        }
+
+        private DataRow VoucherRow(string platform, string code) =>
+            Query("SELECT * FROM cloud_voucher WHERE platform=@p0 AND code=@p1", platform, (code ?? "").Trim()).Rows.Cast<DataRow>().FirstOrDefault();
         #endregion
 
         #region helpers

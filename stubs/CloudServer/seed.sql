@@ -45,6 +45,17 @@ INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowCh
 VALUES ('P2', '1', 'SQB', '扫码支付', 0, '0', 0, 0, 2, 0, 1, '1', 0, 1, '1', '1', '1', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
 INSERT INTO wp_store_payconfig (id, storeId, status, payType, drasariaServiceNo, appid, mchId, remark3, remark4, isUploadItem, IsDelete, createdTime, sysUpdateTime)
 VALUES ('PC1', '1', '1', 'SQB', '', '', '', 'YOUR_TERMINAL_SN', 'YOUR_TERMINAL_KEY', '0', 0, datetime('now', 'localtime'), datetime('now', 'localtime'));
+-- The store's 代金券 (paid by the voucher platforms' codes), as 常用支付 adds it: an online payment, no return by its route.
+INSERT INTO POS_Payment (id, StoreId, PayCode, PayName, IsSys, Disabled, AllowChange, AllowOverPay, SortNo, IsDelete, IsUpload, AllowReturn, IsHidden, AllowPoint, allowRecharge, businessIncome, OnlinePay, paySymbol, CreatedTime, SysUpdateTime)
+VALUES ('P5', '1', 'DJQ', '代金券', 0, '0', 0, 0, 5, 0, 1, '0', 0, 1, '0', '1', '1', '¥', datetime('now', 'localtime'), datetime('now', 'localtime'));
+-- The voucher platforms' codes (/waimai/{douyin,meituan,meituanl,kuaishou}/...): amount in yuan, state 0 live / 1 used,
+-- with the order a use named and the platform's verify id.
+CREATE TABLE IF NOT EXISTS cloud_voucher (code TEXT, platform TEXT, title TEXT, amount NUMERIC, state TEXT DEFAULT '0', orderId TEXT, verifyId TEXT, usedTime TEXT, PRIMARY KEY (platform, code));
+INSERT INTO cloud_voucher (code, platform, title, amount) VALUES
+('100000000001', 'douyin', '抖音20元代金券', 20), ('100000000002', 'douyin', '抖音20元代金券', 20), ('100000000003', 'douyin', '抖音10元代金券', 10),
+('200000000001', 'meituan', '美团20元代金券', 20), ('200000000002', 'meituan', '美团10元代金券', 10),
+('300000000001', 'meituanl', '美团零售20元代金券', 20), ('300000000002', 'meituanl', '美团零售10元代金券', 10),
+('400000000001', 'kuaishou', '快手20元代金券', 20), ('400000000002', 'kuaishou', '快手10元代金券', 10);
 -- Orders the pay gateway holds (pay, query, refund).
 CREATE TABLE IF NOT EXISTS cloud_pay_order (sn TEXT PRIMARY KEY, storeId TEXT, terminalSn TEXT, clientSn TEXT, totalAmount INTEGER, refundAmount INTEGER, dynamicId TEXT, status TEXT, createdTime TEXT);
 -- Stock flows (purchase receipts, transfers) and their lines; the stock they move is POS_Stock with POS_StockLedger.
