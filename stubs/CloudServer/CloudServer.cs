@@ -216,6 +216,7 @@ namespace DrasaRia.CloudServer
             if (path == "/api/posFormulabatch/combOrSplitFormula") return Produce(storeId, JObject.Parse(body));
             if (path == "/order/refound/save") return SaveRefund(JObject.Parse(body));
             if (path == "/order/refound/applyRefound") return ApplyRefund(storeId, q("salesNo"));
+            if (path == "/order/refound/notifyOrderPage") return RefundNotices(q("storeId") ?? storeId, q("page"), q("limit"));
             if (path == "/order/posStockledger/getBySales") return Ok(JArray.FromObject(Query("SELECT * FROM POS_StockLedger WHERE StoreId=@p0 AND TransNo=@p1 AND IFNULL(IsDelete,0)=0", storeId, q("salesNo"))));
             if (path == "/api/posCustchargeledger/isCustchargeledgerOrder") return ChargeState(storeId, q("transNo"));
             if (path == "/order/posSalesh/thirdDetails") return SaleLedgers(q("transId"));
@@ -1574,6 +1575,15 @@ namespace DrasaRia.CloudServer
             lock (refunds) refunds.Remove(salesNo);
             Console.WriteLine("return {0} of {1}: {2}", head.Value<string>("salesNo"), salesNo, head.Value<decimal>("salesAmt"));
             return Ok(req);
+        }
+
+        // 调单数据 (FrmAggregateOtherYun): a page of the store's return applications that no till has taken yet, each with
+        // the application as sent (its posSalesh and posSalesdetail) in refoundText.
+        private object RefundNotices(string storeId, string page, string limit)
+        {
+            List<JObject> held;
+            lock (refunds) held = refunds.Values.Where(r => (r["posSalesh"] as JObject)?.Value<string>("storeId") == storeId).ToList();
+            return Ok(TopPage(held.Select(r => new JObject { ["salesNo"] = r.Value<string>("salesNo"), ["refoundText"] = r.ToString(Formatting.None) }), page, limit));
         }
 
         private static Dictionary<string, object> Row(DataRow row) =>
