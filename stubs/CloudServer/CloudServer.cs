@@ -1578,11 +1578,14 @@ namespace DrasaRia.CloudServer
         }
 
         // 调单数据 (FrmAggregateOtherYun): a page of the store's return applications that no till has taken yet, each with
-        // the application as sent (its posSalesh and posSalesdetail) in refoundText.
+        // the application as sent (its posSalesh and posSalesdetail) in refoundText, its empty fields left out as a stored
+        // record has none (the reader's figures are not nullable).
         private object RefundNotices(string storeId, string page, string limit)
         {
             List<JObject> held;
-            lock (refunds) held = refunds.Values.Where(r => (r["posSalesh"] as JObject)?.Value<string>("storeId") == storeId).ToList();
+            lock (refunds) held = refunds.Values.Where(r => (r["posSalesh"] as JObject)?.Value<string>("storeId") == storeId).Select(r => (JObject)r.DeepClone()).ToList();
+            foreach (JObject r in held)
+                foreach (JProperty empty in r.Descendants().OfType<JProperty>().Where(p => p.Value.Type == JTokenType.Null).ToList()) empty.Remove();
             return Ok(TopPage(held.Select(r => new JObject { ["salesNo"] = r.Value<string>("salesNo"), ["refoundText"] = r.ToString(Formatting.None) }), page, limit));
         }
 
