@@ -120,6 +120,10 @@ namespace DrasaRia.MainMenu
                 {
                     GetHandOverDayEnd();
                 }
+                else
+                {
+                    BindOrderSheet();
+                }
 
 
                 return;
