@@ -435,6 +435,101 @@ namespace DrasaRia.Tests
             finally { api.activeMaster = cached; }
         }
 
+        /// <summary>
+        /// The pay screen of a 5.50 sale with the payments cached at login and one more, and a voucher activity the login
+        /// cached; the timer reads and closes the message boxes and the voucher dialog as the cashier does, and names each
+        /// window it closed.
+        /// </summary>
+        private static void PayWithExtraPayment(PaymentMaster extra, List<string> shown, System.Action<FrmPay> act)
+        {
+            var cfg = SysConfig.GetInstance();
+            var payments = cfg.G_LstPayment;
+            cfg.G_LstPayment = payments.Concat(new[] { extra }).ToList();
+            var api = DrasaRia.API.APICommonData.GetInstance();
+            var cached = api.activeMaster;
+            api.activeMaster = VoucherActivity();
+            try
+            {
+                using (var pay = new FrmPay(null, new SalesHGridMaster { SalesItemList = new List<SalesDetailMaster> { Scan(5.5m) } }, null, null))
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f is FrmMsgBox || f is FrmDJQNew).ToList().ForEach(f =>
+                    {
+                        shown.Add(f is FrmDJQNew ? "FrmDJQNew" : f.Controls.Find("lblContent", true)[0].Text);
+                        if (f is FrmDJQNew) ((Button)f.Controls.Find("btnCancel", true)[0]).PerformClick();
+                        else f.Close();
+                    });
+                    timer.Start();
+                    pay.Show();
+                    act(pay);
+                }
+            }
+            finally { cfg.G_LstPayment = payments; api.activeMaster = cached; }
+        }
+
+        private static DrasaRia.API.ReturnCouponhActiveMaster VoucherActivity() => new DrasaRia.API.ReturnCouponhActiveMaster { records = new List<DrasaRia.API.CouponhActiveData>
+            { new DrasaRia.API.CouponhActiveData { activeName = "A", couponName = "A", couponType = "1", couponValue = "20", useConditionsJson = "[]" } } };
+
+        // 收款 → 代金券 (DJQ, an online payment as 常用支付 adds it) opens the voucher dialog FrmDJQNew; the generic online
+        // screen failed on the code ("销售出错:Requested value 'DJQ' was not found.").
+        [Fact]
+        public void VoucherPaymentOpensTheVoucherDialog()
+        {
+            BaseForm.SalesMode = true;
+            var shown = new List<string>();
+            PayWithExtraPayment(new PaymentMaster { Id = "PDJQ", PayCode = "DJQ", PayName = "代金券", Disabled = "0", AllowReturn = "0", OnlinePay = "1" }, shown,
+                pay => ((Button)pay.Controls.Find("PDJQ", true).Single()).PerformClick());
+            Assert.Equal(new[] { "FrmDJQNew" }, shown);
+        }
+
+        // An error in 收款 (an online payment of the cloud's list that this till's online screen doesn't know) leaves
+        // 确认 working: the cashier then pays in cash and the sale is saved (the error locked the screen for good).
+        [Fact]
+        public void AnErrorInThePayScreenLeavesConfirmWorking()
+        {
+            BaseForm.SalesMode = true;
+            var shown = new List<string>();
+            string saleId = null;
+            PayWithExtraPayment(new PaymentMaster { Id = "PWZZF", PayCode = "WZZF", PayName = "新支付", Disabled = "0", AllowReturn = "1", OnlinePay = "1" }, shown, pay =>
+            {
+                ((Button)pay.Controls.Find("PWZZF", true).Single()).PerformClick();
+                ((Button)pay.Controls.Find(SysConfig.GetInstance().G_LstPayment.First(p => p.PayCode == "RB").Id, true).Single()).PerformClick();
+                pay.Controls.Find("txtPayValue", true).Single().Text = "5.5";
+                ((Button)pay.Controls.Find("btnOK", true).Single()).PerformClick();
+                saleId = pay.ReturnSalesId;
+            });
+            Assert.StartsWith("销售出错:", shown.First());
+            Assert.False(string.IsNullOrEmpty(saleId), "the sale was not saved");
+            Assert.Equal("RB", Assert.Single(SalesCommonBLL.GetInstance().GetModelById(saleId).lstSalesPay).PayCode);
+        }
+
+        // Esc in the voucher dialog (抖音券 chosen, no voucher yet) closes it as 取消ESC does; it ran 核券, which
+        // answered "请选择需要核销的券".
+        [Fact]
+        public void EscClosesTheVoucherDialog()
+        {
+            var shown = new List<string>();
+            var api = DrasaRia.API.APICommonData.GetInstance();
+            var cached = api.activeMaster;
+            api.activeMaster = VoucherActivity();
+            try
+            {
+                using (var dlg = new FrmDJQNew(30m, Utils.GuidToStringID(), null, 0))
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<FrmMsgBox>().ToList().ForEach(f => { shown.Add(f.Controls.Find("lblContent", true)[0].Text); f.Close(); });
+                    timer.Start();
+                    dlg.Show();
+                    dlg.ShownCoupon("D");
+                    dlg.ActiveControl = dlg.Controls.Find("txtCouponCode", true).Single();
+                    typeof(Form).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { new KeyEventArgs(Keys.Escape) });
+                    Assert.Equal(new string[0], shown);
+                    Assert.False(dlg.Visible);
+                }
+            }
+            finally { api.activeMaster = cached; }
+        }
+
         [Fact]
         public void PrinterStatusAndRawPrinterFailAsAnAbsentDeviceWithoutWmiOrSpooler()
         {
