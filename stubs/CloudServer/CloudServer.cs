@@ -2134,8 +2134,8 @@ namespace DrasaRia.CloudServer
                     string code = r["code"].ToString(), verifyId = Guid.NewGuid().ToString("N");
                     Execute("UPDATE cloud_voucher SET state='1', orderId=@p2, verifyId=@p3, usedTime=datetime('now','localtime') WHERE platform=@p0 AND code=@p1", platform, code, order ?? "", verifyId);
                     Console.WriteLine("voucher {0} {1} used for {2}", platform, code, order);
-                    done.Add(new JObject { ["result"] = "0", ["code"] = code, ["origin_code"] = code, ["verify_id"] = verifyId, ["certificate_id"] = code, ["order_id"] = order,
-                        ["receiptCode"] = code, ["dealTitle"] = r["title"].ToString(), ["dealId"] = platform + "-" + Convert.ToDecimal(r["amount"]).ToString("0.##"), ["dealPrice"] = Convert.ToDecimal(r["amount"]).ToString("0.00") });
+                    done.Add(platform == "meituanl" ? new JObject { ["receiptCode"] = code, ["dealTitle"] = r["title"].ToString(), ["dealId"] = platform + "-" + Convert.ToDecimal(r["amount"]).ToString("0.##"), ["dealPrice"] = Convert.ToDecimal(r["amount"]).ToString("0.00") }
+                        : new JObject { ["result"] = "0", ["code"] = code, ["origin_code"] = code, ["verify_id"] = verifyId, ["certificate_id"] = code, ["order_id"] = order });
                 }
                 if (platform == "douyin") return Ok(done);
                 if (platform == "kuaishou") return Ok(new JObject { ["verify_results"] = done });
