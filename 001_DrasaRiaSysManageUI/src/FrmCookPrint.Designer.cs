@@ -200,6 +200,7 @@ namespace DrasaRia.SysManageUI
             this.dgv.Size = new System.Drawing.Size(1352, 519);
             this.dgv.TabIndex = 2;
             this.dgv.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellContentClick);
+            this.dgv.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
             // 
             // idDataGridViewTextBoxColumn
             // 

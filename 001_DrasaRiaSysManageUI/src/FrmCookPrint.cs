@@ -34,6 +34,8 @@ namespace DrasaRia.SysManageUI
         public FrmCookPrint()
         {
             InitializeComponent();
+            // Mono draws the designer's Color.Empty link colours transparent, so 编辑 takes the grid's text colour.
+            dgvBtnUpdate.LinkColor = dgvBtnUpdate.VisitedLinkColor = System.Drawing.SystemColors.ControlText;
             // This overrides the designer's 20 rows per page.
             pagerControl1.PageSize = 16;
         }
@@ -41,6 +43,8 @@ namespace DrasaRia.SysManageUI
         public FrmCookPrint(List<StorePrinter> storeslist, string objPrintType)
         {
             InitializeComponent();
+            // Mono draws the designer's Color.Empty link colours transparent, so 编辑 takes the grid's text colour.
+            dgvBtnUpdate.LinkColor = dgvBtnUpdate.VisitedLinkColor = System.Drawing.SystemColors.ControlText;
             // Picker mode: the printers passed in are the ones already chosen and are used to
             // pre-tick rows. The OK button is shown only in this mode, since the designer hides
             // it.
@@ -337,6 +341,16 @@ namespace DrasaRia.SysManageUI
             // text containing "成功", is reported as "上传成功".
             if (message.Contains("成功") || string.IsNullOrEmpty(message)) { message = "上传成功"; }
             return message;
+        }
+
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue) and raises no CellContentClick on a cell
+        /// without content, so each cell of it is given 编辑 as it is shown.
+        /// </summary>
+        private void dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == dgvBtnUpdate.Index)
+                e.Value = dgvBtnUpdate.Text;
         }
 
         private void dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)

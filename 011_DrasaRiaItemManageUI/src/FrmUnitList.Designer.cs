@@ -127,6 +127,7 @@ namespace DrasaRia.ItemManageUI
             this.dgvUnitList.RowHeadersVisible = false;
             this.dgvUnitList.RowTemplate.Height = 35;
             this.dgvUnitList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvUnitList_CellContentClick);
+            this.dgvUnitList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvUnitList_CellFormatting);
             // 
             // checkBox
             // 

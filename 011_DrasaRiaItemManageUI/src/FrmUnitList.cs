@@ -22,6 +22,8 @@ namespace DrasaRia.ItemManageUI
         public FrmUnitList()
         {
             InitializeComponent();
+            // Mono draws the designer's Color.Empty link colours transparent, so 编辑 takes the grid's text colour.
+            dgvBtnUpdate.LinkColor = dgvBtnUpdate.ActiveLinkColor = dgvBtnUpdate.VisitedLinkColor = System.Drawing.SystemColors.ControlText;
         }
 
         private void pagerControl1_OnPageChanged(object sender, EventArgs e)
@@ -50,6 +52,16 @@ namespace DrasaRia.ItemManageUI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue) and raises no CellContentClick on a cell
+        /// without content, so each cell of it is given 编辑 as it is shown.
+        /// </summary>
+        private void dgvUnitList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == dgvBtnUpdate.Index)
+                e.Value = dgvBtnUpdate.Text;
+        }
+
         private void DgvUnitList_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // Clicks on the header row come with RowIndex -1 and have no entity behind them.

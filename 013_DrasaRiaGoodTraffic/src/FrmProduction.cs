@@ -24,6 +24,8 @@ namespace DrasaRia.GoodTraffic
         public FrmProduction()
         {
             InitializeComponent();
+            // Mono draws the designer's Color.Empty link colours transparent, so 删除 takes the grid's text colour.
+            Operation.LinkColor = Operation.ActiveLinkColor = Operation.VisitedLinkColor = System.Drawing.SystemColors.ControlText;
             CloubProductionRequestMaster = new CloubProductionRequestMaster();
             formulahList = new List<FormulahMaster>();
 
@@ -176,6 +178,16 @@ namespace DrasaRia.GoodTraffic
         #endregion
 
         #region 列表操作
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue) and raises no CellContentClick on a cell
+        /// without content, so each cell of it is given 删除 as it is shown.
+        /// </summary>
+        private void dgvItem_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == Operation.Index)
+                e.Value = Operation.Text;
+        }
+
         private void dgvItem_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // Only AccessViolationException is caught here; other errors propagate.

@@ -545,6 +545,16 @@ namespace DrasaRia.StockManageUI
         }
 
 
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue) and raises no CellContentClick on a cell
+        /// without content, so each cell of it is given 明细 as it is shown.
+        /// </summary>
+        private void dgvStkResult_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == Selectdetails.Index)
+                e.Value = Selectdetails.Text;
+        }
+
         private void dgvStkResult_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
 

@@ -824,6 +824,7 @@ namespace DrasaRia.StockManageUI
             this.dgvStkResult.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvStkResult.Name = "dgvStkResult";
             this.dgvStkResult.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStkResult_CellContentClick);
+            this.dgvStkResult.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvStkResult_CellFormatting);
             this.dgvStkResult.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvStkResult_DataError);
             this.dgvStkResult.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvStkResult_RowHeaderMouseClick);
             // 

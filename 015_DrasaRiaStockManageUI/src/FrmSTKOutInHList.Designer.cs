@@ -214,6 +214,7 @@ namespace DrasaRia.StockManageUI
             this.dgvStockAdjHList.TabIndex = 0;
             this.dgvStockAdjHList.DataSourceChanged += new System.EventHandler(this.dgvStockAdjHList_DataSourceChanged);
             this.dgvStockAdjHList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStockAdjHList_CellContentClick);
+            this.dgvStockAdjHList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvStockAdjHList_CellFormatting);
             // 
             // dgvCheBox1
             // 

@@ -23,6 +23,8 @@ namespace DrasaRia.StockManageUI
         {
             
             InitializeComponent();
+            // Mono draws the designer's Color.Empty link colours transparent, so 编辑 takes the grid's text colour.
+            dgvBtnUpdate1.LinkColor = dgvBtnUpdate1.ActiveLinkColor = dgvBtnUpdate1.VisitedLinkColor = System.Drawing.SystemColors.ControlText;
             dgvStockAdjHList.AutoGenerateColumns = false;
             this.pagerControl1.PageSize = SysConfig.GetInstance().G_PageSize;
             TextBoxTool.SetWatermark(this.txtOutInCode, "输入单据号搜索");
@@ -110,6 +112,16 @@ namespace DrasaRia.StockManageUI
         }
 
         #endregion
+
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue) and raises no CellContentClick on a cell
+        /// without content, so each link cell of it is given 编辑 as it is shown (the summary rows' text cells stay blank).
+        /// </summary>
+        private void dgvStockAdjHList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == dgvBtnUpdate1.Index && dgvStockAdjHList[e.ColumnIndex, e.RowIndex] is DataGridViewLinkCell)
+                e.Value = dgvBtnUpdate1.Text;
+        }
 
         #region dgvStockAdjHList_CellContentClick - 商品出入库 - 修改
         /// <summary>

@@ -818,6 +818,17 @@ namespace DrasaRia.MainMenu
 
         #endregion
 
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue) and raises no CellContentClick on a cell
+        /// without content, so each cell of the selected items' 删除 (价签 and 标签 grids) is given its column's text as it is shown.
+        /// </summary>
+        private void dgvSelectItem_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewLinkColumn link = ((DataGridView)sender).Columns[e.ColumnIndex] as DataGridViewLinkColumn;
+            if (link != null)
+                e.Value = link.Text;
+        }
+
         #region 打印已选择条码信息中的删除列删除数据信息
         private void dgvSelectItem_CellClick(object sender, DataGridViewCellEventArgs e)
         {

@@ -1054,6 +1054,7 @@ namespace DrasaRia.MainMenu
             this.dgvSelectItem.Name = "dgvSelectItem";
             this.dgvSelectItem.TabIndex = 10;
             this.dgvSelectItem.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSelectItem_CellClick);
+            this.dgvSelectItem.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvSelectItem_CellFormatting);
             this.dgvSelectItem.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSelectItem_CellLeave);
             this.dgvSelectItem.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvSelectItem_CellValidating);
             this.dgvSelectItem.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvSelectItem_DataError);
@@ -2124,6 +2125,7 @@ namespace DrasaRia.MainMenu
             this.dgvSelectItemCP.Name = "dgvSelectItemCP";
             this.dgvSelectItemCP.TabIndex = 1;
             this.dgvSelectItemCP.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSelectItemCP_CellClick);
+            this.dgvSelectItemCP.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvSelectItem_CellFormatting);
             this.dgvSelectItemCP.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvSelectItemCP_CellValidating);
             // 
             // dgvChkBuDa

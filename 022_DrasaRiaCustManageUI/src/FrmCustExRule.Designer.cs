@@ -206,6 +206,7 @@ namespace DrasaRia.CustManageUI
             this.dgvCustExRule.Size = new System.Drawing.Size(948, 289);
             this.dgvCustExRule.TabIndex = 0;
             this.dgvCustExRule.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCustExRule_CellContentClick);
+            this.dgvCustExRule.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvCustExRule_CellFormatting);
             this.dgvCustExRule.SelectionChanged += new System.EventHandler(this.dgvCustExRule_SelectionChanged);
             // 
             // dgvCheBox1

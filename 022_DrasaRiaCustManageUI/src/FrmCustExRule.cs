@@ -16,6 +16,8 @@ namespace DrasaRia.CustManageUI
         public FrmCustExRule()
         {
             InitializeComponent();
+            // Mono draws the designer's Color.Empty link colours transparent, so 编辑 takes the grid's text colour.
+            dgvBtnUpdate1.LinkColor = dgvBtnUpdate1.ActiveLinkColor = dgvBtnUpdate1.VisitedLinkColor = System.Drawing.SystemColors.ControlText;
             // Overrides the designer's page size of 20, so each page shows 10 rules.
             pagerControl1.PageSize = 10;
         }
@@ -31,6 +33,16 @@ namespace DrasaRia.CustManageUI
             {
                 LoadData();
             }
+        }
+
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue) and raises no CellContentClick on a cell
+        /// without content, so each cell of it is given 编辑 as it is shown.
+        /// </summary>
+        private void dgvCustExRule_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == dgvBtnUpdate1.Index)
+                e.Value = dgvBtnUpdate1.Text;
         }
 
         private void dgvCustExRule_CellContentClick(object sender, DataGridViewCellEventArgs e)

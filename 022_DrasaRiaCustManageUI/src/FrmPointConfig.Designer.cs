@@ -218,6 +218,7 @@ namespace DrasaRia.CustManageUI
             this.dgvPoint.Size = new System.Drawing.Size(583, 139);
             this.dgvPoint.TabIndex = 16;
             this.dgvPoint.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProm_CellContentClick);
+            this.dgvPoint.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvPoint_CellFormatting);
             // 
             // dgvCheckBox
             // 

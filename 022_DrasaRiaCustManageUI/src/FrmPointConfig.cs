@@ -28,6 +28,8 @@ namespace DrasaRia.CustManageUI
         public FrmPointConfig()
         {
             InitializeComponent();
+            // Mono draws the designer's Color.Empty link colours transparent, so 编辑 takes the grid's text colour.
+            dgvBtnUpdate.LinkColor = dgvBtnUpdate.ActiveLinkColor = dgvBtnUpdate.VisitedLinkColor = System.Drawing.SystemColors.ControlText;
         }
 
         private void FrmPointConfig_Load(object sender, EventArgs e)
@@ -430,6 +432,16 @@ namespace DrasaRia.CustManageUI
             return true;
         }
         #endregion
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue) and raises no CellContentClick on a cell
+        /// without content, so each cell of it is given 编辑 as it is shown.
+        /// </summary>
+        private void dgvPoint_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == dgvBtnUpdate.Index)
+                e.Value = dgvBtnUpdate.Text;
+        }
+
         /// <summary>
         /// 编辑积分规则
         /// </summary>

@@ -425,6 +425,17 @@ namespace DrasaRia
             ShowTTLSales(LTtlSalesQty + TtlSalesQty, LTtlSalesAmt + TtlSalesAmt);
         }
 
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue) and raises no CellContentClick on a cell
+        /// without content, so each cell of the new lines' 选择 and 删除 is given its column's text as it is shown.
+        /// </summary>
+        private void dgvItemDetail_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewLinkColumn link = ((DataGridView)sender).Columns[e.ColumnIndex] as DataGridViewLinkColumn;
+            if (link != null)
+                e.Value = link.Text;
+        }
+
         private void dgvItemDetail_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // RowIndex -1 is the header row, which has no line to act on. Column names are

@@ -279,6 +279,7 @@ namespace DrasaRia
             this.dgvItemDetail.TabIndex = 20;
             this.dgvItemDetail.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvItemDetail_CellClick);
             this.dgvItemDetail.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvItemDetail_CellContentClick);
+            this.dgvItemDetail.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvItemDetail_CellFormatting);
             this.dgvItemDetail.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvItemDetail_DataError);
             this.dgvItemDetail.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvItem_CellValidating);
             this.dgvItemDetail.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvItem_CellEndEdit);

@@ -466,6 +466,7 @@ namespace DrasaRia
             this.dgvTime.TabIndex = 39;
             this.dgvTime.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTime_CellClick);
             this.dgvTime.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTime_CellContentClick);
+            this.dgvTime.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvLink_CellFormatting);
             // 
             // dgvCustGrade
             // 
@@ -483,6 +484,7 @@ namespace DrasaRia
             this.dgvCustGrade.Size = new System.Drawing.Size(460, 180);
             this.dgvCustGrade.TabIndex = 40;
             this.dgvCustGrade.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCustGrade_CellContentClick);
+            this.dgvCustGrade.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvLink_CellFormatting);
             // 
             // palFixed
             // 
@@ -591,6 +593,7 @@ namespace DrasaRia
             this.dgvLadder.TabIndex = 51;
             this.dgvLadder.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLadder_CellClick);
             this.dgvLadder.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLadder_CellContentClick);
+            this.dgvLadder.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvLink_CellFormatting);
             // 
             // dgvFixedLadderCustGrade
             // 
@@ -608,6 +611,7 @@ namespace DrasaRia
             this.dgvFixedLadderCustGrade.Size = new System.Drawing.Size(460, 180);
             this.dgvFixedLadderCustGrade.TabIndex = 52;
             this.dgvFixedLadderCustGrade.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvFixedLadderCustGrade_CellContentClick);
+            this.dgvFixedLadderCustGrade.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvLink_CellFormatting);
             // 
             // btnFixedCustGrade
             // 
@@ -646,6 +650,7 @@ namespace DrasaRia
             this.dgvRuleFixedCustGrade.Size = new System.Drawing.Size(460, 150);
             this.dgvRuleFixedCustGrade.TabIndex = 55;
             this.dgvRuleFixedCustGrade.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvRuleFixedCustGrade_CellContentClick);
+            this.dgvRuleFixedCustGrade.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvLink_CellFormatting);
             // 
             // btnShortageCustGrade
             // 
@@ -674,6 +679,7 @@ namespace DrasaRia
             this.dgvShortageCustGrade.Size = new System.Drawing.Size(460, 150);
             this.dgvShortageCustGrade.TabIndex = 57;
             this.dgvShortageCustGrade.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvShortageCustGrade_CellContentClick);
+            this.dgvShortageCustGrade.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvLink_CellFormatting);
             // 
             // btnOK
             // 

@@ -550,6 +550,17 @@ namespace DrasaRia
             this.dtpStartTime.Text = t.endTime;
         }
 
+        /// <summary>
+        /// Mono's link column draws no column text (UseColumnTextForLinkValue) and raises no CellContentClick on a cell
+        /// without content, so each cell of the six grids' 删除 is given its column's text as it is shown.
+        /// </summary>
+        private void dgvLink_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewLinkColumn link = ((DataGridView)sender).Columns[e.ColumnIndex] as DataGridViewLinkColumn;
+            if (link != null)
+                e.Value = link.Text;
+        }
+
         private void dgvTime_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex != -1)
