@@ -36,6 +36,8 @@ namespace DrasaRia.SysManageUI
             InitializeComponent();
             // Mono draws the designer's Color.Empty link colours transparent, so 编辑 takes the grid's text colour.
             dgvBtnUpdate.LinkColor = dgvBtnUpdate.VisitedLinkColor = System.Drawing.SystemColors.ControlText;
+            // Mono's grid scrolls no further right than its hidden leading columns' width short of the end, so they stand last and 编辑 can be scrolled to.
+            idDataGridViewTextBoxColumn.DisplayIndex = storeIdDataGridViewTextBoxColumn.DisplayIndex = dgv.Columns.Count - 1;
             // This overrides the designer's 20 rows per page.
             pagerControl1.PageSize = 16;
         }
@@ -45,6 +47,8 @@ namespace DrasaRia.SysManageUI
             InitializeComponent();
             // Mono draws the designer's Color.Empty link colours transparent, so 编辑 takes the grid's text colour.
             dgvBtnUpdate.LinkColor = dgvBtnUpdate.VisitedLinkColor = System.Drawing.SystemColors.ControlText;
+            // Mono's grid scrolls no further right than its hidden leading columns' width short of the end, so they stand last and 编辑 can be scrolled to.
+            idDataGridViewTextBoxColumn.DisplayIndex = storeIdDataGridViewTextBoxColumn.DisplayIndex = dgv.Columns.Count - 1;
             // Picker mode: the printers passed in are the ones already chosen and are used to
             // pre-tick rows. The OK button is shown only in this mode, since the designer hides
             // it.
