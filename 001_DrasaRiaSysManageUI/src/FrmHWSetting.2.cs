@@ -874,11 +874,12 @@ namespace DrasaRia.SysManageUI
         private void InitializeSerialPort()
         {
             this.serialPort1.DataBits = 8;
-            this.serialPort1.DiscardNull = false;
+            // Mono's SerialPort implements neither DiscardNull nor ParityReplace (NotImplementedException); both keep their defaults, the values set here.
+            try { this.serialPort1.DiscardNull = false; } catch (NotImplementedException) { }
             this.serialPort1.DtrEnable = false;
             this.serialPort1.Handshake = Handshake.None;
             this.serialPort1.Parity = Parity.None;
-            this.serialPort1.ParityReplace = Convert.ToByte("63");
+            try { this.serialPort1.ParityReplace = Convert.ToByte("63"); } catch (NotImplementedException) { }
             this.serialPort1.RtsEnable = false;
             this.serialPort1.StopBits = StopBits.One;
             this.serialPort1.PortName = cmbInventoryComPort.SelectedValue.ToString();

@@ -303,11 +303,12 @@ namespace DrasaRia.GoodTraffic
         private void InitializeSerialPort()
         {
             serialPort1.DataBits = 8;//设置字节的大小为8    
-            serialPort1.DiscardNull = false;//接收时不丢弃空字符   
+            // Mono's SerialPort implements neither DiscardNull nor ParityReplace (NotImplementedException); both keep their defaults, the values set here.
+            try { serialPort1.DiscardNull = false; } catch (NotImplementedException) { }//接收时不丢弃空字符   
             serialPort1.DtrEnable = false;//DTR设置为无效    
             serialPort1.Handshake = Handshake.None;//接收和发送的握手协议为none 
             serialPort1.Parity = Parity.None; //无校验     
-            serialPort1.ParityReplace = Convert.ToByte("63");//设置一校验字符替换接受数据中的无效字节   
+            try { serialPort1.ParityReplace = Convert.ToByte("63"); } catch (NotImplementedException) { }//设置一校验字符替换接受数据中的无效字节   
             serialPort1.RtsEnable = false;//设置私有RTS为无效    
             serialPort1.StopBits = StopBits.One;//设置1个停止位 
             serialPort1.PortName = SysConfig.GetInstance().SysINIData.InventoryComPort;

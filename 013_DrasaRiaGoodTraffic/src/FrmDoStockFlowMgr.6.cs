@@ -771,11 +771,12 @@ namespace DrasaRia.GoodTraffic
         {
             //初始化参数
             serialPort1.DataBits = 8;//设置8位数据位
-            serialPort1.DiscardNull = false;//是否丢弃Null
+            // Mono's SerialPort implements neither DiscardNull nor ParityReplace (NotImplementedException); both keep their defaults, the values set here.
+            try { serialPort1.DiscardNull = false; } catch (NotImplementedException) { }//是否丢弃Null
             serialPort1.DtrEnable = false;//不是用Dtr引脚
             serialPort1.Handshake = System.IO.Ports.Handshake.None;//握手协议位
             serialPort1.Parity = System.IO.Ports.Parity.None;//无奇偶检位
-            serialPort1.ParityReplace = Convert.ToByte("63");
+            try { serialPort1.ParityReplace = Convert.ToByte("63"); } catch (NotImplementedException) { }
             serialPort1.RtsEnable = false;//不是用Rts引脚
             serialPort1.StopBits = System.IO.Ports.StopBits.One;//设置一个停止位
 
