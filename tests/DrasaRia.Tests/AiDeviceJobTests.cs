@@ -8,6 +8,7 @@ using DrasaRia.Common;
 using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
 using DrasaRia.SysManage.Entity;
+using DrasaRia.SysManageUI;
 using OpenCvSharp;
 using Xunit;
 
@@ -124,6 +125,33 @@ namespace DrasaRia.Tests
                 for (int i = 0; i < keys.Length; i++)
                     ini.IniWriteValue("POS", keys[i], string.IsNullOrEmpty(before[i]) ? null : before[i]);
                 HardwareSettingBLL.GetInstance().SaveHWSettingMaster(saved);
+            }
+        }
+
+        [Fact]
+        public void StockTakeChannelSetOnAPortThatWillNotOpenIsKeptAndTheScreenGoesOn()
+        {
+            // 硬件设置 → 消磁器/盘点机 → 设置频道号 saves the channel, then sets up and opens the stock-take port
+            // (FrmHWSetting.InitializeSerialPort, outside the handler's try); a port that will not open is logged.
+            INIFile ini = INIFile.GetInstance();
+            string before = ini.IniReadValue("POS", "InventoryChannelCode");
+            try
+            {
+                using (var form = new FrmHWSetting())
+                {
+                    var port = (ComboBox)form.Controls.Find("cmbInventoryComPort", true)[0];
+                    port.DataSource = new System.Collections.Generic.List<System.Collections.DictionaryEntry> { new System.Collections.DictionaryEntry("/dev/ttyUSB9", "/dev/ttyUSB9") };
+                    port.DisplayMember = "Value";
+                    port.ValueMember = "Key";
+                    ((TextBox)form.Controls.Find("txtChannelCode", true)[0]).Text = "12";
+                    typeof(FrmHWSetting).GetMethod("btnsettingChannelCode_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                }
+                Assert.Equal("12", ini.IniReadValue("POS", "InventoryChannelCode"));
+            }
+            finally
+            {
+                ini.IniWriteValue("POS", "InventoryChannelCode", string.IsNullOrEmpty(before) ? null : before);
+                SysConfig.GetInstance().SysINIData.InventoryChannelCode = before;
             }
         }
 

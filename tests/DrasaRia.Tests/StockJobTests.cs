@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
+using DrasaRia.StockManage.BLL;
 using DrasaRia.StockManage.Entity;
 using DrasaRia.StockManageUI;
 using DrasaRia.SysManage.BLL;
@@ -72,6 +73,35 @@ namespace DrasaRia.Tests
             {
                 form.Show();
                 Assert.Equal("I260101120000001", ((TextBox)typeof(FrmSTKOutInHEdit).GetField("txtOutInCode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text);
+            }
+        }
+
+        [Fact]
+        public void ASavedSlipsEditLinkShowsAndTakesAClick()
+        {
+            // 商品出入库 lists today's slips; 编辑 (a link column handled in CellContentClick) opens one. Mono raises
+            // CellContentClick only on a cell's content: the cell must carry its text.
+            string code = "I" + DateTime.Now.ToString("yyMMddHHmmss") + "9";
+            var head = new STKOutInHMaster
+            {
+                ObjectState = DataState.Add, Id = Utils.GuidToStringID(), OutInCode = code, StoreId = "1", StoreCode = "1",
+                OutInDate = Utils.CurrentDateToString, CreatedBy = "1", CreatedTime = SysConfig.CurrentDateTimeString, OutInType = "IN"
+            };
+            var line = new STKOutInDetailMaster
+            {
+                ObjectState = DataState.Add, Id = Utils.GuidToStringID(), ItemId = Utils.GuidToStringID(), ItemCode = "SK0002", ItemName = "StockJob2",
+                ItemType = "N", Qty = 5m, Price = 1m, TTLAmt = 5m, StoreId = "1", StoreCode = "1", CreatedBy = "1", CreatedTime = SysConfig.CurrentDateTimeString
+            };
+            Assert.True(STKOutInCommBLL.GetInstance().SaveSTKOutIn(new STKOutInCommMaster { STKOutInHMaster = head, STKOutInDetailList = new List<STKOutInDetailMaster> { line } }).IsSuccess);
+            using (var form = new FrmSTKOutInHList())
+            {
+                form.Show();
+                var grid = (DataGridView)typeof(FrmSTKOutInHList).GetField("dgvStockAdjHList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                int row = ((List<STKOutInHMaster>)grid.DataSource).FindIndex(p => p.OutInCode == code);
+                Assert.True(row >= 0);
+                DataGridViewCell edit = grid.Rows[row].Cells["dgvBtnUpdate1"];
+                Assert.Equal("编辑", edit.FormattedValue);
+                Assert.False(edit.ContentBounds.IsEmpty);
             }
         }
 
