@@ -39,6 +39,9 @@ namespace DrasaRia.GoodTraffic
             // The handler is attached on each connect; CloseConnTake removes it before closing,
             // which keeps it from being attached twice when reconnecting.
             serialPort1.DataReceived += new SerialDataReceivedEventHandler(serialPort_DataReceived);
+            // Mono's SerialPort never raises DataReceived: there a thread hands what arrives to the handler while this opening of the port lasts.
+            if (Type.GetType("Mono.Runtime") != null)
+                new Thread(() => { try { for (var stream = serialPort1.BaseStream; serialPort1.BaseStream == stream; Thread.Sleep(20)) if (serialPort1.BytesToRead > 0) serialPort_DataReceived(serialPort1, null); } catch (InvalidOperationException) { } }) { IsBackground = true }.Start();
             serialPort1.RtsEnable = false;
             // The buffer holds 5 bytes but only the first 3 are sent.
             byte[] sendCommand = new byte[5];

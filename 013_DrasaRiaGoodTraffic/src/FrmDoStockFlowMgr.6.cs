@@ -524,6 +524,9 @@ namespace DrasaRia.GoodTraffic
 
             //绑定附加事件处理程序（可绑定多个，绑定的事件响应时间为未反映串口可用）
             serialPort1.DataReceived += new SerialDataReceivedEventHandler(serialPort_DataReceived);
+            // Mono's SerialPort never raises DataReceived: there a thread hands what arrives to the handler while this opening of the port lasts.
+            if (Type.GetType("Mono.Runtime") != null)
+                new Thread(() => { try { for (var stream = serialPort1.BaseStream; serialPort1.BaseStream == stream; Thread.Sleep(20)) if (serialPort1.BytesToRead > 0) serialPort_DataReceived(serialPort1, null); } catch (InvalidOperationException) { } }) { IsBackground = true }.Start();
 
             serialPort1.RtsEnable = false;
             //打开连接
