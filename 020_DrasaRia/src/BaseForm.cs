@@ -483,7 +483,8 @@ namespace DrasaRia
                 Bounds = Screen.GetWorkingArea(this);
             }
             // ShowDialog() without an owner: Windows centres on the active window; Mono's X11 finds none without a window manager
-            // and leaves CenterParent at its stacked default place, so it is centred on the form holding the focus, else the last opened one.
+            // and leaves CenterParent at its stacked default place, so it is centred on the form holding the focus, else the last opened one,
+            // and kept within that screen's working area as Windows keeps a CenterParent dialog (a menu moved out of the way holds the focus).
             if (TopLevel && Modal && Owner == null && StartPosition == FormStartPosition.CenterParent && Type.GetType("Mono.Runtime") != null)
             {
                 Form active = null;
@@ -491,7 +492,11 @@ namespace DrasaRia
                     if (form != this && form.TopLevel && form.Visible && (active == null || !active.ContainsFocus))
                         active = form;
                 if (active != null)
-                    Location = new Point(active.Left + (active.Width - Width) / 2, active.Top + (active.Height - Height) / 2);
+                {
+                    Rectangle area = Screen.GetWorkingArea(active);
+                    Location = new Point(Math.Max(area.X, Math.Min(active.Left + (active.Width - Width) / 2, area.Right - Width)),
+                        Math.Max(area.Y, Math.Min(active.Top + (active.Height - Height) / 2, area.Bottom - Height)));
+                }
             }
             base.OnLoad(e);
 
