@@ -573,9 +573,9 @@ namespace DrasaRia.GoodTraffic
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.Controls.Add(this.panel8);
             this.Controls.Add(this.dgvItem);
             this.Controls.Add(this.pnlDown);
-            this.Controls.Add(this.panel8);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.pnlTitle);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
