@@ -1,6 +1,6 @@
 /*
  * Stand-in for OBMSLABHIDDevice.dll, the native library of the wireless stock-take device (盘点机) that clsRealTimeIntf
- * (008_DrasaRiaStockManage/src/Entity/ClsRealTimeIntf.cs) imports. It holds only what 进货 and 调货's live reads and
+ * (DrasaRia.StockManage/src/Entity/ClsRealTimeIntf.cs) imports. It holds only what 进货 and 调货's live reads and
  * 硬件设置's 测试连接 call: the open and close commands the till sends, and the reading of what the device sends back.
  * Built by 017_DrasaRiaPos/DrasaRia.Pos.csproj with gcc as libOBMSLABHIDDevice.so beside the exe, the name Mono looks
  * up for "OBMSLABHIDDevice.dll".

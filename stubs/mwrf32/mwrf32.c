@@ -1,6 +1,6 @@
 /*
  * Stand-in for mwrf32.dll, the native library of the M1 (IC) card reader that ICInfo
- * (006_DrasaRiaCommon/src/ICInfo.cs) imports. The reader is a device this machine lacks: this library
+ * (DrasaRia.Common/src/ICInfo.cs) imports. The reader is a device this machine lacks: this library
  * answers as a reader with no card on it. rf_init opens (a handle above 0), rf_exit closes any handle,
  * rf_beep, rf_reset and rf_load_key succeed, the card calls find no card (1); a_hex and hex_a convert.
  * Built by 017_DrasaRiaPos/DrasaRia.Pos.csproj with gcc as libmwrf32.so beside the exe, the name Mono
