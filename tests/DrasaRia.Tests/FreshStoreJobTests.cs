@@ -17,7 +17,7 @@ using Xunit;
 namespace DrasaRia.Tests
 {
     /// <summary>
-    /// What a fresh standalone store holds for the jobs its first screens reach (issue 37): the rows
+    /// What a fresh standalone store holds for the jobs its first screens reach: the rows
     /// POS_Init_Rows.sql and the upgrade seed, and the images the code opens without a check.
     /// </summary>
     [Collection("Pos")]
