@@ -1876,7 +1876,7 @@ namespace DrasaRia.CloudServer
             return reply;
         }
 
-        // What a timed line costs for its whole minutes, as the till's own clock works it out (FrmXxMainLocal.16.cs). A fixed
+        // What a timed line costs for its whole minutes, as the till's own clock works it out (FrmXxMainLocal.TimedBilling.cs). A fixed
         // rule (ruleType 0): its fixed price up to its base time (zsTime), past it by its ladder (includeAll 1: the highest
         // stage passed prices every minute; 0: the minutes between the stages, each at its stage's price, on top of the fixed
         // price). A timed rule (1): each started unit of zsTime minutes at the price (that of the time slot now in, where the
