@@ -287,7 +287,7 @@ namespace DrasaRia.Tests
             Assert.Equal(sale.lstSalesDetail[1].id, Assert.Single(reprint.lstSalesDetail).id);
         }
 
-        // 收款 of a table on the local life-service screen (FrmXxMainLocal, FrmPay.21's XxMainLocalSalesPay): 3.50 + 10.00
+        // 收款 of a table on the local life-service screen (FrmXxMainLocal, FrmPay.TableSettlement's XxMainLocalSalesPay): 3.50 + 10.00
         // paid with 20 in cash keeps 实付 at the sales total, the change taken off the tender once.
         [Fact]
         public void ATablesOrderPaidInCashWithChangeSavesItsTotalAsPaidLocally()
@@ -325,7 +325,7 @@ namespace DrasaRia.Tests
         }
 
         // The same table's 收款 on a store with 价格自定义: its lines, which the order brings without an original price,
-        // keep their retail prices and no single discount (FrmPay.21 set them to 0 and the discounts to -3.50 and -10).
+        // keep their retail prices and no single discount (FrmPay.TableSettlement set them to 0 and the discounts to -3.50 and -10).
         [Fact]
         public void ATablesOrderOnAStoreWithCustomPricesKeepsItsRetailPrices()
         {
