@@ -125,7 +125,7 @@ namespace DrasaRia.MainMenu
             }
             else
             {
-                // A return without a receipt is an R sale, as a held return is (FrmMain.9); its
+                // A return without a receipt is an R sale, as a held return is (FrmMain.SuspendSales); its
                 // amounts are stored with the sign flipped, as its payments are below.
                 objSalesHMaster.SalesType = "R";
                 objSalesHMaster.RetailAmt = -Decimal.Round(ttlnobarAmt + ttlbarAmt, 2);

@@ -21,7 +21,7 @@ using static DrasaRia.Common.CommonClone;
 namespace DrasaRia.MainMenu
 {
     /// <summary>
-    /// 按钮事件: the handlers that FrmMain.16 wires, joined from the supermarket screen's ones.
+    /// 按钮事件: the handlers that FrmMain.InitializeComponent wires, joined from the supermarket screen's ones.
     /// </summary>
     public partial class FrmMain : BaseForm
     {
