@@ -65,7 +65,7 @@ namespace DrasaRia
             //此行不能删除，目的在于确保打印所需的DLL文件自动复制到运行目录
             YKCommonPrintCmd.CopyLabelPrintYKDllFile();
             //打开连接接口设备并获取信息
-            if (YkPosDll.YkOpenDevice(13, 0) != 0)
+            if (YkPosDll.YkOpenDevice((int)PrintTypeEnum.COM, 0) != 0)
             {
                 DrasaRiaMessageBox.ShowMsg("YK指令打印连接打印机失败！", new int[]{});
                 return;
@@ -1861,8 +1861,7 @@ namespace DrasaRia
                                     int start = objPay.Remark.IndexOf(starStr);
                                     string startStr = objPay.Remark.Substring((start + starStr.Length));
                                     int end = startStr.IndexOf(endStr);
-                                    string resultStr = startStr.Remove(end);
-                                    strPayName = resultStr;
+                                    strPayName = startStr.Remove(end);
                                 }
                                 else
                                 {
@@ -2056,79 +2055,79 @@ namespace DrasaRia
                             int byteCount = System.Text.Encoding.Default.GetByteCount(itemfooterContent);
                             if (byteCount > 42 && byteCount <= (42 * 2))
                             {
-                                string str1 = itemfooterContent.Substring(0, 21);
-                                string str2 = itemfooterContent.Substring(21, itemfooterContent.Length - 21);
-                                footerstr = footerstr + str1 + "\r\n";
-                                footerstr = footerstr + str2 + "\r\n";
+                                string footerRow1 = itemfooterContent.Substring(0, 21);
+                                string footerRow2 = itemfooterContent.Substring(21, itemfooterContent.Length - 21);
+                                footerstr = footerstr + footerRow1 + "\r\n";
+                                footerstr = footerstr + footerRow2 + "\r\n";
                             }
                             else if (byteCount > (42 * 2) && byteCount <= (42 * 3))
                             {
-                                string str1 = itemfooterContent.Substring(0, 21);
-                                string str2 = itemfooterContent.Substring(21, 21);
-                                string str3 = itemfooterContent.Substring(42, itemfooterContent.Length - 42);
-                                footerstr = footerstr + str1 + "\r\n";
-                                footerstr = footerstr + str2 + "\r\n";
-                                footerstr = footerstr + str3 + "\r\n";
+                                string footerRow1 = itemfooterContent.Substring(0, 21);
+                                string footerRow2 = itemfooterContent.Substring(21, 21);
+                                string footerRow3 = itemfooterContent.Substring(42, itemfooterContent.Length - 42);
+                                footerstr = footerstr + footerRow1 + "\r\n";
+                                footerstr = footerstr + footerRow2 + "\r\n";
+                                footerstr = footerstr + footerRow3 + "\r\n";
                             }
                             else if (byteCount > (42 * 3) && byteCount <= (42 * 4))
                             {
-                                string str1 = itemfooterContent.Substring(0, 21);
-                                string str2 = itemfooterContent.Substring(21, 21);
-                                string str3 = itemfooterContent.Substring(42, 21);
-                                string str4 = itemfooterContent.Substring(63, itemfooterContent.Length - 63);
+                                string footerRow1 = itemfooterContent.Substring(0, 21);
+                                string footerRow2 = itemfooterContent.Substring(21, 21);
+                                string footerRow3 = itemfooterContent.Substring(42, 21);
+                                string footerRow4 = itemfooterContent.Substring(63, itemfooterContent.Length - 63);
 
-                                footerstr = footerstr + str1 + "\r\n";
-                                footerstr = footerstr + str2 + "\r\n";
-                                footerstr = footerstr + str3 + "\r\n";
-                                footerstr = footerstr + str4 + "\r\n";
+                                footerstr = footerstr + footerRow1 + "\r\n";
+                                footerstr = footerstr + footerRow2 + "\r\n";
+                                footerstr = footerstr + footerRow3 + "\r\n";
+                                footerstr = footerstr + footerRow4 + "\r\n";
                             }
                             else if (byteCount > (42 * 4) && byteCount <= (42 * 5))
                             {
-                                string str1 = itemfooterContent.Substring(0, 21);
-                                string str2 = itemfooterContent.Substring(21, 21);
-                                string str3 = itemfooterContent.Substring(42, 21);
-                                string str4 = itemfooterContent.Substring(63, 21);
-                                string str5 = itemfooterContent.Substring(84, itemfooterContent.Length - 84);
+                                string footerRow1 = itemfooterContent.Substring(0, 21);
+                                string footerRow2 = itemfooterContent.Substring(21, 21);
+                                string footerRow3 = itemfooterContent.Substring(42, 21);
+                                string footerRow4 = itemfooterContent.Substring(63, 21);
+                                string footerRow5 = itemfooterContent.Substring(84, itemfooterContent.Length - 84);
 
-                                footerstr = footerstr + str1 + "\r\n";
-                                footerstr = footerstr + str2 + "\r\n";
-                                footerstr = footerstr + str3 + "\r\n";
-                                footerstr = footerstr + str4 + "\r\n";
-                                footerstr = footerstr + str5 + "\r\n";
+                                footerstr = footerstr + footerRow1 + "\r\n";
+                                footerstr = footerstr + footerRow2 + "\r\n";
+                                footerstr = footerstr + footerRow3 + "\r\n";
+                                footerstr = footerstr + footerRow4 + "\r\n";
+                                footerstr = footerstr + footerRow5 + "\r\n";
                             }
                             else if (byteCount > (42 * 5) && byteCount <= (42 * 6))
                             {
-                                string str1 = itemfooterContent.Substring(0, 21);
-                                string str2 = itemfooterContent.Substring(21, 21);
-                                string str3 = itemfooterContent.Substring(42, 21);
-                                string str4 = itemfooterContent.Substring(63, 21);
-                                string str5 = itemfooterContent.Substring(84, 21);
-                                string str6 = itemfooterContent.Substring(105, itemfooterContent.Length - 105);
+                                string footerRow1 = itemfooterContent.Substring(0, 21);
+                                string footerRow2 = itemfooterContent.Substring(21, 21);
+                                string footerRow3 = itemfooterContent.Substring(42, 21);
+                                string footerRow4 = itemfooterContent.Substring(63, 21);
+                                string footerRow5 = itemfooterContent.Substring(84, 21);
+                                string footerRow6 = itemfooterContent.Substring(105, itemfooterContent.Length - 105);
 
-                                footerstr = footerstr + str1 + "\r\n";
-                                footerstr = footerstr + str2 + "\r\n";
-                                footerstr = footerstr + str3 + "\r\n";
-                                footerstr = footerstr + str4 + "\r\n";
-                                footerstr = footerstr + str5 + "\r\n";
-                                footerstr = footerstr + str6 + "\r\n";
+                                footerstr = footerstr + footerRow1 + "\r\n";
+                                footerstr = footerstr + footerRow2 + "\r\n";
+                                footerstr = footerstr + footerRow3 + "\r\n";
+                                footerstr = footerstr + footerRow4 + "\r\n";
+                                footerstr = footerstr + footerRow5 + "\r\n";
+                                footerstr = footerstr + footerRow6 + "\r\n";
                             }
                             else if (byteCount > (42 * 6) && byteCount <= (42 * 7))
                             {
-                                string str1 = itemfooterContent.Substring(0, 21);
-                                string str2 = itemfooterContent.Substring(21, 21);
-                                string str3 = itemfooterContent.Substring(42, 21);
-                                string str4 = itemfooterContent.Substring(63, 21);
-                                string str5 = itemfooterContent.Substring(84, 21);
-                                string str6 = itemfooterContent.Substring(105, 21);
-                                string str7 = itemfooterContent.Substring(126, itemfooterContent.Length - 126);
+                                string footerRow1 = itemfooterContent.Substring(0, 21);
+                                string footerRow2 = itemfooterContent.Substring(21, 21);
+                                string footerRow3 = itemfooterContent.Substring(42, 21);
+                                string footerRow4 = itemfooterContent.Substring(63, 21);
+                                string footerRow5 = itemfooterContent.Substring(84, 21);
+                                string footerRow6 = itemfooterContent.Substring(105, 21);
+                                string footerRow7 = itemfooterContent.Substring(126, itemfooterContent.Length - 126);
 
-                                footerstr = footerstr + str1 + "\r\n";
-                                footerstr = footerstr + str2 + "\r\n";
-                                footerstr = footerstr + str3 + "\r\n";
-                                footerstr = footerstr + str4 + "\r\n";
-                                footerstr = footerstr + str5 + "\r\n";
-                                footerstr = footerstr + str6 + "\r\n";
-                                footerstr = footerstr + str7 + "\r\n";
+                                footerstr = footerstr + footerRow1 + "\r\n";
+                                footerstr = footerstr + footerRow2 + "\r\n";
+                                footerstr = footerstr + footerRow3 + "\r\n";
+                                footerstr = footerstr + footerRow4 + "\r\n";
+                                footerstr = footerstr + footerRow5 + "\r\n";
+                                footerstr = footerstr + footerRow6 + "\r\n";
+                                footerstr = footerstr + footerRow7 + "\r\n";
                             }
                             else
                             {
@@ -2148,63 +2147,63 @@ namespace DrasaRia
                             // printed unchanged.
                             if (byteCount > 28 && byteCount <= (28 * 2))
                             {
-                                string str1 = itemfooterContent.Substring(0, 14);
-                                string str2 = itemfooterContent.Substring(14, itemfooterContent.Length - 14);
+                                string footerRow1 = itemfooterContent.Substring(0, 14);
+                                string footerRow2 = itemfooterContent.Substring(14, itemfooterContent.Length - 14);
 
-                                footerstr = footerstr + str1 + "\r\n";
-                                footerstr = footerstr + str2 + "\r\n";
+                                footerstr = footerstr + footerRow1 + "\r\n";
+                                footerstr = footerstr + footerRow2 + "\r\n";
                             }
                             else if (byteCount > (28 * 2) && byteCount <= (28 * 3))
                             {
-                                string str1 = itemfooterContent.Substring(0, 14);
-                                string str2 = itemfooterContent.Substring(14, 14);
-                                string str3 = itemfooterContent.Substring(28, itemfooterContent.Length - 28);
+                                string footerRow1 = itemfooterContent.Substring(0, 14);
+                                string footerRow2 = itemfooterContent.Substring(14, 14);
+                                string footerRow3 = itemfooterContent.Substring(28, itemfooterContent.Length - 28);
 
-                                footerstr = footerstr + str1 + "\r\n";
-                                footerstr = footerstr + str2 + "\r\n";
-                                footerstr = footerstr + str3 + "\r\n";
+                                footerstr = footerstr + footerRow1 + "\r\n";
+                                footerstr = footerstr + footerRow2 + "\r\n";
+                                footerstr = footerstr + footerRow3 + "\r\n";
                             }
                             else if (byteCount > (28 * 3) && byteCount <= (28 * 4))
                             {
-                                string str1 = itemfooterContent.Substring(0, 14);
-                                string str2 = itemfooterContent.Substring(14, 14);
-                                string str3 = itemfooterContent.Substring(28, 14);
-                                string str4 = itemfooterContent.Substring(42, itemfooterContent.Length - 42);
+                                string footerRow1 = itemfooterContent.Substring(0, 14);
+                                string footerRow2 = itemfooterContent.Substring(14, 14);
+                                string footerRow3 = itemfooterContent.Substring(28, 14);
+                                string footerRow4 = itemfooterContent.Substring(42, itemfooterContent.Length - 42);
 
-                                footerstr = footerstr + str1 + "\r\n";
-                                footerstr = footerstr + str2 + "\r\n";
-                                footerstr = footerstr + str3 + "\r\n";
-                                footerstr = footerstr + str4 + "\r\n";
+                                footerstr = footerstr + footerRow1 + "\r\n";
+                                footerstr = footerstr + footerRow2 + "\r\n";
+                                footerstr = footerstr + footerRow3 + "\r\n";
+                                footerstr = footerstr + footerRow4 + "\r\n";
                             }
                             else if (byteCount > 28 * 4 && byteCount <= (28 * 5))
                             {
-                                string str1 = itemfooterContent.Substring(0, 14);
-                                string str2 = itemfooterContent.Substring(14, 14);
-                                string str3 = itemfooterContent.Substring(28, 14);
-                                string str4 = itemfooterContent.Substring(42, 14);
-                                string str5 = itemfooterContent.Substring(56, itemfooterContent.Length - 56);
+                                string footerRow1 = itemfooterContent.Substring(0, 14);
+                                string footerRow2 = itemfooterContent.Substring(14, 14);
+                                string footerRow3 = itemfooterContent.Substring(28, 14);
+                                string footerRow4 = itemfooterContent.Substring(42, 14);
+                                string footerRow5 = itemfooterContent.Substring(56, itemfooterContent.Length - 56);
 
-                                footerstr = footerstr + str1 + "\r\n";
-                                footerstr = footerstr + str2 + "\r\n";
-                                footerstr = footerstr + str3 + "\r\n";
-                                footerstr = footerstr + str4 + "\r\n";
-                                footerstr = footerstr + str5 + "\r\n";
+                                footerstr = footerstr + footerRow1 + "\r\n";
+                                footerstr = footerstr + footerRow2 + "\r\n";
+                                footerstr = footerstr + footerRow3 + "\r\n";
+                                footerstr = footerstr + footerRow4 + "\r\n";
+                                footerstr = footerstr + footerRow5 + "\r\n";
                             }
                             else if (byteCount > (28 * 5) && byteCount <= (28 * 6))
                             {
-                                string str1 = itemfooterContent.Substring(0, 14);
-                                string str2 = itemfooterContent.Substring(14, 14);
-                                string str3 = itemfooterContent.Substring(28, 14);
-                                string str4 = itemfooterContent.Substring(42, 14);
-                                string str5 = itemfooterContent.Substring(56, 14);
-                                string str6 = itemfooterContent.Substring(70, itemfooterContent.Length - 70);
+                                string footerRow1 = itemfooterContent.Substring(0, 14);
+                                string footerRow2 = itemfooterContent.Substring(14, 14);
+                                string footerRow3 = itemfooterContent.Substring(28, 14);
+                                string footerRow4 = itemfooterContent.Substring(42, 14);
+                                string footerRow5 = itemfooterContent.Substring(56, 14);
+                                string footerRow6 = itemfooterContent.Substring(70, itemfooterContent.Length - 70);
 
-                                footerstr = footerstr + str1 + "\r\n";
-                                footerstr = footerstr + str2 + "\r\n";
-                                footerstr = footerstr + str3 + "\r\n";
-                                footerstr = footerstr + str4 + "\r\n";
-                                footerstr = footerstr + str5 + "\r\n";
-                                footerstr = footerstr + str6 + "\r\n";
+                                footerstr = footerstr + footerRow1 + "\r\n";
+                                footerstr = footerstr + footerRow2 + "\r\n";
+                                footerstr = footerstr + footerRow3 + "\r\n";
+                                footerstr = footerstr + footerRow4 + "\r\n";
+                                footerstr = footerstr + footerRow5 + "\r\n";
+                                footerstr = footerstr + footerRow6 + "\r\n";
                             }
                             else
                             {
