@@ -57,7 +57,7 @@ namespace DrasaRia
 				YKCommonPrintCmd.CopyLabelPrintYKDllFile();
 				// A non-zero return means the printer could not be opened. The method stops before
 				// anything is sent.
-				int iRet = YkPosDll.YkOpenDevice( 13 , 0 );//YK61G AutoSeria:0
+				int iRet = YkPosDll.YkOpenDevice( (int)PrintTypeEnum.COM , 0 );//YK61G AutoSeria:0
 				if ( iRet != 0 ) //打印类型：串口
 				{
 					DrasaRiaMessageBox.ShowMsg("YK指令打印连接打印机失败！");
@@ -1528,8 +1528,7 @@ namespace DrasaRia
 									int startIndex = objPay.Remark.IndexOf(startSubstring);
 									string startRemover = objPay.Remark.Substring(startIndex + startSubstring.Length);
 									int endIndex = startRemover.IndexOf(endSubstring);
-									string endRemover = startRemover.Remove(endIndex);
-									strPayName = endRemover;
+									strPayName = startRemover.Remove(endIndex);
 								}
 								else
 								{
@@ -1695,76 +1694,76 @@ namespace DrasaRia
 							int iLength = Encoding.Default.GetByteCount ( sss );
 							if ( iLength > 42 && iLength <= 84 )
 							{
-								string str1 = sss.Substring ( 0 , 21 );
-								string str2 = sss.Substring ( 21 , sss.Length - 21 );
-								str_detail += str1 + "\r\n";
-								str_detail += str2 + "\r\n";
+								string footerRow1 = sss.Substring ( 0 , 21 );
+								string footerRow2 = sss.Substring ( 21 , sss.Length - 21 );
+								str_detail += footerRow1 + "\r\n";
+								str_detail += footerRow2 + "\r\n";
 							}
 							else if ( iLength > 84 && iLength <= 126 )
 							{
-								string str1 = sss.Substring ( 0 , 21 );
-								string str2 = sss.Substring ( 21 , 21 );
-								string str3 = sss.Substring ( 42 , sss.Length - 42 );
-								str_detail += str1 + "\r\n";
-								str_detail += str2 + "\r\n";
-								str_detail += str3 + "\r\n";
+								string footerRow1 = sss.Substring ( 0 , 21 );
+								string footerRow2 = sss.Substring ( 21 , 21 );
+								string footerRow3 = sss.Substring ( 42 , sss.Length - 42 );
+								str_detail += footerRow1 + "\r\n";
+								str_detail += footerRow2 + "\r\n";
+								str_detail += footerRow3 + "\r\n";
 							}
 							else if ( iLength > 126 && iLength <= 168 )
 							{
-								string str1 = sss.Substring ( 0 , 21 );
-								string str2 = sss.Substring ( 21 , 21 );
-								string str3 = sss.Substring ( 42 , 21 );
-								string str4 = sss.Substring ( 63 , sss.Length - 63 );
-								str_detail += str1 + "\r\n";
-								str_detail += str2 + "\r\n";
-								str_detail += str3 + "\r\n";
-								str_detail += str4 + "\r\n";
+								string footerRow1 = sss.Substring ( 0 , 21 );
+								string footerRow2 = sss.Substring ( 21 , 21 );
+								string footerRow3 = sss.Substring ( 42 , 21 );
+								string footerRow4 = sss.Substring ( 63 , sss.Length - 63 );
+								str_detail += footerRow1 + "\r\n";
+								str_detail += footerRow2 + "\r\n";
+								str_detail += footerRow3 + "\r\n";
+								str_detail += footerRow4 + "\r\n";
 
 							}
 							else if ( iLength > 168 && iLength <= 210 )
 							{
-								string str1 = sss.Substring ( 0 , 21 );
-								string str2 = sss.Substring ( 21 , 21 );
-								string str3 = sss.Substring ( 42 , 21 );
-								string str4 = sss.Substring ( 63 , 21 );
-								string str5 = sss.Substring ( 84 , sss.Length - 84 );
-								str_detail += str1 + "\r\n";
-								str_detail += str2 + "\r\n";
-								str_detail += str3 + "\r\n";
-								str_detail += str4 + "\r\n";
-								str_detail += str5 + "\r\n";
+								string footerRow1 = sss.Substring ( 0 , 21 );
+								string footerRow2 = sss.Substring ( 21 , 21 );
+								string footerRow3 = sss.Substring ( 42 , 21 );
+								string footerRow4 = sss.Substring ( 63 , 21 );
+								string footerRow5 = sss.Substring ( 84 , sss.Length - 84 );
+								str_detail += footerRow1 + "\r\n";
+								str_detail += footerRow2 + "\r\n";
+								str_detail += footerRow3 + "\r\n";
+								str_detail += footerRow4 + "\r\n";
+								str_detail += footerRow5 + "\r\n";
 							}
 							else if ( iLength > 210 && iLength <= 252 )
 							{
-								string str1 = sss.Substring ( 0 , 21 );
-								string str2 = sss.Substring ( 21 , 21 );
-								string str3 = sss.Substring ( 42 , 21 );
-								string str4 = sss.Substring ( 63 , 21 );
-								string str5 = sss.Substring ( 84 , 21 );
-								string str6 = sss.Substring ( 105 , sss.Length - 105 );
-								str_detail += str1 + "\r\n";
-								str_detail += str2 + "\r\n";
-								str_detail += str3 + "\r\n";
-								str_detail += str4 + "\r\n";
-								str_detail += str5 + "\r\n";
-								str_detail += str6 + "\r\n";
+								string footerRow1 = sss.Substring ( 0 , 21 );
+								string footerRow2 = sss.Substring ( 21 , 21 );
+								string footerRow3 = sss.Substring ( 42 , 21 );
+								string footerRow4 = sss.Substring ( 63 , 21 );
+								string footerRow5 = sss.Substring ( 84 , 21 );
+								string footerRow6 = sss.Substring ( 105 , sss.Length - 105 );
+								str_detail += footerRow1 + "\r\n";
+								str_detail += footerRow2 + "\r\n";
+								str_detail += footerRow3 + "\r\n";
+								str_detail += footerRow4 + "\r\n";
+								str_detail += footerRow5 + "\r\n";
+								str_detail += footerRow6 + "\r\n";
 							}
 							else if ( iLength > 252 && iLength <= 294 )
 							{
-								string str1 = sss.Substring ( 0 , 21 );
-								string str2 = sss.Substring ( 21 , 21 );
-								string str3 = sss.Substring ( 42 , 21 );
-								string str4 = sss.Substring ( 63 , 21 );
-								string str5 = sss.Substring ( 84 , 21 );
-								string str6 = sss.Substring ( 105 , 21 );
-								string str7 = sss.Substring ( 126 , sss.Length - 126 );
-								str_detail += str1 + "\r\n";
-								str_detail += str2 + "\r\n";
-								str_detail += str3 + "\r\n";
-								str_detail += str4 + "\r\n";
-								str_detail += str5 + "\r\n";
-								str_detail += str6 + "\r\n";
-								str_detail += str7 + "\r\n";
+								string footerRow1 = sss.Substring ( 0 , 21 );
+								string footerRow2 = sss.Substring ( 21 , 21 );
+								string footerRow3 = sss.Substring ( 42 , 21 );
+								string footerRow4 = sss.Substring ( 63 , 21 );
+								string footerRow5 = sss.Substring ( 84 , 21 );
+								string footerRow6 = sss.Substring ( 105 , 21 );
+								string footerRow7 = sss.Substring ( 126 , sss.Length - 126 );
+								str_detail += footerRow1 + "\r\n";
+								str_detail += footerRow2 + "\r\n";
+								str_detail += footerRow3 + "\r\n";
+								str_detail += footerRow4 + "\r\n";
+								str_detail += footerRow5 + "\r\n";
+								str_detail += footerRow6 + "\r\n";
+								str_detail += footerRow7 + "\r\n";
 							}
 							else
 							{
@@ -1782,59 +1781,59 @@ namespace DrasaRia
 							int iLength = Encoding.Default.GetByteCount ( sss );
 							if ( iLength > 28 && iLength <= 56 )
 							{
-								string str1 = sss.Substring ( 0 , 14 );
-								string str2 = sss.Substring ( 14 , sss.Length - 14 );
-								str_detail += str1 + "\r\n";
-								str_detail += str2 + "\r\n";
+								string footerRow1 = sss.Substring ( 0 , 14 );
+								string footerRow2 = sss.Substring ( 14 , sss.Length - 14 );
+								str_detail += footerRow1 + "\r\n";
+								str_detail += footerRow2 + "\r\n";
 							}
 							else if ( iLength > 56 && iLength <= 84 )
 							{
-								string str1 = sss.Substring ( 0 , 14 );
-								string str2 = sss.Substring ( 14 , 14 );
-								string str3 = sss.Substring ( 28 , sss.Length - 28 );
-								str_detail += str1 + "\r\n";
-								str_detail += str2 + "\r\n";
-								str_detail += str3 + "\r\n";
+								string footerRow1 = sss.Substring ( 0 , 14 );
+								string footerRow2 = sss.Substring ( 14 , 14 );
+								string footerRow3 = sss.Substring ( 28 , sss.Length - 28 );
+								str_detail += footerRow1 + "\r\n";
+								str_detail += footerRow2 + "\r\n";
+								str_detail += footerRow3 + "\r\n";
 							}
 							else if ( iLength > 84 && iLength <= 112 )
 							{
-								string str1 = sss.Substring ( 0 , 14 );
-								string str2 = sss.Substring ( 14 , 14 );
-								string str3 = sss.Substring ( 28 , 14 );
-								string str4 = sss.Substring ( 42 , sss.Length - 42 );
-								str_detail += str1 + "\r\n";
-								str_detail += str2 + "\r\n";
-								str_detail += str3 + "\r\n";
-								str_detail += str4 + "\r\n";
+								string footerRow1 = sss.Substring ( 0 , 14 );
+								string footerRow2 = sss.Substring ( 14 , 14 );
+								string footerRow3 = sss.Substring ( 28 , 14 );
+								string footerRow4 = sss.Substring ( 42 , sss.Length - 42 );
+								str_detail += footerRow1 + "\r\n";
+								str_detail += footerRow2 + "\r\n";
+								str_detail += footerRow3 + "\r\n";
+								str_detail += footerRow4 + "\r\n";
 
 							}
 							else if ( iLength > 112 && iLength <= 140 )
 							{
-								string str1 = sss.Substring ( 0 , 14 );
-								string str2 = sss.Substring ( 14 , 14 );
-								string str3 = sss.Substring ( 28 , 14 );
-								string str4 = sss.Substring ( 42 , 14 );
-								string str5 = sss.Substring ( 56 , sss.Length - 56 );
-								str_detail += str1 + "\r\n";
-								str_detail += str2 + "\r\n";
-								str_detail += str3 + "\r\n";
-								str_detail += str4 + "\r\n";
-								str_detail += str5 + "\r\n";
+								string footerRow1 = sss.Substring ( 0 , 14 );
+								string footerRow2 = sss.Substring ( 14 , 14 );
+								string footerRow3 = sss.Substring ( 28 , 14 );
+								string footerRow4 = sss.Substring ( 42 , 14 );
+								string footerRow5 = sss.Substring ( 56 , sss.Length - 56 );
+								str_detail += footerRow1 + "\r\n";
+								str_detail += footerRow2 + "\r\n";
+								str_detail += footerRow3 + "\r\n";
+								str_detail += footerRow4 + "\r\n";
+								str_detail += footerRow5 + "\r\n";
 							}
 							else if ( iLength > 140 && iLength <= 168 )
 							{
-								string str1 = sss.Substring ( 0 , 14 );
-								string str2 = sss.Substring ( 14 , 14 );
-								string str3 = sss.Substring ( 28 , 14 );
-								string str4 = sss.Substring ( 42 , 14 );
-								string str5 = sss.Substring ( 56 , 14 );
-								string str6 = sss.Substring ( 70 , sss.Length - 70 );
-								str_detail += str1 + "\r\n";
-								str_detail += str2 + "\r\n";
-								str_detail += str3 + "\r\n";
-								str_detail += str4 + "\r\n";
-								str_detail += str5 + "\r\n";
-								str_detail += str6 + "\r\n";
+								string footerRow1 = sss.Substring ( 0 , 14 );
+								string footerRow2 = sss.Substring ( 14 , 14 );
+								string footerRow3 = sss.Substring ( 28 , 14 );
+								string footerRow4 = sss.Substring ( 42 , 14 );
+								string footerRow5 = sss.Substring ( 56 , 14 );
+								string footerRow6 = sss.Substring ( 70 , sss.Length - 70 );
+								str_detail += footerRow1 + "\r\n";
+								str_detail += footerRow2 + "\r\n";
+								str_detail += footerRow3 + "\r\n";
+								str_detail += footerRow4 + "\r\n";
+								str_detail += footerRow5 + "\r\n";
+								str_detail += footerRow6 + "\r\n";
 							}
 							else
 							{
