@@ -40,7 +40,7 @@ namespace DrasaRia
 
             // A non-zero return means the printer could not be opened. Nothing is sent to it in
             // that case.
-            if (YkPosDll.YkOpenDevice(13, 0) != 0)
+            if (YkPosDll.YkOpenDevice((int)PrintTypeEnum.COM, 0) != 0)
             {
                 DrasaRiaMessageBox.ShowMsg("YK指令打印连接打印机失败！");
                 return;
@@ -1169,39 +1169,39 @@ namespace DrasaRia
                             totalTitle.Content = totalTitle.Content.Replace("合计", "小计");
                         }
                         tc = PrintTpl.GetInstance().ConvertDB2Ticket(totalTitle);
-                        // The totals row uses 20% for the title, p2 for the amount and the rest
+                        // The totals row uses 20% for the title, amtWidth for the amount and the rest
                         // for the quantity.
                         tc.WidthPercent = 20;//10
                         curTicket.Content.Add(tc);
 
                         YKCommonPrintCmd.YKPrintLabelComData(1, tc, "1");
 
-                        int p1 = 0, p2 = 0;
+                        int qtyWidth = 0, amtWidth = 0;
                         if (isBigPrice)
                         {
                             if (isPrintSrcPrice)
                             {
-                                p2 = 25;
+                                amtWidth = 25;
                             }
                             else
                             {
-                                p2 = 31;
+                                amtWidth = 31;
                             }
                         }
                         else
                         {
-                            p2 = pixMode[3];
+                            amtWidth = pixMode[3];
                         }
                         // The quantity gets what remains after the title's 20%. For example, the
-                        // compact layout with pixMode[3] = 25 gives p1 = 55.
-                        p1 = 100 - p2 - 20;
+                        // compact layout with pixMode[3] = 25 gives qtyWidth = 55.
+                        qtyWidth = 100 - amtWidth - 20;
 
                         //总量
                         if (tc.FontSize > 9)
                         {
                             tc.WidthPercent = 30;
-                            p2 = 35;
-                            p1 = 35;
+                            amtWidth = 35;
+                            qtyWidth = 35;
                         }
                         tc = PrintTpl.GetInstance().ConvertDB2Ticket(ticketMapContent["TOTALQTY"]);
                         if (SysConfig.GetInstance().SysINIData.PrintWeightFormatting == "0")
@@ -1216,7 +1216,7 @@ namespace DrasaRia
                             tc.Content = salesMaster.salesQty.ToString("N" + SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                         }
 
-                        tc.WidthPercent = p1;
+                        tc.WidthPercent = qtyWidth;
                         tc.TextAlign = (int)AlignType.TopRight;
                         tc.FixedMode = 4;
                         if (isPrintSrcPrice)
@@ -1240,7 +1240,7 @@ namespace DrasaRia
                             tc.Content = salesDetailMaster.Sum(p => DataParse.GetDecimal(p.ShopAmt)).ToString(strAmtFormat);
                         }
 
-                        tc.WidthPercent = p2;
+                        tc.WidthPercent = amtWidth;
                         tc.TextAlign = (int)AlignType.TopRight;
                         tc.FixedMode = 4;
 
@@ -1664,8 +1664,7 @@ namespace DrasaRia
                                     int resultPwriter = objPay.remark.IndexOf(passwordStartSign);
                                     string tempPwriter = objPay.remark.Substring(resultPwriter + passwordStartSign.Length);
                                     int endPwriter = tempPwriter.IndexOf(passwordEndSign);
-                                    string payName = tempPwriter.Remove(endPwriter);
-                                    strPayName = payName;
+                                    strPayName = tempPwriter.Remove(endPwriter);
                                 }
                                 else
                                 {
@@ -1810,75 +1809,75 @@ namespace DrasaRia
                             int arrLen = Encoding.Default.GetByteCount(arrVal);
                             if (arrLen > 42 && arrLen <= 84)
                             {
-                                string str1 = arrVal.Substring(0, 21);
-                                string str2 = arrVal.Substring(21, arrVal.Length - 21);
-                                strTmp = strTmp + str1 + "\r\n";
-                                strTmp = strTmp + str2 + "\r\n";
+                                string footerRow1 = arrVal.Substring(0, 21);
+                                string footerRow2 = arrVal.Substring(21, arrVal.Length - 21);
+                                strTmp = strTmp + footerRow1 + "\r\n";
+                                strTmp = strTmp + footerRow2 + "\r\n";
                             }
                             else if (arrLen > 84 && arrLen <= 126)
                             {
-                                string str1 = arrVal.Substring(0, 21);
-                                string str2 = arrVal.Substring(21, 21);
-                                string str3 = arrVal.Substring(42, arrVal.Length - 42);
-                                strTmp = strTmp + str1 + "\r\n";
-                                strTmp = strTmp + str2 + "\r\n";
-                                strTmp = strTmp + str3 + "\r\n";
+                                string footerRow1 = arrVal.Substring(0, 21);
+                                string footerRow2 = arrVal.Substring(21, 21);
+                                string footerRow3 = arrVal.Substring(42, arrVal.Length - 42);
+                                strTmp = strTmp + footerRow1 + "\r\n";
+                                strTmp = strTmp + footerRow2 + "\r\n";
+                                strTmp = strTmp + footerRow3 + "\r\n";
                             }
                             else if (arrLen > 126 && arrLen <= 168)
                             {
-                                string str1 = arrVal.Substring(0, 21);
-                                string str2 = arrVal.Substring(21, 21);
-                                string str3 = arrVal.Substring(42, 21);
-                                string str4 = arrVal.Substring(63, arrVal.Length - 63);
-                                strTmp = strTmp + str1 + "\r\n";
-                                strTmp = strTmp + str2 + "\r\n";
-                                strTmp = strTmp + str3 + "\r\n";
-                                strTmp = strTmp + str4 + "\r\n";
+                                string footerRow1 = arrVal.Substring(0, 21);
+                                string footerRow2 = arrVal.Substring(21, 21);
+                                string footerRow3 = arrVal.Substring(42, 21);
+                                string footerRow4 = arrVal.Substring(63, arrVal.Length - 63);
+                                strTmp = strTmp + footerRow1 + "\r\n";
+                                strTmp = strTmp + footerRow2 + "\r\n";
+                                strTmp = strTmp + footerRow3 + "\r\n";
+                                strTmp = strTmp + footerRow4 + "\r\n";
                             }
                             else if (arrLen > 168 && arrLen <= 210)
                             {
-                                string str1 = arrVal.Substring(0, 21);
-                                string str2 = arrVal.Substring(21, 21);
-                                string str3 = arrVal.Substring(42, 21);
-                                string str4 = arrVal.Substring(63, 21);
-                                string str5 = arrVal.Substring(84, arrVal.Length - 84);
-                                strTmp = strTmp + str1 + "\r\n";
-                                strTmp = strTmp + str2 + "\r\n";
-                                strTmp = strTmp + str3 + "\r\n";
-                                strTmp = strTmp + str4 + "\r\n";
-                                strTmp = strTmp + str5 + "\r\n";
+                                string footerRow1 = arrVal.Substring(0, 21);
+                                string footerRow2 = arrVal.Substring(21, 21);
+                                string footerRow3 = arrVal.Substring(42, 21);
+                                string footerRow4 = arrVal.Substring(63, 21);
+                                string footerRow5 = arrVal.Substring(84, arrVal.Length - 84);
+                                strTmp = strTmp + footerRow1 + "\r\n";
+                                strTmp = strTmp + footerRow2 + "\r\n";
+                                strTmp = strTmp + footerRow3 + "\r\n";
+                                strTmp = strTmp + footerRow4 + "\r\n";
+                                strTmp = strTmp + footerRow5 + "\r\n";
                             }
                             else if (arrLen > 210 && arrLen <= 252)
                             {
-                                string str1 = arrVal.Substring(0, 21);
-                                string str2 = arrVal.Substring(21, 21);
-                                string str3 = arrVal.Substring(42, 21);
-                                string str4 = arrVal.Substring(63, 21);
-                                string str5 = arrVal.Substring(84, 21);
-                                string str6 = arrVal.Substring(105, arrVal.Length - 105);
-                                strTmp = strTmp + str1 + "\r\n";
-                                strTmp = strTmp + str2 + "\r\n";
-                                strTmp = strTmp + str3 + "\r\n";
-                                strTmp = strTmp + str4 + "\r\n";
-                                strTmp = strTmp + str5 + "\r\n";
-                                strTmp = strTmp + str6 + "\r\n";
+                                string footerRow1 = arrVal.Substring(0, 21);
+                                string footerRow2 = arrVal.Substring(21, 21);
+                                string footerRow3 = arrVal.Substring(42, 21);
+                                string footerRow4 = arrVal.Substring(63, 21);
+                                string footerRow5 = arrVal.Substring(84, 21);
+                                string footerRow6 = arrVal.Substring(105, arrVal.Length - 105);
+                                strTmp = strTmp + footerRow1 + "\r\n";
+                                strTmp = strTmp + footerRow2 + "\r\n";
+                                strTmp = strTmp + footerRow3 + "\r\n";
+                                strTmp = strTmp + footerRow4 + "\r\n";
+                                strTmp = strTmp + footerRow5 + "\r\n";
+                                strTmp = strTmp + footerRow6 + "\r\n";
                             }
                             else if (arrLen > 252 && arrLen <= 294)
                             {
-                                string str1 = arrVal.Substring(0, 21);
-                                string str2 = arrVal.Substring(21, 21);
-                                string str3 = arrVal.Substring(42, 21);
-                                string str4 = arrVal.Substring(63, 21);
-                                string str5 = arrVal.Substring(84, 21);
-                                string str6 = arrVal.Substring(105, 21);
-                                string str7 = arrVal.Substring(126, arrVal.Length - 126);
-                                strTmp = strTmp + str1 + "\r\n";
-                                strTmp = strTmp + str2 + "\r\n";
-                                strTmp = strTmp + str3 + "\r\n";
-                                strTmp = strTmp + str4 + "\r\n";
-                                strTmp = strTmp + str5 + "\r\n";
-                                strTmp = strTmp + str6 + "\r\n";
-                                strTmp = strTmp + str7 + "\r\n";
+                                string footerRow1 = arrVal.Substring(0, 21);
+                                string footerRow2 = arrVal.Substring(21, 21);
+                                string footerRow3 = arrVal.Substring(42, 21);
+                                string footerRow4 = arrVal.Substring(63, 21);
+                                string footerRow5 = arrVal.Substring(84, 21);
+                                string footerRow6 = arrVal.Substring(105, 21);
+                                string footerRow7 = arrVal.Substring(126, arrVal.Length - 126);
+                                strTmp = strTmp + footerRow1 + "\r\n";
+                                strTmp = strTmp + footerRow2 + "\r\n";
+                                strTmp = strTmp + footerRow3 + "\r\n";
+                                strTmp = strTmp + footerRow4 + "\r\n";
+                                strTmp = strTmp + footerRow5 + "\r\n";
+                                strTmp = strTmp + footerRow6 + "\r\n";
+                                strTmp = strTmp + footerRow7 + "\r\n";
                             }
                             else
                             {
@@ -1894,58 +1893,58 @@ namespace DrasaRia
                             int arrLen = Encoding.Default.GetByteCount(arrVal);
                             if (arrLen > 28 && arrLen <= 56)
                             {
-                                string str1 = arrVal.Substring(0, 14);
-                                string str2 = arrVal.Substring(14, arrVal.Length - 14);
-                                strTmp = strTmp + str1 + "\r\n";
-                                strTmp = strTmp + str2 + "\r\n";
+                                string footerRow1 = arrVal.Substring(0, 14);
+                                string footerRow2 = arrVal.Substring(14, arrVal.Length - 14);
+                                strTmp = strTmp + footerRow1 + "\r\n";
+                                strTmp = strTmp + footerRow2 + "\r\n";
                             }
                             else if (arrLen > 56 && arrLen <= 84)
                             {
-                                string str1 = arrVal.Substring(0, 14);
-                                string str2 = arrVal.Substring(14, 14);
-                                string str3 = arrVal.Substring(28, arrVal.Length - 28);
-                                strTmp = strTmp + str1 + "\r\n";
-                                strTmp = strTmp + str2 + "\r\n";
-                                strTmp = strTmp + str3 + "\r\n";
+                                string footerRow1 = arrVal.Substring(0, 14);
+                                string footerRow2 = arrVal.Substring(14, 14);
+                                string footerRow3 = arrVal.Substring(28, arrVal.Length - 28);
+                                strTmp = strTmp + footerRow1 + "\r\n";
+                                strTmp = strTmp + footerRow2 + "\r\n";
+                                strTmp = strTmp + footerRow3 + "\r\n";
                             }
                             else if (arrLen > 84 && arrLen <= 112)
                             {
-                                string str1 = arrVal.Substring(0, 14);
-                                string str2 = arrVal.Substring(14, 14);
-                                string str3 = arrVal.Substring(28, 14);
-                                string str4 = arrVal.Substring(42, arrVal.Length - 42);
-                                strTmp = strTmp + str1 + "\r\n";
-                                strTmp = strTmp + str2 + "\r\n";
-                                strTmp = strTmp + str3 + "\r\n";
-                                strTmp = strTmp + str4 + "\r\n";
+                                string footerRow1 = arrVal.Substring(0, 14);
+                                string footerRow2 = arrVal.Substring(14, 14);
+                                string footerRow3 = arrVal.Substring(28, 14);
+                                string footerRow4 = arrVal.Substring(42, arrVal.Length - 42);
+                                strTmp = strTmp + footerRow1 + "\r\n";
+                                strTmp = strTmp + footerRow2 + "\r\n";
+                                strTmp = strTmp + footerRow3 + "\r\n";
+                                strTmp = strTmp + footerRow4 + "\r\n";
                             }
                             else if (arrLen > 112 && arrLen <= 140)
                             {
-                                string str1 = arrVal.Substring(0, 14);
-                                string str2 = arrVal.Substring(14, 14);
-                                string str3 = arrVal.Substring(28, 14);
-                                string str4 = arrVal.Substring(42, 14);
-                                string str5 = arrVal.Substring(56, arrVal.Length - 56);
-                                strTmp = strTmp + str1 + "\r\n";
-                                strTmp = strTmp + str2 + "\r\n";
-                                strTmp = strTmp + str3 + "\r\n";
-                                strTmp = strTmp + str4 + "\r\n";
-                                strTmp = strTmp + str5 + "\r\n";
+                                string footerRow1 = arrVal.Substring(0, 14);
+                                string footerRow2 = arrVal.Substring(14, 14);
+                                string footerRow3 = arrVal.Substring(28, 14);
+                                string footerRow4 = arrVal.Substring(42, 14);
+                                string footerRow5 = arrVal.Substring(56, arrVal.Length - 56);
+                                strTmp = strTmp + footerRow1 + "\r\n";
+                                strTmp = strTmp + footerRow2 + "\r\n";
+                                strTmp = strTmp + footerRow3 + "\r\n";
+                                strTmp = strTmp + footerRow4 + "\r\n";
+                                strTmp = strTmp + footerRow5 + "\r\n";
                             }
                             else if (arrLen > 140 && arrLen <= 168)
                             {
-                                string str1 = arrVal.Substring(0, 14);
-                                string str2 = arrVal.Substring(14, 14);
-                                string str3 = arrVal.Substring(28, 14);
-                                string str4 = arrVal.Substring(42, 14);
-                                string str5 = arrVal.Substring(56, 14);
-                                string str6 = arrVal.Substring(70, arrVal.Length - 70);
-                                strTmp = strTmp + str1 + "\r\n";
-                                strTmp = strTmp + str2 + "\r\n";
-                                strTmp = strTmp + str3 + "\r\n";
-                                strTmp = strTmp + str4 + "\r\n";
-                                strTmp = strTmp + str5 + "\r\n";
-                                strTmp = strTmp + str6 + "\r\n";
+                                string footerRow1 = arrVal.Substring(0, 14);
+                                string footerRow2 = arrVal.Substring(14, 14);
+                                string footerRow3 = arrVal.Substring(28, 14);
+                                string footerRow4 = arrVal.Substring(42, 14);
+                                string footerRow5 = arrVal.Substring(56, 14);
+                                string footerRow6 = arrVal.Substring(70, arrVal.Length - 70);
+                                strTmp = strTmp + footerRow1 + "\r\n";
+                                strTmp = strTmp + footerRow2 + "\r\n";
+                                strTmp = strTmp + footerRow3 + "\r\n";
+                                strTmp = strTmp + footerRow4 + "\r\n";
+                                strTmp = strTmp + footerRow5 + "\r\n";
+                                strTmp = strTmp + footerRow6 + "\r\n";
                             }
                             else
                             {
