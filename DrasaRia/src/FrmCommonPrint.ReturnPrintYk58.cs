@@ -1017,32 +1017,32 @@ namespace DrasaRia
                         tc.WidthPercent = 20;
                         curTicket.Content.Add(tc);
                         YKCommonPrintCmd.YKPrintLabelComData(1, tc, "1");
-                        int num = 0;
-                        int num2 = 0;
+                        int qtyWidth = 0;
+                        int amtWidth = 0;
                         if (hasSrcPrice)
                         {
                             if (hasPinPrice)
                             {
-                                num2 = 25;
+                                amtWidth = 25;
                             }
                             else
                             {
-                                num2 = 31;
+                                amtWidth = 31;
                             }
                         }
                         else
                         {
-                            num2 = itemTitleArrayLen[3];
+                            amtWidth = itemTitleArrayLen[3];
                         }
                         // The quantity cell takes what is left after the 20% title cell and the
                         // amount cell. For example, an amount width of 25 leaves 55. Fonts larger
                         // than 9 switch to a fixed split of 30/35/35.
-                        num = 100 - num2 - 20;
+                        qtyWidth = 100 - amtWidth - 20;
                         if (tc.FontSize > 9)
                         {
                             tc.WidthPercent = 30;
-                            num2 = 35;
-                            num = 35;
+                            amtWidth = 35;
+                            qtyWidth = 35;
                         }
 
                         tc = PrintTpl.GetInstance().ConvertDB2Ticket(ticketMapContent["TOTALQTY"]);
@@ -1054,7 +1054,7 @@ namespace DrasaRia
                         {
                             tc.Content = salesMaster.SalesQty.ToString("N" + SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                         }
-                        tc.WidthPercent = num;
+                        tc.WidthPercent = qtyWidth;
                         tc.TextAlign = (int)TicketContentTextAlign.RIGHT;
                         tc.FixedMode = 4;
                         if (hasPinPrice)
@@ -1074,7 +1074,7 @@ namespace DrasaRia
                         {
                             tc.Content = salesDetailMaster.Sum(p => DataParse.GetDecimal(p.ShopAmt)).ToString(strAmtFormat);
                         }
-                        tc.WidthPercent = num2;
+                        tc.WidthPercent = amtWidth;
                         tc.TextAlign = (int)TicketContentTextAlign.RIGHT;
                         tc.FixedMode = 4;
                         curTicket.Content.Add(tc);
@@ -1484,19 +1484,18 @@ namespace DrasaRia
                                     else if (!String.IsNullOrEmpty(objPay.Remark) && objPay.Remark.Contains("购物卡") && objPay.Remark.Contains("支"))
                                     {
                                         string findstr = "卡";
-                                        string findstr1 = "支";
+                                        string findEndStr = "支";
 
 
                                         // The card name is the text between the first "卡" and the
                                         // next "支" in Remark. For example, "购物卡ABC支付" gives "ABC".
                                         // This relies on a "支" appearing after that "卡".
-                                        int n = objPay.Remark.IndexOf(findstr);
-                                        string str2 = objPay.Remark.Substring(n + findstr.Length);
+                                        int startIndex = objPay.Remark.IndexOf(findstr);
+                                        string afterCard = objPay.Remark.Substring(startIndex + findstr.Length);
 
-                                        int n2 = str2.IndexOf(findstr1);
-                                        string str3 = str2.Remove(n2);
+                                        int endIndex = afterCard.IndexOf(findEndStr);
 
-                                        strPayName = str3;
+                                        strPayName = afterCard.Remove(endIndex);
                                     }
                                     else
                                     {
@@ -1512,7 +1511,7 @@ namespace DrasaRia
                                         {
                                             // PayInfo is split on '总', and the text after the
                                             // first one is taken. For example, "...总赊账:120.00;"
-                                            // gives DataInfo "赊账:120.00;". Then format1 is 2,
+                                            // gives DataInfo "赊账:120.00;". Then colonIndex is 2,
                                             // formatlength is 9 - 2 = 7, and Substring(3, 6)
                                             // yields "120.00". A ';' must follow the ':' for the
                                             // length to be positive.
@@ -1520,11 +1519,11 @@ namespace DrasaRia
                                             if (strData != null && strData.Length > 0)
                                             {
                                                 string DataInfo = strData[1];
-                                                int format1 = DataInfo.IndexOf(":");
-                                                int formatlength = DataInfo.IndexOf(";") - format1;
+                                                int colonIndex = DataInfo.IndexOf(":");
+                                                int formatlength = DataInfo.IndexOf(";") - colonIndex;
                                                 if (DataInfo.Length > formatlength)
                                                 {
-                                                    SXAmt = DataInfo.Substring(format1 + 1, formatlength - 1);
+                                                    SXAmt = DataInfo.Substring(colonIndex + 1, formatlength - 1);
                                                 }
                                             }
                                         }
