@@ -100,21 +100,21 @@ namespace DrasaRia
         foreach (SalesDetailMaster salesDetailMaster in list)
         {
           string strBlank = string.Empty;
-          string str1 = string.Format("  |_{0} ", (object) salesDetailMaster.ItemName);
-          int num = Utils.StrLength(str1);
+          string addOnName = string.Format("  |_{0} ", (object) salesDetailMaster.ItemName);
+          int num = Utils.StrLength(addOnName);
           // The name is padded with blanks to the field width, as measured by Utils.StrLength, or
           // cut to fit when it is as long or longer.
           if (numList[0] > num)
-            strBlank = strBlank + str1 + this.getBlankStr(numList[0] - num);
+            strBlank = strBlank + addOnName + this.getBlankStr(numList[0] - num);
           else
-            strBlank += str1.Substring(0, Math.Min(numList[0], str1.Length));
-          string str2 = string.Format("{0}", (object) salesDetailMaster.SalesAmt);
-          int int32 = Convert.ToInt32(Utils.StrLength(str2));
+            strBlank += addOnName.Substring(0, Math.Min(numList[0], addOnName.Length));
+          string amountText = string.Format("{0}", (object) salesDetailMaster.SalesAmt);
+          int amountLen = Convert.ToInt32(Utils.StrLength(amountText));
           // The amount is right-aligned by padding on the left, or cut to the field width.
-          if (numList[1] > int32)
-            strBlank = strBlank + this.getBlankStr(numList[1] - int32) + str2;
+          if (numList[1] > amountLen)
+            strBlank = strBlank + this.getBlankStr(numList[1] - amountLen) + amountText;
           else
-            strBlank += str2.Substring(0, numList[1]);
+            strBlank += amountText.Substring(0, numList[1]);
           strReurnData.Append(strBlank + "\n");
         }
       }
