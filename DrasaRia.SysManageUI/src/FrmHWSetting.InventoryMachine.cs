@@ -113,21 +113,21 @@ namespace DrasaRia.SysManageUI
 			byte[] array = new byte[1024];
 			// Reading waits until BytesToRead stays the same across a 10 ms pause. This lets a
 			// packet that arrives in pieces be read in one go.
-			int num = 1024;
+			int byteCount = 1024;
 			for (; ; )
 			{
 				try
 				{
-					num = this.serialPort1.BytesToRead;
+					byteCount = this.serialPort1.BytesToRead;
 					Thread.Sleep(10);
-					if (num == this.serialPort1.BytesToRead)
+					if (byteCount == this.serialPort1.BytesToRead)
 					{
 						break;
 					}
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					this.CloseonError(ex2);
+					this.CloseonError(ex);
 					return;
 				}
 			}
@@ -135,33 +135,33 @@ namespace DrasaRia.SysManageUI
 			{
 				// A backlog of 1024 bytes or more is drained in 1024-byte chunks and thrown away.
 				// Nothing from it is processed, which keeps the buffer from growing.
-				if (num >= 1024)
+				if (byteCount >= 1024)
 				{
-					int num2 = num;
-					num = this.serialPort1.Read(array, 0, 1024);
-					num2 -= num;
+					int leftToDrain = byteCount;
+					byteCount = this.serialPort1.Read(array, 0, 1024);
+					leftToDrain -= byteCount;
 					byte[] bytes = new byte[1024];
-					while (num2 > 0)
+					while (leftToDrain > 0)
 					{
-						if (num2 > 1024)
+						if (leftToDrain > 1024)
 						{
 							this.serialPort1.Read(bytes, 0, 1024);
-							num2 -= 1024;
+							leftToDrain -= 1024;
 						}
 						else
 						{
-							this.serialPort1.Read(bytes, 0, num2);
-							num2 = 0;
+							this.serialPort1.Read(bytes, 0, leftToDrain);
+							leftToDrain = 0;
 						}
 					}
 					return;
 				}
-				num = this.serialPort1.Read(array, 0, num);
-				this.receivedata(array, num);
+				byteCount = this.serialPort1.Read(array, 0, byteCount);
+				this.receivedata(array, byteCount);
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				this.CloseonError(ex3);
+				this.CloseonError(ex);
 			}
 		}
 
@@ -181,11 +181,11 @@ namespace DrasaRia.SysManageUI
 			// The code from CheckData is handled in three passes. The first pass treats 0 as a
 			// close reply, 255 as an open reply, and 1, 3, 4 and 254 as needing nothing more. Code
 			// 2 and any other code move on to the next pass.
-			int num = clsRealTimeIntf.CheckData(data, nBytesCount);
-			bool flag2 = true;
-			int num2 = 0;
-			int num3 = 0;
-			byte b = (byte)num;
+			int checkCode = clsRealTimeIntf.CheckData(data, nBytesCount);
+			bool handled = true;
+			int queryType = 0;
+			int dataType = 0;
+			byte b = (byte)checkCode;
 			switch (b)
 			{
 				case 0:
@@ -194,7 +194,7 @@ namespace DrasaRia.SysManageUI
 				case 1:
 					break;
 				case 2:
-					flag2 = false;
+					handled = false;
 					break;
 				case 3:
 					break;
@@ -208,7 +208,7 @@ namespace DrasaRia.SysManageUI
 						default:
 							if (b != 255)
 							{
-								flag2 = false;
+								handled = false;
 							}
 							else
 							{
@@ -218,29 +218,29 @@ namespace DrasaRia.SysManageUI
 					}
 					break;
 			}
-			if (flag2)
+			if (handled)
 			{
 				return;
 			}
-			num2 = 0;
-			num3 = 0;
+			queryType = 0;
+			dataType = 0;
 			// The second pass reads the code with bit 64 flipped. For example, 0x41 becomes 1,
 			// which is a scan record, and 0x42 becomes 2, which is a query.
-			byte b2 = (byte)num;
-			b2 ^= 64;
-			flag2 = true;
-			string empty = string.Empty;
-			string empty2 = string.Empty;
-			int num6 = 0;
-			switch (b2)
+			byte flippedCode = (byte)checkCode;
+			flippedCode ^= 64;
+			handled = true;
+			string endTime = string.Empty;
+			string billNo = string.Empty;
+			int replyLen = 0;
+			switch (flippedCode)
 			{
 				case 1:
 					{
 						byte[] array = new byte[4];
 						Entity.STK.ClsScanInfo clsScanInfo = new Entity.STK.ClsScanInfo();
 						clsScanInfo.nPort = DBAccess.EAI.ClsGlobal.defaultComPort;
-						bool flag3 = false;
-						flag3 = clsRealTimeIntf.AnalyseDataX7(data, nBytesCount, false, array, clsScanInfo);
+						bool parsed = false;
+						parsed = clsRealTimeIntf.AnalyseDataX7(data, nBytesCount, false, array, clsScanInfo);
 						try
 						{
 							// The 4 bytes that AnalyseDataX7 filled in are the reply to the
@@ -270,73 +270,73 @@ namespace DrasaRia.SysManageUI
 					}
 				case 2:
 					{
-						byte b4 = 0;
-						num2 = 0;
-						uint num7 = 0u;
-						int num8 = 0;
+						byte pageByte = 0;
+						queryType = 0;
+						uint querySerial = 0u;
+						int channel = 0;
 						byte[] array = new byte[4];
-						string text3 = "";
+						string startTime = "";
 						string barcode = "", lotno = "", selfID = "";
-						num6 = clsRealTimeIntf.AnalyseQueryData3(data, nBytesCount, array, ref barcode, ref lotno, ref selfID, ref num2, ref num3, ref num8, ref num7,
-							ref text3, ref empty, ref empty2);
-						if (num8 > 99)
+						replyLen = clsRealTimeIntf.AnalyseQueryData3(data, nBytesCount, array, ref barcode, ref lotno, ref selfID, ref queryType, ref dataType, ref channel, ref querySerial,
+							ref startTime, ref endTime, ref billNo);
+						if (channel > 99)
 						{
-							num8 = 1;
+							channel = 1;
 						}
-						b4 = (byte)num3;
+						pageByte = (byte)dataType;
 						// If the same query serial repeats for a query type other than 0, 17 to 20
 						// or 41, the device did not get the last reply. The saved reply is sent
 						// again and nothing is worked out afresh.
-						if (this.psLastSerial[num8].nLaseQuerySerial == (int)num7 && num2 != 17 && num2 != 18 && num2 != 19 && num2 != 20 && num2 != 0 && num2 != 41)
+						if (this.psLastSerial[channel].nLaseQuerySerial == (int)querySerial && queryType != 17 && queryType != 18 && queryType != 19 && queryType != 20 && queryType != 0 && queryType != 41)
 						{
-							this.serialPort1.Write(this.psLastSerial[num8].SendData, 0, this.psLastSerial[num8].returnlen);
+							this.serialPort1.Write(this.psLastSerial[channel].SendData, 0, this.psLastSerial[channel].returnlen);
 							break;
 						}
-						if (this.psLastSerial[num8].SendData == null)
+						if (this.psLastSerial[channel].SendData == null)
 						{
-							this.psLastSerial[num8].SendData = new byte[128];
+							this.psLastSerial[channel].SendData = new byte[128];
 						}
 						// The new reply is kept in SendData so that a repeated request can be
 						// answered without redoing the work.
-						for (int i = 0; i < num6; i++)
+						for (int i = 0; i < replyLen; i++)
 						{
-							this.psLastSerial[num8].SendData[i] = array[i];
+							this.psLastSerial[channel].SendData[i] = array[i];
 						}
-						this.psLastSerial[num8].returnlen = num6;
+						this.psLastSerial[channel].returnlen = replyLen;
 						// Types 0, 17 to 20 and 41 are paged answers. Types 1 to 4 send only the
 						// reply. Every other type returns without writing anything.
-						bool flag5 = num2 == 0 || (num2 >= 17 && num2 <= 20) || num2 == 41;
-						if (!flag5 && (num2 < 1 || num2 > 4))
+						bool isPaged = queryType == 0 || (queryType >= 17 && queryType <= 20) || queryType == 41;
+						if (!isPaged && (queryType < 1 || queryType > 4))
 						{
 							return;
 						}
-						if (flag5)
+						if (isPaged)
 						{
-							if (this.psLastSerial[num8].nLaseQuerySerial != (int)num7)
+							if (this.psLastSerial[channel].nLaseQuerySerial != (int)querySerial)
 							{
-								if (this.psLastSerial[num8].QueryDatas == null)
+								if (this.psLastSerial[channel].QueryDatas == null)
 								{
-									this.psLastSerial[num8].QueryDatas = new byte[1024];
+									this.psLastSerial[channel].QueryDatas = new byte[1024];
 								}
 								// A type 41 query with a new serial only sets up the buffer. No
 								// answer is sent, and nLaseQuerySerial keeps its old value.
-								if (num2 == 41)
+								if (queryType == 41)
 								{
 									return;
 								}
 							}
-							if (this.psLastSerial[num8].nLaseQuerySerial != (int)num7 || b4 == 0)
+							if (this.psLastSerial[channel].nLaseQuerySerial != (int)querySerial || pageByte == 0)
 							{
 								// Paged data is split into 52-byte pages. The page byte holds the
 								// page count in its high nibble and the current page in its low
 								// nibble. For example, a querylen of 120 gives 3 pages, so the
 								// first page byte is 0x31 (49). A querylen of 0 gives 0.
-								int num9 = this.psLastSerial[num8].querylen / 52;
-								if (this.psLastSerial[num8].querylen % 52 > 0)
+								int pageCount = this.psLastSerial[channel].querylen / 52;
+								if (this.psLastSerial[channel].querylen % 52 > 0)
 								{
-									num9++;
+									pageCount++;
 								}
-								b4 = num9 == 0 ? (byte)0 : (byte)(num9 * 16 + 1);
+								pageByte = pageCount == 0 ? (byte)0 : (byte)(pageCount * 16 + 1);
 							}
 							else
 							{
@@ -344,59 +344,59 @@ namespace DrasaRia.SysManageUI
 								// the high nibble is the page total. When the last page has
 								// already been sent, nothing more is written. Otherwise the next
 								// page goes out, so 0x31 becomes 0x32.
-								byte b6 = (byte)((byte)(b4 << 4) >> 4);
-								byte b7 = (byte)(b4 >> 4);
-								if (b7 <= b6)
+								byte lastPage = (byte)((byte)(pageByte << 4) >> 4);
+								byte pageTotal = (byte)(pageByte >> 4);
+								if (pageTotal <= lastPage)
 								{
 									return;
 								}
-								b6 += 1;
-								b4 = (byte)(b7 * 16 + b6);
+								lastPage += 1;
+								pageByte = (byte)(pageTotal * 16 + lastPage);
 							}
 							// After the reply, three bytes are added: the query type, the low byte
 							// of the query serial, and the page byte.
-							num6 = this.psLastSerial[num8].returnlen;
-							this.psLastSerial[num8].SendData[num6] = (byte)num2;
-							num6++;
-							this.psLastSerial[num8].SendData[num6] = (byte)num7;
-							num6++;
-							this.psLastSerial[num8].SendData[num6] = b4;
-							num6++;
-							this.psLastSerial[num8].returnlen = num6;
-							this.psLastSerial[num8].packageType = b4;
+							replyLen = this.psLastSerial[channel].returnlen;
+							this.psLastSerial[channel].SendData[replyLen] = (byte)queryType;
+							replyLen++;
+							this.psLastSerial[channel].SendData[replyLen] = (byte)querySerial;
+							replyLen++;
+							this.psLastSerial[channel].SendData[replyLen] = pageByte;
+							replyLen++;
+							this.psLastSerial[channel].returnlen = replyLen;
+							this.psLastSerial[channel].packageType = pageByte;
 							// Every page holds 52 bytes except the last, which holds what remains.
 							// For example, page 3 of 120 bytes holds 120 - 2 * 52 = 16 bytes,
 							// taken from offset 104.
-							int num10 = (byte)((byte)(b4 << 4) >> 4);
-							if (num10 != 0)
+							int pageNo = (byte)((byte)(pageByte << 4) >> 4);
+							if (pageNo != 0)
 							{
-								int num11 = 0;
-								if (this.psLastSerial[num8].querylen > num10 * 52)
+								int pageLen = 0;
+								if (this.psLastSerial[channel].querylen > pageNo * 52)
 								{
-									num11 = 52;
+									pageLen = 52;
 								}
 								else
 								{
-									num11 = this.psLastSerial[num8].querylen - (num10 - 1) * 52;
+									pageLen = this.psLastSerial[channel].querylen - (pageNo - 1) * 52;
 								}
-								for (int i = 0; i < num11; i++)
+								for (int i = 0; i < pageLen; i++)
 								{
-									this.psLastSerial[num8].SendData[num6 + i] = this.psLastSerial[num8].QueryDatas[(num10 - 1) * 52 + i];
-									this.psLastSerial[num8].returnlen = num6 + num11;
+									this.psLastSerial[channel].SendData[replyLen + i] = this.psLastSerial[channel].QueryDatas[(pageNo - 1) * 52 + i];
+									this.psLastSerial[channel].returnlen = replyLen + pageLen;
 								}
 							}
 						}
 						try
 						{
-							this.serialPort1.Write(this.psLastSerial[num8].SendData, 0, this.psLastSerial[num8].returnlen);
+							this.serialPort1.Write(this.psLastSerial[channel].SendData, 0, this.psLastSerial[channel].returnlen);
 						}
-						catch (Exception ex2)
+						catch (Exception ex)
 						{
-							this.CloseonError(ex2);
+							this.CloseonError(ex);
 						}
 						// The serial is stored after the write, so the next packet with the same
 						// serial counts as a retry or a request for the next page.
-						this.psLastSerial[num8].nLaseQuerySerial = (int)num7;
+						this.psLastSerial[channel].nLaseQuerySerial = (int)querySerial;
 						break;
 					}
 				case 3:
@@ -406,7 +406,7 @@ namespace DrasaRia.SysManageUI
 				default:
 					// Codes 17 to 20 after the XOR need no further handling. Any other unmatched
 					// code goes to the third pass.
-					switch (b2)
+					switch (flippedCode)
 					{
 						case 17:
 						case 18:
@@ -414,34 +414,34 @@ namespace DrasaRia.SysManageUI
 						case 20:
 							break;
 						default:
-							flag2 = false;
+							handled = false;
 							break;
 					}
 					break;
 			}
-			if (!flag2)
+			if (!handled)
 			{
 				// The third pass flips bit 128. A value of 3 there marks a scan record from the
 				// USB link, parsed with the USB flag set.
-				b2 = (byte)num;
-				b2 ^= 128;
-				flag2 = true;
-				if (b2 == 3)
+				flippedCode = (byte)checkCode;
+				flippedCode ^= 128;
+				handled = true;
+				if (flippedCode == 3)
 				{
-					byte[] array2 = new byte[4];
-					Entity.STK.ClsScanInfo clsScanInfo2 = new Entity.STK.ClsScanInfo();
-					clsScanInfo2.nPort = "USB";
-					bool flag4 = false;
-					flag4 = clsRealTimeIntf.AnalyseDataX7(data, nBytesCount, true, array2, clsScanInfo2);
-					clsScanInfo2.dtReceive = DateTime.Now;
-					if (clsScanInfo2.nChannel > 99)
+					byte[] usbReply = new byte[4];
+					Entity.STK.ClsScanInfo usbScanInfo = new Entity.STK.ClsScanInfo();
+					usbScanInfo.nPort = "USB";
+					bool usbParsed = false;
+					usbParsed = clsRealTimeIntf.AnalyseDataX7(data, nBytesCount, true, usbReply, usbScanInfo);
+					usbScanInfo.dtReceive = DateTime.Now;
+					if (usbScanInfo.nChannel > 99)
 					{
-						clsScanInfo2.nChannel = 1;
+						usbScanInfo.nChannel = 1;
 					}
-					if (this.psLastSerial[clsScanInfo2.nChannel].nLaseSerial != (int)clsScanInfo2.nSerial || !(this.psLastSerial[clsScanInfo2.nChannel].sOPTime == clsScanInfo2.cOPTime) || DBAccess.EAI.ClsGlobal.isDevelop)
+					if (this.psLastSerial[usbScanInfo.nChannel].nLaseSerial != (int)usbScanInfo.nSerial || !(this.psLastSerial[usbScanInfo.nChannel].sOPTime == usbScanInfo.cOPTime) || DBAccess.EAI.ClsGlobal.isDevelop)
 					{
-						this.psLastSerial[clsScanInfo2.nChannel].nLaseSerial = (int)clsScanInfo2.nSerial;
-						this.psLastSerial[clsScanInfo2.nChannel].sOPTime = clsScanInfo2.cOPTime;
+						this.psLastSerial[usbScanInfo.nChannel].nLaseSerial = (int)usbScanInfo.nSerial;
+						this.psLastSerial[usbScanInfo.nChannel].sOPTime = usbScanInfo.cOPTime;
 					}
 				}
 			}
@@ -575,29 +575,29 @@ namespace DrasaRia.SysManageUI
 			{
 				if (SysConfig.GetInstance().SysINIData.OpenStrOverlay == "1")
 				{
-					string text = SysConfig.GetInstance().SysINIData.StrOverlayIp;
+					string overlayIp = SysConfig.GetInstance().SysINIData.StrOverlayIp;
 					// uint.Parse throws on an empty or non-numeric port. The catch below logs the
 					// error, and the overlay is not contacted.
-					uint num = uint.Parse(SysConfig.GetInstance().SysINIData.StrOverlayPort);
-					string text2 = SysConfig.GetInstance().SysINIData.StrOverlayPort;
+					uint port = uint.Parse(SysConfig.GetInstance().SysINIData.StrOverlayPort);
+					string portText = SysConfig.GetInstance().SysINIData.StrOverlayPort;
 					// Encoding.Default uses the system ANSI code page, so the byte count given to
 					// WFOSD_set matches what the device receives.
 					byte[] bytes = Encoding.Default.GetBytes("当前进行字符叠加测试");
-					int num2 = bytes.Length;
+					int byteCount = bytes.Length;
 					// Type "1" uses the WFVISDK path, which starts Winsock and the SDK before
 					// sending. Every other type sends the text through OSDText using the port
 					// string.
 					if (SysConfig.GetInstance().SysINIData.StrOverlayType == "1")
 					{
 						OSDStrOverlay.Socket_WSAStartup();
-						OSDStrOverlay.initWfSDK(text, num);
+						OSDStrOverlay.initWfSDK(overlayIp, port);
 						TLog.Log.SaveLogByBusiness("开启迪杰字符叠加连接，准备发送测试语句");
-						OSDStrOverlay.WFOSD_set(text, num, bytes, (uint)num2, 0u, 0u, 65535, string.Empty);
+						OSDStrOverlay.WFOSD_set(overlayIp, port, bytes, (uint)byteCount, 0u, 0u, 65535, string.Empty);
 					}
 					else
 					{
 						TLog.Log.SaveLogByBusiness("开启恩易字符叠加连接，准备发送测试语句");
-						OSDStrOverlay.OSDText(text, text2, "当前进行字符叠加测试");
+						OSDStrOverlay.OSDText(overlayIp, portText, "当前进行字符叠加测试");
 					}
 				}
 			}
