@@ -42,8 +42,7 @@ namespace DrasaRia.MainMenu
 					// Spaces and the listed punctuation are stripped from item names before
 					// sending.
 					string pattern = "[\\[ \\] \\^ \\-_*×――(^)$%~!@#$…&%￥—+=<>《》!！??？:：•`·、。，；,;\"‘’“”-]";
-					string goodsName = Regex.Replace(current.ItemName, pattern, "");
-					lTFgoodsDetailMaster.goodsName = goodsName;
+					lTFgoodsDetailMaster.goodsName = Regex.Replace(current.ItemName, pattern, "");
 					lTFgoodsDetailMaster.price = current.SellingPrice.ToString("N2");
 					// Lines with MeasureFlag "Z" are sent with a quantity of 1, and others are
 					// sent with their quantity formatted "N2".
@@ -75,10 +74,10 @@ namespace DrasaRia.MainMenu
 		private void txtPayPalyVoiceTime_TextChanged(object sender, EventArgs e)
 		{
 			string s = this.txtPayPalyVoiceTime.Text;
-			int num;
+			int volume;
 			if (!string.IsNullOrEmpty(s))
 			{
-				if (!int.TryParse(s, out num))
+				if (!int.TryParse(s, out volume))
 				{
 					DrasaRiaMessageBox.ShowMsg("请输入正确的音量!", new int[0]);
 					// Setting Text raises TextChanged again, and that second pass saves the value
@@ -92,23 +91,23 @@ namespace DrasaRia.MainMenu
 			else
 			{
 				// An empty box means a volume of 10.
-				num = 10;
+				volume = 10;
 			}
-			CommonParam.GetInstance().PlayVoiceVolumeValue = Convert.ToInt32(num);
+			CommonParam.GetInstance().PlayVoiceVolumeValue = Convert.ToInt32(volume);
 			// Each setting is written to both the INI file and the in-memory config, so both stay
 			// in step without a reload.
-			INIFile.GetInstance().IniWriteValue("POS", INIType.PayPlayVoiceVolume, num.ToString());
-			SysConfig.GetInstance().SysINIData.PayPlayVoiceVolume = num.ToString();
+			INIFile.GetInstance().IniWriteValue("POS", INIType.PayPlayVoiceVolume, volume.ToString());
+			SysConfig.GetInstance().SysINIData.PayPlayVoiceVolume = volume.ToString();
 			// When TxtPlayingTime is not a whole number, it falls back to 3 on Windows 10 and 2
 			// elsewhere.
-			int num2 = Voice.IsWin10 ? 3 : 2;
-			if (!int.TryParse(this.TxtPlayingTime.Text, out num2))
+			int playingTime = Voice.IsWin10 ? 3 : 2;
+			if (!int.TryParse(this.TxtPlayingTime.Text, out playingTime))
 			{
-				num2 = (Voice.IsWin10 ? 3 : 2);
+				playingTime = (Voice.IsWin10 ? 3 : 2);
 			}
-			INIFile.GetInstance().IniWriteValue("POS", INIType.PayPlayingTime, num2.ToString());
-			SysConfig.GetInstance().SysINIData.PayVoicePlayingTime = num2.ToString();
-			CommonParam.GetInstance().PlayingTime = num2;
+			INIFile.GetInstance().IniWriteValue("POS", INIType.PayPlayingTime, playingTime.ToString());
+			SysConfig.GetInstance().SysINIData.PayVoicePlayingTime = playingTime.ToString();
+			CommonParam.GetInstance().PlayingTime = playingTime;
 
             //比例设置
             if (Voice.GetInstance().Synthesizer != null)
@@ -212,36 +211,36 @@ namespace DrasaRia.MainMenu
 							{
 								// Configured codes are matched against G_SpulstItems and
 								// de-duplicated by ItemCode before the picker is shown.
-								List<ItemMaster> list = new List<ItemMaster>();
-								string[] array = SysConfig.GetInstance().DBItem.Split(new char[]
+								List<ItemMaster> packItems = new List<ItemMaster>();
+								string[] dbItemCodes = SysConfig.GetInstance().DBItem.Split(new char[]
 								{
 									','
 								});
-								for (int i = 0; i < array.Length; i++)
+								for (int i = 0; i < dbItemCodes.Length; i++)
 								{
-									string dbitem = array[i];
+									string dbitem = dbItemCodes[i];
 									if (SysConfig.GetInstance().G_SpulstItems != null && SysConfig.GetInstance().G_SpulstItems.Count > 0)
 									{
-										List<ItemMaster> list2 = SysConfig.GetInstance().G_SpulstItems.Where((ItemMaster p) => p.ItemCode == dbitem).ToList<ItemMaster>();
-										if (list2 != null && list2.Count > 0)
+										List<ItemMaster> spuMatches = SysConfig.GetInstance().G_SpulstItems.Where((ItemMaster p) => p.ItemCode == dbitem).ToList<ItemMaster>();
+										if (spuMatches != null && spuMatches.Count > 0)
 										{
-											ItemMaster objItem = list2[0];
-											if (list != null && list.Count > 0)
+											ItemMaster objItem = spuMatches[0];
+											if (packItems != null && packItems.Count > 0)
 											{
-												List<ItemMaster> list3 = list.Where((ItemMaster p) => p.ItemCode == objItem.ItemCode).ToList<ItemMaster>();
-												if (list3 == null || list3.Count <= 0)
+												List<ItemMaster> alreadyAdded = packItems.Where((ItemMaster p) => p.ItemCode == objItem.ItemCode).ToList<ItemMaster>();
+												if (alreadyAdded == null || alreadyAdded.Count <= 0)
 												{
-													list.Add(objItem);
+													packItems.Add(objItem);
 												}
 											}
 											else
 											{
-												list.Add(objItem);
+												packItems.Add(objItem);
 											}
 										}
 									}
 								}
-								using (FrmDaBaoItem frmDaBaoItem = new FrmDaBaoItem(list))
+								using (FrmDaBaoItem frmDaBaoItem = new FrmDaBaoItem(packItems))
 								{
 									frmDaBaoItem.StartPosition = FormStartPosition.CenterScreen;
 									frmDaBaoItem.TopMost = true;
@@ -266,11 +265,10 @@ namespace DrasaRia.MainMenu
 							this.ClearShopDBItem(SysConfig.GetInstance().DBItem);
 							if (SysConfig.GetInstance().G_SpulstItems != null && SysConfig.GetInstance().G_SpulstItems.Count > 0)
 							{
-								List<ItemMaster> list4 = SysConfig.GetInstance().G_SpulstItems.Where((ItemMaster p) => p.ItemCode == SysConfig.GetInstance().DBItem).ToList<ItemMaster>();
-								if (list4 != null && list4.Count > 0)
+								List<ItemMaster> singleMatches = SysConfig.GetInstance().G_SpulstItems.Where((ItemMaster p) => p.ItemCode == SysConfig.GetInstance().DBItem).ToList<ItemMaster>();
+								if (singleMatches != null && singleMatches.Count > 0)
 								{
-									ItemMaster curItem = list4[0];
-									this.curItem = curItem;
+									this.curItem = singleMatches[0];
 									this.ShopAddDBItem(this.curItem);
 								}
 							}
@@ -280,48 +278,48 @@ namespace DrasaRia.MainMenu
 					{
 						if (SysConfig.GetInstance().DBItem.Contains(","))
 						{
-							string[] array2 = SysConfig.GetInstance().DBItem.Split(new char[]
+							string[] dbItemCodes = SysConfig.GetInstance().DBItem.Split(new char[]
 							{
 								','
 							});
-							for (int j = 0; j < array2.Length; j++)
+							for (int j = 0; j < dbItemCodes.Length; j++)
 							{
-								string dbitem = array2[j];
+								string dbitem = dbItemCodes[j];
 								// ToList takes a snapshot of the matching lines, so removing them
-								// from lstSalesDetail does not disturb the loop over list5.
-								List<SalesDetailMaster> list5 = this.lstSalesDetail.Where((SalesDetailMaster p) => p.ItemCode == dbitem).ToList<SalesDetailMaster>();
-								if (list5 != null && list5.Count == 1)
+								// from lstSalesDetail does not disturb the loop over codeLines.
+								List<SalesDetailMaster> codeLines = this.lstSalesDetail.Where((SalesDetailMaster p) => p.ItemCode == dbitem).ToList<SalesDetailMaster>();
+								if (codeLines != null && codeLines.Count == 1)
 								{
-									this.lstSalesDetail.Remove(list5[0]);
+									this.lstSalesDetail.Remove(codeLines[0]);
 								}
-								else if (list5 != null && list5.Count > 1)
+								else if (codeLines != null && codeLines.Count > 1)
 								{
-									for (int k = 0; k < list5.Count; k++)
+									for (int k = 0; k < codeLines.Count; k++)
 									{
-										this.lstSalesDetail.Remove(list5[k]);
+										this.lstSalesDetail.Remove(codeLines[k]);
 									}
 								}
 							}
 							return;
 						}
-						List<SalesDetailMaster> list6 = this.lstSalesDetail.Where((SalesDetailMaster p) => p.ItemCode == SysConfig.GetInstance().DBItem).ToList<SalesDetailMaster>();
-						if (list6 != null && list6.Count == 1)
+						List<SalesDetailMaster> dbItemLines = this.lstSalesDetail.Where((SalesDetailMaster p) => p.ItemCode == SysConfig.GetInstance().DBItem).ToList<SalesDetailMaster>();
+						if (dbItemLines != null && dbItemLines.Count == 1)
 						{
-							this.lstSalesDetail.Remove(list6[0]);
+							this.lstSalesDetail.Remove(dbItemLines[0]);
 							return;
 						}
-						if (list6 != null && list6.Count > 1)
+						if (dbItemLines != null && dbItemLines.Count > 1)
 						{
-							for (int l = 0; l < list6.Count; l++)
+							for (int l = 0; l < dbItemLines.Count; l++)
 							{
-								this.lstSalesDetail.Remove(list6[l]);
+								this.lstSalesDetail.Remove(dbItemLines[l]);
 							}
 						}
 					}
 				}
 				else if (SysConfig.GetInstance().BaseDBOnOff == "2" && this.lstSalesDetail != null && this.lstSalesDetail.Count > 0 && SysConfig.GetInstance().G_SpulstItems != null && SysConfig.GetInstance().G_SpulstItems.Count > 0)
 				{
-					List<string> list7 = new List<string>();
+					List<string> chargedCodes = new List<string>();
 					using (List<SalesDetailMaster>.Enumerator enumerator = this.lstSalesDetail.GetEnumerator())
 					{
 						while (enumerator.MoveNext())
@@ -331,68 +329,68 @@ namespace DrasaRia.MainMenu
 							// and they are never charged a packaging fee themselves.
 							if (!(detail.IsFree == "2"))
 							{
-								// Item codes already charged are kept in list7, so the fee lands
+								// Item codes already charged are kept in chargedCodes, so the fee lands
 								// on only the first line of each code and the other lines of that
 								// code keep their DBAmt.
-								List<string> list8 = list7.Where((string p) => p == detail.ItemCode).ToList<string>();
-								if (list8 == null || list8.Count <= 0)
+								List<string> chargedMatches = chargedCodes.Where((string p) => p == detail.ItemCode).ToList<string>();
+								if (chargedMatches == null || chargedMatches.Count <= 0)
 								{
 									// The quantity is summed over every line with this item code,
 									// so the fee covers the whole quantity even when the item was
 									// scanned on several lines.
-									decimal num = this.lstSalesDetail.Where((SalesDetailMaster p) => p.ItemCode == detail.ItemCode).Sum((SalesDetailMaster p) => p.SalesQty);
-									List<ItemMaster> list9 = SysConfig.GetInstance().G_SpulstItems.Where((ItemMaster p) => p.ItemCode == detail.ItemCode).ToList<ItemMaster>();
-									if (list9 != null && list9.Count > 0)
+									decimal totalQty = this.lstSalesDetail.Where((SalesDetailMaster p) => p.ItemCode == detail.ItemCode).Sum((SalesDetailMaster p) => p.SalesQty);
+									List<ItemMaster> itemMatches = SysConfig.GetInstance().G_SpulstItems.Where((ItemMaster p) => p.ItemCode == detail.ItemCode).ToList<ItemMaster>();
+									if (itemMatches != null && itemMatches.Count > 0)
 									{
-										string dbitem = list9[0].packingFree;
+										string dbitem = itemMatches[0].packingFree;
 										// packingFree is read as comma-separated "key:value"
 										// parts. The value of the first part is the block size,
 										// the second is the mode, and the third is the fee, with
 										// any '}' stripped.
 										if (!string.IsNullOrEmpty(dbitem) && dbitem.Contains(","))
 										{
-											string[] array3 = dbitem.Split(new char[]
+											string[] feeParts = dbitem.Split(new char[]
 											{
 												','
 											});
-											if (array3.Length != 0)
+											if (feeParts.Length != 0)
 											{
-												string value = string.Empty;
-												string value2 = string.Empty;
-												string text = string.Empty;
+												string blockSizePart = string.Empty;
+												string modePart = string.Empty;
+												string feePart = string.Empty;
 												decimal d = 0m;
-												string text2 = string.Empty;
-												decimal num2 = 0m;
-												if (!string.IsNullOrEmpty(array3[0]))
+												string feeMode = string.Empty;
+												decimal fee = 0m;
+												if (!string.IsNullOrEmpty(feeParts[0]))
 												{
-													value = array3[0];
+													blockSizePart = feeParts[0];
 												}
-												if (!string.IsNullOrEmpty(array3[1]))
+												if (!string.IsNullOrEmpty(feeParts[1]))
 												{
-													value2 = array3[1];
+													modePart = feeParts[1];
 												}
-												if (!string.IsNullOrEmpty(array3[2]))
+												if (!string.IsNullOrEmpty(feeParts[2]))
 												{
-													text = array3[2];
+													feePart = feeParts[2];
 												}
-												if (!string.IsNullOrEmpty(value) && value.Contains(":"))
+												if (!string.IsNullOrEmpty(blockSizePart) && blockSizePart.Contains(":"))
 												{
-													d = DataParse.GetDecimal(value.Split(new char[]
+													d = DataParse.GetDecimal(blockSizePart.Split(new char[]
 													{
 														':'
 													})[1], new int[0]);
 												}
-												if (!string.IsNullOrEmpty(value2) && value2.Contains(":"))
+												if (!string.IsNullOrEmpty(modePart) && modePart.Contains(":"))
 												{
-													text2 = value2.Split(new char[]
+													feeMode = modePart.Split(new char[]
 													{
 														':'
 													})[1];
 												}
-												if (!string.IsNullOrEmpty(text) && text.Contains(":"))
+												if (!string.IsNullOrEmpty(feePart) && feePart.Contains(":"))
 												{
-													text = text.Replace("}", "");
-													num2 = DataParse.GetDecimal(text.Split(new char[]
+													feePart = feePart.Replace("}", "");
+													fee = DataParse.GetDecimal(feePart.Split(new char[]
 													{
 														':'
 													})[1], new int[0]);
@@ -400,31 +398,31 @@ namespace DrasaRia.MainMenu
 												// DBAmt is set only in "fix" mode with a positive
 												// block size and fee. Otherwise the line's existing
 												// DBAmt and Define3 stay as they were.
-												if (text2 == "fix" && d > 0m && num2 > 0m)
+												if (feeMode == "fix" && d > 0m && fee > 0m)
 												{
 													// Any quantity up to one block, including fractional
 													// weights, is charged a single fee.
-													if (num <= d)
+													if (totalQty <= d)
 													{
-														decimal num3 = num2;
-														if (num3 > 0m)
+														decimal packAmt = fee;
+														if (packAmt > 0m)
 														{
-															detail.DBAmt = new decimal?(num3);
-															detail.Define3 = "打包金额:" + num3 + "元";
-															list7.Add(detail.ItemCode);
+															detail.DBAmt = new decimal?(packAmt);
+															detail.Define3 = "打包金额:" + packAmt + "元";
+															chargedCodes.Add(detail.ItemCode);
 														}
 													}
-													else if (num % d == 0m)
+													else if (totalQty % d == 0m)
 													{
 														// An exact multiple needs no rounding. For example,
 														// a quantity of 6 with d = 2 and a fee of 1.5 gives
 														// 3 × 1.5 = 4.5.
-														decimal num4 = num / d * num2;
-														if (num4 > 0m)
+														decimal packAmt = totalQty / d * fee;
+														if (packAmt > 0m)
 														{
-															detail.DBAmt = new decimal?(num4);
-															detail.Define3 = "打包金额:" + num4 + "元";
-															list7.Add(detail.ItemCode);
+															detail.DBAmt = new decimal?(packAmt);
+															detail.Define3 = "打包金额:" + packAmt + "元";
+															chargedCodes.Add(detail.ItemCode);
 														}
 													}
 													else
@@ -432,12 +430,12 @@ namespace DrasaRia.MainMenu
 														// Fees are charged per started block of d units. For
 														// example, with d = 2, a fee of 1.5 and a quantity
 														// of 5: Math.Ceiling(2.5) = 3, so the amount is 4.5.
-														decimal num5 = Math.Ceiling(num / d) * num2;
-														if (num5 > 0m)
+														decimal packAmt = Math.Ceiling(totalQty / d) * fee;
+														if (packAmt > 0m)
 														{
-															detail.DBAmt = new decimal?(num5);
-															detail.Define3 = "打包金额:" + num5 + "元";
-															list7.Add(detail.ItemCode);
+															detail.DBAmt = new decimal?(packAmt);
+															detail.Define3 = "打包金额:" + packAmt + "元";
+															chargedCodes.Add(detail.ItemCode);
 														}
 													}
 												}
@@ -533,8 +531,7 @@ namespace DrasaRia.MainMenu
 						}
 						if (list != null && list.Count > 0)
 						{
-							string listToJson = new JsonFile<MealItemDetail>().GetListToJson(list);
-							salesMealAddMaster.itemJson = listToJson;
+							salesMealAddMaster.itemJson = new JsonFile<MealItemDetail>().GetListToJson(list);
 						}
 					}
 					resultModel = WMCommonlBLL.getInstance().PostStoreMealnoAdd(salesMealAddMaster);
