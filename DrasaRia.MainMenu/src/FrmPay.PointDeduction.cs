@@ -46,12 +46,12 @@ namespace DrasaRia.MainMenu
 						IsBalloon = true
 					};
 					toolTip.SetToolTip(this.ckbPointCash, "点击文本可自行调整积分抵扣数量\r\n点击复选框，按照最高可抵扣积分抵现!");
-					bool flag2 = SysConfig.GetInstance().G_CustPointConfig.JfdxType == CustJfdxType.系统开关;
+					bool isSystemSwitch = SysConfig.GetInstance().G_CustPointConfig.JfdxType == CustJfdxType.系统开关;
 					// Under the system-switch mode the panel moves up to make room for the label,
 					// and the manual open button is hidden.
-					int y = flag2 ? 180 : 197;
-					SetControlLocation(new Point(354, y), flag2);
-					BtnOpenPc.Visible = !flag2;
+					int y = isSystemSwitch ? 180 : 197;
+					SetControlLocation(new Point(354, y), isSystemSwitch);
+					BtnOpenPc.Visible = !isSystemSwitch;
 				}
 			}
 		}
@@ -72,7 +72,7 @@ namespace DrasaRia.MainMenu
 					TradeTypeEnum tradeType = SysConfig.GetInstance().TradeType;
 					if (tradeType == TradeTypeEnum.手机零售 || tradeType == TradeTypeEnum.移动零售)
 					{
-						decimal d = new decimal(0, 0, 0, false, 2);
+						decimal ceilingPoints = new decimal(0, 0, 0, false, 2);
 						if (this.lstSalesDetail != null && this.lstSalesDetail.Count > 0)
 						{
 							foreach (SalesDetailMaster current in this.lstSalesDetail)
@@ -80,37 +80,37 @@ namespace DrasaRia.MainMenu
 								// In this mode each line's SoldoutNum times its quantity is added
 								// up as the point ceiling for this sale. The points used are the
 								// smaller of that sum and the member's balance.
-								d += (current.SoldoutNum.GetValueOrDefault() * current.SalesQty);
+								ceilingPoints += (current.SoldoutNum.GetValueOrDefault() * current.SalesQty);
 							}
-							decimal d2 = new decimal(0, 0, 0, false, 2);
-							if (d > ttlPoints)
+							decimal usablePoints = new decimal(0, 0, 0, false, 2);
+							if (ceilingPoints > ttlPoints)
 							{
-								d2 = ttlPoints;
+								usablePoints = ttlPoints;
 							}
 							else
 							{
-								d2 = d;
+								usablePoints = ceilingPoints;
 							}
 							// Whole points are turned into units of CustDeductiblePoint, floored
 							// to two decimals. Example: 1050 points at 100 points per unit gives
 							// 10.50 units, and at 1.00 cash per unit that is 10.50 cash.
-							decimal d3 = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-							this.DeductibleCash = Math.Floor(d3 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
-							this.DeductiblePoint = Math.Floor(d3 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-							decimal d4 = Math.Floor(d2 / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-							decimal d5 = new decimal(0, 0, 0, false, 2);
-							decimal d6 = Math.Floor(d4 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+							decimal balanceUnits = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							this.DeductibleCash = Math.Floor(balanceUnits * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+							this.DeductiblePoint = Math.Floor(balanceUnits * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							decimal usableUnits = Math.Floor(usablePoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							decimal shownCash = new decimal(0, 0, 0, false, 2);
+							decimal usableCash = Math.Floor(usableUnits * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
 							// The cash shown can never be more than the sale's actual payable
 							// amount.
-							if (d6 >= this.TTLFactPayAmt)
+							if (usableCash >= this.TTLFactPayAmt)
 							{
-								d5 = Math.Floor(this.TTLFactPayAmt * new decimal(100)) / new decimal(100);
+								shownCash = Math.Floor(this.TTLFactPayAmt * new decimal(100)) / new decimal(100);
 							}
 							else
 							{
-								d5 = d6;
+								shownCash = usableCash;
 							}
-							this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, d5);
+							this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, shownCash);
 							this.lblPointCash.Text = this.ckbPointCash.Text;
 							return;
 						}
@@ -120,35 +120,35 @@ namespace DrasaRia.MainMenu
 				// here. It only matches "0" or "2", so in that case no label text is set.
 				if (CustPoint.CustPdgType == "0" || CustPoint.CustPdgType == "2")
 				{
-					decimal d7 = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+					decimal balanceUnits = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
 					if (CustPoint.CustPdgType == "2")
 					{
 						// Type "2" deducts only in whole units, so partial units are dropped.
 						// Example: 1050 points at 100 per unit gives 10 units.
-						d7 = Math.Truncate(ttlPoints / CustPoint.CustDeductiblePoint);
+						balanceUnits = Math.Truncate(ttlPoints / CustPoint.CustDeductiblePoint);
 					}
-					this.DeductibleCash = Math.Floor(d7 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
-					this.DeductiblePoint = Math.Floor(d7 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+					this.DeductibleCash = Math.Floor(balanceUnits * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+					this.DeductiblePoint = Math.Floor(balanceUnits * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
 					// CustDKRate is a percentage of TTLFactPayAmt that caps the cash points may
 					// cover. Example: a rate of 30 on 200.00 allows 60.00.
-					decimal d8 = (decimal)CustPoint.CustDKRate / new decimal(100);
-					decimal d9 = Math.Floor(this.TTLFactPayAmt * d8 * new decimal(100)) / new decimal(100);
+					decimal dkRate = (decimal)CustPoint.CustDKRate / new decimal(100);
+					decimal cashCap = Math.Floor(this.TTLFactPayAmt * dkRate * new decimal(100)) / new decimal(100);
 					if (CustPoint.CustPdgType == "2")
 					{
 						// For type "2" the cap becomes the largest whole number of cash units that
 						// fit in TTLFactPayAmt.
-						d9 = Math.Truncate(this.TTLFactPayAmt / CustPoint.CustDeductibleCash) * CustPoint.CustDeductibleCash;
+						cashCap = Math.Truncate(this.TTLFactPayAmt / CustPoint.CustDeductibleCash) * CustPoint.CustDeductibleCash;
 					}
-					decimal d10 = new decimal(0, 0, 0, false, 2);
-					if (d9 >= this.DeductibleCash)
+					decimal shownCash = new decimal(0, 0, 0, false, 2);
+					if (cashCap >= this.DeductibleCash)
 					{
-						d10 = this.DeductibleCash;
+						shownCash = this.DeductibleCash;
 					}
 					else
 					{
-						d10 = d9;
+						shownCash = cashCap;
 					}
-					this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, d10);
+					this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, shownCash);
 					this.lblPointCash.Text = this.ckbPointCash.Text;
 				}
 			}
@@ -161,12 +161,12 @@ namespace DrasaRia.MainMenu
 			int height = this.ckbPointCash.Height;
 			int x = location.X;
 			int y = location.Y;
-			int num = width - x;
-			int num2 = height - y;
+			int fromRight = width - x;
+			int fromBottom = height - y;
 			// A click within 24 by 27 pixels of the control's bottom-right corner counts as a tick
 			// on the check box. A click anywhere else unticks it, and the adjust dialog opens
 			// further on.
-			bool flag = num > 0 && num < 24 && num2 > 0 && num2 < 27;
+			bool flag = fromRight > 0 && fromRight < 24 && fromBottom > 0 && fromBottom < 27;
 			if (flag)
 			{
 				this.bCkbPointState = !this.bCkbPointState;
@@ -198,41 +198,41 @@ namespace DrasaRia.MainMenu
 						if (tradeType == TradeTypeEnum.手机零售 || tradeType == TradeTypeEnum.移动零售)
 						{
 							decimal ttlPoints = this.SelectedCustomer.ttlPoints;
-							decimal d = new decimal(0, 0, 0, false, 2);
+							decimal ceilingPoints = new decimal(0, 0, 0, false, 2);
 							if (this.lstSalesDetail != null && this.lstSalesDetail.Count > 0)
 							{
 								foreach (SalesDetailMaster current in this.lstSalesDetail)
 								{
-									d += (current.SoldoutNum.GetValueOrDefault() * current.SalesQty);
+									ceilingPoints += (current.SoldoutNum.GetValueOrDefault() * current.SalesQty);
 								}
-								decimal d2 = new decimal(0, 0, 0, false, 2);
-								if (d > ttlPoints)
+								decimal usablePoints = new decimal(0, 0, 0, false, 2);
+								if (ceilingPoints > ttlPoints)
 								{
-									d2 = ttlPoints;
+									usablePoints = ttlPoints;
 								}
 								else
 								{
-									d2 = d;
+									usablePoints = ceilingPoints;
 								}
-								decimal d3 = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-								this.DeductibleCash = Math.Floor(d3 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
-								this.DeductiblePoint = Math.Floor(d3 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-								decimal d4 = Math.Floor(d2 / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-								decimal d5 = Math.Floor(d4 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
-								if (d5 >= this.DeductibleCash)
+								decimal balanceUnits = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+								this.DeductibleCash = Math.Floor(balanceUnits * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+								this.DeductiblePoint = Math.Floor(balanceUnits * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+								decimal usableUnits = Math.Floor(usablePoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+								decimal deductCash = Math.Floor(usableUnits * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+								if (deductCash >= this.DeductibleCash)
 								{
-									d5 = this.DeductibleCash;
+									deductCash = this.DeductibleCash;
 								}
-								if (d5 > this.RemainderPayAmt)
+								if (deductCash > this.RemainderPayAmt)
 								{
-									d5 = Math.Floor(this.RemainderPayAmt * new decimal(100)) / new decimal(100);
+									deductCash = Math.Floor(this.RemainderPayAmt * new decimal(100)) / new decimal(100);
 								}
-								decimal d6 = Math.Floor(Math.Floor(d5 / CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100) * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-								// With d5 already capped at zero or more, this only fires when no
+								decimal deductPoints = Math.Floor(Math.Floor(deductCash / CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100) * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+								// With deductCash already capped at zero or more, this only fires when no
 								// cash can be deducted.
-								if (d5 <= (decimal)0 && d5 < CustPoint.CustDeductibleCash)
+								if (deductCash <= (decimal)0 && deductCash < CustPoint.CustDeductibleCash)
 								{
-									DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, d2));
+									DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, usablePoints));
 									this.ckbPointCash.Checked = false;
 									this.GetDeductibleCash(CustPoint, (decimal)0);
 								}
@@ -243,12 +243,12 @@ namespace DrasaRia.MainMenu
 									// The handler is detached while the amount is written, so
 									// setting the text does not run txtPayValue_TextChanged.
 									this.txtPayValue.TextChanged -= new EventHandler(this.txtPayValue_TextChanged);
-									this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, d5);
+									this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, deductCash);
 									this.lblPointCash.Text = this.ckbPointCash.Text;
-									this.txtPayValue.Text = d5.ToString();
+									this.txtPayValue.Text = deductCash.ToString();
 									this.txtPayValue.TextChanged += new EventHandler(this.txtPayValue_TextChanged);
-									this.PcCach = d5;
-									this.PcPoint = d6;
+									this.PcCach = deductCash;
+									this.PcPoint = deductPoints;
 									this.PcRemark = string.Format("{0}积分抵扣{1}元", this.PcPoint, this.PcCach);
 									// Pressing OK posts the points payment using PcCach, PcPoint
 									// and PcRemark, so these must be set before it.
@@ -260,38 +260,38 @@ namespace DrasaRia.MainMenu
 					}
 					else
 					{
-						decimal d7 = (decimal)CustPoint.CustDKRate / new decimal(100);
-						decimal d8 = Math.Floor(this.TTLFactPayAmt * d7 * new decimal(100)) / new decimal(100);
+						decimal dkRate = (decimal)CustPoint.CustDKRate / new decimal(100);
+						decimal cashCap = Math.Floor(this.TTLFactPayAmt * dkRate * new decimal(100)) / new decimal(100);
 						if (CustPoint.CustPdgType == "2")
 						{
 							// Type "2" has no percentage cap, so the payable amount is the limit.
-							d8 = this.TTLFactPayAmt;
+							cashCap = this.TTLFactPayAmt;
 						}
-						decimal d9 = new decimal(0, 0, 0, false, 2);
-						if (d8 >= this.DeductibleCash)
+						decimal deductCash = new decimal(0, 0, 0, false, 2);
+						if (cashCap >= this.DeductibleCash)
 						{
-							d9 = this.DeductibleCash;
+							deductCash = this.DeductibleCash;
 						}
 						else
 						{
-							d9 = d8;
+							deductCash = cashCap;
 						}
-						if (d9 > this.RemainderPayAmt)
+						if (deductCash > this.RemainderPayAmt)
 						{
-							d9 = this.RemainderPayAmt;
+							deductCash = this.RemainderPayAmt;
 						}
-						decimal d10 = Math.Floor(d9 / CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+						decimal deductUnits = Math.Floor(deductCash / CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
 						if (CustPoint.CustPdgType == "2")
 						{
-							d10 = Math.Truncate(d9 / CustPoint.CustDeductibleCash);
+							deductUnits = Math.Truncate(deductCash / CustPoint.CustDeductibleCash);
 							// Cash is cut back to whole units, so the points charged match the
 							// cash exactly.
-							d9 = d10 * CustPoint.CustDeductibleCash;
+							deductCash = deductUnits * CustPoint.CustDeductibleCash;
 						}
-						decimal d11 = Math.Floor(d10 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-						if (d9 <= (decimal)0 && d9 < CustPoint.CustDeductibleCash)
+						decimal deductPoints = Math.Floor(deductUnits * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+						if (deductCash <= (decimal)0 && deductCash < CustPoint.CustDeductibleCash)
 						{
-							DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, d11));
+							DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, deductPoints));
 							this.ckbPointCash.Checked = false;
 							this.GetDeductibleCash(CustPoint, (decimal)0);
 						}
@@ -300,12 +300,12 @@ namespace DrasaRia.MainMenu
 							this.ckbPointCash.ForeColor = Color.Red;
 							this.CurrentPayment = this.orgLstPayment.FirstOrDefault((PaymentMaster p) => p.PayCode == "PC");
 							this.txtPayValue.TextChanged -= new EventHandler(this.txtPayValue_TextChanged);
-							this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, d9);
+							this.ckbPointCash.Text = string.Format("{0}积分抵现{1}元,当前最多抵扣{2}元", this.DeductiblePoint, this.DeductibleCash, deductCash);
 							this.lblPointCash.Text = this.ckbPointCash.Text;
-							this.txtPayValue.Text = d9.ToString();
+							this.txtPayValue.Text = deductCash.ToString();
 							this.txtPayValue.TextChanged += new EventHandler(this.txtPayValue_TextChanged);
-							this.PcCach = d9;
-							this.PcPoint = d11;
+							this.PcCach = deductCash;
+							this.PcPoint = deductPoints;
 							this.PcRemark = string.Format("{0}积分抵扣{1}元", this.PcPoint, this.PcCach);
 							this.btnOK.PerformClick();
 						}
@@ -315,11 +315,11 @@ namespace DrasaRia.MainMenu
 			}
 			else
 			{
-				decimal d12;
-				decimal d13;
+				decimal lowestDkCash;
+				decimal lowestDkPoint;
 				// The lowest values are worked out before the checks because the adjust dialog is
 				// given them as its bounds.
-				this.CalcLowestPointCash(out d12, out d13);
+				this.CalcLowestPointCash(out lowestDkCash, out lowestDkPoint);
 				if (CustPoint == null || !CustPoint.CustOpenPointCash || SelectedCustomer == null)
 				{
 					this.CurrentPayment = this.orgLstPayment.FirstOrDefault((PaymentMaster p) => p.PayCode == SysConfig.RBPayCode);
@@ -337,14 +337,14 @@ namespace DrasaRia.MainMenu
 				{
 					// The dialog only opens when at least some cash can be deducted. Otherwise the
 					// rule message is shown and the check box is reset.
-					if (CustPoint != null && d12 < CustPoint.CustDeductibleCash && d12 <= (decimal)0)
+					if (CustPoint != null && lowestDkCash < CustPoint.CustDeductibleCash && lowestDkCash <= (decimal)0)
 					{
-						DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前最多可用{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, d13));
+						DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前最多可用{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, lowestDkPoint));
 						this.ckbPointCash.Checked = false;
 						this.GetDeductibleCash(CustPoint, (decimal)0);
 						return;
 					}
-					using (FrmPcAdjust frmPcAdjust = new FrmPcAdjust("积分抵现", SelectedCustomer.ttlPoints, CustPoint, RemainderPayAmt, TTLFactPayAmt, SelectedCustomer, d13, d12, lstSalesDetail, isKbdInput))
+					using (FrmPcAdjust frmPcAdjust = new FrmPcAdjust("积分抵现", SelectedCustomer.ttlPoints, CustPoint, RemainderPayAmt, TTLFactPayAmt, SelectedCustomer, lowestDkPoint, lowestDkCash, lstSalesDetail, isKbdInput))
 					{
 						frmPcAdjust.StartPosition = FormStartPosition.CenterScreen;
 						frmPcAdjust.ShowDialog();
@@ -392,27 +392,27 @@ namespace DrasaRia.MainMenu
 					if (tradeType == TradeTypeEnum.手机零售 || tradeType == TradeTypeEnum.移动零售)
 					{
 						decimal ttlPoints = this.SelectedCustomer.ttlPoints;
-						decimal d = new decimal(0, 0, 0, false, 2);
+						decimal ceilingPoints = new decimal(0, 0, 0, false, 2);
 						if (this.lstSalesDetail != null && this.lstSalesDetail.Count > 0)
 						{
 							foreach (SalesDetailMaster current in this.lstSalesDetail)
 							{
-								d += (current.SoldoutNum.GetValueOrDefault() * current.SalesQty);
+								ceilingPoints += (current.SoldoutNum.GetValueOrDefault() * current.SalesQty);
 							}
-							decimal d2 = new decimal(0, 0, 0, false, 2);
-							if (d > ttlPoints)
+							decimal usablePoints = new decimal(0, 0, 0, false, 2);
+							if (ceilingPoints > ttlPoints)
 							{
-								d2 = ttlPoints;
+								usablePoints = ttlPoints;
 							}
 							else
 							{
-								d2 = d;
+								usablePoints = ceilingPoints;
 							}
-							decimal d3 = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-							this.DeductibleCash = Math.Floor(d3 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
-							this.DeductiblePoint = Math.Floor(d3 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-							decimal d4 = Math.Floor(d2 / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-							lowestDkCash = Math.Floor(d4 * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+							decimal balanceUnits = Math.Floor(ttlPoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							this.DeductibleCash = Math.Floor(balanceUnits * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+							this.DeductiblePoint = Math.Floor(balanceUnits * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							decimal usableUnits = Math.Floor(usablePoints / CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							lowestDkCash = Math.Floor(usableUnits * CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
 							if (lowestDkCash >= this.DeductibleCash)
 							{
 								lowestDkCash = this.DeductibleCash;
@@ -421,26 +421,26 @@ namespace DrasaRia.MainMenu
 							{
 								lowestDkCash = this.RemainderPayAmt;
 							}
-							decimal d5 = Math.Floor(lowestDkCash / CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
-							lowestDkPoint = Math.Floor(d5 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+							decimal deductUnits = Math.Floor(lowestDkCash / CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100);
+							lowestDkPoint = Math.Floor(deductUnits * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
 						}
 					}
 				}
 				else
 				{
-					decimal d6 = (decimal)CustPoint.CustDKRate / new decimal(100);
-					decimal d7 = Math.Floor(this.TTLFactPayAmt * d6 * new decimal(100)) / new decimal(100);
+					decimal dkRate = (decimal)CustPoint.CustDKRate / new decimal(100);
+					decimal cashCap = Math.Floor(this.TTLFactPayAmt * dkRate * new decimal(100)) / new decimal(100);
 					if (CustPoint.CustPdgType == "2")
 					{
-						d7 = this.TTLFactPayAmt;
+						cashCap = this.TTLFactPayAmt;
 					}
-					if (d7 >= this.DeductibleCash)
+					if (cashCap >= this.DeductibleCash)
 					{
 						lowestDkCash = this.DeductibleCash;
 					}
 					else
 					{
-						lowestDkCash = d7;
+						lowestDkCash = cashCap;
 					}
 					if (lowestDkCash > this.RemainderPayAmt)
 					{
@@ -448,13 +448,13 @@ namespace DrasaRia.MainMenu
 					}
 					// The unit count keeps five decimals here, unlike the two used elsewhere,
 					// before points are worked out from it.
-					decimal d8 = Math.Floor(lowestDkCash / CustPoint.CustDeductibleCash * new decimal(100000)) / new decimal(100000);
+					decimal deductUnits = Math.Floor(lowestDkCash / CustPoint.CustDeductibleCash * new decimal(100000)) / new decimal(100000);
 					if (CustPoint.CustPdgType == "2")
 					{
-						d8 = Math.Truncate(lowestDkCash / CustPoint.CustDeductibleCash);
-						lowestDkCash = d8 * CustPoint.CustDeductibleCash;
+						deductUnits = Math.Truncate(lowestDkCash / CustPoint.CustDeductibleCash);
+						lowestDkCash = deductUnits * CustPoint.CustDeductibleCash;
 					}
-					lowestDkPoint = Math.Floor(d8 * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
+					lowestDkPoint = Math.Floor(deductUnits * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
 				}
 			}
 		}
@@ -521,24 +521,24 @@ namespace DrasaRia.MainMenu
             {
                 return;
             }
-            decimal d = list.Sum((SalesDetailMaster p) => p.SellingAmt);
-            decimal num = 0m;
-            decimal num2 = this.TTLDiscAmt;
-            if (Math.Abs(d) > 0m)
+            decimal totalAmt = list.Sum((SalesDetailMaster p) => p.SellingAmt);
+            decimal sharedDisc = 0m;
+            decimal discAmt = this.TTLDiscAmt;
+            if (Math.Abs(totalAmt) > 0m)
             {
                 int i = 0;
                 while (i < list.Count)
                 {
-                    decimal num3 = 0m;
+                    decimal lineDisc = 0m;
                     SalesDetailMaster salesDetailMaster = list[i];
-                    decimal d2 = salesDetailMaster.SellingAmt;
+                    decimal lineAmt = salesDetailMaster.SellingAmt;
                     bool flag = false;
                     // The sign of a negative line is kept in flag so the discount is taken from
                     // the magnitude and the sign is put back afterwards.
-                    if (d2 < 0m)
+                    if (lineAmt < 0m)
                     {
                         flag = true;
-                        d2 = Math.Abs(d2);
+                        lineAmt = Math.Abs(lineAmt);
                     }
                     // The last line in ascending SellingAmt order absorbs the remainder, so the
                     // flooring leftovers land on the largest line. In the example the line of 70
@@ -546,34 +546,34 @@ namespace DrasaRia.MainMenu
                     // exactly.
                     if (i == list.Count - 1)
                     {
-                        num3 = ((this.TTLDiscAmt < 0m) ? (-(Math.Abs(num2) - num)) : (Math.Abs(num2) - num));
+                        lineDisc = ((this.TTLDiscAmt < 0m) ? (-(Math.Abs(discAmt) - sharedDisc)) : (Math.Abs(discAmt) - sharedDisc));
                     }
                     else
                     {
                         // Every line but the last gets its share of TTLDiscAmt floored to cents,
                         // in proportion to its absolute SellingAmt over the order total. Example:
                         // 10.00 over lines of 30 and 70 gives 3.00 to the first line.
-                        num3 = Math.Floor(num2 * d2 / Math.Abs(d) * new decimal(100)) / new decimal(100);
+                        lineDisc = Math.Floor(discAmt * lineAmt / Math.Abs(totalAmt) * new decimal(100)) / new decimal(100);
                     }
                     // A zero quantity would divide by zero, so such lines only record their
                     // TTLDiscAmt share and keep their price and amount.
-                    if (salesDetailMaster.SalesQty != 0m && num3 != 0m)
+                    if (salesDetailMaster.SalesQty != 0m && lineDisc != 0m)
                     {
                         // The unit price is rebuilt from the discounted amount and floored to
                         // three decimals. SellingAmt keeps the exact cent value, so price times
                         // quantity can differ slightly from SellingAmt.
-                        salesDetailMaster.SalesPrice = Math.Floor((Math.Abs(salesDetailMaster.SellingAmt) - num3) / Math.Abs(salesDetailMaster.SalesQty) * new decimal(1000)) / new decimal(1000);
+                        salesDetailMaster.SalesPrice = Math.Floor((Math.Abs(salesDetailMaster.SellingAmt) - lineDisc) / Math.Abs(salesDetailMaster.SalesQty) * new decimal(1000)) / new decimal(1000);
                         salesDetailMaster.SellingPrice = salesDetailMaster.SalesPrice;
-                        salesDetailMaster.SellingAmt = (flag ? (-(Math.Abs(salesDetailMaster.SellingAmt) - num3)) : (Math.Abs(salesDetailMaster.SellingAmt) - num3));
+                        salesDetailMaster.SellingAmt = (flag ? (-(Math.Abs(salesDetailMaster.SellingAmt) - lineDisc)) : (Math.Abs(salesDetailMaster.SellingAmt) - lineDisc));
                     }
-                    salesDetailMaster.TTLDiscAmt = num3;
+                    salesDetailMaster.TTLDiscAmt = lineDisc;
                     if (this.IsRound && BaseForm.SalesMode && SysConfig.GetInstance().SysINIData.IsDisplayDiscount)
                     {
                         salesDetailMaster.Define3 += "..";
                     }
                     // This sums absolute shares, because the remainder on the last line is worked
                     // out from magnitudes and its sign comes from TTLDiscAmt.
-                    num += Math.Abs(num3);
+                    sharedDisc += Math.Abs(lineDisc);
                     i++;
                 }
             }
