@@ -243,8 +243,8 @@ namespace DrasaRia
             // everyone else, it becomes the default and the amount is locked.
             if (isRefundAll)
             {
-                bool flag = false;
-                bool flag1 = false;
+                bool hasCash = false;
+                bool hasCoupon = false;
                 this.rbtRefund.Visible = true;
                 // IsRefund true disables original-route refund here. In this form, the flag works
                 // as a restriction.
@@ -265,16 +265,16 @@ namespace DrasaRia
                 {
                     if (string.Compare(salesPay.PayCode, SysConfig.RBPayCode, true) == 0)
                     {
-                        flag = true;
+                        hasCash = true;
                     }
                     if (string.Compare(salesPay.PayCode, SysConfig.YHJPayCode, true) == 0)
                     {
-                        flag1 = true;
+                        hasCoupon = true;
                     }
                 }
                 // Cash plus coupon as the only two payments marks a cash-and-coupon refund. btnOK
                 // then warns that the coupon part is returned by bookkeeping.
-                if ((flag1 && flag) && returnFormModel != null && returnFormModel.lstSalesPays != null && returnFormModel.lstSalesPays.Count == 2)
+                if ((hasCoupon && hasCash) && returnFormModel != null && returnFormModel.lstSalesPays != null && returnFormModel.lstSalesPays.Count == 2)
                 {
                     isRBAndYHJRefund = true;
                 }
@@ -282,8 +282,8 @@ namespace DrasaRia
             }
             else
             {
-                bool flag = false;
-                bool flag1 = false;
+                bool hasCash = false;
+                bool hasCoupon = false;
                 foreach (SalesPayMaster salesPay in returnFormModel.lstSalesPays)
                 {
                     // The pay details of the last online payment in the list are kept for Refund.
@@ -338,14 +338,14 @@ namespace DrasaRia
 
                     if (string.Compare(salesPay.PayCode, SysConfig.RBPayCode, true) == 0)
                     {
-                        flag = true;
+                        hasCash = true;
                     }
                     if (string.Compare(salesPay.PayCode, SysConfig.YHJPayCode, true) == 0)
                     {
-                        flag1 = true;
+                        hasCoupon = true;
                     }
                 }
-                if ((flag1 && flag) && returnFormModel != null && returnFormModel.lstSalesPays != null && returnFormModel.lstSalesPays.Count == 2)
+                if ((hasCoupon && hasCash) && returnFormModel != null && returnFormModel.lstSalesPays != null && returnFormModel.lstSalesPays.Count == 2)
                 {
                     isRBAndYHJRefund = true;
                 }
@@ -1342,18 +1342,18 @@ namespace DrasaRia
 
             if (btn != null)
             {
-                string str1 = txtDigit.Text;
+                string digitText = txtDigit.Text;
                 var selectStr = this.txtDigit.SelectedText;
                 if (!string.IsNullOrEmpty(selectStr))
                 {
                     // Typing over a selection removes every occurrence of the selected text, not
                     // just the selected range. For example, selecting "1" in "11.5" leaves ".5".
-                    str1 = str1.Replace(selectStr, "");
-                    this.txtDigit.Text = str1;
+                    digitText = digitText.Replace(selectStr, "");
+                    this.txtDigit.Text = digitText;
                 }
                 // Together with the two-decimal check below, this caps the keypad input at 9
                 // characters. The text box MaxLength of 8 only limits typed keys.
-                if (str1.Length > 8)
+                if (digitText.Length > 8)
                 {
                     return;
                 }
@@ -1361,22 +1361,22 @@ namespace DrasaRia
                 {
                     return;
                 }
-                string str2 = btn.Tag.ToString();
-                if (str1.Contains(".") && str2 == ".")
+                string keyText = btn.Tag.ToString();
+                if (digitText.Contains(".") && keyText == ".")
                 {
                     return;
                 }
-                if (str1.Contains("."))
+                if (digitText.Contains("."))
                 {
-                    string s1 = str1.Substring(str1.LastIndexOf('.') + 1);
-                    if (s1 != null && s1.Length >= 2)
+                    string decimalPart = digitText.Substring(digitText.LastIndexOf('.') + 1);
+                    if (decimalPart != null && decimalPart.Length >= 2)
                     {
                         return;
                     }
                 }
                 // When the box is disabled, the text is left as it was. Any selected text cleared
                 // above stays cleared.
-                this.txtDigit.Text = !this.txtDigit.Enabled ? this.txtDigit.Text : str1 + str2;
+                this.txtDigit.Text = !this.txtDigit.Enabled ? this.txtDigit.Text : digitText + keyText;
                 this.txtDigit.Focus();
                 if (!string.IsNullOrEmpty(this.txtDigit.Text))
                     this.txtDigit.Select(this.txtDigit.Text.Length, 0);
@@ -1680,8 +1680,8 @@ namespace DrasaRia
             //"."; 后面只能是两位数
             if (value.Contains(".") && e.KeyChar != 8)
             {
-                string s1 = value.Substring(value.LastIndexOf('.') + 1);
-                if (s1 != null && s1.Length > 2)
+                string decimalPart = value.Substring(value.LastIndexOf('.') + 1);
+                if (decimalPart != null && decimalPart.Length > 2)
                 {
                     e.Handled = true;
                     return;
