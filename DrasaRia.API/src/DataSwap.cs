@@ -993,14 +993,14 @@ namespace DrasaRia.API
                 {
                     if (rowI["num"] != DBNull.Value)
                     {
-                        int? num1 = ConvertData.GetInt(rowI["num"]);
-                        if (num1 > 0)
+                        int? pendingCount = ConvertData.GetInt(rowI["num"]);
+                        if (pendingCount > 0)
                         {
                             // At most 30 headers per payload. With 30 or fewer pending, all are
                             // read; with more, only the first 30 Ids from a LIMIT subquery.
                             // Example: 75 pending headers go out as 30, 30 and 15 over three
                             // calls.
-                            if (num1 <= intTopNum)
+                            if (pendingCount <= intTopNum)
                             {
                                 banchSql.AppendFormat(" SELECT * FROM POS_SalesH  WHERE isupload=0;  ");
                             }
@@ -1013,8 +1013,7 @@ namespace DrasaRia.API
                     }
                 }
             }
-            var tbl = banchSql.ToString() ;
-            if (string.IsNullOrEmpty(tbl)) return strData;
+            if (string.IsNullOrEmpty(banchSql.ToString())) return strData;
             DataSet ds = null;
             if (!storeInfo.yunVersionData || upBefore)
             {
@@ -1103,27 +1102,27 @@ namespace DrasaRia.API
                 }
 
                 strSQL = string.Format(item.Value, strTemp);
-                DataTable dataTable1 = null;
+                DataTable childRows = null;
                 if (!storeInfo.yunVersionData || upBefore)
                 {
-                    dataTable1 = SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSQL).Tables[0];
+                    childRows = SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSQL).Tables[0];
                 }
                 else
                 {
-                    dataTable1 = Utils.GetDataSet(strSQL, false, null).Tables[0];
+                    childRows = Utils.GetDataSet(strSQL, false, null).Tables[0];
                 }
 
 
                 // A child table goes into the payload only when it has matching rows.
-                if (dataTable1 != null && dataTable1.Rows.Count > 0)
+                if (childRows != null && childRows.Rows.Count > 0)
                 {
-                    BatchUploadToDBVO vo1 = new BatchUploadToDBVO
+                    BatchUploadToDBVO childTableVo = new BatchUploadToDBVO
                     {
                         tableName = item.Key,
-                        dataList = dataTable1,
-                        primaryKey = GetPrimaryKey(item.Key, dataTable1)
+                        dataList = childRows,
+                        primaryKey = GetPrimaryKey(item.Key, childRows)
                     };
-                    lstAllData.Add(vo1);
+                    lstAllData.Add(childTableVo);
                 }
             }
             // Returned to the caller, which passes it to SetBatchUploadSalesDataComplete once the
@@ -1215,13 +1214,13 @@ namespace DrasaRia.API
                 {
                     if (rowI["num"] != DBNull.Value)
                     {
-                        int? num1 = ConvertData.GetInt(rowI["num"]);
-                        if (num1 > 0)
+                        int? pendingCount = ConvertData.GetInt(rowI["num"]);
+                        if (pendingCount > 0)
                         {
                             // With more than 200 rows pending, strFilter limits both the claim and
                             // the read below to 200 rows. With 200 or fewer, strFilter stays empty
                             // and every pending row is claimed.
-                            if (num1 > intTopNum)
+                            if (pendingCount > intTopNum)
                             {
                                 strFilter = string.Format("LIMIT {0}", intTopNum);
                             }
@@ -1767,23 +1766,23 @@ namespace DrasaRia.API
                                             strBuilderValues.Append("'1',");
                                         }
                                     }
-                                    string strSql1 = string.Empty;
+                                    string replaceSql = string.Empty;
                                     if (string.Compare(strTableName, "POS_Stock", true) == 0 && !string.IsNullOrEmpty(strID))
                                     {
-                                        strSql1 = string.Format(" Delete From POS_Stock Where ItemId='{0}'; ", strID.Replace("'", ""));
-                                        strSql1 += strBuilder.ToString().Trim(',') + ") " + strBuilderValues.ToString().Trim(',') + ")";
+                                        replaceSql = string.Format(" Delete From POS_Stock Where ItemId='{0}'; ", strID.Replace("'", ""));
+                                        replaceSql += strBuilder.ToString().Trim(',') + ") " + strBuilderValues.ToString().Trim(',') + ")";
                                     }
                                     else if (string.Compare(strTableName, "POS_CustPointBalance", true) == 0 && !string.IsNullOrEmpty(strID))
                                     {
-                                        strSql1 = string.Format(" Delete From POS_CustPointBalance Where CustId='{0}'; ", strID.Replace("'", ""));
-                                        strSql1 += strBuilder.ToString().Trim(',') + ") " + strBuilderValues.ToString().Trim(',') + ")";
+                                        replaceSql = string.Format(" Delete From POS_CustPointBalance Where CustId='{0}'; ", strID.Replace("'", ""));
+                                        replaceSql += strBuilder.ToString().Trim(',') + ") " + strBuilderValues.ToString().Trim(',') + ")";
                                     }
                                     else
                                     {
-                                        strSql1 = strBuilder.ToString().Trim(',') + ") " + strBuilderValues.ToString().Trim(',') + ")";
+                                        replaceSql = strBuilder.ToString().Trim(',') + ") " + strBuilderValues.ToString().Trim(',') + ")";
                                     }
                                     DBSQLCommand comm = new DBSQLCommand();
-                                    comm.Sql = strSql1.ToString();
+                                    comm.Sql = replaceSql.ToString();
                                     comm.Parameters = lstParams.ToArray();
                                     comms.Add(comm);
                                 }
@@ -1917,8 +1916,8 @@ namespace DrasaRia.API
                 {
                     if (rowI["num"] != DBNull.Value)
                     {
-                        int? num1 = ConvertData.GetInt(rowI["num"]);
-                        if (num1 > 0)
+                        int? pendingCount = ConvertData.GetInt(rowI["num"]);
+                        if (pendingCount > 0)
                         {
                             strTabName = rowI["tabName"].ToString();
                             //表名处理
@@ -1948,7 +1947,7 @@ namespace DrasaRia.API
                             {
                                 intTopNum = 1000;
                             }
-                            if (num1 <= intTopNum)
+                            if (pendingCount <= intTopNum)
                             {
                                 // Claims rows for this batch by moving them from 0 or NULL to 2.
                                 // They stay at 2 until the server accepts the batch and
@@ -2345,12 +2344,12 @@ namespace DrasaRia.API
                                          "left join POS_Store C on A.StoreId=C.Id";
                                 // Read through SQLHelper on its own connection. These are the
                                 // balance rows, which the status updates above do not touch.
-                                DataSet ds1 = SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSql);
+                                DataSet pointBalanceSet = SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSql);
                                 #endregion
                                 #region 插入数据
-                                if (ds1 != null && ds1.Tables[0] != null && ds1.Tables[0].Rows != null && ds1.Tables[0].Rows.Count > 0)
+                                if (pointBalanceSet != null && pointBalanceSet.Tables[0] != null && pointBalanceSet.Tables[0].Rows != null && pointBalanceSet.Tables[0].Rows.Count > 0)
                                 {
-                                    ExecuteInsertCustPointLedger(cmd, ds1.Tables[0], strTransTime, staffId);
+                                    ExecuteInsertCustPointLedger(cmd, pointBalanceSet.Tables[0], strTransTime, staffId);
                                 }
                                 #endregion
                             }
@@ -2381,17 +2380,17 @@ namespace DrasaRia.API
                                          "0 IsSyn " +
                                          "FROM" +
                                          "\tPOS_Stock A LEFT join POS_Item B on A.ItemId = B.Id";
-                                DataSet ds2 = SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSql);
+                                DataSet stockSet = SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSql);
                                 #endregion
                                 #region 插入数据
-                                if (ds2 != null && ds2.Tables[0] != null && ds2.Tables[0].Rows != null && ds2.Tables[0].Rows.Count > 0)
+                                if (stockSet != null && stockSet.Tables[0] != null && stockSet.Tables[0].Rows != null && stockSet.Tables[0].Rows.Count > 0)
                                 {
                                     // All stock rows share one transaction id and one number, "I"
                                     // plus a timestamp, forming a single opening document of type
                                     // "I".
                                     string strTransId = Utils.GuidToStringID(); //单据ID
                                     string strTransNo = "I" + Utils.CurrentDateTimeSStampToString; //单据编号
-                                    ExecuteInsertStockLedger(cmd, ds2.Tables[0], strTransTime, staffId, strTransId, strTransNo);
+                                    ExecuteInsertStockLedger(cmd, stockSet.Tables[0], strTransTime, staffId, strTransId, strTransNo);
                                 }
                                 #endregion
                             }
@@ -2704,7 +2703,7 @@ namespace DrasaRia.API
         {
             bool isSucc = false;
             string strWhereTime = string.Empty;
-            string strWhereTime1 = string.Empty;
+            string sysUpdateTimeWhere = string.Empty;
             // On a first download, soft-deleted rows are left out. With LastDownDate set, only
             // rows changed since then come down.
             if (IsInitData)
@@ -2713,8 +2712,8 @@ namespace DrasaRia.API
             }
             if (!string.IsNullOrEmpty(LastDownDate))
             {
-                strWhereTime1 = string.Format(" AND SysUpdateTime>='{0}'  ", LastDownDate);
-                strWhereTime += strWhereTime1;
+                sysUpdateTimeWhere = string.Format(" AND SysUpdateTime>='{0}'  ", LastDownDate);
+                strWhereTime += sysUpdateTimeWhere;
             }
             DownloadFilter filterEntity = new DownloadFilter();
             List<DictionaryEntry> lstTable = new List<DictionaryEntry>();
@@ -2734,7 +2733,7 @@ namespace DrasaRia.API
             table.Key = "POS_StoreParam";
             // POS_StoreParam uses only the time filter, so deleted parameters come down on a first
             // download as well.
-            table.Value = string.Format(" SELECT * FROM POS_StoreParam WHERE StoreId='{0}'  {1} ", StoreId, strWhereTime1);
+            table.Value = string.Format(" SELECT * FROM POS_StoreParam WHERE StoreId='{0}'  {1} ", StoreId, sysUpdateTimeWhere);
             lstTable.Add(table);
 
             //门店支付方式表
@@ -3916,9 +3915,9 @@ FROM POS_STORE where id='{0}'", StoreId);
                 //#门店促销
                 if (!string.IsNullOrEmpty(ParentStoreId))
                 {
-                    string Sql411 = string.Format("SELECT * from POS_PromStore where StoreId='{0}'", StoreId);
+                    string promStoreSql = string.Format("SELECT * from POS_PromStore where StoreId='{0}'", StoreId);
                     table1.Key = "POS_PromStore";
-                    table1.Value = Sql411;
+                    table1.Value = promStoreSql;
                     lstTable1.Clear();
                     lstTable1.Add(table1);
                     filterEntity1.tableNames = lstTable1;
@@ -3934,11 +3933,11 @@ FROM POS_STORE where id='{0}'", StoreId);
                 // their headers' status and end date; once the headers are gone there is nothing
                 // left to match. It removes promotions in status 0 or 2 and promotions that ended
                 // before 00:00:00 today.
-                string sqldelp = string.Format(@" DELETE FROM pos_promitem WHERE PromId IN (SELECT ID FROM pos_promh  where status in (0,2) or ( IFNULL(PromEndDate,'')<>''  AND   PromEndDate<'{0} 00:00:00'))   ;", System.DateTime.Now.ToString("yyyy-MM-dd"));
-                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(sqldelp);
+                string deleteEndedPromItemSql = string.Format(@" DELETE FROM pos_promitem WHERE PromId IN (SELECT ID FROM pos_promh  where status in (0,2) or ( IFNULL(PromEndDate,'')<>''  AND   PromEndDate<'{0} 00:00:00'))   ;", System.DateTime.Now.ToString("yyyy-MM-dd"));
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(deleteEndedPromItemSql);
 
-                string sqldel1 = string.Format("DELETE FROM pos_promh where status in (0,2)  or ( IFNULL(PromEndDate,'')<>''  AND   PromEndDate<'{0} 00:00:00')   ;", System.DateTime.Now.ToString("yyyy-MM-dd"));
-                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(sqldel1);
+                string deleteEndedPromHSql = string.Format("DELETE FROM pos_promh where status in (0,2)  or ( IFNULL(PromEndDate,'')<>''  AND   PromEndDate<'{0} 00:00:00')   ;", System.DateTime.Now.ToString("yyyy-MM-dd"));
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(deleteEndedPromHSql);
 
                 // Items are fetched only for headers in status 1 that end today or later, the same
                 // set the cleanup above keeps.
@@ -3947,8 +3946,8 @@ FROM POS_STORE where id='{0}'", StoreId);
 
                 // Final pass: removes soft-deleted items, plus headers and items whose
                 // promotion-store row is soft-deleted, matched by PromCode.
-                string sqldel511 = "DELETE FROM pos_promitem WHERE IsDelete=1;DELETE from POS_PromItem where PromCode in( SELECT PromCode from POS_PromStore where IsDelete=1);DELETE from POS_PromH where PromCode in( SELECT PromCode from POS_PromStore where IsDelete=1);";
-                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(sqldel511);
+                string deleteRemovedPromSql = "DELETE FROM pos_promitem WHERE IsDelete=1;DELETE from POS_PromItem where PromCode in( SELECT PromCode from POS_PromStore where IsDelete=1);DELETE from POS_PromH where PromCode in( SELECT PromCode from POS_PromStore where IsDelete=1);";
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(deleteRemovedPromSql);
             }
             return isSucc;
         }
@@ -4102,15 +4101,15 @@ FROM POS_STORE where id='{0}'", StoreId);
         {
             bool isSucc = false;
             string strWhereTime = string.Empty;
-            string strWhereTime1 = string.Empty;
+            string sysUpdateTimeWhere = string.Empty;
             if (IsInitData)
             {
                 strWhereTime = " AND  IsDelete=0  ";
             }
             if (!string.IsNullOrEmpty(LastDownDate))
             {
-                strWhereTime1 = string.Format(" AND SysUpdateTime>='{0}'  ", LastDownDate);
-                strWhereTime += strWhereTime1;
+                sysUpdateTimeWhere = string.Format(" AND SysUpdateTime>='{0}'  ", LastDownDate);
+                strWhereTime += sysUpdateTimeWhere;
             }
             DownloadFilter filterEntity = new DownloadFilter();
             List<DictionaryEntry> lstTable = new List<DictionaryEntry>();
@@ -4900,8 +4899,8 @@ FROM POS_STORE where id='{0}'", StoreId);
                 //促销商品
                 table = new DictionaryEntry();
                 table.Key = "POS_PromItem";
-                string prototab1 = @"  SELECT A.* FROM POS_PromItem A  INNER JOIN  POS_PromH B ON A.PromId = B.Id   ";
-                string sqlDownload = string.Format(prototab1 + " WHERE  B.status=1 AND  {0}  and  B.PromEndDate>='{1}' and ifnull(B.ApplyRange, '0') LIKE '0%'  AND ((b.id in (SELECT promid FROM pos_promstore WHERE storeid in ({2}))) {3}) ", strPromCategory, strToday, strWhereStoreIds, strWhereFormerStoreIds);
+                string promItemSelect = @"  SELECT A.* FROM POS_PromItem A  INNER JOIN  POS_PromH B ON A.PromId = B.Id   ";
+                string sqlDownload = string.Format(promItemSelect + " WHERE  B.status=1 AND  {0}  and  B.PromEndDate>='{1}' and ifnull(B.ApplyRange, '0') LIKE '0%'  AND ((b.id in (SELECT promid FROM pos_promstore WHERE storeid in ({2}))) {3}) ", strPromCategory, strToday, strWhereStoreIds, strWhereFormerStoreIds);
                 if (i == 1 && i == number)
                 {
                     table.Value = sqlDownload;
@@ -5180,7 +5179,7 @@ FROM POS_STORE where id='{0}'", StoreId);
                 {
                     string strTable = objRE["data"].ToString();
                     string strCode = objRE["code"].ToString();
-                    List<string> ids1 = new List<string>();
+                    List<string> updatedIds = new List<string>();
                     List<DBSQLCommand> comms = new List<DBSQLCommand>();
                     string strTableName = string.Empty;
                     foreach (JToken item in objRE["data"].Children())
@@ -5210,7 +5209,7 @@ FROM POS_STORE where id='{0}'", StoreId);
                                 if (itemColumn["id"] != null)
                                 {
                                     lstParams.Add(new SQLiteParameter("@id", itemColumn["id"].ToString()));
-                                    ids1.Add(itemColumn["id"].ToString());
+                                    updatedIds.Add(itemColumn["id"].ToString());
                                     if (itemColumn["validitydays"] != null)
                                     {
                                         lstParams.Add(new SQLiteParameter("@validitydays", itemColumn["validitydays"].ToString()));
@@ -5232,7 +5231,7 @@ FROM POS_STORE where id='{0}'", StoreId);
                     {
                         // ids is set only when at least one update was built; otherwise it stays
                         // null even though true is returned.
-                        ids = ids1;
+                        ids = updatedIds;
                         isSucc = SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(comms);
                     }
                     else
