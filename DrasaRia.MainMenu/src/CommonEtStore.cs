@@ -49,19 +49,19 @@ namespace DrasaRia.MainMenu
         public static ResultModel<SelfHelpApi> GetMachinelogo(string account, string pwd)
         {
             ResultModel<string> result = new ResultModel<string>();
-            ResultModel<SelfHelpApi> result1 = new ResultModel<SelfHelpApi>();
+            ResultModel<SelfHelpApi> resultModel = new ResultModel<SelfHelpApi>();
             string url = "http://applets.example/public/index.php/";
             if (string.IsNullOrEmpty(url))
             {
-                result1.IsSuccess = false;
-                result1.ErrorMessage = "请求url为空.";
-                return result1;
+                resultModel.IsSuccess = false;
+                resultModel.ErrorMessage = "请求url为空.";
+                return resultModel;
             }
 
             string logStr = string.Format("account={0},pwd ={1}", account,pwd);
 
             result = InvokingAPI.HttpPost(string.Format("{0}/api/Store/machinelogo?account={1}&pwd={2}", url, account,pwd), APICommonData.GetInstance().ReqestAuthorization, logStr);
-            result1.IsSuccess = result.IsSuccess;
+            resultModel.IsSuccess = result.IsSuccess;
             
             SelfHelpApi resultComdata = null;
 
@@ -76,20 +76,20 @@ namespace DrasaRia.MainMenu
                     }
                 }
             }
-            result1.Data = resultComdata;
-            return result1;
+            resultModel.Data = resultComdata;
+            return resultModel;
         }
 
         public static ResultModel<SelfHelpApi> PostAcceptorder(Machinelogo logo)
         {
             ResultModel<string> result = new ResultModel<string>();
-            ResultModel<SelfHelpApi> result1 = new ResultModel<SelfHelpApi>();
+            ResultModel<SelfHelpApi> resultModel = new ResultModel<SelfHelpApi>();
             string url = "http://applets.example/public/index.php/";
             if (string.IsNullOrEmpty(url))
             {
-                result1.IsSuccess = false;
-                result1.ErrorMessage = "请求url为空.";
-                return result1;
+                resultModel.IsSuccess = false;
+                resultModel.ErrorMessage = "请求url为空.";
+                return resultModel;
             }
             string jsonString = Newtonsoft.Json.JsonConvert.SerializeObject(logo);
             result = InvokingAPI.HttpPost(string.Format("{0}api/orderlists/acceptorder",url), "", jsonString);
@@ -107,19 +107,19 @@ namespace DrasaRia.MainMenu
                     }
                 }
             }
-            result1.Data = resultComdata;
-            return result1;
+            resultModel.Data = resultComdata;
+            return resultModel;
         }
         public static ResultModel<SelfHelpApi> PostOpenDoor(Machinelogo logo)
         {
             ResultModel<string> result = new ResultModel<string>();
-            ResultModel<SelfHelpApi> result1 = new ResultModel<SelfHelpApi>();
+            ResultModel<SelfHelpApi> resultModel = new ResultModel<SelfHelpApi>();
             string url = "http://applets.example/public/index.php/";
             if (string.IsNullOrEmpty(url))
             {
-                result1.IsSuccess = false;
-                result1.ErrorMessage = "请求url为空.";
-                return result1;
+                resultModel.IsSuccess = false;
+                resultModel.ErrorMessage = "请求url为空.";
+                return resultModel;
             }
             string jsonString = Newtonsoft.Json.JsonConvert.SerializeObject(logo);
             result = InvokingAPI.HttpPost(string.Format("{0}api/Store/machineopendoor",url), "", jsonString);
@@ -138,8 +138,8 @@ namespace DrasaRia.MainMenu
 
                 }
             }
-            result1.Data = resultComdata;
-            return result1;
+            resultModel.Data = resultComdata;
+            return resultModel;
         }
         /// <summary>
         /// 字符串转json对象
@@ -189,12 +189,12 @@ namespace DrasaRia.MainMenu
             string url = "http://203.0.113.10:8099/x3-service-retail-center/";
             string Token = GetToken();
             ResultModel<string> result = new ResultModel<string>();
-            ResultModel<ReturnBills> result1 = new ResultModel<ReturnBills>();
+            ResultModel<ReturnBills> resultModel = new ResultModel<ReturnBills>();
             if (string.IsNullOrEmpty(url))
             {
-                result1.IsSuccess = false;
-                result1.ErrorMessage = "请求url为空.";
-                return result1;
+                resultModel.IsSuccess = false;
+                resultModel.ErrorMessage = "请求url为空.";
+                return resultModel;
             }
             string jsonString = Newtonsoft.Json.JsonConvert.SerializeObject(request);
             Log.SaveLogByBusiness("TTL接口传参:" + jsonString);
@@ -213,10 +213,10 @@ namespace DrasaRia.MainMenu
 
                 }
             }
-            result1.Data = resultComdata;
-            result1.IsSuccess = result.IsSuccess && resultComdata != null && resultComdata.status == "true";
+            resultModel.Data = resultComdata;
+            resultModel.IsSuccess = result.IsSuccess && resultComdata != null && resultComdata.status == "true";
 
-            return result1;
+            return resultModel;
         }
 
         /// <summary>
