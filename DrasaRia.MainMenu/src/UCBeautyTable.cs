@@ -574,7 +574,7 @@ namespace DrasaRia.MainMenu
 				return;
 			}
 			List<CategoryMaster> list = null;
-			int num = 0;
+			int firstRowCount = 0;
 			if (SysConfig.GetInstance().G_uiConfig.UIShowCateInTwoRows)
 			{
 				list = CatItemList.FindAll((CategoryMaster p) => p.LineNo >= (nPageIndex - 1) * (nCatPageSize * 2) + 1 && p.LineNo <= nPageIndex * (nCatPageSize * 2));
@@ -587,17 +587,17 @@ namespace DrasaRia.MainMenu
 				}
 				if (list.Count < nCatPageSize)
 				{
-					num = list.Count;
+					firstRowCount = list.Count;
 				}
 				else
 				{
-					num = nCatPageSize;
+					firstRowCount = nCatPageSize;
 				}
 			}
 			else
 			{
 				list = CatItemList.FindAll((CategoryMaster p) => p.LineNo >= (nPageIndex - 1) * nCatPageSize + 1 && p.LineNo <= nPageIndex * nCatPageSize);
-				num = list.Count;
+				firstRowCount = list.Count;
 			}
 			CommonFormSet.SetRetailBtnSkin(TableTopMenu, TradeTypeEnum.Cash, false);
 			if (TableTopMenu != null)
@@ -614,7 +614,7 @@ namespace DrasaRia.MainMenu
 			{
 				DisposeMenuButtons(TableSecondMenu);
 			}
-			for (int i = 0; list != null && i < num; i++)
+			for (int i = 0; list != null && i < firstRowCount; i++)
 			{
 				CategoryMaster categoryMaster = list[i];
 				Button button = new Button();
@@ -625,14 +625,14 @@ namespace DrasaRia.MainMenu
 				// CateFontLength defaults to "5" and must be numeric, because Convert.ToInt32
 				// throws otherwise. Longer names are cut to that many characters, so "Facial"
 				// becomes "Facia".
-				string value = string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.CateFontLength) ? "5" : SysConfig.GetInstance().SysINIData.CateFontLength;
-				if (categoryMaster.CateName.Length <= Convert.ToInt32(value))
+				string cateFontLength = string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.CateFontLength) ? "5" : SysConfig.GetInstance().SysINIData.CateFontLength;
+				if (categoryMaster.CateName.Length <= Convert.ToInt32(cateFontLength))
 				{
 					button.Text = string.Format("{0}", categoryMaster.CateName);
 				}
 				else
 				{
-					button.Text = string.Format("{0}", categoryMaster.CateName.Substring(0, Convert.ToInt32(value)));
+					button.Text = string.Format("{0}", categoryMaster.CateName.Substring(0, Convert.ToInt32(cateFontLength)));
 				}
 				button.AutoEllipsis = true;
 				button.Margin = new Padding(1, 1, 0, 1);
@@ -649,8 +649,8 @@ namespace DrasaRia.MainMenu
 			// click handler.
 			if (list.Count < nCatPageSize)
 			{
-				int num2 = nCatPageSize - list.Count;
-				for (int j = 0; j < num2; j++)
+				int blankCount = nCatPageSize - list.Count;
+				for (int j = 0; j < blankCount; j++)
 				{
 					Button button = new Button();
 					button.Margin = new Padding(1, 1, 0, 1);
@@ -665,7 +665,7 @@ namespace DrasaRia.MainMenu
 			// page goes there: 10 categories at 7 per row gives 3 named buttons and 4 blanks.
 			if (SysConfig.GetInstance().G_uiConfig.UIShowCateInTwoRows)
 			{
-				int num3 = nCatPageSize * 2;
+				int secondRowCount = nCatPageSize * 2;
 				if (list.Count < nCatPageSize)
 				{
 					for (int k = 0; k < nCatPageSize; k++)
@@ -681,21 +681,21 @@ namespace DrasaRia.MainMenu
 				}
 				else
 				{
-					num3 = list.Count - nCatPageSize;
-					for (int l = nCatPageSize; list != null && l < nCatPageSize + num3; l++)
+					secondRowCount = list.Count - nCatPageSize;
+					for (int l = nCatPageSize; list != null && l < nCatPageSize + secondRowCount; l++)
 					{
-						CategoryMaster categoryMaster2 = list[l];
+						CategoryMaster categoryMaster = list[l];
 						Button button = new Button();
-						button.Name = categoryMaster2.Id;
-						button.Tag = categoryMaster2.CateCode;
-						string value2 = string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.CateFontLength) ? "5" : SysConfig.GetInstance().SysINIData.CateFontLength;
-						if (categoryMaster2.CateName.Length <= Convert.ToInt32(value2))
+						button.Name = categoryMaster.Id;
+						button.Tag = categoryMaster.CateCode;
+						string cateFontLength = string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.CateFontLength) ? "5" : SysConfig.GetInstance().SysINIData.CateFontLength;
+						if (categoryMaster.CateName.Length <= Convert.ToInt32(cateFontLength))
 						{
-							button.Text = string.Format("{0}", categoryMaster2.CateName);
+							button.Text = string.Format("{0}", categoryMaster.CateName);
 						}
 						else
 						{
-							button.Text = string.Format("{0}", categoryMaster2.CateName.Substring(0, Convert.ToInt32(value2)));
+							button.Text = string.Format("{0}", categoryMaster.CateName.Substring(0, Convert.ToInt32(cateFontLength)));
 						}
 						button.AutoEllipsis = true;
 						button.Margin = new Padding(1, 0, 0, 1);
@@ -708,9 +708,9 @@ namespace DrasaRia.MainMenu
 						button.Click += this.BtnTopMenuClick;
 						TableTopMenuTwo.Controls.Add(button);
 					}
-					if (num3 < nCatPageSize)
+					if (secondRowCount < nCatPageSize)
 					{
-						for (int m = num3; m < nCatPageSize; m++)
+						for (int m = secondRowCount; m < nCatPageSize; m++)
 						{
 							Button button = new Button();
 							button.Margin = new Padding(1, 0, 0, 1);
@@ -1206,27 +1206,27 @@ namespace DrasaRia.MainMenu
 			this.isKey = true;
 			this.count = 0;
 			Log.SaveLogByBusiness(string.Format("美业版本:当前文本框文本值:{0}", text));
-			string text2 = SysConfig.GetInstance().HideCateIds;
-			string text3 = "0";
+			string hideCateIds = SysConfig.GetInstance().HideCateIds;
+			string skuItemAccurate = "0";
 			if (SysConfig.GetInstance().SysINIData.SkuItemAccurate != "0")
 			{
-				text3 = SysConfig.GetInstance().SysINIData.SkuItemAccurate;
+				skuItemAccurate = SysConfig.GetInstance().SysINIData.SkuItemAccurate;
 			}
 			// Any SkuItemAccurate value other than "0" turns on accurate matching. The raw value
 			// is also passed on to ItemBLL.
-			bool isAccurate = text3 != "0";
+			bool isAccurate = skuItemAccurate != "0";
 			if (SysConfig.GetInstance().CacheSearchItem && SysConfig.GetInstance().G_LstItemCache.Count > 0)
 			{
 				// This comparison is exact and case-sensitive on ItemCode or SelfNum. One hit is
 				// used directly, and several open the pick list.
-				List<ItemMaster> list2 = (from p in SysConfig.GetInstance().G_LstItemCache
+				List<ItemMaster> cacheMatches = (from p in SysConfig.GetInstance().G_LstItemCache
 										  where p.ItemCode == text || p.SelfNum == text
 										  select p).ToList<ItemMaster>();
-				if (list2 != null && list2.Count > 0)
+				if (cacheMatches != null && cacheMatches.Count > 0)
 				{
-					if (list2.Count == 1)
+					if (cacheMatches.Count == 1)
 					{
-						itemMaster = list2[0];
+						itemMaster = cacheMatches[0];
 						Log.SaveLogByBusiness(string.Format("当前文本框文本值:{0},缓存数据", text));
 					}
 					else
@@ -1295,31 +1295,31 @@ namespace DrasaRia.MainMenu
 			{
 				// The list query here runs only when no categories are hidden and matching is not
 				// accurate. Otherwise only the single-hit query below applies.
-				if (string.IsNullOrEmpty(text2) && text3 == "0")
+				if (string.IsNullOrEmpty(hideCateIds) && skuItemAccurate == "0")
 				{
-					List<ItemMaster> list3 = ItemBLL.getInstance().GetModelByKeywordOther(text, text2, string.Empty, new string[0]);
-					if (list3 != null && list3.Count > 0)
+					List<ItemMaster> keywordMatches = ItemBLL.getInstance().GetModelByKeywordOther(text, hideCateIds, string.Empty, new string[0]);
+					if (keywordMatches != null && keywordMatches.Count > 0)
 					{
-						if (list3.Count == 1)
+						if (keywordMatches.Count == 1)
 						{
-							itemMaster = list3[0];
+							itemMaster = keywordMatches[0];
 						}
 						else
 						{
-							using (FrmSelectItem frmSelectItem2 = new FrmSelectItem(null, text, new string[0]))
+							using (FrmSelectItem frmSelectItem = new FrmSelectItem(null, text, new string[0]))
 							{
-								frmSelectItem2.Size = new Size(1024, 720);
-								frmSelectItem2.StartPosition = FormStartPosition.CenterScreen;
-								frmSelectItem2.TopMost = true;
-								frmSelectItem2.ShowDialog();
-								if (frmSelectItem2.DialogResult == DialogResult.OK)
+								frmSelectItem.Size = new Size(1024, 720);
+								frmSelectItem.StartPosition = FormStartPosition.CenterScreen;
+								frmSelectItem.TopMost = true;
+								frmSelectItem.ShowDialog();
+								if (frmSelectItem.DialogResult == DialogResult.OK)
 								{
-									list = frmSelectItem2.ReturnItemList;
+									list = frmSelectItem.ReturnItemList;
 									if (list != null && list.Count > 0)
 									{
-										foreach (ItemMaster item2 in list)
+										foreach (ItemMaster item in list)
 										{
-											itemMaster = item2;
+											itemMaster = item;
 											if (itemMaster != null)
 											{
 												Log.SaveLogByBusiness(string.Format("从商品弹出窗选择商品{0},加入购物车!", itemMaster.ItemCode));
@@ -1347,12 +1347,12 @@ namespace DrasaRia.MainMenu
 				}
 				if (itemMaster == null)
 				{
-					List<ItemMaster> list4 = ItemBLL.getInstance().GetModelByKeywordOther(text, text2, "", new string[0]);
+					List<ItemMaster> singleMatches = ItemBLL.getInstance().GetModelByKeywordOther(text, hideCateIds, "", new string[0]);
 					// Only an unambiguous single result is taken here. Several results fall
 					// through to the fuzzy count.
-					if (list4 != null && list4.Count == 1)
+					if (singleMatches != null && singleMatches.Count == 1)
 					{
-						itemMaster = list4[0];
+						itemMaster = singleMatches[0];
 					}
 				}
 			}
@@ -1385,40 +1385,40 @@ namespace DrasaRia.MainMenu
 			}
 			else
 			{
-				int num = 1;
+				int matchCount = 1;
 				// The count uses the cache only when the cache is on and matching is not accurate.
 				// PYCode is compared with the upper-cased text, and the other fields with the text
 				// as typed.
 				if (SysConfig.GetInstance().CacheSearchItem && SysConfig.GetInstance().G_LstItemCache.Count > 0 && !isAccurate)
 				{
-					List<ItemMaster> list5 = SysConfig.GetInstance().G_LstItemCache.FindAll((ItemMaster p) => p.ItemCode.Contains(text) || p.ItemName.Contains(text) || p.SelfNum.Contains(text) || p.SpuCode.Contains(text) || p.PYCode.Contains(text.ToUpper()));
-					if (list5 != null)
+					List<ItemMaster> fuzzyMatches = SysConfig.GetInstance().G_LstItemCache.FindAll((ItemMaster p) => p.ItemCode.Contains(text) || p.ItemName.Contains(text) || p.SelfNum.Contains(text) || p.SpuCode.Contains(text) || p.PYCode.Contains(text.ToUpper()));
+					if (fuzzyMatches != null)
 					{
-						num = list5.Count;
+						matchCount = fuzzyMatches.Count;
 					}
 				}
 				else
 				{
-					num = ItemBLL.getInstance().GetTTLCountByKeyword(text, text2, text3, "");
+					matchCount = ItemBLL.getInstance().GetTTLCountByKeyword(text, hideCateIds, skuItemAccurate, "");
 				}
 				// Every item returned by this dialog is added, unlike the earlier dialogs. The
 				// method returns here whatever the dialog result.
-				if (num > 0)
+				if (matchCount > 0)
 				{
-					using (FrmSelectItem frmSelectItem3 = new FrmSelectItem(null, text, new string[0]))
+					using (FrmSelectItem frmSelectItem = new FrmSelectItem(null, text, new string[0]))
 					{
-						frmSelectItem3.Size = new Size(1024, 720);
-						frmSelectItem3.StartPosition = FormStartPosition.CenterScreen;
-						frmSelectItem3.TopMost = true;
-						frmSelectItem3.ShowDialog();
-						if (frmSelectItem3.DialogResult == DialogResult.OK)
+						frmSelectItem.Size = new Size(1024, 720);
+						frmSelectItem.StartPosition = FormStartPosition.CenterScreen;
+						frmSelectItem.TopMost = true;
+						frmSelectItem.ShowDialog();
+						if (frmSelectItem.DialogResult == DialogResult.OK)
 						{
-							list = frmSelectItem3.ReturnItemList;
+							list = frmSelectItem.ReturnItemList;
 							if (list != null && list.Count > 0)
 							{
-								foreach (ItemMaster item3 in list)
+								foreach (ItemMaster item in list)
 								{
-									itemMaster = item3;
+									itemMaster = item;
 									if (itemMaster != null)
 									{
 										Log.SaveLogByBusiness(string.Format("从商品弹出窗选择商品{0},加入购物车!", itemMaster.ItemCode));
@@ -1440,12 +1440,12 @@ namespace DrasaRia.MainMenu
 				}
 				// A non-empty result means the code exists but lies in a category that is not
 				// shown. Null means not found.
-				List<ItemMaster> list6 = ItemBLL.getInstance().GetItemStr(text, text3, "");
+				List<ItemMaster> codeItems = ItemBLL.getInstance().GetItemStr(text, skuItemAccurate, "");
 				if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.List)
 				{
-					if (list6 != null)
+					if (codeItems != null)
 					{
-						if (list6.Count > 0)
+						if (codeItems.Count > 0)
 						{
 							DrasaRiaMessageBox.ShowMsg("不显示的分类下的商品不可搜索!", new int[0]);
 							return;
@@ -1459,9 +1459,9 @@ namespace DrasaRia.MainMenu
 				}
 				else
 				{
-					if (list6 != null)
+					if (codeItems != null)
 					{
-						if (list6.Count > 0)
+						if (codeItems.Count > 0)
 						{
 							DrasaRiaMessageBox.ShowMsg("不显示的分类下的商品不可搜索!", new int[0]);
 							return;
@@ -1523,12 +1523,12 @@ namespace DrasaRia.MainMenu
 			}
 			if (SysConfig.GetInstance().SysINIData.OpenKeyboardSearch == "1")
 			{
-				string text = SysConfig.GetInstance().HideCateIds;
-				string text2 = TxtSearchItem.Text.Trim();
-				if (count <= 0 && !string.IsNullOrEmpty(text2))
+				string hideCateIds = SysConfig.GetInstance().HideCateIds;
+				string keyword = TxtSearchItem.Text.Trim();
+				if (count <= 0 && !string.IsNullOrEmpty(keyword))
 				{
 					long num = 0L;
-					bool flag = long.TryParse(text2, out num);
+					bool flag = long.TryParse(keyword, out num);
 					this.isKey = flag;
 				}
 				// Non-numeric text searches as the user types. It also searches once more when the
@@ -1536,11 +1536,11 @@ namespace DrasaRia.MainMenu
 				// empty keyword restores the full list.
 				if (!this.isKey)
 				{
-					if (!string.IsNullOrEmpty(text2) || !string.IsNullOrEmpty(preSearchKeyword))
+					if (!string.IsNullOrEmpty(keyword) || !string.IsNullOrEmpty(preSearchKeyword))
 					{
-						SearchItemByCateOrCache(true, text2.ToUpper(), new string[]
+						SearchItemByCateOrCache(true, keyword.ToUpper(), new string[]
 						{
-							text
+							hideCateIds
 						});
 					}
 				}
@@ -1549,35 +1549,35 @@ namespace DrasaRia.MainMenu
 					// ts[0] is stamped at length 1 and ts[1] at length 2. A search fires only when
 					// the two stamps differ by more than 40, which keeps rapid digit input from
 					// triggering the live search and leaves it for Enter.
-					if (text2.Length % 2 != 0)
+					if (keyword.Length % 2 != 0)
 					{
-						if (text2.Length < 3)
+						if (keyword.Length < 3)
 						{
 							ts[0] = Environment.TickCount;
 						}
 					}
-					else if (text2.Length < 3)
+					else if (keyword.Length < 3)
 					{
 						ts[1] = Environment.TickCount;
 					}
-					if (text2.Length > 1 && Math.Abs(ts[1] - ts[0]) > 40)
+					if (keyword.Length > 1 && Math.Abs(ts[1] - ts[0]) > 40)
 					{
-						SearchItemByCateOrCache(true, text2.ToUpper(), new string[]
+						SearchItemByCateOrCache(true, keyword.ToUpper(), new string[]
 						{
-							text
+							hideCateIds
 						});
 					}
-					else if (text2 == null || text2.Length <= 0)
+					else if (keyword == null || keyword.Length <= 0)
 					{
-						SearchItemByCateOrCache(true, text2.ToUpper(), new string[]
+						SearchItemByCateOrCache(true, keyword.ToUpper(), new string[]
 						{
-							text
+							hideCateIds
 						});
 					}
 				}
 				// This is saved after every key so the next key-up can tell the box was just
 				// emptied.
-				preSearchKeyword = text2;
+				preSearchKeyword = keyword;
 			}
 		}
 		private void BtnNoCodeClick(object sender, EventArgs e)
