@@ -79,12 +79,12 @@ namespace DrasaRia.StockManage.DAL
             {
                 builder.Append(strWhere);
             }
-            object obj2 = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), parameter);
-            if (obj2 == null)
+            object countValue = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), parameter);
+            if (countValue == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj2);
+            return Convert.ToInt32(countValue);
         }
 
         public DataSet GetListByPage(string strWhere, SQLiteParameter[] parameter, int pageSize, int pageIndex)
@@ -429,12 +429,12 @@ namespace DrasaRia.StockManage.DAL
             }
             // ExecuteScalar can return null. That case maps to 0, and any other value is converted
             // to int.
-            object obj2 = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), paramsList.ToArray());
-            if (obj2 == null)
+            object countValue = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), paramsList.ToArray());
+            if (countValue == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj2);
+            return Convert.ToInt32(countValue);
         }
 
         public int GetStockRecordCount(string nameOrCode, string itemTypeId, string stockA, string stockB, string stockC)
@@ -470,12 +470,12 @@ namespace DrasaRia.StockManage.DAL
                     builder.Append(" AND ifnull(sk.Qty,0) < " + stock);
                 }
             }
-            object obj2 = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), paramsList.ToArray());
-            if (obj2 == null)
+            object countValue = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), paramsList.ToArray());
+            if (countValue == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj2);
+            return Convert.ToInt32(countValue);
         }
 
         public int GetStockRecordCount(string nameOrCode, string brandId, string itemTypeId, int selectIndex, bool warningSTK)
@@ -515,12 +515,12 @@ namespace DrasaRia.StockManage.DAL
                     break;
             }
 
-            object obj2 = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), paramsList.ToArray());
-            if (obj2 == null)
+            object countValue = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), paramsList.ToArray());
+            if (countValue == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj2);
+            return Convert.ToInt32(countValue);
         }
 
         /// <summary>
