@@ -1528,8 +1528,7 @@ namespace DrasaRia.MainMenu
 				if (count <= 0 && !string.IsNullOrEmpty(keyword))
 				{
 					long num = 0L;
-					bool flag = long.TryParse(keyword, out num);
-					this.isKey = flag;
+					this.isKey = long.TryParse(keyword, out num);
 				}
 				// Non-numeric text searches as the user types. It also searches once more when the
 				// box has just been emptied, because preSearchKeyword is still non-empty, and an
