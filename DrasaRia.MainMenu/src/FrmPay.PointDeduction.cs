@@ -22,8 +22,7 @@ namespace DrasaRia.MainMenu
 			if (!SysConfig.GetInstance().StoreSysCodeIsNull && BaseForm.SalesMode && SelectedCustomer != null && SelectedCustomer.ttlPoints > (decimal)0 && this.orgLstPayment != null && this.orgLstPayment.Count > 0)
 			{
 				// Staff allowed to hide member points get no points offer, except staff code 1001.
-				bool state = !SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001") && SysConfig.GetInstance().G_LoginStaff.IsHiddenCustPoint;
-				if (state)
+				if (!SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001") && SysConfig.GetInstance().G_LoginStaff.IsHiddenCustPoint)
 				{
 					return;
 				}
