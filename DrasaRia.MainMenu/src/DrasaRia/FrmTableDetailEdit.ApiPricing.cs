@@ -66,13 +66,13 @@ namespace DrasaRia
                         {
                             list.FindAll((TableSalesDetailMaster p) => (p.itemType != "S" || (p.itemType == "S" && p.define5 == "0")) && (!p.isDiscount && !p.isDiscountAmount && p.singleDiscPrice == 0m && !p.freeGoods && !p.isUseUnPrice)).ForEach(delegate (TableSalesDetailMaster p)
                             {
-                                int num2 = 100;
+                                int percentBase = 100;
                                 if ((p.elecBar && SysConfig.ElecIsDiscount) || !p.elecBar)
                                 {
                                     // Rate is applied to the retail price, e.g. 20.00 * 85 / 100 =
                                     // 17.00. GetCustPriceAPI may then override it with the plain
                                     // retail price.
-                                    decimal nPrice = ConvertData.GetDecimalValue(p.retailPrice * objCust.discountRate / (decimal)num2);
+                                    decimal nPrice = ConvertData.GetDecimalValue(p.retailPrice * objCust.discountRate / (decimal)percentBase);
                                     nPrice = FrmTableDetailEdit.GetCustPriceAPI(objCust, p, nPrice, SalesStatusEnum.零售模式);
                                     FrmTableDetailEdit.SetVipPriceAPI(p, nPrice, objCust);
                                 }
@@ -94,14 +94,14 @@ namespace DrasaRia
                     {
                         if ((p.elecBar && SysConfig.ElecIsDiscount) || !p.elecBar)
                         {
-                            decimal num4 = GetWholePriceAPI(objCust, p);
+                            decimal wholePrice = GetWholePriceAPI(objCust, p);
                             // All five price fields, including retailPrice, take the wholesale
                             // price. The member-discount fields are left as they were.
-                            p.retailPrice = num4;
-                            p.orgSalesPrice = num4;
-                            p.shopSalesPrice = num4;
-                            p.salesPrice = num4;
-                            p.sellingPrice = num4;
+                            p.retailPrice = wholePrice;
+                            p.orgSalesPrice = wholePrice;
+                            p.shopSalesPrice = wholePrice;
+                            p.salesPrice = wholePrice;
+                            p.sellingPrice = wholePrice;
                         }
                     });
                 }
@@ -160,55 +160,50 @@ namespace DrasaRia
         public static decimal GetVipPriceAPI(CustMaster cust, TableSalesDetailMaster p)
         {
             int num = 100;
-            decimal num2 = 0m;
+            decimal vipPrice = 0m;
             if (cust.discountType == "0")
             {
-                num2 = DataParse.GetDecimal(p.retailPrice, new int[0]);
+                vipPrice = DataParse.GetDecimal(p.retailPrice, new int[0]);
             }
             if (cust.discountType == "1")
             {
-                num2 = DataParse.GetDecimal(p.vipprice, new int[0]);
+                vipPrice = DataParse.GetDecimal(p.vipprice, new int[0]);
             }
             if (cust.discountType == "2")
             {
-                decimal? num3 = p.retailPrice * cust.discountRate;
-                decimal? num4;
-                if ((decimal?)num3 == null)
+                decimal? ratedAmount = p.retailPrice * cust.discountRate;
+                decimal? vipPriceByRate;
+                if (ratedAmount == null)
                 {
-                    num4 = null;
+                    vipPriceByRate = null;
                 }
                 else
                 {
-                    decimal? num5 = (decimal)num;
-                    num4 = ((decimal?)num3 / num5);
+                    decimal? percentBase = (decimal)num;
+                    vipPriceByRate = (ratedAmount / percentBase);
                 }
-                decimal num6 = ConvertData.GetDecimalValue(num4);
-                num2 = num6;
+                vipPrice = ConvertData.GetDecimalValue(vipPriceByRate);
             }
             if (cust.discountType == "3")
             {
-                decimal? num3 = p.vipprice2;
-                num2 = num3.GetValueOrDefault();
+                vipPrice = p.vipprice2.GetValueOrDefault();
             }
             if (cust.discountType == "4")
             {
-                decimal? num3 = p.vipprice3;
-                num2 = num3.GetValueOrDefault();
+                vipPrice = p.vipprice3.GetValueOrDefault();
             }
             if (cust.discountType == "5")
             {
-                decimal? num3 = p.vipprice4;
-                num2 = num3.GetValueOrDefault();
+                vipPrice = p.vipprice4.GetValueOrDefault();
             }
             if (cust.discountType == "6")
             {
-                decimal? num3 = p.vipprice5;
-                num2 = num3.GetValueOrDefault();
+                vipPrice = p.vipprice5.GetValueOrDefault();
             }
             // The store-level zero-balance rule is applied last, so it can replace any price
             // chosen above.
-            num2 = FrmTableDetailEdit.GetCustPriceAPI(cust, p, num2, SalesStatusEnum.零售模式);
-            return num2;
+            vipPrice = FrmTableDetailEdit.GetCustPriceAPI(cust, p, vipPrice, SalesStatusEnum.零售模式);
+            return vipPrice;
         }
 
         /// <summary>
@@ -278,19 +273,19 @@ namespace DrasaRia
                     }
                     if (cust.discountType == "2")
                     {
-                        decimal? num2 = p.RetailPrice * cust.discountRate;
-                        decimal? num3;
-                        if ((decimal?)num2 == null)
+                        decimal? ratedAmount = p.RetailPrice * cust.discountRate;
+                        decimal? vipPriceByRate;
+                        if (ratedAmount == null)
                         {
-                            num3 = null;
+                            vipPriceByRate = null;
                         }
                         else
                         {
-                            decimal? num4 = (decimal)num;
-                            num3 = num2 / num4;
+                            decimal? percentBase = (decimal)num;
+                            vipPriceByRate = ratedAmount / percentBase;
                         }
-                        num3 = ConvertData.GetDecimalValue(num3);
-                        result = num3.Value;
+                        vipPriceByRate = ConvertData.GetDecimalValue(vipPriceByRate);
+                        result = vipPriceByRate.Value;
                     }
                     if (cust.discountType == "3")
                     {
@@ -317,23 +312,19 @@ namespace DrasaRia
                     }
                     if (cust.wholePriceType == "2")
                     {
-                        decimal? num2 = p.WholePrice2;
-                        result = num2.GetValueOrDefault();
+                        result = p.WholePrice2.GetValueOrDefault();
                     }
                     if (cust.wholePriceType == "3")
                     {
-                        decimal? num2 = p.WholePrice3;
-                        result = num2.GetValueOrDefault();
+                        result = p.WholePrice3.GetValueOrDefault();
                     }
                     if (cust.wholePriceType == "4")
                     {
-                        decimal? num2 = p.WholePrice4;
-                        result = num2.GetValueOrDefault();
+                        result = p.WholePrice4.GetValueOrDefault();
                     }
                     if (cust.wholePriceType == "5")
                     {
-                        decimal? num2 = p.WholePrice5;
-                        result = num2.GetValueOrDefault();
+                        result = p.WholePrice5.GetValueOrDefault();
                     }
                 }
             }
@@ -367,8 +358,8 @@ namespace DrasaRia
 
         private void btnSelectCust_Click(object sender, EventArgs e)
         {
-            decimal num = 0m;
-            decimal num2 = 0m;
+            decimal ttlAmt = 0m;
+            decimal ttlQty = 0m;
             using (FrmCustSelect frmCustSelect = new FrmCustSelect(frmKeyborad, AccessType.Cloud, new CustMaster[0]))
             {
                 frmCustSelect.StartPosition = FormStartPosition.CenterScreen;
@@ -415,12 +406,12 @@ namespace DrasaRia
                                     }
 
                                 }
-                                num += Math.Round(DataParse.GetDecimal(p.salesAmt, new int[0]), 2);
+                                ttlAmt += Math.Round(DataParse.GetDecimal(p.salesAmt, new int[0]), 2);
                             }
 
                             // Only the existing order's quantities are counted here. The new-item
                             // grid is then cleared.
-                            num2 += DataParse.GetDecimal(oldTableSalesDetailList.Sum((TableSalesDetailMaster p) => p.salesQty), new int[0]);
+                            ttlQty += DataParse.GetDecimal(oldTableSalesDetailList.Sum((TableSalesDetailMaster p) => p.salesQty), new int[0]);
                             dgvSalesDetail.DataSource = null;
                             dgvSalesDetail.DataSource = oldTableSalesDetailList;
                             dgvSalesDetail.Refresh();
@@ -428,7 +419,7 @@ namespace DrasaRia
 
                         }
                         // Totals are refreshed even when the table has no lines, showing zero.
-                        ShowTTLSales(num2, num);
+                        ShowTTLSales(ttlQty, ttlAmt);
                     }
                 }
             }
@@ -487,7 +478,7 @@ namespace DrasaRia
             // The customer is cleared in both places before repricing, so lines fall back to
             // non-member prices.
             TableParam.SelectedCustomer = null;
-            decimal d = 0m, num2 = 0m;
+            decimal d = 0m, ttlQty = 0m;
             if (oldTableSalesDetailList != null && oldTableSalesDetailList.Count > 0)
             {
                 oldTableSalesDetailList = GetCustInfoByCustCodeAPI(oldTableSalesDetailList);
@@ -515,7 +506,7 @@ namespace DrasaRia
                     d += Math.Round(DataParse.GetDecimal(p.salesAmt, new int[0]), 2);
                 }
 
-                num2 += DataParse.GetDecimal(oldTableSalesDetailList.Sum((TableSalesDetailMaster p) => p.salesQty), new int[0]);
+                ttlQty += DataParse.GetDecimal(oldTableSalesDetailList.Sum((TableSalesDetailMaster p) => p.salesQty), new int[0]);
                 dgvSalesDetail.DataSource = null;
                 dgvSalesDetail.DataSource = oldTableSalesDetailList;
                 dgvSalesDetail.Refresh();
@@ -537,12 +528,12 @@ namespace DrasaRia
                     sm.SalesAmt = ((!(sm.ItemType != "S")) ? ((sm.serviceItemType == "0") ? (sm.SalesPrice * sm.SalesQty) : 0m) : (sm.SalesPrice * sm.SalesQty));
                     d += Math.Round(sm.SalesAmt, 2);
                 }
-                num2 += source.Sum((SalesDetailMaster p) => p.SalesQty);
+                ttlQty += source.Sum((SalesDetailMaster p) => p.SalesQty);
                 dgvItemDetail.DataSource = null;
                 dgvItemDetail.DataSource = source;
                 dgvItemDetail.Refresh();
             }
-            ShowTTLSales(num2, d);
+            ShowTTLSales(ttlQty, d);
         }
 
         private void PanelClise_Click(object sender, EventArgs e)
