@@ -138,10 +138,10 @@ namespace DrasaRia
 				bool flag = false;
 				float num;
 				flag = float.TryParse(this.txtPersonNum.Text, out num);
-				float num2;
+				float parsedWithDot;
 				// The '.' is refused when the current text parses but the text plus '.' does not.
 				// This keeps a number from becoming unparsable.
-				if (!float.TryParse(this.txtPersonNum.Text + e.KeyChar.ToString(), out num2))
+				if (!float.TryParse(this.txtPersonNum.Text + e.KeyChar.ToString(), out parsedWithDot))
 				{
 					if (flag)
 					{
@@ -198,8 +198,8 @@ namespace DrasaRia
 					return;
 				}
 				int rowIndex = e.RowIndex;
-				decimal num = 0m;
-				decimal num2 = 0m;
+				decimal savedQty = 0m;
+				decimal savedAmt = 0m;
 				if (this.oldTableSalesDetailList != null && this.oldTableSalesDetailList.Count > 0)
 				{
 					System.Collections.Generic.List<DrasaRia.API.TableSalesDetailMaster> tableSalesDetailList = this.oldTableSalesDetailList;
@@ -239,34 +239,34 @@ namespace DrasaRia
 					{
 						// The grand total is the saved lines plus the unsaved new-item lines
 						// computed below.
-						num += DrasaRia.TData.DataParse.GetDecimal(tableSalesDetailList.Sum((DrasaRia.API.TableSalesDetailMaster p) => p.salesQty));
-						num2 += DrasaRia.TData.DataParse.GetDecimal(tableSalesDetailList.Sum((DrasaRia.API.TableSalesDetailMaster p) => p.salesAmt));
+						savedQty += DrasaRia.TData.DataParse.GetDecimal(tableSalesDetailList.Sum((DrasaRia.API.TableSalesDetailMaster p) => p.salesQty));
+						savedAmt += DrasaRia.TData.DataParse.GetDecimal(tableSalesDetailList.Sum((DrasaRia.API.TableSalesDetailMaster p) => p.salesAmt));
 					}
 				}
-				decimal d = 0m;
-				decimal d2 = 0m;
-				System.Collections.Generic.List<DrasaRia.ItemManage.Entity.SalesDetailMaster> list2 = this.dgvItemDetail.DataSource as System.Collections.Generic.List<DrasaRia.ItemManage.Entity.SalesDetailMaster>;
-				if (list2 != null && list2.Count > 0)
+				decimal newQty = 0m;
+				decimal newAmt = 0m;
+				System.Collections.Generic.List<DrasaRia.ItemManage.Entity.SalesDetailMaster> itemDetailList = this.dgvItemDetail.DataSource as System.Collections.Generic.List<DrasaRia.ItemManage.Entity.SalesDetailMaster>;
+				if (itemDetailList != null && itemDetailList.Count > 0)
 				{
-					for (int i = 0; i < list2.Count; i++)
+					for (int i = 0; i < itemDetailList.Count; i++)
 					{
 						// Unsaved timed lines count toward quantity but add no amount. Their price
 						// is set by the server when the clock stops.
-						if (list2[i].ItemType != "S")
+						if (itemDetailList[i].ItemType != "S")
 						{
-							list2[i].SalesAmt = list2[i].SalesPrice * list2[i].SalesQty;
+							itemDetailList[i].SalesAmt = itemDetailList[i].SalesPrice * itemDetailList[i].SalesQty;
 						}
 						else
 						{
-							list2[i].SalesAmt = 0m;
+							itemDetailList[i].SalesAmt = 0m;
 						}
 						// Each line is rounded to 2 decimals before it is added. A price of 3.335
 						// at quantity 1 adds 3.34.
-						d2 += decimal.Round(list2[i].SalesAmt, 2);
-						d += list2[i].SalesQty;
+						newAmt += decimal.Round(itemDetailList[i].SalesAmt, 2);
+						newQty += itemDetailList[i].SalesQty;
 					}
 				}
-				this.ShowTTLSales(num + d, num2 + d2);
+				this.ShowTTLSales(savedQty + newQty, savedAmt + newAmt);
 			}
 		}
 
@@ -371,16 +371,16 @@ namespace DrasaRia
 						// reloads.
 						if (!string.IsNullOrEmpty(current.define3) && this.TableParam != null && this.TableParam.apiStoreTable != null && this.TableParam.apiStoreTable.preSaleshDto != null && this.TableParam.apiStoreTable.preSaleshDto.posPreSalesdetailList != null && this.TableParam.apiStoreTable.preSaleshDto.posPreSalesdetailList.Count > 0)
 						{
-							foreach (DrasaRia.API.TableSalesDetailMaster current2 in this.TableParam.apiStoreTable.preSaleshDto.posPreSalesdetailList)
+							foreach (DrasaRia.API.TableSalesDetailMaster preSalesLine in this.TableParam.apiStoreTable.preSaleshDto.posPreSalesdetailList)
 							{
-								if (current2.id == this.apiTableSalesDetail.id)
+								if (preSalesLine.id == this.apiTableSalesDetail.id)
 								{
-									current2.define2 = this.apiTableSalesDetail.define2;
-									current2.define3 = this.apiTableSalesDetail.define3;
-									current2.salesAmt = this.apiTableSalesDetail.salesAmt;
-									if (current2.itemType == "S")
+									preSalesLine.define2 = this.apiTableSalesDetail.define2;
+									preSalesLine.define3 = this.apiTableSalesDetail.define3;
+									preSalesLine.salesAmt = this.apiTableSalesDetail.salesAmt;
+									if (preSalesLine.itemType == "S")
 									{
-										current2.salesPrice = this.apiTableSalesDetail.salesPrice;
+										preSalesLine.salesPrice = this.apiTableSalesDetail.salesPrice;
 									}
 								}
 							}
@@ -396,37 +396,37 @@ namespace DrasaRia
 				// an amount.
 				if (stockType == "3")
 				{
-					decimal d = 0m;
-					decimal d2 = 0m;
+					decimal savedQty = 0m;
+					decimal savedAmt = 0m;
 					if (this.oldTableSalesDetailList != null && this.oldTableSalesDetailList.Count > 0)
 					{
 						System.Collections.Generic.List<DrasaRia.API.TableSalesDetailMaster> list = this.oldTableSalesDetailList;
 						if (list != null && list.Count > 0)
 						{
-							d += DrasaRia.TData.DataParse.GetDecimal(list.Sum((DrasaRia.API.TableSalesDetailMaster p) => p.salesQty));
-							d2 += DrasaRia.TData.DataParse.GetDecimal(list.Sum((DrasaRia.API.TableSalesDetailMaster p) => p.salesAmt));
+							savedQty += DrasaRia.TData.DataParse.GetDecimal(list.Sum((DrasaRia.API.TableSalesDetailMaster p) => p.salesQty));
+							savedAmt += DrasaRia.TData.DataParse.GetDecimal(list.Sum((DrasaRia.API.TableSalesDetailMaster p) => p.salesAmt));
 						}
 					}
-					decimal d3 = 0m;
-					decimal d4 = 0m;
-					System.Collections.Generic.List<DrasaRia.ItemManage.Entity.SalesDetailMaster> list2 = this.dgvItemDetail.DataSource as System.Collections.Generic.List<DrasaRia.ItemManage.Entity.SalesDetailMaster>;
-					if (list2 != null && list2.Count > 0)
+					decimal newQty = 0m;
+					decimal newAmt = 0m;
+					System.Collections.Generic.List<DrasaRia.ItemManage.Entity.SalesDetailMaster> itemDetailList = this.dgvItemDetail.DataSource as System.Collections.Generic.List<DrasaRia.ItemManage.Entity.SalesDetailMaster>;
+					if (itemDetailList != null && itemDetailList.Count > 0)
 					{
-						for (int i = 0; i < list2.Count; i++)
+						for (int i = 0; i < itemDetailList.Count; i++)
 						{
-							if (list2[i].ItemType != "S")
+							if (itemDetailList[i].ItemType != "S")
 							{
-								list2[i].SalesAmt = list2[i].SalesPrice * list2[i].SalesQty;
+								itemDetailList[i].SalesAmt = itemDetailList[i].SalesPrice * itemDetailList[i].SalesQty;
 							}
 							else
 							{
-								list2[i].SalesAmt = 0m;
+								itemDetailList[i].SalesAmt = 0m;
 							}
-							d4 += decimal.Round(list2[i].SalesAmt, 2);
-							d3 += list2[i].SalesQty;
+							newAmt += decimal.Round(itemDetailList[i].SalesAmt, 2);
+							newQty += itemDetailList[i].SalesQty;
 						}
 					}
-					this.ShowTTLSales(d + d3, d2 + d4);
+					this.ShowTTLSales(savedQty + newQty, savedAmt + newAmt);
 				}
 			}
 		}
@@ -475,17 +475,17 @@ namespace DrasaRia
 							if (discountRate.GetValueOrDefault() > d && discountRate.HasValue)
 							{
 								discountRate = objCust.discountRate;
-								decimal num2 = (decimal)num;
-								if (discountRate.GetValueOrDefault() <= num2 && discountRate.HasValue)
+								decimal maxRate = (decimal)num;
+								if (discountRate.GetValueOrDefault() <= maxRate && discountRate.HasValue)
 								{
 									list.FindAll((DrasaRia.ItemManage.Entity.SalesDetailMaster p) => !p.IsDiscount && !p.IsDiscountAmount && p.SingleDiscPrice == 0m && !p.FreeGoods && !p.IsUseUnPrice).ForEach(delegate(DrasaRia.ItemManage.Entity.SalesDetailMaster p)
 									{
-										int num3 = 100;
+										int percentBase = 100;
 										if (p.ElecBar && SysConfig.ElecIsDiscount || !p.ElecBar)
 										{
-											decimal d2 = DrasaRia.Common.ConvertData.GetDecimalValue(p.RetailPrice * objCust.discountRate / (decimal)num3);
-											d2 = FrmTableDetailEdit.GetCustPrice(objCust, p, d2, DrasaRia.Common.SalesStatusEnum.零售);
-											FrmTableDetailEdit.SetVipPrice(p, d2, objCust);
+											decimal ratePrice = DrasaRia.Common.ConvertData.GetDecimalValue(p.RetailPrice * objCust.discountRate / (decimal)percentBase);
+											ratePrice = FrmTableDetailEdit.GetCustPrice(objCust, p, ratePrice, DrasaRia.Common.SalesStatusEnum.零售);
+											FrmTableDetailEdit.SetVipPrice(p, ratePrice, objCust);
 										}
 									});
 								}
