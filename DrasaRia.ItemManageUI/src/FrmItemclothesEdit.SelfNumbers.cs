@@ -28,111 +28,111 @@ namespace DrasaRia.ItemManageUI
 		{
 			string sLengthLen = SysConfig.GetInstance().G_SelfNumConfig.SelfNumLength;
 			string sStep = SysConfig.GetInstance().G_SelfNumConfig.SelfNumStep;
-			string text = SysConfig.GetInstance().G_SelfNumConfig.SelfNumStartNum;
+			string sStartNum = SysConfig.GetInstance().G_SelfNumConfig.SelfNumStartNum;
 			string sType = SysConfig.GetInstance().G_SelfNumConfig.SelfNumPrefix;
 			string sText = SysConfig.GetInstance().G_SelfNumConfig.SelfNumPrefixVal;
-			string text2 = "";
+			string selfNum = "";
 			string pLocalMaxSelfNum = "";
 			if (sType == "self")
 			{
-				int int2 = DataParse.GetInt(sLengthLen);
+				int totalLen = DataParse.GetInt(sLengthLen);
 				int length = sText.Length;
 				// Digits left for the numeric part. For a total length of 8 and prefix "AB", the
 				// number is padded to 6 digits, e.g. "AB000125".
-				int num = int2 - length;
+				int digitLen = totalLen - length;
 				pLocalMaxSelfNum = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(base.StoreId, sLengthLen, sText);
 				// No existing number with this prefix and length, so numbering starts at the
 				// configured start value.
 				if (pLocalMaxSelfNum == "" || pLocalMaxSelfNum == null)
 				{
-					text2 = text;
-					text2 = text2.PadLeft(num, '0');
-					text2 = sText + text2;
-					return text2;
+					selfNum = sStartNum;
+					selfNum = selfNum.PadLeft(digitLen, '0');
+					selfNum = sText + selfNum;
+					return selfNum;
 				}
-				long num2 = 0L;
+				long nextNum = 0L;
 				// With no prefix the whole stored maximum is numeric, so the step is added to it
 				// directly.
 				if (sText == "")
 				{
-					num2 = DataParse.GetInt64(pLocalMaxSelfNum) + DataParse.GetInt64(sStep);
-					text2 = num2.ToString().PadLeft(num, '0');
-					text2 = sText + text2;
+					nextNum = DataParse.GetInt64(pLocalMaxSelfNum) + DataParse.GetInt64(sStep);
+					selfNum = nextNum.ToString().PadLeft(digitLen, '0');
+					selfNum = sText + selfNum;
 				}
-				else if (DataParse.GetInt64(pLocalMaxSelfNum.Substring(sText.Length)) >= DataParse.GetInt64(text))
+				else if (DataParse.GetInt64(pLocalMaxSelfNum.Substring(sText.Length)) >= DataParse.GetInt64(sStartNum))
 				{
-					num2 = DataParse.GetInt64(pLocalMaxSelfNum.Substring(sText.Length)) + DataParse.GetInt64(sStep);
-					text2 = num2.ToString().PadLeft(num, '0');
-					text2 = sText + text2;
+					nextNum = DataParse.GetInt64(pLocalMaxSelfNum.Substring(sText.Length)) + DataParse.GetInt64(sStep);
+					selfNum = nextNum.ToString().PadLeft(digitLen, '0');
+					selfNum = sText + selfNum;
 				}
 				else
 				{
-					text2 = text;
-					text2 = text2.PadLeft(num, '0');
-					text2 = sText + text2;
+					selfNum = sStartNum;
+					selfNum = selfNum.PadLeft(digitLen, '0');
+					selfNum = sText + selfNum;
 				}
-				return text2;
+				return selfNum;
 			}
 			if (sType == "cate")
 			{
-				string text3 = Convert.ToString(cmbCategory.SelectedValue);
-				string text4 = "";
-				if (!string.IsNullOrEmpty(text3))
+				string cateId = Convert.ToString(cmbCategory.SelectedValue);
+				string cateCode = "";
+				if (!string.IsNullOrEmpty(cateId))
 				{
-					text4 = CategoryBLL.getInstance().GetLocalCateCode(text3);
+					cateCode = CategoryBLL.getInstance().GetLocalCateCode(cateId);
 					// Kept on the form before trimming, so it holds the full category code rather
 					// than the two-character prefix.
-					pSelfNumCateCode = text4;
+					pSelfNumCateCode = cateCode;
 				}
 				// Only the first two characters of the category code form the prefix, which also
 				// sets how many digits remain.
-				if (text4.Length > 2)
+				if (cateCode.Length > 2)
 				{
-					text4 = text4.Substring(0, 2);
+					cateCode = cateCode.Substring(0, 2);
 				}
-				if (string.IsNullOrEmpty(text4))
+				if (string.IsNullOrEmpty(cateCode))
 				{
 					DrasaRiaMessageBox.ShowMsg("本地没有找到该分类!");
 					return "";
 				}
-				pLocalMaxSelfNum = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(base.StoreId, sLengthLen, text4);
-				int int3 = DataParse.GetInt(sLengthLen);
-				int length2 = text4.Length;
-				int num3 = int3 - length2;
+				pLocalMaxSelfNum = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(base.StoreId, sLengthLen, cateCode);
+				int totalLen = DataParse.GetInt(sLengthLen);
+				int cateCodeLen = cateCode.Length;
+				int digitLen = totalLen - cateCodeLen;
 				if (pLocalMaxSelfNum == "" || pLocalMaxSelfNum == null)
 				{
-					text2 = text;
-					text2 = text2.PadLeft(num3, '0');
-					text2 = text4 + text2;
-					return text2;
+					selfNum = sStartNum;
+					selfNum = selfNum.PadLeft(digitLen, '0');
+					selfNum = cateCode + selfNum;
+					return selfNum;
 				}
-				long num4 = 0L;
-				if (DataParse.GetInt64(pLocalMaxSelfNum.Substring(text4.Length)) >= DataParse.GetInt64(text))
+				long nextNum = 0L;
+				if (DataParse.GetInt64(pLocalMaxSelfNum.Substring(cateCode.Length)) >= DataParse.GetInt64(sStartNum))
 				{
-					num4 = DataParse.GetInt64(pLocalMaxSelfNum.Substring(text4.Length));
-					long int4 = DataParse.GetInt64(text);
+					nextNum = DataParse.GetInt64(pLocalMaxSelfNum.Substring(cateCode.Length));
+					long startNum = DataParse.GetInt64(sStartNum);
 					// This repeats the check on the enclosing branch, so the else side is not
 					// reached from here.
-					if (num4 >= int4)
+					if (nextNum >= startNum)
 					{
-						num4 += DataParse.GetInt64(sStep);
-						text2 = num4.ToString().PadLeft(num3, '0');
+						nextNum += DataParse.GetInt64(sStep);
+						selfNum = nextNum.ToString().PadLeft(digitLen, '0');
 					}
 					else
 					{
-						text2 = int4.ToString().PadLeft(num3, '0');
+						selfNum = startNum.ToString().PadLeft(digitLen, '0');
 					}
-					text2 = text4 + text2;
+					selfNum = cateCode + selfNum;
 				}
 				else
 				{
-					text2 = text;
-					text2 = text2.PadLeft(num3, '0');
-					text2 = text4 + text2;
+					selfNum = sStartNum;
+					selfNum = selfNum.PadLeft(digitLen, '0');
+					selfNum = cateCode + selfNum;
 				}
-				return text2;
+				return selfNum;
 			}
-			return text2;
+			return selfNum;
 		}
 
 		private void chkFreeCode_Click(object sender, EventArgs e)
@@ -223,12 +223,12 @@ namespace DrasaRia.ItemManageUI
 		/// </summary>
 		public void Log(List<ItemMaster> itemList, List<ItemMaster> lstOldColorSize)
 		{
-			foreach (ItemMaster item2 in itemList)
+			foreach (ItemMaster newItem in itemList)
 			{
-				ItemMaster item = (lstOldColorSize != null && lstOldColorSize.Count > 0) ? lstOldColorSize.Find((ItemMaster p) => p.ItemCode == item2.ItemCode && p.RetailPrice != item2.RetailPrice) : null;
+				ItemMaster item = (lstOldColorSize != null && lstOldColorSize.Count > 0) ? lstOldColorSize.Find((ItemMaster p) => p.ItemCode == newItem.ItemCode && p.RetailPrice != newItem.RetailPrice) : null;
 				if (item != null && item.ItemCode != null && !string.IsNullOrEmpty(item.ItemCode) && lstOldColorSize != null && lstOldColorSize.Count > 0)
 				{
-					ChangeItemLog(item2, item2.RetailPrice.ToString(), item.RetailPrice.ToString(), "ItemRetailPrice");
+					ChangeItemLog(newItem, newItem.RetailPrice.ToString(), item.RetailPrice.ToString(), "ItemRetailPrice");
 				}
 			}
 			// Text that does not parse is passed to DataParse.GetDecimal and compared with the old
