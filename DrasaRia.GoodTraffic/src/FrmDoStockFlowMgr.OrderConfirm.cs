@@ -118,8 +118,8 @@ namespace DrasaRia.GoodTraffic
                         // batch number; two lines sharing both code and batch block the whole
                         // receipt, and the count includes the current line itself, hence the test
                         // for two or more.
-                        List<ItemCommealMaster> list2 = this.ItemCommealList.FindAll((ItemCommealMaster p) => p.ItemCode == itemCommealMaster.ItemCode && p.batchNo == itemCommealMaster.batchNo);
-                        if (list2 != null && list2.Count >= 2)
+                        List<ItemCommealMaster> sameBatchLines = this.ItemCommealList.FindAll((ItemCommealMaster p) => p.ItemCode == itemCommealMaster.ItemCode && p.batchNo == itemCommealMaster.batchNo);
+                        if (sameBatchLines != null && sameBatchLines.Count >= 2)
                         {
                             this.btnOK.Enabled = true; 
                             DrasaRiaMessageBox.ShowMsg($"商品:[{itemCommealMaster.ItemCode}]批次号相同");
@@ -153,7 +153,7 @@ namespace DrasaRia.GoodTraffic
                         };
                         batchPhaseList.Add(item);
                     }
-                    API.stockFlowDetails item2 = new API.stockFlowDetails
+                    API.stockFlowDetails flowDetail = new API.stockFlowDetails
                     {
                         itemCode = itemCommealMaster.ItemCode,
                         itemName = itemCommealMaster.ItemName,
@@ -162,50 +162,50 @@ namespace DrasaRia.GoodTraffic
                     };
                     if (!isRetailPriceP)
                     {
-                        item2.salesPrice = null;
+                        flowDetail.salesPrice = null;
                     }
                     else
                     {
-                        item2.salesPrice = itemCommealMaster.RetailPrice.ToString();
+                        flowDetail.salesPrice = itemCommealMaster.RetailPrice.ToString();
                     }
                     if (!isVipPriceP)
                     {
-                        item2.vipPrice = null;
-                        item2.vipPrice1 = null;
+                        flowDetail.vipPrice = null;
+                        flowDetail.vipPrice1 = null;
                     }
                     else
                     {
-                        item2.vipPrice = itemCommealMaster.vipPrice;
-                        item2.vipPrice1 = itemCommealMaster.vipPrice;
+                        flowDetail.vipPrice = itemCommealMaster.vipPrice;
+                        flowDetail.vipPrice1 = itemCommealMaster.vipPrice;
                     }
-                    item2.orgVipPrice1 = itemCommealMaster.orgVipPrice1;
-                    item2.orgSalesPrice = itemCommealMaster.OrgSalesPrice.ToString();
-                    item2.transPrice = itemCommealMaster.PurchasePrice.ToString();
-                    item2.unitName = ((itemCommealMaster.UnitName != null) ? itemCommealMaster.UnitName : string.Empty);
-                    item2.totalAmt = itemCommealMaster.TotalAmt.ToString();
-                    item2.vendorName = vendorName;
-                    item2.vendorId = vendor;
-                    item2.sortNo = itemCommealMaster.sortNo;
-                    item2.remark = itemCommealMaster.remark;
-                    item2.specification = itemCommealMaster.Specification;
-                    item2.itemId = itemCommealMaster.ItemId;
+                    flowDetail.orgVipPrice1 = itemCommealMaster.orgVipPrice1;
+                    flowDetail.orgSalesPrice = itemCommealMaster.OrgSalesPrice.ToString();
+                    flowDetail.transPrice = itemCommealMaster.PurchasePrice.ToString();
+                    flowDetail.unitName = ((itemCommealMaster.UnitName != null) ? itemCommealMaster.UnitName : string.Empty);
+                    flowDetail.totalAmt = itemCommealMaster.TotalAmt.ToString();
+                    flowDetail.vendorName = vendorName;
+                    flowDetail.vendorId = vendor;
+                    flowDetail.sortNo = itemCommealMaster.sortNo;
+                    flowDetail.remark = itemCommealMaster.remark;
+                    flowDetail.specification = itemCommealMaster.Specification;
+                    flowDetail.itemId = itemCommealMaster.ItemId;
                     if (isDoRPriceRate && itemCommealMaster.itemSource != null && DataParse.GetDecimal(itemCommealMaster.itemSource, 3) > 0)
-                        item2.retailPriceRate = itemCommealMaster.itemSource;
+                        flowDetail.retailPriceRate = itemCommealMaster.itemSource;
                     if (itemCommealMaster.ProductionDate != "" && !string.IsNullOrEmpty(itemCommealMaster.ProductionDate))
                     {
-                        item2.productionDate = DataParse.GetDateTime(itemCommealMaster.ProductionDate).ToString("yyyy-MM-dd");
+                        flowDetail.productionDate = DataParse.GetDateTime(itemCommealMaster.ProductionDate).ToString("yyyy-MM-dd");
                     }
                     if (this.isopenPurStsUnit)
                     {
-                        item2.purStsQty = itemCommealMaster.purStsQty;
-                        item2.purStsUnitName = itemCommealMaster.purStsUnitName;
+                        flowDetail.purStsQty = itemCommealMaster.purStsQty;
+                        flowDetail.purStsUnitName = itemCommealMaster.purStsUnitName;
                     }
                     if (itemCommealMaster.validityDays != null)
                     {
-                        item2.validityDays = itemCommealMaster.validityDays;
+                        flowDetail.validityDays = itemCommealMaster.validityDays;
                     }
 
-                    sfDetail.Add(item2);
+                    sfDetail.Add(flowDetail);
                 }
 
                 this.doStockFlowMgrMaster.stockFlowDetails = sfDetail;
@@ -542,8 +542,8 @@ namespace DrasaRia.GoodTraffic
             if (vendor != null) { vendorName = comboBox1.Text.Trim(); } else { vendorName = null; }
             remark = this.textBox1.Text.Trim();
 
-            List<API.stockFlowDetails> list4 = new List<API.stockFlowDetails>();
-            List<API.batchStockInfoList> list5 = new List<API.batchStockInfoList>();
+            List<API.stockFlowDetails> flowDetails = new List<API.stockFlowDetails>();
+            List<API.batchStockInfoList> batchInfos = new List<API.batchStockInfoList>();
 
             this.doStockFlowMgrMaster.optType = "C";
             this.doStockFlowMgrMaster.orderType = "CIn";
@@ -561,7 +561,7 @@ namespace DrasaRia.GoodTraffic
             foreach (ItemCommealMaster itemCommealMaster in this.ItemCommealList)
             {
                 API.stockFlowDetails item = new API.stockFlowDetails();
-                API.batchStockInfoList item3 = new API.batchStockInfoList();
+                API.batchStockInfoList batchInfo = new API.batchStockInfoList();
                 item.sortNo = itemCommealMaster.sortNo;
                 item.itemCode = itemCommealMaster.ItemCode;
                 item.itemName = itemCommealMaster.ItemName;
@@ -589,21 +589,21 @@ namespace DrasaRia.GoodTraffic
                     // An empty statistics unit falls back to the line's own unit name.
                     item.purStsUnitName = ((itemCommealMaster.purStsUnitName != null && !string.IsNullOrEmpty(itemCommealMaster.purStsUnitName)) ? itemCommealMaster.purStsUnitName : itemCommealMaster.UnitName);
                 }
-                list4.Add(item);
+                flowDetails.Add(item);
                 if (this.isBach && string.Compare(itemCommealMaster.isBatchCtl, "1", true) == 0)
                 {
-                    item3.itemCode = itemCommealMaster.ItemCode;
-                    item3.itemName = itemCommealMaster.ItemName;
-                    item3.batchNo = itemCommealMaster.batchNo;
-                    item3.productionDate = itemCommealMaster.ProductionDate;
-                    item3.validityDays = itemCommealMaster.validityDays.ToString();
-                    list5.Add(item3);
+                    batchInfo.itemCode = itemCommealMaster.ItemCode;
+                    batchInfo.itemName = itemCommealMaster.ItemName;
+                    batchInfo.batchNo = itemCommealMaster.batchNo;
+                    batchInfo.productionDate = itemCommealMaster.ProductionDate;
+                    batchInfo.validityDays = itemCommealMaster.validityDays.ToString();
+                    batchInfos.Add(batchInfo);
                 }
             }
-            this.doStockFlowMgrMaster.ttlAmt = (from p in list4
+            this.doStockFlowMgrMaster.ttlAmt = (from p in flowDetails
                                                 select DataParse.GetDecimal(p.totalAmt)).Sum().ToString();
-            this.doStockFlowMgrMaster.stockFlowDetails = list4;
-            this.doStockFlowMgrMaster.batchStockInfoList = list5;
+            this.doStockFlowMgrMaster.stockFlowDetails = flowDetails;
+            this.doStockFlowMgrMaster.batchStockInfoList = batchInfos;
             // The file name carries a timestamp to the second, so two saves within one second
             // target the same file.
             string filePath = Utils.GetGoodFilePath(string.Format("{0}{1}", "StockFlow", today.ToString("yyyyMMddHHmmss")));
