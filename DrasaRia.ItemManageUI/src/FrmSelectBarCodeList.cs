@@ -95,15 +95,13 @@ namespace DrasaRia.ItemManageUI
 			this.PluTypeList = new List<BarCodeSetData>(PluTypeLists);
 			// The list must hold at least one entry with a non-null IP. A first row whose IP
 			// carries the prompt text is a placeholder and is dropped.
-			bool flag = this.PluTypeList[0].IP.Contains("请选择条码秤");
-			if (flag)
+			if (this.PluTypeList[0].IP.Contains("请选择条码秤"))
 			{
 				this.PluTypeList.Remove(this.PluTypeList[0]);
 			}
 			this.PluTypeList.ForEach(delegate(BarCodeSetData p)
 			{
-				bool flag2 = isAll;
-				if (flag2)
+				if (isAll)
 				{
 					p.check = true;
 					p.actImage = this.ChkImage;
@@ -115,13 +113,11 @@ namespace DrasaRia.ItemManageUI
 				}
 				// A previous selection can only add checks, matched by IP. It never clears a row
 				// that isAll already checked.
-				bool flag3 = SelectBarCode != null && SelectBarCode.Count > 0;
-				if (flag3)
+				if (SelectBarCode != null && SelectBarCode.Count > 0)
 				{
 					SelectBarCode.ForEach(delegate(BarCodeSetData s)
 					{
-						bool flag4 = s.IP == p.IP;
-						if (flag4)
+						if (s.IP == p.IP)
 						{
 							p.check = true;
 							p.actImage = this.ChkImage;
@@ -180,24 +176,20 @@ namespace DrasaRia.ItemManageUI
 			// counts.
 			this.isSelectAll = (SysConfig.GetInstance().SysINIData.SelectBarCodeIsAll == "1");
 			string name = "";
-			bool flag = SysConfig.GetInstance().Skin == SkinEnum.White_Cizuan;
-			if (flag)
+			if (SysConfig.GetInstance().Skin == SkinEnum.White_Cizuan)
 			{
 				name = "login_uncheck1_cizuan";
-				bool flag2 = this.isSelectAll;
-				if (flag2)
+				if (this.isSelectAll)
 				{
 					name = "login_check1_cizuan";
 				}
 			}
 			else
 			{
-				bool flag3 = SysConfig.GetInstance().Skin == SkinEnum.Blue;
-				if (flag3)
+				if (SysConfig.GetInstance().Skin == SkinEnum.Blue)
 				{
 					name = "uncheck_blue";
-					bool flag4 = this.isSelectAll;
-					if (flag4)
+					if (this.isSelectAll)
 					{
 						name = "check_blue";
 					}
@@ -205,16 +197,14 @@ namespace DrasaRia.ItemManageUI
 				else
 				{
 					name = "login_uncheck1";
-					bool flag5 = this.isSelectAll;
-					if (flag5)
+					if (this.isSelectAll)
 					{
 						name = "login_check1";
 					}
 				}
 			}
 			string filePath = Utils.GetFilePath(string.Format("icon/salespic/{0}.png", name));
-			bool flag6 = !string.IsNullOrEmpty(filePath);
-			if (flag6)
+			if (!string.IsNullOrEmpty(filePath))
 			{
 				this.picIsSelectAll.BackgroundImageLayout = ImageLayout.Stretch;
 				this.picIsSelectAll.BackgroundImage = Image.FromFile(filePath);
@@ -226,13 +216,11 @@ namespace DrasaRia.ItemManageUI
 			this.SetIsSelectAll();
 			// The flag is read back after the toggle, so every row follows the new state.
 			bool isSelectAll = SysConfig.GetInstance().SysINIData.SelectBarCodeIsAll == "1";
-			bool flag = this.dgvAct.DataSource is List<BarCodeSetData>;
-			if (flag)
+			if (this.dgvAct.DataSource is List<BarCodeSetData>)
 			{
 				(this.dgvAct.DataSource as List<BarCodeSetData>).ForEach(delegate(BarCodeSetData p)
 				{
-					bool flag2 = isSelectAll;
-					if (flag2)
+					if (isSelectAll)
 					{
 						p.check = true;
 						p.actImage = this.ChkImage;
@@ -262,14 +250,12 @@ namespace DrasaRia.ItemManageUI
 		private void btnSave_Click(object sender, EventArgs e)
 		{
 			this.IsAllPlu = this.isSelectAll;
-			bool flag = this.dgvAct.DataSource is List<BarCodeSetData>;
-			if (flag)
+			if (this.dgvAct.DataSource is List<BarCodeSetData>)
 			{
 				List<BarCodeSetData> CurrBarCodelist = new List<BarCodeSetData>();
 				(this.dgvAct.DataSource as List<BarCodeSetData>).ForEach(delegate(BarCodeSetData p)
 				{
-					bool check = p.check;
-					if (check)
+					if (p.check)
 					{
 						BarCodeSetData barCodeSetData = new BarCodeSetData();
 						barCodeSetData.IP = p.IP;
@@ -295,16 +281,14 @@ namespace DrasaRia.ItemManageUI
 		{
 			string uncheckMethodImage = "";
 			string checkMethodImage = "";
-			bool flag = SysConfig.GetInstance().Skin == SkinEnum.White_Cizuan;
-			if (flag)
+			if (SysConfig.GetInstance().Skin == SkinEnum.White_Cizuan)
 			{
 				uncheckMethodImage = Utils.GetFilePath("icon/salespic/login_uncheck1_cizuan.png");
 				checkMethodImage = Utils.GetFilePath("icon/salespic/login_check1_cizuan.png");
 			}
 			else
 			{
-				bool flag2 = SysConfig.GetInstance().Skin == SkinEnum.Blue;
-				if (flag2)
+				if (SysConfig.GetInstance().Skin == SkinEnum.Blue)
 				{
 					uncheckMethodImage = Utils.GetFilePath("icon/salespic/uncheck_blue.png");
 					checkMethodImage = Utils.GetFilePath("icon/salespic/check_blue.png");
@@ -315,13 +299,11 @@ namespace DrasaRia.ItemManageUI
 					checkMethodImage = Utils.GetFilePath("icon/salespic/login_check1.png");
 				}
 			}
-			bool flag3 = !string.IsNullOrEmpty(checkMethodImage);
-			if (flag3)
+			if (!string.IsNullOrEmpty(checkMethodImage))
 			{
 				this.ChkImage = Image.FromFile(checkMethodImage);
 			}
-			bool flag4 = !string.IsNullOrEmpty(uncheckMethodImage);
-			if (flag4)
+			if (!string.IsNullOrEmpty(uncheckMethodImage))
 			{
 				this.UnChkImage = Image.FromFile(uncheckMethodImage);
 			}
@@ -333,16 +315,13 @@ namespace DrasaRia.ItemManageUI
 		/// </summary>
 		private void dgvAct_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
-			bool flag = e.ColumnIndex != -1 && e.RowIndex != -1 && this.dgvAct.DataSource != null && this.dgvAct.Rows.Count > 0;
-			if (flag)
+			if (e.ColumnIndex != -1 && e.RowIndex != -1 && this.dgvAct.DataSource != null && this.dgvAct.Rows.Count > 0)
 			{
 				List<BarCodeSetData> plus = this.dgvAct.DataSource as List<BarCodeSetData>;
-				bool flag2 = plus != null && plus.Count > 0;
-				if (flag2)
+				if (plus != null && plus.Count > 0)
 				{
 					this.currentCell = plus[e.RowIndex];
-					bool flag3 = this.dgvAct.CurrentCell.OwningColumn.Name.Equals("actImage");
-					if (flag3)
+					if (this.dgvAct.CurrentCell.OwningColumn.Name.Equals("actImage"))
 					{
 						this.currentCell.check = !this.currentCell.check;
 						this.currentCell.actImage = (this.currentCell.check ? this.ChkImage : this.UnChkImage);
@@ -357,22 +336,19 @@ namespace DrasaRia.ItemManageUI
 			List<BarCodeSetData> list = this.dgvAct.DataSource as List<BarCodeSetData>;
 			list.ForEach(delegate(BarCodeSetData p)
 			{
-				bool flag4 = !p.check;
-				if (flag4)
+				if (!p.check)
 				{
 					count++;
 				}
 			});
-			bool flag5 = count > 0;
-			if (flag5)
+			if (count > 0)
 			{
 				SysConfig.GetInstance().SysINIData.SelectBarCodeIsAll = "0";
 				this.SetIsMealNoPic();
 			}
 			else
 			{
-				bool flag6 = count == 0;
-				if (flag6)
+				if (count == 0)
 				{
 					SysConfig.GetInstance().SysINIData.SelectBarCodeIsAll = "1";
 					this.SetIsMealNoPic();
