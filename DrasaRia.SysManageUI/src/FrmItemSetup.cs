@@ -182,63 +182,63 @@ namespace DrasaRia.SysManageUI
                     rdoYes.Checked = false;
                 }
                 //编码长度(位)
-                ParamMaster paramMaster5 = listParamData.Find(p =>
+                ParamMaster itemCodeLength = listParamData.Find(p =>
                 {
                     return p.ParamKey.Equals("ItemCodeLength");
                 });
                 string itemCodeLengthStr = string.Empty;
-                if (paramMaster5 != null && !string.IsNullOrEmpty(paramMaster5.ParamValue))
+                if (itemCodeLength != null && !string.IsNullOrEmpty(itemCodeLength.ParamValue))
                 {
-                    itemCodeLengthStr = paramMaster5.ParamValue.ToString();
+                    itemCodeLengthStr = itemCodeLength.ParamValue.ToString();
                 }
                 txtCodeLength.Text = itemCodeLengthStr;
 
                 //顺序号步长(一般情况填1)
-                ParamMaster paramMaster6 = listParamData.Find(p =>
+                ParamMaster itemCodeStep = listParamData.Find(p =>
                 {
                     return p.ParamKey.Equals("ItemCodeStep");
                 });
                 string itemCodeStepStr = string.Empty;
-                if (paramMaster6 != null && !string.IsNullOrEmpty(paramMaster6.ParamValue))
+                if (itemCodeStep != null && !string.IsNullOrEmpty(itemCodeStep.ParamValue))
                 {
-                    itemCodeStepStr = paramMaster6.ParamValue.ToString();
+                    itemCodeStepStr = itemCodeStep.ParamValue.ToString();
                 }
                 txtLineNoLength.Text = itemCodeStepStr;
                 //顺序号起始值
-                ParamMaster paramMaster7 = listParamData.Find(p =>
+                ParamMaster itemCodeStartNum = listParamData.Find(p =>
                 {
                     return p.ParamKey.Equals("ItemCodeStartNum");
                 });
                 string itemCodeStartNumStr = string.Empty;
-                if (paramMaster7 != null && !string.IsNullOrEmpty(paramMaster7.ParamValue))
+                if (itemCodeStartNum != null && !string.IsNullOrEmpty(itemCodeStartNum.ParamValue))
                 {
-                    itemCodeStartNumStr = paramMaster7.ParamValue.ToString();
+                    itemCodeStartNumStr = itemCodeStartNum.ParamValue.ToString();
                 }
                 txtLineNoStartValue.Text = itemCodeStartNumStr;
 
                 //编码前缀
-                ParamMaster paramMaster8 = listParamData.Find(p =>
+                ParamMaster itemCodePrefix = listParamData.Find(p =>
                 {
                     return p.ParamKey.Equals("ItemCodePrefix");
                 });
                 string itemCodePrefixStr = string.Empty;
-                if (paramMaster8 != null && !string.IsNullOrEmpty(paramMaster8.ParamValue))
+                if (itemCodePrefix != null && !string.IsNullOrEmpty(itemCodePrefix.ParamValue))
                 {
-                    itemCodePrefixStr = paramMaster8.ParamValue.ToString();
+                    itemCodePrefixStr = itemCodePrefix.ParamValue.ToString();
                 }
 
                 //编码前缀值
                 if (itemCodePrefixStr == "self")
                 {
                     comCodePrefix.SelectedValue = "self";
-                    ParamMaster paramMaster9 = listParamData.Find(p =>
+                    ParamMaster itemCodePrefixVal = listParamData.Find(p =>
                     {
                         return p.ParamKey.Equals("ItemCodePrefixVal");
                     });
                     string itemCodePrefixValStr = string.Empty;
-                    if (paramMaster9 != null && !string.IsNullOrEmpty(paramMaster9.ParamValue))
+                    if (itemCodePrefixVal != null && !string.IsNullOrEmpty(itemCodePrefixVal.ParamValue))
                     {
-                        itemCodePrefixValStr = paramMaster9.ParamValue.ToString();
+                        itemCodePrefixValStr = itemCodePrefixVal.ParamValue.ToString();
                         txtCodePrefixValue.Text = itemCodePrefixValStr;
                     }
                 }
@@ -257,14 +257,14 @@ namespace DrasaRia.SysManageUI
 
                 #region 货号自定义
                 //是否开启货号自定义设置
-                ParamMaster paramMaster10 = listParamData.Find(p =>
+                ParamMaster isUsedSelfNumSetting = listParamData.Find(p =>
                 {
                     return p.ParamKey.Equals("IsUsedSelfNumSetting");
                 });
                 string isUsedSelfNumSettingStr = string.Empty;
-                if (paramMaster10 != null && !string.IsNullOrEmpty(paramMaster10.ParamValue))
+                if (isUsedSelfNumSetting != null && !string.IsNullOrEmpty(isUsedSelfNumSetting.ParamValue))
                 {
-                    isUsedSelfNumSettingStr = paramMaster10.ParamValue.ToString();
+                    isUsedSelfNumSettingStr = isUsedSelfNumSetting.ParamValue.ToString();
                 }
                 // Any value other than "1", including a missing parameter, leaves rdbSelfNumYes
                 // unchecked; rdbSelfNumNo is checked by default in the designer.
@@ -327,14 +327,14 @@ namespace DrasaRia.SysManageUI
                 if (selfNumPrefixStr == "self")
                 {
                     comSelfNumPrefix.SelectedValue = "self";
-                    ParamMaster paramMaster9 = listParamData.Find(p =>
+                    ParamMaster selfNumPrefixVal = listParamData.Find(p =>
                     {
                         return p.ParamKey.Equals("SelfNumPrefixVal");
                     });
                     string selfNumPrefixValStr = string.Empty;
-                    if (paramMaster9 != null && !string.IsNullOrEmpty(paramMaster9.ParamValue))
+                    if (selfNumPrefixVal != null && !string.IsNullOrEmpty(selfNumPrefixVal.ParamValue))
                     {
-                        selfNumPrefixValStr = paramMaster9.ParamValue.ToString();
+                        selfNumPrefixValStr = selfNumPrefixVal.ParamValue.ToString();
                         txtSelfNumPrefixVal.Text = selfNumPrefixValStr;
                     }
                 }
@@ -1182,7 +1182,7 @@ namespace DrasaRia.SysManageUI
             {
                 List<CategoryMaster> list = CategoryBLL.getInstance().GetCateMore(str);
                 string cateMore = "";
-                string str2 = "";
+                string secondLevelIds = "";
                 if (list != null && list.Count > 0)
                 {
                     for (int i = 0; i < list.Count; i++)
@@ -1198,36 +1198,36 @@ namespace DrasaRia.SysManageUI
                         }
                     }
                     //获取二级分类
-                    str2 = GetCateStr(cateMore);
-                    if (!string.IsNullOrEmpty(str2))
+                    secondLevelIds = GetCateStr(cateMore);
+                    if (!string.IsNullOrEmpty(secondLevelIds))
                     {
-                        str = str + "," + str2;
+                        str = str + "," + secondLevelIds;
                     }
                 }
                 //获取三级分类
-                if (!string.IsNullOrEmpty(str2))
+                if (!string.IsNullOrEmpty(secondLevelIds))
                 {
-                    List<CategoryMaster> list2 = CategoryBLL.getInstance().GetCateMore(str2);
+                    List<CategoryMaster> thirdLevelCates = CategoryBLL.getInstance().GetCateMore(secondLevelIds);
                     string cateMore2 = "";
-                    string str3 = "";
-                    if (list2 != null && list2.Count > 0)
+                    string thirdLevelIds = "";
+                    if (thirdLevelCates != null && thirdLevelCates.Count > 0)
                     {
-                        for (int i = 0; i < list2.Count; i++)
+                        for (int i = 0; i < thirdLevelCates.Count; i++)
                         {
-                            if (i == list2.Count - 1)
+                            if (i == thirdLevelCates.Count - 1)
                             {
-                                cateMore2 += list2[i].Id;
+                                cateMore2 += thirdLevelCates[i].Id;
                             }
                             else
                             {
-                                cateMore2 = cateMore2 + list2[i].Id + ",";
+                                cateMore2 = cateMore2 + thirdLevelCates[i].Id + ",";
                             }
                         }
                         //获取三级分类
-                        str3 = GetCateStr(cateMore2);
-                        if (!string.IsNullOrEmpty(str3))
+                        thirdLevelIds = GetCateStr(cateMore2);
+                        if (!string.IsNullOrEmpty(thirdLevelIds))
                         {
-                            str = str + "," + str3;
+                            str = str + "," + thirdLevelIds;
                         }
                     }
 
