@@ -74,28 +74,28 @@ namespace DrasaRia.StockManageUI
         {
             string itemCondition = this.textBox_ItemName.Text;
             string cateCode = string.Empty;
-            string str1 = string.Empty;
-            string str2 = string.Empty;
-            string str3 = string.Empty;
+            string stockFilter = string.Empty;
+            string stockCompare = string.Empty;
+            string stockQty = string.Empty;
             if (this.comboCategory.SelectedValue != null)
             {
                 cateCode = this.comboCategory.SelectedValue.ToString();
             }
             // cmbA and cmbB must already be bound, or SelectedValue is null. The Load handler
             // binds them before its first LoadData call.
-            str1 = this.cmbA.SelectedValue.ToString();
-            str2 = this.cmbB.SelectedValue.ToString();
-            str3 = this.txtC.Text.Trim();
+            stockFilter = this.cmbA.SelectedValue.ToString();
+            stockCompare = this.cmbB.SelectedValue.ToString();
+            stockQty = this.txtC.Text.Trim();
             // The "库存" filter needs an amount to compare against. The query does not run without
             // one.
-            if (str1 == "1" && str3 == "")
+            if (stockFilter == "1" && stockQty == "")
             {
                 DrasaRiaMessageBox.ShowMsg("库存查询数量不能为空!");
                 this.txtC.Focus();
             }
             else
             {
-                ResultModel<DataSet> reSultModel = StockBLL.GetInstance().GetReSultModel(itemCondition, cateCode, this.pagerControl1.PageSize, this.pagerControl1.PageIndex, str1, str2, str3);
+                ResultModel<DataSet> reSultModel = StockBLL.GetInstance().GetReSultModel(itemCondition, cateCode, this.pagerControl1.PageSize, this.pagerControl1.PageIndex, stockFilter, stockCompare, stockQty);
                 DataTable table = reSultModel.Data.Tables[0];
                 for (int index = 0; index < table.Rows.Count; ++index)
                 {
@@ -161,17 +161,17 @@ namespace DrasaRia.StockManageUI
             model.CateCode = "";
             model.CateName = "全部分类";
             modelList.Insert(0, model);
-            List<DictionaryEntry> items1 = new List<DictionaryEntry>();
-            items1.Add(new DictionaryEntry((object)"0", (object)"所有"));
-            items1.Add(new DictionaryEntry((object)"1", (object)"库存"));
-            this.cmbA.DataSource = (object)items1;
+            List<DictionaryEntry> filterItems = new List<DictionaryEntry>();
+            filterItems.Add(new DictionaryEntry((object)"0", (object)"所有"));
+            filterItems.Add(new DictionaryEntry((object)"1", (object)"库存"));
+            this.cmbA.DataSource = (object)filterItems;
             this.cmbA.DisplayMember = "value";
             this.cmbA.ValueMember = "key";
-            List<DictionaryEntry> items2 = new List<DictionaryEntry>();
-            items2.Add(new DictionaryEntry((object)"0", (object)"大于"));
-            items2.Add(new DictionaryEntry((object)"1", (object)"等于"));
-            items2.Add(new DictionaryEntry((object)"2", (object)"小于"));
-            this.cmbB.DataSource = (object)items2;
+            List<DictionaryEntry> compareItems = new List<DictionaryEntry>();
+            compareItems.Add(new DictionaryEntry((object)"0", (object)"大于"));
+            compareItems.Add(new DictionaryEntry((object)"1", (object)"等于"));
+            compareItems.Add(new DictionaryEntry((object)"2", (object)"小于"));
+            this.cmbB.DataSource = (object)compareItems;
             this.cmbB.DisplayMember = "value";
             this.cmbB.ValueMember = "key";
             // The comparison and the amount stay disabled until cmbA is set to "库存", and
@@ -246,17 +246,17 @@ namespace DrasaRia.StockManageUI
         {
             string itemCondition = this.textBox_ItemName.Text;
             string cateCode = string.Empty;
-            string str1 = string.Empty;
-            string str2 = string.Empty;
-            string str3 = string.Empty;
+            string stockFilter = string.Empty;
+            string stockCompare = string.Empty;
+            string stockQty = string.Empty;
             if (this.comboCategory.SelectedValue != null)
                 cateCode = this.comboCategory.SelectedValue.ToString();
-            str1 = this.cmbA.SelectedValue.ToString();
-            str2 = this.cmbB.SelectedValue.ToString();
-            str3 = this.txtC.Text.Trim();
+            stockFilter = this.cmbA.SelectedValue.ToString();
+            stockCompare = this.cmbB.SelectedValue.ToString();
+            stockQty = this.txtC.Text.Trim();
             // A page size of int.MaxValue with page 1 fetches every matching row in a single page,
             // and numbering starts at 1.
-            DataTable table = StockBLL.GetInstance().GetReSultModel(itemCondition, cateCode, int.MaxValue, 1, str1, str2, str3).Data.Tables[0];
+            DataTable table = StockBLL.GetInstance().GetReSultModel(itemCondition, cateCode, int.MaxValue, 1, stockFilter, stockCompare, stockQty).Data.Tables[0];
             for (int index = 0; index < table.Rows.Count; ++index)
             {
                 if (table.Rows[index]["comboItemCode"].ToString() != "总计:" && table.Rows[index]["comboItemCode"].ToString() != "当前页总计:")
