@@ -1089,7 +1089,7 @@ namespace DrasaRia.ItemManageUI
                 {
                     List<PromItemMaster> itemsMaster = (List<PromItemMaster>)bs.DataSource;
 
-                    PromItemMaster itemsMaster2 = itemsMaster[e.RowIndex];
+                    PromItemMaster rowItem = itemsMaster[e.RowIndex];
 
                     DataGridView dataGridView = (DataGridView)sender;
                     dataGridView.Rows[e.RowIndex].ErrorText = "";
@@ -1469,26 +1469,26 @@ namespace DrasaRia.ItemManageUI
         //类型绑定
         public void BindromotionType()
         {
-            List<DictionaryEntry> list8 = new List<DictionaryEntry>();
-            list8.Add(new DictionaryEntry("S", "特价"));
-            list8.Add(new DictionaryEntry("C", "第N件特价"));
-            list8.Add(new DictionaryEntry("F", "满减"));
-            list8.Add(new DictionaryEntry("D", "全场折扣"));
+            List<DictionaryEntry> promTypeItems = new List<DictionaryEntry>();
+            promTypeItems.Add(new DictionaryEntry("S", "特价"));
+            promTypeItems.Add(new DictionaryEntry("C", "第N件特价"));
+            promTypeItems.Add(new DictionaryEntry("F", "满减"));
+            promTypeItems.Add(new DictionaryEntry("D", "全场折扣"));
             // The handler is detached while the data source is bound so that binding does not fire
             // it before ValueMember is set. It is reattached before the next line selects "S", so
             // that selection does lay out the form for special-price plans.
             this.cmbPromType.SelectedValueChanged -= new System.EventHandler(this.cmbPromType_SelectedValueChanged);
-            cmbPromType.DataSource = list8;
+            cmbPromType.DataSource = promTypeItems;
             cmbPromType.ValueMember = "key";
             cmbPromType.DisplayMember = "value";
             this.cmbPromType.SelectedValueChanged += new System.EventHandler(this.cmbPromType_SelectedValueChanged);
             // This assignment fires cmbPromType_SelectedValueChanged and lays the form out for the
             // special-price type.
             cmbPromType.SelectedValue = "S";
-            List<DictionaryEntry> list9 = new List<DictionaryEntry>();
-            list9.Add(new DictionaryEntry("0", "无限次"));
-            list9.Add(new DictionaryEntry("1", "仅一次"));
-            comFullTimes.DataSource = list9;
+            List<DictionaryEntry> fullTimesItems = new List<DictionaryEntry>();
+            fullTimesItems.Add(new DictionaryEntry("0", "无限次"));
+            fullTimesItems.Add(new DictionaryEntry("1", "仅一次"));
+            comFullTimes.DataSource = fullTimesItems;
             comFullTimes.DisplayMember = "value";
             comFullTimes.ValueMember = "key";
 
