@@ -294,12 +294,12 @@ namespace DrasaRia.StockManageUI
 
             // "0" is the value for "all types". LoadData passes SelectedValue as a string, so this
             // list must be bound before the first load runs.
-            type item1 = new type { Id = "0", TypeName = "全部" };
-            type item2 = new type { Id = "IN", TypeName = "入库" };
-            type item3 = new type { Id = "OUT", TypeName = "出库" };
-            dataSource.Add(item1);
-            dataSource.Add(item2);
-            dataSource.Add(item3);
+            type allType = new type { Id = "0", TypeName = "全部" };
+            type inType = new type { Id = "IN", TypeName = "入库" };
+            type outType = new type { Id = "OUT", TypeName = "出库" };
+            dataSource.Add(allType);
+            dataSource.Add(inType);
+            dataSource.Add(outType);
             this.comboType.DataSource = dataSource;
             this.comboType.ValueMember = "Id";
             this.comboType.DisplayMember = "TypeName";
@@ -366,12 +366,12 @@ namespace DrasaRia.StockManageUI
         private void PaintCell(List<STKOutInHMaster> items, int rowIndex)
         {
 
-            DataGridViewTextBoxCell cell1 = new DataGridViewTextBoxCell();
-            DataGridViewTextBoxCell cell2 = new DataGridViewTextBoxCell();
+            DataGridViewTextBoxCell checkColumnCell = new DataGridViewTextBoxCell();
+            DataGridViewTextBoxCell linkColumnCell = new DataGridViewTextBoxCell();
 
             //获取当前行
-            dgvStockAdjHList.Rows[rowIndex].Cells[0] = cell1;
-            dgvStockAdjHList.Rows[rowIndex].Cells[2] = cell2;
+            dgvStockAdjHList.Rows[rowIndex].Cells[0] = checkColumnCell;
+            dgvStockAdjHList.Rows[rowIndex].Cells[2] = linkColumnCell;
             var item = items[rowIndex];
             if (item != null)
             {
