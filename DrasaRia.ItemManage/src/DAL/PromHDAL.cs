@@ -179,12 +179,12 @@ namespace DrasaRia.ItemManage.DAL
             {
                 builder.Append(strWhere);
             }
-            object obj2 = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), parameter);
-            if (obj2 == null)
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), parameter);
+            if (count == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj2);
+            return Convert.ToInt32(count);
         }
 
         public DataSet GetListByPage(string strWhere, SQLiteParameter[] parameter, int pageSize, int pageIndex)
@@ -486,12 +486,12 @@ namespace DrasaRia.ItemManage.DAL
             {
                 builder.Append(strWhere);
             }
-            object obj2 = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), parameter);
-            if (obj2 == null)
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), parameter);
+            if (count == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj2);
+            return Convert.ToInt32(count);
         }
 
         public DataSet GetPromHItem(DateTime Psdate, DateTime Pedate)
