@@ -410,23 +410,21 @@ namespace DrasaRia.ItemManageUI
         {
             // Keys are "P" plus the slot number plus the label text, so each key stays unique even
             // when two labels read the same, and the slot order is kept.
-            string str1 = string.Format("P1{0}", lbluserDefined1.Text.Trim());
+            string key1 = string.Format("P1{0}", lbluserDefined1.Text.Trim());
             string value1 = txtuserDefined1.Text.Trim();
 
-            string str2 = string.Format("P2{0}", lbluserDefined2.Text.Trim());
+            string key2 = string.Format("P2{0}", lbluserDefined2.Text.Trim());
             string value2 = txtuserDefined2.Text.Trim();
 
-            string str3 = string.Format("P3{0}", lbluserDefined3.Text.Trim());
+            string key3 = string.Format("P3{0}", lbluserDefined3.Text.Trim());
             string value3 = txtuserDefined3.Text.Trim();
 
-            string str4 = string.Format("P4{0}", lbluserDefined4.Text.Trim());
+            string key4 = string.Format("P4{0}", lbluserDefined4.Text.Trim());
             string value4 = txtuserDefined4.Text.Trim();
 
-            Dictionary<string, string> pDict = new Dictionary<string, string> {
-                { str1, value1 },{ str2, value2 },{ str3, value3 },{ str4, value4 }
+            return new Dictionary<string, string> {
+                { key1, value1 },{ key2, value2 },{ key3, value3 },{ key4, value4 }
             };
-
-            return pDict;
         }
 
         /// <summary>
@@ -782,8 +780,8 @@ namespace DrasaRia.ItemManageUI
                             {
                                 // Extra codes from the dialog are merged in, skipping any whose
                                 // code is already in the list.
-                                List<ItemMultiCodeMaster> itemCodes2 = this.itemMultiCodeList.FindAll(p => p.OtherCode == itemCodes.OtherCode);
-                                if (itemCodes2 == null || itemCodes2.Count() <= 0)
+                                List<ItemMultiCodeMaster> sameCodes = this.itemMultiCodeList.FindAll(p => p.OtherCode == itemCodes.OtherCode);
+                                if (sameCodes == null || sameCodes.Count() <= 0)
                                 {
                                     this.itemMultiCodeList.Add(itemCodes);
                                 }
