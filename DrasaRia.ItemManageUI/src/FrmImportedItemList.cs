@@ -110,7 +110,7 @@ namespace DrasaRia.ItemManageUI
                     return;
                 }
                 string text = "";
-                string text2 = "";
+                string duplicateFilePath = "";
                 // The cap covers items already stored plus incoming rows: 89,500 stored plus 600
                 // rows gives 90,100, which is over 90,000 and rejected before anything is
                 // inserted.
@@ -127,17 +127,17 @@ namespace DrasaRia.ItemManageUI
                     DataTable tempItemExists = ItemImportBLL.getInstance().GetTempItemExists();
                     if (tempItemExists != null)
                     {
-                        text2 = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+                        duplicateFilePath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                         // If saving the duplicate list fails, the method returns before ExportIn,
                         // so none of the rows are imported.
-                        if (!ExcelRenderXLSX.ExportExcelEx(tempItemExists, ExportColumns(), "商品条码重复列表", ref text2))
+                        if (!ExcelRenderXLSX.ExportExcelEx(tempItemExists, ExportColumns(), "商品条码重复列表", ref duplicateFilePath))
                         {
                             DrasaRiaMessageBox.ShowMsg("导出重复商品资料失败", "提示");
                             return;
                         }
-                        if (!string.IsNullOrEmpty(text2))
+                        if (!string.IsNullOrEmpty(duplicateFilePath))
                         {
-                            DrasaRiaMessageBox.ShowMsg("重复的商品条码保存在桌面上：" + text2);
+                            DrasaRiaMessageBox.ShowMsg("重复的商品条码保存在桌面上：" + duplicateFilePath);
                         }
                         // Duplicate rows are removed from the temp table only after they have been
                         // saved to the desktop, so the merge in ExportIn never sees them.
