@@ -305,9 +305,9 @@ namespace DrasaRia.ItemManageUI
                     // The file is copied into a new Bitmap and the original image disposed, so the
                     // picture box does not keep the image file locked while the form is open.
                     Image img = Image.FromFile(CondenseFile);
-                    Image img1 = new Bitmap(img);
+                    Image imageCopy = new Bitmap(img);
                     img.Dispose();
-                    this.ptbImage.Image = img1;
+                    this.ptbImage.Image = imageCopy;
                     this.ptbImage.SizeMode = PictureBoxSizeMode.StretchImage;
                 }
             }
@@ -389,15 +389,15 @@ namespace DrasaRia.ItemManageUI
                     this.itemDynamicAttrJsonList = new List<ItemDynamicAttrHMaster>();
                     JsonFile<List<ItemDynamicAttrHMaster>> temp = new JsonFile<List<ItemDynamicAttrHMaster>>();
                     itemDynamicAttrJsonList = temp.GetInstanceByStr(itemExt.dynamicAttr);
-                    foreach (var item2 in itemDynamicAttrJsonList)
+                    foreach (var attrGroup in itemDynamicAttrJsonList)
                     {
                         ItemDynamicAttr itemDynamicAttr = new ItemDynamicAttr();
-                        itemDynamicAttr.id = item2.id;
-                        itemDynamicAttr.attrGroupName = item2.attrGroupName;
+                        itemDynamicAttr.id = attrGroup.id;
+                        itemDynamicAttr.attrGroupName = attrGroup.attrGroupName;
                         string allname = string.Empty;
-                        foreach (var item1 in item2.allAttr)
+                        foreach (var attr in attrGroup.allAttr)
                         {
-                            allname = item1.value + "," + allname;
+                            allname = attr.value + "," + allname;
                         }
                         allname = allname.Trim(',');
                         itemDynamicAttr.allAttr = allname;
