@@ -47,7 +47,7 @@ namespace DrasaRia.ItemManageUI
             // The text is trimmed first, so a code of only spaces is rejected as empty.
             string text = this.txtNewItem.Text.Trim();
             string id = this.ItemMasters.Id;
-            string text2 = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            string changeTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             if (string.IsNullOrEmpty(text))
             {
                 DrasaRiaMessageBox.ShowMsg("商品条码不允许为空");
@@ -73,7 +73,7 @@ namespace DrasaRia.ItemManageUI
                 {
                     // Upload and logging run only after the save succeeds. On failure the dialog
                     // stays open.
-                    bool isSuccess = ItemChangeCommealBLL.GetInstance().ChangeItemCode(id, text, text2).IsSuccess;
+                    bool isSuccess = ItemChangeCommealBLL.GetInstance().ChangeItemCode(id, text, changeTime).IsSuccess;
                     if (isSuccess)
                     {
                         this.MianPushItem();
@@ -101,11 +101,9 @@ namespace DrasaRia.ItemManageUI
         public void MianPushItem()
         {
             // Uploads only when a store system code is set and this store is the main store.
-            bool flag = !SysConfig.GetInstance().StoreSysCodeIsNull;
-            if (flag)
+            if (!SysConfig.GetInstance().StoreSysCodeIsNull)
             {
-                bool flag2 = SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.MainStore;
-                if (flag2)
+                if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.MainStore)
                 {
                     DrasaRia.API.DataSwap.GetInstance().AutoUploadloadData(true, SysConfig.GetInstance().G_StoreInfo, SysConfig.GetInstance().MainPOSClient, false);
                 }
