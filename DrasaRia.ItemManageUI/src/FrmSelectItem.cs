@@ -1046,30 +1046,30 @@ namespace DrasaRia.ItemManageUI
                 return;
             }
 
-            string a1 = "";
-            string[] a2 = s.Split(';');
-            string[] a3 = null;
+            string displayType = "";
+            string[] entries = s.Split(';');
+            string[] columnNames = null;
             // IsCloumnDisplay is a list of "type:name,name,...," entries, each ending in ';'. The
             // last split piece is skipped because of the trailing ';'. Each non-empty entry must
-            // contain ':'. For "0:规格,颜色,;", a3 becomes {"规格","颜色",""} and the loop at 1683 skips
+            // contain ':'. For "0:规格,颜色,;", columnNames becomes {"规格","颜色",""} and the loop at 1683 skips
             // that final "".
-            for (int i = 0; i < a2.Length - 1; i++)
+            for (int i = 0; i < entries.Length - 1; i++)
             {
-                string[] s1 = a2[i].Split(':');
-                if (s1[0] != "")
+                string[] entryParts = entries[i].Split(':');
+                if (entryParts[0] != "")
                 {
-                    a1 = s1[0].ToString();
-                    a3 = s1[1].ToString().Split(',');
+                    displayType = entryParts[0].ToString();
+                    columnNames = entryParts[1].ToString().Split(',');
                     // The scan stops at the first entry whose type is 0. If no entry has type 0,
-                    // a1 holds the last type read and no column setting is applied.
-                    if (TData.DataParse.GetInt(a1) == 0)
+                    // displayType holds the last type read and no column setting is applied.
+                    if (TData.DataParse.GetInt(displayType) == 0)
                     {
                         break;
                     }
                 }
             }
 
-            if (TData.DataParse.GetInt(a1) == 0)
+            if (TData.DataParse.GetInt(displayType) == 0)
             {
                 #region 列赋值
                 bool Specification = false;//规格
@@ -1084,54 +1084,54 @@ namespace DrasaRia.ItemManageUI
                 bool qty = false;//库存
                 bool VipPrice = false;//会员价
                 bool SpuCode = false;//款号
-                for (int i = 0; i < a3.Length - 1; i++)
+                for (int i = 0; i < columnNames.Length - 1; i++)
                 {
-                    if (a3[i] == "规格")
+                    if (columnNames[i] == "规格")
                     {
                         Specification = true;
                     }
-                    else if (a3[i] == "颜色")
+                    else if (columnNames[i] == "颜色")
                     {
                         color = true;
                     }
-                    else if (a3[i] == "尺码")
+                    else if (columnNames[i] == "尺码")
                     {
                         Size = true;
                     }
-                    else if (a3[i] == "单位")
+                    else if (columnNames[i] == "单位")
                     {
                         UnitName = true;
                     }
-                    else if (a3[i] == "零售价")
+                    else if (columnNames[i] == "零售价")
                     {
                         RetailPrice = true;
                     }
-                    else if ((a3[i] == "进货价") && Permiss_CostPrice)
+                    else if ((columnNames[i] == "进货价") && Permiss_CostPrice)
                     {
                         PurchasePrice = true;
                     }
-                    else if (a3[i] == "货号")
+                    else if (columnNames[i] == "货号")
                     {
                         SelfNum = true;
                     }
-                    else if (a3[i] == "批发价")
+                    else if (columnNames[i] == "批发价")
                     {
                         WholePrice = true;
                     }
-                    else if (a3[i] == "产地")
+                    else if (columnNames[i] == "产地")
                     {
                         PlaceOrigin = true;
                     }
-                    else if (a3[i] == "库存" && Permiss_StockQty)
+                    else if (columnNames[i] == "库存" && Permiss_StockQty)
                     {
                         qty = true;
                         ShowStockQty = true;
                     }
-                    else if (a3[i] == "会员价")
+                    else if (columnNames[i] == "会员价")
                     {
                         VipPrice = true;
                     }
-                    else if ((a3[i] == "款号") && (SysConfig.GetInstance().TradeType == DrasaRia.Common.TradeTypeEnum.ShopBusinessType))
+                    else if ((columnNames[i] == "款号") && (SysConfig.GetInstance().TradeType == DrasaRia.Common.TradeTypeEnum.ShopBusinessType))
                     {
                         SpuCode = true;
                     }
