@@ -27,20 +27,19 @@ namespace DrasaRia.ItemManage.BLL
         /// </summary>
         public ResultModel<string> Add(CategoryMaster model)
         {
-            ResultModel<string> model2 = new ResultModel<string>();
+            ResultModel<string> result = new ResultModel<string>();
             string strWhere = " and CateCode=@nameOrCode and IsDelete=0 ";
-            SQLiteParameter[] parameterArray1 = new SQLiteParameter[] { new SQLiteParameter("@nameOrCode", DbType.String, 50) };
-            parameterArray1[0].Value = model.CateCode;
+            SQLiteParameter[] parameterArray = new SQLiteParameter[] { new SQLiteParameter("@nameOrCode", DbType.String, 50) };
+            parameterArray[0].Value = model.CateCode;
             // The duplicate count is also returned to the caller in TTLCount.
-            model2.TTLCount = this.GetRecordCount(strWhere, parameterArray1);
-            if (model2.TTLCount >= 1)
+            result.TTLCount = this.GetRecordCount(strWhere, parameterArray);
+            if (result.TTLCount >= 1)
             {
-                model2.ErrorMessage = "类别编码已存在";
-                return model2;
+                result.ErrorMessage = "类别编码已存在";
+                return result;
             }
-            bool flag = this.dal.Add(model);
-            model2.IsSuccess = flag;
-            return model2;
+            result.IsSuccess = this.dal.Add(model);
+            return result;
         }
 
         public DBSQLCommand AddDBSQLCommand(CategoryMaster model)
@@ -342,35 +341,35 @@ namespace DrasaRia.ItemManage.BLL
         public string GetMaxCodeByPID(string PId)
         {
             string cateCode = string.Empty;
-            string str2 = string.Empty;
+            string nextCode = string.Empty;
             CategoryMaster model = this.GetModel(PId);
             if (model != null)
             {
                 cateCode = model.CateCode;
             }
             string strWhere = " and PId=@PID and IsDelete=0 ";
-            SQLiteParameter[] parameterArray1 = new SQLiteParameter[] { new SQLiteParameter("@PID", DbType.String, 50) };
-            parameterArray1[0].Value = PId;
-            DataSet categoryParent = this.dal.GetCategoryParent(strWhere, parameterArray1);
+            SQLiteParameter[] parameterArray = new SQLiteParameter[] { new SQLiteParameter("@PID", DbType.String, 50) };
+            parameterArray[0].Value = PId;
+            DataSet categoryParent = this.dal.GetCategoryParent(strWhere, parameterArray);
             List<CategoryMaster> list = this.DataTableToList(categoryParent.Tables[0]);
             // Default used when the parent has no live children; when no category has this id the
             // parent code is empty and the result is "01".
-            str2 = cateCode + "01";
+            nextCode = cateCode + "01";
             // The codes are compared as strings, so the highest child is found correctly only
             // while all child codes have the same length.
-            CategoryMaster master2 = list.OrderByDescending<CategoryMaster, string>(p => p.CateCode).ThenByDescending<CategoryMaster, string>(o => o.CateCode).ToList<CategoryMaster>().FirstOrDefault<CategoryMaster>();
-            if (master2 != null)
+            CategoryMaster lastChild = list.OrderByDescending<CategoryMaster, string>(p => p.CateCode).ThenByDescending<CategoryMaster, string>(o => o.CateCode).ToList<CategoryMaster>().FirstOrDefault<CategoryMaster>();
+            if (lastChild != null)
             {
-                string s = master2.CateCode;
+                string s = lastChild.CateCode;
                 if (!string.IsNullOrEmpty(s))
                 {
                     // The code is read as a number and incremented, which drops leading zeros;
                     // padding to the parent length plus two puts them back. If the last child is
                     // "0399" the result is "0400", which no longer starts with the parent code.
-                    str2 = (DataParse.GetInt64(s) + 1L).ToString().PadLeft(cateCode.Length + 2, '0');
+                    nextCode = (DataParse.GetInt64(s) + 1L).ToString().PadLeft(cateCode.Length + 2, '0');
                 }
             }
-            return str2;
+            return nextCode;
         }
 
         public DataSet GetList(string strWhere, SQLiteParameter[] parameter)
@@ -575,18 +574,16 @@ namespace DrasaRia.ItemManage.BLL
 
         public ResultModel<string> Update(CategoryMaster model)
         {
-            ResultModel<string> model2 = new ResultModel<string>();
-            bool flag = this.dal.Update(model);
-            model2.IsSuccess = flag;
-            return model2;
+            ResultModel<string> result = new ResultModel<string>();
+            result.IsSuccess = this.dal.Update(model);
+            return result;
         }
 
         public ResultModel<string> UpdateAiStatus(CategoryMaster model)
         {
-            ResultModel<string> model2 = new ResultModel<string>();
-            bool flag = this.dal.UpdateAiStatus(model);
-            model2.IsSuccess = flag;
-            return model2;
+            ResultModel<string> result = new ResultModel<string>();
+            result.IsSuccess = this.dal.UpdateAiStatus(model);
+            return result;
         }
 
         /// <summary>
