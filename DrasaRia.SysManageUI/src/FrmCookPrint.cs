@@ -289,8 +289,8 @@ namespace DrasaRia.SysManageUI
                 DrasaRiaMessageBox.ShowMsg(rm.Data.msg);
                 return;
             }
-            ResultModel<string> result2 = DrasaRia.SysManage.BLL.StorePrinterBLL.getInstance().DeleteByMultiId(strId.ToString().Trim(",".ToCharArray()));
-            if (result2.IsSuccess)
+            ResultModel<string> deleteResult = DrasaRia.SysManage.BLL.StorePrinterBLL.getInstance().DeleteByMultiId(strId.ToString().Trim(",".ToCharArray()));
+            if (deleteResult.IsSuccess)
             {
                 DrasaRiaMessageBox.ShowMsg("删除成功", this.Text);
                 Log.SaveLogByError(string.Format("操作员:{0},删除厨打成功，品牌Id：[{1}].", StoreId + "-" + StaffCode, strId.ToString()));
@@ -304,8 +304,8 @@ namespace DrasaRia.SysManageUI
             }
             else
             {
-                DrasaRiaMessageBox.ShowMsg(result2.ErrorMessage, this.Text);
-                Log.SaveLogByError(string.Format("操作员:{0},删除厨打失败，失败信息：[{1}].", StoreId + "-" + StaffCode, result2.ErrorMessage));
+                DrasaRiaMessageBox.ShowMsg(deleteResult.ErrorMessage, this.Text);
+                Log.SaveLogByError(string.Format("操作员:{0},删除厨打失败，失败信息：[{1}].", StoreId + "-" + StaffCode, deleteResult.ErrorMessage));
             }
         }
 
@@ -996,11 +996,11 @@ namespace DrasaRia.SysManageUI
         /// </summary>
         public void LoadStyle()
         {
-            Bitmap bmp1 = Properties.Resources.blueBtnBg;
+            Bitmap blueBtnBg = Properties.Resources.blueBtnBg;
             //查询
             btnSearch.BackgroundImageLayout = ImageLayout.Stretch;
             btnSearch.FlatAppearance.BorderSize = 0;
-            btnSearch.BackgroundImage = bmp1;
+            btnSearch.BackgroundImage = blueBtnBg;
             btnSearch.ForeColor = Color.White;
             btnSearch.FlatAppearance.MouseDownBackColor = Color.Transparent;
             btnSearch.FlatAppearance.MouseOverBackColor = Color.Transparent;
