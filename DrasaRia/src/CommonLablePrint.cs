@@ -685,16 +685,16 @@ namespace DrasaRia
                             if (dict["KwRemark"].IsPrint == 1 && !string.IsNullOrEmpty(sale.Define1))
                             {
                                 content = PrintTpl.GetInstance().ConvertDB2Ticket(dict["KwRemark"]);
-                                var t2 = sale.Define1 ?? "";
-                                if (string.IsNullOrEmpty(t2))
+                                var flavorText = sale.Define1 ?? "";
+                                if (string.IsNullOrEmpty(flavorText))
                                 {
-                                    t2 = sale.Define5 ?? "";
+                                    flavorText = sale.Define5 ?? "";
                                 }
                                 var kwremark = string.Empty;
                                 // Flavor entries are separated by ';' and may be "name:value".
                                 // Only the value after the first colon is kept. Example:
                                 // "辣度:微辣;甜度:少糖" becomes "微辣,少糖".
-                                var temp = t2.Split(';');
+                                var temp = flavorText.Split(';');
                                 if (temp != null && temp.Count() > 0)
                                 {
                                     for (int k = 0; k < temp.Length; k++)
@@ -704,10 +704,10 @@ namespace DrasaRia
                                         {
                                             if (t.Contains(':'))
                                             {
-                                                var t1 = t.Split(':');
+                                                var nameValue = t.Split(':');
                                                 // Only the second part is used; text after a second
                                                 // colon is dropped.
-                                                kwremark += t1[1];
+                                                kwremark += nameValue[1];
                                             }
                                             else
                                             {
@@ -719,8 +719,8 @@ namespace DrasaRia
                                             t = temp[k];
                                             if (t.Contains(':'))
                                             {
-                                                var t1 = t.Split(':');
-                                                kwremark += t1[1] + ",";
+                                                var nameValue = t.Split(':');
+                                                kwremark += nameValue[1] + ",";
                                             }
                                             else
                                             {
@@ -750,10 +750,10 @@ namespace DrasaRia
                             {
                                 // feedingName takes priority, with Define2 as the fallback. An
                                 // empty result still prints the field, or just the caption.
-                                var t2 = sale.feedingName ?? "";
-                                if (string.IsNullOrEmpty(t2))
+                                var feedingName = sale.feedingName ?? "";
+                                if (string.IsNullOrEmpty(feedingName))
                                 {
-                                    t2 = sale.Define2 ?? "";
+                                    feedingName = sale.Define2 ?? "";
                                 }
 
                                 content = PrintTpl.GetInstance().ConvertDB2Ticket(dict["FEEDING"]);
@@ -761,11 +761,11 @@ namespace DrasaRia
                                 {
                                     content.Content = string.Format("{0}:{1}",
                                         content.Remark,
-                                        t2);
+                                        feedingName);
                                 }
                                 else
                                 {
-                                    content.Content = t2;
+                                    content.Content = feedingName;
                                 }
                                 content.FixedMode = 4;
                                 ticket.Content.Add(content);
@@ -776,20 +776,20 @@ namespace DrasaRia
                             if (dict["SalesNo"].IsPrint == 1 && !string.IsNullOrEmpty(salesNo))
                             {
                                 content = PrintTpl.GetInstance().ConvertDB2Ticket(dict["SalesNo"]);
-                                var str1 = string.Empty;
+                                var shownNo = string.Empty;
                                 // Delivery orders (types m, e and c) show the platform name and
                                 // the day sequence instead of the sales number. Type c uses
                                 // fromTypeName when both fromType and fromTypeName are set.
                                 if (salesH.waimaiType == "m" || salesH.waimaiType == "e" || salesH.waimaiType == "c")
                                 {
-                                    str1 = salesH.daySeq;
+                                    shownNo = salesH.daySeq;
                                     if (salesH.waimaiType == "m")
                                     {
-                                        content.Content = string.Format("{0}:#{1}", "美团", str1);
+                                        content.Content = string.Format("{0}:#{1}", "美团", shownNo);
                                     }
                                     else if (salesH.waimaiType == "e")
                                     {
-                                        content.Content = string.Format("{0}:#{1}", "饿了么", str1);
+                                        content.Content = string.Format("{0}:#{1}", "饿了么", shownNo);
                                     }
                                     else
                                     {
@@ -806,22 +806,22 @@ namespace DrasaRia
                                 }
                                 else
                                 {
-                                    str1 = salesNo;
+                                    shownNo = salesNo;
                                     // In-store orders show only the last 5 characters of the sales
                                     // number. Example: "A1234567" becomes "34567"; shorter numbers
                                     // are shown whole.
-                                    if (str1.Length >= 5)
+                                    if (shownNo.Length >= 5)
                                     {
-                                        str1 = salesNo.Substring(salesNo.Length - 5, 5);
+                                        shownNo = salesNo.Substring(salesNo.Length - 5, 5);
                                     }
                                     if (content.IsPrintTitleName == 1)
                                     {
                                         content.Content = string.Format("{0}:{1}", content.Remark,
-                                           str1);
+                                           shownNo);
                                     }
                                     else
                                     {
-                                        content.Content = str1;
+                                        content.Content = shownNo;
                                     }
                                 }
                                 content.FixedMode = 4;
@@ -1291,9 +1291,9 @@ namespace DrasaRia
 
 
                             //自定义内容
-                            for (int j2 = 1; j2 <= 6; j2++)
+                            for (int defineNo = 1; defineNo <= 6; defineNo++)
                             {
-                                labelNo = "DEFINE" + j2;
+                                labelNo = "DEFINE" + defineNo;
                                 if (dict.ContainsKey(labelNo))
                                 {
                                     if (dict[labelNo].IsPrint == 1)
@@ -1412,12 +1412,12 @@ namespace DrasaRia
                             // space is printed as it is. Example: "a:x b:y" becomes "x,y". A token
                             // that is not a single "name:value" pair replaces the accumulated text
                             // with the whole raw string.
-                            var t2 = sale.Define1 ?? "";
+                            var flavorText = sale.Define1 ?? "";
                             var kwremark = string.Empty;
-                            var temp = t2.Trim().Split(' ');
-                            if (!t2.Contains(' '))
+                            var temp = flavorText.Trim().Split(' ');
+                            if (!flavorText.Contains(' '))
                             {
-                                kwremark = t2;
+                                kwremark = flavorText;
                             }
                             else
                             {
@@ -1425,14 +1425,14 @@ namespace DrasaRia
                                 {
                                     if (!string.IsNullOrEmpty(t))
                                     {
-                                        var t1 = t.Split(':');
-                                        if (t1.Length == 2)
+                                        var nameValue = t.Split(':');
+                                        if (nameValue.Length == 2)
                                         {
-                                            kwremark = kwremark + "," + t1[1];
+                                            kwremark = kwremark + "," + nameValue[1];
                                         }
                                         else
                                         {
-                                            kwremark = t2;
+                                            kwremark = flavorText;
                                         }
 
 
@@ -1459,20 +1459,20 @@ namespace DrasaRia
                         if (dict["FEEDING"].IsPrint == 1)
                         {
                             content = PrintTpl.GetInstance().ConvertDB2Ticket(dict["FEEDING"]);
-                            var t2 = sale.feedingName ?? "";
-                            if (string.IsNullOrEmpty(t2))
+                            var feedingName = sale.feedingName ?? "";
+                            if (string.IsNullOrEmpty(feedingName))
                             {
-                                t2 = sale.Define2 ?? "";
+                                feedingName = sale.Define2 ?? "";
                             }
                             if (content.IsPrintTitleName == 1)
                             {
                                 content.Content = string.Format("{0}:{1}",
                                     content.Remark,
-                                    t2);
+                                    feedingName);
                             }
                             else
                             {
-                                content.Content = t2;
+                                content.Content = feedingName;
                             }
                             content.FixedMode = 4;
                             ticket.Content.Add(content);
