@@ -61,9 +61,9 @@ namespace DrasaRia.MainMenu
 			this.btnReturn.Focus();
 			// Only rows with a positive return quantity form the return; a null quantity counts as
 			// zero.
-			List<SalesDetailMaster> list2 = list.FindAll((SalesDetailMaster p) => p.ReturnQty.GetValueOrDefault() > 0m);
+			List<SalesDetailMaster> returnDetails = list.FindAll((SalesDetailMaster p) => p.ReturnQty.GetValueOrDefault() > 0m);
 			SalesHMaster salesHMaster = new SalesHMaster();
-			this.SetReturnSalesH(salesHMaster, objSalesH, list2);
+			this.SetReturnSalesH(salesHMaster, objSalesH, returnDetails);
 			bool boolInsertStock = true;
 			// A store with a parent does not write stock itself, so stock insertion is turned off
 			// for it.
@@ -71,7 +71,7 @@ namespace DrasaRia.MainMenu
 			{
 				boolInsertStock = false;
 			}
-			if (this.ReturnDataCheck(list2, list, objSalesH))
+			if (this.ReturnDataCheck(returnDetails, list, objSalesH))
 			{
 				return;
 			}
@@ -83,7 +83,7 @@ namespace DrasaRia.MainMenu
 				}
 				if (this.lstPointBouns.posSalesmanBonusList != null && this.lstPointBouns.posSalesmanBonusList.Count > 0)
 				{
-					this.GetDedctInfo(this.isAll, list2);
+					this.GetDedctInfo(this.isAll, returnDetails);
 				}
 			}
 			// Points converted to cash were part of the paid amount but are not refunded in money.
@@ -97,7 +97,7 @@ namespace DrasaRia.MainMenu
 			bool flag = false;
 			SalesPayMaster thirdPayModel = new SalesPayMaster();
 			List<SalesPayMaster> lstTwoPay = new List<SalesPayMaster>();
-			bool flag2 = false;
+			bool isSzAndRbPay = false;
 			// A full refund is forced when the pay list matches a fixed combination: two pays
 			// counted as 2 by twoPayCodeShown, three or more counted as 3 or more, or a
 			// member-charge sale paid with the two codes SzAndRb accepts. The last case skips the
@@ -112,7 +112,7 @@ namespace DrasaRia.MainMenu
 			}
 			else if (this.lstSalesPays != null && this.lstSalesPays.Count == 2 && this.isCustCharge && this.SzAndRb(this.lstSalesPays))
 			{
-				flag2 = true;
+				isSzAndRbPay = true;
 				this.isRefundAll = true;
 			}
 			else
@@ -122,7 +122,7 @@ namespace DrasaRia.MainMenu
 			// A non-empty yjRemark replaces the dialog title; otherwise the model's own title
 			// stays.
 			returnFormModel.title = ((this.yjRemark != "" && !string.IsNullOrEmpty(this.yjRemark)) ? this.yjRemark : returnFormModel.title);
-			if (!flag2)
+			if (!isSzAndRbPay)
 			{
 				using (DrasaRia.ReturnForm returnForm = new DrasaRia.ReturnForm(returnFormModel, true, this.curCustMaster, this.isRefundAll))
 				{
@@ -247,11 +247,11 @@ namespace DrasaRia.MainMenu
 				{
 					num = this.returnCost - this.yhjPayAmt;
 				}
-				string text2 = this.SetRecharge(salesHMaster.CustId, num, this.isPrint, this.CurrentPayment, salesHMaster);
+				string rechargeMsg = this.SetRecharge(salesHMaster.CustId, num, this.isPrint, this.CurrentPayment, salesHMaster);
 				salesHMaster.CustBalance = salesHMaster.CustBalance;
-				if (text2 != "")
+				if (rechargeMsg != "")
 				{
-					DrasaRiaMessageBox.ShowMsg(text2, "提示", new int[0]);
+					DrasaRiaMessageBox.ShowMsg(rechargeMsg, "提示", new int[0]);
 					return;
 				}
 			}
@@ -281,34 +281,34 @@ namespace DrasaRia.MainMenu
 			}
 			if (this.lstPointBouns != null && this.lstPointBouns.posSalesmanBonusList != null && this.lstPointBouns.posSalesmanBonusList.Count > 0)
 			{
-				this.SetDeductShare(list2, this.deductBili, this.deductItemValue, this.deductQty, salesHMaster, this.isFenTanReturnAmt, this.isAll);
+				this.SetDeductShare(returnDetails, this.deductBili, this.deductItemValue, this.deductQty, salesHMaster, this.isFenTanReturnAmt, this.isAll);
 			}
 			// In combo trading each main item (relatedType M) carries its gift rows (G) that share
 			// its parentSpuId and point to it through mPid, so they are returned with it.
 			if (SysConfig.GetInstance().TradeType == TradeTypeEnum.COMBO && this.SalesDetailList != null && this.SalesDetailList.Count > 0)
 			{
-				foreach (SalesDetailMaster objDetail in list2)
+				foreach (SalesDetailMaster objDetail in returnDetails)
 				{
 					if (!string.IsNullOrEmpty(objDetail.parentSpuId) && !string.IsNullOrEmpty(objDetail.relatedType) && objDetail.relatedType.Equals("M"))
 					{
-						List<SalesDetailMaster> list3 = this.SalesDetailList.FindAll((SalesDetailMaster p) => !string.IsNullOrEmpty(p.relatedType) && p.relatedType.Equals("G") && p.parentSpuId.Equals(objDetail.parentSpuId) && !string.IsNullOrEmpty(p.mPid) && p.mPid.Equals(objDetail.id));
-						if (list3 != null && list3.Count > 0)
+						List<SalesDetailMaster> comboDetails = this.SalesDetailList.FindAll((SalesDetailMaster p) => !string.IsNullOrEmpty(p.relatedType) && p.relatedType.Equals("G") && p.parentSpuId.Equals(objDetail.parentSpuId) && !string.IsNullOrEmpty(p.mPid) && p.mPid.Equals(objDetail.id));
+						if (comboDetails != null && comboDetails.Count > 0)
 						{
-							objDetail.LstComboSales = list3;
+							objDetail.LstComboSales = comboDetails;
 						}
 					}
 				}
 			}
 			bool isDisorderSalesNo = DrasaRia.SysConfig.GetInstance().SysINIData.DisorderSalesNo == "1";
-			if (list2 != null && list2.Count > 0)
+			if (returnDetails != null && returnDetails.Count > 0)
 			{
-				foreach (SalesDetailMaster item2 in list2)
+				foreach (SalesDetailMaster returnDetail in returnDetails)
 				{
 					// Items missing from the local catalogue are saved as non-inventory with
 					// source id "0".
-					ItemMaster itemMaster = DrasaRia.ItemManage.BLL.ItemBLL.getInstance().GetItemInfo(item2.ItemId);
-					item2.IsInventory = ((itemMaster != null) ? itemMaster.IsInventory : "0");
-					item2.SourceGoodsId = ((itemMaster != null) ? itemMaster.SourceGoodsId : "0");
+					ItemMaster itemMaster = DrasaRia.ItemManage.BLL.ItemBLL.getInstance().GetItemInfo(returnDetail.ItemId);
+					returnDetail.IsInventory = ((itemMaster != null) ? itemMaster.IsInventory : "0");
+					returnDetail.SourceGoodsId = ((itemMaster != null) ? itemMaster.SourceGoodsId : "0");
 				}
 			}
 			salesHMaster.TTLPointValue = -Math.Abs(this.returnPointValue);
@@ -320,7 +320,7 @@ namespace DrasaRia.MainMenu
 			ReturnSaveMethodModel returnSaveMethodModel = new ReturnSaveMethodModel();
 			returnSaveMethodModel.strSalesNo = objSalesH.salesNo;
 			returnSaveMethodModel.objReturnSalesH = salesHMaster;
-			returnSaveMethodModel.lstDetail = list2;
+			returnSaveMethodModel.lstDetail = returnDetails;
 			returnSaveMethodModel.strChangePayCode = base.ChangePayCode;
 			returnSaveMethodModel.boolInsertStock = boolInsertStock;
 			returnSaveMethodModel.strHandoverId = SysConfig.GetInstance().HandoverHId;
@@ -462,7 +462,7 @@ namespace DrasaRia.MainMenu
 				}
 				if (this.isPrimaryR)
 				{
-					if (!flag2)
+					if (!isSzAndRbPay)
 					{
 						// The amount is rounded to cents before the channel refund. A failed
 						// refund runs BadReturnOfByPrimary and stops before any later step.
@@ -481,9 +481,9 @@ namespace DrasaRia.MainMenu
 					}
 					else
 					{
-						// Only reached when flag2 is set, so this branch always continues to
+						// Only reached when isSzAndRbPay is set, so this branch always continues to
 						// ReturnOfByPrimary.
-						if (!flag2)
+						if (!isSzAndRbPay)
 						{
 							this.BadReturnOfByPrimary(objSalesH);
 							return;
@@ -551,8 +551,8 @@ namespace DrasaRia.MainMenu
 							}
 							else
 							{
-								string connect2;
-								DrasaRia.Common.Utils.GetDefaultSalesConnect(out connect2);
+								string salesConnect;
+								DrasaRia.Common.Utils.GetDefaultSalesConnect(out salesConnect);
 								resultTemp.IsSuccess = SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(resultTemp.listCommand);
 							}
 							if (resultTemp.IsSuccess)
@@ -562,11 +562,11 @@ namespace DrasaRia.MainMenu
 								if (DrasaRia.Common.CommonParam.GetInstance().NeedHandover && instanceByStr.posSalespay != null && instanceByStr.posSalespay.Count > 0)
 								{
 									returnSaveMethodModel.LstSalesPay = instanceByStr.posSalespay;
-									List<DBSQLCommand> list4 = new List<DBSQLCommand>();
-									DrasaRia.ItemManage.BLL.SalesCommonBLL.GetInstance().SaveHandoverDetail(null, returnSaveMethodModel, null, list4, null, default(decimal));
-									if (list4 != null && list4.Count > 0)
+									List<DBSQLCommand> handoverCommands = new List<DBSQLCommand>();
+									DrasaRia.ItemManage.BLL.SalesCommonBLL.GetInstance().SaveHandoverDetail(null, returnSaveMethodModel, null, handoverCommands, null, default(decimal));
+									if (handoverCommands != null && handoverCommands.Count > 0)
 									{
-										bool value = DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(list4);
+										bool value = DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(handoverCommands);
 										DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("销售在线退货单{0}写入交班明细{1}", returnSaveMethodModel.objReturnSalesH.SalesNo, value));
 									}
 								}
@@ -630,7 +630,7 @@ namespace DrasaRia.MainMenu
 										CommonSales.GetInstance().PrintWholeSalesTicketNew();
 										if (CommonSales.GetInstance().dt != null)
 										{
-											using (DrasaRia.FrmCommonPrint frmCommonPrint2 = new DrasaRia.FrmCommonPrint(CommonSales.GetInstance().dt, CommonSales.GetInstance().sales))
+											using (DrasaRia.FrmCommonPrint frmCommonPrint = new DrasaRia.FrmCommonPrint(CommonSales.GetInstance().dt, CommonSales.GetInstance().sales))
 											{
 											}
 										}
@@ -650,7 +650,7 @@ namespace DrasaRia.MainMenu
 								}
 								else
 								{
-									using (DrasaRia.FrmCommonPrint frmCommonPrint3 = new DrasaRia.FrmCommonPrint(instanceByStr.posSalesh, instanceByStr.posSalesdetail, instanceByStr.posSalespay))
+									using (DrasaRia.FrmCommonPrint frmCommonPrint = new DrasaRia.FrmCommonPrint(instanceByStr.posSalesh, instanceByStr.posSalesdetail, instanceByStr.posSalespay))
 									{
 									}
 								}
@@ -671,20 +671,20 @@ namespace DrasaRia.MainMenu
 					}
 				}
 				List<StoreElecsetting> storeElecset = DrasaRia.SysConfig.GetInstance().StoreElecset;
-				bool flag3 = false;
+				bool hasTtlPlatform = false;
 				// The e-invoice notice goes out when any platform setting contains "TTL". It runs
 				// on a background thread over the return header and lines kept in form fields.
 				for (int i = 0; i < storeElecset.Count; i++)
 				{
 					if (storeElecset[i].platformType.Contains("TTL"))
 					{
-						flag3 = true;
+						hasTtlPlatform = true;
 					}
 				}
-				if (flag3)
+				if (hasTtlPlatform)
 				{
 					this.CurrSalesMaster = salesHMaster;
-					this.CurrSalesDetail = list2;
+					this.CurrSalesDetail = returnDetails;
 					new Thread(new ThreadStart(this.TTLSalestransServices))
 					{
 						IsBackground = true
