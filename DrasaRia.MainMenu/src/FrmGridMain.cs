@@ -43,7 +43,7 @@ namespace DrasaRia.MainMenu
 			{
 				return;
 			}
-			bool flag2 = false;
+			bool hasSingleSkuProm = false;
 			SalesDetailMaster salesDetailMaster = new SalesDetailMaster();
 			// Only the first element of zengsong is read, and an empty array leaves IsFree unset.
 			if (zengsong.Length != 0 && zengsong[0] == 1)
@@ -340,10 +340,10 @@ namespace DrasaRia.MainMenu
 				}
 				else
 				{
-					decimal num37 = Math.Abs(ttlQty.GetValueOrDefault());
-					if (num37 > decimal.Zero)
+					decimal absQty = Math.Abs(ttlQty.GetValueOrDefault());
+					if (absQty > decimal.Zero)
 					{
-						salesDetailMaster.SalesQty = num37;
+						salesDetailMaster.SalesQty = absQty;
 					}
 					else
 					{
@@ -376,9 +376,9 @@ namespace DrasaRia.MainMenu
 			// ordinary sales are refused when the quantity rounds away.
 			if (!salesDetailMaster.FreeGoods && string.IsNullOrEmpty(obj.returnCancel) && decimal.Round(salesDetailMaster.SalesQty, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber) == decimal.Zero)
 			{
-				string text2 = $"当前商品名:{salesDetailMaster.ItemName}条码:{salesDetailMaster.ItemCode}数量不允许为零\r\n请检查参数设置中数量小数位数";
-				Log.SaveLogByBusiness(text2);
-				DrasaRiaMessageBox.ShowMsg(text2);
+				string zeroQtyMsg = $"当前商品名:{salesDetailMaster.ItemName}条码:{salesDetailMaster.ItemCode}数量不允许为零\r\n请检查参数设置中数量小数位数";
+				Log.SaveLogByBusiness(zeroQtyMsg);
+				DrasaRiaMessageBox.ShowMsg(zeroQtyMsg);
 				return;
 			}
 			if (SysConfig.GetInstance().SysINIData.IsShowStock)
@@ -386,7 +386,7 @@ namespace DrasaRia.MainMenu
 				CommonSales.GetStockByItem(salesDetailMaster);
 			}
 			// Promotions run only for retail sales. When single-item promotions return split
-			// lines, flag2 is set so customer pricing is not applied on top of the promoted price.
+			// lines, hasSingleSkuProm is set so customer pricing is not applied on top of the promoted price.
 			if (SalesStatus == SalesStatusEnum.RetailSales)
 			{
 				List<SalesDetailMaster> ResultSales = null;
@@ -396,7 +396,7 @@ namespace DrasaRia.MainMenu
 					if (ResultSales != null && ResultSales.Count > 0)
 					{
 						bool isGridItemSort = SysConfig.GetInstance().G_uiConfig.IsGridItemSort;
-						flag2 = true;
+						hasSingleSkuProm = true;
 						// With item merging on, promoted lines are grouped by item code and sales
 						// price. Each group either adds its total quantity to a matching grid line
 						// or is inserted as one deep-cloned line. The first promotion record's
@@ -459,10 +459,10 @@ namespace DrasaRia.MainMenu
 				}
 				// The filter reads AllowChangeQtyAmt from each grid line p, so lines that forbid
 				// quantity/amount changes are left out.
-				List<SalesDetailMaster> list2 = G_SaleHGridInfo.SalesItemList.FindAll((SalesDetailMaster p) => BaseForm.SalesMode && !p.IsDiscount && p.AllowChangeQtyAmt && p.PromType != PromTypeEnum.Manual);
-				if (BaseForm.SalesMode && salesDetailMaster.RetailPrice > decimal.Zero && salesDetailMaster.EnjoyVIPPrice && !salesDetailMaster.FreeGoods && !salesDetailMaster.IsDiscount && salesDetailMaster.AllowChangeQtyAmt && salesDetailMaster.PromType != PromTypeEnum.Manual && !flag2)
+				List<SalesDetailMaster> custPriceLines = G_SaleHGridInfo.SalesItemList.FindAll((SalesDetailMaster p) => BaseForm.SalesMode && !p.IsDiscount && p.AllowChangeQtyAmt && p.PromType != PromTypeEnum.Manual);
+				if (BaseForm.SalesMode && salesDetailMaster.RetailPrice > decimal.Zero && salesDetailMaster.EnjoyVIPPrice && !salesDetailMaster.FreeGoods && !salesDetailMaster.IsDiscount && salesDetailMaster.AllowChangeQtyAmt && salesDetailMaster.PromType != PromTypeEnum.Manual && !hasSingleSkuProm)
 				{
-					CommonSales.RefreshCustPrice(list2, SelectedCustomer, salesDetailMaster);
+					CommonSales.RefreshCustPrice(custPriceLines, SelectedCustomer, salesDetailMaster);
 				}
 			}
 			salesDetailMaster.SellingPrice = salesDetailMaster.SalesPrice;
@@ -510,11 +510,11 @@ namespace DrasaRia.MainMenu
 				salesDetailMaster.OrgSalesAmt = decimal.Zero;
 				salesDetailMaster.ItemName = salesDetailMaster.OrgItemName + "-(赠)";
 				salesDetailMaster.Define4 = freeRemark;
-				string text3 = Guid.NewGuid().ToString();
-				SalesPromMaster item2 = new SalesPromMaster
+				string manualCampaignId = Guid.NewGuid().ToString();
+				SalesPromMaster manualGiftProm = new SalesPromMaster
 				{
-					campaignCode = "M" + text3,
-					campaignId = text3,
+					campaignCode = "M" + manualCampaignId,
+					campaignId = manualCampaignId,
 					campaignName = "手动赠送" + freeRemark,
 					salesDate = salesDetailMaster.SalesDate,
 					discountAmt = salesDetailMaster.RetailPrice,
@@ -522,7 +522,7 @@ namespace DrasaRia.MainMenu
 					limitCustQty = decimal.Zero,
 					lineNo = salesDetailMaster.SalesPromList.Count + 1
 				};
-				salesDetailMaster.SalesPromList.Add(item2);
+				salesDetailMaster.SalesPromList.Add(manualGiftProm);
 			}
 			// The quantity is rounded to the configured decimals by formatting with "N" plus the
 			// decimal count and parsing back. For example, 1.2346 with 3 decimals becomes 1.235.
@@ -567,38 +567,38 @@ namespace DrasaRia.MainMenu
 					btnOperateType = BtnOperateType.删除;
 				}
 				CommonSales.RefreshAllSalesByProm(SelectedCustomer, salesDetailMaster.DateRangeType == LimitDateRangeType.按时段, btnOperateType, true);
-				int num38 = 1;
-				int num39 = 0;
-				List<SalesDetailMaster> list3 = (List<SalesDetailMaster>)bsSalesDetail.DataSource;
-				if (list3 != null && list3.Count > 0)
+				int currentLineNo = 1;
+				int lineCount = 0;
+				List<SalesDetailMaster> gridLines = (List<SalesDetailMaster>)bsSalesDetail.DataSource;
+				if (gridLines != null && gridLines.Count > 0)
 				{
 					if (SysConfig.GetInstance().SysINIData.MergeSales == MergeType.NOT_MERGE)
 					{
 						if (SysConfig.GetInstance().G_uiConfig.IsGridItemSort)
 						{
-							num39 = list3.Count;
-							num38 = list3.Count;
+							lineCount = gridLines.Count;
+							currentLineNo = gridLines.Count;
 						}
 						else
 						{
-							num39 = 1;
-							num38 = 1;
+							lineCount = 1;
+							currentLineNo = 1;
 						}
 					}
 					else
 					{
-						num39 = list3.Count;
-						List<SalesDetailMaster> list4 = list3.FindAll((SalesDetailMaster p) => string.Compare(p.ItemCode, salesDetailMaster.ItemCode, ignoreCase: true) == 0);
-						if (list4 != null && list4.Count > 0)
+						lineCount = gridLines.Count;
+						List<SalesDetailMaster> sameItemLines = gridLines.FindAll((SalesDetailMaster p) => string.Compare(p.ItemCode, salesDetailMaster.ItemCode, ignoreCase: true) == 0);
+						if (sameItemLines != null && sameItemLines.Count > 0)
 						{
-							num38 = list4[0].LineNo;
+							currentLineNo = sameItemLines[0].LineNo;
 						}
 					}
 				}
 				// The row index depends on the sort setting. When sorted, it is the line number
 				// minus one. Otherwise it is the count minus the matched line number, because new
 				// lines sit at the top.
-				SelectCurrentRow(G_SaleHGridInfo.SalesItemList, SysConfig.GetInstance().G_uiConfig.IsGridItemSort ? (num38 - 1) : (num39 - num38));
+				SelectCurrentRow(G_SaleHGridInfo.SalesItemList, SysConfig.GetInstance().G_uiConfig.IsGridItemSort ? (currentLineNo - 1) : (lineCount - currentLineNo));
 				// A prepackaging label prints only for weigh-by-item goods with a positive
 				// quantity. Turning off the tag print setting logs an error and no label is
 				// printed.
