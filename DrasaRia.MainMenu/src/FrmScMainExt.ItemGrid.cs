@@ -98,8 +98,8 @@ namespace DrasaRia.MainMenu
                     ItemMaster myMobj = list[i];
                     // Cell i lines up with the i-th item on the page because ShowItemList adds the
                     // item controls first and the nav control last.
-                    UserControl control4 = ((TablePanelEx) this.tabPanelRightContent).Controls[i] as UserControl;
-                    if ((control4 != null) && ((control = control4) != null))
+                    UserControl cellControl = this.tabPanelRightContent.Controls[i] as UserControl;
+                    if ((cellControl != null) && ((control = cellControl) != null))
                     {
                         // Only the branch for the current ItemStyle runs, and the cast inside it
                         // needs the cells to have been built by ShowItemList under that same
@@ -159,35 +159,35 @@ namespace DrasaRia.MainMenu
             // last page cannot raise Selected for a product from the page shown before it.
             for (int j = index; j < this.nRightPageSize; j++)
             {
-                UserControl control2;
-                UserControl control3 = ((TablePanelEx) this.tabPanelRightContent).Controls[j] as UserControl;
-                if ((control3 != null) && ((control2 = control3) != null))
+                UserControl control;
+                UserControl cellControl = this.tabPanelRightContent.Controls[j] as UserControl;
+                if ((cellControl != null) && ((control = cellControl) != null))
                 {
                     if (this.ItemStyle == UcItemStyle.普通)
                     {
-                        UCItem item2 = (UCItem) control2;
-                        item2.SetDataSource(null, false);
+                        UCItem item = (UCItem) control;
+                        item.SetDataSource(null, false);
                         if (SysConfig.GetInstance().G_uiConfig.UIShowItemImage)
                         {
-                            item2.BackColor = Color.Transparent;
-                            item2.Selected -= new SelectItemEventHandler(this.ucItem_Selected);
+                            item.BackColor = Color.Transparent;
+                            item.Selected -= new SelectItemEventHandler(this.ucItem_Selected);
                         }
                         else
                         {
-                            item2.BackColor = Color.Transparent;
-                            item2.ForeColor = Color.Transparent;
-                            item2.Selected -= new SelectItemEventHandler(this.ucItem_Selected);
+                            item.BackColor = Color.Transparent;
+                            item.ForeColor = Color.Transparent;
+                            item.Selected -= new SelectItemEventHandler(this.ucItem_Selected);
                         }
                     }
                     if (this.ItemStyle == UcItemStyle.中图)
                     {
-                        control2.Visible = false;
-                        ((UCItemMid) control2).Selected -= new SelectItemEventHandler(this.ucItem_Selected);
+                        control.Visible = false;
+                        ((UCItemMid) control).Selected -= new SelectItemEventHandler(this.ucItem_Selected);
                     }
                     if (this.ItemStyle == UcItemStyle.大图)
                     {
-                        control2.Visible = false;
-                        ((UCItemMax) control2).Selected -= new SelectItemEventHandler(this.ucItem_Selected);
+                        control.Visible = false;
+                        ((UCItemMax) control).Selected -= new SelectItemEventHandler(this.ucItem_Selected);
                     }
                 }
             }
@@ -210,9 +210,9 @@ namespace DrasaRia.MainMenu
                 for (int i = 0; (list != null) && (i < list.Count); i++)
                 {
                     ItemMaster myMobj = list[i];
-                    if (((TablePanelEx) this.tabPanelRightContentKeyboard).Controls[i] is UCItem)
+                    if (this.tabPanelRightContentKeyboard.Controls[i] is UCItem)
                     {
-                        UCItem item = (UCItem) ((TablePanelEx) this.tabPanelRightContentKeyboard).Controls[i];
+                        UCItem item = (UCItem) this.tabPanelRightContentKeyboard.Controls[i];
                         if (item != null)
                         {
                             item.SetDataSource(myMobj, false);
@@ -238,7 +238,7 @@ namespace DrasaRia.MainMenu
                             }
                         }
                     }
-                    UCItemMid mid = ((TablePanelEx) this.tabPanelRightContentKeyboard).Controls[i] as UCItemMid;
+                    UCItemMid mid = this.tabPanelRightContentKeyboard.Controls[i] as UCItemMid;
                     if (mid != null)
                     {
                         mid.Visible = true;
@@ -247,7 +247,7 @@ namespace DrasaRia.MainMenu
                         mid.Selected -= new SelectItemEventHandler(this.ucItem_Selected);
                         mid.Selected += new SelectItemEventHandler(this.ucItem_Selected);
                     }
-                    UCItemMax max = ((TablePanelEx) this.tabPanelRightContentKeyboard).Controls[i] as UCItemMax;
+                    UCItemMax max = this.tabPanelRightContentKeyboard.Controls[i] as UCItemMax;
                     if (max != null)
                     {
                         max.Visible = true;
@@ -262,31 +262,31 @@ namespace DrasaRia.MainMenu
             // cells from adding anything.
             for (int j = index; j < this.nRightPageSize; j++)
             {
-                if (((TablePanelEx) this.tabPanelRightContentKeyboard).Controls[j] is UCItem)
+                if (this.tabPanelRightContentKeyboard.Controls[j] is UCItem)
                 {
-                    UCItem item2 = (UCItem) ((TablePanelEx) this.tabPanelRightContentKeyboard).Controls[j];
-                    if (item2 != null)
+                    UCItem item = (UCItem) this.tabPanelRightContentKeyboard.Controls[j];
+                    if (item != null)
                     {
-                        item2.SetDataSource(null, false);
-                        item2.BackColor = Color.Transparent;
-                        item2.Selected -= new SelectItemEventHandler(this.ucItem_Selected);
+                        item.SetDataSource(null, false);
+                        item.BackColor = Color.Transparent;
+                        item.Selected -= new SelectItemEventHandler(this.ucItem_Selected);
                         if (!SysConfig.GetInstance().G_uiConfig.UIShowItemImage)
                         {
-                            item2.ForeColor = Color.Transparent;
+                            item.ForeColor = Color.Transparent;
                         }
                     }
                 }
-                UCItemMid mid2 = ((TablePanelEx) this.tabPanelRightContentKeyboard).Controls[j] as UCItemMid;
-                if (mid2 != null)
+                UCItemMid mid = this.tabPanelRightContentKeyboard.Controls[j] as UCItemMid;
+                if (mid != null)
                 {
-                    mid2.Visible = false;
-                    mid2.Selected -= new SelectItemEventHandler(this.ucItem_Selected);
+                    mid.Visible = false;
+                    mid.Selected -= new SelectItemEventHandler(this.ucItem_Selected);
                 }
-                UCItemMax max2 = ((TablePanelEx) this.tabPanelRightContentKeyboard).Controls[j] as UCItemMax;
-                if (max2 != null)
+                UCItemMax max = this.tabPanelRightContentKeyboard.Controls[j] as UCItemMax;
+                if (max != null)
                 {
-                    max2.Visible = false;
-                    max2.Selected -= new SelectItemEventHandler(this.ucItem_Selected);
+                    max.Visible = false;
+                    max.Selected -= new SelectItemEventHandler(this.ucItem_Selected);
                 }
             }
         }
@@ -439,8 +439,7 @@ namespace DrasaRia.MainMenu
             this.tabPanelRightContent.ColumnCount = nColumn;
             for (int j = 1; j <= nColumn; j++)
             {
-                float num3 = 100f / ((float) nColumn);
-                this.tabPanelRightContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, num3));
+                this.tabPanelRightContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / ((float) nColumn)));
             }
             this.tabPanelRightContent.Dock = DockStyle.Fill;
             this.tabPanelRightContent.Location = new Point(4, 0x6a);
@@ -448,8 +447,7 @@ namespace DrasaRia.MainMenu
             this.tabPanelRightContent.RowCount = nRow;
             for (int k = 1; k <= nRow; k++)
             {
-                float num4 = 100f / ((float) nRow);
-                this.tabPanelRightContent.RowStyles.Add(new RowStyle(SizeType.Percent, num4));
+                this.tabPanelRightContent.RowStyles.Add(new RowStyle(SizeType.Percent, 100f / ((float) nRow)));
             }
             this.tabPanelRightContent.Size = new Size(0x301, 0x201);
             this.tabPanelRightContent.TabIndex = 1;
@@ -575,18 +573,18 @@ namespace DrasaRia.MainMenu
                 {
                     return;
                 }
-                foreach (object obj2 in this.UcSalesRowList.Controls)
+                foreach (object rowControl in this.UcSalesRowList.Controls)
                 {
                     // The highlight colour #f8f1e5 is used to find the row that was highlighted
                     // before. Changing the colour here without changing it at the end of this
                     // method would leave old highlights on screen.
-                    if (((obj2 is UCSalesRow) && ((obj2 as UCSalesRow).BackColor == ColorTranslator.FromHtml("#f8f1e5"))))
+                    if (((rowControl is UCSalesRow) && ((rowControl as UCSalesRow).BackColor == ColorTranslator.FromHtml("#f8f1e5"))))
                     {
-                        (obj2 as UCSalesRow).BackColor = ColorTranslator.FromHtml("#f8f1e6");
-                        (obj2 as UCSalesRow).ForeColor = Color.Black;
-                        (obj2 as UCSalesRow).lblSalesPrice.ForeColor = Color.Black;
-                        (obj2 as UCSalesRow).lblItemNameCode.Font = new Font("Microsoft JhengHei", 12f);
-                        (obj2 as UCSalesRow).lblSalesPrice.Font = new Font("Microsoft JhengHei", 10f);
+                        (rowControl as UCSalesRow).BackColor = ColorTranslator.FromHtml("#f8f1e6");
+                        (rowControl as UCSalesRow).ForeColor = Color.Black;
+                        (rowControl as UCSalesRow).lblSalesPrice.ForeColor = Color.Black;
+                        (rowControl as UCSalesRow).lblItemNameCode.Font = new Font("Microsoft JhengHei", 12f);
+                        (rowControl as UCSalesRow).lblSalesPrice.Font = new Font("Microsoft JhengHei", 10f);
                     }
                 }
                 if (Up)
