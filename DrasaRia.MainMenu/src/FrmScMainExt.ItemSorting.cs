@@ -553,16 +553,14 @@ namespace DrasaRia.MainMenu
                     {
                         if (KeyWord.Length < 3)
                         {
-                            DateTime dt = DateTime.Now;
-                            ts1 = new TimeSpan(dt.Ticks);
+                            ts1 = new TimeSpan(DateTime.Now.Ticks);
                         }
                     }
                     else
                     {
                         if (KeyWord.Length < 3)
                         {
-                            DateTime dt = DateTime.Now;
-                            ts2 = new TimeSpan(dt.Ticks);
+                            ts2 = new TimeSpan(DateTime.Now.Ticks);
                         }
                     }
                     TimeSpan ts = ts1.Subtract(ts2).Duration();
@@ -764,8 +762,8 @@ namespace DrasaRia.MainMenu
             {
                 //一级分类
                 List<CategoryMaster> cateList = CategoryBLL.getInstance().GetCateMore(cateids);
-                string s1 = "";
-                string str1 = "";
+                string firstLevelIds = "";
+                string secondLevelIds = "";
                 if (cateList != null && cateList.Count > 0)
                 {
                     // Joins the level-one ids with commas and no trailing comma, e.g. ids 3 and 7
@@ -774,46 +772,46 @@ namespace DrasaRia.MainMenu
                     {
                         if (j == cateList.Count - 1)
                         {
-                            s1 = s1 + cateList[j].Id; //最后一个
+                            firstLevelIds = firstLevelIds + cateList[j].Id; //最后一个
                         }
                         else
                         {
-                            s1 = s1 + cateList[j].Id + ",";
+                            firstLevelIds = firstLevelIds + cateList[j].Id + ",";
                         }
                     }
                     // GetCateStr turns the level-one ids into level-two ids. Those are appended
                     // only when non-empty, so no stray comma is added.
-                    str1 = CommonSales.GetCateStr(s1); //二级
-                    if (!string.IsNullOrEmpty(str1))
+                    secondLevelIds = CommonSales.GetCateStr(firstLevelIds); //二级
+                    if (!string.IsNullOrEmpty(secondLevelIds))
                     {
                         // Example: hidden "5" with children "11,12" becomes "5,11,12". The
                         // grandchildren are appended in the next step.
-                        cateids = cateids + "," + str1;
+                        cateids = cateids + "," + secondLevelIds;
                     }
                 }
                 // The third level is looked up only when a second level was found.
-                if (!string.IsNullOrEmpty(str1))
+                if (!string.IsNullOrEmpty(secondLevelIds))
                 {
-                    List<CategoryMaster> cateList2 = CategoryBLL.getInstance().GetCateMore(str1);
-                    string s2 = "";
-                    string str2 = "";
-                    if (cateList2 != null && cateList2.Count > 0)
+                    List<CategoryMaster> secondLevelCates = CategoryBLL.getInstance().GetCateMore(secondLevelIds);
+                    string secondLevelCateIds = "";
+                    string thirdLevelIds = "";
+                    if (secondLevelCates != null && secondLevelCates.Count > 0)
                     {
-                        for (int j = 0; j < cateList2.Count; j++)
+                        for (int j = 0; j < secondLevelCates.Count; j++)
                         {
-                            if (j == cateList2.Count - 1)
+                            if (j == secondLevelCates.Count - 1)
                             {
-                                s2 = s2 + cateList2[j].Id; //最后一个
+                                secondLevelCateIds = secondLevelCateIds + secondLevelCates[j].Id; //最后一个
                             }
                             else
                             {
-                                s2 = s2 + cateList2[j].Id + ",";
+                                secondLevelCateIds = secondLevelCateIds + secondLevelCates[j].Id + ",";
                             }
                         }
-                        str2 = CommonSales.GetCateStr(s2); //三级
-                        if (!string.IsNullOrEmpty(str2))
+                        thirdLevelIds = CommonSales.GetCateStr(secondLevelCateIds); //三级
+                        if (!string.IsNullOrEmpty(thirdLevelIds))
                         {
-                            cateids = cateids + "," + str2;
+                            cateids = cateids + "," + thirdLevelIds;
                         }
                     }
                 }
