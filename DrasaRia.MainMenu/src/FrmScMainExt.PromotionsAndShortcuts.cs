@@ -117,34 +117,34 @@ namespace DrasaRia.MainMenu
                             // example 2 + 3 gives 5.
                             List<SalesDetailMaster> lstItemSales = ResultSales.FindAll(p => p.ItemCode == item.ItemCode && p.SalesPrice == item.SalesPrice);
                             decimal decSalesQty = lstItemSales.Sum(sale => sale.SalesQty);
-                            SalesDetailMaster sale1 = UcSalesRowList.SalesItemList.Find(p => p.ItemCode == item.ItemCode && p.SalesPrice == item.SalesPrice);
-                            if (sale1 != null)
+                            SalesDetailMaster existingSale = UcSalesRowList.SalesItemList.Find(p => p.ItemCode == item.ItemCode && p.SalesPrice == item.SalesPrice);
+                            if (existingSale != null)
                             {
                                 // When a matching sale row already exists, its quantity grows by
                                 // the summed quantity. The first promotion entry is then set to
                                 // the new total, which assumes that row carries a single scheme.
-                                sale1.SalesQty += decSalesQty;  //更新销售物品数量
+                                existingSale.SalesQty += decSalesQty;  //更新销售物品数量
                                 //更新对应的促销方案数量
-                                if (sale1.SalesPromList != null && sale1.SalesPromList.Count > 0)
+                                if (existingSale.SalesPromList != null && existingSale.SalesPromList.Count > 0)
                                 {
                                     //推广方案只有一项
-                                    sale1.SalesPromList[0].salesQty = sale1.SalesPromList[0].itemQty = sale1.SalesQty;
+                                    existingSale.SalesPromList[0].salesQty = existingSale.SalesPromList[0].itemQty = existingSale.SalesQty;
                                 }
                             }
                             else
                             {
                                 // With no matching row, the first result of the group is cloned as
                                 // the template and given the summed quantity.
-                                SalesDetailMaster item1 = DrasaRia.Common.CommonClone.ObjClone<SalesDetailMaster>.DeepClone(lstItemSales[0]);
-                                item1.LineNo = UcSalesRowList.SalesItemList.Count + 1; //销售行顺序
-                                item1.SalesQty = decSalesQty;
+                                SalesDetailMaster newSale = DrasaRia.Common.CommonClone.ObjClone<SalesDetailMaster>.DeepClone(lstItemSales[0]);
+                                newSale.LineNo = UcSalesRowList.SalesItemList.Count + 1; //销售行顺序
+                                newSale.SalesQty = decSalesQty;
                                 //更新对应的促销方案数量
-                                if (item1.SalesPromList != null && item1.SalesPromList.Count > 0)
+                                if (newSale.SalesPromList != null && newSale.SalesPromList.Count > 0)
                                 {
                                     //推广方案只有一项
-                                    item1.SalesPromList[0].salesQty = item1.SalesPromList[0].itemQty = item1.SalesQty;
+                                    newSale.SalesPromList[0].salesQty = newSale.SalesPromList[0].itemQty = newSale.SalesQty;
                                 }
-                                AddNewUCSalesRow(item1, true);
+                                AddNewUCSalesRow(newSale, true);
                             }
                         });
 
