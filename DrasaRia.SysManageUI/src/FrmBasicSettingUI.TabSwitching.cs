@@ -126,8 +126,7 @@ namespace DrasaRia.SysManageUI
 				this.chkOpenAiRegzNoClear.Checked = (SysConfig.GetInstance().SysINIData.OpenAiRegzNoClear == "1");
 				this.chkOpenSaveAiUploadImg.Checked = (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1");
 				this.chkRegzJoinShop.Checked = (SysConfig.GetInstance().SysINIData.RegzJoinShop == "1");
-				string selectedValue = SysConfig.GetInstance().SysINIData.AiTriggerType;
-				this.cmbAiTriggerType.SelectedValue = selectedValue;
+				this.cmbAiTriggerType.SelectedValue = SysConfig.GetInstance().SysINIData.AiTriggerType;
 				// An empty stored similarity shows as 60. Any other stored text is shown
 				// unchanged.
 				this.txtAiSimilarity.Text = (string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.AiSimilarity) ? "60" : SysConfig.GetInstance().SysINIData.AiSimilarity);
@@ -293,76 +292,76 @@ namespace DrasaRia.SysManageUI
 		{
 			// Checked in order: the limit must be present, must parse as a decimal, and must be
 			// greater than 0. Otherwise nothing is written.
-			string text = this.txtCustRechargeUpperlimit.Text;
-			if (string.IsNullOrEmpty(text))
+			string rechargeLimitText = this.txtCustRechargeUpperlimit.Text;
+			if (string.IsNullOrEmpty(rechargeLimitText))
 			{
 				DrasaRiaMessageBox.ShowMsg("请输入会员充值限额！");
 				return;
 			}
-			decimal num;
-			if (!decimal.TryParse(text, out num))
+			decimal rechargeLimit;
+			if (!decimal.TryParse(rechargeLimitText, out rechargeLimit))
 			{
 				DrasaRiaMessageBox.ShowMsg("请输入正确的会员充值限额！");
 				return;
 			}
-			if (num <= 0m)
+			if (rechargeLimit <= 0m)
 			{
 				DrasaRiaMessageBox.ShowMsg("会员充值限额必须大于0！");
 				return;
 			}
 			string custNamePrint = Convert.ToString(this.ddlCustNamePrint.SelectedValue);
-			string str = this.chkCustSMSValid.Checked ? "1" : "0";
+			string custSMSValid = this.chkCustSMSValid.Checked ? "1" : "0";
 			string custVaguePrint = Convert.ToString(this.ddlCustVaguePrint.SelectedValue);
-			string str2 = this.chkBaseCustDepositBfree.Checked ? "1" : "0";
+			string baseCustDepositBfree = this.chkBaseCustDepositBfree.Checked ? "1" : "0";
 			string custCodePrint = Convert.ToString(this.ddlCustCodePrint.SelectedValue);
-			string str3 = this.ckbCustQLocal.Checked ? "1" : "0";
-			string text2 = Convert.ToString(this.CbbBaseNoVNDiscout.SelectedValue);
-			string text3 = this.txtBaseCustVal.Text ?? "";
+			string custQLocal = this.ckbCustQLocal.Checked ? "1" : "0";
+			string baseNoVNDiscout = Convert.ToString(this.CbbBaseNoVNDiscout.SelectedValue);
+			string baseCustVal = this.txtBaseCustVal.Text ?? "";
 			// A value is only kept for discount modes 3 and 4, which are the modes where
 			// txtBaseCustVal is shown. Any other mode saves "0", even if the hidden box still
 			// holds text.
-			if (!text2.Equals("3") && !text2.Equals("4"))
+			if (!baseNoVNDiscout.Equals("3") && !baseNoVNDiscout.Equals("4"))
 			{
-				text3 = "0";
+				baseCustVal = "0";
 			}
-			string str4 = this.chkCustCkDgSales.Checked ? "1" : "0";
+			string custCkDgSales = this.chkCustCkDgSales.Checked ? "1" : "0";
 			string noValueAd = Convert.ToString(this.CbbCustPayType.SelectedValue);
-			string s = this.chkisSendingStockTurnStock.Checked ? "1" : "0";
-			string text4 = this.ckbQuePriceFlag.Checked ? "1" : "0";
+			string isSendingStockTurnStock = this.chkisSendingStockTurnStock.Checked ? "1" : "0";
+			string queryPriceByLocal = this.ckbQuePriceFlag.Checked ? "1" : "0";
 			// These local flags go to the INI file and memory before the server save below. They
 			// stay saved even if that save fails or throws.
-			INIFile.GetInstance().IniWriteValue("POS", INIType.QueryPriceByLocal, text4);
-			SysConfig.GetInstance().SysINIData.QueryPriceByLocal = text4;
-			string text5 = this.chkCustreChargeactItemIsShowCode.Checked ? "1" : "0";
-			INIFile.GetInstance().IniWriteValue("POS", INIType.CustreChargeactItemIsShowCode, text5);
-			SysConfig.GetInstance().SysINIData.CustreChargeactItemIsShowCode = text5;
+			INIFile.GetInstance().IniWriteValue("POS", INIType.QueryPriceByLocal, queryPriceByLocal);
+			SysConfig.GetInstance().SysINIData.QueryPriceByLocal = queryPriceByLocal;
+			string custreChargeactItemIsShowCode = this.chkCustreChargeactItemIsShowCode.Checked ? "1" : "0";
+			INIFile.GetInstance().IniWriteValue("POS", INIType.CustreChargeactItemIsShowCode, custreChargeactItemIsShowCode);
+			SysConfig.GetInstance().SysINIData.CustreChargeactItemIsShowCode = custreChargeactItemIsShowCode;
 			// The INI file keeps the raw text as typed. Memory keeps the parsed decimal, so the
 			// two can differ in format, for example "100.0" and 100.0.
-			INIFile.GetInstance().IniWriteValue("POS", INIType.CustRechargeUpperlimitPrice, text);
-			SysConfig.GetInstance().SysINIData.CustRechargeUpperlimitPrice = num;
-			string text6 = this.chkBjZj.Checked ? "1" : "0";
-			INIFile.GetInstance().IniWriteValue("POS", INIType.SalesPrintShowBJZJ, text6);
-			SysConfig.GetInstance().SysINIData.SalesPrintShowBJZJ = text6;
+			INIFile.GetInstance().IniWriteValue("POS", INIType.CustRechargeUpperlimitPrice, rechargeLimitText);
+			SysConfig.GetInstance().SysINIData.CustRechargeUpperlimitPrice = rechargeLimit;
+			string salesPrintShowBJZJ = this.chkBjZj.Checked ? "1" : "0";
+			INIFile.GetInstance().IniWriteValue("POS", INIType.SalesPrintShowBJZJ, salesPrintShowBJZJ);
+			SysConfig.GetInstance().SysINIData.SalesPrintShowBJZJ = salesPrintShowBJZJ;
 			try
 			{
 				// The operator sent is "userId:StaffCode" when an API user id is present,
 				// otherwise the staff code alone, for example "u01:1001" or "1001".
-				if (DrasaRia.SysManage.BLL.ParamBLL.GetInstance().SaveBasicSettingTwo(string.IsNullOrEmpty(DrasaRia.API.APICommonData.GetInstance().userId) ? base.StaffCode : (DrasaRia.API.APICommonData.GetInstance().userId + ":" + base.StaffCode), custNamePrint, str, custVaguePrint, str2, custCodePrint, str3, text2, noValueAd, str4, s, text3, base.StoreId))
+				if (DrasaRia.SysManage.BLL.ParamBLL.GetInstance().SaveBasicSettingTwo(string.IsNullOrEmpty(DrasaRia.API.APICommonData.GetInstance().userId) ? base.StaffCode : (DrasaRia.API.APICommonData.GetInstance().userId + ":" + base.StaffCode), custNamePrint, custSMSValid, custVaguePrint, baseCustDepositBfree, custCodePrint, custQLocal, baseNoVNDiscout, noValueAd, custCkDgSales, isSendingStockTurnStock, baseCustVal, base.StoreId))
 				{
 					SysConfig.GetInstance().G_BaseParamConfig.CustNamePrint = custNamePrint;
-					SysConfig.GetInstance().G_CustPointConfig.CustSMSValid = str;
+					SysConfig.GetInstance().G_CustPointConfig.CustSMSValid = custSMSValid;
 					SysConfig.GetInstance().G_BaseParamConfig.CustVaguePrint = custVaguePrint;
 					// These two are taken from the checkbox as booleans, while the server was sent
 					// "1" or "0".
 					SysConfig.GetInstance().G_BaseParamConfig.BaseCustDepositBfree = this.chkBaseCustDepositBfree.Checked;
 					SysConfig.GetInstance().G_BaseParamConfig.CustCodePrint = custCodePrint;
-					SysConfig.GetInstance().G_CustPointConfig.CustQLocal = str3;
-					SysConfig.GetInstance().G_BaseParamConfig.BaseNoVNDiscout = text2;
+					SysConfig.GetInstance().G_CustPointConfig.CustQLocal = custQLocal;
+					SysConfig.GetInstance().G_BaseParamConfig.BaseNoVNDiscout = baseNoVNDiscout;
 					// Parsed with two decimal places from the same text that was sent to the
 					// server.
-					SysConfig.GetInstance().G_BaseParamConfig.BaseCustVal = DataParse.GetDecimal(text3, 2);
+					SysConfig.GetInstance().G_BaseParamConfig.BaseCustVal = DataParse.GetDecimal(baseCustVal, 2);
 					SysConfig.GetInstance().G_BaseParamConfig.BaseNoValueAd = noValueAd;
-					SysConfig.GetInstance().G_CustPointConfig.CustCkDgSales = str4;
+					SysConfig.GetInstance().G_CustPointConfig.CustCkDgSales = custCkDgSales;
 					SysConfig.GetInstance().G_BaseParamConfig.isSendingStockTurnStock = this.chkisSendingStockTurnStock.Checked;
 					// A success message is shown only when the store has no system code. With a
 					// code, a successful save shows nothing, and the upload is started only if the
