@@ -81,20 +81,20 @@ namespace DrasaRia.MainMenu
 					}
 					if (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1")
 					{
-						string text11;
+						string fileItemName;
 						// Characters not allowed in file names, including "/", are removed from
 						// the file name.
 						if (!string.IsNullOrEmpty(itemName) && itemName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
 						{
-							text11 = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
+							fileItemName = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
 						}
 						else
 						{
-							text11 = itemName;
+							fileItemName = itemName;
 						}
 						// The path is joined without a separator, so aiImgUploadPath must end in
 						// one. FileMode.Create overwrites a file with the same name.
-						using (FileStream output = new FileStream(aiImgUploadPath + text11 + "-" + itemCode + "-" + aiFileName, FileMode.Create))
+						using (FileStream output = new FileStream(aiImgUploadPath + fileItemName + "-" + itemCode + "-" + aiFileName, FileMode.Create))
 						{
 							using (BinaryWriter binaryWriter = new BinaryWriter(output))
 							{
@@ -124,20 +124,20 @@ namespace DrasaRia.MainMenu
 				}
 				if (SysConfig.GetInstance().SysINIData.OpenSaveAiUploadImg == "1")
 				{
-					string text;
+					string fileItemName;
 					if (!string.IsNullOrEmpty(itemName) && itemName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
 					{
-						text = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
+						fileItemName = string.Concat(itemName.Split(Path.GetInvalidFileNameChars()));
 					}
 					else
 					{
-						text = itemName;
+						fileItemName = itemName;
 					}
-					using (FileStream output2 = new FileStream(aiImgUploadPath + text + "-" + itemCode + "-" + aiFileName, FileMode.Create))
+					using (FileStream output = new FileStream(aiImgUploadPath + fileItemName + "-" + itemCode + "-" + aiFileName, FileMode.Create))
 					{
-						using (BinaryWriter binaryWriter2 = new BinaryWriter(output2))
+						using (BinaryWriter binaryWriter = new BinaryWriter(output))
 						{
-							binaryWriter2.Write(imgBytes);
+							binaryWriter.Write(imgBytes);
 						}
 					}
 				}
@@ -384,33 +384,33 @@ namespace DrasaRia.MainMenu
 				}
 				else if (SysConfig.GetInstance().SysINIData.AiBrandType == "4")
 				{
-					Form form2 = new FrmYAiCheck(OtherType.AiCode);
-					form2.StartPosition = FormStartPosition.CenterParent;
-					form2.ShowDialog();
+					Form aiCheckForm = new FrmYAiCheck(OtherType.AiCode);
+					aiCheckForm.StartPosition = FormStartPosition.CenterParent;
+					aiCheckForm.ShowDialog();
 				}
 				else if (SysConfig.GetInstance().SysINIData.AiBrandType == "5")
 				{
-					Form form3 = new FrmZLAiCheck(OtherType.AiCode);
-					form3.StartPosition = FormStartPosition.CenterParent;
-					form3.ShowDialog();
+					Form aiCheckForm = new FrmZLAiCheck(OtherType.AiCode);
+					aiCheckForm.StartPosition = FormStartPosition.CenterParent;
+					aiCheckForm.ShowDialog();
 				}
 				else if (SysConfig.GetInstance().SysINIData.AiBrandType == "7")
 				{
-					Form form4 = new FrmSFAiCheck(OtherType.AiCode);
-					form4.StartPosition = FormStartPosition.CenterParent;
-					form4.ShowDialog();
+					Form aiCheckForm = new FrmSFAiCheck(OtherType.AiCode);
+					aiCheckForm.StartPosition = FormStartPosition.CenterParent;
+					aiCheckForm.ShowDialog();
 				}
 				else if (SysConfig.GetInstance().SysINIData.AiBrandType == "9")
 				{
-					Form form5 = new FrmASAiCheck(OtherType.AiCode);
-					form5.StartPosition = FormStartPosition.CenterParent;
-					form5.ShowDialog();
+					Form aiCheckForm = new FrmASAiCheck(OtherType.AiCode);
+					aiCheckForm.StartPosition = FormStartPosition.CenterParent;
+					aiCheckForm.ShowDialog();
 				}
 				else
 				{
-					Form form6 = new FrmAiCheck(OtherType.AiCode);
-					form6.StartPosition = FormStartPosition.CenterParent;
-					form6.ShowDialog();
+					Form aiCheckForm = new FrmAiCheck(OtherType.AiCode);
+					aiCheckForm.StartPosition = FormStartPosition.CenterParent;
+					aiCheckForm.ShowDialog();
 				}
 			}
 			catch
@@ -595,20 +595,20 @@ namespace DrasaRia.MainMenu
 							lstRegzResultCheck = ItemList;
 							if (lstTop != null && lstTop.Count > 0)
 							{
-								decimal num = default(decimal);
+								decimal topScore = default(decimal);
 								// Brand types 1 and 2 put the score in column 1 of each lstTop
 								// row; every other brand puts it in column 0. The same choice is
 								// repeated below and must stay in step.
-								num = ((SysConfig.GetInstance().SysINIData.AiBrandType == "1" || SysConfig.GetInstance().SysINIData.AiBrandType == "2") ? DataParse.GetDecimal(lstTop[0][1]) : DataParse.GetDecimal(lstTop[0][0]));
+								topScore = ((SysConfig.GetInstance().SysINIData.AiBrandType == "1" || SysConfig.GetInstance().SysINIData.AiBrandType == "2") ? DataParse.GetDecimal(lstTop[0][1]) : DataParse.GetDecimal(lstTop[0][0]));
 								// Scores are decimals built from scaled integers: this one is 0.6,
 								// the later ones are 0.55 and 0.05. The first result is only shown
 								// when its top score exceeds 0.6.
-								if (num > new decimal(6, 0, 0, false, 1))
+								if (topScore > new decimal(6, 0, 0, false, 1))
 								{
-									List<string> list2 = new List<string>();
-									list2.Add(ItemList[0]);
+									List<string> firstResult = new List<string>();
+									firstResult.Add(ItemList[0]);
 									AiUtils.GetInstance().AiOneRegzShow = true;
-									return list2;
+									return firstResult;
 								}
 							}
 							return null;
@@ -631,11 +631,11 @@ namespace DrasaRia.MainMenu
 							}
 							if (lstTop != null && lstTop.Count > 0)
 							{
-								decimal num2 = default(decimal);
-								num2 = ((SysConfig.GetInstance().SysINIData.AiBrandType == "1" || SysConfig.GetInstance().SysINIData.AiBrandType == "2") ? DataParse.GetDecimal(lstTop[0][1]) : DataParse.GetDecimal(lstTop[0][0]));
+								decimal topScore = default(decimal);
+								topScore = ((SysConfig.GetInstance().SysINIData.AiBrandType == "1" || SysConfig.GetInstance().SysINIData.AiBrandType == "2") ? DataParse.GetDecimal(lstTop[0][1]) : DataParse.GetDecimal(lstTop[0][0]));
 								// A repeat that was not yet shown is shown once its score exceeds
 								// 0.55.
-								if (num2 > new decimal(55, 0, 0, false, 2))
+								if (topScore > new decimal(55, 0, 0, false, 2))
 								{
 									return new List<string>
 									{
@@ -650,9 +650,9 @@ namespace DrasaRia.MainMenu
 						// Otherwise, if it beats 0.55, it is returned alone.
 						if (lstTop != null && lstTop.Count > 0)
 						{
-							List<string> list3 = new List<string>();
-							decimal num3 = default(decimal);
-							num3 = ((SysConfig.GetInstance().SysINIData.AiBrandType == "1" || SysConfig.GetInstance().SysINIData.AiBrandType == "2") ? DataParse.GetDecimal(lstTop[0][1]) : DataParse.GetDecimal(lstTop[0][0]));
+							List<string> results = new List<string>();
+							decimal topScore = default(decimal);
+							topScore = ((SysConfig.GetInstance().SysINIData.AiBrandType == "1" || SysConfig.GetInstance().SysINIData.AiBrandType == "2") ? DataParse.GetDecimal(lstTop[0][1]) : DataParse.GetDecimal(lstTop[0][0]));
 							// ItemList and lstTop are read by the same index. A shorter ItemList
 							// throws, and the catch logs it and returns null.
 							for (int i = 0; i < lstTop.Count; i++)
@@ -663,20 +663,20 @@ namespace DrasaRia.MainMenu
 								{
 									if (d > aiSimilarity)
 									{
-										list3.Add(ItemList[i]);
+										results.Add(ItemList[i]);
 									}
 									else if (d > new decimal(55, 0, 0, false, 2))
 									{
-										list3.Add(ItemList[0]);
-										return list3;
+										results.Add(ItemList[0]);
+										return results;
 									}
 								}
-								else if (d > aiSimilarity && Math.Abs(num3 - d) < new decimal(5, 0, 0, false, 2))
+								else if (d > aiSimilarity && Math.Abs(topScore - d) < new decimal(5, 0, 0, false, 2))
 								{
-									list3.Add(ItemList[i]);
+									results.Add(ItemList[i]);
 								}
 							}
-							return list3;
+							return results;
 						}
 					}
 				}
