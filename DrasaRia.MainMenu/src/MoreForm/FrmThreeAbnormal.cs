@@ -561,9 +561,9 @@ namespace DrasaRia.MainMenu.MoreForm
 				objSalesHMaster.HandoverId = SysConfig.GetInstance().HandoverHId;
 				// Quantity goes through an "N" format with QtyNumber decimals, is parsed back, and
 				// is then rounded. For example, with QtyNumber 3, a total of 2.5 becomes 2.500.
-				decimal d = lstSelect.lstSalesDetail.Sum((SalesDetailMaster p) => p.SalesQty);
-				decimal d2 = decimal.Parse(d.ToString("N" + SysConfig.GetInstance().G_BaseParamConfig.QtyNumber));
-				objSalesHMaster.SalesQty = decimal.Round(d2, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+				decimal totalQty = lstSelect.lstSalesDetail.Sum((SalesDetailMaster p) => p.SalesQty);
+				decimal formattedQty = decimal.Parse(totalQty.ToString("N" + SysConfig.GetInstance().G_BaseParamConfig.QtyNumber));
+				objSalesHMaster.SalesQty = decimal.Round(formattedQty, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
 				// ShareTTLDiscAmt reads this field, so it must be set before ShareALLDisAmt runs
 				// below.
 				TTLDiscAmt = objSalesHMaster.TTLDiscAmt;
@@ -591,20 +591,20 @@ namespace DrasaRia.MainMenu.MoreForm
 				FullMarkdownAmt = objSalesHMaster.FullMarkdownAmt;
 				FullOrderDiscountAmt = objSalesHMaster.FullOrderDiscount;
 				RoundAmt = objSalesHMaster.RoundAmt;
-				decimal d3 = default(decimal);
-				decimal d4 = default(decimal);
+				decimal plainRetailAmt = default(decimal);
+				decimal elecBarRetailAmt = default(decimal);
 				// The electronic-barcode subtotal depends on the configured barcode rule. Under
 				// any rule other than the three listed, those lines add nothing to RetailAmt.
 				if (string.Compare(SysConfig.ElecBarRule, "FFWWWWWEEEEEC", true) == 0 || string.Compare(SysConfig.ElecBarRule, "FFWWWWWNNNNNEEEEEC", true) == 0)
 				{
-					d4 = decimal.Round(lstSelect.lstSalesDetail.FindAll((SalesDetailMaster p) => p.ElecBarItem && p.OrgSalesAmt != 0m && !p.IsDiscount && !p.IsVIPDiscount).Sum((SalesDetailMaster p) => p.OrgSalesAmt + p.SingleDiscAmt), 2);
+					elecBarRetailAmt = decimal.Round(lstSelect.lstSalesDetail.FindAll((SalesDetailMaster p) => p.ElecBarItem && p.OrgSalesAmt != 0m && !p.IsDiscount && !p.IsVIPDiscount).Sum((SalesDetailMaster p) => p.OrgSalesAmt + p.SingleDiscAmt), 2);
 				}
 				else if (string.Compare(SysConfig.ElecBarRule, "FFWWWWWNNNNNC", true) == 0)
 				{
-					d4 = decimal.Round(lstSelect.lstSalesDetail.FindAll((SalesDetailMaster p) => p.ElecBarItem).Sum((SalesDetailMaster p) => p.RetailPrice * p.SalesQty), 2);
+					elecBarRetailAmt = decimal.Round(lstSelect.lstSalesDetail.FindAll((SalesDetailMaster p) => p.ElecBarItem).Sum((SalesDetailMaster p) => p.RetailPrice * p.SalesQty), 2);
 				}
-				d3 = decimal.Round(lstSelect.lstSalesDetail.FindAll((SalesDetailMaster p) => !p.ElecBarItem).Sum((SalesDetailMaster p) => p.RetailPrice * p.SalesQty), 2);
-				objSalesHMaster.RetailAmt = decimal.Round(d3 + d4, 2);
+				plainRetailAmt = decimal.Round(lstSelect.lstSalesDetail.FindAll((SalesDetailMaster p) => !p.ElecBarItem).Sum((SalesDetailMaster p) => p.RetailPrice * p.SalesQty), 2);
+				objSalesHMaster.RetailAmt = decimal.Round(plainRetailAmt + elecBarRetailAmt, 2);
 				// SalesAmt and the single payment are both the amount recorded as paid, not a sum
 				// of the lines.
 				objSalesHMaster.SalesAmt = lstSelect.PayAmt;
@@ -680,16 +680,16 @@ namespace DrasaRia.MainMenu.MoreForm
 					p.FullOrderTTLDiscAmt = p.FullMarkdownAmt + p.TTLDiscAmt;
 					p.QtyNumber = SysConfig.GetInstance().G_BaseParamConfig.QtyNumber;
 				});
-				bool flag2 = true;
+				bool insertStock = true;
 				// The store-level flag passed to SaveSalesNo is true only when the store has no
 				// ParentId.
 				if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.ParentId))
 				{
-					flag2 = false;
+					insertStock = false;
 				}
 				lstSelect.lstSalesDetail = list;
 				lstSelect.GroupSalesCost = SysConfig.GetInstance().G_BaseParamConfig.BaseGroupCost == "1";
-				ResultModel<string> resultModel = SalesCommonBLL.GetInstance().SaveSalesNo(lstSelect, flag2, SysConfig.GetInstance().StoreSysCodeIsNull);
+				ResultModel<string> resultModel = SalesCommonBLL.GetInstance().SaveSalesNo(lstSelect, insertStock, SysConfig.GetInstance().StoreSysCodeIsNull);
 				if (resultModel.IsSuccess)
 				{
 					// The day's sales counter moves on only after a successful save. A null
@@ -887,35 +887,35 @@ namespace DrasaRia.MainMenu.MoreForm
 			{
 				return;
 			}
-			decimal num = list.Sum((SalesDetailMaster p) => p.SellingAmt);
-			decimal d = default(decimal);
+			decimal totalSellingAmt = list.Sum((SalesDetailMaster p) => p.SellingAmt);
+			decimal sharedAmt = default(decimal);
 			// Every line but the last gets its share rounded to 2 decimals. The last takes the
 			// remainder, so the shares always add up exactly to FullMarkdownAmt. For example, 1.00
 			// over three lines of 3.00 gives 0.33, 0.33 and 0.34.
 			for (int i = 0; i < list.Count; i++)
 			{
-				decimal d2 = default(decimal);
+				decimal lineShare = default(decimal);
 				SalesDetailMaster salesDetailMaster = list[i];
 				decimal sellingAmt = salesDetailMaster.SellingAmt;
 				if (i == list.Count - 1)
 				{
-					d2 = FullMarkdownAmt - d;
+					lineShare = FullMarkdownAmt - sharedAmt;
 				}
 				else
 				{
-					d2 = decimal.Round(FullMarkdownAmt * (sellingAmt / num), 2);
+					lineShare = decimal.Round(FullMarkdownAmt * (sellingAmt / totalSellingAmt), 2);
 				}
 				// A zero quantity or a zero share leaves price and amount as they are, which also
 				// avoids dividing by zero. The share is still added to FullMarkdownAmt and to the
 				// running total.
-				if (salesDetailMaster.SalesQty != default(decimal) && d2 != default(decimal))
+				if (salesDetailMaster.SalesQty != default(decimal) && lineShare != default(decimal))
 				{
-					salesDetailMaster.SalesPrice = Math.Floor((salesDetailMaster.SellingAmt - d2) / salesDetailMaster.SalesQty * 1000m) / 1000m;
+					salesDetailMaster.SalesPrice = Math.Floor((salesDetailMaster.SellingAmt - lineShare) / salesDetailMaster.SalesQty * 1000m) / 1000m;
 					salesDetailMaster.SellingPrice = salesDetailMaster.SalesPrice;
-					salesDetailMaster.SellingAmt -= d2;
+					salesDetailMaster.SellingAmt -= lineShare;
 				}
-				salesDetailMaster.FullMarkdownAmt += d2;
-				d += d2;
+				salesDetailMaster.FullMarkdownAmt += lineShare;
+				sharedAmt += lineShare;
 			}
 		}
 
@@ -934,32 +934,32 @@ namespace DrasaRia.MainMenu.MoreForm
 			{
 				return;
 			}
-			decimal num = list.Sum((SalesDetailMaster p) => p.SellingAmt);
-			decimal num2 = FullOrderDiscountAmt;
-			decimal d = default(decimal);
+			decimal totalSellingAmt = list.Sum((SalesDetailMaster p) => p.SellingAmt);
+			decimal orderDiscountAmt = FullOrderDiscountAmt;
+			decimal sharedAmt = default(decimal);
 			for (int i = 0; i < list.Count; i++)
 			{
-				decimal d2 = default(decimal);
+				decimal lineShare = default(decimal);
 				SalesDetailMaster salesDetailMaster = list[i];
 				decimal sellingAmt = salesDetailMaster.SellingAmt;
 				if (i == list.Count - 1)
 				{
-					d2 = num2 - d;
+					lineShare = orderDiscountAmt - sharedAmt;
 				}
 				else
 				{
 					// Shares are floored to one decimal, not rounded. For example, 1.00 over lines
 					// of 2.00 and 3.00 gives 0.4, and the last line takes the remaining 0.6.
-					d2 = Math.Floor(num2 * (sellingAmt / num) * 10m) / 10m;
+					lineShare = Math.Floor(orderDiscountAmt * (sellingAmt / totalSellingAmt) * 10m) / 10m;
 				}
-				if (salesDetailMaster.SalesQty != default(decimal) && d2 != default(decimal))
+				if (salesDetailMaster.SalesQty != default(decimal) && lineShare != default(decimal))
 				{
-					salesDetailMaster.SalesPrice = Math.Floor((salesDetailMaster.SellingAmt - d2) / salesDetailMaster.SalesQty * 1000m) / 1000m;
+					salesDetailMaster.SalesPrice = Math.Floor((salesDetailMaster.SellingAmt - lineShare) / salesDetailMaster.SalesQty * 1000m) / 1000m;
 					salesDetailMaster.SellingPrice = salesDetailMaster.SalesPrice;
-					salesDetailMaster.SellingAmt -= d2;
+					salesDetailMaster.SellingAmt -= lineShare;
 				}
-				salesDetailMaster.DiscountAmount += d2;
-				d += d2;
+				salesDetailMaster.DiscountAmount += lineShare;
+				sharedAmt += lineShare;
 			}
 		}
 
@@ -987,34 +987,34 @@ namespace DrasaRia.MainMenu.MoreForm
 			{
 				return;
 			}
-			decimal num = list.Sum((SalesDetailMaster p) => p.SellingAmt);
-			decimal d = default(decimal);
-			decimal num2 = TTLDiscAmt;
-			if (!(num <= 0m))
+			decimal totalSellingAmt = list.Sum((SalesDetailMaster p) => p.SellingAmt);
+			decimal sharedAmt = default(decimal);
+			decimal totalDiscAmt = TTLDiscAmt;
+			if (!(totalSellingAmt <= 0m))
 			{
 				for (int i = 0; i < list.Count; i++)
 				{
-					decimal d2 = default(decimal);
+					decimal lineShare = default(decimal);
 					SalesDetailMaster salesDetailMaster = list[i];
 					decimal sellingAmt = salesDetailMaster.SellingAmt;
 					if (i == list.Count - 1)
 					{
-						d2 = num2 - d;
+						lineShare = totalDiscAmt - sharedAmt;
 					}
 					else
 					{
-						d2 = Math.Floor(num2 * (sellingAmt / num) * 10m) / 10m;
+						lineShare = Math.Floor(totalDiscAmt * (sellingAmt / totalSellingAmt) * 10m) / 10m;
 					}
-					if (salesDetailMaster.SalesQty != default(decimal) && d2 != default(decimal))
+					if (salesDetailMaster.SalesQty != default(decimal) && lineShare != default(decimal))
 					{
-						salesDetailMaster.SalesPrice = Math.Floor((salesDetailMaster.SellingAmt - d2) / salesDetailMaster.SalesQty * 1000m) / 1000m;
+						salesDetailMaster.SalesPrice = Math.Floor((salesDetailMaster.SellingAmt - lineShare) / salesDetailMaster.SalesQty * 1000m) / 1000m;
 						salesDetailMaster.SellingPrice = salesDetailMaster.SalesPrice;
-						salesDetailMaster.SellingAmt -= d2;
+						salesDetailMaster.SellingAmt -= lineShare;
 					}
 					// TTLDiscAmt is assigned here, not added to. Later, ReplacementOrder adds
 					// DiscountAmount and the single discount on top of it.
-					salesDetailMaster.TTLDiscAmt = d2;
-					d += d2;
+					salesDetailMaster.TTLDiscAmt = lineShare;
+					sharedAmt += lineShare;
 				}
 			}
 		}
@@ -1064,18 +1064,18 @@ namespace DrasaRia.MainMenu.MoreForm
 				select p).FirstOrDefault();
 			if (salesDetailMaster != null)
 			{
-				bool flag = false;
-				decimal num = salesDetailMaster.SellingAmt;
-				if (num < 0m)
+				bool isNegative = false;
+				decimal absAmt = salesDetailMaster.SellingAmt;
+				if (absAmt < 0m)
 				{
-					flag = true;
-					num = Math.Abs(num);
+					isNegative = true;
+					absAmt = Math.Abs(absAmt);
 				}
-				decimal num2 = num - tmpRoundAmt;
+				decimal roundedAmt = absAmt - tmpRoundAmt;
 				// The unit price is floored to three decimals from the absolute amount. A zero
 				// quantity on the chosen line would throw here.
-				salesDetailMaster.SellingPrice = Math.Floor(Math.Abs(num2 / salesDetailMaster.SalesQty) * 1000m) / 1000m;
-				salesDetailMaster.SellingAmt = (flag ? (-num2) : num2);
+				salesDetailMaster.SellingPrice = Math.Floor(Math.Abs(roundedAmt / salesDetailMaster.SalesQty) * 1000m) / 1000m;
+				salesDetailMaster.SellingAmt = (isNegative ? (-roundedAmt) : roundedAmt);
 				salesDetailMaster.RoundAmt += tmpRoundAmt;
 				salesDetailMaster.TmpRoundAmt = salesDetailMaster.RoundAmt;
 			}
@@ -1087,14 +1087,14 @@ namespace DrasaRia.MainMenu.MoreForm
 			// falls back to the raw code when the payment is not configured.
 			if (salesCommonMaster != null && salesCommonMaster.lstSalesDetail != null && salesCommonMaster.lstSalesDetail.Count > 0)
 			{
-				string text = salesCommonMaster.lstSalesDetail.Count().ToString();
-				decimal d = salesCommonMaster.lstSalesDetail.Sum((SalesDetailMaster p) => p.SalesAmt);
+				string lineCount = salesCommonMaster.lstSalesDetail.Count().ToString();
+				decimal totalAmt = salesCommonMaster.lstSalesDetail.Sum((SalesDetailMaster p) => p.SalesAmt);
 				string payCode = salesCommonMaster.PayCode;
 				PaymentMaster paymentMaster = SysConfig.GetInstance().G_LstPayment.Find((PaymentMaster p) => p.PayCode == payCode);
-				lblnumber1.Text = $"件数:{text}";
-				lblCountAmt.Text = $"总金额:{d:N2}";
-				string text2 = (paymentMaster != null) ? paymentMaster.PayName : payCode;
-				lblPayCode.Text = $"支付方式:{text2}";
+				lblnumber1.Text = $"件数:{lineCount}";
+				lblCountAmt.Text = $"总金额:{totalAmt:N2}";
+				string payName = (paymentMaster != null) ? paymentMaster.PayName : payCode;
+				lblPayCode.Text = $"支付方式:{payName}";
 			}
 			else
 			{
@@ -1179,10 +1179,10 @@ namespace DrasaRia.MainMenu.MoreForm
 				{
 					// Only orders created today are tried. Orders that cannot be confirmed stay
 					// pending for manual handling.
-					List<BusinessOrder> list2 = BLog.GetInstance().GetBusinessOrder(null, DateTime.Now.ToString("yyyy-MM-dd"));
-					if (list2 != null && list2.Count > 0)
+					List<BusinessOrder> todayOrders = BLog.GetInstance().GetBusinessOrder(null, DateTime.Now.ToString("yyyy-MM-dd"));
+					if (todayOrders != null && todayOrders.Count > 0)
 					{
-						foreach (BusinessOrder item in list2)
+						foreach (BusinessOrder item in todayOrders)
 						{
 							SalesCommonMaster salesCommonMaster = new SalesCommonMaster();
 							JsonFile<SalesCommonMaster> jsonFile = new JsonFile<SalesCommonMaster>();
