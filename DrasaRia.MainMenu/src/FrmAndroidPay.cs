@@ -1139,10 +1139,10 @@ namespace DrasaRia.MainMenu
 				objSalesHMaster.FullMarkdownAmt = decimal.Round(FullMarkdownAmt, 2);
 				objSalesHMaster.SalesType = "S";
 				
-				bool flag2 = SysConfig.GetInstance().SysINIData.DisorderSalesNo == "1";
+				bool disorderSalesNo = SysConfig.GetInstance().SysINIData.DisorderSalesNo == "1";
 				// SalesNo is "S" followed by the next number for this POS, and DisorderSalesNo "1"
 				// is passed through to choose the numbering.
-				objSalesHMaster.SalesNo = objSalesHMaster.SalesType + SalesHBLL.GetInstance().GetMaxSalesNo(base.POSId, flag2);
+				objSalesHMaster.SalesNo = objSalesHMaster.SalesType + SalesHBLL.GetInstance().GetMaxSalesNo(base.POSId, disorderSalesNo);
 				// 保存序列号
 				string text = string.Empty;
 				// SerialNum is yyMMdd + POSId + the last 4 characters of SalesNo. Example: POSId
@@ -1478,37 +1478,37 @@ namespace DrasaRia.MainMenu
 				}
 				#endregion
 
-				bool flag3 = false;
+				bool identityVerified = false;
 				// A stored-value line needs the member password. If that check fails, the line is
 				// removed so a retry does not add it twice.
-				SalesPayMaster salesPayMaster2 = this.lstSalesPay.Find((SalesPayMaster p) => string.Compare(p.PayCode, SysConfig.ADPayCode, true) == 0);
-				if (salesPayMaster2 != null)
+				SalesPayMaster rechargePay = this.lstSalesPay.Find((SalesPayMaster p) => string.Compare(p.PayCode, SysConfig.ADPayCode, true) == 0);
+				if (rechargePay != null)
 				{
 					if (!VerifyIdentity())
 					{
 						this.lstSalesPay.RemoveAll((SalesPayMaster p) => p.PayCode.Equals(SysConfig.ADPayCode));
 						return false;
 					}
-					flag3 = true;
+					identityVerified = true;
 				}
-				SalesPayMaster salesPayMaster3 = this.lstSalesPay.Find((SalesPayMaster p) => string.Compare(p.PayCode, SysConfig.SZPayCode, true) == 0);
+				SalesPayMaster chargeAccountPay = this.lstSalesPay.Find((SalesPayMaster p) => string.Compare(p.PayCode, SysConfig.SZPayCode, true) == 0);
 				// A charge-account line needs the same check, but it is skipped when the
 				// stored-value check has already passed in this save.
-				if (salesPayMaster3 != null && !flag3 && !VerifyIdentity())
+				if (chargeAccountPay != null && !identityVerified && !VerifyIdentity())
 				{
 					this.lstSalesPay.RemoveAll((SalesPayMaster p) => p.PayCode.Equals(SysConfig.SZPayCode));
 					return false;
 				}
-				bool flag4 = false;
+				bool isNetOk = false;
 				// Coupon redemption runs first and needs the network. When the network is down,
 				// the coupon line is dropped and saving stops.
-				SalesPayMaster salesPayMaster4 = this.lstSalesPay.Find((SalesPayMaster p) => string.Compare(p.PayCode, SysConfig.YHJPayCode, true) == 0);
-				if (salesPayMaster4 != null)
+				SalesPayMaster couponPay = this.lstSalesPay.Find((SalesPayMaster p) => string.Compare(p.PayCode, SysConfig.YHJPayCode, true) == 0);
+				if (couponPay != null)
 				{
-					if (!flag4)
+					if (!isNetOk)
 					{
-						flag4 = BaseForm.GetNetStateIsOk(false);
-						if (!flag4)
+						isNetOk = BaseForm.GetNetStateIsOk(false);
+						if (!isNetOk)
 						{
 							this.lstSalesPay.RemoveAll((SalesPayMaster p) => p.PayCode.Equals(SysConfig.YHJPayCode));
 							DrasaRia.Common.DrasaRiaMessageBox.ShowMsg("网络不在线，请尽快检查网络环境！");
@@ -1517,7 +1517,7 @@ namespace DrasaRia.MainMenu
 						
 					}
 					ReturnType returnType = ReturnType.Failure;
-					if (!ExecuteCouponsPay(salesPayMaster4, ref returnType))
+					if (!ExecuteCouponsPay(couponPay, ref returnType))
 					{
 						// A failure, or the daily-limit refusal, drops the coupon line. A timeout
 						// goes to the adjust-order dialog instead, and only its Cancel result
@@ -1529,7 +1529,7 @@ namespace DrasaRia.MainMenu
 						}
 						if (returnType == ReturnType.Timeout)
 						{
-							using (FrmAdjustOrder frmAdjustOrder = new FrmAdjustOrder(salesPayMaster4.PayAmt, objSalesHMaster.Id, this.SelectedCustomer, AdjustOrderType.PayCoupon, CommonFormSet.GetInstance().lstCoupons))
+							using (FrmAdjustOrder frmAdjustOrder = new FrmAdjustOrder(couponPay.PayAmt, objSalesHMaster.Id, this.SelectedCustomer, AdjustOrderType.PayCoupon, CommonFormSet.GetInstance().lstCoupons))
 							{
 								frmAdjustOrder.StartPosition = FormStartPosition.CenterScreen;
 								frmAdjustOrder.TopMost = true;
@@ -1546,38 +1546,38 @@ namespace DrasaRia.MainMenu
 				}
 
 				decimal AllowChargeAccountAmt = 0.00M;
-				if (salesPayMaster3 != null)
+				if (chargeAccountPay != null)
 				{
 					if (objSalesHMaster != null && !string.IsNullOrEmpty(objSalesHMaster.SalesType))
 					{
-						salesPayMaster3.SalesType = objSalesHMaster.SalesType;
+						chargeAccountPay.SalesType = objSalesHMaster.SalesType;
 					}
-					if (!flag4)
+					if (!isNetOk)
 					{
-						flag4 = BaseForm.GetNetStateIsOk(false);
-						if (!flag4)
+						isNetOk = BaseForm.GetNetStateIsOk(false);
+						if (!isNetOk)
 						{
 							this.lstSalesPay.RemoveAll((SalesPayMaster p) => p.PayCode.Equals(SysConfig.SZPayCode));
 							DrasaRia.Common.DrasaRiaMessageBox.ShowMsg("网络不在线，请尽快检查网络环境！");
 							return false;
 						}
 					}
-					if (!ExecuteChargeAccount(salesPayMaster3))
+					if (!ExecuteChargeAccount(chargeAccountPay))
 					{
 						this.lstSalesPay.RemoveAll((SalesPayMaster p) => p.PayCode.Equals(SysConfig.SZPayCode));
 						return false;
 					}
 					// The member's charge total after this sale, passed on to SaveSalesNo. It
 					// stays 0 when there is no charge-account line.
-					AllowChargeAccountAmt = SelectedCustomer.ttlChargeAccount + salesPayMaster3.PayAmt;
+					AllowChargeAccountAmt = SelectedCustomer.ttlChargeAccount + chargeAccountPay.PayAmt;
 				}
-				if (salesPayMaster2 != null)
+				if (rechargePay != null)
 				{
 
-					if (!flag4)
+					if (!isNetOk)
 					{
-						flag4 = BaseForm.GetNetStateIsOk(false);
-						if (!flag4)
+						isNetOk = BaseForm.GetNetStateIsOk(false);
+						if (!isNetOk)
 						{
 							this.lstSalesPay.RemoveAll((SalesPayMaster p) => p.PayCode.Equals(SysConfig.ADPayCode));
 							DrasaRia.Common.DrasaRiaMessageBox.ShowMsg("网络不在线，请尽快检查网络环境！");
@@ -1585,7 +1585,7 @@ namespace DrasaRia.MainMenu
 						}
 					}
 					ReturnType returnType = ReturnType.Failure;
-					if (!ExecuteReChargePay(salesPayMaster2, ref returnType))
+					if (!ExecuteReChargePay(rechargePay, ref returnType))
 					{
 						// Only a Failure result aborts stored-value payment. Any other result
 						// continues the save.
