@@ -160,8 +160,8 @@ namespace DrasaRia.MainMenu
             // Each loop is one round: FullAmount units are taken as the bought group, then up to
             // ReduceAmount units are made free or discounted. The loop ends when the cap is
             // reached, or when the unpromoted lines run short.
-            bool flag1 = true;
-            while (flag1)
+            bool moreRounds = true;
+            while (moreRounds)
             {
                 List<SalesDetailMaster> lstPromDetail = new List<SalesDetailMaster>();
                 // Candidates for the bought group are the copies not yet claimed by any promotion,
@@ -223,7 +223,7 @@ namespace DrasaRia.MainMenu
 
                 if (lstPromDetail == null || lstPromDetail.Count == 0)
                 {
-                    flag1 = false;
+                    moreRounds = false;
                     break;
                 }
 
@@ -231,7 +231,7 @@ namespace DrasaRia.MainMenu
                 // made.
                 if (lstPromDetail.Sum(p => p.SalesQty) < nFullQty)
                 {
-                    flag1 = false;
+                    moreRounds = false;
                     break;
                 }
 
@@ -252,7 +252,7 @@ namespace DrasaRia.MainMenu
                 lstPromDetail = lstPromDetail.OrderByDescending(p => p.RetailPrice).ToList();
                 lstPromDetail.AddRange(lstOtherPromDetail);
 
-                bool flag4 = false;
+                bool hasGiveawayLeft = false;
                 // A round needs at least one unclaimed unit of a giveaway item. Without it, the
                 // loop stops.
                 foreach (var item in lstPromItem)
@@ -260,11 +260,11 @@ namespace DrasaRia.MainMenu
                     List<SalesDetailMaster> lstTemp = lstNew.FindAll(p => string.IsNullOrEmpty(p.PromCode) && p.ItemCode.Equals(item.Key.ItemCode));
                     if (lstTemp != null && lstTemp.Count > 0 && lstTemp.Sum(p => p.SalesQty) > decimal.Zero)
                     {
-                        flag4 = true;
+                        hasGiveawayLeft = true;
                         break;
                     }
                 }
-                if (!flag4)
+                if (!hasGiveawayLeft)
                 {
                     break;
                 }
@@ -275,10 +275,10 @@ namespace DrasaRia.MainMenu
                 decimal dDzQty = lstNew.FindAll(p => !string.IsNullOrEmpty(p.PromCode) && p.IsPromDz && (p.FreeGoods || p.IsPromDzDis)).Sum(p => p.SalesQty);
                 if (nMultiple > 0 && Math.Floor(dDzQty / nQty) >= nMultiple)
                 {
-                    flag1 = false;
+                    moreRounds = false;
                     break;
                 }
-                else if (!flag1)
+                else if (!moreRounds)
                 {
                     break;
                 }
@@ -329,12 +329,12 @@ namespace DrasaRia.MainMenu
                     }
                     dCount += nQtyCan;
                 }
-                bool flag2 = true;
+                bool pickingGiveaways = true;
                 // nQty is read again from ReduceAmount, and the count restarts for picking the
                 // giveaway units.
                 nQty = objProm.ReduceAmount ?? 0;
                 dCount = 0.00m;
-                while (flag2)
+                while (pickingGiveaways)
                 {
                     foreach (var freeItem in lstPromItem)
                     {
@@ -432,9 +432,9 @@ namespace DrasaRia.MainMenu
                     // items.
                     break;
                 }
-                if (!flag2)
+                if (!pickingGiveaways)
                 {
-                    flag1 = false;
+                    moreRounds = false;
                     break;
                 }
 
@@ -556,11 +556,11 @@ namespace DrasaRia.MainMenu
                         dCount += nQtyCan;
                     }
 
-                    bool flag3 = true;
+                    bool pickingRealGiveaways = true;
                     // nQty and the count are reset before the real giveaway pick.
                     nQty = objProm.ReduceAmount ?? 0;
                     dCount = 0.00m;
-                    while (flag3)
+                    while (pickingRealGiveaways)
                     {
                         foreach (var freeItem in lstPromItem)
                         {
