@@ -183,10 +183,10 @@ namespace DrasaRia.MainMenu
                             // then logs all of them joined without separators.
                             if (SysConfig.GetInstance().SysINIData.StrOverlayType != "1")
                             {
-                                foreach (string str3 in Regex.Split(OSDStr, "\r\n", RegexOptions.IgnoreCase))
+                                foreach (string overlayLine in Regex.Split(OSDStr, "\r\n", RegexOptions.IgnoreCase))
                                 {
-                                    DrasaRiaBarCode.OSDStrOverlay.OSDText(ip, port, str3);
-                                    s.Append(str3);
+                                    DrasaRiaBarCode.OSDStrOverlay.OSDText(ip, port, overlayLine);
+                                    s.Append(overlayLine);
                                 }
                             }
                             TLog.Log.SaveLogByBusiness(s.ToString());
@@ -337,8 +337,7 @@ namespace DrasaRia.MainMenu
                 // Copies the cloud order into SalesHMaster by a JSON round trip. Only properties
                 // whose names match by Json.NET's case-insensitive binding are carried over, and
                 // the rest keep their defaults.
-                string str = JsonConvert.SerializeObject(item);
-                sales = JsonConvert.DeserializeObject<SalesHMaster>(str);
+                sales = JsonConvert.DeserializeObject<SalesHMaster>(JsonConvert.SerializeObject(item));
                 dt = new DataTable();
                 dt.Columns.Add("LineNo");
                 dt.Columns.Add("ItemCode");
@@ -388,17 +387,17 @@ namespace DrasaRia.MainMenu
                     dr["batchStockNo"] = string.Empty;
 
                     //处理生产日期
-                    string str1 = item.items[i].printRemark1;
-                    if (!string.IsNullOrEmpty(str1))
+                    string printRemark = item.items[i].printRemark1;
+                    if (!string.IsNullOrEmpty(printRemark))
                     {
-                        if (str1.Contains(","))
+                        if (printRemark.Contains(","))
                         {
                             // printRemark1 is comma-separated. With three or more parts it is
                             // date,text,origin[,shelf days]. With exactly two parts it is
                             // date,shelf days. Example: "2020-01-01,Lot A,Yunnan,180" gives
                             // ProductionStr "Lot A/2020-01-01", PlaceOrigin "Yunnan" and BzDate
                             // "180天".
-                            string[] attr = str1.Split(',');
+                            string[] attr = printRemark.Split(',');
                             if (attr != null && attr.Length >= 3)
                             {
                                 // Format places attr[1] first and attr[0] second, so the date ends
@@ -429,7 +428,7 @@ namespace DrasaRia.MainMenu
                         else
                         {
                             // With no comma, the whole remark is taken as the production date.
-                            dr["ProductionDate"] = str1;
+                            dr["ProductionDate"] = printRemark;
                         }
                     }
 
