@@ -214,8 +214,8 @@ namespace DrasaRia.MainMenu
                     foreach (ItemStock item in lstItemStock)
                     {
                         //先读取缓存库存
-                        ItemStock item1 = GetInstance().LstItemStock.Find(p => p.ItemId.Equals(item.ItemId));
-                        if (item1 == null)    //缓存库存找不到
+                        ItemStock cachedStock = GetInstance().LstItemStock.Find(p => p.ItemId.Equals(item.ItemId));
+                        if (cachedStock == null)    //缓存库存找不到
                         {
                             List<string> itemIdList = new List<string> { item.ItemId };
                             // On a cache miss only this one id is queried. If no row comes back,
@@ -228,8 +228,8 @@ namespace DrasaRia.MainMenu
                             StockOnlineMaster stock = itemStocks[0];
                             // The cache is searched again right before adding, so the same ItemId
                             // never gets a second entry.
-                            item1 = GetInstance().LstItemStock.Find(p => p.ItemId.Equals(item.ItemId));
-                            if (item1 == null)      //仓库里面的没找到，则从查出来的联机库存中新增
+                            cachedStock = GetInstance().LstItemStock.Find(p => p.ItemId.Equals(item.ItemId));
+                            if (cachedStock == null)      //仓库里面的没找到，则从查出来的联机库存中新增
                             {
                                 // The new cache entry stores PItemId in PItemCode too, and puts
                                 // the reference text in Remark rather than "G". Later cache hits
@@ -286,7 +286,7 @@ namespace DrasaRia.MainMenu
                         {
                             // The cached figure is never refreshed here, so it can lag behind the
                             // server until the cache is changed elsewhere.
-                            qty = decimal.Parse(item1.Qty.ToString("0.###"));
+                            qty = decimal.Parse(cachedStock.Qty.ToString("0.###"));
                             RefreshShowStock?.Invoke($"参考库存:{qty.ToString("0.###")},[{item.ItemCode}]");
                             if (qty <= 0)
                             {
