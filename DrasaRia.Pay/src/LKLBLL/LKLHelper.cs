@@ -138,15 +138,15 @@ namespace DrasaRia.Pay.LKLBLL
         {
             try 
             {
-                string[] array = paramsMap.Keys.ToArray<string>();
-                Array.Sort(array, new Comparison<string>(string.CompareOrdinal));
+                string[] sortedKeys = paramsMap.Keys.ToArray<string>();
+                Array.Sort(sortedKeys, new Comparison<string>(string.CompareOrdinal));
                 StringBuilder stringBuilder = new StringBuilder();
-                string[] array2 = array;
-                for (int i = 0; i < array2.Length; i++)
+                string[] keys = sortedKeys;
+                for (int i = 0; i < keys.Length; i++)
                 {
-                    string text = array2[i];
-                    string text2 = paramsMap[text].Trim();
-                    stringBuilder.Append(text + "=" + text2 + "|");
+                    string key = keys[i];
+                    string value = paramsMap[key].Trim();
+                    stringBuilder.Append(key + "=" + value + "|");
                 }
                 // Trim('|') also strips any leading or trailing '|' that belongs to the first or
                 // last value.
@@ -166,11 +166,11 @@ namespace DrasaRia.Pay.LKLBLL
         public static long getTimespan()
         {
             DateTime dateTime = DateTime.Now;
-            DateTime dateTime2 = DateTime.Now;
-            dateTime2 = dateTime2.ToUniversalTime();
+            DateTime utcNow = DateTime.Now;
+            utcNow = utcNow.ToUniversalTime();
             // Subtracts the 1970 epoch in ticks and divides by 10,000,000 ticks per second; for
             // example, 1970-01-01 00:01:40 UTC gives 100.
-            return (dateTime2.Ticks - new DateTime(1970, 1, 1).Ticks) / 10000000L;
+            return (utcNow.Ticks - new DateTime(1970, 1, 1).Ticks) / 10000000L;
         }
 
 
@@ -287,7 +287,7 @@ namespace DrasaRia.Pay.LKLBLL
 			    5,
 			    0
 		    };
-            byte[] array2 = new byte[15];
+            byte[] algorithmId = new byte[15];
             System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(pkcs8);
             int num = (int)memoryStream.Length;
             System.IO.BinaryReader binaryReader = new System.IO.BinaryReader(memoryStream);
@@ -295,48 +295,43 @@ namespace DrasaRia.Pay.LKLBLL
             try
             {
                 byte b = 0;
-                ushort num2 = 0;
-                num2 = binaryReader.ReadUInt16();
+                ushort header = 0;
+                header = binaryReader.ReadUInt16();
                 // Reads the outer SEQUENCE header; the two accepted values are for a length given
                 // in one or in two following bytes.
-                if (num2 == 33072)
+                if (header == 33072)
                 {
                     binaryReader.ReadByte();
                 }
                 else
                 {
-                    if (num2 != 33328)
+                    if (header != 33328)
                     {
-                        RSACryptoServiceProvider rSACryptoServiceProvider = null;
-                        return rSACryptoServiceProvider;
+                        return null;
                     }
                     binaryReader.ReadInt16();
                 }
                 b = binaryReader.ReadByte();
                 if (b != 2)
                 {
-                    RSACryptoServiceProvider rSACryptoServiceProvider = null;
-                    return rSACryptoServiceProvider;
+                    return null;
                 }
-                num2 = binaryReader.ReadUInt16();
-                if (num2 != 1)
+                header = binaryReader.ReadUInt16();
+                if (header != 1)
                 {
-                    RSACryptoServiceProvider rSACryptoServiceProvider = null;
-                    return rSACryptoServiceProvider;
+                    return null;
                 }
                 // The next 15 bytes must equal the algorithm identifier held in array, or the key
                 // is rejected.
-                array2 = binaryReader.ReadBytes(15);
-                if (!LKLHelper.CompareBytearrays(array2, array))
+                algorithmId = binaryReader.ReadBytes(15);
+                if (!LKLHelper.CompareBytearrays(algorithmId, array))
                 {
-                    RSACryptoServiceProvider rSACryptoServiceProvider = null;
-                    return rSACryptoServiceProvider;
+                    return null;
                 }
                 b = binaryReader.ReadByte();
                 if (b != 4)
                 {
-                    RSACryptoServiceProvider rSACryptoServiceProvider = null;
-                    return rSACryptoServiceProvider;
+                    return null;
                 }
                 // Skips the OCTET STRING length byte or bytes; the rest of the stream is taken as
                 // the RSA key.
@@ -387,22 +382,19 @@ namespace DrasaRia.Pay.LKLBLL
                 {
                     if (num != 33328)
                     {
-                        RSACryptoServiceProvider rSACryptoServiceProvider2 = null;
-                        return rSACryptoServiceProvider2;
+                        return null;
                     }
                     binaryReader.ReadInt16();
                 }
                 num = binaryReader.ReadUInt16();
                 if (num != 258)
                 {
-                    RSACryptoServiceProvider rSACryptoServiceProvider2 = null;
-                    return rSACryptoServiceProvider2;
+                    return null;
                 }
                 byte b = binaryReader.ReadByte();
                 if (b != 0)
                 {
-                    RSACryptoServiceProvider rSACryptoServiceProvider2 = null;
-                    return rSACryptoServiceProvider2;
+                    return null;
                 }
                 integerSize = LKLHelper.GetIntegerSize(binaryReader);
                 byte[] modulus = binaryReader.ReadBytes(integerSize);
@@ -420,7 +412,7 @@ namespace DrasaRia.Pay.LKLBLL
                 byte[] dq = binaryReader.ReadBytes(integerSize);
                 integerSize = LKLHelper.GetIntegerSize(binaryReader);
                 byte[] inverseQ = binaryReader.ReadBytes(integerSize);
-                RSACryptoServiceProvider rSACryptoServiceProvider3 = new RSACryptoServiceProvider();
+                RSACryptoServiceProvider rsa = new RSACryptoServiceProvider();
                 RSAParameters parameters = new RSAParameters
                 {
                     Modulus = modulus,
@@ -432,8 +424,8 @@ namespace DrasaRia.Pay.LKLBLL
                     DQ = dq,
                     InverseQ = inverseQ
                 };
-                rSACryptoServiceProvider3.ImportParameters(parameters);
-                rSACryptoServiceProvider = rSACryptoServiceProvider3;
+                rsa.ImportParameters(parameters);
+                rSACryptoServiceProvider = rsa;
             }
             catch (Exception)
             {
@@ -453,8 +445,8 @@ namespace DrasaRia.Pay.LKLBLL
         private static int GetIntegerSize(System.IO.BinaryReader binr)
         {
             byte b = 0;
-            byte b2 = 0;
-            byte b3 = 0;
+            byte lowByte = 0;
+            byte highByte = 0;
             int num = 0;
             b = binr.ReadByte();
             if (b != 2)
@@ -470,14 +462,14 @@ namespace DrasaRia.Pay.LKLBLL
             {
                 if (b == 130)
                 {
-                    b3 = binr.ReadByte();
-                    b2 = binr.ReadByte();
+                    highByte = binr.ReadByte();
+                    lowByte = binr.ReadByte();
                     // The two length bytes are stored big-endian, and they are swapped here for
                     // BitConverter on a little-endian machine.
                     byte[] value = new byte[]
 				    {
-					    b2,
-					    b3,
+					    lowByte,
+					    highByte,
 					    0,
 					    0
 				    };
@@ -508,8 +500,8 @@ namespace DrasaRia.Pay.LKLBLL
             byte[] array = a;
             for (int i = 0; i < array.Length; i++)
             {
-                byte b2 = array[i];
-                if (b2 != b[num])
+                byte byteOfA = array[i];
+                if (byteOfA != b[num])
                 {
                     return false;
                 }
