@@ -53,7 +53,7 @@ namespace DrasaRia.Pay.RSABLL
                 string storeNum;
                 string deviceNo;
                 string appid;
-                string remark2;
+                string privateKey;
 
                 if (payMaster.isCustRechargeIsPBank)
                 {
@@ -61,7 +61,7 @@ namespace DrasaRia.Pay.RSABLL
                     storeNum = APICommonData.SXFNewPConfig.sysServiceProviderId;
                     deviceNo = string.Empty;
                     appid = APICommonData.SXFNewPConfig.appid;
-                    remark2 = APICommonData.SXFNewPConfig.remark2.Trim();
+                    privateKey = APICommonData.SXFNewPConfig.remark2.Trim();
                 }
                 else
                 {
@@ -69,10 +69,10 @@ namespace DrasaRia.Pay.RSABLL
                     storeNum = APICommonData.SXFNewConfig.sysServiceProviderId;
                     deviceNo = APICommonData.deviceNo;
                     appid = APICommonData.SXFNewConfig.appid;
-                    remark2 = APICommonData.SXFNewConfig.remark2.Trim();
+                    privateKey = APICommonData.SXFNewConfig.remark2.Trim();
                 }                
                 string postUrl = string.Format("{0}/order/reverseScan", (object)SXFPayBLL.PostUrl);
-                JToken reqData1 = (JToken)new JObject()
+                JToken reqJson = (JToken)new JObject()
                 {
                     ["mno"] = (JToken)mno,
                     ["ordNo"] = (JToken)payMaster.PayOrdNo,
@@ -85,16 +85,16 @@ namespace DrasaRia.Pay.RSABLL
                 // storeNum and deviceNo are added only when non-blank, so they are left out rather
                 // than sent empty.
                 if (!string.IsNullOrWhiteSpace(storeNum))
-                    ((JContainer)reqData1).Add((object)new JProperty("storeNum", (object)storeNum.Trim()));
+                    ((JContainer)reqJson).Add((object)new JProperty("storeNum", (object)storeNum.Trim()));
                 if (!string.IsNullOrWhiteSpace(deviceNo))
-                    ((JContainer)reqData1).Add((object)new JProperty("deviceNo", (object)deviceNo.Trim()));
+                    ((JContainer)reqJson).Add((object)new JProperty("deviceNo", (object)deviceNo.Trim()));
                 // reqData is signed and sent as this exact compact string. Reformatting it after
                 // signing would change the signed text.
-                string reqData2 = reqData1.ToString(Formatting.None);
-                Dictionary<string, string> dictionary = new Dictionary<string, string>((IDictionary<string, string>)SXFPayBLL.SameParmer(reqData2, payMaster.DeviceNo, appid));
+                string reqData = reqJson.ToString(Formatting.None);
+                Dictionary<string, string> dictionary = new Dictionary<string, string>((IDictionary<string, string>)SXFPayBLL.SameParmer(reqData, payMaster.DeviceNo, appid));
                 // The string to sign is built before "sign" is added, so sign never signs itself.
                 string paramSrc = SXFHelper.getParamSrc(dictionary);
-                dictionary["sign"] = SXFHelper.sign(paramSrc, remark2, "UTF-8");
+                dictionary["sign"] = SXFHelper.sign(paramSrc, privateKey, "UTF-8");
                 string s = JsonConvert.SerializeObject((object)dictionary);
                 // The request and URL are logged only through DESHelper.AesEncrypt; only the base
                 // URL is written in plain text.
@@ -124,18 +124,18 @@ namespace DrasaRia.Pay.RSABLL
             {
                 string mno;
                 string appid;
-                string remark2;
+                string privateKey;
                 if (querypayMaster.isCustRechargeIsPBank)
                 {
                     mno = APICommonData.SXFNewPConfig.payStoreNo;
                     appid = APICommonData.SXFNewPConfig.appid;
-                    remark2 = APICommonData.SXFNewPConfig.remark2.Trim();
+                    privateKey = APICommonData.SXFNewPConfig.remark2.Trim();
                 }
                 else
                 {
                     mno = APICommonData.SXFNewConfig.payStoreNo.Trim();
                     appid = APICommonData.SXFNewConfig.appid;
-                    remark2 = APICommonData.SXFNewConfig.remark2.Trim();
+                    privateKey = APICommonData.SXFNewConfig.remark2.Trim();
                 }
                 string postUrl = string.Format("{0}/query/tradeQuery", (object)SXFPayBLL.PostUrl);
                 JObject jobject = new JObject()
@@ -146,7 +146,7 @@ namespace DrasaRia.Pay.RSABLL
                 string reqData = ((JToken)jobject).ToString(Formatting.None);
                 Dictionary<string, string> dictionary = new Dictionary<string, string>((IDictionary<string, string>)SXFPayBLL.SameParmer(reqData, querypayMaster.DeviceNo, appid));
                 string paramSrc = SXFHelper.getParamSrc(dictionary);
-                dictionary["sign"] = SXFHelper.sign(paramSrc, remark2, "UTF-8");
+                dictionary["sign"] = SXFHelper.sign(paramSrc, privateKey, "UTF-8");
                 string s = JsonConvert.SerializeObject((object)dictionary);
                 Log.SaveLogOnlinePay(string.Format("随行付(新接口{0})订单查询请求参数:{1}", (object)SXFPayBLL.SginType, (object)DESHelper.AesEncrypt(s)));
                 string str = string.Empty;
@@ -178,8 +178,8 @@ namespace DrasaRia.Pay.RSABLL
                 ((JContainer)jObject).Add((object)new JProperty("amt", (object)refundApply.RefundAmt));
                 ((JContainer)jObject).Add((object)new JProperty("origSxfUuid", (object)refundApply.ThirdOrderID.Trim()));
                 string reqData = ((JToken)jObject).ToString(Formatting.None);
-                Dictionary<string, string> dictionary2 = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, APICommonData.SXFNewConfig.appid);
-                string paramSrc = SXFHelper.getParamSrc(dictionary2);
+                Dictionary<string, string> dictionary = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, APICommonData.SXFNewConfig.appid);
+                string paramSrc = SXFHelper.getParamSrc(dictionary);
                 string s;
 
                 // Here "YSRSA" chooses the signer: "0" uses SXFHelper.sign, anything else
@@ -195,13 +195,13 @@ namespace DrasaRia.Pay.RSABLL
 
                 // Add would throw if "sign" already existed. SameParmer never sets it, so this is
                 // the first entry under that key.
-                dictionary2.Add("sign", s);
-                string str1 = JsonConvert.SerializeObject((object)dictionary2);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请请求参数:{0}", (object)DESHelper.AesEncrypt(str1)));
-                byte[] bytes = Encoding.UTF8.GetBytes(str1);
-                string str2 = SXFHelper.httpPost(postUrl, bytes);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请返回参数:{0}", (object)str2));
-                returnSxfRefundMaster = new JsonFile<ReturnSXFRefundMaster>().GetInstanceByStr(str2);
+                dictionary.Add("sign", s);
+                string reqBody = JsonConvert.SerializeObject((object)dictionary);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请请求参数:{0}", (object)DESHelper.AesEncrypt(reqBody)));
+                byte[] bytes = Encoding.UTF8.GetBytes(reqBody);
+                string respBody = SXFHelper.httpPost(postUrl, bytes);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请返回参数:{0}", (object)respBody));
+                returnSxfRefundMaster = new JsonFile<ReturnSXFRefundMaster>().GetInstanceByStr(respBody);
                 return returnSxfRefundMaster;
             }
             catch (Exception ex)
@@ -224,8 +224,8 @@ namespace DrasaRia.Pay.RSABLL
                 ((JContainer)jObject).Add((object)new JProperty("mno", (object)APICommonData.SXFNewConfig.payStoreNo.Trim()));
                 ((JContainer)jObject).Add((object)new JProperty("ordNo", (object)refundApply.RefundOrderID.Trim()));
                 string reqData = ((JToken)jObject).ToString(Formatting.None);
-                Dictionary<string, string> dictionary2 = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, APICommonData.SXFNewConfig.appid);
-                string paramSrc = SXFHelper.getParamSrc(dictionary2);
+                Dictionary<string, string> dictionary = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, APICommonData.SXFNewConfig.appid);
+                string paramSrc = SXFHelper.getParamSrc(dictionary);
                 string s;
 
                 if (string.Compare(SXFPayBLL.SginType, "0", true) == 0)
@@ -238,13 +238,13 @@ namespace DrasaRia.Pay.RSABLL
 
                 }
 
-                dictionary2.Add("sign", s);
-                string str1 = JsonConvert.SerializeObject((object)dictionary2);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询请求参数:{0}", (object)DESHelper.AesEncrypt(str1)));
-                byte[] bytes = Encoding.UTF8.GetBytes(str1);
-                string str2 = SXFHelper.httpPost(postUrl, bytes);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询返回参数:{0}", (object)str2));
-                returnSxfQueryMaster = new JsonFile<ReturnSXFQueryMaster>().GetInstanceByStr(str2);
+                dictionary.Add("sign", s);
+                string reqBody = JsonConvert.SerializeObject((object)dictionary);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询请求参数:{0}", (object)DESHelper.AesEncrypt(reqBody)));
+                byte[] bytes = Encoding.UTF8.GetBytes(reqBody);
+                string respBody = SXFHelper.httpPost(postUrl, bytes);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询返回参数:{0}", (object)respBody));
+                returnSxfQueryMaster = new JsonFile<ReturnSXFQueryMaster>().GetInstanceByStr(respBody);
                 return returnSxfQueryMaster;
             }
             catch (Exception ex)
