@@ -458,8 +458,7 @@ namespace DrasaRia.CustManageUI
             this.tabPanelRightContent.ColumnCount = cols;
             for (int i = 1; i <= cols; i++)
             {
-                float f = 94;
-                this.tabPanelRightContent.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, f));
+                this.tabPanelRightContent.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 94f));
             }
             this.tabPanelRightContent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabPanelRightContent.Location = new System.Drawing.Point(0, 0);
@@ -467,8 +466,7 @@ namespace DrasaRia.CustManageUI
             this.tabPanelRightContent.RowCount = rows;
             for (int i = 1; i <= rows; i++)
             {
-                float f = 148;
-                this.tabPanelRightContent.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, f));
+                this.tabPanelRightContent.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 148f));
             }
             this.tabPanelRightContent.Size = new System.Drawing.Size(840, 426);
             this.tabPanelRightContent.TabIndex = 1;
@@ -593,8 +591,7 @@ namespace DrasaRia.CustManageUI
             string strMsg = "";
             this._AccessType = AccessType.Cloud;
 
-            bool isDynamicCode = CommonCust.GetCustDynCode(strCustCode);
-            string isDynCode = isDynamicCode ? "1" : "0";
+            string isDynCode = CommonCust.GetCustDynCode(strCustCode) ? "1" : "0";
             string strAccurateQuery = comCust.AccurateQuery;
             if (SysConfig.GetInstance().G_LoginStaff.StaffCode != "1001" &&
                 SysConfig.GetInstance().G_LoginStaff.OnlyAccurateSelectCust)
@@ -778,15 +775,15 @@ namespace DrasaRia.CustManageUI
                                 // page is left over.
                                 if (i == 0)
                                 {
-                                    foreach (Control item1 in tabPanelRightContent.Controls)
+                                    foreach (Control cardControl in tabPanelRightContent.Controls)
                                     {
-                                        if (item1 is UcCustDetails && (item1 as UcCustDetails).BackgroundImage != Resource.spuspend)
+                                        if (cardControl is UcCustDetails && (cardControl as UcCustDetails).BackgroundImage != Resource.spuspend)
                                         {
-                                            System.Drawing.Image img1 = Resource.spuspend;
-                                            (item1 as UcCustDetails).BackgroundImageLayout = ImageLayout.Stretch;
-                                            (item1 as UcCustDetails).BackgroundImage = img1;
-                                            (item1 as UcCustDetails).BackColor = System.Drawing.Color.Transparent;
-                                            (item1 as UcCustDetails).ForeColor = System.Drawing.Color.Black;
+                                            System.Drawing.Image suspendImage = Resource.spuspend;
+                                            (cardControl as UcCustDetails).BackgroundImageLayout = ImageLayout.Stretch;
+                                            (cardControl as UcCustDetails).BackgroundImage = suspendImage;
+                                            (cardControl as UcCustDetails).BackColor = System.Drawing.Color.Transparent;
+                                            (cardControl as UcCustDetails).ForeColor = System.Drawing.Color.Black;
                                         }
                                     }
 
@@ -899,16 +896,16 @@ namespace DrasaRia.CustManageUI
 
                 if (data != null)
                 {
-                    foreach (Control item1 in tabPanelRightContent.Controls)
+                    foreach (Control cardControl in tabPanelRightContent.Controls)
                     {
-                        if (item1 is UcCustDetails && (item1 as UcCustDetails).BackgroundImage != Resource.spuspend
-                            && (item1 as UcCustDetails).ForeColor != Color.Transparent)
+                        if (cardControl is UcCustDetails && (cardControl as UcCustDetails).BackgroundImage != Resource.spuspend
+                            && (cardControl as UcCustDetails).ForeColor != Color.Transparent)
                         {
-                            System.Drawing.Image img1 = Resource.spuspend;
-                            (item1 as UcCustDetails).BackgroundImageLayout = ImageLayout.Stretch;
-                            (item1 as UcCustDetails).BackgroundImage = img1;
-                            (item1 as UcCustDetails).BackColor = System.Drawing.Color.Transparent;
-                            (item1 as UcCustDetails).ForeColor = System.Drawing.Color.Black;
+                            System.Drawing.Image suspendImage = Resource.spuspend;
+                            (cardControl as UcCustDetails).BackgroundImageLayout = ImageLayout.Stretch;
+                            (cardControl as UcCustDetails).BackgroundImage = suspendImage;
+                            (cardControl as UcCustDetails).BackColor = System.Drawing.Color.Transparent;
+                            (cardControl as UcCustDetails).ForeColor = System.Drawing.Color.Black;
                         }
                     }
 
