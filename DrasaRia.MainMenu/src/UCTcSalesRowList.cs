@@ -78,21 +78,21 @@ namespace DrasaRia.MainMenu
 				{
 					return 0.00m;
 				}
-				bool flag = false;
+				bool isNegative = false;
 				// Free lines and lines with IsTimesDK "1" are left out. The sum is rounded to 3
 				// decimals.
-				decimal num = decimal.Round(this.SalesItemList.Where((SalesDetailMaster p) => p.IsFree != "1" && p.IsTimesDK != "1").Sum((SalesDetailMaster p) => p.ShopSalesAmt), 3);
-				decimal d = Math.Abs(this.ShopTTLDicItemAmt);
+				decimal totalAmt = decimal.Round(this.SalesItemList.Where((SalesDetailMaster p) => p.IsFree != "1" && p.IsTimesDK != "1").Sum((SalesDetailMaster p) => p.ShopSalesAmt), 3);
+				decimal discountItemAmt = Math.Abs(this.ShopTTLDicItemAmt);
 				// A negative total is rounded on its absolute value, and the sign is restored at
 				// the end.
-				if (num < 0m)
+				if (totalAmt < 0m)
 				{
-					flag = true;
-					num = Math.Abs(num);
+					isNegative = true;
+					totalAmt = Math.Abs(totalAmt);
 				}
 				// Adds back the absolute discount amount before rounding.
-				num += d;
-				decimal num2 = num;
+				totalAmt += discountItemAmt;
+				decimal roundedAmt = totalAmt;
 				// When sRoundType is Value_1 the total stays unrounded, and RoundAmt is the sum of
 				// the lines' own RoundAmt.
 				if (SysConfig.GetInstance().G_BaseParamConfig.sRoundType != SRoundType.Value_1)
@@ -103,65 +103,65 @@ namespace DrasaRia.MainMenu
 					// is.
 					if (this.AmountRoundType == "1")
 					{
-						num2 = Math.Floor(num);
+						roundedAmt = Math.Floor(totalAmt);
 					}
 					else if (this.AmountRoundType == "2")
 					{
-						num2 = Math.Floor(num * 10m) / 10m;
+						roundedAmt = Math.Floor(totalAmt * 10m) / 10m;
 					}
 					else if (this.AmountRoundType == "3")
 					{
-						num2 = Math.Round(num, 0, MidpointRounding.AwayFromZero);
+						roundedAmt = Math.Round(totalAmt, 0, MidpointRounding.AwayFromZero);
 					}
 					else if (this.AmountRoundType == "4")
 					{
-						num2 = Math.Round(num, 1, MidpointRounding.AwayFromZero);
+						roundedAmt = Math.Round(totalAmt, 1, MidpointRounding.AwayFromZero);
 					}
 					else if (this.AmountRoundType == "5")
 					{
-						string text = num.ToString();
-						if (text.Contains("."))
+						string totalText = totalAmt.ToString();
+						if (totalText.Contains("."))
 						{
-							string[] array = text.Split(new char[]
+							string[] parts = totalText.Split(new char[]
 							{
 								'.'
 							});
-							if (array.Length == 2)
+							if (parts.Length == 2)
 							{
 								// The fraction is first rounded to 2 places, so 12.495 becomes .50
 								// and then 12.5, while 12.68 gives 12.5.
-								if (Math.Round(decimal.Parse("0." + array[1]), 2) >= 0.5m)
+								if (Math.Round(decimal.Parse("0." + parts[1]), 2) >= 0.5m)
 								{
-									num2 = decimal.Parse(array[0]) + 0.5m;
+									roundedAmt = decimal.Parse(parts[0]) + 0.5m;
 								}
 								else
 								{
-									num2 = decimal.Parse(array[0]);
+									roundedAmt = decimal.Parse(parts[0]);
 								}
 							}
 							else
 							{
-								num2 = num;
+								roundedAmt = totalAmt;
 							}
 						}
 						else
 						{
-							num2 = num;
+							roundedAmt = totalAmt;
 						}
 					}
 					// RoundAmt is the amount dropped, e.g. 12.37 with type 1 gives 0.37. It is
 					// negative when the total was rounded up.
-					this.RoundAmt = num - num2;
+					this.RoundAmt = totalAmt - roundedAmt;
 				}
 				else
 				{
 					this.RoundAmt = Math.Round(this.SalesItemList.Where((SalesDetailMaster p) => p.IsFree != "1" && p.IsTimesDK != "1").Sum((SalesDetailMaster p) => p.RoundAmt), 2);
 				}
-				if (flag)
+				if (isNegative)
 				{
-					num2 = -num2;
+					roundedAmt = -roundedAmt;
 				}
-				return num2;
+				return roundedAmt;
 			}
 		}
 
