@@ -491,7 +491,7 @@ namespace DrasaRia.MainMenu
             {
                 List<CategoryMaster> lstCate = CategoryBLL.getInstance().GetCateMore(str);
                 string tempCate = "";
-                string str2 = "";
+                string childCateIds = "";
                 if (lstCate != null && lstCate.Count > 0)
                 {
                     for (int i = 0; i < lstCate.Count; i++)
@@ -506,18 +506,18 @@ namespace DrasaRia.MainMenu
                             tempCate += lstCate[i].Id + ",";
                         }
                     }
-                    str2 = CommonSales.GetCateStr(tempCate);
-                    if (!string.IsNullOrEmpty(str2))
+                    childCateIds = CommonSales.GetCateStr(tempCate);
+                    if (!string.IsNullOrEmpty(childCateIds))
                     {
-                        str = str + "," + str2;
+                        str = str + "," + childCateIds;
                     }
                 }
                 // The second expansion runs only if the first produced a non-empty string.
-                if (!string.IsNullOrEmpty(str2))
+                if (!string.IsNullOrEmpty(childCateIds))
                 {
-                    List<CategoryMaster> lstCateOther = CategoryBLL.getInstance().GetCateMore(str2);
+                    List<CategoryMaster> lstCateOther = CategoryBLL.getInstance().GetCateMore(childCateIds);
                     string tempCateOther = "";
-                    string str3 = "";
+                    string grandchildCateIds = "";
                     if (lstCateOther != null && lstCateOther.Count > 0)
                     {
                         for (int i = 0; i < lstCateOther.Count; i++)
@@ -531,10 +531,10 @@ namespace DrasaRia.MainMenu
                                 tempCateOther += lstCateOther[i].Id + ",";
                             }
                         }
-                        str3 = CommonSales.GetCateStr(tempCateOther);
-                        if (!string.IsNullOrEmpty(str3))
+                        grandchildCateIds = CommonSales.GetCateStr(tempCateOther);
+                        if (!string.IsNullOrEmpty(grandchildCateIds))
                         {
-                            str = str + "," + str3;
+                            str = str + "," + grandchildCateIds;
                         }
                     }
                 }
