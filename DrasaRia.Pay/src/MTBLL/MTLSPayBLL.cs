@@ -34,11 +34,11 @@ namespace DrasaRia.Pay.MTBLL
                 JObject json_obj = new JObject();
                 json_obj.Add(new JProperty("storeId", storeId.Trim()));
                 json_obj.Add(new JProperty("couponCode", couponCode.Trim()));
-                string str1 = json_obj.ToString(Newtonsoft.Json.Formatting.None);
+                string reqBody = json_obj.ToString(Newtonsoft.Json.Formatting.None);
                 // Only the encrypted request body is logged; the reply on the next log line is
                 // written as received.
-                Log.SaveLogOnlinePay(string.Format("美团零售券查询券信息请求参数:{0}", DrasaRia.Pay.CommBLL.DESHelper.AesEncrypt(str1)));
-                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(str1);
+                Log.SaveLogOnlinePay(string.Format("美团零售券查询券信息请求参数:{0}", DrasaRia.Pay.CommBLL.DESHelper.AesEncrypt(reqBody)));
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(reqBody);
 
                 string res = MTPayHelper.httpPost(urlStr, bytes);
                 Log.SaveLogOnlinePay(string.Format("美团零售券查询券信息返回参数:{0}", res));
@@ -108,9 +108,9 @@ namespace DrasaRia.Pay.MTBLL
                 json_obj.Add(new JProperty("cashierName", storeName.Trim()));
                 // Count is sent as a JSON number, not a string, unlike the other fields.
                 json_obj.Add(new JProperty("count", count));
-                string str1 = json_obj.ToString(Newtonsoft.Json.Formatting.None);
-                Log.SaveLogOnlinePay(string.Format("美团零售券核销请求参数:{0}", DrasaRia.Pay.CommBLL.DESHelper.AesEncrypt(str1)));
-                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(str1);
+                string reqBody = json_obj.ToString(Newtonsoft.Json.Formatting.None);
+                Log.SaveLogOnlinePay(string.Format("美团零售券核销请求参数:{0}", DrasaRia.Pay.CommBLL.DESHelper.AesEncrypt(reqBody)));
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(reqBody);
 
                 string res = MTPayHelper.httpPost(urlStr, bytes);
                 Log.SaveLogOnlinePay(string.Format("美团零售券核销返回参数:{0}", res));
@@ -170,9 +170,9 @@ namespace DrasaRia.Pay.MTBLL
                 // The deal id is sent as given after trimming; it ties the reversal to an earlier
                 // redemption.
                 json_obj.Add(new JProperty("deal_id", deal_id.Trim()));
-                string str1 = json_obj.ToString(Newtonsoft.Json.Formatting.None);
-                Log.SaveLogOnlinePay(string.Format("美团零售券撤销核销券信息请求参数:{0}", DrasaRia.Pay.CommBLL.DESHelper.AesEncrypt(str1)));
-                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(str1);
+                string reqBody = json_obj.ToString(Newtonsoft.Json.Formatting.None);
+                Log.SaveLogOnlinePay(string.Format("美团零售券撤销核销券信息请求参数:{0}", DrasaRia.Pay.CommBLL.DESHelper.AesEncrypt(reqBody)));
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(reqBody);
 
                 string res = MTPayHelper.httpPost(urlStr, bytes);
                 Log.SaveLogOnlinePay(string.Format("美团零售券撤销核销券信息返回参数:{0}", res));
