@@ -582,7 +582,7 @@ namespace DrasaRia
                                     actItmeList = actItmeList.OrderBy(p => p.price).ToList();
                                 }
                                 int ActCount = DataParse.GetInt(currAct.ActivityAmt);
-                                bool flag3 = false;
+                                bool ticketApplied = false;
                                 for (int r = 0; actItmeList != null && r < actItmeList.Count; r++)
                                 {
                                     CategoryMaster currItem = actItmeList[r];
@@ -597,7 +597,7 @@ namespace DrasaRia
                                             decimal saleQty = lstItem.Sum(p => p.SalesQty);
                                             if (acvitivItem != null && !string.IsNullOrEmpty(acvitivItem.ItemCode) && acvitivItem.SalesQty < saleQty)
                                             {
-                                                flag3 = true;
+                                                ticketApplied = true;
                                                 if (currItem.qty > saleQty - acvitivItem.SalesQty)
                                                 {
 
@@ -615,7 +615,7 @@ namespace DrasaRia
                                             }
                                             else if ((acvitivItem != null ? acvitivItem.SalesQty : 0) < saleQty)
                                             {
-                                                flag3 = true;
+                                                ticketApplied = true;
                                                 DYvoucherMaster dyVoucher = new DYvoucherMaster();
                                                 dyVoucher.ItemCode = lstItem[0].ItemCode;
                                                 dyVoucher.SalesQty = currItem.qty >= saleQty ? saleQty : currItem.qty < saleQty ? currItem.qty : 1;
@@ -645,7 +645,7 @@ namespace DrasaRia
                                             {
                                                 DYvoucherMaster dyVoucher = new DYvoucherMaster();
                                                 dyVoucher.ItemCode = lstItem[0].ItemCode;
-                                                flag3 = true;
+                                                ticketApplied = true;
                                                 if (diffNum > saleQty - acvitivItem.SalesQty)
                                                 {
                                                     dyVoucher.SalesQty = saleQty - acvitivItem.SalesQty;
@@ -665,7 +665,7 @@ namespace DrasaRia
                                             }
                                             else if ((acvitivItem != null ? acvitivItem.SalesQty : 0) < saleQty)
                                             {
-                                                flag3 = true;
+                                                ticketApplied = true;
                                                 DYvoucherMaster dyVoucher = new DYvoucherMaster();
                                                 dyVoucher.ItemCode = lstItem[0].ItemCode;
                                                 dyVoucher.SalesQty = diffNum >= saleQty ? saleQty : diffNum < saleQty ? diffNum : 1;
@@ -685,7 +685,7 @@ namespace DrasaRia
                                 // This stage finds the ticket row by couponCode plus ChildSeq, so
                                 // each child voucher is updated on its own. MaxDeduction and
                                 // AlreadyDeduction record the activity's limit and the units used.
-                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = flag3;
+                                lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).check = ticketApplied;
                                 lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).MaxDeduction = ActCount;
                                 lstThisTicket.Find(p => p.couponCode == item.couponCode && p.ChildSeq == item.ChildSeq).AlreadyDeduction = count;
                             }
