@@ -738,15 +738,15 @@ namespace DrasaRia
                 // numeric remainder.
                 if ((item.nolimittimes == null) || (item.nolimittimes != null && !string.IsNullOrEmpty(item.nolimittimes.ToString()) && string.Compare(item.nolimittimes, "0", true) == 0))
                 {
-                    var result1 = "";
+                    var remainingText = "";
                     // The remainder is the text after the last colon of the formatted template
                     // line.
-                    var str1 = confItem.Content.Split(':');
-                    for (var i = str1.Length - 1; i <= str1.Length - 1; i++)
+                    var parts = confItem.Content.Split(':');
+                    for (var i = parts.Length - 1; i <= parts.Length - 1; i++)
                     {
-                        result1 = str1[i];
+                        remainingText = parts[i];
                     }
-                    confItem.Content = "剩余次数:" + result1;
+                    confItem.Content = "剩余次数:" + remainingText;
                 }
                 else
                 {
