@@ -120,18 +120,18 @@ namespace DrasaRia.Common
                     if (pageSize * index >= TTlCount && index > 1)
                     {
                         //总计
-                        DataRow row2 = dataTable.NewRow();
+                        DataRow totalRow = dataTable.NewRow();
                         if (totalCountTable != null && totalCountTable.Rows.Count > 0)
                         {
-                            row2[columnName] = "总计:";
+                            totalRow[columnName] = "总计:";
                             foreach (string column in sumColumns)
                             {
                                 if (totalCountTable.Columns.Contains(column))
                                 {
-                                    row2[column] = totalCountTable.Rows[0][column];
+                                    totalRow[column] = totalCountTable.Rows[0][column];
                                 }
                             }
-                            dataTable.Rows.Add(row2);
+                            dataTable.Rows.Add(totalRow);
                         }
                     }
 
@@ -149,8 +149,7 @@ namespace DrasaRia.Common
         /// <returns></returns>
         public static string GuidToStringID()
         {
-            string strID = Guid.NewGuid().ToString().Replace("-", "");
-            return strID;
+            return Guid.NewGuid().ToString().Replace("-", "");
         }
         // 导出Excel：isMerge 时带说明行导出，否则按 unExportColumnNames 排除列导出
         public static void ExportExcel(DataTable dataTableToExport, DataGridView dataGridView, string[] unExportColumnNames, string pathStr, bool isMerge)
@@ -236,9 +235,8 @@ namespace DrasaRia.Common
         /// <returns></returns>
         public static string ToMD5String(string str)
         {
-            string str2 = str;
             string md5Str = "";
-            byte[] result = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(str2));
+            byte[] result = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(str));
             for (int i = 0; i < result.Length; i++)
             {
                 md5Str += result[i].ToString("x2");
@@ -703,11 +701,11 @@ namespace DrasaRia.Common
             else
             {
                 // get the array of byte from the single char 
-                int i1 = (short)(ZW[0]);
-                int i2 = (short)(ZW[1]);
+                int highByte = (short)(ZW[0]);
+                int lowByte = (short)(ZW[1]);
                 // The two-byte code is looked up in the ranges listed below. Codes outside every
                 // range, including the gaps between them, fall through to "?".
-                iCnChar = i1 * 256 + i2;
+                iCnChar = highByte * 256 + lowByte;
             }
             //table of the constant list 
             // 'A'; //45217..45252 
@@ -1058,9 +1056,7 @@ namespace DrasaRia.Common
         public static DateTime GetDateTime(long timeStamp)
         {
             DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-            long lTime = (long)timeStamp * 10000000;
-            TimeSpan toNow = new TimeSpan(lTime);
-            return dtStart.Add(toNow);
+            return dtStart.Add(new TimeSpan(timeStamp * TimeSpan.TicksPerSecond));
         }
 
         //-45 -    负 
@@ -2186,8 +2182,7 @@ namespace DrasaRia.Common
         private static Image byteArrayToImage(byte[] Bytes)
         {
             MemoryStream ms = new MemoryStream(Bytes);
-            Image outImage = Image.FromStream(ms, true);
-            return outImage;
+            return Image.FromStream(ms, true);
         }
 
         /// <summary>
@@ -2295,8 +2290,7 @@ namespace DrasaRia.Common
             {
                 strDbPath = filePath + "\\AppData\\POS_" + dbStr + ".db";
             }
-            string strConnect = string.Format("Data Source={0};Pooling=true;{1}Integrated Security=True;Cache Size=6000;", strDbPath, DbPassword);
-            return strConnect;
+            return string.Format("Data Source={0};Pooling=true;{1}Integrated Security=True;Cache Size=6000;", strDbPath, DbPassword);
         }
 
         /// <summary>
@@ -2452,8 +2446,7 @@ namespace DrasaRia.Common
         /// <returns></returns>
         public static string GetConnectString(string strFile)
         {
-            string strConnect = string.Format("Data Source={0};Pooling=true;{1}Integrated Security=True;Cache Size=6000;", strFile, DbPassword);
-            return strConnect;
+            return string.Format("Data Source={0};Pooling=true;{1}Integrated Security=True;Cache Size=6000;", strFile, DbPassword);
         }
 
 
@@ -3127,15 +3120,13 @@ namespace DrasaRia.Common
                     string strTxtPath = "D:\\AiLENZ\\app\\index\\logs\\version.txt";
                     if (File.Exists(strTxtPath))
                     {
-                        string strVar = File.ReadAllText(strTxtPath);
-                        return strVar;
+                        return File.ReadAllText(strTxtPath);
                     }
 
                 }
                 else
                 {
-                    string strVar = File.ReadAllText(strPath);
-                    return strVar;
+                    return File.ReadAllText(strPath);
                 }
             }
             catch (Exception e)
