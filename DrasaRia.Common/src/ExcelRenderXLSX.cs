@@ -116,14 +116,14 @@ namespace DrasaRia.Common
             dateStyle1.VerticalAlignment = VerticalAlignment.Center;
 
             ICellStyle dateStyle = hssfworkbook.CreateCellStyle();
-            IFont f1 = hssfworkbook.CreateFont();
+            IFont titleFont = hssfworkbook.CreateFont();
             //创建一个居中格式
-            f1.FontHeightInPoints = 12;
-            f1.Boldweight = 700;
+            titleFont.FontHeightInPoints = 12;
+            titleFont.Boldweight = 700;
             // CloneStyleFrom runs before SetFont and the alignment change so that these override
             // the copied base style.
             dateStyle.CloneStyleFrom(dateStyle1);
-            dateStyle.SetFont(f1);
+            dateStyle.SetFont(titleFont);
             dateStyle.Alignment = HorizontalAlignment.Center;
 
             ICellStyle centerStyle = hssfworkbook.CreateCellStyle();
@@ -137,12 +137,12 @@ namespace DrasaRia.Common
             unitCenterStyle.Alignment = HorizontalAlignment.Center;
 
             ICellStyle lastStyle = hssfworkbook.CreateCellStyle();
-            IFont f2 = hssfworkbook.CreateFont();
+            IFont lastFont = hssfworkbook.CreateFont();
             //创建一个居中格式
-            f2.FontHeightInPoints = 10;
-            f2.Boldweight = 700;
+            lastFont.FontHeightInPoints = 10;
+            lastFont.Boldweight = 700;
             lastStyle.VerticalAlignment = VerticalAlignment.Center;
-            lastStyle.SetFont(f2);
+            lastStyle.SetFont(lastFont);
 
             ICellStyle lastcenterStyle = hssfworkbook.CreateCellStyle();
             lastcenterStyle.CloneStyleFrom(lastStyle);
@@ -173,12 +173,12 @@ namespace DrasaRia.Common
             for (int i = 0; i < dt.Rows.Count; i++)
             {
 
-                IRow dataRow2 = sheet1.CreateRow(i + 1);
-                dataRow2.HeightInPoints = 20;
+                IRow bodyRow = sheet1.CreateRow(i + 1);
+                bodyRow.HeightInPoints = 20;
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {
                     rowValue = string.Empty;
-                    ICell newCell = dataRow2.CreateCell(j);
+                    ICell newCell = bodyRow.CreateCell(j);
                     // DBNull is not null, so empty DataTable values go through the type check as
                     // "DBNull" and are written as empty text.
                     if (dt.Rows[i][j] != null)
@@ -301,12 +301,12 @@ namespace DrasaRia.Common
             dateStyle1.VerticalAlignment = VerticalAlignment.Center;
 
             ICellStyle dateStyle = hssfworkbook.CreateCellStyle();
-            IFont f1 = hssfworkbook.CreateFont();
+            IFont titleFont = hssfworkbook.CreateFont();
             //创建一个居中格式
-            f1.FontHeightInPoints = 12;
-            f1.Boldweight = 700;
+            titleFont.FontHeightInPoints = 12;
+            titleFont.Boldweight = 700;
             dateStyle.CloneStyleFrom(dateStyle1);
-            dateStyle.SetFont(f1);
+            dateStyle.SetFont(titleFont);
             dateStyle.Alignment = HorizontalAlignment.Center;
 
             ICellStyle centerStyle = hssfworkbook.CreateCellStyle();
@@ -319,11 +319,11 @@ namespace DrasaRia.Common
             unitCenterStyle.Alignment = HorizontalAlignment.Center;
 
             ICellStyle lastStyle = hssfworkbook.CreateCellStyle();
-            IFont f2 = hssfworkbook.CreateFont();
+            IFont lastFont = hssfworkbook.CreateFont();
             //创建一个居中格式
-            f2.FontHeightInPoints = 10;
+            lastFont.FontHeightInPoints = 10;
             lastStyle.VerticalAlignment = VerticalAlignment.Center;
-            lastStyle.SetFont(f2);
+            lastStyle.SetFont(lastFont);
 
             ICellStyle lastcenterStyle = hssfworkbook.CreateCellStyle();
             lastcenterStyle.CloneStyleFrom(lastStyle);
@@ -361,12 +361,12 @@ namespace DrasaRia.Common
             for (int i = 0; i < dt.Rows.Count; i++)
             {
 
-                IRow dataRow2 = sheet1.CreateRow(i + 1 + nItem);
-                dataRow2.HeightInPoints = 20;
+                IRow bodyRow = sheet1.CreateRow(i + 1 + nItem);
+                bodyRow.HeightInPoints = 20;
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {
                     rowValue = string.Empty;
-                    ICell newCell = dataRow2.CreateCell(j);
+                    ICell newCell = bodyRow.CreateCell(j);
                     if (dt.Rows[i][j] != null)
                     {
                         strType = dt.Rows[i][j].GetType().Name;
@@ -746,11 +746,11 @@ namespace DrasaRia.Common
                             sr.Close();
                             return null;
                         }
-                        DataRow dr1 = dt.NewRow();
+                        DataRow newRow = dt.NewRow();
 
-                        dr1["column1"] = col[0];
-                        dr1["column2"] = col[1];
-                        dt.Rows.Add(dr1);
+                        newRow["column1"] = col[0];
+                        newRow["column2"] = col[1];
+                        dt.Rows.Add(newRow);
                     }
                 }
             }
@@ -1412,14 +1412,14 @@ namespace DrasaRia.Common
                             sr.Close();
                             return null;
                         }
-                        DataRow dr1 = dt.NewRow();
-                        dr1["column1"] = col[0];
-                        dr1["column2"] = col[1];
+                        DataRow newRow = dt.NewRow();
+                        newRow["column1"] = col[0];
+                        newRow["column2"] = col[1];
                         // Price defaults to the text "default" and gift quantity to "0" when the
                         // line has fewer fields. Fields beyond the fourth are ignored.
-                        dr1["column3"] = col != null && col.Count() >= 3 ? col[2] : "default"; ;
-                        dr1["column4"] = col != null && col.Count() >= 4 ? col[3] : "0";
-                        dt.Rows.Add(dr1);
+                        newRow["column3"] = col != null && col.Count() >= 3 ? col[2] : "default"; ;
+                        newRow["column4"] = col != null && col.Count() >= 4 ? col[3] : "0";
+                        dt.Rows.Add(newRow);
                     }
                 }
             }
@@ -1487,8 +1487,7 @@ namespace DrasaRia.Common
             int nColumn = 0;
             // Row 0 holds the caller's column titles, mirroring the header row that the Excel path
             // returns.
-            DataRow drTmp = dt.NewRow();
-            dt.Rows.Add(drTmp);
+            dt.Rows.Add(dt.NewRow());
 
             foreach (string strHeaderTxt in listComlun)
             {
@@ -1518,8 +1517,7 @@ namespace DrasaRia.Common
                             return null;
                         }
                         int nRow = dt.Rows.Count;
-                        DataRow dr1 = dt.NewRow();
-                        dt.Rows.Add(dr1);
+                        dt.Rows.Add(dt.NewRow());
                         int i = 0;
                         foreach (string item in listComlun)
                         {
@@ -1650,11 +1648,11 @@ namespace DrasaRia.Common
                             sr.Close();
                             return null;
                         }
-                        DataRow dr1 = dt.NewRow();
+                        DataRow newRow = dt.NewRow();
 
-                        dr1["column1"] = col[0];
-                        dr1["column2"] = col[1];
-                        dt.Rows.Add(dr1);
+                        newRow["column1"] = col[0];
+                        newRow["column2"] = col[1];
+                        dt.Rows.Add(newRow);
                     }
                 }
             }
