@@ -69,9 +69,9 @@ namespace DrasaRia.Sockets
             {
                 List<DBSQLCommand> list = new List<DBSQLCommand>();
                 DataTable cummunicationObjectND = new DataTable();
-                DataTable dataTable2 = new DataTable();
+                DataTable pointLedgerTable = new DataTable();
                 cummunicationObjectND = null;
-                dataTable2 = null;
+                pointLedgerTable = null;
                 try
                 {
                     foreach (TableObject tableObject in upLoadObject.DataList)
@@ -101,11 +101,11 @@ namespace DrasaRia.Sockets
                             // below.
                             if (string.Compare(TableName, "pos_custpointledger", true) == 0)
                             {
-                                dataTable2 = tableObject.dt;
+                                pointLedgerTable = tableObject.dt;
                                 //副机上传积分并累计数量
-                                if (UpateServePointSql(dataTable2) != null)
+                                if (UpateServePointSql(pointLedgerTable) != null)
                                 {
-                                    list.AddRange(UpateServePointSql(dataTable2));
+                                    list.AddRange(UpateServePointSql(pointLedgerTable));
                                 }
                             }
                             #endregion
@@ -130,7 +130,7 @@ namespace DrasaRia.Sockets
                             for (int j = 0; j < tableObject.dt.Rows.Count; j++)
                             {
                                 DBSQLCommand dbsqlCommand = new DBSQLCommand();
-                                List<SQLiteParameter> sQLiteParameterList1 = new List<SQLiteParameter>();
+                                List<SQLiteParameter> sqlParams = new List<SQLiteParameter>();
                                 InsertSql = string.Empty;
                                 // REPLACE deletes any conflicting row and inserts a new one, so
                                 // resending the same rows overwrites them instead of failing. The
@@ -144,7 +144,7 @@ namespace DrasaRia.Sockets
                                 {
                                     sbSql.AppendFormat("{0},",columnName);
                                     sbInsertSqlTwo.AppendFormat("@{0},", columnName);
-                                    sQLiteParameterList1.Add(new SQLiteParameter(string.Format("@{0}", columnName),
+                                    sqlParams.Add(new SQLiteParameter(string.Format("@{0}", columnName),
                                         dataRow[columnName]));
                                 }
                                 // Trim(',') removes the trailing comma after the last column and
@@ -153,7 +153,7 @@ namespace DrasaRia.Sockets
                                 // transaction fails.
                                 InsertSql = sbSql.ToString().Trim(',') + ") " + sbInsertSqlTwo.ToString().Trim(',') + ")";
                                 dbsqlCommand.Sql = InsertSql.ToString();
-                                dbsqlCommand.Parameters = sQLiteParameterList1.ToArray<SQLiteParameter>();
+                                dbsqlCommand.Parameters = sqlParams.ToArray<SQLiteParameter>();
                                 list.Add(dbsqlCommand);
                             }
                             #endregion
