@@ -170,7 +170,7 @@ namespace DrasaRia.Pay.LKLBLL
             utcNow = utcNow.ToUniversalTime();
             // Subtracts the 1970 epoch in ticks and divides by 10,000,000 ticks per second; for
             // example, 1970-01-01 00:01:40 UTC gives 100.
-            return (utcNow.Ticks - new DateTime(1970, 1, 1).Ticks) / 10000000L;
+            return (utcNow.Ticks - new DateTime(1970, 1, 1).Ticks) / TimeSpan.TicksPerSecond;
         }
 
 
