@@ -420,33 +420,33 @@ namespace DrasaRia.MainMenu
 								{
 									List<SalesDetailMaster> list = ResultSales.FindAll((SalesDetailMaster i) => i.ItemCode == item.ItemCode && i.SalesPrice == item.SalesPrice);
 									decimal num = list.Sum((SalesDetailMaster sale) => sale.SalesQty);
-									SalesDetailMaster salesDetailMaster2 = G_SaleHGridInfo.SalesItemList.Find((SalesDetailMaster i) => i.ItemCode == item.ItemCode && i.SalesPrice == item.SalesPrice);
-									if (salesDetailMaster2 != null)
+									SalesDetailMaster existingSale = G_SaleHGridInfo.SalesItemList.Find((SalesDetailMaster i) => i.ItemCode == item.ItemCode && i.SalesPrice == item.SalesPrice);
+									if (existingSale != null)
 									{
-										salesDetailMaster2.SalesQty += num;
-										if (salesDetailMaster2.SalesPromList != null && salesDetailMaster2.SalesPromList.Count > 0)
+										existingSale.SalesQty += num;
+										if (existingSale.SalesPromList != null && existingSale.SalesPromList.Count > 0)
 										{
-											salesDetailMaster2.SalesPromList[0].salesQty = salesDetailMaster2.SalesPromList[0].itemQty = salesDetailMaster2.SalesQty;
+											existingSale.SalesPromList[0].salesQty = existingSale.SalesPromList[0].itemQty = existingSale.SalesQty;
 										}
 									}
 									else
 									{
-										SalesDetailMaster salesDetailMaster3 = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(list[0]);
-										salesDetailMaster3.LineNo = G_SaleHGridInfo.SalesItemList.Count + 1;
-										salesDetailMaster3.SalesQty = num;
-										if (salesDetailMaster3.SalesPromList != null && salesDetailMaster3.SalesPromList.Count > 0)
+										SalesDetailMaster newSale = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(list[0]);
+										newSale.LineNo = G_SaleHGridInfo.SalesItemList.Count + 1;
+										newSale.SalesQty = num;
+										if (newSale.SalesPromList != null && newSale.SalesPromList.Count > 0)
 										{
-											salesDetailMaster3.SalesPromList[0].salesQty = salesDetailMaster3.SalesPromList[0].itemQty = salesDetailMaster3.SalesQty;
+											newSale.SalesPromList[0].salesQty = newSale.SalesPromList[0].itemQty = newSale.SalesQty;
 										}
 										// The grid sort setting decides the end of the list for
 										// new lines: appended when true, at the top when false.
 										if (isGridItemSort)
 										{
-											G_SaleHGridInfo.SalesItemList.Add(salesDetailMaster3);
+											G_SaleHGridInfo.SalesItemList.Add(newSale);
 										}
 										else
 										{
-											G_SaleHGridInfo.SalesItemList.Insert(0, salesDetailMaster3);
+											G_SaleHGridInfo.SalesItemList.Insert(0, newSale);
 										}
 									}
 								});
@@ -536,11 +536,11 @@ namespace DrasaRia.MainMenu
 				{
 					if (i > 0)
 					{
-						SalesDetailMaster salesDetailMaster4 = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(salesDetailMaster);
-						salesDetailMaster4.Define5 = arrReturnValue[i];
-						salesDetailMaster4.id = Utils.GuidToStringID();
-						salesDetailMaster4.LineNo = i + 1;
-						AddSalesItem(salesDetailMaster4, true);
+						SalesDetailMaster codeLine = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(salesDetailMaster);
+						codeLine.Define5 = arrReturnValue[i];
+						codeLine.id = Utils.GuidToStringID();
+						codeLine.LineNo = i + 1;
+						AddSalesItem(codeLine, true);
 					}
 					else
 					{
