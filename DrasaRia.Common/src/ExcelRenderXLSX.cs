@@ -108,12 +108,12 @@ namespace DrasaRia.Common
         public static void TableToExcelForXLSX(System.Data.DataTable dt, string file)
         {
             XSSFWorkbook hssfworkbook = new XSSFWorkbook();
-            ISheet sheet1 = hssfworkbook.CreateSheet("sheet1");
+            ISheet sheet = hssfworkbook.CreateSheet("sheet1");
 
             //数据样式
-            ICellStyle dateStyle1 = hssfworkbook.CreateCellStyle();
-            dateStyle1.Alignment = HorizontalAlignment.Left;
-            dateStyle1.VerticalAlignment = VerticalAlignment.Center;
+            ICellStyle baseStyle = hssfworkbook.CreateCellStyle();
+            baseStyle.Alignment = HorizontalAlignment.Left;
+            baseStyle.VerticalAlignment = VerticalAlignment.Center;
 
             ICellStyle dateStyle = hssfworkbook.CreateCellStyle();
             IFont titleFont = hssfworkbook.CreateFont();
@@ -122,12 +122,12 @@ namespace DrasaRia.Common
             titleFont.Boldweight = 700;
             // CloneStyleFrom runs before SetFont and the alignment change so that these override
             // the copied base style.
-            dateStyle.CloneStyleFrom(dateStyle1);
+            dateStyle.CloneStyleFrom(baseStyle);
             dateStyle.SetFont(titleFont);
             dateStyle.Alignment = HorizontalAlignment.Center;
 
             ICellStyle centerStyle = hssfworkbook.CreateCellStyle();
-            centerStyle.CloneStyleFrom(dateStyle1);
+            centerStyle.CloneStyleFrom(baseStyle);
             centerStyle.Alignment = HorizontalAlignment.Right;
             // Built-in format "0.00" shows two decimals without changing the stored value.
             centerStyle.DataFormat = NPOI.HSSF.UserModel.HSSFDataFormat.GetBuiltinFormat("0.00");
@@ -150,7 +150,7 @@ namespace DrasaRia.Common
 
 
             //表头1
-            IRow dataRow = sheet1.CreateRow(0);
+            IRow dataRow = sheet.CreateRow(0);
             for (int j = 0; j < dt.Columns.Count; j++)
             {
                 ICell newCell = dataRow.CreateCell(j);
@@ -163,9 +163,9 @@ namespace DrasaRia.Common
 
                 // Widths are in 1/256 of a character: 3840 is 15 characters. The first column is
                 // then narrowed to 2560, which is 10 characters.
-                sheet1.SetColumnWidth(j, 3840);
+                sheet.SetColumnWidth(j, 3840);
             }
-            sheet1.SetColumnWidth(0, 2560);
+            sheet.SetColumnWidth(0, 2560);
             bool isDecimalType = false;
             string rowValue = string.Empty;
             string strType = string.Empty;
@@ -173,7 +173,7 @@ namespace DrasaRia.Common
             for (int i = 0; i < dt.Rows.Count; i++)
             {
 
-                IRow bodyRow = sheet1.CreateRow(i + 1);
+                IRow bodyRow = sheet.CreateRow(i + 1);
                 bodyRow.HeightInPoints = 20;
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {
@@ -240,13 +240,13 @@ namespace DrasaRia.Common
                             // '/' replaced by '-', so Excel does not treat them as dates.
                             rowValue = dt.Rows[i][j].ToString().Replace('/', '-');
                             newCell.SetCellValue(rowValue);
-                            newCell.CellStyle = dateStyle1;
+                            newCell.CellStyle = baseStyle;
                         }
                         else
                         {
                             rowValue = dt.Rows[i][j].ToString();
                             newCell.SetCellValue(rowValue);
-                            newCell.CellStyle = dateStyle1;
+                            newCell.CellStyle = baseStyle;
                         }
                         // Cells in the final data row are restyled last, replacing the styles
                         // chosen above with the bold last-row styles.
@@ -293,24 +293,24 @@ namespace DrasaRia.Common
                 nItem = 1;
             }
             XSSFWorkbook hssfworkbook = new XSSFWorkbook();
-            ISheet sheet1 = hssfworkbook.CreateSheet("sheet1");
+            ISheet sheet = hssfworkbook.CreateSheet("sheet1");
 
             //数据样式
-            ICellStyle dateStyle1 = hssfworkbook.CreateCellStyle();
-            dateStyle1.Alignment = HorizontalAlignment.Left;
-            dateStyle1.VerticalAlignment = VerticalAlignment.Center;
+            ICellStyle baseStyle = hssfworkbook.CreateCellStyle();
+            baseStyle.Alignment = HorizontalAlignment.Left;
+            baseStyle.VerticalAlignment = VerticalAlignment.Center;
 
             ICellStyle dateStyle = hssfworkbook.CreateCellStyle();
             IFont titleFont = hssfworkbook.CreateFont();
             //创建一个居中格式
             titleFont.FontHeightInPoints = 12;
             titleFont.Boldweight = 700;
-            dateStyle.CloneStyleFrom(dateStyle1);
+            dateStyle.CloneStyleFrom(baseStyle);
             dateStyle.SetFont(titleFont);
             dateStyle.Alignment = HorizontalAlignment.Center;
 
             ICellStyle centerStyle = hssfworkbook.CreateCellStyle();
-            centerStyle.CloneStyleFrom(dateStyle1);
+            centerStyle.CloneStyleFrom(baseStyle);
             centerStyle.Alignment = HorizontalAlignment.Right;
             centerStyle.DataFormat = NPOI.HSSF.UserModel.HSSFDataFormat.GetBuiltinFormat("0.00");
 
@@ -333,14 +333,14 @@ namespace DrasaRia.Common
             {
                 // The description cell is merged across columns 0 to 20, which is 21 columns wide,
                 // whatever the table width is.
-                sheet1.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(0, 0, 0, 20));
-                ICell cell = sheet1.CreateRow(0).CreateCell(0);
+                sheet.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(0, 0, 0, 20));
+                ICell cell = sheet.CreateRow(0).CreateCell(0);
                 String valueExcelDec = string.Format("说明：\r\n1.将鼠标移动到列头可查看列填写规则，请按照对应规则进行添加；\r\n2.必须填写的列有：“商品条码”,“新价”；\r\n3.模板中的列皆不允许删除；此行以及第二行为固定模板内容不允许修改或删除；");
                 cell.SetCellValue(valueExcelDec);
             }
 
             //表头1
-            IRow dataRow = sheet1.CreateRow(nItem);
+            IRow dataRow = sheet.CreateRow(nItem);
             for (int j = 0; j < dt.Columns.Count; j++)
             {
                 ICell newCell = dataRow.CreateCell(j);
@@ -351,9 +351,9 @@ namespace DrasaRia.Common
 
                 newCell.CellStyle = dateStyle;
 
-                sheet1.SetColumnWidth(j, 3840);
+                sheet.SetColumnWidth(j, 3840);
             }
-            sheet1.SetColumnWidth(0, 2560);
+            sheet.SetColumnWidth(0, 2560);
             bool isDecimalType = false;
             string rowValue = string.Empty;
             string strType = string.Empty;
@@ -361,7 +361,7 @@ namespace DrasaRia.Common
             for (int i = 0; i < dt.Rows.Count; i++)
             {
 
-                IRow bodyRow = sheet1.CreateRow(i + 1 + nItem);
+                IRow bodyRow = sheet.CreateRow(i + 1 + nItem);
                 bodyRow.HeightInPoints = 20;
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {
@@ -393,13 +393,13 @@ namespace DrasaRia.Common
                         {
                             rowValue = dt.Rows[i][j].ToString().Replace('/', '-');
                             newCell.SetCellValue(rowValue);
-                            newCell.CellStyle = dateStyle1;
+                            newCell.CellStyle = baseStyle;
                         }
                         else
                         {
                             rowValue = dt.Rows[i][j].ToString();
                             newCell.SetCellValue(rowValue);
-                            newCell.CellStyle = dateStyle1;
+                            newCell.CellStyle = baseStyle;
                         }
                         if (i == dt.Rows.Count - 1)
                         {
@@ -415,10 +415,10 @@ namespace DrasaRia.Common
                     }
                     // Every cell sets its column width to 3584 (14 characters), which overrides
                     // the header widths once any data row exists.
-                    sheet1.SetColumnWidth(j, 3584);
+                    sheet.SetColumnWidth(j, 3584);
                 }
             }
-            sheet1.DefaultColumnWidth = 3584;
+            sheet.DefaultColumnWidth = 3584;
             using (MemoryStream ms = new MemoryStream())
             {
                 hssfworkbook.Write(ms);
