@@ -2154,7 +2154,7 @@ namespace DrasaRia.Common
             // The crop is re-created through an HBITMAP before saving as JPEG. The source
             // rectangle starts at (offsetX, offsetY) and has the target size, so a rectangle past
             // the source edge leaves that area blank.
-            Bitmap b = (Bitmap)Image.FromHbitmap(bit.GetHbitmap());
+            Bitmap b = Image.FromHbitmap(bit.GetHbitmap());
             b.Save(toImagePath, System.Drawing.Imaging.ImageFormat.Jpeg);
             // The source file stays locked by Image.FromFile until this Dispose runs.
             img.Dispose();
