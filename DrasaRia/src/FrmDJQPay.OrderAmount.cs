@@ -438,19 +438,19 @@ namespace DrasaRia
                     // type "1" and type "2" stages below both read it. Vouchers unticked later are
                     // still in this list.
                     List<CouponMaster> lstThisTicketNew = lstThisTicket.FindAll(p => p.check);
-                    List<CouponMaster> lstVoucher2 = lstThisTicketNew.FindAll(p => p.couponTypeExend == "1");
+                    List<CouponMaster> lstType1Voucher = lstThisTicketNew.FindAll(p => p.couponTypeExend == "1");
                     // Type "1" vouchers are matched against activities with couponItemType "1".
                     // Otherwise they follow the same rules as the type "3" stage above.
-                    List<ActivityMaster> lstCategoryActivity2 = lstActivity.FindAll(p => p.couponItemType == "1");
-                    if (lstVoucher2 != null && lstVoucher2.Count > 0)
+                    List<ActivityMaster> lstType1Activity = lstActivity.FindAll(p => p.couponItemType == "1");
+                    if (lstType1Voucher != null && lstType1Voucher.Count > 0)
                     {
                         // As above, contested categories are counted only when more than one
                         // voucher is ticked.
-                        for (int i = 0; lstVoucher2.Count > 1 && i < lstVoucher2.Count; i++)
+                        for (int i = 0; lstType1Voucher.Count > 1 && i < lstType1Voucher.Count; i++)
                         {
-                            CouponMaster VoucherItem = lstVoucher2[i];
+                            CouponMaster VoucherItem = lstType1Voucher[i];
                             string activName = string.Format("{0}", VoucherItem.coponActivityId).Trim();
-                            List<ActivityMaster> lstItemAct = lstCategoryActivity2.FindAll(p => p.ActivityName.Trim() == activName);
+                            List<ActivityMaster> lstItemAct = lstType1Activity.FindAll(p => p.ActivityName.Trim() == activName);
                             if (lstItemAct != null && lstItemAct.Count > 0)
                             {
                                 foreach (CategoryMaster prom in lstItemAct[0].lstActivityCategory)
@@ -471,11 +471,11 @@ namespace DrasaRia
 
                             }
                         }
-                        for (int chi = 0; chi < lstVoucher2.Count; chi++)
+                        for (int chi = 0; chi < lstType1Voucher.Count; chi++)
                         {
-                            CouponMaster item = lstVoucher2[chi];
+                            CouponMaster item = lstType1Voucher[chi];
                             string activName = string.Format("{0}", item.coponActivityId).Trim();
-                            List<ActivityMaster> lstItemAct = lstCategoryActivity2.FindAll(p => p.ActivityName.Trim() == activName);
+                            List<ActivityMaster> lstItemAct = lstType1Activity.FindAll(p => p.ActivityName.Trim() == activName);
                             if (lstItemAct != null && lstItemAct.Count > 0)
                             {
 
@@ -736,9 +736,9 @@ namespace DrasaRia
                     // Activities with couponItemType "0" define which categories a type "2"
                     // voucher may be spent on. A type "2" voucher spends a money amount, not
                     // units.
-                    List<ActivityMaster> lstCategoryActivity3 = lstActivity.FindAll(p => p.couponItemType == "0");
+                    List<ActivityMaster> lstType2Activity = lstActivity.FindAll(p => p.couponItemType == "0");
 
-                    if (lstCategoryActivity3 != null && lstCategoryActivity3.Count > 0)
+                    if (lstType2Activity != null && lstType2Activity.Count > 0)
                     {
 
                         List<CouponMaster> currVoucherList = lstThisTicketNew.FindAll(p => p.couponTypeExend == "2");
@@ -776,7 +776,7 @@ namespace DrasaRia
                                         // Every ticked type "2" voucher must name a couponItemType
                                         // "0" activity. Otherwise Find returns null, and
                                         // enumerating its categories throws.
-                                        foreach (CategoryMaster activCate in lstCategoryActivity3.Find(p => p.ActivityName.Trim() == activName).lstActivityCategory)
+                                        foreach (CategoryMaster activCate in lstType2Activity.Find(p => p.ActivityName.Trim() == activName).lstActivityCategory)
                                         {
                                             DYvoucherData LstDyVoucherData = new DYvoucherData();
                                             DYvoucherCategoryMaster temp = lstDYcategory.Find(p => p.VoucherCateCode == activCate.CateCode);
@@ -843,8 +843,8 @@ namespace DrasaRia
                                             // Substring(0, 2) needs every sale line's cateCode to
                                             // have at least two characters, or it throws.
                                             string daType = item.cateCode.Substring(0, 2);
-                                            List<DYvoucherCategoryMaster> temp2 = lstSiglerCate.FindAll(l => l.VoucherCateCode == daType);
-                                            if (temp2 != null && temp2.Count > 0)
+                                            List<DYvoucherCategoryMaster> lstPrefixCate = lstSiglerCate.FindAll(l => l.VoucherCateCode == daType);
+                                            if (lstPrefixCate != null && lstPrefixCate.Count > 0)
                                             {
                                                 addFlag = true;
                                                 lstSalesSite.Add(item);
@@ -856,22 +856,22 @@ namespace DrasaRia
                                     // pool. Only the first line of each item code is kept there.
                                     if (!addFlag)
                                     {
-                                        List<SalesDetailMaster> lstSiDe2 = lstSalesMulSite.FindAll(p => p.ItemCode == item.ItemCode);
+                                        List<SalesDetailMaster> lstMulSiDe = lstSalesMulSite.FindAll(p => p.ItemCode == item.ItemCode);
                                         if (lstSingerItem == null || lstSingerItem.Count <= 0)
                                         {
                                             List<DYvoucherCategoryMaster> temp = lstMulCate.FindAll(l => l.VoucherCateCode == item.cateCode);
                                             if (temp != null && temp.Count > 0)
                                             {
-                                                if (lstSiDe2 == null || lstSiDe2.Count <= 0)
+                                                if (lstMulSiDe == null || lstMulSiDe.Count <= 0)
                                                     lstSalesMulSite.Add(item);
                                             }
                                             else
                                             {
                                                 string daType = item.cateCode.Substring(0, 2);
-                                                List<DYvoucherCategoryMaster> temp2 = lstMulCate.FindAll(l => l.VoucherCateCode == daType);
-                                                if (temp2 != null && temp2.Count > 0)
+                                                List<DYvoucherCategoryMaster> lstPrefixCate = lstMulCate.FindAll(l => l.VoucherCateCode == daType);
+                                                if (lstPrefixCate != null && lstPrefixCate.Count > 0)
                                                 {
-                                                    if (lstSiDe2 == null || lstSiDe2.Count <= 0)
+                                                    if (lstMulSiDe == null || lstMulSiDe.Count <= 0)
                                                         lstSalesMulSite.Add(item);
                                                 }
                                             }
@@ -1011,7 +1011,7 @@ namespace DrasaRia
                                     // spent on contested categories.
                                     if (discrount > 0)
                                     {
-                                        List<string> lstActCode2 = new List<string>();
+                                        List<string> lstMulActCode = new List<string>();
                                         for (int y = 0; lstMulCate != null && y < lstMulCate.Count; y++)
                                         {
                                             // Unlike the other activity lookups, this comparison
@@ -1020,34 +1020,34 @@ namespace DrasaRia
                                             if (lstActivName != null && lstActivName.Count > 0)
                                             {
                                                 string cateCode = lstMulCate[y].VoucherCateCode;
-                                                List<string> code = lstActCode2.FindAll(p => p == cateCode);
+                                                List<string> code = lstMulActCode.FindAll(p => p == cateCode);
                                                 if (code == null || code.Count <= 0)
                                                 {
-                                                    lstActCode2.Add(cateCode);
+                                                    lstMulActCode.Add(cateCode);
                                                 }
                                             }
                                         }
 
-                                        List<SalesDetailMaster> lstMatch2 = new List<SalesDetailMaster>();
-                                        for (int i = 0; lstActCode2 != null && i < lstActCode2.Count; i++)
+                                        List<SalesDetailMaster> lstMulMatch = new List<SalesDetailMaster>();
+                                        for (int i = 0; lstMulActCode != null && i < lstMulActCode.Count; i++)
                                         {
-                                            string cateCode = lstActCode2[i];
+                                            string cateCode = lstMulActCode[i];
                                             List<SalesDetailMaster> currItems = lstSalesMulSite.FindAll(p => p.cateCode == cateCode);
                                             for (int j = 0; currItems != null && j < currItems.Count; j++)
                                             {
                                                 SalesDetailMaster item = currItems[j];
                                                 // The item codes in the multi pool's match list are
                                                 // kept unique.
-                                                List<SalesDetailMaster> currItmes = lstMatch2.FindAll(p => p.ItemCode == item.ItemCode);
+                                                List<SalesDetailMaster> currItmes = lstMulMatch.FindAll(p => p.ItemCode == item.ItemCode);
                                                 if (currItmes == null || currItmes.Count <= 0)
                                                 {
-                                                    lstMatch2.Add(item);
+                                                    lstMulMatch.Add(item);
                                                 }
                                             }
                                         }
-                                        for (int i = 0; lstMatch2 != null && i < lstMatch2.Count; i++)
+                                        for (int i = 0; lstMulMatch != null && i < lstMulMatch.Count; i++)
                                         {
-                                            SalesDetailMaster currItmes = lstMatch2[i];
+                                            SalesDetailMaster currItmes = lstMulMatch[i];
                                             if (lstDYvoucher != null && lstDYvoucher.Count > 0)
                                             {
                                                 List<DYvoucherMaster> myVouvher = lstDYvoucher.FindAll(p => p.ItemCode == currItmes.ItemCode && p.DuctedStatus == "0").ToList();
@@ -1136,7 +1136,7 @@ namespace DrasaRia
                                             continue;
                                         }
 
-                                        else if (lstMatch2 == null || lstMatch2.Count <= 0)
+                                        else if (lstMulMatch == null || lstMulMatch.Count <= 0)
                                         {
                                             if (lstMatch == null || lstMatch.Count <= 0)
                                             {
@@ -1188,23 +1188,23 @@ namespace DrasaRia
                     // Without couponItemType "0" activities, cash vouchers ignore categories. They
                     // fill the uncovered part of orderTotalAmt in list order.
                     alreadyVoucherAmt = lstDYvoucher.Sum(p => p.DeductedAmt);
-                    List<CouponMaster> currVoucherList2 = lstThisTicketNew.FindAll(p => p.couponTypeExend == "2");
+                    List<CouponMaster> uncategorizedVoucherList = lstThisTicketNew.FindAll(p => p.couponTypeExend == "2");
 
-                    if (currVoucherList2 != null && currVoucherList2.Count > 0)
+                    if (uncategorizedVoucherList != null && uncategorizedVoucherList.Count > 0)
                     {
                         decimal diffrentAmt = orderTotalAmt - alreadyVoucherAmt;
                         if (diffrentAmt > 0)
                         {
-                            for (int r = 0; r < currVoucherList2.Count; r++)
+                            for (int r = 0; r < uncategorizedVoucherList.Count; r++)
                             {
-                                CouponMaster currVoucher = currVoucherList2[r];
+                                CouponMaster currVoucher = uncategorizedVoucherList[r];
                                 // All cash vouchers are unticked first, so only those reached by
                                 // the filling loop end up ticked.
                                 lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
-                            for (int r = 0; r < currVoucherList2.Count; r++)
+                            for (int r = 0; r < uncategorizedVoucherList.Count; r++)
                             {
-                                CouponMaster currVoucher = currVoucherList2[r];
+                                CouponMaster currVoucher = uncategorizedVoucherList[r];
                                 decimal discrount = DataParse.GetDecimal(currVoucher.discount, 2);
                                 // This voucher exceeds the remainder, so only the remainder is
                                 // counted and filling stops. Example: 50 owed with vouchers of 30
@@ -1233,9 +1233,9 @@ namespace DrasaRia
                         else
                         {
                             // Nothing is left to cover, so no cash voucher stays ticked.
-                            for (int r = 0; r < currVoucherList2.Count; r++)
+                            for (int r = 0; r < uncategorizedVoucherList.Count; r++)
                             {
-                                CouponMaster currVoucher = currVoucherList2[r];
+                                CouponMaster currVoucher = uncategorizedVoucherList[r];
                                 lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                         }
@@ -1300,12 +1300,12 @@ namespace DrasaRia
                     // This snapshot is taken after the type "3" pass, so vouchers unticked there
                     // are excluded here.
                     List<CouponMaster> lstThisTicketNew = lstThisTicket.FindAll(p => p.check);
-                    List<CouponMaster> lstVoucher2 = lstThisTicketNew.FindAll(p => p.couponTypeExend == "1");
-                    if (lstVoucher2 != null && lstVoucher2.Count > 0)
+                    List<CouponMaster> lstType1Voucher = lstThisTicketNew.FindAll(p => p.couponTypeExend == "1");
+                    if (lstType1Voucher != null && lstType1Voucher.Count > 0)
                     {
-                        for (int i = 0; i < lstVoucher2.Count; i++)
+                        for (int i = 0; i < lstType1Voucher.Count; i++)
                         {
-                            CouponMaster item = lstVoucher2[i];
+                            CouponMaster item = lstType1Voucher[i];
                             List<SalesDetailMaster> lstItem = lstSalesDetail.FindAll(p => (p.MeasureFlag == "P" || p.MeasureFlag == "S" || p.MeasureFlag == "J") && p.ItemCode == item.ItemSKU);
                             DYvoucherMaster dyVoucher = lstDYvoucher.Find(p => p.ItemCode == item.ItemSKU);
                             if (lstItem != null && lstItem.Count > 0)
@@ -1677,9 +1677,9 @@ namespace DrasaRia
                     }
                     alreadyVoucherAmt = lstDYvoucher.Sum(p => p.DeductedAmt);
 
-                    List<ActivityMaster> lstCategoryActivity3 = lstActivity.FindAll(p => p.couponItemType == "0");
+                    List<ActivityMaster> lstType2Activity = lstActivity.FindAll(p => p.couponItemType == "0");
 
-                    if (lstCategoryActivity3 != null && lstCategoryActivity3.Count > 0)
+                    if (lstType2Activity != null && lstType2Activity.Count > 0)
                     {
                         // In this branch, cash vouchers are spread in ChildCoupon order.
                         List<CouponMaster> currVoucherList = lstThisTicketNew.FindAll(p => p.couponTypeExend == "2").OrderBy(p => p.ChildCoupon).ToList();
@@ -1705,7 +1705,7 @@ namespace DrasaRia
                                     }
                                     if (!isActiTem)
                                     {
-                                        foreach (CategoryMaster activCate in lstCategoryActivity3.Find(p => p.ActivityName.Trim() == activName).lstActivityCategory)
+                                        foreach (CategoryMaster activCate in lstType2Activity.Find(p => p.ActivityName.Trim() == activName).lstActivityCategory)
                                         {
                                             DYvoucherData LstDyVoucherData = new DYvoucherData();
                                             DYvoucherCategoryMaster temp = lstDYcategory.Find(p => p.VoucherCateCode == activCate.CateCode);
@@ -1753,8 +1753,8 @@ namespace DrasaRia
                                         else
                                         {
                                             string daType = item.cateCode.Substring(0, 2);
-                                            List<DYvoucherCategoryMaster> temp2 = lstSiglerCate.FindAll(l => l.VoucherCateCode == daType);
-                                            if (temp2 != null && temp2.Count > 0)
+                                            List<DYvoucherCategoryMaster> lstPrefixCate = lstSiglerCate.FindAll(l => l.VoucherCateCode == daType);
+                                            if (lstPrefixCate != null && lstPrefixCate.Count > 0)
                                             {
                                                 addFlag = true;
                                                 lstSalesSite.Add(item);
@@ -1763,22 +1763,22 @@ namespace DrasaRia
                                     }
                                     if (!addFlag)
                                     {
-                                        List<SalesDetailMaster> lstSiDe2 = lstSalesMulSite.FindAll(p => p.ItemCode == item.ItemCode);
+                                        List<SalesDetailMaster> lstMulSiDe = lstSalesMulSite.FindAll(p => p.ItemCode == item.ItemCode);
                                         if (lstSingerItem == null || lstSingerItem.Count <= 0)
                                         {
                                             List<DYvoucherCategoryMaster> temp = lstMulCate.FindAll(l => l.VoucherCateCode == item.cateCode);
                                             if (temp != null && temp.Count > 0)
                                             {
-                                                if (lstSiDe2 == null || lstSiDe2.Count <= 0)
+                                                if (lstMulSiDe == null || lstMulSiDe.Count <= 0)
                                                     lstSalesMulSite.Add(item);
                                             }
                                             else
                                             {
                                                 string daType = item.cateCode.Substring(0, 2);
-                                                List<DYvoucherCategoryMaster> temp2 = lstMulCate.FindAll(l => l.VoucherCateCode == daType);
-                                                if (temp2 != null && temp2.Count > 0)
+                                                List<DYvoucherCategoryMaster> lstPrefixCate = lstMulCate.FindAll(l => l.VoucherCateCode == daType);
+                                                if (lstPrefixCate != null && lstPrefixCate.Count > 0)
                                                 {
-                                                    if (lstSiDe2 == null || lstSiDe2.Count <= 0)
+                                                    if (lstMulSiDe == null || lstMulSiDe.Count <= 0)
                                                         lstSalesMulSite.Add(item);
                                                 }
                                             }
@@ -1890,39 +1890,39 @@ namespace DrasaRia
                                     }
                                     if (discrount > 0)
                                     {
-                                        List<string> lstActCode2 = new List<string>();
+                                        List<string> lstMulActCode = new List<string>();
                                         for (int y = 0; lstMulCate != null && y < lstMulCate.Count; y++)
                                         {
                                             List<DYvoucherData> lstActivName = lstMulCate[y].lstActivityData.FindAll(p => p.ActivityName == activName);
                                             if (lstActivName != null && lstActivName.Count > 0)
                                             {
                                                 string cateCode = lstMulCate[y].VoucherCateCode;
-                                                List<string> code = lstActCode2.FindAll(p => p == cateCode);
+                                                List<string> code = lstMulActCode.FindAll(p => p == cateCode);
                                                 if (code == null || code.Count <= 0)
                                                 {
-                                                    lstActCode2.Add(cateCode);
+                                                    lstMulActCode.Add(cateCode);
                                                 }
                                             }
                                         }
 
-                                        List<SalesDetailMaster> lstMatch2 = new List<SalesDetailMaster>();
-                                        for (int i = 0; lstActCode2 != null && i < lstActCode2.Count; i++)
+                                        List<SalesDetailMaster> lstMulMatch = new List<SalesDetailMaster>();
+                                        for (int i = 0; lstMulActCode != null && i < lstMulActCode.Count; i++)
                                         {
-                                            string cateCode = lstActCode2[i];
+                                            string cateCode = lstMulActCode[i];
                                             List<SalesDetailMaster> currItems = lstSalesMulSite.FindAll(p => p.cateCode == cateCode);
                                             for (int j = 0; currItems != null && j < currItems.Count; j++)
                                             {
                                                 SalesDetailMaster item = currItems[j];
-                                                List<SalesDetailMaster> currItmes = lstMatch2.FindAll(p => p.ItemCode == item.ItemCode);
+                                                List<SalesDetailMaster> currItmes = lstMulMatch.FindAll(p => p.ItemCode == item.ItemCode);
                                                 if (currItmes == null || currItmes.Count <= 0)
                                                 {
-                                                    lstMatch2.Add(item);
+                                                    lstMulMatch.Add(item);
                                                 }
                                             }
                                         }
-                                        for (int i = 0; lstMatch2 != null && i < lstMatch2.Count; i++)
+                                        for (int i = 0; lstMulMatch != null && i < lstMulMatch.Count; i++)
                                         {
-                                            SalesDetailMaster currItmes = lstMatch2[i];
+                                            SalesDetailMaster currItmes = lstMulMatch[i];
                                             if (lstDYvoucher != null && lstDYvoucher.Count > 0)
                                             {
                                                 List<DYvoucherMaster> myVouvher = lstDYvoucher.FindAll(p => p.ItemCode == currItmes.ItemCode && p.DuctedStatus == "0").ToList();
@@ -2003,7 +2003,7 @@ namespace DrasaRia
                                             bugouXuanVoucher.Add(currVoucher);
                                             continue;
                                         }
-                                        else if (lstMatch2 == null || lstMatch2.Count <= 0)
+                                        else if (lstMulMatch == null || lstMulMatch.Count <= 0)
                                         {
                                             if (lstMatch == null || lstMatch.Count <= 0)
                                             {
@@ -2040,20 +2040,20 @@ namespace DrasaRia
 
                     alreadyVoucherAmt = lstDYvoucher.Sum(p => p.DeductedAmt);
                     // Cash vouchers fill the remainder in ChildCoupon order.
-                    List<CouponMaster> currVoucherList2 = lstThisTicketNew.FindAll(p => p.couponTypeExend == "2").OrderBy(p => p.ChildCoupon).ToList();
-                    if (currVoucherList2 != null && currVoucherList2.Count > 0)
+                    List<CouponMaster> uncategorizedVoucherList = lstThisTicketNew.FindAll(p => p.couponTypeExend == "2").OrderBy(p => p.ChildCoupon).ToList();
+                    if (uncategorizedVoucherList != null && uncategorizedVoucherList.Count > 0)
                     {
                         decimal diffrentAmt = orderTotalAmt - alreadyVoucherAmt;
                         if (diffrentAmt > 0)
                         {
-                            for (int r = 0; r < currVoucherList2.Count; r++)
+                            for (int r = 0; r < uncategorizedVoucherList.Count; r++)
                             {
-                                CouponMaster currVoucher = currVoucherList2[r];
+                                CouponMaster currVoucher = uncategorizedVoucherList[r];
                                 lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
-                            for (int r = 0; r < currVoucherList2.Count; r++)
+                            for (int r = 0; r < uncategorizedVoucherList.Count; r++)
                             {
-                                CouponMaster currVoucher = currVoucherList2[r];
+                                CouponMaster currVoucher = uncategorizedVoucherList[r];
                                 decimal discrount = DataParse.GetDecimal(currVoucher.discount, 2);
                                 if (discrount > diffrentAmt && diffrentAmt > 0)
                                 {
@@ -2079,9 +2079,9 @@ namespace DrasaRia
                         }
                         else
                         {
-                            for (int r = 0; r < currVoucherList2.Count; r++)
+                            for (int r = 0; r < uncategorizedVoucherList.Count; r++)
                             {
-                                CouponMaster currVoucher = currVoucherList2[r];
+                                CouponMaster currVoucher = uncategorizedVoucherList[r];
                                 lstThisTicket.Find(p => p.couponCode == currVoucher.couponCode && p.ChildSeq == currVoucher.ChildSeq).check = false;
                             }
                         }
