@@ -1889,7 +1889,7 @@ namespace DrasaRia.MainMenu
 			if (resultType != DrasaRia.Common.ReturnType.Success)
 			{
 				// 查询充值记录
-				FrmWaiting fw2 = new FrmWaiting(delegate (object obj, EventArgs args)
+				FrmWaiting queryWaitForm = new FrmWaiting(delegate (object obj, EventArgs args)
 				{
 					while (queryResult)
 					{
@@ -1912,12 +1912,12 @@ namespace DrasaRia.MainMenu
 				{
 					AllowEnabled = false
 				};
-				fw2.StartPosition = FormStartPosition.CenterScreen;
-				fw2.ShowDialog(this);
+				queryWaitForm.StartPosition = FormStartPosition.CenterScreen;
+				queryWaitForm.ShowDialog(this);
 				queryResult = false;
-				fw2._Timer.Dispose();
-				fw2._Timer = null;
-				fw2.Dispose();
+				queryWaitForm._Timer.Dispose();
+				queryWaitForm._Timer = null;
+				queryWaitForm.Dispose();
 				GC.Collect();
 				GC.WaitForPendingFinalizers();
 				Thread.Sleep(10);
@@ -2025,7 +2025,7 @@ namespace DrasaRia.MainMenu
 				strMsg = "";
 				// Any result other than success or refusal is checked again by polling the coupon
 				// record for this sales Id every 3 s.
-				FrmWaiting fw2 = new FrmWaiting(delegate (object obj, EventArgs args)
+				FrmWaiting queryWaitForm = new FrmWaiting(delegate (object obj, EventArgs args)
 				{
 					while (queryResult)
 					{
@@ -2043,15 +2043,15 @@ namespace DrasaRia.MainMenu
 				{
 					StartPosition = FormStartPosition.CenterScreen
 				};
-				fw2.ShowDialog(this);
+				queryWaitForm.ShowDialog(this);
 				queryResult = false;
 				if (!string.IsNullOrEmpty(strMsg))
 				{
 					TLog.Log.SaveLogByBusiness(strMsg);
 				}
-				fw2._Timer.Dispose();
-				fw2._Timer = null;
-				fw2.Dispose();
+				queryWaitForm._Timer.Dispose();
+				queryWaitForm._Timer = null;
+				queryWaitForm.Dispose();
 				GC.Collect();
 				GC.WaitForPendingFinalizers();
 				Thread.Sleep(10);
