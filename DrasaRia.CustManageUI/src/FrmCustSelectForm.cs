@@ -508,9 +508,9 @@ namespace DrasaRia.CustManageUI
                         {
                             if ((item as UcCustDetails).ForeColor != Color.Transparent)
                             {
-                                System.Drawing.Image img1 = Resource.spuspend;
+                                System.Drawing.Image suspendImage = Resource.spuspend;
                                 (item as UcCustDetails).BackgroundImageLayout = ImageLayout.Stretch;
-                                (item as UcCustDetails).BackgroundImage = img1;
+                                (item as UcCustDetails).BackgroundImage = suspendImage;
                                 (item as UcCustDetails).BackColor = System.Drawing.Color.Transparent;
                                 (item as UcCustDetails).ForeColor = System.Drawing.Color.Black;
                             }
