@@ -204,7 +204,7 @@ namespace DrasaRia.SysManageUI
             // Each validation below returns early, so settings before the failing field are
             // already set on the in-memory config but nothing has been persisted yet.
             int result = 1;
-            int result1 = 1;
+            int returnCopies = 1;
             string printRowSpace = txtRowSpace.Text;
             int spaceRowDefault = 5;
 
@@ -257,16 +257,16 @@ namespace DrasaRia.SysManageUI
             }
 
             //退单
-            if (!int.TryParse(textReturnCpys.Text.Trim(), out result1))
+            if (!int.TryParse(textReturnCpys.Text.Trim(), out returnCopies))
             {
                 DrasaRiaMessageBox.ShowMsg("小票打印份数必须是整数", "打印设置");
                 textReturnCpys.Focus();
                 return;
             }
             // Return copies may be zero, unlike sales copies, which must be at least 1.
-            if (result1 >= 0)
+            if (returnCopies >= 0)
             {
-                SysConfig.GetInstance().G_PrintSettingConfig.PrintTickerReturnNum = result1;
+                SysConfig.GetInstance().G_PrintSettingConfig.PrintTickerReturnNum = returnCopies;
             }
             else
             {
@@ -341,8 +341,8 @@ namespace DrasaRia.SysManageUI
 
             // The config object itself, already changed above, is what gets saved, so a failed
             // save leaves the changed values in memory.
-            ResultModel<bool> result2 = PrinterSettingBLL.GetInstance().SavePrinterSetting(SysConfig.GetInstance().G_PrintSettingConfig);
-            if (result2.IsSuccess)
+            ResultModel<bool> saveResult = PrinterSettingBLL.GetInstance().SavePrinterSetting(SysConfig.GetInstance().G_PrintSettingConfig);
+            if (saveResult.IsSuccess)
             {
                 Log.SaveLogByBusiness(string.Format("打印设置 销售单打印张数:{0}, 行间距:{1}, 打印空行数:{2}, 打印商品条码:{3}, 商品名独占一行:{4}，字体:{5}, 金额小数位{6}, 退货单打印张数:{7}",
                     SysConfig.GetInstance().G_PrintSettingConfig.PrintTickerNum,
@@ -395,7 +395,7 @@ namespace DrasaRia.SysManageUI
             }
             else
             {
-                Log.SaveLogByError("打印设置 " + result2.ErrorMessage);
+                Log.SaveLogByError("打印设置 " + saveResult.ErrorMessage);
             }
         }
         
@@ -739,7 +739,7 @@ namespace DrasaRia.SysManageUI
         private void btnClearTopLogo_Click(object sender, EventArgs e)
         {
             string fileName = Application.StartupPath + @"\Img\PrintImage\TOPLOGOSHOW";
-            string fileName1 = Application.StartupPath + @"\Img\PrintImage\TOPLOGO";
+            string printLogoFileName = Application.StartupPath + @"\Img\PrintImage\TOPLOGO";
             // The display image is checked and deleted first. If the print image is then missing,
             // the method returns with the error message although the display image is already
             // gone.
@@ -759,19 +759,19 @@ namespace DrasaRia.SysManageUI
                 File.Delete(fileName);
             }
 
-            if (!File.Exists(fileName1))
+            if (!File.Exists(printLogoFileName))
             {
                 DrasaRiaMessageBox.ShowMsg("没有上传页头LOGO，不能清除.");
                 Log.SaveLogByError("没有上传页头LOGO，不能清除.");
                 return;
             }
-            if (File.GetAttributes(fileName1) == FileAttributes.Directory)
+            if (File.GetAttributes(printLogoFileName) == FileAttributes.Directory)
             {
-                Directory.Delete(fileName1, true);
+                Directory.Delete(printLogoFileName, true);
             }
             else
             {
-                File.Delete(fileName1);
+                File.Delete(printLogoFileName);
             }
             // The form is not refreshed here, so the user is asked to reopen it to see the change.
             DrasaRiaMessageBox.ShowMsg("清除页头LOGO成功,请重新打开界面");
@@ -784,7 +784,7 @@ namespace DrasaRia.SysManageUI
         private void btnClearBottomLogo_Click(object sender, EventArgs e)
         {
             string fileName = Application.StartupPath + @"\Img\PrintImage\BOTTOMLOGOSHOW";
-            string fileName1 = Application.StartupPath + @"\Img\PrintImage\BOTTOMLOGO";
+            string printLogoFileName = Application.StartupPath + @"\Img\PrintImage\BOTTOMLOGO";
             // The same order as for the header logo applies: the display image is deleted before
             // the print image is checked.
             if (!File.Exists(fileName))
@@ -803,19 +803,19 @@ namespace DrasaRia.SysManageUI
                 File.Delete(fileName);
             }
 
-            if (!File.Exists(fileName1))
+            if (!File.Exists(printLogoFileName))
             {
                 DrasaRiaMessageBox.ShowMsg("没有上传页尾LOGO，不能清除.");
                 Log.SaveLogByError("没有上传页尾LOGO，不能清除.");
                 return;
             }
-            if (File.GetAttributes(fileName1) == FileAttributes.Directory)
+            if (File.GetAttributes(printLogoFileName) == FileAttributes.Directory)
             {
-                Directory.Delete(fileName1, true);
+                Directory.Delete(printLogoFileName, true);
             }
             else
             {
-                File.Delete(fileName1);
+                File.Delete(printLogoFileName);
             }
             DrasaRiaMessageBox.ShowMsg("清除页尾LOGO成功,请重新打开界面");
         }
