@@ -63,29 +63,28 @@ namespace DrasaRia.Pay.XYJHZFBLL
                 };
                 // Signing covers only the fields added so far; signature and the three location
                 // fields are appended after and stay out of the signed string.
-                string src0 = XYJHZFPayHelper.getParamSrc(ditQrCodePay);
+                string paramSrc = XYJHZFPayHelper.getParamSrc(ditQrCodePay);
 
                 //加签
-                string sgin0 = XYJHZFPayHelper.XYJHZFSgin(APICommonData.JYEFConfig.remark2.Trim(), src0);
+                string signature = XYJHZFPayHelper.XYJHZFSgin(APICommonData.JYEFConfig.remark2.Trim(), paramSrc);
                 // Must come after getParamSrc, or the signature would sign itself.
-                ditQrCodePay.Add("signature", sgin0);
+                ditQrCodePay.Add("signature", signature);
                 ditQrCodePay.Add("lgtude",""); //经度,可为空。
                 ditQrCodePay.Add("lttude",""); //纬度,可为空。
                 ditQrCodePay.Add("basestion",""); //基站,可为空。
 
                 // JSON carries the untrimmed values while the signed string uses trimmed ones, so
                 // padded input makes the two differ.
-                string postmsg0 = JsonConvert.SerializeObject(ditQrCodePay);
+                string postJson = JsonConvert.SerializeObject(ditQrCodePay);
 
                 // The request body is logged only in encrypted form; the reply is logged as
                 // received.
-                Log.SaveLogOnlinePay(string.Format("金燕e付支付,请求参数:{0},请求地址:{1}", DESHelper.AesEncrypt(postmsg0), qr_code_url));
+                Log.SaveLogOnlinePay(string.Format("金燕e付支付,请求参数:{0},请求地址:{1}", DESHelper.AesEncrypt(postJson), qr_code_url));
                 //发起POST请求
-                string result = XYJHZFPayHelper.httpPostExtend(qr_code_url, Encoding.UTF8.GetBytes(postmsg0)).Result;
+                string result = XYJHZFPayHelper.httpPostExtend(qr_code_url, Encoding.UTF8.GetBytes(postJson)).Result;
                 Log.SaveLogOnlinePay(string.Format("金燕e付支付,返回参数:{0}", result));
                 //返回结果
-                ReturnXYJHZFPayMaster result0 = new JsonFile<ReturnXYJHZFPayMaster>().GetInstanceByStr(result);
-                return result0;
+                return new JsonFile<ReturnXYJHZFPayMaster>().GetInstanceByStr(result);
             }
             catch (Exception ex)
             {
@@ -110,20 +109,19 @@ namespace DrasaRia.Pay.XYJHZFBLL
                 {
                     { "orig_trade_no",querypayMaster.PayOrder } //商户订单号
                 };
-                string src0 = XYJHZFPayHelper.getParamSrc(ditQrCodePay);
+                string paramSrc = XYJHZFPayHelper.getParamSrc(ditQrCodePay);
                 //加签
-                string sgin0 = XYJHZFPayHelper.XYJHZFSgin(APICommonData.JYEFConfig.remark2.Trim(), src0);
-                ditQrCodePay.Add("signature", sgin0);
+                string signature = XYJHZFPayHelper.XYJHZFSgin(APICommonData.JYEFConfig.remark2.Trim(), paramSrc);
+                ditQrCodePay.Add("signature", signature);
 
-                string postmsg0 = JsonConvert.SerializeObject(ditQrCodePay);
+                string postJson = JsonConvert.SerializeObject(ditQrCodePay);
 
-                Log.SaveLogOnlinePay(string.Format("金燕e付支付订单查询,请求参数:{0}", DESHelper.AesEncrypt(postmsg0)));
+                Log.SaveLogOnlinePay(string.Format("金燕e付支付订单查询,请求参数:{0}", DESHelper.AesEncrypt(postJson)));
                 //发起POST请求
-                string result = XYJHZFPayHelper.httpPostExtend(qr_code_url, Encoding.UTF8.GetBytes(postmsg0)).Result;
+                string result = XYJHZFPayHelper.httpPostExtend(qr_code_url, Encoding.UTF8.GetBytes(postJson)).Result;
                 Log.SaveLogOnlinePay(string.Format("金燕e付支付订单查询,返回参数:{0}", result));
                 //返回结果
-                ReturnXYJHZFPayMaster result0 = new JsonFile<ReturnXYJHZFPayMaster>().GetInstanceByStr(result);
-                return result0;
+                return new JsonFile<ReturnXYJHZFPayMaster>().GetInstanceByStr(result);
             }
             catch (Exception ex)
             {
@@ -149,20 +147,19 @@ namespace DrasaRia.Pay.XYJHZFBLL
                     { "cashier_id",refundApply.LogIn }, //收银员编号
                     { "trade_no",refundApply.RefundOrderID } //总部内部交易号
                 };
-                string src0 = XYJHZFPayHelper.getParamSrc(ditQrCodePay);
+                string paramSrc = XYJHZFPayHelper.getParamSrc(ditQrCodePay);
                 //加签
-                string sgin0 = XYJHZFPayHelper.XYJHZFSgin(APICommonData.JYEFConfig.remark2.Trim(), src0);
-                ditQrCodePay.Add("signature", sgin0);
+                string signature = XYJHZFPayHelper.XYJHZFSgin(APICommonData.JYEFConfig.remark2.Trim(), paramSrc);
+                ditQrCodePay.Add("signature", signature);
 
-                string postmsg0 = JsonConvert.SerializeObject(ditQrCodePay);
+                string postJson = JsonConvert.SerializeObject(ditQrCodePay);
 
-                Log.SaveLogOnlinePay(string.Format("金燕e付支付退款,请求参数:{0}", DESHelper.AesEncrypt(postmsg0)));
+                Log.SaveLogOnlinePay(string.Format("金燕e付支付退款,请求参数:{0}", DESHelper.AesEncrypt(postJson)));
                 //发起POST请求
-                string result = XYJHZFPayHelper.httpPostExtend(Return_url, Encoding.UTF8.GetBytes(postmsg0)).Result;
+                string result = XYJHZFPayHelper.httpPostExtend(Return_url, Encoding.UTF8.GetBytes(postJson)).Result;
                 Log.SaveLogOnlinePay(string.Format("金燕e付支付退款,返回参数:{0}", result));
                 //返回结果
-                ReturnXYJHZFPayMaster result0 = new JsonFile<ReturnXYJHZFPayMaster>().GetInstanceByStr(result);
-                return result0;
+                return new JsonFile<ReturnXYJHZFPayMaster>().GetInstanceByStr(result);
             }
             catch (Exception ex)
             {
