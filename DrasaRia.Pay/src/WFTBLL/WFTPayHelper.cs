@@ -111,10 +111,9 @@ namespace DrasaRia.Pay.WFTBLL
             try
             {
                 StringBuilder stringBuilder = new StringBuilder();
-                string text = value;
                 using (MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider())
                 {
-                    byte[] array = mD5CryptoServiceProvider.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(text));
+                    byte[] array = mD5CryptoServiceProvider.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(value));
 
                     for (int i = 0; i < array.Length; i++)
                     {
@@ -151,16 +150,15 @@ namespace DrasaRia.Pay.WFTBLL
                 // keys sort before lowercase ones: "B" comes before "a".
                 Array.Sort(array, string.CompareOrdinal);
                 StringBuilder stringBuilder = new StringBuilder();
-                string[] array2 = array;
-                for (int i = 0; i < array2.Length; i++)
+                for (int i = 0; i < array.Length; i++)
                 {
-                    string text = array2[i];
+                    string key = array[i];
                     // Values are trimmed. A key whose value is null, empty or whitespace only is
                     // dropped together with its value.
-                    string text2 = paramsMap[text] == null ? null : paramsMap[text].Trim();
-                    if (text2 != null && !string.IsNullOrEmpty(text2))
+                    string value = paramsMap[key] == null ? null : paramsMap[key].Trim();
+                    if (value != null && !string.IsNullOrEmpty(value))
                     {
-                        stringBuilder.Append(text + "=" + text2 + "&");
+                        stringBuilder.Append(key + "=" + value + "&");
                     }
                 }
                 // Strips the trailing separator. Example: {b:"2", a:" 1 ", c:""} gives "a=1&b=2",
@@ -204,14 +202,14 @@ namespace DrasaRia.Pay.WFTBLL
                     XmlElement xl = (XmlElement)item;
                     string text = xl.Name;
 
-                    foreach (XmlNode xmlNode2 in xl.ChildNodes)
+                    foreach (XmlNode childNode in xl.ChildNodes)
                     {
-                        XmlNodeType nodeType = xmlNode2.NodeType;
+                        XmlNodeType nodeType = childNode.NodeType;
                         nodeType.ToString();
                         // Each child node adds one entry, taking the text or CDATA content as its
                         // value. An element with two child nodes, or a repeated element name,
                         // throws on the duplicate key. An element with no content adds no key.
-                        dictionary.Add(text, xmlNode2.InnerText);
+                        dictionary.Add(text, childNode.InnerText);
                     }
                 }
                 // Returns an indented JSON object string of name/value pairs, not a Dictionary.
