@@ -612,22 +612,22 @@ namespace DrasaRia.MainMenu
                     {
                         // The combo's parts are read from the item's meal definition. Each part
                         // carries its own quantity, prices and stock flag.
-                        List<ItemCommealMaster> list01 = ItemCommealBLL.GetInstance().ItemCommeal(itemId);
+                        List<ItemCommealMaster> comboParts = ItemCommealBLL.GetInstance().ItemCommeal(itemId);
 
                         decimal sumRetailPrice = 0;
 
-                        if (list01 != null)
+                        if (comboParts != null)
                         {
                             // This is the combo's retail value, built from all parts, including
                             // those with IsStock other than 1. Those parts get no ledger row but
                             // still weigh on the shares of the others.
-                            sumRetailPrice = list01.Sum(p => p.RetailPrice * p.ItemQty);
+                            sumRetailPrice = comboParts.Sum(p => p.RetailPrice * p.ItemQty);
                         }
                         // The null check is inside the loop condition, so a combo with no parts
                         // writes nothing and does not throw.
-                        for (int j = 0; list01 != null && j < list01.Count; j++)
+                        for (int j = 0; comboParts != null && j < comboParts.Count; j++)
                         {
-                            var itemCommeal = list01[j];
+                            var itemCommeal = comboParts[j];
                             // Only parts flagged IsStock = 1 get a ledger row.
                             if (itemCommeal.IsStock == 1)
                             {
