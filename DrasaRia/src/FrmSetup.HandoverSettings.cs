@@ -819,10 +819,10 @@ namespace DrasaRia
             INIFile.GetInstance().IniWriteValue(INIPath.POS, INIType.OpenSxPrintPrepackaging, openPrepackaging);
             SysConfig.GetInstance().SysINIData.OpenSxPrintPrepackaging = openPrepackaging;
 
-            string openPrepackaging2 = chkItemContinuityPrint.Checked ? "1" : "0";
+            string openContinuityPrint = chkItemContinuityPrint.Checked ? "1" : "0";
             //是否开启预包装连续打印
-            INIFile.GetInstance().IniWriteValue(INIPath.POS, INIType.OpenContinuityPrintPrepackaging, openPrepackaging2);
-            SysConfig.GetInstance().SysINIData.OpenContinuityPrintPrepackaging = openPrepackaging2;
+            INIFile.GetInstance().IniWriteValue(INIPath.POS, INIType.OpenContinuityPrintPrepackaging, openContinuityPrint);
+            SysConfig.GetInstance().SysINIData.OpenContinuityPrintPrepackaging = openContinuityPrint;
             //各类折扣
             string discountList = txtDiscountList.Text.Trim().Replace("；", ";");
             INIFile.GetInstance().IniWriteValue(INIPath.POS, INIType.DiscountList, discountList);
@@ -941,10 +941,10 @@ namespace DrasaRia
 
             }
             //自定义收支项分类
-            System.Collections.Generic.List<ParamMaster> list1 = ParamBLL.GetInstance().GetBaseParamList();
-            if (list1 != null)
+            System.Collections.Generic.List<ParamMaster> baseParams = ParamBLL.GetInstance().GetBaseParamList();
+            if (baseParams != null)
             {
-                ParamMaster paramMaster = list1.Find(delegate (ParamMaster p) { return p.ParamKey.Equals("BaseIncomeType"); });
+                ParamMaster paramMaster = baseParams.Find(delegate (ParamMaster p) { return p.ParamKey.Equals("BaseIncomeType"); });
                 string baseIncomeType = string.Empty;
                 if (paramMaster != null && !string.IsNullOrEmpty(paramMaster.ParamValue))
                 {
@@ -952,7 +952,7 @@ namespace DrasaRia
                 }
                 txtBaseIncomeType.Text = baseIncomeType;
                 //加载标签价格取值规则，默认四舍五入至分
-                paramMaster = list1.Find(delegate (ParamMaster p) { return p.ParamKey.Equals("LabelRoundtype"); });
+                paramMaster = baseParams.Find(delegate (ParamMaster p) { return p.ParamKey.Equals("LabelRoundtype"); });
                 if (paramMaster != null && !string.IsNullOrEmpty(paramMaster.ParamValue))
                 {
                     // The selection is matched by key string. A stored value with no matching key
