@@ -156,9 +156,9 @@ namespace DrasaRia
            }
            else
            {
-               string checks2 = chbUser.Checked ? "1" : "0";
-               INIFile.GetInstance().IniWriteValue("POS", INIType.ziDongUserTicket, checks2);
-               SysConfig.GetInstance().SysINIData.ziDongUserTicket = checks2;
+               string autoUseTicket = chbUser.Checked ? "1" : "0";
+               INIFile.GetInstance().IniWriteValue("POS", INIType.ziDongUserTicket, autoUseTicket);
+               SysConfig.GetInstance().SysINIData.ziDongUserTicket = autoUseTicket;
            }
        }
        /// <summary>
@@ -213,19 +213,18 @@ namespace DrasaRia
                    {
                        var thisTicket = lstThisTicket.FindAll(p => p.coponActivityId.Trim() == couponActivity && p.check).ToList();
                        decimal unpaidAmt = DataParse.GetDecimal(lblunpaidAmt.Text);
-                       var act2 = activity[0];
                        // The per-voucher minimum spend is checked before the count limit, so a
                        // BaseAmount of zero is never reached by the division below when the unpaid
                        // amount is positive.
-                       if (act2.OpenMinConsumer && act2.BaseAmount > unpaidAmt)
+                       if (act.OpenMinConsumer && act.BaseAmount > unpaidAmt)
                        {
-                           DrasaRiaMessageBox.ShowMsg("该券不满足优惠活动最低消费金额:" + act2.BaseAmount + "元", "抖音券-提货券");
+                           DrasaRiaMessageBox.ShowMsg("该券不满足优惠活动最低消费金额:" + act.BaseAmount + "元", "抖音券-提货券");
                            return ret = false;
                        }
                        bool flag = true;
-                       if (act2.OpenMinConsumer)
+                       if (act.OpenMinConsumer)
                        {
-                           decimal baseAmount = act2.BaseAmount;
+                           decimal baseAmount = act.BaseAmount;
                            // This is how many vouchers of this activity the unpaid amount can
                            // carry. For example, unpaid 250 with BaseAmount 100 gives 2. Vouchers
                            // already checked plus the ones this coupon adds must fit under that
@@ -258,9 +257,9 @@ namespace DrasaRia
                                    (p.MeasureFlag == "Z" && p.stkmapCode == "2")) && p.ItemCode == activityItem.CateCode);
                                if (ydetail != null && ydetail.Count > 0)
                                {
-                                   foreach (var item2 in ydetail)
+                                   foreach (var salesLine in ydetail)
                                    {
-                                       actDetail.Add(item2);
+                                       actDetail.Add(salesLine);
                                    }
                                }
                            }
@@ -288,7 +287,7 @@ namespace DrasaRia
                                // is cleared for each copy. lstDYVoute keeps running totals per
                                // item across all copies.
                                lstDYVouteClient.Clear();
-                               int DeuctAmt = DataParse.GetInt(act2.ActivityAmt);
+                               int DeuctAmt = DataParse.GetInt(act.ActivityAmt);
                                bool flags = false;
                                for (int j = 0; act.lstActivityCategory != null && j < act.lstActivityCategory.Count; j++)
                                {
@@ -478,11 +477,11 @@ namespace DrasaRia
            // than 5 characters, so Substring(0, 5) cannot fail.
            if (PayType.Length <= 0 && !string.IsNullOrEmpty(code) && code.Length > 5)
            {
-               string flag = code.Substring(0, 5);
-               string flag1 = code.Substring(0, 4);
+               string firstFive = code.Substring(0, 5);
+               string firstFour = code.Substring(0, 4);
                // The https check comes first because every https link also starts with "http".
                // Only links whose host is ksurl.cn map to KS.
-               if (flag.Equals("https"))
+               if (firstFive.Equals("https"))
                {
                    Uri uri;
                    if (Uri.TryCreate(code, UriKind.Absolute, out uri) && uri.Host == "ksurl.cn")
@@ -490,7 +489,7 @@ namespace DrasaRia
                        PayType = "KS";
                    }
                }    
-               else if (flag1.Equals("http"))
+               else if (firstFour.Equals("http"))
                {
                    Uri uri;
                    // Only links whose host is v.douyin.com map to D. Other links leave PayType
