@@ -178,11 +178,11 @@ namespace DrasaRia.Pay.YLJHBLL
                 {
                     XmlElement xe = (XmlElement)item; //XmlElement类 获得某个节点的对象
                     string name = xe.Name;
-                    foreach (XmlNode item1 in xe.ChildNodes)
+                    foreach (XmlNode childNode in xe.ChildNodes)
                     {
-                        XmlNodeType nodeos = item1.NodeType; //get the type
-                        string str2 = nodeos.ToString();
-                        dic.Add(name, item1.InnerText);
+                        XmlNodeType nodeos = childNode.NodeType; //get the type
+                        string nodeTypeName = nodeos.ToString();
+                        dic.Add(name, childNode.InnerText);
                     }
                 }
                 // The output is indented JSON of a flat name-to-text map.
