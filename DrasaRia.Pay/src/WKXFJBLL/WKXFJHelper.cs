@@ -142,16 +142,16 @@ namespace DrasaRia.Pay.WKXFJBLL
 
                 byte[] temp = new byte[SerialPort.BytesToRead];
                 SerialPort.Read(temp, 0, temp.Length);
-                string str2 = null;
+                string hexReply = null;
                 for (int i = 0; i < temp.Length; i++)
                 {
                     // Each byte becomes two uppercase hex digits with no separator, so a reply 5A
                     // 00 01 gives "5A0001".
-                    str2 += temp[i].ToString("X2");
+                    hexReply += temp[i].ToString("X2");
                 }
-                if (!string.IsNullOrEmpty(str2))
+                if (!string.IsNullOrEmpty(hexReply))
                 {
-                    str = str2;
+                    str = hexReply;
                 }
                 return str;
             }
