@@ -218,8 +218,7 @@ namespace DrasaRia.MainMenu
                     // In wholesale mode the first wholesale price replaces the retail price.
                     lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.Wholesale ? wholstr : str;
 
-                    string str2 = "VIP " + string.Format("{0}", objItem.VipPrice1.ToString("0.##")) + " ";
-                    lblVipPrice.Text = str2;
+                    lblVipPrice.Text = "VIP " + string.Format("{0}", objItem.VipPrice1.ToString("0.##")) + " ";
                 }
 
                 //加了商品图片的判断
@@ -315,8 +314,7 @@ namespace DrasaRia.MainMenu
                         string wholstr = string.Format(SysConfig.GetInstance().paySymbol +"{0}{1}", (objItem.WholePrice1 / div).ToString("0.##"), dw);
                         lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.Wholesale ? wholstr : str;
 
-                        string str2 = "VIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("0.##")) + " ";
-                        lblVipPrice.Text = str2;
+                        lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("0.##")) + " ";
                     }
 
                 }
