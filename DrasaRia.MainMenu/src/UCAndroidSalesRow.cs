@@ -410,10 +410,10 @@ namespace DrasaRia.MainMenu
                     nNewNum++;
                 });
                 // The last row control on the panel becomes the current row.
-                UCAndroidSalesRow row2 = (UCAndroidSalesRow)Controls[Controls.Count - 1];
-                this.CurrentUCAndroidSales = row2;
-                this.ucAndroidSalesRow = row2;
-                this.ScrollControlIntoView(row2);
+                UCAndroidSalesRow lastRow = (UCAndroidSalesRow)Controls[Controls.Count - 1];
+                this.CurrentUCAndroidSales = lastRow;
+                this.ucAndroidSalesRow = lastRow;
+                this.ScrollControlIntoView(lastRow);
                 Application.DoEvents();
             }
             else
@@ -543,15 +543,15 @@ namespace DrasaRia.MainMenu
 
                 // Rows with IsFree "1" are left out of the amount, but ShopTTLAdditionAmt sums
                 // AdditionAmt over every row, free ones included.
-                decimal d1 = decimal.Round(SalesItemList.Where(p => p.IsFree != "1").Sum(p => p.ShopSalesAmt), 3);
-                decimal d2 = Math.Abs(this.ShopTTLAdditionAmt);
-                if (d1 < 0)
+                decimal totalAmt = decimal.Round(SalesItemList.Where(p => p.IsFree != "1").Sum(p => p.ShopSalesAmt), 3);
+                decimal additionAmt = Math.Abs(this.ShopTTLAdditionAmt);
+                if (totalAmt < 0)
                 {
                     isZero = true;
-                    d1 = Math.Abs(d1);
+                    totalAmt = Math.Abs(totalAmt);
                 }
-                d1 = d1+d2;
-                decimal newAmt = d1;
+                totalAmt = totalAmt+additionAmt;
+                decimal newAmt = totalAmt;
 
                 // Under the 中国 round type the amount itself is not rounded here. RoundAmt is the
                 // sum of the rows' own RoundAmt values.
@@ -565,25 +565,25 @@ namespace DrasaRia.MainMenu
                     {
                         // Example for 12.74: mode "1" gives 12, mode "2" gives 12.7 (floor to
                         // tenths), and mode "3" gives 13.
-                        newAmt = Math.Floor(d1);
+                        newAmt = Math.Floor(totalAmt);
                     }
                     else if (AmountRoundType == "2")
                     {
-                        newAmt = Math.Floor(d1 * 10) / 10;
+                        newAmt = Math.Floor(totalAmt * 10) / 10;
                     }
                     else if (AmountRoundType == "3")
                     {
-                        newAmt = decimal.Round(d1, 0, MidpointRounding.AwayFromZero);
+                        newAmt = decimal.Round(totalAmt, 0, MidpointRounding.AwayFromZero);
                     }
                     else if (AmountRoundType == "4")
                     {
                         // Midpoints go away from zero, so 12.75 becomes 12.8. Any other
                         // AmountRoundType leaves the amount unrounded.
-                        newAmt = decimal.Round(d1, 1, MidpointRounding.AwayFromZero);
+                        newAmt = decimal.Round(totalAmt, 1, MidpointRounding.AwayFromZero);
                     }
                     else if (AmountRoundType == "5")
                     {
-                        string tempAmt = d1.ToString();
+                        string tempAmt = totalAmt.ToString();
                         if (tempAmt.Contains("."))
                         {
                             string[] arrList = tempAmt.Split('.');
@@ -603,18 +603,18 @@ namespace DrasaRia.MainMenu
                             }
                             else
                             {
-                                newAmt = d1;
+                                newAmt = totalAmt;
                             }
                         }
                         else
                         {
-                            newAmt = d1;
+                            newAmt = totalAmt;
                         }
                     }
                     // RoundAmt is the amount dropped by rounding. For 12.74 in mode "5" it is
                     // 12.74 - 12.5 = 0.24. It is taken before the sign is restored, so it is never
                     // negative unless rounding went up.
-                    RoundAmt = d1 - newAmt;//打印联使用
+                    RoundAmt = totalAmt - newAmt;//打印联使用
                 }
                 if (isZero)
                 {
