@@ -376,12 +376,12 @@ namespace DrasaRia.MainMenu
 
                     // The header amount includes addition amounts and dictionary item amounts as
                     // well as the line sales amounts.
-                    var ttlAmt1 = detailList.Sum(p => p.SalesAmt + p.AdditionAmt + p.DicItemAmt);
+                    var detailSalesAmt = detailList.Sum(p => p.SalesAmt + p.AdditionAmt + p.DicItemAmt);
                     objSalesHMaster.SalesType = tableSalesH.salesType;
-                    objSalesHMaster.SalesAmt = ttlAmt1;
+                    objSalesHMaster.SalesAmt = detailSalesAmt;
                     objSalesHMaster.PayAmt = GetPayAmt();
                     //二次检验,针对非常大的单,超过2位以后可能存储double的时候大于90的情况
-                    if (objSalesHMaster.SalesAmt != ttlAmt1)
+                    if (objSalesHMaster.SalesAmt != detailSalesAmt)
                     {
                         Log.SaveLogByBusiness("销售主单金额和销售明细金额不相等,不允许销售!估计是第三方插件或者人为篡改数据,导致销售金额异常,请尽快检查!");
                         result.Data.msg = "第三方插件或者人为篡改数据,导致销售金额异常,请检查后再试!!";
@@ -423,12 +423,12 @@ namespace DrasaRia.MainMenu
                         p.QtyNumber = QtyNumber;
                     });
 
-                    bool flag1 = true;
-                    // When the store has a ParentId, flag1 is false, and this is passed to
+                    bool insertStock = true;
+                    // When the store has a ParentId, insertStock is false, and this is passed to
                     // SaveSalesNo.
                     if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.ParentId))
                     {
-                        flag1 = false;
+                        insertStock = false;
                     }
 
                     if (lstSalesPay != null)
@@ -539,7 +539,7 @@ namespace DrasaRia.MainMenu
                         }
                     }
 
-                    decimal gw1 = 0.00m;
+                    decimal storedValuePayAmt = 0.00m;
                     string adPayTransId = "";
                     List<CustCardPay> lstcard = null;
 
@@ -561,10 +561,10 @@ namespace DrasaRia.MainMenu
                     {
                         lstPay = ObjClone<List<ItemManage.Entity.SalesPayMaster>>.DeepClone(lstSalesPay);
                         var adPay = lstPay.Find(p => p.PayCode.Equals(SysConfig.ADPayCode));
-                        if (gw1 > 0)
+                        if (storedValuePayAmt > 0)
                         {
-                            adPay.PayAmt = gw1;
-                            adPay.Remark = "储值卡支付" + gw1.ToString("N2") + "元";
+                            adPay.PayAmt = storedValuePayAmt;
+                            adPay.Remark = "储值卡支付" + storedValuePayAmt.ToString("N2") + "元";
                         }
                         else
                         {
@@ -748,14 +748,14 @@ namespace DrasaRia.MainMenu
                     CurrentSalesCommmon.lstPayment = orgLstPayment;
 
 
-                    var adPay2 = CurrentSalesCommmon.lstSalesPay.Find(p => p.PayCode.Equals("AD"));
+                    var adSalesPay = CurrentSalesCommmon.lstSalesPay.Find(p => p.PayCode.Equals("AD"));
                     bool isTime = false;
                     if (SelectedCustomer != null)
                     {
                         // For a customer on a limited number of uses who did not pay by AD, the
                         // remark shows the remaining count minus 1. The count is only lowered
                         // after a successful save.
-                        if (SelectedCustomer.limitTimesNum != null && SelectedCustomer.limitTimesNum != 0 && adPay2 == null)
+                        if (SelectedCustomer.limitTimesNum != null && SelectedCustomer.limitTimesNum != 0 && adSalesPay == null)
                         {
                             isTime = true;
                             CurrentSalesCommmon.objSalesH.Remark += string.Format(",卡号:{0}剩余次数:{1}", SelectedCustomer.custCode, SelectedCustomer.ttlTimesNum - 1);
@@ -763,7 +763,7 @@ namespace DrasaRia.MainMenu
                     }
                     // This call is the single write of the sale. Everything before it only fills
                     // CurrentSalesCommmon.
-                    ResultModel<string> isSuccess = SalesCommonBLL.GetInstance().SaveSalesNo(CurrentSalesCommmon, flag1, SysConfig.GetInstance().StoreSysCodeIsNull, countPayAmt);
+                    ResultModel<string> isSuccess = SalesCommonBLL.GetInstance().SaveSalesNo(CurrentSalesCommmon, insertStock, SysConfig.GetInstance().StoreSysCodeIsNull, countPayAmt);
 
                     if (isSuccess.IsSuccess)
                     {
@@ -802,8 +802,8 @@ namespace DrasaRia.MainMenu
                                 tsh.payAmt = 0;
                                 ItemManage.Entity.PreSalesHMaster pmm = PreSalesHBLL.GetInstance().ConvertDataToTabel(tsh);
                                 List<DBSQLCommand> preSalesStateLsts = new List<DBSQLCommand>();
-                                string connstr1;
-                                Utils.GetDefaultSalesConnect(out connstr1);
+                                string preSalesConnstr;
+                                Utils.GetDefaultSalesConnect(out preSalesConnstr);
                                 preSalesStateLsts.Add(PreSalesHBLL.GetInstance().Add(pmm));
                                 if (SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(preSalesStateLsts))
                                 {
