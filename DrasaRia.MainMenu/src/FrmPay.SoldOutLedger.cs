@@ -276,20 +276,20 @@ namespace DrasaRia.MainMenu
             {
                 return true;
             }
-            string flag1 = SysConfig.GetInstance().G_CustPointConfig.CustSMSValid;
-            string flag2 = SysConfig.GetInstance().G_CustPointConfig.CustPwdValid;
+            string custSMSValid = SysConfig.GetInstance().G_CustPointConfig.CustSMSValid;
+            string custPwdValid = SysConfig.GetInstance().G_CustPointConfig.CustPwdValid;
             // Customers who fail IsVerifyCustCustomer are handled by CustPwdValid. "2" skips the
             // password check, and "0" refuses the sale. Any other value falls through and allows
             // the sale.
             if (!(VerifyCustCustomer.GetInstance().IsVerifyCustCustomer(SelectedCustomer)))
             {
-                if (flag2 == "2")
+                if (custPwdValid == "2")
                 {
                     var custStr = $"{SelectedCustomer.custName}({SelectedCustomer.custCode})";
                     Log.SaveLogByBusiness("会员:" + custStr + "不存在密码或已关闭密码验证，储值卡开单略过密码认证!");
                     return true;
                 }
-                else if (flag2 == "0")//密码验证
+                else if (custPwdValid == "0")//密码验证
                 {
                     DrasaRiaMessageBox.ShowMsg("会员不存在密码，不允许开单!");
                     return false;
