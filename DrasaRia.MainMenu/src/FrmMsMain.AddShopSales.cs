@@ -425,7 +425,7 @@ namespace DrasaRia.MainMenu
                     }
                     else
                     {
-                        TransferParam param2 = new TransferParam();
+                        TransferParam comboParam = new TransferParam();
                         List<ItemComBo> lstCombo;
                         List<ItemMaster> lstItem;
                         decimal creasePrice;
@@ -438,7 +438,7 @@ namespace DrasaRia.MainMenu
                                 detail = detail + p.ItemCode + "," + p.ItemName;
                             });
                             Log.SaveLogByBusiness($"固定套餐商品:主条码{itemList[0].ItemCode},名称{itemList[0].ItemName},{detail},准备加入购物车");
-                            ScanCombo(itemList[0], param2, spuItem, lstComBoGroup, lstCombo, lstItem, creasePrice);
+                            ScanCombo(itemList[0], comboParam, spuItem, lstComBoGroup, lstCombo, lstItem, creasePrice);
                         }
                     }
                 }
@@ -519,12 +519,12 @@ namespace DrasaRia.MainMenu
             {
                 // Each chosen component that carries present JSON starts its own auto-display join
                 // in sales mode.
-                foreach (var item2 in lstItem)
+                foreach (var comboItem in lstItem)
                 {
-                    if (!string.IsNullOrEmpty(item2.presentItemJson))
+                    if (!string.IsNullOrEmpty(comboItem.presentItemJson))
                     {
-                        SysConfig.GetInstance().strPresentItem = item2.presentItemJson;
-                        PosFSItemJoinShop(item2, param);
+                        SysConfig.GetInstance().strPresentItem = comboItem.presentItemJson;
+                        PosFSItemJoinShop(comboItem, param);
                     }
                 }
             }
