@@ -134,11 +134,11 @@ namespace DrasaRia.MainMenu
 										// handler is given only this shared config and no
 										// arguments.
 										SysConfig.GetInstance().inputAmt = returnValue;
-										using (FrmHandOver frmHandOver2 = new FrmHandOver())
+										using (FrmHandOver frmBlindHandOver = new FrmHandOver())
 										{
-											frmHandOver2.btnExisSys_Click(null, null);
-											frmHandOver2.Hide();
-											frmHandOver2.Close();
+											frmBlindHandOver.btnExisSys_Click(null, null);
+											frmBlindHandOver.Hide();
+											frmBlindHandOver.Close();
 										}
 										// After a blind handover the program always shuts down,
 										// whatever HandOverIsRestart says.
@@ -161,11 +161,11 @@ namespace DrasaRia.MainMenu
 							}
 							else
 							{
-								using (FrmHandOver frmHandOver3 = new FrmHandOver())
+								using (FrmHandOver frmHandOver = new FrmHandOver())
 								{
-									frmHandOver3.StartPosition = FormStartPosition.CenterParent;
-									frmHandOver3.ShowDialog();
-									if (frmHandOver3.DialogResult == DialogResult.Yes)
+									frmHandOver.StartPosition = FormStartPosition.CenterParent;
+									frmHandOver.ShowDialog();
+									if (frmHandOver.DialogResult == DialogResult.Yes)
 									{
 										isLeave = true;
 										base.Close();
@@ -316,8 +316,8 @@ namespace DrasaRia.MainMenu
 		}
 		/// <summary>
 		/// Exit button. It mirrors the handover flow, but paths that close also stop the video.
-		/// flag marks that the shared close step at the end should run. flag2 false means the whole
-		/// program must exit, not just this form.
+		/// closeForm marks that the shared close step at the end should run. keepProcess false means
+		/// the whole program must exit, not just this form.
 		/// </summary>
 		private void PicCloseClick(object sender, EventArgs e)
 		{
@@ -344,10 +344,10 @@ namespace DrasaRia.MainMenu
 						}
 					}
 				}
-				// flag stays false when the user cancels or a handover dialog path has already
-				// closed the form itself.
-				bool flag = false;
-				bool flag2 = true;
+				// closeForm stays false when the user cancels or a handover dialog path has
+				// already closed the form itself.
+				bool closeForm = false;
+				bool keepProcess = true;
 				if (SysConfig.GetInstance().NeedHandover)
 				{
 					if (!string.IsNullOrEmpty(this.StaffCode) && this.StaffCode.Equals("1001"))
@@ -384,14 +384,14 @@ namespace DrasaRia.MainMenu
 									this.CloseVideo();
 									decimal returnValue = frmHandKeyBoard.ReturnValue;
 									SysConfig.GetInstance().inputAmt = returnValue;
-									using (FrmHandOver frmHandOver2 = new FrmHandOver())
+									using (FrmHandOver frmBlindHandOver = new FrmHandOver())
 									{
-										frmHandOver2.btnExisSys_Click(null, null);
+										frmBlindHandOver.btnExisSys_Click(null, null);
 										// Gives the handover exit handler three seconds before its
 										// form is hidden and closed. This blocks the UI thread.
 										Thread.Sleep(3000);
-										frmHandOver2.Hide();
-										frmHandOver2.Close();
+										frmBlindHandOver.Hide();
+										frmBlindHandOver.Close();
 									}
 									base.Close();
 									this.CloseSoft();
@@ -399,7 +399,7 @@ namespace DrasaRia.MainMenu
 								else if (frmHandKeyBoard.DialogResult == DialogResult.OK)
 								{
 									this.CloseVideo();
-									flag = true;
+									closeForm = true;
 									this.CloseAiScoket();
 									base.Close();
 									if (!SysConfig.GetInstance().SysINIData.HandOverIsRestart)
@@ -411,14 +411,14 @@ namespace DrasaRia.MainMenu
 						}
 						else
 						{
-							using (FrmHandOver frmHandOver3 = new FrmHandOver())
+							using (FrmHandOver frmHandOver = new FrmHandOver())
 							{
-								frmHandOver3.StartPosition = FormStartPosition.CenterScreen;
-								frmHandOver3.ShowDialog();
-								if (frmHandOver3.DialogResult == DialogResult.Yes)
+								frmHandOver.StartPosition = FormStartPosition.CenterScreen;
+								frmHandOver.ShowDialog();
+								if (frmHandOver.DialogResult == DialogResult.Yes)
 								{
 									this.CloseVideo();
-									flag = true;
+									closeForm = true;
 									base.Close();
 									this.CloseSoft();
 								}
@@ -429,14 +429,14 @@ namespace DrasaRia.MainMenu
 				else if (DrasaRiaMessageBox.ShowConfirmMsg("确认是否关闭程序？", "提示", null) == DialogResult.Yes)
 				{
 					this.CloseVideo();
-					flag = true;
-					flag2 = false;
+					closeForm = true;
+					keepProcess = false;
 				}
-				if (flag)
+				if (closeForm)
 				{
 					this.CloseAiScoket();
 					base.Close();
-					if (!flag2)
+					if (!keepProcess)
 					{
 						CommonFormSet.CloseSoft();
 					}
