@@ -702,9 +702,9 @@ namespace DrasaRia.MainMenu
 						// The weight counts as stable when every reading in the window is
 						// identical. A stability flag from the scale overrides this, and only "S"
 						// means stable.
-						bool flag1 = lstWeight.Distinct().Count() > 1 ? false : true;
-						if (!string.IsNullOrEmpty(dValue)) flag1 = dValue.Equals("S") ? true : false;
-						this.aiStableflag = flag1;
+						bool isStable = lstWeight.Distinct().Count() > 1 ? false : true;
+						if (!string.IsNullOrEmpty(dValue)) isStable = dValue.Equals("S") ? true : false;
+						this.aiStableflag = isStable;
 						if (SysConfig.GetInstance().SysINIData.IsOpenIntel=="1" && SysConfig.GetInstance().SysINIData.AiAutoManual != "1" && SysConfig.GetInstance().IsLoginRegzStatu && SysConfig.GetInstance().IsAiAutoRegz) {
                            
 							// Automatic recognition is skipped while a price is being edited.
@@ -739,7 +739,7 @@ namespace DrasaRia.MainMenu
 							curObjDetial.SalesQty = decimal.Round(Math.Truncate(SysConfig.GetInstance().G_hardwareConfig.LinkElecScaleXS * num * 1000) * 0.001M, 3);
 							totalAmt = curObjDetial.ShopSalesAmt;
                         }
-						UcTakeWeight.SetDatasource(obj, totalAmt, flag1, isAccum);
+						UcTakeWeight.SetDatasource(obj, totalAmt, isStable, isAccum);
 					}));
 					ProcessTakeWeight = false;
 				}
