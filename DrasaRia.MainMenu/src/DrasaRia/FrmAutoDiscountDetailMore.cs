@@ -559,8 +559,8 @@ namespace DrasaRia
                     {
                         // When authority is cached, the AbridgedQuantity flag of its first
                         // StaffMaster decides the result.
-                        StaffMaster result2 = DicAuthority.First().Value as StaffMaster;
-                        if (result2.AbridgedQuantity == false)
+                        StaffMaster authorizedStaff = DicAuthority.First().Value as StaffMaster;
+                        if (authorizedStaff.AbridgedQuantity == false)
                         {
                             if (priceJurisdiction == true)
                             {
@@ -591,8 +591,8 @@ namespace DrasaRia
                 {
 
                     //需要判断是否是原来折扣单引导购
-                    StaffMaster result4 = (DicAuthority != null && DicAuthority.Count > 0) ? DicAuthority.First().Value as StaffMaster : null;
-                    if (result4 == null || StaffCode != result4.StaffCode)
+                    StaffMaster authorizedStaff = (DicAuthority != null && DicAuthority.Count > 0) ? DicAuthority.First().Value as StaffMaster : null;
+                    if (authorizedStaff == null || StaffCode != authorizedStaff.StaffCode)
                     {
                         if (priceJurisdiction == true)
                         {
