@@ -614,11 +614,11 @@ namespace DrasaRia.MainMenu
                                 // the remark.
                                 if (DrasaRia.Common.CommonParam.GetInstance().NeedHandover) //是否启用交班
                                 {
-                                    List<DrasaRia.TData.DBSQLCommand> list1 = new List<DrasaRia.TData.DBSQLCommand>();
+                                    List<DrasaRia.TData.DBSQLCommand> handoverCmds = new List<DrasaRia.TData.DBSQLCommand>();
                                     var model = GetHandoverDetail(CustRechargeLedger);
-                                    list1.Add(DrasaRia.SysManage.BLL.HandoverDetailBLL.GetInstance().Add(model));
-                                    bool result1 = DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(list1);
-                                    TLog.Log.SaveLogByBusiness($"会员消费满额返现{model.DocNo}写入交班明细{result1}");
+                                    handoverCmds.Add(DrasaRia.SysManage.BLL.HandoverDetailBLL.GetInstance().Add(model));
+                                    bool handoverSaved = DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(handoverCmds);
+                                    TLog.Log.SaveLogByBusiness($"会员消费满额返现{model.DocNo}写入交班明细{handoverSaved}");
                                 }
                                 // Upload happens only when online. Offline, the updated sales
                                 // header stays local.
