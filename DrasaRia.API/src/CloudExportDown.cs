@@ -125,16 +125,16 @@ namespace DrasaRia.API
                     HttpWebResponse objResponse = (HttpWebResponse)objRequest.GetResponse();
                     using (Stream responseStream = objResponse.GetResponseStream())
                     {
-                        using (Stream stream1 = new FileStream(downLoadDataPath, FileMode.Create))
+                        using (Stream localFile = new FileStream(downLoadDataPath, FileMode.Create))
                         {
                             // This counts the bytes received; nothing reads the count.
                             long progressBarValue = 0;
                             byte[] buffer = new byte[0x2000];
-                            int num3 = 0;
-                            while ((num3 = responseStream.Read(buffer, 0, buffer.Length)) > 0)
+                            int bytesRead = 0;
+                            while ((bytesRead = responseStream.Read(buffer, 0, buffer.Length)) > 0)
                             {
-                                progressBarValue = num3 + progressBarValue;
-                                stream1.Write(buffer, 0, num3);
+                                progressBarValue = bytesRead + progressBarValue;
+                                localFile.Write(buffer, 0, bytesRead);
                             }
                         }
                     }
@@ -245,7 +245,7 @@ namespace DrasaRia.API
                         byte[] buffer = new byte[0x2800];
                         long progressBarValue = 0;
 
-                        int bytesRead = stream.Read(buffer, 0, (int)buffer.Length);  //HTTP响应流的Read方法返回的是已接受的比特数，如果为0表明响应流已全部读完，传输过程完成
+                        int bytesRead = stream.Read(buffer, 0, buffer.Length);  //HTTP响应流的Read方法返回的是已接受的比特数，如果为0表明响应流已全部读完，传输过程完成
                         while (bytesRead > 0)
                         {
                             progressBarValue = bytesRead + progressBarValue;
