@@ -308,13 +308,13 @@ namespace DrasaRia.StockManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj2 = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // A null result from ExecuteScalar is reported as 0.
-            if (obj2 == null)
+            if (count == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj2);
+            return Convert.ToInt32(count);
         }
 
         /// <summary>
