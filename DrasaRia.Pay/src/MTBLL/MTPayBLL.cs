@@ -61,9 +61,9 @@ namespace DrasaRia.Pay.MTBLL
             try
             {
                 string urlStr = string.Format("{0}/waimai/meituan/{1}", MTLSPayBLL.RqstURL, action);
-                string str1 = json_obj.ToString(Newtonsoft.Json.Formatting.None);
-                Log.SaveLogOnlinePay(string.Format("美团券{0}请求参数:{1}", title, DrasaRia.Pay.CommBLL.DESHelper.AesEncrypt(str1)));
-                string res = MTPayHelper.httpPost(urlStr, System.Text.Encoding.UTF8.GetBytes(str1));
+                string requestJson = json_obj.ToString(Newtonsoft.Json.Formatting.None);
+                Log.SaveLogOnlinePay(string.Format("美团券{0}请求参数:{1}", title, DrasaRia.Pay.CommBLL.DESHelper.AesEncrypt(requestJson)));
+                string res = MTPayHelper.httpPost(urlStr, System.Text.Encoding.UTF8.GetBytes(requestJson));
                 Log.SaveLogOnlinePay(string.Format("美团券{0}返回参数:{1}", title, res));
                 ReturnPrepareMaster<T> other = new ReturnPrepareMaster<T>();
                 if (!string.IsNullOrEmpty(res))
