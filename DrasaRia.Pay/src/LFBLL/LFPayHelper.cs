@@ -83,12 +83,12 @@ namespace DrasaRia.Pay.LFBLL
                 // "store_id" regardless of culture.
                 Array.Sort(keys, string.CompareOrdinal);
                 StringBuilder stringBuilder = new StringBuilder();
-                foreach (string str1 in keys)
+                foreach (string key in keys)
                 {
                     // A null value throws here, and the method then returns null instead of a
                     // string.
-                    string str2 = paramsMap[str1].Trim();
-                    stringBuilder.Append((str1 + "=" + str2) + "&");
+                    string value = paramsMap[key].Trim();
+                    stringBuilder.Append((key + "=" + value) + "&");
                 }
                 // This removes the trailing separator: {"store_id":"S1","order_no":"A9"} gives
                 // "order_no=A9&store_id=S1". An empty map gives "".
