@@ -507,10 +507,10 @@ namespace DrasaRia.MainMenu
                         if (((nTTL - nLineNo) > (nPageSize - nIndexOfUCSales - 1)))
                         {
                             UcSalesRowList.Controls.Clear();
-                            var list2 = list.FindAll(p => p.LineNo > (nTTL - nPageSize));
-                            if (list2 != null)
+                            var lastPageRows = list.FindAll(p => p.LineNo > (nTTL - nPageSize));
+                            if (lastPageRows != null)
                             {
-                                foreach (var obj in list2.OrderBy(p => p.LineNo))
+                                foreach (var obj in lastPageRows.OrderBy(p => p.LineNo))
                                 {
                                     // IgnoreMerge is true and AddValue is false, so these rows are
                                     // only redrawn. They are not merged or counted again.
