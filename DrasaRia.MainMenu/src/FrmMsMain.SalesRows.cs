@@ -215,10 +215,10 @@ namespace DrasaRia.MainMenu
                     if (nTTL - currentLineNo > (nPageSize - nIndex - 1))//已经显示的数据
                     {
                         UcMsSalesRowList.Controls.Clear();
-                        var list2 = LstSales.FindAll(p => p.LineNo > nTTL - nPageSize);//找出需要重新绑定的数据
-                        if (list2 != null)
+                        var lastPageRows = LstSales.FindAll(p => p.LineNo > nTTL - nPageSize);//找出需要重新绑定的数据
+                        if (lastPageRows != null)
                         {
-                            foreach (var item in list2.OrderBy(p => p.LineNo))
+                            foreach (var item in lastPageRows.OrderBy(p => p.LineNo))
                             {
                                 AddUCSalesRow(item, false, true);
                             }
