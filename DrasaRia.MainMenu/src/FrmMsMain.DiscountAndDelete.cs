@@ -202,7 +202,7 @@ namespace DrasaRia.MainMenu
                 itemTtlSalesAmt = CurSalesRow.OrgSalesAmt;
             }
             Decimal DiscValue = new decimal(0, 0, 0, false, 2);
-            List<SalesDetailMaster> list2 = new List<SalesDetailMaster>();
+            List<SalesDetailMaster> discountableRows = new List<SalesDetailMaster>();
             // Rows already priced by weight or barcode, or already discounted, are left out of the
             // batch list. Only rows allowed VIP pricing, or rows allowed by the config flags, can
             // be picked in the dialog.
@@ -210,7 +210,7 @@ namespace DrasaRia.MainMenu
             {
                 if (item.IsEnjoyVIPPrice == "1" || (SysConfig.GetInstance().SysINIData.IsNdisAlChangePrice && (!SysConfig.GetInstance().SysINIData.CateDisCoverage || (item.SingleDiscAmt == 0 && !item.IsDiscount))))
                 {
-                    list2.Add(item);
+                    discountableRows.Add(item);
                 }
             }
             using (FrmDiscount frm = new FrmDiscount("单品优惠", itemTtlSalesAmt, false, isAllItem))
@@ -219,7 +219,7 @@ namespace DrasaRia.MainMenu
                 frm.TTLNoDiscountValue = new decimal(0, 0, 0, false, 2);
                 //传入修改的当前商品
                 frm.CurrentSalesDetail = CurSalesRow;
-                frm.SalesDetailItemList = list2;
+                frm.SalesDetailItemList = discountableRows;
                 frm.DicAuthority = list;
                 frm.ShowDialog();
                 //3、确认修改调用单品优惠方法 
