@@ -207,11 +207,11 @@ namespace DrasaRia.MainMenu
                 objDetail.LstComboSales = new List<SalesDetailMaster>();
                 param.LstItems.ForEach(p =>
                 {
-                    TransferParam p1 = new TransferParam();
+                    TransferParam childParam = new TransferParam();
                     // The child quantity is the chosen quantity per set. OriginalSetQty keeps that
                     // value for later scaling.
-                    p1.SalesQty = p.ChoiceQty;
-                    SalesDetailMaster comboSales = GetSaleDataByItem(p, p1);
+                    childParam.SalesQty = p.ChoiceQty;
+                    SalesDetailMaster comboSales = GetSaleDataByItem(p, childParam);
                     comboSales.OriginalSetQty = comboSales.SalesQty;
                     comboSales.parentSpuId = obj.SpuId;
                     comboSales.parentSpuName = objDetail.ItemName;
@@ -236,10 +236,10 @@ namespace DrasaRia.MainMenu
                     // value from GetSaleDataByItem.
                     if (param.LstAddition != null && param.LstAddition.Count > 0)
                     {
-                        List<ItemAdditionMaster> obj1 = param.LstAddition.FindAll(c => c.itemId == comboSales.comboDetailId);
-                        if (obj1 != null && obj1.Count > 0)
+                        List<ItemAdditionMaster> childAdditions = param.LstAddition.FindAll(c => c.itemId == comboSales.comboDetailId);
+                        if (childAdditions != null && childAdditions.Count > 0)
                         {
-                            obj1.ForEach(a =>
+                            childAdditions.ForEach(a =>
                             {
                                 // Builds a list of "name*qty" entries. For example, two add-ons
                                 // give "Rice*1,Egg*2," and then the trailing comma is removed
