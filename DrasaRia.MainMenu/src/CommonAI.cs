@@ -502,12 +502,12 @@ namespace DrasaRia.MainMenu
                     {
                         if (lstRegzResult != null && lstRegzResult.Count > 0 && lstRegzResultCheck != null && lstRegzResultCheck.Count > 0)
                         {
-                            string str1 = lstRegzResult[0];
-                            string str2 = lstRegzResultCheck[0];
+                            string topId = lstRegzResult[0];
+                            string lastTopId = lstRegzResultCheck[0];
                             // Same top id as the previous check. If it was already shown, nothing
                             // is returned. Otherwise it is shown once, provided its score is above
                             // 0.06.
-                            if (str1 == str2)
+                            if (topId == lastTopId)
                             {
                                 if (AiUtils.GetInstance().AiOneRegzShow)
                                 {
@@ -1175,8 +1175,8 @@ namespace DrasaRia.MainMenu
                                 // The entry name is the part after the last backslash, so the
                                 // archive is flat.
                                 string[] w = wFiles[i].Split('\\');
-                                string w1 = w[w.Length - 1];
-                                archive.CreateEntryFromFile(wFiles[i], w1);
+                                string entryName = w[w.Length - 1];
+                                archive.CreateEntryFromFile(wFiles[i], entryName);
                             }
                             archive.Dispose();
                             result = JCAiYun(aiDbUpload, rarName);
