@@ -114,11 +114,11 @@ namespace DrasaRia.ItemManageUI
                     return "";
                 }
                 newEanNO = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(StoreId, valLength, cateTCode);
-                int valLength2 = DataParse.GetInt(valLength);
+                int selfNumLength = DataParse.GetInt(valLength);
                 prefixLength = cateTCode.Length;//前缀长度
                 // The prefix length follows the trimmed category code, so a one-character code
                 // leaves one more digit for the number.
-                length = valLength2 - prefixLength;//分类类型的自编码长度
+                length = selfNumLength - prefixLength;//分类类型的自编码长度
                 if (newEanNO == "" || newEanNO == null)//自编码第一次进来
                 {
                     strCode = startNum;
@@ -132,17 +132,17 @@ namespace DrasaRia.ItemManageUI
                     if (DataParse.GetInt64(newEanNO.Substring(prefixLength)) >= DataParse.GetInt64(startNum))
                     {
                         iResult = DataParse.GetInt64(newEanNO.Substring(prefixLength));
-                        long startNum2 = DataParse.GetInt64(startNum);
+                        long startValue = DataParse.GetInt64(startNum);
                         // This repeats the outer comparison, so the else branch below cannot be
                         // reached while the outer condition holds.
-                        if (iResult >= startNum2)
+                        if (iResult >= startValue)
                         {
                             iResult = iResult + DataParse.GetInt64(step);
                             strCode = iResult.ToString().PadLeft(length, '0');
                         }
                         else
                         {
-                            strCode = startNum2.ToString().PadLeft(length, '0');
+                            strCode = startValue.ToString().PadLeft(length, '0');
                         }
                         strCode = cateTCode + strCode;
                     }
@@ -157,18 +157,18 @@ namespace DrasaRia.ItemManageUI
             }
             else //日期起始号
             {
-                int valLength2 = DataParse.GetInt(valLength);
+                int selfNumLength = DataParse.GetInt(valLength);
                 // prefixType is used as the format, for example "yyyyMM". The prefix changes with
                 // the current date, so each new period starts again from startNum.
                 string curDate = DateTime.Now.ToString(prefixType);
-                int prefixLength2 = curDate.Length;//前缀长度
+                int datePrefixLength = curDate.Length;//前缀长度
                 // Example: length 10 and "yyyyMM" (6 characters) leave 4 digits for the counter.
-                int length2 = valLength2 - prefixLength2;//日期类型的自编码长度
+                int counterLength = selfNumLength - datePrefixLength;//日期类型的自编码长度
                 newEanNO = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(StoreId, valLength, curDate);
                 if (newEanNO == "" || newEanNO == null)//自编码第一次进来
                 {
                     strCode = startNum;
-                    strCode = strCode.PadLeft(length2, '0');
+                    strCode = strCode.PadLeft(counterLength, '0');
                     strCode = curDate + strCode;
                     return strCode;
                 }
@@ -180,19 +180,19 @@ namespace DrasaRia.ItemManageUI
                     if (curDate == "")//有一种特殊情况就是前缀只是前面的0，那么substring的时候就会将0给去掉
                     {
                         result = DataParse.GetInt64(newEanNO) + DataParse.GetInt64(step);
-                        strCode = result.ToString().PadLeft(length2, '0');
+                        strCode = result.ToString().PadLeft(counterLength, '0');
                         strCode = curDate + strCode;
                     }
                     else if (DataParse.GetInt64(newEanNO.Substring(curDate.Length)) >= DataParse.GetInt64(startNum))
                     {
                         result = DataParse.GetInt64(newEanNO.Substring(curDate.Length)) + DataParse.GetInt64(step);
-                        strCode = result.ToString().PadLeft(length2, '0');
+                        strCode = result.ToString().PadLeft(counterLength, '0');
                         strCode = curDate + strCode;
                     }
                     else
                     {
                         strCode = startNum;
-                        strCode = strCode.PadLeft(length2, '0');
+                        strCode = strCode.PadLeft(counterLength, '0');
                         strCode = curDate + strCode;
                     }
                     return strCode;
@@ -402,14 +402,14 @@ namespace DrasaRia.ItemManageUI
                     foreach (StorePrinter storePrinter in list)
                     {
                         //解决在同一个控件上反复选择厨房打印机
-                        List<StorePrinter> list1 = new List<StorePrinter>();
+                        List<StorePrinter> samePrinters = new List<StorePrinter>();
                         // Skips printers whose name is already in the list, so duplicate names
                         // from the dialog are added only once.
                         if (printList != null && printList.Count > 0)
                         {
-                            list1 = printList.FindAll(p => p.printerName == storePrinter.printerName);
+                            samePrinters = printList.FindAll(p => p.printerName == storePrinter.printerName);
                         }
-                        if (list1 == null || list1.Count <= 0)
+                        if (samePrinters == null || samePrinters.Count <= 0)
                         {
                             printList.Add(storePrinter);
                             // Each new name is put in front, so the text and the id string list
