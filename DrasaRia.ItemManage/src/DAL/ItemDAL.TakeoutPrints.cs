@@ -209,13 +209,13 @@ namespace DrasaRia.ItemManage.DAL
             //当编码达到999999时，取所有编码中的最大值
             if (result != null && !string.IsNullOrEmpty(result.ToString()) && Convert.ToInt32(result) >= 999999)
             {
-                string strSql1 = "SELECT max(round(SpuCode)) FROM POS_ItemSpu WHERE  IsDelete=0;";
-                object result2 = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql1.ToString(), null);
+                string allCodesSql = "SELECT max(round(SpuCode)) FROM POS_ItemSpu WHERE  IsDelete=0;";
+                object allCodesMax = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(allCodesSql.ToString(), null);
                 // An empty table or all-deleted codes make max NULL, so this branch returns 0 as
                 // the starting point.
-                if (result2 != null && !string.IsNullOrEmpty(result2.ToString()))
+                if (allCodesMax != null && !string.IsNullOrEmpty(allCodesMax.ToString()))
                 {
-                    return Convert.ToInt32(result2);
+                    return Convert.ToInt32(allCodesMax);
                 }
                 else
                 {
@@ -252,30 +252,30 @@ namespace DrasaRia.ItemManage.DAL
         public DBSQLCommand UpdateItems(Entity.ItemMaster model)
         {
             DBSQLCommand dbSQLCommand = new DBSQLCommand();
-            StringBuilder strSql4 = new StringBuilder();
-            strSql4.Append("update POS_Item set ");
-            strSql4.Append(" CategoryId = @CategoryId , ");
-            strSql4.Append(" BrandId = @BrandId , ");
-            strSql4.Append(" PurchasePrice = @PurchasePrice , ");
-            strSql4.Append(" RetailPrice = @RetailPrice , ");
-            strSql4.Append(" VipPrice1 = @VipPrice1 , ");
-            strSql4.Append(" ItemName = @ItemName,");
-            strSql4.Append(" IsPoint = @IsPoint , ");
-            strSql4.Append(" PointValue = @PointValue , ");
-            strSql4.Append(" PYCode = @PYCode , ");
-            strSql4.Append(" Specification = @Specification , ");
-            strSql4.Append(" UnitId = @UnitId , ");
-            strSql4.Append(" PlaceOrigin = @PlaceOrigin,");
-            strSql4.Append(" VendorId=@VendorId,");
-            strSql4.Append(" SortNo=@SortNo,");
-            strSql4.Append(" IsLabelPrint=@IsLabelPrint, ");
-            strSql4.Append(" WholePrice1 = @WholePrice1, ");
-            strSql4.Append(" IsUpload = @IsUpload,");
-            strSql4.Append(" FirstWord = @FirstWord,");
-            strSql4.Append("LastUpdateBy=@LastUpdateBy,");
-            strSql4.Append("MeasureFlag =@MeasureFlag,");
-            strSql4.Append("ValidityDays =@ValidityDays");
-            strSql4.Append(" where Id=@Id  ");
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("update POS_Item set ");
+            strSql.Append(" CategoryId = @CategoryId , ");
+            strSql.Append(" BrandId = @BrandId , ");
+            strSql.Append(" PurchasePrice = @PurchasePrice , ");
+            strSql.Append(" RetailPrice = @RetailPrice , ");
+            strSql.Append(" VipPrice1 = @VipPrice1 , ");
+            strSql.Append(" ItemName = @ItemName,");
+            strSql.Append(" IsPoint = @IsPoint , ");
+            strSql.Append(" PointValue = @PointValue , ");
+            strSql.Append(" PYCode = @PYCode , ");
+            strSql.Append(" Specification = @Specification , ");
+            strSql.Append(" UnitId = @UnitId , ");
+            strSql.Append(" PlaceOrigin = @PlaceOrigin,");
+            strSql.Append(" VendorId=@VendorId,");
+            strSql.Append(" SortNo=@SortNo,");
+            strSql.Append(" IsLabelPrint=@IsLabelPrint, ");
+            strSql.Append(" WholePrice1 = @WholePrice1, ");
+            strSql.Append(" IsUpload = @IsUpload,");
+            strSql.Append(" FirstWord = @FirstWord,");
+            strSql.Append("LastUpdateBy=@LastUpdateBy,");
+            strSql.Append("MeasureFlag =@MeasureFlag,");
+            strSql.Append("ValidityDays =@ValidityDays");
+            strSql.Append(" where Id=@Id  ");
             // Values are assigned by index below, so this array's order must stay in step with
             // those assignments.
             SQLiteParameter[] parameters = {
@@ -336,7 +336,7 @@ namespace DrasaRia.ItemManage.DAL
             parameters[20].Value = model.ValidityDays;
             parameters[21].Value = model.Id;
 
-            dbSQLCommand.Sql = strSql4.ToString();
+            dbSQLCommand.Sql = strSql.ToString();
             dbSQLCommand.Parameters = parameters;
             return dbSQLCommand;
         }
@@ -405,23 +405,23 @@ namespace DrasaRia.ItemManage.DAL
             DBSQLCommand dbSQLCommand = new DBSQLCommand();
 
             #region 修改数据
-            StringBuilder strSql5 = new StringBuilder();
-            List<SQLiteParameter> parameters5 = new List<SQLiteParameter>();
+            StringBuilder strSql = new StringBuilder();
+            List<SQLiteParameter> parameters = new List<SQLiteParameter>();
 
-            strSql5.Append("update POS_Item set ");
+            strSql.Append("update POS_Item set ");
             // The field name is written as a double-quoted SQLite identifier, with any embedded
             // quote doubled. For example, ab"c becomes "ab""c". A null field becomes an empty
             // identifier. Only the value is bound as a parameter.
-            strSql5.AppendFormat("\"{0}\" = ", (field ?? string.Empty).Replace("\"", "\"\""));
-            strSql5.Append("@fieldvalue");
-            parameters5.Add(new SQLiteParameter("@fieldvalue", fieldvalue));
+            strSql.AppendFormat("\"{0}\" = ", (field ?? string.Empty).Replace("\"", "\"\""));
+            strSql.Append("@fieldvalue");
+            parameters.Add(new SQLiteParameter("@fieldvalue", fieldvalue));
             // Each single-field update also resets IsUpload to 0.
-            strSql5.Append(",IsUpload=0");
-            strSql5.Append(" where ID=@ItemID  ");
-            parameters5.Add(new SQLiteParameter("@ItemID", ItemID));
+            strSql.Append(",IsUpload=0");
+            strSql.Append(" where ID=@ItemID  ");
+            parameters.Add(new SQLiteParameter("@ItemID", ItemID));
             #endregion
-            dbSQLCommand.Sql = strSql5.ToString();
-            dbSQLCommand.Parameters = parameters5.ToArray();
+            dbSQLCommand.Sql = strSql.ToString();
+            dbSQLCommand.Parameters = parameters.ToArray();
             return dbSQLCommand;
         }
 
@@ -433,27 +433,27 @@ namespace DrasaRia.ItemManage.DAL
             DBSQLCommand dbSQLCommand = new DBSQLCommand();
 
             #region 修改数据
-            StringBuilder strSql5 = new StringBuilder();
-            List<SQLiteParameter> parameters5 = new List<SQLiteParameter>();
+            StringBuilder strSql = new StringBuilder();
+            List<SQLiteParameter> parameters = new List<SQLiteParameter>();
 
-            strSql5.Append("update POS_Item set ");
+            strSql.Append("update POS_Item set ");
             if (!string.IsNullOrEmpty(fieldvalue))
             {
                 // fieldvalue is inserted verbatim as the SET assignment list, for example
                 // "RetailPrice=5". It must not end with a comma, because ",IsUpload=0" follows it.
-                strSql5.AppendFormat("{0}", fieldvalue);
+                strSql.AppendFormat("{0}", fieldvalue);
             }
-            strSql5.Append(",IsUpload=0");
+            strSql.Append(",IsUpload=0");
             // When ItemID is null or empty, no WHERE is added, and the command applies to every
             // row in POS_Item.
             if (ItemID != null && !string.IsNullOrEmpty(ItemID))
             {
-                strSql5.Append(" where ID=@ItemID  ");
-                parameters5.Add(new SQLiteParameter("@ItemID", ItemID));
+                strSql.Append(" where ID=@ItemID  ");
+                parameters.Add(new SQLiteParameter("@ItemID", ItemID));
             }
             #endregion
-            dbSQLCommand.Sql = strSql5.ToString();
-            dbSQLCommand.Parameters = parameters5.ToArray();
+            dbSQLCommand.Sql = strSql.ToString();
+            dbSQLCommand.Parameters = parameters.ToArray();
             return dbSQLCommand;
         }
         #endregion
