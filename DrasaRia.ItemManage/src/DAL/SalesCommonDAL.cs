@@ -95,10 +95,10 @@ namespace DrasaRia.ItemManage.DAL
                                     DataRow[] arrRow = dtDetail.Select("ItemId='" + item["Id"] + "'");
                                     if (arrRow != null && arrRow.Count() > 0)
                                     {
-                                        foreach (var item2 in arrRow)
+                                        foreach (var detailRow in arrRow)
                                         {
-                                            item2["printKitSeting"] = item["printKitSeting"] + "";
-                                            item2["printLabSeting"] = item["printLabSeting"] + "";
+                                            detailRow["printKitSeting"] = item["printKitSeting"] + "";
+                                            detailRow["printLabSeting"] = item["printLabSeting"] + "";
                                         }
                                     }
                                 }
