@@ -574,7 +574,7 @@ namespace DrasaRia.CustManageUI
             {
                 try
                 {
-                    string result0 = string.Empty;
+                    string chipCode = string.Empty;
                     if (SysConfig.GetInstance().IsConnect)
                     {
                         result = Card.RequestReadCard();
@@ -582,8 +582,8 @@ namespace DrasaRia.CustManageUI
                         {
                             // The chip code from the read request is kept before the card data is
                             // read. The result variable is reused for the next call.
-                            result0 = CommonClone.ObjClone<string>.DeepClone(result.Result);
-                            strChipCode = result0;
+                            chipCode = CommonClone.ObjClone<string>.DeepClone(result.Result);
+                            strChipCode = chipCode;
                             result = Card.ReadCardNew(SysConfig.GetInstance().Key1, SysConfig.GetInstance().Key2, SysConfig.GetInstance().Key3);
                             if (result != null && result.IsSusses)
                             {
