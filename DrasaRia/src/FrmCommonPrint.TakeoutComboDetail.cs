@@ -34,8 +34,8 @@ namespace DrasaRia
 							// Headers are matched by name, so two packages with the same
 							// parentSpuName share one header, taking quantity and amount from the
 							// first.
-							List<WaimaiDetailMaster> list2 = list.Where((WaimaiDetailMaster p) => p.goodsName == lstWaiMaiDetail[i].parentSpuName).ToList();
-							if (list2 == null || list2.Count <= 0)
+							List<WaimaiDetailMaster> existingHeaders = list.Where((WaimaiDetailMaster p) => p.goodsName == lstWaiMaiDetail[i].parentSpuName).ToList();
+							if (existingHeaders == null || existingHeaders.Count <= 0)
 							{
 								WaimaiDetailMaster waimaiDetailMaster = new WaimaiDetailMaster();
 								waimaiDetailMaster.goodsName = lstWaiMaiDetail[i].parentSpuName;
