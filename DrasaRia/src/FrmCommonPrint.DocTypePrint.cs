@@ -314,11 +314,11 @@ namespace DrasaRia
                         for (int t = 0; t < tableSalesId.Rows.Count; t++)
                         {
                             string strSalesId = tableSalesId.Rows[t][0].ToString();
-                            SalesCommonMaster objCommon1 = SalesCommonBLL.GetInstance().GetModelById(strSalesId, boolPrintKit, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
-                            if (objCommon1 != null && objCommon1.lstSalesDetail != null && objCommon1.lstSalesDetail.Count > 0)
+                            SalesCommonMaster linkedSale = SalesCommonBLL.GetInstance().GetModelById(strSalesId, boolPrintKit, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                            if (linkedSale != null && linkedSale.lstSalesDetail != null && linkedSale.lstSalesDetail.Count > 0)
                             {
                                 //还原原小票中的商品等信息
-                                objCommon.objSalesH.SalesQty = objCommon.objSalesH.SalesQty - Math.Abs(objCommon1.objSalesH.SalesQty);
+                                objCommon.objSalesH.SalesQty = objCommon.objSalesH.SalesQty - Math.Abs(linkedSale.objSalesH.SalesQty);
                                 // Once nothing is left, the user chooses between reprinting the
                                 // whole order and cancelling. Answering No makes the method return
                                 // false, and the caller then prints nothing.
@@ -350,15 +350,15 @@ namespace DrasaRia
                                 {
                                     // Header amounts are reduced only while some quantity remains.
                                     // If the quantity reaches zero, the amounts stay as they were.
-                                    objCommon.objSalesH.RetailAmt = objCommon.objSalesH.RetailAmt - Math.Abs(objCommon1.objSalesH.RetailAmt);
-                                    objCommon.objSalesH.SalesAmt = objCommon.objSalesH.SalesAmt - Math.Abs(objCommon1.objSalesH.SalesAmt);
-                                    objCommon.objSalesH.PayAmt = objCommon.objSalesH.PayAmt - Math.Abs(objCommon1.objSalesH.PayAmt);
-                                    objCommon.objSalesH.CostAmt = objCommon.objSalesH.CostAmt - Math.Abs(objCommon1.objSalesH.CostAmt);
-                                    for (int i = 0; i < objCommon1.lstSalesDetail.Count; i++)
+                                    objCommon.objSalesH.RetailAmt = objCommon.objSalesH.RetailAmt - Math.Abs(linkedSale.objSalesH.RetailAmt);
+                                    objCommon.objSalesH.SalesAmt = objCommon.objSalesH.SalesAmt - Math.Abs(linkedSale.objSalesH.SalesAmt);
+                                    objCommon.objSalesH.PayAmt = objCommon.objSalesH.PayAmt - Math.Abs(linkedSale.objSalesH.PayAmt);
+                                    objCommon.objSalesH.CostAmt = objCommon.objSalesH.CostAmt - Math.Abs(linkedSale.objSalesH.CostAmt);
+                                    for (int i = 0; i < linkedSale.lstSalesDetail.Count; i++)
                                     {
-                                        string strItemId = objCommon1.lstSalesDetail[i].ItemId;
+                                        string strItemId = linkedSale.lstSalesDetail[i].ItemId;
                                         decimal tempQyt = 0;
-                                        decimal remainQty = Math.Abs(objCommon1.lstSalesDetail[i].SalesQty);
+                                        decimal remainQty = Math.Abs(linkedSale.lstSalesDetail[i].SalesQty);
                                         for (int j = 0; j < objCommon.lstSalesDetail.Count; j++)
                                         {
                                             // This checks whether any line of the returned item
@@ -377,8 +377,8 @@ namespace DrasaRia
                                                         // returned keeps 2, and its amounts drop by the
                                                         // returned amounts.
                                                         objCommon.lstSalesDetail[j].SalesQty = objCommon.lstSalesDetail[j].SalesQty - remainQty;
-                                                        objCommon.lstSalesDetail[j].SalesAmt = objCommon.lstSalesDetail[j].SalesAmt - Math.Abs(objCommon1.lstSalesDetail[i].SalesAmt);
-                                                        objCommon.lstSalesDetail[j].ShopAmt = objCommon.lstSalesDetail[j].ShopAmt - Math.Abs(objCommon1.lstSalesDetail[i].ShopAmt);
+                                                        objCommon.lstSalesDetail[j].SalesAmt = objCommon.lstSalesDetail[j].SalesAmt - Math.Abs(linkedSale.lstSalesDetail[i].SalesAmt);
+                                                        objCommon.lstSalesDetail[j].ShopAmt = objCommon.lstSalesDetail[j].ShopAmt - Math.Abs(linkedSale.lstSalesDetail[i].ShopAmt);
                                                         break;
                                                     }
                                                     else if (objCommon.lstSalesDetail[j].SalesQty == remainQty)
@@ -412,7 +412,7 @@ namespace DrasaRia
                                                 if (objCommon.lstSalesDetail[j].SalesQty > Math.Abs(tempQyt))
                                                 {
                                                     objCommon.lstSalesDetail[j].SalesQty = objCommon.lstSalesDetail[j].SalesQty - Math.Abs(tempQyt);
-                                                    objCommon.lstSalesDetail[j].SalesAmt = objCommon.lstSalesDetail[j].SalesAmt - Math.Abs(objCommon1.lstSalesDetail[i].SalesAmt);
+                                                    objCommon.lstSalesDetail[j].SalesAmt = objCommon.lstSalesDetail[j].SalesAmt - Math.Abs(linkedSale.lstSalesDetail[i].SalesAmt);
                                                 }
                                                 else if (objCommon.lstSalesDetail[j].SalesQty == Math.Abs(tempQyt))
                                                 {
@@ -433,10 +433,10 @@ namespace DrasaRia
                                     }
                                     #region 付款方式部分
                                     //处理付款方式
-                                    for (int i = 0; i < objCommon1.lstSalesPay.Count; i++)
+                                    for (int i = 0; i < linkedSale.lstSalesPay.Count; i++)
                                     {
-                                        string strPayCode = objCommon1.lstSalesPay[i].PayCode;
-                                        decimal tempAmt = objCommon1.lstSalesPay[i].PayAmt;
+                                        string strPayCode = linkedSale.lstSalesPay[i].PayCode;
+                                        decimal tempAmt = linkedSale.lstSalesPay[i].PayAmt;
                                         decimal tempQyt = 0;
                                         for (int j = 0; j < objCommon.lstSalesPay.Count; j++)
                                         {
@@ -531,9 +531,9 @@ namespace DrasaRia
         public FrmCommonPrint(string strId)
         {
             PrintId = strId;
-            SalesCommonMaster obj1 = SalesCommonBLL.GetInstance().GetModelById(PrintId, false, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+            SalesCommonMaster sale = SalesCommonBLL.GetInstance().GetModelById(PrintId, false, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
 
-            CommonLablePrint.doPrintAmt(obj1.lstSalesDetail);
+            CommonLablePrint.doPrintAmt(sale.lstSalesDetail);
         }
         /// <summary>
         /// 外带打印
