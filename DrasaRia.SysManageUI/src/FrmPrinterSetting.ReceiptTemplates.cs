@@ -434,8 +434,7 @@ namespace DrasaRia.SysManageUI
             {
                 // The default layout puts an empty line between fields; string.Format is given no
                 // arguments, so the text must contain no braces.
-                string str1 = "小票标题:(标题名称在此处编辑)\r\n\r\n店铺名称\r\n\r\n挂单号\r\n\r\n单据类型\r\n\r\n销售模式\r\n\r\n会员\r\n\r\n操作人\r\n\r\n操作时间\r\n\r\n客户签名\r\n\r\n桌号\r\n\r\n小计\r\n\r\n备注";
-                txtKey.Text = string.Format(str1);
+                txtKey.Text = string.Format("小票标题:(标题名称在此处编辑)\r\n\r\n店铺名称\r\n\r\n挂单号\r\n\r\n单据类型\r\n\r\n销售模式\r\n\r\n会员\r\n\r\n操作人\r\n\r\n操作时间\r\n\r\n客户签名\r\n\r\n桌号\r\n\r\n小计\r\n\r\n备注");
                 string[] NewArr = suspendKey.Split(',');
                 List<hwsetting> lstlist = new List<hwsetting>();
                 for (int i = 0; i < NewArr.Length; i++)
@@ -544,50 +543,50 @@ namespace DrasaRia.SysManageUI
                     {
                         if (lstsuspendCopy[i].id.ToString() == id)
                         {
-                            string key1 = "小票标题:(标题名称在此处更改)";
-                            string key2 = "小票标题";
-                            string key3 = "店铺名称";
-                            string key4 = "挂单号";
-                            string key5 = "单据类型";
-                            string key6 = "销售模式";
-                            string key7 = "会员";
-                            string key8 = "操作人";
-                            string key9 = "操作时间";
-                            string key10 = "客户签名";
-                            string key11 = "桌号";
-                            string key12 = "小计";
-                            string key13 = "备注";
+                            string titlePrompt = "小票标题:(标题名称在此处更改)";
+                            string titleKey = "小票标题";
+                            string storeNameKey = "店铺名称";
+                            string suspendNoKey = "挂单号";
+                            string docTypeKey = "单据类型";
+                            string salesModeKey = "销售模式";
+                            string memberKey = "会员";
+                            string operatorKey = "操作人";
+                            string operateTimeKey = "操作时间";
+                            string signatureKey = "客户签名";
+                            string tableNoKey = "桌号";
+                            string subtotalKey = "小计";
+                            string remarkKey = "备注";
                             string inttxtKeyStr = txtKey.Text;
                             string inttxtKeyVal = lstsuspendCopy[i].keyVal.ToString();
                             string result = "";
 
-                            // Picking 小票标题 appends the longer title prompt key1, not the bare
-                            // name. A name outside these thirteen leaves result empty, and the
+                            // Picking 小票标题 appends the longer title prompt (titlePrompt), not the
+                            // bare name. A name outside these thirteen leaves result empty, and the
                             // template is then cleared.
-                            if (inttxtKeyVal == key2)
-                                result = inttxtKeyStr + key1;
-                            else if (inttxtKeyVal == key3)
-                                result = inttxtKeyStr + key3;
-                            else if (inttxtKeyVal == key4)
-                                result = inttxtKeyStr + key4;
-                            else if (inttxtKeyVal == key5)
-                                result = inttxtKeyStr + key5;
-                            else if (inttxtKeyVal == key6)
-                                result = inttxtKeyStr + key6;
-                            else if (inttxtKeyVal == key7)
-                                result = inttxtKeyStr + key7;
-                            else if (inttxtKeyVal == key8)
-                                result = inttxtKeyStr + key8;
-                            else if (inttxtKeyVal == key9)
-                                result = inttxtKeyStr + key9;
-                            else if (inttxtKeyVal == key10)
-                                result = inttxtKeyStr + key10;
-                            else if (inttxtKeyVal == key11)
-                                result = inttxtKeyStr + key11;
-                            else if (inttxtKeyVal == key12)
-                                result = inttxtKeyStr + key12;
-                            else if (inttxtKeyVal == key13)
-                                result = inttxtKeyStr + key13;
+                            if (inttxtKeyVal == titleKey)
+                                result = inttxtKeyStr + titlePrompt;
+                            else if (inttxtKeyVal == storeNameKey)
+                                result = inttxtKeyStr + storeNameKey;
+                            else if (inttxtKeyVal == suspendNoKey)
+                                result = inttxtKeyStr + suspendNoKey;
+                            else if (inttxtKeyVal == docTypeKey)
+                                result = inttxtKeyStr + docTypeKey;
+                            else if (inttxtKeyVal == salesModeKey)
+                                result = inttxtKeyStr + salesModeKey;
+                            else if (inttxtKeyVal == memberKey)
+                                result = inttxtKeyStr + memberKey;
+                            else if (inttxtKeyVal == operatorKey)
+                                result = inttxtKeyStr + operatorKey;
+                            else if (inttxtKeyVal == operateTimeKey)
+                                result = inttxtKeyStr + operateTimeKey;
+                            else if (inttxtKeyVal == signatureKey)
+                                result = inttxtKeyStr + signatureKey;
+                            else if (inttxtKeyVal == tableNoKey)
+                                result = inttxtKeyStr + tableNoKey;
+                            else if (inttxtKeyVal == subtotalKey)
+                                result = inttxtKeyStr + subtotalKey;
+                            else if (inttxtKeyVal == remarkKey)
+                                result = inttxtKeyStr + remarkKey;
                             txtKey.Text = result;
                         }
                     }
