@@ -194,10 +194,10 @@ namespace DrasaRia.SysManageUI
                             {
                                 // Without the jin setting the weight keeps its own unit. The K
                                 // setting still multiplies it by 1000, so 0.75 becomes 750.
-                                decimal p1 = objs[k].OrgPrice1;
+                                decimal weight = objs[k].OrgPrice1;
                                 if (SysConfig.GetInstance().SysINIData.PrintPrepackagingK == "1")
                                 {
-                                    p1 = p1 * 1000;
+                                    weight = weight * 1000;
                                 }
                                 if (ticketContent.IsPrintTitleName == 1)
                                 {
@@ -205,16 +205,16 @@ namespace DrasaRia.SysManageUI
                                     // one. Otherwise the title is just the template Remark.
                                     if (!string.IsNullOrEmpty(objs[k].UnitName))
                                         ticketContent.Content = ticketContent.Remark + "(" + objs[k].UnitName
-                                             + $"):{ DataParse.GetDecimal(DataParse.ToDBC(p1.ToString()), weightNumber).ToString()}";
+                                             + $"):{ DataParse.GetDecimal(DataParse.ToDBC(weight.ToString()), weightNumber).ToString()}";
                                     else
                                         ticketContent.Content = ticketContent.Remark
-                                             + $":{ DataParse.GetDecimal(DataParse.ToDBC(p1.ToString()), weightNumber).ToString()}";
-                                    Log.SaveLogByAi("商品条码" + objs[k].ItemCode + ",重量" + DataParse.GetDecimal(DataParse.ToDBC(p1.ToString()), weightNumber).ToString());
+                                             + $":{ DataParse.GetDecimal(DataParse.ToDBC(weight.ToString()), weightNumber).ToString()}";
+                                    Log.SaveLogByAi("商品条码" + objs[k].ItemCode + ",重量" + DataParse.GetDecimal(DataParse.ToDBC(weight.ToString()), weightNumber).ToString());
                                 }
                                 else
                                 {
-                                    ticketContent.Content = $"{ DataParse.GetDecimal(DataParse.ToDBC(p1.ToString()), weightNumber).ToString()}";
-                                    Log.SaveLogByAi("商品条码" + objs[k].ItemCode + ",重量" + DataParse.GetDecimal(DataParse.ToDBC(p1.ToString()), weightNumber).ToString());
+                                    ticketContent.Content = $"{ DataParse.GetDecimal(DataParse.ToDBC(weight.ToString()), weightNumber).ToString()}";
+                                    Log.SaveLogByAi("商品条码" + objs[k].ItemCode + ",重量" + DataParse.GetDecimal(DataParse.ToDBC(weight.ToString()), weightNumber).ToString());
                                 }
 
                             }
@@ -230,11 +230,11 @@ namespace DrasaRia.SysManageUI
                         // by LinkElecZLPlace and rounded to a whole number: 1.234 × 1000 gives
                         // "1234", which GetLengthString then fits to 5 characters.
                         string code2Value = GetLengthString(Math.Round(objs[k].OrgPrice1 * (decimal)SysConfig.LinkElecZLPlace, 0).ToString(), 5);
-                        bool flag1 = SysConfig.GetInstance().G_hardwareConfig.LinkUsePcsDecimal == "1" ? true : false;
+                        bool usePcsDecimal = SysConfig.GetInstance().G_hardwareConfig.LinkUsePcsDecimal == "1" ? true : false;
                         // Piece items skip the scaling unless LinkUsePcsDecimal is "1". In that
                         // case the count is only rounded, so 3 becomes "3" before it is fitted to
                         // 5 characters.
-                        if (objs[k].FlagType == MeasureFlagType.单品标记 && !flag1)
+                        if (objs[k].FlagType == MeasureFlagType.单品标记 && !usePcsDecimal)
                         {
                             code2Value = GetLengthString(Math.Round(objs[k].OrgPrice1, 0).ToString(), 5);
                         }
@@ -713,14 +713,14 @@ namespace DrasaRia.SysManageUI
                             // Gross weight is net weight plus the absolute packaging weight, with
                             // a null packaging weight treated as 0. For example, 1.20 plus 0.05
                             // gives 1.25.
-                            decimal p1 = DataParse.GetDecimal(DataParse.ToDBC(objs[k].OrgPrice1.ToString()), weightNumber);
-                            decimal p2 = DataParse.GetDecimal(DataParse.ToDBC(Math.Abs(objs[k].grossWeight ?? 0).ToString()), weightNumber);
-                            decimal p3 = p1 + p2;
+                            decimal netWeight = DataParse.GetDecimal(DataParse.ToDBC(objs[k].OrgPrice1.ToString()), weightNumber);
+                            decimal packagingWeight = DataParse.GetDecimal(DataParse.ToDBC(Math.Abs(objs[k].grossWeight ?? 0).ToString()), weightNumber);
+                            decimal totalGrossWeight = netWeight + packagingWeight;
 
 
                             // A decimal always formats to non-empty text, so this branch runs
                             // whenever the field is enabled for a weighed item.
-                            if (!string.IsNullOrEmpty(p3.ToString()))
+                            if (!string.IsNullOrEmpty(totalGrossWeight.ToString()))
                             {
                                 //单位
                                 string UnitStr = string.IsNullOrEmpty(objs[k].UnitName) ? "" : "/" + objs[k].UnitName;
@@ -729,11 +729,11 @@ namespace DrasaRia.SysManageUI
                                 ticketContent = PrintTpl.GetInstance().ConvertDB2Ticket(DictPrePackageTemplate["GROSSWEIGHT"]);
                                 if (ticketContent.IsPrintTitleName == 1)
                                 {
-                                    ticketContent.Content = string.Format("{0}:{1}", ticketContent.Remark, p3 + UnitStr);
+                                    ticketContent.Content = string.Format("{0}:{1}", ticketContent.Remark, totalGrossWeight + UnitStr);
                                 }
                                 else
                                 {
-                                    ticketContent.Content = p3.ToString() + UnitStr;
+                                    ticketContent.Content = totalGrossWeight.ToString() + UnitStr;
                                 }
                                 ticketContent.FixedMode = 4;
                                 YKCommonPrintCmd.YKPrintLabelComData(1, ticketContent);
