@@ -76,8 +76,8 @@ namespace DrasaRia.ReportUI
             }
             // This is the number of the first row on the page. Example: page 3 of size 20 starts
             // at 41.
-            int num2 = (this.pagerControl1.PageIndex - 1) * this.pagerControl1.PageSize + 1;
-            Utils.CountTableAddLineNo(dataTable, "LineNo", num2, num);
+            int firstLineNo = (this.pagerControl1.PageIndex - 1) * this.pagerControl1.PageSize + 1;
+            Utils.CountTableAddLineNo(dataTable, "LineNo", firstLineNo, num);
             // profitDT is a copy, so removing its rows during export leaves the grid's bound table
             // untouched.
             this.profitDT = dataTable.Copy();
