@@ -338,9 +338,9 @@ namespace DrasaRia.MainMenu
                                 && (control as UCItem).BackColor != unSelectedColor1
                                 && (control as UCItem).ForeColor != Color.Transparent)
                             {
-                                Image item1 = ResourceMain.main_product1;
+                                Image tileImage = ResourceMain.main_product1;
                                 (control as UCItem).BackgroundImageLayout = ImageLayout.Stretch;
-                                (control as UCItem).BackgroundImage = item1;
+                                (control as UCItem).BackgroundImage = tileImage;
                                 (control as UCItem).BackColor = Color.Transparent;
                                 (control as UCItem).ForeColor = Color.Black;
                             }
@@ -375,12 +375,12 @@ namespace DrasaRia.MainMenu
                 string queryString = " and id = @id ";
                 // The id is passed as a SQLite parameter rather than joined into the query text.
                 SQLiteParameter[] queryParams = new SQLiteParameter[] { new SQLiteParameter("@id", e.Item.Id) };
-                List<ItemMaster> lsItem1 = ItemBLL.getInstance().GetModelList(queryString, queryParams);
-                if (lsItem1 != null && lsItem1.Count > 0)
+                List<ItemMaster> dbItems = ItemBLL.getInstance().GetModelList(queryString, queryParams);
+                if (dbItems != null && dbItems.Count > 0)
                 {
                     // The fresh database row replaces the tile's data, so the price and stock
                     // shown match the local store.
-                    objItem = lsItem1[0];
+                    objItem = dbItems[0];
                     ucItem.SetDataSource(objItem, false);
                     // Unsubscribing before subscribing leaves exactly one handler attached, so one
                     // click never runs the selection twice.
