@@ -276,9 +276,9 @@ namespace DrasaRia.MainMenu
                             var itemMasters = frmselectItem.ReturnItemList;
                             if (itemMasters != null && itemMasters.Count > 0)
                             {
-                                foreach (var item1 in itemMasters)
+                                foreach (var selectedItem in itemMasters)
                                 {
-                                    item = item1;
+                                    item = selectedItem;
                                 }
                             }
                         }
