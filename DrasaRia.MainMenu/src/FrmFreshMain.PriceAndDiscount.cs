@@ -160,8 +160,8 @@ namespace DrasaRia.MainMenu
                         obj.AginCalcKouWei = true;
                     }
 
-                    bool result1 = CommonSales.ChangeCurrentSales(obj, oldPrice, oldSaleQty, curPrice, curQty, IsUpdatePrice);
-                    if (!result1)
+                    bool changed = CommonSales.ChangeCurrentSales(obj, oldPrice, oldSaleQty, curPrice, curQty, IsUpdatePrice);
+                    if (!changed)
                     {
                         txtKeyWord.Focus();return;
                     }
