@@ -777,8 +777,8 @@ namespace DrasaRia.MainMenu
                 {
                     // If any group of the combo is not fixed, the customer must choose in a
                     // dialog. If every group is fixed, the contents are resolved without asking.
-                    ItemComBoGroup item1 = lstItemComBoGroup.Find(p => p.FixedNum == false);
-                    if (item1 != null)
+                    ItemComBoGroup unfixedGroup = lstItemComBoGroup.Find(p => p.FixedNum == false);
+                    if (unfixedGroup != null)
                     {
                         FrmItemComboGroup frm = new FrmItemComboGroup(new TransferParam
                         {
