@@ -236,8 +236,7 @@ namespace DrasaRia.MainMenu
                 btnRePrint.Text = "重印F2";
                 // Tab 0 stops here, before Bind, when the range is longer than one month, so the
                 // grid keeps its old rows and the watermark below is not reset.
-                Boolean flag1 = Utils.CompareDate(dtpStartTime.Text, dtpEndTime.Text, 1);
-                if (flag1)
+                if (Utils.CompareDate(dtpStartTime.Text, dtpEndTime.Text, 1))
                 {
                     DrasaRiaMessageBox.ShowMsg("开始时间与结束时间的时间差不能超过一个月");
                     return;
