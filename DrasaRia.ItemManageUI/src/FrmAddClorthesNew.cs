@@ -632,9 +632,9 @@ namespace DrasaRia.ItemManageUI
             }
 
             // A duplicate name is only a warning, and the user may go on and save.
-            ResultModel<List<ItemSpuMaster>> result1 = ItemSpuBLL.GetInstance().GetResultMoudle(txtSpuName.Text.Trim(), string.Empty, string.Empty, 10, 1);
-            List<ItemSpuMaster> listSpu1 = result1 != null && result1.Data.Count > 0 ? result1.Data : null;
-            if (listSpu1 != null && listSpu1.FindAll(p => p.SpuName == txtSpuName.Text.Trim()).Count > 0)
+            ResultModel<List<ItemSpuMaster>> nameResult = ItemSpuBLL.GetInstance().GetResultMoudle(txtSpuName.Text.Trim(), string.Empty, string.Empty, 10, 1);
+            List<ItemSpuMaster> nameSpuList = nameResult != null && nameResult.Data.Count > 0 ? nameResult.Data : null;
+            if (nameSpuList != null && nameSpuList.FindAll(p => p.SpuName == txtSpuName.Text.Trim()).Count > 0)
             {
                 if (DialogResult.Yes != DrasaRiaMessageBox.ShowConfirmMsg("商品名称相同是否继续保存", "确认"))
                 {
