@@ -51,8 +51,7 @@ namespace DrasaRia.CustManageUI
 
         private void RowClick(object sender, EventArgs e)
         {
-            bool flag = this.SelectedItem != null;
-            if (flag)
+            if (this.SelectedItem != null)
             {
                 this.SelectedItem(this);
             }
@@ -61,13 +60,11 @@ namespace DrasaRia.CustManageUI
         public void SetDataSource(CustGiftPackage package)
         {
             this.lblPackageName.ForeColor = Color.Black;
-            bool flag = package != null;
-            if (flag)
+            if (package != null)
             {
                 this.CurGiftPackageDetail = package;
                 this.lblPackageName.Text = package.giftPackageName;
-                bool flag2 = package.giftPackageName.Length > 10;
-                if (flag2)
+                if (package.giftPackageName.Length > 10)
                 {
                     this.lblPackageName.Text = package.giftPackageName.Substring(0, 10) + "...";
                 }
@@ -93,8 +90,7 @@ namespace DrasaRia.CustManageUI
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
