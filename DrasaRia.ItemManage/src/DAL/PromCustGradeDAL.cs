@@ -151,9 +151,9 @@ namespace DrasaRia.ItemManage.DAL {
             {
                 builder.Append(strWhere);
             }
-            object obj2 = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), parameter);
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(builder.ToString(), parameter);
             // A null scalar is treated as zero records.
-            return ((obj2 == null) ? 0 : Convert.ToInt32(obj2));
+            return ((count == null) ? 0 : Convert.ToInt32(count));
         }
 
         public DataSet GetList(string strWhere, SQLiteParameter[] parameter)
