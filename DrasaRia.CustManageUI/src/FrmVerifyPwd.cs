@@ -44,9 +44,9 @@ namespace DrasaRia.CustManageUI
         public bool VerIfyYFKPwd(string pwd, string VerifyPwds)
         {
             pwd += "TK2018Z";
-            string pwd2 = Utils.ToMD5String(pwd);
+            string pwdMd5 = Utils.ToMD5String(pwd);
             bool result;
-            if (VerifyPwds == pwd2)
+            if (VerifyPwds == pwdMd5)
             {
                 result = true;
             }
@@ -91,13 +91,11 @@ namespace DrasaRia.CustManageUI
 
         private void FrmVerifyPwd_KeyDown(object sender, KeyEventArgs e)
         {
-            bool flag = e.KeyCode == Keys.Return;
-            if (flag)
+            if (e.KeyCode == Keys.Return)
             {
                 this.btnOK.PerformClick();
             }
-            bool flag2 = e.KeyCode == Keys.Escape;
-            if (flag2)
+            if (e.KeyCode == Keys.Escape)
             {
                 this.btnExitSys.PerformClick();
             }
