@@ -126,7 +126,7 @@ namespace DrasaRia.CustManageUI
             this.comboIsRate.ValueMember = "Key";
             this.comboIsRate.SelectedIndex = 0;
             this.cbbWholePs.Items.Clear();
-            List<DictionaryEntry> dictionaryEntries1 = new List<DictionaryEntry>()
+            List<DictionaryEntry> wholePriceEntries = new List<DictionaryEntry>()
 			{
 				new DictionaryEntry("1", "批发价1"),
 				new DictionaryEntry("2", "批发价2"),
@@ -134,7 +134,7 @@ namespace DrasaRia.CustManageUI
 				new DictionaryEntry("4", "批发价4"),
 				new DictionaryEntry("5", "批发价5")
 			};
-            this.cbbWholePs.DataSource = dictionaryEntries1;
+            this.cbbWholePs.DataSource = wholePriceEntries;
             this.cbbWholePs.DisplayMember = "Value";
             this.cbbWholePs.ValueMember = "Key";
             this.cbbWholePs.SelectedIndex = 0;
@@ -277,7 +277,7 @@ namespace DrasaRia.CustManageUI
                 // The delegate runs inside the waiting form. rm and empty are captured by it and
                 // read here only after ShowDialog returns.
                 FrmWaiting strMsg = new FrmWaiting((obj, args) => {
-                    rm = CustomerBLL.GetInstance().PosCustGrade(getModel.Data, (string)null, (string)null, 0, 0, HttpOperate.Update, (string)null);
+                    rm = CustomerBLL.GetInstance().PosCustGrade(getModel.Data, null, null, 0, 0, HttpOperate.Update, null);
                     if (!rm.IsSuccess)
                     {
                         if (!string.IsNullOrEmpty(rm.ErrorMessage))
@@ -348,7 +348,7 @@ namespace DrasaRia.CustManageUI
                 return;
             }
             FrmWaiting frmWaiting = new FrmWaiting((obj, args) => {
-                rm = CustomerBLL.GetInstance().PosCustGrade(getModel.Data, (string)null, (string)null, 0, 0, HttpOperate.Add, (string)null);
+                rm = CustomerBLL.GetInstance().PosCustGrade(getModel.Data, null, null, 0, 0, HttpOperate.Add, null);
                 if (!rm.IsSuccess)
                 {
                     if (!string.IsNullOrEmpty(rm.ErrorMessage))
@@ -481,8 +481,7 @@ namespace DrasaRia.CustManageUI
             else
             {
                 CustGradeMaster custGradeMaster = this.CustGradeMaster;
-                decimal num1 = new decimal();
-                custGradeMaster.discountRate = new decimal?(num1);
+                custGradeMaster.discountRate = new decimal?(new decimal());
             }
             // string.Concat turns a null SelectedValue into "" rather than throwing.
             this.CustGradeMaster.wholePriceType = string.Concat(this.cbbWholePs.SelectedValue);
