@@ -456,8 +456,8 @@ namespace DrasaRia.CustManageUI
             }
             if (text.Contains(".") && (int)e.KeyChar != 8)
             {
-                string text2 = text.Substring(text.LastIndexOf('.') + 1);
-                if (text2 != null && text2.Length > 1)
+                string decimalPart = text.Substring(text.LastIndexOf('.') + 1);
+                if (decimalPart != null && decimalPart.Length > 1)
                 {
                     e.Handled = true;
                 }
