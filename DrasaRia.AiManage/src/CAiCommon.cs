@@ -578,9 +578,7 @@ namespace DrasaRia.AiManage
                 {
                     jsonStr = jsonStr.Replace("灏忕背妞", "88888").Replace("?", "\"").Replace("抇", "_").Trim();
                 }
-                JObject jsonO = JObject.Parse(jsonStr);
-                JToken scoreJT = jsonO;
-                return scoreJT;
+                return JObject.Parse(jsonStr);
             }
             catch
             {
@@ -590,10 +588,7 @@ namespace DrasaRia.AiManage
                     // object.
                     string[] lines = jsonStr.Split('}');
                     string str = lines[0];
-                    string str1 = str + "}";
-                    JObject jsonO = JObject.Parse(str1);
-                    JToken scoreJT1 = jsonO;
-                    return scoreJT1;
+                    return JObject.Parse(str + "}");
                 }
                 catch (Exception ex)
                 {
@@ -670,11 +665,10 @@ namespace DrasaRia.AiManage
                 byte[] managedArr = new byte[size];
                 Marshal.Copy(intPtr, managedArr, 0, size);
                 //图片是8bit三通道的，所以type设为CV_8UC3
-                using (OpenCvSharp.Mat mat1 = new OpenCvSharp.Mat(height, width, OpenCvSharp.MatType.CV_8UC3))
+                using (OpenCvSharp.Mat mat = new OpenCvSharp.Mat(height, width, OpenCvSharp.MatType.CV_8UC3))
                 {
-                    System.Runtime.InteropServices.Marshal.Copy(managedArr, 0, mat1.Data, size);
-                    var bit = mat1.ToBitmap();
-                    return bit;
+                    System.Runtime.InteropServices.Marshal.Copy(managedArr, 0, mat.Data, size);
+                    return mat.ToBitmap();
                 }
             }
             catch
@@ -692,8 +686,7 @@ namespace DrasaRia.AiManage
             {
                 using (var bit = PtrToBitMap(intPtr, width, height, channel))
                 {
-                    var ImageBytes = ImageToBytes(bit);
-                    return ImageBytes;
+                    return ImageToBytes(bit);
                 }
             }
             catch
