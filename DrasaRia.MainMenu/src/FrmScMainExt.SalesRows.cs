@@ -602,11 +602,11 @@ namespace DrasaRia.MainMenu
                 }
             }
             CurrentSalesRow = UcSalesRowList.CurrentUCSales;
-            ((UCSalesRow)UcSalesRowList.CurrentUCSales).BackColor = ColorTranslator.FromHtml("#f8f1e5");
-            ((UCSalesRow)UcSalesRowList.CurrentUCSales).ForeColor = ColorTranslator.FromHtml("#ff6c00");
-            ((UCSalesRow)UcSalesRowList.CurrentUCSales).lblSalesPrice.ForeColor = ColorTranslator.FromHtml("#ff6c00");
-            ((UCSalesRow)UcSalesRowList.CurrentUCSales).lblItemNameCode.Font = new Font("宋体", 13F, FontStyle.Bold);
-            ((UCSalesRow)UcSalesRowList.CurrentUCSales).lblSalesPrice.Font = new Font("Microsoft JhengHei", 11F, FontStyle.Bold);
+            UcSalesRowList.CurrentUCSales.BackColor = ColorTranslator.FromHtml("#f8f1e5");
+            UcSalesRowList.CurrentUCSales.ForeColor = ColorTranslator.FromHtml("#ff6c00");
+            UcSalesRowList.CurrentUCSales.lblSalesPrice.ForeColor = ColorTranslator.FromHtml("#ff6c00");
+            UcSalesRowList.CurrentUCSales.lblItemNameCode.Font = new Font("宋体", 13F, FontStyle.Bold);
+            UcSalesRowList.CurrentUCSales.lblSalesPrice.Font = new Font("Microsoft JhengHei", 11F, FontStyle.Bold);
             // Focus returns to the keyword box so the scanner input keeps going there after a row
             // is clicked.
             txtKeyword.Focus();
