@@ -132,7 +132,7 @@ namespace DrasaRia.MainMenu
                     if (SalesMode && !SysConfig.GetInstance().G_BaseParamConfig.NeStockAllowSales &&
                         (obj.IsStock == 1 || obj.ItemType.Equals("G") || ((!string.IsNullOrEmpty(obj.stkmapCode)&&obj.stkmapCode.Equals("1")) && !string.IsNullOrEmpty(obj.mapCode) && obj.mapCodeQty> 0)))
                     {
-                        List<SalesDetailMaster> ls = (List<SalesDetailMaster>)CommonClone.ObjClone<List<SalesDetailMaster>>.DeepClone(UcFreshSalesRowList.SalesItemList);
+                        List<SalesDetailMaster> ls = CommonClone.ObjClone<List<SalesDetailMaster>>.DeepClone(UcFreshSalesRowList.SalesItemList);
                         ls.Find(p => p.id.Equals(obj.id)).SalesQty = curQty;
                         string strMsg;
                         if (!CommonSales.CompareAllQty(ls, SalesMode, out strMsg))
