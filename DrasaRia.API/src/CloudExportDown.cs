@@ -339,7 +339,7 @@ namespace DrasaRia.API
             // check below.
             DownDataByDeleteFile(strTmpDir);
           
-            if (CommonZip.UnZip(tmpFile, strTmpDir,(string) null))
+            if (CommonZip.UnZip(tmpFile, strTmpDir, null))
             {
                 string[] strTmpFiles = System.IO.Directory.GetFiles(strTmpDir, "*.*");
                 // The zip must unpack to exactly a <table>.header and a <table>.data file. Any
@@ -645,7 +645,7 @@ namespace DrasaRia.API
                                 // In Retail and Markets trade types, SpuCode is blanked after
                                 // every POS_Item load. This runs outside the transaction.
                                 string strSql = "UPDATE POS_Item set SpuCode='';";
-                                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql, (SQLiteParameter[])null);
+                                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql, null);
                             }
                         }
 
