@@ -21,7 +21,7 @@ namespace DrasaRia.Pos
 
             // FrmGuide opens FrmLogin and hides itself; FrmLogin opens the main form of the store's
             // trade and POS type itself.
-            Application.Run(firstInitPOS ? (Form)new FrmGuide() : new FrmLogin());
+            Application.Run(firstInitPOS ? new FrmGuide() : new FrmLogin());
         }
 
         /// <summary>
