@@ -599,7 +599,7 @@ namespace DrasaRia
                     for (int i = 0; i < SalesPrintNum; i++)
                     {
                          rs = Printer.GetInstance().DoPrint
-                            (PrintCurDoc, mTicket, SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType, SysConfig.GetInstance().G_PrintSettingConfig.PrintRowSpace, SysConfig.GetInstance().G_PrintSettingConfig.FooterBlankRow, (PrintInvoiceMaster)null);
+                            (PrintCurDoc, mTicket, SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType, SysConfig.GetInstance().G_PrintSettingConfig.PrintRowSpace, SysConfig.GetInstance().G_PrintSettingConfig.FooterBlankRow, null);
                         if (!string.IsNullOrEmpty(rs))
                         {
                             DrasaRiaMessageBox.ShowMsg(rs, "提示");

@@ -27,11 +27,11 @@ namespace DrasaRia
       int[] arrayDetailWidth,
       SalesDetailMaster objDetail)
     {
-      string.Format("N{0}", (object) SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+      string.Format("N{0}", SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
       // Add-on lines are the dish's children of relatedType "A" whose parentSpuId is the dish
       // ItemId and whose mPid is the dish id. When there are none, the dish's own LstDicItemSales
       // is used instead.
-      List<SalesDetailMaster> list = objCommon.lstSalesDetail.FindAll((Predicate<SalesDetailMaster>) (p => !string.IsNullOrEmpty(p.parentSpuId) && p.parentSpuId.Equals(objDetail.ItemId) && !string.IsNullOrEmpty(p.relatedType) && p.relatedType.Equals("A") && !string.IsNullOrEmpty(p.mPid) && p.mPid.Equals(objDetail.id)));
+      List<SalesDetailMaster> list = objCommon.lstSalesDetail.FindAll(p => !string.IsNullOrEmpty(p.parentSpuId) && p.parentSpuId.Equals(objDetail.ItemId) && !string.IsNullOrEmpty(p.relatedType) && p.relatedType.Equals("A") && !string.IsNullOrEmpty(p.mPid) && p.mPid.Equals(objDetail.id));
       if (list == null || list.Count <= 0)
       {
         if (objDetail.LstDicItemSales != null)
@@ -46,8 +46,8 @@ namespace DrasaRia
       }
       foreach (SalesDetailMaster salesDetailMaster in list)
       {
-        string content = string.Format("  |_{0} ", (object) salesDetailMaster.ItemName);
-        string str = string.Format("{0}", (object) salesDetailMaster.SalesAmt);
+        string content = string.Format("  |_{0} ", salesDetailMaster.ItemName);
+        string str = string.Format("{0}", salesDetailMaster.SalesAmt);
         tc = PrintTpl.GetInstance().ConvertDB2Ticket(ticketMapContent["REMARK"]);
         tc.Content = content;
         this.OSDstr += tc.Content;
@@ -76,8 +76,8 @@ namespace DrasaRia
       StringBuilder strReurnData,
       List<int> lstCharNum)
     {
-      string.Format("N{0}", (object) SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
-      List<SalesDetailMaster> list = objCommon.lstSalesDetail.FindAll((Predicate<SalesDetailMaster>) (p => !string.IsNullOrEmpty(p.parentSpuId) && p.parentSpuId.Equals(objDetail.ItemId) && !string.IsNullOrEmpty(p.relatedType) && p.relatedType.Equals("A") && !string.IsNullOrEmpty(p.mPid) && p.mPid.Equals(objDetail.id)));
+      string.Format("N{0}", SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+      List<SalesDetailMaster> list = objCommon.lstSalesDetail.FindAll(p => !string.IsNullOrEmpty(p.parentSpuId) && p.parentSpuId.Equals(objDetail.ItemId) && !string.IsNullOrEmpty(p.relatedType) && p.relatedType.Equals("A") && !string.IsNullOrEmpty(p.mPid) && p.mPid.Equals(objDetail.id));
       if (list == null || list.Count <= 0)
       {
         if (objDetail.LstDicItemSales != null)
@@ -100,7 +100,7 @@ namespace DrasaRia
         foreach (SalesDetailMaster salesDetailMaster in list)
         {
           string strBlank = string.Empty;
-          string addOnName = string.Format("  |_{0} ", (object) salesDetailMaster.ItemName);
+          string addOnName = string.Format("  |_{0} ", salesDetailMaster.ItemName);
           int num = Utils.StrLength(addOnName);
           // The name is padded with blanks to the field width, as measured by Utils.StrLength, or
           // cut to fit when it is as long or longer.
@@ -108,7 +108,7 @@ namespace DrasaRia
             strBlank = strBlank + addOnName + this.getBlankStr(numList[0] - num);
           else
             strBlank += addOnName.Substring(0, Math.Min(numList[0], addOnName.Length));
-          string amountText = string.Format("{0}", (object) salesDetailMaster.SalesAmt);
+          string amountText = string.Format("{0}", salesDetailMaster.SalesAmt);
           int amountLen = Convert.ToInt32(Utils.StrLength(amountText));
           // The amount is right-aligned by padding on the left, or cut to the field width.
           if (numList[1] > amountLen)
@@ -216,7 +216,7 @@ namespace DrasaRia
             objPrint.lstSalesDetail = lstPrintDetail;
             CommonXPPrint.PrintKitchen(objPrint, SysConfig.GetInstance().G_StoreInfo, printer, frontPrintSetting, false);
             Thread.Sleep(1000);
-            Log.SaveLogByPrintData(string.Format("销售单:{2},厨打:{0},{1}", (object) printer.printerName, (object) lstPrintDetail[0].ItemName, (object) objPrint.objSalesH.SalesNo));
+            Log.SaveLogByPrintData(string.Format("销售单:{2},厨打:{0},{1}", printer.printerName, lstPrintDetail[0].ItemName, objPrint.objSalesH.SalesNo));
           }
           else if (printer.printMode == 2)
           {
@@ -238,12 +238,12 @@ namespace DrasaRia
               objPrint.lstSalesDetail = lstSingle;
               CommonXPPrint.PrintKitchen(objPrint, SysConfig.GetInstance().G_StoreInfo, printer, frontPrintSetting, false);
               Thread.Sleep(100);
-              Log.SaveLogByPrintData(string.Format("销售单:{2},厨打:{0},{1}", (object) printer.printerName, (object) lstSingle[0].ItemName, (object) objPrint.objSalesH.SalesNo));
+              Log.SaveLogByPrintData(string.Format("销售单:{2},厨打:{0},{1}", printer.printerName, lstSingle[0].ItemName, objPrint.objSalesH.SalesNo));
             }
           }
         }
         else
-          Log.SaveLogByPrintData(string.Format("厨打打印机未找到：{0}", (object) strPrintK));
+          Log.SaveLogByPrintData(string.Format("厨打打印机未找到：{0}", strPrintK));
       }
     }
   }

@@ -543,7 +543,7 @@ namespace DrasaRia
                             // A new Font is made for each row, and the Graphics from
                             // CreateGraphics is also never disposed, so each holds a GDI handle
                             // until garbage collection.
-                            Font gs = new Font(SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType, (float)tempContent.FontSize);
+                            Font gs = new Font(SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType, tempContent.FontSize);
                             var gdswidth = graphics.MeasureString(itemgds, gs).Width; //实际宽度
                             tempContent.WidthPercent = 100;
                             // OSDstr collects a plain-text copy of the sheet: each name on its own

@@ -591,7 +591,7 @@ namespace DrasaRia
 
                                     DateTime differenceDate = DataParse.GetDateTime(detail.Define3);
                                     DateTime addDate = DataParse.GetDateTime(detail.Define2);
-                                    DateTime dateTime = (DateTime)differenceDate;
+                                    DateTime dateTime = differenceDate;
                                     string message = string.Format("{0}", JsonFile<string>.HoursMinutesSeconds(dateTime.Subtract(addDate)));
 
                                     tc = PrintTpl.GetInstance().ConvertDB2Ticket(ticketMapContent["TOTALDISCOUNT"]);

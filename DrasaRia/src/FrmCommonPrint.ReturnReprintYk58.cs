@@ -632,7 +632,7 @@ namespace DrasaRia
                         }
                         tc.FixedMode = 0;
                         //系统字库字体
-                        Font fontObj = new Font(SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType, (float)tc.FontSize);
+                        Font fontObj = new Font(SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType, tc.FontSize);
                         SizeF stringSize = grap.MeasureString(ItemName, fontObj);
                         int nameLen = (int)stringSize.Width;
                         // The name line takes the full width and ends with "\n". Price, qty and

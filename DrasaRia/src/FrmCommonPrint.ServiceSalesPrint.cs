@@ -337,7 +337,7 @@ namespace DrasaRia
                             }
                         }
                         ddetail.FixedMode = 0;
-                        var f = new Font(SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType, (float)ddetail.FontSize);
+                        var f = new Font(SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType, ddetail.FontSize);
                         //获取字符串的大小
                         strWidth = g.MeasureString(cx, f).Width;
 

@@ -300,7 +300,7 @@ namespace DrasaRia
             // by the form's KeyDown handler.
             if (e.KeyChar ==13)
             {
-                this.SelectNextControl((Control)this.ActiveControl, true, false, true, true);
+                this.SelectNextControl(ActiveControl, true, false, true, true);
             }
         }
 

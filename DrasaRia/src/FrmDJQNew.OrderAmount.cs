@@ -188,7 +188,7 @@ namespace DrasaRia
                                                     // 100000012.50. Both keys are above 9999999, so
                                                     // contested categories on the order come after every
                                                     // other entry and are deducted last.
-                                                    currItem.price = currItem.qty > 1 ? ((decimal)99999999) - lsSalesDetailFZT[0].SellingAmt * 10 * currItem.qty : lsSalesDetailFZT[0].SellingAmt + ((decimal)99999999) + currItem.qty;
+                                                    currItem.price = currItem.qty > 1 ? 99999999 - lsSalesDetailFZT[0].SellingAmt * 10 * currItem.qty : lsSalesDetailFZT[0].SellingAmt + 99999999 + currItem.qty;
                                                     tLsActivityCategory.Add(currItem);
                                                     continue;
                                                 }
@@ -201,7 +201,7 @@ namespace DrasaRia
                                                 // categories that are on the order. The deduction
                                                 // loop finds no sales line for it, so it only holds
                                                 // a place in the sequence.
-                                                currItem.price = (decimal)9999999;
+                                                currItem.price = 9999999;
                                                 tLsActivityCategory.Add(currItem);
                                             }
                                         }
@@ -230,7 +230,7 @@ namespace DrasaRia
                                                     // 9999998 sits one below the contested placeholder,
                                                     // so among absent entries the uncontested ones sort
                                                     // first.
-                                                    currItem.price = (decimal)9999998;
+                                                    currItem.price = 9999998;
                                                     tLsActivityCategory.Add(currItem);
                                                 }
                                             }
@@ -271,7 +271,7 @@ namespace DrasaRia
                                             {
                                                 if (tCateList == null || tCateList.Count <= 0)
                                                 {
-                                                    currItem.price = (decimal)9999999;
+                                                    currItem.price = 9999999;
                                                     tLsActivityCategory.Add(currItem);
                                                 }
                                             }
@@ -584,14 +584,14 @@ namespace DrasaRia
                                             {
                                                 if (tCateList == null || tCateList.Count <= 0)
                                                 {
-                                                    currItem.price = currItem.qty > 1 ? ((decimal)99999999) - lsSalesDetailFZT[0].SellingAmt * 10 * currItem.qty : lsSalesDetailFZT[0].SellingAmt + ((decimal)99999999) + currItem.qty;
+                                                    currItem.price = currItem.qty > 1 ? 99999999 - lsSalesDetailFZT[0].SellingAmt * 10 * currItem.qty : lsSalesDetailFZT[0].SellingAmt + 99999999 + currItem.qty;
                                                     tLsActivityCategory.Add(currItem);
                                                     continue;
                                                 }
                                             }
                                             if ((lsSalesDetailFZT == null || lsSalesDetailFZT.Count <= 0) && (tCateList == null || tCateList.Count <= 0))
                                             {
-                                                currItem.price = (decimal)9999999;
+                                                currItem.price = 9999999;
                                                 tLsActivityCategory.Add(currItem);
                                             }
                                         }
@@ -610,7 +610,7 @@ namespace DrasaRia
                                             {
                                                 if (tCateList == null || tCateList.Count <= 0)
                                                 {
-                                                    currItem.price = (decimal)9999998;
+                                                    currItem.price = 9999998;
                                                     tLsActivityCategory.Add(currItem);
                                                 }
                                             }
@@ -643,7 +643,7 @@ namespace DrasaRia
                                             {
                                                 if (tCateList == null || tCateList.Count <= 0)
                                                 {
-                                                    currItem.price = (decimal)9999999;
+                                                    currItem.price = 9999999;
                                                     tLsActivityCategory.Add(currItem);
                                                 }
                                             }
@@ -1639,7 +1639,7 @@ namespace DrasaRia
                                                     // minus ten times SellingAmt times qty when qty is
                                                     // above 1, otherwise SellingAmt plus 99999999 plus
                                                     // qty. Either way it lands after every other entry.
-                                                    currItem.price = currItem.qty > 1 ? ((decimal)99999999) - lsSalesDetailFZT[0].SellingAmt * 10 * currItem.qty : lsSalesDetailFZT[0].SellingAmt + ((decimal)99999999) + currItem.qty;
+                                                    currItem.price = currItem.qty > 1 ? 99999999 - lsSalesDetailFZT[0].SellingAmt * 10 * currItem.qty : lsSalesDetailFZT[0].SellingAmt + 99999999 + currItem.qty;
                                                     tLsActivityCategory.Add(currItem);
                                                     continue;
                                                 }
@@ -1648,7 +1648,7 @@ namespace DrasaRia
                                             {
                                                 // Contested and absent from the order: 9999999,
                                                 // which sorts after uncontested absent entries.
-                                                currItem.price = (decimal)9999999;
+                                                currItem.price = 9999999;
                                                 tLsActivityCategory.Add(currItem);
                                             }
                                         }
@@ -1670,7 +1670,7 @@ namespace DrasaRia
                                                 if (tCateList == null || tCateList.Count <= 0)
                                                 {
                                                     // Uncontested and absent: 9999998.
-                                                    currItem.price = (decimal)9999998;
+                                                    currItem.price = 9999998;
                                                     tLsActivityCategory.Add(currItem);
                                                 }
                                             }
@@ -1705,7 +1705,7 @@ namespace DrasaRia
                                             {
                                                 if (tCateList == null || tCateList.Count <= 0)
                                                 {
-                                                    currItem.price = (decimal)9999999;
+                                                    currItem.price = 9999999;
                                                     tLsActivityCategory.Add(currItem);
                                                 }
                                             }
@@ -2655,7 +2655,7 @@ namespace DrasaRia
                                                 {
                                                     // Contested and on the order: the key lands above
                                                     // 9999999, so these are deducted last.
-                                                    currItem.price = currItem.qty > 1 ? ((decimal)99999999) - lsSalesDetailFZT[0].SellingAmt * 10 * currItem.qty : lsSalesDetailFZT[0].SellingAmt + ((decimal)99999999) + currItem.qty;
+                                                    currItem.price = currItem.qty > 1 ? 99999999 - lsSalesDetailFZT[0].SellingAmt * 10 * currItem.qty : lsSalesDetailFZT[0].SellingAmt + 99999999 + currItem.qty;
                                                     tLsActivityCategory.Add(currItem);
                                                     continue;
                                                 }
@@ -2663,7 +2663,7 @@ namespace DrasaRia
                                             if ((lsSalesDetailFZT == null || lsSalesDetailFZT.Count <= 0) && (tCateList == null || tCateList.Count <= 0))
                                             {
                                                 // Contested and absent from the order: 9999999.
-                                                currItem.price = (decimal)9999999;
+                                                currItem.price = 9999999;
                                                 tLsActivityCategory.Add(currItem);
                                             }
                                         }
@@ -2685,7 +2685,7 @@ namespace DrasaRia
                                                 if (tCateList == null || tCateList.Count <= 0)
                                                 {
                                                     // Uncontested and absent: 9999998.
-                                                    currItem.price = (decimal)9999998;
+                                                    currItem.price = 9999998;
                                                     tLsActivityCategory.Add(currItem);
                                                 }
                                             }
@@ -2720,7 +2720,7 @@ namespace DrasaRia
                                             {
                                                 if (tCateList == null || tCateList.Count <= 0)
                                                 {
-                                                    currItem.price = (decimal)9999999;
+                                                    currItem.price = 9999999;
                                                     tLsActivityCategory.Add(currItem);
                                                 }
                                             }

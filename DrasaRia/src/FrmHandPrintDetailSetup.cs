@@ -425,7 +425,7 @@ namespace DrasaRia
             {
                 var tcs = new TaskCompletionSource<bool>();
                 // 确保在UI线程上更新
-                this.BeginInvoke((Action)(() =>
+                this.BeginInvoke(() =>
                 {
                     try
                     {
@@ -439,7 +439,7 @@ namespace DrasaRia
                     {
                         tcs.SetException(ex);
                     }
-                }));
+                });
                 return tcs.Task;
             }
             catch

@@ -428,9 +428,9 @@ namespace DrasaRia
             // 
             // G_autoMediaPlayer
             // 
-            this.G_autoMediaPlayer.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.G_autoMediaPlayer.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.G_autoMediaPlayer.Enabled = true;
             this.G_autoMediaPlayer.Location = new System.Drawing.Point(0, 0);
             this.G_autoMediaPlayer.Margin = new System.Windows.Forms.Padding(0);

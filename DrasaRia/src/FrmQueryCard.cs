@@ -320,7 +320,7 @@ namespace DrasaRia
                 int tempMi = hex.Length - 1;
                 for (; i < hex.Length; i++)
                 {
-                    intValue += HexChar2Value(hex.Substring(i, 1)) * (long)Math.Pow(16.0, (double)tempMi);
+                    intValue += HexChar2Value(hex.Substring(i, 1)) * (long)Math.Pow(16.0, tempMi);
                     tempMi--;
                 }
                 return intValue.ToString();

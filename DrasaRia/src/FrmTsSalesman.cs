@@ -64,7 +64,7 @@ namespace DrasaRia
         public FrmTsSalesman()
         {
             this.InitializeComponent();
-            ((DataGridView)this.dgv).AutoGenerateColumns = false;
+            dgv.AutoGenerateColumns = false;
             TextBoxTool.SetWatermark(this.txtSearchSalesman, "请输入编号/名称/牌号");
             this.ActiveControl = this.txtSearchSalesman;
             // Six rows per page match the F1 to F6 shortcuts, so every visible row has a key. This

@@ -266,9 +266,9 @@ namespace DrasaRia
 
         private void FrmVerifyLogin_Shown(object sender, EventArgs e)
         {
-            lblMsg.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));//font general style
-            btnOK.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));//font general style
-            btnExitSys.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));//font general style
+            lblMsg.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, 134);//font general style
+            btnOK.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, 134);//font general style
+            btnExitSys.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, 134);//font general style
             this.txtPassword.Focus();
             this.txtPassword.SelectAll();
         }

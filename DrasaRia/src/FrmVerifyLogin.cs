@@ -469,9 +469,9 @@ namespace DrasaRia
 
         private void FrmVerifyLogin_Shown(object sender, EventArgs e)
         {
-            this.lblMsg.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            this.btnOK.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            this.btnExitSys.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            this.lblMsg.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.btnOK.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.btnExitSys.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, 134);
             if (this.StoreLogin)
             {
                 this.txtName.ReadOnly = true;

@@ -14,11 +14,11 @@ namespace DrasaRia
             InitializeComponent();
 
             // These fonts replace the designer's, so they must be set after InitializeComponent.
-            this.LblCustPhone.Font = new Font(G_FontName, 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            this.lblCustCode.Font = new Font(G_FontName, 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            this.LblCustBalance.Font = new Font(G_FontName, 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            this.LblCustintegral.Font = new Font(G_FontName, 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            this.LblCustName.Font = new Font(G_FontName, 16F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            this.LblCustPhone.Font = new Font(G_FontName, 12F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblCustCode.Font = new Font(G_FontName, 12F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.LblCustBalance.Font = new Font(G_FontName, 12F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.LblCustintegral.Font = new Font(G_FontName, 12F, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.LblCustName.Font = new Font(G_FontName, 16F, FontStyle.Bold, GraphicsUnit.Point, 134);
 
             // Clicks on the labels and the panel are forwarded so a click anywhere on the card
             // selects it. lblKJJ is not wired.
