@@ -83,7 +83,7 @@ namespace DrasaRia.API
             else if (rs.Length < RS_LEN)
             {
                 byte[] result = new byte[RS_LEN];
-                Arrays.Fill(result, (byte)0);
+                Arrays.Fill(result, 0);
                 System.Buffer.BlockCopy(rs, 0, result, RS_LEN - rs.Length, rs.Length);
                 return result;
             }
