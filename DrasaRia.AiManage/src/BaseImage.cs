@@ -48,8 +48,8 @@ namespace DrasaRia.AiManage
             #region 计算缩放比例参数
             // Ratios map camera-pixel boxes onto the stretched 479x338 picture box; a
             // 958-pixel-wide frame gives 2.0, so a box at X=200 is drawn at 100.
-            widthZoomRatio = (double)cameraImage.Width / (double)picImage.Width;
-            heightZoomRatio = (double)cameraImage.Height / (double)picImage.Height;
+            widthZoomRatio = cameraImage.Width / (double)picImage.Width;
+            heightZoomRatio = cameraImage.Height / (double)picImage.Height;
             #endregion
         }
 

@@ -119,7 +119,7 @@ namespace DrasaRia.AiManage
             System.Drawing.RectangleF part = new System.Drawing.RectangleF(oneX, oneY, width, heigth);
             // The result takes the rectangle's size, not 640x480. Clone throws if the rectangle
             // reaches outside the source image.
-            newBitmapPicture = (Bitmap)tmpMap.Clone(part, tmpMap.PixelFormat);
+            newBitmapPicture = tmpMap.Clone(part, tmpMap.PixelFormat);
             #endregion
 
             return newBitmapPicture;

@@ -51,7 +51,7 @@ namespace DrasaRia.AiManage.CommonFile
                     // only after the HTTP round trip finishes.
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -128,7 +128,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -174,7 +174,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -218,7 +218,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -258,7 +258,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -303,7 +303,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -347,7 +347,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -391,7 +391,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -435,7 +435,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -477,7 +477,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -546,7 +546,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -589,7 +589,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -630,7 +630,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -693,7 +693,7 @@ namespace DrasaRia.AiManage.CommonFile
                     response.EnsureSuccessStatusCode();
                     var body = await response.Content.ReadAsStringAsync();
 
-                    JObject JsonObj = JObject.Parse(body) as JObject;
+                    JObject JsonObj = JObject.Parse(body);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -768,7 +768,7 @@ namespace DrasaRia.AiManage.CommonFile
                 {
                     string resultJson = response.Result;
                     //返回的结果集JObject
-                    JObject JsonObj = JObject.Parse(resultJson) as JObject;
+                    JObject JsonObj = JObject.Parse(resultJson);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -781,7 +781,7 @@ namespace DrasaRia.AiManage.CommonFile
                             {
                                 string resultJson2 = response2.Result;
                                 //返回的结果集JObject
-                                JObject JsonObj2 = JObject.Parse(resultJson2) as JObject;
+                                JObject JsonObj2 = JObject.Parse(resultJson2);
                                 if (JsonObj2 != null)
                                 {
                                     string code2 = JsonObj2["code"].ToString();
@@ -843,7 +843,7 @@ namespace DrasaRia.AiManage.CommonFile
                     response.EnsureSuccessStatusCode();
                     var body = await response.Content.ReadAsStringAsync();
 
-                    JObject JsonObj = JObject.Parse(body) as JObject;
+                    JObject JsonObj = JObject.Parse(body);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();
@@ -861,7 +861,7 @@ namespace DrasaRia.AiManage.CommonFile
                                 responseR.EnsureSuccessStatusCode();
                                 var bodyR = await responseR.Content.ReadAsStringAsync();
 
-                                JObject JsonObjR = JObject.Parse(bodyR) as JObject;
+                                JObject JsonObjR = JObject.Parse(bodyR);
                                 if (JsonObjR != null)
                                 {
                                     string codeR = JsonObjR["code"].ToString();
@@ -916,7 +916,7 @@ namespace DrasaRia.AiManage.CommonFile
                     var body = await response.Content.ReadAsStringAsync();
 
 
-                    JObject JsonObj = JObject.Parse(body) as JObject;
+                    JObject JsonObj = JObject.Parse(body);
                     if (JsonObj != null)
                     {
                         string code = JsonObj["code"].ToString();

@@ -659,14 +659,14 @@ namespace DrasaRia.AiManage.CommonFile
                 // reused for every read.
                 var bArr = new byte[1024 * 1024 * 20];
                 long size = 0;
-                var size1 = responseStream.Read(bArr, 0, (int)bArr.Length);
+                var size1 = responseStream.Read(bArr, 0, bArr.Length);
                 // Read may return fewer bytes than requested. The loop copies until it returns 0,
                 // at the end of the response stream.
                 while (size1 > 0)
                 {
-                    size = (long)(size1 + size);
-                    stream.Write(bArr, 0, (int)size1);
-                    size1 = responseStream.Read(bArr, 0, (int)bArr.Length);
+                    size = size1 + size;
+                    stream.Write(bArr, 0, size1);
+                    size1 = responseStream.Read(bArr, 0, bArr.Length);
                 }
                 stream.Close();
                 responseStream.Close();
