@@ -141,7 +141,7 @@ namespace DrasaRia.Common
         {
             int d = (int)System.Math.Pow(10, digital);
 
-            return System.Convert.ToDouble((ushort)value) / d;
+            return System.Convert.ToDouble(value) / d;
         }
 
         /// <summary>

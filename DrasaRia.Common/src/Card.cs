@@ -53,12 +53,12 @@ namespace DrasaRia.Common
                 if (strICEquipmentType == "2")
                 {
                     //ABMF 读卡器
-                    icdev = (IntPtr)ABMFReader.abmf_init(100, 9600);
+                    icdev = ABMFReader.abmf_init(100, 9600);
 
                 }
                 else//默认 TZ
                 {
-                    icdev = (IntPtr)JLTZReader.hc_init(100, 9600);
+                    icdev = JLTZReader.hc_init(100, 9600);
                 }
                 // A handle of zero or below means init failed; icdev keeps that value, so later
                 // calls receive it unchanged.

@@ -201,7 +201,7 @@ namespace DrasaRia.Common
             byte lowByte = 0;
             byte highByte = 0;
             // The index travels as the low and high bytes of the two user codes.
-            BytesConvertUtils.U162Bytes((ushort)pluIndex, out lowByte, out highByte);
+            BytesConvertUtils.U162Bytes(pluIndex, out lowByte, out highByte);
             byte[] targetBuf = dataPackage.EncodeData(97, null, lowByte, highByte);
             byte[] resultBuf;
             byte resultCode = 255;
@@ -361,7 +361,7 @@ namespace DrasaRia.Common
                 return 7;
             }
             //设置商品的时候要设置偏移量
-            BytesConvertUtils.U162Bytes((ushort)pluIndex, out userCode2, out userCode3);
+            BytesConvertUtils.U162Bytes(pluIndex, out userCode2, out userCode3);
             // The index goes into the user codes, and the struct bytes go in as the payload.
             targetBuf = dataPackage.EncodeData(0x60, buf, userCode2, userCode3);
             if (dataPackage.StartHandler() != 0)

@@ -326,7 +326,7 @@ namespace DrasaRia.Common
             var rectX = map.Width / 2 - rectWidth / 2;
             var rectY = map.Height / 2 - rectHeigth / 2;
             gaph.FillRectangle(brush, rectX, rectY, rectWidth, rectHeigth);
-            Bitmap bitmap = new Bitmap((Image)logo, rectWidth - map.Width / 40, rectHeigth - map.Height / 40);
+            Bitmap bitmap = new Bitmap(logo, rectWidth - map.Width / 40, rectHeigth - map.Height / 40);
 
             gaph.DrawImage(bitmap, rectX + map.Width / 40 / 2, rectY + map.Height / 40 / 2);
 

@@ -145,24 +145,24 @@ namespace DrasaRia.Common
                 return;
             }
 
-            if (e.KeyChar == '.' && ((TextBox)s).Text.IndexOf('.') != -1)//输入.之前判断是否有.
+            if (e.KeyChar == '.' && s.Text.IndexOf('.') != -1)//输入.之前判断是否有.
             {
                 e.Handled = true;
                 return;
             }
-            if (e.KeyChar == '.' && ((TextBox)s).Text == "")//开头不能为.
+            if (e.KeyChar == '.' && s.Text == "")//开头不能为.
             {
                 e.Handled = true;
                 return;
             }
 
-            if (e.KeyChar != '.' && ((TextBox)s).Text == "0" && e.KeyChar != 8)//0后面非点
+            if (e.KeyChar != '.' && s.Text == "0" && e.KeyChar != 8)//0后面非点
             {
                 e.Handled = true;
                 return;
             }
             //验证小数位
-            if (((TextBox)s).Text.IndexOf('.') != -1 && e.KeyChar != 8 && ((TextBox)s).Text.Split('.')[1].Length >= dorLen)
+            if (s.Text.IndexOf('.') != -1 && e.KeyChar != 8 && s.Text.Split('.')[1].Length >= dorLen)
             {
                 // Once dorLen decimals exist, further digits are refused: with dorLen 2, "1.23"
                 // refuses '4'. With dorLen 0, no digit is accepted after '.'.

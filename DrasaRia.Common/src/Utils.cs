@@ -701,8 +701,8 @@ namespace DrasaRia.Common
             else
             {
                 // get the array of byte from the single char 
-                int highByte = (short)(ZW[0]);
-                int lowByte = (short)(ZW[1]);
+                int highByte = ZW[0];
+                int lowByte = ZW[1];
                 // The two-byte code is looked up in the ranges listed below. Codes outside every
                 // range, including the gaps between them, fall through to "?".
                 iCnChar = highByte * 256 + lowByte;
@@ -1255,7 +1255,7 @@ namespace DrasaRia.Common
             byte[] s = ascii.GetBytes(inputString);
             for (int i = 0; i < s.Length; i++)
             {
-                if ((int)s[i] == 63)
+                if (s[i] == 63)
                 {
                     tempLen += 2;
                 }
@@ -1292,7 +1292,7 @@ namespace DrasaRia.Common
 
                     for (int i = 0; i < s.Length; i++)
                     {
-                        if ((int)s[i] == 63)
+                        if (s[i] == 63)
                         {
                             tempLen += (nEnlarge + nEnlarge);
                         }
@@ -1435,7 +1435,7 @@ namespace DrasaRia.Common
                     // Cells are copied by column index, so the table's column order matches the
                     // grid's column collection order, not its display order.
                     string cellValue = Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
-                    dr[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? (object)DBNull.Value : cellValue;
+                    dr[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? DBNull.Value : cellValue;
                 }
                 dt.Rows.Add(dr);
             }
