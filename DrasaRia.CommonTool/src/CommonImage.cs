@@ -37,7 +37,7 @@ namespace DrasaRia.CommonTool
                 using (EncoderParameters ep = new EncoderParameters(1))
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    ep.Param[0] = new EncoderParameter(Encoder.Quality, (long)quality);
+                    ep.Param[0] = new EncoderParameter(Encoder.Quality, quality);
                     thumbnail.Save(ms, jpegCodec, ep);
                     ms.Position = 0;
                     using (Image jpeg = Image.FromStream(ms))
