@@ -160,7 +160,7 @@ namespace DrasaRia.CustManage.BLL
                     JsonFile<CustMaster> jsonfile = new JsonFile<CustMaster>();
                     // The whole response body is deserialized straight into CustMaster, so the
                     // service is expected to return the member object unwrapped.
-                    cm = jsonfile.GetInstanceByStr((string)jsonResult.Data);
+                    cm = jsonfile.GetInstanceByStr(jsonResult.Data);
                     if (cm != null)
                         Log.SaveLogOnlinePay(string.Format("通过微信OpenId查询会员,会员卡号:{0}", cm.custCode));
                     else
