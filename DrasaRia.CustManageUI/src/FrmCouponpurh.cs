@@ -171,7 +171,7 @@ namespace DrasaRia.CustManageUI
                     }
                     else
                     {
-                        btnPayment.Font = new Font("Microsoft JhengHei", 13, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                        btnPayment.Font = new Font("Microsoft JhengHei", 13, FontStyle.Bold, GraphicsUnit.Point, 134);
                         btnPayment.TextAlign = ContentAlignment.MiddleCenter;
                         btnPayment.FlatAppearance.BorderSize = 0;
                         btnPayment.BackgroundImageLayout = ImageLayout.Stretch;

@@ -783,11 +783,11 @@ namespace DrasaRia.CustManageUI
                 byte[] buf = new byte[32];
                 for (i = 0; i < 16; i++)
                 {
-                    temp[i] = (byte)(0);
+                    temp[i] = 0;
                 }
                 for (i = 0; i < 32; i++)
                 {
-                    buf[i] = (byte)(0);
+                    buf[i] = 0;
                 }
                 // The data block is sector × 4 + 1, the second block of the sector when each
                 // sector holds four blocks. With POS_ICSector "2", sec is 3, so block 13 is read.
@@ -911,11 +911,11 @@ namespace DrasaRia.CustManageUI
                 byte[] buf = new byte[32];
                 for (i = 0; i < 16; i++)
                 {
-                    temp[i] = (byte)(0);
+                    temp[i] = 0;
                 }
                 for (i = 0; i < 32; i++)
                 {
-                    buf[i] = (byte)(0);
+                    buf[i] = 0;
                 }
                 // Writing uses the same sector that GetAuth authenticated. That authentication has
                 // to happen before this method is called.

@@ -454,7 +454,7 @@ namespace DrasaRia.CustManageUI
             {
                 e.Handled = true;
             }
-            if (text.Contains(".") && (int)e.KeyChar != 8)
+            if (text.Contains(".") && e.KeyChar != 8)
             {
                 string decimalPart = text.Substring(text.LastIndexOf('.') + 1);
                 if (decimalPart != null && decimalPart.Length > 1)

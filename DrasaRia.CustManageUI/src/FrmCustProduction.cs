@@ -316,7 +316,7 @@ namespace DrasaRia.CustManageUI
                     }
                     else
                     {
-                        button.Font = new Font("Microsoft JhengHei", 13F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                        button.Font = new Font("Microsoft JhengHei", 13F, FontStyle.Bold, GraphicsUnit.Point, 134);
                         button.TextAlign = ContentAlignment.MiddleCenter;
                         button.FlatAppearance.BorderSize = 0;
                         button.BackgroundImageLayout = ImageLayout.Stretch;

@@ -396,7 +396,7 @@ namespace DrasaRia.CustManageUI
                 }
                 else
                 {
-                    btn.Font = new Font("Microsoft JhengHei", 13, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new Font("Microsoft JhengHei", 13, FontStyle.Bold, GraphicsUnit.Point, 134);
                     btn.TextAlign = ContentAlignment.MiddleCenter;
                     btn.FlatAppearance.BorderSize = 0;
                     btn.BackgroundImageLayout = ImageLayout.Stretch;

@@ -930,8 +930,8 @@ namespace DrasaRia.CustManageUI
                         SetCurrentRowChecked(currentItem);
                         dgvAct.Refresh();
                         //当前行的颜色
-                        (dgvAct.CurrentRow.Cells["transStatusName"] as DataGridViewCell).Style.BackColor = Color.White;
-                        (dgvAct.CurrentRow.Cells["transStatusName"] as DataGridViewCell).Style.ForeColor = Color.Red;
+                        dgvAct.CurrentRow.Cells["transStatusName"].Style.BackColor = Color.White;
+                        dgvAct.CurrentRow.Cells["transStatusName"].Style.ForeColor = Color.Red;
                     }
                 }
                 //查看销售单

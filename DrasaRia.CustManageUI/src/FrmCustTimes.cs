@@ -380,7 +380,7 @@ namespace DrasaRia.CustManageUI
                         string consumeQty = custTDialog.consumeQty;
                         if (!string.IsNullOrEmpty(consumeQty))
                         {
-                            this.currentItem.outTimesQty = (decimal)DataParse.GetDecimal(consumeQty);
+                            this.currentItem.outTimesQty = DataParse.GetDecimal(consumeQty);
                             this.currentItem.check = true;
                             this.currentItem.actImage = this.ChkImage;
                             this.dgvAct.Refresh();
@@ -1079,7 +1079,7 @@ namespace DrasaRia.CustManageUI
                         string consumeQty = custTDialog.consumeQty;
                         if (!string.IsNullOrEmpty(consumeQty))
                         {
-                            this.currentItem.outTimesQty = (decimal)DataParse.GetDecimal(consumeQty);
+                            this.currentItem.outTimesQty = DataParse.GetDecimal(consumeQty);
                             this.currentItem.check = true;
                             this.currentItem.actImage = this.ChkImage;
                             this.dgvAct.Refresh();
@@ -1153,7 +1153,7 @@ namespace DrasaRia.CustManageUI
                 // Checks every row and sets its quantity to usedTimess, so 4 available visits
                 // means 4 consumed. For SDT cards the quantity is usedTimess divided by
                 // perUseTimesQty, rounded down, because btnOK_Click then multiplies by perUseTimesQty.
-                data.ForEach(p => { p.outTimesQty = p.timesGroupType == "SDT" && p.perUseTimesQty > 1 ? (decimal?)Math.Floor(Convert.ToDecimal(p.usedTimess) / Convert.ToDecimal(p.perUseTimesQty)) : p.usedTimess; });
+                data.ForEach(p => { p.outTimesQty = p.timesGroupType == "SDT" && p.perUseTimesQty > 1 ? Math.Floor(Convert.ToDecimal(p.usedTimess) / Convert.ToDecimal(p.perUseTimesQty)) : p.usedTimess; });
                 data.ForEach(p => { p.check = true; p.actImage = this.ChkImage; });
                 this.dgvAct.DataSource = data;
                 for (int i = 0; i < data.Count; i++)
@@ -1444,7 +1444,7 @@ namespace DrasaRia.CustManageUI
                             string consumeQty = custTDialog.consumeQty;
                             if (!string.IsNullOrEmpty(consumeQty))
                             {
-                                this.currentItem.outTimesQty = (decimal)DataParse.GetDecimal(consumeQty);
+                                this.currentItem.outTimesQty = DataParse.GetDecimal(consumeQty);
                                 this.currentItem.check = true;
                                 this.currentItem.actImage = this.ChkImage;
                                 this.dgvAct.Refresh();

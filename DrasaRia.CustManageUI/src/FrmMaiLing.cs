@@ -176,7 +176,7 @@ namespace DrasaRia.CustManageUI
                     Lid++;
                 });
             }
-            ((DataGridView)this.dgv).RowTemplate.Height = 38;
+            dgv.RowTemplate.Height = 38;
             // The grid has AutoGenerateColumns off, so only the designer columns whose
             // DataPropertyName matches a property of the result items get filled.
             this.dgv.DataSource = list;
@@ -215,7 +215,7 @@ namespace DrasaRia.CustManageUI
                     }
                 }
             }
-            ((DataGridView)this.dgv).RowTemplate.Height = 38;
+            dgv.RowTemplate.Height = 38;
             // Clearing the DataSource first forces the grid to rebuild, even when the same table
             // instance is bound again.
             this.dgv.DataSource = null;

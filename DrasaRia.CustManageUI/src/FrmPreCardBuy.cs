@@ -376,7 +376,7 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
                     }
                     else
                     {
-                        btn.Font = new Font("Microsoft JhengHei", 13f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                        btn.Font = new Font("Microsoft JhengHei", 13f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                         btn.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         btn.FlatAppearance.BorderSize = 0;
                         btn.BackgroundImageLayout = ImageLayout.Stretch; ;

@@ -271,7 +271,7 @@ namespace DrasaRia.CustManageUI
                     }
                     else
                     {
-                        button.Font = new System.Drawing.Font("Microsoft JhengHei", 13, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                        button.Font = new System.Drawing.Font("Microsoft JhengHei", 13, FontStyle.Bold, GraphicsUnit.Point, 134);
                         button.TextAlign = ContentAlignment.MiddleCenter;
                         button.FlatAppearance.BorderSize = 0;
                         button.BackgroundImageLayout = ImageLayout.Stretch;
@@ -2383,7 +2383,7 @@ namespace DrasaRia.CustManageUI
                     }
                     else
                     {
-                        button.Font = new System.Drawing.Font("Microsoft JhengHei", 13, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                        button.Font = new System.Drawing.Font("Microsoft JhengHei", 13, FontStyle.Bold, GraphicsUnit.Point, 134);
                         button.TextAlign = ContentAlignment.MiddleCenter;
                         button.FlatAppearance.BorderSize = 0;
                         button.BackgroundImageLayout = ImageLayout.Stretch;

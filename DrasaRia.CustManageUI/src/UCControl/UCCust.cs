@@ -16,11 +16,11 @@ namespace DrasaRia.CustManageUI.UCControl
             InitializeComponent();
             // Designer fonts are replaced at runtime so every label uses G_FontName; charset 134
             // is passed with each font.
-            LblCustPhone.Font = new Font(G_FontName, 12, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            lblCustCode.Font = new Font(G_FontName, 12, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            LblCustBalance.Font = new Font(G_FontName, 12, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            LblCustintegral.Font = new Font(G_FontName, 12, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            LblCustName.Font = new Font(G_FontName, 16, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            LblCustPhone.Font = new Font(G_FontName, 12, FontStyle.Bold, GraphicsUnit.Point, 134);
+            lblCustCode.Font = new Font(G_FontName, 12, FontStyle.Bold, GraphicsUnit.Point, 134);
+            LblCustBalance.Font = new Font(G_FontName, 12, FontStyle.Bold, GraphicsUnit.Point, 134);
+            LblCustintegral.Font = new Font(G_FontName, 12, FontStyle.Bold, GraphicsUnit.Point, 134);
+            LblCustName.Font = new Font(G_FontName, 16, FontStyle.Bold, GraphicsUnit.Point, 134);
             lblCustCode.Click += SelectedSYLANIXCust_Click;
             LblCustName.Click += SelectedSYLANIXCust_Click;
             LblCustPhone.Click += SelectedSYLANIXCust_Click;

@@ -204,12 +204,12 @@ namespace DrasaRia.SysManageUI
                     // Each read fills at most this 10 MB buffer, and the loop stops when Read
                     // returns 0.
                     byte[] bArr = new byte[1024 * 1024 * 10];
-                    int size = s.Read(bArr, 0, (int)bArr.Length);
+                    int size = s.Read(bArr, 0, bArr.Length);
                     while (size > 0)
                     {
                         totalDownloadedByte = size + totalDownloadedByte;
                         stream.Write(bArr, 0, size);
-                        size = s.Read(bArr, 0, (int)bArr.Length);
+                        size = s.Read(bArr, 0, bArr.Length);
                     }
 
                     stream.Close();
