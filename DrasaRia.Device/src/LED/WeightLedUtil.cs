@@ -135,7 +135,7 @@ namespace DrasaRia.Device.LED
                 // Scales the weight, cuts it to three decimals without rounding, then forces three
                 // places: XS 1 and "12.34567" gives 12345 then "12.345KG"; XS 2 and "1.5" gives
                 // "3.000斤". Any XS other than 1 is labelled 斤.
-                string strShow = decimal.Round((Math.Truncate(HardConfig.LinkElecScaleXS * da * (decimal)1000) * new decimal(1, 0, 0, false, 3)), 3).ToString() + (HardConfig.LinkElecScaleXS == 1 ? "KG" : "斤");
+                string strShow = decimal.Round((Math.Truncate(HardConfig.LinkElecScaleXS * da * 1000) * new decimal(1, 0, 0, false, 3)), 3).ToString() + (HardConfig.LinkElecScaleXS == 1 ? "KG" : "斤");
                 if (OpenDebug)
                 {
                     Log.SaveLogByElec("LED显示屏发送内容:" + strShow);

@@ -1026,7 +1026,7 @@ namespace DrasaRia.Device.Printer
                                                 e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
                                                 e.Graphics.DrawString(tmpStr, font, Brushes.Black,
                                                     new RectangleF(pX + _pixelLeftMargin,
-                                                    pY + _pixelTopMargin, (int)(pWidth == 0 ? 100 : pWidth), (int)(pHeight == 0 ? tempHeight2 : pHeight)), stringFormat2);
+                                                    pY + _pixelTopMargin, pWidth == 0 ? 100 : pWidth, (int)(pHeight == 0 ? tempHeight2 : pHeight)), stringFormat2);
                                                 //X向量累加
                                                 tempX += tempHeight1;
                                                 tempHeight = (int)(pHeight == 0 ? tempHeight2 : pHeight);
@@ -1180,7 +1180,7 @@ namespace DrasaRia.Device.Printer
                                             {
                                                 e.Graphics.DrawString(tmpStr, font, Brushes.Black,
                                                     new RectangleF(pX + _pixelLeftMargin,
-                                                    pY + _pixelTopMargin, (int)(pWidth == 0 ? 100 : pWidth), (int)(pHeight == 0 ? tempHeight2 : pHeight)), stringFormat2);
+                                                    pY + _pixelTopMargin, pWidth == 0 ? 100 : pWidth, (int)(pHeight == 0 ? tempHeight2 : pHeight)), stringFormat2);
                                                 //X向量累加
                                                 tempX += tempHeight1;
                                                 tempHeight = (int)(pHeight == 0 ? tempHeight2 : pHeight);
@@ -1324,7 +1324,7 @@ namespace DrasaRia.Device.Printer
                                                 {
                                                     e.Graphics.DrawString(tmpStr, font, Brushes.Black,
                                                         new RectangleF(pX + _pixelLeftMargin,
-                                                        pY + _pixelTopMargin, (int)(pWidth == 0 ? 100 : pWidth), (int)(pHeight == 0 ? tempHeight2 : pHeight)), stringFormat2);
+                                                        pY + _pixelTopMargin, pWidth == 0 ? 100 : pWidth, (int)(pHeight == 0 ? tempHeight2 : pHeight)), stringFormat2);
                                                     //X向量累加
                                                     tempX += tempHeight1;
                                                     tempHeight = (int)(pHeight == 0 ? tempHeight2 : pHeight);
@@ -1561,12 +1561,12 @@ namespace DrasaRia.Device.Printer
                                             if (tempIsWrap == 1)
                                             {
                                                 //按宽度拆分成多行打印
-                                                List<string> rowWords = Utils.WrapString(tmpStr, (float)pWidth, font, e.Graphics);
+                                                List<string> rowWords = Utils.WrapString(tmpStr, pWidth, font, e.Graphics);
                                                 for (int j = 0; j < rowWords.Count; ++j)
                                                 {
                                                     e.Graphics.DrawString(rowWords[j], font, Brushes.Black,
                                                     new RectangleF(pX + _pixelLeftMargin,
-                                                        pY + _pixelTopMargin + j * tempHeight2, (float)(pWidth), (float)(tempHeight2)), stringFormat2);
+                                                        pY + _pixelTopMargin + j * tempHeight2, pWidth, (float)(tempHeight2)), stringFormat2);
                                                 }
                                             }
                                             else
@@ -1574,7 +1574,7 @@ namespace DrasaRia.Device.Printer
                                                 stringFormat2.FormatFlags = StringFormatFlags.NoWrap;
                                                 e.Graphics.DrawString(tmpStr, font, Brushes.Black,
                                                 new RectangleF(pX + _pixelLeftMargin,
-                                                pY + _pixelTopMargin, (int)(pWidth == 0 ? 100 : pWidth), (int)(pHeight == 0 ? tempHeight2 : pHeight)), stringFormat2);
+                                                pY + _pixelTopMargin, pWidth == 0 ? 100 : pWidth, (int)(pHeight == 0 ? tempHeight2 : pHeight)), stringFormat2);
 
                                             }
                                             //X向量累加
@@ -1750,12 +1750,12 @@ namespace DrasaRia.Device.Printer
                                         if (tempIsWrap == 1)
                                         {
                                             //按宽度拆分成多行打印
-                                            List<string> rowWords = Utils.WrapString(tmpStr, (float)pWidth, font, e.Graphics);
+                                            List<string> rowWords = Utils.WrapString(tmpStr, pWidth, font, e.Graphics);
                                             for (int j = 0; j < rowWords.Count; ++j)
                                             {
                                                 e.Graphics.DrawString(rowWords[j], font, Brushes.Black,
                                                 new RectangleF(pX + _pixelLeftMargin,
-                                                    pY + _pixelTopMargin + j * tempHeight2, (float)(pWidth), (float)(tempHeight2)), stringFormat2);
+                                                    pY + _pixelTopMargin + j * tempHeight2, pWidth, (float)(tempHeight2)), stringFormat2);
                                             }
                                         }
                                         else
@@ -1763,7 +1763,7 @@ namespace DrasaRia.Device.Printer
                                             stringFormat2.FormatFlags = StringFormatFlags.NoWrap;
                                             e.Graphics.DrawString(tmpStr, font, Brushes.Black,
                                             new RectangleF(pX + _pixelLeftMargin,
-                                            pY + _pixelTopMargin, (int)(pWidth == 0 ? 100 : pWidth), (int)(pHeight == 0 ? tempHeight2 : pHeight)), stringFormat2);
+                                            pY + _pixelTopMargin, pWidth == 0 ? 100 : pWidth, (int)(pHeight == 0 ? tempHeight2 : pHeight)), stringFormat2);
                                         }
                                         //X向量累加
                                         tempX += tempHeight1;

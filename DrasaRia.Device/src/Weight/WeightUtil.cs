@@ -521,7 +521,7 @@ namespace DrasaRia.Device.Weight
                         SerialPortUtil.GetInstance().SendData(_hardwareConfig.LinkElecScalePort, SendCmd(sendtype));
                         if (OpenDebug)
                         {
-                            Log.SaveLogByElec($"向电子秤端口：" + _hardwareConfig.LinkElecScalePort + "成功发送：" + ((int)sendtype == 0 ? "置零" : "去皮") + "指令");
+                            Log.SaveLogByElec($"向电子秤端口：" + _hardwareConfig.LinkElecScalePort + "成功发送：" + (sendtype == 0 ? "置零" : "去皮") + "指令");
                         }
                     }
                     else
@@ -558,7 +558,7 @@ namespace DrasaRia.Device.Weight
             if (_hardwareConfig.LinkElecBrand.Equals("DJ") || _hardwareConfig.LinkElecBrand.Equals("AB"))
             {
                 //置零
-                if ((int)sendtype == 0)
+                if (sendtype == 0)
                 {
                     sendCmds = _djResetSends;
                 }
