@@ -414,7 +414,7 @@ namespace DrasaRia.GoodTraffic
             // be checked.
             for (int i = listItem.Count - 1; i >= 0; i--)
             {
-                ItemMaster objItem = listItem[i] as ItemMaster;
+                ItemMaster objItem = listItem[i];
 
                 for (int j = 0; j < ItemCommealList.Count; j++)
                 {
@@ -503,7 +503,7 @@ namespace DrasaRia.GoodTraffic
                 {
                     foreach (SalesDetailMaster objSale in objSales)
                     {
-                        SalesDetailMaster objItem = objSale as SalesDetailMaster;
+                        SalesDetailMaster objItem = objSale;
 
                         // Lines are matched by item code with a case-sensitive comparison, unlike
                         // Add, which ignores case. A code already listed adds its sales and return
@@ -639,7 +639,7 @@ namespace DrasaRia.GoodTraffic
                     for (int i = 0; i < Items.Count; i++)
                     {
                         StockCheckImportRM<ItemMaster> stockCheckImportRM =
-                          Items[i] as StockCheckImportRM<ItemMaster>;
+                          Items[i];
 
                         ItemMaster itemMaster = new ItemMaster();
                         itemMaster.ItemCode = stockCheckImportRM.Data.ItemCode;

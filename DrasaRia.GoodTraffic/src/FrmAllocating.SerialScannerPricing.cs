@@ -264,7 +264,7 @@ namespace DrasaRia.GoodTraffic
 
             // 处理USB返回数据.
             isExecMyData = true;
-            int nThisUSBType = (int)(nCmdType);
+            int nThisUSBType = nCmdType;
             if ((int)CmdReceiveType.USB1_0X7 == nThisUSBType)
             {
                 isExecMyData = true;

@@ -447,7 +447,7 @@ namespace DrasaRia.GoodTraffic
                 this.lblttlAmt.Visible = true;
             }
             // 连锁权限
-            if ((object)SysConfig.GetInstance().G_StoreInfo != null && SysConfig.GetInstance().G_StoreInfo.includeMainStore)
+            if (SysConfig.GetInstance().G_StoreInfo != null && SysConfig.GetInstance().G_StoreInfo.includeMainStore)
             {
                 foreach (var t in SysConfig.GetInstance().SubstorePermmgrList)
                 {

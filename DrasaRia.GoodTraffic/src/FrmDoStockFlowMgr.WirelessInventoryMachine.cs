@@ -206,12 +206,12 @@ namespace DrasaRia.GoodTraffic
             //解析信息类型及状态  
             int errorcode = clsRealTimeIntf.CheckData(data, nBytesCount);
             byte status = (byte)errorcode;
-            status ^= (byte)0x40;
+            status ^= 0x40;
             // This overwrites the 0x40 XOR result, so only the 0x80 XOR reaches the test. The
             // status is the CheckData code with bit 0x80 flipped; for example, a code of 0x83
             // becomes 3 and a code of 0x13 becomes 147.
             status = (byte)errorcode;
-            status ^= (byte)0x80;
+            status ^= 0x80;
           
             // Only frames whose flipped status is 3 or 147 are decoded. All other frames are
             // dropped without being logged.
@@ -374,11 +374,11 @@ namespace DrasaRia.GoodTraffic
             //解析信息类型及状态  
             int errorcode = clsRealTimeIntf.CheckData(data, nBytesCount);
             byte status = (byte)errorcode;
-            status ^= (byte)0x40;
+            status ^= 0x40;
             // The 0x40 XOR above is discarded here, so the status test only sees the code with bit
             // 0x80 flipped.
             status = (byte)errorcode;
-            status ^= (byte)0x80;
+            status ^= 0x80;
 
             if (status == 3 || status == 147)
             {
@@ -697,7 +697,7 @@ namespace DrasaRia.GoodTraffic
             // In this branch the status is the code with bit 0x40 flipped. A code of 0x41 becomes
             // 1 and is decoded as a serial scan.
             byte status = (byte)nTemp;
-            status ^= (byte)0x40;
+            status ^= 0x40;
             flag = true;
         
             string strBarcode = string.Empty;
@@ -741,7 +741,7 @@ namespace DrasaRia.GoodTraffic
             // If the 0x40 test fails, the frame is retried with bit 0x80 flipped instead. A code
             // of 0x83 becomes 3 and is decoded as a USB-format frame.
             status = (byte)nTemp;
-            status ^= (byte)0x80;
+            status ^= 0x80;
             flag = true;
             if (status == 3)
             {

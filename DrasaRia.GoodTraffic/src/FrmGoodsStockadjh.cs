@@ -43,7 +43,7 @@ namespace DrasaRia.GoodTraffic
             txtRemark.Text = stockadjh.remark;
         }
 
-        public FrmGoodsStockadjh(List<SalesDetailMaster> objSales, string objtye) : this((Stockadjh)null)
+        public FrmGoodsStockadjh(List<SalesDetailMaster> objSales, string objtye) : this(null)
         {
             saveDraft = false;
             if (objSales != null)
