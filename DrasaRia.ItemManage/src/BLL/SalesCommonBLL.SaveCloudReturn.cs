@@ -881,7 +881,7 @@ namespace DrasaRia.ItemManage.BLL
                             if (returnSaveMethodModel.groupSalesCost)//成本重算
                             {
                                 objDetail.CostPrice = decimal.Round(lstItemFormula.Sum(p => p.PurchasePrice * p.itemQty), 2);
-                                objDetail.CostAmt = Math.Round((decimal)(objDetail.CostPrice * objDetail.SalesQty), 4);
+                                objDetail.CostAmt = Math.Round(objDetail.CostPrice * objDetail.SalesQty, 4);
                             }
                         }
                         int ix = 0;

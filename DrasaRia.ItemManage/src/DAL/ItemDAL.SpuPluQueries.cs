@@ -206,7 +206,7 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.AppendFormat("{0} = ", field);
                 strSql.Append("@fieldvalue");
-                Param.Add(new SQLiteParameter("@fieldvalue", (object)fieldvalue));
+                Param.Add(new SQLiteParameter("@fieldvalue", fieldvalue));
             }
             // Every update clears IsUpload so the row is picked up by the next upload. If neither
             // fieldone nor field is given, the SQL starts "set ,IsUpload=0", which does not parse.
@@ -216,7 +216,7 @@ namespace DrasaRia.ItemManage.DAL
             if (ItemID != null && !string.IsNullOrEmpty(ItemID))
             {
                 strSql.Append(" where ID=@ItemID  ");
-                Param.Add(new SQLiteParameter("@ItemID", (object)ItemID));
+                Param.Add(new SQLiteParameter("@ItemID", ItemID));
             }
             Result.Sql = strSql.ToString();
             Result.Parameters = Param.ToArray();
@@ -246,8 +246,8 @@ namespace DrasaRia.ItemManage.DAL
             Result.Sql = strSql.ToString();
             Result.Parameters = new SQLiteParameter[]
             {
-                new SQLiteParameter("@ElecPLU", (object)(item.ElecPLU == null ? "" : item.ElecPLU.ToString())),
-                new SQLiteParameter("@Id", (object)(item.Id == null ? "" : item.Id.ToString()))
+                new SQLiteParameter("@ElecPLU", item.ElecPLU == null ? "" : item.ElecPLU.ToString()),
+                new SQLiteParameter("@Id", item.Id == null ? "" : item.Id.ToString())
             };
 
             return Result;
@@ -275,8 +275,8 @@ namespace DrasaRia.ItemManage.DAL
             Result.Sql = strSql.ToString();
             Result.Parameters = new SQLiteParameter[]
             {
-                new SQLiteParameter("@ElecPLU", (object)(item.elecPLU == null ? "" : item.elecPLU.ToString())),
-                new SQLiteParameter("@Id", (object)(item.itemId == null ? "" : item.itemId.ToString()))
+                new SQLiteParameter("@ElecPLU", item.elecPLU == null ? "" : item.elecPLU.ToString()),
+                new SQLiteParameter("@Id", item.itemId == null ? "" : item.itemId.ToString())
             };
 
             return Result;
@@ -629,7 +629,7 @@ namespace DrasaRia.ItemManage.DAL
                 string sql = "SELECT sum(S.Qty) FROM POS_Item I LEFT JOIN POS_Stock S ON I.Id=S.ItemId WHERE I.IsSys=0 AND I.SpuCode=@SpuCode GROUP BY I.SpuCode";
                 SQLiteParameter[] parameter = new SQLiteParameter[]
                 {
-                    new SQLiteParameter("@SpuCode", (object)(SpuCode ?? ""))
+                    new SQLiteParameter("@SpuCode", SpuCode ?? "")
                 };
                 object result = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql, parameter);
                 if (result == null)
@@ -658,7 +658,7 @@ namespace DrasaRia.ItemManage.DAL
                 string sql = "SELECT Id FROM POS_Item WHERE spuId=@spuId";
                 SQLiteParameter[] parameter = new SQLiteParameter[]
                 {
-                    new SQLiteParameter("@spuId", (object)(spuId ?? ""))
+                    new SQLiteParameter("@spuId", spuId ?? "")
                 };
                 object result = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql, parameter);
                 if (result == null)
@@ -686,7 +686,7 @@ namespace DrasaRia.ItemManage.DAL
                 string sql = "SELECT ItemName FROM POS_Item WHERE ItemCode=@itemCode AND IsDelete=0 ";
                 SQLiteParameter[] parameter = new SQLiteParameter[]
                 {
-                    new SQLiteParameter("@itemCode", (object)(itemCode ?? ""))
+                    new SQLiteParameter("@itemCode", itemCode ?? "")
                 };
                 object result = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql, parameter);
                 if (result == null)
@@ -713,7 +713,7 @@ namespace DrasaRia.ItemManage.DAL
                 string sql = "SELECT id FROM POS_Item WHERE ItemCode=@itemCode AND IsDelete=0 ";
                 SQLiteParameter[] parameter = new SQLiteParameter[]
                 {
-                    new SQLiteParameter("@itemCode", (object)(itemCode ?? ""))
+                    new SQLiteParameter("@itemCode", itemCode ?? "")
                 };
                 object result = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql, parameter);
                 if (result == null)

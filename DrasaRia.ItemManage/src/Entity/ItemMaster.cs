@@ -1508,7 +1508,7 @@ namespace DrasaRia.ItemManage.Entity
                         // The decimal days are cut to an int before adding, so 30.9 days adds 30.
                         // Time of day is dropped, so a production date of now plus 30 shows a date
                         // only.
-                        tempDate = tempDate.AddDays((double)((int)this.ValidityDays));
+                        tempDate = tempDate.AddDays((int)this.ValidityDays);
                         tempDate = tempDate.Date;
                         return tempDate.ToString("yyyy-MM-dd");
                     }
@@ -1516,7 +1516,7 @@ namespace DrasaRia.ItemManage.Entity
                     // If ProductionDate does not parse, TryParse sets temp to DateTime.MinValue,
                     // not to now, so an unparseable date yields a year-0001 date.
                     DateTime.TryParse(this.ProductionDate, out temp);
-                    tempDate = temp.AddDays((double)((int)this.ValidityDays));
+                    tempDate = temp.AddDays((int)this.ValidityDays);
                     tempDate = tempDate.Date;
                     return tempDate.ToString("yyyy-MM-dd");
                 }

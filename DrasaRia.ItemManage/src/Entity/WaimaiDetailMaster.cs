@@ -350,7 +350,7 @@ namespace DrasaRia.ItemManage.Entity
                 {
                     string strfeeding = string.Empty;
                     List<ItemAdditionMaster> lstItemFeeding =
-                        (List<ItemAdditionMaster>)JsonConvert.DeserializeObject<List<ItemAdditionMaster>>(_feeding);
+                        JsonConvert.DeserializeObject<List<ItemAdditionMaster>>(_feeding);
                     // An empty list also falls through to the empty string.
                     if (lstItemFeeding != null && lstItemFeeding.Count > 0)
                     {
