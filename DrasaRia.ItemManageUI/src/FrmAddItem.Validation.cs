@@ -210,7 +210,7 @@ namespace DrasaRia.ItemManageUI
                 }
 
                 // 套餐明细
-                if (rbnItemType3.Checked && ((DataGridView)this.dgvItem).Rows.Count <= 0)
+                if (rbnItemType3.Checked && dgvItem.Rows.Count <= 0)
                 {
                     if (DrasaRiaMessageBox.ShowConfirmMsg("套餐明细为空是否继续保存") != DialogResult.Yes)
                     {

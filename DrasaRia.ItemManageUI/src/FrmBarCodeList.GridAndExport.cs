@@ -68,7 +68,7 @@ namespace DrasaRia.ItemManageUI
                 }
                 else
                 {
-                    BarCodeSetData barset = (BarCodeSetData)comboElecBar.SelectedItem as BarCodeSetData;
+                    BarCodeSetData barset = (BarCodeSetData)comboElecBar.SelectedItem;
                     if (barset != null && !barset.IP.Equals("请选择条码秤"))
                     {
                         BarIps.Add(new BarList() { SortNo = sortNo, IP = barset.IP, Name = barset.IPName, Completion = string.Format("设备{0}检查中,请稍后...", barset.IPName), Type = barset.PLUType });

@@ -428,7 +428,7 @@ namespace DrasaRia.ItemManageUI
             items.Insert(0, bcsd);
             comboElecBar.DisplayMember = "IPAndName";
             comboElecBar.ValueMember = "IP";
-            comboElecBar.DataSource = (List<Common.BarCodeSetData>)items;
+            comboElecBar.DataSource = items;
             if (items.Count > 1)
             {
                 comboElecBar.SelectedIndex = 1;

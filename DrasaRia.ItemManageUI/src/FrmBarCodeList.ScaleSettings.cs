@@ -695,7 +695,7 @@ namespace DrasaRia.ItemManageUI
                 return;
             }
 
-            var lstScales = ((DataGridView)dgvScale).DataSource as List<BarCodeSetData>;
+            var lstScales = dgvScale.DataSource as List<BarCodeSetData>;
             // The grid's list is cloned so the settings dialog can edit scales without changing
             // the bound data; the grid is then reloaded from storage afterward.
             lstScales = Clone<List<BarCodeSetData>>.GetObject(lstScales);

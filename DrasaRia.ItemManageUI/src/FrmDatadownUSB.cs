@@ -416,8 +416,8 @@ namespace DrasaRia.ItemManageUI
             report rx = new report(0x02, reportBuff);
             // The pack count rounds up so the tail is sent too. With a pack size P and a file of
             // 2P + 10 bytes, three packs go out and the last one carries 10 bytes.
-            dwTransferPack = (int)(_FileSize / (int)HIDConstant.REPORTLIST_PACK_SIZE);
-            if ((_FileSize % (int)HIDConstant.REPORTLIST_PACK_SIZE) != 0)
+            dwTransferPack = _FileSize / HIDConstant.REPORTLIST_PACK_SIZE;
+            if ((_FileSize % HIDConstant.REPORTLIST_PACK_SIZE) != 0)
             {
                 dwTransferPack += 1;
             }
@@ -450,17 +450,17 @@ namespace DrasaRia.ItemManageUI
                 // Only the last pack can be short. Its unused bytes stay zero from the Array.Clear
                 // above, so the device gets zero padding rather than leftovers from the previous
                 // pack.
-                if ((i + 1) * (int)HIDConstant.REPORTLIST_PACK_SIZE > _FileSize)
+                if ((i + 1) * HIDConstant.REPORTLIST_PACK_SIZE > _FileSize)
                 {
-                    packSize = (int)(_FileSize - i * (int)HIDConstant.REPORTLIST_PACK_SIZE);
+                    packSize = _FileSize - i * HIDConstant.REPORTLIST_PACK_SIZE;
                 }
                 else
                 {
-                    packSize = (int)HIDConstant.REPORTLIST_PACK_SIZE;
+                    packSize = HIDConstant.REPORTLIST_PACK_SIZE;
                 }
                 for (int j = 0; j < packSize; j++)
                 {
-                    reportBuff[j] = fileBuffer[i * (int)HIDConstant.REPORTLIST_PACK_SIZE + j];
+                    reportBuff[j] = fileBuffer[i * HIDConstant.REPORTLIST_PACK_SIZE + j];
                 }
                 rx.reportID = 0x02;
                 rx.reportBuff = reportBuff;
@@ -658,14 +658,14 @@ namespace DrasaRia.ItemManageUI
                 File.WriteAllText(_StorageBoxPath, items.ToString(), Encoding.Default);
 
                 //判断盘点机是否有连接
-                if (clsRealTimeIntf.AttemptConnection() != (int)0)
+                if (clsRealTimeIntf.AttemptConnection() != 0)
                 {
                     MessageBox.Show("连接USB失败！");
                     return 0;
                 }
                 // The returned value is what the caller shows as the record count. A value of 0 or
                 // less is reported as a connection failure.
-                return clsRealTimeIntf.ImportTextCMD(_StorageBoxPath, (int)0, ",", (byte)0x91, (byte)0x94, (byte)0x95);
+                return clsRealTimeIntf.ImportTextCMD(_StorageBoxPath, 0, ",", 0x91, 0x94, 0x95);
             }
             catch (Exception)
             {
@@ -703,7 +703,7 @@ namespace DrasaRia.ItemManageUI
         public int ImportTextCMD9800()
         {
             //判断盘点机是否有连接
-            if (clsRealTimeIntf.AttemptConnection() != (int)0)
+            if (clsRealTimeIntf.AttemptConnection() != 0)
             {
                 MessageBox.Show("连接USB失败！");
                 return 0;
@@ -849,7 +849,7 @@ namespace DrasaRia.ItemManageUI
 
                 // This uses the same text line format as the 8800 path, handed to a different
                 // import call with its own arguments.
-                return clsRealTimeIntf.ImportTextCMDX7(_StorageBoxPath, (int)0, ",", (byte)0x01, (byte)0x04);
+                return clsRealTimeIntf.ImportTextCMDX7(_StorageBoxPath, 0, ",", 0x01, 0x04);
             }
             catch (Exception)
             {

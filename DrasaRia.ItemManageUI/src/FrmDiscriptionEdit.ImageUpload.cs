@@ -119,8 +119,8 @@ namespace DrasaRia.ItemManageUI
         private void txtCode_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar >= 'A' && e.KeyChar <= 'Z') ||
-             (e.KeyChar >= 'a' && e.KeyChar <= 'z') || e.KeyChar == (char)8 || e.KeyChar == (char)('-')
-             || (e.KeyChar >= (char)('@') && e.KeyChar <= (char)('{')) || e.KeyChar == (char)(3) || e.KeyChar == (char)(22))
+             (e.KeyChar >= 'a' && e.KeyChar <= 'z') || e.KeyChar == (char)8 || e.KeyChar == '-'
+             || (e.KeyChar >= '@' && e.KeyChar <= '{') || e.KeyChar == (char)(3) || e.KeyChar == (char)(22))
             {
                 e.Handled = false;
             }
@@ -672,8 +672,8 @@ namespace DrasaRia.ItemManageUI
         private void txtBarcode_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar >= 'A' && e.KeyChar <= 'Z') ||
-             (e.KeyChar >= 'a' && e.KeyChar <= 'z') || e.KeyChar == (char)8 || e.KeyChar == (char)('-')
-             || (e.KeyChar >= (char)('@') && e.KeyChar <= (char)('{')) || e.KeyChar == (char)(3) || e.KeyChar == (char)(22))
+             (e.KeyChar >= 'a' && e.KeyChar <= 'z') || e.KeyChar == (char)8 || e.KeyChar == '-'
+             || (e.KeyChar >= '@' && e.KeyChar <= '{') || e.KeyChar == (char)(3) || e.KeyChar == (char)(22))
             {
                 e.Handled = false;
             }

@@ -140,7 +140,7 @@ namespace DrasaRia.ItemManageUI
                             ItemMaster.IsPoint = "N";
                             // VipPrice1 starts equal to the final retail price, including any
                             // override from the text box.
-                            ItemMaster.VipPrice1 = (decimal)ItemMaster.RetailPrice;
+                            ItemMaster.VipPrice1 = ItemMaster.RetailPrice;
                             ItemMaster.PYCode = item.PYCode;
                             ItemMaster.PackFactor = 0;
                             ItemMaster.PlaceOrigin = null;

@@ -46,7 +46,7 @@ namespace DrasaRia.ItemManageUI
                 // The production date is saved as "yyyy-MM-dd", or null when the picker is
                 // unchecked.
                 string productionDate = this.dtpProductionDate.Checked ? new DateTime?(dtpProductionDate.Value.Date).Value.ToString("yyyy-MM-dd") : null;
-                decimal validityDays = (decimal)DataParse.GetInt(this.txtValidityDays.Text.Trim());
+                decimal validityDays = DataParse.GetInt(this.txtValidityDays.Text.Trim());
                 // Status "0" goes with the first status option and "1" with the other.
                 string status = this.rbnStatus1.Checked ? "0" : "1";
                 string vendorId = this.cmbVender.SelectedValue != null ? this.cmbVender.SelectedValue.ToString() : null;

@@ -275,7 +275,7 @@ namespace DrasaRia.ItemManageUI
             trv.Nodes.Add(parNode);
             // A page size of 100000 loads all categories in one page.
             var Result = CategoryBLL.getInstance().GetResultMoudle(string.Empty, string.Empty, 100000, 1);
-            var li = Result.Data as List<CategoryMaster>;
+            var li = Result.Data;
             // "0" is the PId of top-level categories; Bind then walks down by Id.
             Bind(parNode, li, "0");// 绑定
             trv.Nodes[0].Expand();   //绑定完之后 将ROOT展开

@@ -11,7 +11,7 @@ namespace DrasaRia.ItemManageUI.UCControl
   /// </summary>
   public class UCColorSize : UserControl
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private Label lblName;
     private Button btnDel;
     private SpecsMaster specs;

@@ -14,7 +14,7 @@ namespace DrasaRia.ItemManageUI.UCControl
   /// </summary>
   public class UCColorSizeG : UserControl
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private TableLayoutPanel tbpG;
     private Panel pnlLeft;
     private Label lblgroup;
@@ -29,7 +29,7 @@ namespace DrasaRia.ItemManageUI.UCControl
     {
       this.InitializeComponent();
       // Clicks compare Tag.ToString() with "1", so this int 2 counts as unticked.
-      this.pbxXuan.Tag = (object) 2;
+      this.pbxXuan.Tag = 2;
       this.Width = iwidth;
       this.lblgroup.Text = string.Empty;
       this.flpProperty.Controls.Clear();
@@ -44,17 +44,17 @@ namespace DrasaRia.ItemManageUI.UCControl
       this.lblgroup.Text = string.Empty;
       this.flpProperty.Controls.Clear();
       this.lblgroup.Text = specsGroup.GroupName;
-      this.lblgroup.Tag = (object) specsGroup.Id;
+      this.lblgroup.Tag = specsGroup.Id;
       this.pbxXuan.BackgroundImageLayout = ImageLayout.Stretch;
-      this.pbxXuan.BackgroundImage = (Image) Properties.Resources.colorSizeNoCheck;
+      this.pbxXuan.BackgroundImage = Properties.Resources.colorSizeNoCheck;
       if (lstSpecs != null && lstSpecs.Count > 0)
       {
         // Seven buttons per row, 40 px plus 6 px gap each. For example, 10 options make 2 rows:
         // 2*40 + 2*6 = 92.
-        this.Height = 40 * (int) (lstSpecs.Count() % 7 > 0 ? (uint) (lstSpecs.Count<SpecsMaster>() / 7 + 1) : (uint) (lstSpecs.Count<SpecsMaster>() / 7)) + (int) (lstSpecs.Count() % 7 > 0 ? (lstSpecs.Count<SpecsMaster>() / 7 + 1) * 6 : lstSpecs.Count<SpecsMaster>() / 7 * 6);
+        this.Height = 40 * (int) (lstSpecs.Count() % 7 > 0 ? (uint) (lstSpecs.Count<SpecsMaster>() / 7 + 1) : (uint) (lstSpecs.Count<SpecsMaster>() / 7)) + (lstSpecs.Count() % 7 > 0 ? (lstSpecs.Count<SpecsMaster>() / 7 + 1) * 6 : lstSpecs.Count<SpecsMaster>() / 7 * 6);
         Decimal num = new Decimal(40);
         // Buttons appear in SpecsCode order; Tag keeps the code and Name keeps the Id.
-        foreach (SpecsMaster specsMaster in lstSpecs.OrderBy<SpecsMaster, string>((Func<SpecsMaster, string>) (a => a.SpecsCode)).ToList<SpecsMaster>())
+        foreach (SpecsMaster specsMaster in lstSpecs.OrderBy<SpecsMaster, string>(a => a.SpecsCode).ToList<SpecsMaster>())
         {
           Button button = new Button();
           button.Font = new Font("宋体", 10f, FontStyle.Regular);
@@ -65,9 +65,9 @@ namespace DrasaRia.ItemManageUI.UCControl
           button.FlatStyle = FlatStyle.Flat;
           button.FlatAppearance.BorderSize = 0;
           button.Text = specsMaster.SpecsName;
-          button.Tag = (object) specsMaster.SpecsCode;
+          button.Tag = specsMaster.SpecsCode;
           button.Name = specsMaster.Id;
-          this.flpProperty.Controls.Add((Control) button);
+          this.flpProperty.Controls.Add(button);
         }
       }
     }
@@ -79,7 +79,7 @@ namespace DrasaRia.ItemManageUI.UCControl
     {
       if (this.Selected == null)
         return;
-      this.Selected((object) this, new CommonFile.SelectColorSizeEventArgs()
+      this.Selected(this, new CommonFile.SelectColorSizeEventArgs()
       {
         cColorSizeG = this,
         button = (Button) sender
@@ -95,8 +95,8 @@ namespace DrasaRia.ItemManageUI.UCControl
       if (this.pbxXuan.Tag.ToString() == "1")
       {
         this.pbxXuan.BackgroundImageLayout = ImageLayout.Stretch;
-        this.pbxXuan.BackgroundImage = (Image) Properties.Resources.colorSizeNoCheck;
-        this.pbxXuan.Tag = (object) "2";
+        this.pbxXuan.BackgroundImage = Properties.Resources.colorSizeNoCheck;
+        this.pbxXuan.Tag = "2";
         if (this.SelectG == null)
           return;
         this.SelectG(new SpecsGroupMaster()
@@ -109,8 +109,8 @@ namespace DrasaRia.ItemManageUI.UCControl
       else
       {
         this.pbxXuan.BackgroundImageLayout = ImageLayout.Stretch;
-        this.pbxXuan.BackgroundImage = (Image) Properties.Resources.colorSizeChecked;
-        this.pbxXuan.Tag = (object) "1";
+        this.pbxXuan.BackgroundImage = Properties.Resources.colorSizeChecked;
+        this.pbxXuan.Tag = "1";
         if (this.SelectG == null)
           return;
         this.SelectG(new SpecsGroupMaster()
