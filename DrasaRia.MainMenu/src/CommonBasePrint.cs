@@ -786,7 +786,7 @@ namespace DrasaRia.MainMenu
                     objSalesMaster.objSalesH.tableNo = objSalesMaster.lstSalesHExt[0].tableCode;
                     objSalesMaster.objSalesH.tableName = objSalesMaster.lstSalesHExt[0].tableName;
                     // A null guest count stays null instead of becoming 0.
-                    objSalesMaster.objSalesH.personNum = objSalesMaster.lstSalesHExt[0].personNum == null ? (decimal?)null : (decimal)objSalesMaster.lstSalesHExt[0].personNum;
+                    objSalesMaster.objSalesH.personNum = objSalesMaster.lstSalesHExt[0].personNum == null ? null : (decimal)objSalesMaster.lstSalesHExt[0].personNum;
                 }
                 dal.doPrintKitchen(objSalesMaster);
             }

@@ -1543,7 +1543,7 @@ namespace DrasaRia.MainMenu
             lblChangeAmt.ForeColor = Color.Red;
             // The change is shown negated, for example "-12.50". A zero amount shows as "0.00".
             lblChangeAmt.Width = control.Width - 10;
-            lblChangeAmt.Font = new Font(BaseForm.G_FontName, 20, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            lblChangeAmt.Font = new Font(BaseForm.G_FontName, 20, FontStyle.Bold, GraphicsUnit.Point, 134);
             control.Controls.Add(lblChangeAmt);
             if (SysConfig.GetInstance().G_hardwareConfig.LinkCustScreen)
             {

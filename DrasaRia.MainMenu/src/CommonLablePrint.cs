@@ -240,7 +240,7 @@ namespace DrasaRia.MainMenu
                 #region 打印切纸指令
                 // The roll rows are set before the cut command so the feed before cutting uses the
                 // configured footer blank rows.
-                PrinterCmd.SetRollRows((int)SysConfig.GetInstance().G_PrintSettingConfig.FooterBlankRow);
+                PrinterCmd.SetRollRows(SysConfig.GetInstance().G_PrintSettingConfig.FooterBlankRow);
                 PrinterCmd.SendCmd(printDoc.PrinterSettings.PrinterName, CMDTYPE.CUT);
                 #endregion
             }
@@ -420,7 +420,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
                 #region 打印切纸指令
-                PrinterCmd.SetRollRows((int)SysConfig.GetInstance().G_PrintSettingConfig.FooterBlankRow);
+                PrinterCmd.SetRollRows(SysConfig.GetInstance().G_PrintSettingConfig.FooterBlankRow);
                 PrinterCmd.SendCmd(printdoc.PrinterSettings.PrinterName, CMDTYPE.CUT);
                 #endregion
             }

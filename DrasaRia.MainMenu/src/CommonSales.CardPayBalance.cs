@@ -271,7 +271,7 @@ namespace DrasaRia.MainMenu
                 });
 
                 //购物卡按过期日期先付
-                var temp = selectedCustomer.shoppingCards.FindAll(p => p.sCardBalanceAmt > (decimal)0).OrderBy(p => p.endDate).ThenByDescending(p => p.sCardBalanceAmt).ToList();
+                var temp = selectedCustomer.shoppingCards.FindAll(p => p.sCardBalanceAmt > 0).OrderBy(p => p.endDate).ThenByDescending(p => p.sCardBalanceAmt).ToList();
 
                 // The cards are deep-cloned so that deducting balances during allocation does not
                 // change the customer's own card records.
@@ -300,7 +300,7 @@ namespace DrasaRia.MainMenu
 
                         decimal nCalcGwkAmt = (decimal)0.00;
 
-                        if (cateAmt <= (decimal)0)
+                        if (cateAmt <= 0)
                         {
                             // This return leaves only the current category, not the whole
                             // allocation.
@@ -390,7 +390,7 @@ namespace DrasaRia.MainMenu
                 //统计实际支付额
                 var pay = lstPay.GroupBy(p => new { p.CustCardId }).Select(a => new { custCardId = a.Key.CustCardId, payAmt = a.Sum(b => b.PayAmt) }).ToList();
                 decimal payAmt = pay.Sum(p => p.payAmt);
-                if (payAmt == (decimal)0)
+                if (payAmt == 0)
                 {
                     decimal nPayShoppingCardAmt = vOrderAmt;
                     //支付额<0
@@ -527,7 +527,7 @@ namespace DrasaRia.MainMenu
 
                 lstDicPay = lstTmPay;
                 //计算卡支付金额
-                nPayValue = (decimal)lstTmPay.Sum(p => p.PayAmt);
+                nPayValue = lstTmPay.Sum(p => p.PayAmt);
                 // Totals are taken by the literal codes GWK and AD, while lines are created with
                 // SysConfig.GWKPayCode. The totals stay correct only while those values match.
                 nGwkAmt = lstTmPay.FindAll(p => p.PayCode.Equals("GWK")).Sum(p => p.PayAmt);
@@ -552,7 +552,7 @@ namespace DrasaRia.MainMenu
                                 PayCode = "ZJ",
                                 PayAmt = nFreeAmt
                             });
-                            nPayValue = (decimal)lstDicPay.Sum(p => p.PayAmt);
+                            nPayValue = lstDicPay.Sum(p => p.PayAmt);
                         }
                     }
                     else
@@ -618,7 +618,7 @@ namespace DrasaRia.MainMenu
 
                             lstDicPay = lstTmPay;
                             //计算卡支付金额
-                            nPayValue = (decimal)lstTmPay.Sum(p => p.PayAmt);
+                            nPayValue = lstTmPay.Sum(p => p.PayAmt);
                             if (nFreeAmt > decimal.Zero)
                             {
                                 strMsg = string.Format("储值卡赠金余额:[{0}],本次支付:[{1}].", vTtlRzzAmt, nFreeAmt.ToString("N2"));

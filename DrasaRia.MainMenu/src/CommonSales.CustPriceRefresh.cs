@@ -584,7 +584,7 @@ namespace DrasaRia.MainMenu
 				p.SpecialLimit = isSpecialLimit;
 				decimal dValue = GetVipPrice(objCust, p, null);
 				//会员生日折扣
-				decimal birthDisc = (decimal)DrasaRia.SysConfig.GetInstance().G_CustPointConfig.CustBirthDisc;
+				decimal birthDisc = SysConfig.GetInstance().G_CustPointConfig.CustBirthDisc;
 				DateTime birthday;
 				// The birthday price replaces the member price only when the stored birthday
 				// parses, its month and day match today, and the rate lies strictly between 0 and
@@ -638,7 +638,7 @@ namespace DrasaRia.MainMenu
 					dValue = p.RetailPrice;
 				}
                 //会员生日折扣
-                decimal birthDisc = (decimal)DrasaRia.SysConfig.GetInstance().G_CustPointConfig.CustBirthDisc;
+                decimal birthDisc = SysConfig.GetInstance().G_CustPointConfig.CustBirthDisc;
                 DateTime birthday;
                 // The birthday rate only replaces the member price when it is lower than the
                 // member's own rate and above 0. Unlike CustDiscountType, it is not checked against 100.

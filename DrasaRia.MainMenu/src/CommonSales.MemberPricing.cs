@@ -64,7 +64,7 @@ namespace DrasaRia.MainMenu
                                         decimal nVipPrice = GetVipPrice(objCust, p);
                                         if (SysConfig.GetInstance().G_BaseParamConfig.NoVNDisType != BaseNoVNDisType.UserRetailPrice)
                                         {
-                                            decimal nBirth = (decimal)SysConfig.GetInstance().G_CustPointConfig.CustBirthDisc;
+                                            decimal nBirth = SysConfig.GetInstance().G_CustPointConfig.CustBirthDisc;
                                             DateTime tmpDt;
                                             if (string.IsNullOrEmpty(objCust.birthDay) == false && DateTime.TryParse(objCust.birthDay, out tmpDt) == true)
                                             {
@@ -119,7 +119,7 @@ namespace DrasaRia.MainMenu
                                                 decimal nVipPrice = ConvertData.GetDecimalValue(p.RetailPrice * objCust.discountRate / x);
                                                 if (SysConfig.GetInstance().G_BaseParamConfig.NoVNDisType != BaseNoVNDisType.UserRetailPrice)
                                                 {
-                                                    decimal nBirth = (decimal)SysConfig.GetInstance().G_CustPointConfig.CustBirthDisc;
+                                                    decimal nBirth = SysConfig.GetInstance().G_CustPointConfig.CustBirthDisc;
                                                     DateTime tmpDt;
                                                     if (string.IsNullOrEmpty(objCust.birthDay) == false && DateTime.TryParse(objCust.birthDay, out tmpDt) == true)
                                                     {

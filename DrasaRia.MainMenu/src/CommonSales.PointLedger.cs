@@ -79,13 +79,13 @@ namespace DrasaRia.MainMenu
                     group.ForEach(p =>
                     {
                         if (p.IsPoint.Equals("Y"))
-                            nPointValue += (decimal)p.PointValue * p.SalesQty;
+                            nPointValue += p.PointValue * p.SalesQty;
                         else if (p.IsPoint.Equals("S"))
                         {
                             // For "S" items PointValue is read as a percentage divisor. Example:
                             // PointValue 200 gives 2, so a selling amount of 50 earns 25 points. A
                             // divisor of zero earns nothing.
-                            var value = Common.ConvertData.GetDecimalValue((decimal)p.PointValue / 100M);
+                            var value = Common.ConvertData.GetDecimalValue(p.PointValue / 100M);
                             if (value != 0M)
                             {
                                 nPointValue += p.SellingAmt / value;

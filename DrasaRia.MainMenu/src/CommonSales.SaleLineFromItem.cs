@@ -88,10 +88,10 @@ namespace DrasaRia.MainMenu
             decimal creat = param.CreasePrice;
             //会员1的价格默认跟零售价一样
             objDetail.VIPPrice = obj.VipPrice1 == 0 ? objDetail.RetailPrice : obj.VipPrice1 + creat;
-            objDetail.VIPPrice2 = obj.VipPrice2 == 0 ? objDetail.RetailPrice : (decimal?)(obj.VipPrice2 + creat);
-            objDetail.VIPPrice3 = obj.VipPrice3 == 0 ? objDetail.RetailPrice : (decimal?)(obj.VipPrice3 + creat);
-            objDetail.VIPPrice4 = obj.VipPrice4 == 0 ? objDetail.RetailPrice : (decimal?)(obj.VipPrice4 + creat);
-            objDetail.VIPPrice5 = obj.VipPrice5 == 0 ? objDetail.RetailPrice : (decimal?)(obj.VipPrice5 + creat);
+            objDetail.VIPPrice2 = obj.VipPrice2 == 0 ? objDetail.RetailPrice : obj.VipPrice2 + creat;
+            objDetail.VIPPrice3 = obj.VipPrice3 == 0 ? objDetail.RetailPrice : obj.VipPrice3 + creat;
+            objDetail.VIPPrice4 = obj.VipPrice4 == 0 ? objDetail.RetailPrice : obj.VipPrice4 + creat;
+            objDetail.VIPPrice5 = obj.VipPrice5 == 0 ? objDetail.RetailPrice : obj.VipPrice5 + creat;
             // Weight is rounded to the configured quantity precision. With QtyNumber = 3, a gross
             // weight of 1.23456 is stored as 1.235.
             objDetail.grossWeight = Math.Round(obj.grossWeight ?? 0, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);

@@ -290,7 +290,7 @@ namespace DrasaRia.MainMenu
                     ret.Add(new DictionaryEntry
                     {
                         Key = "Qty",
-                        Value = (SysConfig.GetInstance().G_LoginStaff as StaffMaster)
+                        Value = SysConfig.GetInstance().G_LoginStaff
                     });
                 }
 
@@ -315,7 +315,7 @@ namespace DrasaRia.MainMenu
                     ret.Add(new DictionaryEntry
                     {
                         Key = "Price",
-                        Value = (SysConfig.GetInstance().G_LoginStaff as StaffMaster)
+                        Value = SysConfig.GetInstance().G_LoginStaff
                     });
                 }
 
@@ -340,7 +340,7 @@ namespace DrasaRia.MainMenu
                     ret.Add(new DictionaryEntry
                     {
                         Key = "LsGaiJiaAi",
-                        Value = (SysConfig.GetInstance().G_LoginStaff as StaffMaster)
+                        Value = SysConfig.GetInstance().G_LoginStaff
                     });
                 }
 
@@ -365,7 +365,7 @@ namespace DrasaRia.MainMenu
                     ret.Add(new DictionaryEntry
                     {
                         Key = "SingleDiscount",
-                        Value = (SysConfig.GetInstance().G_LoginStaff as StaffMaster)
+                        Value = SysConfig.GetInstance().G_LoginStaff
                     });
                 }
 
@@ -390,7 +390,7 @@ namespace DrasaRia.MainMenu
                     ret.Add(new DictionaryEntry
                     {
                         Key = "TotalDiscount",
-                        Value = (SysConfig.GetInstance().G_LoginStaff as StaffMaster)
+                        Value = SysConfig.GetInstance().G_LoginStaff
                     });
                 }
 

@@ -76,7 +76,7 @@ namespace DrasaRia.MainMenu
                     salesHMaster.CreatedTime = wmMaster.createdTime;
                     salesHMaster.tableName = wmMaster.tableName;
                     salesHMaster.tableNo = wmMaster.tableCode;
-                    salesHMaster.personNum = wmMaster.personNum != null ? (decimal?)((decimal)wmMaster.personNum) : null;
+                    salesHMaster.personNum = wmMaster.personNum != null ? (decimal)wmMaster.personNum : null;
                     salesHMaster.CashierId = SysConfig.GetInstance().G_LoginStaff.Id;
                     salesHMaster.CashierCode = SysConfig.GetInstance().G_LoginStaff.StaffCode;
                     salesHMaster.CashierName = SysConfig.GetInstance().G_LoginStaff.StaffName;

@@ -747,7 +747,7 @@ namespace DrasaRia.MainMenu
             {
                 isPC = true;
             }
-            using (FrmExchangeGoods fqd = new FrmExchangeGoods((List<SalesDetailMaster>)lstSalesDetail, OnlineType.TradeOrder, _docType, lstSalesH, isPC))
+            using (FrmExchangeGoods fqd = new FrmExchangeGoods(lstSalesDetail, OnlineType.TradeOrder, _docType, lstSalesH, isPC))
             {
                 fqd.ShowDialog();
                 if (fqd.DialogResult == DialogResult.OK)

@@ -31,7 +31,7 @@ namespace DrasaRia.MainMenu
             this.dgvDetail.AllowUserToDeleteRows = false;
             // Charset 134 is set here, but the font is replaced with charset 0 further down. That
             // later assignment is the one dgvDetail ends up with.
-            this.dgvDetail.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.dgvDetail.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dgvDetail.AlternatingRowsDefaultCellStyle = hahaha;
             this.dgvDetail.BackgroundColor = Color.White;
             this.dgvDetail.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -41,7 +41,7 @@ namespace DrasaRia.MainMenu
 
             this.dgvH.AllowUserToAddRows = false;
             this.dgvH.AllowUserToDeleteRows = false;
-            this.dgvH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.dgvH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dgvH.AlternatingRowsDefaultCellStyle = hahaha;
             this.dgvH.BackgroundColor = Color.White;
             this.dgvH.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -51,7 +51,7 @@ namespace DrasaRia.MainMenu
             #region 异常
             this.dgvAbnormalH.AllowUserToAddRows = false;
             this.dgvAbnormalH.AllowUserToDeleteRows = false;
-            this.dgvAbnormalH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.dgvAbnormalH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dgvAbnormalH.AlternatingRowsDefaultCellStyle = hahaha;
             this.dgvAbnormalH.BackgroundColor = Color.White;
             this.dgvAbnormalH.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -59,7 +59,7 @@ namespace DrasaRia.MainMenu
 
             this.dgvAbnormalDeils.AllowUserToAddRows = false;
             this.dgvAbnormalDeils.AllowUserToDeleteRows = false;
-            this.dgvAbnormalDeils.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.dgvAbnormalDeils.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dgvAbnormalDeils.AlternatingRowsDefaultCellStyle = hahaha;
             this.dgvAbnormalDeils.BackgroundColor = Color.White;
             this.dgvAbnormalDeils.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -69,7 +69,7 @@ namespace DrasaRia.MainMenu
             //退单
             this.dgvRefundH.AllowUserToAddRows = false;
             this.dgvRefundH.AllowUserToDeleteRows = false;
-            this.dgvRefundH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.dgvRefundH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dgvRefundH.AlternatingRowsDefaultCellStyle = hahaha;
             this.dgvRefundH.BackgroundColor = Color.White;
             this.dgvRefundH.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -77,7 +77,7 @@ namespace DrasaRia.MainMenu
 
             this.dgvRefundList.AllowUserToAddRows = false;
             this.dgvRefundList.AllowUserToDeleteRows = false;
-            this.dgvRefundList.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.dgvRefundList.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dgvRefundList.AlternatingRowsDefaultCellStyle = hahaha;
             this.dgvRefundList.BackgroundColor = Color.White;
             this.dgvRefundList.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -86,7 +86,7 @@ namespace DrasaRia.MainMenu
             #region 支付方式
             this.dgvHandover.AllowUserToAddRows = false;
             this.dgvHandover.AllowUserToDeleteRows = false;
-            this.dgvHandover.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.dgvHandover.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dgvHandover.AlternatingRowsDefaultCellStyle = hahaha;
             this.dgvHandover.BackgroundColor = Color.White;
             this.dgvHandover.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -96,7 +96,7 @@ namespace DrasaRia.MainMenu
             #region 充值
             this.dgvRecharge.AllowUserToAddRows = false;
             this.dgvRecharge.AllowUserToDeleteRows = false;
-            this.dgvRecharge.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.dgvRecharge.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dgvRecharge.AlternatingRowsDefaultCellStyle = hahaha;
             this.dgvRecharge.BackgroundColor = Color.White;
             this.dgvRecharge.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -104,7 +104,7 @@ namespace DrasaRia.MainMenu
 
             this.dgvCustTimes.AllowUserToAddRows = false;
             this.dgvCustTimes.AllowUserToDeleteRows = false;
-            this.dgvCustTimes.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.dgvCustTimes.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dgvCustTimes.AlternatingRowsDefaultCellStyle = hahaha;
             this.dgvCustTimes.BackgroundColor = Color.White;
             this.dgvCustTimes.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -114,7 +114,7 @@ namespace DrasaRia.MainMenu
             #region 销售品统计
             this.dtgSalesItem.AllowUserToAddRows = false;
             this.dtgSalesItem.AllowUserToDeleteRows = false;
-            this.dtgSalesItem.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.dtgSalesItem.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.dtgSalesItem.AlternatingRowsDefaultCellStyle = hahaha;
             this.dtgSalesItem.BackgroundColor = Color.White;
             this.dtgSalesItem.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -126,7 +126,7 @@ namespace DrasaRia.MainMenu
             // The header style is filled in here but not assigned to any grid within this method.
             dgvHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dgvHeaderStyle.BackColor = System.Drawing.Color.FromArgb(241, 239, 235);
-            dgvHeaderStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            dgvHeaderStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
             dgvHeaderStyle.ForeColor = System.Drawing.Color.White;
             dgvHeaderStyle.SelectionBackColor = System.Drawing.Color.FromArgb(249, 192, 94);
             dgvHeaderStyle.SelectionForeColor = System.Drawing.Color.FromArgb(249, 192, 94);
@@ -252,7 +252,7 @@ namespace DrasaRia.MainMenu
             this.dgvDetail.RowTemplate.ReadOnly = false;
             // This replaces the charset-134 font set at the top with a charset-0 font of the same
             // face and size. This is the value that remains.
-            this.dgvDetail.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgvDetail.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dgvDetail.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvDetail.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.SingleHorizontal;
@@ -262,31 +262,31 @@ namespace DrasaRia.MainMenu
             // EnableResizing.
             this.dgvH.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             this.dgvH.RowTemplate.ReadOnly = false;
-            this.dgvH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgvH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dgvH.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvHandover.ColumnHeadersHeight = 35;
             this.dgvHandover.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             this.dgvHandover.RowTemplate.ReadOnly = false;
-            this.dgvHandover.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgvHandover.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dgvHandover.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dtgSalesItem.ColumnHeadersHeight = 35;
             this.dtgSalesItem.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             this.dtgSalesItem.RowTemplate.ReadOnly = false;
-            this.dtgSalesItem.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dtgSalesItem.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dtgSalesItem.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvRecharge.ColumnHeadersHeight = 35;
             this.dgvRecharge.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             this.dgvRecharge.RowTemplate.ReadOnly = false;
-            this.dgvRecharge.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgvRecharge.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dgvRecharge.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvCustTimes.ColumnHeadersHeight = 35;
             this.dgvCustTimes.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             this.dgvCustTimes.RowTemplate.ReadOnly = false;
-            this.dgvCustTimes.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgvCustTimes.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dgvCustTimes.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             #region 异常
@@ -296,7 +296,7 @@ namespace DrasaRia.MainMenu
             this.dgvAbnormalH.ColumnHeadersHeight = 35;
             this.dgvAbnormalH.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             this.dgvAbnormalH.RowTemplate.ReadOnly = false;
-            this.dgvAbnormalH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgvAbnormalH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dgvAbnormalH.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvAbnormalH.RowTemplate.Height = 34;
@@ -307,7 +307,7 @@ namespace DrasaRia.MainMenu
             this.dgvAbnormalDeils.ColumnHeadersHeight = 35;
             this.dgvAbnormalDeils.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             this.dgvAbnormalDeils.RowTemplate.ReadOnly = false;
-            this.dgvAbnormalDeils.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgvAbnormalDeils.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dgvAbnormalDeils.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvAbnormalDeils.RowTemplate.Height = 34;
@@ -322,7 +322,7 @@ namespace DrasaRia.MainMenu
             this.dgvRefundH.ColumnHeadersHeight = 35;
             this.dgvRefundH.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             this.dgvRefundH.RowTemplate.ReadOnly = false;
-            this.dgvRefundH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgvRefundH.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dgvRefundH.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvRefundH.RowTemplate.Height = 34;
@@ -333,7 +333,7 @@ namespace DrasaRia.MainMenu
             this.dgvRefundList.ColumnHeadersHeight = 35;
             this.dgvRefundList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             this.dgvRefundList.RowTemplate.ReadOnly = false;
-            this.dgvRefundList.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgvRefundList.DefaultCellStyle.Font = new Font("宋体", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dgvRefundList.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvRefundList.RowTemplate.Height = 34;

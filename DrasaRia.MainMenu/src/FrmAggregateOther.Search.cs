@@ -208,7 +208,7 @@ namespace DrasaRia.MainMenu
             SysConfig.GetInstance().ttlscRemainAmt = ttlScRemainAmt;
             if (salesStatusEnum == SalesStatusEnum.销售)
             {
-                using (FrmCommonPrint frmPrint = new FrmCommonPrint(strSalesId, (ItemMaster)null, printDocType, true, null, isPrintDetail))
+                using (FrmCommonPrint frmPrint = new FrmCommonPrint(strSalesId, null, printDocType, true, null, isPrintDetail))
                 {
                 }
             }

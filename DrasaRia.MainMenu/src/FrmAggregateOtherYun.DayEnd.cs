@@ -541,7 +541,7 @@ namespace DrasaRia.MainMenu
                 // On tab 1, creating the print form inside using does the printing. The empty
                 // block only disposes it.
                 if(tabControl.SelectedIndex==1)
-                using (FrmCommonPrint frmPrint = new FrmCommonPrint(strSalesId, (ItemMaster)null, printDocType, true, PrintInvoiceURL, isPrintDetail))
+                using (FrmCommonPrint frmPrint = new FrmCommonPrint(strSalesId, null, printDocType, true, PrintInvoiceURL, isPrintDetail))
                     {
                        
                     }
@@ -623,7 +623,7 @@ namespace DrasaRia.MainMenu
                 // id.
                 if (string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.StylusOrA4Printer))
                 {
-                    using (FrmCommonPrint frmPrint = new FrmCommonPrint(strSalesId, (ItemMaster)null, printDocType, true, null))
+                    using (FrmCommonPrint frmPrint = new FrmCommonPrint(strSalesId, null, printDocType, true, null))
                     {
                        
                     }

@@ -44,7 +44,7 @@ namespace DrasaRia.MainMenu
             style.BackColor = Color.FromArgb(255, 252, 245);
             this.dgvDetail.AllowUserToAddRows = false;//设置是否允许用户增加行
             this.dgvDetail.AllowUserToDeleteRows = false;//设置是否允许用户删除行
-            this.dgvDetail.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));//设置单元格体 Font
+            this.dgvDetail.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 134);//设置单元格体 Font
             this.dgvDetail.AlternatingRowsDefaultCellStyle = style;
             this.dgvDetail.BackgroundColor = Color.White;
             this.dgvDetail.BorderStyle = BorderStyle.None;
@@ -52,7 +52,7 @@ namespace DrasaRia.MainMenu
 
             this.dgvH.AllowUserToAddRows = false;//设置是否允许用户增加行
             this.dgvH.AllowUserToDeleteRows = false;//设置是否允许用户删除行
-            this.dgvH.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));//设置单元格体 Font
+            this.dgvH.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 134);//设置单元格体 Font
             this.dgvH.AlternatingRowsDefaultCellStyle = style;
             this.dgvH.BackgroundColor = Color.White;
             this.dgvH.BorderStyle = BorderStyle.None;
@@ -61,7 +61,7 @@ namespace DrasaRia.MainMenu
 
             this.dgvAbnormalH.AllowUserToAddRows = false;//设置是否允许用户增加行
             this.dgvAbnormalH.AllowUserToDeleteRows = false;//设置是否允许用户删除行
-            this.dgvAbnormalH.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));//设置单元格体 Font
+            this.dgvAbnormalH.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 134);//设置单元格体 Font
             this.dgvAbnormalH.AlternatingRowsDefaultCellStyle = style;
             this.dgvAbnormalH.BackgroundColor = Color.White;
             this.dgvAbnormalH.BorderStyle = BorderStyle.None;
@@ -69,7 +69,7 @@ namespace DrasaRia.MainMenu
 
             this.dgvAbnormalDeils.AllowUserToAddRows = false;//设置是否允许用户增加行
             this.dgvAbnormalDeils.AllowUserToDeleteRows = false;//设置是否允许用户删除行
-            this.dgvAbnormalDeils.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));//设置单元格体 Font
+            this.dgvAbnormalDeils.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 134);//设置单元格体 Font
             this.dgvAbnormalDeils.AlternatingRowsDefaultCellStyle = style;
             this.dgvAbnormalDeils.BackgroundColor = Color.White;
             this.dgvAbnormalDeils.BorderStyle = BorderStyle.None;
@@ -77,7 +77,7 @@ namespace DrasaRia.MainMenu
 
             this.dgvHandover.AllowUserToAddRows = false;//设置是否允许用户增加行
             this.dgvHandover.AllowUserToDeleteRows = false;//设置是否允许用户删除行
-            this.dgvHandover.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));//设置单元格体 Font
+            this.dgvHandover.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 134);//设置单元格体 Font
             this.dgvHandover.AlternatingRowsDefaultCellStyle = style;
             this.dgvHandover.BackgroundColor = Color.White;
             this.dgvHandover.BorderStyle = BorderStyle.None;
@@ -85,7 +85,7 @@ namespace DrasaRia.MainMenu
 
             this.dgvRecharge.AllowUserToAddRows = false;//设置是否允许用户增加行
             this.dgvRecharge.AllowUserToDeleteRows = false;//设置是否允许用户删除行
-            this.dgvRecharge.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));//设置单元格体 Font
+            this.dgvRecharge.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 134);//设置单元格体 Font
             this.dgvRecharge.AlternatingRowsDefaultCellStyle = style;
             this.dgvRecharge.BackgroundColor = Color.White;
             this.dgvRecharge.BorderStyle = BorderStyle.None;
@@ -93,7 +93,7 @@ namespace DrasaRia.MainMenu
 
             this.dgvCustTimes.AllowUserToAddRows = false;//设置是否允许用户增加行
             this.dgvCustTimes.AllowUserToDeleteRows = false;//设置是否允许用户删除行
-            this.dgvCustTimes.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));//设置单元格体 Font
+            this.dgvCustTimes.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 134);//设置单元格体 Font
             this.dgvCustTimes.AlternatingRowsDefaultCellStyle = style;
             this.dgvCustTimes.BackgroundColor = Color.White;
             this.dgvCustTimes.BorderStyle = BorderStyle.None;
@@ -102,7 +102,7 @@ namespace DrasaRia.MainMenu
             //表格的列头的样式
             columnHeaderStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             columnHeaderStyle.BackColor = Color.FromArgb(241, 239, 235);
-            columnHeaderStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));//设置单元格体 Font
+            columnHeaderStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 134);//设置单元格体 Font
             columnHeaderStyle.ForeColor = Color.White;
             columnHeaderStyle.SelectionBackColor = Color.FromArgb(249, 192, 94);
             columnHeaderStyle.SelectionForeColor = Color.FromArgb(249, 192, 94);
@@ -171,31 +171,31 @@ namespace DrasaRia.MainMenu
             this.dgvDetail.RowTemplate.ReadOnly = false;
             // This replaces the charset 134 font set earlier with a charset 0 font of the same
             // face and size. The later assignment is the one that takes effect.
-            this.dgvDetail.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));//设置单元格体 Font
+            this.dgvDetail.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 0);//设置单元格体 Font
             this.dgvDetail.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvH.ColumnHeadersHeight = 35;
             this.dgvH.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;   //自动设置行高
             this.dgvH.RowTemplate.ReadOnly = false;
-            this.dgvH.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));//设置单元格体 Font
+            this.dgvH.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 0);//设置单元格体 Font
             this.dgvH.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvHandover.ColumnHeadersHeight = 35;
             this.dgvHandover.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;   //自动设置行高
             this.dgvHandover.RowTemplate.ReadOnly = false;
-            this.dgvHandover.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));//设置单元格体 Font
+            this.dgvHandover.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 0);//设置单元格体 Font
             this.dgvHandover.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvRecharge.ColumnHeadersHeight = 35;
             this.dgvRecharge.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;   //自动设置行高
             this.dgvRecharge.RowTemplate.ReadOnly = false;
-            this.dgvRecharge.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));//设置单元格体 Font
+            this.dgvRecharge.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 0);//设置单元格体 Font
             this.dgvRecharge.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvCustTimes.ColumnHeadersHeight = 35;
             this.dgvCustTimes.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;   //自动设置行高
             this.dgvCustTimes.RowTemplate.ReadOnly = false;
-            this.dgvCustTimes.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));//设置单元格体 Font
+            this.dgvCustTimes.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 0);//设置单元格体 Font
             this.dgvCustTimes.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             dgvAbnormalH.EnableHeadersVisualStyles = false;
@@ -225,13 +225,13 @@ namespace DrasaRia.MainMenu
             this.dgvAbnormalH.ColumnHeadersHeight = 35;
             this.dgvAbnormalH.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;   //自动设置行高
             this.dgvAbnormalH.RowTemplate.ReadOnly = false;
-            this.dgvAbnormalH.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));//设置单元格体 Font
+            this.dgvAbnormalH.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 0);//设置单元格体 Font
             this.dgvAbnormalH.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 
             this.dgvAbnormalDeils.ColumnHeadersHeight = 35;
             this.dgvAbnormalDeils.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;   //自动设置行高
             this.dgvAbnormalDeils.RowTemplate.ReadOnly = false;
-            this.dgvAbnormalDeils.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));//设置单元格体 Font
+            this.dgvAbnormalDeils.DefaultCellStyle.Font = new Font("宋体", 12, FontStyle.Regular, GraphicsUnit.Point, 0);//设置单元格体 Font
             this.dgvAbnormalDeils.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             #endregion
         }

@@ -89,7 +89,7 @@ namespace DrasaRia.MainMenu {
                         // the limit. For example 8.59/10 gives 0.85, so with a limit of 0.86 the
                         // line earns no points. Lines with a zero RetailPrice are never excluded
                         // by this rule.
-                        if ((p.RetailPrice > decimal.Zero) && (decimal.Truncate(Math.Abs((decimal)(p.SalesPrice / p.RetailPrice)) * 100M) / 100M < SysConfig.GetInstance().G_CustPointConfig.CustRRateLimitValue))
+                        if ((p.RetailPrice > decimal.Zero) && (decimal.Truncate(Math.Abs(p.SalesPrice / p.RetailPrice) * 100M) / 100M < SysConfig.GetInstance().G_CustPointConfig.CustRRateLimitValue))
                         {
                             p.IsJoinPoint = false;
                         }
@@ -126,7 +126,7 @@ namespace DrasaRia.MainMenu {
                             {
                                 // For example a PointValue of 5 and 2 units returned gives 10
                                 // points.
-                                nPointValue += DataParse.GetDecimal(((decimal)p.PointValue) * p.ReturnQty);
+                                nPointValue += DataParse.GetDecimal(p.PointValue * p.ReturnQty);
                             }
                             else if (p.IsPoint.Equals("S"))
                             {
@@ -136,7 +136,7 @@ namespace DrasaRia.MainMenu {
                                 decimal decimalValue = ConvertData.GetDecimalValue((decimal)p.PointValue / 100);
                                 if (decimalValue > 0)
                                 {
-                                    nPointValue += ((decimal)p.SalesAmt) / decimalValue;
+                                    nPointValue += p.SalesAmt / decimalValue;
                                 }
                             }
 
@@ -336,12 +336,12 @@ namespace DrasaRia.MainMenu {
                         {
                             // Each line is rounded to two decimals before summing, so the total
                             // can differ slightly from rounding the sum once.
-                            return DataParse.GetDecimal((decimal)(p.SalesPrice * p.ReturnQty.GetValueOrDefault()), 2);
+                            return DataParse.GetDecimal(p.SalesPrice * p.ReturnQty.GetValueOrDefault(), 2);
                         });
                         decimal wholePriceAmt = 0.0M;
                         lstSalesDetailJoin.ForEach(delegate (SalesDetailMaster p)
                         {
-                            wholePriceAmt += DataParse.GetDecimal((decimal)(p.WholePrice1.GetValueOrDefault() * p.ReturnQty.GetValueOrDefault()), 2);
+                            wholePriceAmt += DataParse.GetDecimal(p.WholePrice1.GetValueOrDefault() * p.ReturnQty.GetValueOrDefault(), 2);
                         });
                         // For example returned sales of 100.00 minus discounts of 15.00 with a
                         // ConsumeAmt of 5 gives -17.

@@ -30,7 +30,7 @@ namespace DrasaRia.MainMenu
 				{
 					ContractResolver = new CamelCasePropertyNamesContractResolver()
 				};
-				string strWriteParam = JsonConvert.SerializeObject((object)yunReturnMaster, Formatting.None, jsonSetting);
+				string strWriteParam = JsonConvert.SerializeObject(yunReturnMaster, Formatting.None, jsonSetting);
 				ResultModel<DrasaRia.ItemManage.Entity.WaimaiReturnData> rmWrite = ItemBLL.getInstance().PosYunReturn(strWriteParam);
 				if (rmWrite.IsSuccess)
 				{

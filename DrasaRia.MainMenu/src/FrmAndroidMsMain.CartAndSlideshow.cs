@@ -269,7 +269,7 @@ namespace DrasaRia.MainMenu
             // The first image is shown at once instead of waiting for the first timer tick.
             if (imgList != null && imgList.Count > 0)
             {
-                System.Drawing.Image image = imgList[0] as Image;
+                System.Drawing.Image image = imgList[0];
                 this.palBanner.BackgroundImage = image;
             }
 
@@ -337,7 +337,7 @@ namespace DrasaRia.MainMenu
             {
                 this.imgIndex = 0;
             }
-            System.Drawing.Image image = this.imgList[this.imgIndex++] as System.Drawing.Image;
+            System.Drawing.Image image = this.imgList[this.imgIndex++];
             this.palBanner.BackgroundImage = image;
 
 

@@ -406,7 +406,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (i > 0)
                     {
-                        SalesDetailMaster temp = (SalesDetailMaster)CommonClone.ObjClone<SalesDetailMaster>.DeepClone(objDetail) as SalesDetailMaster;
+                        SalesDetailMaster temp = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(objDetail);
                         temp.Define5 = arrValue[i];
                         temp.id = Utils.GuidToStringID();
                         // Copies are numbered after the original line, so they do not repeat

@@ -246,7 +246,7 @@ namespace DrasaRia.MainMenu
                 childButton.FlatAppearance.BorderColor = ColorTranslator.FromHtml("#d7d7d7");
                 childButton.FlatStyle = FlatStyle.Flat;
                 childButton.FlatAppearance.BorderSize = 0;
-                childButton.Font = new Font(G_FontName, 18f, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                childButton.Font = new Font(G_FontName, 18f, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
                 childButton.Click += new EventHandler(btnTopMenu_Click);
                 childButton.Width = 170;
                 if (Screen.PrimaryScreen.Bounds.Height == 1080)

@@ -1296,7 +1296,7 @@ namespace DrasaRia.MainMenu
 										// PointValue 3 give 6. For "S", SellingAmt is divided by
 										// PointValue / 100: PointValue 500 and SellingAmt 50 give
 										// 50 / 5 = 10. A zero divisor adds nothing.
-										nPointValue += (decimal)p.PointValue * p.SalesQty;
+										nPointValue += p.PointValue * p.SalesQty;
 									}
 									else if (p.IsPoint.Equals("S"))
 									{

@@ -256,7 +256,7 @@ namespace DrasaRia.MainMenu
                 // The integer division runs before the cast. With 7 columns this gives 100 / 7 =
                 // 14, then 14 * 100 = 1400 for each column. All columns get the same value, so
                 // they still share the width equally.
-                tabPanelTopMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)(100 / nCatPageSize * 100)));
+                tabPanelTopMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100 / nCatPageSize * 100));
             }
             tabPanelTopMenu.RowCount = 1;
             tabPanelTopMenu.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
@@ -276,7 +276,7 @@ namespace DrasaRia.MainMenu
                 // 218 always sets both to the same value.
                 for (int i = 0; i < nCatPageSize; i++)
                 {
-                    tabPanelSecondMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)(100 / nCatPageSize * 100)));
+                    tabPanelSecondMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100 / nCatPageSize * 100));
                 }
                 tabPanelSecondMenu.RowCount = 1;
                 tabPanelSecondMenu.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
@@ -349,7 +349,7 @@ namespace DrasaRia.MainMenu
                     btn.FlatStyle = FlatStyle.Flat;
                     btn.FlatAppearance.BorderSize = 0;
                     btn.ForeColor = Color.White;
-                    btn.Font = new System.Drawing.Font(G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new System.Drawing.Font(G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                     btn.Dock = DockStyle.Fill;
                     btn.Click += new EventHandler(btnTopMenu_Click);
                     tabPanelTopMenu.Controls.Add(btn);
@@ -471,7 +471,7 @@ namespace DrasaRia.MainMenu
                     {
                         if (tabPanelTopMenu.Controls[k] is Button)
                         {
-                            Button button = (Button)((Button)tabPanelTopMenu.Controls[k]);
+                            Button button = (Button)tabPanelTopMenu.Controls[k];
                             // Buttons already in that peach colour are left as they are. All
                             // others go back to the unselected blue, and LoadCateItem then paints
                             // the clicked one orange.
@@ -640,7 +640,7 @@ namespace DrasaRia.MainMenu
                     }
                     btn.FlatStyle = FlatStyle.Flat;
                     btn.FlatAppearance.BorderSize = 0;
-                    btn.Font = new System.Drawing.Font(G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new System.Drawing.Font(G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                     btn.Dock = DockStyle.Fill;
                     tabPanelSecondMenu.Controls.Add(btn);
                 }

@@ -333,7 +333,7 @@ namespace DrasaRia.MainMenu
 					{
 						// Points here are each item's PointValue × qty. Only items flagged "Y"
 						// that are not free ("0") count.
-						pointLedgerMaster.pointValue = this.lstSalesDetail.FindAll((SalesDetailMaster p) => string.Compare(p.IsPoint, "Y", true) == 0 && string.Compare(p.IsFree, "0", true) == 0).Sum((SalesDetailMaster p) => (decimal)p.PointValue * p.SalesQty);
+						pointLedgerMaster.pointValue = this.lstSalesDetail.FindAll((SalesDetailMaster p) => string.Compare(p.IsPoint, "Y", true) == 0 && string.Compare(p.IsFree, "0", true) == 0).Sum((SalesDetailMaster p) => p.PointValue * p.SalesQty);
 					}
 					else if (DrasaRia.SysConfig.GetInstance().G_CustPointConfig.ByPointType == 0 && DrasaRia.SysConfig.GetInstance().G_CustPointConfig.ConsumeAmt > 0m)
 					{
@@ -347,7 +347,7 @@ namespace DrasaRia.MainMenu
 						else if (DrasaRia.SysConfig.GetInstance().G_CustPointConfig.ByPointScope == 1)
 						{
 							// This scope counts only items flagged "Y", with no free-item filter.
-							decimal pointAmt = this.lstSalesDetail.FindAll((SalesDetailMaster p) => string.Compare(p.IsPoint, "Y", true) == 0).Sum((SalesDetailMaster p) => (decimal)p.PointValue * p.SalesQty);
+							decimal pointAmt = this.lstSalesDetail.FindAll((SalesDetailMaster p) => string.Compare(p.IsPoint, "Y", true) == 0).Sum((SalesDetailMaster p) => p.PointValue * p.SalesQty);
 							pointLedgerMaster.pointValue = DrasaRia.Common.ConvertData.GetDecimalValue(pointAmt / DrasaRia.SysConfig.GetInstance().G_CustPointConfig.ConsumeAmt);
 						}
 					}
@@ -394,7 +394,7 @@ namespace DrasaRia.MainMenu
 					{
 						this.lstSalesPay.RemoveAll((SalesPayMaster p) => p.PayCode.Equals(DrasaRia.SysConfig.ADPayCode));
 						DrasaRiaMessageBox.ShowConfirmMsg("储值卡支付确定订单支付失败，\r\n可以尝试使用其他支付方式", "提示", null);
-						((Component)frmOrderSheet).Dispose();
+                        frmOrderSheet.Dispose();
 						frmOrderSheet = null;
 						GC.Collect();
 						GC.WaitForPendingFinalizers();
@@ -403,7 +403,7 @@ namespace DrasaRia.MainMenu
 					}
 					// The confirmed order's transaction id replaces the card payment's id.
 					salesPayMaster.PayTransId = frmOrderSheet.ReturnTransId;
-					((Component)frmOrderSheet).Dispose();
+                    frmOrderSheet.Dispose();
 					frmOrderSheet = null;
 					GC.Collect();
 					GC.WaitForPendingFinalizers();

@@ -553,22 +553,22 @@ namespace DrasaRia.MainMenu
                 this.GetPageSize();
                 // Fonts are set in code with charset 134, which is GB2312, so the KaiTi typeface
                 // renders the Chinese labels.
-                this.lblStore.Font = new Font("楷体", 15, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblVersion.Font = new Font("楷体", 13, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblLeftText.Font = new Font("楷体", 15, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblText.Font = new Font("楷体", 15, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblTime.Font = new Font("楷体", 11, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblNum.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblTTLQty.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.label2.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblDiscount.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.label3.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblTTLAmt.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblTextName.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblPay.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblVip.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblInput.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                this.lblCall.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                this.lblStore.Font = new Font("楷体", 15, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblVersion.Font = new Font("楷体", 13, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblLeftText.Font = new Font("楷体", 15, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblText.Font = new Font("楷体", 15, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblTime.Font = new Font("楷体", 11, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblNum.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblTTLQty.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.label2.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblDiscount.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.label3.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblTTLAmt.Font = new Font("楷体", 16, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblTextName.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblPay.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblVip.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblInput.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, 134);
+                this.lblCall.Font = new Font("楷体", 14, FontStyle.Bold, GraphicsUnit.Point, 134);
                 string pathName = Path.Combine(Application.StartupPath, @"Img/LogoImage/window_autologo.png");
                 // A missing logo file throws an exception here. It is logged, and UpdateLogoImg is
                 // skipped.
@@ -630,7 +630,7 @@ namespace DrasaRia.MainMenu
                     // The scale label carries only the price, so the five digits are divided by
                     // LinkElecJEPlace; with a divisor of 100, "01250" becomes 12.50. Quantity is
                     // passed as null so the base routine works it out from price.
-                    ScanSKUByBase(itemWf, true, (decimal)_totalPriceInt / (decimal)SysConfig.LinkElecJEPlace, null);
+                    ScanSKUByBase(itemWf, true, _totalPriceInt / (decimal)SysConfig.LinkElecJEPlace, null);
                     return;
                 }
                 //13位不固定
@@ -665,11 +665,11 @@ namespace DrasaRia.MainMenu
                     {
                         // Only a quantity is passed, with the price null, so the base routine
                         // prices the item from its own unit price.
-                        ScanSKUByBase(itemWf, true, null, ((decimal)_intZl));
+                        ScanSKUByBase(itemWf, true, null, _intZl);
                     }
                     else
                     {
-                        ScanSKUByBase(itemWf, true, null, ((decimal)_intZl / (decimal)SysConfig.LinkElecZLPlace));
+                        ScanSKUByBase(itemWf, true, null, (_intZl / (decimal)SysConfig.LinkElecZLPlace));
                     }
                     return;
 
@@ -712,11 +712,11 @@ namespace DrasaRia.MainMenu
                     }
                     if (string.Compare(itemWf.MeasureFlag, "S", true) == 0)
                     {
-                        ScanSKUByBase(itemWf, true, (decimal)_totalPriceInt / (decimal)SysConfig.LinkElecJEPlace, ((decimal)_intZl));
+                        ScanSKUByBase(itemWf, true, _totalPriceInt / (decimal)SysConfig.LinkElecJEPlace, _intZl);
                     }
                     else
                     {
-                        ScanSKUByBase(itemWf, true, (decimal)_totalPriceInt / (decimal)SysConfig.LinkElecJEPlace, ((decimal)_intZl / (decimal)SysConfig.LinkElecZLPlace));
+                        ScanSKUByBase(itemWf, true, _totalPriceInt / (decimal)SysConfig.LinkElecJEPlace, (_intZl / (decimal)SysConfig.LinkElecZLPlace));
                     }
                     return;
                 }
@@ -773,11 +773,11 @@ namespace DrasaRia.MainMenu
                         itemWf.BarCode = ChkBarCode;
                         if (string.Compare(itemWf.MeasureFlag, "S", true) == 0)
                         {
-                            ScanSKUByBase(itemWf, true, (decimal)_totalPriceInt / (decimal)SysConfig.LinkElecJEPlace, ((decimal)_intZl));
+                            ScanSKUByBase(itemWf, true, _totalPriceInt / (decimal)SysConfig.LinkElecJEPlace, _intZl);
                         }
                         else
                         {
-                            ScanSKUByBase(itemWf, true, (decimal)_totalPriceInt / (decimal)SysConfig.LinkElecJEPlace, ((decimal)_intZl / (decimal)SysConfig.LinkElecZLPlace));
+                            ScanSKUByBase(itemWf, true, _totalPriceInt / (decimal)SysConfig.LinkElecJEPlace, (_intZl / (decimal)SysConfig.LinkElecZLPlace));
                         }
                     }
                     else

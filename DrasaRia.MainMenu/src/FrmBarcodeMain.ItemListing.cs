@@ -72,7 +72,7 @@ namespace DrasaRia.MainMenu
                     // Name holds the id.
                     lb.Tag = cate.CateCode;
                     lb.Text = cate.LineNo + "." + cate.CateName;
-                    lb.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                    lb.Font = new System.Drawing.Font("宋体", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                     lb.Dock = DockStyle.Fill;
                     lb.Click += new EventHandler(btnTopMenu_Click);
                     tableFirstCateMenu.Controls.Add(lb);
@@ -355,7 +355,7 @@ namespace DrasaRia.MainMenu
                 lblItemRegz.Height = 200;
                 lblItemRegz.ForeColor = Color.Red;
                 lblItemRegz.Width = tlpRightItem.Width - 10;
-                lblItemRegz.Font = new System.Drawing.Font(BaseForm.G_FontName, 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                lblItemRegz.Font = new System.Drawing.Font(BaseForm.G_FontName, 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                 TableItemPanelAiMsg.TabIndex = 1;
                 TableItemPanelAiMsg.Controls.Add(lblItemRegz);
             }

@@ -81,7 +81,7 @@ namespace DrasaRia.MainMenu
                 UCBarcodeItem selectedItemControl = (UCBarcodeItem)sender;
                 if (selectedItemControl != null)
                 {
-                    ItemMaster selectedItem = e.Item as ItemMaster;//获得商品
+                    ItemMaster selectedItem = e.Item;//获得商品
                     if (selectedItem != null)
                     {
                         lblPrice.Text = selectedItem.RetailPrice.ToString("N2");

@@ -336,7 +336,7 @@ namespace DrasaRia.MainMenu
                         if (useConditionsJson != null && !string.IsNullOrEmpty(useConditionsJson))
                         {
                             useConditionsJson = useConditionsJson.Replace('[', ' ').Replace(']', ' ');
-                            JObject jo = (JObject)JObject.Parse(useConditionsJson);
+                            JObject jo = JObject.Parse(useConditionsJson);
                             string tmpString = jo["checked"].ToString();
                             _activeMaster.OpenMinConsumer = (tmpString != null && !string.IsNullOrEmpty(tmpString) && tmpString.ToLower() == "true") ? true : false;
                             _activeMaster.BaseAmount = DataParse.GetDecimal(jo["value"].ToString());

@@ -89,7 +89,7 @@ namespace DrasaRia.MainMenu
                         btn.Click -= BtnFlavorClick;
                         btn.Click += BtnFlavorClick;
                         TanPlItem.AutoSize = true;
-                        TanPlItem.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+                        TanPlItem.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
                         TanPlItem.Margin = new Padding(3, 0, 0, 0);
                         TanPlItem.Controls.Add(btn);
                         if (LstFlavor[i].Single && !string.IsNullOrEmpty(LstFlavor[i].defaultVal) && LstFlavor[i].allAttr[j].value.Equals(LstFlavor[i].defaultVal) && indx == 0 && !LstFlavor[i].allAttr.Exists(p => !string.IsNullOrEmpty(p.isCheck)))

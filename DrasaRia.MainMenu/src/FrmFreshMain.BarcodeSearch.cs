@@ -157,7 +157,7 @@ namespace DrasaRia.MainMenu
                         // instance itself, not a copy.
                         itemMaster.BarCode = lastKeyword;
 
-                        decimal dEleJe = (decimal)elePrice;
+                        decimal dEleJe = elePrice;
                         // The multiplier applies only when LinkElecJEPlace is 1, meaning no
                         // decimal shift. For example, a raw amount of 150 with ElecJeMult 10 gives
                         // 1500.
@@ -343,7 +343,7 @@ namespace DrasaRia.MainMenu
                     {
                         itemMaster.BarCode = lastKeyword;
 
-                        decimal dEleJe = (decimal)elePrice;
+                        decimal dEleJe = elePrice;
                         if (SysConfig.LinkElecJEPlace == 1 && SysConfig.ElecJeMult > 1)
                         {
                             dEleJe = elePrice * SysConfig.ElecJeMult;
@@ -443,7 +443,7 @@ namespace DrasaRia.MainMenu
                     if (string.Compare(strItem.Trim(), lastKeyword.Trim(), true) == 0)
                     {
                         itemMaster.BarCode = lastKeyword;
-                        decimal dEleJe = (decimal)elePrice;
+                        decimal dEleJe = elePrice;
                         if (SysConfig.LinkElecJEPlace == 1 && SysConfig.ElecJeMult > 1)
                         {
                             dEleJe = elePrice * SysConfig.ElecJeMult;

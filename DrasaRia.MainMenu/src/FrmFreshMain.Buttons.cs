@@ -312,7 +312,7 @@ namespace DrasaRia.MainMenu
                 lblMsg.Height = 200;
                 lblMsg.ForeColor = Color.Red;
                 lblMsg.Width = UcFreshSalesRowList.Width - 10;
-                lblMsg.Font = new Font(BaseForm.G_FontName, 20, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                lblMsg.Font = new Font(BaseForm.G_FontName, 20, FontStyle.Bold, GraphicsUnit.Point, 134);
                 UcFreshSalesRowList.Controls.Add(lblMsg);
             }
             txtKeyWord.Focus();

@@ -120,7 +120,7 @@ namespace DrasaRia.MainMenu
                 TableFirstTopMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)(100 / nCatPageSize) * 100));
             }
             TableFirstTopMenu.RowCount = 1;
-            TableFirstTopMenu.RowStyles.Add(new RowStyle(SizeType.Percent, (float)100));
+            TableFirstTopMenu.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
 
             //设置一级分类面板
             TableFirstTopMenuTwo.ColumnCount = nCatPageSize;
@@ -129,7 +129,7 @@ namespace DrasaRia.MainMenu
                 TableFirstTopMenuTwo.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)(100 / nCatPageSize) * 100));
             }
             TableFirstTopMenuTwo.RowCount = 1;
-            TableFirstTopMenuTwo.RowStyles.Add(new RowStyle(SizeType.Percent, (float)100));
+            TableFirstTopMenuTwo.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
 
             if (SysConfig.GetInstance().G_uiConfig.UICateShowChild)
             {
@@ -150,7 +150,7 @@ namespace DrasaRia.MainMenu
                     TableSecondTopMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)(100 / nCatPageSize) * 100));
                 }
                 TableSecondTopMenu.RowCount = 1;
-                TableSecondTopMenu.RowStyles.Add(new RowStyle(SizeType.Percent, (float)100));
+                TableSecondTopMenu.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
             }
 
             if (CatItemList != null && CatItemList.Count > 0)
@@ -234,7 +234,7 @@ namespace DrasaRia.MainMenu
             {
                 CategoryMaster fc = ShowCategory[index];
                 UCHorizontalItem uc = new UCHorizontalItem();
-                uc.Font = new System.Drawing.Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                uc.Font = new System.Drawing.Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                 uc.SelectedColor = Color.FromArgb(223, 110, 65);
                 uc.DataSource = new KeyValuePair<string, string>(fc.CateCode, fc.CateName);
                 uc.SelectedItem += FirstCateClick;
@@ -263,7 +263,7 @@ namespace DrasaRia.MainMenu
                 {
                     CategoryMaster fc = ShowCategory[index];
                     UCHorizontalItem uc = new UCHorizontalItem();
-                    uc.Font = new System.Drawing.Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                    uc.Font = new System.Drawing.Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                     uc.SelectedColor = Color.FromArgb(223, 110, 65);
                     uc.DataSource = new KeyValuePair<string, string>(fc.CateCode, fc.CateName);
                     uc.SelectedItem += FirstCateClick;

@@ -107,7 +107,7 @@ namespace DrasaRia.MainMenu
 
                 var uiHItem = new TControl.UCHorizontalItem
                 {
-                    Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))),
+                    Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134),
                     SelectedColor = Color.FromArgb(223, 110, 65),
                     DataSource = new KeyValuePair<string, string>(CateMaster.CateCode, CateMaster.CateName)
                 };

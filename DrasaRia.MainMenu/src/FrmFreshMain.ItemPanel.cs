@@ -166,7 +166,7 @@ namespace DrasaRia.MainMenu
                     var uItem = TableItemPanel.Controls[j] as IUcItem<ItemMaster, SelectUcItemEventArgs>;
                     if (uItem != null)
                     {
-                        var ucontrol = uItem as IUcItem<ItemMaster, SelectUcItemEventArgs>;
+                        var ucontrol = uItem;
                         (uItem as Control).Visible = true;
                         ucontrol.LoadData(TempItem);
                         SetUcItemBackColor(ucontrol, ItemUnSelectedColor, false);
@@ -184,7 +184,7 @@ namespace DrasaRia.MainMenu
                 var uItem = TableItemPanel.Controls[k] as IUcItem<ItemMaster, SelectUcItemEventArgs>;
                 if (uItem != null)
                 {
-                    var ucontrol = uItem as IUcItem<ItemMaster, SelectUcItemEventArgs>;
+                    var ucontrol = uItem;
                     (uItem as Control).Visible = false;
                     ucontrol.SelectedItem -= SelectedItem;
                 }
@@ -224,7 +224,7 @@ namespace DrasaRia.MainMenu
                     var uItem = TableItemPanelKeyboard.Controls[j] as IUcItem<ItemMaster, SelectUcItemEventArgs>;
                     if (uItem != null)
                     {
-                        var ucontrol = uItem as IUcItem<ItemMaster, SelectUcItemEventArgs>;
+                        var ucontrol = uItem;
                         (uItem as Control).Visible = true;
                         ucontrol.LoadData(TempItem);
                         SetUcItemBackColor(ucontrol, ItemUnSelectedColor, false);
@@ -238,7 +238,7 @@ namespace DrasaRia.MainMenu
                 var uItem = TableItemPanelKeyboard.Controls[k] as IUcItem<ItemMaster, SelectUcItemEventArgs>;
                 if (uItem != null)
                 {
-                    var ucontrol = uItem as IUcItem<ItemMaster, SelectUcItemEventArgs>;
+                    var ucontrol = uItem;
                     (uItem as Control).Visible = false;
                     ucontrol.SelectedItem -= SelectedItem;
                 }

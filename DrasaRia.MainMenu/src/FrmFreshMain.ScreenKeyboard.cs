@@ -667,7 +667,7 @@ namespace DrasaRia.MainMenu
                 label.ForeColor = System.Drawing.Color.Red;
                 label.Width = TableRightBody.Width - 10;
                 // Character set 134 is the GDI GB2312 charset, used so the Chinese text renders.
-                label.Font = new Font(G_FontName, 20f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                label.Font = new Font(G_FontName, 20f, FontStyle.Bold, GraphicsUnit.Point, 134);
                 TableItemPanelAiMsg.TabIndex = 1;
                 TableItemPanelAiMsg.Controls.Add(label);
             }

@@ -461,7 +461,7 @@ namespace DrasaRia.MainMenu
                 return;
             }
             SalesDetailMaster salesItemObj = CurrentSalesRow.SalesItem;
-            if ((SalesDetailMaster)salesItemObj == null)
+            if (salesItemObj == null)
             {
                 txtKeyWord.Focus();
                 return;
@@ -524,7 +524,7 @@ namespace DrasaRia.MainMenu
                         // longer treated as a limit-sale item. Lines that were limit items have
                         // already been rejected above.
                         salesItemObj.IsLimitItem = false;
-                        inputFree = (decimal)frmNum.ReturnValue;
+                        inputFree = frmNum.ReturnValue;
                         freeRemark = frmNum.ReturnRemark;
                         if (string.IsNullOrEmpty(freeRemark))
                         {
@@ -592,7 +592,7 @@ namespace DrasaRia.MainMenu
 
             SalesDetailMaster currentItem = CurrentSalesRow.SalesItem;
 
-            if ((SalesDetailMaster)currentItem == null)
+            if (currentItem == null)
             {
                 txtKeyWord.Focus();
                 return;

@@ -742,7 +742,7 @@ namespace DrasaRia.MainMenu
                     nDigits = 5;
                 }
 
-                decimal weight = DataParse.GetDecimal((object)DataParse.ToDBC(objDetail.SalesQty.ToString()), nDigits);
+                decimal weight = DataParse.GetDecimal(DataParse.ToDBC(objDetail.SalesQty.ToString()), nDigits);
                 if (weight <= 0)
                 {
                     DrasaRiaMessageBox.ShowMsg("重量不能小于等于0!");
@@ -757,14 +757,14 @@ namespace DrasaRia.MainMenu
                         DrasaRiaMessageBox.ShowMsg("重量不能小于等于0!");
                         return;
                     }
-                    weight = DataParse.GetDecimal((object)DataParse.ToDBC(netWeight.ToString()), nDigits);
+                    weight = DataParse.GetDecimal(DataParse.ToDBC(netWeight.ToString()), nDigits);
                 }
 
                 decimal amount = objDetail.SalesPrice * weight;
                 string labelRoundType = SysConfig.GetInstance().G_BaseParamConfig.LabelRoundtype;
                 SRoundType roundType = SysConfig.GetInstance().G_BaseParamConfig.sRoundType;
                 decimal labelAmt = Math.Round(ParamBLL.GetInstance().GetLabelRoundValue(amount, labelRoundType, roundType), 2);
-                printItem.RetailPrice = ConvertData.GetDecimal((object)objDetail.SalesPrice).GetValueOrDefault();
+                printItem.RetailPrice = ConvertData.GetDecimal(objDetail.SalesPrice).GetValueOrDefault();
                 printItem.OrgPrice1 = weight;
                 printItem.Price = labelAmt;
 
@@ -875,9 +875,9 @@ namespace DrasaRia.MainMenu
                                         , string.Format("收银员：{0}", StaffName));
 
 
-            lblStore.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
+            lblStore.Font = new Font("楷体", 12f, FontStyle.Bold, GraphicsUnit.Point, 134);
 
-            lblPage.Font = new Font("Impact", 12f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
+            lblPage.Font = new Font("Impact", 12f, FontStyle.Bold, GraphicsUnit.Point, 134);
 
             SetCloudUser();
             BtnBackLocal.Visible = SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.Pos;

@@ -209,7 +209,7 @@ namespace DrasaRia.MainMenu
             {
                 // 100 / nCatPageSize is integer division, so the values are whole numbers times
                 // 100. All columns get the same weight, so each still takes an equal share.
-                this.tabPanelTopMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (int)((100 / nCatPageSize) * 100)));
+                this.tabPanelTopMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (100 / nCatPageSize) * 100));
 
             }
             this.tabPanelTopMenu.RowCount = 1;
@@ -232,7 +232,7 @@ namespace DrasaRia.MainMenu
                 // configured.
                 for (int j = 0; j < nCatPageSize; j++)
                 {
-                    this.tabPanelSecondMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (int)((100 / nCatPageSize) * 100)));
+                    this.tabPanelSecondMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (100 / nCatPageSize) * 100));
 
                 }
                 this.tabPanelSecondMenu.RowCount = 1;
@@ -293,7 +293,7 @@ namespace DrasaRia.MainMenu
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.FlatAppearance.BorderSize = 0;
                 btn.ForeColor = Color.White;
-                btn.Font = new System.Drawing.Font(BaseForm.G_FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                btn.Font = new System.Drawing.Font(BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
                 btn.Dock = DockStyle.Fill;
                 btn.Click += btnTopMenu_Click;
                 tabPanelTopMenu.Controls.Add(btn);
@@ -678,7 +678,7 @@ namespace DrasaRia.MainMenu
                 }
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.FlatAppearance.BorderSize = 0;
-                btn.Font = new System.Drawing.Font(BaseForm.G_FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                btn.Font = new System.Drawing.Font(BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
                 btn.Dock = DockStyle.Fill;
                 btn.Click += btnSecondMenu_Click;
                 tabPanelSecondMenu.Controls.Add(btn);

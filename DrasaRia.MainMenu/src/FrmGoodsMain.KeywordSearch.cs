@@ -289,11 +289,11 @@ namespace DrasaRia.MainMenu {
                 if(string.Compare(_keyWord.Trim(), itemCodeAdd.Trim(), true) == 0)
                 {
                 item.BarCode = itemCodeAdd;
-                decimal calcMoney =(decimal)getMoney;
+                decimal calcMoney = getMoney;
                 // The multiplier applies only when the divisor is 1. With another divisor the raw
                 // amount is divided instead, so the two settings never combine.
                 if(SysConfig.LinkElecJEPlace ==1 && SysConfig.ElecJeMult > 1){
-                calcMoney =(decimal)(getMoney * SysConfig.ElecJeMult);
+                calcMoney = getMoney * SysConfig.ElecJeMult;
                 Log.SaveLogByBusiness(String.Format("当前条码秤商品{0}使用金额倍数,从原始金额{1}乘以倍数{2}等于转换后金额{3}!",_keyWord,getMoney,SysConfig.ElecJeMult,calcMoney));
                 }
                 item.strTouch = "1";
@@ -352,7 +352,7 @@ namespace DrasaRia.MainMenu {
                     {
                         if (SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal == false)
                         {
-                            ScanSKUByBase(item, true, null, (decimal)getMoney);
+                            ScanSKUByBase(item, true, null, getMoney);
                         }
                         else
                         {
@@ -417,17 +417,17 @@ namespace DrasaRia.MainMenu {
                 if (string.Compare(_keyWord.Trim(), itemCodeAdd.Trim(), true) == 0)
                 {
                     item.BarCode = itemCodeAdd;
-                    decimal calcMoney = (decimal)getMoney;
+                    decimal calcMoney = getMoney;
                     if (SysConfig.LinkElecJEPlace == 1 && SysConfig.ElecJeMult > 1)
                     {
-                        calcMoney = (decimal)(getMoney * SysConfig.ElecJeMult);
+                        calcMoney = getMoney * SysConfig.ElecJeMult;
                         Log.SaveLogByBusiness(String.Format("当前条码秤商品{0}使用金额倍数,从原始金额{1}乘以倍数{2}等于转换后金额{3}!", _keyWord, getMoney, SysConfig.ElecJeMult, calcMoney));
                     }
                     if (string.Compare(item.MeasureFlag, "S", true) == 0)
                     {
                         if (SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal == false)
                         {
-                            ScanSKUByBase(item, true, calcMoney / SysConfig.LinkElecJEPlace, (decimal)getweiqty);
+                            ScanSKUByBase(item, true, calcMoney / SysConfig.LinkElecJEPlace, getweiqty);
                         }
                         else
                         { //根据参数计算重量1000比例之类的
@@ -492,17 +492,17 @@ namespace DrasaRia.MainMenu {
                 if (string.Compare(_keyWord.Trim(), itemCodeAdd.Trim(), true) == 0)
                 {
                     item.BarCode = itemCodeAdd;
-                    decimal calcMoney = (decimal)getMoney;
+                    decimal calcMoney = getMoney;
                     if (SysConfig.LinkElecJEPlace == 1 && SysConfig.ElecJeMult > 1)
                     {
-                        calcMoney = (decimal)(getMoney * SysConfig.ElecJeMult);
+                        calcMoney = getMoney * SysConfig.ElecJeMult;
                         Log.SaveLogByBusiness(String.Format("当前条码秤商品{0}使用金额倍数,从原始金额{1}乘以倍数{2}等于转换后金额{3}!", _keyWord, getMoney, SysConfig.ElecJeMult, calcMoney));
                     }
                     if (string.Compare(item.MeasureFlag, "S", true) == 0)
                     {
                         if (SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal == false)
                         {
-                            ScanSKUByBase(item, true, calcMoney / SysConfig.LinkElecJEPlace, (decimal)getweiqty);
+                            ScanSKUByBase(item, true, calcMoney / SysConfig.LinkElecJEPlace, getweiqty);
                         }
                         else
                         {

@@ -289,7 +289,7 @@ namespace DrasaRia.MainMenu
                 decimal tempQty = Math.Abs(G_SaleHGridInfo.SalesItemList.FindAll(p => p.FlagType != MeasureFlagType.Batch).Sum(p => p.SalesQty));
                 // Each batch line counts as one item whatever its quantity. For example, two
                 // normal lines of 3 and 1.5 plus two batch lines show 6.50.
-                tempQty += (decimal) G_SaleHGridInfo.SalesItemList.FindAll(p => p.FlagType == MeasureFlagType.Batch).Count;
+                tempQty += G_SaleHGridInfo.SalesItemList.FindAll(p => p.FlagType == MeasureFlagType.Batch).Count;
                 lblLine.Text = $"共计 {G_SaleHGridInfo.SalesItemList.Count} 行 {tempQty.ToString("N2")} 件商品";
                 lblTotal.Text = tempAmt.ToString("N2");
             

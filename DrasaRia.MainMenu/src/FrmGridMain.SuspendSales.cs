@@ -89,7 +89,7 @@ namespace DrasaRia.MainMenu
                 dgvSales.AllowUserToAddRows = false;
                 dgvSales.AllowUserToDeleteRows = false;
                 // This font is replaced below by one using the configured grid font size.
-                dgvSales.DefaultCellStyle.Font = new System.Drawing.Font(G_FontName, 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                dgvSales.DefaultCellStyle.Font = new System.Drawing.Font(G_FontName, 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
                 dgvSales.AlternatingRowsDefaultCellStyle = EvenDataGridViewCellStyle;
                 dgvSales.RowsDefaultCellStyle.BackColor = Color.White;
                 dgvSales.BackgroundColor = Color.FromArgb(232, 232, 232);
@@ -97,7 +97,7 @@ namespace DrasaRia.MainMenu
                 dgvSales.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
                 HeaderCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 HeaderCellStyle.BackColor = Color.FromArgb(241, 239, 235);
-                HeaderCellStyle.Font = new Font(G_FontName, 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                HeaderCellStyle.Font = new Font(G_FontName, 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
                 HeaderCellStyle.ForeColor = Color.White;
                 HeaderCellStyle.SelectionBackColor = Color.FromArgb(249, 192, 94);
                 HeaderCellStyle.SelectionForeColor = Color.FromArgb(249, 192, 94);
@@ -120,7 +120,7 @@ namespace DrasaRia.MainMenu
             dgvSales.RowTemplate.ReadOnly = false;
            
             // The grid font size comes from configuration and applies to both themes.
-            dgvSales.DefaultCellStyle.Font = new System.Drawing.Font(G_FontName, (float) SysConfig.GetInstance().G_uiConfig.GridFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            dgvSales.DefaultCellStyle.Font = new System.Drawing.Font(G_FontName, SysConfig.GetInstance().G_uiConfig.GridFontSize, FontStyle.Regular, GraphicsUnit.Point, 0);
             dgvSales.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             // Header resizing is turned off for both themes after the dark branch enabled it, and
             // the header height is fixed at 35.

@@ -50,7 +50,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void ShowNextStep()
         {
-            Form frm = Screen.AllScreens.Length > 1 ? (Form)new FrmGuideScreen() : new FrmGuideElec();
+            Form frm = Screen.AllScreens.Length > 1 ? new FrmGuideScreen() : new FrmGuideElec();
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.Show();
             this.Hide();

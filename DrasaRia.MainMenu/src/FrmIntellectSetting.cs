@@ -641,7 +641,7 @@ namespace DrasaRia.MainMenu
                 }
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.FlatAppearance.BorderSize = 0;
-                btn.Font = new System.Drawing.Font(G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                btn.Font = new System.Drawing.Font(G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                 btn.Dock = DockStyle.Fill;
                 btn.Click += btnTopMenu_Click;
                 tabPanelTopMenu.Controls.Add(btn);
@@ -964,7 +964,7 @@ namespace DrasaRia.MainMenu
                 }
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.FlatAppearance.BorderSize = 0;
-                btn.Font = new System.Drawing.Font(G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                btn.Font = new System.Drawing.Font(G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                 btn.Dock = DockStyle.Fill;
                 btn.Click += btnSecondMenu_Click;
                 if (tabPanelSecondMenu != null)
@@ -2121,7 +2121,7 @@ namespace DrasaRia.MainMenu
                         if (!SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal)
                         {
                             //计件取整
-                            ScanSKUByBase(tmpItemMaster, true, null, (decimal)intItemWeight);
+                            ScanSKUByBase(tmpItemMaster, true, null, intItemWeight);
                         }
                         else
                         {
@@ -2195,7 +2195,7 @@ namespace DrasaRia.MainMenu
                         {
                             //计件取整
                             ScanSKUByBase(tmpItemMaster, true,
-                        (decimal)intItemMoney / SysConfig.LinkElecJEPlace, (decimal)intItemWeight);
+                        (decimal)intItemMoney / SysConfig.LinkElecJEPlace, intItemWeight);
                         }
                         else
                         {
@@ -2269,7 +2269,7 @@ namespace DrasaRia.MainMenu
                         {
                             //计件取整
                             ScanSKUByBase(tmpItemMaster, true,
-                        (decimal)intItemMoney / SysConfig.LinkElecJEPlace, (decimal)intItemWeight);
+                        (decimal)intItemMoney / SysConfig.LinkElecJEPlace, intItemWeight);
                         }
                         else
                         {

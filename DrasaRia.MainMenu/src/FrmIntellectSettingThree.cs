@@ -346,7 +346,7 @@ namespace DrasaRia.MainMenu
                     int seq = 1;
                     lstItem.ForEach(p => { p.LineNo = seq++; });
                     lstItem = lstItem.OrderBy(p => p.LineNo).ToList();
-                    (this.dgvItem as DataGridView).RowTemplate.Height = 53;
+                    dgvItem.RowTemplate.Height = 53;
 
                     List<FeatureMaster> lstFeature = CommonAI.GetAiSqlite();
                     if (lstFeature != null && lstFeature.Count > 0)
@@ -1634,7 +1634,7 @@ namespace DrasaRia.MainMenu
                         int seq = 1;
                         lstItem.ForEach(p => { p.LineNo = seq++; });
                         lstItem = lstItem.OrderBy(p => p.LineNo).ToList();
-                        (this.dgvItem as DataGridView).RowTemplate.Height = 53;
+                        dgvItem.RowTemplate.Height = 53;
 
                         List<FeatureMaster> lstFeature = CommonAI.GetAiSqlite();
                         List<ItemMaster> lstItemNew = new List<ItemMaster>();
@@ -1680,7 +1680,7 @@ namespace DrasaRia.MainMenu
                         int seq = 1;
                         lstItem.ForEach(p => { p.LineNo = seq++; });
                         lstItem = lstItem.OrderBy(p => p.LineNo).ToList();
-                        (this.dgvItem as DataGridView).RowTemplate.Height = 53;
+                        dgvItem.RowTemplate.Height = 53;
 
                         List<FeatureMaster> lstFeature = CommonAI.GetAiSqlite();
                         if (lstFeature != null && lstFeature.Count > 0)
@@ -1724,7 +1724,7 @@ namespace DrasaRia.MainMenu
                         int seq = 1;
                         lstItem.ForEach(p => { p.LineNo = seq++; });
                         lstItem = lstItem.OrderBy(p => p.LineNo).ToList();
-                        (this.dgvItem as DataGridView).RowTemplate.Height = 53;
+                        dgvItem.RowTemplate.Height = 53;
 
                         List<FeatureMaster> lstFeature = CommonAI.GetAiSqlite();
                         if (lstFeature != null && lstFeature.Count > 0)

@@ -134,7 +134,7 @@ namespace DrasaRia.MainMenu
             columnHeaderStyle1.BackColor = Color.LightCyan;
             columnHeaderStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             columnHeaderStyle.BackColor = Color.FromArgb(211, 223, 240);
-            columnHeaderStyle.Font = new Font(G_FontName, 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            columnHeaderStyle.Font = new Font(G_FontName, 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             columnHeaderStyle.ForeColor = Color.Navy;
             columnHeaderStyle.SelectionBackColor = SystemColors.Highlight;
             columnHeaderStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -503,7 +503,7 @@ namespace DrasaRia.MainMenu
                         // false, so the group passes.
                         decimal salesQty = LstItemCombo != null ? LstItemCombo.Where(p => p.groupId == LstItemComboGroup[i].id && p.sCombo == "1").ToList().Sum(p => p.salesQty).GetDecimal() : 0;
 
-                        if ((decimal?)LstItemComboGroup[i].mustNum > salesQty)
+                        if (LstItemComboGroup[i].mustNum > salesQty)
                         {
                             DrasaRiaMessageBox.ShowMsg("还有'" + LstItemComboGroup[i].comboName + "'商品组未完成选择!");
                             return;
@@ -643,7 +643,7 @@ namespace DrasaRia.MainMenu
 
                         // A fixed group always reports mustNum as chosen, matching the rule that
                         // its rows cannot be toggled.
-                        nQty = (group.isFixedNum == 1) ? (decimal)group.mustNum.GetValueOrDefault() : nChoiceQty;
+                        nQty = (group.isFixedNum == 1) ? group.mustNum.GetValueOrDefault() : nChoiceQty;
 
                         rowTitle = (string.Format("必选{0}份，已选{1}", group.mustNum, nQty));
                         labRow.Text = rowTitle;

@@ -168,7 +168,7 @@ namespace DrasaRia.MainMenu
                 // member is simply resumed with no prompt.
                 if (Model != null && string.Compare(Model.StaffId, SysConfig.GetInstance().G_LoginStaff.Id, true) != 0)
                 {
-                    if (DrasaRia.Common.DrasaRiaMessageBox.ShowConfirmMsg(string.Format("用户[{0}]未交班，必须交班才允许使用系统，你是否代替交班继续。", Model.StaffName), "温馨提示", (DrasaRia.TControl.MessageParam)null) == DialogResult.No)
+                    if (DrasaRia.Common.DrasaRiaMessageBox.ShowConfirmMsg(string.Format("用户[{0}]未交班，必须交班才允许使用系统，你是否代替交班继续。", Model.StaffName), "温馨提示", null) == DialogResult.No)
                     {
                         return false;
                     }

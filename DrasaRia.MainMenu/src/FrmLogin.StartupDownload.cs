@@ -555,11 +555,11 @@ namespace DrasaRia.MainMenu
                     //前台机免密码自动登录
                     if (!string.IsNullOrEmpty(Pwd) || FreeLogin)
                     {
-                        this.BeginInvoke((Action)(() =>
+                        this.BeginInvoke(() =>
                         {
                             txtPassword.Text = Pwd;
                             btnLogin.PerformClick();
-                        }));
+                        });
                     }
                 }
 

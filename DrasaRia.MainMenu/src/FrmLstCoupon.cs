@@ -217,7 +217,7 @@ namespace DrasaRia.MainMenu
                 // Page count for the list view, e.g. 7 coupons at 3 per page gives ceil(7/3) = 3
                 // pages. It is only set when there is at least one coupon, so an empty list keeps
                 // the default of 1.
-                nPageTtlSize = (int)Math.Ceiling((decimal)lstDetail.Count / (decimal)nPageSize);
+                nPageTtlSize = (int)Math.Ceiling(lstDetail.Count / (decimal)nPageSize);
 
                 // Stores the merged list back so later lookups and paging work on the merged set.
                 this.LstCoupondetail = lstDetail;
@@ -230,13 +230,13 @@ namespace DrasaRia.MainMenu
             btn.BackColor = System.Drawing.Color.White;
             btn.BtnBackColor = System.Drawing.Color.White;
             btn.BtnFont = new System.Drawing.Font("微软雅黑", 10F);
-            btn.BtnForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(110)))), ((int)(((byte)(69)))));
+            btn.BtnForeColor = System.Drawing.Color.FromArgb(((byte)(225)), ((byte)(110)), ((byte)(69)));
             btn.ConerRadius = 5;
             btn.Cursor = System.Windows.Forms.Cursors.Hand;
             btn.EnabledMouseEffect = false;
             btn.FillColor = System.Drawing.Color.WhiteSmoke;
             btn.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            btn.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
+            btn.ForeColor = System.Drawing.Color.FromArgb(((byte)(102)), ((byte)(102)), ((byte)(102)));
             btn.Image = null;
             btn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btn.IsRadius = true;
@@ -634,13 +634,13 @@ namespace DrasaRia.MainMenu
 
             if (PanelInput.Visible)
             {
-                nPageTtlSize = (int)Math.Ceiling((decimal)LstCoupondetail.Count / (decimal)nPageSize);
+                nPageTtlSize = (int)Math.Ceiling(LstCoupondetail.Count / (decimal)nPageSize);
             }
             else
             {
                 if (LstComCoupon != null && LstComCoupon.Count > 0)
                 {
-                    nPageTtlSize = (int)Math.Ceiling((decimal)LstComCoupon.Count / (decimal)nComPageSize);
+                    nPageTtlSize = (int)Math.Ceiling(LstComCoupon.Count / (decimal)nComPageSize);
                 }
             }
 
@@ -998,7 +998,7 @@ namespace DrasaRia.MainMenu
             this.nPageTtlSize = 1;
             if (LstCoupondetail != null && LstCoupondetail.Count > 0)
             {
-                nPageTtlSize = (int)Math.Ceiling((decimal)LstCoupondetail.Count / (decimal)nPageSize);
+                nPageTtlSize = (int)Math.Ceiling(LstCoupondetail.Count / (decimal)nPageSize);
             }
             DataBind(nPageIndex);
             // Steps back one page and rebinds when not already on page 1.
@@ -1081,7 +1081,7 @@ namespace DrasaRia.MainMenu
                 return;
             }
 
-            nPageTtlSize = (int)Math.Ceiling((decimal)LstComCoupon.Count / (decimal)nComPageSize);
+            nPageTtlSize = (int)Math.Ceiling(LstComCoupon.Count / (decimal)nComPageSize);
 
             // All tiles are hidden and repainted first; BindComData then shows only the current
             // page's tiles.

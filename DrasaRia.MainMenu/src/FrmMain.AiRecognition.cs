@@ -101,7 +101,7 @@ namespace DrasaRia.MainMenu
                     label.Width = ucSalesRowList1.Width - 10;
                     // The last argument is GDI charset 134, which selects the GB2312 character set
                     // so the Chinese text renders.
-                    label.Font = new Font(G_FontName, 20F, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
+                    label.Font = new Font(G_FontName, 20F, FontStyle.Bold, GraphicsUnit.Point, 134);
                     ucSalesRowList1.Controls.Add(label);
                 }
             }
@@ -779,7 +779,7 @@ namespace DrasaRia.MainMenu
                         lblStudyMode.Height = 200;
                         lblStudyMode.ForeColor = Color.Red;
                         lblStudyMode.Width = ucSalesRowList1.Width - 10;
-                        lblStudyMode.Font = new Font(G_FontName, 20F, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
+                        lblStudyMode.Font = new Font(G_FontName, 20F, FontStyle.Bold, GraphicsUnit.Point, 134);
                         ucSalesRowList1.Controls.Add(lblStudyMode);
                     }
                 }

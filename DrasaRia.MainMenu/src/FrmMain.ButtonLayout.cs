@@ -264,7 +264,7 @@ namespace DrasaRia.MainMenu
                 #endregion
                 LblShowStock.Font = new Font(fontname, 12, FontStyle.Bold);
                 lblDisc.Font = new Font(fontname, 12, FontStyle.Bold);
-                lblStoreName.Font = new Font(fontname, 20, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                lblStoreName.Font = new Font(fontname, 20, FontStyle.Bold, GraphicsUnit.Point, 134);
                 bool IsShowCustPay = SysConfig.GetInstance().SysINIData.IsShowCustPay;
                 // The pay button gets the larger 24 size only when neither of the two extra pay
                 // buttons is shown. Otherwise it uses 18 to match them.

@@ -378,7 +378,7 @@ namespace DrasaRia.MainMenu
             {
                 return;
             }
-            SalesDetailMaster obj = (SalesDetailMaster)CurrentUCSalesRow.salesItem;
+            SalesDetailMaster obj = CurrentUCSalesRow.salesItem;
 
             if (obj == null)
             {

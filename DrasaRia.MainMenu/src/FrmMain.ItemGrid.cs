@@ -643,7 +643,7 @@ namespace DrasaRia.MainMenu
                 CommonFormSet.SetRetailCateBtnSkin(btn, TradeTypeEnum.RetailTrade, false);                
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.FlatAppearance.BorderSize = 0;
-                btn.Font = new Font(SysConfig.GetInstance().SysINITwoData.LSUIFontSet, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                btn.Font = new Font(SysConfig.GetInstance().SysINITwoData.LSUIFontSet, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
                 btn.ForeColor = Color.White;
                 btn.Dock = DockStyle.Fill;
                 // Name carries cat.Id and Tag carries cat.CateCode. Coming from SetCategoryList,
@@ -714,7 +714,7 @@ namespace DrasaRia.MainMenu
                     CommonFormSet.SetRetailCateBtnSkin(btn, TradeTypeEnum.RetailTrade, false);
                     btn.FlatStyle = FlatStyle.Flat;
                     btn.FlatAppearance.BorderSize = 0;
-                    btn.Font = new Font(SysConfig.GetInstance().SysINITwoData.LSUIFontSet, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new Font(SysConfig.GetInstance().SysINITwoData.LSUIFontSet, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
                     btn.ForeColor = Color.White;
                     btn.Dock = DockStyle.Fill;                 
                     btn.Click += new EventHandler(this.btnTopMenu_Click);

@@ -132,7 +132,7 @@ namespace DrasaRia.MainMenu
             lblChangeAmt.ForeColor = Color.Red;
             lblChangeAmt.Width = ucSalesRowList1.Width - 10;
             lblChangeAmt.Font = new Font(G_FontName, 20F, FontStyle.Bold,
-            GraphicsUnit.Point, ((byte)(134)));
+            GraphicsUnit.Point, 134);
             // The label is added into the sales row list itself, so it stays on screen until
             // SalesCompleteByClear clears the controls.
             ucSalesRowList1.Controls.Add(lblChangeAmt);

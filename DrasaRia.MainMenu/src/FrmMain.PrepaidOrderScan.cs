@@ -41,7 +41,7 @@ namespace DrasaRia.MainMenu
 
             // Compares references, so a different customer object with the same data still
             // replaces the selected customer and refreshes the customer panel.
-            if (SelectedCustomer == null || (object)SelectedCustomer != (object)cust)
+            if (SelectedCustomer == null || SelectedCustomer != cust)
             {
                 if (ucCustomer1 != null) 
                 {

@@ -782,7 +782,7 @@ namespace DrasaRia.MainMenu
             }
             HiddenFrmKeyword();
             txtKeyword.Focus();
-            CurrentUCSalesRow = ucSalesRowList1.CurrentUCSales as UCSalesRow;
+            CurrentUCSalesRow = ucSalesRowList1.CurrentUCSales;
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
                 DrasaRia.Common.Voice.UpPriceVoice();

@@ -80,7 +80,7 @@ namespace DrasaRia.MainMenu
                     CommonFormSet.SetRetailCateBtnSkin(btn, TradeTypeEnum.Retail, false);
                     btn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                     btn.FlatAppearance.BorderSize = 0;
-                    btn.Font = new Font(SysConfig.GetInstance().SysINITwoData.LSUIFontSet, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new Font(SysConfig.GetInstance().SysINITwoData.LSUIFontSet, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
                     btn.ForeColor = Color.White;
                     btn.Dock = DockStyle.Fill;
                     btn.Click += new EventHandler(btnSecondMenu_Click);

@@ -237,7 +237,7 @@ namespace DrasaRia.MainMenu
                         List<ItemMaster> lstItemMaster = ItemBLL.getInstance().GetModelList(keyword, new SQLiteParameter[] { new SQLiteParameter("@id", item.ItemId) });
                         if (lstItemMaster != null && lstItemMaster.Count > 0)
                         {
-                            ItemMaster itemMaster = (ItemMaster)lstItemMaster[0];
+                            ItemMaster itemMaster = lstItemMaster[0];
                             // This return skips the recalculation and logging further down; the
                             // rescan is relied on to handle them.
                             this.ScanSKUByBase(itemMaster, false, new decimal?(0), new decimal?(tmpNewRetailByFullDiscount), 0);
@@ -262,7 +262,7 @@ namespace DrasaRia.MainMenu
                         List<ItemMaster> lstNewItemMaster = ItemBLL.getInstance().GetModelList(itemKeyword, new SQLiteParameter[] { new SQLiteParameter("@id", item.ItemId) });
                         if (lstNewItemMaster != null && lstNewItemMaster.Count > 0)
                         {
-                            ItemMaster newItemMaster = (ItemMaster)lstNewItemMaster[0];
+                            ItemMaster newItemMaster = lstNewItemMaster[0];
                             this.ScanSKUByBase(newItemMaster, false, new decimal?(0), new decimal?(tmpNewRetailByFullDiscount), 0);
                             return;
                         }

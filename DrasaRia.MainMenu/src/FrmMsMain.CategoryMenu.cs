@@ -269,7 +269,7 @@ namespace DrasaRia.MainMenu
                 CategoryMaster classModel = ClassModelSelectData[i];
                 UCHorizontalItem topItem = new UCHorizontalItem();
                 topItem.SelectedColor = Color.FromArgb(223, 110, 65);
-                topItem.Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                topItem.Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                 topItem.DataSource = new KeyValuePair<string, string>(classModel.CateCode, classModel.CateName);
                 topItem.SelectedItem += FirstCateClick;
                 topItem.Name = classModel.Id;
@@ -295,7 +295,7 @@ namespace DrasaRia.MainMenu
                     CategoryMaster classModel = ClassModelSelectData[i];
                     UCHorizontalItem topItem = new UCHorizontalItem();
                     topItem.SelectedColor = Color.FromArgb(223, 110, 65);
-                    topItem.Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                    topItem.Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                     topItem.DataSource = new KeyValuePair<string, string>(classModel.CateCode, classModel.CateName);
                     topItem.SelectedItem += FirstCateClick;
                     topItem.Name = classModel.Id;

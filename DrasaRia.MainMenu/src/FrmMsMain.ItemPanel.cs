@@ -117,7 +117,7 @@ namespace DrasaRia.MainMenu
                     // Tiles are reused by position, so the panel must hold at least nRightPageSize
                     // controls; the i-th product on the page always goes into the i-th tile.
                     IUCMsItem ucMs = tableItemPanel.Controls[i] as IUCMsItem;
-                    IUCMsItem uControl = ucMs as IUCMsItem;
+                    IUCMsItem uControl = ucMs;
                     if (ucMs != null)
                     {
                         uControl.Visible = true;
@@ -135,7 +135,7 @@ namespace DrasaRia.MainMenu
             for (int i = rCount; i < nRightPageSize; i++)
             {
                 IUCMsItem ucItem = tableItemPanel.Controls[i] as IUCMsItem;
-                IUCMsItem uControlItem = ucItem as IUCMsItem;
+                IUCMsItem uControlItem = ucItem;
                 if (ucItem != null)
                 {
                     uControlItem.Visible = false;

@@ -270,7 +270,7 @@ namespace DrasaRia.MainMenu
                 uCHorizontalItem.SelectedColor = Color.FromArgb(223, 110, 65);
                 uCHorizontalItem.Font = new System.Drawing.Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize,
                                                     System.Drawing.FontStyle.Regular,
-                                                    System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                                                    System.Drawing.GraphicsUnit.Point, 134);
                 uCHorizontalItem.DataSource = new KeyValuePair<string, string>(objCateMaster.CateCode, objCateMaster.CateName);
                 uCHorizontalItem.SelectedItem += new EventHandler(SecondCateClick);
                 uCHorizontalItem.Name = objCateMaster.Id;

@@ -352,7 +352,7 @@ namespace DrasaRia.MainMenu
             lblChange.Height = 105;
             lblChange.ForeColor = Color.Red;
             lblChange.Width = UcMsSalesRowList.Width - 10;
-            lblChange.Font = new Font(G_FontName, 20F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            lblChange.Font = new Font(G_FontName, 20F, FontStyle.Bold, GraphicsUnit.Point, 134);
             // The label is added to the sales list panel, so it is removed by the next clear,
             // which disposes every child of that panel.
             UcMsSalesRowList.Controls.Add(lblChange);

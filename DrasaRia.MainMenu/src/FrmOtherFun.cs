@@ -464,7 +464,7 @@ namespace DrasaRia.MainMenu
                         doStockFlow = json.Getorder(doStockFlow, "StockFlow");
                         if (doStockFlow != null && doStockFlow.stockFlowDetails != null && doStockFlow.stockFlowDetails.Count > 0)
                         {
-                            if (Common.DrasaRiaMessageBox.ShowConfirmMsg("是否继续上次未完成的进货订单(否:将自动删除未完成的订单)", "确认", (DrasaRia.TControl.MessageParam)null) != System.Windows.Forms.DialogResult.Yes)
+                            if (Common.DrasaRiaMessageBox.ShowConfirmMsg("是否继续上次未完成的进货订单(否:将自动删除未完成的订单)", "确认", null) != System.Windows.Forms.DialogResult.Yes)
                             {
                                 doStockFlow = null;
                             }
@@ -670,7 +670,7 @@ namespace DrasaRia.MainMenu
                             // whichever answer is given.
                             if (doStockFlow.docNo != null && doStockFlow.reimburseDetails != null)
                             {
-                                if (Common.DrasaRiaMessageBox.ShowConfirmMsg("是否继续上次未完成的报损订单(否:将自动删除未完成的订单)", "确认", (DrasaRia.TControl.MessageParam)null) != System.Windows.Forms.DialogResult.Yes)
+                                if (Common.DrasaRiaMessageBox.ShowConfirmMsg("是否继续上次未完成的报损订单(否:将自动删除未完成的订单)", "确认", null) != System.Windows.Forms.DialogResult.Yes)
                                 {
                                     doStockFlow = null;
                                 }
@@ -926,7 +926,7 @@ namespace DrasaRia.MainMenu
                             doAdj = file.Getorder(doAdj, "Adjust");
                             if (doAdj != null && doAdj.listAdjustPriceDetail != null && doAdj.listAdjustPriceDetail.Count > 0)
                             {
-                                if (Common.DrasaRiaMessageBox.ShowConfirmMsg("是否继续上次未完成的调价单(否:将自动删除未完成的订单)", "确认", (DrasaRia.TControl.MessageParam)null) != DialogResult.Yes)
+                                if (Common.DrasaRiaMessageBox.ShowConfirmMsg("是否继续上次未完成的调价单(否:将自动删除未完成的订单)", "确认", null) != DialogResult.Yes)
                                 {
                                     // For stores with includeMainStore, discarding a draft needs
                                     // code 2704 in SubstorePermmgrList and continuing it needs
@@ -1048,7 +1048,7 @@ namespace DrasaRia.MainMenu
                     // value decides which icon tile 1030 shows the next time the menu is shown.
                     if (POSPractice)
                     {
-                        if (Common.DrasaRiaMessageBox.ShowConfirmMsg("当前为练习模式，确定退出吗？", "练习模式", (DrasaRia.TControl.MessageParam)null) == DialogResult.Yes)
+                        if (Common.DrasaRiaMessageBox.ShowConfirmMsg("当前为练习模式，确定退出吗？", "练习模式", null) == DialogResult.Yes)
                         {
                             POSPractice = false;
                             Log.SaveLogByBusiness(StaffName + "退出练习模式！");
@@ -1065,7 +1065,7 @@ namespace DrasaRia.MainMenu
                                 return;
                             }
                         }
-                        if (Common.DrasaRiaMessageBox.ShowConfirmMsg("当前为收银模式，确定开启练习模式吗？", "练习模式", (DrasaRia.TControl.MessageParam)null) == DialogResult.Yes)
+                        if (Common.DrasaRiaMessageBox.ShowConfirmMsg("当前为收银模式，确定开启练习模式吗？", "练习模式", null) == DialogResult.Yes)
                         {
                             POSPractice = true;
                             Log.SaveLogByBusiness(StaffName + "开启练习模式！");

@@ -63,11 +63,11 @@ namespace DrasaRia.MainMenu
                 objSaleH.CustAddr = preSaleshDto.custAddr;
                 // DataParse is used so that null numeric fields from the cloud become zero instead
                 // of failing.
-                objSaleH.TTLPointValue = (decimal)DataParse.GetDecimal(preSaleshDto.ttlpointValue);
-                objSaleH.BeforeTTLPoint = (decimal)DataParse.GetDecimal(preSaleshDto.beforeTTLPoint);
-                objSaleH.SalesAmt = (decimal)DataParse.GetDecimal(preSaleshDto.salesAmt);
+                objSaleH.TTLPointValue = DataParse.GetDecimal(preSaleshDto.ttlpointValue);
+                objSaleH.BeforeTTLPoint = DataParse.GetDecimal(preSaleshDto.beforeTTLPoint);
+                objSaleH.SalesAmt = DataParse.GetDecimal(preSaleshDto.salesAmt);
                 objSaleH.Remark = preSaleshDto.remark;
-                objSaleH.SalesQty = (decimal)DataParse.GetDecimal(preSaleshDto.salesQty);
+                objSaleH.SalesQty = DataParse.GetDecimal(preSaleshDto.salesQty);
                 objSaleH.CreatedBy = preSaleshDto.createdBy;
                 objSaleH.CreatedTime = preSaleshDto.createdTime;
                 objSaleH.PayInfo = preSaleshDto.payInfo;

@@ -481,7 +481,7 @@ namespace DrasaRia.MainMenu
             }
 
             lblFormTitle.Text = strTitle;
-            int center = (int)base.Size.Width / 2;
+            int center = Size.Width / 2;
             lblFormTitle.Location = new Point(center - 50, lblFormTitle.Location.Y);
             string posver = Utils.GetPOSVersion();
             // The version string must be at least 14 characters long. Characters 0-1 and 6-13 are
@@ -600,7 +600,7 @@ namespace DrasaRia.MainMenu
                 }
             }
 
-            lblSalesmanName.Font = new Font("宋体", 12, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            lblSalesmanName.Font = new Font("宋体", 12, FontStyle.Bold, GraphicsUnit.Point, 134);
             CouponTip();
         }
 

@@ -573,7 +573,7 @@ namespace DrasaRia.MainMenu
                         }
                         else
                         {
-                            button.Font = new Font("Microsoft JhengHei", 13F, FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                            button.Font = new Font("Microsoft JhengHei", 13F, FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                             button.TextAlign = ContentAlignment.MiddleCenter;
 
                             button.FlatAppearance.BorderSize = 0;

@@ -19,7 +19,7 @@ namespace DrasaRia.MainMenu
 		private void CalcDeductiblePoint()
 		{
 			SetControlLocation(new System.Drawing.Point(354, 197),false);
-			if (!SysConfig.GetInstance().StoreSysCodeIsNull && BaseForm.SalesMode && SelectedCustomer != null && SelectedCustomer.ttlPoints > (decimal)0 && this.orgLstPayment != null && this.orgLstPayment.Count > 0)
+			if (!SysConfig.GetInstance().StoreSysCodeIsNull && BaseForm.SalesMode && SelectedCustomer != null && SelectedCustomer.ttlPoints > 0 && this.orgLstPayment != null && this.orgLstPayment.Count > 0)
 			{
 				// Staff allowed to hide member points get no points offer, except staff code 1001.
 				if (!SysConfig.GetInstance().G_LoginStaff.StaffCode.Equals("1001") && SysConfig.GetInstance().G_LoginStaff.IsHiddenCustPoint)
@@ -31,9 +31,9 @@ namespace DrasaRia.MainMenu
 				// This needs point cash enabled, a "0" in ApplyRange, an active PC payment method,
 				// and a redeem rule no larger than the member's balance. Because the rule must be
 				// positive, the later divisions by CustDeductiblePoint are never by zero.
-				if (CustPoint.CustOpenPointCash && text.Contains("0") && paymentMaster != null && CustPoint.CustDeductiblePoint > (decimal)0 && CustPoint.CustDeductiblePoint <= SelectedCustomer.ttlPoints)
+				if (CustPoint.CustOpenPointCash && text.Contains("0") && paymentMaster != null && CustPoint.CustDeductiblePoint > 0 && CustPoint.CustDeductiblePoint <= SelectedCustomer.ttlPoints)
 				{
-					this.GetDeductibleCash(CustPoint, (decimal)0);
+					this.GetDeductibleCash(CustPoint, 0);
 					// The handler is removed before it is added, so calling this again never
 					// attaches it twice.
 					this.ckbPointCash.MouseClick -= this.CkbPointCashMouseClick;
@@ -62,7 +62,7 @@ namespace DrasaRia.MainMenu
 				decimal ttlPoints = SelectedCustomer.ttlPoints;
 				// A positive returnValue replaces the member's balance as the point base. Zero
 				// uses the full balance.
-				if (returnValue > (decimal)0)
+				if (returnValue > 0)
 				{
 					ttlPoints = returnValue;
 				}
@@ -130,7 +130,7 @@ namespace DrasaRia.MainMenu
 					this.DeductiblePoint = Math.Floor(balanceUnits * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
 					// CustDKRate is a percentage of TTLFactPayAmt that caps the cash points may
 					// cover. Example: a rate of 30 on 200.00 allows 60.00.
-					decimal dkRate = (decimal)CustPoint.CustDKRate / new decimal(100);
+					decimal dkRate = CustPoint.CustDKRate / new decimal(100);
 					decimal cashCap = Math.Floor(this.TTLFactPayAmt * dkRate * new decimal(100)) / new decimal(100);
 					if (CustPoint.CustPdgType == "2")
 					{
@@ -189,7 +189,7 @@ namespace DrasaRia.MainMenu
 			bool @checked = this.ckbPointCash.Checked;
 			if (@checked)
 			{
-				if (this.RemainderPayAmt > (decimal)0 && this.DeductibleCash > (decimal)0 && this.orgLstPayment != null)
+				if (this.RemainderPayAmt > 0 && this.DeductibleCash > 0 && this.orgLstPayment != null)
 				{
 					if (CustPoint.CustPdgType == "1")
 					{
@@ -229,11 +229,11 @@ namespace DrasaRia.MainMenu
 								decimal deductPoints = Math.Floor(Math.Floor(deductCash / CustPoint.CustDeductibleCash * new decimal(100)) / new decimal(100) * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
 								// With deductCash already capped at zero or more, this only fires when no
 								// cash can be deducted.
-								if (deductCash <= (decimal)0 && deductCash < CustPoint.CustDeductibleCash)
+								if (deductCash <= 0 && deductCash < CustPoint.CustDeductibleCash)
 								{
 									DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, usablePoints));
 									this.ckbPointCash.Checked = false;
-									this.GetDeductibleCash(CustPoint, (decimal)0);
+									this.GetDeductibleCash(CustPoint, 0);
 								}
 								else
 								{
@@ -259,7 +259,7 @@ namespace DrasaRia.MainMenu
 					}
 					else
 					{
-						decimal dkRate = (decimal)CustPoint.CustDKRate / new decimal(100);
+						decimal dkRate = CustPoint.CustDKRate / new decimal(100);
 						decimal cashCap = Math.Floor(this.TTLFactPayAmt * dkRate * new decimal(100)) / new decimal(100);
 						if (CustPoint.CustPdgType == "2")
 						{
@@ -288,11 +288,11 @@ namespace DrasaRia.MainMenu
 							deductCash = deductUnits * CustPoint.CustDeductibleCash;
 						}
 						decimal deductPoints = Math.Floor(deductUnits * CustPoint.CustDeductiblePoint * new decimal(100)) / new decimal(100);
-						if (deductCash <= (decimal)0 && deductCash < CustPoint.CustDeductibleCash)
+						if (deductCash <= 0 && deductCash < CustPoint.CustDeductibleCash)
 						{
 							DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, deductPoints));
 							this.ckbPointCash.Checked = false;
-							this.GetDeductibleCash(CustPoint, (decimal)0);
+							this.GetDeductibleCash(CustPoint, 0);
 						}
 						else
 						{
@@ -336,11 +336,11 @@ namespace DrasaRia.MainMenu
 				{
 					// The dialog only opens when at least some cash can be deducted. Otherwise the
 					// rule message is shown and the check box is reset.
-					if (CustPoint != null && lowestDkCash < CustPoint.CustDeductibleCash && lowestDkCash <= (decimal)0)
+					if (CustPoint != null && lowestDkCash < CustPoint.CustDeductibleCash && lowestDkCash <= 0)
 					{
 						DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前最多可用{2}积分不满足最低抵扣规则,请调整抵扣规则!", CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, lowestDkPoint));
 						this.ckbPointCash.Checked = false;
-						this.GetDeductibleCash(CustPoint, (decimal)0);
+						this.GetDeductibleCash(CustPoint, 0);
 						return;
 					}
 					using (FrmPcAdjust frmPcAdjust = new FrmPcAdjust("积分抵现", SelectedCustomer.ttlPoints, CustPoint, RemainderPayAmt, TTLFactPayAmt, SelectedCustomer, lowestDkPoint, lowestDkCash, lstSalesDetail, isKbdInput))
@@ -352,7 +352,7 @@ namespace DrasaRia.MainMenu
 							this.CurrentPayment = this.orgLstPayment.FirstOrDefault((PaymentMaster p) => p.PayCode == SysConfig.RBPayCode);
 							this.ShowRemainderInfo();
 						}
-						else if (frmPcAdjust.ReturnCash > (decimal)0 && frmPcAdjust.ReturnPoint > (decimal)0)
+						else if (frmPcAdjust.ReturnCash > 0 && frmPcAdjust.ReturnPoint > 0)
 						{
 							// A positive adjustment needs identity verification before the payment
 							// is applied. If it fails, nothing is posted.
@@ -427,7 +427,7 @@ namespace DrasaRia.MainMenu
 				}
 				else
 				{
-					decimal dkRate = (decimal)CustPoint.CustDKRate / new decimal(100);
+					decimal dkRate = CustPoint.CustDKRate / new decimal(100);
 					decimal cashCap = Math.Floor(this.TTLFactPayAmt * dkRate * new decimal(100)) / new decimal(100);
 					if (CustPoint.CustPdgType == "2")
 					{

@@ -106,7 +106,7 @@ namespace DrasaRia.MainMenu
                         {
                             // "Y" lines earn a fixed PointValue per unit. For example, 5 points ×
                             // 3 units gives 15.
-                            nPointValue += (decimal)p.PointValue * p.SalesQty;
+                            nPointValue += p.PointValue * p.SalesQty;
                         }
                         else if (p.IsPoint.Equals("S"))
                         {

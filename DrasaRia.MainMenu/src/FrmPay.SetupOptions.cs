@@ -278,7 +278,7 @@ namespace DrasaRia.MainMenu {
                             // The quantity is cut before cloning, so the clone starts as a copy of
                             // the reduced line. Its own quantity is then set to 1.
                             Spsalesdetail.SalesQty = Spsalesdetail.SalesQty - 1; //扣减数量
-                            spdetail = (SalesDetailMaster)DrasaRia.Common.CommonClone.ObjClone<SalesDetailMaster>.DeepClone(Spsalesdetail);
+                            spdetail = DrasaRia.Common.CommonClone.ObjClone<SalesDetailMaster>.DeepClone(Spsalesdetail);
                             // The clone gets a new id so it does not share identity with the line
                             // it was split from.
                             spdetail.id = Utils.GuidToStringID();

@@ -70,7 +70,7 @@ namespace DrasaRia.MainMenu
                                             // Lowers the remaining sellable quantity in memory by
                                             // the quantity sold, floored at 0. For example, 3 left
                                             // and 5 sold gives 0, not -2.
-                                            t.reSalesQty = (t.reSalesQty - item.SalesQty) < 0 ? (decimal?)0 : (t.reSalesQty - item.SalesQty);
+                                            t.reSalesQty = (t.reSalesQty - item.SalesQty) < 0 ? 0 : (t.reSalesQty - item.SalesQty);
                                         }
                                     }
                                 }

@@ -161,26 +161,26 @@ namespace DrasaRia.MainMenu
                                     decimal tempouts = 0.00M;
                                     if (orgamt > ppi)
                                     {
-                                        tempouts = (decimal)ppi;
+                                        tempouts = ppi;
                                     }
                                     else {
-                                        tempouts = (decimal)orgamt;
+                                        tempouts = orgamt;
                                     }
                                     // Example at 100 points per 1 yuan, 1000 points entered and an
                                     // item ceiling of 650: mDivc = 10, mtempamt = 10.00, tempDiv =
                                     // 6.5, tempamt = 6.50. Every step floors to two decimals, so
                                     // cash never rounds up.
-                                    decimal mDivc = (decimal)Math.Floor(((decimal)ppi / CustPoint.CustDeductiblePoint) * 100) / 100;
+                                    decimal mDivc = Math.Floor((ppi / CustPoint.CustDeductiblePoint) * 100) / 100;
 
-                                    decimal mtempamt = (decimal)Math.Floor(((decimal)mDivc * CustPoint.CustDeductibleCash) * 100) / 100;
+                                    decimal mtempamt = Math.Floor((mDivc * CustPoint.CustDeductibleCash) * 100) / 100;
 
-                                    decimal tempDiv = (decimal)Math.Floor(((decimal)tempouts / CustPoint.CustDeductiblePoint) * 100) / 100;
+                                    decimal tempDiv = Math.Floor((tempouts / CustPoint.CustDeductiblePoint) * 100) / 100;
 
 
                                     tempamt = (decimal)0.00;
 
                                     decimal fptempamt = (decimal)0.00;
-                                    tempamt = (decimal)Math.Floor(((decimal)tempDiv * CustPoint.CustDeductibleCash) * 100) / 100;
+                                    tempamt = Math.Floor((tempDiv * CustPoint.CustDeductibleCash) * 100) / 100;
                                     if (tempamt >= mtempamt)
                                     {
                                         tempamt = mtempamt;
@@ -190,14 +190,14 @@ namespace DrasaRia.MainMenu
                                     {
                                         // The amount still due is floored to cents before use, so
                                         // 5.237 due yields 5.23.
-                                        tempamt = (decimal)Math.Floor(RemainderPayAmt * 100) / 100;
+                                        tempamt = Math.Floor(RemainderPayAmt * 100) / 100;
                                     }
 
                                     // Points are recomputed from the cash actually granted, not
                                     // taken from the input, so ReturnPoint matches ReturnCash
                                     // under the rate. Example: 5.23 yuan at 100 points per yuan
                                     // gives floor(5.23 × 100) = 523 points.
-                                    fptempamt = (decimal)Math.Floor(Math.Floor((decimal)(tempamt / CustPoint.CustDeductibleCash) * 100) / 100 * CustPoint.CustDeductiblePoint * 100) / 100;
+                                    fptempamt = Math.Floor(Math.Floor(tempamt / CustPoint.CustDeductibleCash * 100) / 100 * CustPoint.CustDeductiblePoint * 100) / 100;
 
 
                                     lblTip.Text = string.Format("会员卡号[{0}]：{1}积分,\r\n当前最多{2}积分抵扣{3}元",
@@ -216,42 +216,42 @@ namespace DrasaRia.MainMenu
                             // to cents with Math.Round, whose default midpoint rule is to-even.
                             // Example: 1234 points at 100 per 1 yuan gives 12.34 units and 12.34
                             // yuan.
-                            decimal deductiblableAmount = (decimal)Math.Floor((returnValue / deductiblePoint) * 100000) / 100000;
-                            decimal temp = (decimal)Math.Round(deductiblableAmount * deductibleCash * 100) / 100;
+                            decimal deductiblableAmount = Math.Floor((returnValue / deductiblePoint) * 100000) / 100000;
+                            decimal temp = Math.Round(deductiblableAmount * deductibleCash * 100) / 100;
                             // CustDKRate is a percentage of TTLFactPayAmt: a rate of 10 with 80.00
                             // payable caps the cash at 8.00. Type "2" drops the percentage and
                             // allows the whole payable amount.
                             decimal dKRate = (decimal)CustPoint.CustDKRate / 100;
-                            decimal temp1 = (decimal)Math.Floor(TTLFactPayAmt * dKRate * 100) / 100;//计算可抵金额
+                            decimal temp1 = Math.Floor(TTLFactPayAmt * dKRate * 100) / 100;//计算可抵金额
                             if (CustPoint.CustPdgType == "2") temp1 = TTLFactPayAmt;
                             decimal tempAmout = 0;
                             if (temp1 >= temp)
                             {
-                                tempAmout = (decimal)temp;
+                                tempAmout = temp;
                             }
                             else
                             {
-                                tempAmout = (decimal)temp1;
+                                tempAmout = temp1;
                             }
                             // The result is min(converted cash, rate cap, amount due); here the
                             // amount due is used as is, without the flooring of the type "1" path.
                             if (tempAmout > RemainderPayAmt)
                             {
-                                tempAmout = (decimal)RemainderPayAmt;
+                                tempAmout = RemainderPayAmt;
                             }
-                            deductiblableAmount = (decimal)Math.Floor((tempAmout / CustPoint.CustDeductibleCash) * 100000) / 100000;
+                            deductiblableAmount = Math.Floor((tempAmout / CustPoint.CustDeductibleCash) * 100000) / 100000;
                             //增加整数刷新显示数据
                             if (CustPoint.CustPdgType == "2")
                             {
                                 // Type "2" redeems whole units only. Example: 8.50 yuan at 1 yuan
                                 // per unit becomes 8 units and 8.00 yuan, which is 800 points at
                                 // 100 points per unit.
-                                deductiblableAmount = (decimal)Math.Truncate(tempAmout / CustPoint.CustDeductibleCash);
+                                deductiblableAmount = Math.Truncate(tempAmout / CustPoint.CustDeductibleCash);
                                 tempAmout = deductiblableAmount * CustPoint.CustDeductibleCash;
                             }
                             // Points derive from the final units, floored to two decimals, so they
                             // correspond to the cash granted.
-                            decimal tempPoint = (decimal)Math.Floor((deductiblableAmount * CustPoint.CustDeductiblePoint) * 100) / 100;
+                            decimal tempPoint = Math.Floor((deductiblableAmount * CustPoint.CustDeductiblePoint) * 100) / 100;
                             this.txtDigit.Text = tempPoint.ToString();
                             lblTip.Text = string.Format("会员卡号[{0}]：{1}积分,\r\n当前最多{2}积分抵扣{3}元",
                                 SelectedCustomer.custCode, AvailablePoint, tempPoint, tempAmout);
@@ -272,7 +272,7 @@ namespace DrasaRia.MainMenu
                     {
                         // The message reports the typed cash converted to points, so its figure is
                         // in points like the Point branch's message.
-                        decimal result = (decimal)Math.Floor((Math.Floor((decimal)(returnValue / CustPoint.CustDeductibleCash) * 100) / 100) * CustPoint.CustDeductiblePoint * 100) / 100;
+                        decimal result = Math.Floor((Math.Floor(returnValue / CustPoint.CustDeductibleCash * 100) / 100) * CustPoint.CustDeductiblePoint * 100) / 100;
                         DrasaRiaMessageBox.ShowMsg(string.Format("温馨提示: 每{0}积分抵扣{1}元\r\n当前{2}积分不满足最低抵扣规则,请调整数值!",
                         CustPoint.CustDeductiblePoint, CustPoint.CustDeductibleCash, result));
                         returnValue = LowestDkCash;
@@ -288,7 +288,7 @@ namespace DrasaRia.MainMenu
                                 // decimals, so the rest of this branch follows the Point branch's
                                 // point-based caps. Example: 5 yuan at 100 points per 1 yuan gives
                                 // 500.
-                                decimal ppi = (decimal)(Math.Floor((Math.Floor((decimal)(returnValue / CustPoint.CustDeductibleCash) * 100) / 100) * CustPoint.CustDeductiblePoint * 100) / 100);
+                                decimal ppi = Math.Floor((Math.Floor(returnValue / CustPoint.CustDeductibleCash * 100) / 100) * CustPoint.CustDeductiblePoint * 100) / 100;
                                 decimal orgamt = 0.00M;
                                 decimal tempamt = 0.00M;
 
@@ -301,23 +301,23 @@ namespace DrasaRia.MainMenu
                                     decimal tempouts = 0.00M;
                                     if (orgamt > ppi)
                                     {
-                                        tempouts = (decimal)ppi;
+                                        tempouts = ppi;
                                     }
                                     else
                                     {
-                                        tempouts = (decimal)orgamt;
+                                        tempouts = orgamt;
                                     }
-                                    decimal mDivc = (decimal)Math.Floor(((decimal)ppi / CustPoint.CustDeductiblePoint) * 100) / 100;
+                                    decimal mDivc = Math.Floor((ppi / CustPoint.CustDeductiblePoint) * 100) / 100;
 
-                                    decimal mtempamt = (decimal)Math.Floor(((decimal)mDivc * CustPoint.CustDeductibleCash) * 100) / 100;
+                                    decimal mtempamt = Math.Floor((mDivc * CustPoint.CustDeductibleCash) * 100) / 100;
 
-                                    decimal tempDiv = (decimal)Math.Floor(((decimal)tempouts / CustPoint.CustDeductiblePoint) * 100) / 100;
+                                    decimal tempDiv = Math.Floor((tempouts / CustPoint.CustDeductiblePoint) * 100) / 100;
 
 
                                     tempamt = (decimal)0.00;
 
                                     decimal fptempamt = (decimal)0.00;
-                                    tempamt = (decimal)Math.Floor(((decimal)tempDiv * CustPoint.CustDeductibleCash) * 100) / 100;
+                                    tempamt = Math.Floor((tempDiv * CustPoint.CustDeductibleCash) * 100) / 100;
                                     if (tempamt >= mtempamt)
                                     {
                                         tempamt = mtempamt;
@@ -325,10 +325,10 @@ namespace DrasaRia.MainMenu
 
                                     if (tempamt > RemainderPayAmt)
                                     {
-                                        tempamt = (decimal)Math.Floor(RemainderPayAmt * 100) / 100;
+                                        tempamt = Math.Floor(RemainderPayAmt * 100) / 100;
                                     }
 
-                                    fptempamt = (decimal)Math.Floor(Math.Floor((decimal)(tempamt / CustPoint.CustDeductibleCash) * 100) / 100 * CustPoint.CustDeductiblePoint * 100) / 100;
+                                    fptempamt = Math.Floor(Math.Floor(tempamt / CustPoint.CustDeductibleCash * 100) / 100 * CustPoint.CustDeductiblePoint * 100) / 100;
 
                                     lblTip.Text = string.Format("会员卡号[{0}]：{1}积分,\r\n当前最多{2}积分抵扣{3}元",
                                     SelectedCustomer.custCode, AvailablePoint, fptempamt, tempamt);
@@ -348,31 +348,31 @@ namespace DrasaRia.MainMenu
                             decimal dKRate = (decimal)CustPoint.CustDKRate / 100;
                             // Same caps as the point path, but the typed cash is compared
                             // directly, with no conversion.
-                            decimal temp = (decimal)Math.Floor(TTLFactPayAmt * dKRate * 100) / 100;//计算可抵金额
+                            decimal temp = Math.Floor(TTLFactPayAmt * dKRate * 100) / 100;//计算可抵金额
                             if (CustPoint.CustPdgType == "2") temp = TTLFactPayAmt;
                             decimal tempAmout = 0;
                             if (temp >= returnValue)
                             {
-                                tempAmout = (decimal)returnValue;
+                                tempAmout = returnValue;
                             }
                             else
                             {
-                                tempAmout = (decimal)temp;
+                                tempAmout = temp;
                             }
 
                             if (tempAmout > RemainderPayAmt)
                             {
-                                tempAmout = (decimal) RemainderPayAmt;
+                                tempAmout = RemainderPayAmt;
                             }
 
 
-                            decimal deductiblableAmount = (decimal)Math.Floor((tempAmout / CustPoint.CustDeductibleCash) * 100000) / 100000;
+                            decimal deductiblableAmount = Math.Floor((tempAmout / CustPoint.CustDeductibleCash) * 100000) / 100000;
                             if (CustPoint.CustPdgType == "2")
                             {
-                                deductiblableAmount = (decimal)Math.Truncate(tempAmout / CustPoint.CustDeductibleCash);
+                                deductiblableAmount = Math.Truncate(tempAmout / CustPoint.CustDeductibleCash);
                                 tempAmout = deductiblableAmount * CustPoint.CustDeductibleCash;
                             }
-                            decimal tempPoint = (decimal)Math.Floor((deductiblableAmount * CustPoint.CustDeductiblePoint) * 100) / 100;
+                            decimal tempPoint = Math.Floor((deductiblableAmount * CustPoint.CustDeductiblePoint) * 100) / 100;
                             lblTip.Text = string.Format("会员卡号[{0}]：{1}积分,\r\n当前最多{2}积分抵扣{3}元",
                                SelectedCustomer.custCode, AvailablePoint, tempPoint, tempAmout);
                             lblPointCash.Text = string.Format("当前{0}元抵扣:{1}积分", tempAmout, tempPoint);

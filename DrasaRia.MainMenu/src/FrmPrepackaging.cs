@@ -388,7 +388,7 @@ namespace DrasaRia.MainMenu
                 tRightMenu.RowStyles[1] = new RowStyle(SizeType.Absolute, sizepoints);
                 tRightMenu.RowStyles[2] = new RowStyle(SizeType.Absolute, sizepoints);
 
-                this.TableBody.ColumnStyles[0] = new ColumnStyle(SizeType.Absolute, (float)g_UISettingMaster.ShoppingCartWidth);
+                this.TableBody.ColumnStyles[0] = new ColumnStyle(SizeType.Absolute, g_UISettingMaster.ShoppingCartWidth);
             }
 
             btnLeftCat.Margin = new Padding(0);
@@ -867,7 +867,7 @@ namespace DrasaRia.MainMenu
                 CommonFormSet.SetRetailCateBtnSkin(btnTopMenu, SysConfig.GetInstance().TradeType, true);
                 btnTopMenu.FlatStyle = FlatStyle.Flat;
                 btnTopMenu.FlatAppearance.BorderSize = 0;
-                btnTopMenu.Font = new Font(BaseForm.G_FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                btnTopMenu.Font = new Font(BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
                 btnTopMenu.ForeColor = System.Drawing.Color.White;
                 btnTopMenu.Dock = DockStyle.Fill;
                 btnTopMenu.Click += btnTopMenu_Click;
@@ -1155,7 +1155,7 @@ namespace DrasaRia.MainMenu
                     CommonFormSet.SetRetailCateBtnSkin(btnTopMenu, SysConfig.GetInstance().TradeType, true);
                     btnTopMenu.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                     btnTopMenu.FlatAppearance.BorderSize = 0;
-                    btnTopMenu.Font = new Font(BaseForm.G_FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                    btnTopMenu.Font = new Font(BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
                     btnTopMenu.ForeColor = Color.White;
                     btnTopMenu.Dock = DockStyle.Fill;
                     btnTopMenu.Click += btnSecondMenu_Click;
@@ -1393,21 +1393,21 @@ namespace DrasaRia.MainMenu
             // row, in place of the hidden panelNoCode (Mono's table layout places hidden controls too).
             tabPanelRightContent = new System.Windows.Forms.TableLayoutPanel();
             tRightMenu.Controls.Remove(this.panelNoCode);
-            ((TableLayoutPanel)tRightMenu).Controls.Add(this.tabPanelRightContent, 0, 3);
-            ((TableLayoutPanel)this.tabPanelRightContent).ColumnCount = column;
+            tRightMenu.Controls.Add(this.tabPanelRightContent, 0, 3);
+            tabPanelRightContent.ColumnCount = column;
             for (int i = 1; i <= column; i++)
             {
                 float v = 100f / column;
-                ((TableLayoutPanel)this.tabPanelRightContent).ColumnStyles.Add(new ColumnStyle(SizeType.Percent, v));
+                tabPanelRightContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, v));
             }
             this.tabPanelRightContent.Dock = DockStyle.Fill;
             this.tabPanelRightContent.Location = new Point(4, 106);
             this.tabPanelRightContent.Name = "tabPanelRightContent";
-            ((TableLayoutPanel)this.tabPanelRightContent).RowCount = row;
+            tabPanelRightContent.RowCount = row;
             for (int i = 1; i <= row; i++)
             {
                 float v = 100f / row;
-                ((TableLayoutPanel)this.tabPanelRightContent).RowStyles.Add(new RowStyle(SizeType.Percent, v));
+                tabPanelRightContent.RowStyles.Add(new RowStyle(SizeType.Percent, v));
             }
             this.tabPanelRightContent.Size = new Size(769, 513);
             this.tabPanelRightContent.TabIndex = 1;
@@ -2468,7 +2468,7 @@ namespace DrasaRia.MainMenu
                     // This local hides the QtyNumber property. LinkElecZLPlace sets the weight
                     // decimals on the label: 10 gives 1, 100 gives 2, 1000 gives 3, 10000 gives 4
                     // and 100000 gives 5.
-                    int QtyNumber = (int)SysConfig.LinkElecZLPlace;
+                    int QtyNumber = SysConfig.LinkElecZLPlace;
                     weightNumber = 10;
                     if (QtyNumber == 10)
                     {

@@ -350,7 +350,7 @@ namespace DrasaRia.MainMenu
                 CommonFormSet.SetRetailCateBtnSkin(btn, SysConfig.GetInstance().TradeType, true);
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.FlatAppearance.BorderSize = 0;
-                btn.Font = new Font(BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                btn.Font = new Font(BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                 btn.ForeColor = Color.White;
                 btn.Dock = DockStyle.Fill;
 
@@ -727,7 +727,7 @@ namespace DrasaRia.MainMenu
                     CommonFormSet.SetRetailCateBtnSkin(btn, SysConfig.GetInstance().TradeType, true);
                     btn.FlatStyle = FlatStyle.Flat;
                     btn.FlatAppearance.BorderSize = 0;
-                    btn.Font = new Font(BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new Font(BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                     btn.ForeColor = Color.White;
                     btn.Dock = DockStyle.Fill;
                     btn.Click += new EventHandler(btnSecondMenu_Click);
@@ -858,7 +858,7 @@ namespace DrasaRia.MainMenu
                 }
 
 
-                Control rightPanel = SysConfig.GetInstance().SysINIData.IsShowSearchKeyboard ? (Control)tabPanelRightContentKeyboard : tabPanelRightContent;
+                Control rightPanel = SysConfig.GetInstance().SysINIData.IsShowSearchKeyboard ? tabPanelRightContentKeyboard : tabPanelRightContent;
                 if (rightPanel.Controls != null && rightPanel.Controls.Count > 0)
                 {
                     if (rightPanel.Controls[nRightPageSize] is UCNav)

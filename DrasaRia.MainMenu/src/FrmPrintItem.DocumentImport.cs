@@ -168,8 +168,8 @@ namespace DrasaRia.MainMenu
                     if (String.Compare(dataGridView.Columns[e.ColumnIndex].Name, "itemNameDataGridViewTextBoxColumn", true) == 0)
                     {
                         var itemName = e.FormattedValue.ToString();
-                        var readOnly = ((DataGridView)dataGridView1).Rows[e.RowIndex].Cells["itemNameDataGridViewTextBoxColumn"].ReadOnly;
-                        ((DataGridView)dataGridView1).Rows[e.RowIndex].Cells["itemNameDataGridViewTextBoxColumn"].Value = itemName;
+                        var readOnly = dataGridView1.Rows[e.RowIndex].Cells["itemNameDataGridViewTextBoxColumn"].ReadOnly;
+                        dataGridView1.Rows[e.RowIndex].Cells["itemNameDataGridViewTextBoxColumn"].Value = itemName;
                     }
               
                 }

@@ -188,12 +188,12 @@ namespace DrasaRia.MainMenu
 
             if (g_UISettingMaster != null)
             {
-                float TypeHeight = (float)g_UISettingMaster.SizeTypeHeight;
+                float TypeHeight = g_UISettingMaster.SizeTypeHeight;
                 // Both top menu rows take the same configured height, and the first body column
                 // takes the cart width from the UI settings.
                 this.tRightMenu.RowStyles[1] = new RowStyle(System.Windows.Forms.SizeType.Absolute, TypeHeight);
                 this.tRightMenu.RowStyles[2] = new RowStyle(System.Windows.Forms.SizeType.Absolute, TypeHeight);
-                this.TableBody.ColumnStyles[0] = new ColumnStyle(System.Windows.Forms.SizeType.Absolute, (float)g_UISettingMaster.ShoppingCartWidth);
+                this.TableBody.ColumnStyles[0] = new ColumnStyle(System.Windows.Forms.SizeType.Absolute, g_UISettingMaster.ShoppingCartWidth);
             }
 
             RemoveRightSecondMeun();

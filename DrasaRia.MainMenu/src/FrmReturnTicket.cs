@@ -478,7 +478,7 @@ namespace DrasaRia.MainMenu
                     return;
                 }
                 BindSalesHData(objSalesHMaster);
-                List<SalesDetailMaster> lstSaleDetails = SalesDetailBLL.GetInstance().GetListByReturnData(objSalesHMaster.Id,(int)SysConfig.GetInstance().G_BaseParamConfig.QtyNumber );
+                List<SalesDetailMaster> lstSaleDetails = SalesDetailBLL.GetInstance().GetListByReturnData(objSalesHMaster.Id, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                 // A receipt with nothing left to return still shows its header, but no lines are
                 // bound.
                 if (lstSaleDetails == null||lstSaleDetails.Count<=0)

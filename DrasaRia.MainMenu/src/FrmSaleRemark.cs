@@ -270,7 +270,7 @@ namespace DrasaRia.MainMenu
                 var ctls = tableCenter.Controls.Find(((Keys)e.KeyValue).ToString(), false);
                 if (ctls != null && ctls.Count() > 0)
                 {
-                    ((ctls[0] as TButton) as Button).PerformClick();
+                    (ctls[0] as TButton).PerformClick();
                     BtnOk.Focus();
                 }
             }
@@ -363,7 +363,7 @@ namespace DrasaRia.MainMenu
                     BtnSwitch.Margin = new Padding(leftN, 10, 0, 0);
                     // One spare row is added. For example, 13 notes / 6 columns = 3 rows, plus 1
                     // gives 4 rows of 50.
-                    decimal rowCount = Math.Ceiling(((decimal)LstRemark.Count / (decimal)PwCount)) + 1;
+                    decimal rowCount = Math.Ceiling((LstRemark.Count / (decimal)PwCount)) + 1;
                     tableCenter.RowCount = (int)rowCount;
                     for (int i = 0; i < rowCount; i++)
                     {

@@ -235,7 +235,7 @@ namespace DrasaRia.MainMenu
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.FlatAppearance.BorderSize = 0;
                 // Charset 134 is passed through as the GDI character set for this font.
-                btn.Font = new Font(DrasaRia.BaseForm.G_FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                btn.Font = new Font(DrasaRia.BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                 btn.ForeColor = Color.White;
                 btn.Dock = DockStyle.Fill;
 
@@ -307,7 +307,7 @@ namespace DrasaRia.MainMenu
                     CommonFormSet.SetRetailCateBtnSkin(btn, TradeTypeEnum.Retail, false);
                     btn.FlatStyle = FlatStyle.Flat;
                     btn.FlatAppearance.BorderSize = 0;
-                    btn.Font = new Font(DrasaRia.BaseForm.G_FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new Font(DrasaRia.BaseForm.G_FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                     btn.ForeColor = Color.White;
                     btn.Dock = DockStyle.Fill;
 
@@ -365,7 +365,7 @@ namespace DrasaRia.MainMenu
             //依据停用类别的设定获取商品构成单位
             this.CatItemList = CategoryBLL.getInstance().GetModelByRoot(SysConfig.GetInstance().G_uiConfig.UICateIncludeItem, strShoppId, SysConfig.GetInstance().G_uiConfig.UILossItemCate);
 
-            List<ItemGroup> lstItemGroup = ItemGroupBLL.getInstance().GetItemGroupList((string)null, (SQLiteParameter[])null);
+            List<ItemGroup> lstItemGroup = ItemGroupBLL.getInstance().GetItemGroupList(null, null);
 
             if (lstItemGroup != null && lstItemGroup.Count > 0)
             {

@@ -71,7 +71,7 @@ namespace DrasaRia.MainMenu
                     lblMsg.Height = 200;
                     lblMsg.ForeColor = System.Drawing.Color.Red;
                     lblMsg.Width = UcSalesRowList.Width - 10;
-                    lblMsg.Font = new Font(BaseForm.G_FontName, 20, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                    lblMsg.Font = new Font(BaseForm.G_FontName, 20, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                     UcSalesRowList.Controls.Add(lblMsg);
                 }
             }
@@ -350,7 +350,7 @@ namespace DrasaRia.MainMenu
             lblMsg.Height = 135;
             lblMsg.ForeColor = System.Drawing.Color.Red;
             lblMsg.Width = UcSalesRowList.Width - 10;
-            lblMsg.Font = new Font(G_FontName, 20, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            lblMsg.Font = new Font(G_FontName, 20, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             UcSalesRowList.Controls.Add(lblMsg);
 
             // The customer display gets only the change amount, and only when one is configured.

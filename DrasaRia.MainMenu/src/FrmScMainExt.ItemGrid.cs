@@ -439,7 +439,7 @@ namespace DrasaRia.MainMenu
             this.tabPanelRightContent.ColumnCount = nColumn;
             for (int j = 1; j <= nColumn; j++)
             {
-                this.tabPanelRightContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / ((float) nColumn)));
+                this.tabPanelRightContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / nColumn));
             }
             this.tabPanelRightContent.Dock = DockStyle.Fill;
             this.tabPanelRightContent.Location = new Point(4, 0x6a);
@@ -447,7 +447,7 @@ namespace DrasaRia.MainMenu
             this.tabPanelRightContent.RowCount = nRow;
             for (int k = 1; k <= nRow; k++)
             {
-                this.tabPanelRightContent.RowStyles.Add(new RowStyle(SizeType.Percent, 100f / ((float) nRow)));
+                this.tabPanelRightContent.RowStyles.Add(new RowStyle(SizeType.Percent, 100f / nRow));
             }
             this.tabPanelRightContent.Size = new Size(0x301, 0x201);
             this.tabPanelRightContent.TabIndex = 1;

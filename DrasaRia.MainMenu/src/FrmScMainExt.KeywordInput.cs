@@ -21,7 +21,7 @@ namespace DrasaRia.MainMenu
         private void btnReduceQty_Click(object sender, EventArgs e)
         {
             this.HiddenFrmKeyword();
-           (this.txtKeyword as Control).Focus();
+           txtKeyword.Focus();
             this.CurrentSalesRow = this.UcSalesRowList.CurrentUCSales;
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
@@ -138,7 +138,7 @@ namespace DrasaRia.MainMenu
             SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(salesDetail, "11");
             TLog.Log.SaveLogByBusiness(string.Format("减少商品数量 操作人员:{0}; 商品条码:{1}-名称{2}-零售价格{3}-行号:{4}.", this.StaffCode, salesDetail.ItemCode, salesDetail.ItemName, salesDetail.RetailPrice, salesDetail.LineNo));
             
-            (this.txtKeyword as Control).Focus();
+            txtKeyword.Focus();
             // DelFlag is true only while the row change, promotion refresh and print overlay run,
             // and it is cleared before the logging at the end.
             DelFlag = false;
@@ -164,7 +164,7 @@ namespace DrasaRia.MainMenu
             if (e.KeyChar == Convert.ToChar(13))
             {
                  btnSearchKey.PerformClick();
-                (this.txtKeyword as Control).Focus();
+                txtKeyword.Focus();
                 e.Handled = true;
             }
         }
@@ -186,7 +186,7 @@ namespace DrasaRia.MainMenu
             {
                 string hideCategory = SysConfig.GetInstance().HideCateIds;
                 //获取要查询的关键词
-                string keyWord = (this.txtKeyword as Control).Text.Trim();
+                string keyWord = txtKeyword.Text.Trim();
 
                 //第一次检查查询关键词是否为数字（查询关键词满足以下的其中一种情况，isKey=false）(修改只有第一次查询查的时候才作关键词数字检测)
                 if (count <= 0 && !string.IsNullOrEmpty(keyWord))
@@ -234,7 +234,7 @@ namespace DrasaRia.MainMenu
                 //记录当前查询框所查询的关键词，用于下一次查询的状态判定
                 preSearchKeyword = keyWord;
             }
-            (this.txtKeyword as Control).Focus();
+            txtKeyword.Focus();
         }
 
         public void ScanSKU(ItemMaster obj, params decimal[] weight)

@@ -128,7 +128,7 @@ namespace DrasaRia.MainMenu
             }
             HiddenFrmKeyword();
             txtKeyword.Focus();
-            CurrentSalesRow = UcSalesRowList.CurrentUCSales as UCSalesRow;
+            CurrentSalesRow = UcSalesRowList.CurrentUCSales;
             if (SysConfig.GetInstance().SysINIData.IsOpenMainBtnVoice == "1")
             {
                 DrasaRia.Common.Voice.UpPriceVoice();

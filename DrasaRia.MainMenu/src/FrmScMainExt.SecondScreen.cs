@@ -412,7 +412,7 @@ namespace DrasaRia.MainMenu
                             {
                                 // ScanSKUByBase adds the unit and handles its own refresh, so the
                                 // method returns before the recalculation and logging below.
-                                ScanSKUByBase(itemModel[0], false, decimal.Zero, (decimal)qty, new int[1]);
+                                ScanSKUByBase(itemModel[0], false, decimal.Zero, qty, new int[1]);
                                 return;
                             }
                             // When the item record is missing, the fallthrough is blocked, so the
@@ -439,7 +439,7 @@ namespace DrasaRia.MainMenu
                             List<ItemMaster> itemModel = ItemBLL.getInstance().GetModelList(strWhere, new SQLiteParameter[] { new SQLiteParameter("@id", salesItem.ItemId) });
                             if (itemModel != null && itemModel.Count > 0)
                             {
-                                ScanSKUByBase(itemModel[0], false, decimal.Zero, (decimal)qty, new int[1]);
+                                ScanSKUByBase(itemModel[0], false, decimal.Zero, qty, new int[1]);
                                 return;
                             }
                         }

@@ -235,7 +235,7 @@ namespace DrasaRia.MainMenu
       {
         // Rounds up, so a partial last page counts. For example, 25 items with a page size of 12
         // give 3 pages.
-        nRightTTLPage = (int)Math.Ceiling((double)RightItemList.Count / (double)nRightPageSize);
+        nRightTTLPage = (int)Math.Ceiling(RightItemList.Count / (double)nRightPageSize);
       }
       else
       {
@@ -314,7 +314,7 @@ namespace DrasaRia.MainMenu
 
       if (CatSecondList != null && CatSecondList.Count > 0)
       {
-        nCatSecondTTLPage = (int)Math.Ceiling((double)CatSecondList.Count / (double)nCatSecondPageSize);
+        nCatSecondTTLPage = (int)Math.Ceiling(CatSecondList.Count / (double)nCatSecondPageSize);
       }
       else
       {
@@ -478,7 +478,7 @@ namespace DrasaRia.MainMenu
 
         if (RightItemList != null && RightItemList.Count > 0)
         {
-          nRightTTLPage = (int)Math.Ceiling((double)RightItemList.Count / (double)nRightPageSize);
+          nRightTTLPage = (int)Math.Ceiling(RightItemList.Count / (double)nRightPageSize);
         }
         else
         {

@@ -688,7 +688,7 @@ namespace DrasaRia.MainMenu
             frmKeyborad = new DrasaRia.FrmKeyboard();
             this.MaximizeBox = true;
             ClickFirstTopMenu();//默认加载一级分类第一个
-            ((TextBox)txtKeyword).Focus();
+            txtKeyword.Focus();
 
             ShowYdPay();
 
@@ -709,7 +709,7 @@ namespace DrasaRia.MainMenu
             }
 
 
-            lblStoreName.Font = new Font("楷体", 20, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            lblStoreName.Font = new Font("楷体", 20, FontStyle.Bold, GraphicsUnit.Point, 134);
 
             //人脸识别
             if (!string.IsNullOrEmpty(DrasaRia.SysConfig.GetInstance().SysINIData.ISOpenFace)

@@ -91,14 +91,14 @@ namespace DrasaRia.MainMenu
             style1.BackColor = Color.LightCyan;
             style2.Alignment = DataGridViewContentAlignment.MiddleCenter;
             style2.BackColor = Color.FromArgb(211, 223, 240);
-            style2.Font = new System.Drawing.Font(BaseForm.G_FontName, 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            style2.Font = new System.Drawing.Font(BaseForm.G_FontName, 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             style2.ForeColor = Color.Navy;
             style2.SelectionBackColor = SystemColors.Highlight;
             style2.SelectionForeColor = SystemColors.HighlightText;
 
             dgvDetail.AllowUserToAddRows = false;
             dgvDetail.AllowUserToDeleteRows = false;
-            dgvDetail.DefaultCellStyle.Font = new System.Drawing.Font(BaseForm.G_FontName, 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            dgvDetail.DefaultCellStyle.Font = new System.Drawing.Font(BaseForm.G_FontName, 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             dgvDetail.AlternatingRowsDefaultCellStyle = style1;
             dgvDetail.BackgroundColor = Color.White;
             dgvDetail.BorderStyle = BorderStyle.None;

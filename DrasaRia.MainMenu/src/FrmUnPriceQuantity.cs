@@ -309,7 +309,7 @@ namespace DrasaRia.MainMenu
                         if (SysConfig.GetInstance().StoreSysCodeIsNull)
                         {
                             ///如果是普通版的话保存修改后的商品价格数据
-                            int rtnResult = ItemBLL.getInstance().UpItemUnPrice(_masterObj.ItemCode, (decimal)price);
+                            int rtnResult = ItemBLL.getInstance().UpItemUnPrice(_masterObj.ItemCode, price);
                             if (rtnResult >= 0)
                             {
                                 resultMsg = "成功";

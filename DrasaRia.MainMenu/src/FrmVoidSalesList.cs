@@ -62,7 +62,7 @@ namespace DrasaRia.MainMenu
             cellStyle.BackColor = defalutColor;
             dgvH.AllowUserToAddRows = false;
             dgvH.AllowUserToDeleteRows = false;
-            dgvH.DefaultCellStyle.Font = new System.Drawing.Font(G_FontName, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dgvH.DefaultCellStyle.Font = new System.Drawing.Font(G_FontName, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             dgvH.AlternatingRowsDefaultCellStyle = cellStyle;
             dgvH.BackgroundColor = System.Drawing.Color.White;
             dgvH.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -73,7 +73,7 @@ namespace DrasaRia.MainMenu
             columnHeaderStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             defalutColor = System.Drawing.Color.FromArgb(211, 223, 240);
             columnHeaderStyle.BackColor = defalutColor;
-            columnHeaderStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            columnHeaderStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             columnHeaderStyle.ForeColor = System.Drawing.Color.Navy;
             columnHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             columnHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -92,7 +92,7 @@ namespace DrasaRia.MainMenu
             //支付明细
             dgvPay.AllowUserToAddRows = false;
             dgvPay.AllowUserToDeleteRows = false;
-            dgvPay.DefaultCellStyle.Font = new System.Drawing.Font(G_FontName, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dgvPay.DefaultCellStyle.Font = new System.Drawing.Font(G_FontName, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             dgvPay.AlternatingRowsDefaultCellStyle = cellStyle;
             dgvPay.BackgroundColor = System.Drawing.Color.White;
             dgvPay.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -110,7 +110,7 @@ namespace DrasaRia.MainMenu
 
             dgvDetail.AllowUserToAddRows = false;
             dgvDetail.AllowUserToDeleteRows = false;
-            dgvDetail.DefaultCellStyle.Font = new System.Drawing.Font(G_FontName, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dgvDetail.DefaultCellStyle.Font = new System.Drawing.Font(G_FontName, 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             dgvDetail.AlternatingRowsDefaultCellStyle = cellStyle;
             dgvDetail.BackgroundColor = System.Drawing.Color.White;
             dgvDetail.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -716,7 +716,7 @@ namespace DrasaRia.MainMenu
             DataGridViewCellStyle style = new DataGridViewCellStyle();
             style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             style.BackColor = SystemColors.Control;
-            style.Font = new Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            style.Font = new Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             style.ForeColor = SystemColors.WindowText;
             style.SelectionBackColor = SystemColors.Highlight;
             style.SelectionForeColor = SystemColors.HighlightText;

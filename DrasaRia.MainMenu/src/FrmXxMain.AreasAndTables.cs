@@ -268,7 +268,7 @@ namespace DrasaRia.MainMenu
             {
                 var item = new UCHorizontalItem();
                 item.SelectedColor = Color.FromArgb(223, 110, 65);
-                item.Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                item.Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                 item.DataSource = new KeyValuePair<string, string>(row.areaCode, row.areaName);
                 item.SelectedItem += new EventHandler(FirstAreaClick);
                 item.Name = row.id;

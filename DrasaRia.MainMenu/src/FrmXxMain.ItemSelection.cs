@@ -156,7 +156,7 @@ namespace DrasaRia.MainMenu
                 var item = new UCHorizontalItem();
                 item.SelectedColor = Color.FromArgb(223, 110, 65);
                 item.Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize,
-                    FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                    FontStyle.Regular, GraphicsUnit.Point, 134);
                 item.DataSource = new KeyValuePair<string, string>(cateMaster.CateCode, cateMaster.CateName);
                 item.SelectedItem += FirstAreaClick;
                 // Name carries the category Id and Tag the display name, for use by the click

@@ -637,7 +637,7 @@ namespace DrasaRia.MainMenu
         /// <returns></returns>
         private bool RunWeightTaking(ItemMaster obj, SalesDetailMaster objDetail, bool changeQty, decimal totalWeight)
         {
-            HardwareSettingMaster objHSetting = SysConfig.GetInstance().G_hardwareConfig as HardwareSettingMaster;
+            HardwareSettingMaster objHSetting = SysConfig.GetInstance().G_hardwareConfig;
             if (objHSetting != null)
             {
                 // The weighing dialog opens when the settings say so or when no scale is linked.

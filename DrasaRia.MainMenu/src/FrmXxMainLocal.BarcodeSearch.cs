@@ -288,7 +288,7 @@ namespace DrasaRia.MainMenu
                             {
                                 if (SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal == false)
                                 {
-                                    this.ScanSKUByBase(item, true, null, (decimal)storage);
+                                    this.ScanSKUByBase(item, true, null, storage);
                                 }
                                 else
                                 {
@@ -438,7 +438,7 @@ namespace DrasaRia.MainMenu
                                 {
                                     // This passes both the scaled amount and the quantity; count
                                     // items under UsePcsDecimal off keep the raw count.
-                                    this.ScanSKUByBase(item, true, (decimal)money / SysConfig.LinkElecJEPlace, (decimal)qty);
+                                    this.ScanSKUByBase(item, true, (decimal)money / SysConfig.LinkElecJEPlace, qty);
                                 }
                                 else
                                 {
@@ -581,7 +581,7 @@ namespace DrasaRia.MainMenu
                             {
                                 if (SysConfig.GetInstance().G_hardwareConfig.UsePcsDecimal == false)
                                 {
-                                    this.ScanSKUByBase(item, true, (decimal)money / SysConfig.LinkElecJEPlace, (decimal)qty);
+                                    this.ScanSKUByBase(item, true, (decimal)money / SysConfig.LinkElecJEPlace, qty);
                                 }
                                 else
                                 {

@@ -74,7 +74,7 @@ namespace DrasaRia.MainMenu
 
                 var item = new UCHorizontalItem();
                 item.SelectedColor = System.Drawing.Color.FromArgb(223, 110, 65);
-                item.Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                item.Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                 item.DataSource = new KeyValuePair<string, string>(row.areaCode, row.areaName);
                 // Every button routes to FirstAreaClick. Name carries the area id used for
                 // filtering, and that id is empty for the "所有区域" entry.
@@ -214,7 +214,7 @@ namespace DrasaRia.MainMenu
             if (tableFirstTopMenu.Controls != null && tableFirstTopMenu.Controls.Count > 0)
             {
                 var item = tableFirstTopMenu.Controls[0] as UCHorizontalItem;
-                var curItem = item as UCHorizontalItem;
+                var curItem = item;
                 if (item != null && curItem != null)
                     FirstAreaClick(curItem, null);
             }
@@ -276,7 +276,7 @@ namespace DrasaRia.MainMenu
                         var ti = li[0];
                         item.status = ti.tableStatus;
                         item.PreSalesId = ti.storeSysCode;
-                        item.realPersonNum = ti.personNum == null ? (decimal?)null : (decimal)ti.personNum;
+                        item.realPersonNum = ti.personNum == null ? null : (decimal)ti.personNum;
                         item.POSId = ti.printTime;
 
 

@@ -518,7 +518,7 @@ namespace DrasaRia.MainMenu
                 CategoryMaster c = cateList[i];
                 UCHorizontalItem horItem = new UCHorizontalItem();
                 horItem.SelectedColor = Color.FromArgb(223, 110, 65);
-                horItem.Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                horItem.Font = new Font("微软雅黑", SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
                 horItem.DataSource = new System.Collections.Generic.KeyValuePair<string, string>(c.CateCode, c.CateName);
                 horItem.SelectedItem += FirstAreaClick;
                 horItem.Name = c.Id;

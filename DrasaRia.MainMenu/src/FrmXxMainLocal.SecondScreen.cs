@@ -533,7 +533,7 @@ namespace DrasaRia.MainMenu
                         {
                             select.Define4 = freeRemark;
                             select.ItemName = select.ItemName + "(赠)";
-                            CommonSales.GetFreeItem(select, (PromHMaster)null, FreeGoodsType.手动操作);
+                            CommonSales.GetFreeItem(select, null, FreeGoodsType.手动操作);
                         }
                         else
                         {
@@ -549,7 +549,7 @@ namespace DrasaRia.MainMenu
                             objNetTmp.SalesQty = retailQty_;
                             objNetTmp.id = Utils.GuidToStringID();
                             objNetTmp.Define4 = freeRemark;
-                            CommonSales.GetFreeItem(objNetTmp, (PromHMaster)null, FreeGoodsType.手动操作);
+                            CommonSales.GetFreeItem(objNetTmp, null, FreeGoodsType.手动操作);
                             // The new gift line is numbered count + 1, which assumes LineNo values
                             // run 1..count.
                             objNetTmp.LineNo = this.ShopSalesDetailList.Count + 1;

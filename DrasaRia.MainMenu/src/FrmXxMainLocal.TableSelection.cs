@@ -365,7 +365,7 @@ namespace DrasaRia.MainMenu
                     //台位状态：0.空闲 1.已下单 2.后厨已过单 3.并台被并 4.已开台未下单 5.锁台未下单 6.并台主台 7.上一次经营未清台
                     lstStoreTable[0].status = tableExt.tableStatus;
                     lstStoreTable[0].PreSalesId = tableExt.storeSysCode;
-                    lstStoreTable[0].realPersonNum = tableExt.personNum == null ? (decimal?)null : tableExt.personNum.GetValueOrDefault();
+                    lstStoreTable[0].realPersonNum = tableExt.personNum == null ? null : tableExt.personNum.GetValueOrDefault();
                     // POSId is taken from the extension's printTime field. The ownership check in
                     // ucXxTable_Selected compares against this value.
                     lstStoreTable[0].POSId = tableExt.printTime;
@@ -446,7 +446,7 @@ namespace DrasaRia.MainMenu
                     //台位状态：0.空闲 1.已下单 2.后厨已过单 3.并台被并 4.已开台未下单 5.锁台未下单 6.并台主台 7.上一次经营未清台
                     lstStoreTable[0].status = tableExt.tableStatus;
                     lstStoreTable[0].PreSalesId = tableExt.storeSysCode;
-                    lstStoreTable[0].realPersonNum = tableExt.personNum == null ? (decimal?)null : tableExt.personNum.GetValueOrDefault();
+                    lstStoreTable[0].realPersonNum = tableExt.personNum == null ? null : tableExt.personNum.GetValueOrDefault();
                     lstStoreTable[0].POSId = tableExt.printTime;
                 }
                 string where = string.Format(" and Id='{0}'", (lstStoreTable[0].PreSalesId ?? "").Replace("'", "''"));

@@ -367,7 +367,7 @@ namespace DrasaRia.MainMenu
                                                 {
                                                     if (SelectedCustomer.gradeId == g.gradeId)
                                                     {
-                                                        fixSprice =(decimal) Convert.ToDecimal(g.gradePrice)/basePriceTime;
+                                                        fixSprice = Convert.ToDecimal(g.gradePrice) / basePriceTime;
                                                     }
                                                 }
                                             }
@@ -375,7 +375,7 @@ namespace DrasaRia.MainMenu
                                             if (stageSpan > stageTime)
                                             {
                                                 int a = Convert.ToInt32(stageTime - basePriceTime);
-                                                amount = amount + ((decimal)a * fixSprice);
+                                                amount = amount + (a * fixSprice);
                                             }
                                             else
                                             {
@@ -383,7 +383,7 @@ namespace DrasaRia.MainMenu
                                                 // so only the gap minutes are charged and the walk
                                                 // stops.
                                                 int a = Convert.ToInt32(stageSpan - basePriceTime);
-                                                amount = amount + ((decimal)a * fixSprice);
+                                                amount = amount + (a * fixSprice);
                                                 amt = amt + amount;
                                                 break;
                                             }

@@ -81,12 +81,12 @@ namespace DrasaRia.MainMenu
             // The font and colour are reset first because loadData runs again on every refresh,
             // and a price that is no longer discounted must lose the strikeout.
             lblRetailPrice.ForeColor = System.Drawing.Color.Black;
-            this.lblRetailPrice.Font = new System.Drawing.Font(this.lblRetailPrice.Font.FontFamily.Name, this.lblRetailPrice.Font.Size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblRetailPrice.Font = new System.Drawing.Font(this.lblRetailPrice.Font.FontFamily.Name, this.lblRetailPrice.Font.Size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             // Prices are compared at 2 decimals. When they differ, the original price is shown
             // struck out in red.
             if (decimal.Round(objSalesDetail.RetailPrice, 2) != decimal.Round(objSalesDetail.SellingPrice, 2))
             {
-                this.lblRetailPrice.Font = new System.Drawing.Font(this.lblRetailPrice.Font.FontFamily.Name, this.lblRetailPrice.Font.Size, System.Drawing.FontStyle.Strikeout, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                this.lblRetailPrice.Font = new System.Drawing.Font(this.lblRetailPrice.Font.FontFamily.Name, this.lblRetailPrice.Font.Size, System.Drawing.FontStyle.Strikeout, System.Drawing.GraphicsUnit.Point, 134);
                 lblRetailPrice.ForeColor = System.Drawing.Color.Red;
             }
 

@@ -33,7 +33,7 @@ namespace DrasaRia.MainMenu
 
             if (ShowItemCode)
             {
-                lblItemCode.Font = new System.Drawing.Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                lblItemCode.Font = new System.Drawing.Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
                 // The item-code label forwards clicks only when it is shown.
                 lblItemCode.Click += new EventHandler(UCBarcodeItem_Click);
             }
@@ -54,12 +54,12 @@ namespace DrasaRia.MainMenu
             this.LblItemNameimg.Text = string.Empty;
             this.LblItemPriceImg.Text = string.Empty;
             this.LblItemTPriceImg.Text = string.Empty;
-            this.lblLineNo.Font = new System.Drawing.Font("宋体", 11F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.lblLineNo.Font = new System.Drawing.Font("宋体", 11F, FontStyle.Regular, GraphicsUnit.Point, 134);
             // An empty config entry falls back to a 16-point price font; the item name below falls
             // back to 25 points.
-            this.lblPrice.Font = new System.Drawing.Font("宋体", string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.BarcodePriceFontSize) ? 16 : DataParse.GetInt(SysConfig.GetInstance().SysINIData.BarcodePriceFontSize), FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.lblTPrice.Font = new System.Drawing.Font("宋体", string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.BarcodePriceFontSize) ? 16 : DataParse.GetInt(SysConfig.GetInstance().SysINIData.BarcodePriceFontSize), FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.lblItemName.Font = new System.Drawing.Font("宋体", string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.BarcodeItemNameFontSize) ? 25 : DataParse.GetInt(SysConfig.GetInstance().SysINIData.BarcodeItemNameFontSize), FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            this.lblPrice.Font = new System.Drawing.Font("宋体", string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.BarcodePriceFontSize) ? 16 : DataParse.GetInt(SysConfig.GetInstance().SysINIData.BarcodePriceFontSize), FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.lblTPrice.Font = new System.Drawing.Font("宋体", string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.BarcodePriceFontSize) ? 16 : DataParse.GetInt(SysConfig.GetInstance().SysINIData.BarcodePriceFontSize), FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.lblItemName.Font = new System.Drawing.Font("宋体", string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.BarcodeItemNameFontSize) ? 25 : DataParse.GetInt(SysConfig.GetInstance().SysINIData.BarcodeItemNameFontSize), FontStyle.Bold, GraphicsUnit.Point, 134);
             // A child control does not pass its clicks up to the tile. Each label and panel is
             // wired to the same handler so a click anywhere selects the item.
             this.lblItemName.Click += new EventHandler(UCBarcodeItem_Click);

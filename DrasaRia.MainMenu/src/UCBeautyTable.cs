@@ -218,7 +218,7 @@ namespace DrasaRia.MainMenu
 				TopMenu.RowStyles[1] = new RowStyle(SizeType.Absolute, 0f);
 			}
 			bool uICateShowChild = SysConfig.GetInstance().G_uiConfig.UICateShowChild;
-			TableBody.RowStyles[2] = new RowStyle(SizeType.Absolute, (float)(uICateShowChild ? 50 : 0));
+			TableBody.RowStyles[2] = new RowStyle(SizeType.Absolute, uICateShowChild ? 50 : 0);
 			BtnLeftSecondCat.Visible = false;
 			BtnRightSecondCat.Visible = false;
 			BtnLeftSecondCat.Click += this.BtnLeftSecondCatClick;
@@ -287,7 +287,7 @@ namespace DrasaRia.MainMenu
 			TableItem.ColumnCount = uIItemColumnCount;
 			for (int i = 1; i <= uIItemColumnCount; i++)
 			{
-				float width = 100f / (float)uIItemColumnCount;
+				float width = 100f / uIItemColumnCount;
 				TableItem.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, width));
 			}
 			TableItem.Dock = DockStyle.Fill;
@@ -295,7 +295,7 @@ namespace DrasaRia.MainMenu
 			TableItem.RowCount = uIItemRowCount;
 			for (int j = 1; j <= uIItemRowCount; j++)
 			{
-				float height = 100f / (float)uIItemRowCount;
+				float height = 100f / uIItemRowCount;
 				TableItem.RowStyles.Add(new RowStyle(SizeType.Percent, height));
 			}
 			int uIItemFontSize = SysConfig.GetInstance().G_uiConfig.UIItemFontSize;
@@ -496,8 +496,8 @@ namespace DrasaRia.MainMenu
 			TableTopMenuTwo.ColumnCount = nCatPageSize;
 			for (int j = 0; j < nCatPageSize; j++)
 			{
-				TableTopMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)(100 / nCatPageSize * 100)));
-				TableTopMenuTwo.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)(100 / nCatPageSize * 100)));
+				TableTopMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100 / nCatPageSize * 100));
+				TableTopMenuTwo.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100 / nCatPageSize * 100));
 			}
 			TableTopMenu.RowCount = 1;
 			TableTopMenu.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
@@ -517,7 +517,7 @@ namespace DrasaRia.MainMenu
 				TableSecondMenu.ColumnCount = nCatSecondPageSize;
 				for (int k = 0; k < nCatPageSize; k++)
 				{
-					TableSecondMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)(100 / nCatPageSize * 100)));
+					TableSecondMenu.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100 / nCatPageSize * 100));
 				}
 				TableSecondMenu.RowCount = 1;
 				TableSecondMenu.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
@@ -548,7 +548,7 @@ namespace DrasaRia.MainMenu
 					}
 				}
 				// For example, 15 categories at 7 per page gives 3 pages.
-				nCatTTLPage = (int)Math.Ceiling((double)CatItemList.Count * 1.0 / (double)nCatPageSize);
+				nCatTTLPage = (int)Math.Ceiling(CatItemList.Count * 1.0 / nCatPageSize);
 				BindTopMenu(1);
 			}
 			else
@@ -639,7 +639,7 @@ namespace DrasaRia.MainMenu
 				CommonFormSet.SetRetailCateBtnSkin(button, TradeTypeEnum.Cash, false);
 				button.FlatStyle = FlatStyle.Flat;
 				button.FlatAppearance.BorderSize = 0;
-				button.Font = new Font(FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
+				button.Font = new Font(FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
 				button.ForeColor = Color.White;
 				button.Dock = DockStyle.Fill;
 				button.Click += this.BtnTopMenuClick;
@@ -702,7 +702,7 @@ namespace DrasaRia.MainMenu
 						CommonFormSet.SetRetailCateBtnSkin(button, TradeTypeEnum.Cash, false);
 						button.FlatStyle = FlatStyle.Flat;
 						button.FlatAppearance.BorderSize = 0;
-						button.Font = new Font(FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
+						button.Font = new Font(FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
 						button.ForeColor = Color.White;
 						button.Dock = DockStyle.Fill;
 						button.Click += this.BtnTopMenuClick;
@@ -889,7 +889,7 @@ namespace DrasaRia.MainMenu
 			{
 				// Rounds up. For example, 80 items at 39 per page gives 3 pages. An empty list
 				// gives 0 pages, and then the right arrow does nothing.
-				nRightTTLPage = (int)Math.Ceiling((double)RightItemList.Count * 1.0 / (double)nRightPageSize);
+				nRightTTLPage = (int)Math.Ceiling(RightItemList.Count * 1.0 / nRightPageSize);
 			}
 			else
 			{
@@ -941,7 +941,7 @@ namespace DrasaRia.MainMenu
 			}
 			if (CatSecondList != null && CatSecondList.Count > 0)
 			{
-				nCatSecondTTLPage = (int)Math.Ceiling((double)CatSecondList.Count * 1.0 / (double)nCatPageSize);
+				nCatSecondTTLPage = (int)Math.Ceiling(CatSecondList.Count * 1.0 / nCatPageSize);
 			}
 			else
 			{
@@ -986,7 +986,7 @@ namespace DrasaRia.MainMenu
 					CommonFormSet.SetRetailCateBtnSkin(button, TradeTypeEnum.Cash, false);
 					button.FlatStyle = FlatStyle.Flat;
 					button.FlatAppearance.BorderSize = 0;
-					button.Font = new Font(FontName, (float)SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
+					button.Font = new Font(FontName, SysConfig.GetInstance().G_uiConfig.UICateFontSize, FontStyle.Regular, GraphicsUnit.Point, 134);
 					button.ForeColor = Color.White;
 					button.Dock = DockStyle.Fill;
 					button.Click += this.BtnSecondMenuClick;
@@ -1070,7 +1070,7 @@ namespace DrasaRia.MainMenu
 				}
 				if (RightItemList != null && RightItemList.Count > 0)
 				{
-					nRightTTLPage = (int)Math.Ceiling((double)RightItemList.Count * 1.0 / (double)nRightPageSize);
+					nRightTTLPage = (int)Math.Ceiling(RightItemList.Count * 1.0 / nRightPageSize);
 				}
 				else
 				{

@@ -142,7 +142,7 @@ namespace DrasaRia.MainMenu
                     panelFlavor.ColumnCount = 4;
                     for (int j = 0; j < 4; j++)
                     {
-                        panelFlavor.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)25));
+                        panelFlavor.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
                     }
                     //热或冰,甜度,温度
                     for (int j = 0; j < LstFlavor[i].allAttr.Count; j++)

@@ -138,13 +138,13 @@ namespace DrasaRia.MainMenu
             // Font and colour are reset before the comparison because RefreshData reloads the same
             // row. Without the reset, a strikeout from an earlier price would stay.
             lblRetailPrice.ForeColor = Color.DimGray;
-            lblRetailPrice.Font = new Font( lblRetailPrice.Font.FontFamily.Name, lblRetailPrice.Font.Size, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
+            lblRetailPrice.Font = new Font( lblRetailPrice.Font.FontFamily.Name, lblRetailPrice.Font.Size, FontStyle.Regular, GraphicsUnit.Point, 134);
 
             // Prices are compared at the two decimals shown, so 9.999 and 10.00 both display as
             // 10.00 and get no strikeout.
             if (System.Math.Round(objSalesDetail.RetailPrice,2) != System.Math.Round(objSalesDetail.ShopSalesPrice,2))
             {
-                lblRetailPrice.Font = new Font(lblRetailPrice.Font.FontFamily.Name, lblRetailPrice.Font.Size, FontStyle.Strikeout, GraphicsUnit.Point, (byte)134);
+                lblRetailPrice.Font = new Font(lblRetailPrice.Font.FontFamily.Name, lblRetailPrice.Font.Size, FontStyle.Strikeout, GraphicsUnit.Point, 134);
                 lblRetailPrice.ForeColor = Color.Red;
             }
 

@@ -65,9 +65,9 @@ namespace DrasaRia.MainMenu
             // Font sizes step down from FontSize: name FontSize, price FontSize-2, VIP FontSize-4.
             // For example, 12 gives 12, 10 and 8. FontSize must exceed 4 or the VIP Font
             // constructor throws.
-            lblItemName.Font = new System.Drawing.Font(FontName, (float)(FontSize), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lblPrice.Font = new System.Drawing.Font(FontName, (float)(FontSize - 2), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lblVipPrice.Font = new System.Drawing.Font(FontName, (float)(FontSize - 4), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            lblItemName.Font = new System.Drawing.Font(FontName, FontSize, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
+            lblPrice.Font = new System.Drawing.Font(FontName, FontSize - 2, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
+            lblVipPrice.Font = new System.Drawing.Font(FontName, FontSize - 4, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
 
             // Every child control reports the click, so a press anywhere on the tile selects the
             // item.

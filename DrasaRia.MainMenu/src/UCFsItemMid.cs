@@ -69,9 +69,9 @@ namespace DrasaRia.MainMenu
             this.BackgroundImage = null;
             lblPrice.TextAlign = ContentAlignment.TopLeft;
             lblItemName.TextAlign = ContentAlignment.TopLeft;
-            this.lblItemName.Font = new System.Drawing.Font(FontName, FontSize, (FontStyle.Bold), System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lblPrice.Font = new System.Drawing.Font(FontName, FontSize-2, (FontStyle.Bold), System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lblVipPrice.Font = new System.Drawing.Font(FontName, FontSize-4, (FontStyle.Bold), System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblItemName.Font = new System.Drawing.Font(FontName, FontSize, (FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 134);
+            this.lblPrice.Font = new System.Drawing.Font(FontName, FontSize-2, (FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 134);
+            this.lblVipPrice.Font = new System.Drawing.Font(FontName, FontSize-4, (FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 134);
             // Each child control receives its own clicks rather than passing them to the tile, so
             // each one is wired to the same handler.
             Click += UcFsItemClick;

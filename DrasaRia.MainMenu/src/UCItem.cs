@@ -51,7 +51,7 @@ namespace DrasaRia.MainMenu
             if (ShowItemCode)
             {
                 // 134 is the GDI GB2312 character set, the same one the designer fonts use.
-                lblItemCode.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                lblItemCode.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
                 lblItemCode.Click += UCItem_Click;
             }
             else
@@ -65,9 +65,9 @@ namespace DrasaRia.MainMenu
             // Price is one point smaller than FontSize and the VIP price three points smaller, so
             // FontSize 12 gives 11 and 9. FontSize must stay above 3 so the VIP font size stays
             // positive.
-            lblPrice.Font = new Font(FontName, FontSize - 1, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            lblVipPrice.Font = new Font(FontName, FontSize - 3, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            lblItemName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            lblPrice.Font = new Font(FontName, FontSize - 1, FontStyle.Bold, GraphicsUnit.Point, 134);
+            lblVipPrice.Font = new Font(FontName, FontSize - 3, FontStyle.Bold, GraphicsUnit.Point, 134);
+            lblItemName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
             lblItemName.Click += UCItem_Click;
             lblPrice.Click += UCItem_Click;
             lblVipPrice.Click += UCItem_Click;

@@ -73,9 +73,9 @@ namespace DrasaRia.MainMenu
             lblVipPrice.Text = string.Empty;
             this.BackgroundImage = null;
           
-            this.lblItemName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            this.lblPrice.Font = new Font(FontName, FontSize - 2, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            lblVipPrice.Font = new Font(FontName, FontSize - 4, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            this.lblItemName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblPrice.Font = new Font(FontName, FontSize - 2, FontStyle.Bold, GraphicsUnit.Point, 134);
+            lblVipPrice.Font = new Font(FontName, FontSize - 4, FontStyle.Bold, GraphicsUnit.Point, 134);
             // The tile and these child controls share one handler, so a click on any of them
             // raises Selected.
             this.Click += new EventHandler(UcItemClick);

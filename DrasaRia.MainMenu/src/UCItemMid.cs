@@ -60,10 +60,10 @@ namespace DrasaRia.MainMenu
             this.lblItemName.Text = String.Empty;
             this.lblPrice.Text = String.Empty;
             this.BackgroundImage = null;
-            lblItemName.Font = new System.Drawing.Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            lblItemName.Font = new System.Drawing.Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
             // The price font is two points smaller, so FontSize must be above 2 or the Font
             // constructor throws.
-            lblPrice.Font = new System.Drawing.Font(FontName, FontSize - 2, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            lblPrice.Font = new System.Drawing.Font(FontName, FontSize - 2, FontStyle.Bold, GraphicsUnit.Point, 134);
 
 
             this.Click += new EventHandler(UcItemClick);

@@ -61,7 +61,7 @@ namespace DrasaRia.MainMenu
 
             if (ShowItemCode)
             {
-                lblItemCode.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                lblItemCode.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
                 lblItemCode.Click += UCFreshLSItem_Click;
             }
             else
@@ -81,9 +81,9 @@ namespace DrasaRia.MainMenu
                 this.BackgroundImage = null;
 
 
-            lblVipPrice.Font = new Font(FontName, FontSize-4, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            this.lblPrice.Font = new Font(FontName, FontSize-2, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            this.lblItemName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            lblVipPrice.Font = new Font(FontName, FontSize-4, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblPrice.Font = new Font(FontName, FontSize-2, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblItemName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
 
             // Every label forwards taps to the same handler as the tile itself, so a tap on any
             // text raises SelectedSpuItem.
@@ -303,7 +303,7 @@ namespace DrasaRia.MainMenu
                 if (panelBG.Height != h0)
                     panelBG.Height = h0;
 
-                var h1 = (int)(panelBG.Height / 2);
+                var h1 = panelBG.Height / 2;
                 if (lblItemName.Height != h1)
                     lblItemName.Height = h1;
 

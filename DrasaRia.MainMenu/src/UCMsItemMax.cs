@@ -23,12 +23,12 @@ namespace DrasaRia.MainMenu
             this.lblPrice.Text = string.Empty;
             this.lblVipPrice.Text = string.Empty;
             this.BackgroundImage = null;
-            this.lblSpuName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            this.lblSpuName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
             // The price font is 2 points and the VIP font 4 points smaller than the name font.
             // FontSize 12 gives 10 and 8. FontSize must be above 4, or the VIP font gets a size of
             // zero or less and the Font constructor throws.
-            this.lblPrice.Font = new Font(FontName, (FontSize - 2), FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            this.lblVipPrice.Font = new Font(FontName, (FontSize - 4), FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            this.lblPrice.Font = new Font(FontName, (FontSize - 2), FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblVipPrice.Font = new Font(FontName, (FontSize - 4), FontStyle.Bold, GraphicsUnit.Point, 134);
 
             // The labels and image panel cover the tile and take their own clicks, so each is
             // routed to the same handler. The sender passed on is whichever control was clicked.

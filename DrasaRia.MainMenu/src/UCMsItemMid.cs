@@ -51,9 +51,9 @@ namespace DrasaRia.MainMenu
             lblVipPrice.Text = string.Empty;
             this.BackgroundImage = null;
 
-            lblSpuName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            lblPrice.Font = new Font(FontName, FontSize - 2, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            lblVipPrice.Font = new Font(FontName, FontSize - 4, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            lblSpuName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
+            lblPrice.Font = new Font(FontName, FontSize - 2, FontStyle.Bold, GraphicsUnit.Point, 134);
+            lblVipPrice.Font = new Font(FontName, FontSize - 4, FontStyle.Bold, GraphicsUnit.Point, 134);
 
             // A tap on any child raises the same event, so the whole tile acts as one button; the
             // tile's own Click is wired in the designer.

@@ -36,8 +36,8 @@ namespace DrasaRia.MainMenu
                 btnRight.BackColor = System.Drawing.ColorTranslator.FromHtml("#f8f1e6");
             }
             // Button text is one point smaller than FontSize.
-            btnLeft.Font = new Font(FontName, FontSize - 1, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            btnRight.Font = new Font(FontName, FontSize - 1, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            btnLeft.Font = new Font(FontName, FontSize - 1, FontStyle.Regular, GraphicsUnit.Point, 134);
+            btnRight.Font = new Font(FontName, FontSize - 1, FontStyle.Regular, GraphicsUnit.Point, 134);
         }
         /// <summary>
         /// 上一页按钮点击事件

@@ -15,7 +15,7 @@ namespace DrasaRia.MainMenu
             this.lblTime.Text = string.Empty;
             this.lblKJJ.Text = string.Empty;
 
-            this.lblTime.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
+            this.lblTime.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
             // The labels cover most of the tile, so their clicks go to the same handler as the
             // tile's own Click.
             this.lblTime.Click += UCSuspend_Click;

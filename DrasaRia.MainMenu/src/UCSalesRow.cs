@@ -168,7 +168,7 @@ namespace DrasaRia.MainMenu
 			lblRetailPrice.ForeColor = Color.Black;
 
 			lblRetailPrice.Font = new Font(lblRetailPrice.Font.FontFamily.Name
-				, lblRetailPrice.Font.Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+				, lblRetailPrice.Font.Size, FontStyle.Regular, GraphicsUnit.Point, 134);
 
 			//价格是经过调整的
 			if (decimal.Round(retPrice, 2) != decimal.Round(objSalesDetail.ShopSalesPrice, 2))
@@ -181,7 +181,7 @@ namespace DrasaRia.MainMenu
 					// attributes. With only one of them, a price that differs from retPrice at 2
 					// decimals is still struck in red.
 					lblRetailPrice.Font = new Font(lblRetailPrice.Font.FontFamily.Name
-						, lblRetailPrice.Font.Size, FontStyle.Strikeout, GraphicsUnit.Point, ((byte)(134)));
+						, lblRetailPrice.Font.Size, FontStyle.Strikeout, GraphicsUnit.Point, 134);
 
 					lblRetailPrice.ForeColor = Color.Red;
 				}
@@ -376,7 +376,7 @@ namespace DrasaRia.MainMenu
 			lblRetailPrice.ForeColor = Color.Black;
 
 			lblRetailPrice.Font = new Font(lblRetailPrice.Font.FontFamily.Name
-				, lblRetailPrice.Font.Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+				, lblRetailPrice.Font.Size, FontStyle.Regular, GraphicsUnit.Point, 134);
 
 			//价格是经过调整的
 			if (decimal.Round(retPrice, 2) != decimal.Round(objSalesDetail.ShopSalesPrice, 2))
@@ -386,7 +386,7 @@ namespace DrasaRia.MainMenu
 					|| (objSalesDetail.DynamicAttrList == null || objSalesDetail.DynamicAttrList.Count == 0))
 				{
 					lblRetailPrice.Font = new Font(lblRetailPrice.Font.FontFamily.Name
-						, lblRetailPrice.Font.Size, FontStyle.Strikeout, GraphicsUnit.Point, ((byte)(134)));
+						, lblRetailPrice.Font.Size, FontStyle.Strikeout, GraphicsUnit.Point, 134);
 
 					lblRetailPrice.ForeColor = Color.Red;
 				}

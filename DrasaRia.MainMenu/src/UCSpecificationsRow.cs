@@ -228,7 +228,7 @@ namespace DrasaRia.MainMenu
             // "12.5" and 12 becomes "12".
             lblSalesPrice.Text = SysConfig.GetInstance().paySymbol+objSalesDetail.RetailPrice.ToString("0.##");
             lblSalesPrice.ForeColor = System.Drawing.Color.Red;
-            lblSalesPrice.Font = new System.Drawing.Font(lblSalesPrice.Font.FontFamily.Name, lblSalesPrice.Font.Size, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            lblSalesPrice.Font = new System.Drawing.Font(lblSalesPrice.Font.FontFamily.Name, lblSalesPrice.Font.Size, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             // For example, LineNo 2 with 大份 shows "2.大份".
             lblItemNameCode.Text = objSalesDetail.LineNo.ToString()+"."+ $"{objSalesDetail.ItemName}";
         }

@@ -42,7 +42,7 @@ namespace DrasaRia.MainMenu
             this.lblDocNo.Text = string.Empty;
             this.lblKJJ.Text = string.Empty;
             this.lblAmtQty.Text = string.Empty;
-            this.lblRemark.Font = new Font(FontName, (float) FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.lblRemark.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblTime.Font = new Font(FontName, 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
             // Child labels take mouse events away from the tile, so each one is routed to the
             // tile's handlers. lblSalesName is not routed, so clicks on it neither select nor

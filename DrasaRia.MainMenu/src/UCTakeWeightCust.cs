@@ -53,8 +53,8 @@ namespace DrasaRia.MainMenu
         {
             // Restores the designer fonts on every update, so a font change made through
             // PriceLabel or WeightLabel lasts only until the next call.
-            lblAmt.Font = new System.Drawing.Font("Arial", 32.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            lblWeight.Font = new System.Drawing.Font("Arial", 32.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            lblAmt.Font = new System.Drawing.Font("Arial", 32.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            lblWeight.Font = new System.Drawing.Font("Arial", 32.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             //根据等级小数位数拿重量
             decimal Weightdou = 0;
             // If the weight text does not parse, Weightdou stays 0 and the panel shows zero weight

@@ -45,8 +45,8 @@ namespace DrasaRia.MainMenu
             // decimal.Round rounds midpoints to even by default, so 1.005 shows as "1.00" and
             // 1.015 as "1.02".
             lblPrice.Text = decimal.Round(Price, 2).ToString("0.00");
-            lblPrice.Font = new System.Drawing.Font("Arial", 34F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            lblWeight.Font = new System.Drawing.Font("Arial", 34F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblPrice.Font = new System.Drawing.Font("Arial", 34F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            lblWeight.Font = new System.Drawing.Font("Arial", 34F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 
             Bitmap img = stableflag ? ResourceMain.twYellow : ResourceMain.twGray;
             BtnStableWeight.Image = img;

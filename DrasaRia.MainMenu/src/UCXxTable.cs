@@ -33,8 +33,8 @@ namespace DrasaRia.MainMenu
                 this.BackgroundImage = UCOpacity;
                 this.BackgroundImageLayout = ImageLayout.Stretch;
             }
-            lblTableName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            lblAmt.Font = new Font(FontName, FontSize - 2, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            lblTableName.Font = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point, 134);
+            lblAmt.Font = new Font(FontName, FontSize - 2, FontStyle.Bold, GraphicsUnit.Point, 134);
             SetDataSource(null);
             foreach (Control c in new Control[] { this, lblTableName, lblAmt, picSelectImg })
             {

@@ -226,7 +226,7 @@ namespace DrasaRia
                     btnAdditions[i].BackgroundImage = Image.FromFile(blueImage);
                     btnAdditions[i].ForeColor = Color.White;
                     btnAdditions[i].FlatStyle = FlatStyle.Flat;
-                    btnAdditions[i].Font = new System.Drawing.Font("宋体", 14F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)));
+                    btnAdditions[i].Font = new System.Drawing.Font("宋体", 14F, FontStyle.Bold);
                     btnAdditions[i].Name = lstItem[i].Id;
                     btnAdditions[i].Text = lstItem[i].ItemName;
                     btnAdditions[i].Margin = new Padding(32, 14, 12, 3);
@@ -239,7 +239,7 @@ namespace DrasaRia
                         string orangeImage = Utils.GetFilePath("icon/SalesPic/cust_orange.png");
                         btnAdditions[i].BackgroundImageLayout = ImageLayout.Stretch;
                         btnAdditions[i].BackgroundImage = Image.FromFile(orangeImage);
-                        btnAdditions[i].Font = new System.Drawing.Font("宋体", 14F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)));
+                        btnAdditions[i].Font = new System.Drawing.Font("宋体", 14F, FontStyle.Bold);
                     }
                     tlpGG.Controls.Add(btnAdditions[i]);
                 }
@@ -263,7 +263,7 @@ namespace DrasaRia
                 {
                     tlpGG.Controls[i].BackgroundImageLayout = ImageLayout.Stretch;
                     tlpGG.Controls[i].BackgroundImage = Image.FromFile(orangeImage);
-                    tlpGG.Controls[i].Font = new System.Drawing.Font("宋体", 14F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)));
+                    tlpGG.Controls[i].Font = new System.Drawing.Font("宋体", 14F, FontStyle.Bold);
                     if (this.LstItem != null && this.LstItem.Count > 0)
                     {
                         ItemMaster curSalesItem = LstItem.Find(p => p.Id == currFla.Name);
@@ -303,7 +303,7 @@ namespace DrasaRia
                 {
                     tlpGG.Controls[i].BackgroundImageLayout = ImageLayout.Stretch;
                     tlpGG.Controls[i].BackgroundImage = Image.FromFile(blueImage);
-                    tlpGG.Controls[i].Font = new System.Drawing.Font("宋体", 14F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)));
+                    tlpGG.Controls[i].Font = new System.Drawing.Font("宋体", 14F, FontStyle.Bold);
                 }
             }
         }
@@ -346,7 +346,7 @@ namespace DrasaRia
                     // shows "(可多选)".
                     attrGroupNameJL[i].Text = LstAdditionGroup[i].groupName + (LstAdditionGroup[i].IsSingleChoice == true ? ("(" + groupName + ")") : "(可多选)");
                     attrGroupNameJL[i].Tag = LstAdditionGroup[i].id;
-                    attrGroupNameJL[i].Font = new System.Drawing.Font("宋体", 16F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)));
+                    attrGroupNameJL[i].Font = new System.Drawing.Font("宋体", 16F, FontStyle.Bold);
                     attrGroupNameJL[i].Width = 1078;
                     attrGroupNameJL[i].Margin = new Padding(26, 0, 0, 0);
                     FlpAddition.Controls.Add(attrGroupNameJL[i]);

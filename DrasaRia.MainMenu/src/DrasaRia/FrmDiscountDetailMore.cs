@@ -1371,7 +1371,7 @@ namespace DrasaRia
                         tlpJL[b] = new TableLayoutPanel();
                         tlpJL[b].Width = 310;
                         tlpJL[b].ColumnCount = 3;
-                        tlpJL[b].Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+                        tlpJL[b].Anchor = (AnchorStyles.Left | AnchorStyles.Right);
                         tlpJL[b].Margin = new Padding(1, 0, 0, 0);
                         List<ItemAdditionMaster> additions = LstAddition.FindAll(p => p.groupId.Equals(LstAdditionGroup[b].id));
                         if (additions != null && additions.Count > 0)
@@ -2670,7 +2670,7 @@ namespace DrasaRia
                                         allAttrCount++;
                                     }
                                     tlpAdd[j].AutoSize = true;
-                                    tlpAdd[j].Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+                                    tlpAdd[j].Anchor = (AnchorStyles.Left | AnchorStyles.Right);
                                     tlpAdd[j].Margin = new Padding(7, 0, 0, 0);
                                     tlpAdd[j].Controls.Add(attrGroupValueAdd[i]);
                                 }

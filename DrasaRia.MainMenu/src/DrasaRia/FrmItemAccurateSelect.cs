@@ -506,7 +506,7 @@ namespace DrasaRia
             // A negative RowIndex is a header click and is ignored.
             if (e.RowIndex >= 0)
             {
-                int index = (int)e.RowIndex;
+                int index = e.RowIndex;
                 // Both bind paths set a List<SalesDetailMaster> or null as DataSource. The row
                 // index maps straight to the list because the grid does not sort it.
                 List<SalesDetailMaster> IdataSource = (List<SalesDetailMaster>)dgvDetail.DataSource;
@@ -521,7 +521,7 @@ namespace DrasaRia
         {
             if (e.RowIndex >= 0)
             {
-                int index = (int)e.RowIndex;
+                int index = e.RowIndex;
                 List<SalesDetailMaster> IdataSource = (List<SalesDetailMaster>)dgvDetail.DataSource;
                 if (IdataSource != null && index <= IdataSource.Count - 1)
                 {

@@ -750,7 +750,7 @@ namespace DrasaRia
                 }
                
             }
-            if ((int)(e.KeyChar)<= 31)
+            if (e.KeyChar <= 31)
             {
                 e.Handled = false;
             }

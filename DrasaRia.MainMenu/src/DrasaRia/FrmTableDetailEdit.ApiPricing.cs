@@ -62,7 +62,7 @@ namespace DrasaRia
                         }
                         // The rate is a percentage and must be in (0, 100]. With type "2" and a
                         // rate outside that range, no line is repriced.
-                        if (objCust.discountType == "2" && objCust.discountRate > 0m && objCust.discountRate <= (decimal)num)
+                        if (objCust.discountType == "2" && objCust.discountRate > 0m && objCust.discountRate <= num)
                         {
                             list.FindAll((TableSalesDetailMaster p) => (p.itemType != "S" || (p.itemType == "S" && p.define5 == "0")) && (!p.isDiscount && !p.isDiscountAmount && p.singleDiscPrice == 0m && !p.freeGoods && !p.isUseUnPrice)).ForEach(delegate (TableSalesDetailMaster p)
                             {
@@ -72,7 +72,7 @@ namespace DrasaRia
                                     // Rate is applied to the retail price, e.g. 20.00 * 85 / 100 =
                                     // 17.00. GetCustPriceAPI may then override it with the plain
                                     // retail price.
-                                    decimal nPrice = ConvertData.GetDecimalValue(p.retailPrice * objCust.discountRate / (decimal)percentBase);
+                                    decimal nPrice = ConvertData.GetDecimalValue(p.retailPrice * objCust.discountRate / percentBase);
                                     nPrice = FrmTableDetailEdit.GetCustPriceAPI(objCust, p, nPrice, SalesStatusEnum.零售模式);
                                     FrmTableDetailEdit.SetVipPriceAPI(p, nPrice, objCust);
                                 }
@@ -179,7 +179,7 @@ namespace DrasaRia
                 }
                 else
                 {
-                    decimal? percentBase = (decimal)num;
+                    decimal? percentBase = num;
                     vipPriceByRate = (ratedAmount / percentBase);
                 }
                 vipPrice = ConvertData.GetDecimalValue(vipPriceByRate);
@@ -281,7 +281,7 @@ namespace DrasaRia
                         }
                         else
                         {
-                            decimal? percentBase = (decimal)num;
+                            decimal? percentBase = num;
                             vipPriceByRate = ratedAmount / percentBase;
                         }
                         vipPriceByRate = ConvertData.GetDecimalValue(vipPriceByRate);

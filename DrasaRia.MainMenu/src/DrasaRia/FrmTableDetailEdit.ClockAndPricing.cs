@@ -475,7 +475,7 @@ namespace DrasaRia
 							if (discountRate.GetValueOrDefault() > d && discountRate.HasValue)
 							{
 								discountRate = objCust.discountRate;
-								decimal maxRate = (decimal)num;
+								decimal maxRate = num;
 								if (discountRate.GetValueOrDefault() <= maxRate && discountRate.HasValue)
 								{
 									list.FindAll((DrasaRia.ItemManage.Entity.SalesDetailMaster p) => !p.IsDiscount && !p.IsDiscountAmount && p.SingleDiscPrice == 0m && !p.FreeGoods && !p.IsUseUnPrice).ForEach(delegate(DrasaRia.ItemManage.Entity.SalesDetailMaster p)
@@ -483,7 +483,7 @@ namespace DrasaRia
 										int percentBase = 100;
 										if (p.ElecBar && SysConfig.ElecIsDiscount || !p.ElecBar)
 										{
-											decimal ratePrice = DrasaRia.Common.ConvertData.GetDecimalValue(p.RetailPrice * objCust.discountRate / (decimal)percentBase);
+											decimal ratePrice = DrasaRia.Common.ConvertData.GetDecimalValue(p.RetailPrice * objCust.discountRate / percentBase);
 											ratePrice = FrmTableDetailEdit.GetCustPrice(objCust, p, ratePrice, DrasaRia.Common.SalesStatusEnum.零售);
 											FrmTableDetailEdit.SetVipPrice(p, ratePrice, objCust);
 										}
@@ -588,7 +588,7 @@ namespace DrasaRia
 			}
 			if (cust.discountType == "2")
 			{
-				decimal? d = p.RetailPrice * cust.discountRate / (decimal)num;
+				decimal? d = p.RetailPrice * cust.discountRate / num;
 				result = DrasaRia.Common.ConvertData.GetDecimalValue(d);
 			}
 			if (cust.discountType == "3")
@@ -685,7 +685,7 @@ namespace DrasaRia
 					}
 					if (cust.discountType == "2")
 					{
-						decimal? d = p.RetailPrice * cust.discountRate / (decimal)num;
+						decimal? d = p.RetailPrice * cust.discountRate / num;
 						result = DrasaRia.Common.ConvertData.GetDecimalValue(d);
 					}
 					if (cust.discountType == "3")

@@ -74,7 +74,7 @@ namespace DrasaRia
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            Form frm = IsRuleTab ? (Form)new FrmTableTimingRules() : new FrmTableProgrammeRule("新增计时方案");
+            Form frm = IsRuleTab ? new FrmTableTimingRules() : new FrmTableProgrammeRule("新增计时方案");
             ShowEdit(frm);
         }
 

@@ -88,7 +88,7 @@ namespace DrasaRia.MainMenu.MoreForm
             picSKUbg.BackColor = Color.White;
             txtKeyword.ForeColor = Color.Black;
             picSKUbg.Text = string.Empty;
-            picSKUbg.BackgroundImage = (System.Drawing.Image)(ResourceMain.btn_zhekou_blue);
+            picSKUbg.BackgroundImage = ResourceMain.btn_zhekou_blue;
             btnSearch.BackColor = Color.Transparent;
             btnSearch.ForeColor = Color.White;
             btnSearch.BackgroundImage = img;

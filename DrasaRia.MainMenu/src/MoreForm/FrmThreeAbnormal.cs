@@ -240,7 +240,7 @@ namespace DrasaRia.MainMenu.MoreForm
 			// branch are refused.
 			if (paymentMaster != null && !string.IsNullOrEmpty(paymentMaster.PayCode) && paymentMaster.OnlinePay == "1" && paymentMaster.PayCode != "XFJ")
 			{
-				Form form = (Form)new FrmWaiting((object objYun, EventArgs args) => 
+				Form form = new FrmWaiting((object objYun, EventArgs args) => 
 				{
 					isQueryOk = OnlinePayQuery(out ThirdOrderId);
 				}, 60, "正在补单，请稍后...");
@@ -268,7 +268,7 @@ namespace DrasaRia.MainMenu.MoreForm
 			}
 			else if (string.Compare(lstSelect.PayCode, SysConfig.ADPayCode, true) == 0)
 			{
-				Form form = (Form)new FrmWaiting((object objYun, EventArgs args) => 
+				Form form = new FrmWaiting((object objYun, EventArgs args) => 
 				{
 					isQueryOk = CustPayQuery(out ThirdOrderId);
 				}, 60, "正在补单，请稍后...");
@@ -446,7 +446,7 @@ namespace DrasaRia.MainMenu.MoreForm
 		private List<SalesCommonMaster> GetAbnormalData()
 		{
 			List<BusinessOrder> lstOrders = new List<BusinessOrder>();
-			Form form = (Form)new FrmWaiting(delegate(object objYun, EventArgs args)
+			Form form = new FrmWaiting(delegate(object objYun, EventArgs args)
 			{
 				lstOrders = BLog.GetInstance().GetBusinessOrder(null);
 			}, 60, "正在获取异常单信息，请稍后...");
@@ -695,7 +695,7 @@ namespace DrasaRia.MainMenu.MoreForm
 					// The day's sales counter moves on only after a successful save. A null
 					// counter stays null.
 					int? num = SalesHBLL.nDayMaxNo;
-					SalesHBLL.nDayMaxNo = ((!num.HasValue) ? ((int?)null) : new int?(num.GetValueOrDefault() + 1));
+					SalesHBLL.nDayMaxNo = ((!num.HasValue) ? null : new int?(num.GetValueOrDefault() + 1));
 					DrasaRia.TLog.Log.SaveLogOnlinePay(string.Format("手动补单成功,单据号:{0},单据金额:{1},支付方式:{2},补单人:{3}", lstSelect.objSalesH.SalesNo, lstSelect.PayAmt, lstSelect.PayCode, StaffName));
 					// The pending order is removed only after the sale is saved. On failure it
 					// stays in the list so it can be retried.
@@ -1173,7 +1173,7 @@ namespace DrasaRia.MainMenu.MoreForm
 			{
 				return;
 			}
-			Form form = (Form)new FrmWaiting(delegate(object objYun, EventArgs args)
+			Form form = new FrmWaiting(delegate(object objYun, EventArgs args)
 			{
 				try
 				{

@@ -198,7 +198,7 @@ namespace DrasaRia.CustManageUI
                     {
                         // Fallback when this PayCode has no icon: the name stays as text over the
                         // shared background image.
-                        btnTemp.Font = new Font("Microsoft JhengHei", 13F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                        btnTemp.Font = new Font("Microsoft JhengHei", 13F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 134);
                         btnTemp.TextAlign = ContentAlignment.MiddleCenter;
                         btnTemp.FlatAppearance.BorderSize = 0;
                         btnTemp.BackgroundImageLayout = ImageLayout.Stretch;
