@@ -378,20 +378,20 @@ namespace DrasaRia.ManageUI
                 btn.FlatStyle = FlatStyle.Flat;
                 btn.FlatAppearance.BorderSize = 0;
                 //字体设置
-                btn.Font = new System.Drawing.Font("Microsoft JhengHei", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                btn.Font = new System.Drawing.Font("Microsoft JhengHei", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                 // Only the last matching width wins. Up to 1024 px gives 9 pt, up to 1366 gives 16
                 // pt, and wider keeps 20 pt, so 1280 px gives 16 pt.
                 if (Screen.PrimaryScreen.Bounds.Width <= 800)
                 {
-                    btn.Font = new System.Drawing.Font("Microsoft JhengHei", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new System.Drawing.Font("Microsoft JhengHei", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                 }
                 if (Screen.PrimaryScreen.Bounds.Width <= 1024)
                 {
-                    btn.Font = new System.Drawing.Font("Microsoft JhengHei", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new System.Drawing.Font("Microsoft JhengHei", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                 }
                 else if (Screen.PrimaryScreen.Bounds.Width <= 1366)
                 {
-                    btn.Font = new System.Drawing.Font("Microsoft JhengHei", 16F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new System.Drawing.Font("Microsoft JhengHei", 16F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                 }
                 btn.BackColor = Color.Transparent;
                 btn.FlatAppearance.MouseOverBackColor = Color.Tomato;
