@@ -224,7 +224,7 @@ namespace DrasaRia.Pay.CommBLL
                         OpResult<TradeInfoOutDto> kdbRet = KDBPaySDKBLL.KDBMicropay(payMaster);
                         if (null == kdbRet) return PayNoReply();
                         bool kdbOk = kdbRet.Successed && null != kdbRet.Data;
-                        return PayResult(PayState(kdbOk && Eq(kdbRet.Data.TradeState.ToString(), KDBCode.KDBCode3), kdbOk && Eq(kdbRet.Data.TradeState.ToString(), KDBCode.KDBCode1)), kdbOk ? kdbRet.Data.OrderId : null, ((int)kdbRet.Code).ToString(), kdbRet.Message);
+                        return PayResult(PayState(kdbOk && Eq(kdbRet.Data.TradeState.ToString(), KDBCode.KDBCode3), kdbOk && Eq(kdbRet.Data.TradeState.ToString(), KDBCode.KDBCode1)), kdbOk ? kdbRet.Data.OrderId : null, kdbRet.Code.ToString(), kdbRet.Message);
                     case ePayWay.JLJH:
                         JLJHBLL.ReturnPayMaster jljhRet = JLJHPayBLL.JLJHbarcodepay(payMaster);
                         if (null == jljhRet) return PayNoReply();

@@ -1370,7 +1370,7 @@ namespace DrasaRia.Pay.CommBLL
                         OpResult<TradeInfoOutDto> KDBret = KDBPaySDKBLL.KDBquery(queryPayMaster);
                         if (null != KDBret)
                         {
-                            retQuery.return_code = string.Compare(((int)KDBret.Code).ToString(), KDBCode.KDBCode200, true) == 0 ? PayCode.PaySUCCESS : ((int)KDBret.Code).ToString();
+                            retQuery.return_code = string.Compare(KDBret.Code.ToString(), KDBCode.KDBCode200, true) == 0 ? PayCode.PaySUCCESS : KDBret.Code.ToString();
                             // Paid and still paying both need Successed to be true. TradeState is
                             // turned into text and compared with KDBCode3 (paid) or KDBCode1
                             // (still paying).

@@ -318,7 +318,7 @@ namespace DrasaRia.Pay.GZXFJBLL
                 i++;
             }
             cmdGetCode[i++] = (byte)(sum % 256 & 0xff);
-            cmdGetCode[i++] = (byte)(0xdb);
+            cmdGetCode[i++] = 0xdb;
             return cmdGetCode;
         }
         /// <summary>
@@ -361,7 +361,7 @@ namespace DrasaRia.Pay.GZXFJBLL
                 sum += cmdPrice[j];
             }
             cmdPrice[i++] = (byte)(sum % 256 & 0xff);
-            cmdPrice[i] = (byte)(0xdb);
+            cmdPrice[i] = 0xdb;
 
             WriteTLog(cmdPrice, "发送");
 
@@ -510,7 +510,7 @@ namespace DrasaRia.Pay.GZXFJBLL
                 sum += cmdPrice[j];
             }
             cmdPrice[i++] = (byte)(sum % 256 & 0xff);
-            cmdPrice[i] = (byte)(0xdb);
+            cmdPrice[i] = 0xdb;
 
             WriteTLog(cmdPrice, "发送");
 

@@ -395,7 +395,7 @@ namespace DrasaRia.Pay.JHFBLL
                 if (binr.ReadByte() != 0x02)            //expect an Integer for the exponent data
                     return null;
                 // The exponent length must be in short form, a single byte below 128.
-                int expbytes = (int)binr.ReadByte();        // should only need one byte for actual exponent data (for all useful values)
+                int expbytes = binr.ReadByte();        // should only need one byte for actual exponent data (for all useful values)
                 byte[] exponent = binr.ReadBytes(expbytes);
 
                 // ------- create RSACryptoServiceProvider instance and initialize with public key -----

@@ -12,7 +12,7 @@ namespace DrasaRia.Pay.JLBLL
         // keepOrder为false时按键名ASCII码排序,为true时保持添加顺序
         public static IDictionary<string, string> getParamSrc(Dictionary<string, string> paramsMap, bool keepOrder)
         {
-            return keepOrder ? (IDictionary<string, string>)paramsMap : new SortedDictionary<string, string>(paramsMap, StringComparer.Ordinal);
+            return keepOrder ? paramsMap : new SortedDictionary<string, string>(paramsMap, StringComparer.Ordinal);
         }
 
         public static string Sign(string content, string privateKey, string input_charset)

@@ -45,7 +45,7 @@ namespace DrasaRia.Pay.JSNSBLL
                 httpWebRequest.KeepAlive = false;
                 httpWebRequest.Method = "POST";
                 httpWebRequest.ContentType = "application/json";
-                httpWebRequest.ContentLength = (long)data.Length;
+                httpWebRequest.ContentLength = data.Length;
                 Stream requestStream = httpWebRequest.GetRequestStream();
                 requestStream.Write(data, 0, data.Length);
                 requestStream.Flush();
@@ -111,7 +111,7 @@ namespace DrasaRia.Pay.JSNSBLL
                     request.KeepAlive = false;
                     request.Method = "POST";
                     request.ContentType = "application/json;charset=UTF-8";
-                    request.ContentLength = (long)data.Length;
+                    request.ContentLength = data.Length;
                     using (Stream requestStream = await request.GetRequestStreamAsync())
                     {
                         requestStream.Write(data, 0, data.Length);

@@ -38,7 +38,7 @@ namespace DrasaRia.Pay.KDBBLL
                 httpWebRequest.KeepAlive = false;
                 httpWebRequest.Method = "POST";
                 httpWebRequest.ContentType = "application/json";
-                httpWebRequest.ContentLength = (long)data.Length;
+                httpWebRequest.ContentLength = data.Length;
                 Stream requestStream = httpWebRequest.GetRequestStream();
                 requestStream.Write(data, 0, data.Length);
                 requestStream.Flush();

@@ -347,7 +347,7 @@ namespace DrasaRia.Pay.LKLBLL
                         binaryReader.ReadUInt16();
                     }
                 }
-                byte[] privkey = binaryReader.ReadBytes((int)((long)num - memoryStream.Position));
+                byte[] privkey = binaryReader.ReadBytes((int)(num - memoryStream.Position));
                 result = LKLHelper.DecodeRSAPrivateKey(privkey);
             }
             catch (Exception)
@@ -456,7 +456,7 @@ namespace DrasaRia.Pay.LKLBLL
             b = binr.ReadByte();
             if (b == 129)
             {
-                num = (int)binr.ReadByte();
+                num = binr.ReadByte();
             }
             else
             {
@@ -477,7 +477,7 @@ namespace DrasaRia.Pay.LKLBLL
                 }
                 else
                 {
-                    num = (int)b;
+                    num = b;
                 }
             }
             // Leading 0x00 padding is dropped so that RSAParameters receive unsigned magnitudes;

@@ -68,14 +68,14 @@ namespace DrasaRia.Pay.RSABLL
                     timeExpire = "2",
                     notifyUrl = ""
                 };
-                string postUrl = string.Format("{0}/reverseScan", (object)APICommonData.HttpRsaURL);
+                string postUrl = string.Format("{0}/reverseScan", APICommonData.HttpRsaURL);
                 string shareRsaRequest = RSAPayBLL.ShareRSARequest<DealOrderMaster>(dealOrderMaster, postUrl);
                 Log.SaveLogOnlinePay("随行付支付(主扫)返回参数:" + shareRsaRequest);
                 return JsonHelper<ResponseDataMaster<ReturnOrderMaster>>.ConvertJson2Object<ResponseDataMaster<ReturnOrderMaster>>(shareRsaRequest);
             }
             catch (Exception ex)
             {
-                responseDataMaster.msg = string.Format("随行付支付失败,错误描述:{0}", (object)"请检查网络、DNS、支付参数是否存在问题及是否安装.net framework4.5版本");
+                responseDataMaster.msg = string.Format("随行付支付失败,错误描述:{0}", "请检查网络、DNS、支付参数是否存在问题及是否安装.net framework4.5版本");
                 Log.SaveLogOnlinePay("随行付支付(主扫)返回参数:" + ex.ToString());
                 return responseDataMaster;
             }
@@ -101,17 +101,17 @@ namespace DrasaRia.Pay.RSABLL
                     timeExpire = "2",
                     notifyUrl = ""
                 };
-                string postUrl = string.Format("{0}/activeScan", (object)APICommonData.HttpRsaURL);
+                string postUrl = string.Format("{0}/activeScan", APICommonData.HttpRsaURL);
                 string shareRsaRequest = RSAPayBLL.ShareRSARequest<DealOrderMaster>(dealOrderMaster, postUrl);
                 ResponseDataMaster<ReturnOrderMaster> responseDataMaster = JsonHelper<ResponseDataMaster<ReturnOrderMaster>>.ConvertJson2Object<ResponseDataMaster<ReturnOrderMaster>>(shareRsaRequest);
                 if (responseDataMaster != null && string.Compare(responseDataMaster.code, RSACode.SXF0000.ToString(), true) == 0)
                     return responseDataMaster.respData.payUrl;
-                return (string)null;
+                return null;
             }
             catch (Exception ex)
             {
                 Log.SaveLogOnlinePay("随行付支付(主扫)失败错误码:" + ex.Message);
-                return (string)null;
+                return null;
             }
         }
 
@@ -129,7 +129,7 @@ namespace DrasaRia.Pay.RSABLL
                     ordNo = ordNo,
                     uuid = uuid
                 };
-                string postUrl = string.Format("{0}/query", (object)APICommonData.HttpRsaURL);
+                string postUrl = string.Format("{0}/query", APICommonData.HttpRsaURL);
                 string shareRsaRequest = RSAPayBLL.ShareRSARequest<QueryOrderMaster>(queryOrderMaster, postUrl);
                 Log.SaveLogOnlinePay("随行付订单查询返回参数:" + shareRsaRequest);
                 return JsonHelper<ResponseDataMaster<ReturnQueryOrderMaster>>.ConvertJson2Object<ResponseDataMaster<ReturnQueryOrderMaster>>(shareRsaRequest);
@@ -137,7 +137,7 @@ namespace DrasaRia.Pay.RSABLL
             catch (Exception ex)
             {
                 Log.SaveLogOnlinePay("随行付查询订单失败错误码:" + ex.Message);
-                return (ResponseDataMaster<ReturnQueryOrderMaster>)null;
+                return null;
             }
         }
 
@@ -162,7 +162,7 @@ namespace DrasaRia.Pay.RSABLL
             refundMaster.origOrderNo = "";
             refundMaster.amt = refundApply.RefundAmt;
             refundMaster.notifyUrl = "";
-            string postUrl = string.Format("{0}/refund", (object)APICommonData.HttpRsaURL);
+            string postUrl = string.Format("{0}/refund", APICommonData.HttpRsaURL);
             return JsonHelper<ResponseDataMaster<ReturnRefundMaster>>.ConvertJson2Object<ResponseDataMaster<ReturnRefundMaster>>(RSAPayBLL.ShareRSARequest<RefundMaster>(refundMaster, postUrl));
         }
 
@@ -179,7 +179,7 @@ namespace DrasaRia.Pay.RSABLL
             wxFaceMaster.rawdata = wXpayFaceMaster.rawdata.Trim();
             wxFaceMaster.wxTrmNo = "9900";
             wxFaceMaster.subMchId = "YOUR_SUB_MCH_ID";
-            string postUrl = string.Format("{0}/getAuthInfo", (object)APICommonData.HttpRsaURL);
+            string postUrl = string.Format("{0}/getAuthInfo", APICommonData.HttpRsaURL);
             string shareRsaRequest = RSAPayBLL.ShareRSARequest<WXFaceMaster>(wxFaceMaster, postUrl);
             Log.SaveLogOnlinePay("随行付微信刷脸返回参数:" + shareRsaRequest);
             return JsonHelper<ResponseDataMaster<ReturnOrderMaster>>.ConvertJson2Object<ResponseDataMaster<ReturnOrderMaster>>(shareRsaRequest);

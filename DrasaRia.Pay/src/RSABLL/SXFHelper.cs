@@ -54,7 +54,7 @@ namespace DrasaRia.Pay.RSABLL
                 httpWebRequest.ContentType = "application/json;charset=UTF-8";
                 // ContentLength must equal the bytes written. A null data throws here, and that is
                 // caught and ends as an empty string.
-                httpWebRequest.ContentLength = (long)data.Length;
+                httpWebRequest.ContentLength = data.Length;
                 Stream requestStream = httpWebRequest.GetRequestStream();
                 requestStream.Write(data, 0, data.Length);
                 requestStream.Flush();
@@ -70,7 +70,7 @@ namespace DrasaRia.Pay.RSABLL
             }
             catch (Exception ex)
             {
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)支付发起POST请求失败,错误码:{0}", (object)ex.ToString()));
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)支付发起POST请求失败,错误码:{0}", ex.ToString()));
             }
             finally
             {
@@ -91,8 +91,8 @@ namespace DrasaRia.Pay.RSABLL
             }
             catch (Exception ex)
             {
-                Log.SaveLogOnlinePay(string.Format("随行付发起POST请求失败,错误码:{0}", (object)ex.ToString()));
-                return (string)null;
+                Log.SaveLogOnlinePay(string.Format("随行付发起POST请求失败,错误码:{0}", ex.ToString()));
+                return null;
             }
         }
 
@@ -119,7 +119,7 @@ namespace DrasaRia.Pay.RSABLL
                     webRequest.KeepAlive = false;
                     webRequest.Method = "POST";
                     webRequest.ContentType = "application/json; charset=UTF-8";
-                    webRequest.ContentLength = (long)data.Length;
+                    webRequest.ContentLength = data.Length;
                     using (Stream stream = await webRequest.GetRequestStreamAsync())
                     {
                         stream.Write(data, 0, data.Length);
@@ -143,7 +143,7 @@ namespace DrasaRia.Pay.RSABLL
                     // A retry resends the same bytes, so the server receives the same reqId and
                     // sign again.
                     await Task.Delay(5000);
-                    Log.SaveLogOnlinePay(string.Format("随行付发起POST请求失败,错误码:{0},每5秒重链一次,第{1}次", (object)ex.ToString(), (object)i));
+                    Log.SaveLogOnlinePay(string.Format("随行付发起POST请求失败,错误码:{0},每5秒重链一次,第{1}次", ex.ToString(), i));
                 }
                 ++i;
             }
@@ -177,8 +177,8 @@ namespace DrasaRia.Pay.RSABLL
             }
             catch (Exception ex)
             {
-                Log.SaveLogOnlinePay(string.Format("随行付支付业务请求数据按ASCII码排序失败,错误码:{0}", (object)ex.ToString()));
-                return (string)null;
+                Log.SaveLogOnlinePay(string.Format("随行付支付业务请求数据按ASCII码排序失败,错误码:{0}", ex.ToString()));
+                return null;
             }
         }
 
@@ -195,12 +195,12 @@ namespace DrasaRia.Pay.RSABLL
                 using (RSACryptoServiceProvider cryptoServiceProvider = SXFHelper.DecodePemPrivateKey(privateKey))
                 {
                     using (SHA1CryptoServiceProvider sha1Provider = new SHA1CryptoServiceProvider())
-                        return Convert.ToBase64String(cryptoServiceProvider.SignData(bytes, (object)sha1Provider));
+                        return Convert.ToBase64String(cryptoServiceProvider.SignData(bytes, sha1Provider));
                 }
             }
             catch
             {
-                return (string)null;
+                return null;
             }
         }
 
@@ -211,7 +211,7 @@ namespace DrasaRia.Pay.RSABLL
         private static RSACryptoServiceProvider DecodePemPrivateKey(string pemstr)
         {
             byte[] buffer = Convert.FromBase64String(pemstr);
-            return buffer == null ? (RSACryptoServiceProvider)null : SXFHelper.DecodePrivateKeyInfo(buffer);
+            return buffer == null ? null : SXFHelper.DecodePrivateKeyInfo(buffer);
         }
 
         /// <summary>
@@ -224,52 +224,52 @@ namespace DrasaRia.Pay.RSABLL
         {
             byte[] rsaAlgorithmSequence = new byte[15]
             {
-        (byte) 48,
-        (byte) 13,
-        (byte) 6,
-        (byte) 9,
-        (byte) 42,
-        (byte) 134,
-        (byte) 72,
-        (byte) 134,
-        (byte) 247,
-        (byte) 13,
-        (byte) 1,
-        (byte) 1,
-        (byte) 1,
-        (byte) 5,
-        (byte) 0
+         48,
+         13,
+         6,
+         9,
+         42,
+         134,
+         72,
+         134,
+         247,
+         13,
+         1,
+         1,
+         1,
+         5,
+         0
             };
             MemoryStream memoryStream = new MemoryStream(pkcs8);
             int length = (int)memoryStream.Length;
-            BinaryReader binaryReader = new BinaryReader((Stream)memoryStream);
+            BinaryReader binaryReader = new BinaryReader(memoryStream);
             ushort twoBytes;
             try
             {
                 twoBytes = binaryReader.ReadUInt16();
-                if ((int)twoBytes == 33072)
+                if (twoBytes == 33072)
                 {
                     binaryReader.ReadByte();
                 }
                 else
                 {
-                    if ((int)twoBytes != 33328)
-                        return (RSACryptoServiceProvider)null;
+                    if (twoBytes != 33328)
+                        return null;
                     binaryReader.ReadInt16();
                 }
-                if ((int)binaryReader.ReadByte() != 2)
-                    return (RSACryptoServiceProvider)null;
+                if (binaryReader.ReadByte() != 2)
+                    return null;
                 twoBytes = binaryReader.ReadUInt16();
-                if ((int)twoBytes != 1)
-                    return (RSACryptoServiceProvider)null;
+                if (twoBytes != 1)
+                    return null;
                 if (!SXFHelper.CompareBytearrays(binaryReader.ReadBytes(15), rsaAlgorithmSequence))
-                    return (RSACryptoServiceProvider)null;
-                if ((int)binaryReader.ReadByte() != 4)
-                    return (RSACryptoServiceProvider)null;
+                    return null;
+                if (binaryReader.ReadByte() != 4)
+                    return null;
                 byte lengthByte = binaryReader.ReadByte();
-                if ((int)lengthByte == 129)
+                if (lengthByte == 129)
                     binaryReader.ReadByte();
-                else if ((int)lengthByte == 130)
+                else if (lengthByte == 130)
                     binaryReader.ReadUInt16();
                 // Takes everything left in the buffer; the length just skipped is not used to
                 // limit it.
@@ -278,7 +278,7 @@ namespace DrasaRia.Pay.RSABLL
             }
             catch (Exception)
             {
-                return (RSACryptoServiceProvider)null;
+                return null;
             }
             finally
             {
@@ -297,7 +297,7 @@ namespace DrasaRia.Pay.RSABLL
             int index = 0;
             foreach (byte value in a)
             {
-                if ((int)value != (int)b[index])
+                if (value != b[index])
                     return false;
                 ++index;
             }
@@ -311,21 +311,21 @@ namespace DrasaRia.Pay.RSABLL
         /// </summary>
         private static RSACryptoServiceProvider DecodeRSAPrivateKey(byte[] privkey)
         {
-            BinaryReader binaryReader = new BinaryReader((Stream)new MemoryStream(privkey));
+            BinaryReader binaryReader = new BinaryReader(new MemoryStream(privkey));
             try
             {
                 ushort header = binaryReader.ReadUInt16();
-                if ((int)header == 33072)
+                if (header == 33072)
                     binaryReader.ReadByte();
-                else if ((int)header == 33328)
+                else if (header == 33328)
                     binaryReader.ReadInt16();
                 else
-                    return (RSACryptoServiceProvider)null;
+                    return null;
                 ushort version = binaryReader.ReadUInt16();
-                if ((int)version != 258)
-                    return (RSACryptoServiceProvider)null;
-                if ((int)binaryReader.ReadByte() != 0)
-                    return (RSACryptoServiceProvider)null;
+                if (version != 258)
+                    return null;
+                if (binaryReader.ReadByte() != 0)
+                    return null;
                 int modulusSize = SXFHelper.GetIntegerSize(binaryReader);
                 byte[] modulus = binaryReader.ReadBytes(modulusSize);
                 int exponentSize = SXFHelper.GetIntegerSize(binaryReader);
@@ -361,7 +361,7 @@ namespace DrasaRia.Pay.RSABLL
             }
             catch (Exception)
             {
-                return (RSACryptoServiceProvider)null;
+                return null;
             }
             finally
             {
@@ -379,13 +379,13 @@ namespace DrasaRia.Pay.RSABLL
             int count = 0;
             byte lowByte = 0;
             byte highByte = 0;
-            if ((int)binr.ReadByte() != 2)
+            if (binr.ReadByte() != 2)
                 return 0;
             byte bt;
             switch (bt = binr.ReadByte())
             {
                 case 129:
-                    count = (int)binr.ReadByte();
+                    count = binr.ReadByte();
                     break;
                 case 130:
                     highByte = binr.ReadByte();
@@ -394,18 +394,18 @@ namespace DrasaRia.Pay.RSABLL
                     {
                     lowByte,
                     highByte,
-                    (byte) 0,
-                    (byte) 0
+                     0,
+                     0
                     };
                     count = BitConverter.ToInt32(bytes, 0);
                     break;
                 default:
-                    count = (int)bt;
+                    count = bt;
                     break;
             }
             // Each leading zero byte is dropped and subtracted. For example, a size of 129 with
             // one 0 pad gives 128 bytes of content.
-            while ((int)binr.ReadByte() == 0)
+            while (binr.ReadByte() == 0)
                 --count;
             // Steps back over the first non-zero byte so the caller reads it as content.
             binr.BaseStream.Seek(-1L, SeekOrigin.Current);
@@ -424,12 +424,12 @@ namespace DrasaRia.Pay.RSABLL
                 restClient.Timeout = 50000;
                 RestRequest request = new RestRequest(Method.POST);
                 request.AddHeader("Content-Type", "application/json; charset=UTF-8");
-                request.AddParameter("application/json", (object)requesJson, ParameterType.RequestBody);
-                return restClient.Execute((IRestRequest)request).Content;
+                request.AddParameter("application/json", requesJson, ParameterType.RequestBody);
+                return restClient.Execute(request).Content;
             }
             catch (Exception ex)
             {
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)支付发起RestSharp请求失败,错误码:{0}", (object)ex.ToString()));
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)支付发起RestSharp请求失败,错误码:{0}", ex.ToString()));
                 return string.Empty;
             }
         }

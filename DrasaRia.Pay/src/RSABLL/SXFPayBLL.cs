@@ -71,8 +71,8 @@ namespace DrasaRia.Pay.RSABLL
                     appid = APICommonData.SXFNewConfig.appid;
                     privateKey = APICommonData.SXFNewConfig.remark2.Trim();
                 }                
-                string postUrl = string.Format("{0}/order/reverseScan", (object)SXFPayBLL.PostUrl);
-                JToken reqJson = (JToken)new JObject()
+                string postUrl = string.Format("{0}/order/reverseScan", PostUrl);
+                JToken reqJson = new JObject()
                 {
                     ["mno"] = (JToken)mno,
                     ["ordNo"] = (JToken)payMaster.PayOrdNo,
@@ -85,32 +85,32 @@ namespace DrasaRia.Pay.RSABLL
                 // storeNum and deviceNo are added only when non-blank, so they are left out rather
                 // than sent empty.
                 if (!string.IsNullOrWhiteSpace(storeNum))
-                    ((JContainer)reqJson).Add((object)new JProperty("storeNum", (object)storeNum.Trim()));
+                    ((JContainer)reqJson).Add(new JProperty("storeNum", storeNum.Trim()));
                 if (!string.IsNullOrWhiteSpace(deviceNo))
-                    ((JContainer)reqJson).Add((object)new JProperty("deviceNo", (object)deviceNo.Trim()));
+                    ((JContainer)reqJson).Add(new JProperty("deviceNo", deviceNo.Trim()));
                 // reqData is signed and sent as this exact compact string. Reformatting it after
                 // signing would change the signed text.
                 string reqData = reqJson.ToString(Formatting.None);
-                Dictionary<string, string> dictionary = new Dictionary<string, string>((IDictionary<string, string>)SXFPayBLL.SameParmer(reqData, payMaster.DeviceNo, appid));
+                Dictionary<string, string> dictionary = new Dictionary<string, string>(SXFPayBLL.SameParmer(reqData, payMaster.DeviceNo, appid));
                 // The string to sign is built before "sign" is added, so sign never signs itself.
                 string paramSrc = SXFHelper.getParamSrc(dictionary);
                 dictionary["sign"] = SXFHelper.sign(paramSrc, privateKey, "UTF-8");
-                string s = JsonConvert.SerializeObject((object)dictionary);
+                string s = JsonConvert.SerializeObject(dictionary);
                 // The request and URL are logged only through DESHelper.AesEncrypt; only the base
                 // URL is written in plain text.
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口{0}1)被扫支付请求参数:{1},请求地址:{2}", (object)SXFPayBLL.SginType, (object)DESHelper.AesEncrypt(string.Format("{0},{1}", (object)s, (object)postUrl)), (object)SXFPayBLL.PostUrl));
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口{0}1)被扫支付请求参数:{1},请求地址:{2}", SginType, DESHelper.AesEncrypt(string.Format("{0},{1}", s, postUrl)), PostUrl));
                 string str = string.Empty;
 
                 // .Result blocks until httpPostExtend ends, which on repeated failure takes up to
                 // 4 attempts with 5 s pauses.
                 str = string.Compare(SXFPayBLL.SginType, "0", true) == 0 ? SXFHelper.httpPostExtend(postUrl, Encoding.UTF8.GetBytes(s)).Result : SXFHelper.SXFRestSharp(postUrl, s);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)被扫支付返回参数:{0}", (object)str));
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)被扫支付返回参数:{0}", str));
                 return new JsonFile<ReturnSXFPayMaster>().GetInstanceByStr(str);
             }
             catch (Exception ex)
             {
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)被扫支付失败,错误描述:{0}", (object)ex.ToString()));
-                return (ReturnSXFPayMaster)null;
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)被扫支付失败,错误描述:{0}", ex.ToString()));
+                return null;
             }
         }
 
@@ -137,28 +137,28 @@ namespace DrasaRia.Pay.RSABLL
                     appid = APICommonData.SXFNewConfig.appid;
                     privateKey = APICommonData.SXFNewConfig.remark2.Trim();
                 }
-                string postUrl = string.Format("{0}/query/tradeQuery", (object)SXFPayBLL.PostUrl);
+                string postUrl = string.Format("{0}/query/tradeQuery", PostUrl);
                 JObject jobject = new JObject()
                 {
                     ["mno"] = (JToken)mno,
                     ["ordNo"] = (JToken)querypayMaster.PayOrder
                 };
-                string reqData = ((JToken)jobject).ToString(Formatting.None);
-                Dictionary<string, string> dictionary = new Dictionary<string, string>((IDictionary<string, string>)SXFPayBLL.SameParmer(reqData, querypayMaster.DeviceNo, appid));
+                string reqData = jobject.ToString(Formatting.None);
+                Dictionary<string, string> dictionary = new Dictionary<string, string>(SXFPayBLL.SameParmer(reqData, querypayMaster.DeviceNo, appid));
                 string paramSrc = SXFHelper.getParamSrc(dictionary);
                 dictionary["sign"] = SXFHelper.sign(paramSrc, privateKey, "UTF-8");
-                string s = JsonConvert.SerializeObject((object)dictionary);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口{0})订单查询请求参数:{1}", (object)SXFPayBLL.SginType, (object)DESHelper.AesEncrypt(s)));
+                string s = JsonConvert.SerializeObject(dictionary);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口{0})订单查询请求参数:{1}", SginType, DESHelper.AesEncrypt(s)));
                 string str = string.Empty;
 
                 str = string.Compare(SXFPayBLL.SginType, "0", true) == 0 ? SXFHelper.httpPostExtend(postUrl, Encoding.UTF8.GetBytes(s)).Result : SXFHelper.SXFRestSharp(postUrl, s);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)订单查询返回参数:{0}", (object)str));
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)订单查询返回参数:{0}", str));
                 return new JsonFile<ReturnSXFQueryMaster>().GetInstanceByStr(str);
             }
             catch (Exception ex)
             {
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)订单查询失败,错误描述:{0}", (object)ex.ToString()));
-                return (ReturnSXFQueryMaster)null;
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)订单查询失败,错误描述:{0}", ex.ToString()));
+                return null;
             }
         }
         /// <summary>
@@ -171,13 +171,13 @@ namespace DrasaRia.Pay.RSABLL
             ReturnSXFRefundMaster returnSxfRefundMaster;
             try
             {
-                string postUrl = string.Format("{0}/{1}", (object)SXFPayBLL.PostUrl, (object)"order/refund");
+                string postUrl = string.Format("{0}/{1}", PostUrl, "order/refund");
                 JObject jObject = new JObject();
-                ((JContainer)jObject).Add((object)new JProperty("mno", (object)APICommonData.SXFNewConfig.payStoreNo.Trim()));
-                ((JContainer)jObject).Add((object)new JProperty("ordNo", (object)refundApply.RefundOrderID.Trim()));
-                ((JContainer)jObject).Add((object)new JProperty("amt", (object)refundApply.RefundAmt));
-                ((JContainer)jObject).Add((object)new JProperty("origSxfUuid", (object)refundApply.ThirdOrderID.Trim()));
-                string reqData = ((JToken)jObject).ToString(Formatting.None);
+                jObject.Add(new JProperty("mno", APICommonData.SXFNewConfig.payStoreNo.Trim()));
+                jObject.Add(new JProperty("ordNo", refundApply.RefundOrderID.Trim()));
+                jObject.Add(new JProperty("amt", refundApply.RefundAmt));
+                jObject.Add(new JProperty("origSxfUuid", refundApply.ThirdOrderID.Trim()));
+                string reqData = jObject.ToString(Formatting.None);
                 Dictionary<string, string> dictionary = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, APICommonData.SXFNewConfig.appid);
                 string paramSrc = SXFHelper.getParamSrc(dictionary);
                 string s;
@@ -196,18 +196,18 @@ namespace DrasaRia.Pay.RSABLL
                 // Add would throw if "sign" already existed. SameParmer never sets it, so this is
                 // the first entry under that key.
                 dictionary.Add("sign", s);
-                string reqBody = JsonConvert.SerializeObject((object)dictionary);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请请求参数:{0}", (object)DESHelper.AesEncrypt(reqBody)));
+                string reqBody = JsonConvert.SerializeObject(dictionary);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请请求参数:{0}", DESHelper.AesEncrypt(reqBody)));
                 byte[] bytes = Encoding.UTF8.GetBytes(reqBody);
                 string respBody = SXFHelper.httpPost(postUrl, bytes);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请返回参数:{0}", (object)respBody));
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请返回参数:{0}", respBody));
                 returnSxfRefundMaster = new JsonFile<ReturnSXFRefundMaster>().GetInstanceByStr(respBody);
                 return returnSxfRefundMaster;
             }
             catch (Exception ex)
             {
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请失败,错误描述:{0}", (object)ex.ToString()));
-                return (ReturnSXFRefundMaster)null;
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款申请失败,错误描述:{0}", ex.ToString()));
+                return null;
             }
         }
 
@@ -219,11 +219,11 @@ namespace DrasaRia.Pay.RSABLL
             ReturnSXFQueryMaster returnSxfQueryMaster;
             try
             {
-                string postUrl = string.Format("{0}/{1}", (object)SXFPayBLL.PostUrl, (object)"query/refundQuery");
+                string postUrl = string.Format("{0}/{1}", PostUrl, "query/refundQuery");
                 JObject jObject = new JObject();
-                ((JContainer)jObject).Add((object)new JProperty("mno", (object)APICommonData.SXFNewConfig.payStoreNo.Trim()));
-                ((JContainer)jObject).Add((object)new JProperty("ordNo", (object)refundApply.RefundOrderID.Trim()));
-                string reqData = ((JToken)jObject).ToString(Formatting.None);
+                jObject.Add(new JProperty("mno", APICommonData.SXFNewConfig.payStoreNo.Trim()));
+                jObject.Add(new JProperty("ordNo", refundApply.RefundOrderID.Trim()));
+                string reqData = jObject.ToString(Formatting.None);
                 Dictionary<string, string> dictionary = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, APICommonData.SXFNewConfig.appid);
                 string paramSrc = SXFHelper.getParamSrc(dictionary);
                 string s;
@@ -239,18 +239,18 @@ namespace DrasaRia.Pay.RSABLL
                 }
 
                 dictionary.Add("sign", s);
-                string reqBody = JsonConvert.SerializeObject((object)dictionary);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询请求参数:{0}", (object)DESHelper.AesEncrypt(reqBody)));
+                string reqBody = JsonConvert.SerializeObject(dictionary);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询请求参数:{0}", DESHelper.AesEncrypt(reqBody)));
                 byte[] bytes = Encoding.UTF8.GetBytes(reqBody);
                 string respBody = SXFHelper.httpPost(postUrl, bytes);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询返回参数:{0}", (object)respBody));
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询返回参数:{0}", respBody));
                 returnSxfQueryMaster = new JsonFile<ReturnSXFQueryMaster>().GetInstanceByStr(respBody);
                 return returnSxfQueryMaster;
             }
             catch (Exception ex)
             {
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询失败,错误描述:{0}", (object)ex.ToString()));
-                return (ReturnSXFQueryMaster)null;
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)退款查询失败,错误描述:{0}", ex.ToString()));
+                return null;
             }
         }
     }

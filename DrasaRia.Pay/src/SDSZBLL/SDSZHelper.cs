@@ -90,7 +90,7 @@ namespace DrasaRia.Pay.SDSZBLL
                 stream = new MemoryStream(Bytes);
                 // Copies into a second Bitmap so the result does not depend on the stream that is
                 // disposed in finally.
-                return new Bitmap((Image)new Bitmap(stream));
+                return new Bitmap(new Bitmap(stream));
             }
             catch (ArgumentNullException ex)
             {

@@ -89,7 +89,7 @@ namespace DrasaRia.Pay.SQBBLL
                 //Authorization ： {终端sn} {当次请求签名}
                 req.Headers.Add(HttpRequestHeader.Authorization, Sequence + " " + sign);
 
-                req.ContentLength = (long)data.Length;
+                req.ContentLength = data.Length;
                 Stream reqStream = req.GetRequestStream();//获取流
                 reqStream.Write(data, 0, data.Length);//写入参数
                 reqStream.Flush();

@@ -39,7 +39,7 @@ namespace DrasaRia.Pay.SXFBLL
                 httpWebRequest.KeepAlive = false;
                 httpWebRequest.Method = "POST";
                 httpWebRequest.ContentType = "application/json;charset=UTF-8";
-                httpWebRequest.ContentLength = (long)data.Length;
+                httpWebRequest.ContentLength = data.Length;
                 // 发送请求
                 Stream stream = httpWebRequest.GetRequestStream();
                 stream.Write(data, 0, data.Length);

@@ -39,8 +39,8 @@ namespace DrasaRia.Pay.SocketYKTPay
             // This is the inverse of Int2Bytes, read as unsigned, so the result is always 0 to
             // 65535.
             int num = 0;
-            num |= ((int)bH & 0xFF) << 8;
-            num |= ((int)bL & 0xFF);
+            num |= (bH & 0xFF) << 8;
+            num |= (bL & 0xFF);
 
             return num;
         }

@@ -70,7 +70,7 @@ namespace DrasaRia.Pay.TLBLL
             try
             {
                 //金额
-                int trxamt = Convert.ToInt32(payMaster.PayAmt * (decimal)100);
+                int trxamt = Convert.ToInt32(payMaster.PayAmt * 100);
 
                 string signApiUrl = string.Format("{0}{1}", PostUrl, "scanqrpay");
 

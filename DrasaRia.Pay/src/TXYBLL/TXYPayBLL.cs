@@ -33,7 +33,7 @@ namespace DrasaRia.Pay.TXYBLL
               
                 string signApiUrl = string.Format("{0}{1}", url, "micro_pay");
                 //金额
-                int total_fee = Convert.ToInt32(payMaster.PayAmt * (decimal)100);
+                int total_fee = Convert.ToInt32(payMaster.PayAmt * 100);
 
                 pay_content pay_Content = new pay_content();
                 pay_Content.out_trade_no = payMaster.PayOrdNo.Trim(); //商户订单号
