@@ -2765,8 +2765,8 @@ namespace DrasaRia.Report
             {
                 // Sizes are converted from tenths of a millimetre to hundredths of an inch. 1400
                 // (140 mm) is about 551, and 2410 (241 mm) is about 949.
-                int height = PrinterUnitConvert.Convert((int)1400, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
-                int width = PrinterUnitConvert.Convert((int)2410, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+                int height = PrinterUnitConvert.Convert(1400, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+                int width = PrinterUnitConvert.Convert(2410, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
                 PaperSize PS = new PaperSize("HP6", width, height);
                 PS.RawKind = 266; //266自定义的137 × 254；RawKind值请查看PaperKind枚举定义
                 printDoc.DefaultPageSettings.PaperSize = PS;
@@ -2782,8 +2782,8 @@ namespace DrasaRia.Report
             }
             else if (reportPaper == ReportPaper.ThreePaper)
             {
-                int height = PrinterUnitConvert.Convert((int)930, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
-                int width = PrinterUnitConvert.Convert((int)2410, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+                int height = PrinterUnitConvert.Convert(930, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+                int width = PrinterUnitConvert.Convert(2410, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
                 PaperSize PS = new PaperSize("HP3", width, height);
                 PS.RawKind = 266; //266自定义的137 × 254；RawKind值请查看PaperKind枚举定义
                 printDoc.DefaultPageSettings.PaperSize = PS;
