@@ -219,7 +219,7 @@ namespace DrasaRia.StockManageUI
                     if (dgv.Rows[countRow].Cells[countCell].Value != null)
                     {
                         string cellValue = Convert.ToString(dgv.Rows[countRow].Cells[countCell].Value);
-                        dr[countCell] = string.IsNullOrEmpty(cellValue) && dt.Columns[countCell].DataType == typeof(decimal) ? (object)DBNull.Value : cellValue;
+                        dr[countCell] = string.IsNullOrEmpty(cellValue) && dt.Columns[countCell].DataType == typeof(decimal) ? DBNull.Value : cellValue;
                     }
                 }
                 dt.Rows.Add(dr);

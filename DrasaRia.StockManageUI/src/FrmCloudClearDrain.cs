@@ -268,7 +268,7 @@ namespace DrasaRia.StockManageUI
                         // The value is stored as text, and decimal columns convert it on
                         // assignment. Null cells stay DBNull.
                         string cellValue = Convert.ToString(dgv.Rows[rowCount].Cells[colCount].Value);
-                        dr[colCount] = string.IsNullOrEmpty(cellValue) && dt.Columns[colCount].DataType == typeof(decimal) ? (object)DBNull.Value : cellValue;
+                        dr[colCount] = string.IsNullOrEmpty(cellValue) && dt.Columns[colCount].DataType == typeof(decimal) ? DBNull.Value : cellValue;
                     }
                 }
                 dt.Rows.Add(dr);

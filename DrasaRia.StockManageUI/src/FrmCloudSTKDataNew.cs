@@ -166,7 +166,7 @@ namespace DrasaRia.StockManageUI
                     // Cells are copied by position, so the table column at each index must be the
                     // grid column at the same index.
                     string cellValue = Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
-                    tempRow[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? (object)DBNull.Value : cellValue;
+                    tempRow[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? DBNull.Value : cellValue;
                 }
                 dt.Rows.Add(tempRow);
             }

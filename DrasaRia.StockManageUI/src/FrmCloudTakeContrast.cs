@@ -54,7 +54,7 @@ namespace DrasaRia.StockManage
                 {
                     ReturnNoSTKTa old = counted.data.Find(p => p.itemCode == detail.itemCode);
                     detail.stkCountQty = old != null ? old.sumCountQty : "0";
-                    detail.profitQty = old != null ? old.stkProftQty : (decimal?)null;
+                    detail.profitQty = old != null ? old.stkProftQty : null;
                 }
             }
             dgvItem.DataSource = lstDetail;

@@ -82,7 +82,7 @@ namespace DrasaRia.StockManageUI
                     dgvStkSheetH.DataSource = returnStkPan.records;
                     // The pager is drawn from the server's total, not from the number of rows on
                     // this page.
-                    pagerControl1.DrawControl((int)returnStkPan.total);
+                    pagerControl1.DrawControl(returnStkPan.total);
                     return;
                 }
                 else

@@ -507,7 +507,7 @@ namespace DrasaRia.StockManageUI
             // Number of reports needed is the byte total rounded up to whole packets. For example,
             // 300 bytes with a packet size of 64 gives 4 full packets plus one more, so 5 in all,
             // and the last carries 44 bytes.
-            int num = (int)(structTotalLength / HIDConstant.REPORTLIST_PACK_SIZE); //分包发送 的 包数；
+            int num = structTotalLength / HIDConstant.REPORTLIST_PACK_SIZE; //分包发送 的 包数；
             if (structTotalLength % HIDConstant.REPORTLIST_PACK_SIZE != 0)
             {
                 num = num + 1;
@@ -543,11 +543,11 @@ namespace DrasaRia.StockManageUI
                 {
                     // Only the last packet can be shorter than REPORTLIST_PACK_SIZE. Its length is
                     // whatever remains after the full packets already sent.
-                    packLen = (int)(structTotalLength - pack * HIDConstant.REPORTLIST_PACK_SIZE);
+                    packLen = structTotalLength - pack * HIDConstant.REPORTLIST_PACK_SIZE;
                 }
                 else
                 {
-                    packLen = (int)HIDConstant.REPORTLIST_PACK_SIZE;
+                    packLen = HIDConstant.REPORTLIST_PACK_SIZE;
                 }
                 for (int position = 0; position < packLen; position++)
                 {

@@ -102,7 +102,7 @@ namespace DrasaRia.StockManageUI
                     // Total rows come back with a label in comboItemCode and get no ratio. On
                     // other rows an ItemQty of 12 gives "12:1".
                     if (table.Rows[index]["comboItemCode"].ToString() != "总计:" && table.Rows[index]["comboItemCode"].ToString() != "当前页总计:")
-                        table.Rows[index]["ConversionRatio"] = (object)(table.Rows[index]["ItemQty"] + ":1");
+                        table.Rows[index]["ConversionRatio"] = table.Rows[index]["ItemQty"] + ":1";
                 }
                 // A page is the last one when it reaches the total and is not the first. For
                 // example, a page size of 20, page 3 and 45 records gives 60 >= 45. A single page
@@ -130,7 +130,7 @@ namespace DrasaRia.StockManageUI
                 // table bound to the grid.
                 this.thisItemCommealStockListDT = table.Copy();
                 this.tDgvItemCommealstock.AutoGenerateColumns = false;
-                this.tDgvItemCommealstock.DataSource = (object)table;
+                this.tDgvItemCommealstock.DataSource = table;
                 this.pagerControl1.DrawControl(reSultModel.TTLCount);
             }
         }
@@ -154,7 +154,7 @@ namespace DrasaRia.StockManageUI
         private void FrmItemCommealstock_Load(object sender, EventArgs e)
         {
             this.pagerControl1.PageSize = SysConfig.GetInstance().G_PageSize;
-            List<CategoryMaster> modelList = CategoryBLL.getInstance().GetModelList("", (System.Data.SQLite.SQLiteParameter[])null);
+            List<CategoryMaster> modelList = CategoryBLL.getInstance().GetModelList("", null);
             CategoryMaster model = new CategoryMaster();
             // The empty code matches the empty cateCode that LoadData sends when nothing is
             // selected.
@@ -162,16 +162,16 @@ namespace DrasaRia.StockManageUI
             model.CateName = "全部分类";
             modelList.Insert(0, model);
             List<DictionaryEntry> filterItems = new List<DictionaryEntry>();
-            filterItems.Add(new DictionaryEntry((object)"0", (object)"所有"));
-            filterItems.Add(new DictionaryEntry((object)"1", (object)"库存"));
-            this.cmbA.DataSource = (object)filterItems;
+            filterItems.Add(new DictionaryEntry("0", "所有"));
+            filterItems.Add(new DictionaryEntry("1", "库存"));
+            this.cmbA.DataSource = filterItems;
             this.cmbA.DisplayMember = "value";
             this.cmbA.ValueMember = "key";
             List<DictionaryEntry> compareItems = new List<DictionaryEntry>();
-            compareItems.Add(new DictionaryEntry((object)"0", (object)"大于"));
-            compareItems.Add(new DictionaryEntry((object)"1", (object)"等于"));
-            compareItems.Add(new DictionaryEntry((object)"2", (object)"小于"));
-            this.cmbB.DataSource = (object)compareItems;
+            compareItems.Add(new DictionaryEntry("0", "大于"));
+            compareItems.Add(new DictionaryEntry("1", "等于"));
+            compareItems.Add(new DictionaryEntry("2", "小于"));
+            this.cmbB.DataSource = compareItems;
             this.cmbB.DisplayMember = "value";
             this.cmbB.ValueMember = "key";
             // The comparison and the amount stay disabled until cmbA is set to "库存", and
@@ -179,7 +179,7 @@ namespace DrasaRia.StockManageUI
             this.cmbB.Enabled = false;
             this.txtC.Enabled = false;
             this.textBox_ItemName.EmptyTextTip = "条码/货号/名称/拼音码";
-            this.comboCategory.DataSource = (object)modelList;
+            this.comboCategory.DataSource = modelList;
             // The handler is attached after PageSize is set, so setting it here cannot trigger a
             // load with the designer size.
             this.pagerControl1.OnPageChanged += new EventHandler(this.pagerControl_pageChange);
@@ -231,14 +231,14 @@ namespace DrasaRia.StockManageUI
             {
                 this.thisItemCommealStockListDT.Rows.RemoveAt(this.thisItemCommealStockListDT.Rows.Count - 1);
                 this.thisItemCommealStockListDT.Rows[this.thisItemCommealStockListDT.Rows.Count - 1]["LineNo"] = DBNull.Value;
-                ExcelRenderXLSX.ExportExcel(this.thisItemCommealStockListDT, (DataGridView)this.tDgvItemCommealstock, new string[] { "填充列" }, "大包装库存");
+                ExcelRenderXLSX.ExportExcel(this.thisItemCommealStockListDT, tDgvItemCommealstock, new string[] { "填充列" }, "大包装库存");
                 this.thisItemCommealStockListDT.Rows.Add(this.thisItemCommealStockListDT.NewRow());
             }
             else
             {
                 // The final row is exported without a line number.
                 this.thisItemCommealStockListDT.Rows[this.thisItemCommealStockListDT.Rows.Count - 1]["LineNo"] = DBNull.Value;
-                ExcelRenderXLSX.ExportExcel(this.thisItemCommealStockListDT, (DataGridView)this.tDgvItemCommealstock, new string[] { "填充列" }, "大包装库存");
+                ExcelRenderXLSX.ExportExcel(this.thisItemCommealStockListDT, tDgvItemCommealstock, new string[] { "填充列" }, "大包装库存");
             }
         }
 
@@ -260,12 +260,12 @@ namespace DrasaRia.StockManageUI
             for (int index = 0; index < table.Rows.Count; ++index)
             {
                 if (table.Rows[index]["comboItemCode"].ToString() != "总计:" && table.Rows[index]["comboItemCode"].ToString() != "当前页总计:")
-                    table.Rows[index]["ConversionRatio"] = (object)(table.Rows[index]["ItemQty"] + ":1");
+                    table.Rows[index]["ConversionRatio"] = table.Rows[index]["ItemQty"] + ":1";
             }
             Utils.CountTableAddLineNo(table, "LineNo", 1, 1);
             try
             {
-                ExcelRenderXLSX.ExportExcel(table, (DataGridView)this.tDgvItemCommealstock, new string[] { "填充列" }, "大包装库存");
+                ExcelRenderXLSX.ExportExcel(table, tDgvItemCommealstock, new string[] { "填充列" }, "大包装库存");
             }
             catch
             {
@@ -277,45 +277,45 @@ namespace DrasaRia.StockManageUI
         {
             // Enter (13) and Backspace (8) always pass. Any other rejected key clears the whole
             // box.
-            if ((int)e.KeyChar != 13 && (int)e.KeyChar != 8)
+            if (e.KeyChar != 13 && e.KeyChar != 8)
             {
                 // Only digits, '.' and '-' are accepted.
-                if (((int)e.KeyChar < 48 || (int)e.KeyChar > 57) && (int)e.KeyChar != 8 && (int)e.KeyChar != 46 && (int)e.KeyChar != 45)
+                if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != 8 && e.KeyChar != 46 && e.KeyChar != 45)
                 {
                     MessageBox.Show("请输入正确的数字");
                     this.txtC.Text = "";
                     e.Handled = true;
                 }
                 // '-' is allowed only as the first character.
-                if ((int)e.KeyChar == 45 && this.txtC.Text != "")
+                if (e.KeyChar == 45 && this.txtC.Text != "")
                 {
                     MessageBox.Show("请输入正确的数字");
                     this.txtC.Text = "";
                     e.Handled = true;
                 }
                 // A second '.' is rejected.
-                if ((int)e.KeyChar == 46 && ((TextBox)sender).Text.IndexOf('.') != -1)
+                if (e.KeyChar == 46 && ((TextBox)sender).Text.IndexOf('.') != -1)
                 {
                     MessageBox.Show("请输入正确的数字");
                     this.txtC.Text = "";
                     e.Handled = true;
                 }
                 // A leading '.' is rejected.
-                if ((int)e.KeyChar == 46 && ((TextBox)sender).Text == "")
+                if (e.KeyChar == 46 && ((TextBox)sender).Text == "")
                 {
                     MessageBox.Show("请输入正确的数字");
                     this.txtC.Text = "";
                     e.Handled = true;
                 }
                 // After a lone "0" only '.' may follow. For example, "0" then "5" clears the box.
-                if ((int)e.KeyChar != 46 && ((TextBox)sender).Text == "0")
+                if (e.KeyChar != 46 && ((TextBox)sender).Text == "0")
                 {
                     MessageBox.Show("请输入正确的数字");
                     this.txtC.Text = "";
                     e.Handled = true;
                 }
                 // "-" followed directly by '.' is rejected.
-                if (((TextBox)sender).Text == "-" && (int)e.KeyChar == 46)
+                if (((TextBox)sender).Text == "-" && e.KeyChar == 46)
                 {
                     MessageBox.Show("请输入正确的数字");
                     this.txtC.Text = "";

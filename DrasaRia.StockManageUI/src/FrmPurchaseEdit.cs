@@ -950,7 +950,7 @@ namespace DrasaRia.StockManageUI
                         // The first 'r' pressed while editing, with KeyNumber at 1, jumps to the
                         // last row's Price. The second, with KeyNumber at 2, returns focus to the
                         // code box and resets the counter.
-                        if ((int)(KeyNumber / 2) == 0)
+                        if (KeyNumber / 2 == 0)
                         {
                             dgvItemS.CurrentCell = dgvItemS.Rows[dgvItemS.Rows.Count - 1].Cells["Price"];
                             dgvItemS.BeginEdit(true);

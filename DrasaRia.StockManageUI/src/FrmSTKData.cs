@@ -166,7 +166,7 @@ namespace DrasaRia.StockManageUI
                     // Values are copied as strings, and the DataTable converts them for the
                     // decimal columns.
                     string cellValue = Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
-                    dr[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? (object)DBNull.Value : cellValue;
+                    dr[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? DBNull.Value : cellValue;
                 }
                 dt.Rows.Add(dr);
             }

@@ -147,7 +147,7 @@ namespace DrasaRia.StockManageUI
                 for (int countsub = 0; countsub < dgv.Columns.Count; countsub++)
                 {
                     string cellValue = System.Convert.ToString(dgv.Rows[count].Cells[countsub].Value);
-                    dr[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? (object)System.DBNull.Value : cellValue;
+                    dr[countsub] = string.IsNullOrEmpty(cellValue) && dt.Columns[countsub].DataType == typeof(decimal) ? System.DBNull.Value : cellValue;
                 }
                 dt.Rows.Add(dr);
             }
