@@ -177,37 +177,37 @@ namespace DrasaRia.SysManage.DAL
                     MenuItemMaster model = new MenuItemMaster();
                     // A DBNull column leaves the entity property at its default instead of failing
                     // the conversion.
-                    if (dr["id"] != (object)DBNull.Value)
+                    if (dr["id"] != DBNull.Value)
                     {
                         model.id = dr["id"].ToString();
                     }
-                    if (dr["MenuCode"] != (object)DBNull.Value)
+                    if (dr["MenuCode"] != DBNull.Value)
                     {
                         model.MenuCode = dr["MenuCode"].ToString();
                     }
-                    if (dr["MenuName"] != (object)DBNull.Value)
+                    if (dr["MenuName"] != DBNull.Value)
                     {
                         model.MenuName = dr["MenuName"].ToString();
                     }
-                    if (dr["MainMenuCode"] != (object)DBNull.Value)
+                    if (dr["MainMenuCode"] != DBNull.Value)
                     {
                         model.MainMenuCode = dr["MainMenuCode"].ToString();
                     }
-                    if (dr["SortNo"] != (object)DBNull.Value)
+                    if (dr["SortNo"] != DBNull.Value)
                     {
                         // Numeric columns are read through their string form so that stored values
                         // of any type can be parsed.
                         model.SortNo = DataParse.GetInt(dr["SortNo"].ToString());
                     }
-                    if (dr["MenuClass"] != (object)DBNull.Value)
+                    if (dr["MenuClass"] != DBNull.Value)
                     {
                         model.MenuClass = dr["MenuClass"].ToString();
                     }
-                    if (dr["MenuAssembly"] != (object)DBNull.Value)
+                    if (dr["MenuAssembly"] != DBNull.Value)
                     {
                         model.MenuAssembly = dr["MenuAssembly"].ToString();
                     }
-                    if (dr["Disabled"] != (object)DBNull.Value)
+                    if (dr["Disabled"] != DBNull.Value)
                     {
                         model.Disabled = DataParse.GetInt(dr["Disabled"].ToString());
                     }

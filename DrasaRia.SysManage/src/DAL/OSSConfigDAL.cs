@@ -28,27 +28,27 @@ namespace DrasaRia.SysManage.DAL
                 {
                     DataRow dr = dt.Rows[n];
                     OSSConfigMaster model = new OSSConfigMaster();
-                    if (dr["Endpoint"] != (object)DBNull.Value)
+                    if (dr["Endpoint"] != DBNull.Value)
                     {
                         model.Endpoint = dr["Endpoint"].ToString();
                     }
-                    if (dr["AccessKeyId"] != (object)DBNull.Value)
+                    if (dr["AccessKeyId"] != DBNull.Value)
                     {
                         model.AccessKeyId = dr["AccessKeyId"].ToString();
                     }
-                    if (dr["AccessKeySecret"] != (object)DBNull.Value)
+                    if (dr["AccessKeySecret"] != DBNull.Value)
                     {
                         model.AccessKeySecret = dr["AccessKeySecret"].ToString();
                     }
-                    if (dr["Bucketname"] != (object)DBNull.Value)
+                    if (dr["Bucketname"] != DBNull.Value)
                     {
                         model.Bucketname = dr["Bucketname"].ToString();
                     }
-                    if (dr["Define1"] != (object)DBNull.Value)
+                    if (dr["Define1"] != DBNull.Value)
                     {
                         model.Define1 = dr["Define1"].ToString();
                     }
-                    if (dr["Define2"] != (object)DBNull.Value)
+                    if (dr["Define2"] != DBNull.Value)
                     {
                         model.Define2 = dr["Define2"].ToString();
                     }
