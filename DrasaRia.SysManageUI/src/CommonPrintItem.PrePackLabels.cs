@@ -962,8 +962,8 @@ namespace DrasaRia.SysManageUI
                             // Millimetres become tenths of a millimetre, then hundredths of an
                             // inch for page layout. 40 mm gives about 157 and 30 mm about 118,
                             // which matches the starting values above.
-                            pointwidth = (int)(PrinterUnitConvert.Convert((int)width * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display));
-                            pointheight = (int)(PrinterUnitConvert.Convert((int)heights * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display));
+                            pointwidth = PrinterUnitConvert.Convert((int)width * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+                            pointheight = PrinterUnitConvert.Convert((int)heights * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
                             // In compatible mode the driver's own paper size is kept. Otherwise a
                             // custom page is set, with RawKind 299 and 10 extra units of width.
                             if (!SysConfig.GetInstance().G_LabelConfig.PrepackLabelCompatibleMode)

@@ -89,8 +89,8 @@ namespace DrasaRia.SysManageUI
                 {
                     // GetInt drops any fraction before the value is widened back to decimal, so
                     // the template size is always whole.
-                    TagLabelWidth = (decimal)DataParse.GetInt(ticketMapContent["SHOPNAME"].PageWidth);
-                    TagLabelHeight = (decimal)DataParse.GetInt(ticketMapContent["SHOPNAME"].PageHeight);
+                    TagLabelWidth = DataParse.GetInt(ticketMapContent["SHOPNAME"].PageWidth);
+                    TagLabelHeight = DataParse.GetInt(ticketMapContent["SHOPNAME"].PageHeight);
                 }
                 // Only a zero size falls back here. A non-zero template size is kept whatever
                 // template is selected.
@@ -131,8 +131,8 @@ namespace DrasaRia.SysManageUI
                 TagLabelHeight = new decimal(40);
                 if (ticketMapContent != null && ticketMapContent.Count > 0)
                 {
-                    TagLabelWidth = (decimal)DataParse.GetInt(ticketMapContent["SHOPNAME"].PageWidth);
-                    TagLabelHeight = (decimal)DataParse.GetInt(ticketMapContent["SHOPNAME"].PageHeight);
+                    TagLabelWidth = DataParse.GetInt(ticketMapContent["SHOPNAME"].PageWidth);
+                    TagLabelHeight = DataParse.GetInt(ticketMapContent["SHOPNAME"].PageHeight);
                 }
 
                 switch (SysConfig.GetInstance().G_LabelConfig.CurSelectTagTemplate)
@@ -513,7 +513,7 @@ namespace DrasaRia.SysManageUI
                             Log.SaveLogByAi("商品条码" + objs[j].ItemCode + ",数量" + string.Format("{0}", Currency + DataParse.GetDecimal(DataParse.ToDBC(objs[j].OrgPrice1.ToString()), weightNumber)));
                         }
 
-                        GetLengthString(Math.Round(objs[j].OrgPrice1 * (decimal)SysConfig.LinkElecZLPlace, 0).ToString(), 5);
+                        GetLengthString(Math.Round(objs[j].OrgPrice1 * SysConfig.LinkElecZLPlace, 0).ToString(), 5);
 
                         // Counted goods always pass a fixed value of 1 here.
                         if (objs[j].FlagType == MeasureFlagType.按数量)

@@ -390,11 +390,11 @@ namespace DrasaRia.SysManageUI
                             // reads "Remark:price". Replace(",", "") strips the group separators
                             // that the N format inserts. For example, 1234.5 formats as "1,234.50"
                             // and prints as "1234.50".
-                            tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].RetailPrice / 2), 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
+                            tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round(objs[iR].RetailPrice / 2, 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
                         }
                         else
                         {
-                            tc.Content = curPriceFlag + (Math.Round((decimal)(objs[iR].RetailPrice / 2), 3)).ToString(PriceFmt).Replace(",", "");
+                            tc.Content = curPriceFlag + (Math.Round(objs[iR].RetailPrice / 2, 3)).ToString(PriceFmt).Replace(",", "");
                         }
                     }
                     else
@@ -413,7 +413,7 @@ namespace DrasaRia.SysManageUI
                 {
                     if (string.Compare(objs[iR].MeasureFlag, "Z", true) == 0 && !IsKG)
                     {
-                        tc.Content = string.Format("{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].RetailPrice / 2), 3)).ToString(PriceFmt).Replace(",", ""));
+                        tc.Content = string.Format("{0}", curPriceFlag + (Math.Round(objs[iR].RetailPrice / 2, 3)).ToString(PriceFmt).Replace(",", ""));
                     }
                     else
                     {
@@ -454,11 +454,11 @@ namespace DrasaRia.SysManageUI
                     {
                         if (tc.IsPrintTitleName == 1)
                         {
-                            tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].PromDiscPrice / 2), 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
+                            tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round(objs[iR].PromDiscPrice / 2, 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
                         }
                         else
                         {
-                            tc.Content = curPriceFlag + (Math.Round((decimal)(objs[iR].PromDiscPrice / 2), 3)).ToString(PriceFmt).Replace(",", "");
+                            tc.Content = curPriceFlag + (Math.Round(objs[iR].PromDiscPrice / 2, 3)).ToString(PriceFmt).Replace(",", "");
                         }
                     }
                     else
@@ -477,7 +477,7 @@ namespace DrasaRia.SysManageUI
                 {
                     if (string.Compare(objs[iR].MeasureFlag, "Z", true) == 0 && !IsKG)
                     {
-                        tc.Content = string.Format("{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].PromDiscPrice / 2), 3)).ToString(PriceFmt).Replace(",", ""));
+                        tc.Content = string.Format("{0}", curPriceFlag + (Math.Round(objs[iR].PromDiscPrice / 2, 3)).ToString(PriceFmt).Replace(",", ""));
                     }
                     else
                     {
@@ -544,11 +544,11 @@ namespace DrasaRia.SysManageUI
                     {
                         if (tc.IsPrintTitleName == 1)
                         {
-                            tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice1 / 2), 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
+                            tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round(objs[iR].VipPrice1 / 2, 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
                         }
                         else
                         {
-                            tc.Content = curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice1 / 2), 3)).ToString(PriceFmt).Replace(",", "");
+                            tc.Content = curPriceFlag + (Math.Round(objs[iR].VipPrice1 / 2, 3)).ToString(PriceFmt).Replace(",", "");
                         }
                     }
                     else
@@ -568,7 +568,7 @@ namespace DrasaRia.SysManageUI
                     // field otherwise.
                     if (string.Compare(objs[iR].MeasureFlag, "Z", true) == 0 && !IsKG)
                     {
-                        tc.Content = string.Format("{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice1 / 2), 3)).ToString(PriceFmt).Replace(",", ""));
+                        tc.Content = string.Format("{0}", curPriceFlag + (Math.Round(objs[iR].VipPrice1 / 2, 3)).ToString(PriceFmt).Replace(",", ""));
                     }
                     else if (objs[iR].VipPrice1 != 0)
                     {
@@ -596,11 +596,11 @@ namespace DrasaRia.SysManageUI
                         {
                             if (tc.IsPrintTitleName == 1)
                             {
-                                tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice2 / 2), 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
+                                tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round(objs[iR].VipPrice2 / 2, 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
                             }
                             else
                             {
-                                tc.Content = curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice2 / 2), 3)).ToString(PriceFmt).Replace(",", "");
+                                tc.Content = curPriceFlag + (Math.Round(objs[iR].VipPrice2 / 2, 3)).ToString(PriceFmt).Replace(",", "");
                             }
                         }
                         else
@@ -617,7 +617,7 @@ namespace DrasaRia.SysManageUI
                     {
                         if (string.Compare(objs[iR].MeasureFlag, "Z", true) == 0 && !IsKG)
                         {
-                            tc.Content = string.Format("{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice2 / 2), 3)).ToString(PriceFmt).Replace(",", ""));
+                            tc.Content = string.Format("{0}", curPriceFlag + (Math.Round(objs[iR].VipPrice2 / 2, 3)).ToString(PriceFmt).Replace(",", ""));
                         }
                         else if (objs[iR].VipPrice1 != 0)
                         {
@@ -645,11 +645,11 @@ namespace DrasaRia.SysManageUI
                         {
                             if (tc.IsPrintTitleName == 1)
                             {
-                                tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice3 / 2), 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
+                                tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round(objs[iR].VipPrice3 / 2, 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
                             }
                             else
                             {
-                                tc.Content = curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice3 / 2), 3)).ToString(PriceFmt).Replace(",", "");
+                                tc.Content = curPriceFlag + (Math.Round(objs[iR].VipPrice3 / 2, 3)).ToString(PriceFmt).Replace(",", "");
                             }
                         }
                         else
@@ -666,7 +666,7 @@ namespace DrasaRia.SysManageUI
                     {
                         if (string.Compare(objs[iR].MeasureFlag, "Z", true) == 0 && !IsKG)
                         {
-                            tc.Content = string.Format("{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice3 / 2), 3)).ToString(PriceFmt).Replace(",", ""));
+                            tc.Content = string.Format("{0}", curPriceFlag + (Math.Round(objs[iR].VipPrice3 / 2, 3)).ToString(PriceFmt).Replace(",", ""));
                         }
                         else if (objs[iR].VipPrice1 != 0)
                         {
@@ -694,11 +694,11 @@ namespace DrasaRia.SysManageUI
                         {
                             if (tc.IsPrintTitleName == 1)
                             {
-                                tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice4 / 2), 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
+                                tc.Content = string.Format("{1}:{0}", curPriceFlag + (Math.Round(objs[iR].VipPrice4 / 2, 3)).ToString(PriceFmt).Replace(",", ""), tc.Remark);
                             }
                             else
                             {
-                                tc.Content = curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice4 / 2), 3)).ToString(PriceFmt).Replace(",", "");
+                                tc.Content = curPriceFlag + (Math.Round(objs[iR].VipPrice4 / 2, 3)).ToString(PriceFmt).Replace(",", "");
                             }
                         }
                         else
@@ -714,7 +714,7 @@ namespace DrasaRia.SysManageUI
                     {
                         if (string.Compare(objs[iR].MeasureFlag, "Z", true) == 0 && !IsKG)
                         {
-                            tc.Content = string.Format("{0}", curPriceFlag + (Math.Round((decimal)(objs[iR].VipPrice4 / 2), 3)).ToString(PriceFmt).Replace(",", ""));
+                            tc.Content = string.Format("{0}", curPriceFlag + (Math.Round(objs[iR].VipPrice4 / 2, 3)).ToString(PriceFmt).Replace(",", ""));
                         }
                         else if (objs[iR].VipPrice1 != 0)
                         {

@@ -229,7 +229,7 @@ namespace DrasaRia.SysManageUI
                         // Builds the weight or quantity part of the barcode. OrgPrice1 is scaled
                         // by LinkElecZLPlace and rounded to a whole number: 1.234 × 1000 gives
                         // "1234", which GetLengthString then fits to 5 characters.
-                        string code2Value = GetLengthString(Math.Round(objs[k].OrgPrice1 * (decimal)SysConfig.LinkElecZLPlace, 0).ToString(), 5);
+                        string code2Value = GetLengthString(Math.Round(objs[k].OrgPrice1 * SysConfig.LinkElecZLPlace, 0).ToString(), 5);
                         bool usePcsDecimal = SysConfig.GetInstance().G_hardwareConfig.LinkUsePcsDecimal == "1" ? true : false;
                         // Piece items skip the scaling unless LinkUsePcsDecimal is "1". In that
                         // case the count is only rounded, so 3 becomes "3" before it is fitted to

@@ -320,8 +320,8 @@ namespace DrasaRia.SysManageUI
                     int tagWidthTemp = (int)tagSetting.Width;
                     int tagHeightTemp = (int)tagSetting.Height;
                     result = Printer.GetInstance().DoPrintByYKItemLabelCmd(comboTickets,
-                            (int)tagWidthTemp,
-                            (int)tagHeightTemp,
+                            tagWidthTemp,
+                            tagHeightTemp,
                             SysConfig.GetInstance().G_LabelConfig.TagLabelFontType,
                             curGapTem,
                             rawKind,
@@ -334,8 +334,8 @@ namespace DrasaRia.SysManageUI
                     int tagWidthTemp = (int)tagSetting.Width;
                     int tagHeightTemp = (int)tagSetting.Height;
                     result = Printer.GetInstance().DoPrintByYKMYJItemLabelCmd(comboTickets,
-                            (int)tagWidthTemp,
-                            (int)tagHeightTemp,
+                            tagWidthTemp,
+                            tagHeightTemp,
                             SysConfig.GetInstance().G_LabelConfig.TagLabelFontType,
                             curGapTem,
                             rawKind,

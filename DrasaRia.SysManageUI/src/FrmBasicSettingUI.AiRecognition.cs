@@ -68,7 +68,7 @@ namespace DrasaRia.SysManageUI
                                             // loop. Both must stay identical, or a row saved with
                                             // IsUpload = 0 would be sent through the batch path,
                                             // or the reverse.
-                                            if (!SysConfig.GetInstance().StoreSysCodeIsNull && !string.IsNullOrEmpty(API.APICommonData.GetInstance().userId) && ((int)SysConfig.GetInstance().G_StoreInfo.StoreVersion) == 0)
+                                            if (!SysConfig.GetInstance().StoreSysCodeIsNull && !string.IsNullOrEmpty(API.APICommonData.GetInstance().userId) && SysConfig.GetInstance().G_StoreInfo.StoreVersion == 0)
                                             {
                                                 //进行本地更新
                                                 cm.Id = item[0];
@@ -162,7 +162,7 @@ namespace DrasaRia.SysManageUI
                         }
                     }
 
-                    if (!SysConfig.GetInstance().StoreSysCodeIsNull && !string.IsNullOrEmpty(API.APICommonData.GetInstance().userId) && ((int)SysConfig.GetInstance().G_StoreInfo.StoreVersion) == 0)
+                    if (!SysConfig.GetInstance().StoreSysCodeIsNull && !string.IsNullOrEmpty(API.APICommonData.GetInstance().userId) && SysConfig.GetInstance().G_StoreInfo.StoreVersion == 0)
                     {
                         // The upload is skipped when offline. The rows keep IsUpload = 0 and
                         // remain pending for whatever later uploads POS_Category.

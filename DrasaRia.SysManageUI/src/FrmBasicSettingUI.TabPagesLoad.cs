@@ -332,8 +332,8 @@ namespace DrasaRia.SysManageUI
                 #region 播音音量大小控制   播放多少次
                 // Setting Value on a numeric box throws when the number is outside its
                 // Minimum/Maximum. The catch below would then skip every step after this one.
-                this.txtPayPalyVoiceTime.Value = (decimal)CommonParam.GetInstance().PlayVoiceVolumeValue;
-                this.TxtPlayingTime.Value = (decimal)CommonParam.GetInstance().PlayingTime;
+                this.txtPayPalyVoiceTime.Value = CommonParam.GetInstance().PlayVoiceVolumeValue;
+                this.TxtPlayingTime.Value = CommonParam.GetInstance().PlayingTime;
                 #endregion
 
                 //是否显示小票中现金支付金额用于播音控制

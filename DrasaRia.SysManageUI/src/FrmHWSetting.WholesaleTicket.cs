@@ -637,7 +637,7 @@ namespace DrasaRia.SysManageUI
                                        0,
                                        base.StoreId,
                                        SysConfig.GetInstance().HandoverHId,
-                                       (string)null
+                                       null
                                        );
             try
             {

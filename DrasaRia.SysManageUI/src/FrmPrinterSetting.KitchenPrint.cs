@@ -665,8 +665,8 @@ namespace DrasaRia.SysManageUI
                     // The larger ratio decides which side is pinned so the aspect ratio is kept.
                     // For example, 800x400 into 400x400 gives W=2 and H=1, so the result is
                     // 400x200.
-                    float W = (float)width / (float)newWidth;
-                    float H = (float)height / (float)newHeight;
+                    float W = width / (float)newWidth;
+                    float H = height / (float)newHeight;
                     if (W > H)
                     {
                         resizeImageSize.Width = newWidth;

@@ -139,12 +139,12 @@ namespace DrasaRia.SysManageUI
             content.FixedMode = 4;
             // The font size comes from the item-name template, so the measurement matches that
             // row's own setting.
-            Font font = new Font(SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType, (float)content.FontSize);
+            Font font = new Font(SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType, content.FontSize);
             // The item name gets a line of its own when its measured width is wider than its
             // header column, or when IsComNameLine forces it. The price row below must then add up
             // to 100 percent on its own: 37+21+21+21 with the original price shown, or 44+28+28
             // without it.
-            if (graphics.MeasureString(text, font).Width > (float)(curPrintAreaWidth * content.WidthPercent / 100) || SysConfig.GetInstance().G_PrintSettingConfig.IsComNameLine)
+            if (graphics.MeasureString(text, font).Width > curPrintAreaWidth * content.WidthPercent / 100 || SysConfig.GetInstance().G_PrintSettingConfig.IsComNameLine)
             {
                 content.WidthPercent = 100;
                 item.Content.Add(content);
@@ -195,7 +195,7 @@ namespace DrasaRia.SysManageUI
                 // width. For example, a print area of 380 gives a limit of 380*40/100 = 152. If
                 // the name is wider, it takes the full line and the following columns use the
                 // full-row widths.
-                if (graphics.MeasureString(text, font).Width > (float)(curPrintAreaWidth * 40 / 100))
+                if (graphics.MeasureString(text, font).Width > curPrintAreaWidth * 40 / 100)
                 {
                     content.WidthPercent = 100;
                     isNameW100 = true;

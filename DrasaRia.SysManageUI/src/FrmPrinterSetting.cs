@@ -217,7 +217,7 @@ namespace DrasaRia.SysManageUI
             InitializeComponent();
             initLeftConfigControls();
             initRightConfigControls();
-            ((DataGridView)dgvKey).AutoGenerateColumns = false;
+            dgvKey.AutoGenerateColumns = false;
             // A Graphics for the zero window handle reports the screen DPI, not the printer's.
             using (Graphics gs = Graphics.FromHwnd(System.IntPtr.Zero))
             {

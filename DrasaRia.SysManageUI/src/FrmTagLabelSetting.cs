@@ -569,8 +569,8 @@ namespace DrasaRia.SysManageUI
                         cHeight = ticket.Content[j].HeightPercent;
                         // A barcode with no stored size gets 130 by 60 pixels. This default is
                         // then written back to the content.
-                        cWidth = cWidth == 0 ? 130 : (int)cWidth;
-                        cHeight = cHeight == 0 ? 60 : (int)cHeight;
+                        cWidth = cWidth == 0 ? 130 : cWidth;
+                        cHeight = cHeight == 0 ? 60 : cHeight;
 
                         cX = (int)ticket.Content[j].X;
                         cY = (int)ticket.Content[j].Y;

@@ -315,7 +315,7 @@ namespace DrasaRia.SysManageUI
             this.comShoppingCartFontSize1.SelectedIndex = 0;
 
             // This reads from the INI data only when it has been loaded.
-            if ((object)SysConfig.GetInstance().SysINIData != null)
+            if (SysConfig.GetInstance().SysINIData != null)
                 this.txtShoppingHeight1.Text = SysConfig.GetInstance().SysINIData.ShoppingHeight.ToString();
 
             //同商品合并规则
@@ -434,7 +434,7 @@ namespace DrasaRia.SysManageUI
 
             // The cast to object makes this a plain reference check against null, bypassing any
             // overloaded comparison on the INI data type.
-            if ((object)SysConfig.GetInstance().SysINIData != null)
+            if (SysConfig.GetInstance().SysINIData != null)
             {
                 //显示无码
                 this.chkDisplayNoCode1.Checked = SysConfig.GetInstance().OpenDisplayNoCode;

@@ -176,7 +176,7 @@ namespace DrasaRia.SysManageUI
                     IntPtr.Zero,
                     System.Windows.Int32Rect.Empty,
                     BitmapSizeOptions.FromWidthAndHeight(bmp.Width, bmp.Height));
-                Btn.Source = (ImageSource)Img;
+                Btn.Source = Img;
             }
             finally
             {
