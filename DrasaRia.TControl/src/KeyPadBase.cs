@@ -127,7 +127,7 @@ namespace DrasaRia.TControl
             // Mono takes a key code that no key of its own table has for the X key symbol of that number: the number pad's
             // keys would type other characters (Decimal, 110, an n). They go as the digit or point they name.
             if (key >= Keys.NumPad0 && key <= Keys.NumPad9 || key == Keys.Decimal)
-                return SendOnMono(target, key == Keys.Decimal ? "." : ((int)(key - Keys.NumPad0)).ToString());
+                return SendOnMono(target, key == Keys.Decimal ? "." : (key - Keys.NumPad0).ToString());
             typeof(SendKeys).GetMethod("AddVKey", Hidden, null, new[] { typeof(int), typeof(int) }, null).Invoke(null, new object[] { (int)key, 1 });
             return Deliver(target);
         }
