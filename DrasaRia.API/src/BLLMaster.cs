@@ -20,11 +20,11 @@ namespace DrasaRia.API
         public static int GetWaitingSalesDataCount(StoreMaster storeInfo,bool upBefore = false)
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             strSql.Append("select count(1) FROM  POS_SalesH WHERE isupload=0 ");
             if (!storeInfo.yunVersionData || upBefore)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
             }
             else
             {
@@ -32,13 +32,13 @@ namespace DrasaRia.API
             }
             // ExecuteScalar can return null, which is reported as zero pending rows so callers can
             // compare the result with 0.
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -48,17 +48,17 @@ namespace DrasaRia.API
         public static int GetWaitingItemDataCount()
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             //pos_item
             strSql.Append("select count(1) FROM  POS_Item WHERE isupload=0 ");
-            obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
-            if (obj == null)
+            countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -68,33 +68,33 @@ namespace DrasaRia.API
         public static int GetWaitingSpuDataCount()
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             //pos_itemspu
             strSql.Append("select count(1) FROM  POS_ItemSpu WHERE isupload=0 ");
-            obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
-            if (obj == null)
+            countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         public static int GetWaitingItemextDataCount()
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             //pos_itemext
             strSql.Append("select count(1) FROM  POS_Itemext WHERE isupload=0  ");
-            obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
-            if (obj == null)
+            countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -104,26 +104,26 @@ namespace DrasaRia.API
         public static int GetWaitingStockLedgerDataCount(StoreMaster storeInfo, bool upBefore = false)
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             // The parentheses matter: without them the IsDelete filter added below would bind only
             // to the last OR term, and deleted null-flag rows would be counted.
             strSql.Append("select count(1) FROM  POS_StockLedger WHERE (isupload=0 or isupload=2 or isupload is null) ");
             strSql.Append(" and IsDelete=0  ");
             if (!storeInfo.yunVersionData || upBefore)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
             }
             else
             {
                 return Utils.GetScalar(strSql.ToString());
             }
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -133,23 +133,23 @@ namespace DrasaRia.API
         public static int GetWaitingCustPointLedgerDataCount(StoreMaster storeInfo, bool upBefore = false)
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             strSql.Append("select count(1) FROM  POS_CustPointLedger WHERE (isupload=0 or isupload=2 or isupload is null) ");
             strSql.Append(" and IsDelete=0  ");
             if (!storeInfo.yunVersionData || upBefore)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
             }
             else {
                 return Utils.GetScalar(strSql.ToString());
             }
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -158,24 +158,24 @@ namespace DrasaRia.API
         public static int GetWaitingSalesPayDataCount(StoreMaster storeInfo,bool upBefore=false)
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             strSql.Append("select count(1) FROM  POS_SalesPay WHERE (isupload=0 or isupload=2 or isupload is null) ");
             strSql.Append(" and IsDelete=0  ");
             if (!storeInfo.yunVersionData || upBefore)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
             }
             else
             {
                 return Utils.GetScalar(strSql.ToString());
             }
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -185,25 +185,25 @@ namespace DrasaRia.API
         public static int GetWaitingSalesHDataCount(StoreMaster storeInfo,bool upBefore = false)
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             // pos_sales_header
             strSql.Append("select count(1) FROM  POS_SalesH WHERE (isupload=0 or isupload=2 or isupload is null) ");
             strSql.Append(" and IsDelete=0  ");
             if (!storeInfo.yunVersionData || upBefore)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
             }
             else
             {
                 return Utils.GetScalar(strSql.ToString());
             }
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -213,94 +213,94 @@ namespace DrasaRia.API
         public static int GetWaitingSalesHextDataCount(StoreMaster storeInfo,bool upBefore = false)
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             strSql.Append("select count(1) FROM  POS_SalesH_ext WHERE (isupload=0 or isupload=2 or isupload is null) ");
 
             if (!storeInfo.yunVersionData || upBefore)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
             }
             else
             {
                 return Utils.GetScalar(strSql.ToString());
             }
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
 
         public static int GetWaitingSalesDetailDataCount(StoreMaster storeInfo,bool upBefore = false)
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             strSql.Append("select count(1) FROM  POS_SalesDetail WHERE (isupload=0 or isupload=2 or isupload is null) ");
             strSql.Append(" and IsDelete=0  ");
             if (!storeInfo.yunVersionData || upBefore)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
             }
             else
             {
                 return Utils.GetScalar(strSql.ToString());
             }
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         public static int GetWaitingSalescampaignDataCount(StoreMaster storeInfo,bool upBefore= false)
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             strSql.Append("select count(1) FROM  POS_Salescampaign WHERE (isupload=0 or isupload=2 or isupload is null) ");
             strSql.Append(" and IsDelete=0  ");
             if (!storeInfo.yunVersionData || upBefore)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
             }
             else
             {
                 return Utils.GetScalar(strSql.ToString());
             }
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         public static int GetWaitingSalesManBonusDataCount(StoreMaster storeInfo,bool upBefore= false)
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             strSql.Append("select count(1) FROM  POS_SalesMan_Bonus WHERE (isupload=0 or isupload=2 or isupload is null) ");
             strSql.Append(" and IsDelete=0  ");
             if (!storeInfo.yunVersionData || upBefore)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
             }
             else
             {
                 return Utils.GetScalar(strSql.ToString());
             }
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -309,23 +309,23 @@ namespace DrasaRia.API
         public static int GetWaitingSalesDetailBonusDataCount(StoreMaster storeInfo,bool upBefore = false)
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             strSql.Append("select count(1) FROM  pos_salesDetailBonus WHERE (isupload=0 or isupload=2 or isupload is null) ");
             if (!storeInfo.yunVersionData || upBefore)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
             }
             else
             {
                 return Utils.GetScalar(strSql.ToString());
             }
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -334,9 +334,9 @@ namespace DrasaRia.API
         /// </summary>
         public static int GetWaitingAllDataCount(string storeVersionType,bool upBefore = false)
         {
-            int num = 0;
+            int pendingCount = 0;
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             // Each inner select returns one row per table. The tabName literal keeps two tables
             // with equal counts from being merged by UNION, which would drop one count from the
             // sum.
@@ -391,14 +391,14 @@ namespace DrasaRia.API
                 strSql.Append(" union  SELECT 'POS_HandoverDetail' tabName, count(*) num FROM POS_HandoverDetail where isupload=0   ");
 
                 strSql.Append(" ) K WHERE num>0 ;");
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
-                if (obj == null)
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                if (countValue == null)
                 {
-                    num = 0;
+                    pendingCount = 0;
                 }
                 else
                 {
-                    num = Convert.ToInt32(obj);
+                    pendingCount = Convert.ToInt32(countValue);
                 }
             }
             else {
@@ -407,17 +407,17 @@ namespace DrasaRia.API
                 // points at. Otherwise Utils.GetScalar is used.
                 if (upBefore)
                 {
-                    obj = SalesHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                    countValue = SalesHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
                 }
                 else
                 {
-                    obj = Utils.GetScalar(strSql.ToString());
+                    countValue = Utils.GetScalar(strSql.ToString());
                 }
-                if (obj == null)
+                if (countValue == null)
                 {
-                    obj = 0;
+                    countValue = 0;
                 }
-                var data_num = Convert.ToInt32(obj);
+                var data_num = Convert.ToInt32(countValue);
 
                 // The builder is reused for the second query, so it must be cleared before the
                 // store-settings SQL is appended.
@@ -435,16 +435,16 @@ namespace DrasaRia.API
                 strSql.Append(" ) K WHERE num>0 ;");
                 // Store configuration, print templates and handover tables are always read from
                 // the SQLHelper database.
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
-                if (obj == null)
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+                if (countValue == null)
                 {
-                    obj = 0;
+                    countValue = 0;
                 }
-                var stt_num = Convert.ToInt32(obj);
+                var stt_num = Convert.ToInt32(countValue);
                 // Example: 5 pending sales rows plus 2 pending handover rows gives 7.
-                num = data_num + stt_num;
+                pendingCount = data_num + stt_num;
             }
-            return num;
+            return pendingCount;
         }
         /// <summary>
         /// 得到图片更新数据
@@ -555,16 +555,16 @@ namespace DrasaRia.API
         public static int GetWaitingLogCount()
         {
             StringBuilder strSql = new StringBuilder();
-            object obj = null;
+            object countValue = null;
             strSql.AppendFormat("select count(1) FROM  pos_biz_operate_log WHERE isupload=0 AND operateTime>='{0} 00:00:00'  ", DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd"));
-            obj = LogHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
-            if (obj == null)
+            countValue = LogHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString());
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
