@@ -67,11 +67,11 @@ namespace DrasaRia.MainMenu
 					// Declining still lets the handover go on.
 					if (SysConfig.GetInstance().SysINIData.ShowAbnormal)
 					{
-						int num = ReplaceOrder.ReplaceGetPutOrderCount();
-						if (num > 0)
+						int pendingOrderCount = ReplaceOrder.ReplaceGetPutOrderCount();
+						if (pendingOrderCount > 0)
 						{
-							string text = string.Format("当前存在【{0}】条未处理支付异常订单,是否确认处理", num);
-							if (DrasaRiaMessageBox.ShowConfirmMsg(text, "确认", null) == DialogResult.Yes)
+							string confirmMsg = string.Format("当前存在【{0}】条未处理支付异常订单,是否确认处理", pendingOrderCount);
+							if (DrasaRiaMessageBox.ShowConfirmMsg(confirmMsg, "确认", null) == DialogResult.Yes)
 							{
 								using (FrmThreeAbnormal frmThreeAbnormal = new FrmThreeAbnormal())
 								{
@@ -330,11 +330,11 @@ namespace DrasaRia.MainMenu
 			{
 				if (SysConfig.GetInstance().SysINIData.ShowAbnormal)
 				{
-					int num = ReplaceOrder.ReplaceGetPutOrderCount();
-					if (num > 0)
+					int pendingOrderCount = ReplaceOrder.ReplaceGetPutOrderCount();
+					if (pendingOrderCount > 0)
 					{
-						string text = string.Format("当前存在【{0}】条未处理支付异常订单,是否确认处理", num);
-						if (DrasaRiaMessageBox.ShowConfirmMsg(text, "确认", null) == DialogResult.Yes)
+						string confirmMsg = string.Format("当前存在【{0}】条未处理支付异常订单,是否确认处理", pendingOrderCount);
+						if (DrasaRiaMessageBox.ShowConfirmMsg(confirmMsg, "确认", null) == DialogResult.Yes)
 						{
 							using (FrmThreeAbnormal frmThreeAbnormal = new FrmThreeAbnormal())
 							{
@@ -525,42 +525,42 @@ namespace DrasaRia.MainMenu
 		/// </summary>
 		private void SetPicPrint(bool isInit)
 		{
-			string text = Convert.ToString(SysConfig.GetInstance().SysINIData.IsNeedPrint);
-			bool flag = text == "1";
+			string printSetting = Convert.ToString(SysConfig.GetInstance().SysINIData.IsNeedPrint);
+			bool wasPrintOn = printSetting == "1";
 			// Normalizes the value: empty or "0" means off, and anything else means on. For
 			// example, "2" is written back as "1".
-			text = ((string.IsNullOrEmpty(text) || text.Equals("0")) ? "0" : "1");
-			Image image = text.Equals("0") ? ResourceMain.MsPrintClose : ResourceMain.MsPrintOpen;
+			printSetting = ((string.IsNullOrEmpty(printSetting) || printSetting.Equals("0")) ? "0" : "1");
+			Image image = printSetting.Equals("0") ? ResourceMain.MsPrintClose : ResourceMain.MsPrintOpen;
 			if (isInit)
 			{
 				image = (base.AllowPrint ? ResourceMain.MsPrintOpen : ResourceMain.MsPrintClose);
 			}
 			else
 			{
-				if (flag)
+				if (wasPrintOn)
 				{
 					if (DrasaRiaMessageBox.ShowConfirmMsg("确认关闭打印设置吗?", "打印", null) == DialogResult.Yes)
 					{
-						text = "0";
+						printSetting = "0";
 						image = ResourceMain.MsPrintClose;
 					}
 				}
 				else if (DrasaRiaMessageBox.ShowConfirmMsg("确认开启打印设置吗?", "打印", null) == DialogResult.Yes)
 				{
-					text = "1";
+					printSetting = "1";
 					image = ResourceMain.MsPrintOpen;
 				}
-				SysConfig.GetInstance().SysINIData.IsNeedPrint = DataParse.GetInt(text);
+				SysConfig.GetInstance().SysINIData.IsNeedPrint = DataParse.GetInt(printSetting);
 			}
 			if (image != null)
 			{
-				INIFile.GetInstance().IniWriteValue("POS", INIType.IsNeedPrint, text);
+				INIFile.GetInstance().IniWriteValue("POS", INIType.IsNeedPrint, printSetting);
 				this.PicPrint.BackgroundImageLayout = ImageLayout.Stretch;
 				this.PicPrint.BackgroundImage = image;
 			}
 			// Turning printing on with no sale printer, whether empty or "无", opens the printer
 			// setup at once.
-			if (text == "1" && (string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.SalePrinter) || SysConfig.GetInstance().SysINIData.SalePrinter == "无"))
+			if (printSetting == "1" && (string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.SalePrinter) || SysConfig.GetInstance().SysINIData.SalePrinter == "无"))
 			{
 				Form form = new MoreForm.FrmSalesPrintSetup();
 				form.StartPosition = FormStartPosition.CenterScreen;
@@ -597,11 +597,11 @@ namespace DrasaRia.MainMenu
 							"POS_POSClient"
 						};
 						DataSwap.GetInstance().UpCustomerAndGrade();
-						bool flag = true;
-						while (flag)
+						bool uploadAgain = true;
+						while (uploadAgain)
 						{
 							DataSwap.GetInstance().UploadCustData(list);
-							flag = DataSwap.GetInstance().GetCustByIsUpload() && DrasaRiaMessageBox.ShowConfirmMsg("仍有会员未上传，是否继续上传？", "提示", null) == DialogResult.Yes;
+							uploadAgain = DataSwap.GetInstance().GetCustByIsUpload() && DrasaRiaMessageBox.ShowConfirmMsg("仍有会员未上传，是否继续上传？", "提示", null) == DialogResult.Yes;
 						}
 						commonRegYun.IsLocalUpCloud = false;
 					}
@@ -609,7 +609,7 @@ namespace DrasaRia.MainMenu
 			}
 			else
 			{
-				string text = CommonLoginYun.LoginCloudByGoogle("1");
+				string loginUrl = CommonLoginYun.LoginCloudByGoogle("1");
 				string defaultWebBrowser = Utils.GetDefaultWebBrowser();
 				if (!string.IsNullOrEmpty(defaultWebBrowser))
 				{
@@ -618,13 +618,13 @@ namespace DrasaRia.MainMenu
 						StartInfo = 
 						{
 							FileName = defaultWebBrowser,
-							Arguments = text
+							Arguments = loginUrl
 						}
 					}.Start();
 				}
 				else
 				{
-					Process.Start(text);
+					Process.Start(loginUrl);
 				}
 			}
 			this.txtKeyWord.Focus();
@@ -684,24 +684,24 @@ namespace DrasaRia.MainMenu
 			}
 			if (SysConfig.GetInstance().SysINIData.OpenKeyboardSearch == "1")
 			{
-				string text = this.txtKeyWord.Text.Trim();
+				string keyword = this.txtKeyWord.Text.Trim();
 				// The text type is decided from the first non-empty text and then reused while
 				// count is zero or below.
-				if (this.count <= 0 && !string.IsNullOrEmpty(text))
+				if (this.count <= 0 && !string.IsNullOrEmpty(keyword))
 				{
-					this.isKey = this.isNumberic(text);
+					this.isKey = this.isNumberic(keyword);
 				}
 				// Clearing the box after a previous keyword re-runs the search with empty text to
 				// reset the results.
-				if ((!this.isKey && !string.IsNullOrEmpty(text)) || (string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(this.preSearchKeyword)))
+				if ((!this.isKey && !string.IsNullOrEmpty(keyword)) || (string.IsNullOrEmpty(keyword) && !string.IsNullOrEmpty(this.preSearchKeyword)))
 				{
-					this.SearchItemByCateOrCache(true, text.ToUpper());
+					this.SearchItemByCateOrCache(true, keyword.ToUpper());
 				}
 				else
 				{
-					if (text.Length % 2 != 0)
+					if (keyword.Length % 2 != 0)
 					{
-						if (text.Length < 3)
+						if (keyword.Length < 3)
 						{
 							DateTime now = DateTime.Now;
 							this.ts1 = new TimeSpan(now.Ticks);
@@ -709,19 +709,19 @@ namespace DrasaRia.MainMenu
 					}
 					else
 					{
-						if (text.Length < 3)
+						if (keyword.Length < 3)
 						{
 							DateTime now = DateTime.Now;
 							this.ts2 = new TimeSpan(now.Ticks);
 						}
 					}
 					TimeSpan timeSpan = this.ts1.Subtract(this.ts2).Duration();
-					if (text.Length > 1 && timeSpan.TotalMilliseconds > 60.0)
+					if (keyword.Length > 1 && timeSpan.TotalMilliseconds > 60.0)
 					{
-						this.SearchItemByCateOrCache(true, text.ToUpper());
+						this.SearchItemByCateOrCache(true, keyword.ToUpper());
 					}
 				}
-				this.preSearchKeyword = text;
+				this.preSearchKeyword = keyword;
 			}
 			this.txtKeyWord.Focus();
 		}
