@@ -25,7 +25,7 @@ namespace DrasaRia
         //桌台开台,如果是VIP则更新商品会员价和会员折扣
         public static void GetPriceByConditionAPI(CustMaster objCust, List<TableSalesDetailMaster> LstSales)
         {
-            int num = 100;
+            int fullPercent = 100;
             // Only lines flagged for member pricing and not free are touched. When none qualify it
             // returns at once, so even with no customer nothing is reset.
             List<TableSalesDetailMaster> list = LstSales.FindAll((TableSalesDetailMaster p) => p.enjoyVIPPrice && !p.freeGoods);
@@ -62,7 +62,7 @@ namespace DrasaRia
                         }
                         // The rate is a percentage and must be in (0, 100]. With type "2" and a
                         // rate outside that range, no line is repriced.
-                        if (objCust.discountType == "2" && objCust.discountRate > 0m && objCust.discountRate <= num)
+                        if (objCust.discountType == "2" && objCust.discountRate > 0m && objCust.discountRate <= fullPercent)
                         {
                             list.FindAll((TableSalesDetailMaster p) => (p.itemType != "S" || (p.itemType == "S" && p.define5 == "0")) && (!p.isDiscount && !p.isDiscountAmount && p.singleDiscPrice == 0m && !p.freeGoods && !p.isUseUnPrice)).ForEach(delegate (TableSalesDetailMaster p)
                             {
@@ -159,7 +159,7 @@ namespace DrasaRia
         /// </summary>
         public static decimal GetVipPriceAPI(CustMaster cust, TableSalesDetailMaster p)
         {
-            int num = 100;
+            int fullPercent = 100;
             decimal vipPrice = 0m;
             if (cust.discountType == "0")
             {
@@ -179,7 +179,7 @@ namespace DrasaRia
                 }
                 else
                 {
-                    decimal? percentBase = num;
+                    decimal? percentBase = fullPercent;
                     vipPriceByRate = (ratedAmount / percentBase);
                 }
                 vipPrice = ConvertData.GetDecimalValue(vipPriceByRate);
@@ -212,43 +212,43 @@ namespace DrasaRia
         /// </summary>
         public static decimal GetWholePriceAPI(CustMaster cust, TableSalesDetailMaster p)
         {
-            decimal num = 0m;
+            decimal wholesalePrice = 0m;
             if (cust.wholePriceType == "1")
             {
-                num = p.wholePrice1.GetValueOrDefault();
+                wholesalePrice = p.wholePrice1.GetValueOrDefault();
             }
             if (cust.wholePriceType == "2")
             {
-                num = p.wholePrice2.GetValueOrDefault();
+                wholesalePrice = p.wholePrice2.GetValueOrDefault();
             }
             if (cust.wholePriceType == "3")
             {
-                num = p.wholePrice3.GetValueOrDefault();
+                wholesalePrice = p.wholePrice3.GetValueOrDefault();
             }
             if (cust.wholePriceType == "4")
             {
-                num = p.wholePrice4.GetValueOrDefault();
+                wholesalePrice = p.wholePrice4.GetValueOrDefault();
             }
             if (cust.wholePriceType == "5")
             {
-                num = p.wholePrice5.GetValueOrDefault();
+                wholesalePrice = p.wholePrice5.GetValueOrDefault();
             }
-            num = FrmTableDetailEdit.GetCustPriceAPI(cust, p, num, SalesStatusEnum.批发模式);
-            return num;
+            wholesalePrice = FrmTableDetailEdit.GetCustPriceAPI(cust, p, wholesalePrice, SalesStatusEnum.批发模式);
+            return wholesalePrice;
         }
 
         private static decimal GetCustPriceAPI(CustMaster objCust, TableSalesDetailMaster p, decimal nPrice, SalesStatusEnum salesStatus)
         {
-            decimal num = nPrice;
+            decimal resultPrice = nPrice;
             // Falls back to the normal price only when a store code is set, the base parameter is
             // on and the member's ttlUseRecharge is zero or less. Retail mode uses retailPrice and
             // wholesale mode uses orgRetailPrice.
             if (!SysConfig.GetInstance().StoreSysCodeIsNull && SysConfig.GetInstance().G_BaseParamConfig.IsBaseNoVNDiscout && objCust.ttlUseRecharge <= 0m)
             {
-                num = ((salesStatus == SalesStatusEnum.零售模式) ? DataParse.GetDecimal(p.retailPrice, new int[0]) : DataParse.GetDecimal(p.orgRetailPrice, new int[0]));
+                resultPrice = ((salesStatus == SalesStatusEnum.零售模式) ? DataParse.GetDecimal(p.retailPrice, new int[0]) : DataParse.GetDecimal(p.orgRetailPrice, new int[0]));
                 Log.SaveLogByBusiness("会员卡号:" + objCust.custCode + ",余额为零,不享受会员价/批发价,按零售价销售！");
             }
-            return num;
+            return resultPrice;
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace DrasaRia
         /// </summary>
         public static decimal GetVipPriceAPI(ItemMaster p, CustMaster cust)
         {
-            int num = 100;
+            int fullPercent = 100;
             decimal result = 0m;
             if (cust != null)
             {
@@ -281,7 +281,7 @@ namespace DrasaRia
                         }
                         else
                         {
-                            decimal? percentBase = num;
+                            decimal? percentBase = fullPercent;
                             vipPriceByRate = ratedAmount / percentBase;
                         }
                         vipPriceByRate = ConvertData.GetDecimalValue(vipPriceByRate);
@@ -333,7 +333,7 @@ namespace DrasaRia
 
         private decimal BindItemDetail(List<SalesDetailMaster> lstItemDetail)
         {
-           decimal num = new decimal(0, 0, 0, false, 2);
+           decimal itemTotal = new decimal(0, 0, 0, false, 2);
             if (lstItemDetail != null && lstItemDetail.Count > 0)
             {
                 lstItemDetail = this.GetCustInfoByCustCode(lstItemDetail, false);
@@ -344,14 +344,14 @@ namespace DrasaRia
                     sm.SalesAmt = ((!(sm.ItemType != "S")) ? ((sm.serviceItemType == "0") ? (sm.SalesPrice * sm.SalesQty) : 0m) : (sm.SalesPrice * sm.SalesQty));
                     // Each line is rounded to 2 places before summing, so the total equals the sum
                     // of the displayed line amounts.
-                    num += Math.Round(sm.SalesAmt, 2);
+                    itemTotal += Math.Round(sm.SalesAmt, 2);
                 }
                 // Clearing DataSource first makes the grid rebind even though the same list
                 // instance is assigned again.
                 dgvItemDetail.DataSource = null;
                 dgvItemDetail.DataSource = lstItemDetail;
                 dgvItemDetail.Refresh();
-                return num;
+                return itemTotal;
             }
             return new decimal(0, 0, 0, false, 2);
         }
@@ -588,12 +588,12 @@ namespace DrasaRia
 			List<SalesDetailMaster> list = dgvItemDetail.DataSource as List<SalesDetailMaster>;
 			if (list != null && list.Count > 0 && selectTableItemDetail != null && !string.IsNullOrEmpty(selectTableItemDetail.ItemName))
 			{
-				string text = "";
+				string clockAction = "";
 				// Label for the messages: "2" start, "3" stop, anything else reset.
-				text = ((!(stockType == "2")) ? ((!(stockType == "3")) ? "重置起钟" : "下钟") : "起钟");
+				clockAction = ((!(stockType == "2")) ? ((!(stockType == "3")) ? "重置起钟" : "下钟") : "起钟");
 				if (selectTableItemDetail.ItemType != "S")
 				{
-					DrasaRiaMessageBox.ShowMsg("商品不是计时商品,不允许" + text + "!", new int[0]);
+					DrasaRiaMessageBox.ShowMsg("商品不是计时商品,不允许" + clockAction + "!", new int[0]);
 					return;
 				}
 				// Starting requires no start time yet in Define2. Service types "0" and "1" are
@@ -647,7 +647,7 @@ namespace DrasaRia
 						break;
 					}
 				}
-				DrasaRiaMessageBox.ShowMsg("已标记" + text, new int[0]);
+				DrasaRiaMessageBox.ShowMsg("已标记" + clockAction, new int[0]);
 				dgvItemDetail.DataSource = null;
 				dgvItemDetail.DataSource = list;
 				dgvItemDetail.Refresh();
