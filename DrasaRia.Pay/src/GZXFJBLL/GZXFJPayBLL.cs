@@ -136,10 +136,10 @@ namespace DrasaRia.Pay.GZXFJBLL
                 // only be empty after this loop if it was empty from the start.
                 while (isWhile)
                 {
-                    string str = GZXFJHelper.ComReadCodeData();
-                    if (!string.IsNullOrEmpty(str))
+                    string readCode = GZXFJHelper.ComReadCodeData();
+                    if (!string.IsNullOrEmpty(readCode))
                     {
-                        strCode = str;
+                        strCode = readCode;
                         isWhile = false;
                         break;
                     }
@@ -176,8 +176,8 @@ namespace DrasaRia.Pay.GZXFJBLL
                 Log.SaveLogByBusiness("戈子消费机消费数据包开始Sum校验：" + strCode);
 
                 //验证数据校验和
-                bool flag = GZXFJHelper.SumVerification(Code);
-                if (flag)
+                bool checksumOk = GZXFJHelper.SumVerification(Code);
+                if (checksumOk)
                 {
                     Log.SaveLogByBusiness("戈子消费机消费数据包开始Sum校验成功");
                     // A reply is taken only if it starts with 5A and has at least 27 bytes;
@@ -382,10 +382,10 @@ namespace DrasaRia.Pay.GZXFJBLL
                 }
                 else
                 {
-                    string str = GZXFJHelper.ComReadCodeData();
-                    if (!string.IsNullOrEmpty(str))
+                    string readCode = GZXFJHelper.ComReadCodeData();
+                    if (!string.IsNullOrEmpty(readCode))
                     {
-                        Str = str;
+                        Str = readCode;
                         isWritePriceWhile = false;
                         Log.SaveLogByBusiness("戈子消费机消费流程返回数据包：" + Str);
                         //把读取到的消息去掉空格
@@ -403,8 +403,8 @@ namespace DrasaRia.Pay.GZXFJBLL
                         Log.SaveLogByBusiness("戈子消费机消费数据包开始Sum校验：" + Str);
 
                         //验证数据校验和
-                        bool flag = GZXFJHelper.SumVerification(Code);
-                        if (flag)
+                        bool checksumOk = GZXFJHelper.SumVerification(Code);
+                        if (checksumOk)
                         {
                             Log.SaveLogByBusiness("戈子消费机消费数据包开始Sum校验成功");
                             string Code10 = Code[5];
@@ -521,10 +521,10 @@ namespace DrasaRia.Pay.GZXFJBLL
             isWriteConfirmCmd = true;
             while (isWriteConfirmCmd)
             {
-                string str = GZXFJHelper.ComReadCodeData();
-                if (!string.IsNullOrEmpty(str))
+                string readCode = GZXFJHelper.ComReadCodeData();
+                if (!string.IsNullOrEmpty(readCode))
                 {
-                    Str = str;
+                    Str = readCode;
                     isWriteConfirmCmd = false;
                     Log.SaveLogByBusiness("戈子消费机消费未决流程返回数据包：" + Str);
                     //把读取到的消息去掉空格
@@ -542,8 +542,8 @@ namespace DrasaRia.Pay.GZXFJBLL
                     Log.SaveLogByBusiness("戈子消费机消费数据包开始Sum校验：" + Str);
 
                     //验证数据校验和
-                    bool flag = GZXFJHelper.SumVerification(Code);
-                    if (flag)
+                    bool checksumOk = GZXFJHelper.SumVerification(Code);
+                    if (checksumOk)
                     {
                         Log.SaveLogByBusiness("戈子消费机消费数据包开始Sum校验成功");
                         string Code10 = Code[5];
