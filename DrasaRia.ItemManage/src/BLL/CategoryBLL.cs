@@ -70,15 +70,15 @@ namespace DrasaRia.ItemManage.BLL
         /// </summary>
         public bool VerifyCount(string nameOrCode)
         {
-            string str = string.Empty;
+            string whereClause = string.Empty;
             SQLiteParameter[] parameters = null;
             if (!string.IsNullOrEmpty(nameOrCode))
             {
-                str = " and ca.ID =@nameOrCode";
+                whereClause = " and ca.ID =@nameOrCode";
                 parameters = new SQLiteParameter[] { new SQLiteParameter("@nameOrCode", DbType.String, 100) };
                 parameters[0].Value = nameOrCode;
             }
-            return (this.dal.VerifyCount(str, parameters) > 0);
+            return (this.dal.VerifyCount(whereClause, parameters) > 0);
         }
 
         /// <summary>
@@ -87,13 +87,13 @@ namespace DrasaRia.ItemManage.BLL
         /// </summary>
         public string GetCategory()
         {
-            string str = string.Empty;
+            string firstCategory = string.Empty;
             DataSet set = this.dal.GetCategory("", null);
             if (((set != null) && (set.Tables != null)) && ((set.Tables[0] != null) && (set.Tables[0].Rows.Count > 0)))
             {
-                str = set.Tables[0].Rows[0][0].ToString();
+                firstCategory = set.Tables[0].Rows[0][0].ToString();
             }
-            return str;
+            return firstCategory;
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace DrasaRia.ItemManage.BLL
         /// </summary>
         public string GetCategoryParent(string nameOrCode)
         {
-            string str = string.Empty;
+            string cateName = string.Empty;
             string strWhere = string.Empty;
             SQLiteParameter[] parameters = null;
             if (!string.IsNullOrEmpty(nameOrCode))
@@ -114,9 +114,9 @@ namespace DrasaRia.ItemManage.BLL
             DataSet categoryParent = this.dal.GetCategoryParent(strWhere, parameters);
             if (((categoryParent != null) && (categoryParent.Tables != null)) && ((((categoryParent.Tables[0] != null) && (categoryParent.Tables[0].Rows != null)) && (categoryParent.Tables[0].Rows.Count > 0))))
             {
-                str = categoryParent.Tables[0].Rows[0]["CateName"].ToString();
+                cateName = categoryParent.Tables[0].Rows[0]["CateName"].ToString();
             }
-            return str;
+            return cateName;
         }
 
         /// <summary>
@@ -143,21 +143,21 @@ namespace DrasaRia.ItemManage.BLL
         /// </summary>
         public bool IsNameExist(string cateName, string catoryId)
         {
-            string str = string.Empty;
+            string whereClause = string.Empty;
             List<SQLiteParameter> list = new List<SQLiteParameter>();
             cateName = Utils.ReplaceSQLiteCharacters(cateName);
             catoryId = Utils.ReplaceSQLiteCharacters(catoryId);
             if (!string.IsNullOrEmpty(cateName))
             {
-                str = " and CateName = @cateName";
+                whereClause = " and CateName = @cateName";
                 list.Add(new SQLiteParameter("@cateName", cateName));
             }
             if (!string.IsNullOrEmpty(catoryId))
             {
-                str = str + " and Id<>@catoryId";
+                whereClause = whereClause + " and Id<>@catoryId";
                 list.Add(new SQLiteParameter("@catoryId", catoryId));
             }
-            return (this.dal.GetRecordCount(str, list.ToArray()) > 0);
+            return (this.dal.GetRecordCount(whereClause, list.ToArray()) > 0);
         }
 
         public DataTable DataTableCategory()
@@ -184,8 +184,8 @@ namespace DrasaRia.ItemManage.BLL
         {
             List<SQLiteParameter> list = new List<SQLiteParameter>();
             string strWhere = " AND PId='0' AND IsShowFront='1' ";
-            string str = strWhere;
-            strWhere = str + " AND CateCode IN ( SELECT substr(b.CateCode, 1, 2) CateCode FROM POS_Item A LEFT JOIN POS_Category B ON A.CategoryId = B.id AND length(b.CateCode ) >= 2 AND ifnull(a.IsSys, 0 ) = 0 AND  a.IsDelete=0 AND LENGTH(A.itemcode) =5 AND (A.MeasureFlag='Z' OR A.MeasureFlag='S') ";
+            string baseWhere = strWhere;
+            strWhere = baseWhere + " AND CateCode IN ( SELECT substr(b.CateCode, 1, 2) CateCode FROM POS_Item A LEFT JOIN POS_Category B ON A.CategoryId = B.id AND length(b.CateCode ) >= 2 AND ifnull(a.IsSys, 0 ) = 0 AND  a.IsDelete=0 AND LENGTH(A.itemcode) =5 AND (A.MeasureFlag='Z' OR A.MeasureFlag='S') ";
             if (!string.IsNullOrEmpty(strItemCate))
             {
                 strWhere = strWhere + " AND B.id in(" + ToInParameters(strItemCate, "itemCate", list) + ") ";
@@ -301,8 +301,8 @@ namespace DrasaRia.ItemManage.BLL
         public List<CategoryMaster> GetModelByRootPrepackaging()
         {
             string strWhere = " AND PId='0' AND IsShowFront='1' ";
-            string str = strWhere;
-            strWhere = str + " AND CATECODE in (\r\n                                                SELECT SUBSTR(CATECODE,1,2)\r\n                                                    FROM POS_Item A INNER JOIN POS_Category B ON A.categoryId=B.ID\r\n                                                    where length(A.itemcode)=5 AND length(B.CATECODE)>=2  )  ";
+            string baseWhere = strWhere;
+            strWhere = baseWhere + " AND CATECODE in (\r\n                                                SELECT SUBSTR(CATECODE,1,2)\r\n                                                    FROM POS_Item A INNER JOIN POS_Category B ON A.categoryId=B.ID\r\n                                                    where length(A.itemcode)=5 AND length(B.CATECODE)>=2  )  ";
             strWhere = strWhere + " Order by SortNo ";
             return this.GetModelPrepackagingList(strWhere, null);
         }
