@@ -341,14 +341,14 @@ namespace DrasaRia.MainMenu
 		/// </summary>
 		private void BindRightItem(int nPageIndex)
 		{
-			int num = 0;
+			int itemCount = 0;
 			if (RightItemList != null)
 			{
 				// The range is 1-based and inclusive: (n-1)*size+1 through n*size.
 				List<ItemMaster> list = RightItemList.FindAll((ItemMaster p) => p.LineNo >= (nPageIndex - 1) * nRightPageSize + 1 && p.LineNo <= nPageIndex * nRightPageSize);
 				if (list != null)
 				{
-					num = list.Count;
+					itemCount = list.Count;
 				}
 				for (int i = 0; list != null && i < list.Count; i++)
 				{
@@ -399,9 +399,9 @@ namespace DrasaRia.MainMenu
 					}
 				}
 			}
-			// num stays 0 when RightItemList is null, so every slot is blanked. Blank slots also
+			// itemCount stays 0 when RightItemList is null, so every slot is blanked. Blank slots also
 			// drop their Selected handler and raise no selection.
-			for (int j = num; j < nRightPageSize; j++)
+			for (int j = itemCount; j < nRightPageSize; j++)
 			{
 				UCItem uCItem2 = TableItem.Controls[j] as UCItem;
 				if (uCItem2 != null)
@@ -847,8 +847,8 @@ namespace DrasaRia.MainMenu
 			// into "'A'" and "'B'", and each one removes items in that category.
 			if (DisPlayCateList != null && DisPlayCateList.Length > 0)
 			{
-				string str = DisPlayCateList[0];
-				string[] cateItemArr = str.Split(',');
+				string firstCateEntry = DisPlayCateList[0];
+				string[] cateItemArr = firstCateEntry.Split(',');
 				for (int i = 0; i < cateItemArr.Length; i++)
 				{
 					RightItemList = RightItemList.Where((ItemMaster p) => "'" + p.CategoryId + "'" != cateItemArr[i]).ToList<ItemMaster>();
@@ -995,10 +995,10 @@ namespace DrasaRia.MainMenu
 						TableSecondMenu.Controls.Add(button);
 					}
 				}
-				int num = nCatSecondPageSize - list.Count;
-				if (num > 0)
+				int blankCount = nCatSecondPageSize - list.Count;
+				if (blankCount > 0)
 				{
-					for (int j = 0; j < num; j++)
+					for (int j = 0; j < blankCount; j++)
 					{
 						Button button = new Button();
 						button.Margin = new Padding(1, 0, 0, 1);
@@ -1180,24 +1180,24 @@ namespace DrasaRia.MainMenu
 		/// </summary>
 		private void BtnSearchClick(object sender, EventArgs e)
 		{
-			string text = TxtSearchItem.Text.Trim();
-			if (string.IsNullOrEmpty(text))
+			string searchText = TxtSearchItem.Text.Trim();
+			if (string.IsNullOrEmpty(searchText))
 			{
 				return;
 			}
 			// Numeric input of 16 or more digits that passes checkIsMobilePayCode is dropped when
 			// a default pay code is set and IsShowYdPay is off. Only the last four digits are
 			// logged.
-			if (text.Length >= 16 && Utils.IsNum(text)
+			if (searchText.Length >= 16 && Utils.IsNum(searchText)
 				  && !string.IsNullOrEmpty(SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode)
 				  && !SysConfig.GetInstance().SysINIData.IsShowYdPay
-				  && Utils.checkIsMobilePayCode(text)
+				  && Utils.checkIsMobilePayCode(searchText)
 				  )
 			{
-				Log.SaveLogByBusiness(string.Format("美业版本:当前扫码:{0} 被识别为移动支付码", "****" + text.Substring(text.Length - 4)));
+				Log.SaveLogByBusiness(string.Format("美业版本:当前扫码:{0} 被识别为移动支付码", "****" + searchText.Substring(searchText.Length - 4)));
 				return;
 			}
-			TxtSearchItem.Text = text;
+			TxtSearchItem.Text = searchText;
 			TxtSearchItem.SelectAll();
 			ItemMaster itemMaster = null;
 			List<ItemMaster> list = null;
@@ -1205,7 +1205,7 @@ namespace DrasaRia.MainMenu
 			// text while count is 0 or less.
 			this.isKey = true;
 			this.count = 0;
-			Log.SaveLogByBusiness(string.Format("美业版本:当前文本框文本值:{0}", text));
+			Log.SaveLogByBusiness(string.Format("美业版本:当前文本框文本值:{0}", searchText));
 			string hideCateIds = SysConfig.GetInstance().HideCateIds;
 			string skuItemAccurate = "0";
 			if (SysConfig.GetInstance().SysINIData.SkuItemAccurate != "0")
@@ -1220,18 +1220,18 @@ namespace DrasaRia.MainMenu
 				// This comparison is exact and case-sensitive on ItemCode or SelfNum. One hit is
 				// used directly, and several open the pick list.
 				List<ItemMaster> cacheMatches = (from p in SysConfig.GetInstance().G_LstItemCache
-										  where p.ItemCode == text || p.SelfNum == text
+										  where p.ItemCode == searchText || p.SelfNum == searchText
 										  select p).ToList<ItemMaster>();
 				if (cacheMatches != null && cacheMatches.Count > 0)
 				{
 					if (cacheMatches.Count == 1)
 					{
 						itemMaster = cacheMatches[0];
-						Log.SaveLogByBusiness(string.Format("当前文本框文本值:{0},缓存数据", text));
+						Log.SaveLogByBusiness(string.Format("当前文本框文本值:{0},缓存数据", searchText));
 					}
 					else
 					{
-						using (FrmSelectItem frmSelectItem = new FrmSelectItem(null, text, new string[0]))
+						using (FrmSelectItem frmSelectItem = new FrmSelectItem(null, searchText, new string[0]))
 						{
 							frmSelectItem.Size = new Size(1024, 720);
 							frmSelectItem.StartPosition = FormStartPosition.CenterScreen;
@@ -1249,7 +1249,7 @@ namespace DrasaRia.MainMenu
 										itemMaster = item;
 										if (itemMaster != null)
 										{
-											Log.SaveLogByBusiness(string.Format("从商品弹出窗选择商品{2},加入购物车!", text, SysConfig.ElecBarRule, itemMaster.ItemCode));
+											Log.SaveLogByBusiness(string.Format("从商品弹出窗选择商品{2},加入购物车!", searchText, SysConfig.ElecBarRule, itemMaster.ItemCode));
 											if (SelectItem != null)
 											{
 												SelectItem(new SelectItemEventArgs
@@ -1276,11 +1276,11 @@ namespace DrasaRia.MainMenu
 					// With no exact cache hit, an other-code lookup runs. A case-insensitive match
 					// in the multi-code cache then replaces its result with the cached item of
 					// that Id.
-					itemMaster = ItemBLL.getInstance().GetModelItemByOtherCode(text, isAccurate);
+					itemMaster = ItemBLL.getInstance().GetModelItemByOtherCode(searchText, isAccurate);
 					if (SysConfig.GetInstance().G_LstMultiItemCache != null && SysConfig.GetInstance().G_LstMultiItemCache.Count > 0)
 					{
 						ItemMultiCodeMaster objMultiCache = (from p in SysConfig.GetInstance().G_LstMultiItemCache
-															 where string.Compare(p.OtherCode, text, true) == 0
+															 where string.Compare(p.OtherCode, searchText, true) == 0
 															 select p).FirstOrDefault<ItemMultiCodeMaster>();
 						if (objMultiCache != null)
 						{
@@ -1297,7 +1297,7 @@ namespace DrasaRia.MainMenu
 				// accurate. Otherwise only the single-hit query below applies.
 				if (string.IsNullOrEmpty(hideCateIds) && skuItemAccurate == "0")
 				{
-					List<ItemMaster> keywordMatches = ItemBLL.getInstance().GetModelByKeywordOther(text, hideCateIds, string.Empty, new string[0]);
+					List<ItemMaster> keywordMatches = ItemBLL.getInstance().GetModelByKeywordOther(searchText, hideCateIds, string.Empty, new string[0]);
 					if (keywordMatches != null && keywordMatches.Count > 0)
 					{
 						if (keywordMatches.Count == 1)
@@ -1306,7 +1306,7 @@ namespace DrasaRia.MainMenu
 						}
 						else
 						{
-							using (FrmSelectItem frmSelectItem = new FrmSelectItem(null, text, new string[0]))
+							using (FrmSelectItem frmSelectItem = new FrmSelectItem(null, searchText, new string[0]))
 							{
 								frmSelectItem.Size = new Size(1024, 720);
 								frmSelectItem.StartPosition = FormStartPosition.CenterScreen;
@@ -1347,7 +1347,7 @@ namespace DrasaRia.MainMenu
 				}
 				if (itemMaster == null)
 				{
-					List<ItemMaster> singleMatches = ItemBLL.getInstance().GetModelByKeywordOther(text, hideCateIds, "", new string[0]);
+					List<ItemMaster> singleMatches = ItemBLL.getInstance().GetModelByKeywordOther(searchText, hideCateIds, "", new string[0]);
 					// Only an unambiguous single result is taken here. Several results fall
 					// through to the fuzzy count.
 					if (singleMatches != null && singleMatches.Count == 1)
@@ -1391,7 +1391,7 @@ namespace DrasaRia.MainMenu
 				// as typed.
 				if (SysConfig.GetInstance().CacheSearchItem && SysConfig.GetInstance().G_LstItemCache.Count > 0 && !isAccurate)
 				{
-					List<ItemMaster> fuzzyMatches = SysConfig.GetInstance().G_LstItemCache.FindAll((ItemMaster p) => p.ItemCode.Contains(text) || p.ItemName.Contains(text) || p.SelfNum.Contains(text) || p.SpuCode.Contains(text) || p.PYCode.Contains(text.ToUpper()));
+					List<ItemMaster> fuzzyMatches = SysConfig.GetInstance().G_LstItemCache.FindAll((ItemMaster p) => p.ItemCode.Contains(searchText) || p.ItemName.Contains(searchText) || p.SelfNum.Contains(searchText) || p.SpuCode.Contains(searchText) || p.PYCode.Contains(searchText.ToUpper()));
 					if (fuzzyMatches != null)
 					{
 						matchCount = fuzzyMatches.Count;
@@ -1399,13 +1399,13 @@ namespace DrasaRia.MainMenu
 				}
 				else
 				{
-					matchCount = ItemBLL.getInstance().GetTTLCountByKeyword(text, hideCateIds, skuItemAccurate, "");
+					matchCount = ItemBLL.getInstance().GetTTLCountByKeyword(searchText, hideCateIds, skuItemAccurate, "");
 				}
 				// Every item returned by this dialog is added, unlike the earlier dialogs. The
 				// method returns here whatever the dialog result.
 				if (matchCount > 0)
 				{
-					using (FrmSelectItem frmSelectItem = new FrmSelectItem(null, text, new string[0]))
+					using (FrmSelectItem frmSelectItem = new FrmSelectItem(null, searchText, new string[0]))
 					{
 						frmSelectItem.Size = new Size(1024, 720);
 						frmSelectItem.StartPosition = FormStartPosition.CenterScreen;
@@ -1440,7 +1440,7 @@ namespace DrasaRia.MainMenu
 				}
 				// A non-empty result means the code exists but lies in a category that is not
 				// shown. Null means not found.
-				List<ItemMaster> codeItems = ItemBLL.getInstance().GetItemStr(text, skuItemAccurate, "");
+				List<ItemMaster> codeItems = ItemBLL.getInstance().GetItemStr(searchText, skuItemAccurate, "");
 				if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == StoreVersionInfo.List)
 				{
 					if (codeItems != null)
@@ -1453,7 +1453,7 @@ namespace DrasaRia.MainMenu
 					}
 					else
 					{
-						DrasaRiaMessageBox.ShowConfirmMsg("商品[" + text + "]未找到", "商品", null);
+						DrasaRiaMessageBox.ShowConfirmMsg("商品[" + searchText + "]未找到", "商品", null);
 						return;
 					}
 				}
@@ -1477,12 +1477,12 @@ namespace DrasaRia.MainMenu
 							DrasaRiaMessageBox.ShowMsg("查询无该条码商品资料.", new int[0]);
 							return;
 						}
-						if (SysConfig.GetInstance().SysINIData.SelectItemIsAddNew == "1" && DrasaRiaMessageBox.ShowConfirmMsg("商品[" + text + "]未找到，是否新增该商品", "商品", null) == DialogResult.Yes)
+						if (SysConfig.GetInstance().SysINIData.SelectItemIsAddNew == "1" && DrasaRiaMessageBox.ShowConfirmMsg("商品[" + searchText + "]未找到，是否新增该商品", "商品", null) == DialogResult.Yes)
 						{
 							new FrmAddItem
 							{
 								StartPosition = FormStartPosition.CenterParent,
-								keyWord = text
+								keyWord = searchText
 							}.ShowDialog();
 						}
 					}
@@ -1527,8 +1527,8 @@ namespace DrasaRia.MainMenu
 				string keyword = TxtSearchItem.Text.Trim();
 				if (count <= 0 && !string.IsNullOrEmpty(keyword))
 				{
-					long num = 0L;
-					this.isKey = long.TryParse(keyword, out num);
+					long parsedNumber = 0L;
+					this.isKey = long.TryParse(keyword, out parsedNumber);
 				}
 				// Non-numeric text searches as the user types. It also searches once more when the
 				// box has just been emptied, because preSearchKeyword is still non-empty, and an
