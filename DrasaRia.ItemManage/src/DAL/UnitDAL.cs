@@ -183,14 +183,14 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
 
@@ -207,14 +207,14 @@ namespace DrasaRia.ItemManage.DAL
             // same length of 3.
             strSql.Append("select MAX(UnitCode) FROM POS_Unit WHERE IsDelete=0 AND Round(UnitCode,0)>0 AND length(UnitCode) =3 ");
 
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
+            object maxCodeValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
             int MaxCode;
             // The parse runs before the null check, so the null branch below is reached only if
             // ToString succeeds. An empty table gives DBNull, whose text does not parse, so
             // MaxCode stays 0 and the result is 1. For example, a maximum of "007" parses to 7 and
             // gives 8.
-            int.TryParse(obj.ToString(), out MaxCode);
-            if (obj == null)
+            int.TryParse(maxCodeValue.ToString(), out MaxCode);
+            if (maxCodeValue == null)
             {
                 return 1;
             }
@@ -351,10 +351,10 @@ namespace DrasaRia.ItemManage.DAL
             SQLiteParameter[] parameters = { new SQLiteParameter("@UnitCode",DbType.String ,30)};
             parameters[0].Value =UnitCode;
             int count = 0;
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
-            if (obj != null)
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
+            if (countValue != null)
             {
-                count = Convert.ToInt32(obj);
+                count = Convert.ToInt32(countValue);
             }
             if (count > 0)
             {
@@ -385,10 +385,10 @@ namespace DrasaRia.ItemManage.DAL
                 parameters.Add(new SQLiteParameter("@Id", strId));
             }
             int count = 0;
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters.ToArray());
-            if (obj != null)
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters.ToArray());
+            if (countValue != null)
             {
-                count = Convert.ToInt32(obj);
+                count = Convert.ToInt32(countValue);
             }
             if (count > 0)
             {
@@ -411,10 +411,10 @@ namespace DrasaRia.ItemManage.DAL
             SQLiteParameter[] parameters = { new SQLiteParameter("@UnitId", DbType.String, 50) };
             parameters[0].Value = UnitId;
             int count = 0;
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
-            if (obj != null)
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
+            if (countValue != null)
             {
-                count = Convert.ToInt32(obj);
+                count = Convert.ToInt32(countValue);
             }
             if (count > 0)
             {
