@@ -47,8 +47,8 @@ namespace DrasaRia.SysManage.DAL
             paramters[5].Value = model.MenuClass;
             paramters[6].Value = model.MenuAssembly;
             paramters[7].Value = model.Disabled;
-            int flag = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), paramters);
-            if (flag > 0)
+            int rowsAffected = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), paramters);
+            if (rowsAffected > 0)
             {
                 return true;
             }
@@ -91,8 +91,8 @@ namespace DrasaRia.SysManage.DAL
             paramters[5].Value = model.MenuClass;
             paramters[6].Value = model.MenuAssembly;
             paramters[7].Value = model.Disabled;
-            int flag = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), paramters);
-            if (flag > 0)
+            int rowsAffected = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), paramters);
+            if (rowsAffected > 0)
             {
                 return true;
             }
@@ -114,8 +114,8 @@ namespace DrasaRia.SysManage.DAL
                     
             };
             paramters[0].Value = id;
-            int flag = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), paramters);
-            if (flag > 0)
+            int rowsAffected = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), paramters);
+            if (rowsAffected > 0)
             {
                 return true;
             }
