@@ -46,25 +46,25 @@ namespace DrasaRia.MainMenu
                 if (selectSalesDetail != null)
                 {
                     bool isService = false;
-                    var obj = selectSalesDetail;
+                    var selectedDetail = selectSalesDetail;
                     // Service items ("S") on a table bill are flagged for the detail dialog. In
                     // retail mode, isService is never set.
-                    if (JsMode != "BtnPos" && obj.ItemType == "S")
+                    if (JsMode != "BtnPos" && selectedDetail.ItemType == "S")
                     {
                         isService = true;
                     }
                     // The VIP flag is refreshed from the item store before editing, and the new
                     // value is written onto the selected line.
-                    obj.IsEnjoyVIPPrice = ItemBLL.getInstance().GetIsEnjoyVIPPrice(obj.ItemId);
-                    var OldQty = obj.SalesQty;
-                    var OldPrice = obj.ShopSalesPrice;
+                    selectedDetail.IsEnjoyVIPPrice = ItemBLL.getInstance().GetIsEnjoyVIPPrice(selectedDetail.ItemId);
+                    var OldQty = selectedDetail.SalesQty;
+                    var OldPrice = selectedDetail.ShopSalesPrice;
                     // PackG lines skip the permission check and the detail dialog. Their current
                     // quantity is only checked against stock and then logged.
-                    if (obj.FlagType == MeasureFlagType.PackG)
+                    if (selectedDetail.FlagType == MeasureFlagType.PackG)
                     {
-                        var Oldqty = obj.SalesQty;
+                        var Oldqty = selectedDetail.SalesQty;
                         List<ItemMaster> lstItemMaster =
-                            ItemBLL.getInstance().GetModelByKeywordOther(obj.ItemCode);
+                            ItemBLL.getInstance().GetModelByKeywordOther(selectedDetail.ItemCode);
                         // The item must still resolve by its code. If it does not, the handler
                         // stops silently.
                         if (lstItemMaster == null || lstItemMaster.Count <= 0) return;
@@ -73,11 +73,11 @@ namespace DrasaRia.MainMenu
                         if (!SysConfig.GetInstance().G_BaseParamConfig.NeStockAllowSales)
                         {
                             string msg = "";
-                            if (!CommonSales.CompareQty(obj.SalesQty, obj.ItemId, obj.ItemType, obj.ItemCode, obj.isSaleDicount, ref msg))
+                            if (!CommonSales.CompareQty(selectedDetail.SalesQty, selectedDetail.ItemId, selectedDetail.ItemType, selectedDetail.ItemCode, selectedDetail.isSaleDicount, ref msg))
                             {
                                 // Oldqty was read from this same field, so this restore makes no
                                 // change to the quantity.
-                                obj.SalesQty = Oldqty;
+                                selectedDetail.SalesQty = Oldqty;
                                 if (!string.IsNullOrEmpty(msg))
                                 {
                                     DrasaRiaMessageBox.ShowMsg(msg);
@@ -85,10 +85,10 @@ namespace DrasaRia.MainMenu
                                 return;
                             }
                         }
-                        obj.SpecialLimit = false;
+                        selectedDetail.SpecialLimit = false;
                         DailyOperateLog.SaveOpeLog("3",
                                  string.Format("商品:{0}[{1}],原价格:{2},修改后价格:{3},原数量:{4},修改后数量:{5},行号:{6}",
-                                                      obj.ItemName, obj.ItemCode, OldPrice, obj.ShopSalesPrice, OldQty, obj.SalesQty, obj.LineNo), null, strauthorizer);
+                                                      selectedDetail.ItemName, selectedDetail.ItemCode, OldPrice, selectedDetail.ShopSalesPrice, OldQty, selectedDetail.SalesQty, selectedDetail.LineNo), null, strauthorizer);
                         // The authorizer is logged once and then cleared, so a later log entry
                         // does not reuse it.
                         strauthorizer = string.Empty;
@@ -97,7 +97,7 @@ namespace DrasaRia.MainMenu
                     {
                         // Electronic-scale barcode lines are editable only when MeasureFlag is "Z"
                         // or "S". Other scale lines return without a message.
-                        if (obj.ElecBar && (!obj.MeasureFlag.Equals("Z") && !obj.MeasureFlag.Equals("S")))
+                        if (selectedDetail.ElecBar && (!selectedDetail.MeasureFlag.Equals("Z") && !selectedDetail.MeasureFlag.Equals("S")))
                         {
                             return;
                         }
@@ -105,29 +105,29 @@ namespace DrasaRia.MainMenu
                         // the handler silently.
                         List<DictionaryEntry> authority = CommonSales.GetAuthority(StaffCode, "Qty", false);
                         if (authority == null || authority.Count <= 0) return;
-                        string flag = "修改商品数量，单价-" + obj.ItemName;
+                        string dialogTitle = "修改商品数量，单价-" + selectedDetail.ItemName;
 
                         decimal discAmt = 0.00m;
                         // For scale-barcode items, the amount embedded in the barcode
                         // (OrgSalesAmt) is used whenever it is non-zero. Otherwise the amount is
                         // price times quantity, for example 2.50 × 4 = 10.00.
-                        if (obj.ElecBarItem && obj.OrgSalesAmt != 0.00m)
+                        if (selectedDetail.ElecBarItem && selectedDetail.OrgSalesAmt != 0.00m)
                         {
-                            discAmt = obj.OrgSalesAmt;
+                            discAmt = selectedDetail.OrgSalesAmt;
                         }
                         else
                         {
-                            discAmt = obj.SalesPrice * obj.SalesQty;
+                            discAmt = selectedDetail.SalesPrice * selectedDetail.SalesQty;
                         }
 
                         // The price and quantity are captured before the dialog, which receives
                         // obj and may change it. The stock delta is computed from these captured
                         // values.
-                        var SalePrice = obj.SalesPrice;
-                        var SaleQty = obj.SalesQty;
-                        using (FrmDiscountDetail fdd = new FrmDiscountDetail(flag, obj.RetailPrice,
-                                                       obj.SalesPrice, discAmt, obj.SalesQty,
-                                                          true, obj, authority, isService))
+                        var SalePrice = selectedDetail.SalesPrice;
+                        var SaleQty = selectedDetail.SalesQty;
+                        using (FrmDiscountDetail fdd = new FrmDiscountDetail(dialogTitle, selectedDetail.RetailPrice,
+                                                       selectedDetail.SalesPrice, discAmt, selectedDetail.SalesQty,
+                                                          true, selectedDetail, authority, isService))
                         {
                             fdd.StartPosition = FormStartPosition.CenterParent;
                             fdd.ShowInTaskbar = false;
@@ -145,7 +145,7 @@ namespace DrasaRia.MainMenu
                                 {
                                     // Only stock-tracked items or items of type "G" are checked
                                     // against stock.
-                                    if (obj.IsStock == 1 || obj.ItemType.Equals("G"))
+                                    if (selectedDetail.IsStock == 1 || selectedDetail.ItemType.Equals("G"))
                                     {
                                         decimal goodsQty = 0.0m;
                                         if (JsMode != "BtnPos")
@@ -156,14 +156,14 @@ namespace DrasaRia.MainMenu
                                             // to 5 give 5 + 5 - 3 = 7, and 7 is checked.
                                             goodsQty =
                                           lstTableSalesDetail.FindAll(
-                                              p => string.Compare(p.itemCode, obj.ItemCode, true) == 0).Sum(
+                                              p => string.Compare(p.itemCode, selectedDetail.ItemCode, true) == 0).Sum(
                                               p => DataParse.GetDecimal(p.salesQty));
                                         }
                                         else
                                         {
                                             goodsQty =
                                             ShopSalesDetailList.FindAll(
-                                                p => string.Compare(p.ItemCode, obj.ItemCode, true) == 0).Sum(
+                                                p => string.Compare(p.ItemCode, selectedDetail.ItemCode, true) == 0).Sum(
                                                 p => DataParse.GetDecimal(p.SalesQty));
                                         }
                                         string msg = "";
@@ -171,7 +171,7 @@ namespace DrasaRia.MainMenu
                                         goodsQty += resQty;
                                         //减掉现在选择的数量
                                         goodsQty -= SaleQty;
-                                        if (!CommonSales.CompareQty(goodsQty, obj.ItemId, obj.ItemType, obj.ItemCode, obj.isSaleDicount, ref msg))
+                                        if (!CommonSales.CompareQty(goodsQty, selectedDetail.ItemId, selectedDetail.ItemType, selectedDetail.ItemCode, selectedDetail.isSaleDicount, ref msg))
                                         {
                                             if (!string.IsNullOrEmpty(msg))
                                             {
@@ -188,23 +188,23 @@ namespace DrasaRia.MainMenu
                                 {
                                     resQty = -resQty;
                                 }
-                                obj.Define1 = resremark;
-                                obj.SalespersonId = salesManId;
-                                obj.SalespersonCode = staffcode;
-                                obj.SalespersonName = salespersonName;
-                                obj.DynamicAttrList = fdd.ReturnDynamicAttrList;
+                                selectedDetail.Define1 = resremark;
+                                selectedDetail.SalespersonId = salesManId;
+                                selectedDetail.SalespersonCode = staffcode;
+                                selectedDetail.SalespersonName = salespersonName;
+                                selectedDetail.DynamicAttrList = fdd.ReturnDynamicAttrList;
                                 //修正获取商品当前选择规格数据赋值给动态属性描述属性,以免修改商品数据后未回显
-                                obj.Define5 = CommonSales.GetSalesDynamicAttr(obj);
+                                selectedDetail.Define5 = CommonSales.GetSalesDynamicAttr(selectedDetail);
                                 // Remark, salesperson and attributes are copied onto obj first,
                                 // because UpdateCurrentSales copies them from obj into the list
                                 // line.
-                                UpdateCurrentSales(obj, SalePrice, SaleQty, resPrice, resQty, updatePrice);
+                                UpdateCurrentSales(selectedDetail, SalePrice, SaleQty, resPrice, resQty, updatePrice);
                                 txtKeyWord.Focus();
                                 // The new price and quantity are read from obj after the update.
                                 // In retail mode, obj is the list entry itself, so the log
                                 // reflects the saved values.
                                 DailyOperateLog.SaveOpeLog("3", string.Format("商品:{0}[{1}],原价格:{2},修改后价格:{3},原数量:{4}," +
-                                                        "修改后数量:{5},行号:{6}", obj.ItemName, obj.ItemCode, OldPrice, obj.ShopSalesPrice, OldQty, obj.SalesQty, obj.LineNo), null, strauthorizer);
+                                                        "修改后数量:{5},行号:{6}", selectedDetail.ItemName, selectedDetail.ItemCode, OldPrice, selectedDetail.ShopSalesPrice, OldQty, selectedDetail.SalesQty, selectedDetail.LineNo), null, strauthorizer);
                                 strauthorizer = string.Empty;
                             }
                         }
@@ -228,7 +228,7 @@ namespace DrasaRia.MainMenu
         /// mode edits ShopSalesDetailList in memory. Lines are matched by id, and only the first
         /// match is changed.
         /// </summary>
-        private void UpdateCurrentSales(SalesDetailMaster obj, decimal oldPrice, decimal oldQty, decimal newPrice, decimal newQty, bool isupdateprice)
+        private void UpdateCurrentSales(SalesDetailMaster editedDetail, decimal oldPrice, decimal oldQty, decimal newPrice, decimal newQty, bool isupdateprice)
         {
             if (JsMode == "BtnBill" && !IsBillOrder)
             {
@@ -236,7 +236,7 @@ namespace DrasaRia.MainMenu
                 {
                     foreach (var salesDetail in tableSalesH.posPreSalesdetailList)
                     {
-                        if (salesDetail.id == obj.id)
+                        if (salesDetail.id == editedDetail.id)
                         {
                             if (isupdateprice)
                             {
@@ -244,11 +244,11 @@ namespace DrasaRia.MainMenu
                             }
                             salesDetail.salesPrice = newPrice;
                             salesDetail.salesQty = newQty;
-                            salesDetail.define1 = obj.Define1;
-                            salesDetail.define5 = obj.Define5;
-                            salesDetail.salespersonId = obj.SalespersonId;
-                            salesDetail.salespersonCode = obj.SalespersonCode;
-                            salesDetail.salespersonName = obj.SalespersonName;
+                            salesDetail.define1 = editedDetail.Define1;
+                            salesDetail.define5 = editedDetail.Define5;
+                            salesDetail.salespersonId = editedDetail.SalespersonId;
+                            salesDetail.salespersonCode = editedDetail.SalespersonCode;
+                            salesDetail.salespersonName = editedDetail.SalespersonName;
                             // The table path rounds the amount to 2 decimals but keeps newQty
                             // unrounded. For example, price 3.35 and qty 1.5 give 5.025, which is
                             // stored as 5.02 (decimal rounding defaults to banker's rounding).
@@ -322,7 +322,7 @@ namespace DrasaRia.MainMenu
             {
                 foreach (var salesDetail in ShopSalesDetailList)
                 {
-                    if (salesDetail.id == obj.id)
+                    if (salesDetail.id == editedDetail.id)
                     {
                         if (isupdateprice)
                         {
@@ -333,31 +333,31 @@ namespace DrasaRia.MainMenu
                         // carries the configured precision. For example, 1.2345 with QtyNumber 2
                         // becomes 1.23. SalesAmt on the next line still uses the unrounded newQty.
                         salesDetail.SalesQty = DataParse.GetDecimal(newQty.ToString("N" + SysConfig.GetInstance().G_BaseParamConfig.QtyNumber), SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
-                        salesDetail.Define1 = obj.Define1;
-                        salesDetail.Define5 = obj.Define5;
-                        salesDetail.SalespersonId = obj.SalespersonId;
-                        salesDetail.SalespersonCode = obj.SalespersonCode;
-                        salesDetail.SalespersonName = obj.SalespersonName;
+                        salesDetail.Define1 = editedDetail.Define1;
+                        salesDetail.Define5 = editedDetail.Define5;
+                        salesDetail.SalespersonId = editedDetail.SalespersonId;
+                        salesDetail.SalespersonCode = editedDetail.SalespersonCode;
+                        salesDetail.SalespersonName = editedDetail.SalespersonName;
                         salesDetail.SalesAmt = Math.Round(newPrice * newQty, 2);
 
                         // A price above retail is logged with the login staff code, and the line
                         // is handed to ChangeOverRetailPrice before the discount fields are set.
-                        if (newPrice > obj.RetailPrice)
+                        if (newPrice > editedDetail.RetailPrice)
                         {
-                            Log.SaveLogByBusiness($"用户:{SysConfig.GetInstance().G_LoginStaff.StaffCode}更改商品{obj.ItemName}价格大于零售价,原价{obj.RetailPrice},改价后{newPrice}.");
-                            CommonFormSet.ChangeOverRetailPrice(obj, newPrice);
+                            Log.SaveLogByBusiness($"用户:{SysConfig.GetInstance().G_LoginStaff.StaffCode}更改商品{editedDetail.ItemName}价格大于零售价,原价{editedDetail.RetailPrice},改价后{newPrice}.");
+                            CommonFormSet.ChangeOverRetailPrice(editedDetail, newPrice);
                         }
                         salesDetail.ShopSalesPrice = newPrice;
                         // The per-unit discount is retail minus the new price. It goes negative
                         // when the price is raised. For example, retail 10.00 and new price 8.50
                         // give 1.50.
-                        salesDetail.SingleDiscPrice = Math.Round(obj.RetailPrice - newPrice, 2);
+                        salesDetail.SingleDiscPrice = Math.Round(editedDetail.RetailPrice - newPrice, 2);
                         // SingleDiscPrice is read from obj, not from salesDetail. The amount uses
                         // obj's value, which the line just above has not changed.
-                        salesDetail.SingleDiscAmt = Math.Round((obj.SingleDiscPrice) * newQty, 2);
+                        salesDetail.SingleDiscAmt = Math.Round((editedDetail.SingleDiscPrice) * newQty, 2);
                         // Only after the price fields are set are the discount totals and promo
                         // entries rebuilt from obj. RefreshShopCart runs even when no id matched.
-                        RecalculationSales(obj);
+                        RecalculationSales(editedDetail);
                         break;
                     }
                 }
@@ -450,29 +450,29 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                 }
-                var obj = selectSalesDetail;
-                if (obj != null)
+                var selectedDetail = selectSalesDetail;
+                if (selectedDetail != null)
                 {
                     bool isService = false;
-                    if (JsMode != "BtnPos" && obj.ItemType == "S")
+                    if (JsMode != "BtnPos" && selectedDetail.ItemType == "S")
                     {
                         isService = true;
                     }
-                    obj.IsEnjoyVIPPrice = ItemBLL.getInstance().GetIsEnjoyVIPPrice(obj.ItemId);
+                    selectedDetail.IsEnjoyVIPPrice = ItemBLL.getInstance().GetIsEnjoyVIPPrice(selectedDetail.ItemId);
                     // Only items whose VIP flag equals "1" may have their price changed.
-                    if (obj.IsEnjoyVIPPrice != "1")
+                    if (selectedDetail.IsEnjoyVIPPrice != "1")
                     {
                         DrasaRiaMessageBox.ShowMsg("商品不可打折.");
                         return;
                     }
-                    if (obj.ElecBar && (!obj.MeasureFlag.Equals("Z") && !obj.MeasureFlag.Equals("S")))
+                    if (selectedDetail.ElecBar && (!selectedDetail.MeasureFlag.Equals("Z") && !selectedDetail.MeasureFlag.Equals("S")))
                     {
                         return;
                     }
                     string msg = "";
                     // CheckCurrentItem may reject the line for a price update. A message is shown
                     // only when it returns one.
-                    if (!CommonSales.CheckCurrentItem(out msg, obj, "价格", BtnOperateType.update))
+                    if (!CommonSales.CheckCurrentItem(out msg, selectedDetail, "价格", BtnOperateType.update))
                     {
                         if (!string.IsNullOrEmpty(msg))
                         {
@@ -481,7 +481,7 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                     // Free gift lines that belong to a group are refused silently.
-                    if (obj.FreeGoods && !string.IsNullOrEmpty(obj.GroupId))//免费商品不允许打折
+                    if (selectedDetail.FreeGoods && !string.IsNullOrEmpty(selectedDetail.GroupId))//免费商品不允许打折
                     {
                         return;
                     }
@@ -489,26 +489,26 @@ namespace DrasaRia.MainMenu
                     // false in place of the true used when changing the quantity.
                     List<DictionaryEntry> authority = CommonSales.GetAuthority(StaffCode, "Price", false);
                     if (authority == null || authority.Count <= 0) return;
-                    string flag = "修改商品数量，单价-" + obj.ItemName;
+                    string dialogTitle = "修改商品数量，单价-" + selectedDetail.ItemName;
 
                     decimal discAmt = 0.00m;
-                    if (obj.ElecBarItem && obj.OrgSalesAmt != 0.00m)
+                    if (selectedDetail.ElecBarItem && selectedDetail.OrgSalesAmt != 0.00m)
                     {
-                        discAmt = obj.OrgSalesAmt;
+                        discAmt = selectedDetail.OrgSalesAmt;
                     }
                     else
                     {
-                        discAmt = obj.SalesPrice * obj.SalesQty;
+                        discAmt = selectedDetail.SalesPrice * selectedDetail.SalesQty;
                     }
 
-                    var SalePrice = obj.SalesPrice;
-                    var SaleQty = obj.SalesQty;
-                    var OldQty = obj.SalesQty;
-                    var OldPrice = obj.ShopSalesPrice;
+                    var SalePrice = selectedDetail.SalesPrice;
+                    var SaleQty = selectedDetail.SalesQty;
+                    var OldQty = selectedDetail.SalesQty;
+                    var OldPrice = selectedDetail.ShopSalesPrice;
 
-                    using (FrmDiscountDetail fdd = new FrmDiscountDetail(flag, obj.RetailPrice,
-                                                   obj.SalesPrice, discAmt, obj.SalesQty,
-                                                      false, obj, authority, isService))
+                    using (FrmDiscountDetail fdd = new FrmDiscountDetail(dialogTitle, selectedDetail.RetailPrice,
+                                                   selectedDetail.SalesPrice, discAmt, selectedDetail.SalesQty,
+                                                      false, selectedDetail, authority, isService))
                     {
                         fdd.StartPosition = FormStartPosition.CenterParent;
                         fdd.ShowInTaskbar = false;
@@ -524,21 +524,21 @@ namespace DrasaRia.MainMenu
                             bool updatePrice = fdd.ReturnUpdatePrice;
                             if (SalesMode && !SysConfig.GetInstance().G_BaseParamConfig.NeStockAllowSales)
                             {
-                                if (obj.IsStock == 1 || obj.ItemType.Equals("G"))
+                                if (selectedDetail.IsStock == 1 || selectedDetail.ItemType.Equals("G"))
                                 {
                                     decimal goodsQty = 0.0m;
                                     if (JsMode != "BtnPos")
                                     {
                                         goodsQty =
                                       lstTableSalesDetail.FindAll(
-                                          p => string.Compare(p.itemCode, obj.ItemCode, true) == 0).Sum(
+                                          p => string.Compare(p.itemCode, selectedDetail.ItemCode, true) == 0).Sum(
                                           p => DataParse.GetDecimal(p.salesQty));
                                     }
                                     else
                                     {
                                         goodsQty =
                                         ShopSalesDetailList.FindAll(
-                                            p => string.Compare(p.ItemCode, obj.ItemCode, true) == 0).Sum(
+                                            p => string.Compare(p.ItemCode, selectedDetail.ItemCode, true) == 0).Sum(
                                             p => DataParse.GetDecimal(p.SalesQty));
                                     }
                                     string msgs = "";
@@ -546,7 +546,7 @@ namespace DrasaRia.MainMenu
                                     goodsQty += resQty;
                                     //减掉现在选择的数量
                                     goodsQty -= SaleQty;
-                                    if (!CommonSales.CompareQty(goodsQty, obj.ItemId, obj.ItemType, obj.ItemCode, obj.isSaleDicount, ref msgs))
+                                    if (!CommonSales.CompareQty(goodsQty, selectedDetail.ItemId, selectedDetail.ItemType, selectedDetail.ItemCode, selectedDetail.isSaleDicount, ref msgs))
                                     {
                                         if (!string.IsNullOrEmpty(msgs))
                                         {
@@ -561,18 +561,18 @@ namespace DrasaRia.MainMenu
                             {
                                 resQty = -resQty;
                             }
-                            obj.Define1 = resremark;
-                            obj.SalespersonId = salesManId;
-                            obj.SalespersonCode = staffcode;
-                            obj.SalespersonName = salespersonName;
-                            obj.DynamicAttrList = fdd.ReturnDynamicAttrList;
+                            selectedDetail.Define1 = resremark;
+                            selectedDetail.SalespersonId = salesManId;
+                            selectedDetail.SalespersonCode = staffcode;
+                            selectedDetail.SalespersonName = salespersonName;
+                            selectedDetail.DynamicAttrList = fdd.ReturnDynamicAttrList;
                             //修正获取商品当前选择规格数据赋值给动态属性描述属性,以免修改商品数据后未回显
-                            obj.Define5 = CommonSales.GetSalesDynamicAttr(obj);
-                            UpdateCurrentSales(obj, SalePrice, SaleQty, resPrice, resQty, updatePrice);
+                            selectedDetail.Define5 = CommonSales.GetSalesDynamicAttr(selectedDetail);
+                            UpdateCurrentSales(selectedDetail, SalePrice, SaleQty, resPrice, resQty, updatePrice);
                             // Price changes are logged as operation type "2", and quantity changes
                             // as type "3".
                             DailyOperateLog.SaveOpeLog("2", string.Format("商品:{0}[{1}],原价格:{2},修改后价格:{3},原数量:{4}," +
-                                                "修改后数量:{5},行号:{6}", obj.ItemName, obj.ItemCode, OldPrice, obj.ShopSalesPrice, OldQty, obj.SalesQty, obj.LineNo), null, strauthorizer);
+                                                "修改后数量:{5},行号:{6}", selectedDetail.ItemName, selectedDetail.ItemCode, OldPrice, selectedDetail.ShopSalesPrice, OldQty, selectedDetail.SalesQty, selectedDetail.LineNo), null, strauthorizer);
                             strauthorizer = string.Empty;
                             txtKeyWord.Focus();
                         }
