@@ -1078,7 +1078,7 @@ namespace DrasaRia.MainMenu
 		/// <returns></returns>
 		public bool SaveSalesData()
 		{
-			bool flag = false;
+			bool saved = false;
 			try
 			{
 				// An offline card-machine sale returns success without building or saving the
@@ -1133,8 +1133,8 @@ namespace DrasaRia.MainMenu
 				List<SalesDetailMaster> list = this.lstSalesDetail.Where((SalesDetailMaster p) => !p.FreeGoods).ToList();
 				// Free goods are excluded. Each of the four discount sums is rounded to 3
 				// decimals, and their total is rounded to 2.
-				decimal num = decimal.Round(decimal.Round(list.Sum((p) => p.SingleDiscAmt), 3) + decimal.Round(list.Sum((p) => p.VIPDiscAmt * p.SalesQty), 3) + decimal.Round(list.Sum((p) => p.SalesQty * p.DiscountByOne), 3) + decimal.Round(list.Sum((p) => p.DiscountAmount), 3), 2);
-				objSalesHMaster.SingleTTLDiscAmt = num;
+				decimal singleTtlDiscAmt = decimal.Round(decimal.Round(list.Sum((p) => p.SingleDiscAmt), 3) + decimal.Round(list.Sum((p) => p.VIPDiscAmt * p.SalesQty), 3) + decimal.Round(list.Sum((p) => p.SalesQty * p.DiscountByOne), 3) + decimal.Round(list.Sum((p) => p.DiscountAmount), 3), 2);
+				objSalesHMaster.SingleTTLDiscAmt = singleTtlDiscAmt;
 				objSalesHMaster.FullOrderTTLDiscAmt = decimal.Round(FullMarkdownAmt, 2);
 				objSalesHMaster.FullMarkdownAmt = decimal.Round(FullMarkdownAmt, 2);
 				objSalesHMaster.SalesType = "S";
@@ -1144,16 +1144,16 @@ namespace DrasaRia.MainMenu
 				// is passed through to choose the numbering.
 				objSalesHMaster.SalesNo = objSalesHMaster.SalesType + SalesHBLL.GetInstance().GetMaxSalesNo(base.POSId, disorderSalesNo);
 				// 保存序列号
-				string text = string.Empty;
+				string serialNum = string.Empty;
 				// SerialNum is yyMMdd + POSId + the last 4 characters of SalesNo. Example: POSId
 				// "01" and SalesNo "S0000123" give yyMMdd + "01" + "0123". When SalesNo is shorter
 				// than 8 characters, SerialNum is empty.
 				if (objSalesHMaster.SalesNo.Length >= 8)
 				{
-					text = DateTime.Now.ToString("yyMMdd") + objSalesHMaster.POSId + objSalesHMaster.SalesNo.Substring(objSalesHMaster.SalesNo.Length - 4, 4);
+					serialNum = DateTime.Now.ToString("yyMMdd") + objSalesHMaster.POSId + objSalesHMaster.SalesNo.Substring(objSalesHMaster.SalesNo.Length - 4, 4);
 				}
-				objSalesHMaster.SerialNum = text;
-				this._returnSalesNo = text;
+				objSalesHMaster.SerialNum = serialNum;
+				this._returnSalesNo = serialNum;
 				this.ReturnSalesId = objSalesHMaster.Id;
 				objSalesHMaster.SalesTime = SysConfig.CurrentDateTimeString;
 				objSalesHMaster.CashierId = base.StaffId;
@@ -1701,8 +1701,8 @@ namespace DrasaRia.MainMenu
 					}
 
 					this.SalesH = objSalesHMaster;
-					flag = true;
-					return flag;
+					saved = true;
+					return saved;
 				}
 				else
 				{
@@ -1723,7 +1723,7 @@ namespace DrasaRia.MainMenu
 				DrasaRia.TLog.Log.SaveLogByBusiness($"自动收银销售单失败,销售单号:{CurrentSalesCommmon.objSalesH.SalesNo},失败原因:{ex.ToString()}");
 				return false;
 			}
-			return flag;
+			return saved;
 		}
 
 		private bool VerifyIdentity()
@@ -2181,8 +2181,8 @@ namespace DrasaRia.MainMenu
 			// PayableAmt is the shop total minus the full reduction, made positive and passed
 			// through the shared rounding rule. Example: 120.00 - 20.00 gives 100.00. payValue
 			// starts from the same figure.
-			decimal num = ShopTTLSalesAmt - this.FullMarkdownAmt;
-			this.PayableAmt = CommonSales.GetRoundValue(Math.Abs(num));
+			decimal payableBeforeRound = ShopTTLSalesAmt - this.FullMarkdownAmt;
+			this.PayableAmt = CommonSales.GetRoundValue(Math.Abs(payableBeforeRound));
 			payValue = PayableAmt;
 			this.lblAmt.Text = "应付 : ¥ " + DataParse.GetDecimal(this.PayableAmt, 2).ToString("N2");
 		}
@@ -2555,9 +2555,9 @@ namespace DrasaRia.MainMenu
 
 
 		#region 优惠券支付
-		private void CouponCallBack(object row, string strMsg, bool flag)
+		private void CouponCallBack(object row, string strMsg, bool succeeded)
 		{
-			if (!flag)
+			if (!succeeded)
 			{
 				if (!string.IsNullOrEmpty(strMsg))
 				{
@@ -2579,7 +2579,7 @@ namespace DrasaRia.MainMenu
 		/// 选中事件
 		/// </summary>
 		/// <param name="obj"></param>
-		private void SelectedItem(UCCouponRow obj)
+		private void SelectedItem(UCCouponRow couponRow)
 		{
 			// payValue is worked out again from PayableAmt on each selection. Example: 100.00 with
 			// coupons of 20.00 leaves 80.00. The deep copy keeps the real lines unchanged while
@@ -2603,20 +2603,20 @@ namespace DrasaRia.MainMenu
 			}
 			// An unchecked coupon is validated through RefreshCoupon. A checked one is removed
 			// from the shared selection and marked unchecked.
-			if (!obj.CurCouponDetail.Check)
+			if (!couponRow.CurCouponDetail.Check)
 			{
 				//验证是否可用
-				CommonFormSet.GetInstance().RefreshCoupon(SelectedCustomer, lstSd, payValue, obj.CurCouponDetail.couponNo, obj, PayableAmt);
+				CommonFormSet.GetInstance().RefreshCoupon(SelectedCustomer, lstSd, payValue, couponRow.CurCouponDetail.couponNo, couponRow, PayableAmt);
 			}
 			else if (lstCoupons != null && lstCoupons.Count > 0)
 			{
-				var couponItem = lstCoupons.Find((p) => p.CouponNo.Equals(obj.CurCouponDetail.couponNo));
+				var couponItem = lstCoupons.Find((p) => p.CouponNo.Equals(couponRow.CurCouponDetail.couponNo));
 				if (couponItem != null)
 				{
 					lstCoupons.Remove(couponItem);
 				}
-				obj.PicImage.BackgroundImage = ResourceMain.UnChecked;
-				obj.CurCouponDetail.Check = false;
+				couponRow.PicImage.BackgroundImage = ResourceMain.UnChecked;
+				couponRow.CurCouponDetail.Check = false;
 			}
 			if (lstCoupons != null && lstCoupons.Count >= 0)
 			{
@@ -2634,22 +2634,22 @@ namespace DrasaRia.MainMenu
 
 		}
 
-		private void ExchangePay(bool flag)
+		private void ExchangePay(bool showCoupons)
 		{
 			bool bFlag = false;
 			var uc = PanelPay.Controls.Find("CouponList", false);
 			if (uc != null && uc.Count() > 0)
 			{
-				uc[0].Visible = flag;
+				uc[0].Visible = showCoupons;
 				bFlag = true;
 			}
 			// The payment options are hidden while the coupon list is shown.
-			this.flPayHome.Visible = !flag;
-			this.lblSelectPay.Text = flag ? "请选择优惠券" : "请选择支付方式";
+			this.flPayHome.Visible = !showCoupons;
+			this.lblSelectPay.Text = showCoupons ? "请选择优惠券" : "请选择支付方式";
 			if (bFlag)
 			{
 				// The button text changes only when a coupon list exists.
-				BtnCouponOk.BtnText = flag ? "确定" : "优惠券";
+				BtnCouponOk.BtnText = showCoupons ? "确定" : "优惠券";
 			}
 		}
 
