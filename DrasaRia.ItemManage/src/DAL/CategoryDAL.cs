@@ -256,17 +256,17 @@ namespace DrasaRia.ItemManage.DAL
                 // parameter array.
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
 
             // count(1) always returns a row, so null only shows up when the helper returns
             // nothing. Either way the result is 0.
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
 
@@ -478,15 +478,15 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
 
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
 
@@ -534,14 +534,14 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
 
@@ -555,17 +555,17 @@ namespace DrasaRia.ItemManage.DAL
             // ExecuteScalar reads only the first column, so PId and CreatedTime in the select list
             // do not affect the result.
             string strSql = "SELECT max(round(CateCode)),PId,CreatedTime FROM POS_Category WHERE PId=0 AND IsDelete=0;";
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
+            object maxCodeValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
             // With no matching rows max() gives NULL, which comes back as DBNull; both that and
             // null map to 0, so the caller's next code can start from 1.
-            if (obj == null || obj == DBNull.Value)
+            if (maxCodeValue == null || maxCodeValue == DBNull.Value)
             {
                 return 0;
             }
             else
             {
                 // Convert.ToInt32 on the rounded value throws if it is beyond the Int32 range.
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(maxCodeValue);
             }
         }
 
