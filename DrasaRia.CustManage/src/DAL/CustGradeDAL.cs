@@ -167,9 +167,9 @@ namespace DrasaRia.CustManage.DAL
             SQLiteParameter[] parameters = {
 					new SQLiteParameter("@Id", DbType.String,50)			};
             parameters[0].Value = id;
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
             // Soft-deleted rows do not count, so a deleted grade's Id reports as absent.
-            if (obj == null || obj == DBNull.Value || Convert.ToInt32(obj) <= 0)
+            if (countValue == null || countValue == DBNull.Value || Convert.ToInt32(countValue) <= 0)
             {
                 return false;
             }
@@ -191,14 +191,14 @@ namespace DrasaRia.CustManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -250,10 +250,10 @@ namespace DrasaRia.CustManage.DAL
             // stored values, so e.g. "0012" and "0007" give "0012", which parses to 12 and returns
             // 13. The result has no leading zeros, so it is left to the caller to pad it.
             strSql.Append("select MAX( GradeCode ) FROM POS_CustGrade WHERE IsDelete=0 AND Round(GradeCode,0)>0 AND length(GradeCode)=4 ");
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
+            object maxCodeValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
             // With no matching row MAX returns DBNull rather than null, so this branch is not the
             // usual path; the TryParse below turns DBNull's empty text into 1.
-            if (obj == null)
+            if (maxCodeValue == null)
             {
                 return 1;
             }
@@ -261,7 +261,7 @@ namespace DrasaRia.CustManage.DAL
             {
                 int code;
                 // Any value that does not parse as an int starts numbering again at 1.
-                return int.TryParse(obj.ToString(),out code)? code + 1:1;
+                return int.TryParse(maxCodeValue.ToString(),out code)? code + 1:1;
             }
         }
         /// <summary>
@@ -274,15 +274,15 @@ namespace DrasaRia.CustManage.DAL
             // Deleted grades are skipped, so their sort numbers can be handed out again. If there
             // are no grades, MAX yields DBNull and the TryParse below returns 1.
             strSql.Append(" select MAX( SortNo ) FROM POS_CustGrade WHERE IsDelete=0 ");
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
-            if (obj == null)
+            object maxSortValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
+            if (maxSortValue == null)
             {
                 return 1;
             }
             else
             {
                 int code;
-                return int.TryParse(obj.ToString(), out code) ? code + 1 : 1;
+                return int.TryParse(maxSortValue.ToString(), out code) ? code + 1 : 1;
             }
         }
         /// <summary>
