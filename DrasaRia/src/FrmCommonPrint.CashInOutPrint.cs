@@ -180,9 +180,9 @@ namespace DrasaRia
                 #region 打印
                 // Each pass prints the whole slip once. A PrintTickerNum of zero or less prints
                 // nothing and shows no message.
-                int num = SysConfig.GetInstance().G_PrintSettingConfig.PrintTickerNum;//打印次数
+                int printCopies = SysConfig.GetInstance().G_PrintSettingConfig.PrintTickerNum;//打印次数
                 String msg = null;
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < printCopies; i++)
                 {
                     // DoPrint returns a non-empty message on failure. Only when it returns empty
                     // and the printer status check passes is success logged, so success is logged
@@ -384,9 +384,9 @@ namespace DrasaRia
                 #region 打印
                 // The number of copies comes from PrintTickerNum, the same setting used for the
                 // refund slip.
-                int num = SysConfig.GetInstance().G_PrintSettingConfig.PrintTickerNum;//打印次数
+                int printCopies = SysConfig.GetInstance().G_PrintSettingConfig.PrintTickerNum;//打印次数
                 String msg = null;
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < printCopies; i++)
                 {
                     msg = DrasaRia.Device.Printer.Printer.GetInstance().DoPrint(pd, ticket, SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType,
                         SysConfig.GetInstance().G_PrintSettingConfig.PrintRowSpace, SysConfig.GetInstance().G_PrintSettingConfig.FooterBlankRow);
@@ -534,9 +534,9 @@ namespace DrasaRia
 
                 #region 打印
                 // The voucher always prints exactly once, whatever PrintTickerNum says.
-                int num = 1;//打印次数
+                int printCopies = 1;//打印次数
                 String msg = null;
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < printCopies; i++)
                 {
                     msg = DrasaRia.Device.Printer.Printer.GetInstance().DoPrint(pd, ticket, SysConfig.GetInstance().G_PrintSettingConfig.SalesFontType,
                         SysConfig.GetInstance().G_PrintSettingConfig.PrintRowSpace, SysConfig.GetInstance().G_PrintSettingConfig.FooterBlankRow);
