@@ -94,16 +94,16 @@ namespace DrasaRia.Sockets
                 
                  if (sb != null)
                  {
-                     object obj = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString());
-                     if (obj == null)
+                     object rowTotal = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString());
+                     if (rowTotal == null)
                      {
                          return 0;
                      }
                      else
                      {
-                         if (obj != null && !string.IsNullOrEmpty(obj.ToString()))
+                         if (rowTotal != null && !string.IsNullOrEmpty(rowTotal.ToString()))
                          {
-                             int count = Convert.ToInt32(obj) / 60;
+                             int count = Convert.ToInt32(rowTotal) / 60;
                              if (count > 0)
                              {
                                  return count + 1;
@@ -288,8 +288,8 @@ namespace DrasaRia.Sockets
          {
              try
              {
-                 string str = "SELECT ItemCode,ImageName FROM POS_Item WHERE IsDelete=0 AND ImageName <> '' ";
-                 DataTable dt = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(str).Tables[0];
+                 string imageSql = "SELECT ItemCode,ImageName FROM POS_Item WHERE IsDelete=0 AND ImageName <> '' ";
+                 DataTable dt = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(imageSql).Tables[0];
 
                  //插入表数据
                  List<ItemImageMaster> ImageModel= new List<ItemImageMaster> ();
@@ -373,16 +373,16 @@ namespace DrasaRia.Sockets
                  sb.Append("SELECT count(1)  FROM POS_Item");
                  if (sb != null)
                  {
-                     object obj = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString());
-                     if (obj == null)
+                     object rowTotal = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString());
+                     if (rowTotal == null)
                      {
                          return 0;
                      }
                      else
                      {
-                         if (obj != null && !string.IsNullOrEmpty(obj.ToString()))
+                         if (rowTotal != null && !string.IsNullOrEmpty(rowTotal.ToString()))
                          {
-                             int count = Convert.ToInt32(obj) / 500;
+                             int count = Convert.ToInt32(rowTotal) / 500;
                              if (count > 0)
                              {
                                  return count + 1;
