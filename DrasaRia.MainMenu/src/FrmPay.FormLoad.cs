@@ -733,9 +733,9 @@ namespace DrasaRia.MainMenu
             // Toggling saves the flag to the POS section and to the in-memory settings, then
             // redraws the icon and applies the voice rules.
             IsPlayTipVoice = !IsPlayTipVoice;
-            string flag = IsPlayTipVoice ? "1" : "0";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.PlayTipVoice, flag);
-            SysConfig.GetInstance().SysINIData.PlayTipVoice = flag;
+            string playVoiceValue = IsPlayTipVoice ? "1" : "0";
+            INIFile.GetInstance().IniWriteValue("POS", INIType.PlayTipVoice, playVoiceValue);
+            SysConfig.GetInstance().SysINIData.PlayTipVoice = playVoiceValue;
             GetIsPlayTipVoice();
         }
 
@@ -868,9 +868,9 @@ namespace DrasaRia.MainMenu
             IsAutoCoupon = !IsAutoCoupon;
             // "0" is written when turning automatic coupons on, to match the inverted reading in
             // GetAutoCoupon.
-            string flag = IsAutoCoupon ? "0" : "1";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.AutoCoupon, flag);
-            SysConfig.GetInstance().SysINIData.AutoCoupon = flag;
+            string autoCouponValue = IsAutoCoupon ? "0" : "1";
+            INIFile.GetInstance().IniWriteValue("POS", INIType.AutoCoupon, autoCouponValue);
+            SysConfig.GetInstance().SysINIData.AutoCoupon = autoCouponValue;
             GetAutoCoupon();
         }
 
@@ -922,9 +922,9 @@ namespace DrasaRia.MainMenu
         {
             // The same toggle pattern is used: save "1"/"0", update memory, redraw.
             IsCouponTip = !IsCouponTip;
-            string flag = IsCouponTip ? "1" : "0";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.CouponTip, flag);
-            SysConfig.GetInstance().SysINIData.CouponTip = flag;
+            string couponTipValue = IsCouponTip ? "1" : "0";
+            INIFile.GetInstance().IniWriteValue("POS", INIType.CouponTip, couponTipValue);
+            SysConfig.GetInstance().SysINIData.CouponTip = couponTipValue;
             GetCouponTip();
         }
 
