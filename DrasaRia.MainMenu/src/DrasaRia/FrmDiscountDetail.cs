@@ -1557,25 +1557,25 @@ namespace DrasaRia
         /// </summary>
         private void txtXianjia_KeyPress(object sender, KeyPressEventArgs e)
         {
-            string text = txtXianjia.Text;
-            if (string.IsNullOrEmpty(text) && e.KeyChar == '.')
+            string priceText = txtXianjia.Text;
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(text) && e.KeyChar == '.' && text.Contains("."))
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(text) && text.Length > 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length > 8 && e.KeyChar != (char)8)
             {
                 e.Handled = true;
                 return;
             }
-            if (text.Contains(".") && e.KeyChar != (char)8)
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
             {
-                string AfterDot = text.Substring(text.LastIndexOf('.') + 1);
+                string AfterDot = priceText.Substring(priceText.LastIndexOf('.') + 1);
                 if (AfterDot != null && AfterDot.Length > 2)
                 {
                     if (string.IsNullOrEmpty(txtXianjia.SelectedText.Trim()))
@@ -1583,7 +1583,7 @@ namespace DrasaRia
                         e.Handled = true;
                         return;
                     }
-                    txtXianjia.Text = text.Replace(txtXianjia.SelectedText.Trim(), "");
+                    txtXianjia.Text = priceText.Replace(txtXianjia.SelectedText.Trim(), "");
                 }
             }
             else if (e.KeyChar < '0' || e.KeyChar > '9')
@@ -1595,25 +1595,25 @@ namespace DrasaRia
 
         private void txtQty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            string text = txtQty.Text;
-            if (string.IsNullOrEmpty(text) && e.KeyChar == '.')
+            string qtyText = txtQty.Text;
+            if (string.IsNullOrEmpty(qtyText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(text) && e.KeyChar == '.' && text.Contains("."))
+            if (!string.IsNullOrEmpty(qtyText) && e.KeyChar == '.' && qtyText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(text) && text.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(qtyText) && qtyText.Length >= 8 && e.KeyChar != (char)8)
             {
                 e.Handled = true;
                 return;
             }
-            if (text.Contains(".") && e.KeyChar != (char)8)
+            if (qtyText.Contains(".") && e.KeyChar != (char)8)
             {
-                string AfterDot = text.Substring(text.LastIndexOf('.') + 1);
+                string AfterDot = qtyText.Substring(qtyText.LastIndexOf('.') + 1);
                 if (AfterDot != null && AfterDot.Length > 2)
                 {
                     if (string.IsNullOrEmpty(txtQty.SelectedText.Trim()))
@@ -1621,7 +1621,7 @@ namespace DrasaRia
                         e.Handled = true;
                         return;
                     }
-                    txtQty.Text = text.Replace(txtQty.SelectedText.Trim(), "");
+                    txtQty.Text = qtyText.Replace(txtQty.SelectedText.Trim(), "");
                 }
             }
             else if (e.KeyChar < '0' || e.KeyChar > '9')
@@ -2105,7 +2105,7 @@ namespace DrasaRia
         private void TxtDicItemKeyPress(object sender, KeyPressEventArgs e)
         {
             TextBox txt = (TextBox)sender;
-            string text = txt.Text;
+            string inputText = txt.Text;
             //只允许数字、退格和小数点
             if (e.KeyChar <= '/' || e.KeyChar >= ':')
             {
@@ -2115,17 +2115,17 @@ namespace DrasaRia
                     return;
                 }
             }
-            if (string.IsNullOrEmpty(text) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(inputText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            else if (!string.IsNullOrEmpty(text) && e.KeyChar == '.' && text.Contains("."))
+            else if (!string.IsNullOrEmpty(inputText) && e.KeyChar == '.' && inputText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
-            else if (!string.IsNullOrEmpty(text) && text.Length >= 8 && e.KeyChar != (char)8)
+            else if (!string.IsNullOrEmpty(inputText) && inputText.Length >= 8 && e.KeyChar != (char)8)
             {
                 // With the whole text selected, typing past 8 characters is allowed because it
                 // replaces the selection.
@@ -2135,12 +2135,12 @@ namespace DrasaRia
                     return;
                 }
             }
-            else if (text.Contains(".") && e.KeyChar != (char)8)
+            else if (inputText.Contains(".") && e.KeyChar != (char)8)
             {
                 // The typed character is counted, so at most two decimals are allowed: "1.2"
                 // accepts one more digit, "1.23" does not. When all text is selected, the key
                 // replaces it.
-                string AfterDot = text.Substring(text.LastIndexOf('.') + 1) + e.KeyChar.ToString();
+                string AfterDot = inputText.Substring(inputText.LastIndexOf('.') + 1) + e.KeyChar.ToString();
                 if (AfterDot != null && AfterDot.Length > 2)
                 {
                     e.Handled = true;
@@ -2259,12 +2259,12 @@ namespace DrasaRia
         /// true shows attributes and false shows other charges. Both widths are reset because the
         /// designer leaves FlpDicItem 5 pixels wide.
         /// </summary>
-        private void FlpControlStyle(bool flag)
+        private void FlpControlStyle(bool showDynamicAttr)
         {
             this.flpItemDynamicAttr.Width = 366;
             this.FlpDicItem.Width = 366;
-            this.flpItemDynamicAttr.Visible = flag;
-            this.FlpDicItem.Visible = !flag;
+            this.flpItemDynamicAttr.Visible = showDynamicAttr;
+            this.FlpDicItem.Visible = !showDynamicAttr;
             BtnDynamicAttr.BtnBackColor = flpItemDynamicAttr.Visible ? Color.FromArgb(252, 238, 220) : Color.Transparent;
             BtnDynamicAttr.BtnForeColor = flpItemDynamicAttr.Visible ? Color.FromArgb(247, 132, 37) : Color.Black;
             BtnDicItem.BtnBackColor = FlpDicItem.Visible ? Color.FromArgb(252, 238, 220) : Color.Transparent;
