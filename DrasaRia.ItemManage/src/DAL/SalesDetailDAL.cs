@@ -894,14 +894,14 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -1015,22 +1015,22 @@ namespace DrasaRia.ItemManage.DAL
             }
             strSql.Append(" GROUP BY C.CategoryId ");
             string strSqlCount = "select count(1) FROM (" + strSql + " ) K ";
-            object obj;
+            object countValue;
             if (!string.IsNullOrEmpty(dbStr) && dbStr != "XTK")
             {
                 LSHelper.LSConnectionString = Utils.GetXTKConnectionString(dbStr);
-                obj = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSqlCount, parameter);
+                countValue = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSqlCount, parameter);
             }
             else {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSqlCount, parameter);
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSqlCount, parameter);
             }
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
@@ -1049,22 +1049,22 @@ namespace DrasaRia.ItemManage.DAL
             }
             strSql.Append(" GROUP BY C.BrandId ");
             string strSqlCount = "select count(1) FROM (" + strSql.ToString() + " )K";
-            object obj;
+            object countValue;
             if (!string.IsNullOrEmpty(dbStr) && dbStr != "XTK")
             {
                 LSHelper.LSConnectionString = Utils.GetXTKConnectionString(dbStr);
-                obj = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSqlCount, parameter);
+                countValue = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSqlCount, parameter);
             }
             else {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSqlCount, parameter);
+                countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSqlCount, parameter);
             }
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         /// <summary>
