@@ -133,45 +133,45 @@ namespace DrasaRia.Device
 				{
 					// Reads only the bytes already buffered, so a reply may come back partial or
 					// empty; this call never waits for more.
-					byte[] array = new byte[serialPort.BytesToRead];
-					serialPort.Read(array, 0, array.Length);
+					byte[] receivedBytes = new byte[serialPort.BytesToRead];
+					serialPort.Read(receivedBytes, 0, receivedBytes.Length);
 					if (brandType == ElecBrandType.Other)
 					{
-						int num = array.Count();
+						int byteCount = receivedBytes.Count();
 						StringBuilder stringBuilder = new StringBuilder();
-						for (int i = 0; i < num; i++)
+						for (int i = 0; i < byteCount; i++)
 						{
-							string text = System.Convert.ToString(array[i], 16).ToUpper();
+							string hexByte = System.Convert.ToString(receivedBytes[i], 16).ToUpper();
 							// The first byte gets no leading space, so bytes 0x05 and 0xAB give
 							// "05 AB".
 							if (string.IsNullOrEmpty(stringBuilder.ToString()))
 							{
-								stringBuilder.Append((text.Length == 1) ? ("0" + text) : text);
+								stringBuilder.Append((hexByte.Length == 1) ? ("0" + hexByte) : hexByte);
 							}
 							else
 							{
-								stringBuilder.Append((text.Length == 1) ? (" 0" + text) : (" " + text));
+								stringBuilder.Append((hexByte.Length == 1) ? (" 0" + hexByte) : (" " + hexByte));
 							}
 						}
 						result = stringBuilder.ToString();
 					}
 					else if (brandType == ElecBrandType.Yuanbang)
 					{
-						for (int j = 0; j < array.Length; j++)
+						for (int j = 0; j < receivedBytes.Length; j++)
 						{
 							if (string.IsNullOrEmpty(result))
 							{
-								result += array[j].ToString("X2");
+								result += receivedBytes[j].ToString("X2");
 							}
 							else
 							{
-								result = result + " " + array[j].ToString("X2");
+								result = result + " " + receivedBytes[j].ToString("X2");
 							}
 						}
 					}
 					else
 					{
-						result = Encoding.Default.GetString(array);
+						result = Encoding.Default.GetString(receivedBytes);
 					}
 				}
 			}
