@@ -583,7 +583,7 @@ namespace DrasaRia.CustManageUI
                 {
                     string strWeek = "";
                     string Option = "";
-                    bool flag = false;
+                    bool periodMatched = false;
                     if (custMultiPoint._CustFixMultiP.Option.Equals("week"))
                     {
                         strWeek = GetWeek(custMultiPoint._CustFixMultiP.Condition);
@@ -596,7 +596,7 @@ namespace DrasaRia.CustManageUI
                             if (custMultiPoint._CustFixMultiP.Condition.Contains(now))
                             {
                                 Option = "每周" + strWeek + "消费获";
-                                flag = true;
+                                periodMatched = true;
                             }
                         }
 
@@ -616,10 +616,10 @@ namespace DrasaRia.CustManageUI
                         if (sMonths.Contains(strTmpStr))
                         {
                             Option = "每月消费获";
-                            flag = true;
+                            periodMatched = true;
                         }
                     }
-                    if (flag)
+                    if (periodMatched)
                     {
                         string remark = string.Format("会员：{0} 对应级别：{1} 适用指定周期：{2}{3}倍积分", SelectCustMaster.custCode, SelectCustMaster.gradeName, Option, custMultiPoint._CustFixMultiP.MultiValue);
                         // Only the fixed-period candidate carries the member's own grade with flag
@@ -726,17 +726,17 @@ namespace DrasaRia.CustManageUI
         /// <returns></returns>
         public static bool GetCustDynCode(string custCode)
         {
-            bool flag = false;
+            bool isDynCode = false;
             if (!string.IsNullOrEmpty(custCode) && !SysConfig.GetInstance().StoreSysCodeIsNull && SysConfig.GetInstance().G_CustPointConfig.IsOpenDynCode)
             {
                 // A dynamic code is any input containing "@" that is longer than one character. It
                 // only counts when dynamic codes are switched on and the store system code is set.
                 if (custCode.Contains("@") && custCode.Length > 1)
                 {
-                    flag = true;
+                    isDynCode = true;
                 }
             }
-            return flag;
+            return isDynCode;
         }
 
         /// <summary>
@@ -784,7 +784,7 @@ namespace DrasaRia.CustManageUI
         {
             strMsg = "";
             pageCount = 0;
-            string flag = "true";
+            string exactQuery = "true";
             string qtype = "0";
 
             ResultModel<ResultComData> resultModel = null;
@@ -793,7 +793,7 @@ namespace DrasaRia.CustManageUI
             using (FrmWaiting wait = new FrmWaiting((obj, args) =>
             {
                  // Always an exact query ("true") with qtype "0", using the current page settings.
-                 resultModel = CustomerBLL.GetInstance().GetLstCustByIds(strWhere, pageSize, pageIndex, flag, qtype);
+                 resultModel = CustomerBLL.GetInstance().GetLstCustByIds(strWhere, pageSize, pageIndex, exactQuery, qtype);
             }, 30, "正在查询会员信息,请稍后...", false, true))
             {
                 wait.StartPosition = FormStartPosition.CenterScreen;
