@@ -1174,31 +1174,31 @@ namespace DrasaRia
         {
             // The slideshow stops so it cannot replace the QR code on the next tick.
             timerImgLoop.Stop();
-            string str = strCodeUrl;
-            string text = "";
+            string qrContent = strCodeUrl;
+            string payTip = "";
             Color color;
 
             
             if (string.Compare(payType, "WXPAY", true) == 0)
             {
-                text = "请使用微信扫码付款";
+                payTip = "请使用微信扫码付款";
                 color = Color.FromArgb(0xff, 65, 176, 53);
             }
             else if (string.Compare(payType, "ALIPAY", true) == 0)
             {
-                text = "请使用支付宝扫码付款";
+                payTip = "请使用支付宝扫码付款";
                 color = Color.FromArgb(0xE6, 8, 161, 248);
 
             }
             else
             {
-                text = "请使用微信或支付宝扫码付款"; //æ¯æä¸¤æä»æ¹å¼ï¼å¾æä»æ²¡è¿ä¹ä±ç¤ºè¿ä¹é®é¢
+                payTip = "请使用微信或支付宝扫码付款"; //æ¯æä¸¤æä»æ¹å¼ï¼å¾æä»æ²¡è¿ä¹ä±ç¤ºè¿ä¹é®é¢
                 color = Color.FromArgb(0xE6, 8, 161, 248);
             }
 
             // The QR code is drawn at 460 × 460. The prompt text and colour follow payType, and an
             // unknown type asks for either wallet.
-            Image bmp =DrasaRiaBarcode.OverlayText(DrasaRiaBarcode.GetQR_CODEExend(str, payType, 460, 460), text, 414, 20, content, color);
+            Image bmp =DrasaRiaBarcode.OverlayText(DrasaRiaBarcode.GetQR_CODEExend(qrContent, payType, 460, 460), payTip, 414, 20, content, color);
             G_pictureBox = new PictureBox();
             G_pictureBox.Width = 460;
             G_pictureBox.Height = 460;
