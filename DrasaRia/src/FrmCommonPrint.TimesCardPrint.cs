@@ -340,12 +340,12 @@ namespace DrasaRia
                     // The count is taken from the text after the last colon of the formatted
                     // template line, so the template's TOTALTIMES content decides what is parsed;
                     // with no colon the whole line is used.
-                    var str = confItem.Content.Split(':');
+                    var contentParts = confItem.Content.Split(':');
                     // This loop runs exactly once, on the last element of the split, so result
                     // ends up as the final segment.
-                    for (var i = str.Length - 1; i <= str.Length - 1; i++)
+                    for (var i = contentParts.Length - 1; i <= contentParts.Length - 1; i++)
                     {
-                        result = str[i];
+                        result = contentParts[i];
                     }
                     // A blank tail falls back to "0" so Convert.ToInt32 does not see whitespace;
                     // any other non-numeric text still throws here.
@@ -716,10 +716,10 @@ namespace DrasaRia
                 // the formatted text below.
                 confItem.Content = string.Format(dt["BUYAMT"].Content, item.useTimesQty, null);
                 var result = "";
-                string[] str = confItem.Content.Split(':');
-                for (int i = str.Length - 1; i <= str.Length - 1; i++)
+                string[] contentParts = confItem.Content.Split(':');
+                for (int i = contentParts.Length - 1; i <= contentParts.Length - 1; i++)
                 {
-                    result = str[i];
+                    result = contentParts[i];
                 }
                 // Everything from the first "(" onward is dropped, so a template such as
                 // "...:{0}({1})" keeps only the count, e.g. "3()" becomes "3".
