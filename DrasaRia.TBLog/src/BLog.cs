@@ -160,8 +160,8 @@ namespace DrasaRia.TBLog
         /// </summary>
         public int GetBusinessOrderCount()
         {
-            object obj = Db.ExecuteScalar("SELECT COUNT(1) FROM POS_BusinessOrder WHERE BusinessType IN ('Pay','Refund')");
-            return obj == null || obj == DBNull.Value ? 0 : Convert.ToInt32(obj);
+            object countValue = Db.ExecuteScalar("SELECT COUNT(1) FROM POS_BusinessOrder WHERE BusinessType IN ('Pay','Refund')");
+            return countValue == null || countValue == DBNull.Value ? 0 : Convert.ToInt32(countValue);
         }
 
         /// <summary>
@@ -345,9 +345,9 @@ namespace DrasaRia.TBLog
         /// </summary>
         public DateTime? GetSysMinTime()
         {
-            object obj = Db.ExecuteScalar("SELECT MAX(LogDate) FROM POS_Log");
+            object maxLogDate = Db.ExecuteScalar("SELECT MAX(LogDate) FROM POS_Log");
             DateTime date;
-            if (obj != null && obj != DBNull.Value && DateTime.TryParse(obj.ToString(), out date))
+            if (maxLogDate != null && maxLogDate != DBNull.Value && DateTime.TryParse(maxLogDate.ToString(), out date))
             {
                 return date;
             }
