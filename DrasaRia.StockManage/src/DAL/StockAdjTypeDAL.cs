@@ -155,15 +155,15 @@ namespace DrasaRia.StockManage.DAL
 		{
 			strSql.Append(strWhere);
 		}
-		object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(),parameter);
+		object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(),parameter);
 		// A null scalar is reported as 0 rows.
-		if (obj == null)
+		if (countValue == null)
 		{
 			return 0;
 		}
 		else
 		{
-			return Convert.ToInt32(obj);
+			return Convert.ToInt32(countValue);
 		}
 	}
 	/// <summary>
@@ -261,17 +261,17 @@ namespace DrasaRia.StockManage.DAL
           // Only live codes of exactly four characters that round to a positive number are
           // counted. For example, "0012" counts as 12, while "12" or "00012" are skipped.
           strSql.Append("select MAX(Round(AdjTypeCode,0)) FROM POS_StockAdjType WHERE IsDelete=0 AND Round(AdjTypeCode,0)>0 AND length(AdjTypeCode)=4");
-          object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
+          object maxCodeValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
           // When no row matches, MAX yields NULL. It arrives as DBNull rather than null, and its
           // empty string fails TryParse, so that case also returns 1.
-          if (obj == null)
+          if (maxCodeValue == null)
           {
               return 1;
           }
           else
           {
               int code = 0;
-              if (int.TryParse(obj.ToString(), out code))
+              if (int.TryParse(maxCodeValue.ToString(), out code))
               {
                   // The next code is one past the highest, e.g. 12 gives 13. Formatting it to four
                   // digits is left to the caller, and nothing here stops it from going past 9999.
