@@ -322,8 +322,8 @@ namespace DrasaRia.ReportUI
         {
             if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission))
             {
-                string[] str = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
-                foreach (string a in str)
+                string[] commissionIds = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
+                foreach (string a in commissionIds)
                 {
                     //成本
                     if (a.Equals("9000"))
