@@ -208,14 +208,14 @@ namespace DrasaRia.MainMenu
 			}
 			// The panel keeps about Height/68 row controls. When it is full the oldest control is
 			// removed, while SalesItemList still holds every line.
-			int num = base.Height / 68;
+			int rowCapacity = base.Height / 68;
 			UCTcSalesRow uCTcSalesRow = new UCTcSalesRow();
 			this.ucTcSalesRow = uCTcSalesRow;
 			uCTcSalesRow.SetDataSource(objItem);
 			uCTcSalesRow.Selected += new SelectSalesItemEventHandler(this.OnSelected);
 			uCTcSalesRow.Width = base.Width;
 			uCTcSalesRow.Margin = new Padding(1);
-			if (base.Controls.Count > 0 && base.Controls.Count >= num)
+			if (base.Controls.Count > 0 && base.Controls.Count >= rowCapacity)
 			{
 				Control control = base.Controls[0];
 				base.Controls.RemoveAt(0);
@@ -263,7 +263,7 @@ namespace DrasaRia.MainMenu
 					// Renumbers the remaining lines 1..n in their old LineNo order, e.g. 1,2,4
 					// becomes 1,2,3.
 					int nNewNum = 0;
-					int num = Convert.ToInt32(SysConfig.GetInstance().SysINIData.ShoppingCartFontSize);
+					int fontSize = Convert.ToInt32(SysConfig.GetInstance().SysINIData.ShoppingCartFontSize);
 					(from p in this.SalesItemList
 					orderby p.LineNo
 					select p).ToList<SalesDetailMaster>().ForEach(delegate(SalesDetailMaster p)
