@@ -541,16 +541,16 @@ namespace DrasaRia.MainMenu
             this.btnReturn.BackColor = ColorTranslator.FromHtml("#F1802D");
             this.btnReturn.MouseLeave -= new EventHandler(this.btnReturn_MouseLeave);
             this.btnReturn.MouseMove -= new MouseEventHandler(this.btnReturn_MouseMove);
-            string str = (SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.销售) ? "销售" : "批发";
-            Log.SaveLogByBusiness("当前为 " + str + "【退货】状态！");
+            string modeName = (SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.销售) ? "销售" : "批发";
+            Log.SaveLogByBusiness("当前为 " + modeName + "【退货】状态！");
         }
 
         public void SetSalesStus()
         {
             this.BindTTLSales();
             this.btnReturn_MouseLeave(null, null);
-            string str = (SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.销售) ? "销售模式" : "批发模式";
-            Log.SaveLogByBusiness(string.Format("当前用户{0}切换到" + str, base.StaffCode));
+            string modeName = (SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.销售) ? "销售模式" : "批发模式";
+            Log.SaveLogByBusiness(string.Format("当前用户{0}切换到" + modeName, base.StaffCode));
         }
 
         /// <summary>
