@@ -37,7 +37,7 @@ namespace DrasaRia.MainMenu
                     try
                     {
                         int num = 1;
-                        string text = "";
+                        string tableNumber = "";
                         string a_remark = "";
                         string oldGDocNo = "";
                         bool IsMerge = false;
@@ -50,7 +50,7 @@ namespace DrasaRia.MainMenu
                         if (num == 0)
                         {
                             DrasaRia.ItemManage.Entity.SalesCommonMaster scm = new DrasaRia.ItemManage.Entity.SalesCommonMaster();
-                            scm.TableNumberNo = text;
+                            scm.TableNumberNo = tableNumber;
                             scm.Remark = a_remark;
                             DrasaRia.ItemManage.Entity.SalesHMaster salesHMaster = new DrasaRia.ItemManage.Entity.SalesHMaster();
                             salesHMaster.CreatedTime = DrasaRia.SysConfig.CurrentDateTimeString;
@@ -128,7 +128,7 @@ namespace DrasaRia.MainMenu
                                     frmTableNumber.ShowDialog();
                                     if (frmTableNumber.DialogResult == DialogResult.OK)
                                     {
-                                        text = frmTableNumber.ReturnTableNumber;
+                                        tableNumber = frmTableNumber.ReturnTableNumber;
                                         a_remark = frmTableNumber.ReturnRemark;
                                         IsMerge = frmTableNumber.IsMerge;
                                         cur_salesCommonMaster = frmTableNumber.SalesCommonMaster;
@@ -198,7 +198,7 @@ namespace DrasaRia.MainMenu
                                 }
 
                                 DrasaRia.ItemManage.Entity.SalesCommonMaster salesCommonMaster = new DrasaRia.ItemManage.Entity.SalesCommonMaster();
-                                salesCommonMaster.TableNumberNo = text;
+                                salesCommonMaster.TableNumberNo = tableNumber;
 
                                 // An empty remark from the table dialog keeps the remark already
                                 // on the parked order, so merging never wipes a remark that was
@@ -316,7 +316,7 @@ namespace DrasaRia.MainMenu
                             else
                             {
                                 DrasaRia.ItemManage.Entity.SalesCommonMaster salesCommonMaster = new DrasaRia.ItemManage.Entity.SalesCommonMaster();
-                                salesCommonMaster.TableNumberNo = text;
+                                salesCommonMaster.TableNumberNo = tableNumber;
                                 salesCommonMaster.Remark = a_remark;
                                 DrasaRia.ItemManage.Entity.SalesHMaster salesHMaster = new DrasaRia.ItemManage.Entity.SalesHMaster();
                                 salesHMaster.CreatedTime = DrasaRia.SysConfig.CurrentDateTimeString;
