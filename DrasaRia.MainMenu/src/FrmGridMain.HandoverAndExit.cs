@@ -383,10 +383,10 @@ namespace DrasaRia.MainMenu
                     if (SysConfig.GetInstance().G_LoginStaff.BlindHandOver)
                     {
 
-                        string str = "请输入盲交金额";
+                        string promptText = "请输入盲交金额";
 
                         Log.SaveLogByBusiness("网格版:交班按钮触发盲交");
-                        using (FrmHandKeyBoard frmHand = new FrmHandKeyBoard(str))
+                        using (FrmHandKeyBoard frmHand = new FrmHandKeyBoard(promptText))
                         {
                             frmHand.StartPosition = FormStartPosition.CenterParent;
                             frmHand.ShowInTaskbar = false;
@@ -467,10 +467,10 @@ namespace DrasaRia.MainMenu
                 if (SysConfig.GetInstance().G_LoginStaff.BlindHandOver)
                 {
 
-                    string str = "请输入盲交金额";
+                    string promptText = "请输入盲交金额";
 
                     Log.SaveLogByBusiness("网格版:快捷键退出系统触发盲交");
-                    using (FrmHandKeyBoard frmHand = new FrmHandKeyBoard(str))
+                    using (FrmHandKeyBoard frmHand = new FrmHandKeyBoard(promptText))
                     {
                         frmHand.StartPosition = FormStartPosition.CenterParent;
                         frmHand.ShowInTaskbar = false;
