@@ -456,10 +456,10 @@ namespace DrasaRia
                 {
 
                     JsonFile<TimeRule> jsonHelp = new JsonFile<TimeRule>();
-                    var obj = jsonHelp.GetInstanceByStr(json);
-                    if (obj != null)
+                    var timeRule = jsonHelp.GetInstanceByStr(json);
+                    if (timeRule != null)
                     {
-                        timeruleTimeDtoList = obj.timeruleTimeDtoList;
+                        timeruleTimeDtoList = timeRule.timeruleTimeDtoList;
                         if (timeruleTimeDtoList != null && timeruleTimeDtoList.Count > 0)
                         {
                             if (timeruleTimeDtoList != null)
@@ -549,10 +549,10 @@ namespace DrasaRia
                 {
 
                     JsonFile<TimeRule> jsonHelp = new JsonFile<TimeRule>();
-                    var obj = jsonHelp.GetInstanceByStr(json);
-                    if (obj != null)
+                    var timeRule = jsonHelp.GetInstanceByStr(json);
+                    if (timeRule != null)
                     {
-                        timerulestageDtoList = obj.timerulestageDtoList;
+                        timerulestageDtoList = timeRule.timerulestageDtoList;
                         if (timerulestageDtoList != null && timerulestageDtoList.Count > 0)
                         {
                             if (timerulestageDtoList != null)
