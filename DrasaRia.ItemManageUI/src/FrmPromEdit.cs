@@ -1883,31 +1883,31 @@ namespace DrasaRia.ItemManageUI
                 int Brand = rbnBrand.Checked ? 1 : 0;
                 int Cate = rbnItemType.Checked ? 1 : 0;
                 int All = rbnALL.Checked ? 1 : 0;
-                string str = objPromHMaster.ReductItemType;
+                string reductItemType = objPromHMaster.ReductItemType;
                 // A scope radio that no longer matches the stored ReductItemType counts as a
                 // change.
-                if (str == "ALL")
+                if (reductItemType == "ALL")
                 {
                     if (All != 1)
                     {
                         return false;
                     }
                 }
-                if (str == "SKU")
+                if (reductItemType == "SKU")
                 {
                     if (SKU != 1)
                     {
                         return false;
                     }
                 }
-                if (str == "CATEGORY")
+                if (reductItemType == "CATEGORY")
                 {
                     if (Cate != 1)
                     {
                         return false;
                     }
                 }
-                if (str == "BRAND")
+                if (reductItemType == "BRAND")
                 {
                     if (Brand != 1)
                     {
@@ -1934,8 +1934,8 @@ namespace DrasaRia.ItemManageUI
                     else
                     {
                         ReductCou = comFullTimes.SelectedValue.ToString();
-                        int num = DataParse.GetInt(ReductCou);
-                        if (objPromHMaster.ReduceMultiple != num)
+                        int reduceMultiple = DataParse.GetInt(ReductCou);
+                        if (objPromHMaster.ReduceMultiple != reduceMultiple)
                         {
                             return false;
                         }
