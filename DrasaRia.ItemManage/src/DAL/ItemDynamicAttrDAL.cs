@@ -118,14 +118,14 @@ namespace DrasaRia.ItemManage.DAL
                 strSql.Append(strWhere);
             }
 
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
 
@@ -257,8 +257,8 @@ namespace DrasaRia.ItemManage.DAL
             }
             // A null scalar is not handled here. count() normally returns a number, so "0" means
             // no match.
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter.ToArray());
-            if (obj.ToString() != "0")
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter.ToArray());
+            if (countValue.ToString() != "0")
             {
                 return true;
             }
