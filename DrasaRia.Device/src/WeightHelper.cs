@@ -1100,7 +1100,7 @@ namespace DrasaRia.Device
         {
             // If no non-empty frame exists, "0.00" is returned.
             string ElecValue = "0.00";
-            bool flag = true;
+            bool isPositive = true;
             try
             {
                 if (data.Length >= 0)
@@ -1119,11 +1119,11 @@ namespace DrasaRia.Device
                         if (ElecValue.Contains("-"))
                         {
                             ElecValue = ElecValue.Replace("-", "");
-                            flag = false;
+                            isPositive = false;
                         }
                     }
 
-                    if (!flag)
+                    if (!isPositive)
                     {
                         ElecValue = "-" + ElecValue.Trim();
                     }
@@ -1867,12 +1867,12 @@ namespace DrasaRia.Device
                 // 6 and Substring(1, 6) gives " 1.234". Without a "P", pos is -2 and Substring
                 // throws; the catch then returns "0.000".
                 int pos = tmpData.IndexOf("P") - 1;
-                string str = tmpData.Substring(1, pos).Trim();
+                string weightText = tmpData.Substring(1, pos).Trim();
                 if (OpenDebug) { Log.SaveLogByElec($"截取后数据：{tmpData}"); }
                 decimal value = 0.000m;
                 // A failed parse leaves value at 0, so unreadable text is reported as "0" rather
                 // than as empty.
-                decimal.TryParse(str.ToString(), out value);
+                decimal.TryParse(weightText.ToString(), out value);
                 ElecValue = value.ToString();
 
             }
@@ -2070,9 +2070,9 @@ namespace DrasaRia.Device
         /// </summary>
         /// <param name="flag"></param>
         /// <param name="result"></param>
-        private void WriteLog(bool flag, string result)
+        private void WriteLog(bool parsedOk, string result)
         {
-            if (OpenDebug) { Log.SaveLogByElec($"电子秤 {HardConfig.LinkElecBrand} 串口 {HardConfig.LinkElecScalePort} 解析数据{result} : {(flag ? "成功" : "失败")}!"); }
+            if (OpenDebug) { Log.SaveLogByElec($"电子秤 {HardConfig.LinkElecBrand} 串口 {HardConfig.LinkElecScalePort} 解析数据{result} : {(parsedOk ? "成功" : "失败")}!"); }
         }
 
         #endregion
