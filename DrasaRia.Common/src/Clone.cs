@@ -33,9 +33,9 @@ namespace DrasaRia.Common
 
                         // Deserializes from a new stream over a copy of the bytes, so the earlier
                         // Seek has no effect on the result.
-                        object obj = bf.Deserialize(new MemoryStream(buffer));
+                        object copy = bf.Deserialize(new MemoryStream(buffer));
                         msStream.Close();
-                        return obj as T;
+                        return copy as T;
                     }
                 }
                 catch (Exception ex)
@@ -69,9 +69,9 @@ namespace DrasaRia.Common
                     var buffer = msStream.ToArray();
                     msStream.Seek(0, SeekOrigin.Begin);
 
-                    object obj = bf.Deserialize(new MemoryStream(buffer));
+                    object copy = bf.Deserialize(new MemoryStream(buffer));
                     msStream.Close();
-                    return (T)obj;
+                    return (T)copy;
                 }
             }
             catch (Exception)
