@@ -641,7 +641,7 @@ namespace DrasaRia
             }
             RequestTransId = string.Empty;
             decimal returnDigit = 0M;
-            string str = this.txtDigit.Text.Trim();
+            string digitText = this.txtDigit.Text.Trim();
             string strPayment = "现金";
             if (rdbAD.Checked == true)
             {
@@ -682,7 +682,7 @@ namespace DrasaRia
             // refund for later processing.
             if (rbtRefund.Checked == true && isCustCharge == false)
             {
-                if (decimal.TryParse(str, out returnDigit))
+                if (decimal.TryParse(digitText, out returnDigit))
                 {
                     // These channels accept only a refund equal to the original paid amount, so
                     // partial amounts are rejected before any prompt.
@@ -822,7 +822,7 @@ namespace DrasaRia
             }
             else if (rbtRefund.Checked == true && isCustCharge == true)
             {
-                if (decimal.TryParse(str, out returnDigit))
+                if (decimal.TryParse(digitText, out returnDigit))
                 {
                     // isr marks the SZ plus RB case enabled by the second constructor. In that
                     // case, the credit-balance check is skipped, and the amount repaid becomes the
@@ -902,7 +902,7 @@ namespace DrasaRia
                         return;
                     }
                     this.CurrentPayment = lstPayment[0];
-                    if (decimal.TryParse(str, out returnDigit))
+                    if (decimal.TryParse(digitText, out returnDigit))
                     {
                         if (returnDigit <= 0)
                         {
@@ -975,7 +975,7 @@ namespace DrasaRia
                         TLog.Log.SaveLogByBusiness("现金被禁用情况下，用现金充回储值卡");
                     }
                     this.CurrentPayment = lstPayment[0];
-                    if (decimal.TryParse(str, out returnDigit))
+                    if (decimal.TryParse(digitText, out returnDigit))
                     {
                         if (returnDigit <= 0)
                         {
