@@ -161,12 +161,12 @@ namespace DrasaRia
                 return;
             }
 
-            string str = txtPayValue.Text.Trim();
+            string payValueText = txtPayValue.Text.Trim();
             string paycode = txtPayCode.Text.Trim();
             if (!string.IsNullOrEmpty(paycode))
             {
                 decimal payValue = 0;
-                if (!decimal.TryParse(str, out payValue))
+                if (!decimal.TryParse(payValueText, out payValue))
                 {
                     Common.DrasaRiaMessageBox.ShowMsg("请输入正确的支付金额.", "扫码支付");
                     return;
