@@ -662,14 +662,14 @@ namespace DrasaRia
 
         public bool MTDeductonAmt(CouponMaster coupon)
         {
-            bool flag = false;
+            bool accepted = false;
             decimal discount = DataParse.GetDecimal(coupon.discount);
             decimal dueamt = DataParse.GetDecimal(lbldueAmt.Text);
             decimal sunDiscount = this.lstThisTicket.FindAll(p => p.check == true).Sum(p => DataParse.GetDecimal(p.discount));
             // Accepts the coupon while the due amount still covers all checked discounts plus this
             // one.
             if (dueamt - sunDiscount - discount >= 0)
-            { flag = true; }
+            { accepted = true; }
             else if (dueamt - sunDiscount - discount < 0)
             {
                 decimal disamt = Math.Abs(dueamt - sunDiscount - discount);
@@ -682,16 +682,16 @@ namespace DrasaRia
                 {
                     DrasaRiaMessageBox.ShowMsg("该订单金额已到达最高抵扣金额,无需使用券抵扣", "美团券");
                     this.txtCouponCode.Focus();
-                    flag = false;
+                    accepted = false;
                 }
                 else if (disamt < discount)
                 {
-                    flag = true;
+                    accepted = true;
                 }
-                else { flag = false; }
+                else { accepted = false; }
             }
 
-            return flag;
+            return accepted;
 
         }
 
