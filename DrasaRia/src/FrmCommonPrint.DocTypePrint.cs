@@ -136,12 +136,12 @@ namespace DrasaRia
                     }
 
                     //获取数据
-                    SalesCommonMaster obj = SalesCommonBLL.GetInstance().GetModelById(PrintId, isCook, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                    SalesCommonMaster salesData = SalesCommonBLL.GetInstance().GetModelById(PrintId, isCook, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                     #region 处理订单退货退整单的情况需要打印明细
                     //只有退货退整单的情况才会走重打印
-                    if (SysConfig.GetInstance().SysINIData.RPrintOrderDReturnItem == "1" && obj != null && obj.objSalesH != null && obj.lstSalesDetail != null&& obj.lstSalesDetail.Count>0 && obj.objSalesH.SalesType=="S")
+                    if (SysConfig.GetInstance().SysINIData.RPrintOrderDReturnItem == "1" && salesData != null && salesData.objSalesH != null && salesData.lstSalesDetail != null&& salesData.lstSalesDetail.Count>0 && salesData.objSalesH.SalesType=="S")
                     {
-                        if (!RePrintRemainItemInfo(obj,isCook))
+                        if (!RePrintRemainItemInfo(salesData,isCook))
                         {
                             return;
                         }
@@ -152,7 +152,7 @@ namespace DrasaRia
                     // never reaches the printout.
                     if (SysConfig.GetInstance().SysINIData.IsDisplayDiscount && SalesMode)
                     {
-                        obj.lstSalesDetail.ForEach((p) =>
+                        salesData.lstSalesDetail.ForEach((p) =>
                         {
                             if (p.SalesNo.Contains("S") || p.SalesNo.Contains("W"))
                             {
@@ -204,12 +204,12 @@ namespace DrasaRia
                         if (SysConfig.GetInstance().FrontPrintsettingList != null)
                         {
                             storeFrontprintsetting = SysConfig.GetInstance().FrontPrintsettingList.FirstOrDefault(p => string.Compare(p.printType, "SP", true) == 0);
-                            DrasaRia.Report.CommonQdPrint.PrintBySales(obj, SysConfig.GetInstance().G_StoreInfo, "POS-80C", 80, storeFrontprintsetting);
+                            DrasaRia.Report.CommonQdPrint.PrintBySales(salesData, SysConfig.GetInstance().G_StoreInfo, "POS-80C", 80, storeFrontprintsetting);
                         }
                     }
                     else if (SysConfig.GetInstance().SysINIData.PrintType == "1" || SysConfig.GetInstance().SysINIData.PrintType == "2")
                     {//原打印
-                        doSalesPrintCmd(obj);
+                        doSalesPrintCmd(salesData);
                     }
                     else if (SysConfig.GetInstance().SysINIData.PrintType == "3")
                     {
@@ -217,7 +217,7 @@ namespace DrasaRia
                         // It is disposed as soon as it has printed.
                         using (FrmCommonPrint frm = new FrmCommonPrint())
                         {
-                            frm.doSalesPrintCmdYK80(obj, "3");
+                            frm.doSalesPrintCmdYK80(salesData, "3");
                         }
                     }
                     else if (SysConfig.GetInstance().SysINIData.PrintType == "4")
@@ -225,39 +225,39 @@ namespace DrasaRia
                         using (FrmCommonPrint frm = new FrmCommonPrint())
                         {
                             //饮酒机MYJ58打印
-                            frm.doSalesPrintCmdYKMYJ58(obj, isRePrint);
+                            frm.doSalesPrintCmdYKMYJ58(salesData, isRePrint);
                         }
                     }
                     else
                     {
-                        if (obj != null)
+                        if (salesData != null)
                         {
                             // The remaining balance is cut out of Define1, between the character 额
                             // and the character 元. For "购物卡总余额120.50元", the substring starts after
                             // 额 and runs len-1 characters, which gives "120.50".
                             decimal ttlscRemainAmt = 0;
-                            string Define1 = obj.objSalesH.Define1;
+                            string Define1 = salesData.objSalesH.Define1;
                             if (!string.IsNullOrEmpty(Define1))
                             {
                                 if (Define1.Contains("购物卡总余额"))
                                 {
-                                    int num = Define1.IndexOf("额");
-                                    int len = Define1.IndexOf("元") - num;
+                                    int amtLabelPos = Define1.IndexOf("额");
+                                    int len = Define1.IndexOf("元") - amtLabelPos;
                                     // This guards Substring against a length past the end of the
                                     // string. It does not check that 元 was found.
                                     if (Define1.Length > len)
                                     {
-                                        string TempStr = Define1.Substring(num + 1, len - 1);
+                                        string TempStr = Define1.Substring(amtLabelPos + 1, len - 1);
                                         if (!string.IsNullOrEmpty(TempStr))
                                         {
                                             ttlscRemainAmt = DataParse.GetDecimal(TempStr);
-                                            obj.ttlscRemainAmt = ttlscRemainAmt;
+                                            salesData.ttlscRemainAmt = ttlscRemainAmt;
                                         }
                                     }
                                 }
                             }
                         }
-                        doSalesPrint(obj, PrintInvoiceURL);
+                        doSalesPrint(salesData, PrintInvoiceURL);
                     }
 
                     // The kitchen ticket goes out only on the first print, so a reprint never
@@ -265,11 +265,11 @@ namespace DrasaRia
                     if (isCook == true && Reprint == false)
                     {
                         //厨打
-                        doPrintKitchen(obj, false);
+                        doPrintKitchen(salesData, false);
                     }
 
                     // Labels are printed after every sales receipt, whichever print mode was used.
-                    CommonLablePrint.PrintSalesLabel(obj.lstSalesDetail, obj.objSalesH);
+                    CommonLablePrint.PrintSalesLabel(salesData.lstSalesDetail, salesData.objSalesH);
                 }
                 else if (docType == PRINTDOCTYPE.HANDOVER)
                 {//交班打印
@@ -581,14 +581,14 @@ namespace DrasaRia
                         isCook = true;
                     }
                     //获取数据
-                    SalesCommonMaster obj = SalesCommonBLL.GetInstance().GetModelById(PrintId, isCook, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                    SalesCommonMaster salesData = SalesCommonBLL.GetInstance().GetModelById(PrintId, isCook, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                     #region 会员折扣的商品名称前加【惠】
                     // Here discount marking runs before the return netting, the reverse of the
                     // other sales constructor. Netting then works on names that already carry the
                     // prefix.
                     if (SysConfig.GetInstance().SysINIData.IsDisplayDiscount && SalesMode)
                     {
-                        obj.lstSalesDetail.ForEach((p) =>
+                        salesData.lstSalesDetail.ForEach((p) =>
                         {
                             if (p.SalesNo.Contains("S") || p.SalesNo.Contains("W"))
                             {
@@ -631,9 +631,9 @@ namespace DrasaRia
                     #endregion
                     #region 处理订单退货退整单的情况需要打印明细
                     //只有退货退整单的情况才会走重打印
-                    if (SysConfig.GetInstance().SysINIData.RPrintOrderDReturnItem == "1" && obj != null && obj.objSalesH != null && obj.lstSalesDetail != null && obj.lstSalesDetail.Count > 0 && obj.objSalesH.SalesType == "S")
+                    if (SysConfig.GetInstance().SysINIData.RPrintOrderDReturnItem == "1" && salesData != null && salesData.objSalesH != null && salesData.lstSalesDetail != null && salesData.lstSalesDetail.Count > 0 && salesData.objSalesH.SalesType == "S")
                     {
-                        if (!RePrintRemainItemInfo(obj,isCook))
+                        if (!RePrintRemainItemInfo(salesData,isCook))
                         {
                             return;
                         }
@@ -648,18 +648,18 @@ namespace DrasaRia
                             storeFrontprintsetting = SysConfig.GetInstance().FrontPrintsettingList.FirstOrDefault(p => string.Compare(p.printType, "SP", true) == 0);
                             // The new-style print uses the 58 mm layout, where the other
                             // constructor uses 80 mm.
-                            DrasaRia.Report.CommonQdPrint.PrintBySales(obj, SysConfig.GetInstance().G_StoreInfo, "POS58", 58, storeFrontprintsetting);
+                            DrasaRia.Report.CommonQdPrint.PrintBySales(salesData, SysConfig.GetInstance().G_StoreInfo, "POS58", 58, storeFrontprintsetting);
                         }
                     }
                     else if (SysConfig.GetInstance().SysINIData.PrintType == "1" || SysConfig.GetInstance().SysINIData.PrintType == "2")
                     {//原打印
-                        doSalesPrintCmd(obj);
+                        doSalesPrintCmd(salesData);
                     }
                     else if (SysConfig.GetInstance().SysINIData.PrintType == "3")
                     {
                         using (FrmCommonPrint frm = new FrmCommonPrint())
                         {
-                            frm.doSalesPrintCmdYK80(obj, "3");
+                            frm.doSalesPrintCmdYK80(salesData, "3");
                         }
                     }
                     else if (SysConfig.GetInstance().SysINIData.PrintType == "4")
@@ -667,30 +667,30 @@ namespace DrasaRia
                         using (FrmCommonPrint frm = new FrmCommonPrint())
                         {
                             //饮酒机MYJ58打印
-                            frm.doSalesPrintCmdYKMYJ58(obj, false);
+                            frm.doSalesPrintCmdYKMYJ58(salesData, false);
                         }
                     }
                     else
                     {
                         PrintInvoiceMaster printInvoice = null;
                         //开发票功能，是否开启打印销售小票的二维码的是否可以开票的地址
-                        if (SysConfig.GetInstance().SysINIData.IsPrintSaleCode && obj.objSalesH.SalesType == "S" && SysConfig.GetInstance().InvoiceConfig != null)
+                        if (SysConfig.GetInstance().SysINIData.IsPrintSaleCode && salesData.objSalesH.SalesType == "S" && SysConfig.GetInstance().InvoiceConfig != null)
                         {
                             //发票接口
                             printInvoice = new PrintInvoiceMaster();
                             // The address carries the store system code and the sales number as
                             // query parameters.
-                            string url = API.APICommonData.GetInstance().HttpPrintInvoiceURL + "?osc=CSY&ssc=" + SysConfig.GetInstance().G_StoreInfo.StoreSysCode + "&salesNo=" + obj.objSalesH.SalesNo + "&ch=CSY";
+                            string url = API.APICommonData.GetInstance().HttpPrintInvoiceURL + "?osc=CSY&ssc=" + SysConfig.GetInstance().G_StoreInfo.StoreSysCode + "&salesNo=" + salesData.objSalesH.SalesNo + "&ch=CSY";
                             printInvoice.InvoiceUrl = url;
-                            printInvoice.Salesid = obj.objSalesH.Id;
+                            printInvoice.Salesid = salesData.objSalesH.Id;
                         }
 
-                        doSalesPrint(obj, printInvoice);
+                        doSalesPrint(salesData, printInvoice);
                     }
                     if (isCook == true && Reprint == false)
                     {
                         //厨打
-                        doPrintKitchen(obj, false);
+                        doPrintKitchen(salesData, false);
                     }
                 }
                 else if (docType == PRINTDOCTYPE.HANDOVER)
