@@ -127,9 +127,9 @@ namespace DrasaRia.SysManageUI
                 e.Cancel = true;
                 return;
             }
-            string text = content.Content ?? string.Empty;
-            TsCbBoxMap.SelectedItem = text.StartsWith("#") ? text.Substring(1) : null;
-            TsTextDefine.Text = text.StartsWith("#") ? string.Empty : text;
+            string contentText = content.Content ?? string.Empty;
+            TsCbBoxMap.SelectedItem = contentText.StartsWith("#") ? contentText.Substring(1) : null;
+            TsTextDefine.Text = contentText.StartsWith("#") ? string.Empty : contentText;
         }
 
         /// <summary>
