@@ -183,9 +183,9 @@ namespace DrasaRia.SysManageUI
             //权限控制
             if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission))
             {
-                string[] str = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
+                string[] commissionIds = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
                 this.dataGridView1.Columns["Qty"].Visible = false;
-                foreach (string s in str)
+                foreach (string s in commissionIds)
                 {
                     if (s == "9001")   // 标签
                     {
