@@ -953,7 +953,7 @@ namespace DrasaRia.SysManageUI
                         }
                         // Copy count is taken from the first item only, and the whole batch is
                         // printed that many times. An empty value means one copy.
-                        int num = string.IsNullOrEmpty(objs[0].printNum) ? 1 : DataParse.GetInt(objs[0].printNum);
+                        int printCount = string.IsNullOrEmpty(objs[0].printNum) ? 1 : DataParse.GetInt(objs[0].printNum);
 
                         if (selectDrugInstructionsFlag == 0)
                         {
@@ -981,7 +981,7 @@ namespace DrasaRia.SysManageUI
                                 string js1 = jsonFile1.GetJsonString(list);
                                 Log.SaveLogByBusiness("打印数据:" + js1);
                             }
-                            for (int j = 0; j < num; j++)
+                            for (int j = 0; j < printCount; j++)
                             {
                                 result = Printer.GetInstance().DoPrintByPosition(pd, list, SysConfig.GetInstance().G_LabelConfig.TagLabelFontType, pointwidth, pointheight, BARCODETYPE.CODE128, SysConfig.GetInstance().G_LabelConfig.ShowPreBarcodeLabel, 1, 0, false, (int)SysConfig.GetInstance().G_LabelConfig.PreLabelWidth, (int)heights, SysConfig.GetInstance().G_LabelConfig.CurSelectLabelTemplate);
                             }
@@ -1004,7 +1004,7 @@ namespace DrasaRia.SysManageUI
                         else
                         {
                             int heighttemp = 2;
-                            for (int j = 0; j < num; j++)
+                            for (int j = 0; j < printCount; j++)
                             {
                                 // Raw-command mode sends to the printer by name with sizes in
                                 // millimetres. The return code is 0 on success. 1 means the
