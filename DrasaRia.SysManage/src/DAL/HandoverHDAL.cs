@@ -86,8 +86,8 @@ namespace DrasaRia.SysManage.DAL
         public int GetUnhandOverCount(string POSId)
         {
             SQLiteParameter[] parameters = { new SQLiteParameter("@POSId", DbType.String, 50) { Value = POSId } };
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("select count(1) FROM POS_HandoverH WHERE Status=0 AND POSId=@POSId ", parameters);
-            return obj == null ? 0 : Convert.ToInt32(obj);
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar("select count(1) FROM POS_HandoverH WHERE Status=0 AND POSId=@POSId ", parameters);
+            return countValue == null ? 0 : Convert.ToInt32(countValue);
         }
 
         /// <summary>
