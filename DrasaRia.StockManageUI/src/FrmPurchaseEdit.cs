@@ -1080,8 +1080,8 @@ namespace DrasaRia.StockManageUI
         {
             if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission))
             {
-                string[] array = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(new char[] { ',' });
-                foreach (string item in array)
+                string[] commissionIds = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(new char[] { ',' });
+                foreach (string item in commissionIds)
                 {
                     // The entry "9000" shows the price and amount columns and labels. The break
                     // stops any later entry from hiding them again.
