@@ -331,18 +331,18 @@ namespace DrasaRia.StockManageUI
             {
                 // This starting value is always overwritten before the loop.
                 decimal countQty = 0.1M;
-                string str = txtStkQty.Text.Trim();
-                if (string.IsNullOrEmpty(str))
+                string stkQtyText = txtStkQty.Text.Trim();
+                if (string.IsNullOrEmpty(stkQtyText))
                 {
                     countQty = 0;
                 }
-                else if (!string.IsNullOrEmpty(str))
+                else if (!string.IsNullOrEmpty(stkQtyText))
                 {
                     decimal stkQty = 0.00M;
-                    bool blStkQty = decimal.TryParse(str, out stkQty);
+                    bool blStkQty = decimal.TryParse(stkQtyText, out stkQty);
                     // TextChanged fires on every keystroke, so a message shows for each bad
                     // keystroke. Negative or unparsable text leaves the grid unchanged.
-                    if ((!string.IsNullOrEmpty(str) && blStkQty == false) || stkQty < 0)
+                    if ((!string.IsNullOrEmpty(stkQtyText) && blStkQty == false) || stkQty < 0)
                     {
                         Common.DrasaRiaMessageBox.ShowMsg("盘点数量格式错误(检查是否为中文数字)");
                         txtStkQty.Focus();
@@ -352,7 +352,7 @@ namespace DrasaRia.StockManageUI
                     {
                         // The batch cap is 10,000,000, while cell edits are capped at 100000 in
                         // dgvRainItem_CellValidating.
-                        if (DataParse.GetDecimal(str) > 10000000)
+                        if (DataParse.GetDecimal(stkQtyText) > 10000000)
                         {
                             Common.DrasaRiaMessageBox.ShowMsg("盘点数量不允许大于1000W");
                             txtStkQty.Focus();
@@ -362,7 +362,7 @@ namespace DrasaRia.StockManageUI
                 }
                 // Empty text sets every displayed row to 0. Rows hidden by the current filter keep
                 // their values. The total labels are not recomputed here.
-                countQty = string.IsNullOrEmpty(str) ? 0 : DataParse.GetDecimal(str);
+                countQty = string.IsNullOrEmpty(stkQtyText) ? 0 : DataParse.GetDecimal(stkQtyText);
                 for (int indexRow = 0; indexRow < dgvRainItem.Rows.Count; indexRow++)
                 {
                     dgvRainItem.Rows[indexRow].Cells["countQty"].Value = countQty;
