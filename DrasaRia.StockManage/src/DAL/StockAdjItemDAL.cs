@@ -167,14 +167,14 @@ namespace DrasaRia.StockManage.DAL
 			strSql.Append(strWhere);
 		}
 		// A null result is mapped to 0; otherwise the count is converted to int.
-		object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(),parameter);
-		if (obj == null)
+		object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(),parameter);
+		if (countValue == null)
 		{
 			return 0;
 		}
 		else
 		{
-			return Convert.ToInt32(obj);
+			return Convert.ToInt32(countValue);
 		}
 	}
 	/// <summary>
