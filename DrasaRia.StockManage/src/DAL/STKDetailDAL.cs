@@ -211,14 +211,14 @@ namespace DrasaRia.StockManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(),parameter);
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(),parameter);
             // ExecuteScalar returns null when no row comes back, and that case is reported as 0.
             // count(1) itself always yields a number.
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(countValue);
         }
 
         /// <summary>
