@@ -127,8 +127,8 @@ namespace DrasaRia.Pay.WYFBLL
             {
                 using (MD5 md5 = new MD5CryptoServiceProvider())
                 {
-                    byte[] str = Encoding.ASCII.GetBytes(value);
-                    byte[] buf = md5.ComputeHash(str);
+                    byte[] valueBytes = Encoding.ASCII.GetBytes(value);
+                    byte[] buf = md5.ComputeHash(valueBytes);
                     StringBuilder sb = new StringBuilder();
                     foreach (byte item in buf)
                     {
