@@ -300,8 +300,8 @@ namespace DrasaRia.Pay.SMBLL
         /// <returns></returns>
         public static T DecodeDataContent<T>(string signedContent)
         {
-            var obj = new JsonFile<T>();
-            return obj.GetInstanceByStr(signedContent);
+            var jsonFile = new JsonFile<T>();
+            return jsonFile.GetInstanceByStr(signedContent);
         }
         #endregion
 
