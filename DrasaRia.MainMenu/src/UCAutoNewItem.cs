@@ -78,10 +78,10 @@ namespace DrasaRia.MainMenu
                 return;
             lblItemName.Text = objSalesDetail.ItemName;
             var strUnit = objSalesDetail.UnitName;
-            var str = objSalesDetail.ShopSalesPrice.ToString("N2");
+            var priceText = objSalesDetail.ShopSalesPrice.ToString("N2");
             // N2 gives two decimals with culture grouping. For example, price 1234.5 with unit kg
             // shows ¥1,234.50/kg.
-            lblAmtUnit.Text = string.Format("¥{0}/{1}", str, strUnit);
+            lblAmtUnit.Text = string.Format("¥{0}/{1}", priceText, strUnit);
             lblNumber.Text = objSalesDetail.SalesQty.ToString();
             lblSeq.Text = objSalesDetail.LineNo.ToString();
             lblAmt.Text = string.Format("¥{0}", objSalesDetail.ShopSalesAmt.ToString("N2"));
