@@ -599,11 +599,11 @@ namespace DrasaRia.MainMenu
                     }, 33, "正在更新商品价格,请稍后......");
                     frm.StartPosition = FormStartPosition.CenterScreen;
                     frm.ShowDialog();
-                    string str = string.Format("当前用户{0},同步商品价格至云端,商品{1}原始零售价:{2}-->修改后价格{3}", StaffCode, _masterObj.ItemCode + "(" + _masterObj.ItemName + ")", _masterObj.RetailPrice, retailPrice);
+                    string logText = string.Format("当前用户{0},同步商品价格至云端,商品{1}原始零售价:{2}-->修改后价格{3}", StaffCode, _masterObj.ItemCode + "(" + _masterObj.ItemName + ")", _masterObj.RetailPrice, retailPrice);
                     string strMsg = "";
                     if (!string.IsNullOrEmpty(frm.Message))
                     {
-                        Log.SaveLogByBusiness(str + " 失败，原因是：" + frm.Message);
+                        Log.SaveLogByBusiness(logText + " 失败，原因是：" + frm.Message);
                         DrasaRiaMessageBox.ShowMsg(frm.Message);
                         return;
                     }
@@ -613,7 +613,7 @@ namespace DrasaRia.MainMenu
                         if (!string.IsNullOrEmpty(resultModel.ErrorMessage))
                         {
                             strMsg = resultModel.ErrorMessage;
-                            Log.SaveLogByBusiness(str + " 失败，原因是：" + strMsg);
+                            Log.SaveLogByBusiness(logText + " 失败，原因是：" + strMsg);
                         }
                         DrasaRiaMessageBox.ShowMsg(strMsg);
                         return;
@@ -636,18 +636,18 @@ namespace DrasaRia.MainMenu
                             ItemBLL.getInstance().UpItemUnPrice(_masterObj.ItemCode, retailPrice);
                             strMes = "成功";
                             DrasaRiaMessageBox.ShowMsg("更新商品价格成功");
-                            Log.SaveLogByBusiness(str+" 成功 ");
+                            Log.SaveLogByBusiness(logText+" 成功 ");
                         }
                         else
                         {
                             DrasaRiaMessageBox.ShowMsg("更新商品价格失败");
-                            Log.SaveLogByBusiness(str+" 失败 "+ strMsg);
+                            Log.SaveLogByBusiness(logText+" 失败 "+ strMsg);
                         }
                     }
                     else
                     {
                         DrasaRiaMessageBox.ShowMsg("更新商品价格失败");
-                        Log.SaveLogByBusiness(str + " 失败 " + strMsg);
+                        Log.SaveLogByBusiness(logText + " 失败 " + strMsg);
                     }
                     #endregion
                 }
