@@ -271,14 +271,14 @@ namespace DrasaRia.MainMenu
                 ScanSKUByBase(obj, false, 0, weight[0]);
             }
 
-            bool flag = true;
+            bool openQtyChange = true;
             UCSalesRow curSales = this.UcSalesRowList.CurrentUCSales;
             if (curSales != null && curSales.salesItem != null)
             {
                 SalesDetailMaster itemSales = curSales.salesItem;
-                // flag is set by the batch check and then decides whether the quantity dialog
+                // openQtyChange is set by the batch check and then decides whether the quantity dialog
                 // opens below. When no current row exists it stays true.
-                if (CommonFormSet.OpenWinByBatch(itemSales, obj, this.UcSalesRowList.SalesItemList, out flag))
+                if (CommonFormSet.OpenWinByBatch(itemSales, obj, this.UcSalesRowList.SalesItemList, out openQtyChange))
                 {
                     if (itemSales.LstBatchs != null && itemSales.LstBatchs.Count > 0)
                     {
@@ -295,7 +295,7 @@ namespace DrasaRia.MainMenu
             // Items with measure flag S or P open the quantity change at once when the KjGsl
             // setting is on. The comparison ignores case.
             if ((SysConfig.GetInstance().SysINIData.KjGsl && (string.Compare(obj.MeasureFlag, "S", true) == 0 || string.Compare(obj.MeasureFlag, "P", true) == 0))
-                && flag)
+                && openQtyChange)
             {
                 this.btnChangeQty.PerformClick();
             }
