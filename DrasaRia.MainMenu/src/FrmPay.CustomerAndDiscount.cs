@@ -300,8 +300,8 @@ namespace DrasaRia.MainMenu
                             {
                                 if (this.DisRoundType == RoundType.四舍五入)
                                 {
-                                    string[] array = strFactPayAmt.Split(new char[] { '.' });
-                                    string strTmb = array[1];
+                                    string[] amtParts = strFactPayAmt.Split(new char[] { '.' });
+                                    string strTmb = amtParts[1];
                                     // Only the digits after the decimal point are rounded here.
                                     // The whole part is taken back from array[0].
                                     decimal Value = decimal.Round(decimal.Parse("0." + strTmb), 2);
@@ -312,11 +312,11 @@ namespace DrasaRia.MainMenu
                                         // Example: 12.70 becomes 12.5 and 12.30 becomes 12.
                                         if (Value >= 0.5M)
                                         {
-                                            TTLFactPayAmt = decimal.Parse(array[0]) + 0.5M;
+                                            TTLFactPayAmt = decimal.Parse(amtParts[0]) + 0.5M;
                                         }
                                         else
                                         {
-                                            TTLFactPayAmt = decimal.Parse(array[0]);
+                                            TTLFactPayAmt = decimal.Parse(amtParts[0]);
                                         }
                                     }
                                     else
