@@ -468,20 +468,20 @@ namespace DrasaRia.MainMenu
             if (e.UCSalesRow != null && e.SalesItem != null)
             {
                 decimal originalQty = e.OriginalQty;
-                var obj = e.SalesItem;
-                decimal actualQty = Math.Abs(obj.SalesQty);
+                var salesItem = e.SalesItem;
+                decimal actualQty = Math.Abs(salesItem.SalesQty);
 
-                if (obj.FlagType == MeasureFlagType.Monitor)
+                if (salesItem.FlagType == MeasureFlagType.Monitor)
                 {
-                    RecalcCopySales(originalQty, obj);
+                    RecalcCopySales(originalQty, salesItem);
                     DrasaRiaMessageBox.ShowMsg("监管商品,不允许加减！");
                     return;
                 }
 
-                if (!SalesMode && obj.SalesQty <= 0)
+                if (!SalesMode && salesItem.SalesQty <= 0)
                 {
-                    obj.SalesQty = e.ButtonType == TControl.ButtonType.Up ? -(Math.Abs(e.OriginalQty) + 1) : -(Math.Abs(e.OriginalQty) - 1);
-                    if (obj.SalesQty == 0)
+                    salesItem.SalesQty = e.ButtonType == TControl.ButtonType.Up ? -(Math.Abs(e.OriginalQty) + 1) : -(Math.Abs(e.OriginalQty) - 1);
+                    if (salesItem.SalesQty == 0)
                     {
                         DelSalesItem(e.UCSalesRow);
                         txtKeyWord.Focus();
@@ -491,12 +491,12 @@ namespace DrasaRia.MainMenu
 
                 if (SalesMode)
                 {
-                    if ((obj.SalesQty < originalQty) && !SysConfig.GetInstance().G_LoginStaff.AbridgedQuantity)
+                    if ((salesItem.SalesQty < originalQty) && !SysConfig.GetInstance().G_LoginStaff.AbridgedQuantity)
                     {
                         if (!GetStaffRule(Authorize.ItemNumEditAuthority, StaffCode))//权限验证不通过 返回
                         {
-                            obj.SalesQty = originalQty;
-                            actualQty = Math.Abs(obj.SalesQty);
+                            salesItem.SalesQty = originalQty;
+                            actualQty = Math.Abs(salesItem.SalesQty);
                         }
                     }
                     if ((actualQty) == 0)
@@ -506,16 +506,16 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                     e.SalesItem.SpecialLimit = false;
-                    if (obj.FreeGoods && !string.IsNullOrEmpty(obj.PromCode) && obj.IsPromDz)
+                    if (salesItem.FreeGoods && !string.IsNullOrEmpty(salesItem.PromCode) && salesItem.IsPromDz)
                     {
-                        RecalcCopySales(originalQty, obj);
+                        RecalcCopySales(originalQty, salesItem);
                         txtKeyWord.Focus();
                         return;
                     }
 
                     if (e.SalesItem.FlagType == MeasureFlagType.Service || e.SalesItem.ElecBar)
                     {
-                        RecalcCopySales(originalQty, obj);
+                        RecalcCopySales(originalQty, salesItem);
                         txtKeyWord.Focus();
                         return;
                     }
@@ -530,13 +530,13 @@ namespace DrasaRia.MainMenu
                             // The stock check totals this item code over all lines, takes off this
                             // line's old quantity and adds 1. For example, lines of 2 and 3 with
                             // this one at 3 give 5 - 3 + 1 = 3. This assumes a step of one.
-                            ttlQty = LstSales.FindAll(p => { return string.Compare(p.ItemCode, obj.ItemCode, true) == 0; }).Sum(p => p.SalesQty);
+                            ttlQty = LstSales.FindAll(p => { return string.Compare(p.ItemCode, salesItem.ItemCode, true) == 0; }).Sum(p => p.SalesQty);
                             ttlQty -= originalQty;
                             ttlQty += 1;
                         }
-                        if (!CommonSales.CompareQty(ttlQty, obj.ItemId, obj.ItemType, obj.ItemCode, obj.isSaleDicount, ref strLinesPrompt))
+                        if (!CommonSales.CompareQty(ttlQty, salesItem.ItemId, salesItem.ItemType, salesItem.ItemCode, salesItem.isSaleDicount, ref strLinesPrompt))
                         {
-                            RecalcCopySales(originalQty, obj);
+                            RecalcCopySales(originalQty, salesItem);
                             if (!string.IsNullOrEmpty(strLinesPrompt))
                             {
                                 DrasaRiaMessageBox.ShowMsg(strLinesPrompt);
@@ -546,9 +546,9 @@ namespace DrasaRia.MainMenu
                         }
                     }
                     string strLinesN = "";
-                    if (!CommonSales.CompareGuQingQty(UcMsSalesRowList.SalesItemList, obj, ref strLinesN))
+                    if (!CommonSales.CompareGuQingQty(UcMsSalesRowList.SalesItemList, salesItem, ref strLinesN))
                     {
-                        RecalcCopySales(originalQty, obj);
+                        RecalcCopySales(originalQty, salesItem);
                         if (!string.IsNullOrEmpty(strLinesN))
                         {
                             DrasaRiaMessageBox.ShowMsg(strLinesN);
@@ -563,7 +563,7 @@ namespace DrasaRia.MainMenu
                 if (!IsChangeQty)
                 {
                     DailyOperateLog.SaveOpeLog("3",
-                    string.Format("商品:{0}[{1}],原数量:{2},修改后数量:{3},行号:{4}", obj.ItemName, obj.ItemCode, originalQty, actualQty, obj.LineNo), null, strauthorizer);
+                    string.Format("商品:{0}[{1}],原数量:{2},修改后数量:{3},行号:{4}", salesItem.ItemName, salesItem.ItemCode, originalQty, actualQty, salesItem.LineNo), null, strauthorizer);
                     strauthorizer = string.Empty;
                 }
                 else
@@ -572,17 +572,17 @@ namespace DrasaRia.MainMenu
                 }
                 // Which print code is sent depends on whether the quantity dropped (11) or did not
                 // (10).
-                if (obj.SalesQty < originalQty)
+                if (salesItem.SalesQty < originalQty)
                 {
-                    SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(obj, "11");
+                    SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(salesItem, "11");
                 }
                 else
                 {
-                    SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(obj, "10");
+                    SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(salesItem, "10");
                 }
                 Log.SaveLogByBusiness(String.Format("商品:{0}[{1}],原数量:{2},修改后数量:{3},行号:{4}",
-               obj.ItemName, obj.ItemCode, originalQty, actualQty, obj.LineNo));
-                PosFSChangeSalesRow(originalQty, actualQty, obj);
+               salesItem.ItemName, salesItem.ItemCode, originalQty, actualQty, salesItem.LineNo));
+                PosFSChangeSalesRow(originalQty, actualQty, salesItem);
                 CommonSales.RecalculationSales(e.SalesItem);
                 CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Num, true);
             }
@@ -591,13 +591,13 @@ namespace DrasaRia.MainMenu
         /// <summary>
         /// 重新计算以实际库存为准
         /// </summary>
-        private void RecalcCopySales(decimal originalQty, SalesDetailMaster obj)
+        private void RecalcCopySales(decimal originalQty, SalesDetailMaster salesItem)
         {
-            int index = UcMsSalesRowList.SalesItemList.FindIndex(p => { return p.ItemId.Equals(obj.ItemId) && p.id.Equals(obj.id); });
-            obj.SalesQty = originalQty;
-            UcMsSalesRowList.SalesItemList[index] = obj;
+            int index = UcMsSalesRowList.SalesItemList.FindIndex(p => { return p.ItemId.Equals(salesItem.ItemId) && p.id.Equals(salesItem.id); });
+            salesItem.SalesQty = originalQty;
+            UcMsSalesRowList.SalesItemList[index] = salesItem;
             UcMsSalesRowList.NumChanged -= new EventHandler<SelectMsSalesItemEventArgs>(UcMsSalesRowNumChanged);
-            UcMsSalesRowList.CurrentUcSalesRow.SetDataSource(obj);
+            UcMsSalesRowList.CurrentUcSalesRow.SetDataSource(salesItem);
             UcMsSalesRowList.NumChanged += new EventHandler<SelectMsSalesItemEventArgs>(UcMsSalesRowNumChanged);
         }
 
