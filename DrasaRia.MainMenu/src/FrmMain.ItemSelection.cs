@@ -67,13 +67,13 @@ namespace DrasaRia.MainMenu
             // call both run inside it.
             lock (lockRemind)
             {
-                var obj = SysConfig.GetInstance().WebSocketMsgByGet();
-                if (obj != null)
+                var socketMsg = SysConfig.GetInstance().WebSocketMsgByGet();
+                if (socketMsg != null)
                 {
                     // Each fetched message opens its own topmost, non-modal box. Boxes pile up
                     // until they are closed.
                     var frmBox = new FrmWebSocketBox();
-                    frmBox.G_objMsg = obj;
+                    frmBox.G_objMsg = socketMsg;
                     frmBox.TopMost = true;
                     frmBox.Show();
                 }
@@ -454,11 +454,11 @@ namespace DrasaRia.MainMenu
         }
 
         //修改商品价格
-        private void ModifyPriceItem(ItemMaster obj)
+        private void ModifyPriceItem(ItemMaster item)
         {
             try
             {
-                using (FrmModifyPriceItems frmModifyPriceItems = new FrmModifyPriceItems(obj))
+                using (FrmModifyPriceItems frmModifyPriceItems = new FrmModifyPriceItems(item))
                 {
                     frmModifyPriceItems.StartPosition = FormStartPosition.CenterScreen;
                     frmModifyPriceItems.ShowDialog();
