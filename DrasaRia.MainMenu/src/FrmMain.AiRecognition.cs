@@ -534,8 +534,8 @@ namespace DrasaRia.MainMenu
                                 }
                             }
                         }
-                        string str = JsonConvert.SerializeObject(aiResult);
-                        TLog.Log.SaveLogByAi("团餐返回结果:" + str);
+                        string resultJson = JsonConvert.SerializeObject(aiResult);
+                        TLog.Log.SaveLogByAi("团餐返回结果:" + resultJson);
                         lsFoods.Clear();
                         // Resetting to 0 means the next recognition must be confirmed twice again
                         // before anything is added.
