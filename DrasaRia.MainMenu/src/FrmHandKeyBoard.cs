@@ -41,10 +41,10 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            string text = txtOther.Text;
-            if (!string.IsNullOrEmpty(text))
+            string otherText = txtOther.Text;
+            if (!string.IsNullOrEmpty(otherText))
             {
-                txtOther.Text = text.Substring(0, text.Length - 1);
+                txtOther.Text = otherText.Substring(0, otherText.Length - 1);
                 if (string.IsNullOrEmpty(txtOther.Text))
                 {
                     txtOther.Focus();
