@@ -989,8 +989,8 @@ namespace DrasaRia.MainMenu
         /// </summary>
         protected bool isNumberic(object obj)
         {
-            long num;
-            return obj != null && long.TryParse(obj.ToString(), out num);
+            long parsedValue;
+            return obj != null && long.TryParse(obj.ToString(), out parsedValue);
         }
     }
 }
