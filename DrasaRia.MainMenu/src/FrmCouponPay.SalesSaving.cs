@@ -130,21 +130,21 @@ namespace DrasaRia.MainMenu
 
                             p.Define1 = atts;
                             var attr = p.Define2;
-                            var str = "";
+                            var combinedAttrs = "";
                             if (!string.IsNullOrEmpty(atts))
                             {
                                 if (!string.IsNullOrEmpty(attr))
                                 {
-                                    str = atts + ";" + attr;
+                                    combinedAttrs = atts + ";" + attr;
                                 }
                             }
                             else //只是属性为空，单菜备注不为空
                             {
-                                str = attr;
+                                combinedAttrs = attr;
                             }
-                            if (!string.IsNullOrEmpty(str))
+                            if (!string.IsNullOrEmpty(combinedAttrs))
                             {
-                                p.Define5 = str;
+                                p.Define5 = combinedAttrs;
                             }
                         }
                     });
