@@ -214,10 +214,10 @@ namespace DrasaRia.MainMenu
             var custPwdValid = SysConfig.GetInstance().G_CustPointConfig.CustPwdValid;
             //判断会员是否存在密码
 
-            var flag = VerifyCustCustomer.GetInstance().IsVerifyCustCustomer(SelectedCustomer);
+            var verified = VerifyCustCustomer.GetInstance().IsVerifyCustCustomer(SelectedCustomer);
             // Without a password, config "2" skips verification and "0" refuses payment. Any other
             // value falls through and counts as verified.
-            if (!flag)
+            if (!verified)
             {
                 if (custPwdValid == "2")
                 {
