@@ -421,8 +421,8 @@ namespace DrasaRia.MainMenu
             // under the POS section. SetchkSalesDetailImage then reads that value back and
             // overwrites isprintSalesDetail, so the flag ends up as whatever the INI file holds.
             isprintSalesDetailExend = isprintSalesDetail = !isprintSalesDetail;
-            string  str = isprintSalesDetail ? "true" : "false";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.YJPrintSet, str);
+            string  printDetailValue = isprintSalesDetail ? "true" : "false";
+            INIFile.GetInstance().IniWriteValue("POS", INIType.YJPrintSet, printDetailValue);
             SetchkSalesDetailImage();
         }
 
