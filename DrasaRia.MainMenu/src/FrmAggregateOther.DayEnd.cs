@@ -679,18 +679,18 @@ namespace DrasaRia.MainMenu
             FrmWaiting frmWaiting = new FrmWaiting((objReturn, args) =>
             {
                 List<SysManage.Entity.StoreElecsetting> etStoreTypes = SysConfig.GetInstance().StoreElecset;
-                bool flag = false;
+                bool hasTtlPlatform = false;
                 // The transfer runs only if at least one configured platform type contains "TTL";
                 // otherwise isOK stays false and nothing is shown.
                 for (int i = 0; i < etStoreTypes.Count; i++)
                 {
                     if (etStoreTypes[i].platformType.Contains("TTL"))
                     {
-                        flag = true;
+                        hasTtlPlatform = true;
                     }
                 }
 
-                if (flag)
+                if (hasTtlPlatform)
                 {
                     CurrSalesMaster = objReturnSalesH;
                     CurrSalesDetail = lstDetail;
