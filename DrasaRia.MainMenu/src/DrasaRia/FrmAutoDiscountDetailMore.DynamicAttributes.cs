@@ -341,10 +341,10 @@ namespace DrasaRia
         /// Shows exactly one of the attribute panel and the add-on panel. The tab button for the
         /// visible panel is highlighted and the other is shown plain.
         /// </summary>
-        private void FlpControlStyle(bool flag)
+        private void FlpControlStyle(bool showDynamicAttr)
         {
-            flpItemDynamicAttr.Visible = flag;
-            FlpAddition.Visible = !flag;
+            flpItemDynamicAttr.Visible = showDynamicAttr;
+            FlpAddition.Visible = !showDynamicAttr;
             BtnDynamicAttr.BtnBackColor = flpItemDynamicAttr.Visible ? Color.FromArgb(252, 238, 220) : System.Drawing.Color.Transparent;
             BtnDynamicAttr.BtnForeColor = flpItemDynamicAttr.Visible ? Color.FromArgb(247, 132, 37) : System.Drawing.Color.Black;
             BtnAddition.BtnBackColor = FlpAddition.Visible ? Color.FromArgb(252, 238, 220) : System.Drawing.Color.Transparent;
@@ -444,7 +444,7 @@ namespace DrasaRia
 
         private void PicSyncPriceClick(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool allowed = false;
             // Permission is granted when there is no staff code, when the code is "1001", when the
             // logged-in staff has PriceAdjustment, or when GetStaffRule allows OPTION_SYNC for
             // this code. Only the last case asks GetStaffRule.
@@ -456,30 +456,30 @@ namespace DrasaRia
                     {
                         if (!GetStaffRule(Authorize.OPTION_SYNC, StaffCode))
                         {
-                            flag = false;
+                            allowed = false;
                         }
                         else
                         {
-                            flag = true;
+                            allowed = true;
                         }
                     }
                     else
                     {
-                        flag = true;
+                        allowed = true;
                     }
                 }
                 else
                 {
-                    flag = true;
+                    allowed = true;
                 }
             }
             else
             {
-                flag = true;
+                allowed = true;
             }
             // The sync state flips only when the staff member is allowed; otherwise the click
             // leaves it unchanged and just redraws the current image.
-            handSyncFlag = flag ? !handSyncFlag : handSyncFlag;
+            handSyncFlag = allowed ? !handSyncFlag : handSyncFlag;
             picSyncPrice.BackgroundImageLayout = ImageLayout.Stretch;
             picSyncPrice.BackgroundImage = handSyncFlag ? ResourceMain.Sync : ResourceMain.UnSync;
         }
