@@ -288,7 +288,7 @@ namespace DrasaRia.MainMenu
         {
             // LinkElecPrcRound gives the number of decimals used when splitting a weighed amount
             // into a unit price.
-            int num = SysConfig.GetInstance().G_hardwareConfig.LinkElecPrcRound;//四舍五入
+            int roundDigits = SysConfig.GetInstance().G_hardwareConfig.LinkElecPrcRound;//四舍五入
 
             decimal ElecBarOrgSalesAmt = objDetail.ElecBarOrgSalesAmt;
             decimal spacialPrice = objDetail.SpecialPrice;
@@ -316,13 +316,13 @@ namespace DrasaRia.MainMenu
                     // LinkElecPrcRound at 2, an amount of 10.05 for 3 units gives 3.35; the
                     // default Round uses banker's rounding, so a result exactly on a midpoint can
                     // differ from the AwayFromZero result below by one unit in the last digit.
-                    curOrgRetailPrice = decimal.Round(newElecBarOrgSalesAmt / objDetail.SalesQty,num);
-                    if (num.Equals(2))
+                    curOrgRetailPrice = decimal.Round(newElecBarOrgSalesAmt / objDetail.SalesQty,roundDigits);
+                    if (roundDigits.Equals(2))
                     {
                         // At two decimals the price is rounded again with AwayFromZero, which
                         // replaces the banker's-rounded value above. For example, 2.345 becomes
                         // 2.35 here rather than 2.34.
-                        curOrgRetailPrice = decimal.Round(newElecBarOrgSalesAmt / objDetail.SalesQty, num, MidpointRounding.AwayFromZero);
+                        curOrgRetailPrice = decimal.Round(newElecBarOrgSalesAmt / objDetail.SalesQty, roundDigits, MidpointRounding.AwayFromZero);
                     }
                     // If the member price per unit works out above the item's special price, the
                     // special price is kept instead. The line also stops being treated as a
@@ -389,10 +389,10 @@ namespace DrasaRia.MainMenu
                         // When the result is a discounted total amount, the unit price is derived
                         // by dividing it by SalesQty. SalesQty must be nonzero here, or the
                         // division throws.
-                        curOrgRetailPrice = decimal.Round(nVipPrice / objDetail.SalesQty, num); //商品价格 取整 
-                        if (num.Equals(2))
+                        curOrgRetailPrice = decimal.Round(nVipPrice / objDetail.SalesQty, roundDigits); //商品价格 取整 
+                        if (roundDigits.Equals(2))
                         {
-                            curOrgRetailPrice = decimal.Round(nVipPrice / objDetail.SalesQty, num, MidpointRounding.AwayFromZero);
+                            curOrgRetailPrice = decimal.Round(nVipPrice / objDetail.SalesQty, roundDigits, MidpointRounding.AwayFromZero);
                         }
                         ElecBarOrgSalesAmt = nVipPrice;
                     }
