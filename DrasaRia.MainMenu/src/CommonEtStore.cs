@@ -861,7 +861,7 @@ namespace DrasaRia.MainMenu
 
         public bool EtStoreCloudService(string EtStoreType, SalesHMaster sales, List<SalesDetailMaster> lstSalesDetails)
         {
-            bool flag = false;
+            bool uploaded = false;
             //第三方自动化接口
             if (string.IsNullOrEmpty(EtStoreType))
             {
@@ -873,14 +873,14 @@ namespace DrasaRia.MainMenu
                 {
                     return false;
                 }
-                flag = TTLCloudService(sales, lstSalesDetails);
+                uploaded = TTLCloudService(sales, lstSalesDetails);
             }
             else if (EtStoreType.Contains("CH"))
             {
-                flag = CHCloudService(sales, lstSalesDetails);
+                uploaded = CHCloudService(sales, lstSalesDetails);
             }
             //异常回调调用
-            if (!flag)
+            if (!uploaded)
             {
                 Log.SaveLogByError("第三方接口调用失败" + EtStoreType);
                 SalesHBLL.GetInstance().UpdateSalesEtStoreElecset(sales.Id, "1");
@@ -894,7 +894,7 @@ namespace DrasaRia.MainMenu
 
             }
 
-            return flag;
+            return uploaded;
         }
     }
 }
