@@ -839,10 +839,10 @@ namespace DrasaRia.ItemManageUI
                             // InitStock 2 gives "2".
                             if (SpuCommealMaster.ItemMaster[i].InitStock == 0)
                             {
-                                string num = this.txtQty.Text.Trim();
-                                if (!string.IsNullOrEmpty(num))
+                                string qtyText = this.txtQty.Text.Trim();
+                                if (!string.IsNullOrEmpty(qtyText))
                                 {
-                                    this.SpuCommealMaster.ItemMaster[i].printNum = num.ToString();
+                                    this.SpuCommealMaster.ItemMaster[i].printNum = qtyText.ToString();
                                 }
                             }
                             else
