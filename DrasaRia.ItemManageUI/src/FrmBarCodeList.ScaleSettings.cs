@@ -602,10 +602,10 @@ namespace DrasaRia.ItemManageUI
         private void comElecJESelectedIndexChanged(object sender, EventArgs e)
         {
             int index = comElecJE.SelectedIndex;
-            var str = ((DictionaryEntry)this.comboBoxBarcodeSet.SelectedItem).Key;
+            var barcodeSetKey = ((DictionaryEntry)this.comboBoxBarcodeSet.SelectedItem).Key;
             // Same visibility rule as in the barcode rule handler, so changing the amount decimals
             // and changing the rule leave the multiplier in the same state.
-            if (str.ToString().Equals("FFWWWWWNNNNNC"))
+            if (barcodeSetKey.ToString().Equals("FFWWWWWNNNNNC"))
             {
                 this.cmbElecJeMult.Visible = false;
             }
