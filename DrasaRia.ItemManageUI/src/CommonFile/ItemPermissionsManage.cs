@@ -10,9 +10,9 @@ namespace DrasaRia.ItemManageUI.CommonFile
     /// </summary>
     public bool IsModifyPrice()
     {
-      bool flag = false;
+      bool allowed = false;
       if (SysConfig.GetInstance().StoreSysCodeIsNull)
-        return flag;
+        return allowed;
       if (SysConfig.GetInstance().G_StoreInfo != null && SysConfig.GetInstance().G_StoreInfo.includeMainStore)
       {
         if (!JsonFile<bool>.IsSubstorePermmgr("2702", SysConfig.GetInstance().SubstorePermmgrList))
