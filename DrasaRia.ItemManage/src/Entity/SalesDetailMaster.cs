@@ -1823,14 +1823,14 @@ namespace DrasaRia.ItemManage.Entity
         {
             get
             {
-                var flag = false;
+                var isOpen = false;
                 // This is equivalent to BatchCtl being 1. Every other value, 0 included, means
                 // batches are off.
                 if (!string.IsNullOrEmpty(this.BatchCtl + "") && (this.BatchCtl + "").Equals("1"))
                 {
-                    flag = true;
+                    isOpen = true;
                 }
-                return flag;
+                return isOpen;
             }
         }
 
