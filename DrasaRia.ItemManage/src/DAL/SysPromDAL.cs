@@ -109,13 +109,13 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // A missing scalar result is treated as zero.
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(countValue);
         }
     }
 }
