@@ -121,15 +121,15 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // A null scalar is reported as 0.
-            if (obj == null)
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
         #endregion
