@@ -170,14 +170,14 @@ namespace DrasaRia.ItemManage.DAL
 			{
 				strSql.Append(strWhere);
 			}
-			object obj = DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-			if (obj == null)
+			object countValue = DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+			if (countValue == null)
 			{
 				return 0;
 			}
 			else
 			{
-				return Convert.ToInt32(obj);
+				return Convert.ToInt32(countValue);
 			}
 		}
 
