@@ -335,14 +335,14 @@ namespace DrasaRia.ItemManage.DAL
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select count(1) FROM  POS_Itemext WHERE id=@id ");
             SQLiteParameter[] parameter = new SQLiteParameter[] { new SQLiteParameter("@id", id ?? string.Empty) };
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object countValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (countValue == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(countValue);
             }
         }
 
