@@ -150,8 +150,8 @@ namespace DrasaRia.ItemManage.BLL
                 {
                     // Prices are formatted straight into the SQL text rather than passed as
                     // parameters, using the current culture's number format.
-                    string str = string.Format(Sqlstr, item.NewPrice1, item.NewPrice2, item.NewPrice3, item.NewPrice4);
-                    sqlCommands.Add(Adjustdal.UpdateChainPrice(item.ItemId, str));
+                    string priceFields = string.Format(Sqlstr, item.NewPrice1, item.NewPrice2, item.NewPrice3, item.NewPrice4);
+                    sqlCommands.Add(Adjustdal.UpdateChainPrice(item.ItemId, priceFields));
                 }
                 
             }
