@@ -662,7 +662,7 @@ namespace DrasaRia.GoodTraffic
         {
             //如果当前是读取完成标志的时候
             int nTemp = clsRealTimeIntf.CheckData(data, nBytesCount);
-            bool flag = true;
+            bool handled = true;
 
             // Cases marked flag = true return before any decoding. A code of 0 counts an end frame
             // for CloseConnTake, and 255 counts a start frame. Only code 2 and unlisted codes go
@@ -676,7 +676,7 @@ namespace DrasaRia.GoodTraffic
                     break;
 
                 case 2:
-                    flag = false;
+                    handled = false;
                     break;
                 case 1:
                 case 3:
@@ -686,10 +686,10 @@ namespace DrasaRia.GoodTraffic
                     m_nStartFlag++;
                     break;
                 default:
-                    flag = false;
+                    handled = false;
                     break;
             }
-            if (flag)
+            if (handled)
             {
                 return;
             };
@@ -698,7 +698,7 @@ namespace DrasaRia.GoodTraffic
             // 1 and is decoded as a serial scan.
             byte status = (byte)nTemp;
             status ^= 0x40;
-            flag = true;
+            handled = true;
         
             string strBarcode = string.Empty;
             string strAmount = string.Empty;
@@ -732,9 +732,9 @@ namespace DrasaRia.GoodTraffic
             }
             else
             {
-                flag = false;
+                handled = false;
             }
-            if (flag)
+            if (handled)
             {
                 return;
             }
@@ -742,7 +742,7 @@ namespace DrasaRia.GoodTraffic
             // of 0x83 becomes 3 and is decoded as a USB-format frame.
             status = (byte)nTemp;
             status ^= 0x80;
-            flag = true;
+            handled = true;
             if (status == 3)
             {
                 byte[] chDevNo4 = new byte[4];
