@@ -191,10 +191,10 @@ namespace DrasaRia.CustManageUI
             {
                 return;
             }
-            string str = this.txtSearch.Text.Trim();
+            string searchText = this.txtSearch.Text.Trim();
             // Scanner check: odd text lengths stamp ts[0] and even lengths stamp ts[1], so the two
             // slots always hold the times of the last two keystrokes.
-            if (str.Length % 2 != 0)
+            if (searchText.Length % 2 != 0)
             {
                 ts[0] = Environment.TickCount;
             }
@@ -205,7 +205,7 @@ namespace DrasaRia.CustManageUI
             // Once two or more characters are in, a gap over 40 ms between keystrokes clears the
             // box. For example, keys at 0 and 30 ms are kept, but keys at 0 and 120 ms are wiped.
             // The timers are then reset to start over.
-            if (str.Length > 1 && Math.Abs(ts[1] - ts[0]) > 40)
+            if (searchText.Length > 1 && Math.Abs(ts[1] - ts[0]) > 40)
             {
                 this.txtSearch.Text = "";
                 ts[0] = ts[1] = 0;
