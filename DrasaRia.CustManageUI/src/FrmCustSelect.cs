@@ -518,11 +518,11 @@ namespace DrasaRia.CustManageUI
         {
             if (custPrintData != null)
             {
-                object obj = new object();
+                object printType = new object();
                 // "RCR" is passed as the print-type tag for refund receipts. The print form does
                 // its work when it is constructed, which is why the using block is empty.
-                obj = "RCR";
-                using (FrmCommonPrint frm = new FrmCommonPrint(custPrintData, false, obj))
+                printType = "RCR";
+                using (FrmCommonPrint frm = new FrmCommonPrint(custPrintData, false, printType))
                 {
                 }
             }
