@@ -43,9 +43,9 @@ namespace DrasaRia.CustManage.BLL
         /// <returns></returns>
         public bool CustNewRecharge(DBSQLCommand ledgerCommand)
         {
-            var obj = new List<DBSQLCommand>();
-            obj.Add(ledgerCommand);
-            return SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(obj);
+            var commands = new List<DBSQLCommand>();
+            commands.Add(ledgerCommand);
+            return SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(commands);
         }
 
         /// <summary>
