@@ -146,12 +146,12 @@ namespace DrasaRia.Common
                     ArrayList tempList = new ArrayList();
                     foreach (PropertyInfo pi in props)
                     {
-                        object obj = pi.GetValue(collection.ElementAt(i), null);
-                        tempList.Add(obj);
+                        object cellValue = pi.GetValue(collection.ElementAt(i), null);
+                        tempList.Add(cellValue);
                     }
-                    object[] array = tempList.ToArray();
+                    object[] rowValues = tempList.ToArray();
                     // true accepts changes, so loaded rows are in the Unchanged state.
-                    dt.LoadDataRow(array, true);
+                    dt.LoadDataRow(rowValues, true);
                 }
             }
             return dt;
