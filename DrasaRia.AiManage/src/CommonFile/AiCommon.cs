@@ -128,7 +128,7 @@ namespace DrasaRia.AiManage.CommonFile
         /// <param name="aiIsManualRegz">AI是否手动识别.</param>
         public async void AiRecognize(byte[] fileBytes, string aiFileName, string regzUrl, decimal aiSimilarity, int aiRequestTime, bool aiIsManualRegz)
         {
-            string str = string.Empty;
+            string responseText = string.Empty;
             if (string.IsNullOrEmpty(regzUrl))
             {
                 DrasaRia.Common.DrasaRiaMessageBox.ShowMsg("识别接口访问服务器地址为空!");
@@ -160,8 +160,8 @@ namespace DrasaRia.AiManage.CommonFile
                     {
                         // 确保HTTP成功状态值.
                         rep.EnsureSuccessStatusCode();
-                        str = await rep.Content.ReadAsStringAsync();
-                        JObject intelReturnStr = Newtonsoft.Json.JsonConvert.DeserializeObject<JObject>(str);
+                        responseText = await rep.Content.ReadAsStringAsync();
+                        JObject intelReturnStr = Newtonsoft.Json.JsonConvert.DeserializeObject<JObject>(responseText);
                         // If the response lacks ctg or top5, no event is raised and recognizeStr
                         // keeps the previous response.
                         if (intelReturnStr.ContainsKey("ctg") && intelReturnStr.ContainsKey("top5"))
@@ -178,7 +178,7 @@ namespace DrasaRia.AiManage.CommonFile
                             {
                                 lstTopStr = lstTop;
                             }
-                            recognizeStr = str;
+                            recognizeStr = responseText;
                             fileName = string.Empty;
                             filePath = string.Empty;
                             RefreshAiRecognizeByProm(list, topStr, aiIsManualRegz, lstTop);
