@@ -44,39 +44,39 @@ namespace DrasaRia.Common
             {
                 // Maps brand codes "0" to "6" to display names; null, empty or any other code
                 // gives an empty string.
-                string str = "";
+                string displayName = "";
                 if (!string.IsNullOrEmpty(Brand))
                 {
                     if (Brand.Equals("0"))
                     {
-                        str = "大华";
+                        displayName = "大华";
                     }
                     if (Brand.Equals("1"))
                     {
-                        str = "顶尖";
+                        displayName = "顶尖";
                     }
                     if (Brand.Equals("2"))
                     {
-                        str = "寺冈";
+                        displayName = "寺冈";
                     }
                     if (Brand.Equals("3"))
                     {
-                        str = "托利多";
+                        displayName = "托利多";
                     }
                     if (Brand.Equals("4"))
                     {
-                        str = "佳衡";
+                        displayName = "佳衡";
                     }
                     if (Brand.Equals("5"))
                     {
-                        str = "容大";
+                        displayName = "容大";
                     }
                     if (Brand.Equals("6"))
                     {
-                        str = "太航";
+                        displayName = "太航";
                     }
                 }
-                return str;
+                return displayName;
             }
         }
 
