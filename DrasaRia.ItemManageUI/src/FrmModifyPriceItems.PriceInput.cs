@@ -36,17 +36,17 @@ namespace DrasaRia.ItemManageUI
         private void txtPurchasePrice_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtPurchasePrice.Text.Trim();
+            string priceText = txtPurchasePrice.Text.Trim();
 
             // A dot is refused while the box is empty, so a price cannot start with ".".
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
             // Only one decimal point is allowed. A second dot is refused once the text already
             // holds one.
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
@@ -54,7 +54,7 @@ namespace DrasaRia.ItemManageUI
 
             // The text is capped at eight characters. For example, "12345678" refuses every
             // further key except Backspace.
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
                 e.Handled = true;
                 return;
@@ -63,9 +63,9 @@ namespace DrasaRia.ItemManageUI
             // Once a dot is present, keys are refused only when the part after the last dot is
             // already longer than two characters. For example, "9.999" has three and is blocked.
             // The digit-only check in the else branch runs only while the text holds no dot.
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -86,28 +86,28 @@ namespace DrasaRia.ItemManageUI
         private void txtSalesPrice_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtSalesPrice.Text.Trim();
+            string priceText = txtSalesPrice.Text.Trim();
 
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
-
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
 
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                e.Handled = true;
+                return;
+            }
+
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
+            {
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -127,28 +127,28 @@ namespace DrasaRia.ItemManageUI
         private void watermarkTextBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtCustPrice1.Text.Trim();
+            string priceText = txtCustPrice1.Text.Trim();
 
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
-
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
 
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                e.Handled = true;
+                return;
+            }
+
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
+            {
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -165,28 +165,28 @@ namespace DrasaRia.ItemManageUI
         private void txtCustPrice2_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtCustPrice2.Text.Trim();
+            string priceText = txtCustPrice2.Text.Trim();
 
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
-
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
 
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                e.Handled = true;
+                return;
+            }
+
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
+            {
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -203,28 +203,28 @@ namespace DrasaRia.ItemManageUI
         private void txtCustPrice3_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtCustPrice3.Text.Trim();
+            string priceText = txtCustPrice3.Text.Trim();
 
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
-
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
 
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                e.Handled = true;
+                return;
+            }
+
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
+            {
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -241,28 +241,28 @@ namespace DrasaRia.ItemManageUI
         private void txtCustPrice4_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtCustPrice4.Text.Trim();
+            string priceText = txtCustPrice4.Text.Trim();
 
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
-
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
 
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                e.Handled = true;
+                return;
+            }
+
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
+            {
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -279,28 +279,28 @@ namespace DrasaRia.ItemManageUI
         private void txtCustPrice5_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtCustPrice5.Text.Trim();
+            string priceText = txtCustPrice5.Text.Trim();
 
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
-
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
 
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                e.Handled = true;
+                return;
+            }
+
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
+            {
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -317,28 +317,28 @@ namespace DrasaRia.ItemManageUI
         private void txtWholePrice1_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtWholePrice1.Text.Trim();
+            string priceText = txtWholePrice1.Text.Trim();
 
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
-
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
 
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                e.Handled = true;
+                return;
+            }
+
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
+            {
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -355,28 +355,28 @@ namespace DrasaRia.ItemManageUI
         private void txtWholePrice2_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtWholePrice2.Text.Trim();
+            string priceText = txtWholePrice2.Text.Trim();
 
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
-
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
 
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                e.Handled = true;
+                return;
+            }
+
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
+            {
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -393,28 +393,28 @@ namespace DrasaRia.ItemManageUI
         private void txtWholePrice3_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtWholePrice3.Text.Trim();
+            string priceText = txtWholePrice3.Text.Trim();
 
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
-
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
 
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                e.Handled = true;
+                return;
+            }
+
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
+            {
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -431,28 +431,28 @@ namespace DrasaRia.ItemManageUI
         private void txtWholePrice4_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtWholePrice4.Text.Trim();
+            string priceText = txtWholePrice4.Text.Trim();
 
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
-
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
 
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                e.Handled = true;
+                return;
+            }
+
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
+            {
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -469,28 +469,28 @@ namespace DrasaRia.ItemManageUI
         private void txtWholePrice5_KeyPress(object sender, KeyPressEventArgs e)
         {
             //只能输入数字
-            string str = txtWholePrice5.Text.Trim();
+            string priceText = txtWholePrice5.Text.Trim();
 
-            if (string.IsNullOrEmpty(str) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(priceText) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(str) && e.KeyChar == '.' && str.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
-
-            if (!string.IsNullOrEmpty(str) && str.Length >= 8 && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && e.KeyChar == '.' && priceText.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
 
-            if (str.Contains(".") && e.KeyChar != (char)8)
+            if (!string.IsNullOrEmpty(priceText) && priceText.Length >= 8 && e.KeyChar != (char)8)
             {
-                string s = str.Substring(str.LastIndexOf('.') + 1);
+                e.Handled = true;
+                return;
+            }
+
+            if (priceText.Contains(".") && e.KeyChar != (char)8)
+            {
+                string s = priceText.Substring(priceText.LastIndexOf('.') + 1);
 
                 if (s != null && s.Length > 2)
                 {
@@ -563,11 +563,11 @@ namespace DrasaRia.ItemManageUI
 
             if (sender is DrasaRia.MainMenu.UcNumKey)
             {
-                DrasaRia.MainMenu.UcNumKey obj = sender as DrasaRia.MainMenu.UcNumKey;
+                DrasaRia.MainMenu.UcNumKey numKey = sender as DrasaRia.MainMenu.UcNumKey;
 
-                if (obj.ActiveControl != null)
+                if (numKey.ActiveControl != null)
                 {
-                    returnValue = (obj.ActiveControl as TButton).Tag.ToString();
+                    returnValue = (numKey.ActiveControl as TButton).Tag.ToString();
                 }
             }
 
@@ -1003,20 +1003,20 @@ namespace DrasaRia.ItemManageUI
         {
             // When the option is on, leaving the sales box copies its text as-is, including an
             // empty string, into all five member and five wholesale prices.
-            string str = this.txtSalesPrice.Text;
+            string salesPriceText = this.txtSalesPrice.Text;
 
             if (SysConfig.GetInstance().SysINIData.IsModifyPriceItems == "1")
             {
-                this.txtCustPrice1.Text = str;
-                this.txtCustPrice2.Text = str;
-                this.txtCustPrice3.Text = str;
-                this.txtCustPrice4.Text = str;
-                this.txtCustPrice5.Text = str;
-                this.txtWholePrice1.Text = str;
-                this.txtWholePrice2.Text = str;
-                this.txtWholePrice3.Text = str;
-                this.txtWholePrice4.Text = str;
-                this.txtWholePrice5.Text = str;
+                this.txtCustPrice1.Text = salesPriceText;
+                this.txtCustPrice2.Text = salesPriceText;
+                this.txtCustPrice3.Text = salesPriceText;
+                this.txtCustPrice4.Text = salesPriceText;
+                this.txtCustPrice5.Text = salesPriceText;
+                this.txtWholePrice1.Text = salesPriceText;
+                this.txtWholePrice2.Text = salesPriceText;
+                this.txtWholePrice3.Text = salesPriceText;
+                this.txtWholePrice4.Text = salesPriceText;
+                this.txtWholePrice5.Text = salesPriceText;
             }
         }
 
@@ -1035,38 +1035,38 @@ namespace DrasaRia.ItemManageUI
                     // box itself is not written here.
                     if (!string.IsNullOrEmpty(strValue) && !strValue.Contains("Del"))
                     {
-                        string str = this.txtSalesPrice.Text.Trim();
-                        str = str + strValue;
-                        this.txtCustPrice1.Text = str;
-                        this.txtCustPrice2.Text = str;
-                        this.txtCustPrice3.Text = str;
-                        this.txtCustPrice4.Text = str;
-                        this.txtCustPrice5.Text = str;
+                        string salesPriceText = this.txtSalesPrice.Text.Trim();
+                        salesPriceText = salesPriceText + strValue;
+                        this.txtCustPrice1.Text = salesPriceText;
+                        this.txtCustPrice2.Text = salesPriceText;
+                        this.txtCustPrice3.Text = salesPriceText;
+                        this.txtCustPrice4.Text = salesPriceText;
+                        this.txtCustPrice5.Text = salesPriceText;
 
-                        this.txtWholePrice1.Text = str;
-                        this.txtWholePrice2.Text = str;
-                        this.txtWholePrice3.Text = str;
-                        this.txtWholePrice4.Text = str;
-                        this.txtWholePrice5.Text = str;
+                        this.txtWholePrice1.Text = salesPriceText;
+                        this.txtWholePrice2.Text = salesPriceText;
+                        this.txtWholePrice3.Text = salesPriceText;
+                        this.txtWholePrice4.Text = salesPriceText;
+                        this.txtWholePrice5.Text = salesPriceText;
                     }
                     else if (strValue.Contains("Del"))
                     {
-                        string str = this.txtSalesPrice.Text.Trim();
-                        if (!string.IsNullOrEmpty(str))
+                        string salesPriceText = this.txtSalesPrice.Text.Trim();
+                        if (!string.IsNullOrEmpty(salesPriceText))
                         {
-                            str = str.Substring(0, str.Length - 1);
+                            salesPriceText = salesPriceText.Substring(0, salesPriceText.Length - 1);
                         }
-                        this.txtCustPrice1.Text = str;
-                        this.txtCustPrice2.Text = str;
-                        this.txtCustPrice3.Text = str;
-                        this.txtCustPrice4.Text = str;
-                        this.txtCustPrice5.Text = str;
+                        this.txtCustPrice1.Text = salesPriceText;
+                        this.txtCustPrice2.Text = salesPriceText;
+                        this.txtCustPrice3.Text = salesPriceText;
+                        this.txtCustPrice4.Text = salesPriceText;
+                        this.txtCustPrice5.Text = salesPriceText;
 
-                        this.txtWholePrice1.Text = str;
-                        this.txtWholePrice2.Text = str;
-                        this.txtWholePrice3.Text = str;
-                        this.txtWholePrice4.Text = str;
-                        this.txtWholePrice5.Text = str;
+                        this.txtWholePrice1.Text = salesPriceText;
+                        this.txtWholePrice2.Text = salesPriceText;
+                        this.txtWholePrice3.Text = salesPriceText;
+                        this.txtWholePrice4.Text = salesPriceText;
+                        this.txtWholePrice5.Text = salesPriceText;
                     }
                 }
             }
