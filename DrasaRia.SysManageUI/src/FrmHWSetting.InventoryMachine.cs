@@ -66,15 +66,15 @@ namespace DrasaRia.SysManageUI
 			// m_nStartFlag and m_nFlag are set before the first write, so a reply that arrives
 			// during the send loop is counted against this request.
 			this.m_nIdle = 0;
-			byte[] array = new byte[5];
-			array[0] = 253;
-			array[1] = 252;
-			array[2] = 1;
+			byte[] packet = new byte[5];
+			packet[0] = 253;
+			packet[1] = 252;
+			packet[2] = 1;
 			// The system code goes out as two bytes, high byte first. For example, 1000 is sent as
 			// 3 (1000 / 256) and 232 (1000 % 256). The first three bytes form the packet header.
-			int num = Convert.ToInt32(this.txtSystemCode.Text);
-			array[3] = (byte)(num / 256);
-			array[4] = (byte)(num % 256);
+			int systemCode = Convert.ToInt32(this.txtSystemCode.Text);
+			packet[3] = (byte)(systemCode / 256);
+			packet[4] = (byte)(systemCode % 256);
 			this.m_nFlag = 3;
 			this.m_nStartFlag = 0;
 			// The packet is sent at most three times, 300 ms apart. Sending stops early once
@@ -86,7 +86,7 @@ namespace DrasaRia.SysManageUI
 				{
 					break;
 				}
-				this.serialPort1.Write(array, 0, 5);
+				this.serialPort1.Write(packet, 0, 5);
 				Thread.Sleep(300);
 				Application.DoEvents();
 			}
@@ -110,7 +110,7 @@ namespace DrasaRia.SysManageUI
 			{
 				this.CloseonError(ex);
 			}
-			byte[] array = new byte[1024];
+			byte[] receiveBuffer = new byte[1024];
 			// Reading waits until BytesToRead stays the same across a 10 ms pause. This lets a
 			// packet that arrives in pieces be read in one go.
 			int byteCount = 1024;
@@ -138,7 +138,7 @@ namespace DrasaRia.SysManageUI
 				if (byteCount >= 1024)
 				{
 					int leftToDrain = byteCount;
-					byteCount = this.serialPort1.Read(array, 0, 1024);
+					byteCount = this.serialPort1.Read(receiveBuffer, 0, 1024);
 					leftToDrain -= byteCount;
 					byte[] bytes = new byte[1024];
 					while (leftToDrain > 0)
@@ -156,8 +156,8 @@ namespace DrasaRia.SysManageUI
 					}
 					return;
 				}
-				byteCount = this.serialPort1.Read(array, 0, byteCount);
-				this.receivedata(array, byteCount);
+				byteCount = this.serialPort1.Read(receiveBuffer, 0, byteCount);
+				this.receivedata(receiveBuffer, byteCount);
 			}
 			catch (Exception ex)
 			{
@@ -236,16 +236,16 @@ namespace DrasaRia.SysManageUI
 			{
 				case 1:
 					{
-						byte[] array = new byte[4];
+						byte[] reply = new byte[4];
 						Entity.STK.ClsScanInfo clsScanInfo = new Entity.STK.ClsScanInfo();
 						clsScanInfo.nPort = DBAccess.EAI.ClsGlobal.defaultComPort;
 						bool parsed = false;
-						parsed = clsRealTimeIntf.AnalyseDataX7(data, nBytesCount, false, array, clsScanInfo);
+						parsed = clsRealTimeIntf.AnalyseDataX7(data, nBytesCount, false, reply, clsScanInfo);
 						try
 						{
 							// The 4 bytes that AnalyseDataX7 filled in are the reply to the
 							// device. They are sent whether or not the parse succeeded.
-							this.serialPort1.Write(array, 0, 4);
+							this.serialPort1.Write(reply, 0, 4);
 						}
 						catch (Exception ex)
 						{
@@ -274,10 +274,10 @@ namespace DrasaRia.SysManageUI
 						queryType = 0;
 						uint querySerial = 0u;
 						int channel = 0;
-						byte[] array = new byte[4];
+						byte[] reply = new byte[4];
 						string startTime = "";
 						string barcode = "", lotno = "", selfID = "";
-						replyLen = clsRealTimeIntf.AnalyseQueryData3(data, nBytesCount, array, ref barcode, ref lotno, ref selfID, ref queryType, ref dataType, ref channel, ref querySerial,
+						replyLen = clsRealTimeIntf.AnalyseQueryData3(data, nBytesCount, reply, ref barcode, ref lotno, ref selfID, ref queryType, ref dataType, ref channel, ref querySerial,
 							ref startTime, ref endTime, ref billNo);
 						if (channel > 99)
 						{
@@ -300,7 +300,7 @@ namespace DrasaRia.SysManageUI
 						// answered without redoing the work.
 						for (int i = 0; i < replyLen; i++)
 						{
-							this.psLastSerial[channel].SendData[i] = array[i];
+							this.psLastSerial[channel].SendData[i] = reply[i];
 						}
 						this.psLastSerial[channel].returnlen = replyLen;
 						// Types 0, 17 to 20 and 41 are paged answers. Types 1 to 4 send only the
@@ -459,10 +459,10 @@ namespace DrasaRia.SysManageUI
 				DrasaRiaMessageBox.ShowMsg("请先选择端口号！", "错误提示");
 				return;
 			}
-			string text = this.cmbInventoryComPort.SelectedValue.ToString();
+			string comPort = this.cmbInventoryComPort.SelectedValue.ToString();
 			// 小车盘点机端口存储
-			INIFile.GetInstance().IniWriteValue("POS", INIType.InventoryComPort, text);
-			SysConfig.GetInstance().SysINIData.InventoryComPort = text;
+			INIFile.GetInstance().IniWriteValue("POS", INIType.InventoryComPort, comPort);
+			SysConfig.GetInstance().SysINIData.InventoryComPort = comPort;
 			// receivetype is 1 while the link is open and goes back to 0 in CloseConnection.
 			this.receivetype = 1;
 			try
@@ -482,13 +482,13 @@ namespace DrasaRia.SysManageUI
 				this.serialPort1.DataReceived += new SerialDataReceivedEventHandler(this.serialPort_DataReceived);
 				this.m_nStartFlag = 0;
 				this.serialPort1.RtsEnable = false;
-				byte[] array = new byte[5];
+				byte[] openCode = new byte[5];
 				// Only the first 3 bytes of the open code are sent. The code is sent three times,
 				// 300 ms apart, with no wait for a reply.
-				clsRealTimeIntf.GetOpenCode(array);
+				clsRealTimeIntf.GetOpenCode(openCode);
 				for (int i = 0; i < 3; i++)
 				{
-					this.serialPort1.Write(array, 0, 3);
+					this.serialPort1.Write(openCode, 0, 3);
 					Thread.Sleep(300);
 					Application.DoEvents();
 				}
@@ -539,14 +539,14 @@ namespace DrasaRia.SysManageUI
 				this.serialPort1.RtsEnable = false;
 				if (this.serialPort1 != null && this.serialPort1.IsOpen)
 				{
-					byte[] array = new byte[7];
-					clsRealTimeIntf.GetCloseCode(array);
+					byte[] closeCode = new byte[7];
+					clsRealTimeIntf.GetCloseCode(closeCode);
 					this.m_nEndFlag = 0;
 					// The close code is sent up to three times, 100 ms apart. Sending stops as
 					// soon as a close reply or a port error has raised m_nEndFlag.
 					for (int i = 0; i < 3; i++)
 					{
-						this.serialPort1.Write(array, 0, 3);
+						this.serialPort1.Write(closeCode, 0, 3);
 						Thread.Sleep(100);
 						Application.DoEvents();
 						if (this.m_nEndFlag > 0)
