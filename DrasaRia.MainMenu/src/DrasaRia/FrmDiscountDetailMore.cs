@@ -1703,8 +1703,8 @@ namespace DrasaRia
                     {
                         // For example, "3.00" gives 0.00 and passes, "3.5" gives 0.5 and is
                         // rejected, and "3.004" rounds to 0.00 and passes.
-                        decimal num = decimal.Round(decimal.Parse("0." + qtys[1]), 2);
-                        if (num > 0)
+                        decimal fraction = decimal.Round(decimal.Parse("0." + qtys[1]), 2);
+                        if (fraction > 0)
                         {
                             DrasaRiaMessageBox.ShowMsg("非称重商品,数量不允许小数.", "数量");
                             txtQty.Focus();
@@ -1763,8 +1763,8 @@ namespace DrasaRia
                     // The first entry's StaffMaster supplies the discount limits. On an edited
                     // line with price permission nothing above adds an entry, so the list passed
                     // in by the caller must already hold one.
-                    var obj = DicAuthority.First();
-                    StaffMaster staffMaster = obj.Value as StaffMaster;
+                    var firstAuthority = DicAuthority.First();
+                    StaffMaster staffMaster = firstAuthority.Value as StaffMaster;
                     decimal Discount = staffMaster.MinDiscount;
                     decimal MinDiscountValue = staffMaster.MinDiscountValue;
                     // MinDiscountValueRule is the largest cut allowed below the retail price,
@@ -1793,13 +1793,13 @@ namespace DrasaRia
                         {
                             // When MinDiscountValue is set, the smaller of the two cuts is used,
                             // so the stricter limit wins. For example, with a rule of 10 and
-                            // MinDiscountValue 6, flag is −4 and 6 is kept, which raises the floor
+                            // MinDiscountValue 6, limitGap is −4 and 6 is kept, which raises the floor
                             // from 40 to 44.
                             if (MinDiscountValue > 0)
                             {
-                                decimal flag = MinDiscountValue - MinDiscountValueRule;
+                                decimal limitGap = MinDiscountValue - MinDiscountValueRule;
                                 decimal data = 0.00M;
-                                if (flag < 0)
+                                if (limitGap < 0)
                                 {
                                     data = MinDiscountValue;
                                 }
@@ -2323,7 +2323,7 @@ namespace DrasaRia
         {
             try
             {
-                decimal num = 0.00m;
+                decimal newQty = 0.00m;
                 // Without quantity permission, the subtotal is computed from the last accepted
                 // quantity, while the text box keeps what was typed.
                 if (GetQtyJurisdiction())
@@ -2331,28 +2331,28 @@ namespace DrasaRia
                     decimal result;
                     if (Decimal.TryParse(txtQty.Text.Trim(), out result))
                     {
-                        num = DataParse.GetDecimal(result, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                        newQty = DataParse.GetDecimal(result, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                     }//string为空遇到的问题，所以需要手动重置为0
                     else if (string.IsNullOrEmpty(txtQty.Text.Trim()))
                     {
-                        num = 0;
+                        newQty = 0;
                     }
                     else
                     {
                         // Text that does not parse, such as a lone ".", falls back to tmpQty.
-                        num = DataParse.GetDecimal(tmpQty, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                        newQty = DataParse.GetDecimal(tmpQty, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                     }
                 }
                 else
                 {
-                    num = DataParse.GetDecimal(tmpQty, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
+                    newQty = DataParse.GetDecimal(tmpQty, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
                 }
                 // CalcAdditionData also writes the subtotal. The line below overwrites it with the
                 // quantity just resolved here.
                 decimal AddPrice = CalcAdditionData();
                 //小计
-                lblXiaoji.Text = Decimal.Round((num) * (DataParse.GetDecimal(txtXianjia.Text.Trim()) + AddPrice), 2).ToString();
-                qty = num;
+                lblXiaoji.Text = Decimal.Round((newQty) * (DataParse.GetDecimal(txtXianjia.Text.Trim()) + AddPrice), 2).ToString();
+                qty = newQty;
             }
             catch
             {
@@ -2366,34 +2366,34 @@ namespace DrasaRia
         {
             try
             {
-                decimal num = 0.00m;
+                decimal newXianjia = 0.00m;
                 GetXianjiaJurisdiction();
                 if (priceJurisdiction)
                 {
                     decimal result;
                     if (Decimal.TryParse(txtXianjia.Text.Trim(), out result))
                     {
-                        num = DataParse.GetDecimal(result);
+                        newXianjia = DataParse.GetDecimal(result);
                     }//string为空遇到的问题，所以需要手动重置为0
                     else if (string.IsNullOrEmpty(txtXianjia.Text.Trim()))
                     {
-                        num = 0;
+                        newXianjia = 0;
                     }
                     else
                     {
-                        num = tmpXianjia;
+                        newXianjia = tmpXianjia;
                     }
                 }
                 else
                 {
                     // Without price permission, the typed text is still used for the subtotal.
-                    num = DataParse.GetDecimal(txtXianjia.Text.Trim());
+                    newXianjia = DataParse.GetDecimal(txtXianjia.Text.Trim());
                 }
                 decimal AddPrice = CalcAdditionData();
                 //小计
-                lblXiaoji.Text = Decimal.Round((qty) * (num + AddPrice), 2).ToString();
+                lblXiaoji.Text = Decimal.Round((qty) * (newXianjia + AddPrice), 2).ToString();
                 // Keeps the last resolved price as the fallback for unparsable text.
-                tmpXianjia = num;
+                tmpXianjia = newXianjia;
             }
             catch
             {
@@ -2447,27 +2447,27 @@ namespace DrasaRia
         private void txtXianjia_KeyPress(object sender, KeyPressEventArgs e)
         {
             //"." 检查
-            string text = txtXianjia.Text;
+            string xianjiaText = txtXianjia.Text;
             // KeyPress fires before the key changes the text, so the TryParse at the end stores
             // the value as it was before this key. KeyChar 8 is backspace, which is never blocked
             // by the length or decimal rules.
-            if (string.IsNullOrEmpty(text) && e.KeyChar == '.')
+            if (string.IsNullOrEmpty(xianjiaText) && e.KeyChar == '.')
             {
                 e.Handled = true;
             }
-            else if (!string.IsNullOrEmpty(text) && e.KeyChar == '.' && text.Contains("."))
+            else if (!string.IsNullOrEmpty(xianjiaText) && e.KeyChar == '.' && xianjiaText.Contains("."))
             {
                 e.Handled = true;
             }
             //长度超过
-            else if (!string.IsNullOrEmpty(text) && text.Length > 8 && e.KeyChar != 8)
+            else if (!string.IsNullOrEmpty(xianjiaText) && xianjiaText.Length > 8 && e.KeyChar != 8)
             {
                 e.Handled = true;
             }
             //小数点超过2位
-            else if ((text.Contains(".")) && e.KeyChar != 8)
+            else if ((xianjiaText.Contains(".")) && e.KeyChar != 8)
             {
-                string strNumSubstring = text.Substring(text.LastIndexOf('.') + 1);
+                string strNumSubstring = xianjiaText.Substring(xianjiaText.LastIndexOf('.') + 1);
                 if (strNumSubstring != null && strNumSubstring.Length > 2)
                 {
                     e.Handled = true;
@@ -2491,24 +2491,24 @@ namespace DrasaRia
         private void txtQty_KeyPress(object sender, KeyPressEventArgs e)
         {
             //"." 检查
-            string text = txtQty.Text;
-            if (string.IsNullOrEmpty(text) && e.KeyChar == '.')
+            string qtyText = txtQty.Text;
+            if (string.IsNullOrEmpty(qtyText) && e.KeyChar == '.')
             {
                 e.Handled = true;
             }
-            else if (!string.IsNullOrEmpty(text) && e.KeyChar == '.' && text.Contains("."))
+            else if (!string.IsNullOrEmpty(qtyText) && e.KeyChar == '.' && qtyText.Contains("."))
             {
                 e.Handled = true;
             }
             //长度超过8
-            else if (!string.IsNullOrEmpty(text) && text.Length >= 8 && e.KeyChar != 8)
+            else if (!string.IsNullOrEmpty(qtyText) && qtyText.Length >= 8 && e.KeyChar != 8)
             {
                 e.Handled = true;
             }
             //小数点超过2位
-            else if ((text.Contains(".")) && e.KeyChar != 8)
+            else if ((qtyText.Contains(".")) && e.KeyChar != 8)
             {
-                string strNumSubstring = text.Substring(text.LastIndexOf('.') + 1);
+                string strNumSubstring = qtyText.Substring(qtyText.LastIndexOf('.') + 1);
                 if (strNumSubstring != null && strNumSubstring.Length > 2)
                 {
                     e.Handled = true;
@@ -2888,12 +2888,12 @@ namespace DrasaRia
         /// <summary>
         /// 数据显示风格
         /// </summary>
-        private void FlpControlStyle(bool flag)
+        private void FlpControlStyle(bool showDynamicAttr)
         {
             flpItemDynamicAttr.Width = PanelCenter.Width - 2;
             FlpAddition.Width = PanelCenter.Width - 10;
-            flpItemDynamicAttr.Visible = flag;
-            FlpAddition.Visible = !flag;
+            flpItemDynamicAttr.Visible = showDynamicAttr;
+            FlpAddition.Visible = !showDynamicAttr;
             BtnDynamicAttr.BtnBackColor = flpItemDynamicAttr.Visible ? Color.FromArgb(252, 238, 220) : Color.Transparent;
             BtnDynamicAttr.BtnForeColor = flpItemDynamicAttr.Visible ? Color.FromArgb(247, 132, 37) : Color.Black;
             BtnAddition.BtnBackColor = FlpAddition.Visible ? Color.FromArgb(252, 238, 220) : Color.Transparent;
