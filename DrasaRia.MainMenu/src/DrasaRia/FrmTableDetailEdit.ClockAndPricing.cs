@@ -135,15 +135,15 @@ namespace DrasaRia
 					e.Handled = true;
 					return;
 				}
-				bool flag = false;
-				float num;
-				flag = float.TryParse(this.txtPersonNum.Text, out num);
+				bool isNumber = false;
+				float personNum;
+				isNumber = float.TryParse(this.txtPersonNum.Text, out personNum);
 				float parsedWithDot;
 				// The '.' is refused when the current text parses but the text plus '.' does not.
 				// This keeps a number from becoming unparsable.
 				if (!float.TryParse(this.txtPersonNum.Text + e.KeyChar.ToString(), out parsedWithDot))
 				{
-					if (flag)
+					if (isNumber)
 					{
 						e.Handled = true;
 						return;
@@ -282,22 +282,22 @@ namespace DrasaRia
 			{
 				custId = this.TableParam.SelectedCustomer.id;
 			}
-			string text = "";
+			string clockAction = "";
 			if (stockType == "1")
 			{
-				text = "重置起钟";
+				clockAction = "重置起钟";
 			}
 			else
 			{
 				if (stockType == "2")
 				{
-					text = "起钟";
+					clockAction = "起钟";
 				}
 				else
 				{
 					if (stockType == "3")
 					{
-						text = "下钟";
+						clockAction = "下钟";
 					}
 				}
 			}
@@ -309,7 +309,7 @@ namespace DrasaRia
 			FrmWaiting frmWaiting = new FrmWaiting(delegate(object obj, System.EventArgs args)
 			{
 				rm = APITableRuleBLL.PosStartOrStopClock(storeId, SysConfig.GetInstance().G_StoreInfo.StoreSysCode, custId, this.selectTableSalesDetail.id, stockType);
-			}, 30, "正在" + text + ",请稍后...", false, true);
+			}, 30, "正在" + clockAction + ",请稍后...", false, true);
 			frmWaiting.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			frmWaiting.ShowDialog(this);
 			// A non-empty waiting-dialog message counts as failure. It is logged and shown, and rm
@@ -322,14 +322,14 @@ namespace DrasaRia
 			}
 			if (!rm.IsSuccess)
 			{
-				DrasaRiaMessageBox.ShowMsg(text + "失败");
+				DrasaRiaMessageBox.ShowMsg(clockAction + "失败");
 				return false;
 			}
 			if (rm.IsSuccess)
 			{
 				if (rm.Data.code.Equals("0"))
 				{
-					DrasaRiaMessageBox.ShowMsg(text + "成功");
+					DrasaRiaMessageBox.ShowMsg(clockAction + "成功");
 					JsonFile<DrasaRia.API.APIStoreTable> jsonFile = new JsonFile<DrasaRia.API.APIStoreTable>();
 					DrasaRia.API.APIStoreTable instanceByStr = jsonFile.GetInstanceByStr(rm.Data.data);
 					if (instanceByStr != null && instanceByStr.preSaleshDto != null && instanceByStr.preSaleshDto.posPreSalesdetailList != null && instanceByStr.preSaleshDto.posPreSalesdetailList.Count > 0)
@@ -437,7 +437,7 @@ namespace DrasaRia
 		/// </summary>
 		public static void GetPriceByCondition(DrasaRia.CustManage.Entity.CustMaster objCust, System.Collections.Generic.List<DrasaRia.ItemManage.Entity.SalesDetailMaster> LstSales)
 		{
-			int num = 100;
+			int fullRate = 100;
 			System.Collections.Generic.List<DrasaRia.ItemManage.Entity.SalesDetailMaster> list = LstSales.FindAll((DrasaRia.ItemManage.Entity.SalesDetailMaster p) => p.EnjoyVIPPrice && !p.FreeGoods);
 			if (list == null || list.Count == 0)
 			{
@@ -475,7 +475,7 @@ namespace DrasaRia
 							if (discountRate.GetValueOrDefault() > d && discountRate.HasValue)
 							{
 								discountRate = objCust.discountRate;
-								decimal maxRate = num;
+								decimal maxRate = fullRate;
 								if (discountRate.GetValueOrDefault() <= maxRate && discountRate.HasValue)
 								{
 									list.FindAll((DrasaRia.ItemManage.Entity.SalesDetailMaster p) => !p.IsDiscount && !p.IsDiscountAmount && p.SingleDiscPrice == 0m && !p.FreeGoods && !p.IsUseUnPrice).ForEach(delegate(DrasaRia.ItemManage.Entity.SalesDetailMaster p)
@@ -576,7 +576,7 @@ namespace DrasaRia
 		/// </summary>
 		public static decimal GetVipPrice(DrasaRia.CustManage.Entity.CustMaster cust, DrasaRia.ItemManage.Entity.SalesDetailMaster p)
 		{
-			int num = 100;
+			int fullRate = 100;
 			decimal result = 0m;
 			if (cust.discountType == "0")
 			{
@@ -588,7 +588,7 @@ namespace DrasaRia
 			}
 			if (cust.discountType == "2")
 			{
-				decimal? d = p.RetailPrice * cust.discountRate / num;
+				decimal? d = p.RetailPrice * cust.discountRate / fullRate;
 				result = DrasaRia.Common.ConvertData.GetDecimalValue(d);
 			}
 			if (cust.discountType == "3")
@@ -669,7 +669,7 @@ namespace DrasaRia
 		/// </summary>
 		public static decimal GetVipPrice(DrasaRia.ItemManage.Entity.ItemMaster p, DrasaRia.CustManage.Entity.CustMaster cust)
 		{
-			int num = 100;
+			int fullRate = 100;
 			decimal result = 0m;
 			if (cust != null)
 			{
@@ -685,7 +685,7 @@ namespace DrasaRia
 					}
 					if (cust.discountType == "2")
 					{
-						decimal? d = p.RetailPrice * cust.discountRate / num;
+						decimal? d = p.RetailPrice * cust.discountRate / fullRate;
 						result = DrasaRia.Common.ConvertData.GetDecimalValue(d);
 					}
 					if (cust.discountType == "3")
