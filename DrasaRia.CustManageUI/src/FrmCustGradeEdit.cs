@@ -185,20 +185,20 @@ namespace DrasaRia.CustManageUI
         private void SetBtnStyle()
         {
             string filePath = "";
-            string str = "";
+            string titleImagePath = "";
             if (SysConfig.GetInstance().Skin == 2)
             {
-                str = Utils.GetFilePath("icon/SalesPic/confirm_head_cizuan.png");
+                titleImagePath = Utils.GetFilePath("icon/SalesPic/confirm_head_cizuan.png");
                 Utils.GetFilePath("icon/salespic/btn_zhekou_cizuan.png");
             }
             else if (SysConfig.GetInstance().Skin != 3)
             {
-                str = Utils.GetFilePath("icon/salespic/confirm_head.png");
+                titleImagePath = Utils.GetFilePath("icon/salespic/confirm_head.png");
                 Utils.GetFilePath("icon/salespic/btn_zhekou.png");
             }
             else
             {
-                str = Utils.GetFilePath("icon/SalesPic/confirm_head_blue.png");
+                titleImagePath = Utils.GetFilePath("icon/SalesPic/confirm_head_blue.png");
                 Utils.GetFilePath("icon/salespic/btn_zhekou_blue.png");
             }
             filePath = Utils.GetFilePath("icon/SalesPic/cust_orange.png");
@@ -224,11 +224,11 @@ namespace DrasaRia.CustManageUI
                 this.panel1.BackgroundImageLayout = ImageLayout.Stretch;
                 this.panel1.BackgroundImage = Image.FromFile(filePath);
             }
-            if (!string.IsNullOrEmpty(str))
+            if (!string.IsNullOrEmpty(titleImagePath))
             {
                 this.lblTitle.ForeColor = Color.White;
                 this.lblTitle.BackgroundImageLayout = ImageLayout.Stretch;
-                this.lblTitle.BackgroundImage = Image.FromFile(str);
+                this.lblTitle.BackgroundImage = Image.FromFile(titleImagePath);
             }
             // This panel is always hidden, so its two radio buttons keep whatever InitData or the
             // designer set, and CheckCustGrade saves that.
@@ -249,8 +249,8 @@ namespace DrasaRia.CustManageUI
             // skipped and the cloud path is taken.
             if (SysConfig.GetInstance().G_StoreInfo != null && string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode))
             {
-                bool flag = this.CustGradeMaster.objectState == DataState.Added;
-                this.ExecuteLocalMethod(flag);
+                bool isAdded = this.CustGradeMaster.objectState == DataState.Added;
+                this.ExecuteLocalMethod(isAdded);
                 return;
             }
             if (!BaseForm.GetNetStateIsOk(false))
@@ -447,20 +447,20 @@ namespace DrasaRia.CustManageUI
             {
                 this.CustGradeMaster.discountType = "0";
             }
-            string str = this.txtDiscount.Text.Trim();
+            string discountText = this.txtDiscount.Text.Trim();
             // Only scheme "2" (retail discount price) uses a typed rate. Every other scheme stores
             // a rate of 0.
             if (this.CustGradeMaster.discountType == "2")
             {
-                if (string.IsNullOrEmpty(str))
+                if (string.IsNullOrEmpty(discountText))
                 {
                     DrasaRiaMessageBox.ShowMsg("折扣率不允许为空.", this.Text, new int[0]);
                     this.txtDiscount.Focus();
                     resultModel.IsSuccess = false;
                     return resultModel;
                 }
-                decimal num = new decimal();
-                if (!decimal.TryParse(str, out num))
+                decimal discountRate = new decimal();
+                if (!decimal.TryParse(discountText, out discountRate))
                 {
                     DrasaRiaMessageBox.ShowMsg("折扣率必须是数字.", this.Text, new int[0]);
                     this.txtDiscount.Focus();
@@ -469,14 +469,14 @@ namespace DrasaRia.CustManageUI
                 }
                 // The accepted range is (0, 100]. For example, 0 and 100.5 are rejected, while 0.5
                 // and 100 pass.
-                if (num <= decimal.Zero || num > new decimal(100))
+                if (discountRate <= decimal.Zero || discountRate > new decimal(100))
                 {
                     DrasaRiaMessageBox.ShowMsg("折扣率必须在[0-100]之间,且不允许等于0.", this.Text, new int[0]);
                     this.txtDiscount.Focus();
                     resultModel.IsSuccess = false;
                     return resultModel;
                 }
-                this.CustGradeMaster.discountRate = new decimal?(num);
+                this.CustGradeMaster.discountRate = new decimal?(discountRate);
             }
             else
             {
@@ -560,16 +560,16 @@ namespace DrasaRia.CustManageUI
         private void ExecuteLocalMethod(bool isNew)
         {
             ResultModel<string> resultModel = new ResultModel<string>();
-            // flag ^ true is true exactly when the store has a StoreSysCode. That value is what
+            // noStoreSysCode ^ true is true exactly when the store has a StoreSysCode. That value is what
             // the BLL receives.
-            bool flag = string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode);
+            bool noStoreSysCode = string.IsNullOrEmpty(SysConfig.GetInstance().G_StoreInfo.StoreSysCode);
             if (!isNew)
             {
-                resultModel = CustGradeBLL.GetInstance().Update(this.CustGradeMaster, flag ^ true);
+                resultModel = CustGradeBLL.GetInstance().Update(this.CustGradeMaster, noStoreSysCode ^ true);
             }
             else
             {
-                resultModel = CustGradeBLL.GetInstance().Add(this.CustGradeMaster, flag ^ true);
+                resultModel = CustGradeBLL.GetInstance().Add(this.CustGradeMaster, noStoreSysCode ^ true);
             }
             if (resultModel.IsSuccess)
             {
@@ -680,21 +680,21 @@ namespace DrasaRia.CustManageUI
 
         private void txtDiscount_TextChanged(object sender, EventArgs e)
         {
-            string text = this.txtDiscount.Text;
+            string discountText = this.txtDiscount.Text;
             double value;
             // Writing Text here raises TextChanged again. The second pass sees "100" and does
             // nothing more.
-            if (double.TryParse(text, out value) && value > 100)
+            if (double.TryParse(discountText, out value) && value > 100)
             {
                 DrasaRiaMessageBox.ShowMsg("不允许输入超过100的折扣率", new int[0]);
                 this.txtDiscount.Text = "100";
             }
             // The length limit follows the digits before the last dot. For example, "9.5" has one
             // leading digit and gets MaxLength 3, while "99.5" gets 4.
-            if (text.Contains("."))
+            if (discountText.Contains("."))
             {
-                text = text.Substring(0, text.LastIndexOf("."));
-                if (text.Length == 1)
+                discountText = discountText.Substring(0, discountText.LastIndexOf("."));
+                if (discountText.Length == 1)
                 {
                     this.txtDiscount.MaxLength = 3;
                     return;
