@@ -375,7 +375,7 @@ namespace DrasaRia.MainMenu.MoreForm
 					}
 				}
 				DrasaRiaMessageBox.ShowMsg("手动补单成功", FormEnumType.完成);
-				ExecuteInfo obj = new ExecuteInfo
+				ExecuteInfo uploadInfo = new ExecuteInfo
 				{
 					Flag = true,
 					ExecuteTime = Utils.CDTToStringByMillisecond,
@@ -386,7 +386,7 @@ namespace DrasaRia.MainMenu.MoreForm
 				new Thread(CommonSales.GetInstance().AutoUploadSaleData)
 				{
 					IsBackground = true
-				}.Start(obj);
+				}.Start(uploadInfo);
 			}
 			else
 			{
@@ -568,17 +568,17 @@ namespace DrasaRia.MainMenu.MoreForm
 				// below.
 				TTLDiscAmt = objSalesHMaster.TTLDiscAmt;
 				objSalesHMaster.PayAmt = lstSelect.PayAmt;
-				bool flag = SysConfig.GetInstance().SysINIData.DisorderSalesNo == "1";
-				objSalesHMaster.SalesNo = objSalesHMaster.SalesType + SalesHBLL.GetInstance().GetMaxSalesNo(POSId, flag);
-				string text = string.Empty;
+				bool disorderSalesNo = SysConfig.GetInstance().SysINIData.DisorderSalesNo == "1";
+				objSalesHMaster.SalesNo = objSalesHMaster.SalesType + SalesHBLL.GetInstance().GetMaxSalesNo(POSId, disorderSalesNo);
+				string serialNum = string.Empty;
 				// The serial number is today's yyMMdd, then the POS id, then the last four
 				// characters of SalesNo. It is built only when SalesNo has at least eight
 				// characters; otherwise it stays empty.
 				if (objSalesHMaster.SalesNo.Length >= 8)
 				{
-					text = DateTime.Now.ToString("yyMMdd") + objSalesHMaster.POSId + objSalesHMaster.SalesNo.Substring(objSalesHMaster.SalesNo.Length - 4, 4);
+					serialNum = DateTime.Now.ToString("yyMMdd") + objSalesHMaster.POSId + objSalesHMaster.SalesNo.Substring(objSalesHMaster.SalesNo.Length - 4, 4);
 				}
-				objSalesHMaster.SerialNum = text;
+				objSalesHMaster.SerialNum = serialNum;
 				objSalesHMaster.SalesTime = payTime;
 				objSalesHMaster.CashierId = StaffId;
 				objSalesHMaster.CashierName = StaffName;
@@ -694,8 +694,8 @@ namespace DrasaRia.MainMenu.MoreForm
 				{
 					// The day's sales counter moves on only after a successful save. A null
 					// counter stays null.
-					int? num = SalesHBLL.nDayMaxNo;
-					SalesHBLL.nDayMaxNo = ((!num.HasValue) ? null : new int?(num.GetValueOrDefault() + 1));
+					int? dayMaxNo = SalesHBLL.nDayMaxNo;
+					SalesHBLL.nDayMaxNo = ((!dayMaxNo.HasValue) ? null : new int?(dayMaxNo.GetValueOrDefault() + 1));
 					DrasaRia.TLog.Log.SaveLogOnlinePay(string.Format("手动补单成功,单据号:{0},单据金额:{1},支付方式:{2},补单人:{3}", lstSelect.objSalesH.SalesNo, lstSelect.PayAmt, lstSelect.PayCode, StaffName));
 					// The pending order is removed only after the sale is saved. On failure it
 					// stays in the list so it can be retried.
@@ -783,8 +783,8 @@ namespace DrasaRia.MainMenu.MoreForm
 					if (custRechargeLedgerMaster != null)
 					{
 						ThirdOrderId = custRechargeLedgerMaster.rechargeNo;
-						string text = JsonConvert.SerializeObject(custRechargeLedgerMaster);
-						DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("[手动补单]会员支付异常订单发起订单查询,单据号:{0},单据金额:{1},支付方式:{2},补单人:{3},查询接口返回信息:{4}", lstSelect.tableName, lstSelect.PayAmt, lstSelect.PayCode, StaffName, text));
+						string ledgerJson = JsonConvert.SerializeObject(custRechargeLedgerMaster);
+						DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("[手动补单]会员支付异常订单发起订单查询,单据号:{0},单据金额:{1},支付方式:{2},补单人:{3},查询接口返回信息:{4}", lstSelect.tableName, lstSelect.PayAmt, lstSelect.PayCode, StaffName, ledgerJson));
 						result = true;
 					}
 					else
@@ -1032,13 +1032,13 @@ namespace DrasaRia.MainMenu.MoreForm
 			{
 				// Whatever this starts at, the header's RoundAmt replaces it. It is written back
 				// unchanged.
-				decimal num = new decimal(0, 0, 0, isNegative: false, 2);
-				num = salesHMaster.RoundAmt;
-				salesHMaster.RoundAmt = num;
+				decimal roundAmt = new decimal(0, 0, 0, isNegative: false, 2);
+				roundAmt = salesHMaster.RoundAmt;
+				salesHMaster.RoundAmt = roundAmt;
 				// With rounding type 不操作, no line is adjusted.
 				if (SysConfig.GetInstance().G_BaseParamConfig.sRoundType != SRoundType.不操作)
 				{
-					DivideEveryItem(lstDetail, num);
+					DivideEveryItem(lstDetail, roundAmt);
 				}
 			}
 		}
@@ -1259,7 +1259,7 @@ namespace DrasaRia.MainMenu.MoreForm
 						}
 						// A single upload thread is started after all of today's orders have been
 						// tried.
-						ExecuteInfo obj = new ExecuteInfo
+						ExecuteInfo uploadInfo = new ExecuteInfo
 						{
 							Flag = true,
 							ExecuteTime = Utils.CDTToStringByMillisecond,
@@ -1268,7 +1268,7 @@ namespace DrasaRia.MainMenu.MoreForm
 						new Thread(CommonSales.GetInstance().AutoUploadSaleData)
 						{
 							IsBackground = true
-						}.Start(obj);
+						}.Start(uploadInfo);
 					}
 				}
 				catch
