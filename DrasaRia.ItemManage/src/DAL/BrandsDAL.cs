@@ -52,8 +52,8 @@ namespace DrasaRia.ItemManage.DAL
             param[7].Value = model.LastUpdateBy;
             param[8].Value = model.pyCode;
             // True only when at least one row was written.
-            int flag = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), param);
-            if (flag > 0)
+            int rows = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), param);
+            if (rows > 0)
                 return true;
             else return false;
         }
@@ -125,8 +125,8 @@ namespace DrasaRia.ItemManage.DAL
             param[2].Value = model.LastUpdateTime;
             param[3].Value = model.LastUpdateBy;
             param[4].Value = model.pyCode;
-            int flag = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), param);
-            if (flag > 0)
+            int rows = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), param);
+            if (rows > 0)
                 return true;
             else return false;
         }
@@ -145,8 +145,8 @@ namespace DrasaRia.ItemManage.DAL
             SQLiteParameter[] param = new SQLiteParameter[]{
 					new SQLiteParameter("@Id",DbType.String,50)};
             param[0].Value = Id;
-            int flag = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), param);
-            if (flag > 0)
+            int rows = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), param);
+            if (rows > 0)
                 return true;
             else return false;
         }
@@ -217,17 +217,17 @@ namespace DrasaRia.ItemManage.DAL
             // Only 5-character codes with a positive numeric value count. MAX compares them as
             // text, which matches numeric order only because they all have the same length.
             strSql.Append("select MAX(brandCode) FROM POS_Brand WHERE IsDelete=0 AND Round(brandCode,0)>0 AND length(brandCode) = 5 ");
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
+            object maxCode = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
             // With no such code, MAX returns a DB null rather than null. Its text is empty,
             // TryParse fails and this still returns 1.
-            if (obj == null)
+            if (maxCode == null)
             {
                 return 1;
             }
             else
             {
                 int brandCode;
-                if (int.TryParse(obj.ToString(), out brandCode))
+                if (int.TryParse(maxCode.ToString(), out brandCode))
                 {
                     // For example, 00012 parses to 12 and this returns 13. The caller formats the
                     // code back to 5 digits.
@@ -392,14 +392,14 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (count == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(count);
             }
         }
 
