@@ -42,8 +42,8 @@ namespace DrasaRia.SysManage.BLL
                 resultInfo.ErrorMessage = "数据不允许为空";
                 return resultInfo;
             }
-            bool flag = dal.AddTableExt(model);
-            resultInfo.IsSuccess = flag;
+            bool added = dal.AddTableExt(model);
+            resultInfo.IsSuccess = added;
             return resultInfo;
         }
 
@@ -59,8 +59,8 @@ namespace DrasaRia.SysManage.BLL
                 resultInfo.ErrorMessage = "数据不允许为空";
                 return resultInfo;
             }
-            bool flag = dal.UpdateTableExt(model);
-            resultInfo.IsSuccess = flag;
+            bool updated = dal.UpdateTableExt(model);
+            resultInfo.IsSuccess = updated;
             return resultInfo;
         }
 
@@ -76,8 +76,8 @@ namespace DrasaRia.SysManage.BLL
                 resultInfo.ErrorMessage = "数据不允许为空";
                 return resultInfo;
             }
-            bool flag = dal.UpdateTableExtStatus(id, tableStatus, businessContent);
-            resultInfo.IsSuccess = flag;
+            bool updated = dal.UpdateTableExtStatus(id, tableStatus, businessContent);
+            resultInfo.IsSuccess = updated;
             return resultInfo;
         }
 
@@ -92,8 +92,8 @@ namespace DrasaRia.SysManage.BLL
                 resultInfo.ErrorMessage = "数据不允许为空";
                 return resultInfo;
             }
-            bool flag = dal.UpdateTableExtContent(id, businessContent);
-            resultInfo.IsSuccess = flag;
+            bool updated = dal.UpdateTableExtContent(id, businessContent);
+            resultInfo.IsSuccess = updated;
             return resultInfo;
         }
 
