@@ -335,8 +335,8 @@ namespace DrasaRia.MainMenu
             string amt = this.txtAmt.Text.Trim();
             if (!string.IsNullOrEmpty(amt))
             {
-                decimal num = 0.00M;
-                if (decimal.TryParse(amt, out num))
+                decimal amount = 0.00M;
+                if (decimal.TryParse(amt, out amount))
                 {
                     //避免死循环
                     if (this.RetailPrice != 0)
@@ -347,8 +347,8 @@ namespace DrasaRia.MainMenu
                         txtWeight.TextChanged -= new System.EventHandler(this.txtWeight_TextChanged);
                         // The weight is amount / RetailPrice rounded to QtyNumber places. For
                         // example, 25 / 10 with 2 places gives 2.5.
-                        this.txtWeight.Text = decimal.Round(Convert.ToDecimal(num / this.RetailPrice), this.QtyNumber).ToString();
-                        SalesQty = decimal.Round(Convert.ToDecimal(num / this.RetailPrice), this.QtyNumber);
+                        this.txtWeight.Text = decimal.Round(Convert.ToDecimal(amount / this.RetailPrice), this.QtyNumber).ToString();
+                        SalesQty = decimal.Round(Convert.ToDecimal(amount / this.RetailPrice), this.QtyNumber);
                         txtWeight.TextChanged += new System.EventHandler(this.txtWeight_TextChanged);
                     }
                 }
@@ -367,8 +367,8 @@ namespace DrasaRia.MainMenu
                 string qty = this.txtWeight.Text.Trim();
                 if (!string.IsNullOrEmpty(qty))
                 {
-                    decimal num ;
-                    if (decimal.TryParse(qty, out num))
+                    decimal weight ;
+                    if (decimal.TryParse(qty, out weight))
                     {
                         //输入的金额
                         string amt = this.txtPrice.Text.Trim();
@@ -385,11 +385,11 @@ namespace DrasaRia.MainMenu
                                     // A returned quantity of zero or less refunds the full
                                     // SalesAmt, and one at or above weighQty refunds nothing. Only
                                     // values strictly in between use the pack-ratio formula.
-                                    if (num <= 0)
+                                    if (weight <= 0)
                                     {
                                         this.txtAmt.Text = SalesAmt.ToString();
                                     }
-                                    else if(num >= weighQty)
+                                    else if(weight >= weighQty)
                                     {
                                         this.txtAmt.Text = "0.00";
                                     }
@@ -399,7 +399,7 @@ namespace DrasaRia.MainMenu
                                         // num) * (RetailPrice / mapCodeQty). For example, dhQty 2,
                                         // mapCodeQty 10, RetailPrice 50 and num 4 give (20 - 4) *
                                         // 5 = 80. A negative result is shown as 0.00.
-                                        decimal realSalesAmt = DataParse.GetDecimal((dhQty * mapItemJon.mapCodeQty - num) * (this.RetailPrice / mapItemJon.mapCodeQty));
+                                        decimal realSalesAmt = DataParse.GetDecimal((dhQty * mapItemJon.mapCodeQty - weight) * (this.RetailPrice / mapItemJon.mapCodeQty));
                                         if (realSalesAmt<0)
                                         {
                                             this.txtAmt.Text = "0.00";
@@ -426,7 +426,7 @@ namespace DrasaRia.MainMenu
                                 // DiffAmt and SalesQty are taken from what was actually displayed,
                                 // so the caller reads the same values the user saw.
                                 DiffAmt = DataParse.GetDecimal(this.txtAmt.Text, 2);
-                                SalesQty = num;
+                                SalesQty = weight;
                             }
                         }
                     }
@@ -466,8 +466,8 @@ namespace DrasaRia.MainMenu
                 string qty = this.txtWeight.Text.Trim();
                 if (!string.IsNullOrEmpty(qty))
                 {
-                    decimal num = 0.000M;
-                    if (decimal.TryParse(qty, out num))
+                    decimal weight = 0.000M;
+                    if (decimal.TryParse(qty, out weight))
                     {
                         this.btnOK.PerformClick();
                     }
@@ -653,8 +653,8 @@ namespace DrasaRia.MainMenu
                 string qty = this.txtAmt.Text.Trim();
                 if (!string.IsNullOrEmpty(qty))
                 {
-                    decimal num = 0.00M;
-                    if (decimal.TryParse(qty, out num))
+                    decimal amount = 0.00M;
+                    if (decimal.TryParse(qty, out amount))
                     {
                         this.btnOK.PerformClick();
                     }
