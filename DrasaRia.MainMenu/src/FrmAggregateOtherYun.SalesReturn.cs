@@ -23,7 +23,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void btnReturn_Click(object sender, EventArgs e)
 		{
-			string text = "";
+			string uploadResult = "";
 			// Reset before the point and commission helpers run, since they accumulate into these
 			// fields for this return only.
 			this.pointValue = 0m;
@@ -94,7 +94,7 @@ namespace DrasaRia.MainMenu
 			}
 			DrasaRia.SalesReturnModel.ReturnFormModel returnFormModel = new DrasaRia.SalesReturnModel.ReturnFormModel();
 			this.ReturnPayClass(returnFormModel, salesHMaster, objSalesH);
-			bool flag = false;
+			bool isAllRefund = false;
 			SalesPayMaster thirdPayModel = new SalesPayMaster();
 			List<SalesPayMaster> lstTwoPay = new List<SalesPayMaster>();
 			bool isSzAndRbPay = false;
@@ -139,7 +139,7 @@ namespace DrasaRia.MainMenu
 					// charge entry refers to the return, not the original sale.
 					if (this.isCustCharge && returnForm.IsAllRefund)
 					{
-						flag = returnForm.IsAllRefund;
+						isAllRefund = returnForm.IsAllRefund;
 						SalesHMaster objReturnSalesH = DrasaRia.Common.CommonClone.ObjClone<SalesHMaster>.DeepClone(salesHMaster);
 						objReturnSalesH.SalesNo = salesHMaster.ReturnSalesNo;
 						if (!CommonSales.GetInstance().SetCustCharge(this.curCustMaster, returnForm.RefundAmt, returnForm.ReturnPayment, objReturnSalesH, base.StoreId, base.POSId))
@@ -241,13 +241,13 @@ namespace DrasaRia.MainMenu
 			// not returned to the card.
 			if (this.returnPayType == "储值卡")
 			{
-				decimal num = default(decimal);
-				num = this.returnCost;
+				decimal cardRefundAmt = default(decimal);
+				cardRefundAmt = this.returnCost;
 				if (this.isYHJ)
 				{
-					num = this.returnCost - this.yhjPayAmt;
+					cardRefundAmt = this.returnCost - this.yhjPayAmt;
 				}
-				string rechargeMsg = this.SetRecharge(salesHMaster.CustId, num, this.isPrint, this.CurrentPayment, salesHMaster);
+				string rechargeMsg = this.SetRecharge(salesHMaster.CustId, cardRefundAmt, this.isPrint, this.CurrentPayment, salesHMaster);
 				salesHMaster.CustBalance = salesHMaster.CustBalance;
 				if (rechargeMsg != "")
 				{
@@ -357,7 +357,7 @@ namespace DrasaRia.MainMenu
 			returnSaveMethodModel.groupSalesCost = (SysConfig.GetInstance().G_BaseParamConfig.BaseGroupCost == "1");
 			returnSaveMethodModel.isSv = (SysConfig.GetInstance().G_StoreInfo.TradeType == "sv");
 			returnSaveMethodModel.pointCashInAmt = this.pointCashInAmt;
-			returnSaveMethodModel.isSzRestoreReturn = flag;
+			returnSaveMethodModel.isSzRestoreReturn = isAllRefund;
 			returnSaveMethodModel.isBHDBAmt = this.isBHDBAmt;
             // A full refund of a return-type order reverses the whole-order and item discount
             // totals with the opposite sign.
@@ -449,7 +449,7 @@ namespace DrasaRia.MainMenu
 						else if (SysConfig.IsNetworkOnline)
 						{
 							this.UploadStoreInOutCome();
-							if (!string.IsNullOrEmpty(text) && text.Equals("上传成功"))
+							if (!string.IsNullOrEmpty(uploadResult) && uploadResult.Equals("上传成功"))
 							{
 								DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("操作人员：{0},退货上传积分抵现支付流水成功", base.StaffName));
 							}
@@ -570,10 +570,10 @@ namespace DrasaRia.MainMenu
 										DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("销售在线退货单{0}写入交班明细{1}", returnSaveMethodModel.objReturnSalesH.SalesNo, value));
 									}
 								}
-								int? num = DrasaRia.ItemManage.BLL.SalesHBLL.nDayMaxNo;
+								int? dayMaxNo = DrasaRia.ItemManage.BLL.SalesHBLL.nDayMaxNo;
 								// The daily number counter advances only when it was already
 								// loaded; null stays null.
-								DrasaRia.ItemManage.BLL.SalesHBLL.nDayMaxNo = ((num == null) ? null : new int?(num.GetValueOrDefault() + 1));
+								DrasaRia.ItemManage.BLL.SalesHBLL.nDayMaxNo = ((dayMaxNo == null) ? null : new int?(dayMaxNo.GetValueOrDefault() + 1));
 							}
 						}
 						if (resultTemp.IsSuccess)
@@ -599,7 +599,7 @@ namespace DrasaRia.MainMenu
 							if (!this.isPC && SysConfig.IsNetworkOnline)
 							{
 								this.UploadCustPointLedger();
-								if (!string.IsNullOrEmpty(text) && text.Equals("上传成功"))
+								if (!string.IsNullOrEmpty(uploadResult) && uploadResult.Equals("上传成功"))
 								{
 									DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("操作人员：{0},在线退货上传积分流水成功", base.StaffName));
 								}
