@@ -188,9 +188,9 @@ namespace DrasaRia.ItemManage.BLL
                             if (!string.IsNullOrEmpty(UnitName.Trim()))
                             {
                                 UnitCode++;
-                                string str = UnitCode.ToString().PadLeft(3, '0');
+                                string unitCodeText = UnitCode.ToString().PadLeft(3, '0');
                                 strSql.AppendFormat(@" insert into pos_unit(id, StoreId, UnitCode, UnitName, IsDelete, IsUpload, IsSys, CreatedTime) 
-                                                                        select '{0}' ID,@StoreId StoreId,'{1}' UnitCode,@UnitName{2},0,0,0, @CreatedTime ; ", Utils.GuidToStringID(), str, parameters.Count);
+                                                                        select '{0}' ID,@StoreId StoreId,'{1}' UnitCode,@UnitName{2},0,0,0, @CreatedTime ; ", Utils.GuidToStringID(), unitCodeText, parameters.Count);
                                 parameters.Add(new SQLiteParameter("@UnitName" + parameters.Count, UnitName));
                             }
                         }
@@ -228,8 +228,8 @@ namespace DrasaRia.ItemManage.BLL
                         if (!string.IsNullOrEmpty(CateName))
                         {
                             CateCode++;
-                            string str = CateCode.ToString().PadLeft(2, '0');
-                            strSql.AppendFormat(@" insert into pos_category(id,StoreId,CateCode,CateName,PId,SortNo,IsSys,IsDelete,IsUpload,CreatedTime) select '{0}' ID,@StoreId StoreId,'{1}' catecode,@CateName{2},0,1,0,0,0, @CreatedTime ;  ", Utils.GuidToStringID(), str, parameters.Count);
+                            string cateCodeText = CateCode.ToString().PadLeft(2, '0');
+                            strSql.AppendFormat(@" insert into pos_category(id,StoreId,CateCode,CateName,PId,SortNo,IsSys,IsDelete,IsUpload,CreatedTime) select '{0}' ID,@StoreId StoreId,'{1}' catecode,@CateName{2},0,1,0,0,0, @CreatedTime ;  ", Utils.GuidToStringID(), cateCodeText, parameters.Count);
                             parameters.Add(new SQLiteParameter("@CateName" + parameters.Count, CateName));
                         }
                     }
@@ -265,8 +265,8 @@ namespace DrasaRia.ItemManage.BLL
                         if (!string.IsNullOrEmpty(BrandName))
                         {
                             BrandCode++;
-                            string str = BrandCode.ToString().PadLeft(5, '0');
-                            strSql.AppendFormat(@" insert into pos_brand(id,StoreId,brandcode,brandname,IsUpload,IsDelete,IsSys,CreatedTime) select '{0}' ID,@StoreId StoreId,'{1}' brandcode,@BrandName{2},0,0,0, @CreatedTime ;  ", Utils.GuidToStringID(), str, parameters.Count);
+                            string brandCodeText = BrandCode.ToString().PadLeft(5, '0');
+                            strSql.AppendFormat(@" insert into pos_brand(id,StoreId,brandcode,brandname,IsUpload,IsDelete,IsSys,CreatedTime) select '{0}' ID,@StoreId StoreId,'{1}' brandcode,@BrandName{2},0,0,0, @CreatedTime ;  ", Utils.GuidToStringID(), brandCodeText, parameters.Count);
                             parameters.Add(new SQLiteParameter("@BrandName" + parameters.Count, BrandName));
                         }
                     }
@@ -302,8 +302,8 @@ namespace DrasaRia.ItemManage.BLL
                         if (!string.IsNullOrEmpty(VendorName))
                         {
                             VendorCode++;
-                            string str = VendorCode.ToString().PadLeft(5, '0');
-                            strSql.AppendFormat(@" insert into pos_vendor(Id,StoreId,VendorCode,VendorName,PYCode,Disabled,IsDelete,IsUpload,IsSys,CreatedTime) select '{0}' ID,@StoreId StoreId,'{1}' VendorCode,@VendorName{2},'' PYCode,0,0,0,0, @CreatedTime ;  ", Utils.GuidToStringID(), str, parameters.Count);
+                            string vendorCodeText = VendorCode.ToString().PadLeft(5, '0');
+                            strSql.AppendFormat(@" insert into pos_vendor(Id,StoreId,VendorCode,VendorName,PYCode,Disabled,IsDelete,IsUpload,IsSys,CreatedTime) select '{0}' ID,@StoreId StoreId,'{1}' VendorCode,@VendorName{2},'' PYCode,0,0,0,0, @CreatedTime ;  ", Utils.GuidToStringID(), vendorCodeText, parameters.Count);
                             parameters.Add(new SQLiteParameter("@VendorName" + parameters.Count, VendorName));
                         }
                     }
