@@ -97,7 +97,7 @@ namespace DrasaRia
                                 List<DYvoucherCategoryMaster> lstVoucherCate = lstDYcategory != null && lstDYcategory.Count > 0 ? lstDYcategory.FindAll(p => p.VoucherCount > 1).ToList() : null;
                                 List<DYvoucherMaster> LstDyVoucherMst = new List<DYvoucherMaster>();
                                 ActivityMaster currAct = lstItemAct[0];
-                                bool flag = false;
+                                bool hasSharedCategory = false;
                                 List<CategoryMaster> selectCategory = new List<CategoryMaster>();
                                 if (lstVoucherCate != null && lstVoucherCate.Count > 0)
                                 {
@@ -110,7 +110,7 @@ namespace DrasaRia
                                             // are also claimed by another voucher. They get the
                                             // contested sort keys below.
                                             selectCategory.Add(items);
-                                            flag = true;
+                                            hasSharedCategory = true;
                                         }
 
                                     }
@@ -137,7 +137,7 @@ namespace DrasaRia
                                 // activity's own CategoryMaster objects is overwritten with a sort
                                 // key, not a price. The objects are shared with currAct, so the
                                 // keys remain on them after this call.
-                                if (flag)
+                                if (hasSharedCategory)
                                 {
                                     actItmeList.Clear();
                                     foreach (CategoryMaster currItem in currAct.lstActivityCategory)
@@ -482,7 +482,7 @@ namespace DrasaRia
                                 List<DYvoucherCategoryMaster> lstVoucherCate = lstDYcategory != null && lstDYcategory.Count > 0 ? lstDYcategory.FindAll(p => p.VoucherCount > 1).ToList() : null;
                                 List<DYvoucherMaster> LstDyVoucherMst = new List<DYvoucherMaster>();
                                 ActivityMaster currAct = lstItemAct[0];
-                                bool flag = false;
+                                bool hasSharedCategory = false;
                                 List<CategoryMaster> selectCategory = new List<CategoryMaster>();
                                 if (lstVoucherCate != null && lstVoucherCate.Count > 0)
                                 {
@@ -492,7 +492,7 @@ namespace DrasaRia
                                         if (temp != null && temp.VoucherCount > 1)
                                         {
                                             selectCategory.Add(items);
-                                            flag = true;
+                                            hasSharedCategory = true;
                                         }
 
                                     }
@@ -506,7 +506,7 @@ namespace DrasaRia
                                 decimal maxqty = actItmeList.Max(p => p.qty);
                                 decimal Minqty = actItmeList.Min(p => p.qty);
 
-                                if (flag)
+                                if (hasSharedCategory)
                                 {
                                     actItmeList.Clear();
                                     foreach (CategoryMaster currItem in currAct.lstActivityCategory)
@@ -1450,7 +1450,7 @@ namespace DrasaRia
                                 List<DYvoucherCategoryMaster> lstVoucherCate = lstDYcategory != null && lstDYcategory.Count > 0 ? lstDYcategory.FindAll(p => p.VoucherCount > 1).ToList() : null;
                                 List<DYvoucherMaster> LstDyVoucherMst = new List<DYvoucherMaster>();
                                 ActivityMaster currAct = lstItemAct[0];
-                                bool flag = false;
+                                bool hasSharedCategory = false;
                                 List<CategoryMaster> selectCategory = new List<CategoryMaster>();
                                 if (lstVoucherCate != null && lstVoucherCate.Count > 0)
                                 {
@@ -1460,7 +1460,7 @@ namespace DrasaRia
                                         if (temp != null && temp.VoucherCount > 1)
                                         {
                                             selectCategory.Add(items);
-                                            flag = true;
+                                            hasSharedCategory = true;
                                         }
                                     }
                                 }
@@ -1472,7 +1472,7 @@ namespace DrasaRia
                                 decimal maxqty = actItmeList.Max(p => p.qty);
                                 decimal Minqty = actItmeList.Min(p => p.qty);
 
-                                if (flag)
+                                if (hasSharedCategory)
                                 {
                                     actItmeList.Clear();
                                     foreach (CategoryMaster currItem in currAct.lstActivityCategory)
