@@ -158,9 +158,9 @@ namespace DrasaRia.TControl.UcUserControl
                 MatchCollection mc = Regex.Matches(sortingDetailInfo.unitQtyStr, key);
                 if (mc != null && mc.Count > 0)
                 {
-                    string num = mc[0].Value;
+                    string specQty = mc[0].Value;
                     //计算比率
-                    double tttp = ((Convert.ToDouble(sortingDetailInfo.dhQty) - Convert.ToDouble(num)) / Convert.ToDouble(num)) * 100;
+                    double tttp = ((Convert.ToDouble(sortingDetailInfo.dhQty) - Convert.ToDouble(specQty)) / Convert.ToDouble(specQty)) * 100;
                     TxtRatios.Text = Math.Round(tttp, 2) + "%";
                 }
                 // The handlers are re-attached only after both boxes are set, so later keypad
@@ -678,9 +678,9 @@ namespace DrasaRia.TControl.UcUserControl
                     MatchCollection mc = Regex.Matches(CurrentsortingDetailInfo.unitQtyStr, key);
                     if (mc != null && mc.Count > 0)
                     {
-                        string num = mc[0].Value;
+                        string specQty = mc[0].Value;
                         //计算比率
-                        double tttp = ((Convert.ToDouble(valquance) - Convert.ToDouble(num)) / Convert.ToDouble(num)) * 100;
+                        double tttp = ((Convert.ToDouble(valquance) - Convert.ToDouble(specQty)) / Convert.ToDouble(specQty)) * 100;
                         TxtRatios.Text = Math.Round(tttp, 2) + "%";
                     }
                 }
@@ -738,9 +738,9 @@ namespace DrasaRia.TControl.UcUserControl
                     MatchCollection mc = Regex.Matches(CurrentsortingDetailInfo.unitQtyStr, key);
                     if (mc != null && mc.Count > 0)
                     {
-                        string num = mc[0].Value;
+                        string specQty = mc[0].Value;
                         //计算比率
-                        double tttp = ((Convert.ToDouble(dhqty) - Convert.ToDouble(num)) / Convert.ToDouble(num)) * 100;
+                        double tttp = ((Convert.ToDouble(dhqty) - Convert.ToDouble(specQty)) / Convert.ToDouble(specQty)) * 100;
                         TxtRatios.Text = Math.Round(tttp, 2) + "%";
                     }
                 }
