@@ -465,7 +465,7 @@ namespace DrasaRia.ReportUI
             // next lines must match the fileName + ".xls" that CopyFileToDir builds.
             CopyFileToDir(new List<string> { modelPath }, dir, excelPath);
             //判断是否最后一行
-            bool flag = false;
+            bool isLastRow = false;
             string path = dir + "\\" + excelPath + ".xls";
             Dictionary<int, string> dicCell = null;        //设置单元格内容
             // Each row reopens, edits and rewrites the whole workbook through addExcelData.
@@ -488,15 +488,15 @@ namespace DrasaRia.ReportUI
                         dicCell.Add(j, pSDDataTable.Rows[i][j].ToString());
                     }
                 }                
-                // flag is set only on the last row, so the open prompt appears once. With an empty
+                // isLastRow is set only on the last row, so the open prompt appears once. With an empty
                 // table nothing is written and no prompt appears.
                 if (i == pSDDataTable.Rows.Count - 1)
                 {
-                    flag = true;
+                    isLastRow = true;
                 }
                 // Table row i goes to sheet row i + 2 (zero-based), leaving rows 0 and 1 to the
                 // template. For example, i = 0 lands on row 2.
-                addExcelData(path, i + 2, dicCell, flag);
+                addExcelData(path, i + 2, dicCell, isLastRow);
             }
         }
          
@@ -633,7 +633,7 @@ namespace DrasaRia.ReportUI
                 return;
             CopyFileToDir(new List<string> { modelPath }, dir, excelPath);
             //判断是否最后一行
-            bool flag = false;
+            bool isLastRow = false;
             string path = dir + "\\" + excelPath + ".xls";
             Dictionary<int, string> dicCell = null;        //设置单元格内容
             // This is called after the template copy, using the current filter values.
@@ -647,9 +647,9 @@ namespace DrasaRia.ReportUI
                 }
                 if (i == pSDAllDataTable.Rows.Count - 1)
                 {
-                    flag = true;
+                    isLastRow = true;
                 }
-                addExcelData(path, i + 2, dicCell, flag);
+                addExcelData(path, i + 2, dicCell, isLastRow);
             }
         }
 
