@@ -527,11 +527,11 @@ namespace DrasaRia.MainMenu
             if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission))
             {
                 string[] perArr = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
-                foreach (string str in perArr)
+                foreach (string permCode in perArr)
                 {
                     // Otherwise the permission comes from code 9000 appearing in the staff's
                     // comma-separated CommonCommission list.
-                    if (str == "9000" && result == false)
+                    if (permCode == "9000" && result == false)
                     {
                         result = true;
                     }
@@ -548,9 +548,9 @@ namespace DrasaRia.MainMenu
             // count has to be loaded afterwards, so its own TextChanged leaves the stored value in
             // place.
             chkPrintDayEnd.Checked = SysConfig.GetInstance().SysINIData.IsPrintDayEnd;
-            string num = DrasaRia.Common.INIFile.GetInstance().IniReadValue("POS", DrasaRia.Common.INIType.STR_PrintDayEnd.ToString());
+            string printCount = DrasaRia.Common.INIFile.GetInstance().IniReadValue("POS", DrasaRia.Common.INIType.STR_PrintDayEnd.ToString());
             // A missing or empty INI entry means one copy.
-            this.txtPrintDayEnd.Text = string.IsNullOrEmpty(num) ? "1" : num;
+            this.txtPrintDayEnd.Text = string.IsNullOrEmpty(printCount) ? "1" : printCount;
         }
         /// <summary>
         /// 是否打印日结小票
@@ -562,8 +562,8 @@ namespace DrasaRia.MainMenu
             string key = chkPrintDayEnd.Checked ? "true" : "false";
             DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.IsPrintDayEnd, key);
             DrasaRia.SysConfig.GetInstance().SysINIData.IsPrintDayEnd = key == "true" ? true : false;
-            string num = this.txtPrintDayEnd.Text.Trim();
-            DrasaRia.SysConfig.GetInstance().SysINIData.PrintDayEndNum = num;
+            string printCount = this.txtPrintDayEnd.Text.Trim();
+            DrasaRia.SysConfig.GetInstance().SysINIData.PrintDayEndNum = printCount;
         }
         /// <summary>
         /// 日结小票打印份数
@@ -571,9 +571,9 @@ namespace DrasaRia.MainMenu
         private void txtPrintDayEnd_TextChanged(object sender, EventArgs e)
         {
             // Saved on every keystroke. The value is kept as text, and only whitespace is trimmed.
-            string num = this.txtPrintDayEnd.Text.Trim();
-            DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.STR_PrintDayEnd, num);
-            DrasaRia.SysConfig.GetInstance().SysINIData.PrintDayEndNum = num;
+            string printCount = this.txtPrintDayEnd.Text.Trim();
+            DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", DrasaRia.Common.INIType.STR_PrintDayEnd, printCount);
+            DrasaRia.SysConfig.GetInstance().SysINIData.PrintDayEndNum = printCount;
 
             string key = chkPrintDayEnd.Checked ? "true" : "false";
             DrasaRia.SysConfig.GetInstance().SysINIData.IsPrintDayEnd = key == "true" ? true : false;
