@@ -60,17 +60,17 @@ namespace DrasaRia.ItemManageUI
         /// </summary>
         public bool GetExcelData()
         {
-            string text = "";
+            string errorMsg = "";
             try
             {
-                this.excelTable = ExcelRenderXLSX.ExcelImport(out text);
+                this.excelTable = ExcelRenderXLSX.ExcelImport(out errorMsg);
             }
             catch
             {
             }
-            if (!string.IsNullOrEmpty(text))
+            if (!string.IsNullOrEmpty(errorMsg))
             {
-                DrasaRiaMessageBox.ShowMsg(text, "提示");
+                DrasaRiaMessageBox.ShowMsg(errorMsg, "提示");
                 return false;
             }
             if (this.excelTable == null || this.excelTable.Rows.Count <= 0)
@@ -109,7 +109,7 @@ namespace DrasaRia.ItemManageUI
                 {
                     return;
                 }
-                string text = "";
+                string importMsg = "";
                 string duplicateFilePath = "";
                 // The cap covers items already stored plus incoming rows: 89,500 stored plus 600
                 // rows gives 90,100, which is over 90,000 and rejected before anything is
@@ -142,24 +142,24 @@ namespace DrasaRia.ItemManageUI
                         // Duplicate rows are removed from the temp table only after they have been
                         // saved to the desktop, so the merge in ExportIn never sees them.
                         ItemImportBLL.getInstance().DelTempItemExists();
-                        ExportIn(ref text);
+                        ExportIn(ref importMsg);
                     }
                     else
                     {
-                        ExportIn(ref text);
+                        ExportIn(ref importMsg);
                     }
                 }
                 else
                 {
-                    text = "数据导入失败,请检查后再试";
+                    importMsg = "数据导入失败,请检查后再试";
                 }
-                if (!string.IsNullOrEmpty(text))
+                if (!string.IsNullOrEmpty(importMsg))
                 {
-                    DrasaRiaMessageBox.ShowMsg(text);
+                    DrasaRiaMessageBox.ShowMsg(importMsg);
                     // Cloud sync runs only when the message contains "成功", which only the success
                     // text set in ExportIn does. Changing that wording silently disables the sync
                     // and the OK result.
-                    if (text.Contains("成功"))
+                    if (importMsg.Contains("成功"))
                     {
                         // Only stores with a system code upload. With no network it returns before
                         // DialogResult is set, so the dialog stays open even though the import
@@ -307,11 +307,11 @@ namespace DrasaRia.ItemManageUI
             }
             try
             {
-                string text = Application.StartupPath + "\\PTemplate\\ItemTemplate.xls";
-                if (File.Exists(text))
+                string templatePath = Application.StartupPath + "\\PTemplate\\ItemTemplate.xls";
+                if (File.Exists(templatePath))
                 {
                     // The bundled template is copied over any existing file at the chosen path.
-                    File.Copy(text, fileName, true);
+                    File.Copy(templatePath, fileName, true);
                     if (DrasaRiaMessageBox.ShowConfirmMsg("下载成功，是否打开文件？", "提示", null) == DialogResult.Yes)
                     {
                         try
@@ -330,7 +330,7 @@ namespace DrasaRia.ItemManageUI
                 {
                     DrasaRiaMessageBox.ShowMsg("模板文件下载失败");
                     // A missing bundled template is logged with its full path.
-                    Log.SaveLogByError(string.Format("模板文件不存在,路径信息:{0}", text));
+                    Log.SaveLogByError(string.Format("模板文件不存在,路径信息:{0}", templatePath));
                 }
             }
             catch (Exception ex)
