@@ -187,16 +187,16 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // ExecuteScalar yields null when there is no result; count(1) otherwise always returns
             // a number, 0 when nothing matches.
-            if (obj == null)
+            if (count == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(count);
             }
         }
         /// <summary>
@@ -393,17 +393,17 @@ namespace DrasaRia.ItemManage.DAL
                 strSql.Append(" and TransCode= @TransCode ");
                 sqlParams.Add(new SQLiteParameter("@TransCode", transCode));
             }
-            object obj = null;
+            object count = null;
             if (!CommonParam.GetInstance().YunVersionData)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sqlParams.ToArray());
+                count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sqlParams.ToArray());
             }
             else
             {
-                obj = Utils.GetScalar(strSql.ToString(), sqlParams.ToArray());
+                count = Utils.GetScalar(strSql.ToString(), sqlParams.ToArray());
             }
             // A null result or a count of 0 both mean no matching live entry.
-            if (obj != null && DataParse.GetInt(obj) > 0)
+            if (count != null && DataParse.GetInt(count) > 0)
             {
                 return true;
             }
@@ -427,16 +427,16 @@ namespace DrasaRia.ItemManage.DAL
                 strSql.Append(" and TransId= @TransId ");
                 sqlParams.Add(new SQLiteParameter("@TransId", transId));
             }
-            object obj = null;
+            object count = null;
             if (!CommonParam.GetInstance().YunVersionData)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sqlParams.ToArray());
+                count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sqlParams.ToArray());
             }
             else
             {
-                obj = Utils.GetScalar(strSql.ToString(), sqlParams.ToArray());
+                count = Utils.GetScalar(strSql.ToString(), sqlParams.ToArray());
             }
-            if (obj != null && DataParse.GetInt(obj) > 0)
+            if (count != null && DataParse.GetInt(count) > 0)
             {
                 return true;
             }
