@@ -326,9 +326,9 @@ namespace DrasaRia.CustManageUI
 				int seq = 1;
 				listByReturnData.ForEach(delegate(SalesDetailMaster p)
 				{
-					int num = seq;
-					seq = num + 1;
-					p.LineNo = num;
+					int lineNo = seq;
+					seq = lineNo + 1;
+					p.LineNo = lineNo;
 					p.timesEdit = "编辑数量";
 				});
 				dgvDetail.DataSource = listByReturnData;
@@ -447,9 +447,9 @@ namespace DrasaRia.CustManageUI
 				int seq = 1;
 				currentSales.items.ForEach(delegate(salesDetail p)
 				{
-					int num = seq;
-					seq = num + 1;
-					p.lineNo = num;
+					int lineNo = seq;
+					seq = lineNo + 1;
+					p.lineNo = lineNo;
 				});
 				detailItems = currentSales.items;
 			}
@@ -828,10 +828,10 @@ namespace DrasaRia.CustManageUI
 				frmNumber.ShowDialog(this);
 				if (frmNumber.DialogResult == DialogResult.OK)
 				{
-					string text = frmNumber.ReturnQty.ToString();
-					if (!string.IsNullOrWhiteSpace(text))
+					string registerNumber = frmNumber.ReturnQty.ToString();
+					if (!string.IsNullOrWhiteSpace(registerNumber))
 					{
-						dgvDetail.CurrentRow.Cells["RegisterNumber"].Value = text;
+						dgvDetail.CurrentRow.Cells["RegisterNumber"].Value = registerNumber;
 					}
 				}
 			}
