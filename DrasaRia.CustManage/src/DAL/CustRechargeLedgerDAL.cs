@@ -295,14 +295,14 @@ namespace DrasaRia.CustManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (count == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(count);
             }
         }
 
@@ -473,14 +473,14 @@ namespace DrasaRia.CustManage.DAL
            {
                strSql.Append(strWhere);
            }
-           object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
-           if (obj == null)
+           object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
+           if (count == null)
            {
                return 0;
            }
            else
            {
-               return Convert.ToInt32(obj);
+               return Convert.ToInt32(count);
            }
        }
        public List<CustPrintData> DtToRechargeList(DataTable dt)
@@ -608,14 +608,14 @@ namespace DrasaRia.CustManage.DAL
            {
                strSql.Append(strWhere);
            }
-           object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
-           if (obj == null)
+           object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
+           if (count == null)
            {
                return 0;
            }
            else
            {
-               return Convert.ToInt32(obj);
+               return Convert.ToInt32(count);
            }
        }
         #endregion  Method
