@@ -291,16 +291,16 @@ namespace DrasaRia
     /// </summary>
     public static string IcChangeCharPositionByRight(string strData)
         {
-            string str = string.Empty;
+            string reversedHex = string.Empty;
             if (strData.Length % 2 == 0)
             {
-                var num = strData.Length / 2;
+                var byteCount = strData.Length / 2;
                 int len = strData.Length;
-                for (int i = 1; i <= num; i++)
+                for (int i = 1; i <= byteCount; i++)
                 {
-                    str = str + strData.Substring(((num - i) * 2), 2);
+                    reversedHex = reversedHex + strData.Substring(((byteCount - i) * 2), 2);
                 }
-                return str;
+                return reversedHex;
             }
             else
             {
