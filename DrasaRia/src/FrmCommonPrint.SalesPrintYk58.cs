@@ -666,7 +666,7 @@ namespace DrasaRia
                 if (objCommon.lstSalesDetail != null)
                 {
                     //商品明细
-                    int num = 0;
+                    int itemSeq = 0;
                     string strItemCode;
                     // Only main lines (relatedType empty or "M") are listed, ordered by LineNo.
                     // Combo children ("G") are printed beneath their parent further down.
@@ -688,11 +688,11 @@ namespace DrasaRia
                         }
                         if (SysConfig.GetInstance().SysINIData.ItemNameAfterPersonName == "1")
                         {
-                            tc.Content = SysConfig.GetInstance().G_PrintSettingConfig.PrintItemCode ? string.Format("{0}{3}{1} {2}{4}", (++num), strItemCode, objDetail.ItemName, SysConfig.GetInstance().G_PrintSettingConfig.PrintSeqPostfix, "(" + objDetail.SalespersonName + ")") : string.Format("{0}{2}{1}{3}", (++num), objDetail.ItemName, SysConfig.GetInstance().G_PrintSettingConfig.PrintSeqPostfix, "(" + objDetail.SalespersonName + ")");
+                            tc.Content = SysConfig.GetInstance().G_PrintSettingConfig.PrintItemCode ? string.Format("{0}{3}{1} {2}{4}", (++itemSeq), strItemCode, objDetail.ItemName, SysConfig.GetInstance().G_PrintSettingConfig.PrintSeqPostfix, "(" + objDetail.SalespersonName + ")") : string.Format("{0}{2}{1}{3}", (++itemSeq), objDetail.ItemName, SysConfig.GetInstance().G_PrintSettingConfig.PrintSeqPostfix, "(" + objDetail.SalespersonName + ")");
                         }
                         else
                         {
-                            tc.Content = SysConfig.GetInstance().G_PrintSettingConfig.PrintItemCode ? string.Format("{0}{3}{1} {2}", (++num), strItemCode, objDetail.ItemName, SysConfig.GetInstance().G_PrintSettingConfig.PrintSeqPostfix) : string.Format("{0}{2}{1}", ++num, objDetail.ItemName, SysConfig.GetInstance().G_PrintSettingConfig.PrintSeqPostfix);
+                            tc.Content = SysConfig.GetInstance().G_PrintSettingConfig.PrintItemCode ? string.Format("{0}{3}{1} {2}", (++itemSeq), strItemCode, objDetail.ItemName, SysConfig.GetInstance().G_PrintSettingConfig.PrintSeqPostfix) : string.Format("{0}{2}{1}", ++itemSeq, objDetail.ItemName, SysConfig.GetInstance().G_PrintSettingConfig.PrintSeqPostfix);
 
                         }
 
@@ -1316,12 +1316,12 @@ namespace DrasaRia
                                     {
                                         string strCoQtyFormat = string.Format("N{0}", SysConfig.GetInstance().G_BaseParamConfig.QtyNumber);
 
-                                        foreach (ItemCommealMaster obj in ItemCommealBLL.GetInstance().ItemCommeal(objDetail.ItemId))
+                                        foreach (ItemCommealMaster commealItem in ItemCommealBLL.GetInstance().ItemCommeal(objDetail.ItemId))
                                         {
-                                            string itemName1 = string.Format("  |_{0} ", obj.ItemName);
+                                            string itemName1 = string.Format("  |_{0} ", commealItem.ItemName);
                                             // Component quantity is scaled by the parent quantity.
                                             // For example, 2 per set times 3 sets prints 6.
-                                            string itemQty1 = string.Format("{0}{1}", (obj.ItemQty * objDetail.SalesQty).ToString(strCoQtyFormat), obj.UnitName);
+                                            string itemQty1 = string.Format("{0}{1}", (commealItem.ItemQty * objDetail.SalesQty).ToString(strCoQtyFormat), commealItem.UnitName);
 
                                             tc = PrintTpl.GetInstance().ConvertDB2Ticket(ticketMapContent["REMARK"]);
                                             tc.Content = itemName1;
@@ -1893,10 +1893,10 @@ namespace DrasaRia
                                         // PayInfo is cut at every '总'. The second piece is read
                                         // from after ':' up to ';'. For example,
                                         // "...总赊账:50.00;..." yields "50.00".
-                                        var array = strSalesRemark.Split('总');
-                                        if (array != null && array.Length > 0)
+                                        var remarkParts = strSalesRemark.Split('总');
+                                        if (remarkParts != null && remarkParts.Length > 0)
                                         {
-                                            var addStr = array[1];
+                                            var addStr = remarkParts[1];
                                             int start = addStr.IndexOf(":");
                                             int end = addStr.IndexOf(";") - start;
                                             if (addStr.Length > end)
