@@ -500,8 +500,8 @@ namespace DrasaRia.SysManageUI
 
                     // The JSON keeps keyStr plus the key list; SetKeyList reads keyStr back and
                     // checks the raw string for 挂单号, 桌号 and 小计.
-                    string str = JsonConvert.SerializeObject(lstKey);
-                    INIFile.GetInstance().IniWriteValue("POS", INIType.IntBasePrintKitPosScript, str);//挂单新的设置参数模板.
+                    string keysJson = JsonConvert.SerializeObject(lstKey);
+                    INIFile.GetInstance().IniWriteValue("POS", INIType.IntBasePrintKitPosScript, keysJson);//挂单新的设置参数模板.
                     DrasaRiaMessageBox.ShowMsg("保存成功");
                 }
                 catch
@@ -648,12 +648,12 @@ namespace DrasaRia.SysManageUI
                     // field holds the kitchen list, so ids would map to kitchen names.
                     List<keys> cashKeys = dgvCashRegisterKey.DataSource as List<keys> ?? lstKeys;
 
-                    for (int num = 0; num < cashKeys.Count; num++)
+                    for (int keyIndex = 0; keyIndex < cashKeys.Count; keyIndex++)
                     {
-                        if (cashKeys[num].id.ToString() == id)
+                        if (cashKeys[keyIndex].id.ToString() == id)
                         {
                             string strTemp = txtCashRegisterTemplate.Text;
-                            string keyVal = cashKeys[num].keyVal.ToString();
+                            string keyVal = cashKeys[keyIndex].keyVal.ToString();
                             string newKey = "";
                             int iStrtempCount = txtCashRegisterTemplate.Text.Length;
                             // The placeholder goes in at the caret: text "AB" with the caret at 1
