@@ -74,7 +74,7 @@ namespace DrasaRia.SysManage.BLL
 
             // The delete runs only after all backups are written. The database is compressed
             // afterwards even when the delete failed.
-            bool flag = RemoveSalesData(endDate);
+            bool removed = RemoveSalesData(endDate);
             //主数据库压缩
             SysINITBLL.GetInstance().CompressSQLiteDB(true);
             // Yun data also lives in a second database, which is compressed too.
@@ -82,7 +82,7 @@ namespace DrasaRia.SysManage.BLL
             {
                 SysINITBLL.GetInstance().CompressSQLiteDB(false);
             }
-            return flag;
+            return removed;
         }
         /// <summary>
         /// 清除销售的交易数据
@@ -114,8 +114,8 @@ namespace DrasaRia.SysManage.BLL
             SQLCommands.Add(SqlObj);
             // All main-database deletes run as one transaction. On failure, false is returned
             // before the second database is touched.
-            bool flag = SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(SQLCommands);
-            if (!flag)
+            bool cleared = SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(SQLCommands);
+            if (!cleared)
             {
                 return false;
             }
@@ -132,9 +132,9 @@ namespace DrasaRia.SysManage.BLL
                 SqlObj.Parameters = parameter;
                 SQLCommands.Clear();
                 SQLCommands.Add(SqlObj);
-                flag = SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(SQLCommands);
+                cleared = SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(SQLCommands);
             }
-            return flag;
+            return cleared;
         }
         /// <summary>
         /// 将数据表转为插入语句并保存为备份
