@@ -337,16 +337,16 @@ namespace DrasaRia.Sockets
                 // POS_Salesh_Ext and POS_SalesDetail_Ext are uploaded but not counted here, so the
                 // count can reach 0 while they still hold unsent rows.
                 sb.Append(" UNION all SELECT count(*) as num from POS_SalesMan_Bonus WHERE IsSyn=0)AS K");
-                object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), null);
-                if (obj == null)
+                object pendingCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), null);
+                if (pendingCount == null)
                 {
                     return 0;
                 }
-                if (obj != null && !string.IsNullOrEmpty(obj.ToString()))
+                if (pendingCount != null && !string.IsNullOrEmpty(pendingCount.ToString()))
                 {
                     // SUM over count(*) always gives a row. -1 from the catch means the count
                     // failed, which is different from 0 pending rows.
-                    return Convert.ToInt32(obj);
+                    return Convert.ToInt32(pendingCount);
                 }
                 return 0;
             }
@@ -479,12 +479,12 @@ namespace DrasaRia.Sockets
                 sb.Append("Update  POS_SalesMan_Bonus  set IsUpload=1  WHERE IsSyn=1;");
                 // Runs in one call as several statements. Any non-null result counts as success,
                 // whatever the affected row count.
-                object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(sb.ToString(), null);
-                if (obj == null)
+                object affectedRows = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(sb.ToString(), null);
+                if (affectedRows == null)
                 {
                     return false;
                 }
-                if (obj != null && !string.IsNullOrEmpty(obj.ToString()))
+                if (affectedRows != null && !string.IsNullOrEmpty(affectedRows.ToString()))
                 {
                     return true;
                 }
