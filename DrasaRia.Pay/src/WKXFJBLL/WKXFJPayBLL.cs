@@ -179,10 +179,10 @@ namespace DrasaRia.Pay.WKXFJBLL
                     isWritePriceWhile = false;
                     return false;
                 }
-                string str = WKXFJHelper.ComReadCodeData();//读取串口数据
-                if (!string.IsNullOrEmpty(str))
+                string codeData = WKXFJHelper.ComReadCodeData();//读取串口数据
+                if (!string.IsNullOrEmpty(codeData))
                 {
-                    base16 = str;
+                    base16 = codeData;
                     isWritePriceWhile = false;
                     TLog.Log.SaveLogByBusiness("微卡支付消费机消费流程返回数据包：" + base16);
                     base16 = base16.Replace(" ", "");
@@ -312,10 +312,10 @@ namespace DrasaRia.Pay.WKXFJBLL
             for (int i = 0; i < 20; i++)
             {
                 Thread.Sleep(100);
-                string str = WKXFJHelper.ComReadCodeData();//读取串口数据
-                if (!string.IsNullOrEmpty(str))
+                string codeData = WKXFJHelper.ComReadCodeData();//读取串口数据
+                if (!string.IsNullOrEmpty(codeData))
                 {
-                    statusCode = str;
+                    statusCode = codeData;
                     isWritePriceWhile = false;
                     statusCode = statusCode.Replace(" ", "");
                     statusCode = statusCode.Replace("\r\n", "");
