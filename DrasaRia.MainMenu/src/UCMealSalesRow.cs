@@ -43,7 +43,7 @@ namespace DrasaRia.MainMenu
 			// order was pressed.
 			this.btnJiaohao.Tag = mealItem.mealNo;
 			this.btnQucan.Tag = mealItem.mealNo;
-			string text = string.Empty;
+			string itemDetail = string.Empty;
 			string itemJson = mealItem.itemJson;
 			if (!string.IsNullOrEmpty(itemJson))
 			{
@@ -51,7 +51,7 @@ namespace DrasaRia.MainMenu
 				List<MealItemDetail> list = jsonFile.GetInstanceByStr(itemJson).ToList();
 				if (list != null && list.Count > 0)
 				{
-					decimal? num = list.Sum((MealItemDetail p) => p.qty);
+					decimal? totalQty = list.Sum((MealItemDetail p) => p.qty);
 					// Lists at most nine items. The ninth gets "..." and the total quantity, e.g.
 					// twelve items of qty 1 show nine names and then "(数量:12)".
 					for (int i = 0; i < list.Count; i++)
@@ -59,25 +59,25 @@ namespace DrasaRia.MainMenu
 						if (i == 8)
 						{
 							// The "0.###" format drops trailing zeros, so 2.500 shows as "2.5".
-							text = text + list[i].name + "x" + string.Format("{0:0.###}", list[i].qty).Replace(",", "") + "...(数量:" + num + ")";
+							itemDetail = itemDetail + list[i].name + "x" + string.Format("{0:0.###}", list[i].qty).Replace(",", "") + "...(数量:" + totalQty + ")";
 							break;
 						}
 						if (i == list.Count - 1)
 						{
-							text = text + list[i].name + "x" + string.Format("{0:0.###}", list[i].qty).Replace(",", "");
+							itemDetail = itemDetail + list[i].name + "x" + string.Format("{0:0.###}", list[i].qty).Replace(",", "");
 						}
 						else if (i != 0 && i % 3 == 2)
 						{
-							text = text + list[i].name + "x" + string.Format("{0:0.###}", list[i].qty).Replace(",", "") + ";\r\n";
+							itemDetail = itemDetail + list[i].name + "x" + string.Format("{0:0.###}", list[i].qty).Replace(",", "") + ";\r\n";
 						}
 						else
 						{
-							text = text + list[i].name + "x" + string.Format("{0:0.###}", list[i].qty).Replace(",", "") + ";";
+							itemDetail = itemDetail + list[i].name + "x" + string.Format("{0:0.###}", list[i].qty).Replace(",", "") + ";";
 						}
 					}
 				}
 			}
-			this.lblItemDetail.Text = text;
+			this.lblItemDetail.Text = itemDetail;
 		}
 
 		public void SetDataSource(MealItem mealItem, string states)
