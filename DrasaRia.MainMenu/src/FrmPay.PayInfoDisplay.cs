@@ -315,16 +315,16 @@ namespace DrasaRia.MainMenu
             string[] tmpNum = ttlPayAmt.Split('.');
             if (tmpNum.Length == 2)
             {
-                decimal num = decimal.Round(decimal.Parse("0." + tmpNum[1]), 2);
-                if (num > 0)
+                decimal fraction = decimal.Round(decimal.Parse("0." + tmpNum[1]), 2);
+                if (fraction > 0)
                 {
-                    if (num >= nPayValue)
+                    if (fraction >= nPayValue)
                     {
                         roundAmt = nPayValue;
                     }
                     else
                     {
-                        roundAmt = num;
+                        roundAmt = fraction;
                     }
                     payValue = roundAmt;
                     // The button and split flags change only before any payment line exists.
@@ -421,7 +421,7 @@ namespace DrasaRia.MainMenu
             // The spaces keep the amount's right edge fixed. A 4-character amount gets 25 spaces,
             // and each extra character removes one. Example: "12.50" gets 24 spaces. If
             // totalLength falls to 0 or below, no spaces are added.
-            string str = "整单优惠";
+            string discountTitle = "整单优惠";
             int length = 4;
             int totalLength = 25;
             string strAllDis = allDis.ToString("N2");
@@ -443,7 +443,7 @@ namespace DrasaRia.MainMenu
                 lv += " ";
             }
 
-            return str + lv + strAllDis;
+            return discountTitle + lv + strAllDis;
         }
 
         #endregion
