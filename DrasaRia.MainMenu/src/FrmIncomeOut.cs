@@ -527,8 +527,8 @@ namespace DrasaRia.MainMenu
             {
                 if (e.KeyChar != 11 && e.KeyChar != 8)
                 {
-                    string str = strvalue.Substring(strvalue.LastIndexOf('.') + 1);
-                    if (str != null && str.Length >= 2)
+                    string decimalPart = strvalue.Substring(strvalue.LastIndexOf('.') + 1);
+                    if (decimalPart != null && decimalPart.Length >= 2)
                     {
                         e.Handled = true;
                     }
@@ -884,9 +884,9 @@ namespace DrasaRia.MainMenu
                 DrasaRiaMessageBox.ShowMsg("网络不在线", "提示");
                 return;
             }
-            string text = txtConAmt.Text.Trim();
+            string conAmtText = txtConAmt.Text.Trim();
             decimal resultPayAmt = 0;
-            if (!decimal.TryParse(text, out resultPayAmt) || resultPayAmt <= 0)
+            if (!decimal.TryParse(conAmtText, out resultPayAmt) || resultPayAmt <= 0)
             {
                 DrasaRiaMessageBox.ShowMsg("请输入正确的支付金额.", "提示");
                 txtConAmt.Focus();
@@ -1332,36 +1332,36 @@ namespace DrasaRia.MainMenu
         /// <summary>
         /// 实体对象的回调接口
         /// </summary>
-        /// <param name="obj"></param>
-        private void LinePayCallBack(TransferData obj)
+        /// <param name="transferData"></param>
+        private void LinePayCallBack(TransferData transferData)
         {
             // Fields arriving empty are not written. A new OrderId from the payment side replaces
             // the local one on Border before the updates run.
-            if (obj != null)
+            if (transferData != null)
             {
                 if (Border != null)
                 {
-                    Border.PayChannel = obj.PayChannel;
+                    Border.PayChannel = transferData.PayChannel;
                 }
-                Border.OrderId = obj.OrderId;
+                Border.OrderId = transferData.OrderId;
                 TransferData bd = new TransferData();
-                bd.OrderId = obj.OrderId;
-                bd.PayChannel = obj.PayChannel;
-                bd.BusinessStatus = obj.BusinessStatus;
-                bd.OrderStatus = obj.OrderStatus;
-                bd.OrgOrderId = obj.OrgOrderId;
+                bd.OrderId = transferData.OrderId;
+                bd.PayChannel = transferData.PayChannel;
+                bd.BusinessStatus = transferData.BusinessStatus;
+                bd.OrderStatus = transferData.OrderStatus;
+                bd.OrgOrderId = transferData.OrgOrderId;
                 // Updates are keyed by OrderId, so nothing is written when it is empty.
-                if (!string.IsNullOrEmpty(obj.OrderId))
+                if (!string.IsNullOrEmpty(transferData.OrderId))
                 {
-                    if (!string.IsNullOrEmpty(obj.PayChannel))
+                    if (!string.IsNullOrEmpty(transferData.PayChannel))
                     {
                         BLog.GetInstance().UpdateChannelByOrderId(bd);
                     }
-                    if (!string.IsNullOrEmpty(obj.BusinessStatus))
+                    if (!string.IsNullOrEmpty(transferData.BusinessStatus))
                     {
                         BLog.GetInstance().UpdateBStatusByOrderId(bd);
                     }
-                    if (!string.IsNullOrEmpty(obj.OrderStatus))
+                    if (!string.IsNullOrEmpty(transferData.OrderStatus))
                     {
                         BLog.GetInstance().UpdateOStatusByOrderId(bd);
                     }
