@@ -206,15 +206,15 @@ namespace DrasaRia.MainMenu
 					List<ItemMaster> ItemModels = ItemBLL.getInstance().GetModelList(where, new SQLiteParameter[] { new SQLiteParameter("@id", detailMaster.ItemId) });
 					if (ItemModels != null && ItemModels.Count > 0) {
 						
-                        ItemMaster obj = ItemModels[0];
+                        ItemMaster firstItem = ItemModels[0];
                         TransferParam param = new TransferParam();
-                        if (obj.FlagType == MeasureFlagType.ShopUnit)
+                        if (firstItem.FlagType == MeasureFlagType.ShopUnit)
                         {
-                            AddShopSales(obj);
+                            AddShopSales(firstItem);
                         }
                         else
                         {
-                            ScanSku(param, obj);
+                            ScanSku(param, firstItem);
                         }
 						
 					}
@@ -674,10 +674,10 @@ namespace DrasaRia.MainMenu
 		/// work is handed to the UI thread through BeginInvoke, and readings that arrive before the
 		/// window handle exists are dropped.
 		/// </summary>
-		private void TakeWeight(string obj, string dValue)
+		private void TakeWeight(string weightText, string dValue)
 		{
 			
-			if (IsHandleCreated && !string.IsNullOrEmpty(obj))
+			if (IsHandleCreated && !string.IsNullOrEmpty(weightText))
 			{
 				try
 				{
@@ -692,11 +692,11 @@ namespace DrasaRia.MainMenu
 						{
 							lstWeight.RemoveAt(0);
 						}
-						this.aiWeight = obj;
-						lstWeight.Add(obj);
+						this.aiWeight = weightText;
+						lstWeight.Add(weightText);
 						#region 数组是否有变化
 						if (SysConfig.GetInstance().OpenDebug) {
-							TLog.Log.SaveLogByAi(obj);
+							TLog.Log.SaveLogByAi(weightText);
 						}
 
 						// The weight counts as stable when every reading in the window is
@@ -714,14 +714,14 @@ namespace DrasaRia.MainMenu
 						}
 						#endregion
 						//刷新副屏
-						CommonFormSet.SecondScreenSetWeight(obj);
+						CommonFormSet.SecondScreenSetWeight(weightText);
 						var isAccum = SysConfig.GetInstance().G_hardwareConfig.Accum != ElecAccum.ZeorAndAccum;
 
 						decimal totalAmt = 0.00M;
-						decimal num;
+						decimal weight;
 						// A reading that cannot be parsed leaves num at 0, so the quantity and
 						// amount shown are both zero.
-						decimal.TryParse(obj,out num);
+						decimal.TryParse(weightText,out weight);
 						if (UcFreshSalesRowList != null && UcFreshSalesRowList.CurrentSalesRow != null && UcFreshSalesRowList.CurrentSalesRow.SalesItem != null && UcFreshSalesRowList.CurrentSalesRow.SalesItem.FlagType == MeasureFlagType.ShopUnit && !UcFreshSalesRowList.CurrentSalesRow.SalesItem.ElecBar)
 						{
 							// A deep clone is used so that the cart row's own quantity is not
@@ -730,16 +730,16 @@ namespace DrasaRia.MainMenu
 							// The reading is scaled by LinkElecScaleXS and truncated, not rounded,
 							// to three decimals. For example, with factor 1 a reading of 1.2345
 							// gives 1234.5, truncated to 1234, which becomes 1.234.
-							string str = decimal.Round(Math.Truncate(SysConfig.GetInstance().G_hardwareConfig.LinkElecScaleXS * num * 1000) * 0.001M, 3).ToString();//小数乘位数
-							tempClone.SalesQty = DataParse.GetDecimal(str, 3);
+							string scaledQty = decimal.Round(Math.Truncate(SysConfig.GetInstance().G_hardwareConfig.LinkElecScaleXS * weight * 1000) * 0.001M, 3).ToString();//小数乘位数
+							tempClone.SalesQty = DataParse.GetDecimal(scaledQty, 3);
 							totalAmt = tempClone.ShopSalesAmt;
 						}
                         if (openwin && curObjDetial != null)
                         {
-							curObjDetial.SalesQty = decimal.Round(Math.Truncate(SysConfig.GetInstance().G_hardwareConfig.LinkElecScaleXS * num * 1000) * 0.001M, 3);
+							curObjDetial.SalesQty = decimal.Round(Math.Truncate(SysConfig.GetInstance().G_hardwareConfig.LinkElecScaleXS * weight * 1000) * 0.001M, 3);
 							totalAmt = curObjDetial.ShopSalesAmt;
                         }
-						UcTakeWeight.SetDatasource(obj, totalAmt, isStable, isAccum);
+						UcTakeWeight.SetDatasource(weightText, totalAmt, isStable, isAccum);
 					}));
 					ProcessTakeWeight = false;
 				}
@@ -747,8 +747,8 @@ namespace DrasaRia.MainMenu
 			}
 		}
 
-		private void CancelAndReuse(ItemMaster obj) {
-			AddShopSales(obj);
+		private void CancelAndReuse(ItemMaster itemMaster) {
+			AddShopSales(itemMaster);
 		}
 	}
 }
