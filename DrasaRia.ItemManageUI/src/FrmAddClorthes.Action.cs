@@ -519,12 +519,12 @@ namespace DrasaRia.ItemManageUI
                     CodeNum = itemCodePrefixVal + CodeNum;
                     return CodeNum;
                 }
-                long num = 0;
+                long nextCode = 0;
                 //说明存储数据库的商品条码大于开始值
                 if (DataParse.GetInt64(MaxItemCode.Substring(itemCodePrefixVal.Length)) >= DataParse.GetInt64(itemCodeStartNum))
                 {
-                    num = DataParse.GetInt64(MaxItemCode.Substring(itemCodePrefixVal.Length)) + DataParse.GetInt64(itemCodeStep);
-                    CodeNum = num.ToString().PadLeft(Num, '0');
+                    nextCode = DataParse.GetInt64(MaxItemCode.Substring(itemCodePrefixVal.Length)) + DataParse.GetInt64(itemCodeStep);
+                    CodeNum = nextCode.ToString().PadLeft(Num, '0');
                     CodeNum = itemCodePrefixVal + CodeNum;
                 }
                 else
@@ -558,11 +558,11 @@ namespace DrasaRia.ItemManageUI
                 MaxItemCode = ItemCommealBLL.GetInstance().GetLocalClothingByMaxCode(StoreId, itemCodeLength, cateCode);
                 int length = DataParse.GetInt(itemCodeLength);
                 int CodeLength = cateCode.Length;
-                int num = length - CodeLength;
+                int serialLength = length - CodeLength;
                 if (MaxItemCode == "" || MaxItemCode == null)
                 {
                     CodeNum = itemCodeStartNum;
-                    CodeNum = CodeNum.PadLeft(num, '0');
+                    CodeNum = CodeNum.PadLeft(serialLength, '0');
                     CodeNum = cateCode + CodeNum;
                     return CodeNum;
                 }
@@ -576,18 +576,18 @@ namespace DrasaRia.ItemManageUI
                     if (tmpNum >= intCodeStartNum)
                     {
                         tmpNum = tmpNum + DataParse.GetInt64(itemCodeStep);
-                        CodeNum = tmpNum.ToString().PadLeft(num, '0');
+                        CodeNum = tmpNum.ToString().PadLeft(serialLength, '0');
                     }
                     else
                     {
-                        CodeNum = intCodeStartNum.ToString().PadLeft(num, '0');
+                        CodeNum = intCodeStartNum.ToString().PadLeft(serialLength, '0');
                     }
                     CodeNum = cateCode + CodeNum;
                 }
                 else
                 {
                     CodeNum = itemCodeStartNum;
-                    CodeNum = CodeNum.PadLeft(num, '0');
+                    CodeNum = CodeNum.PadLeft(serialLength, '0');
                     CodeNum = cateCode + CodeNum;
                 }
                 return CodeNum;
