@@ -718,11 +718,11 @@ namespace DrasaRia.ItemManageUI
                                         p.ItemCode = txtSpuCode.Text.Trim();
                                     });
                                 }
-                                int num = 1;
+                                int lineNo = 1;
                                 itemsList.ForEach(p =>
                                 {
-                                    p.LineNo = num;
-                                    num++;
+                                    p.LineNo = lineNo;
+                                    lineNo++;
                                 });
                             }
                             else //修改商品时删除
@@ -747,10 +747,10 @@ namespace DrasaRia.ItemManageUI
                                 {
                                     itemsList.Remove(item);
                                 }
-                                int num = 1;
+                                int lineNo = 1;
                                 // Only the rows still shown are renumbered, keeping line numbers
                                 // gapless in the grid.
-                                itemsList.FindAll(p => p.ObjectState != DataState.Deleted).ForEach(p => { p.LineNo = num; num++; });
+                                itemsList.FindAll(p => p.ObjectState != DataState.Deleted).ForEach(p => { p.LineNo = lineNo; lineNo++; });
                             }
                         }
                     }
