@@ -404,18 +404,18 @@ namespace DrasaRia.CustManageUI
         /// </summary>
         public void Statistics()
         {
-            decimal num = 0m;
+            decimal paidAmt = 0m;
             var lastNum = 0;
             for (int i = 0; i < this.dgvAct.Rows.Count; i++)
             {
                 if (this.dgvAct.Rows[i].Cells["consumptionAmt"].Value != null && DataParse.GetDecimal(this.dgvAct.Rows[i].Cells["consumptionAmt"].Value.ToString()) > 0)
                 {
                     lastNum++;
-                    num = DataParse.GetDecimal(this.dgvAct.Rows[i].Cells["consumptionAmt"].Value.ToString()) + num;
+                    paidAmt = DataParse.GetDecimal(this.dgvAct.Rows[i].Cells["consumptionAmt"].Value.ToString()) + paidAmt;
                 }
             }
             this.lblNumber.Text = lastNum.ToString();
-            this.lblpaidAmt.Text = num.ToString();
+            this.lblpaidAmt.Text = paidAmt.ToString();
         }
 
         /// <summary>
@@ -510,15 +510,15 @@ namespace DrasaRia.CustManageUI
         public decimal calculateUserAmt()
         {
             Decimal dueAmt = DataParse.GetDecimal(this.lbldueAmt.Text.Trim());
-            decimal num = 0;
+            decimal paidAmt = 0;
             for (int i = 0; i < this.dgvAct.Rows.Count; i++)
             {
                 if (this.dgvAct.Rows[i].Cells["consumptionAmt"].Value != null && DataParse.GetDecimal(this.dgvAct.Rows[i].Cells["consumptionAmt"].Value.ToString()) > 0)
                 {
-                    num = DataParse.GetDecimal(this.dgvAct.Rows[i].Cells["consumptionAmt"].Value.ToString()) + num;
+                    paidAmt = DataParse.GetDecimal(this.dgvAct.Rows[i].Cells["consumptionAmt"].Value.ToString()) + paidAmt;
                 }
             }
-            return dueAmt - num;
+            return dueAmt - paidAmt;
         }
 
         #region 绘制控件样式颜色
