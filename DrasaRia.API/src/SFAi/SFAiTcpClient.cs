@@ -367,10 +367,10 @@ namespace DrasaRia.API.SFAi
                     {
                         List<byte> byteArray = new List<byte>();
                         byte[] buffer = new byte[2048];
-                        int num = 0;
-                        while ((num = this.m_socket.Receive(buffer)) > 0)
+                        int bytesRead = 0;
+                        while ((bytesRead = this.m_socket.Receive(buffer)) > 0)
                         {
-                            for (int i = 0; i < num; i++)
+                            for (int i = 0; i < bytesRead; i++)
                             {
                                 byteArray.Add(buffer[i]);
                             }
@@ -385,10 +385,10 @@ namespace DrasaRia.API.SFAi
                     {
                         List<byte> byteArray = new List<byte>();
                         byte[] buffer = new byte[2048];
-                        int num = 0;
-                        while ((num = this.m_AutoTriggrtSocket.Receive(buffer)) > 0)
+                        int bytesRead = 0;
+                        while ((bytesRead = this.m_AutoTriggrtSocket.Receive(buffer)) > 0)
                         {
-                            for (int i = 0; i < num; i++)
+                            for (int i = 0; i < bytesRead; i++)
                             {
                                 byteArray.Add(buffer[i]);
                             }
