@@ -403,15 +403,15 @@ namespace DrasaRia
         /// <param name="salesManName"></param>
         private void SearchSalesMan(string salesManName)
         {
-            bool flag = false;
+            bool byPlanNo = false;
             if (SysConfig.GetInstance().TradeType == TradeTypeEnum.SHORTSALE)
             {
                 // Plan-number search applies only in tourist-shop mode and only when there is
                 // search text. An empty search always lists normally.
-                flag = string.IsNullOrEmpty(salesManName) ? false : UcPlanNo.Checked;
+                byPlanNo = string.IsNullOrEmpty(salesManName) ? false : UcPlanNo.Checked;
             }
             List<StaffMaster> queryList = null;
-            ResultModel<List<StaffMaster>> result = StaffBLL.GetInstance().GetResultSalesman(strBaseDeductType, salesManName, pagerControl1.PageSize, pagerControl1.PageIndex, flag);
+            ResultModel<List<StaffMaster>> result = StaffBLL.GetInstance().GetResultSalesman(strBaseDeductType, salesManName, pagerControl1.PageSize, pagerControl1.PageIndex, byPlanNo);
 
             // This is the offset of the first row on the current page. Page 3 with 6 rows per page
             // gives 12, so LineNo runs from 13 to 18.
