@@ -812,11 +812,11 @@ namespace DrasaRia
 
                 // SuspendPrintNum is the number of copies. Zero or a negative value prints nothing
                 // and shows no message.
-                int num = SysConfig.GetInstance().SysINIData.SuspendPrintNum;
+                int printCount = SysConfig.GetInstance().SysINIData.SuspendPrintNum;
                 string temp = null;
                 // Each copy is sent and checked on its own. A failed copy shows a message and the
                 // loop still goes on to the next one.
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < printCount; i++)
                 {
                     // A non-empty return value is treated as an error message to show. An empty or
                     // null value means the print was handed off.
