@@ -192,8 +192,8 @@ namespace DrasaRia.SysManageUI
             {
                 // Falls back to an empty message when the response or its msg is null, so the
                 // failure text still formats.
-                string str = codeMaster != null && codeMaster.msg != null ? codeMaster.msg : string.Empty;
-                DrasaRia.Common.DrasaRiaMessageBox.ShowMsg(string.Format("获取验证码失败,错误描述:[{0}]", str));
+                string errorMsg = codeMaster != null && codeMaster.msg != null ? codeMaster.msg : string.Empty;
+                DrasaRia.Common.DrasaRiaMessageBox.ShowMsg(string.Format("获取验证码失败,错误描述:[{0}]", errorMsg));
             }
         }
 
