@@ -43,10 +43,10 @@ namespace DrasaRia.SysManageUI
             List<DictionaryEntry> brandList = new List<DictionaryEntry>();
             foreach (ElecBrandType brand in Enum.GetValues(typeof(ElecBrandType)))
             {
-                string text = DrasaRiaBarServices.GetEnumDescription(brand);
-                if (text != brand.ToString() && !brandList.Exists(p => p.Value.Equals(text)))
+                string brandDesc = DrasaRiaBarServices.GetEnumDescription(brand);
+                if (brandDesc != brand.ToString() && !brandList.Exists(p => p.Value.Equals(brandDesc)))
                 {
-                    brandList.Add(new DictionaryEntry(brand == ElecBrandType.None ? "" : brand.ToString(), text));
+                    brandList.Add(new DictionaryEntry(brand == ElecBrandType.None ? "" : brand.ToString(), brandDesc));
                 }
             }
             BindList(cmdBrand, brandList);
@@ -202,14 +202,14 @@ namespace DrasaRia.SysManageUI
         /// <summary>
         /// Called by WeightHelper off the UI thread. Unparsable text shows as 0.
         /// </summary>
-        private void TakeWeight(string obj)
+        private void TakeWeight(string weightText)
         {
-            if (string.IsNullOrEmpty(obj) || this.IsDisposed)
+            if (string.IsNullOrEmpty(weightText) || this.IsDisposed)
             {
                 return;
             }
             decimal weight;
-            decimal.TryParse(obj, out weight);
+            decimal.TryParse(weightText, out weight);
             this.BeginInvoke(new Action(() => txtWeight.Text = weight.ToString()));
         }
 
