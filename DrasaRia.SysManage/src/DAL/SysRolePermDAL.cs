@@ -130,12 +130,12 @@ namespace DrasaRia.SysManage.DAL
 			{
 				stringBuilder.Append(strWhere);
 			}
-			object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(stringBuilder.ToString(), parameter);
-			if (obj == null)
+			object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(stringBuilder.ToString(), parameter);
+			if (count == null)
 			{
 				return 0;
 			}
-			return Convert.ToInt32(obj);
+			return Convert.ToInt32(count);
 		}
 		/// <summary>
 		/// pageIndex is 1-based: pageSize 20 with pageIndex 3 gives limit 20 offset 40. pageIndex 0
