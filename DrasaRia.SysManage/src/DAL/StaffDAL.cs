@@ -58,8 +58,8 @@ namespace DrasaRia.SysManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            return obj == null ? 0 : Convert.ToInt32(obj);
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            return count == null ? 0 : Convert.ToInt32(count);
         }
 
         /// <summary>
