@@ -107,14 +107,14 @@ namespace DrasaRia.SysManage.DAL
             }
             // A null scalar result is read as 0. Convert.ToInt32 turns SQLite's long count into an
             // int.
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (count == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(count);
             }
         }
 
