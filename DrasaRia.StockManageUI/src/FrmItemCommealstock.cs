@@ -189,24 +189,24 @@ namespace DrasaRia.StockManageUI
 
         private void SetDisplayCloumn()
         {
-            bool flag = false;
+            bool showQty = false;
             // Only an entry equal to 9001 in the comma-separated list shows the quantity columns.
             // Once found, the flag keeps later entries from hiding them again. An empty list hides
             // both columns.
             if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission))
             {
-                foreach (string str in SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(new Char[] {
+                foreach (string permCode in SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(new Char[] {
                     ','
                }))
                 {
-                    if (str == "9001" && !flag)
+                    if (permCode == "9001" && !showQty)
                     {
                         this.tDgvItemCommealstock.Columns["qty"].Visible = true;
                         this.tDgvItemCommealstock.Columns["commealQty"].Visible = true;
-                        flag = true;
+                        showQty = true;
                     }
 
-                    if (!flag)
+                    if (!showQty)
                     {
                         this.tDgvItemCommealstock.Columns["qty"].Visible = false;
                         this.tDgvItemCommealstock.Columns["commealQty"].Visible = false;
