@@ -206,12 +206,12 @@ namespace DrasaRia.Pay.WXPayfaceBLL.WXPayfaceSDK
                 string _appid = appid.Trim();
                 string _mch_id = mch_id.Trim();
                 string _store_id = storeId;
-                string str = string.Format(GetWxpayfaceCodeTpl, getTimespan(), _appid, _mch_id, _store_id, face_authtype, screen_index, authinfo, extendparams.ToString());
+                string requestData = string.Format(GetWxpayfaceCodeTpl, getTimespan(), _appid, _mch_id, _store_id, face_authtype, screen_index, authinfo, extendparams.ToString());
                 // The full command is logged, including authinfo.
-                Log.SaveLogOnlinePay(string.Format("调微信刷脸支付SDK{0}", str));
+                Log.SaveLogOnlinePay(string.Format("调微信刷脸支付SDK{0}", requestData));
 
                 object returnObj;
-                var nRet = interaction(str, out returnObj);
+                var nRet = interaction(requestData, out returnObj);
                 string return_code = returnObj != null && ((dynamic)returnObj).return_code != null ? ((dynamic)returnObj).return_code : null;
                 string return_msg = returnObj != null && ((dynamic)returnObj).return_msg != null ? ((dynamic)returnObj).return_msg : null;
                 if (nRet == 0 && returnObj != null && string.Compare(return_code, "SUCCESS", true) == 0)
