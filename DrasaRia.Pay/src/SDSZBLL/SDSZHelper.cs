@@ -25,7 +25,7 @@ namespace DrasaRia.Pay.SDSZBLL
         public static string httpPost(string url, byte[] data)
         {
             HttpWebRequest request = null;
-            string str = string.Empty;
+            string responseText = string.Empty;
             try
             {
                 // Sets the protocol for the whole process, not only for this request.
@@ -58,7 +58,7 @@ namespace DrasaRia.Pay.SDSZBLL
                     using (StreamReader streamReader = new StreamReader(response.GetResponseStream(), encoding1))
                     {
                         //从responseStream中读取服务端返回回来的数据:
-                        str = streamReader.ReadToEnd();
+                        responseText = streamReader.ReadToEnd();
                     }
                 }
             }
@@ -73,7 +73,7 @@ namespace DrasaRia.Pay.SDSZBLL
                 if (request != null)
                     request.Abort();
             }
-            return str;
+            return responseText;
         }
 
 
