@@ -198,13 +198,13 @@ namespace DrasaRia.Pay.ESXFBLL
         /// </summary>
         public static string GetRandomString(int iLength)
         {
-            string str = "0123456789";
+            string digits = "0123456789";
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             Random r = new Random();
-            int iStrLength = str.Length;
+            int iStrLength = digits.Length;
             for (int i = 0; i < iLength; i++)
             {
-                sb.Append(str.Substring(r.Next(iStrLength), 1));   //一位一位添加随机数
+                sb.Append(digits.Substring(r.Next(iStrLength), 1));   //一位一位添加随机数
             }
             return sb.ToString();
         }
