@@ -34,8 +34,8 @@ namespace DrasaRia.MainMenu {
                 var prometionTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
                 var dayOfWeek = DateTime.Today.DayOfWeek;
                 foreach (var pp in lstProms) {
-                    var obj = pp.lstPromItem.FirstOrDefault(p => string.Compare(p.ItemCode, SKUId, true) == 0);
-                    if (obj == null) {
+                    var promItem = pp.lstPromItem.FirstOrDefault(p => string.Compare(p.ItemCode, SKUId, true) == 0);
+                    if (promItem == null) {
                         continue;
                     }
                     var isValidDate = CommonSales.ValidatorPromDateTime(pp, objCust, prometionDate, prometionTime, dayOfWeek);
