@@ -221,8 +221,8 @@ namespace DrasaRia.MainMenu
                                     aa.id = joBatch["id"].ToString();
                                     aa.batchNo = joBatch["batchNo"].ToString();
                                     aa.BatchQty = decimal.Parse(joBatch["BatchQty"].ToString());
-                                    bool flag = false;
-                                    bool.TryParse(joBatch["batchMaster"]["check"] + "", out flag);
+                                    bool isChecked = false;
+                                    bool.TryParse(joBatch["batchMaster"]["check"] + "", out isChecked);
                                     ItemBatchMaster batchMaster = new ItemBatchMaster()
                                     {
                                         id = joBatch["batchMaster"]["id"].ToString(),
@@ -242,8 +242,8 @@ namespace DrasaRia.MainMenu
                                         createTime = joBatch["batchMaster"]["createTime"].ToString(),
                                         salesNum = TData.DataParse.GetDecimal(joBatch["batchMaster"]["salesNum"] + ""),
                                         CurrentQty = TData.DataParse.GetDecimal(joBatch["batchMaster"]["CurrentQty"] + ""),
-                                        check = flag,
-                                        image = flag ? Properties.Resources.Yeschoose : Properties.Resources.Nochoose,
+                                        check = isChecked,
+                                        image = isChecked ? Properties.Resources.Yeschoose : Properties.Resources.Nochoose,
                                         LineNo = TData.DataParse.GetInt(joBatch["batchMaster"]["LineNo"] + ""),
                                         costPrice = TData.DataParse.GetDecimal(joBatch["batchMaster"]["costPrice"] + ""),
                                         costPriceOld = TData.DataParse.GetDecimal(joBatch["batchMaster"]["costPriceOld"] + ""),
