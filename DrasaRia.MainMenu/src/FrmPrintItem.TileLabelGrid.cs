@@ -304,8 +304,8 @@ namespace DrasaRia.MainMenu
                             frm.ShowDialog(this);
                             if (frm.DialogResult == DialogResult.OK)
                             {
-                                string str = frm.ReturnQty.ToString();
-                                if (!string.IsNullOrWhiteSpace(str))
+                                string qtyText = frm.ReturnQty.ToString();
+                                if (!string.IsNullOrWhiteSpace(qtyText))
                                 {
                                     // The cell is set read-only so the value entered on the pad is
                                     // not overwritten by an open text edit.
@@ -313,11 +313,11 @@ namespace DrasaRia.MainMenu
                                     this.dgvSelectItemCP.RefreshEdit();
                                     // A returned 0 is stored as 1, so a row never ends up with a
                                     // zero count.
-                                    if (str == "" || str == "0")
+                                    if (qtyText == "" || qtyText == "0")
                                     {
-                                        str = "1";
+                                        qtyText = "1";
                                     }
-                                    this.dgvSelectItemCP.Rows[e.RowIndex].Cells["dataGridViewTextBoxColumn5"].Value = str;
+                                    this.dgvSelectItemCP.Rows[e.RowIndex].Cells["dataGridViewTextBoxColumn5"].Value = qtyText;
                                     //必须加文本框,必须刷新.
                                     this.dgvSelectItemCP.Refresh();
                                 }
