@@ -19,8 +19,8 @@ namespace DrasaRia.MainMenu
             string start = DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss");
             string end = DateTime.Today.AddDays(1).AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss");
             var rm = CustomerBLL.GetInstance().GetMessageCount(StoreId, start, end);
-            string text = rm.IsSuccess && rm.Data != null ? (rm.Data.code == "0" ? rm.Data.data : rm.Data.msg) : rm.ErrorMessage;
-            lvNotice.Items.Add(new ListViewItem(new string[] { "次卡待执行提醒", text }));
+            string noticeText = rm.IsSuccess && rm.Data != null ? (rm.Data.code == "0" ? rm.Data.data : rm.Data.msg) : rm.ErrorMessage;
+            lvNotice.Items.Add(new ListViewItem(new string[] { "次卡待执行提醒", noticeText }));
         }
 
         private void btnClose_Click(object sender, EventArgs e)
