@@ -516,15 +516,15 @@ namespace DrasaRia.MainMenu
 
                     //复制对象
                     var copy = Clone<ItemMaster>.GetObject(obj);
-                    bool flag;
+                    bool isZeroPrice;
                     // Returning false means the cashier cancelled the price prompt, so nothing is
-                    // added. flag means a custom price was entered.
-                    if (!CommonFormSet.PriceIsZero(copy, SelectedCustomer, out flag))
+                    // added. isZeroPrice means a custom price was entered.
+                    if (!CommonFormSet.PriceIsZero(copy, SelectedCustomer, out isZeroPrice))
                     {
                         return;//false零售价为0取消扫描
                     }
 
-                    if (flag)
+                    if (isZeroPrice)
                     {
                         Log.SaveLogByBusiness("商品零售价格为零或者会员价为零，弹窗自定义价格作为零售价销售:" + obj.RetailPrice);
                     }
