@@ -378,22 +378,22 @@ namespace DrasaRia.MainMenu
             {
                 return;
             }
-            SalesDetailMaster obj = CurrentUCSalesRow.salesItem;
+            SalesDetailMaster salesItem = CurrentUCSalesRow.salesItem;
 
-            if (obj == null)
+            if (salesItem == null)
             {
                 return;
             }
 
             // Barcode-scale items are only discountable when MeasureFlag is "Z" or "S"; any other
             // scale item is skipped without a message.
-            if (obj.ElecBar && !obj.MeasureFlag.Equals("Z") && !obj.MeasureFlag.Equals("S"))
+            if (salesItem.ElecBar && !salesItem.MeasureFlag.Equals("Z") && !salesItem.MeasureFlag.Equals("S"))
             {
                 return;
             }
 
             //如果是限时折扣商品
-            if (obj.IsLimitItem)
+            if (salesItem.IsLimitItem)
             {
                 DrasaRiaMessageBox.ShowMsg("已经是限时促销商品", "提示");
                 txtKeyword.Focus();
@@ -402,7 +402,7 @@ namespace DrasaRia.MainMenu
 
             //检查当前商品是否允许执行单品优惠
             string sErrmsg;
-            if (!CommonSales.CheckCurrentItem(out sErrmsg, obj, "", BtnOperateType.DI))
+            if (!CommonSales.CheckCurrentItem(out sErrmsg, salesItem, "", BtnOperateType.DI))
             {
                 if (!string.IsNullOrEmpty(sErrmsg))
                 {
@@ -411,7 +411,7 @@ namespace DrasaRia.MainMenu
                 return;
             }
             //是否允许打折
-            if (obj.IsEnjoyVIPPrice != "1" && !SysConfig.GetInstance().SysINIData.IsNdisAlChangePrice)
+            if (salesItem.IsEnjoyVIPPrice != "1" && !SysConfig.GetInstance().SysINIData.IsNdisAlChangePrice)
             {
                 DrasaRiaMessageBox.ShowMsg("商品不可打折.");
                 return;
@@ -443,14 +443,14 @@ namespace DrasaRia.MainMenu
 
             // Line amount is unit retail price times quantity, kept to 3 decimals, e.g. 12.50 x
             // 1.236 = 15.450. Every later discount is measured against this figure.
-            decimal ttlSalesAmount = decimal.Round(obj.RetailPrice * obj.SalesQty, 3);  //商品金额
+            decimal ttlSalesAmount = decimal.Round(salesItem.RetailPrice * salesItem.SalesQty, 3);  //商品金额
 
             // An item that already carries a changed amount (OrgSalesAmt set while no single-item
             // discount is recorded) is discounted from that amount instead of from price times
             // quantity.
-            if (obj.ElecBarItem && obj.OrgSalesAmt != 0 && obj.SingleDiscAmt == 0)
+            if (salesItem.ElecBarItem && salesItem.OrgSalesAmt != 0 && salesItem.SingleDiscAmt == 0)
             {
-                ttlSalesAmount = obj.OrgSalesAmt;           //商品金额
+                ttlSalesAmount = salesItem.OrgSalesAmt;           //商品金额
             }
 
             decimal retValue = 0.00M;//找回数
@@ -473,20 +473,20 @@ namespace DrasaRia.MainMenu
             {
                 frmAmtPrice.StartPosition = FormStartPosition.CenterParent;
                 frmAmtPrice.TTLNoDiscountValue = 0.00M;
-                frmAmtPrice.CurrentSalesDetail = obj;
+                frmAmtPrice.CurrentSalesDetail = salesItem;
                 frmAmtPrice.SalesDetailItemList = DetailMasters;
                 frmAmtPrice.DicAuthority = singleDiscount;
 
                 frmAmtPrice.ShowDialog();
                 if (frmAmtPrice.DialogResult == DialogResult.OK)
                 {
-                    int flag = frmAmtPrice.IsDiscountAmt; //0：金额，1：比例,2:优惠金额，3：全单
+                    int discountMode = frmAmtPrice.IsDiscountAmt; //0：金额，1：比例,2:优惠金额，3：全单
 
-                    if (flag != 3)
+                    if (discountMode != 3)
                     {
                         retValue = frmAmtPrice.ReturnValue;
-                        obj.SpecialLimit = false;
-                        if (flag == 0 || flag == 2)
+                        salesItem.SpecialLimit = false;
+                        if (discountMode == 0 || discountMode == 2)
                         {
                             // In return mode, amounts are negative, so the amount entered is
                             // negated to match the sign of ttlSalesAmount before it is compared
@@ -494,28 +494,28 @@ namespace DrasaRia.MainMenu
                             if (!SalesMode) { retValue = -retValue; };
 
                             //单品优惠--输入金额和商品金额相等时,取消优惠
-                            if (obj.OrgSalesAmt != 0 && obj.OrgSalesAmt == retValue)
+                            if (salesItem.OrgSalesAmt != 0 && salesItem.OrgSalesAmt == retValue)
                             {
                                 return;
                             }
                         }
 
-                        if (obj.IsLimitItem)
+                        if (salesItem.IsLimitItem)
                         {
-                            obj.Define3 = "";
+                            salesItem.Define3 = "";
                         }
-                        obj.IsLimitItem = false;        //设置为非限时折扣商品
+                        salesItem.IsLimitItem = false;        //设置为非限时折扣商品
                         // Existing promotion pricing on the item is cleared before the manual
                         // discount is applied, so the two never stack.
-                        CommonSales.ClearSalesByProm(obj, 0, null);
+                        CommonSales.ClearSalesByProm(salesItem, 0, null);
 
                         #region = 按比率计算=
 
-                        if (flag == 1)
+                        if (discountMode == 1)
                         {
                             // 4.按比率计算应收金额
-                            obj.IsDiscPrice = true;
-                            obj.DiscPriceRate = retValue;                                                   //设置默认折扣
+                            salesItem.IsDiscPrice = true;
+                            salesItem.DiscPriceRate = retValue;                                                   //设置默认折扣
                             // Rate entry: retValue is the percentage kept, so the receivable is
                             // the amount times rate/100. Example: amount 15.45 at rate 88 gives
                             // 15.45 - 15.45*0.12 = 13.596, rounded away from zero to 13.60.
@@ -547,40 +547,40 @@ namespace DrasaRia.MainMenu
                         // The discount is the difference between the original amount and the
                         // rounded receivable, so whatever rounding removed counts as discount.
                         // Example: 15.45 - 13.60 = 1.85.
-                        obj.SingleDiscAmt = decimal.Round(ttlSalesAmount - retValue, 2);
+                        salesItem.SingleDiscAmt = decimal.Round(ttlSalesAmount - retValue, 2);
                         // Per-unit discount is kept as an absolute value to 3 decimals, so it is
                         // positive in both sales and return mode. It is also the value written to
                         // the promotion record as discountAmt.
-                        obj.SingleDiscPrice = Math.Abs(decimal.Round(obj.SingleDiscAmt / (obj.SalesQty * 1.0M), 3));
+                        salesItem.SingleDiscPrice = Math.Abs(decimal.Round(salesItem.SingleDiscAmt / (salesItem.SalesQty * 1.0M), 3));
                         // The unit price is the receivable spread over quantity at 2 decimals.
                         // With fractional or large quantities, price times quantity may not equal
                         // retValue again, which is why the exact amount is also stored in
                         // OrgSalesAmt below.
-                        singleDiscPrice = Math.Abs(decimal.Round(retValue / (obj.SalesQty * 1.0M), 2));   //应收单价
+                        singleDiscPrice = Math.Abs(decimal.Round(retValue / (salesItem.SalesQty * 1.0M), 2));   //应收单价
 
-                        obj.SellingPrice = singleDiscPrice;
-                        obj.SalesPrice = singleDiscPrice;//变价按优惠价进行后续处理
+                        salesItem.SellingPrice = singleDiscPrice;
+                        salesItem.SalesPrice = singleDiscPrice;//变价按优惠价进行后续处理
 
-                        obj.OrgSalesPrice = singleDiscPrice;
-                        obj.ShopSalesPrice = singleDiscPrice;
-                        obj.ElecBarItem = false;
-                        obj.ElecBar = false;
-                        obj.OrgSalesAmt = 0.00M;
+                        salesItem.OrgSalesPrice = singleDiscPrice;
+                        salesItem.ShopSalesPrice = singleDiscPrice;
+                        salesItem.ElecBarItem = false;
+                        salesItem.ElecBar = false;
+                        salesItem.OrgSalesAmt = 0.00M;
                         // When the amount really changed, the exact receivable is kept in
                         // OrgSalesAmt and the line is marked as a changed-amount item. The next
                         // discount then starts from this amount (see the check near the top) and
                         // is not recalculated from the rounded unit price.
                         if (ttlSalesAmount != retValue)
                         {
-                            obj.OrgSalesAmt = retValue;
-                            obj.ElecBarItem = true;
+                            salesItem.OrgSalesAmt = retValue;
+                            salesItem.ElecBarItem = true;
                         }
                         // A promotion record, the logs and the overlay are produced only when a
                         // per-unit discount remains after rounding; a zero-difference discount
                         // leaves no trace.
-                        if (obj.SingleDiscPrice != 0)
+                        if (salesItem.SingleDiscPrice != 0)
                         {
-                            obj.MarkOfPrice = true;
+                            salesItem.MarkOfPrice = true;
 
                             //销售商品明细表.促销中间档 根据is_promo 判断，单品优惠记录1条
                             string campaignId = Guid.NewGuid().ToString();
@@ -592,22 +592,22 @@ namespace DrasaRia.MainMenu
                                 limitDateRange = 0,
                                 limitCustQty = 0,
                                 campaignType = "",
-                                salesDate = obj.SalesDate,
-                                salesQty = obj.SalesQty,
-                                itemId = obj.ItemId,
-                                itemCode = obj.ItemCode,
-                                itemName = obj.ItemName,
-                                discountAmt = obj.SingleDiscPrice,
-                                lineNo = obj.SalesPromList.Count + 1,
+                                salesDate = salesItem.SalesDate,
+                                salesQty = salesItem.SalesQty,
+                                itemId = salesItem.ItemId,
+                                itemCode = salesItem.ItemCode,
+                                itemName = salesItem.ItemName,
+                                discountAmt = salesItem.SingleDiscPrice,
+                                lineNo = salesItem.SalesPromList.Count + 1,
                             };
-                            obj.SalesPromList.Add(salespm);
+                            salesItem.SalesPromList.Add(salespm);
 
-                            Log.SaveLogByBusiness(string.Format("用户{0}修改商品{1}条码{2}原金额{3}->新金额{4}.", StaffCode, obj.ItemName, obj.ItemCode, ttlSalesAmount, retValue));
-                            DailyOperateLog.SaveOpeLog("9", $"商品:{obj.ItemName}[{obj.ItemCode}],原价格:{ttlSalesAmount},优惠后价格:{retValue},优惠方式:{flag}(0:金额,1:比率,2:优惠金额),行号:{obj.LineNo}", null, strauthorizer);
+                            Log.SaveLogByBusiness(string.Format("用户{0}修改商品{1}条码{2}原金额{3}->新金额{4}.", StaffCode, salesItem.ItemName, salesItem.ItemCode, ttlSalesAmount, retValue));
+                            DailyOperateLog.SaveOpeLog("9", $"商品:{salesItem.ItemName}[{salesItem.ItemCode}],原价格:{ttlSalesAmount},优惠后价格:{retValue},优惠方式:{discountMode}(0:金额,1:比率,2:优惠金额),行号:{salesItem.LineNo}", null, strauthorizer);
                             // The authorizer is cleared after one log entry so that an approval is
                             // not carried into later operations.
                             strauthorizer = string.Empty;
-                            SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(obj, "6");
+                            SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(salesItem, "6");
                         }
                         #endregion
                     }
@@ -704,7 +704,7 @@ namespace DrasaRia.MainMenu
                                     item.SalesPromList.Add(salespm);
 
                                     Log.SaveLogByBusiness(string.Format("用户{0}修改商品{1}条码{2}原金额{3}->新金额{4}.", StaffCode, item.ItemName, item.ItemCode, ttlSalesAmount, retValue));
-                                    DailyOperateLog.SaveOpeLog("9", $"商品:{item.ItemName}[{item.ItemCode}],原价格:{ttlSalesAmount},优惠后价格:{retValue},优惠方式:{flag}(0:金额,1:比率,2:优惠金额),行号:{item.LineNo}", null, strauthorizer);
+                                    DailyOperateLog.SaveOpeLog("9", $"商品:{item.ItemName}[{item.ItemCode}],原价格:{ttlSalesAmount},优惠后价格:{retValue},优惠方式:{discountMode}(0:金额,1:比率,2:优惠金额),行号:{item.LineNo}", null, strauthorizer);
                                     strauthorizer = string.Empty;
                                     SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(item, "6");
                                 }
