@@ -76,12 +76,12 @@ namespace DrasaRia.MainMenu
         /// <summary>
         /// 电子秤商品处理
         /// </summary>
-        /// <param name="obj"></param>
+        /// <param name="itemMaster"></param>
         /// <param name="objDetail"></param>
         /// <param name="changeQty"></param>
         /// <param name="totalWeight"></param>
         /// <returns></returns>
-        private bool RunWeightTaking(ItemMaster obj, SalesDetailMaster objDetail, bool changeQty,
+        private bool RunWeightTaking(ItemMaster itemMaster, SalesDetailMaster objDetail, bool changeQty,
             decimal totalWeight)
         {
             //电子秤模式
@@ -96,7 +96,7 @@ namespace DrasaRia.MainMenu
                     || (!string.IsNullOrEmpty(objDetail.stkmapCode) && !objDetail.stkmapCode.Equals("0")))
                 {
                     //打开取重界面
-                    if (!OpenWinWeight(obj, objDetail, changeQty, totalWeight))
+                    if (!OpenWinWeight(itemMaster, objDetail, changeQty, totalWeight))
                     {
                         return false;
                     }
@@ -108,7 +108,7 @@ namespace DrasaRia.MainMenu
                     //重量获取为零，需要手动弹窗输入重量
                     if (objDetail.SalesQty == 0)
                     {
-                        if (!OpenWinWeight(obj, objDetail, changeQty, totalWeight))
+                        if (!OpenWinWeight(itemMaster, objDetail, changeQty, totalWeight))
                         {
                             return false;
                         }
@@ -122,7 +122,7 @@ namespace DrasaRia.MainMenu
         //电子秤接收数据回调
         private bool GetWeightDataEvent(ItemElecWeight.GetWeightDataArgs args)
         {
-            ItemElecWeight obj = args.ItemWeight;
+            ItemElecWeight itemWeight = args.ItemWeight;
             string tempWeightNO = args.WeightData;
            
 
@@ -168,7 +168,7 @@ namespace DrasaRia.MainMenu
                     {
                         SysConfig.GetInstance().G_frmSecondScreen.SetWeight(outWeight.ToString());
                     }
-                    obj.salesDetailMaster.SalesQty = outWeight;
+                    itemWeight.salesDetailMaster.SalesQty = outWeight;
                     return true;
                 }
                 return false;
@@ -212,15 +212,15 @@ namespace DrasaRia.MainMenu
         /// <summary>
         /// 弹窗开启取重
         /// </summary>
-        /// <param name="obj"></param>
+        /// <param name="itemMaster"></param>
         /// <param name="objDetail"></param>
         /// <param name="changeQty"></param>
         /// <param name="currentSumWeight"></param>
         /// <returns></returns>
-        private bool OpenWinWeight(ItemMaster obj, SalesDetailMaster objDetail, bool changeQty, decimal currentSumWeight)
+        private bool OpenWinWeight(ItemMaster itemMaster, SalesDetailMaster objDetail, bool changeQty, decimal currentSumWeight)
         {
             var saleLst = G_SaleHGridInfo.SalesItemList;
-            using (FrmTakeWeight frm = new FrmTakeWeight(objDetail.SalesPrice, objDetail, saleLst, changeQty, currentSumWeight, obj))
+            using (FrmTakeWeight frm = new FrmTakeWeight(objDetail.SalesPrice, objDetail, saleLst, changeQty, currentSumWeight, itemMaster))
             {
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
@@ -230,7 +230,7 @@ namespace DrasaRia.MainMenu
                 {
                     objDetail.SalesQty = frm.SalesQty;
                     objDetail.minPgQty = frm.MapQty;
-                    Log.SaveLogByBusiness($"商品取重:{obj.ItemCode}-{obj.ItemName},金额:{objDetail.SalesPrice.ToString("N2")},重量:{objDetail.SalesQty}");
+                    Log.SaveLogByBusiness($"商品取重:{itemMaster.ItemCode}-{itemMaster.ItemName},金额:{objDetail.SalesPrice.ToString("N2")},重量:{objDetail.SalesQty}");
                     return true;
                 }
                 return false;
@@ -342,10 +342,10 @@ namespace DrasaRia.MainMenu
         private void pnlKeyboard_Click(object sender, EventArgs e)
         {
             ClosePayMsg();
-            bool flag = true;
-            KeyboradBindingEvent(pnlKeyboard, ref flag);
+            bool canOpen = true;
+            KeyboradBindingEvent(pnlKeyboard, ref canOpen);
             // The keyboard binding can veto opening, and then the keyboard stays hidden.
-            if (flag == false)
+            if (canOpen == false)
             {
                 return;
             }
