@@ -16,21 +16,21 @@ namespace DrasaRia.MainMenu
         /// <summary>
         /// 根据基础条码扫描添加Sku
         /// </summary>
-        /// <param name="obj"></param>
+        /// <param name="itemMaster"></param>
         /// <param name="param"></param>
-        private void ScanSKUByBase(ItemMaster obj, TransferParam param)
+        private void ScanSKUByBase(ItemMaster itemMaster, TransferParam param)
         {
             param.SalesItemList = UcFreshSalesRowList.SalesItemList;
-            param.CurrentItem = obj;
+            param.CurrentItem = itemMaster;
             param.SelectedCustomer = SelectedCustomer;
 
-            if (!CommonSales.SalesPriceIsLowCostPrice(obj.RetailPrice, obj.PurchasePrice))
+            if (!CommonSales.SalesPriceIsLowCostPrice(itemMaster.RetailPrice, itemMaster.PurchasePrice))
             {
                 return;
             }
             CheckSalesLastRow();
 
-            SalesDetailMaster objDetail = CommonSales.GetDataBaseByDetail(obj, param);
+            SalesDetailMaster objDetail = CommonSales.GetDataBaseByDetail(itemMaster, param);
 
             decimal tempQty = objDetail.SalesQty;
             // Only a scale barcode keeps the quantity parsed from the label; any other scan takes
@@ -64,7 +64,7 @@ namespace DrasaRia.MainMenu
                     if (objDetail.FlagType == MeasureFlagType.Price_Not_Weight)
                     {
                         //表示条码秤 重量
-                        Log.SaveLogByBusiness(string.Format("条码秤商品{0})零售价格为零,请更新价格后再次尝试", obj.ItemName + "(" + obj.ItemCode));
+                        Log.SaveLogByBusiness(string.Format("条码秤商品{0})零售价格为零,请更新价格后再次尝试", itemMaster.ItemName + "(" + itemMaster.ItemCode));
                         DrasaRiaMessageBox.ShowMsg("商品零售价格为零,请更新价格后再次尝试!");
                         return;
                     }
@@ -83,8 +83,8 @@ namespace DrasaRia.MainMenu
             {
                 decimal absTtlqty;
                 ttlAmt = param.TtlQty;
-                decimal num = Math.Abs(ttlAmt.GetValueOrDefault());
-                absTtlqty = num;
+                decimal absQty = Math.Abs(ttlAmt.GetValueOrDefault());
+                absTtlqty = absQty;
                 if (absTtlqty > 0)
                 {
                     objDetail.SalesQty = absTtlqty;
@@ -94,12 +94,12 @@ namespace DrasaRia.MainMenu
                     objDetail.SalesQty = 1;
                 }
             }
-            objDetail.isSaleDicount = obj.IsDiscount;
+            objDetail.isSaleDicount = itemMaster.IsDiscount;
             // A line coming from a return cancellation keeps the item's own quantity and ignores
             // all quantity input above.
-            if (!string.IsNullOrEmpty(obj.returnCancel))
+            if (!string.IsNullOrEmpty(itemMaster.returnCancel))
             {
-                objDetail.SalesQty = obj.SalesQty;
+                objDetail.SalesQty = itemMaster.SalesQty;
             }
 
             // In return mode every quantity is forced negative. The scale amount is negated only
@@ -122,19 +122,19 @@ namespace DrasaRia.MainMenu
                     objDetail.SalesQty = param.TtlQty.GetValueOrDefault();
                 }
             }
-            else if (obj.FlagType != MeasureFlagType.Price_Not_Weight)
+            else if (itemMaster.FlagType != MeasureFlagType.Price_Not_Weight)
             {
-                if (obj.FlagType != MeasureFlagType.Weight_Not_Price)
+                if (itemMaster.FlagType != MeasureFlagType.Weight_Not_Price)
                 {
                     //如果不是条码秤商品，但是可能存在商品属性为不定价或者不定量的 这时弹出价格数量输入框
-                    if (obj.PriceQtyType == UnPriceQtyType.UnPriceAndQty || obj.PriceQtyType == UnPriceQtyType.UnPriceQty
-                            || obj.PriceQtyType == UnPriceQtyType.UnQtyPrice)
+                    if (itemMaster.PriceQtyType == UnPriceQtyType.UnPriceAndQty || itemMaster.PriceQtyType == UnPriceQtyType.UnPriceQty
+                            || itemMaster.PriceQtyType == UnPriceQtyType.UnQtyPrice)
                     {
                         string unPriceQuantity = "商品:{0} 销售价格:{1}/{2} ";
 
-                        string strTitle = string.Format(unPriceQuantity, obj.ItemName, objDetail.SalesPrice.ToString("N2"), obj.UnitName);
+                        string strTitle = string.Format(unPriceQuantity, itemMaster.ItemName, objDetail.SalesPrice.ToString("N2"), itemMaster.UnitName);
 
-                        using (FrmUnPriceQuantity frmUnPrice = new FrmUnPriceQuantity(objDetail.SalesPrice, strTitle, objDetail, obj))
+                        using (FrmUnPriceQuantity frmUnPrice = new FrmUnPriceQuantity(objDetail.SalesPrice, strTitle, objDetail, itemMaster))
                         {
                             frmUnPrice.StartPosition = FormStartPosition.CenterScreen;
                             frmUnPrice.ShowDialog();
@@ -159,7 +159,7 @@ namespace DrasaRia.MainMenu
                                     objDetail.SalesQty = frmUnPrice.SalesQty;
                                 }
 
-                                Log.SaveLogByBusiness(string.Format("不定价|不定量商品:{0}-{1},金额:{3},重量:{2}", obj.ItemCode, obj.ItemName, objDetail.SalesQty, objDetail.SalesPrice.ToString("N2")));
+                                Log.SaveLogByBusiness(string.Format("不定价|不定量商品:{0}-{1},金额:{3},重量:{2}", itemMaster.ItemCode, itemMaster.ItemName, objDetail.SalesQty, objDetail.SalesPrice.ToString("N2")));
                             }
                             else
                             {
@@ -173,10 +173,10 @@ namespace DrasaRia.MainMenu
                 }
                 // The weighing dialog opens only when the item has a non-zero gross weight. Other
                 // weighed items fall through with their current quantity.
-                if (obj.FlagType == MeasureFlagType.Weight_Not_Price && obj.grossWeight.GetValueOrDefault() != 0)
+                if (itemMaster.FlagType == MeasureFlagType.Weight_Not_Price && itemMaster.grossWeight.GetValueOrDefault() != 0)
                 {
                     //如果是表示称重商品，那么弹出称重称                  
-                    using (FrmTransWeight frmTransWeight = new FrmTransWeight(objDetail, UcFreshSalesRowList.SalesItemList, false, 0, obj))
+                    using (FrmTransWeight frmTransWeight = new FrmTransWeight(objDetail, UcFreshSalesRowList.SalesItemList, false, 0, itemMaster))
                     {
                         frmTransWeight.WindowState = FormWindowState.Normal;
                         frmTransWeight.StartPosition = FormStartPosition.CenterScreen;
@@ -232,10 +232,10 @@ namespace DrasaRia.MainMenu
             }
 
             //打印柜相关处理
-            objDetail.PrintKitSeting = obj.printKitSeting;
-            objDetail.PrintLabSeting = obj.printLabSeting;
-            objDetail.ItemCreatedTime = obj.CreatedTime;
-            objDetail.ItemInitStock = obj.InitStock;
+            objDetail.PrintKitSeting = itemMaster.printKitSeting;
+            objDetail.PrintLabSeting = itemMaster.printLabSeting;
+            objDetail.ItemCreatedTime = itemMaster.CreatedTime;
+            objDetail.ItemInitStock = itemMaster.InitStock;
 
             // This is the last guard before prices and carts are touched. A zero quantity never
             // reaches the cart.
@@ -246,7 +246,7 @@ namespace DrasaRia.MainMenu
             }
             // Gifts and return cancellations are exempt from the rounding check. Any other
             // quantity that rounds to zero at the configured decimal places is logged and refused.
-            if (!objDetail.FreeGoods && string.IsNullOrEmpty(obj.returnCancel) && decimal.Round(objDetail.SalesQty, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber) == 0)
+            if (!objDetail.FreeGoods && string.IsNullOrEmpty(itemMaster.returnCancel) && decimal.Round(objDetail.SalesQty, SysConfig.GetInstance().G_BaseParamConfig.QtyNumber) == 0)
             {
                 string logValue = string.Format("当前商品名:{0}条码:{1}数量不允许为零\r\n请检查参数设置中数量小数位数", objDetail.ItemName, objDetail.ItemCode);
                 Log.SaveLogByBusiness(logValue);
@@ -256,15 +256,15 @@ namespace DrasaRia.MainMenu
             decimal orgPrice = 0.00M;
             // orgPrice keeps the master retail price before the touch count dialog can replace it;
             // the label print further down uses it.
-            if (obj.FlagType == MeasureFlagType.Weight_Not_Price)
+            if (itemMaster.FlagType == MeasureFlagType.Weight_Not_Price)
             {
-                orgPrice = obj.RetailPrice;
+                orgPrice = itemMaster.RetailPrice;
                 // The count dialog appears only for touch input with the config flag set to "1".
                 // It overwrites every price field with its returned price and sets the label print
                 // count.
                 if (SysConfig.GetInstance().SysINIData.CountItemFrame == "1" && param != null && param.IsTouch)
                 {
-                    using (FrmWeightSetCount frmWeightSetCount = new FrmWeightSetCount(obj, OtherType.YunCloud))
+                    using (FrmWeightSetCount frmWeightSetCount = new FrmWeightSetCount(itemMaster, OtherType.YunCloud))
                     {
                         frmWeightSetCount.StartPosition = FormStartPosition.CenterScreen;//窗体居中显示
                         frmWeightSetCount.NumkeyType = 1;//1表示数量
@@ -276,7 +276,7 @@ namespace DrasaRia.MainMenu
                             objDetail.ShopPrice = objDetail.RetailPrice;
                             objDetail.SellingPrice = objDetail.RetailPrice;
                             objDetail.ShopSalesPrice = objDetail.RetailPrice;
-                            obj.printNum = frmWeightSetCount.PrintNum.ToString();
+                            itemMaster.printNum = frmWeightSetCount.PrintNum.ToString();
                             if (BaseForm.SalesMode)
                             {
                                 objDetail.SalesQty = frmWeightSetCount.ReturnQty;
@@ -419,7 +419,7 @@ namespace DrasaRia.MainMenu
             string[] arrSuperviseCode = null;
             // A controlled item needs tracking codes. Cancelling the code dialog re-runs the
             // promotions on the whole cart and then abandons the add.
-            if (obj.FlagType == MeasureFlagType.SpecialControls)
+            if (itemMaster.FlagType == MeasureFlagType.SpecialControls)
             {
                 using (FrmSuperviseCode frmSuperviseCode = new FrmSuperviseCode())
                 {
@@ -444,7 +444,7 @@ namespace DrasaRia.MainMenu
                     }
                 }
             }
-            objDetail.strIsDiscount = obj.IsDiscount;
+            objDetail.strIsDiscount = itemMaster.IsDiscount;
             // A gift has every price and amount set to zero. Its retail price is recorded as the
             // discount of its own manual promotion, keyed by a new GUID, so that the gift stays
             // separate from other promotions.
@@ -529,7 +529,7 @@ namespace DrasaRia.MainMenu
 
             // Return cancellations skip the cart-wide promotion refresh. Otherwise the refresh
             // passes AddSalesDetail only when param.IsFree is set.
-            if (string.IsNullOrEmpty(obj.returnCancel))
+            if (string.IsNullOrEmpty(itemMaster.returnCancel))
             {
                 BtnOperateType btnOperateType = BtnOperateType.AddSalesDetail;
                 if (!param.IsFree)
@@ -569,28 +569,28 @@ namespace DrasaRia.MainMenu
             {
                 Log.SaveLogByBusiness("标签打印不打印预包装状态:" + param.FreshSItem);
             }
-            if (obj.FlagType == MeasureFlagType.Weight_Not_Price && param.FreshSItem != "1")
+            if (itemMaster.FlagType == MeasureFlagType.Weight_Not_Price && param.FreshSItem != "1")
             {
                 //进行标签打印
                 if (SysConfig.GetInstance().SysINIData.FreshItemJoinPrintPrepackaging == "1"
                     && SysConfig.GetInstance().SysINIData.isNeedTagPrint != 0
-                        && string.IsNullOrEmpty(obj.returnCancel))
+                        && string.IsNullOrEmpty(itemMaster.returnCancel))
                 {
                     // Setting SalesQty to 1 on the item master changes the shared object passed
                     // in, not the cart line. The label print then reads from it.
-                    obj.SalesQty = 1;
+                    itemMaster.SalesQty = 1;
                     CommonSales.SalesPrint sParam = new CommonSales.SalesPrint()
                     {
                         intel = false,
                         detail = objDetail,
-                        item = obj,
+                        item = itemMaster,
                         orgPrice = orgPrice
                     };
                     FirstPrint(sParam);
                 }
                 if (SysConfig.GetInstance().SysINIData.CloseAiStudy != "1")
                 {
-                    AiIsImgStudy(obj);
+                    AiIsImgStudy(itemMaster);
                 }
             }
 
