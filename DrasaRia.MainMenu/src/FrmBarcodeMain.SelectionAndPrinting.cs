@@ -697,8 +697,8 @@ namespace DrasaRia.MainMenu
                             // An empty printNum prints one copy. A non-numeric value makes
                             // Convert.ToInt32 throw, and the outer catch then ends the method with
                             // nothing printed.
-                            int num = (string.IsNullOrEmpty(item.printNum)) ? 1 : Convert.ToInt32(item.printNum);
-                            for (int i = 0; i < num; i++)
+                            int printCount = (string.IsNullOrEmpty(item.printNum)) ? 1 : Convert.ToInt32(item.printNum);
+                            for (int i = 0; i < printCount; i++)
                             {
                                 lists.Add(item);
                             }
