@@ -648,10 +648,10 @@ namespace DrasaRia.MainMenu
 			}
 			dgvDetailThis.ForEach(delegate(DrasaRia.ItemManage.Entity.SalesDetailMaster p)
 			{
-				decimal? num = p.AllowReturnQty;
+				decimal? allowReturnQty = p.AllowReturnQty;
 				// Lines with nothing left to return keep their quantity unset, so the return only
 				// covers lines with stock left.
-				if (num > 0m)
+				if (allowReturnQty > 0m)
 				{
 					p.ReturnQty = p.AllowReturnQty;
 				}
