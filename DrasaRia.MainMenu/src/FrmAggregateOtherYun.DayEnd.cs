@@ -120,10 +120,10 @@ namespace DrasaRia.MainMenu
                         if (!string.IsNullOrEmpty(rm.Data.data))
                         {
                             JsonFile<APIDayEndQuery> ojs = new JsonFile<APIDayEndQuery>();
-                            var obj = ojs.GetInstanceByStr(rm.Data.data);
-                            if(obj!=null)
+                            var dayEndQuery = ojs.GetInstanceByStr(rm.Data.data);
+                            if(dayEndQuery!=null)
                             {
-                                var lstDayEndH = obj.records;
+                                var lstDayEndH = dayEndQuery.records;
                                 // This call also rebuilds the grid columns through
                                 // BindDataGridViewColumns. The alignment lines below address those
                                 // columns by name, so it must run first.
@@ -131,7 +131,7 @@ namespace DrasaRia.MainMenu
                                 
                                 if (lstDayEndH != null && lstDayEndH.Count > 0)
                                 {
-                                    pagerControl6.DrawControl(obj.total);
+                                    pagerControl6.DrawControl(dayEndQuery.total);
                                     dgvDayEndH.Columns["lineNo"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                                     dgvDayEndH.Columns["startDate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                                     dgvDayEndH.Columns["endDate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
