@@ -353,7 +353,7 @@ namespace DrasaRia.MainMenu
             List<SalesCommonMaster> lstReturn = new List<SalesCommonMaster>();
             // Row line numbers start at 1001 and go up by 1 for each order, in the order the
             // orders were returned.
-            int num = 1001;
+            int lineNo = 1001;
             if (lstOrders != null && lstOrders.Count > 0)
             {
                 foreach (BusinessOrder item in lstOrders)
@@ -365,7 +365,7 @@ namespace DrasaRia.MainMenu
                     // order number, tableId the return number, Remark the pay channel, DocNo the
                     // pay info and custCode the creator.
                     sm = jsonFile.GetInstanceByStr(item.BusinessContent);
-                    sm.LineNo = num;
+                    sm.LineNo = lineNo;
                     sm.CreatedTime = item.CreatedTime;
                     sm.PayCode = item.PayCode;
                     sm.PayAmt = item.OrderAmt;
@@ -375,7 +375,7 @@ namespace DrasaRia.MainMenu
                     sm.Remark = item.PayChannel;
                     sm.DocNo = item.PayInfo;
                     sm.custCode = item.CreatedBy;
-                    num += 1;
+                    lineNo += 1;
                     lstReturn.Add(sm);
                 }
             }
