@@ -1017,30 +1017,30 @@ namespace DrasaRia.MainMenu
                 }
                 if (ICType == 1) //ID卡
                 {
-                    string str = "";
+                    string cardSerial = "";
                     // An ID card is known only by its serial number, written as upper-case hex
                     // with no leading zeros, and used as both customer code and chip code.
-                    str = snr.ToString("X");
-                    TLog.Log.SaveLogByElec("ID卡原始字符从左边读取序列:" + str);
+                    cardSerial = snr.ToString("X");
+                    TLog.Log.SaveLogByElec("ID卡原始字符从左边读取序列:" + cardSerial);
                     //取反从右边读取
                     if (SysConfig.GetInstance().SysINIData.IdReverse.Equals("1"))
                     {
-                        str = DrasaRia.Common.Utils.IcChangeCharPositionByRight(str);
-                        TLog.Log.SaveLogByElec("ID卡原始字符从右边读取后序列:" + str);
+                        cardSerial = DrasaRia.Common.Utils.IcChangeCharPositionByRight(cardSerial);
+                        TLog.Log.SaveLogByElec("ID卡原始字符从右边读取后序列:" + cardSerial);
                     }
                     //刷卡声音
                     if (SysConfig.GetInstance().SysINIData.IcSoundBees == "1")
                     {
                         DrasaRia.Common.ICInfo.rf_beep(icdev, 10);
                     }
-                    string strChipCode = str;
+                    string strChipCode = cardSerial;
                     st = DrasaRia.Common.ICInfo.rf_exit(icdev);
                     if (st == 0)
                     {
                         icdev = 0;
                     }
                     RefreshICStateByProm();
-                    objCust = QueryCustomer(str, strChipCode, out strMsg);
+                    objCust = QueryCustomer(cardSerial, strChipCode, out strMsg);
                     // A found ID customer ends the seek; if none is found the code falls through
                     // to select the card.
                     if (objCust != null)
