@@ -45,25 +45,25 @@ namespace DrasaRia.ItemManageUI
         private void btnQR_Click(object sender, EventArgs e)
         {
             // The text is trimmed first, so a code of only spaces is rejected as empty.
-            string text = this.txtNewItem.Text.Trim();
+            string newItemCode = this.txtNewItem.Text.Trim();
             string id = this.ItemMasters.Id;
             string changeTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            if (string.IsNullOrEmpty(text))
+            if (string.IsNullOrEmpty(newItemCode))
             {
                 DrasaRiaMessageBox.ShowMsg("商品条码不允许为空");
                 this.txtNewItem.Focus();
             }
-            else if (string.Compare(this.originalItemCode, text, true) != 0)
+            else if (string.Compare(this.originalItemCode, newItemCode, true) != 0)
             {
                 // Reached only when the new code differs from the old one, ignoring case. It must
                 // be free both as a main code and as an alternate code.
-                if (ItemChangeCommealBLL.GetInstance().IsItemCode(text))
+                if (ItemChangeCommealBLL.GetInstance().IsItemCode(newItemCode))
                 {
                     DrasaRiaMessageBox.ShowMsg("商品条码已存在");
                     this.txtNewItem.Focus();
                     return;
                 }
-                List<ItemMultiCodeMaster> itemMultiCode = ItemMultiCodeBLL.GetInstance().GetItemMultiCode(text);
+                List<ItemMultiCodeMaster> itemMultiCode = ItemMultiCodeBLL.GetInstance().GetItemMultiCode(newItemCode);
                 if (itemMultiCode != null && itemMultiCode.Count > 0)
                 {
                     DrasaRiaMessageBox.ShowMsg("商品条码已存在");
@@ -73,14 +73,14 @@ namespace DrasaRia.ItemManageUI
                 {
                     // Upload and logging run only after the save succeeds. On failure the dialog
                     // stays open.
-                    bool isSuccess = ItemChangeCommealBLL.GetInstance().ChangeItemCode(id, text, changeTime).IsSuccess;
+                    bool isSuccess = ItemChangeCommealBLL.GetInstance().ChangeItemCode(id, newItemCode, changeTime).IsSuccess;
                     if (isSuccess)
                     {
                         this.MianPushItem();
                         // Both itemCode and beforeChange come from itemMaster.ItemCode, so the log
                         // shows the old code only while that object still holds it.
-                        this.ChangeItemLog(this.ItemMasters, text, string.Empty);
-                        Log.SaveLogByBusiness(string.Format("修改商品条码:操作人员：{0},把原商品条码:{1}修改成:{2}", base.StaffName, this.originalItemCode, text));
+                        this.ChangeItemLog(this.ItemMasters, newItemCode, string.Empty);
+                        Log.SaveLogByBusiness(string.Format("修改商品条码:操作人员：{0},把原商品条码:{1}修改成:{2}", base.StaffName, this.originalItemCode, newItemCode));
                         DrasaRiaMessageBox.ShowMsg("修改商品条码成功");
                         base.DialogResult = DialogResult.OK;
                     }
