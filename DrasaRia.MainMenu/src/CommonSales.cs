@@ -695,13 +695,13 @@ namespace DrasaRia.MainMenu
             // slip, so rechargeNo must contain at least two '-' or this throws
             // IndexOutOfRangeException. The caller's catch then logs it as a print error and skips
             // resetting TransferOfChange and RechargeModel.
-            string str = this.RechargeModel.rechargeNo.Split(new char[] { '-' })[2].ToString();
+            string rechargeNoPart = this.RechargeModel.rechargeNo.Split(new char[] { '-' })[2].ToString();
             return new CustPrintData
             {
                 id = this.RechargeModel.custId,
                 storeId = this.RechargeModel.storeId,
                 posId = this.RechargeModel.posId,
-                rechargeNo = str,
+                rechargeNo = rechargeNoPart,
                 custName = this.RechargeModel.custName,
                 custCode = this.RechargeModel.custCode,
                 rechargeAmt = this.RechargeModel.rechargeAmt,
