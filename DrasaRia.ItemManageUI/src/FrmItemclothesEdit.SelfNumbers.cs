@@ -164,21 +164,21 @@ namespace DrasaRia.ItemManageUI
 				if (string.Compare(strA, "Y", true) == 0)
 				{
 					decimal d = 0.0m;
-					string text = txtQty.Text.Trim();
-					if (string.IsNullOrEmpty(text))
+					string qtyText = txtQty.Text.Trim();
+					if (string.IsNullOrEmpty(qtyText))
 					{
 						d = 0m;
 					}
-					else if (!string.IsNullOrEmpty(text))
+					else if (!string.IsNullOrEmpty(qtyText))
 					{
 						decimal result = 0.00m;
-						if ((!string.IsNullOrEmpty(text) && !decimal.TryParse(text, out result)) || result < 0m)
+						if ((!string.IsNullOrEmpty(qtyText) && !decimal.TryParse(qtyText, out result)) || result < 0m)
 						{
 							DrasaRiaMessageBox.ShowMsg("初始库存数量格式错误(检查是否为中文数字)");
 							txtQty.Focus();
 							return;
 						}
-						else if (DataParse.GetDecimal(text) > 1000000m)
+						else if (DataParse.GetDecimal(qtyText) > 1000000m)
 						{
 							DrasaRiaMessageBox.ShowMsg("初始库存数量不允许大于100W");
 							txtQty.Focus();
@@ -186,7 +186,7 @@ namespace DrasaRia.ItemManageUI
 						}
 						else
 						{
-							d = (string.IsNullOrEmpty(text) ? 0m : DataParse.GetDecimal(text));
+							d = (string.IsNullOrEmpty(qtyText) ? 0m : DataParse.GetDecimal(qtyText));
 						}
 					}
 					for (int i = 0; i < dgvItemSku.Rows.Count; i++)
