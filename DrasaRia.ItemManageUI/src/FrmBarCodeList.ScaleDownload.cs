@@ -459,10 +459,10 @@ namespace DrasaRia.ItemManageUI
                             // The transfer runs inside the waiting form with a 30-second limit. An
                             // empty return is reported as a configuration failure.
                             MTScale.ScaleCopyFile();
-                            string obj = "";
+                            string taskResult = "";
                             FrmWaiting frm = new FrmWaiting(new EventHandler<EventArgs>((sender, e) =>
                             {
-                                obj = MTScale.ExecuteTask(task.TaskID, strTaskPath, strScaleOutputPath + "\\TaskResult.xml", true);
+                                taskResult = MTScale.ExecuteTask(task.TaskID, strTaskPath, strScaleOutputPath + "\\TaskResult.xml", true);
                             }), 30, "正在下载条码信息,请稍后...", false, true)
                             { StartPosition = FormStartPosition.CenterScreen };
                             frm.ShowDialog(this);
@@ -477,9 +477,9 @@ namespace DrasaRia.ItemManageUI
                             GC.WaitForPendingFinalizers();
                             System.Threading.Thread.Sleep(10);
                             #endregion
-                            if (!string.IsNullOrEmpty(obj))
+                            if (!string.IsNullOrEmpty(taskResult))
                             {
-                                DrasaRiaMessageBox.ShowMsg(obj);
+                                DrasaRiaMessageBox.ShowMsg(taskResult);
                             }
                             else
                             {
