@@ -129,17 +129,17 @@ namespace DrasaRia.ItemManage.Entity
         /// </summary>
         private byte[] GetDateByte(string date)
         {
-            byte[] array = new byte[5];
+            byte[] dateBytes = new byte[5];
 
             // An empty date gives all zeros. The input must otherwise follow the yyyy?MM?dd
             // positions and be at least 10 characters long.
             if (date != "")
             {
-                array[0] = Convert.ToByte(Convert.ToInt32(date.Substring(2, 2))); //年
-                array[1] = Convert.ToByte(Convert.ToInt32(date.Substring(5, 2))); //月
-                array[2] = Convert.ToByte(Convert.ToInt32(date.Substring(8, 2))); //日
+                dateBytes[0] = Convert.ToByte(Convert.ToInt32(date.Substring(2, 2))); //年
+                dateBytes[1] = Convert.ToByte(Convert.ToInt32(date.Substring(5, 2))); //月
+                dateBytes[2] = Convert.ToByte(Convert.ToInt32(date.Substring(8, 2))); //日
             }
-            return array;
+            return dateBytes;
         }
     }
 }
