@@ -156,15 +156,15 @@ namespace DrasaRia.ItemManage.DAL
                 strSql.Append(strWhere);
             }
 
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // A missing scalar result is treated as zero rows.
-            if (obj == null)
+            if (count == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(count);
             }
         }
         /// <summary>
