@@ -128,15 +128,15 @@ namespace DrasaRia.ItemManage.DAL
 			{
 				strSql.Append(strWhere);
 			}
-			object obj = DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+			object count = DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
 			// ExecuteScalar can return null, which is treated as zero matches.
-			if (obj == null)
+			if (count == null)
 			{
 				return 0;
 			}
 			else
 			{
-				return Convert.ToInt32(obj);
+				return Convert.ToInt32(count);
 			}
 		}
 	}
