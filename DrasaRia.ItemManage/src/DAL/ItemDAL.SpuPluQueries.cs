@@ -764,12 +764,12 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (count == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(count);
         }
 
 
