@@ -175,11 +175,11 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object count = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (count == null)
                 return 0;
             else
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(count);
         }
 
         /// <summary>
