@@ -581,8 +581,8 @@ namespace DrasaRia.GoodTraffic
 			bool IsDisplayItemPrice = false; //默认是关闭的
 			if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission))
 			{
-				string[] array = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
-				foreach (string item in array)
+				string[] permCodes = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
+				foreach (string item in permCodes)
 				{
 					if (item == "9000" && !IsDisplayItemPrice)
 					{
