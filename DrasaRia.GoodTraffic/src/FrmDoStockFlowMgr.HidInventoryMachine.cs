@@ -682,11 +682,11 @@ namespace DrasaRia.GoodTraffic
                             if (!(string.IsNullOrWhiteSpace(rr.ScanCode) && string.IsNullOrWhiteSpace(rr.PluNo)))
                             {
                                 Counts++;
-                                string text = rr.ScanCode != "" ? rr.ScanCode : rr.PluNo;
-                                SelectBindItem(text, rr.CheckNum.ToString());
+                                string scanCode = rr.ScanCode != "" ? rr.ScanCode : rr.PluNo;
+                                SelectBindItem(scanCode, rr.CheckNum.ToString());
                                 // Each accepted line is also added to sb as "code,qty," text.
                                 // btnInventory_Click resets sb before every read.
-                                sb.AppendLine(text + "," + rr.CheckNum.ToString() + ",");
+                                sb.AppendLine(scanCode + "," + rr.CheckNum.ToString() + ",");
                             }
                         }
                         // Every finished record is acknowledged with DATAACK, whether or not it
