@@ -494,14 +494,14 @@ namespace DrasaRia.CustManageUI
             dgvPoint.AllowUserToResizeRows = false;
             dgvPoint.AllowUserToResizeColumns = false;
             dgvPoint.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            int num = 1;
+            int lineNo = 1;
 
             dgvPoint.AutoGenerateColumns = false;
             string txtCateName = "";
             List<CustCatePointRule> CustCatePointRuleList = CustCatePointRuleBLL.getInstance().GetResultMoudle(txtCateName).Data;
             // Line numbers start at 1 and are reassigned each time the list loads, so they always
             // follow the current order of the list.
-            CustCatePointRuleList.ForEach(p => p.LineNo = num++);
+            CustCatePointRuleList.ForEach(p => p.LineNo = lineNo++);
             // The note column is derived from salesAmt. For example, a salesAmt of 10 produces
             // "每消费10元积1分。(0表示不积分)".
             CustCatePointRuleList.ForEach(p => { p.PointContent = "每消费" + p.salesAmt + "元积1分。(0表示不积分)"; });
