@@ -689,9 +689,9 @@ namespace DrasaRia.CustManageUI
 
                     cmds.Add(HandoverDetailBLL.GetInstance().Add(handoverDetailMaster));
 
-                    bool flag = SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(cmds);
+                    bool saved = SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(cmds);
 
-                    Log.SaveLogByBusiness(string.Format("会员充值在线退款单:{0},写入交班明细{1}", handoverDetailMaster.DocNo, flag));
+                    Log.SaveLogByBusiness(string.Format("会员充值在线退款单:{0},写入交班明细{1}", handoverDetailMaster.DocNo, saved));
                 }
 
 
