@@ -334,11 +334,11 @@ namespace DrasaRia.Common
         {
             // Returns the Description attribute text, or the member name when there is none; a
             // value with no matching field (such as a combined flag) makes field null.
-            string str = enumValue.ToString();
-            System.Reflection.FieldInfo field = enumValue.GetType().GetField(str);
+            string enumName = enumValue.ToString();
+            System.Reflection.FieldInfo field = enumValue.GetType().GetField(enumName);
             var objs = field.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false);    //获取描述属性
             if (objs.Length == 0)    //当描述属性没有时，直接返回名称
-                return str;
+                return enumName;
             var attribute = (System.ComponentModel.DescriptionAttribute)objs[0];
             return attribute.Description;
 
