@@ -611,8 +611,8 @@ namespace DrasaRia.BarCodeComm
                 plu.Append(GetLengthString(item.ItemCode, 5));
                 plu.Append(',');
                 plu.Append(',');
-                decimal num = item.MeasureFlag.Equals("Z") ? RatioData : new decimal(100, 0, 0, false, 2);
-                plu.Append((item.RetailPrice * num).ToString());
+                decimal priceFactor = item.MeasureFlag.Equals("Z") ? RatioData : new decimal(100, 0, 0, false, 2);
+                plu.Append((item.RetailPrice * priceFactor).ToString());
                 plu.Append(',');
                 plu.Append('0');
                 plu.Append(',');
