@@ -587,8 +587,8 @@ namespace DrasaRia.AiManage
                     // Fallback: parse only up to the first closing brace, which fits only a flat
                     // object.
                     string[] lines = jsonStr.Split('}');
-                    string str = lines[0];
-                    return JObject.Parse(str + "}");
+                    string firstPart = lines[0];
+                    return JObject.Parse(firstPart + "}");
                 }
                 catch (Exception ex)
                 {
