@@ -1427,14 +1427,14 @@ namespace DrasaRia
                     deviceNo = MerchantStr != null ? MerchantStr[0] : string.Empty;
                     if (deviceNo != "" && !string.IsNullOrEmpty(deviceNo))
                     {
-                        string[] array = deviceNo.Split(':');
-                        if (array.Count() > 1)
+                        string[] deviceNoParts = deviceNo.Split(':');
+                        if (deviceNoParts.Count() > 1)
                         {
-                            deviceNo = array[1];
+                            deviceNo = deviceNoParts[1];
                         }
                         else
                         {
-                            deviceNo = array[0];
+                            deviceNo = deviceNoParts[0];
                         }
                     }
                 }
@@ -1727,16 +1727,16 @@ namespace DrasaRia
                 {
                     for (int i = 0; i < ArryStr.Count(); i++)
                     {
-                        string[] array = ArryStr[i].Split(':');
-                        if (array.Count() == 1)
+                        string[] merchantParts = ArryStr[i].Split(':');
+                        if (merchantParts.Count() == 1)
                         {
-                            store_id = array[0];
+                            store_id = merchantParts[0];
                             break;
                         }
-                        else if (array != null && array.Count() > 0 ? array.Contains(postId) : false)
+                        else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(postId) : false)
                         {
-                            store_id = array[1];
-                            cashier_id = array.Count() >= 3 ? array[2] : string.Empty;
+                            store_id = merchantParts[1];
+                            cashier_id = merchantParts.Count() >= 3 ? merchantParts[2] : string.Empty;
                             break;
                         }
                     }
@@ -1771,15 +1771,15 @@ namespace DrasaRia
                 {
                     for (int i = 0; i < ArryStr.Count(); i++)
                     {
-                        string[] array = ArryStr[i].Split(':');
-                        if (array.Count() == 1)
+                        string[] merchantParts = ArryStr[i].Split(':');
+                        if (merchantParts.Count() == 1)
                         {
-                            terminalID = array[0];
+                            terminalID = merchantParts[0];
                             break;
                         }
-                        else if (array != null && array.Count() > 0 ? array.Contains(postId) : false)
+                        else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(postId) : false)
                         {
-                            terminalID = array[1];
+                            terminalID = merchantParts[1];
                             break;
                         }
                     }
@@ -1830,15 +1830,15 @@ namespace DrasaRia
                 {
                     for (int i = 0; i < ArryStr.Count(); i++)
                     {
-                        string[] array = ArryStr[i].Split(':');
-                        if (array.Count() == 1)
+                        string[] merchantParts = ArryStr[i].Split(':');
+                        if (merchantParts.Count() == 1)
                         {
-                            terminalId = array[0];
+                            terminalId = merchantParts[0];
                             break;
                         }
-                        else if (array != null && array.Count() > 0 ? array.Contains(postId) : false)
+                        else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(postId) : false)
                         {
-                            terminalId = array[1];
+                            terminalId = merchantParts[1];
                             break;
                         }
                     }
@@ -1868,15 +1868,15 @@ namespace DrasaRia
                 {
                     for (int i = 0; i < ArryStr.Count(); i++)
                     {
-                        string[] array = ArryStr[i].Split(':');
-                        if (array.Count() == 1)
+                        string[] merchantParts = ArryStr[i].Split(':');
+                        if (merchantParts.Count() == 1)
                         {
-                            deviceId = array[0];
+                            deviceId = merchantParts[0];
                             break;
                         }
-                        else if (array != null && array.Count() > 0 ? array.Contains(postId) : false)
+                        else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(postId) : false)
                         {
-                            deviceId = array[1];
+                            deviceId = merchantParts[1];
                             break;
                         }
                     }
@@ -1905,15 +1905,15 @@ namespace DrasaRia
                 {
                     for (int i = 0; i < ArryStr.Count(); i++)
                     {
-                        string[] array = ArryStr[i].Split(':');
-                        if (array.Count() == 1)
+                        string[] merchantParts = ArryStr[i].Split(':');
+                        if (merchantParts.Count() == 1)
                         {
-                            Nsterno = array[0];
+                            Nsterno = merchantParts[0];
                             break;
                         }
-                        else if (array != null && array.Count() > 0 ? array.Contains(posId) : false)
+                        else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(posId) : false)
                         {
-                            Nsterno = array[1];
+                            Nsterno = merchantParts[1];
                             break;
                         }
                     }
@@ -1946,15 +1946,15 @@ namespace DrasaRia
                 {
                     for (int i = 0; i < ArryStr.Count(); i++)
                     {
-                        string[] array = ArryStr[i].Split(':');
-                        if (array.Count() == 1)
+                        string[] merchantParts = ArryStr[i].Split(':');
+                        if (merchantParts.Count() == 1)
                         {
-                            CCBPOSID = array[0];
+                            CCBPOSID = merchantParts[0];
                             break;
                         }
-                        else if (array != null && array.Count() > 0 ? array.Contains(posId) : false)
+                        else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(posId) : false)
                         {
-                            CCBPOSID = array[1];
+                            CCBPOSID = merchantParts[1];
                             break;
                         }
                     }
@@ -1986,15 +1986,15 @@ namespace DrasaRia
                 {
                     for (int i = 0; i < ArryStr.Count(); i++)
                     {
-                        string[] array = ArryStr[i].Split(':');
-                        if (array.Count() == 1)
+                        string[] merchantParts = ArryStr[i].Split(':');
+                        if (merchantParts.Count() == 1)
                         {
-                            Sn = array[0];
+                            Sn = merchantParts[0];
                             break;
                         }
-                        else if (array != null && array.Count() > 0 ? array.Contains(posId) : false)
+                        else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(posId) : false)
                         {
-                            Sn = array[1];
+                            Sn = merchantParts[1];
                             break;
                         }
                     }
@@ -2027,15 +2027,15 @@ namespace DrasaRia
                 {
                     for (int i = 0; i < ArryStr.Count(); i++)
                     {
-                        string[] array = ArryStr[i].Split(':');
-                        if (array.Count() == 1)
+                        string[] merchantParts = ArryStr[i].Split(':');
+                        if (merchantParts.Count() == 1)
                         {
-                            Sn = array[0];
+                            Sn = merchantParts[0];
                             break;
                         }
-                        else if (array != null && array.Count() > 0 ? array.Contains(posId) : false)
+                        else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(posId) : false)
                         {
-                            Sn = array[1];
+                            Sn = merchantParts[1];
                             break;
                         }
                     }
@@ -2068,15 +2068,15 @@ namespace DrasaRia
                 {
                     for (int i = 0; i < ArryStr.Count(); i++)
                     {
-                        string[] array = ArryStr[i].Split(':');
-                        if (array.Count() == 1)
+                        string[] merchantParts = ArryStr[i].Split(':');
+                        if (merchantParts.Count() == 1)
                         {
-                            Sn = array[0];
+                            Sn = merchantParts[0];
                             break;
                         }
-                        else if (array != null && array.Count() > 0 ? array.Contains(posId) : false)
+                        else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(posId) : false)
                         {
-                            Sn = array[1];
+                            Sn = merchantParts[1];
                             break;
                         }
                     }
@@ -2109,15 +2109,15 @@ namespace DrasaRia
                 {
                     for (int i = 0; i < ArryStr.Count(); i++)
                     {
-                        string[] array = ArryStr[i].Split(':');
-                        if (array.Count() == 1)
+                        string[] merchantParts = ArryStr[i].Split(':');
+                        if (merchantParts.Count() == 1)
                         {
-                            termId = array[0].Trim();
+                            termId = merchantParts[0].Trim();
                             break;
                         }
-                        else if (array != null && array.Count() > 0 ? array.Contains(posId) : false)
+                        else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(posId) : false)
                         {
-                            termId = array[1].Trim();
+                            termId = merchantParts[1].Trim();
                             break;
                         }
                     }
@@ -2152,15 +2152,15 @@ namespace DrasaRia
                     {
                         for (int i = 0; i < ArryStr.Count(); i++)
                         {
-                            string[] array = ArryStr[i].Split(':');
-                            if (array.Count() == 1)
+                            string[] merchantParts = ArryStr[i].Split(':');
+                            if (merchantParts.Count() == 1)
                             {
-                                Sn = array[0];
+                                Sn = merchantParts[0];
                                 break;
                             }
-                            else if (array != null && array.Count() > 0 ? array.Contains(posId) : false)
+                            else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(posId) : false)
                             {
-                                Sn = array[1];
+                                Sn = merchantParts[1];
                                 break;
                             }
                         }
@@ -2186,12 +2186,12 @@ namespace DrasaRia
         {
             if (strCCBeCNY != "" && !string.IsNullOrEmpty(strCCBeCNY))
             {
-                string[] array = strCCBeCNY.Split(',');
-                if (array != null && array.Count() >= 2)
+                string[] ccbeCnyParts = strCCBeCNY.Split(',');
+                if (ccbeCnyParts != null && ccbeCnyParts.Count() >= 2)
                 {
-                    APICommonData.CCBeCNYPosID = array[0];
-                    APICommonData.CCBeCNYMERCHANTID = array[1];
-                    APICommonData.CCBeCNYBRANCHID = array.Count() > 2 ? array[2].Trim() : APICommonData.CCBConfig.payStoreNo.Trim();
+                    APICommonData.CCBeCNYPosID = ccbeCnyParts[0];
+                    APICommonData.CCBeCNYMERCHANTID = ccbeCnyParts[1];
+                    APICommonData.CCBeCNYBRANCHID = ccbeCnyParts.Count() > 2 ? ccbeCnyParts[2].Trim() : APICommonData.CCBConfig.payStoreNo.Trim();
                 }
             }
             else
@@ -2373,15 +2373,15 @@ namespace DrasaRia
                 {
                     for (int i = 0; i < ArryStr.Count(); i++)
                     {
-                        string[] array = ArryStr[i].Split(':');
-                        if (array.Count() == 1)
+                        string[] merchantParts = ArryStr[i].Split(':');
+                        if (merchantParts.Count() == 1)
                         {
-                            Sn = array[0];
+                            Sn = merchantParts[0];
                             break;
                         }
-                        else if (array != null && array.Count() > 0 ? array.Contains(posId) : false)
+                        else if (merchantParts != null && merchantParts.Count() > 0 ? merchantParts.Contains(posId) : false)
                         {
-                            Sn = array[1];
+                            Sn = merchantParts[1];
                             break;
                         }
                     }
