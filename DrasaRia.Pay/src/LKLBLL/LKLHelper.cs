@@ -121,11 +121,11 @@ namespace DrasaRia.Pay.LKLBLL
         {
             MD5 mD5 = MD5.Create();
             byte[] bytes = Encoding.UTF8.GetBytes(str);
-            byte[] array = mD5.ComputeHash(bytes);
+            byte[] hashBytes = mD5.ComputeHash(bytes);
             StringBuilder stringBuilder = new StringBuilder();
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < hashBytes.Length; i++)
             {
-                stringBuilder.Append(array[i].ToString("x2"));
+                stringBuilder.Append(hashBytes[i].ToString("x2"));
             }
             return stringBuilder.ToString().ToUpper();
         }
@@ -212,7 +212,7 @@ namespace DrasaRia.Pay.LKLBLL
             string content = appId + "\n" + serialNo + "\n" + timeStamp + "\n" + nonceStr.Substring(0, 32) + "\n" + strBody + "\n";
             // When signing fails, Sign returns an empty string and the header is still built with
             // an empty signature.
-            string text = Sign(content, privateKey, "UTF-8");
+            string signature = Sign(content, privateKey, "UTF-8");
             return string.Concat(new string[]
                 {
                    "LKLAPI-SHA256withRSA appid=\"",
@@ -224,7 +224,7 @@ namespace DrasaRia.Pay.LKLBLL
                     "\",nonce_str=\"",
                     nonceStr,
                     "\",signature=\"",
-                    text,
+                    signature,
                     "\""
                 });
         }
@@ -255,12 +255,12 @@ namespace DrasaRia.Pay.LKLBLL
         /// </summary>
         private static RSACryptoServiceProvider DecodePemPrivateKey(string pemstr)
         {
-            byte[] array = Convert.FromBase64String(pemstr);
-            if (array == null)
+            byte[] keyBytes = Convert.FromBase64String(pemstr);
+            if (keyBytes == null)
             {
                 return null;
             }
-            return LKLHelper.DecodePrivateKeyInfo(array);
+            return LKLHelper.DecodePrivateKeyInfo(keyBytes);
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace DrasaRia.Pay.LKLBLL
         /// </summary>
         private static RSACryptoServiceProvider DecodePrivateKeyInfo(byte[] pkcs8)
         {
-            byte[] array = new byte[]
+            byte[] expectedAlgorithmId = new byte[]
 		    {
 			    48,
 			    13,
@@ -289,7 +289,7 @@ namespace DrasaRia.Pay.LKLBLL
 		    };
             byte[] algorithmId = new byte[15];
             System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(pkcs8);
-            int num = (int)memoryStream.Length;
+            int streamLength = (int)memoryStream.Length;
             System.IO.BinaryReader binaryReader = new System.IO.BinaryReader(memoryStream);
             RSACryptoServiceProvider result;
             try
@@ -321,10 +321,10 @@ namespace DrasaRia.Pay.LKLBLL
                 {
                     return null;
                 }
-                // The next 15 bytes must equal the algorithm identifier held in array, or the key
+                // The next 15 bytes must equal the algorithm identifier held in expectedAlgorithmId, or the key
                 // is rejected.
                 algorithmId = binaryReader.ReadBytes(15);
-                if (!LKLHelper.CompareBytearrays(algorithmId, array))
+                if (!LKLHelper.CompareBytearrays(algorithmId, expectedAlgorithmId))
                 {
                     return null;
                 }
@@ -347,7 +347,7 @@ namespace DrasaRia.Pay.LKLBLL
                         binaryReader.ReadUInt16();
                     }
                 }
-                byte[] privkey = binaryReader.ReadBytes((int)(num - memoryStream.Position));
+                byte[] privkey = binaryReader.ReadBytes((int)(streamLength - memoryStream.Position));
                 result = LKLHelper.DecodeRSAPrivateKey(privkey);
             }
             catch (Exception)
@@ -368,26 +368,26 @@ namespace DrasaRia.Pay.LKLBLL
         private static RSACryptoServiceProvider DecodeRSAPrivateKey(byte[] privkey)
         {
             System.IO.BinaryReader binaryReader = new System.IO.BinaryReader(new System.IO.MemoryStream(privkey));
-            ushort num = 0;
+            ushort twoBytes = 0;
             int integerSize = 0;
             RSACryptoServiceProvider rSACryptoServiceProvider;
             try
             {
-                num = binaryReader.ReadUInt16();
-                if (num == 33072)
+                twoBytes = binaryReader.ReadUInt16();
+                if (twoBytes == 33072)
                 {
                     binaryReader.ReadByte();
                 }
                 else
                 {
-                    if (num != 33328)
+                    if (twoBytes != 33328)
                     {
                         return null;
                     }
                     binaryReader.ReadInt16();
                 }
-                num = binaryReader.ReadUInt16();
-                if (num != 258)
+                twoBytes = binaryReader.ReadUInt16();
+                if (twoBytes != 258)
                 {
                     return null;
                 }
@@ -447,7 +447,7 @@ namespace DrasaRia.Pay.LKLBLL
             byte b = 0;
             byte lowByte = 0;
             byte highByte = 0;
-            int num = 0;
+            int size = 0;
             b = binr.ReadByte();
             if (b != 2)
             {
@@ -456,7 +456,7 @@ namespace DrasaRia.Pay.LKLBLL
             b = binr.ReadByte();
             if (b == 129)
             {
-                num = binr.ReadByte();
+                size = binr.ReadByte();
             }
             else
             {
@@ -473,21 +473,21 @@ namespace DrasaRia.Pay.LKLBLL
 					    0,
 					    0
 				    };
-                    num = BitConverter.ToInt32(value, 0);
+                    size = BitConverter.ToInt32(value, 0);
                 }
                 else
                 {
-                    num = b;
+                    size = b;
                 }
             }
             // Leading 0x00 padding is dropped so that RSAParameters receive unsigned magnitudes;
             // the reader then steps back onto the first byte it kept.
             while (binr.ReadByte() == 0)
             {
-                num--;
+                size--;
             }
             binr.BaseStream.Seek(-1L, System.IO.SeekOrigin.Current);
-            return num;
+            return size;
         }
 
         private static bool CompareBytearrays(byte[] a, byte[] b)
@@ -496,16 +496,16 @@ namespace DrasaRia.Pay.LKLBLL
             {
                 return false;
             }
-            int num = 0;
-            byte[] array = a;
-            for (int i = 0; i < array.Length; i++)
+            int position = 0;
+            byte[] bytesOfA = a;
+            for (int i = 0; i < bytesOfA.Length; i++)
             {
-                byte byteOfA = array[i];
-                if (byteOfA != b[num])
+                byte byteOfA = bytesOfA[i];
+                if (byteOfA != b[position])
                 {
                     return false;
                 }
-                num++;
+                position++;
             }
             return true;
         }
