@@ -61,13 +61,13 @@ namespace DrasaRia.ItemManage.BLL
             ResultParamData checkResult = null;
             if (query != null && query.IsSuccess && query.Data != null)
             {
-                string str = query.Data ?? "";
-                if (!string.IsNullOrEmpty(str))
+                string replyText = query.Data ?? "";
+                if (!string.IsNullOrEmpty(replyText))
                 {
                     // The maintenance reply is tested as plain text before parsing, because that
                     // body is not read as JSON. It is mapped to code "1" instead of reaching the
                     // parse-error path.
-                    if (str.Contains("系统维护中，请稍后"))
+                    if (replyText.Contains("系统维护中，请稍后"))
                     {
                         checkResult = new ResultParamData();
                         checkResult.code = "1";
@@ -125,10 +125,10 @@ namespace DrasaRia.ItemManage.BLL
             ResultParamData checkResult = null;
             if (query != null && query.IsSuccess && query.Data != null)
             {
-                string str = query.Data ?? "";
-                if (!string.IsNullOrEmpty(str))
+                string replyText = query.Data ?? "";
+                if (!string.IsNullOrEmpty(replyText))
                 {
-                    if (str.Contains("系统维护中，请稍后"))
+                    if (replyText.Contains("系统维护中，请稍后"))
                     {
                         checkResult = new ResultParamData();
                         checkResult.code = "1";
@@ -185,10 +185,10 @@ namespace DrasaRia.ItemManage.BLL
             ResultComData checkResult = null;
             if (query != null && query.IsSuccess && query.Data != null)
             {
-                string str = query.Data ?? "";
-                if (!string.IsNullOrEmpty(str))
+                string replyText = query.Data ?? "";
+                if (!string.IsNullOrEmpty(replyText))
                 {
-                    if (str.Contains("系统维护中，请稍后"))
+                    if (replyText.Contains("系统维护中，请稍后"))
                     {
                         checkResult = new ResultComData();
                         checkResult.code = "1";
@@ -251,10 +251,10 @@ namespace DrasaRia.ItemManage.BLL
             checkResult.code = "1";
             if (query != null && query.IsSuccess && query.Data != null)
             {
-                string str = query.Data ?? "";
-                if (!string.IsNullOrEmpty(str))
+                string replyText = query.Data ?? "";
+                if (!string.IsNullOrEmpty(replyText))
                 {
-                    if (str.Contains("系统维护中，请稍后"))
+                    if (replyText.Contains("系统维护中，请稍后"))
                     {
                         checkResult.code = "1";
                         Log.SaveLogByError("系统维护中，请稍后");
@@ -750,10 +750,10 @@ namespace DrasaRia.ItemManage.BLL
             checkResult.code = "1";
             if (query != null && query.IsSuccess && query.Data != null)
             {
-                string str = query.Data ?? "";
-                if (!string.IsNullOrEmpty(str))
+                string replyText = query.Data ?? "";
+                if (!string.IsNullOrEmpty(replyText))
                 {
-                    if (str.Contains("系统维护中，请稍后"))
+                    if (replyText.Contains("系统维护中，请稍后"))
                     {
                         checkResult.code = "1";
                         Log.SaveLogByError("系统维护中，请稍后");
@@ -910,10 +910,10 @@ namespace DrasaRia.ItemManage.BLL
                 TableReturnData checkResult = null;
                 if (query != null && query.IsSuccess && query.Data != null)
                 {
-                    string str = query.Data ?? "";
-                    if (!string.IsNullOrEmpty(str))
+                    string replyText = query.Data ?? "";
+                    if (!string.IsNullOrEmpty(replyText))
                     {
-                        if (str.Contains("系统维护中，请稍后"))
+                        if (replyText.Contains("系统维护中，请稍后"))
                         {
                             checkResult = new TableReturnData();
                             checkResult.code = "1";
@@ -974,10 +974,10 @@ namespace DrasaRia.ItemManage.BLL
                 TableReturnData checkResult = null;
                 if (query != null && query.IsSuccess && query.Data != null)
                 {
-                    string str = query.Data ?? "";
-                    if (!string.IsNullOrEmpty(str))
+                    string replyText = query.Data ?? "";
+                    if (!string.IsNullOrEmpty(replyText))
                     {
-                        if (str.Contains("系统维护中，请稍后"))
+                        if (replyText.Contains("系统维护中，请稍后"))
                         {
                             checkResult = new TableReturnData();
                             checkResult.code = "1";
