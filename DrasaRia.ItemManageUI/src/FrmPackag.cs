@@ -84,9 +84,9 @@ namespace DrasaRia.ItemManageUI
             // it.
             if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission))
             {
-                foreach (string str in SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(','))
+                foreach (string commissionCode in SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(','))
                 {
-                    if (str == "9000")
+                    if (commissionCode == "9000")
                     {
                         this.dgvItems.Columns["PurchasePrice"].Visible = true;
                         // The break stops the loop as soon as the match is found. Entries listed
@@ -118,7 +118,7 @@ namespace DrasaRia.ItemManageUI
 
         private void btnOption_Click(object sender, EventArgs e)
         {
-            int num = 1;
+            int startQty = 1;
             if (this.listItem == null)
             {
                 listItem = new List<ItemMaster>();
@@ -172,7 +172,7 @@ namespace DrasaRia.ItemManageUI
                             objItemMaster.IsMultiPackage = 1;
                             // Products taken from the chooser always start with a quantity of 1.
                             // Staff change it afterwards in the Qty column.
-                            objItemMaster.Qty = num;
+                            objItemMaster.Qty = startQty;
                             objItemMaster.IsStock = 0; //不控制库存
                             objItemMaster.ObjectState = DataState.Added;
                             listItem.Add(objItemMaster);
@@ -358,16 +358,16 @@ namespace DrasaRia.ItemManageUI
             }
             if (!string.IsNullOrEmpty(this.txtNum.Text.Trim()))
             {
-                string str = this.txtNum.Text.Trim();
-                decimal num = 0m;
-                if (!decimal.TryParse(this.txtNum.Text.Trim(), out num))
+                string qtyText = this.txtNum.Text.Trim();
+                decimal includedQty = 0m;
+                if (!decimal.TryParse(this.txtNum.Text.Trim(), out includedQty))
                 {
-                    DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]包含数量是无效数量.", str), "包含数量");
+                    DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]包含数量是无效数量.", qtyText), "包含数量");
                     return;
                 }
-                if (num <= 0)
+                if (includedQty <= 0)
                 {
-                    DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]包含数量不能小于0.", str), "包含数量");
+                    DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]包含数量不能小于0.", qtyText), "包含数量");
                     return;
                 }
             }
@@ -742,19 +742,19 @@ namespace DrasaRia.ItemManageUI
                         }
                         if (e.FormattedValue != null && !string.IsNullOrEmpty(e.FormattedValue.ToString()))
                         {
-                            string str = e.FormattedValue.ToString();
+                            string enteredValue = e.FormattedValue.ToString();
                             decimal d = 0m;
                             // ToDBC turns full-width characters into half-width ones before
                             // parsing, so digits typed in Chinese input mode are still accepted.
                             if (!(decimal.TryParse(DataParse.ToDBC(e.FormattedValue.ToString()), out d)))
                             {
-                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]进货价是无效价格(检查是否为中文数字).", str), "进货价");
+                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]进货价是无效价格(检查是否为中文数字).", enteredValue), "进货价");
                                 e.Cancel = true;
                                 return;
                             }
                             if (d < 0)
                             { 
-                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]进货价必须大于或等于0.", str), "进货价");
+                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]进货价必须大于或等于0.", enteredValue), "进货价");
                                 e.Cancel = true;
                                 return;
                             }
@@ -775,17 +775,17 @@ namespace DrasaRia.ItemManageUI
                         }
                         if (e.FormattedValue != null && !string.IsNullOrEmpty(e.FormattedValue.ToString()))
                         {
-                            string str = e.FormattedValue.ToString();
+                            string enteredValue = e.FormattedValue.ToString();
                             decimal d = 0m;
                             if (!(decimal.TryParse(DataParse.ToDBC(e.FormattedValue.ToString()), out d)))
                             {
-                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]销售价是无效价格(检查是否为中文数字).", str), "销售价");
+                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]销售价是无效价格(检查是否为中文数字).", enteredValue), "销售价");
                                 e.Cancel = true;
                                 return;
                             }
                             if (d < 0)
                             {
-                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]销售价必须大于或等于0.", str), "销售价");
+                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]销售价必须大于或等于0.", enteredValue), "销售价");
                                 e.Cancel = true;
                                 return;
                             }
@@ -802,11 +802,11 @@ namespace DrasaRia.ItemManageUI
                         }
                         if (e.FormattedValue != null && !string.IsNullOrEmpty(e.FormattedValue.ToString()))
                         {
-                            string str = e.FormattedValue.ToString();
+                            string enteredValue = e.FormattedValue.ToString();
                             decimal d = 0m;
                             if (!(decimal.TryParse(DataParse.ToDBC(e.FormattedValue.ToString()), out d)))
                             {
-                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]数量是无效价格(检查是否为中文数字).", str), "数量");
+                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]数量是无效价格(检查是否为中文数字).", enteredValue), "数量");
                                 e.Cancel = true;
                                 return;
                             }
@@ -814,7 +814,7 @@ namespace DrasaRia.ItemManageUI
                             // negative.
                             if (d <= 0)
                             {
-                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]数量必须大于0.", str), "数量");
+                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]数量必须大于0.", enteredValue), "数量");
                                 e.Cancel = true;
                                 return;
 
