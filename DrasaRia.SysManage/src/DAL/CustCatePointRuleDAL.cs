@@ -288,20 +288,20 @@ namespace DrasaRia.SysManage.DAL
                 strSql.Append(strWhere);
             }
             // A null result from the scalar is read as a count of zero.
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object recordCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (recordCount == null)
             {
                 return 0;
             }
             else
             {
-                if (obj.ToString() == "0")
+                if (recordCount.ToString() == "0")
                 {
                     return 0;
                 }
                 else
                 {
-                    return Convert.ToInt32(obj);
+                    return Convert.ToInt32(recordCount);
                 }
 
             }
@@ -341,10 +341,10 @@ namespace DrasaRia.SysManage.DAL
                 strSql.Append(" and CateId= @CateId ");
                 sp.Add(new SQLiteParameter("@CateId", cateid));
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sp.ToArray());
-            if (obj != null)
+            object ruleCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sp.ToArray());
+            if (ruleCount != null)
             {
-                if (obj.ToString() == "0")
+                if (ruleCount.ToString() == "0")
                 {
                     return false;
                 }
@@ -376,10 +376,10 @@ namespace DrasaRia.SysManage.DAL
                 strSql.Append(" and CateId= @CateId ");
                 sp.Add(new SQLiteParameter("@CateId", cateid));
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sp.ToArray());
-            if (obj != null)
+            object ruleCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sp.ToArray());
+            if (ruleCount != null)
             {
-                if (obj.ToString() == "0")
+                if (ruleCount.ToString() == "0")
                 {
                     return false;
                 }
@@ -411,18 +411,18 @@ namespace DrasaRia.SysManage.DAL
                 strSql.Append(" and StoreId= @StoreId ");
                 sp.Add(new SQLiteParameter("@StoreId", storeid));
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sp.ToArray());
-            if (obj != null)
+            object ruleId = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sp.ToArray());
+            if (ruleId != null)
             {
                 // An Id of the text "0" is treated the same as no rule, and the method returns
                 // null.
-                if (obj.ToString() == "0")
+                if (ruleId.ToString() == "0")
                 {
                     return null;
                 }
                 else
                 {
-                    return obj.ToString();
+                    return ruleId.ToString();
                 }
             }
             else
@@ -445,16 +445,16 @@ namespace DrasaRia.SysManage.DAL
                 strSql.Append(" and StoreId= @StoreId ");
                 sp.Add(new SQLiteParameter("@StoreId", storeid));
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sp.ToArray());
-            if (obj != null)
+            object salesAmt = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), sp.ToArray());
+            if (salesAmt != null)
             {
-                if (obj.ToString() == "0")
+                if (salesAmt.ToString() == "0")
                 {
                     return null;
                 }
                 else
                 {
-                    return obj.ToString();
+                    return salesAmt.ToString();
                 }
             }
             else
