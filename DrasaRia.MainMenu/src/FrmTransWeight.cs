@@ -542,17 +542,17 @@ namespace DrasaRia.MainMenu
                 //将修改后价格存储到内存商品对象中
                 if (DrasaRia.SysConfig.GetInstance().G_LstItemCache != null && DrasaRia.SysConfig.GetInstance().G_LstItemCache.Count > 0)
                 {
-                    var obj = DrasaRia.SysConfig.GetInstance().G_LstItemCache.Find(p => p.Id.Equals(this.Item.Id));
+                    var cachedItem = DrasaRia.SysConfig.GetInstance().G_LstItemCache.Find(p => p.Id.Equals(this.Item.Id));
                     // When the item is found in the shared cache, that cached object replaces
                     // Item. Later writes and RefreshCacheItem then act on the shared instance.
-                    if (obj != null && !this.Item.PriceIsZero && !this.ObjDetail.PriceIsZero && !SysConfig.GetInstance().SysINIData.IsShopTrolleyPrice)
+                    if (cachedItem != null && !this.Item.PriceIsZero && !this.ObjDetail.PriceIsZero && !SysConfig.GetInstance().SysINIData.IsShopTrolleyPrice)
                     {
-                        obj.RetailPrice = dprice;
+                        cachedItem.RetailPrice = dprice;
                         if (DrasaRia.SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.批发)
                         {
-                            obj.WholePrice1 = dprice;
+                            cachedItem.WholePrice1 = dprice;
                         }
-                        this.Item = obj;
+                        this.Item = cachedItem;
                     }
                 }
                 else
@@ -571,14 +571,14 @@ namespace DrasaRia.MainMenu
                 {
                     // This text is built before the line's prices are overwritten.
                     // Item.RetailPrice may already hold the new value if it was updated above.
-                    string str = string.Format("用户{0}修改商品{1}价格，原零售价：{2}->修改为：{3}", this.StaffCode, this.Item.ItemName, Item.RetailPrice, dprice);
+                    string logText = string.Format("用户{0}修改商品{1}价格，原零售价：{2}->修改为：{3}", this.StaffCode, this.Item.ItemName, Item.RetailPrice, dprice);
                     ObjDetail.ShopSalesPrice = ObjDetail.OrgSalesPrice = ObjDetail.SellingPrice = ObjDetail.RetailPrice = ObjDetail.SalesPrice = dprice;
                     if (DrasaRia.SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.批发)
                     {
-                        str = string.Format("用户{0}修改商品{1}价格，原批发价：{2}->修改为：{3}", this.StaffCode, this.Item.ItemName, Item.WholePrice1, dprice);
+                        logText = string.Format("用户{0}修改商品{1}价格，原批发价：{2}->修改为：{3}", this.StaffCode, this.Item.ItemName, Item.WholePrice1, dprice);
                         this.ObjDetail.WholePrice1 = this.ObjDetail.WholePrice2 = this.ObjDetail.WholePrice3 = this.ObjDetail.WholePrice4 = this.ObjDetail.WholePrice5 = dprice;
                     }
-                    DrasaRia.TLog.Log.SaveLogByBusiness(str);
+                    DrasaRia.TLog.Log.SaveLogByBusiness(logText);
 
                     // With this setting on, member and wholesale prices on the line are forced to
                     // the retail price, so a member checkout cannot reprice the item.
@@ -605,7 +605,7 @@ namespace DrasaRia.MainMenu
                                 if (ItemBLL.getInstance().UpItemUnPrice(this.Item.ItemCode, dprice) >= 0)
                                 {
                                     strMes = "成功";
-                                    DrasaRia.TLog.Log.SaveLogByBusiness(str + "单机版更新本地商品价格!");
+                                    DrasaRia.TLog.Log.SaveLogByBusiness(logText + "单机版更新本地商品价格!");
                                 }
                             }
                         }//联网同步到云端
@@ -1183,11 +1183,11 @@ namespace DrasaRia.MainMenu
                     }, 33, "正在更新商品价格,请稍后......", false, true);
                     frm.StartPosition = FormStartPosition.CenterScreen;
                     frm.ShowDialog();
-                    string str = string.Format("当前用户{0},同步商品价格至云端,\r\n商品{1}原始零售价:{2}-->修改后价格{3}", this.StaffCode, this.Item.ItemCode + "(" + this.Item.ItemName + ")", this.Item.RetailPrice, retailPrice);
+                    string logText = string.Format("当前用户{0},同步商品价格至云端,\r\n商品{1}原始零售价:{2}-->修改后价格{3}", this.StaffCode, this.Item.ItemCode + "(" + this.Item.ItemName + ")", this.Item.RetailPrice, retailPrice);
                     var strmessage = frm.Message;
                     if (!string.IsNullOrEmpty(strmessage))
                     {
-                        DrasaRia.TLog.Log.SaveLogByBusiness($"{str} 失败，原因是：{strmessage}");
+                        DrasaRia.TLog.Log.SaveLogByBusiness($"{logText} 失败，原因是：{strmessage}");
                         DrasaRiaMessageBox.ShowMsg(strmessage);
                         // The waiting form and its timer are released and a collection is forced
                         // before returning, on both the error and the normal path.
@@ -1203,9 +1203,9 @@ namespace DrasaRia.MainMenu
                         if (!string.IsNullOrEmpty(newmoxelArray.ErrorMessage))
                         {
                             strMessageInfo = newmoxelArray.ErrorMessage;
-                            DrasaRia.TLog.Log.SaveLogByBusiness($"{str} 失败，原因是：{strMessageInfo}");
+                            DrasaRia.TLog.Log.SaveLogByBusiness($"{logText} 失败，原因是：{strMessageInfo}");
                         }
-                        DrasaRiaMessageBox.ShowMsg(str);
+                        DrasaRiaMessageBox.ShowMsg(logText);
                     }
                     else
                     {
@@ -1218,18 +1218,18 @@ namespace DrasaRia.MainMenu
                                 ItemBLL.getInstance().UpItemUnPrice(this.Item.ItemCode, retailPrice);
                                 strMes = "更新商品价格成功";
                                 DrasaRiaMessageBox.ShowMsg(strMes);
-                                DrasaRia.TLog.Log.SaveLogByBusiness(str);
+                                DrasaRia.TLog.Log.SaveLogByBusiness(logText);
                             }
                             else
                             {
                                 DrasaRiaMessageBox.ShowMsg("更新商品价格失败");
-                                DrasaRia.TLog.Log.SaveLogByBusiness($"{str} 失败 {strMessageInfo}");
+                                DrasaRia.TLog.Log.SaveLogByBusiness($"{logText} 失败 {strMessageInfo}");
                             }
                         }
                         else
                         {
                             DrasaRiaMessageBox.ShowMsg("更新商品价格失败");
-                            DrasaRia.TLog.Log.SaveLogByBusiness($"{str} 失败 {strMessageInfo}");
+                            DrasaRia.TLog.Log.SaveLogByBusiness($"{logText} 失败 {strMessageInfo}");
                         }
                     }
                 }
@@ -1280,7 +1280,7 @@ namespace DrasaRia.MainMenu
                 string strJson = json.GetJsonString(transData);
                 if (!string.IsNullOrEmpty(strJson))
                 {
-                    string str = string.Format("当前用户{0},更新商品皮重至云端,\r\n商品{1}原始皮重:{2}-->修改后皮重{3}",
+                    string logText = string.Format("当前用户{0},更新商品皮重至云端,\r\n商品{1}原始皮重:{2}-->修改后皮重{3}",
                         this.StaffCode,
                         this.Item.ItemCode + "(" + this.Item.ItemName + ")",
                         this.Item.grossWeight,
@@ -1297,7 +1297,7 @@ namespace DrasaRia.MainMenu
                         var strmessage = frm.Message;
                         if (!string.IsNullOrEmpty(strmessage))
                         {
-                            DrasaRia.TLog.Log.SaveLogByBusiness($"{str} 失败，原因是：{strmessage}");
+                            DrasaRia.TLog.Log.SaveLogByBusiness($"{logText} 失败，原因是：{strmessage}");
                             DrasaRiaMessageBox.ShowMsg(strmessage);
                             frm._Timer.Dispose(); frm._Timer = null; frm.Dispose(); GC.Collect(); GC.WaitForPendingFinalizers();
                             return;
@@ -1312,9 +1312,9 @@ namespace DrasaRia.MainMenu
                         if (!string.IsNullOrEmpty(resultModel.ErrorMessage))
                         {
                             strMessageInfo = resultModel.ErrorMessage;
-                            DrasaRia.TLog.Log.SaveLogByBusiness($"{str} 失败，原因是：{strMessageInfo}");
+                            DrasaRia.TLog.Log.SaveLogByBusiness($"{logText} 失败，原因是：{strMessageInfo}");
                         }
-                        DrasaRiaMessageBox.ShowMsg(str);
+                        DrasaRiaMessageBox.ShowMsg(logText);
                     }
                     else
                     {
@@ -1329,10 +1329,10 @@ namespace DrasaRia.MainMenu
                             //内存更新商品皮重
                             if (DrasaRia.SysConfig.GetInstance().G_LstItemCache != null && DrasaRia.SysConfig.GetInstance().G_LstItemCache.Count > 0)
                             {
-                                var obj = DrasaRia.SysConfig.GetInstance().G_LstItemCache.Find(p => p.Id.Equals(Item.Id));
-                                if (obj != null)
+                                var cachedItem = DrasaRia.SysConfig.GetInstance().G_LstItemCache.Find(p => p.Id.Equals(Item.Id));
+                                if (cachedItem != null)
                                 {
-                                    obj.grossWeight = GrossWeight;
+                                    cachedItem.grossWeight = GrossWeight;
                                 }
                                 if (DrasaRia.SysConfig.GetInstance().TradeType == TradeTypeEnum.SaveUpdate)
                                 {
@@ -1362,17 +1362,17 @@ namespace DrasaRia.MainMenu
                             }
                             lblUnType.Text = $"每份重量:{GrossWeight}{unitName}";
                             lblUnitName.Text = unitName;
-                            str = "更新商品成功";
+                            logText = "更新商品成功";
                             // Calling the toggle again switches manual mode off and resumes scale
                             // polling after a successful recalibration.
                             PicHandClick(null, null);
-                            DrasaRiaMessageBox.ShowMsg(str);
-                            DrasaRia.TLog.Log.SaveLogByBusiness(str);
+                            DrasaRiaMessageBox.ShowMsg(logText);
+                            DrasaRia.TLog.Log.SaveLogByBusiness(logText);
                         }
                         else
                         {
                             DrasaRiaMessageBox.ShowMsg("更新商品失败");
-                            DrasaRia.TLog.Log.SaveLogByBusiness($"{str} 失败 {strMessageInfo}");
+                            DrasaRia.TLog.Log.SaveLogByBusiness($"{logText} 失败 {strMessageInfo}");
                         }
                     }
                 }
