@@ -213,11 +213,11 @@ namespace DrasaRia.CustManage.DAL
 					new SQLiteParameter("@CustId", DbType.String,50)		};
 
             parameters[0].Value = custid;
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
+            object balanceCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
             int cmdresult = 0;
-            if (obj != null)
+            if (balanceCount != null)
             {
-                cmdresult = Convert.ToInt32(obj);
+                cmdresult = Convert.ToInt32(balanceCount);
             }
             if (cmdresult > 0)
             {
@@ -236,11 +236,11 @@ namespace DrasaRia.CustManage.DAL
 					new SQLiteParameter("@gradeId", DbType.String,50)		};
             parameters[0].Value = gradeId;
 
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
+            object memberCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
             int cmdresult = 0;
-            if (obj != null)
+            if (memberCount != null)
             {
-                cmdresult = Convert.ToInt32(obj);
+                cmdresult = Convert.ToInt32(memberCount);
             }
             if (cmdresult > 0)
             {
@@ -407,14 +407,14 @@ namespace DrasaRia.CustManage.DAL
                 // ..." and use only parameters supplied in the parameter array.
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object recordCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (recordCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(recordCount);
             }
         }
 
@@ -1167,12 +1167,12 @@ namespace DrasaRia.CustManage.DAL
             parameters[0].Value = StartDate;
             parameters[1].Value = EndDate;
             parameters[2].Value = Custid;
-            object obj= SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql, parameters);
-            if(obj==null)
+            object ledgerCount= SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql, parameters);
+            if(ledgerCount==null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(ledgerCount);
         }
 
         /// <summary>
@@ -1690,25 +1690,25 @@ namespace DrasaRia.CustManage.DAL
                 SQLiteParameter[] parameters = {
 					new SQLiteParameter("@TransId", DbType.String,50)};
                 parameters[0].Value = salesId;
-                object obj = null;
+                object pointValue = null;
                 // The query runs against the local store unless YunVersionData is set. In that
                 // case the point ledger is read through SalesHelper instead.
                 if (!CommonParam.GetInstance().YunVersionData)
                 {
-                    obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
+                    pointValue = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
                 }
                 else
                 {
                     string salesConnect;
                     Utils.GetDefaultSalesConnect(out salesConnect);
-                    obj = SalesHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
+                    pointValue = SalesHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameters);
                 }
                 // Zero, negative, null or unparsable results all return 0, and so does any
                 // exception. A missing sale therefore looks the same as a sale that earned no
                 // points.
-                if (obj!=null&&DataParse.GetDecimal(obj)>0)
+                if (pointValue!=null&&DataParse.GetDecimal(pointValue)>0)
                 {
-                    return DataParse.GetDecimal(obj);
+                    return DataParse.GetDecimal(pointValue);
                 }
                 else
                 {
