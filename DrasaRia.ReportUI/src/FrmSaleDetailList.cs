@@ -108,19 +108,19 @@ namespace DrasaRia.ReportUI {
 			}
 			if (result != null && result.Data != null) {
 				DataTable dataTable = result.Data.Tables[0];
-				int num = 1;
+				int unnumberedRows = 1;
 				this.isLastPage = false;
 				// The last page is flagged only when more than one page exists. Example: PageSize
 				// 20, PageIndex 3, TTLCount 45 gives 60 >= 45, so isLastPage is true and 2 is
 				// passed to CountTableAddLineNo instead of 1.
 				if (pageSize * index >= result.TTLCount && index > 1) {
-					num++;
+					unnumberedRows++;
 					this.isLastPage = true;
 				}
 				// This is the first line number on the page. Example: page 3 with 20 rows per page
 				// starts at (3 - 1) * 20 + 1 = 41.
 				int startRecordNo = (this.pagerControl1.PageIndex - 1) * this.pagerControl1.PageSize + 1;
-				Utils.CountTableAddLineNo(dataTable, "LineNo", startRecordNo, num);
+				Utils.CountTableAddLineNo(dataTable, "LineNo", startRecordNo, unnumberedRows);
 				// The export works on this copy, so removing or adding rows for a page export
 				// never touches the table bound to the grid.
 				this.saleDetailDataTable = dataTable.Copy();
@@ -275,12 +275,12 @@ namespace DrasaRia.ReportUI {
 			// Cost price is shown only when the staff member's comma-separated CommonCommission
 			// list contains the entry "9000". If the list is empty, the column stays hidden.
 			if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission)) {
-				string[] array = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(new char[] {
+				string[] commissionCodes = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(new char[] {
 					','
 				});
-				for (int i = 0; i < array.Length; i++) {
-					string text = array[i];
-					if (text == "9000") {
+				for (int i = 0; i < commissionCodes.Length; i++) {
+					string commissionCode = commissionCodes[i];
+					if (commissionCode == "9000") {
 						this.dgvSalesDetailList.Columns["CostPrice"].Visible = true;
 						break;
 					}
