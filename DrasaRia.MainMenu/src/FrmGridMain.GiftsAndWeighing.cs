@@ -167,8 +167,8 @@ namespace DrasaRia.MainMenu
                         }
                         else
                         {
-                            decimal num = oldNum - zsNum;
-                            saleMaster.SalesQty = num;
+                            decimal paidQty = oldNum - zsNum;
+                            saleMaster.SalesQty = paidQty;
                             // Batches are reloaded because the paid quantity changed. The clone is
                             // made only after this, so it copies the reloaded batches.
                             CommonSales.GetBatch(saleMaster);//重新加载批次
@@ -236,8 +236,8 @@ namespace DrasaRia.MainMenu
                 return list;
             }
             List<FileInfo> fileList = new List<FileInfo>();
-            string[] array = Directory.GetFiles(baseDirPath);
-            foreach (string v in array)   //循环所有*.bat文件，获取其文件信息
+            string[] filePaths = Directory.GetFiles(baseDirPath);
+            foreach (string v in filePaths)   //循环所有*.bat文件，获取其文件信息
             {
                 if (v.EndsWith(".bat", StringComparison.OrdinalIgnoreCase))
                 {
@@ -560,12 +560,12 @@ namespace DrasaRia.MainMenu
 
                             if (SysConfig.GetInstance().SysINIData.IsRestartElecAccum)
                             {
-                                decimal num;
+                                decimal oldestWeight;
                                 // The oldest kept reading is tested. If it parses to a value from
                                 // 0 to 0.002, every sales line is flagged. An unparsable reading
                                 // becomes 0 and so also flags the lines.
-                                decimal.TryParse(strWeight[0], out num);
-                                if (num >= 0 && num <= (decimal)0.002)
+                                decimal.TryParse(strWeight[0], out oldestWeight);
+                                if (oldestWeight >= 0 && oldestWeight <= (decimal)0.002)
                                 {
                                     G_SaleHGridInfo.SalesItemList.ForEach(p =>
                                     {
@@ -830,8 +830,8 @@ namespace DrasaRia.MainMenu
                         return;
                     }
                     List<FileInfo> fileList = new List<FileInfo>();
-                    string[] array = Directory.GetFiles(baseDirPath);
-                    foreach (string v in array)   //循环所有*.bat文件，获取其文件信息
+                    string[] filePaths = Directory.GetFiles(baseDirPath);
+                    foreach (string v in filePaths)   //循环所有*.bat文件，获取其文件信息
                     {
                         if (v.EndsWith(".bat", StringComparison.OrdinalIgnoreCase))
                         {
