@@ -751,7 +751,7 @@ namespace DrasaRia.ItemManageUI
                 int codeLength = DataParse.GetInt(ItemCodeLength);
                 int preCodeLength = ItemCodePrefixVal.Length;
                 // Digits left for the number. Example: length 8 and prefix "AB" leave 6.
-                int num = codeLength - preCodeLength;
+                int suffixLength = codeLength - preCodeLength;
 
                 maxCode = ItemCommealBLL.GetInstance().GetLocalByMaxCode(StoreId, ItemCodeLength, ItemCodePrefixVal);
 
@@ -761,7 +761,7 @@ namespace DrasaRia.ItemManageUI
                     // truncates, so a longer number makes the code longer than the configured
                     // length.
                     strCode = ItemCodeStartNum;
-                    strCode = strCode.PadLeft(num, '0');
+                    strCode = strCode.PadLeft(suffixLength, '0');
                     strCode = ItemCodePrefixVal + strCode;//生成的条码    
                     return strCode;
                 }
@@ -772,7 +772,7 @@ namespace DrasaRia.ItemManageUI
                     // With no prefix, the whole largest code is read as a number and the step
                     // added. Example: max 000041 with step 1 gives 000042.
                     tmpv = DataParse.GetInt64(maxCode) + DataParse.GetInt64(ItemCodeStep);
-                    strCode = tmpv.ToString().PadLeft(num, '0');
+                    strCode = tmpv.ToString().PadLeft(suffixLength, '0');
                     strCode = ItemCodePrefixVal + strCode;
                 }
                 else
@@ -782,13 +782,13 @@ namespace DrasaRia.ItemManageUI
                     if (DataParse.GetInt64(maxCode.Substring(ItemCodePrefixVal.Length)) >= DataParse.GetInt64(ItemCodeStartNum))
                     {
                         tmpv = DataParse.GetInt64(maxCode.Substring(ItemCodePrefixVal.Length)) + DataParse.GetInt64(ItemCodeStep);
-                        strCode = tmpv.ToString().PadLeft(num, '0');
+                        strCode = tmpv.ToString().PadLeft(suffixLength, '0');
                         strCode = ItemCodePrefixVal + strCode;
                     }
                     else
                     {
                         strCode = ItemCodeStartNum;
-                        strCode = strCode.PadLeft(num, '0');
+                        strCode = strCode.PadLeft(suffixLength, '0');
                         strCode = ItemCodePrefixVal + strCode;
                     }
                 }
@@ -820,12 +820,12 @@ namespace DrasaRia.ItemManageUI
 
                 int codeLength = DataParse.GetInt(ItemCodeLength);
                 int preCodeLength = prefCateCode.Length;
-                int num = codeLength - preCodeLength;
+                int suffixLength = codeLength - preCodeLength;
 
                 if (maxCode == "" || maxCode == null)
                 {
                     strCode = ItemCodeStartNum;
-                    strCode = strCode.PadLeft(num, '0');
+                    strCode = strCode.PadLeft(suffixLength, '0');
                     strCode = prefCateCode + strCode;//生成的条码    
                     return strCode;
                 }
@@ -840,18 +840,18 @@ namespace DrasaRia.ItemManageUI
                     if (max >= con)
                     {
                         max = max + DataParse.GetInt64(ItemCodeStep);
-                        strCode = max.ToString().PadLeft(num, '0');
+                        strCode = max.ToString().PadLeft(suffixLength, '0');
                     }
                     else
                     {
-                        strCode = con.ToString().PadLeft(num, '0');
+                        strCode = con.ToString().PadLeft(suffixLength, '0');
                     }
                     strCode = prefCateCode + strCode;//生成的条码
                 }
                 else
                 {
                     strCode = ItemCodeStartNum;
-                    strCode = strCode.PadLeft(num, '0');
+                    strCode = strCode.PadLeft(suffixLength, '0');
                     strCode = prefCateCode + strCode;//生成的条码
                 }
                 return strCode;
@@ -915,14 +915,14 @@ namespace DrasaRia.ItemManageUI
                 int preSelfNumLength = SelfNumPrefixVal.Length;
                 // Example: length 6 and prefix "S" leave 5 digits, so start "1" gives "S00001" and
                 // a largest value of "S00009" with step 1 gives "S00010".
-                int num = codeLength - preSelfNumLength;
+                int suffixLength = codeLength - preSelfNumLength;
 
                 maxSelfNum = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(StoreId, SelfNumLength, SelfNumPrefixVal);
 
                 if (maxSelfNum == "" || maxSelfNum == null)
                 {
                     strSelfNum = SelfNumStartNum;
-                    strSelfNum = strSelfNum.PadLeft(num, '0');
+                    strSelfNum = strSelfNum.PadLeft(suffixLength, '0');
                     strSelfNum = SelfNumPrefixVal + strSelfNum;//生成的条码    
                     return strSelfNum;
                 }
@@ -931,7 +931,7 @@ namespace DrasaRia.ItemManageUI
                 if (SelfNumPrefixVal == "")
                 {
                     tmpv = DataParse.GetInt64(maxSelfNum) + DataParse.GetInt64(SelfNumStep);
-                    strSelfNum = tmpv.ToString().PadLeft(num, '0');
+                    strSelfNum = tmpv.ToString().PadLeft(suffixLength, '0');
                     strSelfNum = SelfNumPrefixVal + strSelfNum;
                 }
                 else
@@ -939,13 +939,13 @@ namespace DrasaRia.ItemManageUI
                     if (DataParse.GetInt64(maxSelfNum.Substring(SelfNumPrefixVal.Length)) >= DataParse.GetInt64(SelfNumStartNum))
                     {
                         tmpv = DataParse.GetInt64(maxSelfNum.Substring(SelfNumPrefixVal.Length)) + DataParse.GetInt64(SelfNumStep);
-                        strSelfNum = tmpv.ToString().PadLeft(num, '0');
+                        strSelfNum = tmpv.ToString().PadLeft(suffixLength, '0');
                         strSelfNum = SelfNumPrefixVal + strSelfNum;
                     }
                     else
                     {
                         strSelfNum = SelfNumStartNum;
-                        strSelfNum = strSelfNum.PadLeft(num, '0');
+                        strSelfNum = strSelfNum.PadLeft(suffixLength, '0');
                         strSelfNum = SelfNumPrefixVal + strSelfNum;
                     }
                 }
@@ -975,12 +975,12 @@ namespace DrasaRia.ItemManageUI
 
                 int codeLength = DataParse.GetInt(SelfNumLength);
                 int preSelfNumLength = prefCateCode.Length;
-                int num = codeLength - preSelfNumLength;
+                int suffixLength = codeLength - preSelfNumLength;
 
                 if (maxSelfNum == "" || maxSelfNum == null)
                 {
                     strSelfNum = SelfNumStartNum;
-                    strSelfNum = strSelfNum.PadLeft(num, '0');
+                    strSelfNum = strSelfNum.PadLeft(suffixLength, '0');
                     strSelfNum = prefCateCode + strSelfNum;//生成的条码    
                     return strSelfNum;
                 }
@@ -993,18 +993,18 @@ namespace DrasaRia.ItemManageUI
                     if (max >= con)
                     {
                         max = max + DataParse.GetInt64(SelfNumStep);
-                        strSelfNum = max.ToString().PadLeft(num, '0');
+                        strSelfNum = max.ToString().PadLeft(suffixLength, '0');
                     }
                     else
                     {
-                        strSelfNum = con.ToString().PadLeft(num, '0');
+                        strSelfNum = con.ToString().PadLeft(suffixLength, '0');
                     }
                     strSelfNum = prefCateCode + strSelfNum;//生成的条码
                 }
                 else
                 {
                     strSelfNum = SelfNumStartNum;
-                    strSelfNum = strSelfNum.PadLeft(num, '0');
+                    strSelfNum = strSelfNum.PadLeft(suffixLength, '0');
                     strSelfNum = prefCateCode + strSelfNum;//生成的条码
                 }
                 return strSelfNum;
