@@ -164,12 +164,12 @@ namespace DrasaRia.Device.Printer
         /// </summary>
         public string DoPrint(PrintDocument printDocument, Ticket ticket, string fontType, int rowSpace, int footerBlankRow, PrintInvoiceMaster PrintInvoiceURL = null)
         {
-            string str = null;
+            string errorMessage = null;
             if (ticket == null)
             {
                 Log.SaveLogByError("打印数据为空！");
-                str = "打印数据为空！";
-                return str;
+                errorMessage = "打印数据为空！";
+                return errorMessage;
             }
             this._printDocument = printDocument;
             this._ticket = ticket;
@@ -196,9 +196,9 @@ namespace DrasaRia.Device.Printer
             {
 
                 Log.SaveLogByError("打印数据出错:" + ex.Message);
-                str = ex.Message;
+                errorMessage = ex.Message;
             }
-            return str;
+            return errorMessage;
         }
 
         /// <summary>
@@ -220,12 +220,12 @@ namespace DrasaRia.Device.Printer
                 var ty = qtynumber[0];
                 isTest = ty;
             }
-            string str = null;
+            string errorMessage = null;
             if (tickets == null)
             {
                 Log.SaveLogByError("打印数据为空！");
-                str = "打印数据为空！";
-                return str;
+                errorMessage = "打印数据为空！";
+                return errorMessage;
             }
             this._printDocument = printDocument;
             this._tickets = tickets;
@@ -250,9 +250,9 @@ namespace DrasaRia.Device.Printer
             {
 
                 Log.SaveLogByError("打印数据出错:" + ex.Message);
-                str = ex.Message;
+                errorMessage = ex.Message;
             }
-            return str;
+            return errorMessage;
         }
 
         /// <summary>
@@ -2345,9 +2345,9 @@ namespace DrasaRia.Device.Printer
 
 
 
-                int num = v.Content.Count;
+                int contentCount = v.Content.Count;
 
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < contentCount; i++)
                 {
                     if (v.Content[i].IsPrint == 1)
                     {
@@ -2518,8 +2518,8 @@ namespace DrasaRia.Device.Printer
                 Graphics graph = Graphics.FromImage(bm);//新建绘画图形化对象
                 graph.Clear(Color.White);
                 //获取打印内容
-                int num = v.Content.Count;
-                for (int i = 0; i < num; i++)
+                int contentCount = v.Content.Count;
+                for (int i = 0; i < contentCount; i++)
                 {
                     if (v.Content[i].IsPrint == 1)
                     {
