@@ -313,7 +313,7 @@ namespace DrasaRia
         public bool MCalculateVoucher(CouponMaster coupon)
         {
            
-            bool flag = false;
+            bool accepted = false;
             // The count is read again from the text box rather than passed in. The caller must not
             // change txtNumber between the max check and this call.
             int Qty = DataParse.GetInt(DataParse.ToDBC(txtNumber.Text.Trim()));
@@ -375,7 +375,7 @@ namespace DrasaRia
                             if (currActivity.OpenMinConsumer && currActivity.BaseAmount > OrderamtTotal)
                             {
                                 DrasaRiaMessageBox.ShowMsg("该代金券不满足优惠活动最低消费金额:" + currActivity.BaseAmount, "美团券");
-                                flag = false;
+                                accepted = false;
                             }
                             else if (currActivity.OpenMinConsumer)
                             {
@@ -391,27 +391,27 @@ namespace DrasaRia
                                 if (Total <= InActivityCount)
                                 {
                                     DrasaRiaMessageBox.ShowMsg(string.Format("该代金券优惠活动内只允许使用{0}张", Total), "美团券");
-                                    flag = false;
+                                    accepted = false;
                                 }
                                 else if (Total < InActivityCount + CurrCount)
                                 {
                                     DrasaRiaMessageBox.ShowMsg(string.Format("该代金券优惠活动内只允许使用{0}张", Total), "美团券");
-                                    flag = false;
+                                    accepted = false;
                                 }
                                 else
                                 {
-                                    flag = true;
+                                    accepted = true;
                                 }
                             }
                             else
                             {
-                                flag = true;
+                                accepted = true;
                             }
                         }
                         else
                         {
                             DrasaRiaMessageBox.ShowMsg("该代金券不存在优惠活动内可以抵扣的商品", "美团券");
-                            flag = false;
+                            accepted = false;
                         }
 
                        
@@ -419,23 +419,23 @@ namespace DrasaRia
                     else
                     {
                         DrasaRiaMessageBox.ShowMsg("该代金券不在优惠活动内,不允许使用", "美团券");
-                        flag = false;
+                        accepted = false;
                     }
                 }
                 else
                 {
                     // With no voucher activities loaded, a voucher is accepted without any item
                     // check.
-                    flag = true;
+                    accepted = true;
                 }
                 
             }
             else
             {
                 DrasaRiaMessageBox.ShowMsg("订单金额为0,无需使用券抵扣", "抖音券");
-                flag = false;
+                accepted = false;
             }
-            return flag;
+            return accepted;
         } 
 
         /// <summary>
@@ -447,7 +447,7 @@ namespace DrasaRia
         {
             //订单使用该类游券张数
             int Qty = DataParse.GetInt(DataParse.ToDBC(txtNumber.Text.Trim()));
-            bool flag = false;
+            bool accepted = false;
             // Group coupons use activities whose couponItemType is "1". Only whether that filtered
             // set is non-empty decides which branch runs.
             List<ActivityMaster> Repactivity = lstDYActivity != null && lstDYActivity.Count > 0 ? lstDYActivity.FindAll(p => p.couponItemType == "1").ToList() : null;
@@ -486,7 +486,7 @@ namespace DrasaRia
                         if (currActivityRepter.OpenMinConsumer && currActivityRepter.BaseAmount > OrderamtTotal)
                         {
                             DrasaRiaMessageBox.ShowMsg("该团购券不满足优惠活动最低消费金额:" + currActivityRepter.BaseAmount+"元", "美团券");
-                            flag = false;
+                            accepted = false;
                         }
                         else if (currActivityRepter.OpenMinConsumer)
                         {
@@ -501,16 +501,16 @@ namespace DrasaRia
                             if (Total <= InActivityCount)
                             {
                                 DrasaRiaMessageBox.ShowMsg(string.Format("该团购券优惠活动内只允许使用{0}张", Total), "美团券");
-                                flag = false;
+                                accepted = false;
                             }
                             else if (Total < InActivityCount + CurrCount)
                             {
                                 DrasaRiaMessageBox.ShowMsg(string.Format("该团购券优惠活动内只允许使用{0}张", Total), "美团券");
-                                flag = false;
+                                accepted = false;
                             }
                             else
                             {
-                                flag = true;
+                                accepted = true;
                             }
                         }
                         else if (Qty > 1)
@@ -702,11 +702,11 @@ namespace DrasaRia
                             if (Qty > enableNum)
                             {
                                 DrasaRiaMessageBox.ShowMsg(string.Format("该团购券满足优惠活动内只允许使用{0}张", enableNum), "美团券");
-                                flag = false;
+                                accepted = false;
                             }
                             else
                             {
-                                flag = true;
+                                accepted = true;
                             }
 
                         }
@@ -714,13 +714,13 @@ namespace DrasaRia
                         {
                             // Without a minimum spend and with an entry of 0 or 1, the count is
                             // accepted once one eligible item exists.
-                            flag = true;
+                            accepted = true;
                         }
                     }
                     else
                     {
                         DrasaRiaMessageBox.ShowMsg("该团购券不存在优惠活动内抵扣的商品", "美团券");
-                        flag = false;
+                        accepted = false;
                     }
                 }
                 else
@@ -730,12 +730,12 @@ namespace DrasaRia
                     List<SalesDetailMaster> itemAdList = lstJsales.FindAll(p => p.ItemCode == coupon.ItemSKU);
                     if (itemAdList != null && itemAdList.Count > 0)
                     {
-                        flag = true;
+                        accepted = true;
                     }
                     else
                     {
                         DrasaRiaMessageBox.ShowMsg("该团购券不存在抵扣的商品", "美团券");
-                        flag = false;
+                        accepted = false;
                     }
                 }
             }
@@ -745,17 +745,17 @@ namespace DrasaRia
                 List<SalesDetailMaster> itemAdList = lstJsales.FindAll(p => p.ItemCode == coupon.ItemSKU);
                 if (itemAdList != null && itemAdList.Count > 0)
                 {
-                    flag = true;
+                    accepted = true;
                 }
                 else
                 {
                     DrasaRiaMessageBox.ShowMsg("该团购券不存在抵扣的商品", "美团券");
-                    flag = false;
+                    accepted = false;
                 }
             
             }
            
-            return flag;
+            return accepted;
         } 
 
         /// <summary>
@@ -767,7 +767,7 @@ namespace DrasaRia
         {
             //订单使用该类游券张数
             int Qty = DataParse.GetInt(DataParse.ToDBC(txtNumber.Text.Trim()));
-            bool flag = false;
+            bool accepted = false;
             // Count cards use activities whose couponItemType is "2". Otherwise the rules mirror
             // MdeductionAmt.
             List<ActivityMaster> Repactivity = lstDYActivity != null && lstDYActivity.Count > 0 ? lstDYActivity.FindAll(p => p.couponItemType == "2").ToList() : null;
@@ -799,7 +799,7 @@ namespace DrasaRia
                         if (currActivityRepter.OpenMinConsumer && currActivityRepter.BaseAmount > OrderamtTotal)
                         {
                             DrasaRiaMessageBox.ShowMsg("该次卡券不满足优惠活动最低消费金额:" + currActivityRepter.BaseAmount + "元", "抖音券");
-                            flag = false;
+                            accepted = false;
                         }
                         else if (currActivityRepter.OpenMinConsumer)
                         {
@@ -814,16 +814,16 @@ namespace DrasaRia
                             if (Total <= InActivityCount)
                             {
                                 DrasaRiaMessageBox.ShowMsg(string.Format("该次卡券优惠活动内只允许使用{0}张", Total), "抖音券");
-                                flag = false;
+                                accepted = false;
                             }
                             else if (Total < InActivityCount + CurrCount)
                             {
                                 DrasaRiaMessageBox.ShowMsg(string.Format("该次卡券优惠活动内只允许使用{0}张", Total), "抖音券");
-                                flag = false;
+                                accepted = false;
                             }
                             else
                             {
-                                flag = true;
+                                accepted = true;
                             }
                         }
                         else if (Qty > 1)
@@ -987,23 +987,23 @@ namespace DrasaRia
                             if (Qty > enableNum)
                             {
                                 DrasaRiaMessageBox.ShowMsg(string.Format("该次卡券满足优惠活动内只允许使用{0}张", enableNum), "抖音券");
-                                flag = false;
+                                accepted = false;
                             }
                             else
                             {
-                                flag = true;
+                                accepted = true;
                             }
 
                         }
                         else
                         {
-                            flag = true;
+                            accepted = true;
                         }
                     }
                     else
                     {
                         DrasaRiaMessageBox.ShowMsg("该次卡券不存在优惠活动内抵扣的商品", "抖音券");
-                        flag = false;
+                        accepted = false;
                     }
                 }
                 else
@@ -1011,12 +1011,12 @@ namespace DrasaRia
                     List<SalesDetailMaster> itemAdList = lstJsales.FindAll(p => p.ItemCode == coupon.ItemSKU);
                     if (itemAdList != null && itemAdList.Count > 0)
                     {
-                        flag = true;
+                        accepted = true;
                     }
                     else
                     {
                         DrasaRiaMessageBox.ShowMsg("该次卡券不存在抵扣的商品", "抖音券");
-                        flag = false;
+                        accepted = false;
                     }
                 }
             }
@@ -1027,17 +1027,17 @@ namespace DrasaRia
                 List<SalesDetailMaster> itemAdList = lstJsales.FindAll(p => p.ItemCode == coupon.ItemSKU);
                 if (itemAdList != null && itemAdList.Count > 0)
                 {
-                    flag = true;
+                    accepted = true;
                 }
                 else
                 {
                     DrasaRiaMessageBox.ShowMsg("该次卡券不存在抵扣的商品", "抖音券");
-                    flag = false;
+                    accepted = false;
                 }
 
             }
 
-            return flag;
+            return accepted;
         }
 
         private void FrmDJQCount_KeyDown(object sender, KeyEventArgs e)
