@@ -44,15 +44,15 @@ namespace DrasaRia.TControl
                 List<int> columns = new List<int>();
                 for (int i = 0; i < headerRow.LastCellNum; i++)
                 {
-                    object obj = GetValueTypeForXLSX(headerRow.GetCell(i) as XSSFCell);
-                    if (obj == null || obj.ToString() == string.Empty)
+                    object headerValue = GetValueTypeForXLSX(headerRow.GetCell(i) as XSSFCell);
+                    if (headerValue == null || headerValue.ToString() == string.Empty)
                     {
                         // Blank header cells get a positional name, e.g. the blank cell at index 3
                         // becomes "Columns3". DataTable throws if two headers share a name.
                         dt.Columns.Add(new DataColumn("Columns" + i.ToString()));
                     }
                     else
-                        dt.Columns.Add(new DataColumn(obj.ToString()));
+                        dt.Columns.Add(new DataColumn(headerValue.ToString()));
                     // columns holds every header index 0..LastCellNum-1, so data cells to the
                     // right of the header width are never read.
                     columns.Add(i);
@@ -325,26 +325,26 @@ namespace DrasaRia.TControl
             }
             List<string> exportColumnNameArr = new List<string>();
             List<string> exportColumnNameArrTemp = new List<string>();
-            bool flag = true;
+            bool exportable = true;
             for (int i = 0; i < dataGridView.Columns.Count; i++)
             {
-                flag = true;
+                exportable = true;
                 // A grid column is left out when either its DataPropertyName or its trimmed Name
                 // matches an entry in unExportColumnNames.
                 foreach (string item in unExportColumnNames)
                 {
                     if (dataGridView.Columns[i].DataPropertyName == item)
                     {
-                        flag = false;
+                        exportable = false;
                     }
                     if (dataGridView.Columns[i].Name.Trim() == item.Trim())
                     {
-                        flag = false;
+                        exportable = false;
                     }
                 }
                 // Visible columns are exported unless they are one of the "*Show" price display
                 // columns. Those are handled through their hidden data columns below.
-                if (dataGridView.Columns[i].Visible && flag && dataGridView.Columns[i].Name != "MinPriceShow" && dataGridView.Columns[i].Name != "WholePrice1Show" && dataGridView.Columns[i].Name != "VipPrice1Show" && dataGridView.Columns[i].Name != "RetailPriceShow"&& dataGridView.Columns[i].Name != "PurchasePriceShow")
+                if (dataGridView.Columns[i].Visible && exportable && dataGridView.Columns[i].Name != "MinPriceShow" && dataGridView.Columns[i].Name != "WholePrice1Show" && dataGridView.Columns[i].Name != "VipPrice1Show" && dataGridView.Columns[i].Name != "RetailPriceShow"&& dataGridView.Columns[i].Name != "PurchasePriceShow")
                 {
                     exportColumnNameArr.Add(dataGridView.Columns[i].DataPropertyName);
                     exportColumnNameArrTemp.Add(dataGridView.Columns[i].Name);
@@ -354,7 +354,7 @@ namespace DrasaRia.TControl
                     // The hidden purchase price data column is exported only while its display
                     // column PurchasePriceShow is visible. The grid must contain a column named
                     // PurchasePriceShow, or the indexer throws.
-                    if (dataGridView.Columns["PurchasePriceShow"].Visible && flag)
+                    if (dataGridView.Columns["PurchasePriceShow"].Visible && exportable)
                     {
                         exportColumnNameArr.Add(dataGridView.Columns[i].DataPropertyName);
                         exportColumnNameArrTemp.Add(dataGridView.Columns[i].Name);
@@ -362,7 +362,7 @@ namespace DrasaRia.TControl
                 }
                 else if (dataGridView.Columns[i].Name == "retailPriceDataGridViewTextBoxColumn" || dataGridView.Columns[i].Name == "vipPrice1DataGridViewTextBoxColumn"
                || dataGridView.Columns[i].Name == "WholePrice1" || dataGridView.Columns[i].Name == "brandIdDataGridViewTextBoxColumn"
-                    && flag)
+                    && exportable)
                 {
                     exportColumnNameArr.Add(dataGridView.Columns[i].DataPropertyName);
                     exportColumnNameArrTemp.Add(dataGridView.Columns[i].Name);
@@ -381,7 +381,7 @@ namespace DrasaRia.TControl
                     || dataGridView.Columns[i].Name == "MeasureFlag" || dataGridView.Columns[i].Name == "SortNo"
                     || dataGridView.Columns[i].Name == "UnQuantity" || dataGridView.Columns[i].Name == "MaxStock"
                     || dataGridView.Columns[i].Name == "MinStock" || dataGridView.Columns[i].Name == "IsPoint")
-                    && flag)
+                    && exportable)
                 {
                     exportColumnNameArr.Add(dataGridView.Columns[i].DataPropertyName);
                     exportColumnNameArrTemp.Add(dataGridView.Columns[i].Name);
@@ -1145,11 +1145,11 @@ namespace DrasaRia.TControl
             }
             List<string> exportColumnNameArr = new List<string>();
             List<string> exportColumnNameArrTemp = new List<string>();
-            // flag is never changed, so every visible grid column is exported.
-            bool flag = true;
+            // exportable is never changed, so every visible grid column is exported.
+            bool exportable = true;
             for (int i = 0; i < dataGridView.Columns.Count; i++)
             {
-                if (dataGridView.Columns[i].Visible && flag)
+                if (dataGridView.Columns[i].Visible && exportable)
                 {
                     exportColumnNameArr.Add(dataGridView.Columns[i].DataPropertyName);
                     exportColumnNameArrTemp.Add(dataGridView.Columns[i].Name);
