@@ -67,11 +67,11 @@ namespace DrasaRia.Pay.SMBLL
             String dataParam = SMPayHelper.getParamSrc(parmer);
             dataParam = Newtonsoft.Json.JsonConvert.SerializeObject(parmer);
             Log.SaveLogOnlinePay(string.Format($"三明被扫支付请求参数:{CommBLL.DESHelper.AesEncrypt($"{dataParam.ToString()},{POSTURL + "/micropay"}")}"));
-            string str = SMPayHelper.httpPost($"{ POSTURL + "/micropay"}", dataParam);
-            Log.SaveLogOnlinePay(string.Format($"三明被扫支付接口返回参数:{str}"));
-            if (!string.IsNullOrEmpty(str))
+            string responseText = SMPayHelper.httpPost($"{ POSTURL + "/micropay"}", dataParam);
+            Log.SaveLogOnlinePay(string.Format($"三明被扫支付接口返回参数:{responseText}"));
+            if (!string.IsNullOrEmpty(responseText))
             {
-                code = SMPayHelper.DecodeDataContent<ReturnPayCode>(str);
+                code = SMPayHelper.DecodeDataContent<ReturnPayCode>(responseText);
             }
             return code;
         }
@@ -102,11 +102,11 @@ namespace DrasaRia.Pay.SMBLL
             String dataParam = SMPayHelper.getParamSrc(parmer);
             dataParam = Newtonsoft.Json.JsonConvert.SerializeObject(parmer);
             Log.SaveLogOnlinePay(string.Format($"三明退款接口调用参数:{dataParam}"));
-            string str = SMPayHelper.httpPost($"{POSTURL + "/refund"}", dataParam);
-            Log.SaveLogOnlinePay(string.Format($"三明退款接口返回参数:{str}"));
-            if (!string.IsNullOrEmpty(str))
+            string responseText = SMPayHelper.httpPost($"{POSTURL + "/refund"}", dataParam);
+            Log.SaveLogOnlinePay(string.Format($"三明退款接口返回参数:{responseText}"));
+            if (!string.IsNullOrEmpty(responseText))
             {
-                refundCode = SMPayHelper.DecodeDataContent<ReturnRefunding>(str);
+                refundCode = SMPayHelper.DecodeDataContent<ReturnRefunding>(responseText);
             }
             return refundCode;
         }
@@ -129,11 +129,11 @@ namespace DrasaRia.Pay.SMBLL
             String dataParam = SMPayHelper.getParamSrc(parmer);
             dataParam = Newtonsoft.Json.JsonConvert.SerializeObject(parmer);
             Log.SaveLogOnlinePay(string.Format($"三明轮询接口调用参数:{dataParam}"));
-            string str = SMPayHelper.httpPost($"{POSTURL + "/tradeQuery"}", dataParam);
-            Log.SaveLogOnlinePay(string.Format($"三明轮询接口返回参数:{str}"));
-            if (!string.IsNullOrEmpty(str))
+            string responseText = SMPayHelper.httpPost($"{POSTURL + "/tradeQuery"}", dataParam);
+            Log.SaveLogOnlinePay(string.Format($"三明轮询接口返回参数:{responseText}"));
+            if (!string.IsNullOrEmpty(responseText))
             {
-                codeQuery = SMPayHelper.DecodeDataContent<ReturnTradeQuery>(str);
+                codeQuery = SMPayHelper.DecodeDataContent<ReturnTradeQuery>(responseText);
             }
             return codeQuery;
         }
