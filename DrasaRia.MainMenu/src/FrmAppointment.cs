@@ -366,7 +366,7 @@ namespace DrasaRia.MainMenu
         private void dgvItem_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Quantity passed per scan when a unit is scanned on its own.
-            int num = 1;
+            int scanQty = 1;
             if (e.RowIndex == -1)
             {
                 return;
@@ -576,8 +576,8 @@ namespace DrasaRia.MainMenu
                                     frmMain.ucCustomer1.SetControlSalesStatus(SysConfig.GetInstance().G_SalesStatusEnum);
                                     SalesMode = true;
                                     frmMain.SetSalesStus();
-                                    string str = "销售模式";
-                                    Log.SaveLogByBusiness(string.Format("当前用户{0}切换到" + str, StaffCode));
+                                    string modeName = "销售模式";
+                                    Log.SaveLogByBusiness(string.Format("当前用户{0}切换到" + modeName, StaffCode));
 
                                     // Items reach the FrmMain sale only when POSType is "M".
                                     // Otherwise the sales-mode switch still happens but nothing is
@@ -609,7 +609,7 @@ namespace DrasaRia.MainMenu
                                                 }
                                                 else
                                                 {
-                                                    frmMain.ScanSKUByBaseAdvance(models[0], false, 0M, detail.itemQty < 1 ? detail.itemQty : num, rao.payAmt,rao.id, SelectCustomer);
+                                                    frmMain.ScanSKUByBaseAdvance(models[0], false, 0M, detail.itemQty < 1 ? detail.itemQty : scanQty, rao.payAmt,rao.id, SelectCustomer);
                                                 }
                                             }
                                         }
@@ -621,8 +621,8 @@ namespace DrasaRia.MainMenu
                                     SysConfig.GetInstance().G_SalesStatusEnum = SalesStatusEnum.销售模式;
                                     CommonParam.GetInstance().G_SalesStatus = SysConfig.GetInstance().G_SalesStatusEnum;
                                     frmGridMain.SetSalesStus();
-                                    string str = "销售模式";
-                                    Log.SaveLogByBusiness(string.Format("当前用户{0}切换到" + str, StaffCode));
+                                    string modeName = "销售模式";
+                                    Log.SaveLogByBusiness(string.Format("当前用户{0}切换到" + modeName, StaffCode));
 
                                     // Items reach the FrmGridMain sale only when POSType is "T".
                                     if (SysConfig.POSType == "T")
@@ -646,7 +646,7 @@ namespace DrasaRia.MainMenu
                                                 }
                                                 else
                                                 {
-                                                    frmGridMain.ScanSKUByBaseAdvance(models[0], false, 0M, detail.itemQty < 1 ? detail.itemQty : num, rao.payAmt, rao.id, SelectCustomer);
+                                                    frmGridMain.ScanSKUByBaseAdvance(models[0], false, 0M, detail.itemQty < 1 ? detail.itemQty : scanQty, rao.payAmt, rao.id, SelectCustomer);
                                                 }
                                             }
                                         }
