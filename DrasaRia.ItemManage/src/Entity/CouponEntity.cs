@@ -165,23 +165,23 @@ namespace DrasaRia.ItemManage.Entity
         {
             get
             {
-                bool flag = false;
+                bool minSalesOn = false;
                 if (!string.IsNullOrEmpty(openMinSales))
                 {
                     if (openMinSales.Equals("0"))
                     {
-                        flag = false;
+                        minSalesOn = false;
                     }
                     else if (openMinSales.Equals("1"))
                     {
-                        flag = true;
+                        minSalesOn = true;
                     }
                 }
                 else
                 {
-                    flag = false;
+                    minSalesOn = false;
                 }
-                return flag;
+                return minSalesOn;
 
             }
         }
@@ -654,15 +654,15 @@ namespace DrasaRia.ItemManage.Entity
             // True only when the effective overlap quantity is exactly "1"; a stored "1" on a
             // coupon type other than 0, 1 or 2 still gives false.
             get {
-                bool flag = false;
+                bool overlapOn = false;
                 if (!string.IsNullOrEmpty(OverlapQty))
                 {
                     if (OverlapQty.Equals("1"))
                     {
-                        flag = true;
+                        overlapOn = true;
                     }
                 }
-                return flag;
+                return overlapOn;
             }
         }
 
@@ -679,16 +679,16 @@ namespace DrasaRia.ItemManage.Entity
         public bool ExcludeProm
         {
             get {
-                bool flag = false;
+                bool excludeOn = false;
                 if (!string.IsNullOrEmpty(isExcludePromItems))
                 {
                     if (isExcludePromItems.Equals("1"))
                     {
-                        flag = true;
+                        excludeOn = true;
                     }
                 }
 
-                return flag;
+                return excludeOn;
             }
         }
 
