@@ -26,7 +26,7 @@ namespace DrasaRia.ItemManage.DAL
 			strSql.Append(") values (");
 			strSql.Append("@Id,@StoreId,@PlaceOrigin,@PurchasePrice,@RetailPrice,@ItemType,@PackFactor,@DeductType,@DeductValue,@Status,@IsColorSize,@ColorSizePlan,@SpuCode,@ColorGroupId,@ColorCodeList,@ColorNameList,@SizeGroupId,@SizeCodeList,@SizeNameList,@Remark,@IsStock,@MeasureFlag,@IsPoint,@SpuName,@PointValue,@IsDelete,@IsUpload,@InitStock,@MinStock,@MaxStock,@IsEnjoyVIPPrice,@VipPrice1,@VipPrice2,@VipPrice3,@PyCode,@VipPrice4,@VipPrice5,@WholePrice1,@WholePrice2,@WholePrice3,@WholePrice4,@WholePrice5,@SpecsGroupId,@CreatedTime,@CreatedBy,@Specification,@LastUpdateTime,@LastUpdateBy,@UnitId,@CategoryId,@BrandId,@VendorId,@IsOnlineSale,@IsFree,@SelfNum,@ProductionDate,@ValidityDays,@MinPrice,@component,@grade,@plusMaterial,@isAlterItemPrice,@dynamicAttr,@printKitSeting,@printLabSeting,@SortNo,@userDefined1,@userDefined2,@userDefined3,@userDefined4,@defaultImagePath");
 			strSql.Append(") ");
-			SQLiteParameter[] array = new SQLiteParameter[]
+			SQLiteParameter[] parameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@Id", DbType.String, 50),
 				new SQLiteParameter("@StoreId", DbType.String, 50),
@@ -102,79 +102,79 @@ namespace DrasaRia.ItemManage.DAL
 			};
 			// Each index must point at the parameter of the same name declared above. Inserting or
 			// removing one entry shifts every value after it onto the wrong column.
-			array[0].Value = model.Id;
-			array[1].Value = model.StoreId;
-			array[2].Value = model.PlaceOrigin;
-			array[3].Value = model.PurchasePrice;
-			array[4].Value = model.RetailPrice;
-			array[5].Value = model.ItemType;
-			array[6].Value = model.PackFactor;
-			array[7].Value = model.DeductType;
-			array[8].Value = model.DeductValue;
-			array[9].Value = model.Status;
-			array[10].Value = model.IsColorSize;
-			array[11].Value = model.ColorSizePlan;
-			array[12].Value = model.SpuCode;
-			array[13].Value = model.ColorGroupId;
-			array[14].Value = model.ColorCodeList;
-			array[15].Value = model.ColorNameList;
-			array[16].Value = model.SizeGroupId;
-			array[17].Value = model.SizeCodeList;
-			array[18].Value = model.SizeNameList;
-			array[19].Value = model.Remark;
-			array[20].Value = model.IsStock;
-			array[21].Value = model.MeasureFlag;
-			array[22].Value = model.IsPoint;
-			array[23].Value = model.SpuName;
-			array[24].Value = model.PointValue;
-			array[25].Value = model.IsDelete;
-			array[26].Value = model.IsUpload;
-			array[27].Value = model.InitStock;
-			array[28].Value = model.MinStock;
-			array[29].Value = model.MaxStock;
-			array[30].Value = model.IsEnjoyVIPPrice;
-			array[31].Value = model.VipPrice1;
-			array[32].Value = model.VipPrice2;
-			array[33].Value = model.VipPrice3;
-			array[34].Value = model.PyCode;
-			array[35].Value = model.VipPrice4;
-			array[36].Value = model.VipPrice5;
-			array[37].Value = model.WholePrice1;
-			array[38].Value = model.WholePrice2;
-			array[39].Value = model.WholePrice3;
-			array[40].Value = model.WholePrice4;
-			array[41].Value = model.WholePrice5;
-			array[42].Value = model.SpecsGroupId;
-			array[43].Value = model.CreatedTime;
-			array[44].Value = model.CreatedBy;
-			array[45].Value = model.Specification;
-			array[46].Value = model.LastUpdateTime;
-			array[47].Value = model.LastUpdateBy;
-			array[48].Value = model.UnitId;
-			array[49].Value = model.CategoryId;
-			array[50].Value = model.BrandId;
-			array[51].Value = model.VendorId;
-			array[52].Value = model.IsOnlineSale;
-			array[53].Value = model.IsFree;
-			array[54].Value = model.SelfNum;
-			array[55].Value = model.ProductionDate;
-			array[56].Value = model.ValidityDays;
-			array[57].Value = model.MinPrice;
-			array[58].Value = model.component;
-			array[59].Value = model.grade;
-			array[60].Value = model.plusMaterial;
-			array[61].Value = model.isAlterItemPrice;
-			array[62].Value = model.dynamicAttr;
-			array[63].Value = model.printKitSeting;
-			array[64].Value = model.printLabSeting;
-			array[65].Value = model.SortNo;
-			array[66].Value = model.userDefined1;
-			array[67].Value = model.userDefined2;
-			array[68].Value = model.userDefined3;
-			array[69].Value = model.userDefined4;
-			array[70].Value = model.defaultImagePath;
+			parameters[0].Value = model.Id;
+			parameters[1].Value = model.StoreId;
+			parameters[2].Value = model.PlaceOrigin;
+			parameters[3].Value = model.PurchasePrice;
+			parameters[4].Value = model.RetailPrice;
+			parameters[5].Value = model.ItemType;
+			parameters[6].Value = model.PackFactor;
+			parameters[7].Value = model.DeductType;
+			parameters[8].Value = model.DeductValue;
+			parameters[9].Value = model.Status;
+			parameters[10].Value = model.IsColorSize;
+			parameters[11].Value = model.ColorSizePlan;
+			parameters[12].Value = model.SpuCode;
+			parameters[13].Value = model.ColorGroupId;
+			parameters[14].Value = model.ColorCodeList;
+			parameters[15].Value = model.ColorNameList;
+			parameters[16].Value = model.SizeGroupId;
+			parameters[17].Value = model.SizeCodeList;
+			parameters[18].Value = model.SizeNameList;
+			parameters[19].Value = model.Remark;
+			parameters[20].Value = model.IsStock;
+			parameters[21].Value = model.MeasureFlag;
+			parameters[22].Value = model.IsPoint;
+			parameters[23].Value = model.SpuName;
+			parameters[24].Value = model.PointValue;
+			parameters[25].Value = model.IsDelete;
+			parameters[26].Value = model.IsUpload;
+			parameters[27].Value = model.InitStock;
+			parameters[28].Value = model.MinStock;
+			parameters[29].Value = model.MaxStock;
+			parameters[30].Value = model.IsEnjoyVIPPrice;
+			parameters[31].Value = model.VipPrice1;
+			parameters[32].Value = model.VipPrice2;
+			parameters[33].Value = model.VipPrice3;
+			parameters[34].Value = model.PyCode;
+			parameters[35].Value = model.VipPrice4;
+			parameters[36].Value = model.VipPrice5;
+			parameters[37].Value = model.WholePrice1;
+			parameters[38].Value = model.WholePrice2;
+			parameters[39].Value = model.WholePrice3;
+			parameters[40].Value = model.WholePrice4;
+			parameters[41].Value = model.WholePrice5;
+			parameters[42].Value = model.SpecsGroupId;
+			parameters[43].Value = model.CreatedTime;
+			parameters[44].Value = model.CreatedBy;
+			parameters[45].Value = model.Specification;
+			parameters[46].Value = model.LastUpdateTime;
+			parameters[47].Value = model.LastUpdateBy;
+			parameters[48].Value = model.UnitId;
+			parameters[49].Value = model.CategoryId;
+			parameters[50].Value = model.BrandId;
+			parameters[51].Value = model.VendorId;
+			parameters[52].Value = model.IsOnlineSale;
+			parameters[53].Value = model.IsFree;
+			parameters[54].Value = model.SelfNum;
+			parameters[55].Value = model.ProductionDate;
+			parameters[56].Value = model.ValidityDays;
+			parameters[57].Value = model.MinPrice;
+			parameters[58].Value = model.component;
+			parameters[59].Value = model.grade;
+			parameters[60].Value = model.plusMaterial;
+			parameters[61].Value = model.isAlterItemPrice;
+			parameters[62].Value = model.dynamicAttr;
+			parameters[63].Value = model.printKitSeting;
+			parameters[64].Value = model.printLabSeting;
+			parameters[65].Value = model.SortNo;
+			parameters[66].Value = model.userDefined1;
+			parameters[67].Value = model.userDefined2;
+			parameters[68].Value = model.userDefined3;
+			parameters[69].Value = model.userDefined4;
+			parameters[70].Value = model.defaultImagePath;
 			dBSQLCommand.Sql = strSql.ToString();
-			dBSQLCommand.Parameters = array;
+			dBSQLCommand.Parameters = parameters;
 			return dBSQLCommand;
 		}
 
@@ -255,7 +255,7 @@ namespace DrasaRia.ItemManage.DAL
 			strSql.Append(" userDefined4=@userDefined4,");
 			strSql.Append(" defaultImagePath=@defaultImagePath");
 			strSql.Append(" where Id=@Id  ");
-			SQLiteParameter[] array = new SQLiteParameter[]
+			SQLiteParameter[] parameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@Id", DbType.String, 50),
 				new SQLiteParameter("@StoreId", DbType.String, 50),
@@ -331,79 +331,79 @@ namespace DrasaRia.ItemManage.DAL
 			};
 			// Same index-to-name pairing as in Add. The parameter array must keep the same order
 			// as these assignments.
-			array[0].Value = model.Id;
-			array[1].Value = model.StoreId;
-			array[2].Value = model.PlaceOrigin;
-			array[3].Value = model.PurchasePrice;
-			array[4].Value = model.RetailPrice;
-			array[5].Value = model.ItemType;
-			array[6].Value = model.PackFactor;
-			array[7].Value = model.DeductType;
-			array[8].Value = model.DeductValue;
-			array[9].Value = model.Status;
-			array[10].Value = model.IsColorSize;
-			array[11].Value = model.ColorSizePlan;
-			array[12].Value = model.SpuCode;
-			array[13].Value = model.ColorGroupId;
-			array[14].Value = model.ColorCodeList;
-			array[15].Value = model.ColorNameList;
-			array[16].Value = model.SizeGroupId;
-			array[17].Value = model.SizeCodeList;
-			array[18].Value = model.SizeNameList;
-			array[19].Value = model.Remark;
-			array[20].Value = model.IsStock;
-			array[21].Value = model.MeasureFlag;
-			array[22].Value = model.IsPoint;
-			array[23].Value = model.SpuName;
-			array[24].Value = model.PointValue;
-			array[25].Value = model.IsDelete;
-			array[26].Value = model.IsUpload;
-			array[27].Value = model.InitStock;
-			array[28].Value = model.MinStock;
-			array[29].Value = model.MaxStock;
-			array[30].Value = model.IsEnjoyVIPPrice;
-			array[31].Value = model.VipPrice1;
-			array[32].Value = model.VipPrice2;
-			array[33].Value = model.VipPrice3;
-			array[34].Value = model.PyCode;
-			array[35].Value = model.VipPrice4;
-			array[36].Value = model.VipPrice5;
-			array[37].Value = model.WholePrice1;
-			array[38].Value = model.WholePrice2;
-			array[39].Value = model.WholePrice3;
-			array[40].Value = model.WholePrice4;
-			array[41].Value = model.WholePrice5;
-			array[42].Value = model.SpecsGroupId;
-			array[43].Value = model.CreatedTime;
-			array[44].Value = model.CreatedBy;
-			array[45].Value = model.Specification;
-			array[46].Value = model.LastUpdateTime;
-			array[47].Value = model.LastUpdateBy;
-			array[48].Value = model.UnitId;
-			array[49].Value = model.CategoryId;
-			array[50].Value = model.BrandId;
-			array[51].Value = model.VendorId;
-			array[52].Value = model.IsOnlineSale;
-			array[53].Value = model.IsFree;
-			array[54].Value = model.SelfNum;
-			array[55].Value = model.ProductionDate;
-			array[56].Value = model.ValidityDays;
-			array[57].Value = model.MinPrice;
-			array[58].Value = model.component;
-			array[59].Value = model.grade;
-			array[60].Value = model.plusMaterial;
-			array[61].Value = model.isAlterItemPrice;
-			array[62].Value = model.dynamicAttr;
-			array[63].Value = model.printKitSeting;
-			array[64].Value = model.printLabSeting;
-			array[65].Value = model.SortNo;
-			array[66].Value = model.userDefined1;
-			array[67].Value = model.userDefined2;
-			array[68].Value = model.userDefined3;
-			array[69].Value = model.userDefined4;
-			array[70].Value = model.defaultImagePath;
+			parameters[0].Value = model.Id;
+			parameters[1].Value = model.StoreId;
+			parameters[2].Value = model.PlaceOrigin;
+			parameters[3].Value = model.PurchasePrice;
+			parameters[4].Value = model.RetailPrice;
+			parameters[5].Value = model.ItemType;
+			parameters[6].Value = model.PackFactor;
+			parameters[7].Value = model.DeductType;
+			parameters[8].Value = model.DeductValue;
+			parameters[9].Value = model.Status;
+			parameters[10].Value = model.IsColorSize;
+			parameters[11].Value = model.ColorSizePlan;
+			parameters[12].Value = model.SpuCode;
+			parameters[13].Value = model.ColorGroupId;
+			parameters[14].Value = model.ColorCodeList;
+			parameters[15].Value = model.ColorNameList;
+			parameters[16].Value = model.SizeGroupId;
+			parameters[17].Value = model.SizeCodeList;
+			parameters[18].Value = model.SizeNameList;
+			parameters[19].Value = model.Remark;
+			parameters[20].Value = model.IsStock;
+			parameters[21].Value = model.MeasureFlag;
+			parameters[22].Value = model.IsPoint;
+			parameters[23].Value = model.SpuName;
+			parameters[24].Value = model.PointValue;
+			parameters[25].Value = model.IsDelete;
+			parameters[26].Value = model.IsUpload;
+			parameters[27].Value = model.InitStock;
+			parameters[28].Value = model.MinStock;
+			parameters[29].Value = model.MaxStock;
+			parameters[30].Value = model.IsEnjoyVIPPrice;
+			parameters[31].Value = model.VipPrice1;
+			parameters[32].Value = model.VipPrice2;
+			parameters[33].Value = model.VipPrice3;
+			parameters[34].Value = model.PyCode;
+			parameters[35].Value = model.VipPrice4;
+			parameters[36].Value = model.VipPrice5;
+			parameters[37].Value = model.WholePrice1;
+			parameters[38].Value = model.WholePrice2;
+			parameters[39].Value = model.WholePrice3;
+			parameters[40].Value = model.WholePrice4;
+			parameters[41].Value = model.WholePrice5;
+			parameters[42].Value = model.SpecsGroupId;
+			parameters[43].Value = model.CreatedTime;
+			parameters[44].Value = model.CreatedBy;
+			parameters[45].Value = model.Specification;
+			parameters[46].Value = model.LastUpdateTime;
+			parameters[47].Value = model.LastUpdateBy;
+			parameters[48].Value = model.UnitId;
+			parameters[49].Value = model.CategoryId;
+			parameters[50].Value = model.BrandId;
+			parameters[51].Value = model.VendorId;
+			parameters[52].Value = model.IsOnlineSale;
+			parameters[53].Value = model.IsFree;
+			parameters[54].Value = model.SelfNum;
+			parameters[55].Value = model.ProductionDate;
+			parameters[56].Value = model.ValidityDays;
+			parameters[57].Value = model.MinPrice;
+			parameters[58].Value = model.component;
+			parameters[59].Value = model.grade;
+			parameters[60].Value = model.plusMaterial;
+			parameters[61].Value = model.isAlterItemPrice;
+			parameters[62].Value = model.dynamicAttr;
+			parameters[63].Value = model.printKitSeting;
+			parameters[64].Value = model.printLabSeting;
+			parameters[65].Value = model.SortNo;
+			parameters[66].Value = model.userDefined1;
+			parameters[67].Value = model.userDefined2;
+			parameters[68].Value = model.userDefined3;
+			parameters[69].Value = model.userDefined4;
+			parameters[70].Value = model.defaultImagePath;
 			dBSQLCommand.Sql = strSql.ToString();
-			dBSQLCommand.Parameters = array;
+			dBSQLCommand.Parameters = parameters;
 			return dBSQLCommand;
 		}
 
@@ -418,13 +418,13 @@ namespace DrasaRia.ItemManage.DAL
 			StringBuilder strSql = new StringBuilder();
 			strSql.Append(" update  POS_ItemSpu set IsDelete=1,IsUpload=0 ");
 			strSql.Append(" where SpuCode=@SpuCode ");
-			SQLiteParameter[] array = new SQLiteParameter[]
+			SQLiteParameter[] parameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@SpuCode", DbType.String, 50)
 			};
-			array[0].Value = SpuCode;
+			parameters[0].Value = SpuCode;
 			dBSQLCommand.Sql = strSql.ToString();
-			dBSQLCommand.Parameters = array;
+			dBSQLCommand.Parameters = parameters;
 			return dBSQLCommand;
 		}
 
@@ -438,9 +438,9 @@ namespace DrasaRia.ItemManage.DAL
 			{
 				strSql.Append(strWhere);
 			}
-			object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+			object recordCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
 			// A null scalar result is reported as a count of 0.
-			return (obj != null) ? Convert.ToInt32(obj) : 0;
+			return (recordCount != null) ? Convert.ToInt32(recordCount) : 0;
 		}
 
 		public DataSet GetListByPage(string strWhere, SQLiteParameter[] parameter, int pageSize, int pageIndex)
@@ -820,8 +820,8 @@ namespace DrasaRia.ItemManage.DAL
 			{
 				strSql.Append(strWhere);
 			}
-			object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-			return (obj != null) ? Convert.ToInt32(obj) : 0;
+			object recordCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+			return (recordCount != null) ? Convert.ToInt32(recordCount) : 0;
 		}
 
 		public DataSet GetListItemStock(string strWhere, SQLiteParameter[] parameter)
@@ -850,8 +850,8 @@ namespace DrasaRia.ItemManage.DAL
 			{
 				strSql.Append(strWhere);
 			}
-			object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-			return (obj != null) ? Convert.ToInt32(obj) : 0;
+			object recordCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+			return (recordCount != null) ? Convert.ToInt32(recordCount) : 0;
 		}
 
 		/// <summary>
@@ -936,13 +936,13 @@ namespace DrasaRia.ItemManage.DAL
 			strSql.Append("Update POS_StoreParam set");
 			strSql.Append(" ParamValue=@ParamValue");
 			strSql.Append(" where ParamKey='BaseItemDefinedTitle'");
-			SQLiteParameter[] array = new SQLiteParameter[]
+			SQLiteParameter[] parameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@paramValue", DbType.String, 50)
 			};
-			array[0].Value = paramValue;
+			parameters[0].Value = paramValue;
 			dBSQLCommand.Sql = strSql.ToString();
-			dBSQLCommand.Parameters = array;
+			dBSQLCommand.Parameters = parameters;
 			return dBSQLCommand;
 		}
 
@@ -956,15 +956,15 @@ namespace DrasaRia.ItemManage.DAL
 			strSql.Append("update POS_ItemSpu set ");
 			strSql.Append(" Status = @Status  ");
 			strSql.Append(" where Id=@Id  ");
-			SQLiteParameter[] array = new SQLiteParameter[]
+			SQLiteParameter[] parameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@Id", DbType.String, 50),
 				new SQLiteParameter("@Status", DbType.String, 1)
 			};
-			array[0].Value = model.Id;
-			array[1].Value = Status;
+			parameters[0].Value = model.Id;
+			parameters[1].Value = Status;
 			dBSQLCommand.Sql = strSql.ToString();
-			dBSQLCommand.Parameters = array;
+			dBSQLCommand.Parameters = parameters;
 			return dBSQLCommand;
 		}
 	}
