@@ -1408,9 +1408,9 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
         {
             if (!SysConfig.GetInstance().G_LoginStaff.IsKeyboardPreCard)
             {
-                string str = this.txtSearch.Text.Trim();
+                string searchText = this.txtSearch.Text.Trim();
                 //保存时间
-                if (str.Length % 2 != 0)
+                if (searchText.Length % 2 != 0)
                 {
                     ts[0] = DateTime.Now.Millisecond;
                 }
@@ -1424,7 +1424,7 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
                 // 1000. For example, 990 and 15 give 975 one way and 25 the other. The smaller
                 // value, 25, is within 40 ms and the text is kept. The check starts from the
                 // second character.
-                if (str.Length > 1 && Math.Min(interval, 1000 - interval) > 40)
+                if (searchText.Length > 1 && Math.Min(interval, 1000 - interval) > 40)
                 {
                     this.txtSearch.Text = "";
                     // Both stamps go back to 0 so the next entry starts timing afresh. The ts pair
@@ -1443,9 +1443,9 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
         {
             if (!SysConfig.GetInstance().G_LoginStaff.IsKeyboardPreCard)
             {
-                string str = this.txtPLStart.Text.Trim();
+                string startNoText = this.txtPLStart.Text.Trim();
                 //保存时间
-                if (str.Length % 2 != 0)
+                if (startNoText.Length % 2 != 0)
                 {
                     ts[0] = DateTime.Now.Millisecond;
                 }
@@ -1455,7 +1455,7 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
                 }
                 //判断字符时间间隔
                 int interval = Math.Abs(ts[1] - ts[0]);
-                if (str.Length > 1 && Math.Min(interval, 1000 - interval) > 40)
+                if (startNoText.Length > 1 && Math.Min(interval, 1000 - interval) > 40)
                 {
                     this.txtPLStart.Text = "";
                     ts[0] = ts[1] = 0;
@@ -1472,9 +1472,9 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
         {
             if (!SysConfig.GetInstance().G_LoginStaff.IsKeyboardPreCard)
             {
-                string str = this.txtPLEnd.Text.Trim();
+                string endNoText = this.txtPLEnd.Text.Trim();
                 //保存时间
-                if (str.Length % 2 != 0)
+                if (endNoText.Length % 2 != 0)
                 {
                     ts[0] = DateTime.Now.Millisecond;
                 }
@@ -1484,7 +1484,7 @@ imageName = Utils.GetFilePath($"icon/SalesPic/main_button_blue.png");
                 }
                 //判断字符时间间隔
                 int interval = Math.Abs(ts[1] - ts[0]);
-                if (str.Length > 1 && Math.Min(interval, 1000 - interval) > 40)
+                if (endNoText.Length > 1 && Math.Min(interval, 1000 - interval) > 40)
                 {
                     this.txtPLEnd.Text = "";
                     ts[0] = ts[1] = 0;
