@@ -249,9 +249,9 @@ namespace DrasaRia.CustManage.BLL
 
             // The body is built by string concatenation, so a quote or backslash in any argument
             // yields invalid JSON.
-            string str = "{\"custCode\":\"" + custCode + "\",\"custId\":\"" + custId + "\",\"telPhone\":\"" + telPhone + "\"}";
-            Log.SaveLogOnlinePay("查询星联会员请求参数:" + str);
-            returnResult = InvokingAPI.HttpPost(httpURL + api, APICommonData.GetInstance().ReqestAuthorization, str);
+            string requestJson = "{\"custCode\":\"" + custCode + "\",\"custId\":\"" + custId + "\",\"telPhone\":\"" + telPhone + "\"}";
+            Log.SaveLogOnlinePay("查询星联会员请求参数:" + requestJson);
+            returnResult = InvokingAPI.HttpPost(httpURL + api, APICommonData.GetInstance().ReqestAuthorization, requestJson);
 
             result.IsSuccess = returnResult.IsSuccess;
             if (!string.IsNullOrEmpty(returnResult.Data))
@@ -348,9 +348,9 @@ namespace DrasaRia.CustManage.BLL
             model.issueStoreId = custMaster.issueStoreId;
             model.storeSysCode = custMaster.storeSysCode;
             JsonFile<SYLANIXCustRechargeMaster> jsonFile = new JsonFile<SYLANIXCustRechargeMaster>();
-            string str = jsonFile.GetJsonString(model);
-            Log.SaveLogOnlinePay("星联会员消费请求参数:" + str);
-            returnResult = InvokingAPI.HttpPost(httpURL + "/api/posSylanix/sylanixRecharge", APICommonData.GetInstance().ReqestAuthorization, str);
+            string requestJson = jsonFile.GetJsonString(model);
+            Log.SaveLogOnlinePay("星联会员消费请求参数:" + requestJson);
+            returnResult = InvokingAPI.HttpPost(httpURL + "/api/posSylanix/sylanixRecharge", APICommonData.GetInstance().ReqestAuthorization, requestJson);
 
             result.IsSuccess = returnResult.IsSuccess;
             SYLANIXCustResultJosnToData data1 = new SYLANIXCustResultJosnToData();
@@ -411,9 +411,9 @@ namespace DrasaRia.CustManage.BLL
                 return result;
             }
             // rechargeNo is posted under the key rechargeledgerId.
-            string str = "{\"rechargeledgerId\":\"" + rechargeNo + "\"}";
-            Log.SaveLogOnlinePay("星联会员支付查询支付状态请求参数:" + str);
-            returnResult = InvokingAPI.HttpPost(httpURL + "/api/posSylanix/qrySylanixCustPayStatus", APICommonData.GetInstance().ReqestAuthorization, str);
+            string requestJson = "{\"rechargeledgerId\":\"" + rechargeNo + "\"}";
+            Log.SaveLogOnlinePay("星联会员支付查询支付状态请求参数:" + requestJson);
+            returnResult = InvokingAPI.HttpPost(httpURL + "/api/posSylanix/qrySylanixCustPayStatus", APICommonData.GetInstance().ReqestAuthorization, requestJson);
 
             result.IsSuccess = returnResult.IsSuccess;
             if (returnResult.IsSuccess)
