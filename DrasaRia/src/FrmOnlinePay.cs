@@ -794,10 +794,10 @@ namespace DrasaRia
                 frmW.StartPosition = FormStartPosition.CenterParent;
                 frmW.ShowDialog(this);
 
-                string str = frmW.Message;
+                string waitMessage = frmW.Message;
                 // A non-empty waiting-form message means the charge state is unknown. The order
                 // stays in progress, and the query button appears except on POS type "A".
-                if (!string.IsNullOrEmpty(str))
+                if (!string.IsNullOrEmpty(waitMessage))
                 {
                     Isdeal = true;
                     if (SysConfig.POSType != "A")
@@ -805,7 +805,7 @@ namespace DrasaRia
                         btnquery.Visible = true;
                         lblText.Visible = true;
                     }
-                    DrasaRiaMessageBox.ShowMsg(str);
+                    DrasaRiaMessageBox.ShowMsg(waitMessage);
                     frmW._Timer.Dispose();
                     frmW._Timer = null;
                     frmW.Dispose();
@@ -1163,12 +1163,12 @@ namespace DrasaRia
             frmW.StartPosition = FormStartPosition.CenterScreen;
             frmW.ShowDialog(this);
 
-            string str = frmW.Message;
+            string waitMessage = frmW.Message;
             // An unclear query result also offers force-complete, so staff can close a sale they
             // have confirmed by other means.
-            if (!string.IsNullOrEmpty(str))
+            if (!string.IsNullOrEmpty(waitMessage))
             {       
-                DrasaRiaMessageBox.ShowMsg(str);
+                DrasaRiaMessageBox.ShowMsg(waitMessage);
                 this.btncoerce.Visible = true;
 
                 frmW._Timer.Dispose();
