@@ -60,7 +60,7 @@ namespace DrasaRia
                 // entry. The Count check above only guards against an empty dictionary, not a
                 // missing key. The same applies to SHOPNAME and TIME below.
                 ptm = dictTemplate["TICKETNAME"];
-                string str = ptm.Content;
+                string ticketNameContent = ptm.Content;
                 //小票标题
                 tempContent = PrintTpl.GetInstance().ConvertDB2Ticket(dictTemplate["TICKETNAME"]);
                 tempContent.Content = "预付卡";
@@ -196,7 +196,7 @@ namespace DrasaRia
                 }
                 PrintTemplateMaster ptm;
                 ptm = dictTemplate["TICKETNAME"];
-                string str = ptm.Content;
+                string ticketNameContent = ptm.Content;
                 //小票标题
                 tempContent = PrintTpl.GetInstance().ConvertDB2Ticket(dictTemplate["TICKETNAME"]);
                 tempContent.Content = title;
