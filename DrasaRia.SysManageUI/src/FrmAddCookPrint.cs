@@ -569,8 +569,8 @@ namespace DrasaRia.SysManageUI
                         {
                             // The upload result is only logged. The local save stands and the
                             // dialog returns OK whether or not the upload succeeds.
-                            string str = UploadStorePrinter();
-                            if (!string.IsNullOrEmpty(str) && str.Equals("上传成功"))
+                            string uploadResult = UploadStorePrinter();
+                            if (!string.IsNullOrEmpty(uploadResult) && uploadResult.Equals("上传成功"))
                             {
                                 Log.SaveLogByBusiness(string.Format("操作人员：{0},上传厨打设置成功", StaffName));
                             }
@@ -629,8 +629,8 @@ namespace DrasaRia.SysManageUI
                         //上传厨打设置
                         if (SysConfig.IsNetworkOnline)
                         {
-                            string str = UploadStorePrinter();
-                            if (!string.IsNullOrEmpty(str) && str.Equals("上传成功"))
+                            string uploadResult = UploadStorePrinter();
+                            if (!string.IsNullOrEmpty(uploadResult) && uploadResult.Equals("上传成功"))
                             {
                                 Log.SaveLogByBusiness(string.Format("操作人员：{0},上传厨打设置成功", StaffName));
                             }
