@@ -69,7 +69,7 @@ namespace DrasaRia.StockManageUI
                 return false;
             if (!ImportDT.Columns.Contains("备注"))
                 ImportDT.Columns.Add("备注");
-            bool flag = true;
+            bool allValid = true;
             for (int i = 0; i < ImportDT.Rows.Count; i++)
             {
                 string temp = string.Empty;
@@ -77,7 +77,7 @@ namespace DrasaRia.StockManageUI
                 if (!Validation.IsNumberic(ImportDT.Rows[i]["数量"]))
                 {
                     temp += "【数量】必须为数值型 ";
-                    flag = false;
+                    allValid = false;
                 }
                 else if (ConvertData.GetDecimalValue(ImportDT.Rows[i]["数量"]) > (decimal)100000.00)
                 {
@@ -87,7 +87,7 @@ namespace DrasaRia.StockManageUI
                 if (ImportDT.Columns.Contains("价格") && ImportDT.Rows[i]["价格"] != null && string.Compare(ImportDT.Rows[i]["价格"].ToString(), "default", true) != 0 && !Validation.IsNumberic(ImportDT.Rows[i]["价格"]))
                 {
                     temp += "【价格】必须为数值型 ";
-                    flag = false;
+                    allValid = false;
                 }
                 else if (ImportDT.Columns.Contains("价格") && ImportDT.Rows[i]["价格"] != null && string.Compare(ImportDT.Rows[i]["价格"].ToString(), "default", true) != 0 && ConvertData.GetDecimalValue(ImportDT.Rows[i]["价格"]) > (decimal)100000.00)
                 {
@@ -97,7 +97,7 @@ namespace DrasaRia.StockManageUI
                 if (ImportDT.Columns.Contains("赠送数量") && ImportDT.Rows[i]["赠送数量"] != null && !Validation.IsNumberic(ImportDT.Rows[i]["赠送数量"]))
                 {
                     temp += "【赠送数量】必须为数值型 ";
-                    flag = false;
+                    allValid = false;
                 }
                 else if (ImportDT.Columns.Contains("赠送数量") && ImportDT.Rows[i]["赠送数量"] != null && ConvertData.GetDecimalValue(ImportDT.Rows[i]["赠送数量"]) > (decimal)100000.00)
                 {
@@ -107,7 +107,7 @@ namespace DrasaRia.StockManageUI
                 if (ImportDT.Rows[i]["商品条码"] == null)
                 {
                     temp += "【商品条码】不能为空";
-                    flag = false;
+                    allValid = false;
                 }
                 else
                 {
@@ -116,7 +116,7 @@ namespace DrasaRia.StockManageUI
                     if (itemInfo == null)
                     {
                         temp += " 该商品条码对应的商品不存在";
-                        flag = false;
+                        allValid = false;
                     }
                     else
                     {
@@ -142,7 +142,7 @@ namespace DrasaRia.StockManageUI
                 ImportDT.Rows[i]["备注"] = temp;
 
             }
-            return flag;
+            return allValid;
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace DrasaRia.StockManageUI
             if (excelImportDT != null)
             {
                 int i = 0;
-                bool flag = false;//判断是否取出列名
+                bool headerFound = false;//判断是否取出列名
 
                 while (excelImportDT.Rows.Count > 0)
                 {
@@ -218,7 +218,7 @@ namespace DrasaRia.StockManageUI
                             // Renaming the matched column to the header text lets later code look
                             // cells up by name, whatever column names the reader produced.
                             excelImportDT.Columns[j].ColumnName = item;
-                            flag = true;
+                            headerFound = true;
                         }
                         else
                         {
@@ -235,7 +235,7 @@ namespace DrasaRia.StockManageUI
                     }
                     // Stops at the first row that matched at least one name; a later row is never
                     // treated as a header row.
-                    if (flag)
+                    if (headerFound)
                     {
                         return ImportColumn.ToArray();
                     }
