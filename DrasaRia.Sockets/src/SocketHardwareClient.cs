@@ -21,10 +21,10 @@ namespace DrasaRia.Sockets
         {
             get
             {
-                string str = APICommonData.YGZXFJConfig.remark1;
-                if (string.IsNullOrEmpty(str))
+                string configRemark = APICommonData.YGZXFJConfig.remark1;
+                if (string.IsNullOrEmpty(configRemark))
                     return "";
-                String[] strArrayList = str.Split(';');
+                String[] strArrayList = configRemark.Split(';');
                 for (int i = 0; i < strArrayList.Count(); i++)
                 {
                     string[] singleInfo = strArrayList[i].Split(':');
@@ -46,10 +46,10 @@ namespace DrasaRia.Sockets
         {
             get
             {
-                string str = APICommonData.YGZXFJConfig.remark2;
-                if (string.IsNullOrEmpty(str))
+                string configRemark = APICommonData.YGZXFJConfig.remark2;
+                if (string.IsNullOrEmpty(configRemark))
                     return "";
-                String[] strArrayList = str.Split(';');
+                String[] strArrayList = configRemark.Split(';');
                 for (int i = 0; i < strArrayList.Count(); i++)
                 {
                     string[] singleInfo = strArrayList[i].Split(':');
@@ -208,10 +208,10 @@ namespace DrasaRia.Sockets
         protected static void WsSocket_OnWebMessage(object sender, WebSocketSharp.MessageEventArgs e)
         {
 
-            String str = e.Data;
+            String messageJson = e.Data;
             Log.HardwareSaveLogBySocket("设备应答：" + e.Data);
             JsonFile<StocketHarwareMaster<PostPayMaster>> file = new JsonFile<StocketHarwareMaster<PostPayMaster>>();
-            var jsonFileMaster = file.GetInstanceByStr(str);
+            var jsonFileMaster = file.GetInstanceByStr(messageJson);
              if (jsonFileMaster != null)
             {
                 var msg = jsonFileMaster.msg;
@@ -228,7 +228,7 @@ namespace DrasaRia.Sockets
                 if (string.Compare(jsonFileMaster.cmd, "1002", true) == 0)
                 {
                     JsonFile<StocketHarwareMaster<PostUseCodeResultsMaster>> file2 = new JsonFile<StocketHarwareMaster<PostUseCodeResultsMaster>>();
-                    var jsonFileMaster2 = file2.GetInstanceByStr(str);
+                    var jsonFileMaster2 = file2.GetInstanceByStr(messageJson);
                     StocketHarwareHelp.GetInstance().GzUseCodeRetrunResults = jsonFileMaster2;
                 }
                 
