@@ -99,13 +99,13 @@ namespace DrasaRia.Pay.RSABLL
                 // The request and URL are logged only through DESHelper.AesEncrypt; only the base
                 // URL is written in plain text.
                 Log.SaveLogOnlinePay(string.Format("随行付(新接口{0}1)被扫支付请求参数:{1},请求地址:{2}", SginType, DESHelper.AesEncrypt(string.Format("{0},{1}", s, postUrl)), PostUrl));
-                string str = string.Empty;
+                string responseText = string.Empty;
 
                 // .Result blocks until httpPostExtend ends, which on repeated failure takes up to
                 // 4 attempts with 5 s pauses.
-                str = string.Compare(SXFPayBLL.SginType, "0", true) == 0 ? SXFHelper.httpPostExtend(postUrl, Encoding.UTF8.GetBytes(s)).Result : SXFHelper.SXFRestSharp(postUrl, s);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)被扫支付返回参数:{0}", str));
-                return new JsonFile<ReturnSXFPayMaster>().GetInstanceByStr(str);
+                responseText = string.Compare(SXFPayBLL.SginType, "0", true) == 0 ? SXFHelper.httpPostExtend(postUrl, Encoding.UTF8.GetBytes(s)).Result : SXFHelper.SXFRestSharp(postUrl, s);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)被扫支付返回参数:{0}", responseText));
+                return new JsonFile<ReturnSXFPayMaster>().GetInstanceByStr(responseText);
             }
             catch (Exception ex)
             {
@@ -149,11 +149,11 @@ namespace DrasaRia.Pay.RSABLL
                 dictionary["sign"] = SXFHelper.sign(paramSrc, privateKey, "UTF-8");
                 string s = JsonConvert.SerializeObject(dictionary);
                 Log.SaveLogOnlinePay(string.Format("随行付(新接口{0})订单查询请求参数:{1}", SginType, DESHelper.AesEncrypt(s)));
-                string str = string.Empty;
+                string responseText = string.Empty;
 
-                str = string.Compare(SXFPayBLL.SginType, "0", true) == 0 ? SXFHelper.httpPostExtend(postUrl, Encoding.UTF8.GetBytes(s)).Result : SXFHelper.SXFRestSharp(postUrl, s);
-                Log.SaveLogOnlinePay(string.Format("随行付(新接口)订单查询返回参数:{0}", str));
-                return new JsonFile<ReturnSXFQueryMaster>().GetInstanceByStr(str);
+                responseText = string.Compare(SXFPayBLL.SginType, "0", true) == 0 ? SXFHelper.httpPostExtend(postUrl, Encoding.UTF8.GetBytes(s)).Result : SXFHelper.SXFRestSharp(postUrl, s);
+                Log.SaveLogOnlinePay(string.Format("随行付(新接口)订单查询返回参数:{0}", responseText));
+                return new JsonFile<ReturnSXFQueryMaster>().GetInstanceByStr(responseText);
             }
             catch (Exception ex)
             {
