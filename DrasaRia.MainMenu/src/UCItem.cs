@@ -213,10 +213,10 @@ namespace DrasaRia.MainMenu
                 }
                 else
                 {
-                    string str = string.Format(SysConfig.GetInstance().paySymbol +"{0}{1}", objItem.RetailPrice.ToString("0.##"), objItem.UName);
+                    string retailPriceText = string.Format(SysConfig.GetInstance().paySymbol +"{0}{1}", objItem.RetailPrice.ToString("0.##"), objItem.UName);
                     string wholstr = string.Format(SysConfig.GetInstance().paySymbol + "{0}{1}", objItem.WholePrice1.ToString("0.##"), objItem.UName);
                     // In wholesale mode the first wholesale price replaces the retail price.
-                    lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.Wholesale ? wholstr : str;
+                    lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.Wholesale ? wholstr : retailPriceText;
 
                     lblVipPrice.Text = "VIP " + string.Format("{0}", objItem.VipPrice1.ToString("0.##")) + " ";
                 }
@@ -310,9 +310,9 @@ namespace DrasaRia.MainMenu
 
                         // One jin is half a kilogram, so kilogram prices are halved for display: 30 per kg
                         // shows as "15/斤".
-                        string str = string.Format(SysConfig.GetInstance().paySymbol +"{0}{1}", (objItem.RetailPrice / div).ToString("0.##"), dw);
+                        string retailPriceText = string.Format(SysConfig.GetInstance().paySymbol +"{0}{1}", (objItem.RetailPrice / div).ToString("0.##"), dw);
                         string wholstr = string.Format(SysConfig.GetInstance().paySymbol +"{0}{1}", (objItem.WholePrice1 / div).ToString("0.##"), dw);
-                        lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.Wholesale ? wholstr : str;
+                        lblPrice.Text = SysConfig.GetInstance().G_SalesStatusEnum == SalesStatusEnum.Wholesale ? wholstr : retailPriceText;
 
                         lblVipPrice.Text = "VIP " + string.Format("{0}", (objItem.VipPrice1 / div).ToString("0.##")) + " ";
                     }
