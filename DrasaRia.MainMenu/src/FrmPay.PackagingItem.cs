@@ -119,10 +119,10 @@ namespace DrasaRia.MainMenu
 		private void cmbWinVoiceSelectType_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// string.Concat turns a null SelectedValue into an empty string instead of throwing.
-			string text = string.Concat(this.cmbWinVoiceSelectType.SelectedValue);
+			string voiceSelectType = string.Concat(this.cmbWinVoiceSelectType.SelectedValue);
 			string selectedValueName = this.cmbWinVoiceSelectType.Text ?? "";
-			INIFile.GetInstance().IniWriteValue("POS", INIType.VoiceSelectType, text);
-			SysConfig.GetInstance().SysINIData.VoiceSelectType = text;
+			INIFile.GetInstance().IniWriteValue("POS", INIType.VoiceSelectType, voiceSelectType);
+			SysConfig.GetInstance().SysINIData.VoiceSelectType = voiceSelectType;
 			INIFile.GetInstance().IniWriteValue("POS", INIType.VoiceSelectTypeName, selectedValueName);
 			SysConfig.GetInstance().SysINIData.VoiceSelectTypeName = selectedValueName;
 			CommonParam.GetInstance().SelectVoiceName = selectedValueName;
@@ -160,10 +160,10 @@ namespace DrasaRia.MainMenu
 		}
 		private void cmbinputDevices_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			string text = string.Concat(this.cmbinputDevices.SelectedValue);
-			INIFile.GetInstance().IniWriteValue("POS", INIType.VolumeInputDevices, text);
-			SysConfig.GetInstance().SysINIData.VolumeInputDevices = text;
-			CommonParam.GetInstance().VolumeInputDevices = text;
+			string inputDevice = string.Concat(this.cmbinputDevices.SelectedValue);
+			INIFile.GetInstance().IniWriteValue("POS", INIType.VolumeInputDevices, inputDevice);
+			SysConfig.GetInstance().SysINIData.VolumeInputDevices = inputDevice;
+			CommonParam.GetInstance().VolumeInputDevices = inputDevice;
 		}
 		private void txtPrefixMealno_KeyPress(object sender, KeyPressEventArgs e)
 		{
