@@ -73,9 +73,9 @@ namespace DrasaRia.MainMenu
 			// A null stkmapCode becomes an empty string, so an absent mapping and a "0" mapping
 			// are both treated as no mapping. The mapped quantity is then cleared on the line and
 			// on obj, because the weighing branch below decides by obj.mapCodeQty.
-			string text = obj.stkmapCode ?? "";
+			string stkMapCode = obj.stkmapCode ?? "";
 			salesDetailMaster.mapCodeQty = obj.mapCodeQty.GetValueOrDefault();
-			if (string.IsNullOrEmpty(text) || text.Equals("0"))
+			if (string.IsNullOrEmpty(stkMapCode) || stkMapCode.Equals("0"))
 			{
 				salesDetailMaster.mapCodeQty = decimal.Zero;
 				obj.mapCodeQty = decimal.Zero;
@@ -419,11 +419,11 @@ namespace DrasaRia.MainMenu
 								.ForEach(item =>
 								{
 									List<SalesDetailMaster> list = ResultSales.FindAll((SalesDetailMaster i) => i.ItemCode == item.ItemCode && i.SalesPrice == item.SalesPrice);
-									decimal num = list.Sum((SalesDetailMaster sale) => sale.SalesQty);
+									decimal totalQty = list.Sum((SalesDetailMaster sale) => sale.SalesQty);
 									SalesDetailMaster existingSale = G_SaleHGridInfo.SalesItemList.Find((SalesDetailMaster i) => i.ItemCode == item.ItemCode && i.SalesPrice == item.SalesPrice);
 									if (existingSale != null)
 									{
-										existingSale.SalesQty += num;
+										existingSale.SalesQty += totalQty;
 										if (existingSale.SalesPromList != null && existingSale.SalesPromList.Count > 0)
 										{
 											existingSale.SalesPromList[0].salesQty = existingSale.SalesPromList[0].itemQty = existingSale.SalesQty;
@@ -433,7 +433,7 @@ namespace DrasaRia.MainMenu
 									{
 										SalesDetailMaster newSale = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(list[0]);
 										newSale.LineNo = G_SaleHGridInfo.SalesItemList.Count + 1;
-										newSale.SalesQty = num;
+										newSale.SalesQty = totalQty;
 										if (newSale.SalesPromList != null && newSale.SalesPromList.Count > 0)
 										{
 											newSale.SalesPromList[0].salesQty = newSale.SalesPromList[0].itemQty = newSale.SalesQty;
