@@ -99,10 +99,10 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void SetPicJoinShopPrint(bool isInit)
         {
-            string str = DrasaRia.SysConfig.GetInstance().SysINIData.FreshItemJoinPrintPrepackaging;
-            bool isOpen = (str == "1");
-            str = ((string.IsNullOrEmpty(str) || str.Equals("0")) ? "0" : "1");
-            Image image = str.Equals("0") ? ResourceMain.closeybz : ResourceMain.openybz;
+            string prepackagingSetting = DrasaRia.SysConfig.GetInstance().SysINIData.FreshItemJoinPrintPrepackaging;
+            bool isOpen = (prepackagingSetting == "1");
+            prepackagingSetting = ((string.IsNullOrEmpty(prepackagingSetting) || prepackagingSetting.Equals("0")) ? "0" : "1");
+            Image image = prepackagingSetting.Equals("0") ? ResourceMain.closeybz : ResourceMain.openybz;
             if (isInit)
             {
                 image = DrasaRia.SysConfig.GetInstance().SysINIData.FreshItemJoinPrintPrepackaging == "1" ? ResourceMain.openybz : ResourceMain.closeybz;
@@ -113,7 +113,7 @@ namespace DrasaRia.MainMenu
                 {
                     if (DrasaRiaMessageBox.ShowConfirmMsg("确认关闭称重商品加入购物车打印预包装设置吗?", "打印", null) == DialogResult.Yes)
                     {
-                        str = "0";
+                        prepackagingSetting = "0";
                         image = ResourceMain.closeybz;
                     }
                 }
@@ -121,24 +121,24 @@ namespace DrasaRia.MainMenu
                 {
                     if (DrasaRiaMessageBox.ShowConfirmMsg("确认开启称重商品加入购物车打印预包装设置吗?", "打印", null) == DialogResult.Yes)
                     {
-                        str = "1";
+                        prepackagingSetting = "1";
                         image = ResourceMain.openybz;
                     }
                 }
-                DrasaRia.SysConfig.GetInstance().SysINIData.FreshItemJoinPrintPrepackaging = str;
+                DrasaRia.SysConfig.GetInstance().SysINIData.FreshItemJoinPrintPrepackaging = prepackagingSetting;
             }
             // The value is written back to the INI file on every call, including init and a
             // declined toggle.
             if (!(image == null))
             {
-                INIFile.GetInstance().IniWriteValue("POS", INIType.FreshItemJoinPrintPrepackaging, str);
+                INIFile.GetInstance().IniWriteValue("POS", INIType.FreshItemJoinPrintPrepackaging, prepackagingSetting);
                 picJoinShopPrint.BackgroundImageLayout = ImageLayout.Stretch;
                 picJoinShopPrint.BackgroundImage = image;
             }
         }
         private void picOpenBox_Click(object sender, EventArgs e)
         {
-            string text = "";
+            string authStaffCode = "";
 
             if (!DrasaRia.SysConfig.GetInstance().G_hardwareConfig.LinkCashBox)
             {
@@ -153,8 +153,8 @@ namespace DrasaRia.MainMenu
             // An empty code means the authorisation was cancelled.
             if (!DrasaRia.SysConfig.GetInstance().G_LoginStaff.OpenBox)
             {
-                text = FrmFreshMain.GetStaffRulePass(Authorize.ItemPrice, base.StaffCode);
-                if (text == "")
+                authStaffCode = FrmFreshMain.GetStaffRulePass(Authorize.ItemPrice, base.StaffCode);
+                if (authStaffCode == "")
                 {
                     txtKeyWord.Focus();
                     return;
@@ -162,9 +162,9 @@ namespace DrasaRia.MainMenu
             }
             else
             {
-                text = base.StaffCode;
+                authStaffCode = base.StaffCode;
             }
-            StaffMaster modelByStaffCode = DrasaRia.SysManage.BLL.StaffBLL.GetInstance().GetModelByStaffCode(text);
+            StaffMaster modelByStaffCode = DrasaRia.SysManage.BLL.StaffBLL.GetInstance().GetModelByStaffCode(authStaffCode);
             if (modelByStaffCode != null)
             {
                 DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("{0}_手动开钱箱", modelByStaffCode.StaffName));
