@@ -55,10 +55,10 @@ namespace DrasaRia.ItemManageUI
                     if (string.Compare(dgv.Columns[e.ColumnIndex].Name, "InitStock", true) == 0 && (e.FormattedValue != null && !string.IsNullOrEmpty(e.FormattedValue.ToString())))
                     {
                         string tempValue = e.FormattedValue.ToString();
-                        decimal flag = 0;
+                        decimal initStock = 0;
                         // Input goes through ToDBC first, so full-width digits typed with a
                         // Chinese IME parse like ASCII digits.
-                        if (!decimal.TryParse(DataParse.ToDBC(e.FormattedValue.ToString()), out flag))
+                        if (!decimal.TryParse(DataParse.ToDBC(e.FormattedValue.ToString()), out initStock))
                         {
                             DrasaRia.Common.DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]初始库存是无效数量(确定是否为中文数字).", tempValue), "初始库存");
                             // Cancelling keeps the focus in the cell until the value is corrected
@@ -67,7 +67,7 @@ namespace DrasaRia.ItemManageUI
                             return;
                         }
                         //不允许小于0
-                        if (flag < 0)
+                        if (initStock < 0)
                         {
                             DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]初始库存不能小于0.", tempValue), "初始库存");
                             e.Cancel = true;
@@ -78,15 +78,15 @@ namespace DrasaRia.ItemManageUI
                     if (string.Compare(dgv.Columns[e.ColumnIndex].Name, "RetailPrice", true) == 0 && (e.FormattedValue != null && !string.IsNullOrEmpty(e.FormattedValue.ToString())))
                     {
                         string tempValue = e.FormattedValue.ToString();
-                        decimal flag = 0;
-                        if (!decimal.TryParse(DataParse.ToDBC(e.FormattedValue.ToString()), out flag))
+                        decimal retailPrice = 0;
+                        if (!decimal.TryParse(DataParse.ToDBC(e.FormattedValue.ToString()), out retailPrice))
                         {
                             DrasaRia.Common.DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]销售价是无效价格.", tempValue), "销售价");
                             e.Cancel = true;
                             return;
                         }
                         //零售价不能小于0
-                        if (flag < 0)
+                        if (retailPrice < 0)
                         {
                             DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]销售价不能小于0.", tempValue), "销售价");
                             e.Cancel = true;
