@@ -157,14 +157,14 @@ namespace DrasaRia.ItemManage.DAL
                 strSql.Append(strWhere);
             }
 
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object recordCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (recordCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(recordCount);
             }
         }
 
@@ -302,8 +302,8 @@ namespace DrasaRia.ItemManage.DAL
                     strSql.Append(strWhere);
                 }
 
-                object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-                if (obj == null)
+                object maxSpecsCode = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                if (maxSpecsCode == null)
                 {
                     // An empty table makes max() return DBNull, not null; Convert.ToInt32(DBNull)
                     // throws, and the catch below turns that into 0.
@@ -312,7 +312,7 @@ namespace DrasaRia.ItemManage.DAL
                 else
                 {
                     // round() returns a real, e.g. 12.0, which converts to 12.
-                    return Convert.ToInt32(obj);
+                    return Convert.ToInt32(maxSpecsCode);
                 }
             }
             catch
