@@ -447,7 +447,7 @@ namespace DrasaRia.ItemManage.BLL
                             ledger1.batchStockNo = objDetail.returnReason;
                             string bNo = ledger1.batchStockNo;
 
-                            string[] array = null;
+                            string[] stockNos = null;
                             if (!string.IsNullOrEmpty(bNo))
                             {
                                 // The original sale's ledger rows are loaded so each returned
@@ -455,8 +455,8 @@ namespace DrasaRia.ItemManage.BLL
                                 List<StockLedgerMaster> ledgers = StockLedgerBLL.GetInstance().GetModelListBySalesNo(objSalesDetail.SalesNo);
                                 if (bNo.Contains(','))
                                 {
-                                    array = bNo.Split(',');
-                                    if (array != null && array.Length > 1)
+                                    stockNos = bNo.Split(',');
+                                    if (stockNos != null && stockNos.Length > 1)
                                     {
                                         // One ledger row is written per listed batch. Each pass
                                         // gets a fresh Id, and when the batch is found the
@@ -465,9 +465,9 @@ namespace DrasaRia.ItemManage.BLL
                                         // is only logged, and the row is still written with
                                         // whatever batch fields and quantity are currently on
                                         // ledger1.
-                                        for (int j = 0; j < array.Length; j++)
+                                        for (int j = 0; j < stockNos.Length; j++)
                                         {
-                                            string stockNo = array[j];
+                                            string stockNo = stockNos[j];
                                             if (ledgers != null && ledgers.Count > 0)
                                             {
                                                 // Only the first ledger row matching the batch
@@ -649,23 +649,23 @@ namespace DrasaRia.ItemManage.BLL
                                 string bNo = ledger2.batchStockNo;
 
 
-                                string[] array = null;
+                                string[] stockNos = null;
                                 if (!string.IsNullOrEmpty(bNo))
                                 {
                                     List<StockLedgerMaster> ledgers = StockLedgerBLL.GetInstance().GetModelListBySalesNo(objSalesDetail.SalesNo);
                                     if (bNo.Contains(','))
                                     {
                                         //按逗号分割批次,生成多条退货记录
-                                        array = bNo.Split(',');
-                                        if (array != null && array.Length > 1)
+                                        stockNos = bNo.Split(',');
+                                        if (stockNos != null && stockNos.Length > 1)
                                         {
                                             // The multi-batch split works as in the single-item
                                             // branch: one row per batch, with quantity and cost
                                             // taken from the original batch row. Here it is
                                             // repeated for each component.
-                                            for (int j2 = 0; j2 < array.Length; j2++)
+                                            for (int j2 = 0; j2 < stockNos.Length; j2++)
                                             {
-                                                string stockNo = array[j2];
+                                                string stockNo = stockNos[j2];
                                                 if (ledgers != null && ledgers.Count > 0)
                                                 {
                                                     StockLedgerMaster tempLedger = (ledgers.Where(p => p.batchStockNo == stockNo).ToList() == null || ledgers.Where(p => p.batchStockNo == stockNo).ToList().Count == 0) ? null : ledgers.Where(p => p.batchStockNo == stockNo).ToList()[0];
