@@ -100,24 +100,24 @@ namespace DrasaRia.CustManageUI
         {
             if (e.KeyCode == Keys.Return)
             {
-                string num = this.txtPageIndex.Text;
+                string pageText = this.txtPageIndex.Text;
                 // Empty text is ignored here; the TextChanged handler resets only text
                 // that is non-empty and not a number to "1".
-                if (string.IsNullOrWhiteSpace(num))
+                if (string.IsNullOrWhiteSpace(pageText))
                 {
                     return;
                 }
-                nRightPageIndex = Convert.ToInt32(num);
-                SelectCustMastBinding(Convert.ToInt32(num));
+                nRightPageIndex = Convert.ToInt32(pageText);
+                SelectCustMastBinding(Convert.ToInt32(pageText));
             }
         }
 
         private void txtPageIndex_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
+            int parsedPage = 0;
             if (!string.IsNullOrEmpty(this.txtPageIndex.Text.Trim()))
             {
-                if (!int.TryParse(this.txtPageIndex.Text.Trim(), out num))
+                if (!int.TryParse(this.txtPageIndex.Text.Trim(), out parsedPage))
                 {
                     this.txtPageIndex.Text = "1";
                 }
