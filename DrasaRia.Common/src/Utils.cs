@@ -854,12 +854,12 @@ namespace DrasaRia.Common
             //将整个文本分割为行     
             String[] srcLines = strText.Split(new string[] { "\r\n" }, StringSplitOptions.None);
             //对每一个行进行处理     
-            foreach (String str in srcLines)
+            foreach (String srcLine in srcLines)
             {
-                if (str != null)
+                if (srcLine != null)
                 {
                     //如果该行为空行     
-                    int len = str.Length;
+                    int len = srcLine.Length;
                     if (len == 0)
                     {
                         continue;
@@ -868,7 +868,7 @@ namespace DrasaRia.Common
                     int i = 0;
                     int start = 0;
                     String strTemp = String.Empty;
-                    strLine = str;
+                    strLine = srcLine;
 
                     while (strLine.Length > 0)
                     {
@@ -2618,7 +2618,7 @@ namespace DrasaRia.Common
                                     // One shared buffer, sized to the first file's column count,
                                     // is reused for every row copied into table j. Each copy
                                     // overwrites it from index 0.
-                                    object[] obj = new object[dsFirst.Tables[j].Columns.Count];
+                                    object[] rowValues = new object[dsFirst.Tables[j].Columns.Count];
 
                                     //判断DataRow中的列按行判断不为空，整行为空舍弃该列
                                     if (dsFirst.Tables[j].Rows != null && dsFirst.Tables[j].Rows.Count > 0)
@@ -2681,8 +2681,8 @@ namespace DrasaRia.Common
 
                                             for (int k = 0; k < dsFirst.Tables[j].Rows.Count; k++)
                                             {
-                                                dsFirst.Tables[j].Rows[k].ItemArray.CopyTo(obj, 0);
-                                                dsData.Tables[j].Rows.Add(obj);
+                                                dsFirst.Tables[j].Rows[k].ItemArray.CopyTo(rowValues, 0);
+                                                dsData.Tables[j].Rows.Add(rowValues);
                                             }
                                         }
                                         else
@@ -2692,8 +2692,8 @@ namespace DrasaRia.Common
                                             {
                                                 for (int k = 0; k < dsSecond.Tables[j].Rows.Count; k++)
                                                 {
-                                                    dsSecond.Tables[j].Rows[k].ItemArray.CopyTo(obj, 0);
-                                                    dsData.Tables[j].Rows.Add(obj);
+                                                    dsSecond.Tables[j].Rows[k].ItemArray.CopyTo(rowValues, 0);
+                                                    dsData.Tables[j].Rows.Add(rowValues);
                                                 }
                                             }
                                         }
@@ -2705,8 +2705,8 @@ namespace DrasaRia.Common
                                         {
                                             for (int k = 0; k < dsSecond.Tables[j].Rows.Count; k++)
                                             {
-                                                dsSecond.Tables[j].Rows[k].ItemArray.CopyTo(obj, 0);
-                                                dsData.Tables[j].Rows.Add(obj);
+                                                dsSecond.Tables[j].Rows[k].ItemArray.CopyTo(rowValues, 0);
+                                                dsData.Tables[j].Rows.Add(rowValues);
                                             }
                                         }
                                     }
@@ -2805,19 +2805,19 @@ namespace DrasaRia.Common
             // The same command list runs as a separate transaction in each file. The returned flag
             // reflects only the last file run, and a failure in the first file does not undo
             // anything in the other.
-            bool flag = false;
+            bool executed = false;
             List<string> LstConnect = GetSalesConnect(false);
             if (LstConnect != null && LstConnect.Count > 0) //判断有没有数据
             {
                 try
                 {
                     SalesHelper.GetInstance().ConnectionString = LstConnect[0];
-                    flag = SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstCmd);
+                    executed = SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstCmd);
 
                     if (LstConnect.Count > 1) //判断有没有数据
                     {
                         SalesHelper.GetInstance().ConnectionString = LstConnect[1];
-                        flag = SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstCmd);
+                        executed = SalesHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(lstCmd);
                     }
                 }
                 //不影响继续执行
@@ -2826,7 +2826,7 @@ namespace DrasaRia.Common
                     Log.SaveLogByError("执行事务:" + ex.Message);
                 }
             }
-            return flag;
+            return executed;
         }
 
         /// <summary>
@@ -3296,16 +3296,16 @@ namespace DrasaRia.Common
             try
             {
                 DriveInfo[] drives = DriveInfo.GetDrives();
-                bool flag = false;
+                bool removableFound = false;
                 foreach (DriveInfo drive in drives)
                 {
                     if (drive.DriveType == DriveType.Removable)
                     {
-                        flag = true;
+                        removableFound = true;
                         break;
                     }
                 }
-                if (flag)
+                if (removableFound)
                 {
                     return true;
                 }
