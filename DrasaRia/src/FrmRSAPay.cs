@@ -461,7 +461,7 @@ namespace DrasaRia
                 return;
             }
             string strPayMsg = string.Empty;
-            bool flag = false;
+            bool paid = false;
             ResponseDataMaster<ReturnQueryOrderMaster> retu = new ResponseDataMaster<ReturnQueryOrderMaster>();
             FrmWaiting frm = new FrmWaiting((obj, args) =>
             {
@@ -473,11 +473,11 @@ namespace DrasaRia
                     {
                         Log.SaveLogOnlinePay(string.Format("随行付通过订单查询完成订单支付,支付金额:{0},支付渠道:{1},订单号:{2},付款二维码:{3}",
                                                         txtPayValue.Text.Trim(), strPayTypeCode, OrdId, txtPayCode.Text.Trim()));
-                        flag = true;
+                        paid = true;
                         return;
                     }
                 }
-                flag = false;
+                paid = false;
                 strPayMsg = @"无订单支付信息,请确认该订单是否已支付";
             }, 60, @"正在查询订单信息,请稍等...", true, true);
             frm.StartPosition = FormStartPosition.CenterScreen;
@@ -490,7 +490,7 @@ namespace DrasaRia
                 btncoerce.Visible = true;//强制支付按钮
                 return;
             }
-            if (flag)
+            if (paid)
             {
                 ReturnPayValue = DataParse.GetDecimal(txtPayValue.Text.Trim());
                 // respData is non-null here, because flag is set only inside the branch that
