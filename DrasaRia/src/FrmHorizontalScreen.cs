@@ -138,8 +138,8 @@ namespace DrasaRia
                     // Takes the file name without its extension. For C:\Ads\secondad1.JPG this is
                     // "secondad1", and for a.b.jpg it is "a.b". The check after it ignores case,
                     // so that file is skipped.
-                    string str = file.FullName.Substring(file.FullName.LastIndexOf("\\") + 1, file.FullName.LastIndexOf(".") - file.FullName.LastIndexOf("\\") - 1);
-                    if (str != null && String.Compare(str, "secondad1", true) != 0)
+                    string fileBaseName = file.FullName.Substring(file.FullName.LastIndexOf("\\") + 1, file.FullName.LastIndexOf(".") - file.FullName.LastIndexOf("\\") - 1);
+                    if (fileBaseName != null && String.Compare(fileBaseName, "secondad1", true) != 0)
                     {
                         // Image.FromFile keeps the file locked until the Image is disposed.
                         img = Image.FromFile(file.FullName);
