@@ -1404,15 +1404,15 @@ namespace DrasaRia
 											// principal 100 and bonus 20. The first character of
 											// the principal part is dropped when that part
 											// contains '@'.
-											string[] str = objCommon.objSalesH.Define1.Split ( '-' );
-											string strBj = str [ 0 ];
-											if ( str.Length >= 2 && !string.IsNullOrEmpty ( strBj ) && !string.IsNullOrEmpty ( str [ 1 ] ) )
+											string[] define1Parts = objCommon.objSalesH.Define1.Split ( '-' );
+											string strBj = define1Parts [ 0 ];
+											if ( define1Parts.Length >= 2 && !string.IsNullOrEmpty ( strBj ) && !string.IsNullOrEmpty ( define1Parts [ 1 ] ) )
 											{
 												if ( strBj.Contains ( "@" ) )
 												{
 													strBj = strBj.Substring ( 1 , strBj.Length - 1 );
 												}
-												tc.Content += "(本金:" + strBj + "赠金:" + str [ 1 ] + ")";
+												tc.Content += "(本金:" + strBj + "赠金:" + define1Parts [ 1 ] + ")";
 											}
 										}
 									}
