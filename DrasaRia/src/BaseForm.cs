@@ -955,11 +955,11 @@ namespace DrasaRia
         /// <returns></returns>
         public static string GetEnumDescription(Enum enumValue)
         {
-            string str = enumValue.ToString();
-            System.Reflection.FieldInfo field = enumValue.GetType().GetField(str);
+            string enumName = enumValue.ToString();
+            System.Reflection.FieldInfo field = enumValue.GetType().GetField(enumName);
             object[] objs = field.GetCustomAttributes(typeof(DescriptionAttribute), false);    //获取描述属性
             if (objs == null || objs.Length == 0)    //当描述属性没有时，直接返回名称
-                return str;
+                return enumName;
             DescriptionAttribute descriptionAttribute = (DescriptionAttribute)objs[0];
             return descriptionAttribute.Description;
         }
