@@ -841,18 +841,18 @@ namespace DrasaRia.SysManageUI
                     this.txtTitleEdit.Visible = true;
                     if (curSelectTicketLabel.Name == "MEALNO" || curSelectTicketLabel.Name == "SALESNO")
                     {
-                        var text = curSelectTicketLabel.Text;
+                        var labelText = curSelectTicketLabel.Text;
                         // For MEALNO and SALESNO, only the title before the first ':' is edited.
                         // The value after it is demo data.
-                        if (text.Contains(":"))
+                        if (labelText.Contains(":"))
                         {
-                            string[] Tmptotal = text.Split(':');
+                            string[] Tmptotal = labelText.Split(':');
                             var word = Tmptotal[0];
                             txtTitleEdit.Text = word;
                         }
                         else
                         {
-                            txtTitleEdit.Text = text;
+                            txtTitleEdit.Text = labelText;
                         }
                     }else
                     {
