@@ -310,9 +310,9 @@ namespace DrasaRia.SysManageUI
 
         private void CbDelSalesItemCheckedChanged(object sender, EventArgs e)
         {
-            string flag = this.cbDelSalesItem.Checked ? "1" : "0";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.DelSalesItem, flag);
-            SysConfig.GetInstance().SysINIData.DelSalesItem = flag;
+            string delSalesItem = this.cbDelSalesItem.Checked ? "1" : "0";
+            INIFile.GetInstance().IniWriteValue("POS", INIType.DelSalesItem, delSalesItem);
+            SysConfig.GetInstance().SysINIData.DelSalesItem = delSalesItem;
             DrasaRia.TLog.Log.SaveLogByBusiness(string.Format("当前用户{0},{1}当删除购物车商品时,弹出确认对话框开关", (base.StaffCode), this.cbDelSalesItem.Checked ? "打开" : "关闭"));
         }
 
