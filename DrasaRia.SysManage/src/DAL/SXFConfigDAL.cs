@@ -146,16 +146,16 @@ namespace DrasaRia.SysManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object recordCount = DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // A null result is treated as zero records. Any other value is converted with
             // Convert.ToInt32.
-            if (obj == null)
+            if (recordCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(recordCount);
             }
         }
         /// <summary>
