@@ -168,16 +168,16 @@ namespace DrasaRia.SysManage.DAL
 			{
 				strSql.Append(" where "+strWhere);
 			}
-			object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
+			object recordCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), null);
 			// count(1) always returns one row, so the zero branch covers only a null result from
 			// the helper.
-			if (obj == null)
+			if (recordCount == null)
 			{
 				return 0;
 			}
 			else
 			{
-				return Convert.ToInt32(obj);
+				return Convert.ToInt32(recordCount);
 			}
 		}
 		/// <summary>
