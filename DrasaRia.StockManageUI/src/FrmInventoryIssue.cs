@@ -123,9 +123,9 @@ namespace DrasaRia.StockManageUI
             if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission))
             {
                 string[] RoleStr = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
-                foreach (string str in RoleStr)
+                foreach (string roleCode in RoleStr)
                 {
-                    if (str == "9000") //店长
+                    if (roleCode == "9000") //店长
                     {
                         this.dataGridView1.Columns["PurchasePriceShow"].Visible = true;
                         break;
@@ -507,10 +507,10 @@ namespace DrasaRia.StockManageUI
             // Number of reports needed is the byte total rounded up to whole packets. For example,
             // 300 bytes with a packet size of 64 gives 4 full packets plus one more, so 5 in all,
             // and the last carries 44 bytes.
-            int num = structTotalLength / HIDConstant.REPORTLIST_PACK_SIZE; //分包发送 的 包数；
+            int packCount = structTotalLength / HIDConstant.REPORTLIST_PACK_SIZE; //分包发送 的 包数；
             if (structTotalLength % HIDConstant.REPORTLIST_PACK_SIZE != 0)
             {
-                num = num + 1;
+                packCount = packCount + 1;
             }
             DrasaRia.ItemManage.Entity.report R = new DrasaRia.ItemManage.Entity.report(4, buff);
             //定义起始命令
@@ -534,7 +534,7 @@ namespace DrasaRia.StockManageUI
             // Changing these changes the pacing the terminal receives.
             Thread.Sleep(50);
             int packLen = 0;
-            for (int pack = 0; pack < num; pack++)
+            for (int pack = 0; pack < packCount; pack++)
             {
                 // The shared buffer is cleared before each packet, so a short last packet goes out
                 // zero-padded after its real bytes.
