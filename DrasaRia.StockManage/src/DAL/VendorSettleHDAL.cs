@@ -214,14 +214,14 @@ namespace DrasaRia.StockManage.DAL
             // A count query returns one row even when nothing matches, so the null branch guards
             // only against the helper itself returning null. An empty match gives 0 through
             // Convert.
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object recordCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (recordCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(recordCount);
             }
         }
         /// <summary>
