@@ -219,16 +219,16 @@ namespace DrasaRia.StockManage.DAL
                 strSql.Append(strWhere);
             }
             // parameter may be null when strWhere has no placeholders.
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object recordCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // A count(1) query always returns one row; this null check covers only a helper that
             // gives no value back.
-            if (obj == null)
+            if (recordCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(recordCount);
             }
         }
         /// <summary>
