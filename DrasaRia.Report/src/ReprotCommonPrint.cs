@@ -2709,7 +2709,7 @@ namespace DrasaRia.Report
             }
             catch (Exception e)
             {
-                string str = e.Message;
+                string errorMessage = e.Message;
                 Exception innerException = e.InnerException;
                 // Only inner exceptions are shown and logged. An exception without an inner one is
                 // caught and nothing is reported.
