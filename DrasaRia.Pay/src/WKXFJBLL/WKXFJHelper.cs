@@ -130,7 +130,7 @@ namespace DrasaRia.Pay.WKXFJBLL
         public static string ComReadCodeData()
         {
             //确保只进入读取线程一次
-            string str = "";
+            string replyHex = "";
             // The lock keeps two readers from splitting one burst of bytes between them. Returns
             // an empty string when nothing is waiting.
             lock (LockRead)
@@ -151,9 +151,9 @@ namespace DrasaRia.Pay.WKXFJBLL
                 }
                 if (!string.IsNullOrEmpty(hexReply))
                 {
-                    str = hexReply;
+                    replyHex = hexReply;
                 }
-                return str;
+                return replyHex;
             }
 
         }
