@@ -41,8 +41,8 @@ namespace DrasaRia.Pay.RSABLL
             // "\/" is turned into "/" here and again in the body below. The signed text and the
             // posted JSON then carry any slash in the same form.
             string waitSignStr = RsaHelper.GetWaitSignStr<T>(requestOrderMaster).Replace("\\/", "/");
-            string str = SXFHelper.sign(waitSignStr, APICommonData.SXFConfig.DrasariaSxfPrikey.Trim(), "UTF-8");
-            requestOrderMaster.sign = str;
+            string signature = SXFHelper.sign(waitSignStr, APICommonData.SXFConfig.DrasariaSxfPrikey.Trim(), "UTF-8");
+            requestOrderMaster.sign = signature;
             string reqData = JsonHelper<RequestOrderMaster<T>>.ConvertObject2Json(requestOrderMaster);
             reqData = reqData.Replace("\\/", "/");
             return RsaHelper.httpPost(PostUrl, reqData);
