@@ -33,9 +33,9 @@ namespace DrasaRia.Pay.CommBLL
                         cs.FlushFinalBlock();
                         cs.Close();
                     }
-                    string str = Convert.ToBase64String(ms.ToArray());
+                    string cipherText = Convert.ToBase64String(ms.ToArray());
                     ms.Close();
-                    return str;
+                    return cipherText;
                 }
             }
             catch
