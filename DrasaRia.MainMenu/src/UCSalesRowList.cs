@@ -72,7 +72,7 @@ namespace DrasaRia.MainMenu
                 if (SalesItemList == null)
                     return 0.00M;
 
-                bool flag = false;
+                bool isNegative = false;
 
                 // Free lines (IsFree "1") and lines with IsTimesDK "1" are left out of the amount
                 // due, and the sum is rounded to 3 decimals before any till rounding is applied.
@@ -84,7 +84,7 @@ namespace DrasaRia.MainMenu
                 // -12.34 floors to -12, not -13.
                 if(saleAmout < 0)
                 {
-                    flag = true;
+                    isNegative = true;
                     saleAmout = Math.Abs(saleAmout);
                 }
                 saleAmout += changeAmt;
@@ -157,7 +157,7 @@ namespace DrasaRia.MainMenu
                 }
                 
                 //负数金额
-                if (flag)
+                if (isNegative)
                 {
                     result = -result;
                 }
@@ -582,22 +582,22 @@ namespace DrasaRia.MainMenu
         {
             get
             {
-                MeasureFlagType flag = MeasureFlagType.C;
+                MeasureFlagType measureType = MeasureFlagType.C;
                 // The checks ignore case, and a null flag counts as empty. Anything other than Z,
                 // S or J, including empty, gives C.
                 if (String.Compare(this.MeasureFlag ?? "", "Z", true) == 0)
                 {
-                    flag = MeasureFlagType.Z;
+                    measureType = MeasureFlagType.Z;
                 }
                 if (String.Compare(this.MeasureFlag ?? "", "S", true) == 0)
                 {
-                    flag = MeasureFlagType.S;
+                    measureType = MeasureFlagType.S;
                 }
                 if (String.Compare(this.MeasureFlag ?? "", "J", true) == 0)
                 {
-                    flag = MeasureFlagType.J;
+                    measureType = MeasureFlagType.J;
                 }
-                return flag;
+                return measureType;
             }
         }
         /// <summary>
