@@ -309,10 +309,10 @@ namespace DrasaRia.MainMenu.MainForm
             var ResultList = new ResultModel<APIResultModel>();
             var RrShowSortingItemParam = $"compCode={GetCompCode}&endDate={endDate}&parentCompCode={GetCompCode}&startDate={StartDate}&storeId={PStoreId}";
 
-            string str = TxtSearch.Text;
-            if (!string.IsNullOrEmpty(str))
+            string searchText = TxtSearch.Text;
+            if (!string.IsNullOrEmpty(searchText))
             {
-                RrShowSortingItemParam += $"&param={str}";
+                RrShowSortingItemParam += $"&param={searchText}";
             }
 
             //分拣商品	
