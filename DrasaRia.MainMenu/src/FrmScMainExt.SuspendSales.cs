@@ -374,7 +374,7 @@ namespace DrasaRia.MainMenu
                         // lookup failed, so the recall still goes ahead without a customer.
                         string mess = "，却因为商户修改信息或者网络状况，导致获取在线会员失败！";
 
-                        bool flag = true;
+                        bool customerLoaded = true;
 
                         // With exactly one held sale and SuspendQuery set to "0", the list dialog
                         // is skipped and that sale is recalled directly.
@@ -406,12 +406,12 @@ namespace DrasaRia.MainMenu
                                 }
                                 if (SelectedCustomer == null && !SysConfig.GetInstance().StoreSysCodeIsNull)
                                 {
-                                    flag = false;
+                                    customerLoaded = false;
                                     DrasaRiaMessageBox.ShowMsg("无法取得会员信息，请先检查商户信息或者网络状况！\r\n商户是否改过密码或网络是否存在异常！");
                                 }
                             }
                             string log = string.Format("成功取回挂单单据:{0}", model.FileName);
-                            if (flag == false)
+                            if (customerLoaded == false)
                             {
                                 log = string.Format("成功取回挂单单据:{0}", model.FileName + mess);
                             }
@@ -523,13 +523,13 @@ namespace DrasaRia.MainMenu
                                         }
                                         if (SelectedCustomer == null && !SysConfig.GetInstance().StoreSysCodeIsNull)
                                         {
-                                            flag = false;
+                                            customerLoaded = false;
                                             DrasaRiaMessageBox.ShowMsg("无法取得会员信息，请先检查商户信息或者网络状况！\r\n商户是否改过密码或网络是否存在异常！");
                                         }
                                         
                                     }
                                     string log = string.Format("成功取回挂单单据:{0}", model.FileName);
-                                    if (flag == false)
+                                    if (customerLoaded == false)
                                     {
                                         log = string.Format("成功取回挂单单据:{0}", model.FileName + mess);
                                     }
