@@ -51,9 +51,9 @@ namespace DrasaRia.MainMenu
                 SalesCommonBLL.GetInstance().SaveItemGuQingLedger(objCommon, sqlcmdLst, SysConfig.GetInstance().G_LstItemGuQing);
                 if (sqlcmdLst != null && sqlcmdLst.Count > 0)
                 {
-                    var flag = SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(sqlcmdLst);
-                    Log.SaveLogByBusiness($"销售单{objCommon.objSalesH.SalesNo}写入估清流水{flag}");
-                    if (flag)
+                    var ledgerSaved = SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(sqlcmdLst);
+                    Log.SaveLogByBusiness($"销售单{objCommon.objSalesH.SalesNo}写入估清流水{ledgerSaved}");
+                    if (ledgerSaved)
                     {
                         SysConfig.GetInstance().IsSalesGuQing = true;
                         if (objCommon != null && objCommon.lstSalesDetail != null && objCommon.lstSalesDetail.Count > 0 && SysConfig.GetInstance().G_LstItemGuQing != null && SysConfig.GetInstance().G_LstItemGuQing.Count > 0)
