@@ -555,11 +555,11 @@ namespace DrasaRia.MainMenu
                          select p).Distinct().ToList().ForEach(delegate (Tuple<string, decimal> item)
                          {
                              List<SalesDetailMaster> list = ResultSales.FindAll((SalesDetailMaster r) => r.ItemCode == item.Item1 && (r.SalesPrice == item.Item2));
-                             decimal num = list.Sum((SalesDetailMaster sale) => sale.SalesQty);
+                             decimal totalQty = list.Sum((SalesDetailMaster sale) => sale.SalesQty);
                              SalesDetailMaster oldSales = UcMsSalesRowList.SalesItemList.Find((SalesDetailMaster s) => s.ItemCode == item.Item1 && (s.SalesPrice == item.Item2));
                              if (oldSales != null)
                              {
-                                 oldSales.SalesQty += num;
+                                 oldSales.SalesQty += totalQty;
                                  if (oldSales.SalesPromList != null && oldSales.SalesPromList.Count > 0)
                                  {
                                      // The first promotion entry's quantities are kept equal to
@@ -573,7 +573,7 @@ namespace DrasaRia.MainMenu
                                  // with the promotion result list.
                                  SalesDetailMaster newSales = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(list[0]);
                                  newSales.LineNo = UcMsSalesRowList.SalesItemList.Count + 1;
-                                 newSales.SalesQty = num;
+                                 newSales.SalesQty = totalQty;
                                  if (newSales.SalesPromList != null && newSales.SalesPromList.Count > 0)
                                  {
                                      newSales.SalesPromList[0].salesQty = (newSales.SalesPromList[0].itemQty = newSales.SalesQty);
