@@ -452,7 +452,7 @@ namespace DrasaRia.MainMenu
             if (SalesStatus == SalesStatusEnum.normalStatus)
             {
                 List<SalesDetailMaster> ResultSales = null;
-                bool flag = false;
+                bool giftLinesAdded = false;
 
                 #region 单品满赠
                 // Free lines and zero-priced lines never trigger a single-item gift promotion.
@@ -463,9 +463,9 @@ namespace DrasaRia.MainMenu
                     CommonSales.RefreshSingleSkuProm(SelectedCustomer, ucSalesRowList1.SalesItemList, null, ref ResultSales, objDetail, true);
                     if (ResultSales != null && ResultSales.Count > 0)
                     {
-                        // flag records that gift lines were produced. Member price refresh below
+                        // giftLinesAdded records that gift lines were produced. Member price refresh below
                         // is then skipped for this scan.
-                        flag = true;
+                        giftLinesAdded = true;
                         if (SysConfig.GetInstance().SysINIData.MergeSales == MergeType.Merge)
                         {
                             // Anonymous types compare by value, so Distinct groups gift rows by
@@ -529,7 +529,7 @@ namespace DrasaRia.MainMenu
                 // selects nothing.
                 List<SalesDetailMaster> lst = ucSalesRowList1.SalesItemList.FindAll(p => SalesMode && !p.IsDiscount && p.AllowChangeQtyAmt && p.PromType != PromTypeEnum.norProm);
 
-                if (SalesMode && objDetail.RetailPrice > 0 && objDetail.EnjoyVIPPrice && !objDetail.FreeGoods && !objDetail.IsDiscount && objDetail.AllowChangeQtyAmt && objDetail.PromType != PromTypeEnum.norProm && !flag)
+                if (SalesMode && objDetail.RetailPrice > 0 && objDetail.EnjoyVIPPrice && !objDetail.FreeGoods && !objDetail.IsDiscount && objDetail.AllowChangeQtyAmt && objDetail.PromType != PromTypeEnum.norProm && !giftLinesAdded)
                 {
                     //刷新会员价
                     CommonSales.RefreshCustPrice(lst, SelectedCustomer, objDetail);
