@@ -349,24 +349,24 @@ namespace DrasaRia.MainMenu
                         // line is written only for a customer that passes.
                         if (CommonCust.GetCustStatus(SelectedCustomer))
                         {
-                            string str = "";
+                            string logText = "";
                             // Only View, Recharge and ExChange produce text; any other handler
                             // value logs an empty string.
                             if (Operate == UChandler.View)
                             {
-                                str = string.Format("操作人员:{0},{2},对会员为:{1}的卡号{3}进行了查看操作.", this.StaffCode, SelectedCustomer.custName, "点击了查看按钮", SelectedCustomer.custCode);
+                                logText = string.Format("操作人员:{0},{2},对会员为:{1}的卡号{3}进行了查看操作.", this.StaffCode, SelectedCustomer.custName, "点击了查看按钮", SelectedCustomer.custCode);
                             }
 
                             if (Operate == UChandler.Recharge)
                             {
-                                str = string.Format("操作人员:{0},{2},对会员为:{1}的卡号{3}进行充值操作.", StaffCode, SelectedCustomer.custName, "点击了充值按钮", SelectedCustomer.custCode);
+                                logText = string.Format("操作人员:{0},{2},对会员为:{1}的卡号{3}进行充值操作.", StaffCode, SelectedCustomer.custName, "点击了充值按钮", SelectedCustomer.custCode);
                             }
 
                             if (Operate == UChandler.ExChange)
                             {
-                                str = string.Format("操作人员:{0},{2},对会员为:{1}的卡号{3}进行积分兑换操作.", StaffCode, SelectedCustomer.custName, "点击了积分兑换按钮", SelectedCustomer.custCode);
+                                logText = string.Format("操作人员:{0},{2},对会员为:{1}的卡号{3}进行积分兑换操作.", StaffCode, SelectedCustomer.custName, "点击了积分兑换按钮", SelectedCustomer.custCode);
                             }
-                            TLog.Log.SaveLogByBusiness(str);
+                            TLog.Log.SaveLogByBusiness(logText);
                         }
                         else
                         {
