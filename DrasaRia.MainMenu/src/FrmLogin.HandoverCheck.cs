@@ -136,7 +136,7 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private bool CheckHandover()
         {
-            bool flag = true;
+            bool loginAllowed = true;
             // A true status leads to a new shift record; otherwise the open shift for this till is
             // loaded and may belong to someone else.
             if (HandoverHBLL.GetInstance().GetHandOverStatus(SysConfig.POSId))
@@ -252,7 +252,7 @@ namespace DrasaRia.MainMenu
                             {
                                 // Any other result from the blind keypad refuses login while
                                 // leaving the previous shift open.
-                                flag = false;
+                                loginAllowed = false;
                             }
                         }
                     }
@@ -266,7 +266,7 @@ namespace DrasaRia.MainMenu
                             if (f.DialogResult == DialogResult.Cancel)
                             {
                                 //用户登录，且未交班
-                                flag = false;
+                                loginAllowed = false;
                             }
                             else if (f.DialogResult == DialogResult.OK)
                             {
@@ -288,7 +288,7 @@ namespace DrasaRia.MainMenu
                 }
             }
             // Callers only let the login go ahead when this returns true.
-            return flag;
+            return loginAllowed;
         }
 
         /// <summary>
