@@ -200,7 +200,7 @@ namespace DrasaRia.MainMenu {
         /// <param name="goodType"></param>
         /// <returns>true有 false没有</returns>
         private bool GetPermission(String goodType) {
-            bool flag = false;
+            bool hasPermission = false;
             //初始化权限
             string[] reulstStr = API.GoodsTrafficBLL.GetStaffPermission(this.StoreId, this.StaffId);
             // This returns false for every mode except StockFlow, and also when the permission
@@ -209,12 +209,12 @@ namespace DrasaRia.MainMenu {
             {
                 if (reulstStr.ToList().IndexOf("2700") >= 0)
                 {
-                    flag = true;
+                    hasPermission = true;
                 }
                 else
-                    flag =  false;
+                    hasPermission =  false;
             }
-            return flag;
+            return hasPermission;
         }
         /// <summary>
         /// 窗体加载
