@@ -71,10 +71,10 @@ namespace DrasaRia.MainMenu
                     }
                     RightItemList = lstRightItem;
                     // Display line numbers are 1-based and follow the recognition order.
-                    int num = 1;
+                    int lineNo = 1;
                     for (int i = 0; i < RightItemList.Count; i++)
                     {
-                        RightItemList[i].LineNo = num++;
+                        RightItemList[i].LineNo = lineNo++;
                     }
                     nRightTTLPage = 0;
                     // When the cashier has typed a keyword, the typed search results stay on
