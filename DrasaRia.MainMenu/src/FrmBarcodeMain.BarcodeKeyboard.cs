@@ -500,14 +500,14 @@ namespace DrasaRia.MainMenu
                                 // example, 1.250, 1.250, 1.250 is stable, but 1.250, 1.252, 1.250
                                 // is not. Fewer than three identical readings still counts as
                                 // stable.
-                                bool flag = lstWeight.Distinct().Count() > 1 ? false : true;
+                                bool isStable = lstWeight.Distinct().Count() > 1 ? false : true;
                                 if (!string.IsNullOrEmpty(dValue))
                                 {
                                     // When the scale supplies a status value, it replaces the
                                     // sample comparison. Only "S" counts as stable.
-                                    flag = dValue.Equals("S") ? true : false;
+                                    isStable = dValue.Equals("S") ? true : false;
                                 }
-                                this.aiStableflag = flag;
+                                this.aiStableflag = isStable;
                                 if (SysConfig.GetInstance().SysINIData.IsOpenIntel == "1" && SysConfig.GetInstance().SysINIData.AiAutoManual != "1" && SysConfig.GetInstance().IsAiAutoRegz)
                                 {
                                     WeightOpenAiRecognize(lstWeight);
@@ -519,7 +519,7 @@ namespace DrasaRia.MainMenu
                                 decimal.TryParse(obj, out GrossWeight);
                                 //小秤自动取整
                                 lblWeight.Text = decimal.Round(Math.Truncate(SysConfig.GetInstance().G_hardwareConfig.LinkElecScaleXS * GrossWeight * 1000) * 0.001M, 3).ToString();
-                                Bitmap msg = flag ? ResourceMain.twYellow : ResourceMain.twGray;
+                                Bitmap msg = isStable ? ResourceMain.twYellow : ResourceMain.twGray;
                                 this.BtnStableWeight.Image = msg;
                                 #endregion
                             }));
