@@ -264,11 +264,11 @@ namespace DrasaRia.MainMenu
             {
                 // A nonzero point value for this sale is kept in thisTimeVIPPoint, so a void can
                 // reverse it.
-                decimal num = PointLedgerBLL.GetInstance().GetPointValue(obj.Id);
-                if (num != 0)
+                decimal earnedPoints = PointLedgerBLL.GetInstance().GetPointValue(obj.Id);
+                if (earnedPoints != 0)
                 {
-                    thisTimeVIPPoint = num;
-                    this.lblAmt.Text += " 积分:" + num.ToString();
+                    thisTimeVIPPoint = earnedPoints;
+                    this.lblAmt.Text += " 积分:" + earnedPoints.ToString();
                 }
                 else
                 {
