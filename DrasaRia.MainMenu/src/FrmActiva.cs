@@ -1157,10 +1157,10 @@ namespace DrasaRia.MainMenu
             //查看是否存在傲视的SDK
             if (!IsASSDK())
             {
-                bool flag = false;
+                bool sdkDownloaded = false;
                 FrmWaiting frmWaiting = new FrmWaiting((objP, args) =>
                 {
-                    flag = DrasaRia.ABToolAi.ASAiSDKDown();
+                    sdkDownloaded = DrasaRia.ABToolAi.ASAiSDKDown();
                 }, 30, "正在下载傲视SDK文件,请稍后...", false, true);
                 frmWaiting.StartPosition = FormStartPosition.CenterScreen;
                 frmWaiting.TopMost = true;
@@ -1183,7 +1183,7 @@ namespace DrasaRia.MainMenu
                 GC.WaitForPendingFinalizers();
                 Thread.Sleep(10);
 
-                if (flag)
+                if (sdkDownloaded)
                 {
                     //启动任务
                     if (!Utils.GetServerIsRun("OSAIService"))
