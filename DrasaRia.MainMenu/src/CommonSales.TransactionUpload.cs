@@ -561,16 +561,16 @@ namespace DrasaRia.MainMenu
                 h.Add("QUANTITY", string.IsNullOrEmpty(x.SalesQty.ToString()) ? 0 : x.SalesQty);
                 h.Add("ACTUAL_PRICE", string.IsNullOrEmpty(x.SellingPrice.ToString()) ? 0 : x.SellingPrice);
                 h.Add("NOTE", "");
-                string str = JsonConvert.SerializeObject(h);
+                string lineJson = JsonConvert.SerializeObject(h);
                 // Each line's JSON is joined with "$" and has no leading separator. Three lines
                 // become a$b$c.
                 if (strSb.Length == 0)
                 {
-                    strSb.Append(str.ToString());
+                    strSb.Append(lineJson.ToString());
                 }
                 else
                 {
-                    strSb.Append("$" + str.ToString());
+                    strSb.Append("$" + lineJson.ToString());
                 }
             }
             tran.TranGoodsDetail = strSb.ToString();
