@@ -114,21 +114,21 @@ namespace DrasaRia.MainMenu
             // ReduceAmount units as free or discounted. For example, FullAmount 3 and ReduceAmount
             // 1 give 2 paying units and 1 free unit per pass.
             decimal calcFullAmount = fullAmount - reduceAmount;
-            bool flag = true;
-            while (flag)
+            bool morePasses = true;
+            while (morePasses)
             {
                 //获取去除促销的价格倒序
                 List<SalesDetailMaster> lstDz = lstPromSales.FindAll(p => string.IsNullOrEmpty(p.PromCode)).OrderByDescending(p => p.RetailPrice).ToList();
                 if (lstDz == null || lstDz.Count == 0)
                 {
-                    flag = false;
+                    morePasses = false;
                     break;
                 }
 
                 //判断是否满足满减凑单金额
                 if (lstDz.Sum(p => p.SalesQty) < fullAmount) //首先要超过满减金额
                 {
-                    flag = false;
+                    morePasses = false;
                     break;
                 }
 
@@ -139,10 +139,10 @@ namespace DrasaRia.MainMenu
                 // multiple of 0 means there is no limit.
                 if (multiple > 0 && Math.Floor(currFreeQty / reduceAmount) >= multiple)
                 {
-                    flag = false;
+                    morePasses = false;
                     break;
                 }
-                if (!flag) break;
+                if (!morePasses) break;
                 curDzMaxAmount = reduceAmount;  //重置赠送金额
 
                 decimal currSumAmount = 0.00M;
@@ -197,7 +197,7 @@ namespace DrasaRia.MainMenu
                 // lines marked in this pass stay marked.
                 if (lstDz == null || lstDz.Count == 0)
                 {
-                    flag = false;
+                    morePasses = false;
                     break;
                 }
                 decimal TempAmount = 0.00M;
