@@ -613,7 +613,7 @@ namespace DrasaRia.ItemManageUI
             {
                 chk01.Visible = false;
             }
-            bool flag = false;
+            bool anyTicked = false;
             // After rebinding, each StyleId check box is given the value shown on screen. If none
             // are ticked, the first row is ticked, so at least one row is always selected when the
             // grid has rows.
@@ -621,7 +621,7 @@ namespace DrasaRia.ItemManageUI
             {
                 if (dgvItemSku.Rows[i].Cells["StyleId"].EditedFormattedValue.ToString() == "True")
                 {
-                    flag = true;
+                    anyTicked = true;
                     ((DataGridViewCheckBoxCell)dgvItemSku.Rows[i].Cells["StyleId"]).Value = "True";
                 }
                 else
@@ -630,7 +630,7 @@ namespace DrasaRia.ItemManageUI
 
                 }
             }
-            if (!flag)
+            if (!anyTicked)
             {
                 if (dgvItemSku.Rows.Count >= 1)
                 {
