@@ -371,7 +371,7 @@ namespace DrasaRia.ItemManageUI
         private void btnAddkitchen_Click(object sender, EventArgs e)
         {
             //新增操作时将当前厨房打印机赋值在上面
-            string str = this.txtkitchen.Text.Trim();
+            string kitchenPrinters = this.txtkitchen.Text.Trim();
             // Passes the current list so the dialog can show the existing selection.
             FrmCookPrint frmCook = new FrmCookPrint(this.printList, "K");
             frmCook.StartPosition = FormStartPosition.CenterParent;
@@ -398,7 +398,7 @@ namespace DrasaRia.ItemManageUI
                         this.printList.Clear();
                     }
                     this.strPrint = string.Empty;
-                    str = string.Empty;
+                    kitchenPrinters = string.Empty;
                     foreach (StorePrinter storePrinter in list)
                     {
                         //解决在同一个控件上反复选择厨房打印机
@@ -414,7 +414,7 @@ namespace DrasaRia.ItemManageUI
                             printList.Add(storePrinter);
                             // Each new name is put in front, so the text and the id string list
                             // printers in reverse selection order.
-                            str = storePrinter.printerName + "," + str;
+                            kitchenPrinters = storePrinter.printerName + "," + kitchenPrinters;
                             this.strPrint = storePrinter.id + "," + this.strPrint;
                         }
                     }
@@ -422,7 +422,7 @@ namespace DrasaRia.ItemManageUI
                     // becomes "id2,id1".
                     this.strPrint = this.strPrint.Trim(',');
 
-                    txtkitchen.Text = str.Trim(',');
+                    txtkitchen.Text = kitchenPrinters.Trim(',');
                 }
                 else
                 {
