@@ -827,18 +827,18 @@ namespace DrasaRia.ItemManageUI
                         }
                         else if (e.FormattedValue != null && !string.IsNullOrEmpty(e.FormattedValue.ToString()))
                         {
-                            var str = e.FormattedValue.ToString();
+                            var enteredValue = e.FormattedValue.ToString();
                             decimal dPrice = 0;
                             // The text is first passed through DataParse.ToDBC and then parsed as
                             // a decimal. Zero is accepted; negative values are refused.
                             if (!Decimal.TryParse(DataParse.ToDBC(e.FormattedValue.ToString()), out dPrice))
                             {
-                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]是无效价格(检查是否为中文数字).", str), "价格");
+                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]是无效价格(检查是否为中文数字).", enteredValue), "价格");
                                 e.Cancel = true;
                             }
                             else if (dPrice < 0)
                             {
-                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]价格必须大于或等于0.", str), "价格");
+                                DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]价格必须大于或等于0.", enteredValue), "价格");
                                 e.Cancel = true;
                             }
                         }
