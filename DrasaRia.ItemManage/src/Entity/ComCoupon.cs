@@ -203,13 +203,13 @@ namespace DrasaRia.ItemManage.Entity
             {
                 // An empty or null ListDescription gives "". Callers that splice this into an IN
                 // list must check for that first.
-                string str = "";        // DESCRIPTION
+                string quotedList = "";        // DESCRIPTION
                 if (this.ListDescription != null && this.ListDescription.Count > 0)
                 {
                     // Quotes inside values are not doubled, so each entry is wrapped as it stands.
-                    str = "'" + string.Join("','", ListDescription.ToArray()) + "'";
+                    quotedList = "'" + string.Join("','", ListDescription.ToArray()) + "'";
                 }
-                return str;
+                return quotedList;
             }
         }
 
