@@ -140,16 +140,16 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object recordCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // This returns 0 when ExecuteScalar gives null. count(1) itself returns 0 when no rows
             // match.
-            if (obj == null)
+            if (recordCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(recordCount);
             }
 
         }
