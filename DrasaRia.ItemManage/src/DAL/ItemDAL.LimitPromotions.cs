@@ -93,8 +93,8 @@ namespace DrasaRia.ItemManage.DAL
                 List<SQLiteParameter> paramlist = new List<SQLiteParameter>();
                 // Formatting with "{0}" leaves the string as it is; it is still bound as a
                 // parameter, so it never becomes part of the SQL.
-                string str = string.Format("{0}", strWhere);
-                paramlist.Add(new SQLiteParameter("@itemProm", str));
+                string itemPromCode = string.Format("{0}", strWhere);
+                paramlist.Add(new SQLiteParameter("@itemProm", itemPromCode));
                 string whereItemPromCode = " and itemPromCode=@itemProm ";
                 strSql.Append(whereItemPromCode);
                 parameters = paramlist.ToArray();
