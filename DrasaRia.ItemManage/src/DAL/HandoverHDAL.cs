@@ -181,16 +181,16 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object recordCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // A null result falls back to 0. A count(1) query yields a row even on an empty table,
             // so this path guards the helper's return rather than an empty match.
-            if (obj == null)
+            if (recordCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(recordCount);
             }
         }
         /// <summary>
