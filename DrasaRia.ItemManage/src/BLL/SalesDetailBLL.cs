@@ -660,13 +660,13 @@ namespace DrasaRia.ItemManage.BLL
             // A null salesId is sent as "", so the parameter always has a value. Multiplying by
             // 1.00 makes SQLite sum as a real number, so fractional quantities are kept.
             SQLiteParameter[] parameter = { new SQLiteParameter("@SalesId", salesId ?? "") };
-            object obj = null;
+            object totalQty = null;
             // There are two read paths. The scalar path reads from the local SQLite helper. The
             // other path returns straight from the DataSet, so only the scalar path reaches the
             // null check below.
             if (!CommonParam.GetInstance().YunVersionData)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                totalQty = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
             else
             {
@@ -685,11 +685,11 @@ namespace DrasaRia.ItemManage.BLL
             }
             // SUM over no matching rows yields NULL, which arrives as DBNull. It is reported as a
             // quantity of 0.
-            if (obj == null || obj == DBNull.Value)
+            if (totalQty == null || totalQty == DBNull.Value)
             {
                 return 0;
             }
-            return Convert.ToDecimal(obj);
+            return Convert.ToDecimal(totalQty);
         }
 
         /// <summary>
