@@ -166,7 +166,7 @@ namespace DrasaRia.GoodTraffic
         //判断数据的有效性并修正
         private bool VertifyImportDT(DataTable ImportDT, List<string> listComluns, string goodType, string VendorId)
         {
-            foreach (string str in listComluns)
+            foreach (string columnName in listComluns)
             {
                 if (ImportDT == null || !ImportDT.Columns.Contains("商品条码") || !ImportDT.Columns.Contains("数量"))
                 {
@@ -177,35 +177,35 @@ namespace DrasaRia.GoodTraffic
             {
                 ImportDT.Columns.Add("备注");
             }
-            bool flag = true;
+            bool allValid = true;
 
             for (int i = 0; i < ImportDT.Rows.Count; i++)
             {
                 string Remark = string.Empty;
                 //判断除商品条码之外的其他列内容是否合法 数值型
-                foreach (string str in listComluns)
+                foreach (string columnName in listComluns)
                 {
                     //鉴定价格和数量时的是否为数值型
-                    if (str.Contains("价") || str.Contains("价格") || str.Contains("数量"))
+                    if (columnName.Contains("价") || columnName.Contains("价格") || columnName.Contains("数量"))
                     {
                         // A cell holding "default" (any case) skips the numeric checks. For JH and
                         // BS it later falls back to the item's own price.
-                        if (ImportDT.Columns.Contains(str) && string.Compare(ImportDT.Rows[i][str].ToString(), "default", true) != 0 && !Validation.IsNumberic(ImportDT.Rows[i][str]))
+                        if (ImportDT.Columns.Contains(columnName) && string.Compare(ImportDT.Rows[i][columnName].ToString(), "default", true) != 0 && !Validation.IsNumberic(ImportDT.Rows[i][columnName]))
                         {
-                            Remark += string.Format("【{0}】必须为数值型 ", str);
-                            flag = false;
+                            Remark += string.Format("【{0}】必须为数值型 ", columnName);
+                            allValid = false;
                         }
-                        else if (ImportDT.Columns.Contains(str) && string.Compare(ImportDT.Rows[i][str].ToString(), "default", true) != 0 && ConvertData.GetDecimalValue(ImportDT.Rows[i][str]) > 10000)
+                        else if (ImportDT.Columns.Contains(columnName) && string.Compare(ImportDT.Rows[i][columnName].ToString(), "default", true) != 0 && ConvertData.GetDecimalValue(ImportDT.Rows[i][columnName]) > 10000)
                         {
-                            Remark += string.Format("【{0}】不能超过一万 ", str);
-                            flag = false;
+                            Remark += string.Format("【{0}】不能超过一万 ", columnName);
+                            allValid = false;
                         }
                     }
                     //判断商品条码不为空
-                    if (str.Contains("条码") && ImportDT.Columns.Contains(str) && ImportDT.Rows[i][str] == null)
+                    if (columnName.Contains("条码") && ImportDT.Columns.Contains(columnName) && ImportDT.Rows[i][columnName] == null)
                     {
-                        Remark += string.Format("【{0}】不能为空", str);
-                        flag = false;
+                        Remark += string.Format("【{0}】不能为空", columnName);
+                        allValid = false;
                     }
                 }
                 //商品是否存在
@@ -259,7 +259,7 @@ namespace DrasaRia.GoodTraffic
                     else
                     {
                         Remark += " 该商品条码对应的商品不存在或不在配货门店";
-                        flag = false;
+                        allValid = false;
                     }
                     ImportDT.Rows[i]["备注"] = Remark;
                 }
@@ -272,7 +272,7 @@ namespace DrasaRia.GoodTraffic
                     if (item == null)
                     {
                         Remark += string.IsNullOrEmpty(VendorId) || VendorId == "" ? " 该商品条码对应的商品不存在" : " 该商品条码对应的商品不存在或该条码不属于该供应商";
-                        flag = false;
+                        allValid = false;
                     }
                     else
                     {
@@ -308,7 +308,7 @@ namespace DrasaRia.GoodTraffic
                     ImportDT.Rows[i]["备注"] = Remark;
                 }
             }
-            return flag;
+            return allValid;
         }
         /// <summary>
         /// 重置有效数据
