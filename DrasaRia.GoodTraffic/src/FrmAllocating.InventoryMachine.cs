@@ -569,19 +569,19 @@ namespace DrasaRia.GoodTraffic
                         // record is ignored, though the acknowledgement below is still sent.
                         string msg = Encoding.GetEncoding("GBK").GetString(rxBuffer.ToArray());
 
-                        string[] str = msg.Split(',');
+                        string[] scanFields = msg.Split(',');
 
-                        if (str.Length == 8)
+                        if (scanFields.Length == 8)
                         {
                             Check result = new Check()
                             {
-                                DataType = Check.toDataType(str[0]),
-                                ScanCode = str[2],
-                                PluNo = str[1],
-                                BatchNo = str[3],
-                                SerialNo = str[5],
-                                ScanNo = str[7],
-                                ScanTime = str[6]
+                                DataType = Check.toDataType(scanFields[0]),
+                                ScanCode = scanFields[2],
+                                PluNo = scanFields[1],
+                                BatchNo = scanFields[3],
+                                SerialNo = scanFields[5],
+                                ScanNo = scanFields[7],
+                                ScanTime = scanFields[6]
                             };
                             // An unrecognised data type stops the scan of this report before the
                             // acknowledgement is written, so the device is not told to send the
@@ -592,9 +592,9 @@ namespace DrasaRia.GoodTraffic
                             }
                             // An empty quantity field leaves CheckNum at its default instead of
                             // failing Convert.ToInt32; a non-numeric field still throws.
-                            if (str[4] != "")
+                            if (scanFields[4] != "")
                             {
-                                result.CheckNum = Convert.ToInt32(str[4]);
+                                result.CheckNum = Convert.ToInt32(scanFields[4]);
                             }
 
                             result.GetTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
