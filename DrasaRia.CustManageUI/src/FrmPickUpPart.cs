@@ -179,7 +179,7 @@ namespace DrasaRia.CustManageUI
                 // sequence step. If either changes alone, line numbers will no longer line up with
                 // the server's pages. Vendor and category are always sent empty, so only the
                 // store, the member and the keyword filter the results.
-                string str = string.Format("storeId={0}&custId={1}&vendorId={2}&categoryId={3}&fuzzySearch={4}&page={5}&limit={6}"
+                string queryString = string.Format("storeId={0}&custId={1}&vendorId={2}&categoryId={3}&fuzzySearch={4}&page={5}&limit={6}"
                                              , base.StoreId
                                              , SelectCustomer.id
                                              , ""
@@ -188,7 +188,7 @@ namespace DrasaRia.CustManageUI
                                              , pageSite
                                              , 14
                                           );
-                rm = InvokingAPI.HttpGet(string.Format("{0}/api/posCustdeposit/countDepositPage?{1}", URL, str), APICommonData.GetInstance().ReqestAuthorization);
+                rm = InvokingAPI.HttpGet(string.Format("{0}/api/posCustdeposit/countDepositPage?{1}", URL, queryString), APICommonData.GetInstance().ReqestAuthorization);
             }, 30, "正在查询取件商品信息,请稍后...", false, true);
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog(this);
