@@ -796,7 +796,7 @@ namespace DrasaRia.CustManageUI
                 if (st == 0)
                 {
                     ICInfo.hex_a(temp, buf, 16);
-                    string str = Encoding.ASCII.GetString(buf);
+                    string cardData = Encoding.ASCII.GetString(buf);
                     string strPass = SysConfig.GetInstance().G_BaseParamConfig.BaseICPass;
                     if (string.IsNullOrEmpty(strPass) && SysConfig.GetInstance().SysINIData.IsIcPass == "1")
                     {
@@ -811,13 +811,13 @@ namespace DrasaRia.CustManageUI
                     // A block is accepted if it contains the "F" terminator. When IsIcPass is "1",
                     // it must also contain the configured card password anywhere in the text. The
                     // check looks for the password as a substring, not at a fixed position.
-                    if (((SysConfig.GetInstance().SysINIData.IsIcPass == "1") && str.Contains(strPass)
-                        && str.Contains("F")) || ((SysConfig.GetInstance().SysINIData.IsIcPass != "1") && str.Contains("F")))
+                    if (((SysConfig.GetInstance().SysINIData.IsIcPass == "1") && cardData.Contains(strPass)
+                        && cardData.Contains("F")) || ((SysConfig.GetInstance().SysINIData.IsIcPass != "1") && cardData.Contains("F")))
                     {
                         // The card number is everything before the first "F". A number that itself
                         // contains an "F" would be cut short here, so written numbers should hold
                         // only the digits 0-9.
-                        this.txtCustCode.Text = str.Substring(0, str.IndexOf("F"));
+                        this.txtCustCode.Text = cardData.Substring(0, cardData.IndexOf("F"));
                         st = ICInfo.rf_exit(icdev);
                         if (st == 0)
                         {
