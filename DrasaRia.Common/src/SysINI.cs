@@ -1640,11 +1640,11 @@ namespace DrasaRia.Common
             get
             {
                 // Defaults to true, so the feature stays enabled when the setting is missing.
-                bool flag = true;
+                bool manualInputAllowed = true;
                 // Null is replaced by "" before the compare, so a missing value cannot throw. Only
                 // the exact text "0" turns the flag off.
-                if ((this.ManualInputCust == null ? "" : this.ManualInputCust).Equals("0")) flag = false;
-                return flag;
+                if ((this.ManualInputCust == null ? "" : this.ManualInputCust).Equals("0")) manualInputAllowed = false;
+                return manualInputAllowed;
             }
         }
 
