@@ -41,13 +41,13 @@ namespace DrasaRia.Common
                 // "Columns" plus their index so names stay unique.
                 for (int i = 0; i < header.LastCellNum; i++)
                 {
-                    object obj = GetValueTypeForXLSX(header.GetCell(i) as XSSFCell);
-                    if (obj == null || obj.ToString() == string.Empty)
+                    object headerValue = GetValueTypeForXLSX(header.GetCell(i) as XSSFCell);
+                    if (headerValue == null || headerValue.ToString() == string.Empty)
                     {
                         dt.Columns.Add(new DataColumn("Columns" + i.ToString()));
                     }
                     else
-                        dt.Columns.Add(new DataColumn(obj.ToString()));
+                        dt.Columns.Add(new DataColumn(headerValue.ToString()));
                     columns.Add(i);
                 }
                 for (int i = sheet.FirstRowNum + 1; i <= sheet.LastRowNum; i++)
