@@ -97,8 +97,8 @@ namespace DrasaRia.BarCodeComm
                         {
                             using (System.IO.StreamWriter sTask = new System.IO.StreamWriter(fStreamTaskPath, System.Text.Encoding.GetEncoding("GB2312")))
                             {
-                                string str = p.IPName + ":" + strDicBarCode + "\\BarCode.txt";
-                                sTask.WriteLine(str);
+                                string scaleLine = p.IPName + ":" + strDicBarCode + "\\BarCode.txt";
+                                sTask.WriteLine(scaleLine);
                                 sTask.Close();
                             }
                             if (fStreamTaskPath != null)
