@@ -50,7 +50,7 @@ namespace DrasaRia.API.SFAi
                 // reply move on to the next attempt.
                 for (int i = 0; i < 10; i++)
                 {
-                    bool flag = false;
+                    bool requestOk = false;
                     try
                     {
                         JObject jobject = new JObject();
@@ -58,13 +58,13 @@ namespace DrasaRia.API.SFAi
                         jobject["withPic"] = false;
                         jobject["appAuth"] = m_appAuth;
                         jobject["enableBaseLib"] = false;
-                        flag = request(jobject);
+                        requestOk = request(jobject);
                     }
                     catch (Exception)
                     {
                         continue;
                     }
-                    if (flag)
+                    if (requestOk)
                     {
                         return true;
                     }
