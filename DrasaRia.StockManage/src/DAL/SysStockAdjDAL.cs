@@ -98,12 +98,12 @@ namespace DrasaRia.StockManage.DAL
             }
             // count(1) returns a 64-bit integer. Convert.ToInt32 narrows it, which fails above
             // int.MaxValue.
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(rowCount);
         }
 
 
@@ -188,12 +188,12 @@ namespace DrasaRia.StockManage.DAL
             {
                 sb.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(rowCount);
         }
         /// <summary>
         /// 采购统计（明细）
@@ -299,12 +299,12 @@ namespace DrasaRia.StockManage.DAL
             {
                 sb.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(rowCount);
         }
 
         /// <summary>
@@ -381,12 +381,12 @@ namespace DrasaRia.StockManage.DAL
             {
                 sb.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(rowCount);
         }
 
         /// <summary>
@@ -456,12 +456,12 @@ namespace DrasaRia.StockManage.DAL
             {
                 sb.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(rowCount);
         }
 
         /// <summary>
@@ -504,12 +504,12 @@ namespace DrasaRia.StockManage.DAL
                 sb.Append(strWhere);
             }
             sb.AppendFormat(" GROUP BY VendorName )AS K ");
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(rowCount);
         }
 
         /// <summary>
@@ -559,12 +559,12 @@ namespace DrasaRia.StockManage.DAL
             {
                 sb.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(rowCount);
         }
 
         /// <summary>
@@ -612,12 +612,12 @@ namespace DrasaRia.StockManage.DAL
             {
                 sb.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(rowCount);
         }
 
         //分页,进销货明细单
@@ -649,12 +649,12 @@ namespace DrasaRia.StockManage.DAL
                 sb.Append(strWhere);
             }
             sb.Append(" GROUP BY PD.ItemCode) p");
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sb.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(rowCount);
         }
     }
 
