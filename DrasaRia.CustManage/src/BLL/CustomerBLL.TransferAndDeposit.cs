@@ -130,9 +130,9 @@ namespace DrasaRia.CustManage.BLL
             // This JsonFile instance is never used, and the caller's JSON string is posted exactly
             // as given.
             DrasaRia.Common.JsonFile<CustDepoSitLedger> JsonFile = new DrasaRia.Common.JsonFile<CustDepoSitLedger>();
-            string str = strJson;
+            string requestJson = strJson;
 
-            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posItem/updateItemsPrices", url), APICommonData.GetInstance().ReqestAuthorization, str,false);
+            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posItem/updateItemsPrices", url), APICommonData.GetInstance().ReqestAuthorization, requestJson,false);
  
             bsModel.IsSuccess = resultHttp.IsSuccess; //调用服务器接口是否调用成功
 
@@ -178,9 +178,9 @@ namespace DrasaRia.CustManage.BLL
 
             // The caller's JSON is posted as it is, with no serialization here.
             DrasaRia.Common.JsonFile<CustDepoSitLedger> JsonFile = new DrasaRia.Common.JsonFile<CustDepoSitLedger>();
-            string str = strJson;
+            string requestJson = strJson;
 
-            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posItem/updateGrossWeight", url), APICommonData.GetInstance().ReqestAuthorization, str,false);
+            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posItem/updateGrossWeight", url), APICommonData.GetInstance().ReqestAuthorization, requestJson,false);
 
             bsModel.IsSuccess = resultHttp.IsSuccess; //调用服务器接口是否调用成功
 
@@ -232,9 +232,9 @@ namespace DrasaRia.CustManage.BLL
                 opType = opType
             };
             DrasaRia.Common.JsonFile<object> JsonFile = new DrasaRia.Common.JsonFile<object>();
-            string str = JsonFile.GetJsonString(parameter);
+            string requestJson = JsonFile.GetJsonString(parameter);
 
-            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posCustomer/handleTtlTimes", url), APICommonData.GetInstance().ReqestAuthorization, str,false);
+            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posCustomer/handleTtlTimes", url), APICommonData.GetInstance().ReqestAuthorization, requestJson,false);
 
             bsModel.IsSuccess = resultHttp.IsSuccess; //调用服务器接口是否调用成功
 
@@ -270,10 +270,10 @@ namespace DrasaRia.CustManage.BLL
             string url = APICommonData.GetInstance().HttpURLYunExchange;
 
             DrasaRia.Common.JsonFile<CalcPromotTerminal> JsonFiles = new DrasaRia.Common.JsonFile<CalcPromotTerminal>();
-            string str = JsonFiles.GetJsonString(calcPromotTerminal);
+            string requestJson = JsonFiles.GetJsonString(calcPromotTerminal);
 
 
-            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/order/aposCommon/calcPromotByTerminal", url), APICommonData.GetInstance().ReqestAuthorization, str,false);
+            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/order/aposCommon/calcPromotByTerminal", url), APICommonData.GetInstance().ReqestAuthorization, requestJson,false);
             bsModel.IsSuccess = resultHttp.IsSuccess;
 
             // If the HTTP call fails, result keeps its default fields (code null), and only
@@ -467,13 +467,13 @@ namespace DrasaRia.CustManage.BLL
             ResultModel<string> resultHttp = new ResultModel<string>();
             string url = APICommonData.GetInstance().HttpURLYunExchange;
             DrasaRia.Common.JsonFile<CustPurcdedoPayMaster> JsonFiles = new DrasaRia.Common.JsonFile<CustPurcdedoPayMaster>();
-            string str = JsonFiles.GetJsonString(purcdedoPayMaster);
-            DrasaRia.TLog.Log.SaveLogByBusiness("会员缴工本费/退工本费请求参数：" + str);
+            string requestJson = JsonFiles.GetJsonString(purcdedoPayMaster);
+            DrasaRia.TLog.Log.SaveLogByBusiness("会员缴工本费/退工本费请求参数：" + requestJson);
             // The match on "FIN" ignores case, so "fin" also counts as paying the fee. The label
             // built here appears only in the empty-response message further down. Reading
             // custforegiftledger requires both the master and its ledger to be non-null.
             string strName = string.Compare(purcdedoPayMaster.custforegiftledger.foregiftType, "FIN", true) == 0 ? "缴工本费" : "退工本费";
-            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/custforegift/doPayAmt", url), APICommonData.GetInstance().ReqestAuthorization, str,false);
+            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/custforegift/doPayAmt", url), APICommonData.GetInstance().ReqestAuthorization, requestJson,false);
             resultModel.IsSuccess = resultHttp.IsSuccess;
 
             if (resultHttp.IsSuccess == true)
@@ -621,9 +621,9 @@ namespace DrasaRia.CustManage.BLL
             ResultModel<string> resultHttp = new ResultModel<string>();
             string url = APICommonData.GetInstance().HttpURLYunExchange;
             DrasaRia.Common.JsonFile<PointExTimescard> JsonFiles = new DrasaRia.Common.JsonFile<PointExTimescard>();
-            string str = JsonFiles.GetJsonString(purcdedoPayMaster);
+            string requestJson = JsonFiles.GetJsonString(purcdedoPayMaster);
 
-            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posItemtimes/pointExTimescard", url), APICommonData.GetInstance().ReqestAuthorization, str,false);
+            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posItemtimes/pointExTimescard", url), APICommonData.GetInstance().ReqestAuthorization, requestJson,false);
             resultModel.IsSuccess = resultHttp.IsSuccess;
 
             if (resultHttp.IsSuccess == true)
@@ -874,10 +874,10 @@ namespace DrasaRia.CustManage.BLL
             // The JSON property is salesId, built from the salesid argument.
             selectCoupons.storeId = storeID;
             selectCoupons.salesId = salesid;
-            string str = JsonFiles.GetJsonString(selectCoupons);
+            string requestJson = JsonFiles.GetJsonString(selectCoupons);
 
 
-            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posCoupondetail/couponsDel", url), APICommonData.GetInstance().ReqestAuthorization, str,false);
+            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posCoupondetail/couponsDel", url), APICommonData.GetInstance().ReqestAuthorization, requestJson,false);
             resultModel.IsSuccess = resultHttp.IsSuccess;
             if (resultHttp.IsSuccess == true)
             {
@@ -941,10 +941,10 @@ namespace DrasaRia.CustManage.BLL
             // The password is posted as given, with no encryption or hashing here.
             updatepwd.prepaidPass = pwd;
             updatePreCards.Add(updatepwd);
-            string str = JsonFiles.GetJsonString(updatePreCards);
+            string requestJson = JsonFiles.GetJsonString(updatePreCards);
 
 
-            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posPrecarddetail/updatePreCardPwd", url), APICommonData.GetInstance().ReqestAuthorization, str, false);
+            resultHttp = InvokingAPI.HttpPost(string.Format("{0}/api/posPrecarddetail/updatePreCardPwd", url), APICommonData.GetInstance().ReqestAuthorization, requestJson, false);
             resultModel.IsSuccess = resultHttp.IsSuccess;
             if (resultHttp.IsSuccess == true)
             {
