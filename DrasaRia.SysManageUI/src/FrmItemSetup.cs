@@ -122,7 +122,7 @@ namespace DrasaRia.SysManageUI
             if (cateMasterList.Count > 0)
             {
                 // Stored ids are compared as whole strings, so "1" does not match "12".
-                string[] str = resultStr.Split(',');
+                string[] selectedCateIds = resultStr.Split(',');
                 flpItemCate.Controls.Clear();
                 CheckBox[] listCate = new CheckBox[cateMasterList.Count];
                 for (int i = 0; i < cateMasterList.Count; i++)
@@ -136,9 +136,9 @@ namespace DrasaRia.SysManageUI
                     // An empty setting means no category is hidden, so every box stays unchecked.
                     if (!string.IsNullOrEmpty(resultStr))
                     {
-                        for (int j = 0; j < str.Length; j++)
+                        for (int j = 0; j < selectedCateIds.Length; j++)
                         {
-                            if (listCate[i].Tag.ToString() == str[j])
+                            if (listCate[i].Tag.ToString() == selectedCateIds[j])
                             {
                                 listCate[i].Checked = true;  
                             }
@@ -652,10 +652,10 @@ namespace DrasaRia.SysManageUI
             {
                 // The operator is recorded as "userId:StaffCode", or as StaffCode alone when there
                 // is no userId.
-                bool flag = ParamBLL.GetInstance().SaveCodeBasicSetting(String.IsNullOrEmpty(APICommonData.GetInstance().userId) ? StaffCode : APICommonData.GetInstance().userId + ":" + StaffCode, isUsedSetting, itemCodeLength, itemCodeStep, itemCodeStartNum, itemCodePrefix, itemCodePrefixVal);
+                bool saved = ParamBLL.GetInstance().SaveCodeBasicSetting(String.IsNullOrEmpty(APICommonData.GetInstance().userId) ? StaffCode : APICommonData.GetInstance().userId + ":" + StaffCode, isUsedSetting, itemCodeLength, itemCodeStep, itemCodeStartNum, itemCodePrefix, itemCodePrefixVal);
                 // The in-memory code config is updated only when the save returns true; false ends
                 // without any message.
-                if (flag)
+                if (saved)
                 {
                     //缓存基础参数
                     SysConfig.GetInstance().G_ItemCodeConfig.IsUsedSetting = isUsedSetting;
@@ -784,8 +784,8 @@ namespace DrasaRia.SysManageUI
 
             try
             {
-                bool flag = ParamBLL.GetInstance().SaveSelfNumBasicSetting(String.IsNullOrEmpty(APICommonData.GetInstance().userId) ? StaffCode : APICommonData.GetInstance().userId + ":" + StaffCode, isUsedSelfNumSetting, selfNumLength, selfNumStep, selfNumStartNum, selfNumPrefix, selfNumPrefixVal);
-                if (flag)
+                bool saved = ParamBLL.GetInstance().SaveSelfNumBasicSetting(String.IsNullOrEmpty(APICommonData.GetInstance().userId) ? StaffCode : APICommonData.GetInstance().userId + ":" + StaffCode, isUsedSelfNumSetting, selfNumLength, selfNumStep, selfNumStartNum, selfNumPrefix, selfNumPrefixVal);
+                if (saved)
                 {
                     //缓存基础参数
                     SysConfig.GetInstance().G_SelfNumConfig.IsUsedSelfNumSetting = isUsedSelfNumSetting;
@@ -897,18 +897,18 @@ namespace DrasaRia.SysManageUI
             // Accepts digits, backspace (8) and one dot. A dot is refused on empty text or when
             // one already exists, and any key but backspace is refused once the text is 8 long.
             // Keys 48 to 57 are '0' to '9'.
-            String text = txtCodeLength.Text.Trim();
-            if (string.IsNullOrEmpty(text) && e.KeyChar == '.')
+            String input = txtCodeLength.Text.Trim();
+            if (string.IsNullOrEmpty(input) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(text) && e.KeyChar == '.' && text.Contains("."))
+            if (!string.IsNullOrEmpty(input) && e.KeyChar == '.' && input.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(text) && text.Length >= 8 && e.KeyChar != 8)
+            if (!string.IsNullOrEmpty(input) && input.Length >= 8 && e.KeyChar != 8)
             {
                 e.Handled = true;
                 return;
@@ -916,9 +916,9 @@ namespace DrasaRia.SysManageUI
             // Once a dot is present the digit test below is skipped and only the part after the
             // dot is limited: "12.34" still accepts a key, while "12.345" refuses all but
             // backspace.
-            if (text.Contains(".") && e.KeyChar != 8)
+            if (input.Contains(".") && e.KeyChar != 8)
             {
-                String name = text.Substring(text.LastIndexOf('.') + 1);
+                String name = input.Substring(input.LastIndexOf('.') + 1);
                 if (name != null && name.Length > 2)
                 {
                     e.Handled = true;
@@ -940,25 +940,25 @@ namespace DrasaRia.SysManageUI
         private void txtLineNoLength_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Same filter as txtCodeLength_KeyPress.
-            String text = txtLineNoLength.Text.Trim();
-            if (string.IsNullOrEmpty(text) && e.KeyChar == '.')
+            String input = txtLineNoLength.Text.Trim();
+            if (string.IsNullOrEmpty(input) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(text) && e.KeyChar == '.' && text.Contains("."))
+            if (!string.IsNullOrEmpty(input) && e.KeyChar == '.' && input.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(text) && text.Length >= 8 && e.KeyChar != 8)
+            if (!string.IsNullOrEmpty(input) && input.Length >= 8 && e.KeyChar != 8)
             {
                 e.Handled = true;
                 return;
             }
-            if (text.Contains(".") && e.KeyChar != 8)
+            if (input.Contains(".") && e.KeyChar != 8)
             {
-                String name = text.Substring(text.LastIndexOf('.') + 1);
+                String name = input.Substring(input.LastIndexOf('.') + 1);
                 if (name != null && name.Length > 2)
                 {
                     e.Handled = true;
@@ -980,25 +980,25 @@ namespace DrasaRia.SysManageUI
         private void txtLineNoStartValue_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Same filter as txtCodeLength_KeyPress.
-            String text = txtLineNoStartValue.Text.Trim();
-            if (string.IsNullOrEmpty(text) && e.KeyChar == '.')
+            String input = txtLineNoStartValue.Text.Trim();
+            if (string.IsNullOrEmpty(input) && e.KeyChar == '.')
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(text) && e.KeyChar == '.' && text.Contains("."))
+            if (!string.IsNullOrEmpty(input) && e.KeyChar == '.' && input.Contains("."))
             {
                 e.Handled = true;
                 return;
             }
-            if (!string.IsNullOrEmpty(text) && text.Length >= 8 && e.KeyChar != 8)
+            if (!string.IsNullOrEmpty(input) && input.Length >= 8 && e.KeyChar != 8)
             {
                 e.Handled = true;
                 return;
             }
-            if (text.Contains(".") && e.KeyChar != 8)
+            if (input.Contains(".") && e.KeyChar != 8)
             {
-                String name = text.Substring(text.LastIndexOf('.') + 1);
+                String name = input.Substring(input.LastIndexOf('.') + 1);
                 if (name != null && name.Length > 2)
                 {
                     e.Handled = true;
@@ -1173,14 +1173,14 @@ namespace DrasaRia.SysManageUI
         public static string GetCateByStr()
         {
             //仅显示指定分类下的商品(只支持三级分类)
-            string str = GetCateStr(SysConfig.GetInstance().SysINIData.DisPlayItemCateAll);
+            string cateIds = GetCateStr(SysConfig.GetInstance().SysINIData.DisPlayItemCateAll);
             // Builds a quoted id list for the selected categories plus up to two more levels: the
             // Ids GetCateMore returns for one level are quoted and appended as the next. For "3,7"
             // with next levels 12 and 20 the result is "'3','7','12','20'". Ids are not
             // de-duplicated, and nothing below the third level is added.
-            if (!string.IsNullOrEmpty(str))
+            if (!string.IsNullOrEmpty(cateIds))
             {
-                List<CategoryMaster> list = CategoryBLL.getInstance().GetCateMore(str);
+                List<CategoryMaster> list = CategoryBLL.getInstance().GetCateMore(cateIds);
                 string cateMore = "";
                 string secondLevelIds = "";
                 if (list != null && list.Count > 0)
@@ -1201,7 +1201,7 @@ namespace DrasaRia.SysManageUI
                     secondLevelIds = GetCateStr(cateMore);
                     if (!string.IsNullOrEmpty(secondLevelIds))
                     {
-                        str = str + "," + secondLevelIds;
+                        cateIds = cateIds + "," + secondLevelIds;
                     }
                 }
                 //获取三级分类
@@ -1227,13 +1227,13 @@ namespace DrasaRia.SysManageUI
                         thirdLevelIds = GetCateStr(cateMore2);
                         if (!string.IsNullOrEmpty(thirdLevelIds))
                         {
-                            str = str + "," + thirdLevelIds;
+                            cateIds = cateIds + "," + thirdLevelIds;
                         }
                     }
 
                 }
             }
-            return str;
+            return cateIds;
         }
 
         /// <summary>
@@ -1242,16 +1242,16 @@ namespace DrasaRia.SysManageUI
         public static string GetCateStr(string strCateId)
         {
             // Turns "3,7" into "'3','7'"; null or empty input gives an empty string.
-            string str = "";
+            string quotedIds = "";
             if (!string.IsNullOrEmpty(strCateId))
             {
-                string[] array = strCateId.Split(',');
-                if (array != null && array.Length > 0)
+                string[] cateIds = strCateId.Split(',');
+                if (cateIds != null && cateIds.Length > 0)
                 {
-                    str = "'" + string.Join("','", array) + "'";
+                    quotedIds = "'" + string.Join("','", cateIds) + "'";
                 }
             }
-            return str;
+            return quotedIds;
         }
         #endregion
     }
