@@ -754,10 +754,10 @@ namespace DrasaRia.ItemManage.DAL
             sp[0].Value = DateTime.Today.ToString("yyyy-MM-dd");
             sp[1] = new SQLiteParameter("@POSId", DbType.String, 2);
             sp[1].Value = strPOSId;
-            object obj = null;
+            object rowCount = null;
             if (!CommonParam.GetInstance().YunVersionData)
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql.ToString(), sp);
+                rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql.ToString(), sp);
             }
             else
             {
@@ -765,16 +765,16 @@ namespace DrasaRia.ItemManage.DAL
                 // used. Its out value is not read here.
                 string outStr;
                 Utils.GetDefaultSalesConnect(out outStr);
-                obj=SalesHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql.ToString(), sp);
+                rowCount=SalesHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql.ToString(), sp);
             }
-            if (obj == null)
+            if (rowCount == null)
             {
                 // No result counts as 0 sales today.
                 return 0;              
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
 
@@ -826,16 +826,16 @@ namespace DrasaRia.ItemManage.DAL
             {
                 totalcount = billqty[0];
             }
-            object obj = null;
+            object rowCount = null;
             if (CommonParam.GetInstance().YunVersionData)
             {
-                obj = Utils.GetScalar(strSql.ToString(), parameter);
+                rowCount = Utils.GetScalar(strSql.ToString(), parameter);
             }
             else
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
-            if (obj == null)
+            if (rowCount == null)
             {
                 return 0;
             }
@@ -844,7 +844,7 @@ namespace DrasaRia.ItemManage.DAL
                 if (DataParse.GetInt(totalcount) != 0)
                     return totalcount;
                 else
-                    return Convert.ToInt32(obj);
+                    return Convert.ToInt32(rowCount);
             }
 
         }
@@ -1280,21 +1280,21 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj;
+            object rowCount;
             if (!string.IsNullOrEmpty(dbStr) && dbStr != "XTK")
             {
                 LSHelper.LSConnectionString = Utils.GetXTKConnectionString(dbStr);
-                obj = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
             else
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+                rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
 
         }
@@ -1311,21 +1311,21 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj;
+            object rowCount;
             if (!string.IsNullOrEmpty(dbStr) && dbStr != "XTK")
             {
                 LSHelper.LSConnectionString = Utils.GetXTKConnectionString(dbStr);
-                obj = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
             else
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+                rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
 
         }
@@ -2627,15 +2627,15 @@ namespace DrasaRia.ItemManage.DAL
             sp[0].Value = DateTime.Today.ToString("yyyy-MM-dd");
             sp[1] = new SQLiteParameter("@posId", DbType.String, 2);
             sp[1].Value = strPOSId;
-            object obj = null;          
-            obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql.ToString(), sp);
-            if (obj == null)
+            object rowCount = null;          
+            rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql.ToString(), sp);
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
 
@@ -2877,22 +2877,22 @@ namespace DrasaRia.ItemManage.DAL
             {
                 sql.Append(strWhere);
             }
-            object obj = null;
+            object rowCount = null;
             if (CommonParam.GetInstance().YunVersionData)
             {
-                obj = Utils.GetScalar(sql.ToString(), parameter);
+                rowCount = Utils.GetScalar(sql.ToString(), parameter);
             }
             else
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql.ToString(), parameter);
+                rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(sql.ToString(), parameter);
             }
-            if (obj == null)
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
 
