@@ -28,7 +28,7 @@ namespace DrasaRia.Pay.WFTBLL
         public static string httpPost(string url, byte[] data)
         {
             HttpWebRequest httpWebRequest = null;
-            string text = string.Empty;
+            string responseText = string.Empty;
             try
             {
                 System.GC.Collect();//垃圾回收，回收没有正常关闭的http连接
@@ -49,7 +49,7 @@ namespace DrasaRia.Pay.WFTBLL
                 HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                 Encoding encoding = Encoding.GetEncoding("UTF-8");
                 StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), encoding);
-                text = streamReader.ReadToEnd();
+                responseText = streamReader.ReadToEnd();
                 streamReader.Close();
                 httpWebResponse.Close();
             }
@@ -68,7 +68,7 @@ namespace DrasaRia.Pay.WFTBLL
                     httpWebRequest.Abort();
                 }
             }
-            return text;
+            return responseText;
         }
         #endregion
 
@@ -82,7 +82,7 @@ namespace DrasaRia.Pay.WFTBLL
         {
             // Example: {"a":"1","b":null} gives "<xml><a><![CDATA[1]]></a></xml>". Elements follow
             // the dictionary's enumeration order.
-            string text = "<xml>";
+            string xml = "<xml>";
 
             foreach (KeyValuePair<string, string> current in m_values)
             {
@@ -92,11 +92,11 @@ namespace DrasaRia.Pay.WFTBLL
                 {
                     // Keys go in unescaped as element names, so they must already be valid XML
                     // names. Values sit in CDATA, so characters like < and & need no escaping.
-                    text = text + "<" + current.Key + "><![CDATA[" + current.Value + "]]></" + current.Key + ">";
+                    xml = xml + "<" + current.Key + "><![CDATA[" + current.Value + "]]></" + current.Key + ">";
                 }
             }
-            text += "</xml>";
-            return text;
+            xml += "</xml>";
+            return xml;
         }
         #endregion
 
@@ -113,13 +113,13 @@ namespace DrasaRia.Pay.WFTBLL
                 StringBuilder stringBuilder = new StringBuilder();
                 using (MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider())
                 {
-                    byte[] array = mD5CryptoServiceProvider.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(value));
+                    byte[] hash = mD5CryptoServiceProvider.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(value));
 
-                    for (int i = 0; i < array.Length; i++)
+                    for (int i = 0; i < hash.Length; i++)
                     {
                         // x2 writes each of the 16 hash bytes as two lowercase hex digits. The
                         // result is uppercased below, giving 32 uppercase characters.
-                        stringBuilder.AppendFormat("{0:x2}", array[i]);
+                        stringBuilder.AppendFormat("{0:x2}", hash[i]);
                     }
                 }
                 return stringBuilder.ToString().ToUpper();
@@ -144,15 +144,15 @@ namespace DrasaRia.Pay.WFTBLL
         {
             try
             {
-                string[] array = paramsMap.Keys.ToArray<string>();
+                string[] keys = paramsMap.Keys.ToArray<string>();
 
                 // Ordinal order compares UTF-16 code units regardless of culture, so uppercase
                 // keys sort before lowercase ones: "B" comes before "a".
-                Array.Sort(array, string.CompareOrdinal);
+                Array.Sort(keys, string.CompareOrdinal);
                 StringBuilder stringBuilder = new StringBuilder();
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < keys.Length; i++)
                 {
-                    string key = array[i];
+                    string key = keys[i];
                     // Values are trimmed. A key whose value is null, empty or whitespace only is
                     // dropped together with its value.
                     string value = paramsMap[key] == null ? null : paramsMap[key].Trim();
@@ -200,7 +200,7 @@ namespace DrasaRia.Pay.WFTBLL
                     // Any non-element child of the root, such as an XML comment, fails this cast
                     // and empties the whole result.
                     XmlElement xl = (XmlElement)item;
-                    string text = xl.Name;
+                    string elementName = xl.Name;
 
                     foreach (XmlNode childNode in xl.ChildNodes)
                     {
@@ -209,7 +209,7 @@ namespace DrasaRia.Pay.WFTBLL
                         // Each child node adds one entry, taking the text or CDATA content as its
                         // value. An element with two child nodes, or a repeated element name,
                         // throws on the duplicate key. An element with no content adds no key.
-                        dictionary.Add(text, childNode.InnerText);
+                        dictionary.Add(elementName, childNode.InnerText);
                     }
                 }
                 // Returns an indented JSON object string of name/value pairs, not a Dictionary.
