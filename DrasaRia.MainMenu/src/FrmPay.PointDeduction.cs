@@ -27,11 +27,11 @@ namespace DrasaRia.MainMenu
 					return;
 				}
 				PaymentMaster paymentMaster = this.orgLstPayment.Find((PaymentMaster p) => string.Compare(p.PayCode, SysConfig.PCPayCode, true) == 0 && p.Disabled == "0");
-				string text = CustPoint.ApplyRange ?? "";
+				string applyRange = CustPoint.ApplyRange ?? "";
 				// This needs point cash enabled, a "0" in ApplyRange, an active PC payment method,
 				// and a redeem rule no larger than the member's balance. Because the rule must be
 				// positive, the later divisions by CustDeductiblePoint are never by zero.
-				if (CustPoint.CustOpenPointCash && text.Contains("0") && paymentMaster != null && CustPoint.CustDeductiblePoint > 0 && CustPoint.CustDeductiblePoint <= SelectedCustomer.ttlPoints)
+				if (CustPoint.CustOpenPointCash && applyRange.Contains("0") && paymentMaster != null && CustPoint.CustDeductiblePoint > 0 && CustPoint.CustDeductiblePoint <= SelectedCustomer.ttlPoints)
 				{
 					this.GetDeductibleCash(CustPoint, 0);
 					// The handler is removed before it is added, so calling this again never
@@ -165,8 +165,8 @@ namespace DrasaRia.MainMenu
 			// A click within 24 by 27 pixels of the control's bottom-right corner counts as a tick
 			// on the check box. A click anywhere else unticks it, and the adjust dialog opens
 			// further on.
-			bool flag = fromRight > 0 && fromRight < 24 && fromBottom > 0 && fromBottom < 27;
-			if (flag)
+			bool onCheckBox = fromRight > 0 && fromRight < 24 && fromBottom > 0 && fromBottom < 27;
+			if (onCheckBox)
 			{
 				this.bCkbPointState = !this.bCkbPointState;
 				this.ckbPointCash.Checked = this.bCkbPointState;
@@ -531,12 +531,12 @@ namespace DrasaRia.MainMenu
                     decimal lineDisc = 0m;
                     SalesDetailMaster salesDetailMaster = list[i];
                     decimal lineAmt = salesDetailMaster.SellingAmt;
-                    bool flag = false;
-                    // The sign of a negative line is kept in flag so the discount is taken from
+                    bool isNegative = false;
+                    // The sign of a negative line is kept in isNegative so the discount is taken from
                     // the magnitude and the sign is put back afterwards.
                     if (lineAmt < 0m)
                     {
-                        flag = true;
+                        isNegative = true;
                         lineAmt = Math.Abs(lineAmt);
                     }
                     // The last line in ascending SellingAmt order absorbs the remainder, so the
@@ -563,7 +563,7 @@ namespace DrasaRia.MainMenu
                         // quantity can differ slightly from SellingAmt.
                         salesDetailMaster.SalesPrice = Math.Floor((Math.Abs(salesDetailMaster.SellingAmt) - lineDisc) / Math.Abs(salesDetailMaster.SalesQty) * new decimal(1000)) / new decimal(1000);
                         salesDetailMaster.SellingPrice = salesDetailMaster.SalesPrice;
-                        salesDetailMaster.SellingAmt = (flag ? (-(Math.Abs(salesDetailMaster.SellingAmt) - lineDisc)) : (Math.Abs(salesDetailMaster.SellingAmt) - lineDisc));
+                        salesDetailMaster.SellingAmt = (isNegative ? (-(Math.Abs(salesDetailMaster.SellingAmt) - lineDisc)) : (Math.Abs(salesDetailMaster.SellingAmt) - lineDisc));
                     }
                     salesDetailMaster.TTLDiscAmt = lineDisc;
                     if (this.IsRound && BaseForm.SalesMode && SysConfig.GetInstance().SysINIData.IsDisplayDiscount)
@@ -611,24 +611,24 @@ namespace DrasaRia.MainMenu
             }
             if (salesDetailMaster != null)
             {
-                bool flag = false;
+                bool isNegative = false;
                 decimal d = salesDetailMaster.SellingAmt;
                 if (d < 0m)
                 {
-                    flag = true;
+                    isNegative = true;
                     d = Math.Abs(d);
                 }
-                decimal num = d - tmpRoundAmt;
-                // num equals d only when tmpRoundAmt is zero, and then nothing changes.
-                if (num == d)
+                decimal roundedAmt = d - tmpRoundAmt;
+                // roundedAmt equals d only when tmpRoundAmt is zero, and then nothing changes.
+                if (roundedAmt == d)
                 {
                     return;
                 }
                 if (salesDetailMaster.SalesQty != 0m)
                 {
-                    salesDetailMaster.SellingPrice = Math.Floor(Math.Abs(num / salesDetailMaster.SalesQty) * new decimal(1000)) / new decimal(1000);
+                    salesDetailMaster.SellingPrice = Math.Floor(Math.Abs(roundedAmt / salesDetailMaster.SalesQty) * new decimal(1000)) / new decimal(1000);
                 }
-                salesDetailMaster.SellingAmt = (flag ? (-num) : num);
+                salesDetailMaster.SellingAmt = (isNegative ? (-roundedAmt) : roundedAmt);
                 // The amount is added to RoundAmt, so repeated calls build up on the same line.
                 salesDetailMaster.RoundAmt += tmpRoundAmt;
                 salesDetailMaster.TmpRoundAmt = salesDetailMaster.RoundAmt;
