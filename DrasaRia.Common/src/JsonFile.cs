@@ -573,9 +573,9 @@ namespace DrasaRia.Common
                     cs.FlushFinalBlock();
                     cs.Close();
                 }
-                string str = Convert.ToBase64String(ms.ToArray());
+                string encrypted = Convert.ToBase64String(ms.ToArray());
                 ms.Close();
-                return str;
+                return encrypted;
             }
         }
 
@@ -605,9 +605,9 @@ namespace DrasaRia.Common
                     cs.Close();
                 }
                 //字符编码问题，如果加密加密用的是UTF8，解密也要用UTF8，否则出错
-                string str = Encoding.UTF8.GetString(ms.ToArray());
+                string decrypted = Encoding.UTF8.GetString(ms.ToArray());
                 ms.Close();
-                return str;
+                return decrypted;
             }
         }
 
@@ -670,11 +670,11 @@ namespace DrasaRia.Common
             {
                 for (int i = 0; i < SubstorePermmgrList.Count; i++)
                 {
-                    string[] str = new string[2];
-                    str = SubstorePermmgrList[i].Split(':');
-                    if (str[0] == menuId)
+                    string[] permParts = new string[2];
+                    permParts = SubstorePermmgrList[i].Split(':');
+                    if (permParts[0] == menuId)
                     {
-                        if (str[1] == "1")
+                        if (permParts[1] == "1")
                         {
                             falg = true;
                             break;
@@ -697,11 +697,11 @@ namespace DrasaRia.Common
             {
                 for (int i = 0; i < SubstorePermmgrList.Count; i++)
                 {
-                    string[] str = new string[2];
-                    str = SubstorePermmgrList[i].Split(':');
-                    if (str[0] == menuId)
+                    string[] permParts = new string[2];
+                    permParts = SubstorePermmgrList[i].Split(':');
+                    if (permParts[0] == menuId)
                     {
-                        if (str[1] == "0")
+                        if (permParts[1] == "0")
                         {
                             falg = false;
                             break;
@@ -727,11 +727,11 @@ namespace DrasaRia.Common
             {
                 for (int i = 0; i < SubstorePermmgrList.Count; i++)
                 {
-                    string[] str = new string[2];
-                    str = SubstorePermmgrList[i].Split(':');
-                    if (str[0] == menuId)
+                    string[] permParts = new string[2];
+                    permParts = SubstorePermmgrList[i].Split(':');
+                    if (permParts[0] == menuId)
                     {
-                        if (str[1] == "0")
+                        if (permParts[1] == "0")
                         {
                             falg = false;
                             break;
