@@ -195,11 +195,11 @@ namespace DrasaRia.ReportUI
             // with no trimming. A null or empty list hides them.
             if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission))
             {
-                string[] array = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
-                for (int i = 0; i < array.Length; i++)
+                string[] commissionCodes = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
+                for (int i = 0; i < commissionCodes.Length; i++)
                 {
-                    string text = array[i];
-                    if (text == "9000")
+                    string commissionCode = commissionCodes[i];
+                    if (commissionCode == "9000")
                     {
                         this.tDgvProfit.Columns["dgvItemCostPrice"].Visible = true;
                         this.tDgvProfit.Columns["dgvCostAmt"].Visible = true;
