@@ -284,15 +284,15 @@ namespace DrasaRia.MainMenu
 				frmNumber.ShowDialog(this);
 				if (frmNumber.DialogResult == DialogResult.OK)
 				{
-					string text = frmNumber.ReturnQty.ToString();
-					if (!string.IsNullOrEmpty(text))
+					string printQty = frmNumber.ReturnQty.ToString();
+					if (!string.IsNullOrEmpty(printQty))
 					{
 						// With no current item, nothing is printed.
 						if (_masterObj == null)
 						{
 							return;
 						}
-						_masterObj.printNum = text;
+						_masterObj.printNum = printQty;
 						// The secondary item gets the same copy count and an announcement before
 						// printing.
 						if (fz_masterObj != null)
@@ -319,21 +319,21 @@ namespace DrasaRia.MainMenu
 						{
 							continue;
 						}
-						string text = string.Empty;
+						string similarity = string.Empty;
 						string a = string.Empty;
 						// Type "0" rows hold the similarity first and the code second; other types
 						// hold them the other way round. The code part is cut at the first
 						// underscore, so "1234_5" matches item "1234".
 						if (AiType.Equals("0"))
 						{
-							text = aiSim[0];
+							similarity = aiSim[0];
 							// Indexing [1] needs at least two entries; a one-entry row throws, and
 							// the catch returns true.
 							a = aiSim[1].Split('_')[0];
 						}
 						else
 						{
-							text = aiSim[1];
+							similarity = aiSim[1];
 							a = aiSim[0].Split('_')[0];
 						}
 						if (!(a == obj.ItemCode))
@@ -343,7 +343,7 @@ namespace DrasaRia.MainMenu
 						string noAiStudyVal = SysConfig.GetInstance().SysINIData.NoAiStudyVal;
 						// A match at or above NoAiStudyVal is already recognised well enough, so
 						// no further learning is done.
-						if (DataParse.GetDecimal(text) >= DataParse.GetDecimal(noAiStudyVal))
+						if (DataParse.GetDecimal(similarity) >= DataParse.GetDecimal(noAiStudyVal))
 						{
 							if (SysConfig.GetInstance().IsAiLog)
 							{
@@ -424,24 +424,24 @@ namespace DrasaRia.MainMenu
 
 		private void btnUpdatePiFu_Click(object sender, EventArgs e)
 		{
-			string text = SysConfig.GetInstance().SysINIData.AiPiFuValue;
+			string skinColor = SysConfig.GetInstance().SysINIData.AiPiFuValue;
 			// Themes cycle blue, green, grey, then back to blue. An unknown stored value becomes
 			// blue.
-			if (text == "blue")
+			if (skinColor == "blue")
 			{
-				text = "green";
+				skinColor = "green";
 			}
-			else if (text == "green")
+			else if (skinColor == "green")
 			{
-				text = "grey";
+				skinColor = "grey";
 			}
 			else
 			{
-				text = "blue";
+				skinColor = "blue";
 			}
 			// The choice is saved to the INI file before it is applied, so it survives a restart.
-			INIFile.GetInstance().IniWriteValue("POS", INIType.AiPiFuValue, text);
-			SysConfig.GetInstance().SysINIData.AiPiFuValue = text;
+			INIFile.GetInstance().IniWriteValue("POS", INIType.AiPiFuValue, skinColor);
+			SysConfig.GetInstance().SysINIData.AiPiFuValue = skinColor;
 			if (SysConfig.GetInstance().SysINIData.AiPiFuValue == "blue")
 			{
 				btnUpdatePiFu.Text = "蓝色换肤";
@@ -616,9 +616,9 @@ namespace DrasaRia.MainMenu
 					}
 					else if (ItemList != null && ItemList.Count > 0 && lstRegzResultCheck != null && lstRegzResultCheck.Count > 0)
 					{
-						string text = ItemList[0];
+						string firstItem = ItemList[0];
 						string b = lstRegzResultCheck[0];
-						if (text == b)
+						if (firstItem == b)
 						{
 							// A repeat of an already shown top result is suppressed, and IsRegzOne
 							// tells the caller why nothing came back.
