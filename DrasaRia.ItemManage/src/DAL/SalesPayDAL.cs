@@ -230,7 +230,7 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = null;
+            object rowCount = null;
             // A non-empty dbStr other than "XTK" selects a store database. An empty or null dbStr,
             // or "XTK", uses the local database.
             if (!string.IsNullOrEmpty(dbStr) && dbStr != "XTK")
@@ -239,22 +239,22 @@ namespace DrasaRia.ItemManage.DAL
                 // target database is whatever was set last, so the assignment must stay directly
                 // before the call.
                 LSHelper.LSConnectionString = Utils.GetXTKConnectionString(dbStr);
-                obj = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
             else
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
            
             // An empty result returns 0 instead of throwing. Any non-null scalar goes through
             // Convert.ToInt32.
-            if (obj == null)
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
 
@@ -527,24 +527,24 @@ namespace DrasaRia.ItemManage.DAL
                 // period.
                 strSql.Append(" GROUP BY l.ItemId) z ");
             }
-            object obj = null;
+            object rowCount = null;
             if (!string.IsNullOrEmpty(dbStr) && dbStr != "XTK")
             {
                 LSHelper.LSConnectionString = Utils.GetXTKConnectionString(dbStr);
-                obj = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
             else
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
 
-            if (obj == null)
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
 
@@ -567,24 +567,24 @@ namespace DrasaRia.ItemManage.DAL
                 // raw rows instead of day and pay-type groups.
                 strSql.Append(" Group by PayDate,PayId ");
             }
-            object obj = null;
+            object rowCount = null;
             if (!string.IsNullOrEmpty(dbStr) && dbStr != "XTK")
             {
                 LSHelper.LSConnectionString = Utils.GetXTKConnectionString(dbStr);
-                obj = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
             else
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
           
-            if (obj == null)
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
         /// <summary>
@@ -604,23 +604,23 @@ namespace DrasaRia.ItemManage.DAL
                 strSql.Append(" Group by PayDate,PayId ");
             }
             strSql.Append(" ) K ");
-            object obj = null;
+            object rowCount = null;
             if (!string.IsNullOrEmpty(dbStr) && dbStr != "XTK")
             {
                 LSHelper.LSConnectionString = Utils.GetXTKConnectionString(dbStr);
-                obj = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
             else
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
-            if (obj == null)
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
 
