@@ -190,8 +190,8 @@ namespace DrasaRia.CustManageUI
             style.ForeColor = Color.Black;
             this.SetIsPrintBlankingPic();
             // A missing or empty copy count falls back to "1".
-            string num = string.IsNullOrEmpty(INIFile.GetInstance().IniReadValue("POS", INIType.txtNum.ToString())) ? "1" : INIFile.GetInstance().IniReadValue("POS", INIType.txtNum.ToString());
-            txtNum.Text = num;
+            string copyCount = string.IsNullOrEmpty(INIFile.GetInstance().IniReadValue("POS", INIType.txtNum.ToString())) ? "1" : INIFile.GetInstance().IniReadValue("POS", INIType.txtNum.ToString());
+            txtNum.Text = copyCount;
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace DrasaRia.CustManageUI
         /// </summary>
         private void numPointValue_KeyPress(object sender, KeyPressEventArgs e)
         {
-            string text = numPointValue.Text;
+            string pointText = numPointValue.Text;
             if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != 8)
             {
                 if (e.KeyChar != '.')
@@ -454,9 +454,9 @@ namespace DrasaRia.CustManageUI
             {
                 e.Handled = true;
             }
-            if (text.Contains(".") && e.KeyChar != 8)
+            if (pointText.Contains(".") && e.KeyChar != 8)
             {
-                string decimalPart = text.Substring(text.LastIndexOf('.') + 1);
+                string decimalPart = pointText.Substring(pointText.LastIndexOf('.') + 1);
                 if (decimalPart != null && decimalPart.Length > 1)
                 {
                     e.Handled = true;
@@ -534,8 +534,8 @@ namespace DrasaRia.CustManageUI
         /// </summary>
         private void txtNum_TextChanged(object sender, EventArgs e)
         {
-            string num = this.txtNum.Text.Trim();
-            INIFile.GetInstance().IniWriteValue("POS", INIType.txtNum, num);
+            string copyCount = this.txtNum.Text.Trim();
+            INIFile.GetInstance().IniWriteValue("POS", INIType.txtNum, copyCount);
         }
         #endregion
         #region  会员积分流水
@@ -601,11 +601,11 @@ namespace DrasaRia.CustManageUI
             if (frmNum.DialogResult == DialogResult.OK)
             {
 
-                string num = frmNum.ReturnQty.ToString();
+                string enteredPoints = frmNum.ReturnQty.ToString();
                 // A blank keypad result leaves the current input unchanged.
-                if (!string.IsNullOrWhiteSpace(num))
+                if (!string.IsNullOrWhiteSpace(enteredPoints))
                 {
-                    this.numPointValue.Text = num;
+                    this.numPointValue.Text = enteredPoints;
                 }
             }
         }
