@@ -45,20 +45,20 @@ namespace DrasaRia
 								list.Add(waimaiDetailMaster);
 							}
 							string goodsName = lstWaiMaiDetail[i].goodsName;
-							string text = string.Empty;
+							string childName = string.Empty;
 							if (goodsName.Contains("-"))
 							{
 								// Only the text between the first and second dash is kept, so
 								// "A-B-C" under package "A" becomes "B".
-								string[] array = goodsName.Split('-');
-								if (array != null && array.Length != 0 && array[0] == lstWaiMaiDetail[i].parentSpuName)
+								string[] nameParts = goodsName.Split('-');
+								if (nameParts != null && nameParts.Length != 0 && nameParts[0] == lstWaiMaiDetail[i].parentSpuName)
 								{
-									text = array[1];
-									if (!string.IsNullOrEmpty(text))
+									childName = nameParts[1];
+									if (!string.IsNullOrEmpty(childName))
 									{
 										// Items are renamed in place, so the caller's list also
 										// changes.
-										lstWaiMaiDetail[i].goodsName = text;
+										lstWaiMaiDetail[i].goodsName = childName;
 									}
 								}
 							}
