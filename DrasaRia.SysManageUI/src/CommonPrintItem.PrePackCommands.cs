@@ -132,35 +132,35 @@ namespace DrasaRia.SysManageUI
                                     // In jin mode the weight is doubled: with 0.5 kg = 1 jin, 1.25
                                     // becomes 2.5. If PrintPrepackagingK is "1", the result is
                                     // also multiplied by 1000.
-                                    decimal num = objs[m].OrgPrice1 * 2;
+                                    decimal netWeight = objs[m].OrgPrice1 * 2;
                                     if (SysConfig.GetInstance().SysINIData.PrintPrepackagingK == "1")
-                                        num *= 1000;
+                                        netWeight *= 1000;
 
                                     if (content.IsPrintTitleName == 1)
                                     {
-                                        content.Content = "净重(斤)&" + string.Format("{0}", sflag + DataParse.GetDecimal(DataParse.ToDBC(num.ToString()), weightNumber));
-                                        Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",重量" + string.Format("{0}", sflag + DataParse.GetDecimal(DataParse.ToDBC(num.ToString()), weightNumber)));
+                                        content.Content = "净重(斤)&" + string.Format("{0}", sflag + DataParse.GetDecimal(DataParse.ToDBC(netWeight.ToString()), weightNumber));
+                                        Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",重量" + string.Format("{0}", sflag + DataParse.GetDecimal(DataParse.ToDBC(netWeight.ToString()), weightNumber)));
                                     }
                                     else
                                     {
-                                        content.Content = DataParse.GetDecimal(DataParse.ToDBC(num.ToString()), weightNumber).ToString();
-                                        Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",重量" + DataParse.GetDecimal(DataParse.ToDBC(num.ToString()), weightNumber).ToString());
+                                        content.Content = DataParse.GetDecimal(DataParse.ToDBC(netWeight.ToString()), weightNumber).ToString();
+                                        Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",重量" + DataParse.GetDecimal(DataParse.ToDBC(netWeight.ToString()), weightNumber).ToString());
                                     }
                                 }
                                 else
                                 {
-                                    decimal num = objs[m].OrgPrice1;
+                                    decimal netWeight = objs[m].OrgPrice1;
                                     if (SysConfig.GetInstance().SysINIData.PrintPrepackagingK == "1")
-                                        num *= 1000;
+                                        netWeight *= 1000;
                                     if (content.IsPrintTitleName == 1)
                                     {
-                                        content.Content = "净重(" + objs[m].UnitName + ")&" + string.Format("{0}", sflag + DataParse.GetDecimal(DataParse.ToDBC(num.ToString()), weightNumber));
-                                        Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",重量" + string.Format("{0}", sflag + DataParse.GetDecimal(DataParse.ToDBC(num.ToString()), weightNumber)));
+                                        content.Content = "净重(" + objs[m].UnitName + ")&" + string.Format("{0}", sflag + DataParse.GetDecimal(DataParse.ToDBC(netWeight.ToString()), weightNumber));
+                                        Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",重量" + string.Format("{0}", sflag + DataParse.GetDecimal(DataParse.ToDBC(netWeight.ToString()), weightNumber)));
                                     }
                                     else
                                     {
-                                        content.Content = DataParse.GetDecimal(DataParse.ToDBC(num.ToString()), weightNumber).ToString();
-                                        Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",重量" + DataParse.GetDecimal(DataParse.ToDBC(num.ToString()), weightNumber).ToString());
+                                        content.Content = DataParse.GetDecimal(DataParse.ToDBC(netWeight.ToString()), weightNumber).ToString();
+                                        Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",重量" + DataParse.GetDecimal(DataParse.ToDBC(netWeight.ToString()), weightNumber).ToString());
                                     }
                                 }
                             }
@@ -211,16 +211,16 @@ namespace DrasaRia.SysManageUI
                             // items, so fixed-count items keep their full unit price.
                             if (SysConfig.GetInstance().SysINIData.PrintPrepackagingJin == "1" && objs[m].FlagType == MeasureFlagType.PrePacketMea)
                             {
-                                decimal num = objs[m].RetailPrice / 2;
+                                decimal jinPrice = objs[m].RetailPrice / 2;
                                 if (content.IsPrintTitleName == 1)
                                 {
-                                    content.Content = "单价(元/斤)&" + string.Format("{0}", sflag + Math.Round(num, 2).ToString(StrPrice));
-                                    Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",单价" + string.Format("{0}", sflag + Math.Round(num, 2).ToString(StrPrice)));
+                                    content.Content = "单价(元/斤)&" + string.Format("{0}", sflag + Math.Round(jinPrice, 2).ToString(StrPrice));
+                                    Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",单价" + string.Format("{0}", sflag + Math.Round(jinPrice, 2).ToString(StrPrice)));
                                 }
                                 else
                                 {
-                                    content.Content = string.Format("{0}", sflag + Math.Round(num, 2).ToString(StrPrice));
-                                    Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",单价" + string.Format("{0}", sflag + Math.Round(num, 2).ToString(StrPrice)));
+                                    content.Content = string.Format("{0}", sflag + Math.Round(jinPrice, 2).ToString(StrPrice));
+                                    Log.SaveLogByAi("商品条码" + objs[m].ItemCode + ",单价" + string.Format("{0}", sflag + Math.Round(jinPrice, 2).ToString(StrPrice)));
                                 }
                             }
                             else
