@@ -137,9 +137,9 @@ namespace DrasaRia.MainMenu
 
         private void chkStockSetPrintNum_Click(object sender, EventArgs e)
         {
-            var flag = chkStockSetPrintNum.Checked ? "1" : "0";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.IsStockSetPrintNum, flag);
-            SysConfig.GetInstance().SysINIData.IsStockSetPrintNum = flag;
+            var settingValue = chkStockSetPrintNum.Checked ? "1" : "0";
+            INIFile.GetInstance().IniWriteValue("POS", INIType.IsStockSetPrintNum, settingValue);
+            SysConfig.GetInstance().SysINIData.IsStockSetPrintNum = settingValue;
         }
         /// <summary>
         /// 全角转半角
@@ -324,15 +324,15 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private void SetColumn()
         {
-            string str = SysConfig.GetInstance().SysINIData.IsCloumnDisplay;
+            string columnDisplay = SysConfig.GetInstance().SysINIData.IsCloumnDisplay;
             string ischeckType = "";
-            if (str == "")
+            if (columnDisplay == "")
             {
                 return;
             }
             else
             {
-                string[] sArray = str.Split(';');
+                string[] sArray = columnDisplay.Split(';');
                 string[] strCheck = null;
                 // The loop stops one short of the array length, so the text after the last ';' is
                 // never read. Each entry has the form "type:name,name,...", and the scan stops at
@@ -535,9 +535,9 @@ namespace DrasaRia.MainMenu
 
         private void chkLabelNoClear_Click(object sender, EventArgs e)
         {
-            var flag = chkLabelNoClear.Checked ? "1" : "0";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.LabelNoClear, flag);
-            SysConfig.GetInstance().SysINIData.LabelNoClear = flag;
+            var settingValue = chkLabelNoClear.Checked ? "1" : "0";
+            INIFile.GetInstance().IniWriteValue("POS", INIType.LabelNoClear, settingValue);
+            SysConfig.GetInstance().SysINIData.LabelNoClear = settingValue;
         }
 
         private void dgvSelectItem_CellLeave(object sender, DataGridViewCellEventArgs e)
