@@ -174,8 +174,8 @@ namespace DrasaRia.MainMenu
                                 else
                                 {
                                     string msg = "";
-                                    var flag = BaseForm.VerifyLogin(ref msg);
-                                    if (!flag)
+                                    var loggedIn = BaseForm.VerifyLogin(ref msg);
+                                    if (!loggedIn)
                                     {
                                         curCustMaster = CustBLL.GetInstance().GetModel(objSalesHMaster.CustId);
                                     }
@@ -570,19 +570,19 @@ namespace DrasaRia.MainMenu
                 if (dgv.Columns[e.ColumnIndex].Name == "ReturnQty" && e.FormattedValue != null
                     && !string.IsNullOrEmpty(e.FormattedValue.ToString()))
                 {
-                    string str = e.FormattedValue.ToString();
+                    string enteredQty = e.FormattedValue.ToString();
                     decimal result = 0.00M;
-                    bool flag = decimal.TryParse(e.FormattedValue.ToString(), out result);
-                    if (!flag)
+                    bool parsed = decimal.TryParse(e.FormattedValue.ToString(), out result);
+                    if (!parsed)
                     {
-                        DrasaRiaMessageBox.ShowMsg($"[{str}]退货数量是无效数量,确认是否在英文输入法下输入数字.", "退货数量");
+                        DrasaRiaMessageBox.ShowMsg($"[{enteredQty}]退货数量是无效数量,确认是否在英文输入法下输入数字.", "退货数量");
                         e.Cancel = true;
                         return;
                     }
                     // Zero and negative values are rejected.
                     if (result <= 0)
                     {
-                        DrasaRiaMessageBox.ShowMsg($"[{str}]退货数量必须大于0.", "退货数量");
+                        DrasaRiaMessageBox.ShowMsg($"[{enteredQty}]退货数量必须大于0.", "退货数量");
                         e.Cancel = true;
                         return;
                     }
@@ -590,7 +590,7 @@ namespace DrasaRia.MainMenu
                     // allowed, 3 passes and 3.5 is rejected.
                     if (salesDetail.AllowReturnQty < result)
                     {
-                        DrasaRiaMessageBox.ShowMsg($"[{str}]退货数量必须小等于可退数量[{salesDetail.AllowReturnQty}].", "退货数量");
+                        DrasaRiaMessageBox.ShowMsg($"[{enteredQty}]退货数量必须小等于可退数量[{salesDetail.AllowReturnQty}].", "退货数量");
                         e.Cancel = true;
                         return;
                     }
