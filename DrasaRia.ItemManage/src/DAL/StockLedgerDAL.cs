@@ -350,15 +350,15 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // A null scalar is reported as 0 rows.
-            if (obj == null)
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
         /// <summary>
@@ -379,14 +379,14 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
         /// <summary>
@@ -434,7 +434,7 @@ namespace DrasaRia.ItemManage.DAL
             // return of -5.
             strSql.Append(")K  where SalesQty <> 0 ");
 
-            object obj;
+            object rowCount;
             // An empty value or "XTK" means the local database. Any other value selects a branch
             // database.
             if (!string.IsNullOrEmpty(dbStr) && dbStr != "XTK")
@@ -442,20 +442,20 @@ namespace DrasaRia.ItemManage.DAL
                 // This is a shared static connection string. Setting it here redirects every later
                 // LSHelper call until it is set again.
                 LSHelper.LSConnectionString = Utils.GetXTKConnectionString(dbStr);
-                obj = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = LSHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
             else
             {
-                obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+                rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             }
 
-            if (obj == null)
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
         /// <summary>
