@@ -100,8 +100,8 @@ namespace DrasaRia.ItemManage.BLL
                 resultModel.ErrorMessage = "该品牌编号已经存在，请重新填写";
                 return resultModel;
             }
-            bool flag = dal.Add(model);
-            resultModel.IsSuccess=flag;
+            bool added = dal.Add(model);
+            resultModel.IsSuccess=added;
             return resultModel;
         }
 
@@ -149,8 +149,8 @@ namespace DrasaRia.ItemManage.BLL
                 return resultModel;
             }
 
-            bool flag = dal.Update(model);
-            resultModel.IsSuccess=flag;
+            bool updated = dal.Update(model);
+            resultModel.IsSuccess=updated;
             return resultModel;
         }
 
@@ -394,7 +394,7 @@ namespace DrasaRia.ItemManage.BLL
         /// <returns></returns>
         public int UpPyCode() 
         {
-            int num = 0;
+            int updatedCount = 0;
             StringBuilder strSQL = new StringBuilder();
             strSQL.AppendFormat("SELECT id,BrandName from POS_Brand; ");
             try
@@ -403,14 +403,14 @@ namespace DrasaRia.ItemManage.BLL
                 DataSet ds = SQLHelper.GetInstance().GetSQLHelper().ExecuteDataSet(strSQL.ToString(), null);
                 if (ds != null && ds.Tables != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
-                    num = dal.UpNoPyCode(ds.Tables[0]);
+                    updatedCount = dal.UpNoPyCode(ds.Tables[0]);
                 }
             }
             catch
             {
-                return num;
+                return updatedCount;
             }
-            return num;
+            return updatedCount;
         }
 
         /// <summary>
