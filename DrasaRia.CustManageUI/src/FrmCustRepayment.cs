@@ -105,36 +105,36 @@ namespace DrasaRia.CustManageUI
                 this.btnQuery.BackgroundImage = Image.FromFile(fullPath);
             }
 
-            string str = "";
+            string iconName = "";
             // A missing INI value counts as true.
             bool b = string.IsNullOrEmpty(INIFile.GetInstance().IniReadValue("POS", INIType.Is_Refund_Vouch.ToString())) || ConvertData.GetBoolValue(INIFile.GetInstance().IniReadValue("POS", INIType.Is_Refund_Vouch.ToString()));
             isprintRecharge = b;
             isprintHK = b;
             if (SysConfig.GetInstance().Skin == 2)
             {
-                str = "login_uncheck1_cizuan";
+                iconName = "login_uncheck1_cizuan";
                 if (b)
                 {
-                    str = "login_check1_cizuan";
+                    iconName = "login_check1_cizuan";
                 }
             }
             else if (SysConfig.GetInstance().Skin == 3)
             {
-                str = "uncheck_blue";
+                iconName = "uncheck_blue";
                 if (b)
                 {
-                    str = "check_blue";
+                    iconName = "check_blue";
                 }
             }
             else
             {
-                str = "login_uncheck1";
+                iconName = "login_uncheck1";
                 if (b)
                 {
-                    str = "login_check1";
+                    iconName = "login_check1";
                 }
             }
-            fullPath = Common.Utils.GetFilePath(string.Format("icon/salespic/{0}.png", str));
+            fullPath = Common.Utils.GetFilePath(string.Format("icon/salespic/{0}.png", iconName));
             if (!string.IsNullOrEmpty(fullPath))
             {
                 this.picPrint.BackgroundImageLayout = ImageLayout.Stretch;
@@ -660,8 +660,8 @@ namespace DrasaRia.CustManageUI
                     tempAmt += DataParse.GetDecimal(dgvAct.Rows[i].Cells["ThisTimeRepayAmt"].Value.ToString());
                 }
             }
-            decimal text = inputAmt - tempAmt;
-            return text;
+            decimal remainingAmt = inputAmt - tempAmt;
+            return remainingAmt;
             #endregion
         }
         /// <summary>
@@ -824,32 +824,32 @@ namespace DrasaRia.CustManageUI
             // A missing INI value counts as true.
             bool isprint = (string.IsNullOrEmpty(INIFile.GetInstance().IniReadValue("POS", INIType.Is_Refund_Vouch.ToString())) || ConvertData.GetBoolValue(INIFile.GetInstance().IniReadValue("POS", INIType.Is_Refund_Vouch.ToString())));
             this.isprintHK = isprint;
-            string str = "";
+            string iconName = "";
             if (SysConfig.GetInstance().Skin == 2)
             {
-                str = "login_uncheck1_cizuan";
+                iconName = "login_uncheck1_cizuan";
                 if (isprint)
                 {
-                    str = "login_check1_cizuan";
+                    iconName = "login_check1_cizuan";
                 }
             }
             else if (SysConfig.GetInstance().Skin == 3)
             {
-                str = "uncheck_blue";
+                iconName = "uncheck_blue";
                 if (isprint)
                 {
-                    str = "check_blue";
+                    iconName = "check_blue";
                 }
             }
             else
             {
-                str = "login_uncheck1";
+                iconName = "login_uncheck1";
                 if (isprint)
                 {
-                    str = "login_check1";
+                    iconName = "login_check1";
                 }
             }
-            string fullPath = Common.Utils.GetFilePath(string.Format("icon/salespic/{0}.png", str));
+            string fullPath = Common.Utils.GetFilePath(string.Format("icon/salespic/{0}.png", iconName));
             if (!string.IsNullOrEmpty(fullPath))
             {
                 this.picPrint.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
