@@ -30,13 +30,13 @@ namespace DrasaRia.API
             resultModel.IsSuccess = resultString.IsSuccess;
 
             JsonFile<ReturnGoodsTrans> jsonFile = new JsonFile<ReturnGoodsTrans>();
-            ReturnGoodsTrans obj = new ReturnGoodsTrans();
+            ReturnGoodsTrans returnGoodsTrans = new ReturnGoodsTrans();
             if (resultString.IsSuccess)
             {
-                obj = jsonFile.GetInstanceByStr(resultString.Data.ToString());
+                returnGoodsTrans = jsonFile.GetInstanceByStr(resultString.Data.ToString());
             }
 
-            resultModel.Data = obj;
+            resultModel.Data = returnGoodsTrans;
             return resultModel;
         }
 
@@ -54,13 +54,13 @@ namespace DrasaRia.API
             resultModel.IsSuccess = resultString.IsSuccess;
 
             JsonFile<CloudClearNoTakeMaster> jsonFile = new JsonFile<CloudClearNoTakeMaster>();
-            CloudClearNoTakeMaster obj = new CloudClearNoTakeMaster();
+            CloudClearNoTakeMaster noTakeMaster = new CloudClearNoTakeMaster();
             if (resultString.IsSuccess)
             {
-                obj = jsonFile.GetInstanceByStr(resultString.Data.ToString());
+                noTakeMaster = jsonFile.GetInstanceByStr(resultString.Data.ToString());
             }
 
-            resultModel.Data = obj;
+            resultModel.Data = noTakeMaster;
             return resultModel;
         }
 
@@ -80,8 +80,8 @@ namespace DrasaRia.API
                 resultString = InvokingAPI.HttpPost(string.Format("{0}/order/posDailystktake/add", apiBaseUrl), jwtToken, json, false);
                 if (resultString.IsSuccess)
                 {
-                    var obj = new JsonFile<ReturnGoodsTraffic>().GetInstanceByStr(resultString.Data.ToString());
-                    resultModel.Data = obj;
+                    var returnGoodsTraffic = new JsonFile<ReturnGoodsTraffic>().GetInstanceByStr(resultString.Data.ToString());
+                    resultModel.Data = returnGoodsTraffic;
                 }
                 else
                 {
@@ -111,8 +111,8 @@ namespace DrasaRia.API
                 resultString = InvokingAPI.HttpPost(string.Format("{0}/order/posDailystktake/edit", apiBaseUrl), jwtToken, json, false);
                 if (resultString.IsSuccess)
                 {
-                    var obj = new JsonFile<ReturnGoodsTraffic>().GetInstanceByStr(resultString.Data.ToString());
-                    resultModel.Data = obj;
+                    var returnGoodsTraffic = new JsonFile<ReturnGoodsTraffic>().GetInstanceByStr(resultString.Data.ToString());
+                    resultModel.Data = returnGoodsTraffic;
                 }
                 return resultModel;
             }
@@ -136,8 +136,8 @@ namespace DrasaRia.API
                 resultString = InvokingAPI.HttpDelete(string.Format("{0}/order/posDailystktake/del?storeId={1}&storeSysCode={2}&stkId={3}", apiBaseUrl, storeId, storeSysCode, stkId), jwtToken, string.Empty);
                 if (resultString.IsSuccess)
                 {
-                    var obj = new JsonFile<ReturnGoodsTraffic>().GetInstanceByStr(resultString.Data.ToString());
-                    resultModel.Data = obj;
+                    var returnGoodsTraffic = new JsonFile<ReturnGoodsTraffic>().GetInstanceByStr(resultString.Data.ToString());
+                    resultModel.Data = returnGoodsTraffic;
                 }
                 return resultModel;
             }
@@ -159,12 +159,12 @@ namespace DrasaRia.API
             ResultModel<CloudClearlistMaster> resultModel = new ResultModel<CloudClearlistMaster>();
             resultModel.IsSuccess = resultString.IsSuccess;
             JsonFile<CloudClearlistMaster> jsonFile = new JsonFile<CloudClearlistMaster>();
-            CloudClearlistMaster obj = new CloudClearlistMaster();
+            CloudClearlistMaster clearList = new CloudClearlistMaster();
             if (resultString.IsSuccess)
             {
-                obj = jsonFile.GetInstanceByStr(resultString.Data.ToString());
+                clearList = jsonFile.GetInstanceByStr(resultString.Data.ToString());
             }
-            resultModel.Data = obj;
+            resultModel.Data = clearList;
             return resultModel;
         }
 
@@ -178,12 +178,12 @@ namespace DrasaRia.API
             ResultModel<CloudStkTakeInfosMaster> resultModel = new ResultModel<CloudStkTakeInfosMaster>();
             resultModel.IsSuccess = resultString.IsSuccess;
             JsonFile<CloudStkTakeInfosMaster> jsonFile = new JsonFile<CloudStkTakeInfosMaster>();
-            CloudStkTakeInfosMaster obj = new CloudStkTakeInfosMaster();
+            CloudStkTakeInfosMaster takeInfos = new CloudStkTakeInfosMaster();
             if (resultString.IsSuccess)
             {
-                obj = jsonFile.GetInstanceByStr(resultString.Data.ToString());
+                takeInfos = jsonFile.GetInstanceByStr(resultString.Data.ToString());
             }
-            resultModel.Data = obj;
+            resultModel.Data = takeInfos;
             return resultModel;
         }
 
@@ -234,13 +234,13 @@ namespace DrasaRia.API
             resultModel.IsSuccess = resultString.IsSuccess;
 
             JsonFile<CloudStkTakeInDrain> jsonFile = new JsonFile<CloudStkTakeInDrain>();
-            CloudStkTakeInDrain obj = new CloudStkTakeInDrain();
+            CloudStkTakeInDrain takeInDrain = new CloudStkTakeInDrain();
             if (resultString.IsSuccess)
             {
-                obj = jsonFile.GetInstanceByStr(resultString.Data.ToString());
+                takeInDrain = jsonFile.GetInstanceByStr(resultString.Data.ToString());
             }
 
-            resultModel.Data = obj;
+            resultModel.Data = takeInDrain;
             return resultModel;
         }
 
