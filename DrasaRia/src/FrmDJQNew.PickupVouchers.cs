@@ -183,8 +183,8 @@ namespace DrasaRia
        public bool DTihuodeductionAmt(CouponMaster coupon)
        {
            List<CouponMaster> duoCoupon = new List<CouponMaster>();
-           string num = coupon.oriMaxConsume_second;
-           int oriMaxConsume_second = DataParse.GetInt(DataParse.ToDBC(num));
+           string maxConsumeText = coupon.oriMaxConsume_second;
+           int oriMaxConsume_second = DataParse.GetInt(DataParse.ToDBC(maxConsumeText));
            bool ret = false;
            // Only activities of item type "2" switch on activity matching. The activity itself is
            // then looked up in the full lstDYActivity by name.
@@ -221,7 +221,7 @@ namespace DrasaRia
                            DrasaRiaMessageBox.ShowMsg("该券不满足优惠活动最低消费金额:" + act.BaseAmount + "元", "抖音券-提货券");
                            return ret = false;
                        }
-                       bool flag = true;
+                       bool withinLimit = true;
                        if (act.OpenMinConsumer)
                        {
                            decimal baseAmount = act.BaseAmount;
@@ -234,20 +234,20 @@ namespace DrasaRia
                            int nextTicketAmt = oriMaxConsume_second;
                            if (maxOfThisTicket <= thisTicketAmt)
                            {
-                               DrasaRiaMessageBox.ShowMsg(string.Format("该券优惠活动内只允许使用{0}张,未到达最大可用张{1}", maxOfThisTicket, num), "抖音券-提货券");
-                               flag = ret = false;
+                               DrasaRiaMessageBox.ShowMsg(string.Format("该券优惠活动内只允许使用{0}张,未到达最大可用张{1}", maxOfThisTicket, maxConsumeText), "抖音券-提货券");
+                               withinLimit = ret = false;
                            }
                            else if (maxOfThisTicket < thisTicketAmt + nextTicketAmt)
                            {
-                               DrasaRiaMessageBox.ShowMsg(string.Format("该券优惠活动内只允许使用{0}张,未到达最大可用张数{1}", maxOfThisTicket, num), "抖音券-提货券");
-                               flag = ret = false;
+                               DrasaRiaMessageBox.ShowMsg(string.Format("该券优惠活动内只允许使用{0}张,未到达最大可用张数{1}", maxOfThisTicket, maxConsumeText), "抖音券-提货券");
+                               withinLimit = ret = false;
                            }
                            else
                            {
-                               flag = ret = true;
+                               withinLimit = ret = true;
                            }
                        }
-                       if (oriMaxConsume_second > 1 && flag)
+                       if (oriMaxConsume_second > 1 && withinLimit)
                        {
                            List<SalesDetailMaster> actDetail = new List<SalesDetailMaster>();
                            for (int j = 0; act.lstActivityCategory != null && j < act.lstActivityCategory.Count; j++)
@@ -413,7 +413,7 @@ namespace DrasaRia
                            // voucher is rejected as a whole rather than partly applied.
                            if (oriMaxConsume_second > amt)
                            {
-                               DrasaRiaMessageBox.ShowMsg(string.Format("该券优惠活动内可使用{0}张,未达到最大可用张数{1}", amt, num), "抖音券-提货券");
+                               DrasaRiaMessageBox.ShowMsg(string.Format("该券优惠活动内可使用{0}张,未达到最大可用张数{1}", amt, maxConsumeText), "抖音券-提货券");
                                ret = false;
                            }
                            else
