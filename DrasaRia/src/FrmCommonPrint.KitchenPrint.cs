@@ -47,7 +47,7 @@ namespace DrasaRia
       foreach (SalesDetailMaster salesDetailMaster in list)
       {
         string content = string.Format("  |_{0} ", salesDetailMaster.ItemName);
-        string str = string.Format("{0}", salesDetailMaster.SalesAmt);
+        string salesAmtText = string.Format("{0}", salesDetailMaster.SalesAmt);
         tc = PrintTpl.GetInstance().ConvertDB2Ticket(ticketMapContent["REMARK"]);
         tc.Content = content;
         this.OSDstr += tc.Content;
@@ -58,7 +58,7 @@ namespace DrasaRia
         tc.WidthPercent = arrayDetailWidth[0] + arrayDetailWidth[1] + arrayDetailWidth[2];
         curTicket.Content.Add(tc);
         tc = PrintTpl.GetInstance().ConvertDB2Ticket(ticketMapContent["SALESNO"]);
-        tc.Content = str;
+        tc.Content = salesAmtText;
         this.OSDstr += tc.Content;
         tc.TextAlign = 2;
         tc.FixedMode = 0;
@@ -101,11 +101,11 @@ namespace DrasaRia
         {
           string strBlank = string.Empty;
           string addOnName = string.Format("  |_{0} ", salesDetailMaster.ItemName);
-          int num = Utils.StrLength(addOnName);
+          int nameWidth = Utils.StrLength(addOnName);
           // The name is padded with blanks to the field width, as measured by Utils.StrLength, or
           // cut to fit when it is as long or longer.
-          if (numList[0] > num)
-            strBlank = strBlank + addOnName + this.getBlankStr(numList[0] - num);
+          if (numList[0] > nameWidth)
+            strBlank = strBlank + addOnName + this.getBlankStr(numList[0] - nameWidth);
           else
             strBlank += addOnName.Substring(0, Math.Min(numList[0], addOnName.Length));
           string amountText = string.Format("{0}", salesDetailMaster.SalesAmt);
