@@ -932,15 +932,15 @@ namespace DrasaRia.SysManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // No scalar comes back as null, and that case is reported as 0 rows.
-            if (obj == null)
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
 
@@ -956,14 +956,14 @@ namespace DrasaRia.SysManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
 
