@@ -70,14 +70,14 @@ namespace DrasaRia.StockManageUI
             if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission))
             {
                 //判断权限
-                string[] obj = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
-                foreach (string str in obj)
+                string[] commissionCodes = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
+                foreach (string commissionCode in commissionCodes)
                 {
-                    if (str == "9000" && !IsProfit)
+                    if (commissionCode == "9000" && !IsProfit)
                     {
                         IsProfit = true;
                     }
-                    if (str == "9001" && !IsImage)
+                    if (commissionCode == "9001" && !IsImage)
                     {
                         IsImage = true;
                     }
@@ -112,9 +112,9 @@ namespace DrasaRia.StockManageUI
             // also stay out of the file.
             if (SysConfig.GetInstance().G_StoreInfo != null && SysConfig.GetInstance().G_StoreInfo.includeMainStore)
             {
-                foreach (string str in SysConfig.GetInstance().SubstorePermmgrList)
+                foreach (string permEntry in SysConfig.GetInstance().SubstorePermmgrList)
                 {
-                    string[] objPerm = str.Split(':');
+                    string[] objPerm = permEntry.Split(':');
                     if (objPerm[0] == "9000" && objPerm[1] != "1")
                     {
                         IsProfit = false;
@@ -272,13 +272,13 @@ namespace DrasaRia.StockManageUI
             }
             else if (!string.IsNullOrEmpty(SysConfig.GetInstance().G_LoginStaff.CommonCommission))
             {
-                string[] obj = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
+                string[] commissionCodes = SysConfig.GetInstance().G_LoginStaff.CommonCommission.Split(',');
                 // Visibility is re-evaluated for every entry. Once a "9000" or "9001" entry has
                 // been seen its flag stays true, so the final state depends on whether the code
                 // appears anywhere in the list.
-                foreach (string str in obj)
+                foreach (string commissionCode in commissionCodes)
                 {
-                    if (str == "9000")
+                    if (commissionCode == "9000")
                     {
                         if (!IsProfit)
                         {
@@ -289,7 +289,7 @@ namespace DrasaRia.StockManageUI
                             IsProfit = true;
                         }
                     }
-                    if (str == "9001")
+                    if (commissionCode == "9001")
                     {
                         if (!IsImage)
                         {
@@ -330,10 +330,10 @@ namespace DrasaRia.StockManageUI
             // 1001.
             if (SysConfig.GetInstance().G_StoreInfo != null && SysConfig.GetInstance().G_StoreInfo.includeMainStore)
             {
-                foreach (string str in SysConfig.GetInstance().SubstorePermmgrList)
+                foreach (string permEntry in SysConfig.GetInstance().SubstorePermmgrList)
                 {
                     // Each entry must hold a ':' so that index 1 exists.
-                    string[] objPerm = str.Split(':');
+                    string[] objPerm = permEntry.Split(':');
                     if (objPerm[0] == "9000" && objPerm[1] != "1")
                     {
                         lblStkAmt.Visible = false;
