@@ -677,9 +677,9 @@ namespace DrasaRia.Sockets
         /// <returns></returns>
         public static bool Isexist(string tableName, string Id)
         {
-            var str = string.Format("select count(*) from {0} where Id=@Id", tableName);
-            Object obj = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(str.ToString(), new SQLiteParameter[] { new SQLiteParameter("@Id", Id) });
-            if (obj == null || Convert.ToInt16(obj.ToString()) == 0)
+            var countSql = string.Format("select count(*) from {0} where Id=@Id", tableName);
+            Object rowCount = TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(countSql.ToString(), new SQLiteParameter[] { new SQLiteParameter("@Id", Id) });
+            if (rowCount == null || Convert.ToInt16(rowCount.ToString()) == 0)
             {
                 return false;
             }
