@@ -36,7 +36,7 @@ namespace DrasaRia.Pay.RSABLL
         public static string httpPost(string url, byte[] data)
         {
             HttpWebRequest httpWebRequest = null;
-            string str = string.Empty;
+            string responseText = string.Empty;
             try
             {
                 GC.Collect();
@@ -61,7 +61,7 @@ namespace DrasaRia.Pay.RSABLL
                 HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                 Encoding encoding = Encoding.GetEncoding("UTF-8");
                 StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), encoding);
-                str = streamReader.ReadToEnd();
+                responseText = streamReader.ReadToEnd();
                 // The streams are closed only when no exception occurred. Abort in finally
                 // releases the request on both paths.
                 requestStream.Close();
@@ -76,7 +76,7 @@ namespace DrasaRia.Pay.RSABLL
             {
                 httpWebRequest?.Abort();
             }
-            return str;
+            return responseText;
         }
 
         /// <summary>
@@ -160,13 +160,13 @@ namespace DrasaRia.Pay.RSABLL
         {
             try
             {
-                string[] array = paramsMap.Keys.ToArray<string>();
+                string[] keys = paramsMap.Keys.ToArray<string>();
                 // Ordinal order compares char codes, so every upper-case initial sorts before any
                 // lower-case one ("Z" before "a"). A culture-aware sort could order keys
                 // differently and change the signed string.
-                Array.Sort<string>(array, new Comparison<string>(string.CompareOrdinal));
+                Array.Sort<string>(keys, new Comparison<string>(string.CompareOrdinal));
                 StringBuilder stringBuilder = new StringBuilder();
-                foreach (string key in array)
+                foreach (string key in keys)
                 {
                     string value = paramsMap[key]?.Trim();
                     if (value != null && !string.IsNullOrEmpty(value))
