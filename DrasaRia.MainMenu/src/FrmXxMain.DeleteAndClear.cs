@@ -484,12 +484,12 @@ namespace DrasaRia.MainMenu
         /// </summary>
         private string GetCateIdStr()
         {
-            string str = string.Empty;
+            string cateIds = string.Empty;
 
-            str = CommonSales.GetCateStr(SysConfig.GetInstance().SysINIData.DisPlayItemCateAll);
-            if (!string.IsNullOrEmpty(str))
+            cateIds = CommonSales.GetCateStr(SysConfig.GetInstance().SysINIData.DisPlayItemCateAll);
+            if (!string.IsNullOrEmpty(cateIds))
             {
-                List<CategoryMaster> lstCate = CategoryBLL.getInstance().GetCateMore(str);
+                List<CategoryMaster> lstCate = CategoryBLL.getInstance().GetCateMore(cateIds);
                 string tempCate = "";
                 string childCateIds = "";
                 if (lstCate != null && lstCate.Count > 0)
@@ -509,7 +509,7 @@ namespace DrasaRia.MainMenu
                     childCateIds = CommonSales.GetCateStr(tempCate);
                     if (!string.IsNullOrEmpty(childCateIds))
                     {
-                        str = str + "," + childCateIds;
+                        cateIds = cateIds + "," + childCateIds;
                     }
                 }
                 // The second expansion runs only if the first produced a non-empty string.
@@ -534,12 +534,12 @@ namespace DrasaRia.MainMenu
                         grandchildCateIds = CommonSales.GetCateStr(tempCateOther);
                         if (!string.IsNullOrEmpty(grandchildCateIds))
                         {
-                            str = str + "," + grandchildCateIds;
+                            cateIds = cateIds + "," + grandchildCateIds;
                         }
                     }
                 }
             }
-            return str;
+            return cateIds;
         }
 
         private void BtnMergerClick(object sender, EventArgs e)
