@@ -148,18 +148,18 @@ namespace DrasaRia.MainMenu
                 using (FrmPay fm = new FrmPay(SelectedCustomer, this, TableParam))
                 {
                     Button btn = sender as Button;
-                    string text = txtKeyWord.Text.Trim();
+                    string keyword = txtKeyWord.Text.Trim();
                     // Text of at least 16 digits in the keyword box counts as a scanned mobile pay
                     // code. It is only taken when a default mobile pay code is configured and
                     // checkIsMobilePayCode accepts it. The box is then emptied so the code is not
                     // reused as a search.
-                    if (!string.IsNullOrEmpty(text) && text.Length >= 16 && text.IsNum()
+                    if (!string.IsNullOrEmpty(keyword) && keyword.Length >= 16 && keyword.IsNum()
                         && !string.IsNullOrEmpty(SysConfig.GetInstance().G_BaseParamConfig.DefaultYdPayCode))
                     {
-                        if (Utils.checkIsMobilePayCode(text))
+                        if (Utils.checkIsMobilePayCode(keyword))
                         {
                             this.txtKeyWord.Text = string.Empty;
-                            fm.G_FkmCode = text;
+                            fm.G_FkmCode = keyword;
                             fm.PayType = YdPayType.YdPay;
                         }
                     }
@@ -334,15 +334,15 @@ namespace DrasaRia.MainMenu
             HiddenFrmKeyword();//自定义键盘
             this.Hide();
             HiddenFrmKeyword();//自定义键盘
-            bool flag = false;
+            bool created = false;
             // An existing FrmSys is reused. It is recreated only when another user was authorised,
             // so the form always opens under that user's code.
             if (frmSys == null)
             {
                 frmSys = new FrmSys(staffcode);
-                flag = true;
+                created = true;
             }
-            if (flag)
+            if (created)
             {
                 if (!string.IsNullOrEmpty(staffcode))
                 {
@@ -532,11 +532,11 @@ namespace DrasaRia.MainMenu
             WeightUtil.GetInstance().GetWeightData(SysConfig.GetInstance().G_hardwareConfig);
         }
 
-        private void TakeWeight(string obj, string dValue)
+        private void TakeWeight(string weight, string dValue)
         {
             // Invoke needs a window handle. Readings that arrive before the form is created, or
             // empty readings, are dropped.
-            if (this.IsHandleCreated && !string.IsNullOrEmpty(obj))
+            if (this.IsHandleCreated && !string.IsNullOrEmpty(weight))
             {
                 try
                 {
@@ -552,8 +552,8 @@ namespace DrasaRia.MainMenu
                             {
                                 lstWeight.RemoveAt(0);
                             }
-                            lstWeight.Add(obj);
-                            CommonFormSet.SecondScreenSetWeight(obj);
+                            lstWeight.Add(weight);
+                            CommonFormSet.SecondScreenSetWeight(weight);
                         }
                     ));
                 }
