@@ -112,8 +112,8 @@ namespace DrasaRia.MainMenu
                 }
                 // The configured count plus one gives the number of plays. For example, "2" plays
                 // 3 times, while a value of -1 or lower plays once.
-                int num = DataParse.GetInt(SysConfig.GetInstance().SysINIData.WMVoicePlayNum) + 1;
-                if (num <= 0)
+                int playCount = DataParse.GetInt(SysConfig.GetInstance().SysINIData.WMVoicePlayNum) + 1;
+                if (playCount <= 0)
                 {
                     if ((path != null) && !string.IsNullOrEmpty(path.ToString()))
                     {
@@ -124,7 +124,7 @@ namespace DrasaRia.MainMenu
                 }
                 else
                 {
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < playCount; i++)
                     {
                         // voiceStatus is never set to true here, so every iteration plays while it
                         // starts false.
@@ -256,14 +256,14 @@ namespace DrasaRia.MainMenu
         public void SetBtnReturnStyle()
         {
             BindTTLSales();
-            string str = SysConfig.GetInstance().G_SalesStatusEnum == Common.SalesStatusEnum.Sales ? "销售" : "批发";
+            string modeName = SysConfig.GetInstance().G_SalesStatusEnum == Common.SalesStatusEnum.Sales ? "销售" : "批发";
             if (SalesMode == false)
             {
-                DrasaRiaMessageBox.ShowMsg("当前为 " + str + "【退货】状态！");
+                DrasaRiaMessageBox.ShowMsg("当前为 " + modeName + "【退货】状态！");
             }
             else
             {
-                DrasaRiaMessageBox.ShowMsg("当前为 " + str + " 模式！");
+                DrasaRiaMessageBox.ShowMsg("当前为 " + modeName + " 模式！");
             }
         }
         #endregion
