@@ -240,9 +240,9 @@ namespace DrasaRia.MainMenu
         /// <summary>
         /// 电子秤重量数据回调
         /// </summary>
-        private void TakeWeight(string obj, string dValue)
+        private void TakeWeight(string weight, string dValue)
         {
-            if (!string.IsNullOrEmpty(obj))
+            if (!string.IsNullOrEmpty(weight))
             {
                 try
                 {
@@ -257,7 +257,7 @@ namespace DrasaRia.MainMenu
                         {
                             lstWeight.RemoveAt(0);
                         }
-                        lstWeight.Add(obj);
+                        lstWeight.Add(weight);
                     }));
                 }
                 catch
@@ -534,7 +534,7 @@ namespace DrasaRia.MainMenu
             var limitItemCode = SysConfig.GetInstance().G_BaseParamConfig.LimitItemCodeFlag; //限制商品条码输入标识
             if (!string.IsNullOrEmpty(strItem))
             {
-                ItemMaster obj = null;
+                ItemMaster item = null;
                 // Scale-label layout FFWWWWWEEEEEC is 13 characters. Positions 0-1 are the scale
                 // prefix, 2-6 the item code, 7-11 the amount, and 12 a check digit that is not
                 // read. The amount digits are divided by LinkElecJEPlace, so "00150" with a
@@ -545,7 +545,7 @@ namespace DrasaRia.MainMenu
                     var strPrefix = strItem.Substring(0, 2); //前缀
                     var strItemCode = strItem.Substring(2, 5); //商品编码
                     var strAmt = strItem.Substring(7, 5); //商品金额
-                    obj = ItemBLL.getInstance().GetModelByItem(strItemCode);
+                    item = ItemBLL.getInstance().GetModelByItem(strItemCode);
                     int itemAmt = 0;
                     // Amount digits that are not numeric stop the scan before the item lookup
                     // result is looked at, so the message names the amount, not the item.
@@ -557,7 +557,7 @@ namespace DrasaRia.MainMenu
                         return;
                     }
 
-                    if (obj == null)
+                    if (item == null)
                     {
                         PlayVoice(false);
                         DrasaRiaMessageBox.ShowMsg(string.Format("商品条码[{0}]不存在.", strItemCode), "商品");
@@ -566,7 +566,7 @@ namespace DrasaRia.MainMenu
                     }
 
                     PlayVoice(true);
-                    ScanSKUByBase(obj, true, itemAmt / (decimal)SysConfig.LinkElecJEPlace, null);
+                    ScanSKUByBase(item, true, itemAmt / (decimal)SysConfig.LinkElecJEPlace, null);
                     return;
                 }
                 // Layout FFWWWWWNNNNNC carries a weight in positions 7-11 in place of an amount.
@@ -579,7 +579,7 @@ namespace DrasaRia.MainMenu
                     var strPrefix = strItem.Substring(0, 2); //前缀
                     var strItemCode = strItem.Substring(2, 5); //商品编码
                     var strWeight = strItem.Substring(7, 5); //商品重量
-                    obj = ItemBLL.getInstance().GetModelByItem(strItemCode);
+                    item = ItemBLL.getInstance().GetModelByItem(strItemCode);
                     int itemWeight = 0;
                     if (!int.TryParse(strWeight, out itemWeight))
                     {
@@ -589,22 +589,22 @@ namespace DrasaRia.MainMenu
                         return;
                     }
 
-                    if (obj == null)
+                    if (item == null)
                     {
                         PlayVoice(false);
                         DrasaRiaMessageBox.ShowMsg(string.Format("商品条码[{0}]不存在.", strItemCode), "商品");
                         IsFocus = false;
                         return;
                     }
-                    if (string.Compare(obj.MeasureFlag, "S", true) == 0)
+                    if (string.Compare(item.MeasureFlag, "S", true) == 0)
                     {
                         PlayVoice(true);
-                        ScanSKUByBase(obj, true, null, itemWeight);
+                        ScanSKUByBase(item, true, null, itemWeight);
                     }
                     else
                     {
                         PlayVoice(true);
-                        ScanSKUByBase(obj, true, null, itemWeight / (decimal)SysConfig.LinkElecZLPlace);
+                        ScanSKUByBase(item, true, null, itemWeight / (decimal)SysConfig.LinkElecZLPlace);
                     }
                     return;
                 }
@@ -618,7 +618,7 @@ namespace DrasaRia.MainMenu
                     var strItemCode = strItem.Substring(2, 5); //商品编码
                     var strWeight = strItem.Substring(7, 5); //商品重量
                     var strAmt = strItem.Substring(12, 5); //商品金额
-                    obj = ItemBLL.getInstance().GetModelByItem(strItemCode);
+                    item = ItemBLL.getInstance().GetModelByItem(strItemCode);
                     int itemWeight = 0;
                     if (!int.TryParse(strWeight, out itemWeight))
                     {
@@ -636,22 +636,22 @@ namespace DrasaRia.MainMenu
                         return;
                     }
 
-                    if (obj == null)
+                    if (item == null)
                     {
                         PlayVoice(false);
                         DrasaRiaMessageBox.ShowMsg(string.Format("商品条码[{0}]不存在.", strItemCode), "商品");
                         IsFocus = false;
                         return;
                     }
-                    if (string.Compare(obj.MeasureFlag, "S", true) == 0)
+                    if (string.Compare(item.MeasureFlag, "S", true) == 0)
                     {
                         PlayVoice(true);
-                        ScanSKUByBase(obj, true, itemAmt/(decimal)SysConfig.LinkElecJEPlace, itemWeight);
+                        ScanSKUByBase(item, true, itemAmt/(decimal)SysConfig.LinkElecJEPlace, itemWeight);
                     }
                     else
                     {
                         PlayVoice(true);
-                        ScanSKUByBase(obj, true, itemAmt/(decimal)SysConfig.LinkElecJEPlace, itemWeight/(decimal)SysConfig.LinkElecZLPlace);
+                        ScanSKUByBase(item, true, itemAmt/(decimal)SysConfig.LinkElecJEPlace, itemWeight/(decimal)SysConfig.LinkElecZLPlace);
                     }
             
                     return;
@@ -670,43 +670,43 @@ namespace DrasaRia.MainMenu
                     RefreshProm(true);
                     return;
                 }
-                obj = ItemBLL.getInstance().GetModelByItem(strItem);
+                item = ItemBLL.getInstance().GetModelByItem(strItem);
                 // Status "1" (suspended), "2" (sold out) and "4" (eliminated) are refused with a
                 // voice cue and a message. IsFocus is cleared so that later scanner-hook events
                 // are accepted again.
-                if (obj != null && obj.Status == "1")   //无效暂停销售商品
+                if (item != null && item.Status == "1")   //无效暂停销售商品
                 {
                     PlayVoice(false);
-                    DrasaRiaMessageBox.ShowMsg(string.Format("商品[{0}-{1}]已停售.", obj.ItemCode, obj.ItemName), "商品");
+                    DrasaRiaMessageBox.ShowMsg(string.Format("商品[{0}-{1}]已停售.", item.ItemCode, item.ItemName), "商品");
                     IsFocus = false;
                     return;
                 }
-                else if (obj != null && obj.Status == "4")  //已经淘汰
+                else if (item != null && item.Status == "4")  //已经淘汰
                 {
                     PlayVoice(false);
-                    DrasaRiaMessageBox.ShowMsg(string.Format("商品[{0}-{1}]已淘汰.", obj.ItemCode, obj.ItemName), "商品");
+                    DrasaRiaMessageBox.ShowMsg(string.Format("商品[{0}-{1}]已淘汰.", item.ItemCode, item.ItemName), "商品");
                     IsFocus = false;
                     return;
-                }else if (obj != null && obj.Status == "2")//已经估清             20180830
+                }else if (item != null && item.Status == "2")//已经估清             20180830
                 {
                     PlayVoice(false);
-                    DrasaRiaMessageBox.ShowMsg(string.Format("商品[{0}-{1}]已估清.", obj.ItemCode, obj.ItemName), "商品");
+                    DrasaRiaMessageBox.ShowMsg(string.Format("商品[{0}-{1}]已估清.", item.ItemCode, item.ItemName), "商品");
                     IsFocus = false;
                     return;
                 }
                 // Lines flagged IsSys 1 can never be added by scanning.
-                if (obj != null && obj.IsSys == 1)
+                if (item != null && item.IsSys == 1)
                 {
                     PlayVoice(false);
-                    DrasaRiaMessageBox.ShowMsg(string.Format("商品[{0}-{1}]不允许增加.", obj.ItemCode, obj.ItemName), "商品");
+                    DrasaRiaMessageBox.ShowMsg(string.Format("商品[{0}-{1}]不允许增加.", item.ItemCode, item.ItemName), "商品");
                     IsFocus = false;
                     return;
                 }
                 ///2018-10-28 自动贩卖机银联智惠支付二维码误判为商品的问题处理
-                if (obj != null)
+                if (item != null)
                 {
                     PlayVoice(true);
-                    ScanSKU(obj);
+                    ScanSKU(item);
                 }
                 else
                 {
@@ -2452,7 +2452,7 @@ namespace DrasaRia.MainMenu
         {
             // A payment code here is 16 to 24 characters long and its first two characters appear
             // in the fixed list below. Anything else returns false.
-            bool flag = false;
+            bool isPayCode = false;
             if (strPayCode != ""&&!string.IsNullOrEmpty(strPayCode))
             {
                 string stype = strPayCode.Substring(0, 2);
@@ -2461,50 +2461,50 @@ namespace DrasaRia.MainMenu
                     switch (stype)
                     {
                         case "10":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "11":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "12":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "13":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "14":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "15":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "25":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "26":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "27":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "28":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "29":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "30":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         case "62":
-                            flag = true;
+                            isPayCode = true;
                             break;
                         default:
                             break;
                     }
                 }
             }
-            return flag;
+            return isPayCode;
         }
 
         private void txtItemCode_KeyPress(object sender, KeyPressEventArgs e)
@@ -2740,10 +2740,10 @@ namespace DrasaRia.MainMenu
             {
                 IsFocus = true;
                 var strItemCode = FrmInputItemCodes.CurrentItemCode;
-                var obj = FrmInputItemCodes.CurrentItem;
-                if (obj != null)
+                var currentItem = FrmInputItemCodes.CurrentItem;
+                if (currentItem != null)
                 {
-                    ScanSKU(obj);
+                    ScanSKU(currentItem);
                 }
                 else if (!string.IsNullOrEmpty(strItemCode))
                 {
@@ -2794,23 +2794,23 @@ namespace DrasaRia.MainMenu
                 if (lstObj != null && lstObj.Count > 0)
                 {
                     List<ItemMaster> lstItemMasters = new List<ItemMaster>();
-                    foreach (var obj in lstObj)
+                    foreach (var bagItem in lstObj)
                     {
                         // Suspended items are left out, as are weighed and counter-priced items,
                         // so adding a bag never opens a weighing or quantity dialog.
-                        if (obj != null
-                            && obj.Status == "1")   //无效暂停销售商品
+                        if (bagItem != null
+                            && bagItem.Status == "1")   //无效暂停销售商品
                         {
                             continue;
                         }
                         //检验是否为码重商品或者称重商品
-                        if (obj.PriceQtyType == UnPriceQtyType.UnFeeNotQty || obj.PriceQtyType == UnPriceQtyType.FeeNotQty
-                            || obj.PriceQtyType == UnPriceQtyType.UnFeeQty ||
-                            obj.FlagType == MeasureFlagType.Weigh)
+                        if (bagItem.PriceQtyType == UnPriceQtyType.UnFeeNotQty || bagItem.PriceQtyType == UnPriceQtyType.FeeNotQty
+                            || bagItem.PriceQtyType == UnPriceQtyType.UnFeeQty ||
+                            bagItem.FlagType == MeasureFlagType.Weigh)
                         {
                             continue;
                         }
-                        lstItemMasters.Add(obj);
+                        lstItemMasters.Add(bagItem);
                     }
                     if (lstItemMasters.Count > 0)
                     {
@@ -2821,11 +2821,11 @@ namespace DrasaRia.MainMenu
                         {
                             if (FrmBuyShoppingBag.ItemBuyShoppingBagList != null && FrmBuyShoppingBag.ItemBuyShoppingBagList.Count > 0)
                             {
-                                foreach (var obj in FrmBuyShoppingBag.ItemBuyShoppingBagList)
+                                foreach (var bagItem in FrmBuyShoppingBag.ItemBuyShoppingBagList)
                                 {
                                     // Each bag goes through the full scan path, including stock
                                     // checks and promotions.
-                                    ScanSKU(obj);
+                                    ScanSKU(bagItem);
                                 }
                             }
                         }
