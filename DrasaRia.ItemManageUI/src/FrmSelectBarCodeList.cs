@@ -131,24 +131,24 @@ namespace DrasaRia.ItemManageUI
 		private void InitForm()
 		{
 			string filePath = Utils.GetFilePath("icon/SalesPic/handover_button3.png");
-			bool flag = !string.IsNullOrEmpty(filePath);
-			if (flag)
+			bool hasFile = !string.IsNullOrEmpty(filePath);
+			if (hasFile)
 			{
 				this.btnCancel.FlatAppearance.BorderSize = 0;
 				this.btnCancel.BackgroundImageLayout = ImageLayout.Stretch;
 				this.btnCancel.BackgroundImage = Image.FromFile(filePath);
 			}
 			filePath = Utils.GetFilePath("icon/SalesPic/handover_button2.png");
-			flag = !string.IsNullOrEmpty(filePath);
-			if (flag)
+			hasFile = !string.IsNullOrEmpty(filePath);
+			if (hasFile)
 			{
 				this.btnSave.FlatAppearance.BorderSize = 0;
 				this.btnSave.BackgroundImageLayout = ImageLayout.Stretch;
 				this.btnSave.BackgroundImage = Image.FromFile(filePath);
 			}
 			filePath = Utils.GetFilePath("icon\\SalesPic\\borderLine.png");
-			flag = !string.IsNullOrEmpty(filePath);
-			if (flag)
+			hasFile = !string.IsNullOrEmpty(filePath);
+			if (hasFile)
 			{
 				this.panel1.BackgroundImageLayout = ImageLayout.Stretch;
 				this.panel1.BackgroundImage = Image.FromFile(filePath);
@@ -163,10 +163,10 @@ namespace DrasaRia.ItemManageUI
 		private void SetIsSelectAll()
 		{
 			this.isSelectAll = !this.isSelectAll;
-			string text = this.isSelectAll ? "1" : "0";
+			string settingValue = this.isSelectAll ? "1" : "0";
 			// The toggle is written to the INI file and to memory. Row clicks update memory only.
-			INIFile.GetInstance().IniWriteValue("POS", INIType.SelectBarCodeIsAll, text);
-			SysConfig.GetInstance().SysINIData.SelectBarCodeIsAll = text;
+			INIFile.GetInstance().IniWriteValue("POS", INIType.SelectBarCodeIsAll, settingValue);
+			SysConfig.GetInstance().SysINIData.SelectBarCodeIsAll = settingValue;
 			this.SetIsMealNoPic();
 		}
 
