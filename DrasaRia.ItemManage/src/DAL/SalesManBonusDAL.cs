@@ -270,14 +270,14 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null || string.IsNullOrEmpty(obj.ToString()))
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (rowCount == null || string.IsNullOrEmpty(rowCount.ToString()))
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
         /// <summary>
@@ -458,14 +458,14 @@ namespace DrasaRia.ItemManage.DAL
             // Because Id is a grouping key, each distinct record counts once. Unlike
             // GetRecordCount, this count does not exclude IsDelete rows unless strWhere does.
             string tempSql = "select count(1) FROM (" + strSql.ToString() + " GROUP BY salesmanName,id) K ";
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(tempSql, parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(tempSql, parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
         /// <summary>
