@@ -62,10 +62,10 @@ namespace DrasaRia.ItemManage.BLL
             GuQtingResultComData resultModel_val = null;
             if (resultModel != null && resultModel.IsSuccess && resultModel.Data != null)
             {
-                var obj = JObject.Parse(resultModel.Data);
-                if (obj != null)
+                var response = JObject.Parse(resultModel.Data);
+                if (response != null)
                 {
-                    resultModel_val = GetResultComData(obj);
+                    resultModel_val = GetResultComData(response);
                 }
             }
 
@@ -93,22 +93,22 @@ namespace DrasaRia.ItemManage.BLL
             result.IsSuccess = resultModel.IsSuccess;
             if (!string.IsNullOrEmpty(resultModel.Data))
             {
-                JObject obj = JObject.Parse(resultModel.Data);
-                if (obj != null)
+                JObject response = JObject.Parse(resultModel.Data);
+                if (response != null)
                 {
                     result.Data = new GuQtingReturnData();
                     // Assumes the reply always has "code"; if it is missing, ToString on null
                     // throws.
-                    result.Data.code = obj["code"].ToString();
-                    result.Data.data = string.Format("{0}", obj["data"]);
-                    result.Data.msg = string.Format("{0}", obj["msg"]);
+                    result.Data.code = response["code"].ToString();
+                    result.Data.data = string.Format("{0}", response["data"]);
+                    result.Data.msg = string.Format("{0}", response["msg"]);
                     // Any code other than "0" is logged as an error, so "0" is taken to mean
                     // success.
                     if (result.Data.code != "0")
                     {
                         Log.SaveLogByError(result.Data.msg);
                     }
-                    result.Data.errorCode = string.Format("{0}", obj["errorCode"]);
+                    result.Data.errorCode = string.Format("{0}", response["errorCode"]);
                 }
 
             }
@@ -145,10 +145,10 @@ namespace DrasaRia.ItemManage.BLL
             GuQtingReturnData resultModel_val = null;
             if (resultModel != null && resultModel.IsSuccess && resultModel.Data != null)
             {
-                var obj = JObject.Parse(resultModel.Data);
-                if (obj != null)
+                var response = JObject.Parse(resultModel.Data);
+                if (response != null)
                 {
-                    resultModel_val = GetResultComDataDelete(obj);
+                    resultModel_val = GetResultComDataDelete(response);
                 }
             }
 
