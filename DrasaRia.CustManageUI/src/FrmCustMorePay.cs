@@ -622,13 +622,13 @@ namespace DrasaRia.CustManageUI
                 // 1允许。
                 // 2不验证。
                 // 0不允许。
-                string str =SysConfig.GetInstance().G_CustPointConfig.CustPwdValid;
-                if (str == "2")
+                string pwdValid =SysConfig.GetInstance().G_CustPointConfig.CustPwdValid;
+                if (pwdValid == "2")
                 {
                     name = TranCust.custName + "(" + TranCust.custCode + ")";
                     DrasaRia.TLog.Log.SaveLogByBusiness("会员:" + name + "不存在密码或已关闭密码验证，储值卡开单略过密码认证!");
                 }
-                else if (str == "0")
+                else if (pwdValid == "0")
                 {
                     DrasaRiaMessageBox.ShowMsg("会员不存在密码，不允许做单!");
                     return;
@@ -777,13 +777,13 @@ namespace DrasaRia.CustManageUI
                 // 1允许。
                 // 2不验证。
                 // 0不允许。
-                string str = SysConfig.GetInstance().G_CustPointConfig.CustPwdValid;
-                if (str == "2")
+                string pwdValid = SysConfig.GetInstance().G_CustPointConfig.CustPwdValid;
+                if (pwdValid == "2")
                 {
                     name = PayCust.custName + "(" + PayCust.custCode + ")";
                     DrasaRia.TLog.Log.SaveLogByBusiness("会员:" + name + "不存在密码或已关闭密码验证，储值卡开单略过密码认证!");
                 }
-                else if (str == "0")
+                else if (pwdValid == "0")
                 {
                     DrasaRiaMessageBox.ShowMsg("会员不存在密码，不允许做单!");
                     return;
