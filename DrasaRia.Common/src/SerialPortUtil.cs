@@ -31,7 +31,7 @@ namespace DrasaRia.Common
         public bool OpenSerialPort(string name, S_SP spSetting)
         {
             SerialPort sp;
-            bool flag;
+            bool isOpen;
             if (!string.IsNullOrEmpty(name))
             {
                 if (!dictSP.ContainsKey(name))
@@ -43,11 +43,11 @@ namespace DrasaRia.Common
                     try
                     {
                         sp.Open();
-                        flag = dictSP[name].IsOpen;
+                        isOpen = dictSP[name].IsOpen;
                     }
                     catch
                     {
-                        flag = false;
+                        isOpen = false;
                     }
                 }
                 else
@@ -58,11 +58,11 @@ namespace DrasaRia.Common
                         {
                             dictSP[name].Open();
                         }
-                        flag = dictSP[name].IsOpen;
+                        isOpen = dictSP[name].IsOpen;
                     }
                     catch
                     {
-                        flag = false;
+                        isOpen = false;
                     }
                 }
             }
@@ -70,7 +70,7 @@ namespace DrasaRia.Common
             {
                 return false;
             }
-            return flag;
+            return isOpen;
         }
 
         public SerialPort serialPort = null;
@@ -257,14 +257,14 @@ namespace DrasaRia.Common
                     StringBuilder sb = new StringBuilder();
                     for (int i = 0; i < dataLen; i++)
                     {
-                        string str = Convert.ToString(re_data[i], 16).ToUpper();
+                        string hexByte = Convert.ToString(re_data[i], 16).ToUpper();
                         if (string.IsNullOrEmpty(sb.ToString()))
                         {
-                            sb.Append(str.Length == 1 ? "0" + str : str);
+                            sb.Append(hexByte.Length == 1 ? "0" + hexByte : hexByte);
                         }
                         else
                         {
-                            sb.Append(str.Length == 1 ? " 0" + str : " " + str);
+                            sb.Append(hexByte.Length == 1 ? " 0" + hexByte : " " + hexByte);
                         }
                     }
                     s = sb.ToString();
