@@ -584,11 +584,11 @@ namespace DrasaRia
         {
             get
             {
-                bool flag = false;
+                bool isDiscount = false;
                 // True only when LinkElecDiscount is empty or "0"; any other value gives false.
                 if (string.IsNullOrEmpty(LinkElecDiscount) || LinkElecDiscount.Equals("0"))
-                    flag = true;
-                return flag;
+                    isDiscount = true;
+                return isDiscount;
             }
         }
 
