@@ -159,9 +159,9 @@ namespace DrasaRia
             //设置水印
             DrasaRia.Common.TextBoxTool.SetWatermark(this.txtCouponCode, "输入/扫描券号");
 
-            // An empty flag is passed when the form is first shown.
-            string flag = string.Empty;
-            ShownCouponType(flag);
+            // An empty couponType is passed when the form is first shown.
+            string couponType = string.Empty;
+            ShownCouponType(couponType);
         }
 
         #endregion
