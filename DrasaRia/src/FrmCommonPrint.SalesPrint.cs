@@ -1452,12 +1452,12 @@ namespace DrasaRia
                                 // above retail is not shown.
                                 if (rate > 0 && rate < 100)
                                 {
-                                    string str = string.Format(" 折扣率:{0}% 折扣金额:{1}"
+                                    string discountLine = string.Format(" 折扣率:{0}% 折扣金额:{1}"
                                         , DataParse.GetDecimal(rate, 0)
                                         , DataParse.GetDecimal(objDetail.SingleTTLDiscAmt, 2));
                                     tc = PrintTpl.GetInstance().ConvertDB2Ticket(ticketMapContent["ITEMNAME"]);
                                     tc.WidthPercent = 100;
-                                    tc.Content = str;
+                                    tc.Content = discountLine;
                                     OSDstr += tc.Content;
                                     tc.FixedMode = (int)PrintFixedMode.NoFixed;
                                     curTicket.Content.Add(tc);
