@@ -417,18 +417,18 @@ namespace DrasaRia.TData
             DateTime? result = null;
             // Returns null when the scalar is null or empty, which happens when MIN() finds no
             // rows.
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSQL, parameter);
-            if (obj == null)
+            object minDate = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSQL, parameter);
+            if (minDate == null)
             {
                 return result;
             }
             else
             {
-                if (!string.IsNullOrEmpty(obj.ToString()))
+                if (!string.IsNullOrEmpty(minDate.ToString()))
                 {
                     // GetDateTime falls back to DateTime.Now on unparsable text. The result is
                     // then truncated to midnight.
-                    return DataParse.GetDateTime(obj.ToString()).Date;
+                    return DataParse.GetDateTime(minDate.ToString()).Date;
                 }
                 else
                 {
