@@ -75,10 +75,10 @@ namespace DrasaRia.TControl
         private void txtNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\b' || e.KeyChar == '\r') return;
-            string text = txtNumber.Text.Remove(txtNumber.SelectionStart, txtNumber.SelectionLength).Insert(txtNumber.SelectionStart, e.KeyChar.ToString());
-            int dot = text.IndexOf('.');
-            bool ok = char.IsDigit(e.KeyChar) || (e.KeyChar == '.' && qtyNumber > 0 && dot > 0 && dot == text.LastIndexOf('.'));
-            if (!ok || (dot >= 0 && text.Length - dot - 1 > qtyNumber))
+            string newText = txtNumber.Text.Remove(txtNumber.SelectionStart, txtNumber.SelectionLength).Insert(txtNumber.SelectionStart, e.KeyChar.ToString());
+            int dot = newText.IndexOf('.');
+            bool ok = char.IsDigit(e.KeyChar) || (e.KeyChar == '.' && qtyNumber > 0 && dot > 0 && dot == newText.LastIndexOf('.'));
+            if (!ok || (dot >= 0 && newText.Length - dot - 1 > qtyNumber))
                 e.Handled = true;
         }
 
