@@ -121,7 +121,7 @@ namespace DrasaRia.SysManageUI
             item.Content.Add(content);
             content = PrintTpl.GetInstance().ConvertDB2Ticket(dictSaleTicketTemplate["SSPLIT1"]);
             item.Content.Add(content);
-            string text;
+            string itemNameLine;
             // The Graphics object is created from the form only to measure text with the
             // configured sales font. It is disposed just before the method returns.
             Graphics graphics = base.CreateGraphics();
@@ -135,7 +135,7 @@ namespace DrasaRia.SysManageUI
             // "1.尊享示例旗舰机6922255451427". Without codes, the barcode is left out. This text is what
             // gets measured below.
             content.Content = SysConfig.GetInstance().G_PrintSettingConfig.PrintItemCode ? string.Format("{0}{3}{1}{2}", "1", "尊享示例旗舰机", "6922255451427", SysConfig.GetInstance().G_PrintSettingConfig.PrintSeqPostfix) : string.Format("{0}{2}{1}", "1", "尊享示例旗舰机", SysConfig.GetInstance().G_PrintSettingConfig.PrintSeqPostfix);
-            text = content.Content;
+            itemNameLine = content.Content;
             content.FixedMode = 4;
             // The font size comes from the item-name template, so the measurement matches that
             // row's own setting.
@@ -144,7 +144,7 @@ namespace DrasaRia.SysManageUI
             // header column, or when IsComNameLine forces it. The price row below must then add up
             // to 100 percent on its own: 37+21+21+21 with the original price shown, or 44+28+28
             // without it.
-            if (graphics.MeasureString(text, font).Width > curPrintAreaWidth * content.WidthPercent / 100 || SysConfig.GetInstance().G_PrintSettingConfig.IsComNameLine)
+            if (graphics.MeasureString(itemNameLine, font).Width > curPrintAreaWidth * content.WidthPercent / 100 || SysConfig.GetInstance().G_PrintSettingConfig.IsComNameLine)
             {
                 content.WidthPercent = 100;
                 item.Content.Add(content);
@@ -195,7 +195,7 @@ namespace DrasaRia.SysManageUI
                 // width. For example, a print area of 380 gives a limit of 380*40/100 = 152. If
                 // the name is wider, it takes the full line and the following columns use the
                 // full-row widths.
-                if (graphics.MeasureString(text, font).Width > curPrintAreaWidth * 40 / 100)
+                if (graphics.MeasureString(itemNameLine, font).Width > curPrintAreaWidth * 40 / 100)
                 {
                     content.WidthPercent = 100;
                     isNameW100 = true;
