@@ -676,8 +676,8 @@ namespace DrasaRia.SysManageUI
                     // the stock boxes, never clear them.
                     if (isUpdatePurPrice != null && !string.IsNullOrEmpty(isUpdatePurPrice.ParamValue))
                     {
-                        string[] str = isUpdatePurPrice.ParamValue.Split(',');
-                        foreach (var item in str)
+                        string[] optionCodes = isUpdatePurPrice.ParamValue.Split(',');
+                        foreach (var item in optionCodes)
                         {
                             if (item == "201901")
                             {
