@@ -185,16 +185,16 @@ namespace DrasaRia.SysManage.DAL
                // connector such as " and ..." and carry its values through the parameter array.
                strSql.Append(strWhere);
            }
-           object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+           object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
            // count(1) always yields one row, so null here is only a guard; an empty table returns
            // 0 either way.
-           if (obj == null)
+           if (rowCount == null)
            {
                return 0;
            }
            else
            {
-               return Convert.ToInt32(obj);
+               return Convert.ToInt32(rowCount);
            }
        }
 
