@@ -86,8 +86,8 @@ namespace DrasaRia.SysManage.DAL
             paramters[3].Value = model.Bucketname;
             paramters[4].Value = model.Define1;
             paramters[5].Value = model.Define2;
-            int flag = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), paramters);
-            if (flag > 0)
+            int affectedRows = SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(strSql.ToString(), paramters);
+            if (affectedRows > 0)
             {
                 return true;
             }
