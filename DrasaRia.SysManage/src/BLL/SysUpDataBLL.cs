@@ -1102,9 +1102,9 @@ namespace DrasaRia.SysManage.BLL
 
         private static bool IndexExists(ISQLHelper helper, string indexName, string tableName)
         {
-            object obj = helper.ExecuteScalar("SELECT COUNT(1) FROM sqlite_master WHERE type='index' AND name=@IndexName COLLATE NOCASE AND tbl_name=@TableName COLLATE NOCASE;",
+            object indexCount = helper.ExecuteScalar("SELECT COUNT(1) FROM sqlite_master WHERE type='index' AND name=@IndexName COLLATE NOCASE AND tbl_name=@TableName COLLATE NOCASE;",
                 new SQLiteParameter[] { new SQLiteParameter("@IndexName", indexName), new SQLiteParameter("@TableName", tableName) });
-            return obj != null && DataParse.GetInt(obj.ToString()) > 0;
+            return indexCount != null && DataParse.GetInt(indexCount.ToString()) > 0;
         }
     }
 }
