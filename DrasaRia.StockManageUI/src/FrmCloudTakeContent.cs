@@ -102,8 +102,8 @@ namespace DrasaRia.StockManageUI
             string condition = this.txtCondition.Text.Trim();
             // With "show all categories" ticked, flag is empty. Otherwise "0" is passed, which the
             // business layer uses to narrow the list.
-            string flag = this.chkCate.Checked ? string.Empty : "0";
-            ResultModel<List<CategoryMaster>> result = CategoryBLL.getInstance().GetResultMoudleExtend(condition, string.Empty, flag, this.pagerControl1.PageSize, this.pagerControl1.PageIndex);
+            string parentId = this.chkCate.Checked ? string.Empty : "0";
+            ResultModel<List<CategoryMaster>> result = CategoryBLL.getInstance().GetResultMoudleExtend(condition, string.Empty, parentId, this.pagerControl1.PageSize, this.pagerControl1.PageIndex);
 
             #region 序号
             // LineNo numbers rows across pages. With page size 12, page 3 starts at 25.
