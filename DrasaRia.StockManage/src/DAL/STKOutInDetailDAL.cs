@@ -182,14 +182,14 @@ namespace DrasaRia.StockManage.DAL
             }
             // ExecuteScalar is treated as giving null when there is no result. count(1) otherwise
             // returns a number, including 0 when no rows match.
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
 
