@@ -83,9 +83,9 @@ namespace DrasaRia.Pay.XABLL
             try
             {
                 StringBuilder OutString = new StringBuilder();
-                string str = value;
+                string plainText = value;
                 MD5 md5 = new MD5CryptoServiceProvider();
-                Byte[] buffer = Encoding.GetEncoding("UTF-8").GetBytes(str);
+                Byte[] buffer = Encoding.GetEncoding("UTF-8").GetBytes(plainText);
                 byte[] MDStringArray = md5.ComputeHash(buffer);
                 for (int i = 0; i < MDStringArray.Length; i++)
                 {
