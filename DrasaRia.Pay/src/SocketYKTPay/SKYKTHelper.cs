@@ -38,11 +38,11 @@ namespace DrasaRia.Pay.SocketYKTPay
         {
             // This is the inverse of Int2Bytes, read as unsigned, so the result is always 0 to
             // 65535.
-            int num = 0;
-            num |= (bH & 0xFF) << 8;
-            num |= (bL & 0xFF);
+            int value = 0;
+            value |= (bH & 0xFF) << 8;
+            value |= (bL & 0xFF);
 
-            return num;
+            return value;
         }
 
         /// <summary>
