@@ -43,14 +43,14 @@ namespace DrasaRia.Pay.KDBBLL
                 requestStream.Write(data, 0, data.Length);
                 requestStream.Flush();
                 HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                string text = string.Empty;
+                string responseText = string.Empty;
                 Encoding encoding = Encoding.GetEncoding("UTF-8");
                 StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), encoding);
-                text = streamReader.ReadToEnd();
+                responseText = streamReader.ReadToEnd();
                 requestStream.Close();
                 streamReader.Close();
                 httpWebResponse.Close();
-                return text;
+                return responseText;
             }
             catch (Exception ex)
             {
