@@ -246,16 +246,16 @@ namespace DrasaRia.Pay.ABYXFJ
         {
             // Joins decimal byte values with no separator, so {1,23} and {12,3} both give "123".
             // Empty input gives null.
-            string text = null;
+            string digits = null;
 
             for (int i = 0; i < array.Length; i++)
             {
                 int ashCode = array[i];
 
-                text += Convert.ToString(ashCode);
+                digits += Convert.ToString(ashCode);
             }
 
-            return text;
+            return digits;
         }
 
         #region 获取随机数
