@@ -74,10 +74,10 @@ namespace DrasaRia.MainMenu
             });
             // Captured before being overwritten so NumChanged can report OriginalQty.
             decimal oriN = this.SalesItem.SalesQty;
-            decimal num;
+            decimal qty;
             // If the text does not parse, num stays 0 and the quantity becomes 0.
-            decimal.TryParse(e.TextValue, out num);
-            this.SalesItem.SalesQty = num;
+            decimal.TryParse(e.TextValue, out qty);
+            this.SalesItem.SalesQty = qty;
 
             if (this.SalesItem.LstAddition != null && this.SalesItem.LstAddition.Count > 0)
             {
