@@ -118,12 +118,12 @@ namespace DrasaRia.MainMenu
                     RefreshTable();
                     // If the newly opened table already has detail lines, the prompt to continue
                     // ordering is skipped.
-                    bool flag = false;
+                    bool hasDetails = false;
                     if (TableParam != null && TableParam.apiStoreTable != null && TableParam.apiStoreTable.preSaleshDto!=null && TableParam.apiStoreTable.preSaleshDto.posPreSalesdetailList!=null && TableParam.apiStoreTable.preSaleshDto.posPreSalesdetailList.Count>0)
                     {
-                        flag = true;
+                        hasDetails = true;
                     }
-                    if (flag)
+                    if (hasDetails)
                     {
                         return;
                     }
@@ -373,11 +373,11 @@ namespace DrasaRia.MainMenu
                                     executeInfo.Flag = true;
                                     executeInfo.ExecuteTime = Utils.CDTToStringByMillisecond;
                                     executeInfo.Remark = "生活服务版本收银模式后台线程自动上传销售数据";
-                                    System.Threading.Thread obj = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(CommonSales.GetInstance().AutoUploadSaleData));
+                                    System.Threading.Thread uploadThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(CommonSales.GetInstance().AutoUploadSaleData));
                                     // IsBackground lets the application exit without waiting for
                                     // the upload thread to finish.
-                                    obj.IsBackground = true;
-                                    obj.Start(executeInfo);
+                                    uploadThread.IsBackground = true;
+                                    uploadThread.Start(executeInfo);
                                 }
                             }
                         }
