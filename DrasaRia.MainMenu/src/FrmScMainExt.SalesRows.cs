@@ -510,11 +510,11 @@ namespace DrasaRia.MainMenu
                             var lastPageRows = list.FindAll(p => p.LineNo > (nTTL - nPageSize));
                             if (lastPageRows != null)
                             {
-                                foreach (var obj in lastPageRows.OrderBy(p => p.LineNo))
+                                foreach (var rowItem in lastPageRows.OrderBy(p => p.LineNo))
                                 {
                                     // IgnoreMerge is true and AddValue is false, so these rows are
                                     // only redrawn. They are not merged or counted again.
-                                    AddUCSalesRow(obj, false, true);
+                                    AddUCSalesRow(rowItem, false, true);
                                 }
                             }
                         }
@@ -643,8 +643,8 @@ namespace DrasaRia.MainMenu
             IsDel = true;
             if (CurrentSalesRow != null)
             {
-                SalesDetailMaster obj = CurrentSalesRow.salesItem;
-                if (obj == null)
+                SalesDetailMaster currentLine = CurrentSalesRow.salesItem;
+                if (currentLine == null)
                     return;
 
                 // The permission check applies only when the logged-in staff has CutQuantity set.
@@ -690,17 +690,17 @@ namespace DrasaRia.MainMenu
                 }
                 CommonSales.RefreshAllSalesByProm(SelectedCustomer, true, BtnOperateType.Remove, true);
 
-                Log.SaveLogByBusiness(string.Format("删除商品 操作人员:{0}; 商品条码:{1}-名称{2}-零售价格{3}-行号:{4}.", StaffCode, obj.ItemCode, obj.ItemName, obj.RetailPrice, obj.LineNo));
+                Log.SaveLogByBusiness(string.Format("删除商品 操作人员:{0}; 商品条码:{1}-名称{2}-零售价格{3}-行号:{4}.", StaffCode, currentLine.ItemCode, currentLine.ItemName, currentLine.RetailPrice, currentLine.LineNo));
                 DelFlag = false;
 
-                DailyOperateLog.SaveOpeLog("1", $"商品:{obj.ItemName}[{obj.ItemCode}],零售价格:{obj.RetailPrice},数量:{obj.SalesQty},行号:{obj.LineNo}",
+                DailyOperateLog.SaveOpeLog("1", $"商品:{currentLine.ItemName}[{currentLine.ItemCode}],零售价格:{currentLine.RetailPrice},数量:{currentLine.SalesQty},行号:{currentLine.LineNo}",
                     null, strauthorizer);
                 // The authorizer is cleared after logging so that it cannot be recorded against a
                 // later delete.
                 strauthorizer = string.Empty;
 
 
-                SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(obj, "1");
+                SysConfig.GetInstance().ComPrintDjStr.DjStrOverlay(currentLine, "1");
             }
             // This check also runs when there was no current row, so an empty sale is always reset
             // with its cached stock list.
@@ -750,9 +750,9 @@ namespace DrasaRia.MainMenu
                     }
                     if (SysConfig.GetInstance().G_LoginStaff.BlindHandOver)
                     {
-                        string str = $"请输入盲交金额";
+                        string prompt = $"请输入盲交金额";
                         Log.SaveLogByBusiness("零售版:退出系统按钮触发盲交");
-                        using (FrmHandKeyBoard fh = new FrmHandKeyBoard(str))
+                        using (FrmHandKeyBoard fh = new FrmHandKeyBoard(prompt))
                         {
                             fh.StartPosition = FormStartPosition.CenterParent;
                             fh.ShowInTaskbar = false;
