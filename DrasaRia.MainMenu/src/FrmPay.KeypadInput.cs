@@ -195,9 +195,9 @@ namespace DrasaRia.MainMenu
         private void picPayOpenVoice_Click(object sender, EventArgs e)
         {
             isPayOpenVoice = !isPayOpenVoice;
-            string flag = isPayOpenVoice ? "1" : "0";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.PayOpenVoice, flag);
-            SysConfig.GetInstance().SysINIData.PayOpenVoice = flag;
+            string settingValue = isPayOpenVoice ? "1" : "0";
+            INIFile.GetInstance().IniWriteValue("POS", INIType.PayOpenVoice, settingValue);
+            SysConfig.GetInstance().SysINIData.PayOpenVoice = settingValue;
             SetCheckPic(picPayOpenVoice, isPayOpenVoice);
         }
 
