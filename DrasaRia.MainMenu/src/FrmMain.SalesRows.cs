@@ -563,8 +563,8 @@ namespace DrasaRia.MainMenu
             {
                 // Abnormal payment orders are handled only when the cashier confirms. Declining
                 // continues with the logout.
-                int num = ReplaceOrder.ReplaceGetPutOrderCount();
-                if (num > 0 && DrasaRiaMessageBox.ShowConfirmMsg(string.Format("当前存在【{0}】条未处理支付异常订单,是否确认处理", num), "确认") == DialogResult.Yes)
+                int pendingCount = ReplaceOrder.ReplaceGetPutOrderCount();
+                if (pendingCount > 0 && DrasaRiaMessageBox.ShowConfirmMsg(string.Format("当前存在【{0}】条未处理支付异常订单,是否确认处理", pendingCount), "确认") == DialogResult.Yes)
                 {
                     using (FrmThreeAbnormal frmPayAbnormal = new FrmThreeAbnormal())
                     {
