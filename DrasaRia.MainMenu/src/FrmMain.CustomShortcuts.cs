@@ -250,13 +250,13 @@ namespace DrasaRia.MainMenu
 			// usable.
 			try
 			{
-				int num = 1;
+				int orderType = 1;
 				if (isQuOrder)
 				{
 					// The id is "S" plus the timestamp to the millisecond, e.g.
 					// "S20240101123005123" for 12:30:05 and 123 ms.
 					this.orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
-					num = 1;
+					orderType = 1;
 				}
 				else if (this.ucSalesRowList1.SalesItemList != null && this.ucSalesRowList1.SalesItemList.Count > 0)
 				{
@@ -267,24 +267,24 @@ namespace DrasaRia.MainMenu
 					if (this.ucSalesRowList1.SalesItemList.Count == 1 && (measureFlag == "P" || measureFlag == "S" || measureFlag == "J") && salesQty == decimal.One)
 					{
 						this.orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
-						num = 1;
+						orderType = 1;
 					}
 					else if (this.ucSalesRowList1.SalesItemList.Count == 1 && measureFlag == "Z")
 					{
 						this.orderId = "S" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
-						num = 1;
+						orderType = 1;
 					}
 					else
 					{
 						// Mixed or multi-item baskets keep the current orderId.
-						num = 2;
+						orderType = 2;
 					}
 				}
 				else
 				{
-					num = -1;
+					orderType = -1;
 				}
-				ZFBPYPPay.ZFBPYPItem(payAmt, this.ucSalesRowList1.SalesItemList, this.orderId, num, "customer");
+				ZFBPYPPay.ZFBPYPItem(payAmt, this.ucSalesRowList1.SalesItemList, this.orderId, orderType, "customer");
 			}
 			catch
 			{
