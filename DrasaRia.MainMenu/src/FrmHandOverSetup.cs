@@ -604,7 +604,7 @@ namespace DrasaRia.MainMenu
             string salesDetailCategory = Common.INIFile.GetInstance().IniReadValue("POS", INIType.HandoverDetailCategory.ToString());
             if (cateList.Count > 0)
             {
-                string[] str = salesDetailCategory.Split(',');
+                string[] selectedCateIds = salesDetailCategory.Split(',');
 
                 // The panel is rebuilt from the category list on every load; with no categories it
                 // keeps whatever it already held.
@@ -619,12 +619,12 @@ namespace DrasaRia.MainMenu
                     chkCateName[i].Tag = cateList[i].Id;
                     if (salesDetailCategory != null)
                     {
-                        for (int j = 0; j < str.Length; j++)
+                        for (int j = 0; j < selectedCateIds.Length; j++)
                         {
                             // Exact string match of the category Id against each saved token, so
                             // "3,7" checks the boxes tagged 3 and 7. A token with surrounding
                             // spaces matches nothing.
-                            if (chkCateName[i].Tag.ToString() == str[j])
+                            if (chkCateName[i].Tag.ToString() == selectedCateIds[j])
                             {
                                 chkCateName[i].Checked = true;
                             }
