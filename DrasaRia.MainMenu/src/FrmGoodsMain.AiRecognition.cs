@@ -658,8 +658,8 @@ namespace DrasaRia.MainMenu
                     if (lstItem.Count > 0)
                     {
                         AiBindItem(lstItem);
-                        string str = JsonConvert.SerializeObject(lstItem);
-                        TLog.Log.SaveLogByAi("返回结果:" + str);
+                        string resultJson = JsonConvert.SerializeObject(lstItem);
+                        TLog.Log.SaveLogByAi("返回结果:" + resultJson);
                     }
                     else
                     {
