@@ -550,8 +550,8 @@ namespace DrasaRia.MainMenu
             {
                 // Every line is stamped to the millisecond. Inserting at index 0 keeps the newest
                 // message at the top of the list box.
-                string str = string.Format("{0} {1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff"), strContent + Environment.NewLine);
-                lstMsgLog.Insert(0, str);
+                string logLine = string.Format("{0} {1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff"), strContent + Environment.NewLine);
+                lstMsgLog.Insert(0, logLine);
                 lstMsgLog.RemoveAll(p => lstMsgLog.IndexOf(p) > 100);
                 bsData.DataSource = lstMsgLog;
                 bsData.ResetBindings(false);
