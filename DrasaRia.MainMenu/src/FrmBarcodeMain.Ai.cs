@@ -39,8 +39,8 @@ namespace DrasaRia.MainMenu
                         lstRightItem.Add(modeItem);
                     }
                 }
-                int num = 1;
-                lstRightItem.ForEach(p => p.LineNo = num++);
+                int lineNo = 1;
+                lstRightItem.ForEach(p => p.LineNo = lineNo++);
                 RightItemList = lstRightItem;
                 nRightTTLPage = 0;
                 // A typed search keeps its results on screen.
