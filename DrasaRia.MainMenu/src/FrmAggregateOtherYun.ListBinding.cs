@@ -46,9 +46,9 @@ namespace DrasaRia.MainMenu
                 {
                     // The two messages are joined on separate lines; a null part becomes an empty
                     // string instead of the word "null".
-                    string str = $"{(retResultModel.ErrorMessage ?? "")}\r\n{(retResultModel.Data?.msg ?? "")}";
-                    if (!string.IsNullOrEmpty(str))
-                        DrasaRiaMessageBox.ShowMsg(str);
+                    string message = $"{(retResultModel.ErrorMessage ?? "")}\r\n{(retResultModel.Data?.msg ?? "")}";
+                    if (!string.IsNullOrEmpty(message))
+                        DrasaRiaMessageBox.ShowMsg(message);
                     this.Close();
                 }
                 if (retResultModel.Data != null)
