@@ -19,7 +19,7 @@ namespace DrasaRia.MainMenu
         {
 
             //格式为xxxx-xx-xx
-            bool flag = false;
+            bool isValid = false;
             //2014-10-17 增加检查是否整体时间排除的处理
             if (!string.IsNullOrEmpty(objProm.promForbidDate))
             {
@@ -43,31 +43,31 @@ namespace DrasaRia.MainMenu
             {
                 return false;
             }
-            flag = false;
+            isValid = false;
             // NONE applies to every shopper, NOVIP only when no member is attached, VIP to any
             // member; any other value is treated as a list of grade ids.
             if (string.Compare(objProm.PromGradeId, "NONE", true) == 0)
             {
-                flag = true;
+                isValid = true;
             }
             else if (string.Compare(objProm.PromGradeId, "NOVIP", true) == 0 && objCust == null)
             {
-                flag = true;
+                isValid = true;
             }
             else if (string.Compare(objProm.PromGradeId, "VIP", true) == 0 && objCust != null)
             {
-                flag = true;
+                isValid = true;
             }
             else if (objCust != null && !string.IsNullOrEmpty(objCust.gradeId) && objProm.PromGradeId != "NONE" && objProm.PromGradeId != "NOVIP" && objProm.PromGradeId != "VIP" && objProm.PromGradeId.Split(',').Contains(objCust.gradeId))
             {
                 //根据会员等级进行处理
-                flag = true;
+                isValid = true;
             }
-            if (flag)
+            if (isValid)
             {
-                // From here flag is reset and must be earned again by the date, hour and day
+                // From here isValid is reset and must be earned again by the date, hour and day
                 // checks; passing the grade check alone is not enough.
-                flag = false;
+                isValid = false;
                 // Both ends of the date range are inclusive, and the comparison includes the time
                 // part of currentDate, so callers should pass a date with no time of day or the
                 // end date may be missed.
@@ -85,7 +85,7 @@ namespace DrasaRia.MainMenu
                     // passes.
                     if (dEnd >= currentTime && dStart <= currentTime)
                     {
-                        // Only FixedWeek and FixedMonth can set flag, so a promotion with any
+                        // Only FixedWeek and FixedMonth can set isValid, so a promotion with any
                         // other date type never applies even when range and hours match.
                         if (objProm.PromDateTypeS == DrasaRia.Common.PromDateType.FixedWeek)
                         {
@@ -100,7 +100,7 @@ namespace DrasaRia.MainMenu
                                 (DayOfWeek.Wednesday == currentWeek && objProm.EFWed == 1))
                             {
 
-                                flag = true;
+                                isValid = true;
                             }
                         }
                         if (objProm.PromDateTypeS == DrasaRia.Common.PromDateType.FixedMonth)//固定月份
@@ -115,7 +115,7 @@ namespace DrasaRia.MainMenu
                                     string currentDay = currentDate.Day.ToString();
                                     if (!string.IsNullOrEmpty(arrDate.ToList().Find(p => p.Equals(currentDay))))
                                     {
-                                        flag = true;
+                                        isValid = true;
                                     }
                                 }
                             }
@@ -123,7 +123,7 @@ namespace DrasaRia.MainMenu
                     }
                 }
             }
-            return flag;
+            return isValid;
         }
 
         /// <summary>
