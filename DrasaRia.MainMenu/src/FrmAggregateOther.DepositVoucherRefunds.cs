@@ -590,14 +590,14 @@ namespace DrasaRia.MainMenu
                 // Setting format as parsed below: entries of "id:col,col,..." separated by ';'.
                 // The last piece after each split is skipped, so every entry and column must end
                 // with its separator.
-                string str = SysConfig.GetInstance().SysINIData.IsCloumnDisplay;
-                if (str == "")
+                string columnDisplay = SysConfig.GetInstance().SysINIData.IsCloumnDisplay;
+                if (columnDisplay == "")
                 {
                     return;
                 }
 
                 string mID = "";
-                string[] Terminals = str.Split(';');
+                string[] Terminals = columnDisplay.Split(';');
                 string[] sets = null;
                 for (int i = 0; i < Terminals.Length - 1; i++)
                 {
