@@ -924,12 +924,12 @@ namespace DrasaRia
                 }
 
 
-                string num = digit.Tag.ToString();
+                string keyValue = digit.Tag.ToString();
 
 
                 // Only one decimal point is accepted. With 3 or more digits already after the
                 // point, further input is ignored, so "1.234" accepts nothing more.
-                if (DataText.Contains(".") && num == ".")
+                if (DataText.Contains(".") && keyValue == ".")
                 {
                     return;
                 }
@@ -944,7 +944,7 @@ namespace DrasaRia
 
                 if (textFocu == 0)
                 {
-                    txtQty.Text = DataText + num;
+                    txtQty.Text = DataText + keyValue;
                     // Focus returns to the box with Enter detached, so tapping the keypad does not
                     // rerun the permission check. SelectAll then makes the next digit replace the
                     // whole value.
@@ -955,7 +955,7 @@ namespace DrasaRia
                 }
                 else if (textFocu == 1)
                 {
-                    txtXianjia.Text = DataText + num;
+                    txtXianjia.Text = DataText + keyValue;
 
                     this.txtXianjia.Enter -= new System.EventHandler(this.txtXianjia_Enter);
                     txtXianjia.Focus();
