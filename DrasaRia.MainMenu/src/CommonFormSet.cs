@@ -1669,10 +1669,10 @@ namespace DrasaRia.MainMenu
         {
             if (SysConfig.GetInstance().G_frmSecondScreen != null)
             {
-                decimal num = 0.000M;
-                decimal.TryParse(obj, out num);
+                decimal rawWeight = 0.000M;
+                decimal.TryParse(obj, out rawWeight);
                 // Always three decimals on the second screen, independent of QtyNumber.
-                var weight = Math.Round(Math.Truncate(SysConfig.GetInstance().G_hardwareConfig.LinkElecScaleXS * num * 1000) * 0.001M, 3).ToString();
+                var weight = Math.Round(Math.Truncate(SysConfig.GetInstance().G_hardwareConfig.LinkElecScaleXS * rawWeight * 1000) * 0.001M, 3).ToString();
                 SysConfig.GetInstance().G_frmSecondScreen.SetWeight(weight);
             }
         }
@@ -2084,14 +2084,14 @@ namespace DrasaRia.MainMenu
                                 {
                                     // Cloud-data stores match categories by name, while single
                                     // stores match by id. Both rules run when both settings hold.
-                                    LstSalesDetail.RemoveAll(obj => obj.CategoryName.Equals(p.itemName));
+                                    LstSalesDetail.RemoveAll(detail => detail.CategoryName.Equals(p.itemName));
                                 });
                             }
                             if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == SysManage.Entity.StoreVersionInfo.SingleStore)
                             {
                                 couponItemsExcludeCate.ForEach(p =>
                                 {
-                                    LstSalesDetail.RemoveAll(obj => obj.CategoryId.Equals(p.itemId));
+                                    LstSalesDetail.RemoveAll(detail => detail.CategoryId.Equals(p.itemId));
                                 });
                             }
                             couponItems.RemoveAll(p => p.itemType.Equals("excludeCate"));
@@ -2935,11 +2935,11 @@ namespace DrasaRia.MainMenu
             List<DictionaryEntry> lstCoupCat = new List<DictionaryEntry>();
             if (SysConfig.GetInstance().G_StoreInfo.yunVersionData)
             {
-                lstCoupCat.AddRange(LstSalesDetail.Select(obj => new DictionaryEntry { Key = obj.CategoryCode, Value = obj.CategoryName }).Distinct().ToList());
+                lstCoupCat.AddRange(LstSalesDetail.Select(detail => new DictionaryEntry { Key = detail.CategoryCode, Value = detail.CategoryName }).Distinct().ToList());
             }
             if (SysConfig.GetInstance().G_StoreInfo.StoreVersion == SysManage.Entity.StoreVersionInfo.SingleStore)
             {
-                lstCoupCat.AddRange(LstSalesDetail.Select(obj => new DictionaryEntry { Key = obj.CategoryId, Value = obj.CategoryCode }).Distinct().ToList());
+                lstCoupCat.AddRange(LstSalesDetail.Select(detail => new DictionaryEntry { Key = detail.CategoryId, Value = detail.CategoryCode }).Distinct().ToList());
             }
             lstCoupCat.ForEach(p =>
             {
