@@ -1240,12 +1240,12 @@ namespace DrasaRia.ItemManageUI
             string strCateIdStr = "";
             if (!string.IsNullOrEmpty(strCateId))
             {
-                string[] array = strCateId.Split(',');
-                if (array != null && array.Length > 0)
+                string[] cateIds = strCateId.Split(',');
+                if (cateIds != null && cateIds.Length > 0)
                 {
                     // Turns "a,b" into "'a','b'" with quotes doubled, ready for an SQL IN list. An
                     // empty or null input gives "".
-                    strCateIdStr = "'" + string.Join("','", array.Select(p => p.Replace("'", "''"))) + "'";
+                    strCateIdStr = "'" + string.Join("','", cateIds.Select(p => p.Replace("'", "''"))) + "'";
                 }
             }
             return strCateIdStr;
