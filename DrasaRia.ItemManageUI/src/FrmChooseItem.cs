@@ -468,12 +468,12 @@ namespace DrasaRia.ItemManageUI
             var ItemList = dgvItem.DataSource as List<ItemMaster>;
             // A double click discards any ticked items and returns the clicked product alone.
             ReturnItemList = new List<ItemMaster>();
-            ItemMaster obj = ItemList[e.RowIndex];
+            ItemMaster selectedItem = ItemList[e.RowIndex];
             // Products already in PromItemList, compared by ItemCode ignoring case, are refused
             // and the dialog stays open.
-            if (PromItemList != null && obj != null && PromItemList.Find(p => string.Compare(p.ItemCode, obj.ItemCode, true) == 0) != null)
+            if (PromItemList != null && selectedItem != null && PromItemList.Find(p => string.Compare(p.ItemCode, selectedItem.ItemCode, true) == 0) != null)
             {
-                DrasaRiaMessageBox.ShowMsg("不允许选择重复商品:" + (obj.ItemName ?? ""));
+                DrasaRiaMessageBox.ShowMsg("不允许选择重复商品:" + (selectedItem.ItemName ?? ""));
                 return;
             }
             ReturnItemList.Add(ItemList[e.RowIndex]);
@@ -497,7 +497,7 @@ namespace DrasaRia.ItemManageUI
 
                     var index = dgvItem.CurrentCell.RowIndex;
                     var isChecked = Convert.ToBoolean((dgvItem.Rows[index].Cells["dgvCheckBox"] as DataGridViewCheckBoxCell).Value);
-                    var obj = ItemList[index];
+                    var selectedItem = ItemList[index];
 
                     ReturnItemList.Add(ItemList[index]);
                     this.DialogResult = DialogResult.OK;
