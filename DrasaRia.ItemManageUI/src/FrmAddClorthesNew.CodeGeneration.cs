@@ -800,10 +800,10 @@ namespace DrasaRia.ItemManageUI
 
         private void pictureBox12_Click(object sender, EventArgs e)
         {
-            bool flag = panel4.Visible;
+            bool panelWasVisible = panel4.Visible;
             this.btnOK.Visible = true;
             this.btnClose.Visible = true;
-            if (flag)
+            if (panelWasVisible)
             {
                 panel4.Visible = false;
                 DeductTypeShown(SysConfig.GetInstance().SysINIData.DeductType);
