@@ -119,18 +119,18 @@ namespace DrasaRia.ItemManage.Entity
                         var sNum = amount.ToString();
                         if (sNum.Contains("."))
                         {
-                            var array = sNum.Split('.');
-                            if (array.Length == 2)
+                            var amountParts = sNum.Split('.');
+                            if (amountParts.Length == 2)
                             {
                                 // The fraction is rounded to two places before the test, so 12.495
                                 // counts as 0.50 and gives 12.5.
-                                if (decimal.Round(decimal.Parse("0." + array[1]), 2) >= 0.5M)
+                                if (decimal.Round(decimal.Parse("0." + amountParts[1]), 2) >= 0.5M)
                                 {
-                                    roundAmount = decimal.Parse(array[0]) + 0.5M;
+                                    roundAmount = decimal.Parse(amountParts[0]) + 0.5M;
                                 }
                                 else
                                 {
-                                    roundAmount = decimal.Parse(array[0]);
+                                    roundAmount = decimal.Parse(amountParts[0]);
                                 }
                             }
                             else
