@@ -53,11 +53,11 @@ namespace DrasaRia.ItemManage.Entity
             //将byte数组拷到分配好的内存空间
             Marshal.Copy(bytes, 0, structPtr, size);
             //将内存空间转换为目标结构体
-            object obj = Marshal.PtrToStructure(structPtr, type);
+            object structure = Marshal.PtrToStructure(structPtr, type);
             //释放内存空间
             Marshal.FreeHGlobal(structPtr);
             //返回结构体
-            return obj;
+            return structure;
         }
     }
 }
