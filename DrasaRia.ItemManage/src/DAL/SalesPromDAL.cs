@@ -164,8 +164,8 @@ namespace DrasaRia.ItemManage.DAL
                 strSql.Append(strWhere);
             }
 
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (rowCount == null)
             {
                 // A count query always returns a row, so this branch only covers a helper that
                 // returns null.
@@ -173,7 +173,7 @@ namespace DrasaRia.ItemManage.DAL
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
 
