@@ -294,14 +294,14 @@ namespace DrasaRia.ItemManage.DAL
             }
 
             // A null scalar maps to 0. DBNull is not checked here.
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
-            if (obj == null)
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
 
