@@ -147,16 +147,16 @@ namespace DrasaRia.ItemManage.DAL
             {
                 strSql.Append(strWhere);
             }
-            object obj = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
+            object rowCount = SQLHelper.GetInstance().GetSQLHelper().ExecuteScalar(strSql.ToString(), parameter);
             // count(1) always returns a single row, so the null branch is a guard and normally the
             // count itself is returned, 0 when nothing matches.
-            if (obj == null)
+            if (rowCount == null)
             {
                 return 0;
             }
             else
             {
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(rowCount);
             }
         }
         #endregion
