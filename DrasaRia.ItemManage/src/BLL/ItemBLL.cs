@@ -55,8 +55,8 @@ namespace DrasaRia.ItemManage.BLL
         {
             // Picks only rows that have an image path but no image name yet, so a second run does
             // not touch rows already filled.
-            string str = " AND IFNULL(ImagePath,'')<>''  AND IFNULL(ImageName,'')='' ";
-            List<ItemMaster> list = GetModelItem(str, null);
+            string whereSql = " AND IFNULL(ImagePath,'')<>''  AND IFNULL(ImageName,'')='' ";
+            List<ItemMaster> list = GetModelItem(whereSql, null);
             string strImageName = string.Empty; 
             List<DBSQLCommand> commandList = new List<DBSQLCommand>();
             foreach (ItemMaster item in list)
