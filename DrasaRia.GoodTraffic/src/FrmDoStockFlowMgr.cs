@@ -478,8 +478,8 @@ namespace DrasaRia.GoodTraffic
                 try
                 {
                     InputLanguage.FromCulture(System.Globalization.CultureInfo.GetCultureInfo("en-US"));
-                    string str = txtCode.Text.Trim();
-                    if (str == null || string.IsNullOrEmpty(str))
+                    string codeText = txtCode.Text.Trim();
+                    if (codeText == null || string.IsNullOrEmpty(codeText))
                     {
                         return;
                     }
@@ -487,7 +487,7 @@ namespace DrasaRia.GoodTraffic
                     // quantity, e.g. "6901234,3"; any other count just clears the box. Exceptions
                     // in this branch are swallowed, so a failed bind leaves the text unchanged
                     // with no message.
-                    string[] scField = str.ToString().Split(',');
+                    string[] scField = codeText.ToString().Split(',');
                     if (scField != null && scField.Count() == 2)
                     {
                         string strbarcode = scField[0].ToString();
