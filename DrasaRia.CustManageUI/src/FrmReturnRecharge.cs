@@ -383,18 +383,18 @@ namespace DrasaRia.CustManageUI
                 // other code shows the server's msg and leaves the dialog open.
                 if (rm.Data.code.Equals("0"))
                 {
-                    CustRechargeLedgerMaster obj = new JsonFile<CustRechargeLedgerMaster>().GetInstanceByStr(rm.Data.data);
-                    if (obj != null)
+                    CustRechargeLedgerMaster rechargeLedger = new JsonFile<CustRechargeLedgerMaster>().GetInstanceByStr(rm.Data.data);
+                    if (rechargeLedger != null)
                     {
-                        obj.remark = string.Format("会员卡号:{0}{1}退款{2}退赠金{3}", model.custCode, CurrentPayment.PayName, currentRecharge, obj.freeAmt);
-                        obj.isUpload = 1;
+                        rechargeLedger.remark = string.Format("会员卡号:{0}{1}退款{2}退赠金{3}", model.custCode, CurrentPayment.PayName, currentRecharge, rechargeLedger.freeAmt);
+                        rechargeLedger.isUpload = 1;
                         // The ledger record's recharge amount is the principal from the server, or
                         // 0 when the server sends none.
-                        obj.rechargeAmt = obj.orgCzAmt.HasValue ? Convert.ToDecimal(obj.orgCzAmt) : 0;//充值单直接写退货负数，退货也不统计
+                        rechargeLedger.rechargeAmt = rechargeLedger.orgCzAmt.HasValue ? Convert.ToDecimal(rechargeLedger.orgCzAmt) : 0;//充值单直接写退货负数，退货也不统计
                         // The server refund has already succeeded here. A failed local write
                         // returns with the dialog still open, so no handover row, cash drawer or
                         // print data is produced.
-                        if (!CustRechargeLedgerBLL.GetInstance().CustNewRecharge(CustRechargeLedgerBLL.GetInstance().AddCommand(obj)))//充值退款流水
+                        if (!CustRechargeLedgerBLL.GetInstance().CustNewRecharge(CustRechargeLedgerBLL.GetInstance().AddCommand(rechargeLedger)))//充值退款流水
                         {
                             payRemark += " 写入本地流水失败";
                             Log.SaveLogByBusiness(payRemark);
@@ -410,8 +410,8 @@ namespace DrasaRia.CustManageUI
                             List<DBSQLCommand> dbcmdList = new List<DBSQLCommand>();
                             // GetHandoverDetail copies payCode from the ledger record, so it must
                             // be set before that call.
-                            obj.payCode = CurrentPayment.PayCode;
-                            var info = GetHandoverDetail(obj);
+                            rechargeLedger.payCode = CurrentPayment.PayCode;
+                            var info = GetHandoverDetail(rechargeLedger);
                             dbcmdList.Add(HandoverDetailBLL.GetInstance().Add(info));
 
                             var written = SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(dbcmdList);
@@ -439,7 +439,7 @@ namespace DrasaRia.CustManageUI
                         // PrintData stays null when printing is switched off.
                         if (this.IsPrintRecharge)
                         {
-                            this.PrintData = this.GetPrintData(obj);
+                            this.PrintData = this.GetPrintData(rechargeLedger);
                         }
 
                         // Setting DialogResult ends a modal dialog, and OK is set only on the full
@@ -559,8 +559,8 @@ namespace DrasaRia.CustManageUI
             // The toggle is saved to the INI file, so the next dialog starts with the same print
             // choice. The click on the icon, the click on the label and F6 all come here.
             this.IsPrintRecharge = !this.IsPrintRecharge;
-            string flag = this.IsPrintRecharge ? "true" : "false";
-            INIFile.GetInstance().IniWriteValue("POS", INIType.XFSET_HQBANFF, flag);
+            string settingValue = this.IsPrintRecharge ? "true" : "false";
+            INIFile.GetInstance().IniWriteValue("POS", INIType.XFSET_HQBANFF, settingValue);
             this.SetIsPrintRechargePic();
         }
 
