@@ -1660,25 +1660,25 @@ namespace DrasaRia.CustManageUI
                 {
                     if (e.FormattedValue != null && !string.IsNullOrEmpty(e.FormattedValue.ToString()))
                     {
-                        string str = e.FormattedValue.ToString();
+                        string enteredTimes = e.FormattedValue.ToString();
                         decimal temp = 0.00M;
                         if (!decimal.TryParse(e.FormattedValue.ToString(), out temp))
                         {
-                            DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]消费次数是无效数量,确认是否在英文输入法下输入数字.", str), "消费次数");
+                            DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]消费次数是无效数量,确认是否在英文输入法下输入数字.", enteredTimes), "消费次数");
                             e.Cancel = true;
                             return;
                         }
                         // e.Cancel keeps the focus in the cell until a valid value is entered.
                         if (temp <= 0.00M)
                         {
-                            DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]消费次数必须大于0.", str), "消费次数");
+                            DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]消费次数必须大于0.", enteredTimes), "消费次数");
                             e.Cancel = true;
                             return;
                         }
                         // With usedTimess 4, entering 5 is rejected and 4 is accepted.
                         if (row.usedTimess < temp)
                         {
-                            DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]消费次数必须小于可退次数[{1}].", str, row.usedTimess), "消费次数");
+                            DrasaRiaMessageBox.ShowMsg(string.Format("[{0}]消费次数必须小于可退次数[{1}].", enteredTimes, row.usedTimess), "消费次数");
                             e.Cancel = true;
                             return;
                         }
