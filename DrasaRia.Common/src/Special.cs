@@ -14,8 +14,8 @@ namespace DrasaRia.Common
             byte[] conBuf = new byte[32];
             // Encoding.Default is the system ANSI code page. The text is cut to 32 bytes and
             // zero-padded, and the cut may split a multi-byte character.
-            byte[] text = Encoding.Default.GetBytes(Content);
-            Array.Copy(text, conBuf, Math.Min(text.Length, conBuf.Length));
+            byte[] contentBytes = Encoding.Default.GetBytes(Content);
+            Array.Copy(contentBytes, conBuf, Math.Min(contentBytes.Length, conBuf.Length));
             sTXT.Str = conBuf;
             return sTXT;
         }
