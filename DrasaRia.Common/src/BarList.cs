@@ -19,39 +19,39 @@ namespace DrasaRia.Common
             get
             {
                 // Same mapping as BarCodeSetData.BrandName; the two must be changed together.
-                string str = "";
+                string brand = "";
                 if (!string.IsNullOrEmpty(Brand))
                 {
                     if (Brand.Equals("0"))
                     {
-                        str = "大华";
+                        brand = "大华";
                     }
                     if (Brand.Equals("1"))
                     {
-                        str = "顶尖";
+                        brand = "顶尖";
                     }
                     if (Brand.Equals("2"))
                     {
-                        str = "寺冈";
+                        brand = "寺冈";
                     }
                     if (Brand.Equals("3"))
                     {
-                        str = "托利多";
+                        brand = "托利多";
                     }
                     if (Brand.Equals("4"))
                     {
-                        str = "佳衡";
+                        brand = "佳衡";
                     }
                     if (Brand.Equals("5"))
                     {
-                        str = "容大";
+                        brand = "容大";
                     }
                     if (Brand.Equals("6"))
                     {
-                        str = "太航";
+                        brand = "太航";
                     }
                 }
-                return str;
+                return brand;
             }
         }
 
