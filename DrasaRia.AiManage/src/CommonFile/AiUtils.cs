@@ -60,7 +60,7 @@ namespace DrasaRia.AiManage.CommonFile
         /// <returns></returns>
         public bool GetServerIsRun(string serverName)
         {
-            bool flag = false;
+            bool isRunning = false;
             System.Diagnostics.Process[] pro = System.Diagnostics.Process.GetProcesses();//获取已开启的所有进程
             for (int i = 0; i < pro.Length; i++)
             {
@@ -71,13 +71,13 @@ namespace DrasaRia.AiManage.CommonFile
                     // catch.
                     if (pro[i].ProcessName.ToString().Contains(serverName))//遍历进程名称是否包含服务名
                     {
-                        flag = true;
+                        isRunning = true;
                         break;
                     }
                 }
                 catch { }
             }
-            return flag;
+            return isRunning;
         }
         /// <summary>
         /// 开启cmd窗口
@@ -259,13 +259,13 @@ namespace DrasaRia.AiManage.CommonFile
                 else
                 {
                     lstItem = lstYWeightFirstRegzItem;
-                    foreach (string str in lstTmp)
+                    foreach (string tmpItem in lstTmp)
                     {
-                        string code = str;
+                        string code = tmpItem;
                         List<string> lstAiResult = lstItem.Where(p => p == code).ToList();
                         if (lstAiResult.Count <= 0)
                         {
-                            lstItem.Add(str);
+                            lstItem.Add(tmpItem);
                         }
                     }
                     lstResult = lstItem;
