@@ -77,8 +77,8 @@ namespace DrasaRia.API
             {
                 if (row["num"] != DBNull.Value)
                 {
-                    int? num = ConvertData.GetInt(row["num"]);
-                    if (num > 0)
+                    int? pendingCount = ConvertData.GetInt(row["num"]);
+                    if (pendingCount > 0)
                     {
                         var vo = new BatchUploadToDBVO();
                         vo.tableName = row["tabName"].ToString();
