@@ -2068,7 +2068,7 @@ namespace DrasaRia.Device
         /// <summary>
         /// 日志详情输出
         /// </summary>
-        /// <param name="flag"></param>
+        /// <param name="parsedOk"></param>
         /// <param name="result"></param>
         private void WriteLog(bool parsedOk, string result)
         {
