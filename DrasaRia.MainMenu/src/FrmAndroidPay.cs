@@ -2578,7 +2578,7 @@ namespace DrasaRia.MainMenu
 		/// <summary>
 		/// 选中事件
 		/// </summary>
-		/// <param name="obj"></param>
+		/// <param name="couponRow"></param>
 		private void SelectedItem(UCCouponRow couponRow)
 		{
 			// payValue is worked out again from PayableAmt on each selection. Example: 100.00 with
