@@ -664,7 +664,7 @@ namespace DrasaRia.GoodTraffic
             int nTemp = clsRealTimeIntf.CheckData(data, nBytesCount);
             bool handled = true;
 
-            // Cases marked flag = true return before any decoding. A code of 0 counts an end frame
+            // Cases marked handled = true return before any decoding. A code of 0 counts an end frame
             // for CloseConnTake, and 255 counts a start frame. Only code 2 and unlisted codes go
             // on to the status checks.
             switch ((byte)nTemp)
