@@ -47,6 +47,41 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void CloudUnitAddSendsTheNameAsTypedInValidJson()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            var token = DrasaRia.API.APICommonData.GetInstance().loginToken;
+            var bodies = new List<string>();
+            using (var http = new System.Net.HttpListener())
+            {
+                http.Prefixes.Add(url);
+                http.Start();
+                var served = System.Threading.Tasks.Task.Run(() =>
+                {
+                    for (int i = 0; i < 1; i++)
+                    {
+                        var ctx = http.GetContext();
+                        bodies.Add(new StreamReader(ctx.Request.InputStream).ReadToEnd());
+                        byte[] answer = System.Text.Encoding.UTF8.GetBytes("{\"code\":\"0\",\"data\":\"true\",\"msg\":\"ok\"}");
+                        ctx.Response.OutputStream.Write(answer, 0, answer.Length);
+                        ctx.Response.Close();
+                    }
+                });
+                try
+                {
+                    DrasaRia.API.APICommonData.GetInstance().loginToken = new DrasaRia.API.TokenMaster { apos_api_domain = url, access_token = "t", tokenTime = DateTime.Now, expires_in = 3600 };
+                    Assert.Equal("0", UnitsBLL.getInstance().PosUnit("U9", "箱\"大\"\\", "1", DrasaRia.CustManage.Entity.HttpOperate.Post).Data.code);
+                    Assert.True(served.Wait(10000));
+                }
+                finally { DrasaRia.API.APICommonData.GetInstance().loginToken = token; }
+            }
+            Assert.Equal("{\"id\":\"U9\",\"storeId\":\"1\",\"unitName\":\"箱\\\"大\\\"\\\\\"}", bodies[0]);
+        }
+
+        [Fact]
         public void FailedBatchRollsBackAllItsCommandsAndWritesTheErrorLog()
         {
             string a = AddUnit("D"), b = AddUnit("E");

@@ -421,9 +421,9 @@ namespace DrasaRia.ItemManage.BLL
             // empty data.
             if (operate == DrasaRia.CustManage.Entity.HttpOperate.Post)
             {
-                // JSON is built by string formatting, so quotes or backslashes in the values are
-                // not escaped.
-                string postData = string.Format(@"{{""id"":""{0}"",""storeId"":""{1}"",""unitName"":""{2}""}}", id, storeId, unitName);
+                // JSON is built with JObject, so quotes or backslashes in the values are escaped;
+                // a null value goes out as an empty string.
+                string postData = new JObject { ["id"] = id ?? "", ["storeId"] = storeId ?? "", ["unitName"] = unitName ?? "" }.ToString(Newtonsoft.Json.Formatting.None);
                 resultModule = InvokingAPI.HttpPost(string.Format("{0}/api/posUnit", YunURL), APICommonData.GetInstance().ReqestAuthorization, postData, false);
             }
             resultMoudle.IsSuccess = resultModule.IsSuccess;
