@@ -484,8 +484,8 @@ namespace DrasaRia.ItemManage.BLL
             ReturnUnitsData returnData = new ReturnUnitsData();
             ResultModel<string> resultModule = new ResultModel<string>();
             string YunURL = APICommonData.GetInstance().HttpURLYunExchange;
-            // Same unescaped JSON as PosUnit, with pycode added.
-            string postData = string.Format(@"{{""id"":""{0}"",""storeId"":""{1}"",""unitName"":""{2}"",""pycode"":""{3}""}}", id, storeId, unitName, pyCode);
+            // Same JSON as PosUnit, with pycode added.
+            string postData = new JObject { ["id"] = id ?? "", ["storeId"] = storeId ?? "", ["unitName"] = unitName ?? "", ["pycode"] = pyCode ?? "" }.ToString(Newtonsoft.Json.Formatting.None);
             resultModule = InvokingAPI.HttpPut(string.Format("{0}/api/posUnit", YunURL), APICommonData.GetInstance().ReqestAuthorization, postData);
             resultMoudle.IsSuccess = resultModule.IsSuccess;
             if (resultModule.IsSuccess)
