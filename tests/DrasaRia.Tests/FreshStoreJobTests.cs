@@ -210,6 +210,8 @@ namespace DrasaRia.Tests
             Assert.Equal(CategoryBLL.getInstance().GetSysCategory().Id, noCode.CategoryId);
             Assert.Equal(BrandsBLL.getInstance().GetSysVendor().Id, noCode.BrandId);
             Assert.Equal(VendorBLL.getInstance().GetSystemVendor().Id, noCode.VendorId);
+            // Like the items the till makes itself (FrmAddPackingItem) it may sell past zero stock (IsDiscount N).
+            Assert.Equal("N", noCode.IsDiscount);
             // FrmChooseColorSize offers the colour groups with their colours (a clothing item takes one).
             SpecsGroupMaster colour = SpecsGroupBLL.GetInstance().GetResultMoudle("CL", string.Empty, 10000, 1).Data.Single(p => p.GroupName == "默认颜色组");
             Assert.Contains(SpecsBLL.GetInstance().GetSpecs(colour.Id, "CL"), p => p.SpecsName == "均色");
