@@ -383,6 +383,12 @@ namespace DrasaRia.SysManageUI
 
             string BaseIsChangeWeight = this.BaseIsChangeWeight.Checked ? "1" : "0";//基础自动卡重量
 
+            // The permission check comes before the first write, so a refused user saves nothing.
+            if (!GetJurisdiction())
+            {
+                return;
+            }
+
             //速结
             string ShowYdPay = this.chkShowYdPay.Checked ? "1" : "0";
             DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", Common.INIType.ShowYdPay, ShowYdPay);
@@ -480,13 +486,6 @@ namespace DrasaRia.SysManageUI
             }
             DrasaRia.Common.INIFile.GetInstance().IniWriteValue("POS", Common.INIType.AllowCancelAmtTips, AllowCancelAmtTips);
             SysConfig.GetInstance().SysINIData.AllowCancelAmtTips = AllowCancelAmtTips;
-
-            // The permission check runs after the INI writes above, so those values are kept even
-            // when it fails.
-            if (!GetJurisdiction())
-            {
-                return;
-            }
 
             // Unselected lists fall back to "RB" for the default pay code and "ZW" for the mobile
             // pay code.

@@ -125,6 +125,36 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void BasicCheckoutSaveRefusedForWantOfTheSettingsRightWritesNothing()
+        {
+            var admin = SysConfig.GetInstance().G_LoginStaff;
+            string saved = INIFile.GetInstance().IniReadValue("POS", INIType.DisOrderPay.ToString());
+            try
+            {
+                // A staff without 系统设置 turns 单按钮结算 on, saves, and declines to ask an administrator.
+                SysConfig.GetInstance().G_LoginStaff = new DrasaRia.SysManage.Entity.StaffMaster { Id = "9001", StaffCode = "9001", StaffName = "测试员" };
+                INIFile.GetInstance().IniWriteValue("POS", INIType.DisOrderPay, "0");
+                using (var basic = new FrmBasicSettingUI())
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<DrasaRia.TControl.FrmMsgBox>().ToList().ForEach(box =>
+                    {
+                        if (box is DrasaRia.TControl.FrmConfirmMsgBox) box.DialogResult = DialogResult.No; else box.Close();
+                    });
+                    timer.Start();
+                    Field<CheckBox>(basic, "ckbDisOrderPay").Checked = true;
+                    typeof(FrmBasicSettingUI).GetMethod("btnSaveBase_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(basic, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal("0", INIFile.GetInstance().IniReadValue("POS", INIType.DisOrderPay.ToString()));
+            }
+            finally
+            {
+                SysConfig.GetInstance().G_LoginStaff = admin;
+                INIFile.GetInstance().IniWriteValue("POS", INIType.DisOrderPay, saved);
+            }
+        }
+
+        [Fact]
         public void LabelPrintingKeepsTheClickedPrintTypeAndChecksTheCopyCountOfEveryChosenRow()
         {
             SysConfig.GetInstance().SysINIData = INIFile.GetInstance().GetSysINIData();   // as the login reads them
