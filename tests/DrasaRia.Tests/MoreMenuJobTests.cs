@@ -155,6 +155,41 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void PrinterGlobalSaveFromTheSalesTemplateKeepsTheTakeoutCopyCount()
+        {
+            SysConfig cfg = SysConfig.GetInstance();
+            cfg.SysINIData = INIFile.GetInstance().GetSysINIData();   // as the login reads them
+            cfg.SysINITwoData = INIFileTwo.GetInstance().GetSysINITwoData();
+            var before = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData).printerConfig;
+            cfg.G_PrintSettingConfig = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData).printerConfig;
+            string saved = INIFile.GetInstance().IniReadValue("POS", INIType.WMPrintNum.ToString());
+            try
+            {
+                // 小票设置 (FrmParamUI opens it with 0): 外卖 saved with 3 copies, then 保存全局设置 with 销售 chosen.
+                INIFile.GetInstance().IniWriteValue("POS", INIType.WMPrintNum, "3");
+                cfg.SysINIData.WMPrintNum = "3";
+                using (var printer = new FrmPrinterSetting(0))
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<DrasaRia.TControl.FrmMsgBox>().ToList().ForEach(box => box.Close());
+                    timer.Start();
+                    printer.Show();
+                    Field<TextBox>(printer, "textSalesCpys").Text = "1";
+                    typeof(FrmPrinterSetting).GetMethod("btnSaveGlobalSetting_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(printer, new object[] { null, EventArgs.Empty });
+                    printer.Close();
+                }
+                Assert.Equal("3", INIFile.GetInstance().IniReadValue("POS", INIType.WMPrintNum.ToString()));
+            }
+            finally
+            {
+                INIFile.GetInstance().IniWriteValue("POS", INIType.WMPrintNum, saved);
+                cfg.SysINIData.WMPrintNum = saved;
+                PrinterSettingBLL.GetInstance().SavePrinterSetting(before);
+                cfg.G_PrintSettingConfig = before;
+            }
+        }
+
+        [Fact]
         public void LabelPrintingKeepsTheClickedPrintTypeAndChecksTheCopyCountOfEveryChosenRow()
         {
             SysConfig.GetInstance().SysINIData = INIFile.GetInstance().GetSysINIData();   // as the login reads them
