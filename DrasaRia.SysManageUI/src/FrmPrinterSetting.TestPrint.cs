@@ -473,14 +473,15 @@ namespace DrasaRia.SysManageUI
                                     for (int k = 0; k < footerStrArr.Length; k++)
                                     {
                                         string footerStrRow = footerStrArr[k];
-                                        // Byte length in the system ANSI code page is used, not
-                                        // character count, so on a double-byte code page each wide
-                                        // character counts as 2. The cut points below are in
+                                        // Byte length in the Chinese code page (936, the system
+                                        // code page this was written for; Mono's default is UTF-8)
+                                        // is used, not character count, so each wide character
+                                        // counts as 2. The cut points below are in
                                         // characters: 21 per row here, 14 in the other branch. For
                                         // example, 30 wide characters is 60 bytes, which falls in
                                         // the 43–84 band and becomes two rows of 21 and 9
                                         // characters.
-                                        int length = Encoding.Default.GetByteCount(footerStrRow);
+                                        int length = Encoding.GetEncoding(936).GetByteCount(footerStrRow);
                                         // With PrintBLXP = "1", each 42-byte band adds one more
                                         // 21-character row, so 43–84 bytes give 2 rows and 253–294
                                         // bytes give 7. Rows of 42 bytes or fewer, or over 294,
@@ -568,7 +569,7 @@ namespace DrasaRia.SysManageUI
                                     for (int k = 0; k < footerStrArr.Length; k++)
                                     {
                                         string footerStrRow = footerStrArr[k];
-                                        int length = Encoding.Default.GetByteCount(footerStrRow);
+                                        int length = Encoding.GetEncoding(936).GetByteCount(footerStrRow);
                                         // Without PrintBLXP, the bands are 28 bytes wide and rows
                                         // are cut at 14 characters. A row of 29–56 bytes gives 2
                                         // rows and 141–168 bytes gives 6. Anything over 168 bytes

@@ -190,6 +190,35 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void PrinterTestPageWithTheDefaultChineseFooterPrints()
+        {
+            SysConfig cfg = SysConfig.GetInstance();
+            cfg.SysINIData = INIFile.GetInstance().GetSysINIData();   // as the login reads them
+            cfg.SysINITwoData = INIFileTwo.GetInstance().GetSysINITwoData();
+            var before = cfg.G_PrintSettingConfig;
+            try
+            {
+                // 打印测试页 of the sales template S0 (footer 谢谢惠顾,欢迎再次光临!), one copy as 交班设置 may set.
+                cfg.G_PrintSettingConfig = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData).printerConfig;
+                cfg.G_PrintSettingConfig.PrintHOTickerNum = 1;
+                DrasaRia.Device.Printer.PTemplateManager.GetInstance().InitTemplate(new[] { "S0", "H0", "C0", "B0" });   // as the login loads them
+                using (var printer = new FrmPrinterSetting(0))
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<DrasaRia.TControl.FrmMsgBox>().ToList().ForEach(box => box.Close());
+                    timer.Start();
+                    printer.Show();
+                    Assert.Null(Record.Exception(() => typeof(FrmPrinterSetting).GetMethod("btnTestPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(printer, new object[] { null, EventArgs.Empty })));
+                    printer.Close();
+                }
+            }
+            finally
+            {
+                cfg.G_PrintSettingConfig = before;
+            }
+        }
+
+        [Fact]
         public void LabelPrintingKeepsTheClickedPrintTypeAndChecksTheCopyCountOfEveryChosenRow()
         {
             SysConfig.GetInstance().SysINIData = INIFile.GetInstance().GetSysINIData();   // as the login reads them
