@@ -225,9 +225,9 @@ namespace DrasaRia.SysManageUI
                 SysConfig.GetInstance().G_PrintSettingConfig.PrintRowSpace = spaceRowDefault;
             }
 
-            // If takeout is not the selected template, this keeps the current takeout count (1
-            // where none is stored), which is written back to WMPrintNum below.
-            int takeoutOrderPrintNum = string.IsNullOrEmpty(SysConfig.GetInstance().SysINIData.WMPrintNum) ? 1 : ConvertData.GetIntValue(SysConfig.GetInstance().SysINIData.WMPrintNum);
+            // If takeout is not the selected template, this keeps the current takeout count (the
+            // INI loader makes it 1 where none is stored), which is written back to WMPrintNum below.
+            int takeoutOrderPrintNum = ConvertData.GetIntValue(SysConfig.GetInstance().SysINIData.WMPrintNum);
             if (!int.TryParse(textSalesCpys.Text.Trim(), out result))
             {
                 DrasaRiaMessageBox.ShowMsg("小票打印份数必须是整数", "打印设置");
