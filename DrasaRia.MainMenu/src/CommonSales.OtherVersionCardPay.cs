@@ -104,7 +104,8 @@ namespace DrasaRia.MainMenu
 
         /// <summary>
         /// Returns 0 when nothing is charged, 1 when the charge is confirmed directly or by a later
-        /// query, and 2 when the server rejects it and the local order has been deleted.
+        /// query, 2 when the server rejects it and the local order has been deleted, and 4 when no
+        /// query within 30 s shows the charge, so its outcome stays unknown.
         /// </summary>
         public int NJCPayData(CustSalesOrderMaster orders, SalesPayMaster tempPay, bool CallServiceRechargeApiType = false, decimal managerAmtLimit = (decimal)0.00)
         {
@@ -224,10 +225,11 @@ namespace DrasaRia.MainMenu
             // Any other response, such as a timeout or an unknown code, leaves the outcome
             // uncertain. The ledger is then queried by sales id instead of charging again, so the
             // card is never debited twice.
-            while (queryResult)
+            DateTime queryEnd = DateTime.Now.AddSeconds(30);
+            while (queryResult && DateTime.Now < queryEnd)
             {
-                // This loop has no retry limit and sleeps on the calling thread. It returns only
-                // once the server shows a ledger record for this sale.
+                // Queries every 3 s on the calling thread until the server shows a ledger record
+                // for this sale, for at most 30 s.
                 Thread.Sleep(3000);
                 //查询会员充值记录
                 CustRechargeLedgerMaster queryCrl = null;
