@@ -48,14 +48,10 @@ namespace DrasaRia
             {
                 CouponMaster currTicket = lstInpTicket[i];
                 queryPay.PayAuthNo = currTicket.couponCode;
-                // The lambda assigns rather than compares: every stored ticket gets its check flag
-                // overwritten with "more than one use allowed", and the match keeps those whose
-                // assigned value is true and whose code equals the current one. Running this
-                // search changes the selection state of the whole list.
-                List<CouponMaster> lstMax = this.lstThisTicket.FindAll(p => p.check = p.maxConsume_second.GetInt() > 1 && p.couponCode == currTicket.couponCode);
-                // Use count is the number of stored rows for this code that allow repeated use;
-                // when none match, the ticket's own consume_second is sent. Example: three stored
-                // rows with code X and maxConsume_second "2" give UserCount 3.
+                List<CouponMaster> lstMax = this.lstThisTicket.FindAll(p => p.check && p.maxConsume_second.GetInt() > 1 && p.couponCode == currTicket.couponCode);
+                // Use count is the number of ticked stored rows for this code that allow repeated
+                // use; when none match, the ticket's own consume_second is sent. Example: three
+                // ticked rows with code X and maxConsume_second "2" give UserCount 3.
                 queryPay.UserCount = (lstMax != null && lstMax.Count > 0 ? lstMax.Count : currTicket.consume_second.GetInt());
                 queryPay.Define3 = currTicket.sku_id;
                 QueryCouponReturnMaster returnData = commCouponPay.CommConsumeCoupon(queryPay);

@@ -530,6 +530,28 @@ namespace DrasaRia.Tests
             finally { api.activeMaster = cached; }
         }
 
+        // 美团券 核销 (UseMTTicket) of one ticket leaves the ticks of the other tickets in the list as the cashier set them;
+        // its search for the ticket's repeat uses set every ticket's tick, so the other ticket lost its own.
+        [Fact]
+        public void MeituanRedemptionLeavesTheOtherTicketsTicked()
+        {
+            var api = DrasaRia.API.APICommonData.GetInstance();
+            var cached = api.activeMaster;
+            api.activeMaster = VoucherActivity();
+            try
+            {
+                using (var dlg = new FrmDJQNew(30m, Utils.GuidToStringID(), null, 0))
+                {
+                    var first = new DrasaRia.Pay.CommBLL.CouponMaster { couponCode = "MT-T1", maxConsume_second = "1", consume_second = "1", check = true };
+                    var other = new DrasaRia.Pay.CommBLL.CouponMaster { couponCode = "MT-T2", maxConsume_second = "1", consume_second = "1", check = true };
+                    dlg.lstThisTicket = new List<DrasaRia.Pay.CommBLL.CouponMaster> { first, other };
+                    dlg.UseMTTicket(new List<DrasaRia.Pay.CommBLL.CouponMaster> { first }, "MT");
+                    Assert.True(other.check);
+                }
+            }
+            finally { api.activeMaster = cached; }
+        }
+
         [Fact]
         public void PrinterStatusAndRawPrinterFailAsAnAbsentDeviceWithoutWmiOrSpooler()
         {
