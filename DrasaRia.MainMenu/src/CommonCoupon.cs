@@ -37,9 +37,6 @@ namespace DrasaRia.MainMenu
             lblCouponName.Click += CouponClick;
             lblCouponTypeName.Click += CouponClick;
             lblCouponValue.Click += CouponClick;
-            // Click and MouseDown are both wired, so one click on the card's background raises
-            // SelectComCoupon twice.
-            this.MouseDown += CouponClick;
         }
         #region 事件
 

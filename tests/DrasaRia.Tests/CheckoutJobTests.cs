@@ -435,6 +435,23 @@ namespace DrasaRia.Tests
             finally { api.activeMaster = cached; }
         }
 
+        // 优惠券's store-wide coupon card (FrmLstCoupon's CommonCoupon): one click on the card, which raises MouseDown and
+        // then Click, selects the coupon once (the list's handler toggles, so a second selection unticked it again).
+        [Fact]
+        public void OneClickOnAStoreWideCouponCardSelectsItOnce()
+        {
+            using (var card = new CommonCoupon())
+            {
+                int selected = 0;
+                card.SelectComCoupon += c => selected++;
+                card.SetDataSource(new ComCoupon { commonCode = "C001", couponName = "满减券", SortNo = 1 });
+                BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+                typeof(Control).GetMethod("OnMouseDown", f).Invoke(card, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                typeof(Control).GetMethod("OnClick", f).Invoke(card, new object[] { System.EventArgs.Empty });
+                Assert.Equal(1, selected);
+            }
+        }
+
         /// <summary>
         /// The pay screen of a 5.50 sale with the payments cached at login and one more, and a voucher activity the login
         /// cached; the timer reads and closes the message boxes and the voucher dialog as the cashier does, and names each
