@@ -132,5 +132,46 @@ namespace DrasaRia.Tests
                 File.Delete(data);
             }
         }
+
+        // FrmAreaAdd opened with an area of a cloud store (its edit mode), renamed and confirmed: the area keeps its id
+        // and is renamed on the till and on the cloud (OK sent it to the cloud as a new area, which the cloud refused
+        // for its code).
+        [Fact]
+        public void AnAreaEditedOnACloudStoreIsRenamedNotAddedAgain()
+        {
+            MemberJobTests.OnCloudStore(data =>
+            {
+                ISQLHelper db = SQLHelper.GetInstance().GetSQLHelper();
+                using (var cloud = new SQLiteConnection("Data Source=" + data))
+                {
+                    cloud.Open();
+                    new SQLiteCommand("INSERT INTO pos_store_area(id,storeId,areaCode,areaName,isDelete,lineNo) VALUES('EA1','1','01','大厅',0,1)", cloud).ExecuteNonQuery();
+                }
+                db.ExecuteNonQuery("INSERT INTO pos_store_area(id,storeId,areaCode,areaName,isDelete,lineNo,isUpload) VALUES('EA1','1','01','大厅',0,1,1)", null);
+                try
+                {
+                    var area = new StoreArea { id = "EA1", storeId = "1", areaCode = "01", areaName = "大厅", lineNo = 1 };
+                    using (var form = new FrmAreaAdd("修改区域", area))
+                    using (var timer = new Timer { Interval = 100 })
+                    {
+                        // The result is a message box, closed as the cashier does.
+                        timer.Tick += (s, e) => Application.OpenForms.OfType<FrmMsgBox>().FirstOrDefault()?.Close();
+                        timer.Start();
+                        form.Controls.Find("txtAreaName", true).Single().Text = "二楼大厅";
+                        typeof(FrmAreaAdd).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    }
+                    Assert.Equal("二楼大厅", db.ExecuteScalar("SELECT group_concat(areaName) FROM pos_store_area WHERE IsDelete=0", null));
+                    using (var cloud = new SQLiteConnection("Data Source=" + data))
+                    {
+                        cloud.Open();
+                        Assert.Equal("EA1:二楼大厅", new SQLiteCommand("SELECT group_concat(id||':'||areaName) FROM pos_store_area WHERE storeId='1' AND IFNULL(isDelete,0)=0", cloud).ExecuteScalar());
+                    }
+                }
+                finally
+                {
+                    db.ExecuteNonQuery("DELETE FROM pos_store_area WHERE id='EA1'", null);
+                }
+            });
+        }
     }
 }

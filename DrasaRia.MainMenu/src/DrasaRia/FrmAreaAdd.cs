@@ -18,8 +18,8 @@ namespace DrasaRia
     public partial class FrmAreaAdd : BaseForm
     {
         /// <summary>
-        /// Set only by InitData. It stays null for a new area and picks the edit branch in
-        /// LocalSave.
+        /// Set only by InitData. It stays null for a new area; set, it keeps OK off the cloud's add
+        /// and picks the edit branch in LocalSave.
         /// </summary>
         private string areaId;
 
@@ -104,7 +104,7 @@ namespace DrasaRia
             insertArea.lineNo = DataParse.GetInt(strareaLineNo);
             insertArea.address = strareaAddress;
 
-            if (SysConfig.GetInstance().G_StoreInfo.yunVersionData)
+            if (SysConfig.GetInstance().G_StoreInfo.yunVersionData && string.IsNullOrEmpty(areaId))
             {
                 ResultModel<TableReturnData> rm = new ResultModel<TableReturnData>();
                 // The server call runs inside the waiting dialog. rm is read only after ShowDialog
