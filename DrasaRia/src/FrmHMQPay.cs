@@ -283,10 +283,9 @@ namespace DrasaRia
 
                     DrasaRiaMessageBox.ShowMsg(messagebackinfo);
 
-                    // Any non-empty Message from the waiting dialog is handled as a failed
-                    // attempt. The next payment is sent under a fresh OrdId, and the order query
-                    // button then looks up that new id.
-                    this.OrdId = DrasaRia.Common.Utils.GuidToStringID();
+                    // A non-empty Message from the waiting dialog (a timeout or an error) leaves
+                    // the outcome unknown, so OrdId stays the id of the request that may have been
+                    // charged: the order query and force-completion then use that id.
                     this.txtPayCode.Text = string.Empty;
                     this.txtPayCode.Focus();
                     return;

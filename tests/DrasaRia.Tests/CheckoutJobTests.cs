@@ -569,6 +569,30 @@ namespace DrasaRia.Tests
             finally { api.activeMaster = cached; }
         }
 
+        // 好码齐 scan pay whose request ends in an error (no answer from the gateway): the order query then asks for the
+        // id the payment was sent under; it asked for a fresh id that was never sent.
+        [Fact]
+        public void HmqPayEndingInAnErrorKeepsTheOrderIdForTheQuery()
+        {
+            var config = DrasaRia.API.APICommonData.HMQConfig;
+            DrasaRia.API.APICommonData.HMQConfig = new DrasaRia.SysManage.Entity.wp_store_payconfigMaster { appid = "1", mchId = "2", signKey = "k", drasariaServiceNo = "http://127.0.0.1:1" };
+            try
+            {
+                string transId = Utils.GuidToStringID();
+                using (var pay = new FrmHMQPay("", 1m, transId))
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<FrmMsgBox>().ToList().ForEach(f => f.Close());
+                    timer.Start();
+                    pay.Show();
+                    pay.Controls.Find("txtPayCode", true).Single().Text = "134567890123456789";
+                    typeof(FrmHMQPay).GetMethod("btnPay_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pay, new object[] { null, System.EventArgs.Empty });
+                    Assert.Equal(transId, pay.OrdId);
+                }
+            }
+            finally { DrasaRia.API.APICommonData.HMQConfig = config; }
+        }
+
         [Fact]
         public void PrinterStatusAndRawPrinterFailAsAnAbsentDeviceWithoutWmiOrSpooler()
         {
