@@ -48,6 +48,7 @@ namespace DrasaRia
         public void PrepareWaitingBox(string text)
         {
             labMessage.Text = text;
+            this.strWait = text;
             this.TopMost = true;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
@@ -236,8 +237,8 @@ namespace DrasaRia
         /// <param name="e"></param>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // Resetting the label on every tick undoes any text set directly on labMessage, such
-            // as the text from PrepareWaitingBox, unless strWait holds the same text.
+            // Resetting the label on every tick undoes any text set directly on labMessage unless
+            // strWait holds the same text, as the constructor and PrepareWaitingBox make it.
             this.labMessage.Text = strWait;
             this._WaitTime += TimeSpan;
             // Seconds appear only after more than 5 whole seconds have passed, so short operations

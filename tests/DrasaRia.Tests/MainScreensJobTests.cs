@@ -35,6 +35,21 @@ namespace DrasaRia.Tests
             return typeof(FrmTable).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
 
+        // A waiting box prepared with its message (FrmWaiting.PrepareWaitingBox) still shows it after the box's tick; the
+        // tick wrote the box's empty wait text over it.
+        [Fact]
+        public void APreparedWaitingBoxKeepsItsMessageAfterATick()
+        {
+            using (var box = new FrmWaiting())
+            {
+                var message = box.Controls.Find("labMessage", true).Single();
+                box.PrepareWaitingBox("正在上传,请稍等...");
+                box.timer1.Stop();
+                typeof(FrmWaiting).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal("正在上传,请稍等...", message.Text);
+            }
+        }
+
         // FrmTable as the table list runs it: a table opened for 2 with two items, changed to a free
         // table, its order taken back from the new table, then the table cleared (FrmMsMain.DeleteTable).
         [Fact]
