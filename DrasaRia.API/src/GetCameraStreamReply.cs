@@ -4,8 +4,8 @@ using Newtonsoft.Json.Converters;
 namespace DrasaRia.API
 {
     /// <summary>
-    /// Camera frame reply; ImgData is a single byte, so "imgData" must be a number from 0 to 255 or
-    /// parsing throws.
+    /// Camera frame reply; ImgData holds the frame's bytes, read from "imgData" as a base64 string
+    /// or an array of numbers.
     /// </summary>
     public class GetCameraStreamReply
     {
@@ -19,7 +19,7 @@ namespace DrasaRia.API
         /// 摄像头图片
         /// </summary>
         [JsonProperty("imgData", NullValueHandling = NullValueHandling.Ignore)]
-        public byte ImgData { get; set; }
+        public byte[] ImgData { get; set; }
 
         public override string ToString()
         {

@@ -97,6 +97,14 @@ namespace DrasaRia.Tests
             Assert.Equal(new[] { "12", "56" }, c);
         }
 
+        [Fact]
+        public void CameraReplyCarriesTheWholeFrame()
+        {
+            // The engine's frame comes as a base64 string or as an array of byte values.
+            Assert.Equal(new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 }, (object)GetCameraStreamReply.FromJson("{\"status\":{\"code\":0},\"imgData\":\"/9j/2Q==\"}").ImgData);
+            Assert.Equal(new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 }, (object)GetCameraStreamReply.FromJson("{\"status\":{\"code\":0},\"imgData\":[255,216,255,217]}").ImgData);
+        }
+
         [Theory]
         [InlineData("0D", "1.234")]
         [InlineData("0E", "0.12340")]
