@@ -36,13 +36,9 @@ namespace DrasaRia.API
             return JsonConvert.SerializeObject(this, ConverterJSON.Settings);
         }
 
-        /// <summary>
-        /// Parses into AiMatchingReply, not this type; execIdentify and batchID are not mapped by
-        /// it.
-        /// </summary>
-        public static AiMatchingReply FromJson(string jsonStr)
+        public static AiWeightJudgeReply FromJson(string jsonStr)
         {
-            return JsonConvert.DeserializeObject<AiMatchingReply>(jsonStr, ConverterJSON.Settings);
+            return JsonConvert.DeserializeObject<AiWeightJudgeReply>(jsonStr, ConverterJSON.Settings);
         }
     }
 }

@@ -98,6 +98,15 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
+        public void WeightJudgeReplyKeepsItsDecisionAndBatch()
+        {
+            object reply = AiWeightJudgeReply.FromJson("{\"status\":{\"code\":0,\"msg\":\"\"},\"execIdentify\":true,\"batchID\":\"B20261217\"}");
+            var judge = Assert.IsType<AiWeightJudgeReply>(reply);
+            Assert.True(judge.ExecIdentify);
+            Assert.Equal("B20261217", judge.BatchID);
+        }
+
+        [Fact]
         public void CameraReplyCarriesTheWholeFrame()
         {
             // The engine's frame comes as a base64 string or as an array of byte values.
