@@ -26,8 +26,8 @@ namespace DrasaRia.API
         public YtHttpClient AiClient = new YtHttpClient("127.0.0.1", "8787");
 
         /// <summary>
-        /// Nothing in this class sets this to true, so the re-init and resync branch in
-        /// StartedEvent returns before doing anything.
+        /// Set by the first start's StartedEvent, so each later start (the process restarted after
+        /// a crash) runs the re-init and resync branch.
         /// </summary>
         private volatile bool rebootCallInit = false;
 
@@ -74,7 +74,7 @@ namespace DrasaRia.API
                     // Rebuilt on every start, because a restarted process may listen on a
                     // different port.
                     AiClient = new YtHttpClient("127.0.0.1", $"{aiProcess.Port}");
-                    if (!rebootCallInit) return;
+                    if (!rebootCallInit) { rebootCallInit = true; return; }
                     log.Info("AI进程崩溃，重新初始化服务中···");
                     var reply = AiClient.Init();
                     if (reply == null)

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DrasaRia.API;
+using DrasaRia.ItemManage.BLL;
 using DrasaRia.TLog;
 
 namespace DrasaRia
@@ -59,8 +61,9 @@ namespace DrasaRia
         /// </summary>
         public void SdkRun()
         {
-            // AiHttp asks for the PLU list only to resync after a crash, which it does not arm.
-            PublicReply reply = YtSDK.Run(VendorCode, VendorKey, () => new PluSyncRequest { PluList = new List<PluStatusInfo>() }, SdkPath);
+            // AiHttp asks for the PLU list only to resync after a crash: the weighed items, as the AI
+            // study screen lists them.
+            PublicReply reply = YtSDK.Run(VendorCode, VendorKey, () => new PluSyncRequest { PluList = ItemBLL.getInstance().GetBarcodeMainList(string.Empty).Select(p => new PluStatusInfo { Plu = new PluInfo { Code = p.ItemCode, Name = p.ItemName } }).ToList() }, SdkPath);
             if (reply.Code != ReplyCodeType.Success)
             {
                 YtLog.Error(reply.Msg);
