@@ -29,7 +29,9 @@ namespace DrasaRia.Device.Printer
         {
             //打开设备，参数：A18M_2=0；A18M_2N=F(-1，条码返回);A18A=13(STM32返回信息)
 
-                return YkPosDll.OpenDevice();
+                int iRet = YkPosDll.OpenDevice();
+                if (iRet == 0) bIsOpen = true;
+                return iRet;
 
         }
 
@@ -37,7 +39,9 @@ namespace DrasaRia.Device.Printer
         {
             //关闭设备
 
-                return YkPosDll.CloseDevice();
+                int iRet = YkPosDll.CloseDevice();
+                if (iRet == 0) bIsOpen = false;
+                return iRet;
 
         }
         #endregion
