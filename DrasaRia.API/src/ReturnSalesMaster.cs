@@ -89,22 +89,22 @@ namespace DrasaRia.API
         {
             get
             {
-                // Defaults to S, so null, empty, "S" and any unlisted code all map to S.
-                DrasaRia.Common.SalesStatusType status = SalesStatusType.S;
+                // Defaults to Paid, so null, empty, "S" and any unlisted code all map to Paid.
+                DrasaRia.Common.SalesStatusType status = SalesStatusType.Paid;
                 if (String.IsNullOrEmpty(saleStatus))
                 {
-                    status = SalesStatusType.S;
+                    status = SalesStatusType.Paid;
                 }
                 else if (String.Compare(saleStatus, "S", true) == 0)
                 {
-                    status = SalesStatusType.S;
+                    status = SalesStatusType.Paid;
                 }
                 // Separate if, not else-if: saleStatus "W", in any letter case, always overrides
-                // the default to W. String.Compare treats null as less than "W", so a null
-                // status stays S.
+                // the default to Charg. String.Compare treats null as less than "W", so a null
+                // status stays Paid.
                 if (String.Compare(saleStatus, "W", true) == 0)
                 {
-                    status = SalesStatusType.W;
+                    status = SalesStatusType.Charg;
                 }
 
                 return status;

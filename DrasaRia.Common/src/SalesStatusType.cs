@@ -10,11 +10,13 @@ namespace DrasaRia.Common
         Normal = S,
         Retail = S,
         Sales = S,
+        Paid = S,
         /// <summary>
         /// S is 0 and is the default. W is 1.
         /// </summary>
         S = 0,//普通销售
         Confirmate = S,
+        Charg = W,
         W = 1,//批发
         Suspend = W,
         WaitPay = W,
