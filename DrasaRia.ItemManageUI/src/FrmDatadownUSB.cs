@@ -173,7 +173,7 @@ namespace DrasaRia.ItemManageUI
             {
                 DrasaRiaMessageBox.ShowMsg("USB连接不成功，请尽快检查环境！");
             }
-            else if (m == 8)
+            else if (m == int.MaxValue)
             {
                 DrasaRiaMessageBox.ShowMsg("取消成功！");
             }
@@ -309,9 +309,9 @@ namespace DrasaRia.ItemManageUI
                     }
                     else
                     {
-                        // 8 is the cancel code. All three Post methods show the cancel message for
-                        // it instead of a count.
-                        return 8;
+                        // int.MaxValue, which no item count reaches, is the cancel code. All three Post
+                        // methods show the cancel message for it instead of a count.
+                        return int.MaxValue;
 
                     }
                 }
@@ -489,7 +489,7 @@ namespace DrasaRia.ItemManageUI
             {
                 DrasaRiaMessageBox.ShowMsg("USB连接不成功，请尽快检查环境！");
             }
-            else if (m == 8)
+            else if (m == int.MaxValue)
             { 
                 DrasaRiaMessageBox.ShowMsg("取消成功！");
             }
@@ -614,7 +614,7 @@ namespace DrasaRia.ItemManageUI
                         }
                         else
                         {
-                            return 8;
+                            return int.MaxValue;
                         }
 
                     }
@@ -688,7 +688,7 @@ namespace DrasaRia.ItemManageUI
             {
                 DrasaRiaMessageBox.ShowMsg("USB连接不成功，请尽快检查环境！");
             }
-            else if (m == 8)
+            else if (m == int.MaxValue)
             {
                 DrasaRiaMessageBox.ShowMsg("取消成功！");
             }
@@ -806,7 +806,7 @@ namespace DrasaRia.ItemManageUI
                         }
                         else
                         {
-                            return 8;
+                            return int.MaxValue;
                         }
 
                     }
