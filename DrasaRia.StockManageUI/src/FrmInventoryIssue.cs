@@ -346,13 +346,13 @@ namespace DrasaRia.StockManageUI
         private void ReturnMsg()
         {
             // Zero or less means failure. That covers a failed open, a failed file write and a
-            // send with no rows. A count of exactly 8 shows no message at all.
+            // send with no rows. int.MaxValue, the cancel code, shows no message at all.
             if (ABCount <= 0)
             {
                 DrasaRiaMessageBox.ShowMsg("USB连接不成功，请尽快检查环境！");
                 return;
             }
-            if (ABCount == 8)
+            if (ABCount == int.MaxValue)
             {
                 return;
             }
@@ -590,7 +590,7 @@ namespace DrasaRia.StockManageUI
                 DrasaRiaMessageBox.ShowMsg("USB连接不成功，请尽快检查环境！");
                 return;
             }
-            if (Count8800 == 8)
+            if (Count8800 == int.MaxValue)
             {
                 return;
             }
@@ -745,7 +745,7 @@ namespace DrasaRia.StockManageUI
                 DrasaRiaMessageBox.ShowMsg("USB连接不成功，请尽快检查环境！");
                 return;
             }
-            if (Count9800 == 8)
+            if (Count9800 == int.MaxValue)
             {
                 return;
             }
