@@ -82,6 +82,18 @@ namespace DrasaRia.Tests
             Assert.Equal("G", ItemBLL.getInstance().GetModelByMultiCode("IJ0002", string.Empty).ItemType);
         }
 
+        // 支付方式列表 (FrmPaymentList): the grid's panel ends where the pager's panel begins, so its last rows and
+        // scrollbar are not hidden under the pager.
+        [Fact]
+        public void PaymentListGridEndsAboveItsPager()
+        {
+            using (var form = new FrmPaymentList())
+            {
+                form.PerformLayout();
+                Assert.True(Field<Panel>(form, "panel2").Bottom <= Field<Panel>(form, "panel3").Top);
+            }
+        }
+
         // 商品库信息列表 (FrmImportItem): the library its grid lists (Loads), the system brand its constructor reads and
         // gives every item, and a ticked library row saved to POS_Item through ItemBLL.SaveItem as 确定 builds it.
         [Fact]
