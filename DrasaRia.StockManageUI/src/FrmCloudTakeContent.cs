@@ -433,11 +433,10 @@ namespace DrasaRia.StockManageUI
                     if (takeContentType == "1")
                     {
                         // For categories, a top-level row is checked against its own code and a
-                        // subcategory against its two-character parent code. If that code is
-                        // already selected, the add is skipped. This check replaces the plain code
-                        // match on the line above.
+                        // subcategory against its two-character parent code as well as its own. If
+                        // either code is already selected, the add is skipped.
                         var vCateCode = ItemObj.CloudTakePid == "0" ? ItemObj.CloudTakeContentCode : ItemObj.CloudTakeContentCode.Substring(0, 2);
-                        lstSelTake = selectLstTake.FindAll(p => p.CloudTakeContentCode == vCateCode);
+                        lstSelTake = selectLstTake.FindAll(p => p.CloudTakeContentCode == vCateCode || p.CloudTakeContentCode == ItemObj.CloudTakeContentCode);
                     }
 
                     if (lstSelTake != null && lstSelTake.Count > 0)

@@ -98,6 +98,35 @@ namespace DrasaRia.Tests
             });
         }
 
+        /// <summary>盘点's 选择 by category: a subcategory already chosen, shown unticked and ticked again, stays chosen once (a repeat makes 确认 throw).</summary>
+        [Fact]
+        public void ASubcategoryTickedAgainIsChosenOnce()
+        {
+            Db.ExecuteNonQuery("INSERT INTO POS_Category(CateCode,Id,CateName,PId,StoreId,IsSys,IsDelete) VALUES('71','SC7','类71','0','1',0,0),('7101','SC71','类7101','SC7','1',0,0)");
+            try
+            {
+                var chosen = new List<DrasaRia.SysManage.Entity.CloudTakeContentMaster> { new DrasaRia.SysManage.Entity.CloudTakeContentMaster { CloudTakeContentId = "SC71", CloudTakeContentCode = "7101", CloudTakePid = "SC7" } };
+                using (var form = new DrasaRia.StockManageUI.FrmCloudTakeContent("1", chosen))
+                {
+                    ((CheckBox)form.Controls.Find("chkCate", true)[0]).Checked = true;
+                    form.Controls.Find("txtCondition", true)[0].Text = "7101";
+                    form.LoadData();
+                    var grid = (DataGridView)form.Controls.Find("dgvTakeContent", true)[0];
+                    // The tick as the check box's click leaves it: the cell in edit, its edited value true.
+                    grid.CurrentCell = grid.Rows[0].Cells["Operation"];
+                    grid.BeginEdit(false);
+                    ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true;
+                    typeof(DrasaRia.StockManageUI.FrmCloudTakeContent).GetMethod("dgvTakeContent_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(1, 0) });
+                    Assert.Single(form.selectLstTake);
+                }
+            }
+            finally
+            {
+                Db.ExecuteNonQuery("DELETE FROM POS_Category WHERE Id IN ('SC7','SC71')");
+            }
+        }
+
         /// <summary>调价 reopens its stored draft: each row keeps the item it adjusts, its 货号 and remark.</summary>
         [Fact]
         public void AStoredPriceAdjustmentDraftKeepsItsItemsOnReopening()
