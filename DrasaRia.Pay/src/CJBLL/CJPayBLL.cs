@@ -152,13 +152,14 @@ namespace DrasaRia.Pay.CJBLL
                 int handlerAmount = Convert.ToInt32(Convert.ToDecimal(refundApply.RefundAmt)*100); 
                 String apirefund = string.Format("{0}/{1}", URL, "refund");
                 Dictionary<string, string> map = new Dictionary<string, string>();
-                // Refunds always use CJConfig and ignore the CJPConfig account, whichever one took
-                // the payment.
-                map = SameParmer(APICommonData.CJConfig.appid.Trim(), APICommonData.CJConfig.mchId.Trim());
+                // The refund goes under the account that took the payment, CJPConfig when
+                // isCustRechargeIsPBank is set, as in CJMicropay.
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.CJPConfig : APICommonData.CJConfig;
+                map = SameParmer(config.appid.Trim(), config.mchId.Trim());
                 map.Add("refund_fee", handlerAmount.ToString());
                 map.Add("out_refund_no", refundApply.RefundOrderID.Trim());
                 map.Add("out_trade_no", refundApply.ThirdOrderID.Trim());
-                string sign = string.Format("{0}&appsecret={1}", CJPayHelper.getParamSrc(map), APICommonData.CJConfig.signKey.Trim());
+                string sign = string.Format("{0}&appsecret={1}", CJPayHelper.getParamSrc(map), config.signKey.Trim());
                 TLog.Log.SaveLogOnlinePay(string.Format("创匠聚合申请退款请求参数:{0}", DESHelper.AesEncrypt(sign)));
                 string sign2 = CJPayHelper.MD5Encrypt(sign);
                 //创建请求数据
