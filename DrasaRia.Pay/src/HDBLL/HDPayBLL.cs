@@ -167,15 +167,16 @@ namespace DrasaRia.Pay.HDBLL
         {
             try
             {           
-                // Refunds always use the default config, never the P-bank one.
+                // Same config choice as payment, so the refund reaches the merchant that took it.
+                var config = refundApply.isCustRechargeIsPBank == true ? APICommonData.HDPConfig : APICommonData.HDConfig;
                 string url = PostUrl + "/api/hzg/v2/unitedtrade/refund";
                 // RefundAmt is converted to decimal first, then truncated to whole fen, e.g. "8.5"
                 // gives 850.
                 int total_amount = Convert.ToInt32(Convert.ToDecimal(refundApply.RefundAmt) * 100);//总金额=支付金额*100(单位为【分】，必须为正整数，例如1元商品，应传入100)
 
                 Dictionary<string, string> dictionary1 = new Dictionary<string, string>();
-                dictionary1.Add("MchtNo", APICommonData.HDConfig.mchId.Trim());
-                dictionary1.Add("storeNo", APICommonData.HDConfig.sysServiceProviderId.Trim());
+                dictionary1.Add("MchtNo", config.mchId.Trim());
+                dictionary1.Add("storeNo", config.sysServiceProviderId.Trim());
                 dictionary1.Add("outRefundNo", refundApply.RefundOrderID.Trim());//调好哒订单号
                 dictionary1.Add("outOrderNo", refundApply.ThirdOrderID.Trim());//商户订单号
                 dictionary1.Add("refundAmount", total_amount.ToString());
@@ -185,11 +186,11 @@ namespace DrasaRia.Pay.HDBLL
                     dictionary1.Add("pushOrder", "1");
                 }
 
-                Dictionary<string, string> sameParm = SameParmer(APICommonData.HDConfig.appid.Trim());
+                Dictionary<string, string> sameParm = SameParmer(config.appid.Trim());
                 Dictionary<string, string> dictionary = HDPayHelper.MergeDictionary(sameParm, dictionary1);
                 var body = JsonConvert.SerializeObject(dictionary);
                 Log.SaveLogOnlinePay(string.Format("调好哒支付退款接口请求参数:{0}", DESHelper.AesEncrypt(body)));
-                string clearSignStr = string.Format("{0}{1}{2}", APICommonData.HDConfig.signKey.Trim(), HDPayHelper.getParamSrc(dictionary), APICommonData.HDConfig.signKey.Trim());
+                string clearSignStr = string.Format("{0}{1}{2}", config.signKey.Trim(), HDPayHelper.getParamSrc(dictionary), config.signKey.Trim());
                 sameParm.Add("X-Sign", HDPayHelper.EncryptMD5(clearSignStr.Trim()));
                 string retrunStr = HDPayHelper.HttpPost(url, Encoding.UTF8.GetBytes(body), sameParm);
                 Log.SaveLogOnlinePay(string.Format("调好哒支付退款接口返回参数:{0}", retrunStr));
@@ -214,19 +215,20 @@ namespace DrasaRia.Pay.HDBLL
             try
             {
                 // Refund status is looked up by the refund number only, not the original order.
+                var config = refundApply.isCustRechargeIsPBank == true ? APICommonData.HDPConfig : APICommonData.HDConfig;
                 string url = PostUrl + "/api/hzg/v2/unitedtrade/refund_query";
 
                 Dictionary<string, string> dictionary1 = new Dictionary<string, string>();
-                dictionary1.Add("MchtNo", APICommonData.HDConfig.mchId.Trim());
-                dictionary1.Add("storeNo", APICommonData.HDConfig.sysServiceProviderId.Trim());
+                dictionary1.Add("MchtNo", config.mchId.Trim());
+                dictionary1.Add("storeNo", config.sysServiceProviderId.Trim());
                 dictionary1.Add("outRefundNo", refundApply.RefundOrderID.Trim());//调好哒订单号
 
-                Dictionary<string, string> sameParm = SameParmer(APICommonData.HDConfig.appid.Trim());
+                Dictionary<string, string> sameParm = SameParmer(config.appid.Trim());
                 Dictionary<string, string> dictionary = HDPayHelper.MergeDictionary(sameParm, dictionary1);
                 var body = JsonConvert.SerializeObject(dictionary);
                 byte[] sendData = Encoding.UTF8.GetBytes(body);
                 Log.SaveLogOnlinePay(string.Format("调好哒支付退款查询接口请求参数:{0}", DESHelper.AesEncrypt(body)));
-                string clearSignStr = string.Format("{0}{1}{2}", APICommonData.HDConfig.signKey.Trim(), HDPayHelper.getParamSrc(dictionary), APICommonData.HDConfig.signKey.Trim());
+                string clearSignStr = string.Format("{0}{1}{2}", config.signKey.Trim(), HDPayHelper.getParamSrc(dictionary), config.signKey.Trim());
                 sameParm.Add("X-Sign", HDPayHelper.EncryptMD5(clearSignStr.Trim()).Trim());
                 string retrunStr = HDPayHelper.HttpPost(url, sendData, sameParm);
                 Log.SaveLogOnlinePay(string.Format("调好哒支付退款查询接口返回参数:{0}", retrunStr));
