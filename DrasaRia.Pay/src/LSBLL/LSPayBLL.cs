@@ -476,8 +476,10 @@ namespace DrasaRia.Pay.LSBLL
             try
             {
                 Dictionary<String, String> parameters = new Dictionary<String, String>();
-                // Refunds always use LSConfig, even for orders paid under LSPConfig.
-                parameters = SameParmer("unified_refund", APICommonData.LSConfig.mchId.Trim());
+                // Platform recharge orders are refunded with the LSPConfig merchant and key they
+                // were paid with, as in LSpay.
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.LSPConfig : APICommonData.LSConfig;
+                parameters = SameParmer("unified_refund", config.mchId.Trim());
                 parameters.Add("merchant_refund_id", refundApply.RefundOrderID);
                 // The gateway's own order id from the payment response, not the shop's
                 // third_order_id.
@@ -488,7 +490,7 @@ namespace DrasaRia.Pay.LSBLL
                 parameters.Add("refund_amount", refund_amount.ToString());
                 parameters.Add("nonce_str", Guid.NewGuid().ToString().Replace("-", "").Trim()); //随机长度小于32
                 string src = LSHelper.getParamSrc(parameters).Trim();
-                string temp = string.Format("{0}&key={1}", src, APICommonData.LSConfig.signKey.Trim());
+                string temp = string.Format("{0}&key={1}", src, config.signKey.Trim());
                 string md5 = LSHelper.MD5Encrypt(temp);
                 parameters.Add("sign", md5);
                 string result = LSHelper.getParamSrc(parameters).Trim();
@@ -525,14 +527,15 @@ namespace DrasaRia.Pay.LSBLL
             {
                 Dictionary<String, String> parameters = new Dictionary<String, String>();
                 // Looked up by the same merchant_refund_id and leshua_order_id that were sent with
-                // the refund.
-                parameters = SameParmer("unified_query_refund", APICommonData.LSConfig.mchId.Trim());
+                // the refund, under the same merchant and key.
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.LSPConfig : APICommonData.LSConfig;
+                parameters = SameParmer("unified_query_refund", config.mchId.Trim());
                 parameters.Add("merchant_refund_id", refundApply.RefundOrderID);
                 parameters.Add("leshua_order_id", refundApply.ThirdOrderID);
                 parameters.Add("nonce_str", Guid.NewGuid().ToString().Replace("-", "").Trim()); //随机长度小于32
 
                 string src = LSHelper.getParamSrc(parameters).Trim();
-                string temp = string.Format("{0}&key={1}", src, APICommonData.LSConfig.signKey.Trim());
+                string temp = string.Format("{0}&key={1}", src, config.signKey.Trim());
                 string md5 = LSHelper.MD5Encrypt(temp);
                 parameters.Add("sign", md5);
                 string result = LSHelper.getParamSrc(parameters).Trim();
