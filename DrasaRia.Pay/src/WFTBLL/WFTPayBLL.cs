@@ -247,27 +247,29 @@ namespace DrasaRia.Pay.WFTBLL
                 // and overflow behaviour as in WFTmicropay.
                 int orderAmt = Convert.ToInt32((Convert.ToDecimal(refundApply.OrderAmt) * 100));
                 int refundAmt = Convert.ToInt32((Convert.ToDecimal(refundApply.RefundAmt) * 100));
+                // The refund goes under the merchant that took the payment, chosen as in WFTmicropay.
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.WFTPConfig : APICommonData.WFTConfig;
                 //公共参数
-                dictWFT = SameParmer("unified.trade.refund", APICommonData.WFTConfig.mchId.Trim());
+                dictWFT = SameParmer("unified.trade.refund", config.mchId.Trim());
                 dictWFT.Add("transaction_id", refundApply.ThirdOrderID);
                 dictWFT.Add("out_refund_no", refundApply.RefundOrderID);
                 dictWFT.Add("total_fee", orderAmt.ToString());
                 dictWFT.Add("refund_fee", refundAmt.ToString());
-                dictWFT.Add("op_user_id", APICommonData.WFTConfig.mchId.Trim());
+                dictWFT.Add("op_user_id", config.mchId.Trim());
                 // 签名
                 string sourceSign = string.Empty;
                 string paySign = string.Empty;
                 if (string.Compare(WFTPayBLL.sign_type, "MD5", true) == 0)
                 {
                     dictWFT.Add("sign_agentno", "");
-                    sourceSign = string.Format("{0}&key={1}", WFTPayHelper.getParamSrc(dictWFT), APICommonData.WFTConfig.signKey.Trim());
+                    sourceSign = string.Format("{0}&key={1}", WFTPayHelper.getParamSrc(dictWFT), config.signKey.Trim());
                     paySign = WFTPayHelper.getSignMD5(sourceSign);
                 }
                 else
                 {
                     dictWFT.Add("sign_type", "RSA_1_256");
                     sourceSign = string.Format("{0}", WFTPayHelper.getParamSrc(dictWFT));
-                    paySign = WFTPayHelper.Sign(APICommonData.WFTConfig.remark2, sourceSign);
+                    paySign = WFTPayHelper.Sign(config.remark2, sourceSign);
                 }
                 dictWFT.Add("sign", paySign);
 
@@ -301,8 +303,9 @@ namespace DrasaRia.Pay.WFTBLL
                 //入参
                 Dictionary<string, string> dictWFT = new Dictionary<string, string>();
 
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.WFTPConfig : APICommonData.WFTConfig;
                 //公共参数
-                dictWFT = SameParmer("unified.trade.refundquery", APICommonData.WFTConfig.mchId.Trim());
+                dictWFT = SameParmer("unified.trade.refundquery", config.mchId.Trim());
                 dictWFT.Add("transaction_id", refundApply.ThirdOrderID);
                 dictWFT.Add("out_refund_no", refundApply.RefundOrderID);
                 // 签名
@@ -311,14 +314,14 @@ namespace DrasaRia.Pay.WFTBLL
                 if (string.Compare(WFTPayBLL.sign_type, "MD5", true) == 0)
                 {
                     dictWFT.Add("sign_agentno", "");
-                    sourceSign = string.Format("{0}&key={1}", WFTPayHelper.getParamSrc(dictWFT), APICommonData.WFTConfig.signKey.Trim());
+                    sourceSign = string.Format("{0}&key={1}", WFTPayHelper.getParamSrc(dictWFT), config.signKey.Trim());
                     paySign = WFTPayHelper.getSignMD5(sourceSign);
                 }
                 else
                 {
                     dictWFT.Add("sign_type", "RSA_1_256");
                     sourceSign = string.Format("{0}", WFTPayHelper.getParamSrc(dictWFT));
-                    paySign = WFTPayHelper.Sign(APICommonData.WFTConfig.remark2, sourceSign);
+                    paySign = WFTPayHelper.Sign(config.remark2, sourceSign);
                 }
                 dictWFT.Add("sign", paySign);
                
