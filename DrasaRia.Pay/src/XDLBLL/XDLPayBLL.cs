@@ -203,14 +203,15 @@ namespace DrasaRia.Pay.XDLBLL
             {
                 string url = String.Format("{0}{1}", PostUrl, "sdkRefundBarcodePay.json");
                 Dictionary<String, String> tdata = new Dictionary<string, string>();
-                // Refunds always use XDLConfig, never XDLPConfig, whatever account took the
-                // payment.
-                tdata = SameParmer(refundApply.ThirdOrderID, API.APICommonData.XDLConfig.appid.Trim(), API.APICommonData.XDLConfig.mchId.Trim(), API.APICommonData.XDLConfig.sysServiceProviderId.Trim());
+                // Refunds use the account that took the payment, XDLPConfig when
+                // isCustRechargeIsPBank is set, as in XDLmicropay.
+                var config = refundApply.isCustRechargeIsPBank ? API.APICommonData.XDLPConfig : API.APICommonData.XDLConfig;
+                tdata = SameParmer(refundApply.ThirdOrderID, config.appid.Trim(), config.mchId.Trim(), config.sysServiceProviderId.Trim());
                 tdata.Add("orderNo", refundApply.ThirdOrderID);
                 string amount = Convert.ToInt32(TData.DataParse.GetDecimal(refundApply.RefundAmt)*100).ToString();
                 tdata.Add("txnAmt", amount);
                 string paramStr = Pay.XDLBLL.XDLPayHelper.getParamSrc(tdata).Trim();
-                string signValue = XDLPayHelper.MD5Encrypt(String.Format("{0}{1}", paramStr, API.APICommonData.XDLConfig.signKey.Trim()));
+                string signValue = XDLPayHelper.MD5Encrypt(String.Format("{0}{1}", paramStr, config.signKey.Trim()));
                 
                 tdata.Add("signValue", signValue);
                 string parastr = Newtonsoft.Json.JsonConvert.SerializeObject(tdata);
