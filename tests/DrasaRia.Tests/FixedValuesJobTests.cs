@@ -1,11 +1,17 @@
 using DrasaRia.API;
+using DrasaRia.Pay.CJBLL;
 using DrasaRia.Pay.CommBLL;
+using DrasaRia.Pay.HDBLL;
+using DrasaRia.Pay.LSBLL;
 using DrasaRia.Pay.SDSZBLL;
+using DrasaRia.Pay.WFTBLL;
 using DrasaRia.Pay.WFTZFBLL;
 using DrasaRia.Pay.WYFBLL;
+using DrasaRia.Pay.XDLBLL;
 using DrasaRia.SysManage.Entity;
 using Newtonsoft.Json.Linq;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -149,6 +155,37 @@ namespace DrasaRia.Tests
                 APICommonData.WYFConfig = config;
                 WYFPayBLL.PostUrl = gateway;
             }
+        }
+
+        [Fact]
+        public void ARefundOfAnOrderPaidUnderTheSecondAccountGoesUnderThatAccount()
+        {
+            var saved = new[] { APICommonData.CJConfig, APICommonData.CJPConfig, APICommonData.HDConfig, APICommonData.HDPConfig, APICommonData.LSConfig, APICommonData.LSPConfig, APICommonData.WFTConfig, APICommonData.WFTPConfig, APICommonData.XDLConfig, APICommonData.XDLPConfig };
+            string cj = CJPayBLL.URL, hd = HDPayBLL.PostUrl, ls = LSPayBLL.PostUrl, wft = WFTPayBLL.URL, xdl = XDLPayBLL.PostUrl;
+            Func<string, wp_store_payconfigMaster> account = id => new wp_store_payconfigMaster { appid = id + "A", mchId = id + "M", signKey = "k", sysServiceProviderId = id + "T", signType = "MD5" };
+            var refund = new RefundApplyMaster { ThirdOrderID = "T90001", RefundOrderID = "R90001", OrderAmt = "5", RefundAmt = "3.5", isCustRechargeIsPBank = true };
+            var sent = new List<string>();
+            try
+            {
+                APICommonData.CJConfig = APICommonData.HDConfig = APICommonData.LSConfig = APICommonData.WFTConfig = APICommonData.XDLConfig = account("SHOP");
+                APICommonData.CJPConfig = APICommonData.HDPConfig = APICommonData.LSPConfig = APICommonData.WFTPConfig = APICommonData.XDLPConfig = account("BANK");
+                sent.Add(Serve("{}", url => { CJPayBLL.URL = url.TrimEnd('/'); CJPayBLL.CJRefund(refund); }));
+                sent.Add(Serve("{}", url => { HDPayBLL.PostUrl = url.TrimEnd('/'); HDPayBLL.HDRefund(refund); }));
+                sent.Add(Serve("{}", url => { HDPayBLL.PostUrl = url.TrimEnd('/'); HDPayBLL.HDRefund_query(refund); }));
+                sent.Add(Serve("{}", url => { typeof(LSPayBLL).GetField("PostUrl").SetValue(null, url); LSPayBLL.LSrefund(refund); }));
+                sent.Add(Serve("{}", url => { typeof(LSPayBLL).GetField("PostUrl").SetValue(null, url); LSPayBLL.LSrefundQuery(refund); }));
+                sent.Add(Serve("{}", url => { WFTPayBLL.URL = url; WFTPayBLL.WFTrefund(refund); }));
+                sent.Add(Serve("{}", url => { WFTPayBLL.URL = url; WFTPayBLL.WFTrefundquery(refund); }));
+                sent.Add(Serve("{}", url => { XDLPayBLL.PostUrl = url; XDLPayBLL.XDLrefund(refund); }));
+            }
+            finally
+            {
+                APICommonData.CJConfig = saved[0]; APICommonData.CJPConfig = saved[1]; APICommonData.HDConfig = saved[2]; APICommonData.HDPConfig = saved[3]; APICommonData.LSConfig = saved[4];
+                APICommonData.LSPConfig = saved[5]; APICommonData.WFTConfig = saved[6]; APICommonData.WFTPConfig = saved[7]; APICommonData.XDLConfig = saved[8]; APICommonData.XDLPConfig = saved[9];
+                CJPayBLL.URL = cj; HDPayBLL.PostUrl = hd; typeof(LSPayBLL).GetField("PostUrl").SetValue(null, ls); WFTPayBLL.URL = wft; XDLPayBLL.PostUrl = xdl;
+            }
+            Assert.Equal(8, sent.Count);
+            Assert.All(sent, body => { Assert.Contains("BANKM", body); Assert.DoesNotContain("SHOP", body); });
         }
     }
 }
