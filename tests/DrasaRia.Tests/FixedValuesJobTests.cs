@@ -2,6 +2,7 @@ using DrasaRia.API;
 using DrasaRia.Pay.CJBLL;
 using DrasaRia.Pay.CommBLL;
 using DrasaRia.Pay.HDBLL;
+using DrasaRia.Pay.HFTXBLL;
 using DrasaRia.Pay.LSBLL;
 using DrasaRia.Pay.SDSZBLL;
 using DrasaRia.Pay.WFTBLL;
@@ -186,6 +187,24 @@ namespace DrasaRia.Tests
             }
             Assert.Equal(8, sent.Count);
             Assert.All(sent, body => { Assert.Contains("BANKM", body); Assert.DoesNotContain("SHOP", body); });
+        }
+
+        [Fact]
+        public void AHuifuRefundIsLookedUpUnderTheDayItWasRequested()
+        {
+            var config = APICommonData.GetInstance().HFTXConfig;
+            var refund = new RefundApplyMaster { ThirdOrderID = "T90001", RefundOrderID = "R90001", RefundAmt = "3.5", Define3 = "20261130120000", RefundTime = "20261201235959" };
+            string gateway = null, refunded, asked;
+            try
+            {
+                // The gateway class reads this config when it is first used, so it is set first.
+                APICommonData.GetInstance().HFTXConfig = new wp_store_payconfigMaster { appid = "9001", mchId = "9002", sysServiceProviderId = "9003", remark2 = "" };
+                refunded = Serve("{}", url => { gateway = HFTXPayBLL.url; HFTXPayBLL.url = url.TrimEnd('/'); HFTXPayBLL.HFTXRefund(refund); });
+                asked = Serve("{}", url => { HFTXPayBLL.url = url.TrimEnd('/'); HFTXPayBLL.HFTXRefundQuery(refund); HFTXPayBLL.url = gateway; });
+            }
+            finally { APICommonData.GetInstance().HFTXConfig = config; }
+            Assert.Equal("20261201", (string)JObject.Parse(refunded)["data"]["req_date"]);
+            Assert.Equal("20261201", (string)JObject.Parse(asked)["data"]["org_req_date"]);
         }
     }
 }

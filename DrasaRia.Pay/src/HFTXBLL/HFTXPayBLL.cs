@@ -161,9 +161,10 @@ namespace DrasaRia.Pay.HFTXBLL
 
                 HFTXRefundDataMaster refunddata = new HFTXRefundDataMaster();
 
-                // The refund gets its own request date, today, while org_req_date below points
-                // back to the original payment.
-                refunddata.req_date = DateTime.Now.ToString("yyyyMMdd");
+                // The refund gets its own request date, the day of RefundTime (today where none is
+                // given), which HFTXRefundQuery sends back; org_req_date below points back to the
+                // original payment.
+                refunddata.req_date = string.IsNullOrEmpty(refundApply.RefundTime) ? DateTime.Now.ToString("yyyyMMdd") : refundApply.RefundTime.Substring(0, 8);
                 refunddata.req_seq_id = refundApply.RefundOrderID;
                 refunddata.huifu_id = APICommonData.GetInstance().HFTXConfig.mchId;
                 // Convert.ToDecimal uses the current culture, so RefundAmt must be written in that
@@ -212,9 +213,8 @@ namespace DrasaRia.Pay.HFTXBLL
 
                 HFTXRefundQueryMaster refundquery = new HFTXRefundQueryMaster();
                 refundquery.huifu_id = APICommonData.GetInstance().HFTXConfig.mchId;
-                // Uses today's date, so a refund query only finds refunds requested on the same
-                // calendar day as the query.
-                refundquery.org_req_date = DateTime.Now.ToString("yyyyMMdd");
+                // The refund's own request date, as HFTXRefund sent it.
+                refundquery.org_req_date = string.IsNullOrEmpty(refundApply.RefundTime) ? DateTime.Now.ToString("yyyyMMdd") : refundApply.RefundTime.Substring(0, 8);
                 refundquery.org_req_seq_id = refundApply.RefundOrderID;
 
                 string refundDataJson = HFTXHelper.sort4JsonString(Newtonsoft.Json.JsonConvert.SerializeObject(refundquery));
