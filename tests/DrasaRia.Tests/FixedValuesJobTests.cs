@@ -206,5 +206,28 @@ namespace DrasaRia.Tests
             Assert.Equal("20261201", (string)JObject.Parse(refunded)["data"]["req_date"]);
             Assert.Equal("20261201", (string)JObject.Parse(asked)["data"]["org_req_date"]);
         }
+
+        [Fact]
+        public void AWeiyoufuRefundReplyKeepsItsRefundStatus()
+        {
+            var config = APICommonData.WYFConfig;
+            string gateway = WYFPayBLL.PostUrl;
+            object reply = null;
+            try
+            {
+                APICommonData.WYFConfig = new wp_store_payconfigMaster { mchId = "9001", appid = "9002", signKey = "k" };
+                Serve("{\"result_code\":\"success\",\"refund_status\":\"3\"}", url =>
+                {
+                    WYFPayBLL.PostUrl = url.TrimEnd('/');
+                    reply = WYFPayBLL.WYFrefund(new RefundApplyMaster { ThirdOrderID = "T90001", RefundOrderID = "R90001", RefundAmt = "3.50" });
+                });
+            }
+            finally
+            {
+                APICommonData.WYFConfig = config;
+                WYFPayBLL.PostUrl = gateway;
+            }
+            Assert.Equal("3", (string)JObject.FromObject(reply)["refund_status"]);
+        }
     }
 }

@@ -4325,7 +4325,7 @@ namespace DrasaRia.Pay.CommBLL
 
                         return returnMaster;
                     case ePayWay.WYF:
-                        WYFBLL.ReturnWYFQueryMaster returnWYFMaster = WYFBLL.WYFPayBLL.WYFrefund(refundApply);
+                        WYFBLL.ReturnWYFRefundMaster returnWYFMaster = WYFBLL.WYFPayBLL.WYFrefund(refundApply);
                         if (returnWYFMaster != null)
                         {
                             // Both the success and in-progress result codes lead to polling. A

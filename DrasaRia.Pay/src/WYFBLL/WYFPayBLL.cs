@@ -105,7 +105,7 @@ namespace DrasaRia.Pay.WYFBLL
         /// </summary>
         /// <param name="refundApply"></param>
         /// <returns></returns>
-        public static ReturnWYFQueryMaster WYFrefund(RefundApplyMaster refundApply)
+        public static ReturnWYFRefundMaster WYFrefund(RefundApplyMaster refundApply)
         {
             try
             {
@@ -121,7 +121,7 @@ namespace DrasaRia.Pay.WYFBLL
                 TLog.Log.SaveLogOnlinePay(string.Format("微邮付订单退款,请求参数:{0}", CommBLL.DESHelper.AesEncrypt(data)));
                 var result = (WYFPayHelper.httpPostExtend(reqUrl, Encoding.UTF8.GetBytes(data))).Result;
                 TLog.Log.SaveLogOnlinePay(string.Format("微邮付订单退款,返回参数:{0}", result));
-                return new JsonFile<ReturnWYFQueryMaster>().GetInstanceByStr(result);
+                return new JsonFile<ReturnWYFRefundMaster>().GetInstanceByStr(result);
             }
             catch (Exception ex)
             {
