@@ -6,9 +6,14 @@ using DrasaRia.ItemManage.Entity;
 using DrasaRia.Pay.LKLBLL;
 using DrasaRia.Pay.SQBBLL;
 using DrasaRia.Pay.WXPayfaceBLL.WXPayfaceAPI;
+using DrasaRia.Pay.YNNXBLL;
 using DrasaRia.SysManage.Entity;
 using DrasaRia.TData;
 using gregn6Lib;
+using Org.BouncyCastle.Asn1.GM;
+using Org.BouncyCastle.Crypto.Digests;
+using Org.BouncyCastle.Crypto.Parameters;
+using Org.BouncyCastle.Crypto.Signers;
 using Xunit;
 
 namespace DrasaRia.Tests
@@ -258,6 +263,21 @@ namespace DrasaRia.Tests
                 Assert.False(rsa.VerifyData(Encoding.UTF8.GetBytes(body.Replace("2470", "2471")), new SHA256CryptoServiceProvider(), System.Convert.FromBase64String(sign)));
             }
             Assert.Equal("", LKLHelper.Sign(body, "not a key", "UTF-8"));
+        }
+
+        [Fact]
+        public void YNNXMessageIsSignedWithSM2AndVerifiesWithTheMerchantPublicKey()
+        {
+            const string key = "3945208F7B2144B13F36E38AC6D39F95889393692860B51A42FB81EF4DF7C5B8";
+            byte[] body = Encoding.UTF8.GetBytes("{\"request\":{\"service\":\"refund\",\"tradeNo\":\"R90001\"}}");
+            string sign = YNNXSM2Util.Sign(Encoding.UTF8.GetString(body), key);
+            Assert.Equal(128, sign.Length);
+            var curve = GMNamedCurves.GetByName("sm2p256v1");
+            var verifier = new SM2Signer(new Sha256Digest());
+            var merchant = new ECPublicKeyParameters(curve.G.Multiply(new Org.BouncyCastle.Math.BigInteger(key, 16)), new ECDomainParameters(curve.Curve, curve.G, curve.N));
+            verifier.Init(false, new ParametersWithID(merchant, Encoding.ASCII.GetBytes("1234567812345678")));
+            verifier.BlockUpdate(body, 0, body.Length);
+            Assert.True(verifier.VerifySignature(StandardDsaEncoding.Instance.Encode(curve.N, new Org.BouncyCastle.Math.BigInteger(sign.Substring(0, 64), 16), new Org.BouncyCastle.Math.BigInteger(sign.Substring(64), 16))));
         }
 
         [Theory]

@@ -12,20 +12,20 @@ using Org.BouncyCastle.Security;
 namespace DrasaRia.Pay.YNNXBLL
 {
     /// <summary>
-    /// The parameterless constructor pairs ECDsaSigner with SM3. The other constructor takes its
-    /// digest from the caller.
+    /// An SM2 signer, which takes the signer's ID from a ParametersWithID. The parameterless
+    /// constructor uses SM3. The other constructor takes its digest from the caller.
     /// </summary>
-    public class YNNXSM2Signer : DsaDigestSigner
+    public class YNNXSM2Signer : SM2Signer
     {
         private IDsaKCalculator kCalculator = new RandomDsaKCalculator();
 
         public YNNXSM2Signer()
-            : base(new ECDsaSigner(), new SM3Digest())
+            : base(new SM3Digest())
         {
         }
 
 
         public YNNXSM2Signer(IDigest digest)
-            : base(new ECDsaSigner(), digest) { }
+            : base(digest) { }
     }
 }
