@@ -225,26 +225,27 @@ namespace DrasaRia.Pay.YZBLL
             try
             {
                 int amt = Convert.ToInt32(Convert.ToDecimal(refundApply.RefundAmt) * 100);
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.YZPConfig : APICommonData.YZConfig;
 
 
 
                 JObject jobject = new JObject();
 
-                jobject.Add(new JProperty("mch_id", APICommonData.YZConfig.mchId.Trim()));//商户号 
+                jobject.Add(new JProperty("mch_id", config.mchId.Trim()));//商户号 
                 jobject.Add(new JProperty("out_trade_no", refundApply.ThirdOrderID.Trim()));//商户订单号
                 jobject.Add(new JProperty("refund_amount", amt.ToString()));//退款金额
-                jobject.Add(new JProperty("sub_mchid", APICommonData.YZConfig.payStoreNo.Trim()));//子商户号
+                jobject.Add(new JProperty("sub_mchid", config.payStoreNo.Trim()));//子商户号
                 jobject.Add(new JProperty("refund_reason", "refund"));//退款原因
                 jobject.Add(new JProperty("out_refund_no", refundApply.RefundOrderID.Trim()));//退款单号
 
 
                 Dictionary<string, string> dict = new Dictionary<string, string>();
 
-                dict = SameParmer("yz.trade.refund", jobject.ToString(Formatting.None),APICommonData.YZConfig.appid.Trim());
+                dict = SameParmer("yz.trade.refund", jobject.ToString(Formatting.None),config.appid.Trim());
 
                 string srcJson = YZPayHelper.getParamSrc(dict);//参数排序拼接
 
-                string sign = YZPayHelper.sign(srcJson, APICommonData.YZConfig.remark2.Trim(), "UTF-8");//数据加签
+                string sign = YZPayHelper.sign(srcJson, config.remark2.Trim(), "UTF-8");//数据加签
 
                 dict.Add("sign", sign);
 
@@ -282,24 +283,25 @@ namespace DrasaRia.Pay.YZBLL
             try
             {
                 string pay_type = (string.Compare(refundApply.Define2, "微信", true) == 0) ? "WECHAT" : "ALIPAY";
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.YZPConfig : APICommonData.YZConfig;
 
 
                 JObject jobject = new JObject();
 
-                jobject.Add(new JProperty("mch_id", APICommonData.YZConfig.mchId.Trim()));//商户号 
+                jobject.Add(new JProperty("mch_id", config.mchId.Trim()));//商户号 
                 jobject.Add(new JProperty("out_trade_no", refundApply.ThirdOrderID.Trim()));//商户订单号或者云支付订单号－如果商户订单号与云支付订单号同时输入，则按云支付的订单号为准  
                 jobject.Add(new JProperty("pay_type", pay_type));//支付方式 
-                jobject.Add(new JProperty("sub_mchid", APICommonData.YZConfig.payStoreNo.Trim()));
+                jobject.Add(new JProperty("sub_mchid", config.payStoreNo.Trim()));
                 jobject.Add(new JProperty("out_refund_no", refundApply.RefundOrderID.Trim()));
 
 
                 Dictionary<string, string> dict = new Dictionary<string, string>();
 
-                dict = SameParmer("yz.trade.refund.query", jobject.ToString(Formatting.None),APICommonData.YZConfig.appid.Trim());
+                dict = SameParmer("yz.trade.refund.query", jobject.ToString(Formatting.None),config.appid.Trim());
 
                 string srcJson = YZPayHelper.getParamSrc(dict);//参数排序拼接
 
-                string sign = YZPayHelper.sign(srcJson, APICommonData.YZConfig.remark2.Trim(), "UTF-8");//数据加签
+                string sign = YZPayHelper.sign(srcJson, config.remark2.Trim(), "UTF-8");//数据加签
 
                 dict.Add("sign", sign);
                 string jsonstr = JsonConvert.SerializeObject(dict);
