@@ -182,7 +182,7 @@ namespace DrasaRia.Pay.TLBLL
                 string signApiUrl = string.Format("{0}{1}", PostUrl, "refund");
 
                 Dictionary<string, string> sortedParams = new Dictionary<string, string>();
-                sortedParams = SameParmer(false);
+                sortedParams = SameParmer(refundApply.isCustRechargeIsPBank);
 
                 sortedParams.Add("trxamt", refundAmt.ToString());          //退款金额 （必填）
                 sortedParams.Add("reqsn", refundApply.RefundOrderID.Trim());  //退款订单号，唯一
@@ -191,14 +191,15 @@ namespace DrasaRia.Pay.TLBLL
 
 
                 string paramSrc = TLPayHelper.getParamSrc(sortedParams);
+                string remark = refundApply.isCustRechargeIsPBank ? TLPPConfig.remark2.Trim() : TLPConfig.remark2.Trim(); //平台私钥
                 string content = string.Empty;
                 if (string.Compare(SginType, "0", true) == 0)
                 {
-                    content = TLPayHelper.RSASignCSharp(paramSrc, TLPConfig.remark2.Trim(), "SHA1", "UTF-8");
+                    content = TLPayHelper.RSASignCSharp(paramSrc, remark, "SHA1", "UTF-8");
                 }
                 else
                 {
-                    content = JHFBLL.JHFHelperExent.Sign(TLPConfig.remark2.Trim(), paramSrc, "UTF-8", "SHA1");//非加密签名
+                    content = JHFBLL.JHFHelperExent.Sign(remark.Trim(), paramSrc, "UTF-8", "SHA1");//非加密签名
                 }
 
                 sortedParams.Add("sign", content);          // 签名
