@@ -55,19 +55,21 @@ namespace DrasaRia.Pay.YZFBLL
 
         public static ReturnYZFPayMaster YZFRefund(RefundApplyMaster refundApply)
         {
+            DrasaRia.SysManage.Entity.wp_store_payconfigMaster config = refundApply.isCustRechargeIsPBank ? APICommonData.YZFPConfig : APICommonData.YZFConfig;
             Dictionary<string, string> biz = new Dictionary<string, string>
             {
                 { "out_trade_no", refundApply.orderID.Trim() },
                 { "out_refund_no", refundApply.RefundOrderID.Trim() },
                 { "refund_amount", Convert.ToDecimal(refundApply.RefundAmt).ToString("0.00") }
             };
-            return YZFSend(APICommonData.YZFConfig, APICommonData.YZFConfig.returnUrl, "trade.refund", biz, "退款");
+            return YZFSend(config, config.returnUrl, "trade.refund", biz, "退款");
         }
 
         public static ReturnYZFPayMaster YZFRefundQuery(RefundApplyMaster refundApply)
         {
+            DrasaRia.SysManage.Entity.wp_store_payconfigMaster config = refundApply.isCustRechargeIsPBank ? APICommonData.YZFPConfig : APICommonData.YZFConfig;
             Dictionary<string, string> biz = new Dictionary<string, string> { { "out_refund_no", refundApply.RefundOrderID.Trim() } };
-            return YZFSend(APICommonData.YZFConfig, APICommonData.YZFConfig.returnQueryUrl, "trade.refund.query", biz, "退款查询");
+            return YZFSend(config, config.returnQueryUrl, "trade.refund.query", biz, "退款查询");
         }
 
         private static ReturnYZFPayMaster YZFSend(DrasaRia.SysManage.Entity.wp_store_payconfigMaster config, string url, string method, Dictionary<string, string> biz, string title)
