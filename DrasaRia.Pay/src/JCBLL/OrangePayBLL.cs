@@ -21,20 +21,22 @@ namespace DrasaRia.Pay.JCBLL
 
         public static string JCrefund(RefundApplyMaster refundApply)
         {
-            Dictionary<string, string> dic = Same("unified.trade.refund", APICommonData.JCConfig);
+            DrasaRia.SysManage.Entity.wp_store_payconfigMaster config = refundApply.isCustRechargeIsPBank ? APICommonData.JCPConfig : APICommonData.JCConfig;
+            Dictionary<string, string> dic = Same("unified.trade.refund", config);
             dic.Add("out_trade_no", refundApply.ThirdOrderID);
             dic.Add("out_refund_no", refundApply.RefundOrderID);
             dic.Add("total_fee", Convert.ToInt32(Convert.ToDecimal(refundApply.OrderAmt) * 100).ToString());
             dic.Add("refund_fee", Convert.ToInt32(Convert.ToDecimal(refundApply.RefundAmt) * 100).ToString());
-            dic.Add("op_user_id", APICommonData.JCConfig.mchId.Trim());
-            return Post(dic, APICommonData.JCConfig, "退款");
+            dic.Add("op_user_id", config.mchId.Trim());
+            return Post(dic, config, "退款");
         }
 
         public static string JCrefundcheck(RefundApplyMaster refundApply)
         {
-            Dictionary<string, string> dic = Same("unified.trade.refundquery", APICommonData.JCConfig);
+            DrasaRia.SysManage.Entity.wp_store_payconfigMaster config = refundApply.isCustRechargeIsPBank ? APICommonData.JCPConfig : APICommonData.JCConfig;
+            Dictionary<string, string> dic = Same("unified.trade.refundquery", config);
             dic.Add("out_refund_no", refundApply.RefundOrderID);
-            return Post(dic, APICommonData.JCConfig, "退款查询");
+            return Post(dic, config, "退款查询");
         }
 
         private static Dictionary<string, string> Same(string service, DrasaRia.SysManage.Entity.wp_store_payconfigMaster config)
