@@ -20,20 +20,22 @@ namespace DrasaRia.Pay.YNNXBLL
 
         public static ReturnPayMaster YLNXRefund(RefundApplyMaster refundApply)
         {
-            RequestRefundMaster request = SetCommon(new RequestRefundMaster(), APICommonData.YNNXConfig, "refund");
+            DrasaRia.SysManage.Entity.wp_store_payconfigMaster config = refundApply.isCustRechargeIsPBank ? APICommonData.YNNXPConfig : APICommonData.YNNXConfig;
+            RequestRefundMaster request = SetCommon(new RequestRefundMaster(), config, "refund");
             request.tradeNo = refundApply.RefundOrderID.Trim();
             request.orderId = refundApply.ThirdOrderID.Trim();
             request.totalAmt = Convert.ToDecimal(refundApply.RefundAmt).ToString("0.00");
             request.ccy = "CNY";
-            return YNNXSend(APICommonData.YNNXConfig, APICommonData.YNNXConfig.returnUrl, request, "退款");
+            return YNNXSend(config, config.returnUrl, request, "退款");
         }
 
         public static ReturnPayMaster YLNXRefundQuery(RefundApplyMaster refundApply)
         {
-            RequestRefundQueryMaster request = SetCommon(new RequestRefundQueryMaster(), APICommonData.YNNXConfig, "refundQuery");
+            DrasaRia.SysManage.Entity.wp_store_payconfigMaster config = refundApply.isCustRechargeIsPBank ? APICommonData.YNNXPConfig : APICommonData.YNNXConfig;
+            RequestRefundQueryMaster request = SetCommon(new RequestRefundQueryMaster(), config, "refundQuery");
             request.tradeNo = request.seqNo;
             request.tranCode = refundApply.RefundOrderID.Trim();
-            return YNNXSend(APICommonData.YNNXConfig, APICommonData.YNNXConfig.returnQueryUrl, request, "退款查询");
+            return YNNXSend(config, config.returnQueryUrl, request, "退款查询");
         }
 
         private static T SetCommon<T>(T request, DrasaRia.SysManage.Entity.wp_store_payconfigMaster config, string service) where T : RequestCommonMaster
