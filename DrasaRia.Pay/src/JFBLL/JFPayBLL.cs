@@ -17,11 +17,11 @@ namespace DrasaRia.Pay.JFBLL
 
         public static ReturnPayMaster JFrefund(RefundApplyMaster refundApply)
         {
-            Dictionary<string, string> dic = Common(false);
+            Dictionary<string, string> dic = Common(refundApply.isCustRechargeIsPBank);
             dic.Add("tradeId", refundApply.ThirdOrderID);
             dic.Add("outRefundNo", refundApply.RefundOrderID);
             dic.Add("refundAmount", Convert.ToInt32(Convert.ToDecimal(refundApply.RefundAmt) * 100).ToString());
-            return Post("api/pay/refund", dic, false, "捷付退款");
+            return Post("api/pay/refund", dic, refundApply.isCustRechargeIsPBank, "捷付退款");
         }
 
         public static ReturnPayMaster JFrefundQuery(string refundOrderID)
