@@ -27,7 +27,7 @@ namespace DrasaRia.Pay.YZZFBLL
                 { "refund_fee", Convert.ToInt32(Convert.ToDecimal(refundApply.RefundAmt) * 100).ToString() },
                 { "nonce_str", Guid.NewGuid().ToString("N") }
             };
-            return new JsonFile<ReturnRefundMaster>().GetInstanceByStr(YHFPayHelper.SignJsonPost(APICommonData.YZZFConfig, c => c.returnUrl, "mch_id", data, "易支支付退款"));
+            return new JsonFile<ReturnRefundMaster>().GetInstanceByStr(YHFPayHelper.SignJsonPost(refundApply.isCustRechargeIsPBank ? APICommonData.YZZFPConfig : APICommonData.YZZFConfig, c => c.returnUrl, "mch_id", data, "易支支付退款"));
         }
 
         public static ReturnRefundMaster YZZFrefundQuery(RefundApplyMaster refundApply, string refund_id)
@@ -39,7 +39,7 @@ namespace DrasaRia.Pay.YZZFBLL
                 { "refund_id", refund_id ?? string.Empty },
                 { "nonce_str", Guid.NewGuid().ToString("N") }
             };
-            return new JsonFile<ReturnRefundMaster>().GetInstanceByStr(YHFPayHelper.SignJsonPost(APICommonData.YZZFConfig, c => c.returnQueryUrl, "mch_id", data, "易支支付退款查询"));
+            return new JsonFile<ReturnRefundMaster>().GetInstanceByStr(YHFPayHelper.SignJsonPost(refundApply.isCustRechargeIsPBank ? APICommonData.YZZFPConfig : APICommonData.YZZFConfig, c => c.returnQueryUrl, "mch_id", data, "易支支付退款查询"));
         }
     }
 }
