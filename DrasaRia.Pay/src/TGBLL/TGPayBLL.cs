@@ -34,13 +34,13 @@ namespace DrasaRia.Pay.TGBLL
                 { "lowRefundNo", refundApply.RefundOrderID.Trim() },
                 { "refundMoney", Convert.ToDecimal(refundApply.RefundAmt).ToString("0.00") }
             };
-            return YHFPayHelper.SignJsonPost(APICommonData.TGConfig, c => c.returnUrl, "account", data, "通莞支付退款");
+            return YHFPayHelper.SignJsonPost(refundApply.isCustRechargeIsPBank ? APICommonData.TGPConfig : APICommonData.TGConfig, c => c.returnUrl, "account", data, "通莞支付退款");
         }
 
         public static string TGqueryRefund(RefundApplyMaster refundApply)
         {
             Dictionary<string, string> data = new Dictionary<string, string> { { "lowRefundNo", refundApply.RefundOrderID.Trim() } };
-            return YHFPayHelper.SignJsonPost(APICommonData.TGConfig, c => c.returnQueryUrl, "account", data, "通莞支付退款查询");
+            return YHFPayHelper.SignJsonPost(refundApply.isCustRechargeIsPBank ? APICommonData.TGPConfig : APICommonData.TGConfig, c => c.returnQueryUrl, "account", data, "通莞支付退款查询");
         }
     }
 }
