@@ -35,13 +35,13 @@ namespace DrasaRia.Pay.NYYHBLL
                 { "NewOrderNo", refundApply.RefundOrderID.Trim() },
                 { "TrxAmount", Convert.ToDecimal(refundApply.RefundAmt).ToString("0.00") }
             };
-            return YHFPayHelper.SignJsonPost(APICommonData.NYYHConfig, c => c.returnUrl, "MerchantID", data, "农业银行退款");
+            return YHFPayHelper.SignJsonPost(refundApply.isCustRechargeIsPBank ? APICommonData.NYYHPConfig : APICommonData.NYYHConfig, c => c.returnUrl, "MerchantID", data, "农业银行退款");
         }
 
         public static string NYYRefundQuery(RefundApplyMaster refundApply)
         {
             Dictionary<string, string> data = new Dictionary<string, string> { { "TrxType", "RefundQuery" }, { "OrderNo", refundApply.RefundOrderID.Trim() } };
-            return YHFPayHelper.SignJsonPost(APICommonData.NYYHConfig, c => c.returnQueryUrl, "MerchantID", data, "农业银行退款查询");
+            return YHFPayHelper.SignJsonPost(refundApply.isCustRechargeIsPBank ? APICommonData.NYYHPConfig : APICommonData.NYYHConfig, c => c.returnQueryUrl, "MerchantID", data, "农业银行退款查询");
         }
     }
 }
