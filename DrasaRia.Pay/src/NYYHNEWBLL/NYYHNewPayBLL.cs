@@ -32,7 +32,7 @@ namespace DrasaRia.Pay.NYYHNEWBLL
                 { "RefundAmount", Convert.ToDecimal(refundApply.RefundAmt).ToString("0.00") },
                 { "TimeStamp", DateTime.Now.ToString("yyyyMMddHHmmss") }
             };
-            return new JsonFile<ReturnNYYHNEWPayMaster>().GetInstanceByStr(YHFPayHelper.SignJsonPost(APICommonData.NYYHNEWConfig, c => c.returnUrl, "MerchantID", data, "农业银行(新)退款"));
+            return new JsonFile<ReturnNYYHNEWPayMaster>().GetInstanceByStr(YHFPayHelper.SignJsonPost(refundApply.isCustRechargeIsPBank ? APICommonData.NYYHNEWPConfig : APICommonData.NYYHNEWConfig, c => c.returnUrl, "MerchantID", data, "农业银行(新)退款"));
         }
     }
 }
