@@ -299,8 +299,9 @@ namespace DrasaRia.Pay.LTFBLL
             {
 
                 var url = $"{URL}{"open/refund"}";
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.LFTPConfig : APICommonData.LFTConfig;
                 var parameters = new Dictionary<string, string>();
-                parameters = SameParmer(APICommonData.LFTConfig.appid.Trim(), APICommonData.LFTConfig.mchId.Trim());
+                parameters = SameParmer(config.appid.Trim(), config.mchId.Trim());
                 parameters.Add("refundNo", refundApply.RefundOrderID.Trim());
                 // The order is identified by the third-party transaction id. outTradeNo is sent
                 // empty but is still signed.
@@ -309,7 +310,7 @@ namespace DrasaRia.Pay.LTFBLL
                 parameters.Add("refundAmount", refundApply.RefundAmt);
 
                 string md5Sgin = LTFPayHelper.GetSgin(LTFPayHelper.getParamSrc(parameters) + "&key=" +
-                    APICommonData.LFTConfig.signKey.Trim(), "utf-8"); //秘钥
+                    config.signKey.Trim(), "utf-8"); //秘钥
                 parameters.Add("sign", md5Sgin);
                 string reqStr = LTFPayHelper.getParamSrc(parameters);
 
@@ -336,12 +337,13 @@ namespace DrasaRia.Pay.LTFBLL
             try
             {
                 var url = $"{URL}{"open/refund/query"}";
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.LFTPConfig : APICommonData.LFTConfig;
                 var parameters = new Dictionary<string, string>();
-                parameters = SameParmer(APICommonData.LFTConfig.appid.Trim(), APICommonData.LFTConfig.mchId.Trim());
+                parameters = SameParmer(config.appid.Trim(), config.mchId.Trim());
                 parameters.Add("refundNo", refundApply.RefundOrderID.Trim());
 
                 string md5Sgin = LTFPayHelper.GetSgin(LTFPayHelper.getParamSrc(parameters) + "&key=" +
-                    APICommonData.LFTConfig.signKey.Trim(), "utf-8"); //秘钥
+                    config.signKey.Trim(), "utf-8"); //秘钥
                 parameters.Add("sign", md5Sgin);
                 string reqStr = LTFPayHelper.getParamSrc(parameters);
 
