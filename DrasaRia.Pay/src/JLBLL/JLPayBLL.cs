@@ -261,8 +261,10 @@ namespace DrasaRia.Pay.JLBLL
             {
                 string url = string.Format("{0}/{1}", PostURL, "api/pay/refund"); //交易链接
 
-                // Merchant number, org code and signing key all come from JLConfig.
-                Dictionary<string, string> dic = SameParmerNew(APICommonData.JLConfig.mchId.Trim(), APICommonData.JLConfig.appid.Trim());
+                // Merchant number, org code and signing key come from JLPConfig when the flag is
+                // set, as in JLpay, else from JLConfig.
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.JLPConfig : APICommonData.JLConfig;
+                Dictionary<string, string> dic = SameParmerNew(config.mchId.Trim(), config.appid.Trim());
                 // RefundAmt goes through Convert.ToDecimal before scaling, so 5.5 becomes 550. A
                 // value Convert.ToDecimal cannot handle throws, and the method returns null.
                 int refundAmt = Convert.ToInt32(Convert.ToDecimal(refundApply.RefundAmt) * 100);
@@ -273,7 +275,7 @@ namespace DrasaRia.Pay.JLBLL
                 dic.Add("total_fee", refundAmt.ToString());
                 dic.Add("mch_create_ip", refundApply.PayIP);
                 string signStr = JLHelper.Sign(
-                        JsonConvert.SerializeObject(JLHelper.getParamSrc(dic, false)), APICommonData.JLConfig.remark2.Trim(), "UTF-8");
+                        JsonConvert.SerializeObject(JLHelper.getParamSrc(dic, false)), config.remark2.Trim(), "UTF-8");
                 dic.Add("sign", signStr);
                 string paramSrc = JsonConvert.SerializeObject(JLHelper.getParamSrc(dic, false));
                 Log.SaveLogOnlinePay(string.Format("嘉联支付订单退款,请求参数:{0}", DESHelper.AesEncrypt(paramSrc)));
