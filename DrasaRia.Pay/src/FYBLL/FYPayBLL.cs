@@ -314,9 +314,10 @@ namespace DrasaRia.Pay.FYBLL
 
                 string url = string.Format("{0}/commonRefund", PostURL);// 正式机url
                 Dictionary<string, string> dics = new Dictionary<string, string>();
-                // Refunds are always signed with the shop account in FYConfig, even when the
-                // payment went through the platform account.
-                dics = FYPayBLL.SameParmer(chanelType, APICommonData.FYConfig.appid.Trim(), APICommonData.FYConfig.mchId.Trim());
+                // Refunds are signed with the account that took the payment, the platform account
+                // in FYPConfig when the flag is set, as in FYMicropay.
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.FYPConfig : APICommonData.FYConfig;
+                dics = FYPayBLL.SameParmer(chanelType, config.appid.Trim(), config.mchId.Trim());
                 // ThirdOrderID must be the mchnt_order_no sent with the original payment. A null
                 // value throws before anything is sent.
                 dics.Add("mchnt_order_no", refundApply.ThirdOrderID.Trim());
@@ -326,7 +327,7 @@ namespace DrasaRia.Pay.FYBLL
                 dics.Add("operator_id", "");
 
                 string src = FYPayHelper.getParamSrc(dics);
-                string sign = FYPayHelper.sign(src, APICommonData.FYConfig.remark2.Trim());
+                string sign = FYPayHelper.sign(src, config.remark2.Trim());
                 dics.Add("sign", sign);
 
                 string xmlStr = FYPayHelper.ToXml(dics);
@@ -362,21 +363,22 @@ namespace DrasaRia.Pay.FYBLL
             try
             {    
                 string url = string.Format("{0}/refundQuery", PostURL);
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.FYPConfig : APICommonData.FYConfig;
                 // The refund query does not use SameParmer, so no order_type is sent. random_str
                 // is added separately, but it is still signed, because it is added before
                 // getParamSrc.
                 var dics = new Dictionary<string, string>
                 {
                     ["version"] = "1.0",
-                    ["ins_cd"] = APICommonData.FYConfig.appid.Trim(),
-                    ["mchnt_cd"] = APICommonData.FYConfig.mchId.Trim(),
+                    ["ins_cd"] = config.appid.Trim(),
+                    ["mchnt_cd"] = config.mchId.Trim(),
                     ["term_id"] = "88888888",
                     ["refund_order_no"] = refundApply.RefundOrderID
                 };
                 dics.Add("random_str", Guid.NewGuid().ToString().Replace("-", "").Trim());
 
                 string src = FYPayHelper.getParamSrc(dics);
-                string sign = FYPayHelper.sign(src, APICommonData.FYConfig.remark2.Trim());
+                string sign = FYPayHelper.sign(src, config.remark2.Trim());
                 dics.Add("sign", sign);
 
                 string xmlStr = FYPayHelper.ToXml(dics);
