@@ -326,10 +326,12 @@ namespace DrasaRia.Pay.WXBLL
             try
             {
                 WXPayData APIData = new WXPayData();
-                APIData.SetValue("appid", APICommonData.WXConfig.appid.Trim());
-                APIData.SetValue("mch_id", APICommonData.WXConfig.mchId.Trim());
+                // The refund goes under the account that took the payment, as in WXMicropayExend.
+                var config = refundApplyMaster.isCustRechargeIsPBank ? APICommonData.WXPConfig : APICommonData.WXConfig;
+                APIData.SetValue("appid", config.appid.Trim());
+                APIData.SetValue("mch_id", config.mchId.Trim());
                 APIData.SetValue("nonce_str", System.Guid.NewGuid().ToString().Replace("-", "").Trim());
-                APIData.SetValue("sub_mch_id", APICommonData.WXConfig.payStoreNo.Trim());
+                APIData.SetValue("sub_mch_id", config.payStoreNo.Trim());
                 // The refund is keyed by the provider's transaction id, not by the shop's order
                 // number.
                 APIData.SetValue("transaction_id", refundApplyMaster.ThirdOrderID.Trim());
@@ -340,7 +342,7 @@ namespace DrasaRia.Pay.WXBLL
                 string orderAmt = Convert.ToInt32(DataParse.GetDecimal(refundApplyMaster.OrderAmt) * 100).ToString();
                 APIData.SetValue("total_fee", orderAmt);
                 APIData.SetValue("refund_fee", refundAmt);
-                APIData.SetValue("sign", WXPayHelper.MakeSign("MD5", APICommonData.WXConfig.signKey.Trim()).Trim());
+                APIData.SetValue("sign", WXPayHelper.MakeSign("MD5", config.signKey.Trim()).Trim());
                 string requestXml = WXPayData.ToXml();
                 WXPayData.m_values.Clear();
                 DateTime beginTime = DateTime.Now;
