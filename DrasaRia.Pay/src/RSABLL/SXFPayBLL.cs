@@ -162,8 +162,9 @@ namespace DrasaRia.Pay.RSABLL
             }
         }
         /// <summary>
-        /// Always uses SXFNewConfig and the single-attempt httpPost, whatever the transport
-        /// setting. A null RefundOrderID or ThirdOrderID throws on Trim; the exception is logged
+        /// Uses SXFNewPConfig when isCustRechargeIsPBank is set, as SXFreverseScan does, else
+        /// SXFNewConfig, and the single-attempt httpPost, whatever the transport setting. A null
+        /// RefundOrderID or ThirdOrderID throws on Trim; the exception is logged
         /// and the method returns null.
         /// </summary>
         public static ReturnSXFRefundMaster SXFrefund(RefundApplyMaster refundApply)
@@ -172,13 +173,14 @@ namespace DrasaRia.Pay.RSABLL
             try
             {
                 string postUrl = string.Format("{0}/{1}", PostUrl, "order/refund");
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.SXFNewPConfig : APICommonData.SXFNewConfig;
                 JObject jObject = new JObject();
-                jObject.Add(new JProperty("mno", APICommonData.SXFNewConfig.payStoreNo.Trim()));
+                jObject.Add(new JProperty("mno", config.payStoreNo.Trim()));
                 jObject.Add(new JProperty("ordNo", refundApply.RefundOrderID.Trim()));
                 jObject.Add(new JProperty("amt", refundApply.RefundAmt));
                 jObject.Add(new JProperty("origSxfUuid", refundApply.ThirdOrderID.Trim()));
                 string reqData = jObject.ToString(Formatting.None);
-                Dictionary<string, string> dictionary = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, APICommonData.SXFNewConfig.appid);
+                Dictionary<string, string> dictionary = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, config.appid);
                 string paramSrc = SXFHelper.getParamSrc(dictionary);
                 string s;
 
@@ -186,11 +188,11 @@ namespace DrasaRia.Pay.RSABLL
                 // JHFHelperExent.Sign with "SHA1". Both get the same sorted string.
                 if (string.Compare(SXFPayBLL.SginType, "0", true) == 0)
                 {
-                    s = SXFHelper.sign(paramSrc, APICommonData.SXFNewConfig.remark2.Trim(), "UTF-8");
+                    s = SXFHelper.sign(paramSrc, config.remark2.Trim(), "UTF-8");
                 }
                 else
                 {
-                    s = JHFHelperExent.Sign(APICommonData.SXFNewConfig.remark2.Trim(), paramSrc, "UTF-8", "SHA1");
+                    s = JHFHelperExent.Sign(config.remark2.Trim(), paramSrc, "UTF-8", "SHA1");
                 }
 
                 // Add would throw if "sign" already existed. SameParmer never sets it, so this is
@@ -220,21 +222,22 @@ namespace DrasaRia.Pay.RSABLL
             try
             {
                 string postUrl = string.Format("{0}/{1}", PostUrl, "query/refundQuery");
+                var config = refundApply.isCustRechargeIsPBank ? APICommonData.SXFNewPConfig : APICommonData.SXFNewConfig;
                 JObject jObject = new JObject();
-                jObject.Add(new JProperty("mno", APICommonData.SXFNewConfig.payStoreNo.Trim()));
+                jObject.Add(new JProperty("mno", config.payStoreNo.Trim()));
                 jObject.Add(new JProperty("ordNo", refundApply.RefundOrderID.Trim()));
                 string reqData = jObject.ToString(Formatting.None);
-                Dictionary<string, string> dictionary = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, APICommonData.SXFNewConfig.appid);
+                Dictionary<string, string> dictionary = SXFPayBLL.SameParmer(reqData, refundApply.DeviceNo, config.appid);
                 string paramSrc = SXFHelper.getParamSrc(dictionary);
                 string s;
 
                 if (string.Compare(SXFPayBLL.SginType, "0", true) == 0)
                 {
-                    s = SXFHelper.sign(paramSrc, APICommonData.SXFNewConfig.remark2.Trim(), "UTF-8");
+                    s = SXFHelper.sign(paramSrc, config.remark2.Trim(), "UTF-8");
                 }
                 else
                 {
-                    s = JHFHelperExent.Sign(APICommonData.SXFNewConfig.remark2.Trim(), paramSrc, "UTF-8", "SHA1");
+                    s = JHFHelperExent.Sign(config.remark2.Trim(), paramSrc, "UTF-8", "SHA1");
 
                 }
 
