@@ -402,14 +402,15 @@ namespace DrasaRia.Pay.ZFBBLL
                 string ordermasterstr = JsonConvert.SerializeObject(dic);
 
                 string method = "alipay.trade.refund";
+                var config = refundApplyMaster.isCustRechargeIsPBank ? APICommonData.ZFBPConfig : APICommonData.ZFBConfig;
                 Dictionary<string, string> dicParams = new Dictionary<string, string>();
-                dicParams = ZFBPayBLL.SameParmer(method, ordermasterstr, APICommonData.ZFBConfig.appid.Trim());
+                dicParams = ZFBPayBLL.SameParmer(method, ordermasterstr, config.appid.Trim());
 
                 //先获取参数
                 string SignParam = ZFBPayHelper.getParamSrc(dicParams);
 
                 //加密
-                dicParams.Add("sign", ZFBPayHelper.RSASignCharSet(SignParam, APICommonData.ZFBConfig.remark2.Trim(), ZFBPayBLL.charset, ZFBPayBLL.keyFromFile, ZFBPayBLL.sign_type));
+                dicParams.Add("sign", ZFBPayHelper.RSASignCharSet(SignParam, config.remark2.Trim(), ZFBPayBLL.charset, ZFBPayBLL.keyFromFile, ZFBPayBLL.sign_type));
 
                 Log.SaveLogOnlinePay(string.Format("调支付宝官方退款接口请求参数:{0}", CommBLL.DESHelper.AesEncrypt(JsonConvert.SerializeObject(dicParams))));
 
@@ -450,14 +451,15 @@ namespace DrasaRia.Pay.ZFBBLL
                 string ordermasterstr = JsonConvert.SerializeObject(dic);
 
                 string method = "alipay.trade.fastpay.refund.query";
+                var config = refundApplyMaster.isCustRechargeIsPBank ? APICommonData.ZFBPConfig : APICommonData.ZFBConfig;
                 Dictionary<string, string> dicParams = new Dictionary<string, string>();
-                dicParams = ZFBPayBLL.SameParmer(method, ordermasterstr, APICommonData.ZFBConfig.appid.Trim());
+                dicParams = ZFBPayBLL.SameParmer(method, ordermasterstr, config.appid.Trim());
 
                 //先获取参数
                 string SignParam = ZFBPayHelper.getParamSrc(dicParams);
 
                 //加密
-                dicParams.Add("sign", ZFBPayHelper.RSASignCharSet(SignParam, APICommonData.ZFBConfig.remark2.Trim(), ZFBPayBLL.charset, ZFBPayBLL.keyFromFile, ZFBPayBLL.sign_type));
+                dicParams.Add("sign", ZFBPayHelper.RSASignCharSet(SignParam, config.remark2.Trim(), ZFBPayBLL.charset, ZFBPayBLL.keyFromFile, ZFBPayBLL.sign_type));
 
                 Log.SaveLogOnlinePay(string.Format("调支付宝官方支付退款查询请求参数:{0}", CommBLL.DESHelper.AesEncrypt(JsonConvert.SerializeObject(dicParams))));
 
