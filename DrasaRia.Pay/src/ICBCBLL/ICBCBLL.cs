@@ -186,9 +186,10 @@ namespace DrasaRia.Pay.ICBCBLL
                 string httpUrl = string.Format("{0}/{1}", PostUrl, url);
                 JObject o = new JObject();
 
-                // A refund always uses ICBCConfig, never ICBCPConfig, whichever set placed the
-                // payment.
-                o.Add(new JProperty("mer_id", DrasaRia.API.APICommonData.ICBCConfig.mchId.Trim()));
+                // A refund uses the set that placed the payment, ICBCPConfig when the flag is set,
+                // as in ICBCpay.
+                var config = refundApply.isCustRechargeIsPBank ? DrasaRia.API.APICommonData.ICBCPConfig : DrasaRia.API.APICommonData.ICBCConfig;
+                o.Add(new JProperty("mer_id", config.mchId.Trim()));
                 // order_id is the bank's order number, not our out_trade_no, and it is sent
                 // untrimmed.
                 o.Add(new JProperty("order_id", refundApply.ThirdOrderID));
@@ -196,9 +197,9 @@ namespace DrasaRia.Pay.ICBCBLL
                 o.Add(new JProperty("reject_amt", pay.ToString()));
                 o.Add(new JProperty("oper_id", "101"));
                 Dictionary<string, string> param = new Dictionary<string, string>();
-                param = SameParmer(o.ToString(Formatting.None), refundApply.DeviceNo, DrasaRia.API.APICommonData.ICBCConfig.appid.Trim());
+                param = SameParmer(o.ToString(Formatting.None), refundApply.DeviceNo, config.appid.Trim());
                 //开始签名
-                String sign = DrasaRia.Pay.ICBCBLL.ICBCHelper.signWithRSASHA256(string.Format("/{0}?{1}", url, ICBCHelper.getParamSrc(param)), DrasaRia.API.APICommonData.ICBCConfig.remark2.Trim(), "UTF-8");
+                String sign = DrasaRia.Pay.ICBCBLL.ICBCHelper.signWithRSASHA256(string.Format("/{0}?{1}", url, ICBCHelper.getParamSrc(param)), config.remark2.Trim(), "UTF-8");
                 param.Add("sign", sign);
                 string postData = JsonConvert.SerializeObject(param);
                 Log.SaveLogOnlinePay(string.Format(@"工商银行退货请求参数:{0}", DESHelper.AesEncrypt(postData)));
