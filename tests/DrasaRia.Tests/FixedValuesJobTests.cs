@@ -14,6 +14,7 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -161,15 +162,23 @@ namespace DrasaRia.Tests
         [Fact]
         public void ARefundOfAnOrderPaidUnderTheSecondAccountGoesUnderThatAccount()
         {
-            var saved = new[] { APICommonData.CJConfig, APICommonData.CJPConfig, APICommonData.HDConfig, APICommonData.HDPConfig, APICommonData.LSConfig, APICommonData.LSPConfig, APICommonData.WFTConfig, APICommonData.WFTPConfig, APICommonData.XDLConfig, APICommonData.XDLPConfig };
-            string cj = CJPayBLL.URL, hd = HDPayBLL.PostUrl, ls = LSPayBLL.PostUrl, wft = WFTPayBLL.URL, xdl = XDLPayBLL.PostUrl;
+            // Each gateway's pair of properties: the shop account, then the second ("P") account.
+            var names = new[] { "CJ", "HD", "LS", "WFT", "XDL", "JC", "YNNX", "JFZF", "YZZF", "TG", "NYYH", "NYYHNEW", "LFT" }.SelectMany(n => new[] { n + "Config", n + "PConfig" }).ToArray();
+            var saved = names.Select(n => typeof(APICommonData).GetProperty(n).GetValue(null)).ToArray();
+            string cj = CJPayBLL.URL, hd = HDPayBLL.PostUrl, ls = LSPayBLL.PostUrl, wft = WFTPayBLL.URL, xdl = XDLPayBLL.PostUrl, ltf = Pay.LTFBLL.LTFPayBLL.URL;
             Func<string, wp_store_payconfigMaster> account = id => new wp_store_payconfigMaster { appid = id + "A", mchId = id + "M", signKey = "k", sysServiceProviderId = id + "T", signType = "MD5" };
-            var refund = new RefundApplyMaster { ThirdOrderID = "T90001", RefundOrderID = "R90001", OrderAmt = "5", RefundAmt = "3.5", isCustRechargeIsPBank = true };
+            var shop = account("SHOP");
+            var bank = account("BANK");
+            // Gateways that read their address from the account answer on both accounts.
+            Action<string> at = url => { foreach (var c in new[] { shop, bank }) { c.drasariaServiceNo = c.returnUrl = c.returnQueryUrl = url.TrimEnd('/'); } };
+            var refund = new RefundApplyMaster { ThirdOrderID = "T90001", RefundOrderID = "R90001", orderID = "O90001", OrderAmt = "5", RefundAmt = "3.5", isCustRechargeIsPBank = true };
             var sent = new List<string>();
             try
             {
-                APICommonData.CJConfig = APICommonData.HDConfig = APICommonData.LSConfig = APICommonData.WFTConfig = APICommonData.XDLConfig = account("SHOP");
-                APICommonData.CJPConfig = APICommonData.HDPConfig = APICommonData.LSPConfig = APICommonData.WFTPConfig = APICommonData.XDLPConfig = account("BANK");
+                for (int i = 0; i < names.Length; i++)
+                {
+                    typeof(APICommonData).GetProperty(names[i]).SetValue(null, i % 2 == 0 ? shop : bank);
+                }
                 sent.Add(Serve("{}", url => { CJPayBLL.URL = url.TrimEnd('/'); CJPayBLL.CJRefund(refund); }));
                 sent.Add(Serve("{}", url => { HDPayBLL.PostUrl = url.TrimEnd('/'); HDPayBLL.HDRefund(refund); }));
                 sent.Add(Serve("{}", url => { HDPayBLL.PostUrl = url.TrimEnd('/'); HDPayBLL.HDRefund_query(refund); }));
@@ -178,14 +187,30 @@ namespace DrasaRia.Tests
                 sent.Add(Serve("{}", url => { WFTPayBLL.URL = url; WFTPayBLL.WFTrefund(refund); }));
                 sent.Add(Serve("{}", url => { WFTPayBLL.URL = url; WFTPayBLL.WFTrefundquery(refund); }));
                 sent.Add(Serve("{}", url => { XDLPayBLL.PostUrl = url; XDLPayBLL.XDLrefund(refund); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.JCBLL.OrangePayBLL.JCrefund(refund); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.JCBLL.OrangePayBLL.JCrefundcheck(refund); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.YNNXBLL.YNNXPayBLL.YLNXRefund(refund); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.YNNXBLL.YNNXPayBLL.YLNXRefundQuery(refund); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.JFBLL.JFPayBLL.JFrefund(refund); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.YZZFBLL.YZZFPayBLL.YZZFrefund(refund); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.YZZFBLL.YZZFPayBLL.YZZFrefundQuery(refund, "F90001"); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.TGBLL.TGPayBLL.TGrefund(refund); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.TGBLL.TGPayBLL.TGqueryRefund(refund); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.NYYHBLL.NYYHPayBLL.NYYRefund(refund); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.NYYHBLL.NYYHPayBLL.NYYRefundQuery(refund); }));
+                sent.Add(Serve("{}", url => { at(url); Pay.NYYHNEWBLL.NYYHNewPayBLL.NYYHNEWRefund(refund); }));
+                sent.Add(Serve("{}", url => { Pay.LTFBLL.LTFPayBLL.URL = url; Pay.LTFBLL.LTFPayBLL.LTFrefund(refund); }));
+                sent.Add(Serve("{}", url => { Pay.LTFBLL.LTFPayBLL.URL = url; Pay.LTFBLL.LTFPayBLL.LTFrefundquery(refund); }));
             }
             finally
             {
-                APICommonData.CJConfig = saved[0]; APICommonData.CJPConfig = saved[1]; APICommonData.HDConfig = saved[2]; APICommonData.HDPConfig = saved[3]; APICommonData.LSConfig = saved[4];
-                APICommonData.LSPConfig = saved[5]; APICommonData.WFTConfig = saved[6]; APICommonData.WFTPConfig = saved[7]; APICommonData.XDLConfig = saved[8]; APICommonData.XDLPConfig = saved[9];
-                CJPayBLL.URL = cj; HDPayBLL.PostUrl = hd; typeof(LSPayBLL).GetField("PostUrl").SetValue(null, ls); WFTPayBLL.URL = wft; XDLPayBLL.PostUrl = xdl;
+                for (int i = 0; i < names.Length; i++)
+                {
+                    typeof(APICommonData).GetProperty(names[i]).SetValue(null, saved[i]);
+                }
+                CJPayBLL.URL = cj; HDPayBLL.PostUrl = hd; typeof(LSPayBLL).GetField("PostUrl").SetValue(null, ls); WFTPayBLL.URL = wft; XDLPayBLL.PostUrl = xdl; Pay.LTFBLL.LTFPayBLL.URL = ltf;
             }
-            Assert.Equal(8, sent.Count);
+            Assert.Equal(22, sent.Count);
             Assert.All(sent, body => { Assert.Contains("BANKM", body); Assert.DoesNotContain("SHOP", body); });
         }
 
