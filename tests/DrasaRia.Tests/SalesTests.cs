@@ -132,6 +132,34 @@ namespace DrasaRia.Tests
             Assert.Equal(47.5m, pay.PayAmt);
         }
 
+        // A member's sale paid by a payment set to 支付方式不允许积分: the sale, its ledger and the
+        // member's point balance all stay without the points.
+        [Fact]
+        public void MemberSalePaidWithoutPointsLeavesThePointBalance()
+        {
+            var cfg = SysConfig.GetInstance();
+            CustPointMaster before = cfg.G_CustPointConfig;
+            cfg.G_CustPointConfig = new CustPointMaster { OpenCustPoint = true, ByPointType = 0, ByPointScope = 0, ConsumeAmt = 10, CustPointFinishing = "0" };
+            try
+            {
+                string code = "SP" + System.DateTime.Now.ToString("HHmmssfff");
+                var cust = new CustMaster { id = Utils.GuidToStringID(), custCode = code, custName = "会员" + code, status = "Y", storeId = "1", isPoint = 1, ttlPoints = 7, createdTime = Utils.CurrentDateTimeToString, createdBy = "1001", password = "" };
+                Assert.Equal(1, DrasaRia.CustManage.BLL.CustBLL.GetInstance().insertCustList(new List<CustMaster> { cust }));
+                DrasaRia.CustManage.BLL.CustBLL.GetInstance().insertCustPointList(new List<CustMaster> { cust });
+                PaymentMaster cash = cfg.G_LstPayment.Find(p => p.PayCode == SysConfig.RBPayCode);
+                Assert.True(CommonSales.GetInstance().GetSalesData(new List<SalesDetailMaster> { Scan(50m, 1) }, cash, cust, 50m, 0, "折扣速结", out SalesCommonMaster sale, false, true, false));
+                Assert.Equal(5m, sale.objSalesH.TTLPointValue);
+                SalesPayMaster pay = CommonSales.GetInstance().GetSalePay(sale.objSalesH, cash, "折扣速结");
+                pay.AllowPoint = 0;
+                sale.lstSalesPay = new List<SalesPayMaster> { pay };
+                Assert.True(SalesCommonBLL.GetInstance().SaveSalesNo(sale, sale.InsertStock, cfg.StoreSysCodeIsNull, 0).IsSuccess);
+
+                Assert.Equal(0m, SalesCommonBLL.GetInstance().GetModelById(sale.objSalesH.Id).objSalesH.TTLPointValue);
+                Assert.Equal(7m, DrasaRia.CustManage.BLL.CustBLL.GetInstance().GetModelByCustCode(code).ttlPoints);
+            }
+            finally { cfg.G_CustPointConfig = before; }
+        }
+
         [Fact]
         public void SavedSaleKeepsTheChangedPriceDiscountOnItsHeader()
         {

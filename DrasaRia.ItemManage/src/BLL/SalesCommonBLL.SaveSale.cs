@@ -130,10 +130,13 @@ namespace DrasaRia.ItemManage.BLL
             if (!String.IsNullOrEmpty(objCommon.objSalesH.CustCode))
             {
                 // Member points are added for ordinary sales, or for wholesale only when the
-                // customer allows wholesale points; the cloud data mode skips this direct update.
+                // customer allows wholesale points; the cloud data mode skips this direct update,
+                // and so does a payment that disallows points (other than "PC"), as it cancels the
+                // sale's point total and ledger below.
                 if (objCommon.objSalesH.SalesType == "S" || objCommon.objSalesH.bCustAllowWholesPoint)
                 {
-                    if (objCommon.objSalesH.TTLPointValue > tDec.Zero && !CommonParam.GetInstance().YunVersionData)
+                    if (objCommon.objSalesH.TTLPointValue > tDec.Zero && !CommonParam.GetInstance().YunVersionData
+                        && objCommon.lstSalesPay.Find(p => p.IsAllowPoint == false && !(p.PayCode.Equals("PC"))) == null)
                     {
                         lstCommand.Add(dalH.UpdateCustPoint(objCommon.objSalesH.StoreId, objCommon.objSalesH.CustId,
                             objCommon.objSalesH.TTLPointValue));
@@ -758,8 +761,8 @@ namespace DrasaRia.ItemManage.BLL
             {
                 objCommon.objSalesH.Remark += " coupon ";
             }
-            // TTLPointValue is cleared after the member point update was already queued from it,
-            // so that queued update is not undone.
+            // The member point update above was skipped for the same payments, so balance,
+            // header and ledger agree.
             if (!bNeedPoint) objCommon.objSalesH.TTLPointValue = tDec.Zero;
             lstCommand.Add(dalH.Add(objCommon.objSalesH));
             if (objCommon.ObjSalesHext != null)
