@@ -554,17 +554,17 @@ namespace DrasaRia.MainMenu
                 }
                 else if (strRoundType == "5")
                 {
-                    // Rule 5 rounds down to the nearest 0.05. Example: 12.37 gives 12.05, so the
-                    // rounding amount is 0.32; 12.03 gives 12, so it is 0.03.
+                    // Rule 5 rounds down to the nearest 0.5. Example: 12.37 gives 12, so the
+                    // rounding amount is 0.37; 12.68 gives 12.5, so it is 0.18.
                     string strAmt = amount.ToString();
                     if (strAmt.Contains("."))
                     {
                         string[] arrRmb = strAmt.Split('.');
                         if (arrRmb.Length == 2)
                         {
-                            if (Math.Round(decimal.Parse("0." + arrRmb[1]), 2) >= 0.05M)
+                            if (Math.Round(decimal.Parse("0." + arrRmb[1]), 2) >= 0.5M)
                             {
-                                moldAmt = decimal.Parse(arrRmb[0]) + 0.05M;
+                                moldAmt = decimal.Parse(arrRmb[0]) + 0.5M;
                             }
                             else
                             {

@@ -87,12 +87,12 @@ namespace DrasaRia.MainMenu
                             if (arrNum.Length == 2)
                             {
 
-                                // Any fraction of 0.05 or more becomes exactly .05, and anything
-                                // smaller is dropped. For example, 12.37 gives 12.05 and 12.04
+                                // Any fraction of 0.5 or more becomes exactly .5, and anything
+                                // smaller is dropped. For example, 12.68 gives 12.5 and 12.37
                                 // gives 12.
-                                if (decimal.Round(decimal.Parse("0." + arrNum[1]), 2) >= 0.05M)
+                                if (decimal.Round(decimal.Parse("0." + arrNum[1]), 2) >= 0.5M)
                                 {
-                                    dNum = decimal.Parse(arrNum[0]) + 0.05M;
+                                    dNum = decimal.Parse(arrNum[0]) + 0.5M;
                                 }
                                 else
                                 {

@@ -97,6 +97,8 @@ namespace DrasaRia.Tests
             finally { cfg.G_CustPointConfig = before; }
         }
 
+        // The same rule rounds the fresh till's cart (UCFreshSalesRowList) and the rounding the cash checkout
+        // shares onto the lines (a total the lines don't match is refused with a message box).
         [Theory]
         [InlineData("0", 12.37, 0)]
         [InlineData("1", 12, 0.37)]
@@ -114,6 +116,15 @@ namespace DrasaRia.Tests
                 var lines = new List<SalesDetailMaster> { Scan(10m, 1), Scan(2.37m, 1) };
                 Assert.Equal((decimal)total, CommonSales.GetShopSalesAmt(lines, out decimal round));
                 Assert.Equal((decimal)roundOff, round);
+                var fresh = new UCFreshSalesRowList { SalesItemList = lines };
+                Assert.Equal((decimal)total, fresh.ShopTTLSalesAmt);
+                Assert.Equal((decimal)roundOff, fresh.RoundAmt);
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.OfType<DrasaRia.TControl.FrmMsgBox>().ToList().ForEach(f => f.Close());
+                    timer.Start();
+                    Assert.Equal((decimal)roundOff, PayCash(lines).objSalesH.RoundAmt);
+                }
             }
             finally { param.RoundType = before; }
         }
