@@ -481,6 +481,7 @@ namespace DrasaRia.MainMenu
             FrmWaiting frmWait = new FrmWaiting(
             delegate (Object obj, EventArgs args)
             {
+                OResult = DrasaRia.CustManage.BLL.CustomerBLL.GetInstance().CancelCustCharge(this.StoreId, strSaleId, SysConfig.GetInstance().HandoverHId);
             }, 30, "正在飞速执行中,请稍后...", false, true);
 
             frmWait.StartPosition = FormStartPosition.CenterScreen;

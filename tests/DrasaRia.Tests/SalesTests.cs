@@ -261,6 +261,45 @@ namespace DrasaRia.Tests
                 cfg.HandoverHId, staff, Utils.CurrentDateToString, cfg.TradeType, false, cfg.G_BaseParamConfig.BaseGroupCost, 0, 0, cfg.G_BaseParamConfig.QtyNumber);
         }
 
+        // 取消销售 of a credit (赊账) sale asks the cloud to cancel its credit first (FrmVoidSalesList.ExecuteCloudMethod); a
+        // failed call (the stand-in has no such route: 404) comes back with its message, so the void stops there. The call
+        // was never made and reading its result threw.
+        [Fact]
+        public void VoidOfACreditSaleReportsTheCloudsReply()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cloud-" + Utils.GuidToStringID() + ".db");
+            var cloud = new DrasaRia.CloudServer.CloudServer(port, data);
+            cloud.Start();
+            try
+            {
+                DrasaRia.API.APICommonData.HttpRegURL = cloud.BaseUrl;
+                Assert.True(StoreBLL.GetInstance().RegYunStoreInfo("1", "S0001", "", "13800000001", "123456", "门店"));
+                DrasaRia.API.APICommonData.GetInstance().StoreSysCode = "S0001";
+                DrasaRia.API.APICommonData.GetInstance().userId = "13800000001";
+                DrasaRia.API.APICommonData.GetInstance().userPassword = "123456";
+                Assert.Equal("0", DrasaRia.API.HttpPostBLL.GetTokenByAutoLogin());
+                using (var form = new FrmVoidSalesList(null))
+                {
+                    var args = new object[] { Utils.GuidToStringID(), null };
+                    Assert.False((bool)typeof(FrmVoidSalesList).GetMethod("ExecuteCloudMethod", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args));
+                    Assert.Contains("404", (string)args[1]);
+                }
+            }
+            finally
+            {
+                cloud.Stop();
+                DrasaRia.API.APICommonData.GetInstance().userId = null;
+                DrasaRia.API.APICommonData.GetInstance().loginToken = new DrasaRia.API.TokenMaster();
+                DrasaRia.TData.SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery("UPDATE POS_Store SET StoreSysCode='', StoreName='门店'; DELETE FROM POS_User", null);
+                SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+                System.IO.File.Delete(data);
+            }
+        }
+
         [Fact]
         public void VoidedSaleIsReversedOnceOnly()
         {

@@ -269,6 +269,7 @@ namespace DrasaRia.CustManage.BLL
             }
             else
             {
+                rcmodel.ErrorMessage = rcmodel1.ErrorMessage;
                 crd1.msg = rcmodel1.ErrorMessage;
             }
             rcmodel.Data = crd1;
