@@ -188,16 +188,16 @@ namespace DrasaRia.MainMenu
                                     // charges behind.
                                     CzCtr.CancelAnnexPoint(salesPay.Id, StaffCode);
                                     CzCtr.CancelBankPay(salesPay.Id, StaffCode, StaffName);
-                                    queryResult = true;///查询结果
+                                    queryResult = false;///查询结果
                                 }
                             }
                             else
                             {
                                 queryResult = false;
                             }
-                            // resultType becomes success whenever the query itself returns without
-                            // throwing, whether the recharge went through or was cancelled.
-                            resultType = ReturnType.ExecSuccess;
+                            // resultType becomes success only when the query reports the recharge
+                            // went through; a cancelled recharge ends as a failure.
+                            resultType = queryResult ? ReturnType.ExecSuccess : ReturnType.Fail;
                             // When the query returns null, this line throws and control goes to
                             // the catch, so a null result ends as a network exception.
                             CurrentPayment.Balance = queryCrl.paymentBalance;///改变付款信息
@@ -234,8 +234,8 @@ namespace DrasaRia.MainMenu
                     // value depends only on resultType.
                     queryResult = false;
                     rt = resultType;
-                    // true only when the status query completed; the caller must still read rt to
-                    // tell a query error from a payment error.
+                    // true only when the status query reports the recharge went through; the
+                    // caller must still read rt to tell a query error from a payment error.
                     return resultType == ReturnType.ExecSuccess;
             }
             #endregion
