@@ -309,14 +309,14 @@ namespace DrasaRia.MainMenu
                         {
                             p.SalesAmt = p.SalesPrice * p.SalesQty;
                         });
-                        // The parked file is deleted before the merged order is written. If Save
-                        // then throws, the catch shows the failure and the parked order now exists
-                        // only in the model held in memory.
+                        // The parked file is deleted once the merged order is written under a
+                        // new name. If Save throws, the catch shows the failure and the parked
+                        // file stays.
                         var fileModel = saleMerge;
-                        Utils.DeleteSuspendByFileName(fileModel.FilePath, fileModel.FileName);
                         JsonFile<SalesCommonMaster> jsonFile = new JsonFile<SalesCommonMaster>();
                         jsonFile.fileName = Utils.GetSuspendFilePath();
                         jsonFile.Save(model);
+                        Utils.DeleteSuspendByFileName(fileModel.FilePath, fileModel.FileName);
                         DailyOperateLog.SaveOpeLog("8", string.Empty, model.lstSalesDetail, strauthorizer);
                         DrasaRia.BaseForm.strauthorizer = string.Empty;
                         // The screen is cleared only after the file is written and the operation
