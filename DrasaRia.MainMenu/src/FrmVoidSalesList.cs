@@ -161,7 +161,7 @@ namespace DrasaRia.MainMenu
                 startTime = objHandoverH.StartTime != null ? objHandoverH.StartTime : string.Empty;
             string keyWork = txtKeyword.Text.Trim();
 
-            List<SalesHMaster> lstSalesHMasters = null;
+            List<SalesHMaster> lstSalesHMasters = SalesHBLL.GetInstance().GetVoidSalesByTop10(string.IsNullOrEmpty(startTime) ? (DateTime?)null : Convert.ToDateTime(startTime), POSId, keyWork);
             bsH.DataSource = lstSalesHMasters;
             if (lstSalesHMasters != null && lstSalesHMasters.Count > 0)
             {
@@ -269,7 +269,7 @@ namespace DrasaRia.MainMenu
                     {
                         // Payments and items are shown in LineNo order, whatever order the load
                         // returned them in.
-                        bsPay.DataSource = oMaster.lstSalesPay.OrderBy(p => p.LineNo);
+                        bsPay.DataSource = oMaster.lstSalesPay.OrderBy(p => p.LineNo).ToList();
                         // The flag describes the sale whose details were bound most recently, not
                         // the row read at void time. Details must be bound for the selected row
                         // before either void button is used.
@@ -286,7 +286,7 @@ namespace DrasaRia.MainMenu
                     }
                     if (oMaster.lstSalesDetail != null)
                     {
-                        bsDetails.DataSource = oMaster.lstSalesDetail.OrderBy(p => p.LineNo);
+                        bsDetails.DataSource = oMaster.lstSalesDetail.OrderBy(p => p.LineNo).ToList();
 
                     }
                 }

@@ -261,6 +261,24 @@ namespace DrasaRia.Tests
                 cfg.HandoverHId, staff, Utils.CurrentDateToString, cfg.TradeType, false, cfg.G_BaseParamConfig.BaseGroupCost, 0, 0, cfg.G_BaseParamConfig.QtyNumber);
         }
 
+        // 取消销售 (FrmVoidSalesList) lists this till's sales since the day's start that match the number typed, with the
+        // first one's pay lines; it listed none, and the ordered pay lines it bound threw under Mono.
+        [Fact]
+        public void VoidListShowsTheTillsSalesOfToday()
+        {
+            SalesCommonMaster sale = PayCash(new List<SalesDetailMaster> { Scan(5m, 1) });
+            using (var form = new FrmVoidSalesList(null))
+            {
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((System.Windows.Forms.Control)typeof(FrmVoidSalesList).GetField("txtKeyword", flags).GetValue(form)).Text = sale.objSalesH.SalesNo;
+                form.Show();
+                var listed = (System.Windows.Forms.BindingSource)typeof(FrmVoidSalesList).GetField("bsH", flags).GetValue(form);
+                Assert.Equal(sale.objSalesH.Id, ((List<SalesHMaster>)listed.DataSource).First().Id);
+                var pays = (System.Windows.Forms.BindingSource)typeof(FrmVoidSalesList).GetField("bsPay", flags).GetValue(form);
+                Assert.Equal("RB", ((SalesPayMaster)Assert.Single(pays.List)).PayCode);
+            }
+        }
+
         // 取消销售 of a credit (赊账) sale asks the cloud to cancel its credit first (FrmVoidSalesList.ExecuteCloudMethod); a
         // failed call (the stand-in has no such route: 404) comes back with its message, so the void stops there. The call
         // was never made and reading its result threw.
