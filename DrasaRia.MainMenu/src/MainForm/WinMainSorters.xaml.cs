@@ -40,7 +40,7 @@ namespace DrasaRia.MainMenu.MainForm
 
         public string PStoreId { get; set; }
 
-        public List<SortingCustComMaster> ListSortingCust { get; set; }
+        public List<SortingCustComMaster> ListSortingCust { get; set; } = new List<SortingCustComMaster>();
 
         public SortingCustComMaster CurrentSortingCust { get; set; }
 
