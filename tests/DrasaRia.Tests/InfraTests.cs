@@ -47,7 +47,7 @@ namespace DrasaRia.Tests
         }
 
         [Fact]
-        public void CloudUnitAddAndEditSendTheNameAsTypedInValidJson()
+        public void CloudUnitAddAndEditSendTheNameAsTypedInValidJsonAndDeleteSucceeds()
         {
             var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             probe.Start();
@@ -61,7 +61,7 @@ namespace DrasaRia.Tests
                 http.Start();
                 var served = System.Threading.Tasks.Task.Run(() =>
                 {
-                    for (int i = 0; i < 2; i++)
+                    for (int i = 0; i < 3; i++)
                     {
                         var ctx = http.GetContext();
                         bodies.Add(new StreamReader(ctx.Request.InputStream).ReadToEnd());
@@ -75,6 +75,8 @@ namespace DrasaRia.Tests
                     DrasaRia.API.APICommonData.GetInstance().loginToken = new DrasaRia.API.TokenMaster { apos_api_domain = url, access_token = "t", tokenTime = DateTime.Now, expires_in = 3600 };
                     Assert.Equal("0", UnitsBLL.getInstance().PosUnit("U9", "箱\"大\"\\", "1", DrasaRia.CustManage.Entity.HttpOperate.Post).Data.code);
                     Assert.Equal("0", UnitsBLL.getInstance().UpdateUnit("U9", "箱\"大\"\\", null, "X").Data.code);
+                    // A delete the cloud accepted is reported as done.
+                    Assert.True(UnitsBLL.getInstance().DelteUnit("U9").IsSuccess);
                     Assert.True(served.Wait(10000));
                 }
                 finally { DrasaRia.API.APICommonData.GetInstance().loginToken = token; }

@@ -463,10 +463,9 @@ namespace DrasaRia.ItemManage.BLL
                 string YunURL = APICommonData.GetInstance().HttpURLYunExchange;
                 string ReqestAuthorization = APICommonData.GetInstance().ReqestAuthorization;
                 resultModule = InvokingAPI.HttpDelete(string.Format("{0}/api/posUnit/{1}", YunURL, unitId), ReqestAuthorization, string.Empty);
+                resultMoudle.IsSuccess = resultModule.IsSuccess;
                 if (resultModule.IsSuccess)
                 {
-                    // The result's IsSuccess is never set here, so it keeps its default even when
-                    // the delete call succeeds.
                     ReturnUnitsData returnData = new JsonFile<ReturnUnitsData>().GetInstanceByStr(resultModule.Data.ToString());
                     resultMoudle.Data = returnData;
                 }
