@@ -115,6 +115,41 @@ namespace DrasaRia.Tests
             Assert.Equal(code, lines[0].PromCode);
         }
 
+        // The store's promotion listing (SysPromBLL.SysProm) of a special price on one item leaves the promotion out once
+        // its header is deleted (as a promotion deleted in the cloud comes down), though its item row stays.
+        [Fact]
+        public void DeletedSingleItemPromotionLeavesTheListing()
+        {
+            var item = new ItemMaster
+            {
+                Id = Utils.GuidToStringID(), ItemCode = "PJ0009", ItemName = "删促销水", PYCode = "SCXS", StoreId = "1",
+                CreatedTime = SysConfig.CurrentDateTimeString, RetailPrice = 10m, PurchasePrice = 5m,
+                Status = "0", IsStock = 1, MeasureFlag = "P", ItemType = "N", IsPoint = "N", DeductType = "0", ObjectState = DataState.Added
+            };
+            Assert.True(ItemCommealBLL.GetInstance().SaveItemCommel(new ItemCommealCommMaster
+            {
+                ItemManage = item, ItemExtMaster = new ItemExtMaster { Id = item.Id, StoreId = "1" }, ItemCommealMaster = new List<ItemCommealMaster>(),
+                ItemCopyMaster = new List<ItemCopyMaster>(), ItemimageMaster = new ItemimageMaster(), StockLedgerMaster = new List<StockLedgerMaster>()
+            }).IsSuccess);
+            string code = "PD" + DateTime.Now.ToString("HHmmssfff");
+            Assert.True(PromotionBLL.GetInstance().SavePromotion(new PromHMaster
+            {
+                Id = Utils.GuidToStringID(), PromCode = code, StoreId = "1", CreatedTime = SysConfig.CurrentDateTimeString, CreatedBy = "1",
+                IsUpload = 0, IsDelete = 0, Status = 0, CreatedByAccount = "1001", isCustLapDisc = "0", PromName = "DEL", PromType = "S",
+                PromGradeId = "NONE", PromStartDate = DateTime.Today, PromEndDate = DateTime.Today, PromStartTime = "00:00", PromEndTime = "23:59",
+                EFMon = 1, EFTue = 1, EFWed = 1, EFThu = 1, EFFri = 1, EFSat = 1, EFSun = 1, promDateType = "W",
+                lstPromItem = new List<PromItemMaster> { new PromItemMaster { Id = Utils.GuidToStringID(), PromCode = code, StoreId = "1", ItemType = "SKU",
+                    ItemId = item.Id, ItemCode = item.ItemCode, ItemValue = 7.5m, IsUpload = 0, IsDelete = 0, CreatedTime = SysConfig.CurrentDateTimeString } },
+                lstPromStore = new List<PromStoreMaster> { new PromStoreMaster { Id = Utils.GuidToStringID(), StoreId = "1", IsDelete = 0, IsUpload = 0 } },
+                ObjectState = DataState.New
+            }).IsSuccess);
+            Func<int> listed = () => SysPromBLL.GetInstance().SysProm("", code, "", "", "", 20, 1).Tables[0].Rows.Count;
+            Assert.Equal(1, listed());
+
+            Assert.True(SQLHelper.GetInstance().GetSQLHelper().ExecuteSqlTran(new List<DBSQLCommand> { PromHBLL.GetInstance().Delete(code) }));
+            Assert.Equal(0, listed());
+        }
+
         // FrmPromEdit: a promotion for one member grade is offered to that grade only, not to a
         // member of a grade whose id it merely contains, nor to a member with no grade.
         [Fact]

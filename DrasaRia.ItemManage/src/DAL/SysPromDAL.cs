@@ -36,7 +36,7 @@ namespace DrasaRia.ItemManage.DAL
             strSql.Append("CASE WHEN H.PromType = 'F' THEN'满' || H.FullAmount || '减' || H.ReduceAmount  WHEN H.PromType = 'S' THEN  '原价' || IT.RetailPrice || '特价' || PI.ItemValue  WHEN H.PromType = 'C' ");
             strSql.Append("THEN '第二件特价->' || '原价' || IT.RetailPrice || '特价' || PI.ItemValue WHEN H.PromType = 'D' THEN '全场折扣->' || '消费金额' || H.FullAmount || '全场折扣' || H.ReduceAmount ");
             strSql.Append("ELSE '' END 'PromNew'  FROM POS_PromH H  LEFT JOIN POS_PromItem PI ON H.Id = PI.PromId LEFT JOIN POS_CustGrade c ON c.Id=H.PromGradeId");
-            strSql.Append(" LEFT JOIN POS_Item IT ON IT.Id=PI.ItemId  WHERE    PI.ItemType = 'SKU'     AND PI.IsDelete = 0  ");
+            strSql.Append(" LEFT JOIN POS_Item IT ON IT.Id=PI.ItemId  WHERE    PI.ItemType = 'SKU'     AND PI.IsDelete = 0  AND H.IsDelete = 0  ");
             // UNION rather than UNION ALL, so rows that are the same in every column are merged
             // into one.
             strSql.Append(" UNION ");
@@ -76,7 +76,8 @@ namespace DrasaRia.ItemManage.DAL
             strSql.Append("     H.FullAmount || '减' || H.ReduceAmount 	WHEN H.PromType = 'D' THEN'全场折扣->' || '消费金额' || H.FullAmount || '全场折扣' || H.ReduceAmount ELSE '' END 'PromNew'");
             strSql.Append("     FROM POS_PromH H	LEFT JOIN POS_CustGrade c ON c.Id = H.PromGradeId WHERE	H.ReductItemType = 'ALL'  ");
             // The outer filter checks the header IsDelete in the branches for all goods, brands
-            // and categories. In the SKU branch it checks the item's own IsDelete flag instead.
+            // and categories. In the SKU branch it checks the item's own IsDelete flag instead,
+            // and that branch leaves out a deleted header in its own WHERE.
             strSql.Append(" ) kkk WHERE  IsDelete = 0  ");
             // Like SysAdjust, strWhere is appended as raw SQL and must start with " AND". It may
             // only name the outer column aliases.
