@@ -23,7 +23,7 @@ namespace DrasaRia.SysManageUI
             // Builds one label per item from the pre-package template and prints them all as one
             // batch. A null or empty list, a missing template dictionary or an invalid printer
             // ends the call before anything is printed. Any exception is logged with the staff
-            // code and rethrown from the inner block.
+            // code and rethrown from the inner block, and the outer block shows it to the user.
             try
             {
                 if (objs == null)
@@ -1039,8 +1039,9 @@ namespace DrasaRia.SysManageUI
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                DrasaRiaMessageBox.ShowMsg("预包装打印失败：" + ex.Message);
             }
         }
     }

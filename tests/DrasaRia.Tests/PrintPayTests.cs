@@ -98,6 +98,31 @@ namespace DrasaRia.Tests
             Assert.Equal(SysConfig.GetInstance().G_StoreInfo.StoreName, row["StoreName"]);
         }
 
+        // 预包装打印 with a pre-pack template that lacks a field the label prints (here the name) tells the
+        // user why no label came out; the failure was only written to the error log.
+        [Fact]
+        public void APrePackLabelThatCannotBeBuiltIsReportedToTheUser()
+        {
+            var templates = DrasaRia.Device.Printer.PTemplateManager.GetInstance();
+            var saved = templates.dictPrePackageTemplate;
+            var shown = new List<string>();
+            var item = new ItemMaster { ItemCode = "10001", ItemName = "Apples", MeasureFlag = "Z", UnitName = "kg", OrgPrice1 = 1.235m, RetailPrice = 20m, Price = 24.70m };
+            try
+            {
+                templates.dictPrePackageTemplate = DrasaRia.Device.Printer.PrintTpl.GetInstance().GetMapTplFromDB("L100");
+                templates.dictPrePackageTemplate.Remove("COMMODITYNAME");
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<DrasaRia.TControl.FrmMsgBox>(System.Windows.Forms.Application.OpenForms))
+                        .ForEach(f => { shown.Add(f.Controls.Find("lblContent", true)[0].Text); f.Close(); });
+                    timer.Start();
+                    DrasaRia.SysManageUI.CommonPrintItem.doWeightPrint(new List<ItemMaster> { item }, DrasaRia.SysManageUI.CommonPrintItem.OperationType.Print, 3);
+                }
+            }
+            finally { templates.dictPrePackageTemplate = saved; }
+            Assert.StartsWith("预包装打印失败：", Assert.Single(shown));
+        }
+
         [Theory]
         [InlineData("FFWWWWWNNNNNC", "Z", 100, 1, "2110001012358")]        // weight in grams, EAN-13 check
         [InlineData("FFWWWWWNNNNNC", "S", 100, 1, "2110001000010")]        // piece goods: count not scaled
