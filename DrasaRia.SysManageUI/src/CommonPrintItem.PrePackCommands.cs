@@ -821,14 +821,14 @@ namespace DrasaRia.SysManageUI
                     catch (Exception ex)
                     {
                         Log.SaveLogByError(string.Format("操作人员：{0},预包装打印，错误：{1}", SysConfig.GetInstance().G_LoginStaff.StaffCode, ex.ToString()));
-                        // This rethrow is swallowed by the empty outer catch, so callers never see
-                        // errors from this method. Errors appear only in the error log.
+                        // This rethrow reaches the outer catch, which shows the error to the user.
                         throw;
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                DrasaRiaMessageBox.ShowMsg("预包装打印失败：" + ex.Message);
             }
         }
     }

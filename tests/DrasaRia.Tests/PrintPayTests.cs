@@ -117,10 +117,13 @@ namespace DrasaRia.Tests
                         .ForEach(f => { shown.Add(f.Controls.Find("lblContent", true)[0].Text); f.Close(); });
                     timer.Start();
                     DrasaRia.SysManageUI.CommonPrintItem.doWeightPrint(new List<ItemMaster> { item }, DrasaRia.SysManageUI.CommonPrintItem.OperationType.Print, 3);
+                    // 指令打印机 set to 指令打印 builds the label from the same template.
+                    DrasaRia.SysManageUI.CommonPrintItem.doWeightPrintCmd(new List<ItemMaster> { item }, DrasaRia.SysManageUI.CommonPrintItem.OperationType.Print, 3);
                 }
             }
             finally { templates.dictPrePackageTemplate = saved; }
-            Assert.StartsWith("预包装打印失败：", Assert.Single(shown));
+            Assert.Equal(2, shown.Count);
+            Assert.All(shown, m => Assert.StartsWith("预包装打印失败：", m));
         }
 
         [Theory]
