@@ -207,6 +207,24 @@ namespace DrasaRia.Tests
 
         // A seven-byte card chip id (14 hex digits), as the card reader hands it to 消费机 pay and 卡查询, gives its
         // decimal card number.
+        // A refund that ends in an exception (here the gateway cannot be reached, so its answer is
+        // missing) comes back as a failed result with the reason, which the till shows; it came back
+        // as null, so the till said only that the refund failed, with no code or message.
+        [Fact]
+        public void ARefundThatEndsInAnExceptionComesBackWithItsReason()
+        {
+            var config = DrasaRia.API.APICommonData.JFZFConfig;
+            DrasaRia.Pay.CommBLL.ReturnRefundMaster result;
+            try
+            {
+                DrasaRia.API.APICommonData.JFZFConfig = new wp_store_payconfigMaster { appid = "9001", mchId = "9002", signKey = "k", drasariaServiceNo = "http://127.0.0.1:1" };
+                result = new DrasaRia.Pay.CommBLL.CommPayBLL().CommRefund(new DrasaRia.Pay.CommBLL.RefundApplyMaster { PayWay = "JFZF", ThirdOrderID = "T90001", RefundOrderID = "R90001", RefundAmt = "3.5" });
+            }
+            finally { DrasaRia.API.APICommonData.JFZFConfig = config; }
+            Assert.Equal(DrasaRia.Pay.CommBLL.PayCode.PayPAYERROR, result.return_code);
+            Assert.False(string.IsNullOrEmpty(result.return_msg));
+        }
+
         [Fact]
         public void SevenByteCardChipIdGivesItsDecimalCardNumber()
         {

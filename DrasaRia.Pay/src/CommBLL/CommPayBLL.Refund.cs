@@ -18,8 +18,8 @@ namespace DrasaRia.Pay.CommBLL
         public ReturnRefundMaster Refund(RefundApplyMaster refundApply, ePayWay ePayWay)
         {
             // Any exception thrown by a gateway call, a JSON read or a field access on a null
-            // response is caught at the end, and the caller then gets null instead of a result
-            // object.
+            // response is caught at the end, and the caller then gets PayPAYERROR in both codes
+            // with the exception's message in return_msg.
             try
             {
                 // Every branch fills and returns this one object. Fields a branch does not set
@@ -132,7 +132,7 @@ namespace DrasaRia.Pay.CommBLL
                             else
                             {
                                 // This reads from the last query result. If that query returned
-                                // null, the access throws and the outer catch returns null.
+                                // null, the access throws and the outer catch reports PayPAYERROR.
                                 returnMaster.return_code = returnWXMaster1.return_code;
                                 returnMaster.err_code_des = returnWXMaster1.return_msg;
                             }
@@ -194,7 +194,7 @@ namespace DrasaRia.Pay.CommBLL
                                 {
                                     // The failure details come from respData of the last query. A
                                     // null query result or a null respData throws, and the outer
-                                    // catch returns null.
+                                    // catch reports PayPAYERROR.
                                     returnMaster.return_code = returnSXFQueryMaster.respData.bizCode;
                                     returnMaster.err_code_des = returnSXFQueryMaster.respData.bizMsg;
                                 }
@@ -4547,9 +4547,9 @@ namespace DrasaRia.Pay.CommBLL
                         return returnMaster;
                 }
             }
-            catch 
+            catch (Exception ex)
             {
-                return null;
+                return new ReturnRefundMaster { return_code = PayCode.PayPAYERROR, result_code = PayCode.PayPAYERROR, return_msg = ex.Message };
             }
         }
     }
