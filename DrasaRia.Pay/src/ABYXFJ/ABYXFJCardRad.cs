@@ -67,7 +67,7 @@ namespace DrasaRia.Pay.ABYXFJ
                     };
             }
             // A null key makes AddRange in readSector throw, which ReadCard's catch reports with
-            // code 0.
+            // code 4 (PACKDATAERROR).
             return null;
         }
 
@@ -136,8 +136,11 @@ namespace DrasaRia.Pay.ABYXFJ
             }
             catch
             {
-                // msg is set only when readSector ran, so an exception during findCard reports
-                // retcode 0 with an empty message.
+                // An exception thrown before any device error (a reply shorter than four bytes,
+                // or no card key) leaves retcode 0, the success code, so it is reported as a data
+                // error instead.
+                if (retcode == 0)
+                    retcode = (int)RETCODE.PACKDATAERROR;
                 if (msg == "")
                     msg = ABYXFJHelper.GetErrorMsg(retcode);
                 cardInfo.code = retcode.ToString();
