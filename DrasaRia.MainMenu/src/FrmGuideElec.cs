@@ -165,8 +165,7 @@ namespace DrasaRia.MainMenu
         /// Writes the form values into the settings loaded by LoadData, then saves them. Quantity
         /// decimals and the display name are saved only after SaveElecSetting succeeds. Any
         /// exception, including one from a null objHWMaster or an unparsable baud rate, returns
-        /// false so the caller stays on this page. The return value does not reflect
-        /// SaveElecSetting's own result.
+        /// false so the caller stays on this page, as does a failed SaveElecSetting.
         /// </summary>
         private bool SaveElec()
         {
@@ -216,6 +215,11 @@ namespace DrasaRia.MainMenu
                     INIFile.GetInstance().IniWriteValue("POS", INIType.DisPlayUnit, displayName);
                     SysConfig.GetInstance().SysINIData.DisPlayUnit = displayName;
                     SysConfig.GetInstance().G_hardwareConfig.DisplayUnit = displayName;
+                }
+                else
+                {
+                    DrasaRiaMessageBox.ShowMsg("电子秤设置保存失败");
+                    return false;
                 }
 
                 return true;

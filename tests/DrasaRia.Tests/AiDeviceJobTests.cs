@@ -1,4 +1,5 @@
 using System.IO.Ports;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DrasaRia.AiManage;
@@ -125,6 +126,34 @@ namespace DrasaRia.Tests
                 for (int i = 0; i < keys.Length; i++)
                     ini.IniWriteValue("POS", keys[i], string.IsNullOrEmpty(before[i]) ? null : before[i]);
                 HardwareSettingBLL.GetInstance().SaveHWSettingMaster(saved);
+            }
+        }
+
+        [Fact]
+        public void ScaleSettingsTheGuideCannotStoreKeepItsPage()
+        {
+            // 引导页-电子秤设置's 完成 goes on to the login only when FrmGuideElec.SaveElec is true; here the
+            // scale settings file cannot be written (a folder stands where it goes).
+            string file = DrasaRia.SysManage.DAL.ConfigDAL.GetFullPath("Config", "HardwareSetting.ini");
+            bool had = System.IO.File.Exists(file);
+            if (had) System.IO.File.Move(file, file + ".kept");
+            System.IO.Directory.CreateDirectory(file);
+            try
+            {
+                using (var form = new FrmGuideElec())
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                    typeof(FrmGuideElec).GetMethod("FrmGuideElec_Load", flags).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<DrasaRia.TControl.FrmMsgBox>().ToList().ForEach(f => f.Close());
+                    timer.Start();
+                    Assert.False((bool)typeof(FrmGuideElec).GetMethod("SaveElec", flags).Invoke(form, null));
+                }
+            }
+            finally
+            {
+                System.IO.Directory.Delete(file);
+                if (had) System.IO.File.Move(file + ".kept", file);
             }
         }
 
