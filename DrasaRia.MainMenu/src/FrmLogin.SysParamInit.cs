@@ -282,7 +282,7 @@ namespace DrasaRia.MainMenu
                     && SysConfig.GetInstance().SysINIData.OpenStrOverlay == "1")
                 {
                     string ip = SysConfig.GetInstance().SysINIData.StrOverlayIp;
-                    uint port = uint.Parse(SysConfig.GetInstance().SysINIData.StrOverlayType);
+                    uint port = uint.Parse(SysConfig.GetInstance().SysINIData.StrOverlayPort);
                     Log.SaveLogByBusiness("开启迪杰字符叠加连接ip:" + ip + ",端口:" + port);
                     // Winsock startup is done before the SDK connects to the ip and port.
                     OSDStrOverlay.Socket_WSAStartup();

@@ -60,6 +60,26 @@ namespace DrasaRia.Tests
             }
         }
 
+        [Fact]
+        public void LoginStartsTheCaptionOverlayOnItsPort()
+        {
+            // 字符叠加 (迪杰, type 1) switched on: the login's InitSysParam connects to the overlay's ip and port.
+            SysConfig.GetInstance().G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            string port = (System.DateTime.Now.Ticks % 50000 + 10000).ToString(); // the log outlives a run
+            using (var login = new FrmLogin())
+            {
+                var ini = SysConfig.GetInstance().SysINIData;
+                ini.OpenStrOverlay = ini.StrOverlayType = "1";
+                ini.StrOverlayIp = "127.0.0.1";
+                ini.StrOverlayPort = port;
+                Call(login, "InitSysParam");
+            }
+            SysConfig.GetInstance().SysINIData = INIFile.GetInstance().GetSysINIData();
+            string dir = System.IO.Path.Combine(Application.StartupPath, "Log", System.DateTime.Today.ToString("yyyyMM"));
+            string log = string.Join("\n", System.IO.Directory.GetFiles(dir, "Data_*.log").Select(System.IO.File.ReadAllText));
+            Assert.Contains("开启迪杰字符叠加连接ip:127.0.0.1,端口:" + port, log);
+        }
+
         private static void Call(object form, string method) =>
             form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
 
