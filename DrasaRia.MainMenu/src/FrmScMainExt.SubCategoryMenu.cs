@@ -146,7 +146,9 @@ namespace DrasaRia.MainMenu
         }
 
         // Only on this category path, items of ItemType "2" get every price field set to 0 before
-        // they are shown. The keyword path above leaves prices as they are.
+        // they are shown, on copies, so the items held in the shared cache keep their prices. The
+        // keyword path above leaves prices as they are.
+        RightItemList = RightItemList.Select(p => p.ItemType == "2" ? CommonClone.ObjClone<ItemMaster>.DeepClone(p) : p).ToList();
         RightItemList.Where(p => p.ItemType == "2").ToList().ForEach(p => p.Price = p.RetailPrice = p.WholePrice1 = p.VipPrice1 = 0);
       }
       if (DisPlayCateList != null && DisPlayCateList.Length > 0)

@@ -146,6 +146,47 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 人工称重 (FrmScMainExt): a category tile shows its items of type 2 at no price; the item cache the screen sells
+        // from keeps their price.
+        [Fact]
+        public void ManualWeighingCategoryTileLeavesTheCachedPriceOfATypeTwoItem()
+        {
+            var cfg = SysConfig.GetInstance();
+            cfg.SysINIData = INIFile.GetInstance().GetSysINIData();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.G_uiConfig = UISettingBLL.GetInstance().GetUIParamSetting();
+            var cate = new CategoryMaster { Id = Utils.GuidToStringID(), StoreId = "1", CateCode = "MSC2", CateName = "熟食MS", PId = "0" };
+            Assert.True(CategoryBLL.getInstance().Add(cate).IsSuccess);
+            Insert("INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, RetailPrice, PurchasePrice, Status, MeasureFlag, ItemType, IsStock, IsDelete, IsSys, CategoryId) VALUES ('msSc2', @p0, 'MSSC2', '卤牛肉', 40, 20, '0', 'Z', '2', 0, 0, 0, @p1)", cfg.G_StoreInfo.Id, cate.Id);
+            var form = new FrmScMainExt(); // it loads the item cache
+            try
+            {
+                // Other cases insert items without a category (the program gives every item one).
+                cfg.G_LstItemCache.RemoveAll(p => p.CateCode == null);
+                // The item grids and the category menu as FrmMainLoad builds them, then the tile (btnTopMenu_Click passes its code).
+                foreach (string build in new[] { "ShowItemList", "ShowItemListKeyboard", "ShowTopMenuList" })
+                    typeof(FrmScMainExt).GetMethod(build, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                typeof(FrmScMainExt).GetMethod("SearchItemByCateOrCache", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { false, "MSC2", new string[0] });
+                var shown = (List<ItemMaster>)typeof(FrmScMainExt).GetProperty("RightItemList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal(0m, shown.Single(p => p.ItemCode == "MSSC2").RetailPrice);
+                Assert.Equal(40m, cfg.G_LstItemCache.Single(p => p.ItemCode == "MSSC2").RetailPrice);
+            }
+            finally
+            {
+                // The screen's handlers on the till's shared events go with it.
+                foreach (var h in new[] { (typeof(CommonSales), "ClearPosSales", "ClearPosSales"), (typeof(CommonSales), "RefreshSalesByPromEvent", "RefreshSalesByProm"),
+                    (typeof(CommonSales), "RefreshSalesBySpecial", "RefreshSalesBySpecial"), (typeof(CommonSales), "RefreshShowStock", "RefreshShowStock"),
+                    (typeof(CommonFormSet), "RefreshParamSet", "ComRefreshParamSet"), (typeof(CommonFormSet), "RefreshItem", "ComRefreshItem") })
+                {
+                    var ev = h.Item1.GetEvent(h.Item2);
+                    ev.RemoveEventHandler(null, System.Delegate.CreateDelegate(ev.EventHandlerType, form, h.Item3));
+                }
+                form.Dispose();
+            }
+        }
+
         // FrmAutoMainOne (the one-screen self-service) with 连续合并 (MergeItem "1"): a second item, unlike the row
         // shown last, is added as a line of its own.
         [Fact]
