@@ -432,7 +432,9 @@ namespace DrasaRia.MainMenu
                 #region 补充沙发长宽高数据
                 // Items of CatCode "18" carry their dimensions in CostPrice and Precision. The
                 // values are moved into NetWeigth and NetTare and the source fields are zeroed.
-                // This happens only on category loads, and each load gets fresh items.
+                // This happens only on category loads, on copies, so items held in the shared
+                // cache keep their values for the next load.
+                RightItemList = RightItemList.Select(x => x.CatCode == "18" ? CommonClone.ObjClone<ItemMaster>.DeepClone(x) : x).ToList();
                 RightItemList.Where(x => x.CatCode == "18").ToList().ForEach(p =>
                 {
                     p.NetWeigth = p.CostPrice;
