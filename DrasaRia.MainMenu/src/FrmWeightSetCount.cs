@@ -522,7 +522,7 @@ namespace DrasaRia.MainMenu
             //扣皮判断
             if (HardConfig.LinkElecIsRGW.Equals("1"))
             {
-                string bag = txtQty.Text;
+                string bag = ItemObj.grossWeight + "";
                 if (string.IsNullOrEmpty(bag))
                 {
                     bag = "0";

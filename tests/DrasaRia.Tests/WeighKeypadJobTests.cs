@@ -86,5 +86,40 @@ namespace DrasaRia.Tests
                 Assert.True(key.Handled);
             }
         }
+
+        // 称重改价's 打印 with 扣皮 (hardware setting LinkElecIsRGW "1"): the item's tare comes off the weight typed, and the
+        // label takes the net weight.
+        [Fact]
+        public void WeighedLabelTakesTheItemsTareOffTheWeight()
+        {
+            var cfg = SysConfig.GetInstance();
+            cfg.SysINIData = INIFile.GetInstance().GetSysINIData();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.G_hardwareConfig.LinkElecIsRGW = "1";
+            cfg.SysINIData.isNeedTagPrint = 1;
+            cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+            cfg.ColorStr = "86,152,87"; // the skin colour FrmMain sets
+            var item = new ItemMaster { ItemCode = "90451", ItemName = "称重香蕉", RetailPrice = 10M, grossWeight = 0.05M };
+            try
+            {
+                using (var form = new FrmWeightSetCount(item, OtherType.YunCloud))
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<DrasaRia.TControl.FrmMsgBox>().ToList().ForEach(f => f.Close());
+                    timer.Start();
+                    ((TextBox)form.Controls.Find("txtQty", true)[0]).Text = "1.25";
+                    typeof(FrmWeightSetCount).GetMethod("btnPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(1.2M, item.OrgPrice1);
+                Assert.Equal(12M, item.Price);
+            }
+            finally
+            {
+                cfg.SysINIData = INIFile.GetInstance().GetSysINIData();
+                cfg.G_hardwareConfig = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData).hardwareConfig;
+            }
+        }
     }
 }
