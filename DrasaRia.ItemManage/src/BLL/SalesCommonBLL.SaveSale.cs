@@ -126,6 +126,9 @@ namespace DrasaRia.ItemManage.BLL
             objCommon.objSalesH.PayInfo = payinfo;
 
             #endregion
+            // Any payment that disallows points, other than code "PC", cancels every point entry
+            // and the header's point total for the whole sale.
+            bool bNeedPoint = objCommon.lstSalesPay.Find(p => p.IsAllowPoint == false && !(p.PayCode.Equals("PC"))) != null ? false : true;
             #region 2。更新会员积分(如果有积分的话)
             if (!String.IsNullOrEmpty(objCommon.objSalesH.CustCode))
             {
@@ -135,8 +138,7 @@ namespace DrasaRia.ItemManage.BLL
                 // sale's point total and ledger below.
                 if (objCommon.objSalesH.SalesType == "S" || objCommon.objSalesH.bCustAllowWholesPoint)
                 {
-                    if (objCommon.objSalesH.TTLPointValue > tDec.Zero && !CommonParam.GetInstance().YunVersionData
-                        && objCommon.lstSalesPay.Find(p => p.IsAllowPoint == false && !(p.PayCode.Equals("PC"))) == null)
+                    if (objCommon.objSalesH.TTLPointValue > tDec.Zero && !CommonParam.GetInstance().YunVersionData && bNeedPoint)
                     {
                         lstCommand.Add(dalH.UpdateCustPoint(objCommon.objSalesH.StoreId, objCommon.objSalesH.CustId,
                             objCommon.objSalesH.TTLPointValue));
@@ -704,9 +706,6 @@ namespace DrasaRia.ItemManage.BLL
             }
 
 
-            // Any payment that disallows points, other than code "PC", cancels every point entry
-            // and the header's point total for the whole sale.
-            bool bNeedPoint = objCommon.lstSalesPay.Find(p => p.IsAllowPoint == false && !(p.PayCode.Equals("PC"))) != null ? false : true;
             #region 3.保存付款资料
 
             if (objCommon.lstSalesPay != null)
