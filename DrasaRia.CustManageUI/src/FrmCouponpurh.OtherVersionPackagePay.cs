@@ -145,9 +145,10 @@ namespace DrasaRia.CustManageUI
                     this.SelectCustomer = postResult.Data.data;
                     return;
                 }
-                // This loop exits only once a ledger query returns code "0" and fills queryCrl. It
-                // retries every 3 seconds.
-                while (queryResult)
+                // This loop exits once a ledger query returns code "0" and fills queryCrl, or after
+                // 30 seconds (the gift package purchase's own wait). It retries every 3 seconds.
+                DateTime queryStart = DateTime.Now;
+                while (queryResult && (DateTime.Now - queryStart).TotalSeconds < 30)
                 {
                     resultModel = CustomerBLL.GetInstance().GetCustGiftPackageledger(this.Border.OrderId, ref queryCrl);
                     if (resultModel.IsSuccess && resultModel.Data.code.Equals("0") && queryCrl != null)
@@ -166,8 +167,8 @@ namespace DrasaRia.CustManageUI
                         Thread.Sleep(3000);
                     }
                 }
-                // After a successful poll this logs only the last query's error text, msg or error
-                // code, and only when they are not empty.
+                // After the poll, successful or timed out, this logs only the last query's error
+                // text, msg or error code, and only when they are not empty.
                 if (resultModel != null)
                 {
                     string errorMessage = resultModel.ErrorMessage ?? "";
