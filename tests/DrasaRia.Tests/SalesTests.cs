@@ -202,6 +202,20 @@ namespace DrasaRia.Tests
             Assert.Equal(2, SalesHBLL.GetInstance().GetResultMoudle("", today, today + " 23:59:59", 2, 2, true, 5).Data.Count);
         }
 
+        // A self-service (POSType A) sale, as the self-checkout saves it: the page of self-service
+        // sales with their lines holds it with its two lines.
+        [Fact]
+        public void SelfServiceSalesPageHoldsEachSaleWithItsLines()
+        {
+            PaymentMaster cash = SysConfig.GetInstance().G_LstPayment.Find(p => p.PayCode == SysConfig.RBPayCode);
+            Assert.True(CommonSales.GetInstance().GetSalesData(new List<SalesDetailMaster> { Scan(12.5m, 2), Scan(10m, 1) }, cash, null, 35m, 0, "收银结账", out SalesCommonMaster sale));
+            sale.objSalesH.POSType = "A";
+            Assert.True(SalesCommonBLL.GetInstance().SaveSalesNo(sale, sale.InsertStock, SysConfig.GetInstance().StoreSysCodeIsNull, 0).IsSuccess);
+
+            SalesHMaster head = Assert.Single(SalesHBLL.GetInstance().GetSaleHAndDetailList(100, 1).Data, h => h.Id == sale.objSalesH.Id);
+            Assert.Equal(new[] { 10m, 25m }, head.salesDetailMasterslist.Select(d => d.SalesAmt).OrderBy(a => a));
+        }
+
         [Fact]
         public void ParkedSaleIsTakenBackWithItsLines()
         {

@@ -755,7 +755,9 @@ namespace DrasaRia.ItemManage.BLL
             DataSet ds = dal.GetListByPage(strWhere, null, pageSize, pageIndex, "");
             if (ds != null && ds.Tables != null && ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
             {
-                GetSaleDetailList(ds.Tables[0]);
+                result.Data = JsonFile<SalesHMaster>.TableToList(ds.Tables[0]);
+                List<SalesDetailMaster> details = GetSaleDetailList(ds.Tables[0]) ?? new List<SalesDetailMaster>();
+                result.Data.ForEach(p => p.salesDetailMasterslist = details.FindAll(d => d.SalesNo == p.SalesNo));
             }
 
             return result;
