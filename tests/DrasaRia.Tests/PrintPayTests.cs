@@ -287,6 +287,28 @@ namespace DrasaRia.Tests
             Assert.Equal("wxd930ea5d5a258f4f", back["appid"]);
         }
 
+        // Two WeChat requests built at the same time (a payment and a query on two threads) each send their own order
+        // number only.
+        [Fact]
+        public void TwoWeChatRequestsBuiltAtOnceKeepTheirOwnFields()
+        {
+            var bothSet = new System.Threading.Barrier(2);
+            System.Func<string, string> build = order =>
+            {
+                var data = new DrasaRia.Pay.WXBLL.WXPayData();
+                data.SetValue("out_trade_no", order);
+                bothSet.SignalAndWait();
+                string xml = DrasaRia.Pay.WXBLL.WXPayData.ToXml();
+                bothSet.SignalAndWait();
+                DrasaRia.Pay.WXBLL.WXPayData.m_values.Clear();
+                return xml;
+            };
+            var other = System.Threading.Tasks.Task.Run(() => build("W2"));
+            string mine = build("W1");
+            Assert.Equal(WXPayAPIHelper.ToXml(new Dictionary<string, string> { { "out_trade_no", "W1" } }), mine);
+            Assert.Contains("W2", other.Result);
+        }
+
         [Fact]
         public void SQBSignIsLowercaseMD5OfTheBodyAndKey()
         {

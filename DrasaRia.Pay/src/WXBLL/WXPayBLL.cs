@@ -44,15 +44,15 @@ namespace DrasaRia.Pay.WXBLL
                 // The nonce is a GUID with its hyphens removed, giving 32 hex characters, so every
                 // request gets a fresh value.
                 APIData.SetValue("nonce_str", System.Guid.NewGuid().ToString().Replace("-", "").Trim());
-                // MakeSign takes no field list, so it signs the values already collected in the
-                // shared WXPayData store. Every field must be set before this line; a field added
+                // MakeSign takes no field list, so it signs the values already collected in this
+                // thread's WXPayData store. Every field must be set before this line; a field added
                 // after it would go out unsigned.
                 APIData.SetValue("sign", WXPayHelper.MakeSign("MD5", APICommonData.WXConfig.signKey.Trim()).Trim());
-                // ToXml and m_values are static, so all requests share one store, whichever
-                // instance called SetValue.
+                // ToXml and m_values are static and kept per thread, so the requests built on one
+                // thread share one store, whichever instance called SetValue.
                 string requestXml = WXPayData.ToXml();
-                // Clear the shared store right after serialising. Otherwise these fields would
-                // leak into the next request built in this process.
+                // Clear the store right after serialising. Otherwise these fields would leak into
+                // the next request built on this thread.
                 WXPayData.m_values.Clear();
                 DateTime beginTime = DateTime.Now;
                 string responseXml = WXPayHelper.Post(requestXml, URL, false, timeout);
@@ -60,8 +60,8 @@ namespace DrasaRia.Pay.WXBLL
                 Log.SaveLogOnlinePay(string.Format("调微信官方支付接口,请求URL:{0},返回参数:{1}", URL, responseXml));
                 // Elapsed time in milliseconds covers only the Post call, not building or parsing.
                 int resTime = (int)(DateTime.Now - beginTime).TotalMilliseconds;
-                // The XML reply is parsed into the shared store, then turned into JSON so it can
-                // be bound to ReturnWXPayMaster.
+                // The XML reply is parsed into a dictionary of its own, then turned into JSON so it
+                // can be bound to ReturnWXPayMaster.
                 string retString = JsonConvert.SerializeObject(WXPayData.FromXml(responseXml));
                 // Clear again after parsing, so the reply fields do not carry into the next call.
                 WXPayData.m_values.Clear();
@@ -228,16 +228,16 @@ namespace DrasaRia.Pay.WXBLL
                 APIData.SetValue("nonce_str", System.Guid.NewGuid().ToString().Replace("-", "").Trim());
                 APIData.SetValue("sub_mch_id", APICommonData.WXConfig.payStoreNo.Trim());
                 APIData.SetValue("sign", WXPayHelper.MakeSign("MD5", APICommonData.WXConfig.signKey.Trim()).Trim());
-                // Unlike the payment calls, the shared store is not cleared after ToXml here. It
-                // is cleared only at the end, after the reply has been handled.
+                // Unlike the payment calls, the store is not cleared after ToXml here. It is
+                // cleared only at the end, after the reply has been handled.
                 string requestXml = WXPayData.ToXml();
                 DateTime beginTime = DateTime.Now;
                 string responseXml = WXPayHelper.Post(requestXml, URL, false, 20);
                 int resTime = (int)(DateTime.Now - beginTime).TotalMilliseconds;
                 Log.SaveLogOnlinePay(string.Format("调微信官方支付查询订单接口成功,请求URL:{0},接口共耗时:{1},返回参数:{2}", URL, resTime, responseXml));
                 ReturnWXPayMaster wxObj = new ReturnWXPayMaster();
-                // CheckSign takes no arguments, so it works on whatever the shared store holds at
-                // this point.
+                // CheckSign takes no arguments, so it works on whatever this thread's store holds
+                // at this point.
                 if (WXPayHelper.CheckSign())
                 {
                     string retString = JsonConvert.SerializeObject(WXPayData.FromXml(responseXml));

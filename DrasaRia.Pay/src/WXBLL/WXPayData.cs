@@ -7,11 +7,17 @@ using DrasaRia.Pay.WXPayfaceBLL.WXPayfaceAPI;
 namespace DrasaRia.Pay.WXBLL
 {
     /// <summary>
-    /// 微信支付请求参数;所有实例共用一个按键名(ASCII码)排序的静态存储
+    /// 微信支付请求参数;同一线程的实例共用一个按键名(ASCII码)排序的存储,各线程各有一个
     /// </summary>
     public class WXPayData
     {
-        public static SortedDictionary<string, object> m_values = new SortedDictionary<string, object>(StringComparer.Ordinal);
+        [ThreadStatic]
+        private static SortedDictionary<string, object> values;
+
+        public static SortedDictionary<string, object> m_values
+        {
+            get { return values ?? (values = new SortedDictionary<string, object>(StringComparer.Ordinal)); }
+        }
 
         public void SetValue(string key, object value)
         {
