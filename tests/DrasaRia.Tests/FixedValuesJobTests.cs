@@ -66,6 +66,20 @@ namespace DrasaRia.Tests
             Assert.Equal("HJ-1", result.ThreeOrderID);
         }
 
+        // 农商's order query: a reply status that is neither paid (3) nor 2 but in the still-paying range (here 0)
+        // leaves the order still paying, so the till queries on.
+        [Fact]
+        public void NSOrderQueryTakesTheReplyStatusForStillPaying()
+        {
+            QueryReturnMaster result = null;
+            Serve("{\"resultCode\":\"00\",\"orderStatus\":\"0\",\"itpOrderId\":\"NS-1\"}", url =>
+            {
+                APICommonData.NSConfig = new wp_store_payconfigMaster { mchId = "888", signKey = "k", payUrl = url };
+                result = new CommPayBLL().CommQueryPay(new QueryPayMaster { PayWay = "NS", PayOrder = "NS-1" });
+            });
+            Assert.Equal(PayCode.PayUSERPAYING, result.result_code);
+        }
+
         [Theory]
         [InlineData(false, false)]
         [InlineData(true, true)]

@@ -1420,11 +1420,9 @@ namespace DrasaRia.Pay.CommBLL
                         {
                             retQuery.return_code = string.Compare(NSRet.resultCode, NSCode.NSresult00, true) == 0 ? PayCode.PaySUCCESS : PayCode.PayPAYERROR;
                             retQuery.trade_state = PayCode.PaySUCCESS;
-                            // The still-paying test parses the constant NSorSta2, not the reply's
-                            // orderStatus. Whether any status other than NSorSta3 counts as still
-                            // paying is therefore fixed by that constant's value and not by what
-                            // the provider sends.
-                            retQuery.result_code = string.Compare(NSRet.orderStatus, NSCode.NSorSta3, true) == 0 ? PayCode.PaySUCCESS : (string.Compare(NSRet.orderStatus, NSCode.NSorSta2, true) == 0 || TData.DataParse.GetDecimal(NSCode.NSorSta2) <= 1 || TData.DataParse.GetDecimal(NSCode.NSorSta2) > 8 ? PayCode.PayUSERPAYING : PayCode.PayPAYERROR);
+                            // NSorSta2, or a reply orderStatus that parses to 1 or less or to more
+                            // than 8, means still paying. Any other status is an error.
+                            retQuery.result_code = string.Compare(NSRet.orderStatus, NSCode.NSorSta3, true) == 0 ? PayCode.PaySUCCESS : (string.Compare(NSRet.orderStatus, NSCode.NSorSta2, true) == 0 || TData.DataParse.GetDecimal(NSRet.orderStatus) <= 1 || TData.DataParse.GetDecimal(NSRet.orderStatus) > 8 ? PayCode.PayUSERPAYING : PayCode.PayPAYERROR);
                             retQuery.messageCode = NSRet.resultCode;
                             retQuery.errCode = NSRet.orderStatus;
                             // return_msg is set here and then overwritten two lines down with the
