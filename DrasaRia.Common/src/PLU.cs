@@ -148,11 +148,10 @@ namespace DrasaRia.Common
             byte[] rN2 = System.Text.Encoding.Default.GetBytes(Remark2 ?? "");
             byte[] na = System.Text.Encoding.Default.GetBytes(Name ?? "");
 
-            // Array.Copy throws ArgumentException if the encoded text is longer than 32 bytes.
-            // Shorter text is zero-padded.
-            Array.Copy(rN1, tNote1, rN1.Length);
-            Array.Copy(rN2, tNote2, rN2.Length);
-            Array.Copy(na, tName, na.Length);
+            // Encoded text longer than 32 bytes is cut to 32. Shorter text is zero-padded.
+            Array.Copy(rN1, tNote1, Math.Min(rN1.Length, tNote1.Length));
+            Array.Copy(rN2, tNote2, Math.Min(rN2.Length, tNote2.Length));
+            Array.Copy(na, tName, Math.Min(na.Length, tName.Length));
 
             pLU_INFO.Note1 = tNote1;
             pLU_INFO.Note2 = tNote2;

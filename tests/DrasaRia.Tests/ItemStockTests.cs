@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
@@ -367,6 +368,15 @@ namespace DrasaRia.Tests
             var plu = new PLUS { No = "80732", Code = "80732", Name = "T80732", Cost = "0", Price = 19.99m.ToString(), Discounts = 0.29m.ToString(), Inventory = "0" }.ConvertStruct();
             Assert.Equal(1999u, plu.price_out);
             Assert.Equal(29u, plu.price_vip);
+        }
+
+        // FrmBarCodeList's 条码秤下载 (BarCodeAll cuts a name to 15 characters) packs each item for the scale; a name
+        // longer than the scale's 32-byte field goes in cut to the field.
+        [Fact]
+        public void ScaleItemWithALongNameGoesToTheScaleCutToItsField()
+        {
+            var plu = new PLU { Num = 1, Code = "80733", Name = "鲜切牛肉鲜切牛肉鲜切牛肉鲜切牛" }.Convert2Struct();
+            Assert.Equal(System.Text.Encoding.Default.GetBytes("鲜切牛肉鲜切牛肉鲜切牛肉鲜切牛").Take(32), plu.Name);
         }
 
         // CommonSales.CalcScanSKUByElecBar: the figures read from a scale code make the sale line, by layout.
