@@ -845,9 +845,10 @@ namespace DrasaRia.MainMenu
 
                 }
 
-            } catch
+            } catch (Exception ex)
             {
-
+                Log.SaveLogByBusiness(ex.Message);
+                DrasaRiaMessageBox.ShowMsg(ex.Message, "提示");
             }
         }
         #endregion

@@ -1,12 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrasaRia.API;
 using DrasaRia.Common;
 using DrasaRia.CustManage.Entity;
 using DrasaRia.ItemManage.BLL;
 using DrasaRia.ItemManage.Entity;
 using DrasaRia.MainMenu;
 using DrasaRia.SysManage.BLL;
+using DrasaRia.TControl;
 using DrasaRia.TData;
 using Xunit;
 
@@ -19,6 +24,11 @@ namespace DrasaRia.Tests
         {
             var cfg = SysConfig.GetInstance();
             if (cfg.G_StoreInfo == null) cfg.G_StoreInfo = StoreBLL.GetInstance().GetSysStore();
+            // The screen's constructor reads the hardware settings, and a bill save the login staff.
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
         }
 
         private static void Insert(string sql, params object[] values)
@@ -54,6 +64,33 @@ namespace DrasaRia.Tests
             }
             var saved = PreSalesDetailBLL.GetInstance().GetList(string.Format(" where id='{0}'", line.id), 1, 1)[0];
             Assert.Equal(30.00M, saved.salesPrice);
+        }
+
+        // Saving a table's bill whose timed item names a rule that is no longer there: the save
+        // stops, and the cashier is told so instead of seeing nothing.
+        [Fact]
+        public void ABillSaveThatFailsTellsTheCashier()
+        {
+            BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+            string shown = null;
+            using (var form = new FrmXxMainLocal())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                form.TableParam = new TableTransferParam { AreaCode = "A1", AreaName = "大厅", TableId = "T1", TableCode = "001", TableName = "台球1号", apiStoreTable = new APIStoreTable { preSaleshDto = new TableSalesHMaster { id = Utils.GuidToStringID() } } };
+                form.TimeProgrameList = new List<TimeprogrameMaster> { new TimeprogrameMaster { itemId = "I1", ruleId = "R-gone" } };
+                form.TimeruleList = new List<TimeruleMaster>();
+                ((DataGridView)typeof(FrmXxMainLocal).GetField("dgvTableDetailInfo", f).GetValue(form)).DataSource = new List<SalesDetailMaster> { new SalesDetailMaster { id = Utils.GuidToStringID(), ItemId = "I1", ItemType = "S", SalesQty = 1 } };
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.OfType<FrmMsgBox>().FirstOrDefault();
+                    if (box == null) return;
+                    shown = box.Controls.Find("lblContent", true)[0].Text;
+                    box.Close();
+                };
+                timer.Start();
+                typeof(FrmXxMainLocal).GetMethod("BtnBillSave", f).Invoke(form, null);
+            }
+            Assert.NotNull(shown);
         }
     }
 }
