@@ -446,9 +446,9 @@ namespace DrasaRia.MainMenu
             }
 
             #region  商品菜单双击进入某个大类数据
-            // Only the first element is used. It holds comma-separated CategoryMasterId values.
-            // Each filter narrows the previous result, so more than one distinct id leaves the
-            // list empty. The loop stops as soon as the list is empty.
+            // Only the first element is used. It holds the hidden categories (HideCateIds): ids in
+            // single quotes, separated by commas. Each id takes out the items of its category, and
+            // the loop stops as soon as the list is empty.
             if (DisPlayCateList != null && DisPlayCateList.Length > 0)
             {
                 string DisPlayStr = DisPlayCateList[0];
@@ -456,7 +456,7 @@ namespace DrasaRia.MainMenu
 
                 for (int i = 0; i < cateItemArr.Length; i++)
                 {
-                    RightItemList = RightItemList.Where(p => p.CategoryMasterId == cateItemArr[i]).ToList();
+                    RightItemList = RightItemList.Where(p => "'" + p.CategoryMasterId + "'" != cateItemArr[i]).ToList();
                     if (RightItemList.Count == 0)
                     {
                         break;

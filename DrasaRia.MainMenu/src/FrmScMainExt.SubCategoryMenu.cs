@@ -153,13 +153,13 @@ namespace DrasaRia.MainMenu
       }
       if (DisPlayCateList != null && DisPlayCateList.Length > 0)
       {
-        // Only the first DisPlayCateList entry is read, as a comma-separated list. Each code
-        // narrows the previous result by exact CateCode. Two different codes therefore leave
-        // nothing, and the loop stops as soon as the list is empty.
+        // Only the first DisPlayCateList entry is read: the hidden categories (HideCateIds), ids
+        // in single quotes separated by commas. Each id takes out the items of its category, and
+        // the loop stops as soon as the list is empty.
         string[] cateItemArr = DisPlayCateList[0].Split(',');
         for (int j = 0; j < cateItemArr.Length; j++)
         {
-          RightItemList = RightItemList.Where(p => p.CateCode == cateItemArr[j]).ToList();
+          RightItemList = RightItemList.Where(p => "'" + p.CategoryId + "'" != cateItemArr[j]).ToList();
           if (RightItemList.Count == 0)
           {
             break;

@@ -152,26 +152,47 @@ namespace DrasaRia.Tests
         public void ManualWeighingCategoryTileLeavesTheCachedPriceOfATypeTwoItem()
         {
             var cfg = SysConfig.GetInstance();
+            var shown = ManualWeighingSearch("MSC2", "MSSC2", "卤牛肉", "2", false, new string[0]);
+            Assert.Equal(0m, shown.Single(p => p.ItemCode == "MSSC2").RetailPrice);
+            Assert.Equal(40m, cfg.G_LstItemCache.Single(p => p.ItemCode == "MSSC2").RetailPrice);
+        }
+
+        // 人工称重's keyword search with two hidden categories (商品设置's 隐藏类别, HideCateIds): it lists the items of the
+        // other categories; each hidden id kept only the items of its own, so the list was empty.
+        [Fact]
+        public void ManualWeighingSearchWithTwoHiddenCategoriesListsTheOthersItems()
+        {
+            var shown = ManualWeighingSearch("MSC3", "MSSC3", "白切鸡", "0", true, new[] { "'msHide1','msHide2'" });
+            Assert.Contains(shown, p => p.ItemCode == "MSSC3");
+        }
+
+        /// <summary>
+        /// FrmScMainExt's item list after SearchItemByCateOrCache: an item itemCode of a new category cateCode, the
+        /// screen built as FrmMainLoad builds it, then the search as a category tile or the keyword box runs it.
+        /// </summary>
+        private List<ItemMaster> ManualWeighingSearch(string cateCode, string itemCode, string itemName, string itemType, bool cacheSearch, string[] hiddenCateIds)
+        {
+            var cfg = SysConfig.GetInstance();
             cfg.SysINIData = INIFile.GetInstance().GetSysINIData();
             var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
             cfg.G_BaseParamConfig = pm.baseParamConfig;
             cfg.G_hardwareConfig = pm.hardwareConfig;
             cfg.G_uiConfig = UISettingBLL.GetInstance().GetUIParamSetting();
-            var cate = new CategoryMaster { Id = Utils.GuidToStringID(), StoreId = "1", CateCode = "MSC2", CateName = "熟食MS", PId = "0" };
+            var cate = new CategoryMaster { Id = Utils.GuidToStringID(), StoreId = "1", CateCode = cateCode, CateName = "熟食" + cateCode, PId = "0" };
             Assert.True(CategoryBLL.getInstance().Add(cate).IsSuccess);
-            Insert("INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, RetailPrice, PurchasePrice, Status, MeasureFlag, ItemType, IsStock, IsDelete, IsSys, CategoryId) VALUES ('msSc2', @p0, 'MSSC2', '卤牛肉', 40, 20, '0', 'Z', '2', 0, 0, 0, @p1)", cfg.G_StoreInfo.Id, cate.Id);
+            Insert("INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, RetailPrice, PurchasePrice, Status, MeasureFlag, ItemType, IsStock, IsDelete, IsSys, CategoryId) VALUES (@p2, @p0, @p3, @p4, 40, 20, '0', 'Z', @p5, 0, 0, 0, @p1)",
+                cfg.G_StoreInfo.Id, cate.Id, itemCode.ToLower(), itemCode, itemName, itemType);
             var form = new FrmScMainExt(); // it loads the item cache
             try
             {
                 // Other cases insert items without a category (the program gives every item one).
                 cfg.G_LstItemCache.RemoveAll(p => p.CateCode == null);
-                // The item grids and the category menu as FrmMainLoad builds them, then the tile (btnTopMenu_Click passes its code).
+                // The item grids and the category menu as FrmMainLoad builds them, then the search (btnTopMenu_Click passes
+                // the tile's code, the keyword box its text and the hidden categories).
                 foreach (string build in new[] { "ShowItemList", "ShowItemListKeyboard", "ShowTopMenuList" })
                     typeof(FrmScMainExt).GetMethod(build, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-                typeof(FrmScMainExt).GetMethod("SearchItemByCateOrCache", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { false, "MSC2", new string[0] });
-                var shown = (List<ItemMaster>)typeof(FrmScMainExt).GetProperty("RightItemList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                Assert.Equal(0m, shown.Single(p => p.ItemCode == "MSSC2").RetailPrice);
-                Assert.Equal(40m, cfg.G_LstItemCache.Single(p => p.ItemCode == "MSSC2").RetailPrice);
+                typeof(FrmScMainExt).GetMethod("SearchItemByCateOrCache", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { cacheSearch, cateCode, hiddenCateIds });
+                return (List<ItemMaster>)typeof(FrmScMainExt).GetProperty("RightItemList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             }
             finally
             {
