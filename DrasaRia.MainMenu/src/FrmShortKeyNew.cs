@@ -30,8 +30,8 @@ namespace DrasaRia.MainMenu
 
         /// <summary>
         /// Order matters: the defaults must exist before getSetCustomKeys replaces
-        /// lstNewCustomKeys, and CustomNewKeysBind must run after it to fall back to the defaults
-        /// when nothing was saved.
+        /// lstNewCustomKeys, and CustomNewKeysBind must run after it to fall back to a copy of the
+        /// defaults when nothing was saved.
         /// </summary>
         private void FrmShortKeyNew_Shown(object sender, EventArgs e)
         {
@@ -506,14 +506,14 @@ namespace DrasaRia.MainMenu
         }
 
         /// <summary>
-        /// When nothing has been saved, this shares the defaults list object rather than copying
-        /// it. Later edits to lstNewCustomKeys then also change lstOrgCustomKeys.
+        /// When nothing has been saved, this starts from a copy of the defaults, so edits to
+        /// lstNewCustomKeys leave lstOrgCustomKeys as the factory keys that Reset shows.
         /// </summary>
         public void CustomNewKeysBind()
         {
             if (lstNewCustomKeys == null || lstNewCustomKeys.Count <= 0)
             {
-                lstNewCustomKeys = lstOrgCustomKeys;
+                lstNewCustomKeys = JsonConvert.DeserializeObject<List<CustomKeys>>(JsonConvert.SerializeObject(lstOrgCustomKeys));
             }
         }
 

@@ -325,6 +325,39 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 快捷键 on a till with no keys saved: a key changed in its box, then 重置 shows the factory key again; the change
+        // was made on the defaults themselves, so 重置 showed the changed key.
+        [Fact]
+        public void KeyScreenResetAfterAnEditShowsTheFactoryKey()
+        {
+            var cfg = SysConfig.GetInstance();
+            string saved = cfg.SysINIData.SetCustomKeys;
+            var loaded = cfg.lstCustomKeys;
+            cfg.SysINIData.SetCustomKeys = null;
+            try
+            {
+                using (var keys = new FrmShortKeyNew())
+                {
+                    // What the screen's Shown runs.
+                    keys.oriCustomKeysBind();
+                    keys.getSetCustomKeys();
+                    keys.CustomNewKeysBind();
+                    keys.CustomKeysValueBind(keys.lstNewCustomKeys);
+                    TextBox box = Field<Panel>(keys, "pnl1").Controls.OfType<TextBox>().Single(p => (string)p.Tag == "NoCode");
+                    keys.ActiveControl = box;
+                    keys.tbox_KeyDown(box, new KeyEventArgs(Keys.Control | Keys.K));
+                    keys.tbox_KeyDating(box, new System.ComponentModel.CancelEventArgs());
+                    keys.CustomKeysValueBind(keys.lstOrgCustomKeys); // 重置
+                    Assert.Equal("F2", box.Text);
+                }
+            }
+            finally
+            {
+                cfg.SysINIData.SetCustomKeys = saved;
+                cfg.lstCustomKeys = loaded;
+            }
+        }
+
         [Fact]
         public void ItemSalesReportGridShowsTheRowsOfTheQuery()
         {
