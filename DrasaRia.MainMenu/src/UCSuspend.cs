@@ -262,12 +262,15 @@ namespace DrasaRia.MainMenu
             }
             else
             {
-                // Only these labels and the background image are reset. The amount, name and DocNo
-                // labels keep their previous values.
+                // Every label the sale filled and the background image are reset, so the tile keeps
+                // nothing of the sale it showed before.
                 this.lblKJJ.Text = "";
                 this.lblSalesNo.Text = string.Empty;
                 this.lblRemark.Text = string.Empty;
                 this.lblTime.Text = string.Empty;
+                this.lblSalesName.Text = string.Empty;
+                this.lblAmtQty.Text = string.Empty;
+                this.lblDocNo.Text = string.Empty;
                 this.BackgroundImage = null;
             }
         }

@@ -267,6 +267,19 @@ namespace DrasaRia.Tests
             }
         }
 
+        // 取单's tiles: a tile left without a sale (the rest of a shorter page) no longer carries the sale it showed;
+        // its hidden document number kept the old sale's.
+        [Fact]
+        public void SuspendTileLeftEmptyKeepsNoDocNo()
+        {
+            using (var tile = new UCSuspend(9, "宋体", false, false, null))
+            {
+                tile.SetDataSource(new SalesCommonMaster { DocNo = "GD98", LineNo = 1, lstSalesDetail = new List<SalesDetailMaster> { Scan(8m, 1) } });
+                tile.SetDataSource(null);
+                Assert.Equal(string.Empty, tile.lblDocNo.Text);
+            }
+        }
+
         private static global::DrasaRia.ResultModel<string> Void(string salesId)
         {
             var cfg = SysConfig.GetInstance();
