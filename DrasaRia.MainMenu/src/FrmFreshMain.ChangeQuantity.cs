@@ -541,6 +541,7 @@ namespace DrasaRia.MainMenu
                 {
                     decimal oldWeight = objSelLft.SalesQty;
                     decimal oldWeightPrice = objSelLft.ShopSalesPrice;
+                    SalesDetailMaster oldSales = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(objSelLft);
                     List<ItemMaster> lstItem = new List<ItemMaster>();
                     lstItem = ItemBLL.getInstance().GetModelByKeywordOther(objSelLft.ItemCode, "", string.Empty);
                     if (null == lstItem || lstItem.Count <= 0)
@@ -562,10 +563,12 @@ namespace DrasaRia.MainMenu
                         {
                             // Checks stock on a deep copy of the cart, so the check cannot alter
                             // the live lines. The weight dialog has already written the new weight
-                            // onto the line, so a failed check puts the old weight back by hand.
+                            // (and portions, and an unpriced item's price) onto the line, so a
+                            // failed check puts the line from before it back in its place.
                             if (!CommonSales.CompareAllQty(CommonClone.ObjClone<List<SalesDetailMaster>>.DeepClone(UcFreshSalesRowList.SalesItemList), SalesMode, out string strRTex))
                             {
-                                objSelLft.SalesQty = oldWeight;
+                                UcFreshSalesRowList.SalesItemList[UcFreshSalesRowList.SalesItemList.IndexOf(objSelLft)] = oldSales;
+                                UcFreshSalesRowList.CurrentSalesRow.SetDataSource(oldSales);
                                 if (!string.IsNullOrEmpty(strRTex))
                                 {
                                     DrasaRiaMessageBox.ShowMsg(strRTex);

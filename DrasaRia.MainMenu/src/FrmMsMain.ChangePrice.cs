@@ -100,7 +100,9 @@ namespace DrasaRia.MainMenu
             // allowed.
             if (salesDetail.FlagType == MeasureFlagType.Weight && !salesDetail.IsLimitItem)
             {
-                decimal orgQty = salesDetail.SalesQty;
+                // The line as it was before the weighing dialog, which writes the weight, the
+                // portions and, for an unpriced item, the price onto the line itself.
+                SalesDetailMaster orgDetail = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(salesDetail);
                 List<ItemMaster> lstItemMaster = ItemBLL.getInstance().GetModelByKeywordOther(salesDetail.ItemCode, "", string.Empty);
 
                 if (lstItemMaster == null || lstItemMaster.Count <= 0)
@@ -119,10 +121,11 @@ namespace DrasaRia.MainMenu
                     if (!CommonSales.CompareQty(salesDetail.SalesQty, salesDetail.ItemId, salesDetail.ItemType, salesDetail.ItemCode,
                         salesDetail.isSaleDicount, ref error))
                     {
-                        // When the stock check fails, the weight is put back to its value from
-                        // before the dialog, so the line is not left with a quantity that was
-                        // never accepted.
-                        salesDetail.SalesQty = orgQty;
+                        // When the stock check fails, the line from before the dialog is put
+                        // back in its place, so the line is not left with a weight or price that
+                        // was never accepted.
+                        UcMsSalesRowList.SalesItemList[UcMsSalesRowList.SalesItemList.IndexOf(salesDetail)] = orgDetail;
+                        UcMsSalesRowList.CurrentUcSalesRow.SetDataSource(orgDetail);
                         if (!string.IsNullOrEmpty(error))
                         {
                             DrasaRiaMessageBox.ShowMsg(error);

@@ -162,11 +162,12 @@ namespace DrasaRia.MainMenu
 			string define5 = currentSales.Define5 ?? "";
 			TransferParam param = CommonSales.GetItemParam(currentSales, null, null);
 			// Weighed items take their new quantity from the weighing window, not from the
-			// discount dialog. That window writes SalesQty directly, so every failed check below
-			// has to restore oldChangeQty by hand.
+			// discount dialog. That window writes the weight, the portions and, for an unpriced
+			// item, the price onto the line itself, so every failed check below puts the line
+			// from before it (oldSales) back in its place.
 			if (currentSales.FlagType == MeasureFlagType.A3 && !currentSales.IsLimitItem)
 			{
-				decimal oldChangeQty = currentSales.SalesQty;
+				SalesDetailMaster oldSales = CommonClone.ObjClone<SalesDetailMaster>.DeepClone(currentSales);
 				List<ItemMaster> lstItem = ItemBLL.getInstance().GetModelByKeywordOther(currentSales.ItemCode, "", string.Empty, new string[0]);
 				if (lstItem == null || lstItem.Count <= 0)
 				{
@@ -185,7 +186,8 @@ namespace DrasaRia.MainMenu
 					string stockMsg = "";
 					if (!CommonSales.CompareQty(currentSales.SalesQty, currentSales.ItemId, currentSales.ItemType, currentSales.ItemCode, currentSales.isSaleDicount, ref stockMsg))
 					{
-						currentSales.SalesQty = oldChangeQty;
+						this.UcMsSalesRowList.SalesItemList[this.UcMsSalesRowList.SalesItemList.IndexOf(currentSales)] = oldSales;
+						this.UcMsSalesRowList.CurrentUcSalesRow.SetDataSource(oldSales);
 						if (!string.IsNullOrEmpty(stockMsg))
 						{
 							DrasaRiaMessageBox.ShowMsg(stockMsg, new int[0]);
@@ -196,7 +198,8 @@ namespace DrasaRia.MainMenu
 				string guQingMsg = "";
 				if (!CommonSales.CompareGuQingQty(this.UcMsSalesRowList.SalesItemList, currentSales, ref guQingMsg))
 				{
-					currentSales.SalesQty = oldChangeQty;
+					this.UcMsSalesRowList.SalesItemList[this.UcMsSalesRowList.SalesItemList.IndexOf(currentSales)] = oldSales;
+					this.UcMsSalesRowList.CurrentUcSalesRow.SetDataSource(oldSales);
 					if (!string.IsNullOrEmpty(guQingMsg))
 					{
 						DrasaRiaMessageBox.ShowMsg(guQingMsg, new int[0]);
