@@ -239,9 +239,9 @@ namespace DrasaRia
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
-            // queryTicket stays null if the waiting call failed without setting Message. In that
-            // case the else branch reads queryTicket.msg on a null reference.
-            if (queryTicket != null && queryTicket.code.Equals("0") && queryTicket.data != null)
+            // queryTicket stays null if the waiting call failed without setting Message, and an
+            // empty reply leaves its code null; both end in the else branch's default message.
+            if (queryTicket != null && queryTicket.code == "0" && queryTicket.data != null)
             {
                 // Only isUse == 1 is redeemable; every other value is refused.
                 if (queryTicket.data.isUse != 1)
@@ -287,7 +287,7 @@ namespace DrasaRia
             }
             else
             {
-                string msg = queryTicket.msg ?? "";
+                string msg = queryTicket?.msg ?? "";
                 if (string.IsNullOrEmpty(msg))
                 {
                     msg = "查询蛋券失败!";

@@ -547,6 +547,34 @@ namespace DrasaRia.Tests
             finally { api.activeMaster = cached; }
         }
 
+        // 蛋券 (F5) 查询 whose platform gives no reply (none here) shows 查询蛋券失败!; the dialog read the code or the
+        // message of the missing reply and threw NullReferenceException.
+        [Fact]
+        public void EggVoucherQueryWithoutAReplyShowsTheFailure()
+        {
+            var shown = new List<string>();
+            var api = DrasaRia.API.APICommonData.GetInstance();
+            var cached = api.activeMaster;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<FrmMsgBox>().ToList().ForEach(f => { shown.Add(f.Controls.Find("lblContent", true)[0].Text); f.Close(); });
+                timer.Start();
+                api.activeMaster = VoucherActivity();
+                try
+                {
+                    using (var dlg = new FrmDJQNew(30m, Utils.GuidToStringID(), null, 0))
+                    {
+                        dlg.Controls.Find("txtCouponCode", true).Single().Text = "123456789012";
+                        dlg.Show();
+                        dlg.ShownCoupon("DQ");
+                        typeof(FrmDJQNew).GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, System.EventArgs.Empty });
+                    }
+                }
+                finally { api.activeMaster = cached; }
+            }
+            Assert.Equal(new[] { "查询蛋券失败!" }, shown);
+        }
+
         // 美团券 核销 (UseMTTicket) of one ticket leaves the ticks of the other tickets in the list as the cashier set them;
         // its search for the ticket's repeat uses set every ticket's tick, so the other ticket lost its own.
         [Fact]
