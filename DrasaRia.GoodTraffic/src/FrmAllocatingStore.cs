@@ -54,7 +54,7 @@ namespace DrasaRia.GoodTraffic
 			// the field name of the chosen price.
 			selectPrice = cmbPrice.SelectedValue.ToString();
 			strRemark = txtRemark.Text.Trim();
-			selectAllocaStoreId = cmbVendor.SelectedValue.ToString();
+			selectAllocaStoreId = Convert.ToString(cmbVendor.SelectedValue);
 			DialogResult = DialogResult.OK;
 		}
 		private void FrmAllocatingStore_Shown(object sender, EventArgs e)

@@ -98,6 +98,22 @@ namespace DrasaRia.Tests
             });
         }
 
+        /// <summary>调拨's first dialog (FrmAllocatingStore) when the store list didn't come (the list stays unbound): 确认 hands back
+        /// the price and no store, which 确认调货 asks for again; it threw NullReferenceException on the missing store.</summary>
+        [Fact]
+        public void TransferStoreDialogWithNoStoreListReturnsNoStore()
+        {
+            SysConfig.GetInstance().G_LoginStaff = StaffBLL.GetInstance().GetModelByStaffCode("1001");
+            using (var form = new FrmAllocatingStore())
+            {
+                form.getAllocatingPrice();
+                typeof(FrmAllocatingStore).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("retailPrice", form.selectPrice);
+                Assert.Equal(string.Empty, form.selectAllocaStoreId);
+            }
+        }
+
         /// <summary>盘点's 选择 by category: a subcategory already chosen, shown unticked and ticked again, stays chosen once (a repeat makes 确认 throw).</summary>
         [Fact]
         public void ASubcategoryTickedAgainIsChosenOnce()
