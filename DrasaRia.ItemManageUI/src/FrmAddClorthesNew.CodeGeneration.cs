@@ -406,9 +406,9 @@ namespace DrasaRia.ItemManageUI
                     item.VipPrice1 = DataParse.GetDecimal(txtVip.Text.Trim());
                     item.Define1 = itemSelect.ColorCode;//自定义1;颜色编码
                     item.Define2 = itemSelect.SizeCode;//自定义2;尺码编码
-                    // With the self-number rule on, each row gets its own generated number.
-                    // Otherwise every row shares the typed value, and an empty box leaves SelfNum
-                    // unset.
+                    // With the self-number rule on, each row gets its own generated number, the
+                    // next after the rows above it. Otherwise every row shares the typed value, and
+                    // an empty box leaves SelfNum unset.
                     if (intSelfNumEnable == "1")
                     {
                         item.SelfNum = this.GenerateItemSelfNum();//对应的自编码
@@ -500,6 +500,9 @@ namespace DrasaRia.ItemManageUI
                 int prefix_length = itemSelfNumPrefixVal.Length;
                 int less_zeor_length = codeLeng - prefix_length;
                 ItemMasterSelfNum = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(StoreId, itemSelfNumLength, itemSelfNumPrefixVal);//获取本地的最大的自编码
+                // A number already given to a colour/size row counts as stored, so the next row gets
+                // the next number.
+                listColorSize.ForEach(p => { if (p.SelfNum != null && p.SelfNum.Length == codeLeng && p.SelfNum.StartsWith(itemSelfNumPrefixVal) && string.CompareOrdinal(p.SelfNum, ItemMasterSelfNum) > 0) ItemMasterSelfNum = p.SelfNum; });
 
                 if (ItemMasterSelfNum == "" || ItemMasterSelfNum == null)
                 {
@@ -558,6 +561,7 @@ namespace DrasaRia.ItemManageUI
 
 
                 ItemMasterSelfNum = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(StoreId, itemSelfNumLength, strCateCode);//获取本地的最大的商品编码
+                listColorSize.ForEach(p => { if (p.SelfNum != null && p.SelfNum.Length == DataParse.GetInt(itemSelfNumLength) && p.SelfNum.StartsWith(strCateCode) && string.CompareOrdinal(p.SelfNum, ItemMasterSelfNum) > 0) ItemMasterSelfNum = p.SelfNum; });
 
                 int codeLeng = DataParse.GetInt(itemSelfNumLength);
 

@@ -630,9 +630,11 @@ namespace DrasaRia.ItemManageUI
                     }
 
                     // Self numbers with a category prefix are made again for every existing variant,
-                    // and the grid is rebound to show them.
+                    // from none, so the rows number on from the stored maximum; the grid is rebound
+                    // to show them.
                     if (intSelfNumEnable == "1" && string.Compare(SysConfig.GetInstance().G_SelfNumConfig.SelfNumPrefix, "cate", true) == 0 && listColorSize != null && listColorSize.Count > 0)
                     {
+                        listColorSize.ForEach(p => p.SelfNum = null);
                         foreach (var item in listColorSize)
                         {
                             item.SelfNum = GenerateItemSelfNum();

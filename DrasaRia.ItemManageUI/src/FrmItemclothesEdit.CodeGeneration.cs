@@ -857,10 +857,11 @@ namespace DrasaRia.ItemManageUI
                         {
                             if (listColorSize != null && listColorSize.Count > 0)
                             {
+                                listColorSize.ForEach(p => p.SelfNum = null);
                                 foreach (var item in listColorSize)
                                 {
-                                    // Each variant gets its own call, so each may receive a
-                                    // different number.
+                                    // Each variant gets its own call, from none, so each gets the
+                                    // next number after the rows before it.
                                     item.SelfNum = GenerateItemSelfNum();
                                 }
                                 Bind(listColorSize);

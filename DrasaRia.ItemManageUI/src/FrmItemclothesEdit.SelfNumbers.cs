@@ -41,6 +41,9 @@ namespace DrasaRia.ItemManageUI
 				// number is padded to 6 digits, e.g. "AB000125".
 				int digitLen = totalLen - length;
 				pLocalMaxSelfNum = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(base.StoreId, sLengthLen, sText);
+				// A number already given to a colour/size row counts as stored, so the next row gets
+				// the next number.
+				listColorSize.ForEach(p => { if (p.SelfNum != null && p.SelfNum.Length == totalLen && p.SelfNum.StartsWith(sText) && string.CompareOrdinal(p.SelfNum, pLocalMaxSelfNum) > 0) pLocalMaxSelfNum = p.SelfNum; });
 				// No existing number with this prefix and length, so numbering starts at the
 				// configured start value.
 				if (pLocalMaxSelfNum == "" || pLocalMaxSelfNum == null)
@@ -96,6 +99,7 @@ namespace DrasaRia.ItemManageUI
 					return "";
 				}
 				pLocalMaxSelfNum = ItemCommealBLL.GetInstance().GetLocalByMaxSelfNum(base.StoreId, sLengthLen, cateCode);
+				listColorSize.ForEach(p => { if (p.SelfNum != null && p.SelfNum.Length == DataParse.GetInt(sLengthLen) && p.SelfNum.StartsWith(cateCode) && string.CompareOrdinal(p.SelfNum, pLocalMaxSelfNum) > 0) pLocalMaxSelfNum = p.SelfNum; });
 				int totalLen = DataParse.GetInt(sLengthLen);
 				int cateCodeLen = cateCode.Length;
 				int digitLen = totalLen - cateCodeLen;

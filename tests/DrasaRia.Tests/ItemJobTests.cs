@@ -163,6 +163,44 @@ namespace DrasaRia.Tests
             Assert.Equal("M", ItemBLL.getInstance().GetModelByMultiCode("IJCL1RedM", string.Empty).Size);
         }
 
+        // 服装商品 新增 (FrmItemclothesEdit) of a branch store with the 货号 rule on (prefix KS, 6 long, from 1): two colours
+        // by two sizes give the rows KS0001 to KS0004; each row asked the same stored maximum, so all four got KS0001.
+        [Fact]
+        public void ClothingRowsGetTheNextSelfNumberEach()
+        {
+            var cfg = SysConfig.GetInstance();
+            var api = DrasaRia.API.APICommonData.GetInstance();
+            var rule = cfg.G_SelfNumConfig;
+            string sysCode = cfg.G_StoreInfo.StoreSysCode, version = cfg.G_StoreInfo.StoreVersionType, user = api.userId;
+            try
+            {
+                cfg.G_SelfNumConfig = new DrasaRia.SysManage.Entity.SelfNumMaster { IsUsedSelfNumSetting = "1", SelfNumPrefix = "self", SelfNumPrefixVal = "KS", SelfNumLength = "6", SelfNumStartNum = "1", SelfNumStep = "1" };
+                cfg.G_StoreInfo.StoreSysCode = "S0001";
+                cfg.G_StoreInfo.StoreVersionType = "FilialeSys";
+                api.userId = "1";
+                cfg.ColorStr = "86,152,87"; // the skin colour FrmMain sets
+                using (var form = new FrmItemclothesEdit(null))
+                {
+                    Field<CheckBox>(form, "chbIsColorSize").Checked = false;
+                    Field<TextBox>(form, "txtSelfNum").Text = string.Empty;
+                    Field<TextBox>(form, "txtSpuCode").Text = "IJSN";
+                    Field<TextBox>(form, "txtColorGroup").Text = "红,蓝";
+                    Field<TextBox>(form, "txtSizeGroup").Text = "S,M";
+                    form.ListColor = new List<SpecsMaster> { new SpecsMaster { SpecsCode = "01", SpecsName = "红" }, new SpecsMaster { SpecsCode = "02", SpecsName = "蓝" } };
+                    form.ListSize = new List<SpecsMaster> { new SpecsMaster { SpecsCode = "S", SpecsName = "S" }, new SpecsMaster { SpecsCode = "M", SpecsName = "M" } };
+                    form.produceColorSize();
+                    Assert.Equal(new[] { "KS0001", "KS0002", "KS0003", "KS0004" }, form.listColorSize.Select(p => p.SelfNum));
+                }
+            }
+            finally
+            {
+                cfg.G_SelfNumConfig = rule;
+                cfg.G_StoreInfo.StoreSysCode = sysCode;
+                cfg.G_StoreInfo.StoreVersionType = version;
+                api.userId = user;
+            }
+        }
+
         // 大包装: FrmAddItem's + opens FrmAddPackingItem (which saves the pack item), then the item's 保存 saves the
         // item; with the till's item cache on (as login fills it), both codes are then found in the cache FrmMain scans.
         [Fact]
