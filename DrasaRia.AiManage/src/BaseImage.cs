@@ -62,8 +62,8 @@ namespace DrasaRia.AiManage
         {
             try
             {
-                // Boxes are drawn once: the list is cleared after the first paint, so a later
-                // repaint (resize, uncover) shows the image without boxes.
+                // Every paint (the first, a resize, an uncover) draws the boxes of the list the
+                // caller handed over; the list is left as it is.
                 if (this.lsFoodsKL.Count > 0)
                 {
                     for (int i = 0; i < lsFoodsKL.Count; i++)
@@ -81,7 +81,6 @@ namespace DrasaRia.AiManage
                         Pen p = new Pen(Color.Red, 5);
                         g.DrawRectangle(p, x, y, width, height);
                     }
-                    lsFoodsKL.Clear();
                 }
             }
             catch (Exception ex)

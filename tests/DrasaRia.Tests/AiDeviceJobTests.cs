@@ -201,5 +201,31 @@ namespace DrasaRia.Tests
                 ini.IniWriteValue("POS", INIType.IsOpenIntel.ToString(), string.IsNullOrEmpty(before) ? null : before);
             }
         }
+
+        // 团餐识别's result window (BaseImage) draws the recognised boxes at every paint and leaves the list it was handed
+        // as it is; the first paint emptied the list, so a repaint (resize, uncover) showed the picture bare.
+        [Fact]
+        public void TeamMealResultWindowDrawsItsBoxesAgainOnARepaint()
+        {
+            var foods = new System.Collections.Generic.List<Foods> { new Foods { X = 100, Y = 100, Width = 200, Height = 100 } };
+            using (var picture = new System.Drawing.Bitmap(479, 338))
+            using (var stream = new System.IO.MemoryStream())
+            {
+                using (var g = System.Drawing.Graphics.FromImage(picture)) g.Clear(System.Drawing.Color.White);
+                picture.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                stream.Position = 0;
+                using (var window = new BaseImage(stream, foods, true))
+                using (var shot = new System.Drawing.Bitmap(479, 338))
+                {
+                    var box = window.Controls.Find("picImage", true)[0];
+                    box.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, 479, 338));
+                    box.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, 479, 338));
+                    // The left side of the box, at camera x 100, y 150, on the picture box (which the form's scaling may size).
+                    var side = shot.GetPixel((int)(100 / window.widthZoomRatio), (int)(150 / window.heightZoomRatio));
+                    Assert.Equal(System.Drawing.Color.Red.ToArgb(), side.ToArgb());
+                    Assert.Single(foods);
+                }
+            }
+        }
     }
 }
