@@ -366,6 +366,10 @@ namespace DrasaRia.MainMenu
                                     CommonFormSet.CloseSoft();
                                 }
                             }
+                            else
+                            {
+                                return;
+                            }
                         }
                     }
                     else
@@ -387,9 +391,8 @@ namespace DrasaRia.MainMenu
                         CommonFormSet.CloseSoft();
                     }
                 }
-                // Every path that did not return early reaches this point. That includes a
-                // same-staff handover that was not answered Yes, so the application still exits in
-                // that case.
+                // Every path that did not return early reaches this point. A same-staff handover
+                // that was not answered Yes has returned above, so the application stays open.
                 Application.ExitThread();
                 Application.Exit();
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using DrasaRia.Common;
 using DrasaRia.ItemManage.BLL;
@@ -131,6 +132,58 @@ namespace DrasaRia.Tests
             finally
             {
                 SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(string.Format("DELETE FROM POS_SalesPay WHERE HandoverId='{0}'; DELETE FROM POS_HandoverDetail WHERE HandoverId='{0}'; DELETE FROM POS_HandoverH WHERE Id='{0}';", shift.Id), null);
+            }
+        }
+
+        // 智能收银 (FrmAndroidSelect) with 自助交班 on (NeedHandover, IsOpenAutoHandover "1"): 退出系统, the cashier logged in
+        // verifies, and 取消 on the handover (FrmHandOver) leaves the program running: its windows stay open.
+        [Fact]
+        public void SelfServiceExitCancelledAtTheHandoverKeepsTheProgramRunning()
+        {
+            var cfg = SysConfig.GetInstance();
+            bool need = cfg.NeedHandover;
+            string auto = cfg.SysINIData.IsOpenAutoHandover;
+            cfg.NeedHandover = true;
+            cfg.SysINIData.IsOpenAutoHandover = "1";
+            cfg.ColorStr = "86,152,87"; // the skin colour the till sets
+            cfg.G_hardwareConfig = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData).hardwareConfig;
+            var shift = new HandoverHMaster { Id = Utils.GuidToStringID(), HandoverCode = DateTime.Now.ToString("yyMMddHHmmssfff"), StartTime = SysConfig.CurrentDateTimeString,
+                Status = 0, POSId = SysConfig.POSId, StoreId = "1", StaffId = "1", StaffCode = "1001", StaffName = "admin", PettyCash = 0, CreatedTime = SysConfig.CurrentDateTimeString };
+            Assert.True(HandoverHBLL.GetInstance().Add(shift).IsSuccess);
+            try
+            {
+                using (var till = new System.Windows.Forms.Form())
+                using (var form = new FrmAndroidSelect { mainobj = new MainScreenMaster() })
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    till.Show();
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var open in new List<System.Windows.Forms.Form>(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()))
+                        {
+                            if (open is FrmVerifyLogin login && login.DialogResult == System.Windows.Forms.DialogResult.None)
+                            {
+                                login.Controls.Find("txtName", true)[0].Text = "1001";
+                                login.Controls.Find("txtPassword", true)[0].Text = "123456";
+                                typeof(FrmVerifyLogin).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, new object[] { null, EventArgs.Empty });
+                            }
+                            else if (open is FrmHandOver handOver)
+                            {
+                                handOver.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                            }
+                        }
+                    };
+                    timer.Start();
+                    typeof(FrmAndroidSelect).GetMethod("btnCancel_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    timer.Stop();
+                    Assert.False(till.IsDisposed);
+                }
+            }
+            finally
+            {
+                cfg.NeedHandover = need;
+                cfg.SysINIData.IsOpenAutoHandover = auto;
+                SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(string.Format("DELETE FROM POS_HandoverH WHERE Id='{0}';", shift.Id), null);
             }
         }
 
