@@ -496,6 +496,12 @@ namespace DrasaRia.MainMenu
                 this.txtWeight.Focus();
                 return;
             }
+            if (!decimal.TryParse(this.txtGrossWeight.Text.Trim(), out _))
+            {
+                DrasaRiaMessageBox.ShowMsg("商品份数不正确.", "商品取重");
+                this.txtGrossWeight.Focus();
+                return;
+            }
             decimal dprice = 0;
             if (decimal.TryParse(strPrice, out dprice))
             {

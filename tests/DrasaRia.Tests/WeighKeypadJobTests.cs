@@ -50,6 +50,30 @@ namespace DrasaRia.Tests
             }
         }
 
+        // The portions dialog (FrmTransWeight) of an item sold by portions, the portions box cleared as in manual mode:
+        // 确定 asks for the portions and keeps the dialog open rather than throwing from the OK handler.
+        [Fact]
+        public void PortionsDialogWithTheBoxClearedAsksForPortions()
+        {
+            var cfg = SysConfig.GetInstance();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.ColorStr = "86,152,87"; // the skin colour FrmMain sets
+            var item = new ItemMaster { Id = "W3", ItemCode = "90452", ItemName = "散装糖果", RetailPrice = 8, UnPrice = "0", UnQuantity = "0", MeasureFlag = "Z", grossWeight = 0.5M };
+            var row = new SalesDetailMaster { ItemName = "散装糖果", UnitName = "份", RetailPrice = 8, SalesPrice = 8, grossWeight = 0.5M };
+            using (var form = new FrmTransWeight(row, new List<SalesDetailMaster>(), false, 0, item))
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<DrasaRia.TControl.FrmMsgBox>().ToList().ForEach(f => f.Close());
+                timer.Start();
+                form.Controls.Find("txtWeight", true)[0].Text = "1.5";
+                form.Controls.Find("txtGrossWeight", true)[0].Text = "";
+                typeof(FrmTransWeight).GetMethod("BtnOKClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+        }
+
         // 网店接单's weighed line (FrmShopOrderUpdateQty opens this dialog): 4 of the order's 2 packs of 10 weighed back
         // at round-down to the fen refunds the packs' share, (2 * 10 - 4) * 50 / 10 = 80, not 4 times the sale amount.
         [Fact]
