@@ -333,12 +333,12 @@ namespace DrasaRia.MainMenu
             string Voice = Utils.GetFilePath("icon\\Voice\\AutoLRTM.wav");
             this.Voice(Voice);
 
-            // IsFocus is set only after the dialog closes. It blocks scanner input while ScanSKU
-            // processes the typed code, and is cleared again at the end.
+            // IsFocus is set before the dialog opens. It blocks scanner input while the dialog is
+            // open and while ScanSKU processes the typed code, and is cleared again at the end.
             frmInputItemCode = new FrmInputItemCode();
             frmInputItemCode.StartPosition = FormStartPosition.CenterScreen;
-            frmInputItemCode.ShowDialog();
             IsFocus = true;
+            frmInputItemCode.ShowDialog();
             if (frmInputItemCode.DialogResult == DialogResult.OK)
             {
                 IsFocus = true;

@@ -481,9 +481,9 @@ namespace DrasaRia.MainMenu
                     // from queuing, for example once the window handle is gone, is swallowed.
                     this.BeginInvoke(new Action(() =>
                     {
-                        // IsFocus is true while an input dialog's result is being handled, so
-                        // keyboard-hook scans are ignored then. Scans the hook marks invalid are
-                        // ignored too.
+                        // IsFocus is true while the code entry dialog is open and while an input
+                        // dialog's result is being handled, so keyboard-hook scans are ignored then.
+                        // Scans the hook marks invalid are ignored too.
                         if (barCode.IsValid&&!IsFocus)
                         {
                             ItemCode=barCode.BarCode.Trim();
@@ -2732,10 +2732,10 @@ namespace DrasaRia.MainMenu
         private void palInput_Click(object sender, EventArgs e)
         {
             FrmInputItemCodes = new FrmAutoMainSelectItemKeys();
-            ShowDialog(FrmInputItemCodes);
-            // IsFocus stays true while the chosen item is added, so keyboard-hook scans are
-            // ignored meanwhile. It is cleared on every path.
+            // IsFocus stays true while the dialog is open and the chosen item is added, so
+            // keyboard-hook scans are ignored meanwhile. It is cleared on every path.
             IsFocus = true;
+            ShowDialog(FrmInputItemCodes);
             if (FrmInputItemCodes.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
                 IsFocus = true;

@@ -30,6 +30,20 @@ namespace DrasaRia.Tests
             SQLHelper.GetInstance().GetSQLHelper().ExecuteNonQuery(sql, ps);
         }
 
+        // What the login loads for FrmAutoMain (self-service).
+        private static SysConfig SelfServiceSettings()
+        {
+            var cfg = SysConfig.GetInstance();
+            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
+            cfg.G_BaseParamConfig = pm.baseParamConfig;
+            cfg.G_hardwareConfig = pm.hardwareConfig;
+            cfg.G_CustPointConfig = pm.custPointConfig;
+            cfg.G_SalesStatusEnum = SalesStatusEnum.NormalSales;
+            // The store's settings the login loads (the screen's pay download reads them on its own thread).
+            if (cfg.G_StoreConfig == null) cfg.G_StoreConfig = StoreConfigBLL.GetInstance().GetModelById(cfg.G_StoreInfo.Id) ?? new StoreConfigMaster();
+            return cfg;
+        }
+
         private static object Call(FrmTable form, string method, params object[] args)
         {
             return typeof(FrmTable).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
@@ -89,14 +103,7 @@ namespace DrasaRia.Tests
         [Fact]
         public void SelfServiceScreenAddsAScaleLabelAtItsAmount()
         {
-            var cfg = SysConfig.GetInstance();
-            var pm = CommonParamBLL.GetInstance().GetModel(cfg.SysINIData);
-            cfg.G_BaseParamConfig = pm.baseParamConfig;
-            cfg.G_hardwareConfig = pm.hardwareConfig;
-            cfg.G_CustPointConfig = pm.custPointConfig;
-            cfg.G_SalesStatusEnum = SalesStatusEnum.NormalSales;
-            // The store's settings the login loads (the screen's pay download reads them on its own thread).
-            if (cfg.G_StoreConfig == null) cfg.G_StoreConfig = StoreConfigBLL.GetInstance().GetModelById(cfg.G_StoreInfo.Id) ?? new StoreConfigMaster();
+            var cfg = SelfServiceSettings();
             Insert("INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, RetailPrice, PurchasePrice, Status, MeasureFlag, ItemType, IsStock, IsDelete, IsSys) VALUES ('msAuto1', @p0, '90451', '称重香蕉', 10, 5, '0', 'Z', '0', 0, 0, 0)", cfg.G_StoreInfo.Id);
             string rule = SysConfig.ElecBarRule, prefix = SysConfig.ElecPrefixItem;
             SysConfig.ElecBarRule = "FFWWWWWEEEEEC";
@@ -118,6 +125,33 @@ namespace DrasaRia.Tests
             {
                 SysConfig.ElecBarRule = rule;
                 SysConfig.ElecPrefixItem = prefix;
+            }
+        }
+
+        // 输入条码 on FrmAutoMain: an item scanned (the scanner hook's BarCodeEvent) while the code entry dialog is open
+        // is not added; the dialog is then left with 返回, so the cart stays empty.
+        [Fact]
+        public void SelfServiceScanWhileTheCodeEntryIsOpenAddsNothing()
+        {
+            var cfg = SelfServiceSettings();
+            Insert("INSERT INTO POS_Item (id, StoreId, ItemCode, ItemName, RetailPrice, PurchasePrice, Status, MeasureFlag, ItemType, IsStock, IsDelete, IsSys) VALUES ('msAuto2', @p0, 'MSAUTO2', '矿泉水', 2, 1, '0', 'P', '0', 0, 0, 0)", cfg.G_StoreInfo.Id);
+            using (var form = new FrmAutoMain())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                typeof(FrmAutoMain).GetMethod("FrmAutoMain_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
+                timer.Tick += (s, e) =>
+                {
+                    var entry = System.Windows.Forms.Application.OpenForms.OfType<FrmInputItemCode>().FirstOrDefault();
+                    if (entry == null) return;
+                    timer.Stop();
+                    typeof(FrmAutoMain).GetMethod("BarCode_BarCodeEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new BardCodeHooK.BarCodes { BarCode = "MSAUTO2", IsValid = true } });
+                    entry.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                };
+                timer.Start();
+                typeof(FrmAutoMain).GetMethod("pnlInput_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
+
+                var list = (UCAutoNewItemList)typeof(FrmAutoMain).GetField("ucAutoItemList1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Empty(list.SalesItemList);
             }
         }
 
